@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices; 
+
+namespace PriraTor.Archiver
+{
+    class Win32
+    {
+        /// <summary>
+        /// Returns the count of GDI or USER handles a process holds, as chosen by uiFlags.
+        /// </summary>
+        [DllImport("user32.dll", EntryPoint = "GetGuiResources", SetLastError = true)]
+        internal static extern uint GetGuiResources(IntPtr hProcess, uint uiFlags);
+    }
+}

@@ -1,0 +1,54 @@
+#pragma warning disable 1591
+
+namespace CydaRix
+{
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    
+    
+      /// <summary>
+      /// TypeIdentifier makes this a local type equivalent to the COM library's enum, so the values
+      /// must stay exactly as the library defines them.
+      /// </summary>
+      [TypeIdentifier("fb3f3006-03e1-4ea8-8b09-835e323539ea", "CydaRix.MessageSeverity")]
+      [Guid("9B794A4E-B531-4EC9-92B2-011A248097DA")]
+      public enum MessageSeverity
+      {
+        
+        TodoItem = -1,
+        
+        ErrorSevere = 1,
+        
+        WarnSevere = 2,
+        
+        WarnNormal = 4,
+        
+        InfoNormal = 8,
+        
+        InfoDetail = 16,
+    }
+    
+    [ComImport()]
+    [Guid("5CA33FEF-ECC4-4E8C-A5EA-C1476F919CC9")]
+    [TypeIdentifier()]
+
+    public interface _ILogger
+    {
+
+        [DispId(1610809345)]
+        bool LogMessage([In, MarshalAs(UnmanagedType.BStr)] string message_text, [In]  MessageSeverity severity_level, [In]  DateTime message_time);
+
+        [DispId(1745027072)]
+        MessageSeverity get_MaxSeverityLevel();
+
+        /// <summary>
+        /// Both accessors share one DispId, so they form a single COM property; keep the IDs
+        /// matching or late-bound callers see two members.
+        /// </summary>
+        [DispId(1745027072)]
+        void set_MaxSeverityLevel([In, Out] ref MessageSeverity value);
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,71 @@
+namespace Ixlevan.Authority.WebApi.Models {
+    using System;
+    using System.Collections.Generic;
+    
+    /// <summary>
+    /// Standard API response that consists of a list of objects.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public class ApiResponseListOfMessageLineData {
+    
+        /// <summary>
+        /// A list of results.
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("result", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<MessageLineData> Result { get; set; }
+    
+        /// <summary>
+        /// The number of results returned from the data items requested. 
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("resultCount", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? ResultCount { get; set; }
+        
+        /// <summary>
+        /// The total number of records which would have been returned if no paging options were applied. 
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("totalCount", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? TotalCount { get; set; }
+    
+        /// <summary>
+        /// The status of response the service returned. 
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("status", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public ApiResponseListOfMessageLineDataStatus? Status { get; set; }
+    
+        /// <summary>
+        /// Any errors returned by the service. 
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("errors", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<string> Errors { get; set; }
+    
+        /// <summary>
+        /// The time the response was generated. 
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("timestamp", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.DateTime? Timestamp { get; set; }
+    
+        /// <summary>
+        /// An internally generated request id that can be used for diagnostic analysis and support. 
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("requestId", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string RequestId { get; set; }
+    
+        /// <summary>
+        /// Represents the result of validating a particular action and subject. 
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("accessResult", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<ActionAuthorizationResponse> AccessResult { get; set; }
+    
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+    
+        public static ApiResponseListOfMessageLineData FromJson(string data) 
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ApiResponseListOfMessageLineData>(data);
+        }
+    }
+    
+}

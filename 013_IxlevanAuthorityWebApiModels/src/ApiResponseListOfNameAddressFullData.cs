@@ -1,0 +1,43 @@
+namespace Ixlevan.Authority.WebApi.Models {
+    using Newtonsoft.Json;
+    using System;
+    using System.Collections.Generic;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public class ApiResponseListOfNameAddressFullData {
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("result", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<NameAddressFullData> Result { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("resultCount", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? ResultCount { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("totalCount", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? TotalCount { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("status", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
+        public ApiResponseListOfNameAddressFullDataStatus? Status { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("errors", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<string> Errors { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("timestamp", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.DateTime? Timestamp { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("requestId", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string RequestId { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("accessResult", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.Collections.Generic.List<ActionAuthorizationResponse> AccessResult { get; set; }
+        
+        public string ToJson() {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static ApiResponseListOfNameAddressFullData FromJson(string data) {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ApiResponseListOfNameAddressFullData>(data);
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace Ixlevan.Authority.WebApi.Models {
+    using Newtonsoft.Json;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public class EditTemplateAdditionalInputData
+    {
+        [Newtonsoft.Json.JsonPropertyAttribute("id", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? Id { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("rowVersion", Required=Newtonsoft.Json.Required.Always)]
+        public long RowVersion { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("instructions", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Instructions { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("title", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Title { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("canEmployeeInput", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? CanEmployeeInput { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("canReviewerInput", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? CanReviewerInput { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("isManagerApprovalRequired", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public bool? IsManagerApprovalRequired { get; set; }
+        
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static EditTemplateAdditionalInputData FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<EditTemplateAdditionalInputData>(data);
+        }
+    }
+}

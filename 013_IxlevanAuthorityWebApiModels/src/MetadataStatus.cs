@@ -1,0 +1,17 @@
+using System = global::System;
+
+namespace Ixlevan.Authority.WebApi.Models
+{
+    #pragma warning disable // Disable all warnings
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public enum MetadataStatus
+    {
+        [System.Runtime.Serialization.EnumMember(Value = @"Success")]
+        Success = 0,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"Error")]
+        Error = 1,
+
+    }
+}

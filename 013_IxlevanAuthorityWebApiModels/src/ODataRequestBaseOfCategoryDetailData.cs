@@ -1,0 +1,44 @@
+using System = global::System;
+
+namespace Ixlevan.Authority.WebApi.Models
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public partial class ODataRequestBaseOfCategoryDetailData 
+    {
+        /// <summary>
+        /// Filter rows according to the given condition
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("$filter", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Filter { get; set; }
+        
+        /// <summary>
+        /// Order rows before limited/offset
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("$orderby", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Orderby { get; set; }
+        
+        /// <summary>
+        /// Return rows limited to number given
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("$top", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? Top { get; set; }
+        
+        /// <summary>
+        /// Return rows Skipping the number given
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty("$skip", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? Skip { get; set; }
+    
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static ODataRequestBaseOfCategoryDetailData FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ODataRequestBaseOfCategoryDetailData>(data);
+        }
+    
+    }
+
+}

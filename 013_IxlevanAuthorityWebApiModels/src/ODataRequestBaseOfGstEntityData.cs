@@ -1,0 +1,37 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System.Net.Http;
+using System.ComponentModel.DataAnnotations;
+
+
+namespace Ixlevan.Authority.WebApi.Models
+{
+    #pragma warning disable // Disable all warnings
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public partial class ODataRequestBaseOfGstEntityData
+    {
+        [JsonProperty("$filter", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string Filter { get; set; }
+    
+        [JsonProperty("$orderby", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string Orderby { get; set; }
+    
+        [JsonProperty("$top", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public int? Top { get; set; }
+    
+        [JsonProperty("$skip", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public int? Skip { get; set; }
+
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+
+        public static ODataRequestBaseOfGstEntityData FromJson(string data) 
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ODataRequestBaseOfGstEntityData>(data);
+        }
+
+    }
+}

@@ -1,0 +1,31 @@
+namespace Ixlevan.Authority.WebApi.Models 
+{
+    using System = global::System;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public class ODataRequestBaseOfParcelData 
+    {
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("$filter", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Filter { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("$orderby", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Orderby { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("$top", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? Top { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("$skip", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? Skip { get; set; }
+        
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static ODataRequestBaseOfParcelData FromJson(string data) 
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ODataRequestBaseOfParcelData>(data);
+        }
+    }
+}

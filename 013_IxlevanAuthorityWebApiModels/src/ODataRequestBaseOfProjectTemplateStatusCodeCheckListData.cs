@@ -1,0 +1,46 @@
+using System = global::System;
+
+namespace Ixlevan.Authority.WebApi.Models
+{
+    /// <summary>
+    /// Query options for listing a template's status-code checklists. Every option is optional, and
+    /// unset options are left out.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public class ODataRequestBaseOfProjectTemplateStatusCodeCheckListData 
+    {
+        /// <summary>
+        /// The "$" names match the OData system query options, so do not rename them.
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("$filter", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Filter { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("$orderby", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Orderby { get; set; }
+        
+        /// <summary>
+        /// This is the page size, and null sends no limit. For example, Top 25 with Skip 50 asks
+        /// for the third page of twenty-five.
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("$top", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? Top { get; set; }
+        
+        /// <summary>
+        /// This is the number of rows passed over before the page starts, and null is the same as
+        /// zero.
+        /// </summary>
+        [Newtonsoft.Json.JsonPropertyAttribute("$skip", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public int? Skip { get; set; }
+        
+        public string ToJson() 
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(this);
+        }
+        
+        public static ODataRequestBaseOfProjectTemplateStatusCodeCheckListData FromJson(string data)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<ODataRequestBaseOfProjectTemplateStatusCodeCheckListData>(data);
+        }
+    
+    }
+}

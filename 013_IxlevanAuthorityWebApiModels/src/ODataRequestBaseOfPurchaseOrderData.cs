@@ -1,0 +1,31 @@
+using System.Net.Http;
+using System.Net.Http.Headers;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace Ixlevan.Authority.WebApi.Models
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
+    public class ODataRequestBaseOfPurchaseOrderData 
+    {
+        [JsonProperty("$filter", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string Filter { get; set; }
+        [JsonProperty("$orderby", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string Orderby { get; set; }
+        [JsonProperty("$top", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public int? Top { get; set; }
+        [JsonProperty("$skip", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public int? Skip { get; set; }
+    
+        public string ToJson() 
+        {
+            return JsonConvert.SerializeObject(this);
+        }
+    
+        public static ODataRequestBaseOfPurchaseOrderData FromJson(string data) 
+        {
+            return JsonConvert.DeserializeObject<ODataRequestBaseOfPurchaseOrderData>(data);
+        }
+    
+    }
+}

@@ -1,0 +1,318 @@
+using PriraTor.Connectors.CsvCreator.Common;
+using PriraTor.Connectors.Sdk.Client;
+using PriraTor.Connectors.Sdk.Client.Actions;
+using PriraTor.Connectors.Sdk.Client.Actions.Upload;
+using PriraTor.Connectors.Sdk.Common;
+using PriraTor.Connectors.Sdk.Core;
+using PriraTor.IO;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace PriraTor.Connectors.CsvCreator.Client.Actions
+{
+	[ActionDescriptor("UploadDocument", "Upload Document", Description = "Upload a New Document or Revised Document.")]
+	internal partial class UploadDocumentProvider : IUploadDocument
+	{
+		private readonly Connector _connector;
+
+		/// <summary>
+		/// Header field names look like "Header[2]:Column[3]"; only the start is anchored, so
+		/// trailing text after the column index is ignored.
+		/// </summary>
+		private readonly Regex _headerFieldRegex = new Regex("^Header\\[(?<line>[0-9]+)\\]:Column\\[(?<column>[0-9]+)\\]", RegexOptions.IgnoreCase);
+
+		/// <summary>
+		/// Data field names look like "Line[1]:Column[4]" with an optional ":Name" suffix that
+		/// becomes the column's header name when no Header fields exist.
+		/// </summary>
+		private readonly Regex _dataFieldRegex = new Regex("^Line\\[(?<line>[0-9]+)\\]:Column\\[(?<column>[0-9]+)\\](:(?<name>.*))?$", RegexOptions.IgnoreCase);
+
+		public UploadDocumentProvider(Connector connector)
+		{
+			_connector = connector;
+		}
+
+		public bool SettingDefinitions(IContext context, ISettings upload_settings)
+		{
+			return Settings.SettingDefinitions(context, upload_settings);
+		}
+
+		public ActionResult GetBuiltinUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSetDefinition upload_field_set)
+		{
+			return Fields.GetBuiltinUploadFields(context, connection_settings, upload_settings, upload_field_set);
+		}
+
+		public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields)
+		{
+			return ActionResult.Failed;
+		}
+
+		public ActionResult BrowseStaticFieldValue(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, string field_name, ref string field_value)
+		{
+			return ActionResult.Failed;
+		}
+
+		/// <summary>
+		/// Writes the upload fields as CSV rows to
+		/// OutputFolder/OutputBaseFilename.OutputFileExtension, then optionally copies the document
+		/// beside it. The resulting path is returned as the document ID. Any exception is logged
+		/// and reported as Error rather than Failed.
+		/// </summary>
+		public ActionResult UploadDocument(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet upload_field_set, string document_path, string index_file_path, IDocumentReferenceCollection document_references, IDocumentInfo document_info)
+		{
+			try
+			{
+				Settings settings = new Settings();
+				settings.Load(context, upload_settings);
+				string text = "";
+				bool flag = false;
+				// Without fields there would be no data row, and the header fallback in
+				// ParseUploadFields would throw on an empty list.
+				if (!upload_field_set.Fields.Any())
+				{
+					((ILogger)context).LogDebugMessage((LogLevel)4, "CSV Creator requires one or more upload fields to be defined");
+					context.LogUserErrorMessage("CSV Creator requires one or more upload fields to be defined.");
+					flag = false;
+				}
+				else
+				{
+					if (string.IsNullOrEmpty(settings.OutputFolder))
+					{
+						((ILogger)context).LogDebugMessage((LogLevel)16, "Using upload document folder path");
+						// Blank settings fall back to the document's own folder and name, so
+						// "C:\in\scan.pdf" yields "C:\in\scan.csv".
+						settings.OutputFolder = Path.GetDirectoryName(document_path);
+					}
+					if (string.IsNullOrEmpty(settings.OutputBaseFilename))
+					{
+						((ILogger)context).LogDebugMessage((LogLevel)16, "Using upload document base filename");
+						settings.OutputBaseFilename = Path.GetFileNameWithoutExtension(document_path);
+					}
+					if (string.IsNullOrEmpty(settings.OutputFileExtension))
+					{
+						((ILogger)context).LogDebugMessage((LogLevel)16, "Defaulting to CSV file extension");
+						settings.OutputFileExtension = "csv";
+					}
+					text = Path.Combine(settings.OutputFolder, settings.OutputBaseFilename + "." + settings.OutputFileExtension);
+					if (!Directory.Exists(settings.OutputFolder))
+					{
+						((ILogger)context).LogDebugMessage((LogLevel)8, "Creating directory '" + settings.OutputFolder + "'");
+						Directory.CreateDirectory(settings.OutputFolder);
+					}
+					// Parsed before the file is opened so a bad field name fails without touching
+					// an existing file.
+					var (list, list2) = ParseUploadFields(context, upload_field_set);
+					// Append to an existing file writes data rows only; Append to a missing file
+					// is treated like Overwrite below so the new file gets its header.
+					bool flag2 = settings.ExistingBehaviour == ExistingBehaviours.Append && File.Exists(text);
+					bool flag3 = settings.ExistingBehaviour == ExistingBehaviours.Append && !File.Exists(text);
+					bool flag4 = settings.ExistingBehaviour == ExistingBehaviours.NewVersion;
+					bool flag5 = settings.ExistingBehaviour == ExistingBehaviours.Overwrite;
+					if (flag2)
+					{
+						// Reuses the existing file's detected encoding so appended rows match the
+						// earlier bytes, falling back to the configured encoding when none is
+						// detected.
+						Encoding encoding = FileUtil.DetectEncodingOrNull(text) ?? settings.OutputTextEncoding;
+						((ILogger)context).LogDebugMessage((LogLevel)8, "Appending file '" + text + "'");
+						// FileShare.None keeps other writers out while rows are appended.
+						using (FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+						{
+							fileStream.Seek(0L, SeekOrigin.End);
+							using StreamWriter writer = new StreamWriter(fileStream, encoding);
+							foreach (CsvDataRow item in list2.OrderBy((CsvDataRow i) => i.LineNo))
+							{
+								((ILogger)context).LogDebugMessage((LogLevel)8, $"Writing data line #{item.LineNo}");
+								CsvUtil.WriteLine(writer, item.SortedItems.Select((CsvDataValue i) => i.Value).ToArray());
+							}
+						}
+					}
+					if (flag4)
+					{
+						// The version number is read from a parenthesised suffix, and the next
+						// free number is used; the new path is then created fresh below.
+						int fileSubVersion = FileSystemUtil.GetFileSubVersion(text, "\\(", "\\)");
+						text = FileSystemUtil.GenerateVersionedFilePath(text, fileSubVersion + 1);
+					}
+					// FileMode.Create truncates any existing file, which is what Overwrite needs.
+					if (flag5 || flag4 || flag3)
+					{
+						((ILogger)context).LogDebugMessage((LogLevel)8, "Creating file '" + text + "'");
+						using FileStream fileStream2 = new FileStream(text, FileMode.Create, FileAccess.Write, FileShare.None);
+						using StreamWriter writer2 = new StreamWriter(fileStream2, settings.OutputTextEncoding);
+						if (settings.CreateHeader)
+						{
+							// Several header lines are written in line-number order, each with
+							// columns ordered by column number.
+							foreach (CsvHeaderRow item2 in list.OrderBy((CsvHeaderRow i) => i.LineNo))
+							{
+								((ILogger)context).LogDebugMessage((LogLevel)8, "Writing header line");
+								CsvUtil.WriteLine(writer2, item2.SortedItems.Select((CsvHeaderValue i) => i.HeaderName).ToArray());
+							}
+						}
+						foreach (CsvDataRow item3 in list2.OrderBy((CsvDataRow i) => i.LineNo))
+						{
+							((ILogger)context).LogDebugMessage((LogLevel)8, $"Writing data line #{item3.LineNo}");
+							CsvUtil.WriteLine(writer2, item3.SortedItems.Select((CsvDataValue i) => i.Value).ToArray());
+						}
+					}
+					if (settings.CopyDocument)
+					{
+						// The copy takes the CSV path with the document's extension, so it
+						// overwrites any file of that name; the document ID then points at the
+						// copy, not the CSV.
+						text = Path.ChangeExtension(text, Path.GetExtension(document_path));
+						CopyDocument(context, document_path, text, settings.UseTmpExtensionDuringTransfer);
+					}
+					((ILogger)context).LogDebugMessage((LogLevel)8, "Create successful");
+					flag = true;
+				}
+				if (flag)
+				{
+					((ILogger)context).LogDebugMessage((LogLevel)16, "Document ID = " + text);
+					document_references.Add("DOCID", "Document ID", text, text, text, (DocumentReferenceTypes)1);
+					return ActionResult.Success;
+				}
+				return ActionResult.Failed;
+			}
+			catch (Exception ex)
+			{
+				((ILogger)context).LogException((LogLevel)2, ex, false);
+				context.LogUserErrorMessage("UploadDocument Ex: " + ex.Message);
+				return ActionResult.Error;
+			}
+		}
+
+		private void CopyDocument(ILogger logger, string source_file, string target_file, bool use_tmp_extension_during_transfer)
+		{
+			if (use_tmp_extension_during_transfer)
+			{
+				CopyDocumentWithTmpExtensionDuringTransfer(logger, source_file, target_file);
+			}
+			else
+			{
+				CopyDocumentInternal(logger, source_file, target_file);
+			}
+		}
+
+		private void CopyDocumentWithTmpExtensionDuringTransfer(ILogger logger, string source_file, string target_file)
+		{
+			// Copying under a ".tmp" name first means the final name only appears once the copy is
+			// complete.
+			string text = target_file + ".tmp";
+			CopyDocumentInternal(logger, source_file, text);
+			logger.LogDebugMessage((LogLevel)8, "Renaming temporary file '" + text + "' to '" + target_file + "'");
+			// File.Move fails if the target exists, so any earlier file is deleted first.
+			if (File.Exists(target_file))
+			{
+				File.Delete(target_file);
+			}
+			File.Move(text, target_file);
+		}
+
+		private void CopyDocumentInternal(ILogger logger, string source_file, string target_file)
+		{
+			FileInfo fileInfo = new FileInfo(source_file);
+			logger.LogDebugMessage((LogLevel)8, "Copying document to '" + target_file + "'. FileLength=" + ByteFormatter.FormatValue(fileInfo.Length, ByteFormats.Auto, "#,##0", "#,##0.0"));
+			// Overwrites any existing target.
+			File.Copy(source_file, target_file, overwrite: true);
+		}
+
+		/// <summary>
+		/// Splits fields into header values and data values and groups each by line number. A field
+		/// matching neither pattern goes into data line 1 at column 0, with its own name as header;
+		/// several such fields share column 0 and keep their field-set order under the stable sort.
+		/// </summary>
+		private (List<CsvHeaderRow>, List<CsvDataRow>) ParseUploadFields(IContext context, IFieldSet upload_field_set)
+		{
+			List<CsvHeaderValue> list = new List<CsvHeaderValue>();
+			List<CsvDataValue> list2 = new List<CsvDataValue>();
+			foreach (ITargetField field in upload_field_set.Fields)
+			{
+				if (_headerFieldRegex.IsMatch(((IFieldObject)field).Name))
+				{
+					Match match = _headerFieldRegex.Match(((IFieldObject)field).Name);
+					list.Add(new CsvHeaderValue
+					{
+						LineNo = int.Parse(match.Groups["line"].Value),
+						ColumnNo = int.Parse(match.Groups["column"].Value),
+						HeaderName = field.Value
+					});
+				}
+				else if (_dataFieldRegex.IsMatch(((IFieldObject)field).Name))
+				{
+					Match match2 = _dataFieldRegex.Match(((IFieldObject)field).Name);
+					list2.Add(new CsvDataValue
+					{
+						LineNo = int.Parse(match2.Groups["line"].Value),
+						ColumnNo = int.Parse(match2.Groups["column"].Value),
+						HeaderName = match2.Groups["name"]?.Value,
+						Value = field.Value
+					});
+				}
+				else
+				{
+					list2.Add(new CsvDataValue
+					{
+						LineNo = 1,
+						ColumnNo = 0,
+						HeaderName = ((IFieldObject)field).Name,
+						Value = field.Value
+					});
+				}
+			}
+			((ILogger)context).LogDebugMessage((LogLevel)8, "Constructing data lines");
+			List<CsvDataRow> list3 = new List<CsvDataRow>();
+			foreach (CsvDataValue data_item in list2)
+			{
+				CsvDataRow csvDataRow = list3.FirstOrDefault((CsvDataRow row) => row.LineNo == data_item.LineNo);
+				if (csvDataRow == null)
+				{
+					csvDataRow = new CsvDataRow();
+					csvDataRow.LineNo = data_item.LineNo;
+					list3.Add(csvDataRow);
+				}
+				csvDataRow.Items.Add(data_item);
+			}
+			((ILogger)context).LogDebugMessage((LogLevel)8, "Constructing header lines");
+			List<CsvHeaderRow> list4 = new List<CsvHeaderRow>();
+			// With no Header fields, a single header line is derived from the first data line's
+			// header names.
+			if (list.Any())
+			{
+				foreach (CsvHeaderValue header_item in list)
+				{
+					CsvHeaderRow csvHeaderRow = list4.FirstOrDefault((CsvHeaderRow row) => row.LineNo == header_item.LineNo);
+					if (csvHeaderRow == null)
+					{
+						csvHeaderRow = new CsvHeaderRow();
+						csvHeaderRow.LineNo = header_item.LineNo;
+						list4.Add(csvHeaderRow);
+					}
+					csvHeaderRow.Items.Add(header_item);
+				}
+			}
+			else
+			{
+				((ILogger)context).LogDebugMessage((LogLevel)16, "Getting header names from data fields");
+				CsvHeaderRow csvHeaderRow2 = new CsvHeaderRow();
+				list4.Add(csvHeaderRow2);
+				// First() is the line seen first, not necessarily the lowest line number.
+				foreach (CsvDataValue sortedItem in list3.First().SortedItems)
+				{
+					csvHeaderRow2.Items.Add(new CsvHeaderValue
+					{
+						LineNo = 1,
+						ColumnNo = sortedItem.ColumnNo,
+						HeaderName = sortedItem.HeaderName
+					});
+				}
+			}
+			return (list4, list3);
+		}
+	}
+}

@@ -1,0 +1,20 @@
+namespace GalmeVik.Common
+{
+    using GalmeVik.Legacy.Classes;
+
+
+    /// <summary>Defines the <see cref="FolderRefreshModes" />.
+    /// </summary>
+    internal enum FolderRefreshModes
+    {
+        /// <summary>Defines the RefreshAll.
+        /// </summary>
+        RefreshAll = 0,
+        /// <summary>Defines the RefreshToFirstFile.
+        /// </summary>
+        RefreshToFirstFile = 1,
+        /// <summary>Defines the RefreshFoldersOnly.
+        /// </summary>
+        RefreshFoldersOnly = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace GalmeVik.Common
+{
+    enum PluginLookupTypes
+    {
+        Browse = 0,
+        Validation = 1
+    }
+}

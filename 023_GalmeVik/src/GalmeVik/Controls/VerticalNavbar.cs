@@ -1,0 +1,478 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
+using GalmeVik.Common;
+using GalmeVik.Properties;
+using PriraTor.Models;
+
+namespace GalmeVik.Controls
+{
+    public partial class VerticalNavbar : UserControl
+    {
+        public VerticalNavbar()
+        {
+            InitializeComponent();
+
+            // Rows are 1.5 times the font height, truncated. A 17 px font gives 25 px rows, and a
+            // 467 px tree gives a 311 px tree.
+            Navbar_TreeView.ItemHeight = (int)(Font.Height * 1.5);
+            Navbar_TreeView.Height = (int)Math.Truncate(Navbar_TreeView.Height / 1.5);
+
+            // The root has no tree node of its own. Its children are the tree view's top-level
+            // nodes, so Items lists the top-level entries.
+            _rootItem = new NavbarItem("Root", this, Navbar_TreeView);
+        }
+
+        private readonly NavbarItem _rootItem;
+        private bool _movingItem;
+
+        public NavbarItemCollection Items => _rootItem.Items;
+
+        public NavbarItem SelectedItem
+        {
+            // This is null when nothing is selected or the node's Tag is not a NavbarItem.
+            get => Navbar_TreeView.SelectedNode?.Tag as NavbarItem;
+            // Null clears the selection. The root item also maps to null because it has no tree
+            // node.
+            set => Navbar_TreeView.SelectedNode = value?.TreeNodeInternal;
+        }
+
+        public void Clear()
+        {
+            _rootItem.Items.Clear();
+            Navbar_TreeView.Nodes.Clear();
+        }
+
+
+        private void Add_Button_Click(object sender, EventArgs e)
+        {
+            var item = SelectedItem;
+            if (item?.CanAddItems == true)
+            {
+                var child = item.Items.Add(null, "new item");
+                // The add event is raised before the new item is expanded into view and selected,
+                // so handlers see the item before its select events.
+                OnItemAdded(child);
+                item.Expand();
+                SelectedItem = child;
+            }
+        }
+
+        private void Remove_Button_Click(object sender, EventArgs e)
+        {
+            var item = SelectedItem;
+            // The button is only enabled when UpdateButtons found both the parent and the item
+            // removable.
+            if (item.Parent.CanRemoveItems)
+            {
+                item.Remove();
+                OnItemRemoved(item);
+            }
+            
+        }
+
+        private void MoveUp_Button_Click(object sender, EventArgs e)
+        {
+            MoveSelectedItem( -1);
+        }
+
+        private void MoveDown_Button_Click(object sender, EventArgs e)
+        {
+            MoveSelectedItem( 1);
+        }
+
+        /// <summary>
+        /// Step is -1 or 1. The target index is checked against the count before removal. Moving B
+        /// down in A,B,C gives index 2. Removing B leaves A,C, and inserting at 2 gives A,C,B.
+        /// </summary>
+        private void MoveSelectedItem( int step)
+        {
+            var item = SelectedItem;
+            if (item != null)
+            {
+                var parent = item.Parent;
+                if (parent?.CanReorderItems == true)
+                {
+                    var index = item.Index + step;
+                    if ( index >= 0 && index < parent.Items.Count)
+                    {
+                        // Detaching the selected node makes the tree change its selection. This
+                        // flag hides those transient select events from listeners, and finally
+                        // clears it even if a handler throws.
+                        _movingItem = true;
+                        try
+                        {
+                            parent.Items.Remove(item);
+                            // Listeners see a move as ItemRemoved followed by ItemInserted, never
+                            // ItemAdded.
+                            OnItemRemoved(item);
+                            parent.Items.Insert(index, item);
+                            OnItemInserted(item, index);
+                            // Removing the node lost the selection. The select events are
+                            // suppressed here, so the buttons are refreshed by hand.
+                            Navbar_TreeView.SelectedNode = item.TreeNodeInternal;
+                            UpdateButtons();
+                        }
+                        finally
+                        {
+                            _movingItem = false;
+                        }
+                    }
+                }
+            }
+        }
+
+        private void Navbar_TreeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // ignore notification generated by item move
+            if (!_movingItem)
+            {
+                var selected_item = e.Node.Tag as NavbarItem;
+                // Buttons are updated before listeners hear of the new selection.
+                UpdateButtons();
+                OnAfterSelect(selected_item);
+            }
+        }
+
+        private void Navbar_TreeView_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+        {
+            // ignore notification generated by item move
+            if (!_movingItem)
+            {
+                var cancel = e.Cancel;
+                // Handlers receive the item being left, not e.Node, and can cancel to keep it
+                // selected.
+                OnBeforeSelect(SelectedItem, ref cancel);
+                e.Cancel = cancel;
+            }
+        }
+
+        private void Navbar_TreeView_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            // Unknown marks a programmatic change, such as setting NavbarItem.Checked, so only
+            // user clicks or keys raise ItemCheckChanged.
+            if (e.Action != TreeViewAction.Unknown)
+            {
+                var item = e.Node.Tag as NavbarItem;
+            
+                // only use this to notify changes to check box, not on checking nodes because of parent checks
+                Navbar_TreeView.Refresh();
+                OnItemCheckChanged(item);
+            }
+
+        }
+
+        #region Draw tree
+
+        
+
+        /// <summary>
+        /// Used both for the indent strip and for each row's outline.
+        /// </summary>
+        public static Color BORDER_COLOR = Color.FromArgb(241, 239, 226);
+
+        private void Navbar_TreeView_DrawNode(object sender, DrawTreeNodeEventArgs e)
+        {
+            // A row with no width or height has nothing to paint.
+            if (e.Bounds.Width < 1)
+            {
+                return;
+            }
+
+            if (e.Bounds.Height < 1)
+            {
+                return;
+            }
+
+            
+            var item = e.Node.Tag as NavbarItem;
+
+            var back_colour = Navbar_TreeView.BackColor;
+            var text_colour = Navbar_TreeView.ForeColor;
+            // Selected wins over hot-tracked when both flags are set.
+            if ((e.State & TreeNodeStates.Selected) != 0)
+            {
+                back_colour = SystemColors.Highlight;
+                text_colour = SystemColors.HighlightText;
+            }
+            else if ((e.State & TreeNodeStates.Hot) != 0)
+            {
+                back_colour = SystemColors.HotTrack;
+                text_colour = SystemColors.HighlightText;
+            }
+
+            DrawNodeBackground(e, back_colour);
+            DrawNodeBorder(e, BORDER_COLOR);
+
+            if (e.Node.Nodes.Count > 0)
+            {
+                DrawNodePlusMinus(e);
+            }
+
+            if (item?.ShowCheckBox == true)
+            {
+                DrawNodeCheckBox(e, item);
+            }
+
+            // The text starts where the tree places the node's text and runs to the right edge of
+            // the visible area.
+            var text_rect = e.Node.Bounds;
+            text_rect.Width = Navbar_TreeView.DisplayRectangle.Width - e.Node.Bounds.Left;
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.TreeView.Font, text_rect, text_colour, back_colour, TextFormatFlags.VerticalCenter);
+
+            // Every part of the row is painted here, including arrows and check boxes.
+            e.DrawDefault = false;
+        }
+
+
+        private void DrawNodeBackground(DrawTreeNodeEventArgs e, Color back_colour)
+        {
+            var rect = e.Node.Bounds;
+            // The fill runs from the node's text start to the right edge. The indent area to its
+            // left is painted by DrawNodeBorder.
+            rect.Width = Navbar_TreeView.DisplayRectangle.Width - rect.X;
+            using( var brush = new SolidBrush(back_colour))
+            {
+                e.Graphics.FillRectangle( brush, rect);
+            }
+        }
+
+        private void DrawNodeBorder(DrawTreeNodeEventArgs e, Color border_colour)
+        {
+            // Top-level rows have no indent. Deeper rows get a solid strip Level × Indent wide;
+            // with Level 2 and Indent 19 that is 38 px.
+            if (e.Node.Level > 0)
+            {
+                var border_rect = new Rectangle
+                {
+                    X = e.Bounds.X, 
+                    Y = e.Node.Bounds.Y, 
+                    Width = e.Node.Level * Navbar_TreeView.Indent, 
+                    Height = e.Node.Bounds.Height
+                };
+
+                using (var brush = new SolidBrush(border_colour))
+                {
+                    e.Graphics.FillRectangle(brush, border_rect);
+                }
+            }
+
+            var rect = e.Node.Bounds;
+            rect.X = e.Bounds.X + e.Node.Level * Navbar_TreeView.Indent;
+            // The 1 px pen covers Width + 1 pixels, so subtracting 1 keeps the right and bottom
+            // edges inside the row.
+            rect.Width = Navbar_TreeView.DisplayRectangle.Width - rect.X - 1;
+            rect.Height = e.Node.Bounds.Height - 1;
+            using (var pen = new Pen(border_colour, 1))
+            {
+                e.Graphics.DrawRectangle(pen, rect);
+            }
+        }
+
+        private void DrawNodePlusMinus(DrawTreeNodeEventArgs e)
+        {
+            // The arrow occupies the indent-wide column at the node's own level.
+            var plus_minus_bounds = new Rectangle
+            {
+                X = e.Bounds.X + e.Node.Level * Navbar_TreeView.Indent,
+                Y = e.Node.Bounds.Top,
+                Width = Navbar_TreeView.Indent,
+                Height = Navbar_TreeView.ItemHeight
+            };
+
+
+            var points = new Point[3];
+            // An expanded node gets a downward chevron 10 wide and 6 tall; a collapsed one gets a
+            // rightward chevron 6 wide and 10 tall. Both are centred; with Indent 19 and width 10
+            // the left offset is (19 - 10) / 2 = 4.
+            if (e.Node.IsExpanded)
+            {
+                var size = new Size(10,6);
+
+                points[0] = new Point(plus_minus_bounds.Left + (plus_minus_bounds.Width - size.Width) / 2,  plus_minus_bounds.Top + (plus_minus_bounds.Height - size.Height) / 2);
+                points[1] = new Point(plus_minus_bounds.Left + plus_minus_bounds.Width / 2, points[0].Y + size.Height);
+                points[2] = new Point(plus_minus_bounds.Right - (plus_minus_bounds.Width - size.Width) / 2, points[0].Y);
+            }
+            else
+            {
+                var size = new Size(6, 10);
+
+                points[0] = new Point(plus_minus_bounds.Left + (plus_minus_bounds.Width - size.Width) / 2, plus_minus_bounds.Top + (plus_minus_bounds.Height - size.Height) / 2);
+                points[1] = new Point(plus_minus_bounds.Right - (plus_minus_bounds.Width - size.Width) / 2, points[0].Y + size.Height / 2);
+                points[2] = new Point(points[0].X, points[0].Y + size.Height);
+            }
+
+            using (var pen = new Pen(Navbar_TreeView.ForeColor, 2))
+            {
+                e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                e.Graphics.DrawLines(pen, points);
+            }
+        }
+
+
+        private void DrawNodeCheckBox(DrawTreeNodeEventArgs e, NavbarItem item)
+        {
+            // The check box sits one indent column to the right of the arrow column.
+            var x = e.Bounds.X + (e.Node.Level + 1) * Navbar_TreeView.Indent;
+
+            var state = item.Checked ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal;
+
+            var size = CheckBoxRenderer.GetGlyphSize(e.Graphics, state);
+
+            var point = new Point( x, e.Node.Bounds.Top + (e.Node.Bounds.Height - size.Height) / 2);
+
+            CheckBoxRenderer.DrawCheckBox(e.Graphics, point, state);
+        }
+
+        #endregion
+
+        private void UpdateButtons()
+        {
+            var selected_item = SelectedItem;
+            var parent_item = selected_item.Parent;
+
+            Add_Button.Enabled = selected_item.CanAddItems;
+
+            if (parent_item != null)
+            {
+                var index = parent_item.FindChildInternal(selected_item);
+
+                Remove_Button.Enabled = parent_item.CanRemoveItems && selected_item.CanRemove;
+
+                // Only the buttons enforce CanMove and CanRemove; MoveSelectedItem itself checks
+                // just CanReorderItems and bounds.
+                if (parent_item.CanReorderItems && selected_item.CanMove)
+                {
+                    if (index > 0)
+                    {
+                        var prev = parent_item.Items[index-1];
+                        // A swap is allowed only when the neighbour is itself removable, so
+                        // non-removable items stay fixed in place.
+                        MoveUp_Button.Enabled = prev.CanRemove;
+                    }
+                    else
+                    {
+                        MoveUp_Button.Enabled = false;
+                    }
+
+                    if (index < (parent_item.ChildCountInternal - 1))
+                    {
+                        var next = parent_item.Items[index+1];
+                        MoveDown_Button.Enabled = next.CanRemove;
+                    }
+                    else
+                    {
+                        MoveDown_Button.Enabled = false;
+                    }
+                }
+                else
+                {
+                    MoveUp_Button.Enabled = false;
+                    MoveDown_Button.Enabled = false;
+                }
+            }
+            else
+            {
+                Remove_Button.Enabled = false;
+                MoveUp_Button.Enabled = false;
+                MoveDown_Button.Enabled = false;
+            }
+        }
+
+        public class ItemEventArgs
+        {
+            public ItemEventArgs(NavbarItem item)
+            {
+                Item = item;
+            }
+
+            public NavbarItem Item { get; set; }
+        }
+
+        public class InsertEventsArgs : ItemEventArgs
+        {
+            public InsertEventsArgs(NavbarItem item, int index) : base(item)
+            {
+                Index = index;
+            }
+
+            public int Index { get; }
+        }
+
+        /// <summary>
+        /// Inside this class this nested type hides System.ComponentModel.CancelEventArgs.
+        /// </summary>
+        public class CancelEventArgs : ItemEventArgs
+        {
+
+            public CancelEventArgs(NavbarItem item, bool cancel) : base(item)
+            {
+                Cancel = cancel;
+            }
+
+            public bool Cancel { get; set; }
+        }
+
+        public delegate void ItemDelegate(ItemEventArgs e);
+        public delegate void InsertDelegate(InsertEventsArgs e);
+        public delegate void CancelDelegate(CancelEventArgs e);
+
+        public event CancelDelegate BeforeSelect;
+        public event ItemDelegate AfterSelect;
+        public event ItemDelegate Renamed;
+        public event ItemDelegate ItemAdded;
+        public event InsertDelegate ItemInserted;
+        public event ItemDelegate ItemRemoved;
+        public event ItemDelegate ItemCheckChanged;
+        /// <summary>
+        /// All handlers share one args object, so the last handler to set Cancel decides the
+        /// outcome.
+        /// </summary>
+        public void OnBeforeSelect(NavbarItem item, ref bool cancel)
+        {
+            var e = new CancelEventArgs(item, cancel);
+            BeforeSelect?.Invoke(e);
+            cancel = e.Cancel;
+        }
+
+        public void OnAfterSelect(NavbarItem item)
+        {
+            var e = new ItemEventArgs(item);
+            AfterSelect?.Invoke(e);
+        }
+
+        protected void OnItemRenamed(NavbarItem item)
+        {
+            var e = new ItemEventArgs(item);
+            Renamed?.Invoke(e);
+        }
+
+        protected void OnItemAdded(NavbarItem item)
+        {
+            var e = new ItemEventArgs(item);
+            ItemAdded?.Invoke(e);
+        }
+
+        protected void OnItemRemoved(NavbarItem item)
+        {
+            var e = new ItemEventArgs(item);
+            ItemRemoved?.Invoke(e);
+        }
+
+        protected void OnItemInserted(NavbarItem item, int index)
+        {
+            var e = new InsertEventsArgs(item, index);
+            ItemInserted?.Invoke(e);
+        }
+
+        protected void OnItemCheckChanged(NavbarItem item)
+        {
+            var e = new ItemEventArgs(item);
+            ItemCheckChanged?.Invoke(e);
+        }
+    }
+}

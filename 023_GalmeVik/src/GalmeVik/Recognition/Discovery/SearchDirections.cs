@@ -1,0 +1,11 @@
+namespace GalmeVik.Recognition.Discovery
+{
+    /// <summary>
+    /// The direction in which to search from an anchor word.
+    /// </summary>
+    internal enum SearchDirections
+    {
+        Up,
+        Down
+    }
+}

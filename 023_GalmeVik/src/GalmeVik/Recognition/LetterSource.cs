@@ -1,0 +1,18 @@
+namespace GalmeVik.Recognition
+{
+    /// <summary>
+    /// Records which engine or path produced each recognised letter. Unknown is 0, the default
+    /// value.
+    /// </summary>
+    internal enum LetterSource
+    {
+        Unknown,
+        ImageGearOcr, 
+        InternalOcr,
+        SmartZoneOcr,
+        SmartZoneIcr,
+        RecogniformIcr,
+        PdfText,
+        InternallyCreated
+    }
+}

@@ -1,0 +1,12 @@
+namespace PriraTor.LineItems.UI.WinForms
+{
+    /// <summary>
+    /// NoHeader draws the grid without its header row.
+    /// </summary>
+    internal enum GridDrawTypes
+    {
+        None,
+        Full,
+        NoHeader
+    }
+}

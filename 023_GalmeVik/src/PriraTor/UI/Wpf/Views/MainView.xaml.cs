@@ -1,0 +1,32 @@
+using System.Windows;
+using Drarivan.TwainPro;
+using PriraTor.UI.Wpf.Framework;
+using PriraTor.Windows.Wpf;
+using PriraTor.Windows.Wpf.Extensions;
+using GalmeVik;
+using GalmeVik.Common;
+using GalmeVik.Jobs;
+using GalmeVik.OperatorConsole.Windows;
+using GalmeVik.Settings;
+using GalmeVik.Utilities;
+
+namespace PriraTor.UI.Wpf.Views
+{
+    /// <summary>
+    /// Interaction logic for MainView.xaml
+    /// </summary>
+    public partial class MainView
+    {
+        #region Members and Constructor
+
+        /// <summary>
+        /// The view only loads its XAML; the code below adds no behaviour.
+        /// </summary>
+        public MainView()
+        {
+            InitializeComponent();
+        }
+
+        #endregion // Members and Constructor
+    }
+}

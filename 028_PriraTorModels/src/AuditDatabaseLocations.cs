@@ -1,0 +1,14 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// The first member is fixed at 0. The rest follow in declared order, so reordering them
+	/// changes stored numbers.
+	/// </summary>
+	public enum AuditDatabaseLocations
+	{
+		AllUsersDataDirectory=0,
+		CurrentUsersDataDirectory,
+		ApplicationDataDirectory,
+		CustomDirectory
+	}
+}

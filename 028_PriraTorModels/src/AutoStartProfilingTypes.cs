@@ -1,0 +1,17 @@
+using System;
+
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// These values are bit flags and can be combined. For example, 3 means import folder plus
+	/// import file.
+	/// </summary>
+	[Flags]
+	public enum AutoStartProfilingTypes
+	{
+		StartOnNone = 0,
+		StartOnImportFolder = 1,
+		StartOnImportFile = 2,
+		StartOnScan = 4
+	}
+}

@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// These are the sources of batch identifiers.
+	/// </summary>
+	public enum BatchIdentifierSources
+	{ 
+		None,
+		LocalSource,
+		NetworkSource
+	}
+}

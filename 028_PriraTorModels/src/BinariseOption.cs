@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// These control binarisation: off, automatic, or forced.
+	/// </summary>
+	public enum BinariseOption
+	{ 
+		NoBinarise,
+		BinariseAuto,
+		BinariseForce
+	}
+}

@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// These are business number formats accepted for validation.
+	/// </summary>
+	public enum BusinessNumberValidationTypes
+	{
+		AustralianBusinessNumber,
+		NewZealandGSTNumber,
+		CanadianBusinessNumber
+	}
+}

@@ -1,0 +1,16 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// These are the sources for a cell's value.
+	/// </summary>
+	public enum CellValueSources
+	{ 
+		NoAlternateSource,
+		TextValue,
+		QueryResult,
+		LookupValue,
+		SearchResult,
+		KfiPluginSearch,
+		AlternatePluginSearch
+	}
+}

@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// These are the tabs of the subfolder dialog.
+	/// </summary>
+	public enum ChooseSubfolderDialogTabs
+	{
+		TreeViewTab,
+		ListViewTab
+	}
+}

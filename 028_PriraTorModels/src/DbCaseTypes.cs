@@ -1,0 +1,14 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// The values are explicit, so reordering the members does not renumber them.
+	/// </summary>
+	public enum DbCaseTypes
+	{
+		DbDefault = 0,
+		DbAllUpper = 1,
+		DbAllLower = 2,
+		DbUserUpper = 3,
+		DbUserLower = 4
+	}
+}

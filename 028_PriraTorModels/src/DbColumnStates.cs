@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	/// <summary>
+	/// The values are implicit, so inserting a member renumbers every later state.
+	/// </summary>
+	public enum DbColumnStates
+	{
+		DefaultState,
+		RetainState,
+		LockedState
+	}
+}

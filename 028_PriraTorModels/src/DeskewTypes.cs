@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	public enum DeskewTypes
+	{
+		/// <summary>
+		/// None is 0, so it is what an unset field holds.
+		/// </summary>
+		None,
+		NormalDeskew,
+		FaxDeskew
+	}
+}

@@ -1,0 +1,19 @@
+namespace PriraTor.Models
+{
+	public enum DiscoveryComparisonsTypes
+	{
+		/// <summary>
+		/// The values are implicit, so inserting a comparison renumbers every later member.
+		/// </summary>
+		ValueIsBlank,
+		ValueIsNotBlank,
+		ValueEquals,
+		ValueDoesNotEqual,
+		ValueStartsWith,
+		ValueEndsWith,
+		ValueContains,
+		ValueContainsAny,
+		ValueInArray,
+		ValueContainsRegex
+	}
+}

@@ -1,0 +1,14 @@
+namespace PriraTor.Models
+{
+	public enum EnhancementEnabled_Type
+	{
+		/// <summary>
+		/// The values are single bits but the enum has no Flags attribute, so combined values print
+		/// as numbers.
+		/// </summary>
+		NoneEnabled = 0,
+		ImportFile = 1,
+		ImportFolder = 2,
+		Scan = 4,
+	}
+}

@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	public enum ExceptionReasonStates
+	{
+		/// <summary>
+		/// ExceptionReasonDisabled is 0 and is the default for an unset field.
+		/// </summary>
+		ExceptionReasonDisabled,
+		ExceptionReasonAllowed,
+		ExceptionReasonMandatory
+	}
+}

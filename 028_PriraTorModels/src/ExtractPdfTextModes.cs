@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum ExtractPdfTextModes
+	{
+		/// <summary>
+		/// ExtractNone is 0 and is the default for an unset field.
+		/// </summary>
+		ExtractNone,
+		ExtractAll
+	}
+}

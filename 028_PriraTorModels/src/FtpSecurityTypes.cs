@@ -1,0 +1,9 @@
+namespace PriraTor.Models
+{
+	public enum FtpSecurityTypes
+	{
+		NoSecurity,
+		ExplicitSSLTLS,
+		ImplicitSSLTLS
+	}
+}

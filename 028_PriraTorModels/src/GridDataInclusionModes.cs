@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	public enum GridDataInclusionModes
+	{
+		/// <summary>
+		/// AlwaysInclude is 0 and is the default for an unset field.
+		/// </summary>
+		AlwaysInclude,
+		ExcludeByDefault,
+		IncludeByDefault
+	}
+}

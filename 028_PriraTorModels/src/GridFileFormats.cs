@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum GridFileFormats
+	{
+		/// <summary>
+		/// CsvFile is 0 and is the default for an unset field.
+		/// </summary>
+		CsvFile,
+		XmlFile
+	}
+}

@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum GridPageFlags
+	{
+		PageFlags_None = 0,
+		/// <summary>
+		/// PageFlags_Headerless is 1 by implicit numbering. The enum has no Flags attribute.
+		/// </summary>
+		PageFlags_Headerless
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace PriraTor.Models
+{
+	[Flags]
+	public enum GridSummaryRowFlags
+	{
+		/// <summary>
+		/// ShowNone is 0. The other members are single bits that can be combined.
+		/// </summary>
+		ShowNone = 0,
+		ShowOutputTo = 1,
+		ShowTotals = 2,
+		ShowChecks = 4,
+		ShowDifference = 8,
+	}
+}

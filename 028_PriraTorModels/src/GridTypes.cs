@@ -1,0 +1,17 @@
+namespace PriraTor.Models
+{
+	public enum GridTypes
+	{
+		/// <summary>
+		/// The value 1 is unused. Ocr is 2 and the members after it count up to XML, which is 8.
+		/// </summary>
+		None,
+		Ocr = 2,
+		OcrHeadersOnly,
+		Manual,
+		SQL,
+		KfiConnector,
+		AlternativeConnector,
+		XML
+	}
+}

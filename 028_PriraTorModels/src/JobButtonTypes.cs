@@ -1,0 +1,20 @@
+namespace PriraTor.Models
+{
+	public enum JobButtonTypes
+	{
+		/// <summary>
+		/// None is 0 and is the default for an unset field.
+		/// </summary>
+		None,
+		JobMode,
+		UploadMode,
+		CommandMode,
+		BarcodeMode,
+		CommitMode,
+		AuditMode,
+		LookupMode,
+		URLMode,
+		KeyMode,
+		LoadMode
+	}
+}

@@ -1,0 +1,9 @@
+namespace PriraTor.Models
+{
+	public enum KfiExceptionFiles
+	{
+		None,
+		IndexFile,
+		IndexWithZoneExceptions
+	}
+}

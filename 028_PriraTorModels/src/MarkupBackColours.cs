@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum MarkupBackColours
+	{
+		/// <summary>
+		/// Transparent is 0 and is the default for an unset field.
+		/// </summary>
+		Transparent,
+		White
+	}
+}

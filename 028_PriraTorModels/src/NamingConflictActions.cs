@@ -1,0 +1,15 @@
+namespace PriraTor.Models
+{
+	public enum NamingConflictActions
+	{
+		/// <summary>
+		/// UndefinedAction is 0 and is the default for an unset field.
+		/// </summary>
+		UndefinedAction,
+		AddVersionSuffix,
+		OverwriteExisting,
+		PromptUser,
+		AppendToExisting,
+		PrependToExisting
+	}
+}

@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	public enum OdbcParameterTypes
+	{
+		/// <summary>
+		/// TextType is 0 and is the default for an unset field.
+		/// </summary>
+		TextType,
+		VarCharType,
+		IntegerType
+	}
+}

@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum PdfSpecVersions
+	{
+		/// <summary>
+		/// PdfSpecVersion_13 is 0 and is the default for an unset field.
+		/// </summary>
+		PdfSpecVersion_13,
+		PdfSpecVersion_14
+	}
+}

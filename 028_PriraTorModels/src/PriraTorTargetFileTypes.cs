@@ -1,0 +1,18 @@
+namespace PriraTor.Models
+{
+	public enum PriraTorTargetFileTypes
+	{
+		/// <summary>
+		/// These numbers differ from PriraTorFileType, for example Bitmap is 5 here and 4 there.
+		/// </summary>
+		Undefined = 0,
+		Tiff = 1,
+		Jpeg = 2,
+		PdfImageOnly = 3,
+		PdfTextSearchable = 4,
+		Bitmap = 5,
+		Gif = 6,
+		Png = 7,
+		Jpeg2000 = 8
+	}
+}

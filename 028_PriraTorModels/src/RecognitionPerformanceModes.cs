@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum RecognitionPerformanceModes
+	{
+		/// <summary>
+		/// PreferQuality is 0 and is the default for an unset field.
+		/// </summary>
+		PreferQuality,
+		PreferSpeed
+	}
+}

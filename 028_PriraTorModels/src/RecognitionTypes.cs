@@ -1,0 +1,17 @@
+namespace PriraTor.Models
+{
+	public enum RecognitionTypes
+	{
+		/// <summary>
+		/// NoRecognition is 0, and the members after it count up from 1.
+		/// </summary>
+		NoRecognition = 0,
+		BcrRecognition,
+		OcrRecognition,
+		IcrRecognition,
+		OmrRecognition,
+		MicrRecognition,
+		DiscoveryRecognition,
+		LineMarkRecognition
+	}
+}

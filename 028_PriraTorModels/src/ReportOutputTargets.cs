@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	public enum ReportOutputTargets
+	{
+		/// <summary>
+		/// Display is 0 and is the default for an unset field.
+		/// </summary>
+		Display,
+		File,
+		Email
+	}
+}

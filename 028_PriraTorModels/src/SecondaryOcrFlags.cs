@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum SecondaryOcrFlags
+	{
+		/// <summary>
+		/// OcrFlagsNone is 0 and is the default for an unset field.
+		/// </summary>
+		OcrFlagsNone,
+		ImproveConfOfLowConfChars
+	}
+}

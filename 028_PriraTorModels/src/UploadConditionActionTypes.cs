@@ -1,0 +1,12 @@
+namespace PriraTor.Models
+{
+	public enum UploadConditionActionTypes
+	{
+		/// <summary>
+		/// AlwaysRun is 0 and is the default for an unset field.
+		/// </summary>
+		AlwaysRun,
+		RunWhen,
+		SkipWhen
+	}
+}

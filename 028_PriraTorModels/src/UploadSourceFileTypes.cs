@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum UploadSourceFileTypes
+	{
+		/// <summary>
+		/// Csv is 0 and is the default for an unset field.
+		/// </summary>
+		Csv,
+		Xml
+	}
+}

@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+	public enum UploadSources
+	{
+		/// <summary>
+		/// File is 0 and is the default for an unset field.
+		/// </summary>
+		File,
+		Folder
+	}
+}

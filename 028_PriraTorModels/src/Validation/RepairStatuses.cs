@@ -1,0 +1,12 @@
+namespace PriraTor.Models.Validation
+{
+	public enum RepairStatuses
+	{
+		/// <summary>
+		/// RepairNotAttempted is 0 and is the default for an unset result.
+		/// </summary>
+		RepairNotAttempted,
+		RepairSucceeded,
+		RepairFailed
+	}
+}

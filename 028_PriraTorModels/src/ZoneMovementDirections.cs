@@ -1,0 +1,13 @@
+namespace PriraTor.Models
+{
+	public enum ZoneMovementDirections
+	{
+		/// <summary>
+		/// BothDirections is a separate value 3, not a Flags combination.
+		/// </summary>
+		DirectionNone,
+		HorizontalDirection,
+		VerticalDirection,
+		BothDirections
+	}
+}

@@ -1,0 +1,16 @@
+namespace PriraTor.Models
+{
+	public enum ProcessActionComparisons
+	{
+		/// <summary>
+		/// These members match the first seven of DiscoveryComparisonsTypes by name and value.
+		/// </summary>
+		ValueIsBlank,
+		ValueIsNotBlank,
+		ValueEquals,
+		ValueDoesNotEqual,
+		ValueStartsWith,
+		ValueEndsWith,
+		ValueContains
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Models;
+
+/// <summary>
+/// Reference value plus optional display text; display members default to empty strings, not null.
+/// </summary>
+[DataContract]
+public class DocumentReference : ICloneable
+{
+    [DataMember(Name = "name", EmitDefaultValue = true)]
+    public required string Name { get; init; }
+
+    [DataMember(Name = "value", EmitDefaultValue = true)]
+    public required string Value { get; init; }
+
+    [DataMember(Name = "displayName", EmitDefaultValue = true)]
+    public string DisplayName { get; init; } = string.Empty;
+
+    [DataMember(Name = "displayValue", EmitDefaultValue = true)]
+    public string DisplayValue { get; init; } = string.Empty;
+
+    /// <summary>
+    /// Shallow copy: string members are immutable, so sharing them is harmless.
+    /// </summary>
+    public object Clone()
+    {
+        return MemberwiseClone();
+    }
+}

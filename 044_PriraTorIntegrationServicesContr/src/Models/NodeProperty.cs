@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+using PriraTor.IntegrationServices.Contracts.V1.Models.Types;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Models;
+
+/// <summary>
+/// Describes a display column; Id matches keys in node property dictionaries.
+/// </summary>
+[DataContract]
+public class NodeProperty
+{
+    [DataMember(Name = "id", EmitDefaultValue = true)]
+    public required string Id { get; init; }
+    [DataMember(Name = "displayName", EmitDefaultValue = true)]
+    public required string DisplayName { get; init; }
+    [DataMember(Name = "type", EmitDefaultValue = true)]
+    public required PropertyTypes Type { get; init; }
+}

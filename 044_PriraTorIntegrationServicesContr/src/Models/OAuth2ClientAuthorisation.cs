@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Models;
+
+/// <summary>
+/// Access token with its expiry instant.
+/// </summary>
+[DataContract]
+public class OAuth2ClientAuthorisation
+{
+    [DataMember(Name = "accessToken", EmitDefaultValue = true)]
+    public required string AccessToken { get; init; }
+    [DataMember(Name = "expiresAt", EmitDefaultValue = true)]
+    public required DateTime ExpiresAt { get; init; }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Models;
+
+/// <summary>
+/// Information about the server and runtime.
+/// </summary>
+[DataContract]
+public sealed class ServerInfo
+{
+    /// <summary>
+    /// The server version.
+    /// </summary>
+    [DataMember(Name = "serverVersion", EmitDefaultValue = true)]
+    public required string ServerVersion { get; init; }
+	
+    /// <summary>
+    /// The minimum supported API version.
+    /// </summary>
+    [DataMember(Name = "minimumApiVersion", EmitDefaultValue = true)]
+    public required string MinimumApiVersion { get; init; }
+
+    /// <summary>
+    /// The latest API version, when applied to this service, instructs the server to always
+    /// use the latest version of the API.
+    /// </summary>
+    [DataMember(Name = "latestApiVersion", EmitDefaultValue = true)]
+    public required string LatestApiVersion { get; init; }
+	
+    /// <summary>
+    /// The time the server was started.
+    /// </summary>
+    [DataMember(Name = "startedAt", EmitDefaultValue = true)]
+    public required DateTime StartedAt { get; init; }
+	
+    /// <summary>
+    /// The total requests the application server has processed during its runtime.
+    /// </summary>
+    [DataMember(Name = "totalRequests", EmitDefaultValue = true)]
+    public required long TotalRequests { get; init; }
+
+    /// <summary>
+    /// The total time this application server has been running.
+    /// </summary>
+    [DataMember(Name = "elapsedTime", EmitDefaultValue = true)]
+    public required string ElapsedTime { get; init; }
+	
+    /// <summary>
+    /// The calculated average time per request.
+    /// </summary>
+    [DataMember(Name = "averageTimePerRequest", EmitDefaultValue = true)]
+    public required string AverageTimePerRequest { get; init; }
+	
+    /// <summary>
+    /// The calculated average requests per second.
+    /// </summary>
+    [DataMember(Name = "averageRequestsPerSecond", EmitDefaultValue = true)]
+    public required decimal AverageRequestsPerSecond { get; init; }
+}

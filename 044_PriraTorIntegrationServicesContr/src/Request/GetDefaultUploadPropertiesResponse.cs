@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using PriraTor.IntegrationServices.Contracts.V1.Models;
+using PriraTor.IntegrationServices.Contracts.V1.Response;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Request;
+
+/// <summary>
+/// Declared in the Request namespace though it is a response; moving it changes the type's name.
+/// </summary>
+[DataContract]
+public sealed class GetDefaultUploadPropertiesResponse : ApiResponse
+{
+    [DataMember(Name = "uploadSettings", EmitDefaultValue = true)]
+    public required IEnumerable<Setting> UploadSettings { get; init; }
+    [DataMember(Name = "builtinFields", EmitDefaultValue = true)]
+    public required IEnumerable<UploadField> BuiltinFields { get; init; }
+    /// <summary>
+    /// Field type names a user may pick when adding fields.
+    /// </summary>
+    [DataMember(Name = "fieldTypes", EmitDefaultValue = true)]
+    public required IEnumerable<string> FieldTypes { get; init; }
+    [DataMember(Name = "allowUserToAddFields", EmitDefaultValue = true)]
+    public required bool AllowUserToAddFields { get; init; }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using PriraTor.IntegrationServices.Contracts.V1.Models;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Request;
+
+/// <summary>
+/// Same shape as the children request, but returns the single node itself.
+/// </summary>
+[DataContract]
+public sealed class GetNodeRequest : ApiRequestWithConnection
+{
+    [DataMember(Name = "browseSettings", EmitDefaultValue = true)]
+    public required List<SettingValue> BrowseSettings { get; init; }
+    [DataMember(Name = "nodeId", EmitDefaultValue = true)]
+    public required string NodeId { get; init; }
+}

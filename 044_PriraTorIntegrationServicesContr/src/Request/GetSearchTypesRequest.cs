@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using PriraTor.IntegrationServices.Contracts.V1.Models;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Request;
+
+/// <summary>
+/// Search settings are sent apart from the connection settings.
+/// </summary>
+[DataContract]
+public sealed class GetSearchTypesRequest : ApiRequestWithConnection
+{
+    [DataMember(Name = "searchSettings", EmitDefaultValue = true)]
+    public required List<SettingValue> SearchSettings { get; init; }
+}

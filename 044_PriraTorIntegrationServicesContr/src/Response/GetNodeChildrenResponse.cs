@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using PriraTor.IntegrationServices.Contracts.V1.Models;
+
+namespace PriraTor.IntegrationServices.Contracts.V1.Response;
+
+/// <summary>
+/// The display properties describe the columns shown for each child node returned.
+/// </summary>
+[DataContract]
+public sealed class GetNodeChildrenResponse : ApiResponse
+{
+    [DataMember(Name = "displayProperties", EmitDefaultValue = true)]
+    public required IEnumerable<NodeProperty> DisplayProperties { get; init; }
+    [DataMember(Name = "children", EmitDefaultValue = true)]
+    public required IEnumerable<BrowseNode> Children { get; init; }
+}

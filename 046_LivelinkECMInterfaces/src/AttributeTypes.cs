@@ -1,0 +1,27 @@
+namespace LivelinkECM.Interfaces
+{
+    /// <summary>
+    /// Values are numeric codes; the predefined kinds are negative and the custom field kinds
+    /// positive, so keep them distinct.
+    /// </summary>
+    public enum AttributeTypes
+    {
+        //Predefined values
+        Date = -7,
+        Real = -4,
+        StringField = -1,
+        Unknown = -9999,
+
+        //Custom Field Types
+        Boolean = 5,
+        DatePopup = 13,
+        IntegerPopup = 12,
+        Integer = 2,
+        RealPopup = 20,
+        Set = -18,
+        StringMulti = 11,
+        StringPopup = 10,
+        User = 14,
+
+    }
+}

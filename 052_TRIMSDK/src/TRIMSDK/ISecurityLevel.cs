@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace TRIMSDK
+{
+	/// <summary>
+	/// GUID and DispIds must match the registered type library.
+	/// </summary>
+	[Guid("8A35456F-6BCB-11D3-B273-00A0C9FC3DC0")]
+	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	[ComImport]
+	public interface ISecurityLevel
+	{
+		[DispId(4)]
+		object Uri
+		{
+			[return: MarshalAs(UnmanagedType.Struct)] 
+			get;
+		}
+		
+		[DispId(6801)]
+		string Name
+		{
+			[return: MarshalAs(UnmanagedType.BStr)] 
+			get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)] 
+			set;
+		}
+	}
+}

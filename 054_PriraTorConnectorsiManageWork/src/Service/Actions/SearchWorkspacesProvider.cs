@@ -1,0 +1,132 @@
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading;
+    using System.Threading.Tasks;
+    using PriraTor.Connectors.iManageWork.Library;
+    using PriraTor.Connectors.iManageWork.Library.Models;
+    using PriraTor.Connectors.iManageWork.Library.QueryParams;
+    using PriraTor.Connectors.Sdk.Common;
+    using PriraTor.Connectors.Sdk.Service;
+    using PriraTor.Connectors.Sdk.Service.Actions;
+    using PriraTor.Connectors.Sdk.Service.Actions.Search;
+    using PriraTor.Connectors.Sdk.Service.Authorisation;
+
+namespace PriraTor.Connectors.iManageWork.Service.Actions
+{
+    /// <summary>
+    /// The first argument is the search type key that this provider answers to. The second is the
+    /// label shown for it.
+    /// </summary>
+    [ActionDescriptor("Workspace", "Search for Workspaces", Description = "Search for workspaces.")]
+    internal class SearchWorkspacesProvider : SearchBaseProvider, ISearch
+    {
+        public SearchWorkspacesProvider(Connector connector) : base(connector)
+        {
+        }
+
+        //Required by ISearch interface.
+        public async Task<SearchNodesResult> SearchNodesAsync(
+            IContext context,
+            ISettings connection_settings,
+            ClientAuthorisation client_authorisation,
+            ISettings search_settings,
+            SearchQuery search_query,
+            string parent_id,
+            CancellationToken cancellation_token)
+        {
+            try
+            {
+                // Load base settings
+                var searchSettings = new BaseSettings(); // Get current settings
+                searchSettings.BaseLoad(search_settings);
+
+                // The client is capped at the configured maximum result count. A failed creation
+                // returns its status before any query is sent.
+                var createClientStatus = _connector.CreateClient(
+                    context, connection_settings, client_authorisation, out var client, out var error_message, searchSettings.MaxResults);
+                if (createClientStatus != StatusCodes.OK) return new SearchNodesResult(createClientStatus, error_message);
+
+                // Convert the search query to a SDK compatible one.
+                var searchQueryFields = search_query.Filters
+                   .Select(search_filter =>
+                    {
+                        // Each filter is mapped to a profile field, and its operator is folded
+                        // into the value, giving one value per field.
+                        var searchField = GetProfileSearchField(search_filter.FieldId);
+                        var operatorValue = ApplyOperators(search_filter.Operator, search_filter.Value);
+
+                        return new ProfileSearchFilter(searchField, operatorValue);
+                    })
+                    .ToList()
+                   .ToDictionary(f => f.Field, f => f.Value);
+
+                // A field with no filter leaves its variable null, so that parameter is left out
+                // of the query.
+                searchQueryFields.TryGetValue(ProfileSearchFields.Name, out var name);
+                searchQueryFields.TryGetValue(ProfileSearchFields.Description, out var description);
+                searchQueryFields.TryGetValue(ProfileSearchFields.CustomProperty1, out var customProperty1);
+                searchQueryFields.TryGetValue(ProfileSearchFields.CustomProperty2, out var customProperty2);
+                searchQueryFields.TryGetValue(ProfileSearchFields.ObjectId, out var objectId);  //Not currently in use.
+
+                // Here the Description filter goes to Description only, whereas folder search
+                // sends it as NameOrDescription.
+                var queryParams = new WorkspacesQueryParams
+                    {
+                        Name = name, Description = description, Custom1 = customProperty1, Custom2 = customProperty2
+                    };
+                var searchResult = await client.SearchWorkspacesAsync(queryParams).ConfigureAwait(false);
+
+                var searchNodes = searchResult.Data;
+
+                // Perform any extra processing/modifications
+                var searchNodeResultProperties = new List<NodeProperty>();
+                // These keys must match the keys in each node's property dictionary built below.
+                searchNodeResultProperties.Add(new NodeProperty("Name", "Name", NodePropertyTypes.String));
+                searchNodeResultProperties.Add(new NodeProperty("Description", "Description", NodePropertyTypes.String));
+                searchNodeResultProperties.Add(new NodeProperty("CustomProperty1", "Custom Property 1", NodePropertyTypes.String));
+                searchNodeResultProperties.Add(new NodeProperty("CustomProperty1Alias", "Custom Property 1 Alias", NodePropertyTypes.String));
+                searchNodeResultProperties.Add(new NodeProperty("CustomProperty2", "Custom Property 2", NodePropertyTypes.String));
+                searchNodeResultProperties.Add(new NodeProperty("CustomProperty2Alias", "Custom Property 2 Alias", NodePropertyTypes.String));
+
+                // Null entries are dropped. Results are sorted by description, which is also used
+                // as the node name.
+                var searchNodeResultNodes = searchNodes.NonNull()
+                   .OrderBy(workspace => workspace.Description)
+                   .Select(workspace => new SearchNode
+                    {
+                        Id = new FolderItemMoniker(FolderItemTypes.Workspace, workspace.Id).Serialise(),
+                        IsContainer = true,
+                        Name = workspace.Description, // Workspace shows as Description; we save the description into Name for value exchange.
+                        HasChildren = false,
+                        Properties = new Dictionary<string, string>
+                                     {
+                                         {"Name", workspace.Name},
+                                         {"Description", workspace.Description},
+                                         {"CustomProperty1", workspace.Customs[1]},
+                                         {"CustomProperty1Alias", workspace.CustomDescriptions[1]},
+                                         {"CustomProperty2", workspace.Customs[2]},
+                                         {"CustomProperty2Alias", workspace.CustomDescriptions[2]}
+                                     }
+                    });
+
+                // Pass the extra processing/modifications, and the set results back.
+                return new SearchNodesResult(StatusCodes.OK, searchNodeResultProperties, searchNodeResultNodes);
+            }
+            catch (ApiException ex)
+            {
+                // Service errors keep the service's status code. Anything else becomes a generic
+                // Error.
+                context.LogException(LogLevel.Error, ex, true);
+
+                return new SearchNodesResult(ex.GetServiceStatusCode(), ex.Message);
+            }
+            catch (Exception ex)
+            {
+                context.LogException(LogLevel.Error, ex);
+
+                return new SearchNodesResult(StatusCodes.Error, ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace DRAVOLIN
+{
+    /// <summary>
+    /// Hidden from COM and used only to subscribe to the logout event in managed code.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate void __REApplicationMT_UserLogoutEventHandler();
+}

@@ -1,0 +1,37 @@
+using System.Diagnostics;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+
+namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.RecordsManagementV100
+{
+    [MessageContract(WrapperName = "RMBatchRemoveClassification", WrapperNamespace = "urn:RecMan.service.livelink.alravia.com", IsWrapped = true)]
+    [GeneratedCode("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThrough()]
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal class RMBatchRemoveClassificationRequest
+    {
+        
+        [MessageHeader(Namespace="urn:api.ecm.alravia.com")]
+        public OTAuthentication OTAuthentication;
+
+        [MessageBodyMember(Namespace="urn:RecMan.service.livelink.alravia.com", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("NodeIDList")]
+        public int[] NodeIDList;
+
+        [MessageBodyMember(Namespace="urn:RecMan.service.livelink.alravia.com", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("ClassIDList")]
+        public int[] ClassIDList;
+
+        public RMBatchRemoveClassificationRequest()
+        {
+        }
+
+        public RMBatchRemoveClassificationRequest(OTAuthentication OTAuthentication, int[] NodeIDList, int[] ClassIDList)
+        {
+            this.OTAuthentication = OTAuthentication;
+            this.NodeIDList = NodeIDList;
+            this.ClassIDList = ClassIDList;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Diagnostics;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+
+namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.RecordsManagementV100
+{
+    [MessageContract(WrapperName = "RMBatchRemoveOfficial", WrapperNamespace = "urn:RecMan.service.livelink.alravia.com", IsWrapped = true)]
+    [GeneratedCode("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThrough()]
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal class RMBatchRemoveOfficialRequest
+    {
+        
+        [MessageHeader(Namespace="urn:api.ecm.alravia.com")]
+        public OTAuthentication OTAuthentication;
+
+        [MessageBodyMember(Namespace="urn:RecMan.service.livelink.alravia.com", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("NodeIDList")]
+        public int[] NodeIDList;
+
+        public RMBatchRemoveOfficialRequest()
+        {
+        }
+
+        public RMBatchRemoveOfficialRequest(OTAuthentication OTAuthentication, int[] NodeIDList)
+        {
+            this.OTAuthentication = OTAuthentication;
+            this.NodeIDList = NodeIDList;
+        }
+    }
+}

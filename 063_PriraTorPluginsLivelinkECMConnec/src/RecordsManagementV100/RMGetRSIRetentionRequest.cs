@@ -1,0 +1,31 @@
+using System.Diagnostics;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+
+namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.RecordsManagementV100
+{
+    [MessageContract(WrapperName = "RMGetRSIRetention", WrapperNamespace = "urn:RecMan.service.livelink.alravia.com", IsWrapped = true)]
+    [GeneratedCode("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThrough()]
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal class RMGetRSIRetentionRequest
+    {
+        
+        [MessageHeader(Namespace="urn:api.ecm.alravia.com")]
+        public OTAuthentication OTAuthentication;
+
+        [MessageBodyMember(Namespace="urn:RecMan.service.livelink.alravia.com", Order=0)]
+        public string RSI;
+
+        public RMGetRSIRetentionRequest()
+        {
+        }
+
+        public RMGetRSIRetentionRequest(OTAuthentication OTAuthentication, string RSI)
+        {
+            this.OTAuthentication = OTAuthentication;
+            this.RSI = RSI;
+        }
+    }
+}

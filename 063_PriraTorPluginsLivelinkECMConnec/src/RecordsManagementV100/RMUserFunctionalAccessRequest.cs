@@ -1,0 +1,32 @@
+using System.Diagnostics;
+using System.ComponentModel;
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+
+namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.RecordsManagementV100
+{
+    [MessageContract(WrapperName = "RMUserFunctionalAccess", WrapperNamespace = "urn:RecMan.service.livelink.alravia.com", IsWrapped = true)]
+    [GeneratedCode("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThrough()]
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal class RMUserFunctionalAccessRequest
+    {
+        
+        [MessageHeader(Namespace="urn:api.ecm.alravia.com")]
+        public OTAuthentication OTAuthentication;
+
+        [MessageBodyMember(Namespace="urn:RecMan.service.livelink.alravia.com", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("functionsList")]
+        public int[] functionsList;
+
+        public RMUserFunctionalAccessRequest()
+        {
+        }
+
+        public RMUserFunctionalAccessRequest(OTAuthentication OTAuthentication, int[] functionsList)
+        {
+            this.OTAuthentication = OTAuthentication;
+            this.functionsList = functionsList;
+        }
+    }
+}

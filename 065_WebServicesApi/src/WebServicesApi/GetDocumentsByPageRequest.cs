@@ -1,0 +1,37 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ServiceModel;
+
+
+namespace WebServicesApi {
+    /// <summary>
+    /// The request wrapper.
+    /// </summary>
+    [MessageContract(WrapperName="GetDocumentsByPage", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [DebuggerStepThrough()]
+    [GeneratedCode("Microsoft.Tools.ServiceModel.Svcutil", "2.0.0-preview-30131-0887")]
+    internal class GetDocumentsByPageRequest {
+
+        [MessageBodyMember(Namespace="http://tempuri.org/", Order=0)]
+        public string AuthenticationTicket;
+
+        [MessageBodyMember(Namespace="http://tempuri.org/", Order=1)]
+        public string Path;
+
+        [MessageBodyMember(Namespace="http://tempuri.org/", Order=2)]
+        public string DocumentFilter;
+
+        [MessageBodyMember(Namespace="http://tempuri.org/", Order=3)]
+        public int PageNumber;
+        
+        public GetDocumentsByPageRequest() {
+        }
+        
+        public GetDocumentsByPageRequest(string AuthenticationTicket, string Path, string DocumentFilter, int PageNumber) {
+            this.AuthenticationTicket = AuthenticationTicket;
+            this.Path = Path;
+            this.DocumentFilter = DocumentFilter;
+            this.PageNumber = PageNumber;
+        }
+    }
+}

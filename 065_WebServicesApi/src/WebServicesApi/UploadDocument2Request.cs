@@ -1,0 +1,34 @@
+namespace WebServicesApi {
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+    
+    [MessageContractAttribute(WrapperName="UploadDocument2", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.0-preview-30131-0887")]
+    internal class UploadDocument2Request {
+        
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string AuthenticationTicket;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string Path;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        [XmlElementAttribute(DataType="base64Binary")]
+        public byte[] FileContent;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public bool Checkout;
+
+        public UploadDocument2Request() {
+        }
+
+        public UploadDocument2Request(string AuthenticationTicket, string Path, byte[] FileContent, bool Checkout) {
+            this.AuthenticationTicket = AuthenticationTicket;
+            this.Path = Path;
+            this.FileContent = FileContent;
+            this.Checkout = Checkout;
+        }
+    }
+}

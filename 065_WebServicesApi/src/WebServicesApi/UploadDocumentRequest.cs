@@ -1,0 +1,30 @@
+namespace WebServicesApi {
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+
+    [MessageContractAttribute(WrapperName="UploadDocument", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.0-preview-30131-0887")]
+    internal class UploadDocumentRequest {
+        
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string AuthenticationTicket;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string Path;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        [XmlElementAttribute(DataType="base64Binary")]
+        public byte[] FileContent;
+
+        public UploadDocumentRequest() {
+        }
+
+        public UploadDocumentRequest(string AuthenticationTicket, string Path, byte[] FileContent) {
+            this.AuthenticationTicket = AuthenticationTicket;
+            this.Path = Path;
+            this.FileContent = FileContent;
+        }
+    }
+}

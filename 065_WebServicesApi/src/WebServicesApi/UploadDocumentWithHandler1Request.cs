@@ -1,0 +1,33 @@
+namespace WebServicesApi {
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Serialization;
+    
+    [MessageContractAttribute(WrapperName="UploadDocumentWithHandler1", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.0-preview-30131-0887")]
+    internal class UploadDocumentWithHandler1Request {
+        
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string AuthenticationTicket;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string Path;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string UploadHandler;
+
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public string VersionComments;
+
+        public UploadDocumentWithHandler1Request() {
+        }
+
+        public UploadDocumentWithHandler1Request(string AuthenticationTicket, string Path, string UploadHandler, string VersionComments) {
+            this.AuthenticationTicket = AuthenticationTicket;
+            this.Path = Path;
+            this.UploadHandler = UploadHandler;
+            this.VersionComments = VersionComments;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace WebServicesApi {
+    using System.Diagnostics;
+    using System.ServiceModel;
+    using System.Xml.Linq;
+
+    [MessageContractAttribute(WrapperName="UploadNewDocumentWidthHandlerResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "2.0.0-preview-30131-0887")]
+    internal class UploadNewDocumentWidthHandlerResponse {
+        
+        [MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public XElement UploadNewDocumentWidthHandlerResult;
+
+        public UploadNewDocumentWidthHandlerResponse() {
+        }
+
+        public UploadNewDocumentWidthHandlerResponse(XElement UploadNewDocumentWidthHandlerResult) {
+            this.UploadNewDocumentWidthHandlerResult = UploadNewDocumentWidthHandlerResult;
+        }
+    }
+}

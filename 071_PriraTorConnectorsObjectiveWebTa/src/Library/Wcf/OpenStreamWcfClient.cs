@@ -1,0 +1,22 @@
+using PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream;
+using System.Threading.Tasks;
+
+namespace PriraTor.Connectors.ObjectiveWebTalk.Library.Wcf
+{
+    /// <summary>
+    /// Client for the openstream service; requests carry the session header added by the base
+    /// class.
+    /// </summary>
+    internal class OpenStreamWcfClient : WcfClientBase<openstreamPortTypeClient, openstreamPortType, openstreamRequest, sendResponse>
+    {
+        public OpenStreamWcfClient(ObjectiveSession session)
+            : base(session, "services/openstream")
+        {
+        }
+
+        protected override Task<sendResponse> OnSendAsync(openstreamRequest request)
+        {
+			return _client.sendAsync(request);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search;
+using System.Threading.Tasks;
+
+namespace PriraTor.Connectors.ObjectiveWebTalk.Library.Wcf
+{
+    /// <summary>
+    /// Client for the search service; the session header is added by the base SendAsync.
+    /// </summary>
+    internal class SearchWcfClient : WcfClientBase<searchPortTypeClient, searchPortType, searchRequest, sendResponse>
+    {
+        public SearchWcfClient(ObjectiveSession session)
+            : base(session, "services/search")
+        {
+        }
+
+        protected override Task<sendResponse> OnSendAsync(searchRequest request)
+        {
+			return _client.sendAsync(request);
+        }
+    }
+}

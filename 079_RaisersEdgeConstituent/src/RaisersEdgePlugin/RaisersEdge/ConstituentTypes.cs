@@ -1,0 +1,13 @@
+namespace RaisersEdgePlugin.RaisersEdge
+{
+    //--------------------------------------------------------------------------//
+
+    public enum ConstituentTypes
+    {
+        /// <summary>
+        /// Individual is the zero value, so an unset ConstituentTypes reads as Individual.
+        /// </summary>
+        Individual,
+        Organisation
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using PriraTor.Connectors.Sdk.Client.Actions.Upload;
+using PriraTor.Connectors.Sdk.Common;
+
+namespace PriraTor.Connectors.RaisersEdgeNxt.Client
+{
+    /// <summary>
+    /// Collects the field mappings of one object by field name, for building an upload field tree.
+    /// </summary>
+    [System.Diagnostics.DebuggerDisplay("{Name}")]
+    internal class ObjectFieldsBuilder<TDataField>
+    {
+        private readonly Dictionary<string, ObjectFieldMapping> _fields;
+
+        public ObjectFieldsBuilder(string name)
+        {
+            Name = name;
+            // Field names ignore case, so adding "Name" and "name" throws on the second Add.
+            _fields = new Dictionary<string, ObjectFieldMapping>(StringComparer.CurrentCultureIgnoreCase);
+        }
+
+        public string Name { get; }
+
+        public IReadOnlyDictionary<string, ObjectFieldMapping> Fields => _fields;
+
+        public void AddField(string name, TDataField data_field, string default_value, bool default_to_static_value, IEnumerable<string> field_types, string selected_type, int system_max_length, int user_max_length_default, ValueRequiredTypes value_required_default, bool is_custom_lookup)
+        {
+            // Add throws ArgumentException when a field with the same name already exists.
+            _fields.Add(name, new ObjectFieldMapping(name, data_field, default_value, default_to_static_value, field_types, selected_type, system_max_length, user_max_length_default, value_required_default, is_custom_lookup));
+        }
+
+        [System.Diagnostics.DebuggerDisplay("{Name} [{Field}]")]
+        public class ObjectFieldMapping
+        {
+            public ObjectFieldMapping(string name, TDataField field, string default_value, bool default_to_static_value, IEnumerable<string> field_types, string selected_type, int system_max_length, int user_max_length_default, ValueRequiredTypes value_required_default, bool is_custom_lookup)
+            {
+                Name = name;
+                Field = field;
+                DefaultValue = default_value;
+                DefaultToStaticValue = default_to_static_value;
+                SelectedType = selected_type;
+                FieldTypes = field_types;
+                SystemMaxLength = system_max_length;
+                UserMaxLengthDefault = user_max_length_default;
+                ValueRequiredDefault = value_required_default;
+                IsCustomLookup = is_custom_lookup;
+            }
+
+            public string Name { get; }
+
+            public TDataField Field { get; }
+
+            public string DefaultValue { get; }
+
+            public bool DefaultToStaticValue { get; }
+
+            public string SelectedType { get; }
+
+            public IEnumerable<string> FieldTypes { get; }
+
+            public int SystemMaxLength { get; }
+
+            public int UserMaxLengthDefault { get; }
+
+            public ValueRequiredTypes ValueRequiredDefault { get; }
+
+            public bool IsCustomLookup { get; }
+        }
+    }
+}

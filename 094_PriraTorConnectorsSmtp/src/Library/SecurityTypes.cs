@@ -1,0 +1,10 @@
+namespace PriraTor.Connectors.Smtp.Library
+{
+    /// <summary>
+    /// The connection security mode used for the SMTP link.
+    /// </summary>
+    enum SecurityTypes
+    {
+        None, ExplicitSslTls, ImplicitSslTls
+    }
+}
