@@ -222,6 +222,19 @@ namespace PriraTor.Archiver
         }
 
         /// <summary>
+        /// Remove one record from the archive index
+        /// </summary>
+        /// <returns><b>true</b> if the record was found and removed</returns>
+        public bool RemoveRecord(int record_id)
+        {
+            XmlNode record = SelectSingleNode(string.Format("/store/data/record[@index={0}]", record_id));
+            if (record == null)
+                return false;
+            record.ParentNode.RemoveChild(record);
+            return true;
+        }
+
+        /// <summary>
         /// Update one field for one record
         /// </summary>
         /// <remarks>It would be possible to use replace record after

@@ -286,6 +286,16 @@ namespace PriraTor.Archiver
         }
 
 
+        // Remove the record with the specified id from the index; DeleteDocument moves its documents
+        public bool DeleteRecord(int record_id)
+        {
+            bool ok = _archive_index.RemoveRecord(record_id);
+            if (!ok)
+                CommonFunctions.DebugMessage(_log, String.Format("ERROR: Failed to delete record {0}", record_id), CydaRix.MessageSeverity.ErrorSevere);
+            return ok;
+        }
+
+
         // Undo any changes made, restore the store.xml file to the state when we started, revert files that were deleted.
         public bool Revert()
         {

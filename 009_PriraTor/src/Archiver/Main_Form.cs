@@ -459,6 +459,7 @@ namespace PriraTor.Archiver
             this.Results_Grid.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.Results_Grid_RowChanged);
             this.Results_Grid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Results_Grid_CellValueChanged);
             this.Results_Grid.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.Results_Grid_RowChanged);
+            this.Results_Grid.SelectionChanged += new System.EventHandler(this.Results_Grid_RowChanged);
             this.Results_Grid.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.Results_Grid_UserDeletingRow);
             // 
             // Search_Grid
@@ -712,7 +713,11 @@ namespace PriraTor.Archiver
 
             try
             {
-                ret = this.ChooseFolder(ref folder_path, prompt);
+                // Where the common dialog is not supported, the folder browser below is used.
+                if (this.CommonDialogSupported())
+                    ret = this.ChooseFolder(ref folder_path, prompt);
+                else
+                    try_fallback = true;
             }
             catch (FileNotFoundException fnfe)
             {
@@ -746,6 +751,15 @@ namespace PriraTor.Archiver
         }
 
         /// <summary>
+        /// Like ChooseFolder, kept separate so the Code Pack types are loaded only inside the
+        /// wrapper's try.
+        /// </summary>
+        private bool CommonDialogSupported()
+        {
+            return CommonOpenFileDialog.IsPlatformSupported;
+        }
+
+        /// <summary>
         /// Kept as a separate method so the Code Pack types are loaded only when it is called. If
         /// that assembly cannot be found, FileNotFoundException surfaces at this call inside the
         /// wrapper's try, not in the caller.
@@ -755,8 +769,8 @@ namespace PriraTor.Archiver
             bool ret = false;
             
 
-            // If the common dialog is not supported, no dialog is shown and false is returned. The
-            // FolderBrowserDialog fallback runs only after FileNotFoundException.
+            // If the common dialog is not supported, no dialog is shown and false is returned; the
+            // wrapper checks support first and then uses the FolderBrowserDialog fallback.
             if (CommonOpenFileDialog.IsPlatformSupported)
             {
                 using (CommonOpenFileDialog dlg = new CommonOpenFileDialog())
@@ -1220,11 +1234,12 @@ namespace PriraTor.Archiver
 
                 foreach (DataGridViewRow row in selection)
                 {
-                    // The path and ID are read before the row is removed, and the document is
-                    // deleted from the archive before the grid row goes.
+                    // The path and ID are read before the row is removed, and the document and
+                    // record are deleted from the archive before the grid row goes.
                     string doc = row.Cells["prirator_archiver_path"].Value.ToString();
                     string id = row.Cells["prirator_archiver_index"].Value.ToString();
                     this._archive.DeleteDocument(doc);
+                    this._archive.DeleteRecord(int.Parse(id));
                     Results_Grid.Rows.Remove(row);
                     CommonFunctions.DebugMessage(this._log, String.Format("Deleted row with ID {0}, file '{1}'", id, doc), CydaRix.MessageSeverity.InfoNormal);
                 }

@@ -8,10 +8,8 @@ namespace CydaRix
     
     
       /// <summary>
-      /// TypeIdentifier makes this a local type equivalent to the COM library's enum, so the values
-      /// must stay exactly as the library defines them.
+      /// The values must stay exactly as the COM library defines them.
       /// </summary>
-      [TypeIdentifier("fb3f3006-03e1-4ea8-8b09-835e323539ea", "CydaRix.MessageSeverity")]
       [Guid("9B794A4E-B531-4EC9-92B2-011A248097DA")]
       public enum MessageSeverity
       {
@@ -31,7 +29,6 @@ namespace CydaRix
     
     [ComImport()]
     [Guid("5CA33FEF-ECC4-4E8C-A5EA-C1476F919CC9")]
-    [TypeIdentifier()]
 
     public interface _ILogger
     {
