@@ -7,9 +7,9 @@ namespace PriraTor.Models {
 		/// <summary>
 		/// These are the back styles used for annotations.
 		/// </summary>
-		Opaque,
-		Transparent,
-		Translucent
+		BackStyleOpaque,
+		BackStyleTransparent,
+		BackStyleWatermark
 	}
 
 	/// <summary>
@@ -17,9 +17,9 @@ namespace PriraTor.Models {
 	/// </summary>
 	public enum AnnotationFillStyles
 	{
-		Opaque,
-		Translucent,
-		Invert
+		PenFillStyleSolid,
+		PenFillStyleTransparent,
+		PenFillStyleCross
 	}
 
 	/// <summary>
@@ -27,10 +27,10 @@ namespace PriraTor.Models {
 	/// </summary>
 	public enum AnnotationLineStyles
 	{
-		Solid,
-		Dash,
-		Dot,
-		DashDot,
-		DashDotDot
+		PenStyleSolid,
+		PenStyleDash,
+		PenStyleDot,
+		PenStyleDashDot,
+		PenStyleDashDotDot
 	}
 }

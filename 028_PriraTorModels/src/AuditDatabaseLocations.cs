@@ -9,6 +9,8 @@ namespace PriraTor.Models
 		AllUsersDataDirectory=0,
 		CurrentUsersDataDirectory,
 		ApplicationDataDirectory,
-		CustomDirectory
+		CustomDirectory,
+		None,
+
 	}
 }

@@ -9,9 +9,11 @@ namespace PriraTor.Models
 	[Flags]
 	public enum AutoStartProfilingTypes
 	{
-		StartOnNone = 0,
+		None = 0,
 		StartOnImportFolder = 1,
 		StartOnImportFile = 2,
-		StartOnScan = 4
+		StartOnScan = 4,
+		ProfileNextDocument = 8,
+
 	}
 }

@@ -6,7 +6,10 @@ namespace PriraTor.Models
 	public enum BatchIdentifierSources
 	{ 
 		None,
-		LocalSource,
-		NetworkSource
+		GeneratedValue,
+		NetworkSource,
+		Generate = GeneratedValue,
+		Barcode = 3,
+
 	}
 }

@@ -10,7 +10,7 @@ namespace PriraTor.Models
 		QueryResult,
 		LookupValue,
 		SearchResult,
-		KfiPluginSearch,
-		AlternatePluginSearch
+		Connector,
+		Plugin
 	}
 }

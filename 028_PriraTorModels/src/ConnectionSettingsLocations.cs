@@ -5,7 +5,11 @@ namespace PriraTor.Models
 	/// </summary>
 	public enum ConnectionSettingsLocations
 	{
-		LocalConnectionSettings,
-		GlobalConnectionSettings
+		Custom,
+		Global,
+		Internal = 2,
+		CustomSettings = Custom,
+		This = Custom,
+
 	}
 }

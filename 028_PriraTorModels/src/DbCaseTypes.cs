@@ -5,7 +5,7 @@ namespace PriraTor.Models
 	/// </summary>
 	public enum DbCaseTypes
 	{
-		DbDefault = 0,
+		None = 0,
 		DbAllUpper = 1,
 		DbAllLower = 2,
 		DbUserUpper = 3,

@@ -51,6 +51,8 @@ namespace PriraTor.Models
 		DbLongVarWChar,
 		DbVarBinary,
 		DbLongVarBinary,
-		DbArray = 8192
+		DbArray = 8192,
+		Document = 1,
+
 	}
 }

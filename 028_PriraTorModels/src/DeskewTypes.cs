@@ -6,7 +6,12 @@ namespace PriraTor.Models
 		/// None is 0, so it is what an unset field holds.
 		/// </summary>
 		None,
-		NormalDeskew,
-		FaxDeskew
+		NormalImages,
+		AccurateFaxImages,
+		AllDocuments = 3,
+		Disabled = None,
+		Normal = NormalImages,
+		Fax = AccurateFaxImages,
+
 	}
 }

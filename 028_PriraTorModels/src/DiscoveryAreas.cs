@@ -21,6 +21,8 @@ namespace PriraTor.Models
 		/// <summary>
 		/// ExpandToCustom is the last member, with the value 13.
 		/// </summary>
-		ExpandToCustom
+		ExpandToCustom,
+		LargeArea,
+
 	}
 }

@@ -3,13 +3,13 @@ namespace PriraTor.Models
 	public enum DiscoverySearchTypes
 	{
 		/// <summary>
-		/// NoSearchType is 0 and is the default for an unset field.
+		/// None is 0 and is the default for an unset field.
 		/// </summary>
-		NoSearchType,
-		SimpleStringSearchType,
-		AdvancedStringSearchType,
-		SearchTermSearchType,
-		InvoiceItemSearchType,
-		PositionSearchType
+		None,
+		SimpleSearch,
+		ContentSearch,
+		SearchTerms,
+		InvoiceItem,
+		PositionSearch
 	}
 }

@@ -3,13 +3,13 @@ namespace PriraTor.Models
 	public enum EmailAuthMethods
 	{
 		/// <summary>
-		/// NoAuthentication is 0 and is the default for an unset field.
+		/// None is 0 and is the default for an unset field.
 		/// </summary>
-		NoAuthentication,
-		AutoDetectAuthentication,
-		LoginAuthentication,
-		PlainAuthentication,
-		CramMD5Authentication,
-		NtlmAuthentication
+		None,
+		Auto,
+		Login,
+		Plain,
+		CRAM_MD5,
+		NTLM
 	}
 }

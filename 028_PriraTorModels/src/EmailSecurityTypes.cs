@@ -2,8 +2,12 @@ namespace PriraTor.Models
 {
 	public enum EmailSecurityTypes
 	{
-		NoSecurity,
-		ExplicitSSLTLS,
-		ImplicitSSLTLS
+		None,
+		ExplicitSsl,
+		ImplicitSsl,
+		StartTLS = 3,
+		TLS1 = ExplicitSsl,
+		SSL = ImplicitSsl,
+
 	}
 }

@@ -7,8 +7,8 @@ namespace PriraTor.Models
 		/// as numbers.
 		/// </summary>
 		NoneEnabled = 0,
-		ImportFile = 1,
-		ImportFolder = 2,
-		Scan = 4,
+		LegacyImport = 1,
+		FolderImport = 2,
+		NormalScan = 4,
 	}
 }

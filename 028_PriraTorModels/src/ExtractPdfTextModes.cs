@@ -3,9 +3,12 @@ namespace PriraTor.Models
 	public enum ExtractPdfTextModes
 	{
 		/// <summary>
-		/// ExtractNone is 0 and is the default for an unset field.
+		/// None is 0 and is the default for an unset field.
 		/// </summary>
-		ExtractNone,
-		ExtractAll
+		None,
+		Yes,
+		AlwaysExtractRenderText = 2,
+		Disabled = None,
+
 	}
 }

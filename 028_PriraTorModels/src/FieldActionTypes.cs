@@ -3,11 +3,11 @@ namespace PriraTor.Models
 	public enum FieldActionTypes
 	{
 		/// <summary>
-		/// AlwaysActionType is 0 and is the default for an unset field.
+		/// Default is 0 and is the default for an unset field.
 		/// </summary>
-		AlwaysActionType,
-		SkipActionType,
-		ProcessActionType,
+		Default,
+		Block,
+		Overwrite,
 		HideAndSkipActionType
 	}
 }

@@ -3,9 +3,12 @@ namespace PriraTor.Models
 	public enum FtpConnectionTypes
 	{
 		/// <summary>
-		/// ActiveConnection is 0 and is the default for an unset field.
+		/// Active is 0 and is the default for an unset field.
 		/// </summary>
-		ActiveConnection,
-		PassiveConnection
+		Active,
+		Passive,
+		ACTIVE = Active,
+		PASSIVE = Passive,
+
 	}
 }

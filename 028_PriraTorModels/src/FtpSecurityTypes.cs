@@ -2,8 +2,12 @@ namespace PriraTor.Models
 {
 	public enum FtpSecurityTypes
 	{
-		NoSecurity,
-		ExplicitSSLTLS,
-		ImplicitSSLTLS
+		None,
+		Explicit,
+		Implicit,
+		NONE = None,
+		EXPLICIT = Explicit,
+		IMPLICIT = Implicit,
+
 	}
 }

@@ -7,6 +7,9 @@ namespace PriraTor.Models
 		/// </summary>
 		AlwaysInclude,
 		ExcludeByDefault,
-		IncludeByDefault
+		IncludeByDefault,
+		Exclude = ExcludeByDefault,
+		Include = IncludeByDefault,
+
 	}
 }

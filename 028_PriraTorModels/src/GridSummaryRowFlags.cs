@@ -6,9 +6,9 @@ namespace PriraTor.Models
 	public enum GridSummaryRowFlags
 	{
 		/// <summary>
-		/// ShowNone is 0. The other members are single bits that can be combined.
+		/// None is 0. The other members are single bits that can be combined.
 		/// </summary>
-		ShowNone = 0,
+		None = 0,
 		ShowOutputTo = 1,
 		ShowTotals = 2,
 		ShowChecks = 4,

@@ -8,7 +8,7 @@ namespace PriraTor.Models
 		None,
 		Ocr = 2,
 		OcrHeadersOnly,
-		Manual,
+		ManualEntry,
 		SQL,
 		KfiConnector,
 		AlternativeConnector,

@@ -10,6 +10,8 @@ namespace PriraTor.Models
 		/// </summary>
 		None = 0,
 		IgnoreOnServer = 0x1,
-		IgnoreOnDesktop = 0x2
+		IgnoreOnDesktop = 0x2,
+		Never = None,
+
 	}
 }

@@ -3,9 +3,9 @@ namespace PriraTor.Models
 	public enum IndexFileTypes
 	{
 		/// <summary>
-		/// CsvIndexType is 0 and is the default for an unset field.
+		/// Csv is 0 and is the default for an unset field.
 		/// </summary>
-		CsvIndexType,
-		XmlIndexType
+		Csv,
+		Xml
 	}
 }

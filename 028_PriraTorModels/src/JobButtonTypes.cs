@@ -15,6 +15,14 @@ namespace PriraTor.Models
 		LookupMode,
 		URLMode,
 		KeyMode,
-		LoadMode
+		LoadMode,
+		TaskScan,
+		TaskView,
+		TaskUpload,
+		TaskBatch,
+		TaskBarcode,
+		TaskReport,
+		Condensed,
+
 	}
 }

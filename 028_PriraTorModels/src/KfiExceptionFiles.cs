@@ -4,6 +4,9 @@ namespace PriraTor.Models
 	{
 		None,
 		IndexFile,
-		IndexWithZoneExceptions
+		IndexWithZoneExceptions,
+		ExceptionOnCreation,
+		ExceptionOnSubmit,
+
 	}
 }

@@ -41,7 +41,7 @@ namespace PriraTor.Models
                 DiscoveryEngine = DiscoveryEngines.ImageGear,
                 DiscoveryLanguage = "English",
                 DiscoveryProfiles = new List<DiscoveryProfile>(),
-                DiscoverySkipPagesLargerThan = PaperSizes.PaperSize_None,
+                DiscoverySkipPagesLargerThan = PaperSizes.None,
                 DiscoveryUseCache = true,
                 EnhancementOrder =
                     new List<FieldEnhancements>
@@ -64,7 +64,7 @@ namespace PriraTor.Models
                 EnhancementThickerCustomValues = "1,1",
                 EnhancementThinnerCustomValues = "1,1",
                 ExceptionOutputFiles = KfiExceptionFiles.IndexWithZoneExceptions,
-                ExtractPdfText = ExtractPdfTextModes.ExtractAll,
+                ExtractPdfText = ExtractPdfTextModes.Yes,
                 GridBottomWhitespace = 2.2m,
                 GridCurrencyReplaceRegexes = new List<string>(),
                 GridDataFontScale = 133,

@@ -6,8 +6,8 @@ namespace PriraTor.Models
 		/// The values are single bits but the enum has no Flags attribute.
 		/// </summary>
 		NoPdfPropertyTarget = 0,
-		PdfDocumentKeywords = 1,
-		PdfDocumentBookmarks = 2,
+		Keyword = 1,
+		Bookmark = 2,
 		PdfDocumentTitle = 4,
 		PdfDocumentAuthor = 8,
 		PdfDocumentSubject = 16

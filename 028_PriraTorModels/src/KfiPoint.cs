@@ -30,7 +30,7 @@ namespace PriraTor.Models
                     MinimumShapeConfidence = 80,
                     OcrLanguage = "English",
                     PointEnabled = true,
-                    RecognitionType = RecognitionTypes.OcrRecognition,
+                    RecognitionType = RecognitionTypes.OcrField,
                     RemoveLinesCharacterRepairSize = -1,
                     RemoveLinesLongerThan = 64,
                     RemoveLinesMinimumAspectRatio = 10,

@@ -6,7 +6,7 @@ namespace PriraTor.Models
 		/// NoKiosk is 0 and is the default for an unset field.
 		/// </summary>
 		NoKiosk,
-		DefaultKiosk,
+		Traditional,
 		EmbeddedKiosk
 	}
 }

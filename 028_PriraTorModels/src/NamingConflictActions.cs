@@ -6,9 +6,9 @@ namespace PriraTor.Models
 		/// UndefinedAction is 0 and is the default for an unset field.
 		/// </summary>
 		UndefinedAction,
-		AddVersionSuffix,
-		OverwriteExisting,
-		PromptUser,
+		AutoCreateSubVersion,
+		Overwrite,
+		Prompt,
 		AppendToExisting,
 		PrependToExisting
 	}

@@ -3,10 +3,12 @@ namespace PriraTor.Models
 	public enum NegateTypes
 	{
 		/// <summary>
-		/// NegateNone is 0 and is the default for an unset field.
+		/// None is 0 and is the default for an unset field.
 		/// </summary>
-		NegateNone,
+		None,
 		NegateAlways,
-		NegateAuto
+		NegateAuto,
+		OutsideZone,
+
 	}
 }

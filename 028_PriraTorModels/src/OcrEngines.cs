@@ -10,7 +10,17 @@ namespace PriraTor.Models
 		OmniPage12,
 		OmniPage14,
 		OmniPage15,
-		Omnipage16,
-		Omnipage17
+		OmniPage16,
+		Omnipage17,
+		OmniPageCse12,
+		Type1,
+		OCRxpress,
+		OcXpress12,
+		OcXpress14,
+		OcXpress15,
+		OcXpress16,
+		Sage,
+		Tesseract,
+
 	}
 }

@@ -6,12 +6,14 @@ namespace PriraTor.Models
 		/// NoRecognition is 0, and the members after it count up from 1.
 		/// </summary>
 		NoRecognition = 0,
-		BcrRecognition,
-		OcrRecognition,
-		IcrRecognition,
-		OmrRecognition,
-		MicrRecognition,
-		DiscoveryRecognition,
-		LineMarkRecognition
+		Barcode,
+		OcrField,
+		IcrField,
+		OmrField,
+		MicrField,
+		Discovery,
+		LineMarkRecognition,
+		TabColour,
+
 	}
 }

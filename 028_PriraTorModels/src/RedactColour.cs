@@ -3,15 +3,15 @@ namespace PriraTor.Models
 	public enum RedactColour
 	{
 		/// <summary>
-		/// RedactBlack is 0 and is the default for an unset field.
+		/// Black is 0 and is the default for an unset field.
 		/// </summary>
-		RedactBlack,
-		RedactBlue,
-		RedactCyan,
-		RedactGreen,
-		RedactMagenta,
-		RedactRed,
-		RedactWhite,
-		RedactYellow
+		Black,
+		Blue,
+		Cyan,
+		Green,
+		Magenta,
+		Red,
+		White,
+		Yellow
 	}
 }

@@ -7,6 +7,8 @@ namespace PriraTor.Models
 		/// </summary>
 		OnUser,
 		OnImport,
-		OnOutput
+		OnOutput,
+		WordSearch,
+
 	}
 }

@@ -13,9 +13,9 @@ namespace PriraTor.Models
         {
             var @default = new RedactWordSearch()
             {
-                Colour = RedactColour.RedactRed,
+                Colour = RedactColour.Red,
                 ConnectorSettings = new ConnectorSettings(),
-                ConnectionSettingsLocation = ConnectionSettingsLocations.LocalConnectionSettings,
+                ConnectionSettingsLocation = ConnectionSettingsLocations.Custom,
 
             };
             return @default;

@@ -3,14 +3,14 @@ namespace PriraTor.Models
 	public enum RenderTypes
 	{
 		/// <summary>
-		/// AdobePdf is 0 and is the default for an unset field.
+		/// Pdf is 0 and is the default for an unset field.
 		/// </summary>
-		AdobePdf,
+		Pdf,
 		Email,
 		MicrosoftWord,
 		MicrosoftExcel,
 		MicrosortPowerPoint,
-		ImageRenderType,
+		Image,
 		CadDrawingRenderType,
 		CustomRenderType,
 		ZipRenderType

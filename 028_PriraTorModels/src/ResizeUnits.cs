@@ -3,13 +3,13 @@ namespace PriraTor.Models
 	public enum ResizeUnits
 	{
 		/// <summary>
-		/// ResizeUnitNone is 0 and is the default for an unset field.
+		/// Disabled is 0 and is the default for an unset field.
 		/// </summary>
-		ResizeUnitNone,
-		ResizeUnitPercentage,
-		ResizeUnitPixels,
-		ResizeUnitInches,
-		ResizeUnitMillimetres,
-		ResizeUnitPaperSize
+		Disabled,
+		Percent,
+		Pixels,
+		Inches,
+		Millimetres,
+		PaperSize
 	}
 }

@@ -3,17 +3,22 @@ namespace PriraTor.Models
 	public enum RotationMethods
 	{
 		/// <summary>
-		/// RotateNone is 0 and is the default for an unset field.
+		/// None is 0 and is the default for an unset field.
 		/// </summary>
-		RotateNone,
-		Rotate90,
+		None,
+		Rotate90Clockwise,
 		Rotate180,
-		Rotate270,
+		Rotate90AntiClockwise,
 		RotatePortraitLeft,
 		RotatePortraitRight,
 		RotateLandscapeLeft,
 		RotateLandscapeRight,
-		RotateUsingOcr,
-		RotateUsingBcr
+		Auto,
+		AutoBcr,
+		AutoOsd,
+		OSD = AutoOsd,
+		Right90 = Rotate90Clockwise,
+		Left90 = Rotate90AntiClockwise,
+
 	}
 }

@@ -19,7 +19,7 @@ namespace PriraTor.Models
 			{
 				EmailSubject = "PriraTor Routing Error Notification",
 				ExcludeKeyWords = new List<string>(),
-				ExistingFileAction = global::PriraTor.Models.NamingConflictActions.AddVersionSuffix,
+				ExistingFileAction = global::PriraTor.Models.NamingConflictActions.AutoCreateSubVersion,
 				IncludeImageAsEmailAttachment = true,
 				IncludeKeyWords = new List<string>(),
 				OcrPageSizeLessThan = "(none)",

@@ -2,7 +2,7 @@ namespace PriraTor.Models
 {
 	public enum RoutingModes
 	{
-		RouteUsingBcr,
+		BcrText,
 		RouteUsingOcr,
 		RouteUsingFolders,
 		RouteUsingKfi,
@@ -10,8 +10,11 @@ namespace PriraTor.Models
 		/// This member keeps the value 4 so that later members keep their numbers.
 		/// </summary>
 		RouteToFax_Deprecated,
-		RouteUsingFormsRecognition,
+		Template,
 		RouteUsingUpload,
-		RoutePdfDocumentForOcr
+		RoutePdfDocumentForOcr,
+		BcrFile,
+		NoRules,
+
 	}
 }

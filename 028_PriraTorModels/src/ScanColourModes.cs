@@ -9,6 +9,8 @@ namespace PriraTor.Models
 		Grayscale,
 		Colour,
 		AutoColour,
-		AutoGrayscale
+		AutoGrayscale,
+		BlackAndWhite = BlackWhite,
+
 	}
 }

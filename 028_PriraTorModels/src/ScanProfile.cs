@@ -33,7 +33,7 @@ namespace PriraTor.Models
                 Density = 300,
                 DisplayImagesForHighSpeedQA = true,
                 DoubleFeedDetectionLength = 11.69,
-                DoubleFeedDetectionSensitivity = DoubleFeedDetectionSensitivities.MediumSensitivity,
+                DoubleFeedDetectionSensitivity = DoubleFeedDetectionSensitivities.Medium,
                 Dropout = "(None)",
                 EnableJpegTransferScanMode = true,
                 HalfTones = "(None)",

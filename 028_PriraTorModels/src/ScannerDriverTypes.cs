@@ -3,9 +3,9 @@ namespace PriraTor.Models
 	public enum ScannerDriverTypes
 	{
 		/// <summary>
-		/// TwainDriver is 0 and is the default for an unset field.
+		/// TWAIN is 0 and is the default for an unset field.
 		/// </summary>
-		TwainDriver,
+		TWAIN,
 		IsisDriver,
 		WiaDriver
 	}

@@ -3,14 +3,16 @@ namespace PriraTor.Models
 	public enum SourceType
 	{
 		/// <summary>
-		/// NoSource is 0 and is the default for an unset field.
+		/// Files is 0 and is the default for an unset field.
 		/// </summary>
-		NoSource,
+		Files,
 		IdenticalSource,
 		CsvSource,
 		XmlSource,
 		XstSource,
 		IniSource,
-		HpsSource
+		HpsSource,
+		KfiIndex,
+
 	}
 }

@@ -3,13 +3,16 @@ namespace PriraTor.Models
 	public enum TargetWordSearchDirections
 	{
 		NoSearchDirection,
-		RightOfSearchTerm,
-		BelowSearchTerm,
+		RightNext,
+		Down,
 		/// <summary>
 		/// NearSearchTerm is 3, the sum of Right and Below, though the enum has no Flags attribute.
 		/// </summary>
 		NearSearchTerm,
-		LeftOfSearchTerm = 4,
-		AboveSearchTerm = 8
+		LeftNext = 4,
+		Up = 8,
+		LeftUp = 16,
+		LeftDown = 32,
+
 	}
 }

@@ -27,7 +27,7 @@ namespace PriraTor.Models
                 ConvertFileFormatTo = "Ignore - Use Existing",
                 DocumentPathMapping = UploadDocumentPathMapping.Default(),
                 EdrmsTab = "DocuShare",
-                ExtractPdfText = ExtractPdfTextModes.ExtractAll,
+                ExtractPdfText = ExtractPdfTextModes.Yes,
                 FieldDelimiter = ",",
                 Fields = new List<UploadField>(),
                 HaltOnError = true,
@@ -286,7 +286,7 @@ namespace PriraTor.Models
         {
             return new UploadDocumentPathMapping()
             {
-                ValueSource = UploadFieldSources.CsvColumnIndexSource
+                ValueSource = UploadFieldSources.CsvMapping
             };
         }
         /// <summary>

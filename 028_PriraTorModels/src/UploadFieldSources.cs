@@ -3,13 +3,19 @@ namespace PriraTor.Models
 	public enum UploadFieldSources
 	{
 		/// <summary>
-		/// FieldIgnored is 0 and is the default for an unset field.
+		/// Default is 0 and is the default for an unset field.
 		/// </summary>
-		FieldIgnored,
-		StaticValueSource,
-		CsvColumnIndexSource,
+		Default,
+		StaticValue,
+		CsvMapping,
 		XmlNodeNameSource,
 		RelativeXPathSource,
-		XPathSource
+		XPathSource,
+		CurrentDate,
+		IndexedField,
+		Plugin,
+		Static = StaticValue,
+		CSV = CsvMapping,
+
 	}
 }

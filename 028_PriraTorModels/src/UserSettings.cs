@@ -75,7 +75,7 @@ namespace PriraTor.Models
                 ServerSettings = PriraTor.Models.ServerSettings.Default(),
                 SettingsVersion = "3.0.0",
                 ShowStartupHints = true,
-                SmtpAuthMethod = EmailAuthMethods.AutoDetectAuthentication,
+                SmtpAuthMethod = EmailAuthMethods.Auto,
                 SmtpMaxRetryAttempts = 3,
                 SmtpPort = 25,
                 SmtpTimeoutSeconds = 10,

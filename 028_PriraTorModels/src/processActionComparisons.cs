@@ -5,10 +5,10 @@ namespace PriraTor.Models
 		/// <summary>
 		/// These members match the first seven of DiscoveryComparisonsTypes by name and value.
 		/// </summary>
-		ValueIsBlank,
-		ValueIsNotBlank,
-		ValueEquals,
-		ValueDoesNotEqual,
+		Blank,
+		NotBlank,
+		Equals,
+		NotEquals,
 		ValueStartsWith,
 		ValueEndsWith,
 		ValueContains

@@ -1,5 +1,4 @@
 using System;
-using PriraTor.Primitives.Classes;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Environment.Windows;
 using PriraTor.Settings.Serialisers.Logging;
@@ -71,7 +70,7 @@ namespace PriraTor.Settings.Serialisers
         /// <param name="key_name">Key name.</param>
         /// <param name="default_value">The default value that should be returned if no config setting is available.</param>
         /// <returns>The expanded string path config value.</returns>
-        public static string GetPathSetting(this IConfigFile config, string section_name, string key_name, string default_value)
+        public static string GetPathSetting(this IConfigFile config, string section_name, string key_name, string default_value = "")
         {
             try
             {

@@ -83,7 +83,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Utils
                     }
                 }
             }
-            catch (Exception ex) { context.LogException(LogLevel.Warn, ex); }
+            catch (Exception ex) { context.LogException(LogLevel.Warning, ex); }
 
             return (PropertyValue == null ? null : PropertyValue.ToString());
         }

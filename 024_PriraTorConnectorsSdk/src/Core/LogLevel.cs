@@ -1,15 +1,19 @@
 namespace PriraTor.Connectors.Sdk.Core
 {
     /// <summary>
-    /// Every level except DeveloperItem is a distinct power of two; DeveloperItem is -1.
+    /// Every level except None is a distinct power of two, from Fatal, the most severe, to Finest,
+    /// the most detailed.
     /// </summary>
     public enum LogLevel
     {
-        DeveloperItem = -1,
-        ErrorSevere = 1,
-        WarnSevere = 2,
-        WarnNormal = 4,
-        InfoNormal = 8,
-        InfoDetail = 16
+        None = 0,
+        Fatal = 1,
+        Error = 2,
+        Warning = 4,
+        Info = 8,
+        Debug = 16,
+        Trace = 32,
+        Finer = 64,
+        Finest = 128
     }
 }

@@ -5,15 +5,15 @@ namespace PriraTor.Connectors.Sdk.Core
     [Flags]
     public enum MarkupAlignments
     {
-        LeftJustified = 0,
+        Left = 0,
         /// <summary>
-        /// Shares zero with LeftJustified, so HasFlag on either is always true; check that no other
+        /// Shares zero with Left, so HasFlag on either is always true; check that no other
         /// bits are set instead.
         /// </summary>
-        TopJustified = LeftJustified,
-        CenteredHorizontally = 1,
-        RightJustified = 2,
-        CenteredVertically = 4,
-        BottomJustified = 8
+        Top = Left,
+        HCenter = 1,
+        Right = 2,
+        VCentre = 4,
+        Bottom = 8
     }
 }

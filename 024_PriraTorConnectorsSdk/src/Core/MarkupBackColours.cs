@@ -1,11 +1,11 @@
 namespace PriraTor.Connectors.Sdk.Core
 {
     /// <summary>
-    /// Background behind markup text; zero, the default, is Transparent.
+    /// Background behind markup text; zero, the default, is None (transparent).
     /// </summary>
     public enum MarkupBackColours
     {
-        Transparent = 0,
+        None = 0,
         White = 1
     }
 }

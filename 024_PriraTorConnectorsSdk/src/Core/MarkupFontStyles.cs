@@ -12,6 +12,6 @@ namespace PriraTor.Connectors.Sdk.Core
         Bold = 1,
         Italic = 2,
         Underline = 4,
-        Strikeout = 8
+        Strikethrough = 8
     }
 }

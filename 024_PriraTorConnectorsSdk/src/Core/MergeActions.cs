@@ -5,7 +5,7 @@ namespace PriraTor.Connectors.Sdk.Core
     /// </summary>
     public enum MergeActions
     {
-        AppendToDocument = 0,
-        PrependToDocument = 1
+        Append = 0,
+        Prepend = 1
     }
 }

@@ -8,19 +8,19 @@ namespace PriraTor.Connectors.Sdk.Service
     public enum SettingEditors
     {
         UndefinedSettingEditor = 0,
-        TextBoxSettingEditor = 1,
-        PasswordSettingEditor = 2,
-        ComboBoxSettingEditor = 3,
-        CheckBoxSettingEditor = 4
+        TextSingleLine = 1,
+        PasswordSingleLine = 2,
+        ListSingleValue = 3,
+        CheckBox = 4
     }
     
     public enum TextBoxValidations
     {
-        NoValidation = 0,
-        IntegerValidation = 1,
-        PositiveIntegerValidation = 2,
-        DecimalValidation = 3,
-        PositiveDecimalValidation = 4
+        None = 0,
+        Integer = 1,
+        PositiveInteger = 2,
+        Decimal = 3,
+        PositiveDecimal = 4
     }
 
     /// <summary>

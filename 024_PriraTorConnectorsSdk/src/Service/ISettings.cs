@@ -13,9 +13,9 @@ namespace PriraTor.Connectors.Sdk.Service
             TextBoxValidations textbox_validation, string value, string default_value,
             IEnumerable<string> lookup_values, string checked_value, string unchecked_value);
         bool AddTextSetting(string id, string display_name, string tooltip,
-            TextBoxValidations textbox_validation, string default_value);
+            TextBoxValidations textbox_validation = TextBoxValidations.None, string default_value = "");
         bool AddPasswordSetting(string id, string display_name,
-            string tooltip, string default_value);
+            string tooltip, string default_value = "");
         bool AddListSetting(string id, string display_name, string tooltip,
             string default_value, IEnumerable<string> lookup_values);
         /// <summary>

@@ -125,7 +125,7 @@ namespace PriraTor.IntegrationServices.Connectors
               {
                 _logger.LogMessage(LogLevels.Debug, string.Format("Reading configuration file '{0}'", config_path));
 
-                using (StreamReader reader = File.AlraVia(config_path))
+                using (StreamReader reader = File.OpenText(config_path))
                 {
                   using (var json = new JsonTextReader(reader))
                   {
@@ -171,7 +171,7 @@ namespace PriraTor.IntegrationServices.Connectors
           }
           else
           {
-            _logger.LogMessage(LogLevels.Warning, "Ignoring missing library file '" + library_path + "'");
+            _logger.LogMessage(LogLevels.Warn, "Ignoring missing library file '" + library_path + "'");
           }
         }
 
@@ -227,13 +227,13 @@ namespace PriraTor.IntegrationServices.Connectors
 
         if (!connector.SupportsAny)
         {
-          _logger.LogMessage(LogLevels.Warning, "Connector '" + connector.Id + "' does not provide any usable interface and will be ignored");
+          _logger.LogMessage(LogLevels.Warn, "Connector '" + connector.Id + "' does not provide any usable interface and will be ignored");
           return false;
         }
 
         if (!connector.IsLicensed)
         {
-          _logger.LogMessage(LogLevels.Warning, "Connector '" + connector.Id + "' is not licensed and will be ignored");
+          _logger.LogMessage(LogLevels.Warn, "Connector '" + connector.Id + "' is not licensed and will be ignored");
           return false;
         }
 
@@ -303,7 +303,7 @@ namespace PriraTor.IntegrationServices.Connectors
       // Min time 1 minute
       if (interval.TotalMinutes < 1)
       {
-        _logger.LogMessage(LogLevels.Warning, "Heartbeat interval is too short. Forcing to 1 minute");
+        _logger.LogMessage(LogLevels.Warn, "Heartbeat interval is too short. Forcing to 1 minute");
         interval = TimeSpan.FromMinutes(1);
       }
 

@@ -12,7 +12,7 @@ namespace PriraTor.IntegrationServices.Connectors
       {
         // The casts require the concrete read-only classes; another implementation with the same
         // ObjectType throws InvalidCastException.
-        case FieldDefinitionObjectTypes.TargetField:
+        case FieldDefinitionObjectTypes.Field:
           return new TargetFieldDefinition((ReadOnlyTargetFieldDefinition)definition);
         case FieldDefinitionObjectTypes.FieldSet:
           return new FieldSetDefinition((ReadOnlyFieldSetDefinition)definition);
@@ -24,7 +24,7 @@ namespace PriraTor.IntegrationServices.Connectors
     /// <summary>
     /// Only TargetField and FieldSet are handled; any other field type throws.
     /// </summary>
-    internal static ICoreFieldDefinitionObject ConvertToCoreFieldDefinitionObject(ICoreFieldObject field)
+    internal static ICoreFieldDefinitionObject ConvertToCoreFieldDefinitionObject(this ICoreFieldObject field)
     {
       if (field is TargetField)
         return new TargetFieldDefinition(((TargetField)field).Definition);
@@ -38,16 +38,16 @@ namespace PriraTor.IntegrationServices.Connectors
     /// <summary>
     /// Never returns null: a null input or any type other than OAuth yields type None.
     /// </summary>
-    public static PriraTor.Connectors.Sdk.Service.Authorisation.ClientAuthorisation ConvertToClientAuthorisationNonNull(Contracts.V1.Models.ClientAuthorisation input)
+    public static PriraTor.Connectors.Sdk.Service.Authorisation.ClientAuthorisation ConvertToClientAuthorisationNonNull(this Contracts.V1.Models.ClientAuthorisation input)
     {
       var result = new PriraTor.Connectors.Sdk.Service.Authorisation.ClientAuthorisation();
 
       if (input != null)
       {
         switch (input.Type) {
-          case Contracts.V1.Models.InteractiveAuthorisationTypes.OAuth:
+          case Contracts.V1.Models.InteractiveAuthorisationTypes.OAuth2:
             {
-              result.Type = PriraTor.Connectors.Sdk.Service.Authorisation.InteractiveAuthorisationTypes.OAuth;
+              result.Type = PriraTor.Connectors.Sdk.Service.Authorisation.InteractiveAuthorisationTypes.OAuth2;
               result.OAuth = new PriraTor.Connectors.Sdk.Service.Authorisation.OAuth2ClientAuthorisation();
 
               // With OAuth type but no token data, OAuth is still created with its fields left at

@@ -87,16 +87,16 @@ namespace PriraTor.IntegrationServices.Connectors
         case Sdk.Core.LogLevel.Debug:
           return LogLevels.Debug;
         case Sdk.Core.LogLevel.Info:
-          return LogLevels.Information;
+          return LogLevels.Info;
         case Sdk.Core.LogLevel.Warning:
-          return LogLevels.Warning;
+          return LogLevels.Warn;
         case Sdk.Core.LogLevel.Error:
           return LogLevels.Error;
         case Sdk.Core.LogLevel.Fatal:
           return LogLevels.Fatal;
         // Unknown SDK levels are logged as Information rather than dropped.
         default:
-          return LogLevels.Information;
+          return LogLevels.Info;
       }
     }
 

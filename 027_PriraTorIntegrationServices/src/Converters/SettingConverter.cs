@@ -17,16 +17,16 @@ namespace PriraTor.IntegrationServices.Converters
 			switch (input.EditorType)
 			{
 				case SettingEditorTypes.Checkbox:
-					output.SettingEditor = SettingEditors.Checkbox;
+					output.SettingEditor = SettingEditors.CheckBox;
 					break;
 				case SettingEditorTypes.List:
-					output.SettingEditor = SettingEditors.List;
+					output.SettingEditor = SettingEditors.ComboBox;
 					break;
 				case SettingEditorTypes.Password:
 					output.SettingEditor = SettingEditors.Password;
 					break;
 				case SettingEditorTypes.Text:
-					output.SettingEditor = SettingEditors.Text;
+					output.SettingEditor = SettingEditors.TextBox;
 					break;
 			}
 
@@ -50,16 +50,16 @@ namespace PriraTor.IntegrationServices.Converters
 
 			switch (input.SettingEditor)
 			{
-				case SettingEditors.Checkbox:
+				case SettingEditors.CheckBox:
 					output.EditorType = SettingEditorTypes.Checkbox;
 					break;
-				case SettingEditors.List:
+				case SettingEditors.ComboBox:
 					output.EditorType = SettingEditorTypes.List;
 					break;
 				case SettingEditors.Password:
 					output.EditorType = SettingEditorTypes.Password;
 					break;
-				case SettingEditors.Text:
+				case SettingEditors.TextBox:
 					output.EditorType = SettingEditorTypes.Text;
 					break;
 			}

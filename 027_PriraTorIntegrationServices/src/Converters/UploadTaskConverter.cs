@@ -34,7 +34,7 @@ namespace PriraTor.IntegrationServices.Converters
             switch (input.StatusCode)
             {
                 case StatusCodes.Cancelled:
-                    result.StatusCode = IModels.UploadTaskStatus.Cancelled;
+                    result.StatusCode = IModels.UploadTaskStatus.Canceled;
                     break;
 
                 case StatusCodes.Completed:
@@ -119,7 +119,7 @@ namespace PriraTor.IntegrationServices.Converters
             // An unmatched API status leaves the record's status at its default value.
             switch (input.StatusCode)
             {
-                case IModels.UploadTaskStatus.Cancelled:
+                case IModels.UploadTaskStatus.Canceled:
                     result.StatusCode = StatusCodes.Cancelled;
                     break;
 

@@ -9,8 +9,7 @@ namespace PriraTor.IntegrationServices.Converters
     internal static class UploadTaskEventConverter
     {
         /// <summary>
-        /// The data-side UpdatedProperties maps to the API's Updated. Every other event type keeps
-        /// its name across the two enums.
+        /// Every event type keeps its name across the two enums.
         /// </summary>
         public static IModels.UploadTaskEvent ToApiModel(DataModels.UploadTaskEvent input)
         {
@@ -34,7 +33,7 @@ namespace PriraTor.IntegrationServices.Converters
                     break;
 
                 case DataModels.UploadTaskEventTypes.UpdatedProperties:
-                    result.EventType = IModels.UploadTaskEventTypes.Updated;
+                    result.EventType = IModels.UploadTaskEventTypes.UpdatedProperties;
                     break;
 
                 case DataModels.UploadTaskEventTypes.PostedFileContent:
@@ -81,7 +80,7 @@ namespace PriraTor.IntegrationServices.Converters
                 EventInfo = input.EventInfo
             };
 
-            // The API's Updated is stored as UpdatedProperties. Any API value with no case here is
+            // Any API value with no case here is
             // stored as the data enum's default, with no error raised. Both switches must be kept
             // in step whenever either enum changes.
             switch (input.EventType)
@@ -94,7 +93,7 @@ namespace PriraTor.IntegrationServices.Converters
                     result.EventType = DataModels.UploadTaskEventTypes.TaskCreated;
                     break;
 
-                case IModels.UploadTaskEventTypes.Updated:
+                case IModels.UploadTaskEventTypes.UpdatedProperties:
                     result.EventType = DataModels.UploadTaskEventTypes.UpdatedProperties;
                     break;
 

@@ -8,7 +8,6 @@ using PriraTor.IntegrationServices.Contracts.V1.Models;
 using PriraTor.IntegrationServices.Contracts.V1.Models.Types;
 using PriraTor.IntegrationServices.Core;
 using PriraTor.IntegrationServices.Logging;
-using PriraTor.IntegrationServices.Services.V1;
 using SdkSettingEditors = PriraTor.Connectors.Sdk.Service.SettingEditors;
 using SdkTextBoxValidations = PriraTor.Connectors.Sdk.Service.TextBoxValidations;
 
@@ -75,7 +74,7 @@ namespace PriraTor.IntegrationServices.Extensions
 
 				// Only password editors have their value encoded or decoded; other values are
 				// copied as given.
-				if (setting.SettingEditor == SdkSettingEditors.Password)
+				if (setting.SettingEditor == SdkSettingEditors.PasswordSingleLine)
 				{
 					setting.Value = TransformPassword(setting_value.Value, password_transform);
 				}
@@ -105,7 +104,7 @@ namespace PriraTor.IntegrationServices.Extensions
 				TextBoxValidation = ConvertToTextBoxValidation(connector_setting.TextBoxValidation),
 			};
 
-			if (connector_setting.SettingEditor == SdkSettingEditors.Password)
+			if (connector_setting.SettingEditor == SdkSettingEditors.PasswordSingleLine)
 			{
 				setting.Value = TransformPassword(connector_setting.Value, password_transform);
 			}
@@ -139,13 +138,13 @@ namespace PriraTor.IntegrationServices.Extensions
 		{
 			switch (setting_editor)
 			{
-				case SdkSettingEditors.ReadOnly:
-					return SettingEditors.ReadOnly;
+				case SdkSettingEditors.ListSingleValue:
+					return SettingEditors.ComboBox;
 				case SdkSettingEditors.CheckBox:
 					return SettingEditors.CheckBox;
-				case SdkSettingEditors.Password:
+				case SdkSettingEditors.PasswordSingleLine:
 					return SettingEditors.Password;
-				case SdkSettingEditors.TextBox:
+				case SdkSettingEditors.TextSingleLine:
 					return SettingEditors.TextBox;
 				default:
 					// Sdk editor values with no matching model value throw rather than being
@@ -162,12 +161,12 @@ namespace PriraTor.IntegrationServices.Extensions
 					return TextBoxValidations.Decimal;
 				case SdkTextBoxValidations.Integer:
 					return TextBoxValidations.Integer;
-				case SdkTextBoxValidations.Regex:
-					return TextBoxValidations.Regex;
-				case SdkTextBoxValidations.URL:
-					return TextBoxValidations.URL;
-				case SdkTextBoxValidations.String:
-					return TextBoxValidations.String;
+				case SdkTextBoxValidations.None:
+					return TextBoxValidations.None;
+				case SdkTextBoxValidations.PositiveInteger:
+					return TextBoxValidations.PositiveInteger;
+				case SdkTextBoxValidations.PositiveDecimal:
+					return TextBoxValidations.PositiveDecimal;
 				default:
 					throw new ArgumentException($"Textbox validation '{textbox_validation}' is not supported");
 			}

@@ -5,7 +5,6 @@ using System.Text;
 using PriraTor.IntegrationServices.Contracts.V1.Models;
 using PriraTor.IntegrationServices.Contracts.V1.Models.Types;
 using PriraTor.IntegrationServices.Core;
-using PriraTor.IntegrationServices.Services.V1;
 
 namespace PriraTor.IntegrationServices.Extensions
 {

@@ -11,17 +11,17 @@ namespace PriraTor.IntegrationServices.Extensions
 			{
 				case StatusCodes.Success:
 					return StatusCode.Success;
-				case StatusCodes.NoResults:
-					return StatusCode.NoResults;
-				case StatusCodes.Warning:
-					return StatusCode.Warning;
-				case StatusCodes.Failure:
-					return StatusCode.Failure;
-				case StatusCodes.FailureCanRetry:
-					return StatusCode.FailureCanRetry;
+				case StatusCodes.Unauthorised:
+					return StatusCode.Unauthorised;
+				case StatusCodes.Forbidden:
+					return StatusCode.Forbidden;
+				case StatusCodes.NotFound:
+					return StatusCode.NotFound;
+				case StatusCodes.ServiceUnavailable:
+					return StatusCode.ServiceUnavailable;
 				default:
-					// Any code not listed maps to Unknown rather than throwing.
-					return StatusCode.Unknown;
+					// Any code not listed maps to Error rather than throwing.
+					return StatusCode.Error;
 			}
 		}
 	}

@@ -27,9 +27,9 @@ namespace PriraTor.IntegrationServices.Extensions
 				IsIgnored = upload_field.IsIgnored,
 				SystemMandatory = upload_field.Definition.ValueRequired == ValueRequiredTypes.System,
 				SystemMaxLength = upload_field.Definition.SystemMaxLength,
-				UserMandatoryDefault = upload_field.Definition.ValueRequiredDefault == ValueRequiredTypes.UserDefined,
+				UserMandatoryDefault = upload_field.Definition.ValueRequiredDefault == ValueRequiredTypes.Required,
 				UserMaxLengthDefault = upload_field.Definition.UserMaxLengthDefault,
-				Mandatory = upload_field.Definition.ValueRequiredDefault != ValueRequiredTypes.Optional,
+				Mandatory = upload_field.Definition.ValueRequiredDefault != ValueRequiredTypes.None,
 				MaxLength = upload_field.Definition.UserMaxLengthDefault,
 				Value = upload_field.Value
 			};
@@ -40,10 +40,10 @@ namespace PriraTor.IntegrationServices.Extensions
 			foreach (var field in source_fields.NonNull())
 			{
 				var value_required = field.UserMandatoryDefault
-					? ValueRequiredTypes.UserDefined
+					? ValueRequiredTypes.Required
 					: field.SystemMandatory
 						? ValueRequiredTypes.System
-						: ValueRequiredTypes.Optional;
+						: ValueRequiredTypes.None;
 
 				var target_field_definition = new TargetFieldDefinition(field.FieldName, field.IsUserCustom)
 				{

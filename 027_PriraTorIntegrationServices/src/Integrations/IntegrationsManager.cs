@@ -32,13 +32,13 @@ namespace PriraTor.IntegrationServices.Integrations
             // false with any partial load left in place.
             if (!_connectorsManager.LoadAllDetails(_connectorsFolder))
             {
-                _logger.LogMessage(LogLevels.Critical, "Failed to load service connectors");
+                _logger.LogMessage(LogLevels.Fatal, "Failed to load service connectors");
                 return false;
             }
 
             if (!_uploadPluginsManager.LoadAll())
             {
-                _logger.LogMessage(LogLevels.Critical, "Failed to load upload plugins");
+                _logger.LogMessage(LogLevels.Fatal, "Failed to load upload plugins");
                 return false;
             }
 

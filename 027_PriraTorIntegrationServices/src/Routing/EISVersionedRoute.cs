@@ -10,7 +10,11 @@ namespace PriraTor.IntegrationServices.Routing
         /// <summary>
         /// This is internal, so only this assembly creates versioned routes.
         /// </summary>
-        internal EISVersionedRoute(string template, int version) : base(template, version)
+        internal EISVersionedRoute(string template, int version = 1) : base(template, version)
+        {
+        }
+
+        internal EISVersionedRoute(string template, ApiVersion version) : base(template, (int)version)
         {
         }
 

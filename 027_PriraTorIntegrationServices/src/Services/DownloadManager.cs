@@ -62,17 +62,17 @@ namespace PriraTor.IntegrationServices.Services
 			// file of that name exists, since CreateNew below would otherwise throw.
 			var temp_filepath = _fileSystemUtil.GenerateUniqueFilePath(Path.Combine(_downloadsFolder, temp_filename), "(", ")", 0);
 
-			_logger.LogMessage(LogLevels.logDEBUGGING, "Opening file stream with DeleteOnClose argument '" + temp_filepath + "'");
+			_logger.LogMessage(LogLevels.Debug, "Opening file stream with DeleteOnClose argument '" + temp_filepath + "'");
 			// DeleteOnClose removes the file from disk when the stream is closed, so closing is
 			// the only cleanup needed. FileShare.Read lets other readers open it while it is held.
 			var target_stream = new FileStream(temp_filepath, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.Read, 4096, FileOptions.DeleteOnClose);
 			// Rewinds the source so a stream the caller has already written to is copied from the
 			// start; the source must be seekable.
 			source_stream.Position = 0;
-			_logger.LogMessage(LogLevels.logDEBUGGING, $"Copying source stream to target stream, Length='{source_stream.Length}'");
+			_logger.LogMessage(LogLevels.Debug, $"Copying source stream to target stream, Length='{source_stream.Length}'");
 			source_stream.CopyTo(target_stream);
 
-			_logger.LogMessage(LogLevels.logDEBUGGING, "Adding target stream to dictionary, Id=" + guid);
+			_logger.LogMessage(LogLevels.Debug, "Adding target stream to dictionary, Id=" + guid);
 			// The stream stays open after the copy, so a failure here leaves the temp file open
 			// until the process ends.
 			if (!_downloads.TryAdd(guid, new DownloadFileStream(original_filename, target_stream)))
@@ -109,7 +109,7 @@ namespace PriraTor.IntegrationServices.Services
 				throw new ArgumentNullException("id");
 			}
 
-			_logger.LogMessage(LogLevels.logDEBUGGING, "Removing download file stream '" + id + "'");
+			_logger.LogMessage(LogLevels.Debug, "Removing download file stream '" + id + "'");
 			DownloadFileStream download_file_stream;
 			// Removing only drops the entry and does not close the stream, so the file is not
 			// deleted by this call.
@@ -136,15 +136,15 @@ namespace PriraTor.IntegrationServices.Services
 							// stop the rest from being expired.
 							try
 							{
-								_logger.LogMessage(LogLevels.logDEBUGGING, "Closing expired download file stream '" + key + "'");
+								_logger.LogMessage(LogLevels.Debug, "Closing expired download file stream '" + key + "'");
 								download_stream.Close();
 
-								_logger.LogMessage(LogLevels.logDEBUGGING, "Removing expired download file stream '" + key + "'");
+								_logger.LogMessage(LogLevels.Debug, "Removing expired download file stream '" + key + "'");
 								_downloads.TryRemove(key, out download_stream);
 							}
 							catch (Exception ex)
 							{
-								_logger.LogException(LogLevels.logERROR, ex);
+								_logger.LogException(LogLevels.Error, ex);
 							}
 						}
 					}
@@ -152,7 +152,7 @@ namespace PriraTor.IntegrationServices.Services
 			}
 			catch (Exception ex)
 			{
-				_logger.LogException(LogLevels.logERROR, ex);
+				_logger.LogException(LogLevels.Error, ex);
 			}
 		}
 
@@ -172,23 +172,23 @@ namespace PriraTor.IntegrationServices.Services
 					{
 						try
 						{
-							_logger.LogMessage(LogLevels.logDEBUGGING, "Closing download file stream '" + key + "'");
+							_logger.LogMessage(LogLevels.Debug, "Closing download file stream '" + key + "'");
 							download_stream.Close();
 
-							_logger.LogMessage(LogLevels.logDEBUGGING, "Removing download file stream '" + key + "'");
+							_logger.LogMessage(LogLevels.Debug, "Removing download file stream '" + key + "'");
 							_downloads.TryRemove(key, out download_stream);
 
                         }
 						catch (Exception ex)
 						{
-							_logger.LogException(LogLevels.logERROR, ex);
+							_logger.LogException(LogLevels.Error, ex);
 						}
 					}
 				}
 			}
 			catch (Exception ex)
 			{
-				_logger.LogException(LogLevels.logERROR, ex);
+				_logger.LogException(LogLevels.Error, ex);
 			}
 		}
 
@@ -198,11 +198,11 @@ namespace PriraTor.IntegrationServices.Services
 			// dictionary is scanned.
 			if (interval.TotalMinutes < 1)
 			{
-				_logger.LogMessage(LogLevels.logWARNING, "Cleanup interval is too short. Forcing to 1 minute");
+				_logger.LogMessage(LogLevels.Warn, "Cleanup interval is too short. Forcing to 1 minute");
 				interval = TimeSpan.FromMinutes(1);
 			}
 
-			_logger.LogMessage(LogLevels.logDEBUGGING, $"Starting downloads cleanup timer: Interval={(int)interval.TotalSeconds} seconds");
+			_logger.LogMessage(LogLevels.Debug, $"Starting downloads cleanup timer: Interval={(int)interval.TotalSeconds} seconds");
 			// The first callback fires after one interval, not immediately.
 			_cleanupTimer = new Timer(state => CloseExpired(), null, interval, interval);
 		}
@@ -215,7 +215,7 @@ namespace PriraTor.IntegrationServices.Services
 				// finished, so CloseAll below cannot race a CloseExpired in progress.
 				using (var downloading_completed = new AutoResetEvent(false))
 				{
-					_logger.LogMessage(LogLevels.logDEBUGGING, "Stoping downloads cleanup timer");
+					_logger.LogMessage(LogLevels.Debug, "Stoping downloads cleanup timer");
 					_cleanupTimer.Dispose(downloading_completed);
 					downloading_completed.WaitOne();
 				}

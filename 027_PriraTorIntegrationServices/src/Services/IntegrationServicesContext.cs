@@ -1,11 +1,11 @@
 using PriraTor.IntegrationServices.Controllers.V1;
 using PriraTor.IntegrationServices.Filters;
 using PriraTor.IntegrationServices.Integrations;
-using PriraTor.IntegrationServices.Settings;
 using PriraTor.IntegrationServices.Swagger;
 using PriraTor.IntegrationServices.UploadTasks;
 using PriraTor.WebServices.Core;
 using PriraTor.WebServices.Hosting;
+using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.IO;
 
@@ -135,7 +135,7 @@ namespace PriraTor.IntegrationServices.Services
             // Enable swagger
             start_options.EnableSwagger(c =>
             {
-                c.SwaggerDoc("v1", new Swashbuckle.AspNetCore.Swagger.Info { Title = "PriraTor Integration Services", Version = "1" });
+                c.SwaggerDoc("v1", new Microsoft.OpenApi.Models.OpenApiInfo { Title = "PriraTor Integration Services", Version = "1" });
                 c.IncludeXmlComments(GetXmlCommentsPathForType(typeof(Contracts.V1.Models.IntegrationInfo)));
                 c.OperationFilter<CommonHeadersFilter>(); // Explicitly add the headers filter to the Swagger output
                 c.OperationFilter<StreamFromBodyOperationFilter>();

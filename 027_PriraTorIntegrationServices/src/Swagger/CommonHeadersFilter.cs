@@ -1,4 +1,5 @@
-using Swashbuckle.AspNetCore.Swagger;
+using Microsoft.OpenApi.Any;
+using Microsoft.OpenApi.Models;
 using Swashbuckle.AspNetCore.SwaggerGen;
 using System.Collections.Generic;
 
@@ -13,20 +14,19 @@ namespace PriraTor.IntegrationServices.Swagger
         /// Every operation gets the optional version header. A null parameter list is replaced
         /// first so that the Add call does not throw.
         /// </summary>
-        public void Apply(Operation operation, OperationFilterContext context)
+        public void Apply(OpenApiOperation operation, OperationFilterContext context)
         {
             if (operation.Parameters == null)
             {
-                operation.Parameters = new List<IParameter>();
+                operation.Parameters = new List<OpenApiParameter>();
             }
 
-            operation.Parameters.Add(new NonBodyParameter
+            operation.Parameters.Add(new OpenApiParameter
             {
                 Name = "X-EIS-Api-Version",
-                In = "header",
-                Type = "string",
+                In = ParameterLocation.Header,
+                Schema = new OpenApiSchema { Type = "string", Default = new OpenApiString("1") },
                 Description = "The API version to use",
-                Default = "1",
                 Required = false
             });
         }

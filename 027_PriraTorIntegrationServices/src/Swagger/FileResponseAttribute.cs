@@ -1,5 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 
 namespace PriraTor.IntegrationServices.Swagger
 {
@@ -12,7 +12,7 @@ namespace PriraTor.IntegrationServices.Swagger
         /// Passes null as the response type, because FileResponseOperationFilter supplies a file
         /// schema in its place.
         /// </summary>
-        public FileResponseAttribute(int status_code, string description = null) : base(status_code, null, description)
+        public FileResponseAttribute(int status_code, string description = null) : base(status_code, description, null)
         {
         }
     }

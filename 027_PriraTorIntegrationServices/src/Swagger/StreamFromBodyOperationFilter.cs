@@ -1,4 +1,4 @@
-using Swashbuckle.AspNetCore.Swagger;
+using Microsoft.OpenApi.Models;
 using Swashbuckle.AspNetCore.SwaggerGen;
 using System.IO;
 using System.Linq;
@@ -14,7 +14,7 @@ namespace PriraTor.IntegrationServices.Swagger
     /// </remarks>
     internal class StreamFromBodyOperationFilter : IOperationFilter
     {
-        public void Apply(Operation operation, OperationFilterContext context)
+        public void Apply(OpenApiOperation operation, OperationFilterContext context)
         {
             if (context.ApiDescription.ParameterDescriptions == null)
             {
@@ -24,39 +24,29 @@ namespace PriraTor.IntegrationServices.Swagger
             foreach (var param in context.ApiDescription.ParameterDescriptions)
             {
                 // Only FileContentStream parameters are rewritten, and a plain Stream is left
-                // alone. Each match clears Consumes, so the operation ends up accepting only
-                // octet-stream.
+                // alone. Each match replaces the request body, so the operation ends up accepting
+                // only octet-stream.
                 if (param.Type != typeof(FileContentStream))
                 {
                     continue;
                 }
 
-                // It's a stream - update the request type
-                operation.Consumes.Clear();
-                operation.Consumes.Add("application/octet-stream");
-
-                // Update the param filter entries
-                foreach (BodyParameter para in operation.Parameters.OfType<BodyParameter>())
+                // It's a stream - update the request type: the body is raw octet-stream content
+                operation.RequestBody = new OpenApiRequestBody
                 {
-                    // Parameters are matched by name, because the API description and the Swagger
-                    // operation are separate models.
-                    if (para.Name != param.Name)
+                    Required = true,
+                    Content =
                     {
-                        continue;
+                        ["application/octet-stream"] = new OpenApiMediaType { Schema = new OpenApiSchema { Type = "string", Format = "binary" } }
                     }
+                };
 
-                    para.In = "body";
-                    para.Required = true;
-                    // Dropping the reference leaves the body schema without a model type.
-                    para.Schema.Ref = null;
-
-                    // Sadly you need to remove this otherwise AutoRest will
-                    // reference the schema that you dont want because it has a null
-                    // type
-                    context.SchemaRegistry.Definitions.Remove("Stream");
-                    // The wrapper type's definition is removed for the same reason as Stream.
-                    context.SchemaRegistry.Definitions.Remove(nameof(FileContentStream));
-                }
+                // Sadly you need to remove this otherwise AutoRest will
+                // reference the schema that you dont want because it has a null
+                // type
+                context.SchemaRepository.Schemas.Remove("Stream");
+                // The wrapper type's definition is removed for the same reason as Stream.
+                context.SchemaRepository.Schemas.Remove(nameof(FileContentStream));
             }
         }
     }

@@ -23,7 +23,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
             string audit_folder = Path.Combine(_rootFolder, task_id.ToString(), "logs", audit_date.ToString("yyyyMMdd"));
             if (!Directory.Exists(audit_folder))
             {
-                _logger.LogMessage(LogLevels.logInformation, $"Creating audit directory '{audit_folder}'");
+                _logger.LogMessage(LogLevels.Info, $"Creating audit directory '{audit_folder}'");
                 Directory.CreateDirectory(audit_folder);
             }
 
@@ -42,7 +42,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
             string path = GetFullPath(file.StorePath);
             CreateFileDirectory(path);
 
-            _logger.LogMessage(LogLevels.logInformation, $"Opening file stream '{path}' for read");
+            _logger.LogMessage(LogLevels.Info, $"Opening file stream '{path}' for read");
 
             // Open still throws if the file is missing, even though its folder was just created.
             return new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -53,7 +53,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
             string path = GetFullPath(file.StorePath);
             CreateFileDirectory(path);
 
-            _logger.LogMessage(LogLevels.logInformation, $"Opening file stream '{path}' for write");
+            _logger.LogMessage(LogLevels.Info, $"Opening file stream '{path}' for write");
 
             // OpenOrCreate keeps existing content, so bytes past what is written stay in the file.
             return new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read);
@@ -67,13 +67,13 @@ namespace PriraTor.IntegrationServices.UploadTasks
                 var task_path = GetFullPath(task_id.ToString());
                 if (Directory.Exists(task_path))
                 {
-                    _logger.LogMessage(LogLevels.logInformation, $"Deleting upload task file store '{task_path}'");
+                    _logger.LogMessage(LogLevels.Info, $"Deleting upload task file store '{task_path}'");
                     Directory.Delete(task_path, true);
                 }
             }
             catch (Exception e)
             {
-                _logger.LogException(LogLevels.logError, e);
+                _logger.LogException(LogLevels.Error, e);
             }
         }
 
@@ -101,7 +101,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
             string directory = Path.GetDirectoryName(file_path);
             if (!Directory.Exists(directory))
             {
-                _logger.LogMessage(LogLevels.logInformation, $"Creating upload file directory '{directory}'");
+                _logger.LogMessage(LogLevels.Info, $"Creating upload file directory '{directory}'");
                 Directory.CreateDirectory(directory);
             }
         }

@@ -44,7 +44,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
 
         public void Start(int thread_count)
         {
-            _logger.LogMessage(LogLevels.logINFO, $"Starting {thread_count} upload worker threads");
+            _logger.LogMessage(LogLevels.Info, $"Starting {thread_count} upload worker threads");
             _threads.Clear();
             for (var c = 0; c < thread_count; c++)
             {
@@ -65,7 +65,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
             {
                 lock (_locker)
                 {
-                    _logger.LogMessage(LogLevels.logINFO, "Aborting upload worker threads");
+                    _logger.LogMessage(LogLevels.Info, "Aborting upload worker threads");
                     _cts.Cancel();
                     // PulseAll is called under _locker after Cancel. Every worker blocked in Wait
                     // therefore wakes, sees the cancelled token and returns.
@@ -102,7 +102,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
                     throw new ArgumentException($"A job already exists for upload task {task_id}");
                 }
 
-                _logger.LogMessage(LogLevels.logINFO, $"Adding job to queue for upload task {task_id}");
+                _logger.LogMessage(LogLevels.Info, $"Adding job to queue for upload task {task_id}");
                 var job = new UploadTaskJob(_logger, task_id);
 
                 // set the status to Waiting, and remove any previous status message
@@ -111,7 +111,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
                     var task = _repository.GetTask(job.TaskId, UploadTaskReadModes.Full);
                     task.StatusCode = StatusCodes.Waiting;
                     task.StatusMessage = null;
-                    _repository.UpdateTask(task, UploadTaskEventTypes.AddedToQueue);
+                    _repository.UpdateTask(task, UploadTaskEventTypes.AddedToQueue, null);
                 }
 
                 _jobsQueue.Enqueue(job);
@@ -128,7 +128,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
                     throw new ArgumentException($"Could not find job for upload task {task_id}");
                 }
 
-                _logger.LogMessage(LogLevels.logINFO, $"Cancelling job for upload task {task_id}");
+                _logger.LogMessage(LogLevels.Info, $"Cancelling job for upload task {task_id}");
                 // The job is only signalled here and stays in the queue or the active list. A
                 // queued job is still dequeued and run later.
                 _jobsQueue.Concat(_activeJobs).First(i => i.TaskId == task_id).Cancel();
@@ -148,7 +148,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
 
         private void ProcessNextJob(CancellationToken cancellation_token)
         {
-            _logger.LogMessage(LogLevels.logINFO, $"Started upload worker thread: Name={Thread.CurrentThread.Name}, ManagedThreadId={Thread.CurrentThread.ManagedThreadId}");
+            _logger.LogMessage(LogLevels.Info, $"Started upload worker thread: Name={Thread.CurrentThread.Name}, ManagedThreadId={Thread.CurrentThread.ManagedThreadId}");
 
             try
             {
@@ -165,7 +165,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
                             Monitor.Wait(_locker);
                             if (cancellation_token.IsCancellationRequested)
                             {
-                                _logger.LogMessage(LogLevels.logINFO, $"Aborting upload task thread {Thread.CurrentThread.ManagedThreadId}");
+                                _logger.LogMessage(LogLevels.Info, $"Aborting upload task thread {Thread.CurrentThread.ManagedThreadId}");
                                 return;
                             }
                         }
@@ -213,10 +213,10 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                     // set the status to Running
                                     using (var taskWriteLock = taskUpgradeableReadLock.GetWriteLock("ProcessNextJobWrite1"))
                                     {
-                                        _logger.LogMessage(LogLevels.logINFO, $"Running job for upload task {job.TaskId}");
+                                        _logger.LogMessage(LogLevels.Info, $"Running job for upload task {job.TaskId}");
                                         upload_task.StatusCode = StatusCodes.Running;
                                         upload_task.StatusMessage = null;
-                                        _repository.UpdateTask(upload_task, UploadTaskEventTypes.UploadStarted);
+                                        _repository.UpdateTask(upload_task, UploadTaskEventTypes.UploadStarted, null);
                                     }
 
                                     // process the task
@@ -261,7 +261,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
                         else
                         {
                             // we'll add this job to the end of the queue, and sleep for a bit
-                            _logger.LogMessage(LogLevels.logMESSAGE, $"Unable to acquire upgradeable read lock, adding job to end of queue");
+                            _logger.LogMessage(LogLevels.Info, $"Unable to acquire upgradeable read lock, adding job to end of queue");
                             lock (_locker)
                             {
                                 // The job returns to the end of the queue without being disposed.
@@ -279,13 +279,13 @@ namespace PriraTor.IntegrationServices.UploadTasks
                     {
                         // Exceptions from one job are logged and swallowed so the worker keeps
                         // looping to the next job.
-                        _logger.LogException(LogLevels.logERROR, ex);
+                        _logger.LogException(LogLevels.Error, ex);
                     }
                 }
             }
             finally
             {
-                _logger.LogMessage(LogLevels.logINFO, $"Aborted upload worker thread: Name={Thread.CurrentThread.Name}, ManagedThreadId={Thread.CurrentThread.ManagedThreadId}");
+                _logger.LogMessage(LogLevels.Info, $"Aborted upload worker thread: Name={Thread.CurrentThread.Name}, ManagedThreadId={Thread.CurrentThread.ManagedThreadId}");
             }
         }
 
@@ -320,7 +320,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevels.logERROR, ex);
+                _logger.LogException(LogLevels.Error, ex);
             }
         }
     }

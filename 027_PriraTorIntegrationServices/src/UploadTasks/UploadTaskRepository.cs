@@ -96,7 +96,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
 
         private void CreateDatabase()
         {
-            _logger.LogMessage(LogLevels.logDEBUG, "Creating database '" + _databaseFile + "'");
+            _logger.LogMessage(LogLevels.Debug, "Creating database '" + _databaseFile + "'");
             SQLiteConnection.CreateFile(_databaseFile);
         }
 
@@ -107,7 +107,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
         {
             using (SQLiteConnection connection = CreateConnection())
             {
-                _logger.LogMessage(LogLevels.logDEBUG, "Getting DB version");
+                _logger.LogMessage(LogLevels.Debug, "Getting DB version");
                 using (SQLiteCommand command = connection.CreateCommand())
                 {
                     command.CommandType = CommandType.Text;
@@ -139,21 +139,21 @@ namespace PriraTor.IntegrationServices.UploadTasks
         {
             using (SQLiteConnection connection = CreateConnection())
             {
-                _logger.LogMessage(LogLevels.logDEBUG, "Begin transaction");
+                _logger.LogMessage(LogLevels.Debug, "Begin transaction");
                 // Child tables have no foreign keys or indexes. The TaskId link is kept only by
                 // this class, through its insert, replace and delete code.
                 using (SQLiteTransaction transaction = connection.BeginTransaction(IsolationLevel.Serializable))
                 {
-                    _logger.LogMessage(LogLevels.logDEBUG, "Setting schema version");
+                    _logger.LogMessage(LogLevels.Debug, "Setting schema version");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
                         command.CommandText = "PRAGMA user_version = 1;";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Creating UploadTask table");
+                    _logger.LogMessage(LogLevels.Debug, "Creating UploadTask table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
@@ -168,11 +168,11 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 [IsDeleted] BOOLEAN NOT NULL DEFAULT 0, 
                                 [DeletedOn] DATETIME DEFAULT NULL
                             );";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Creating UploadSetting table");
+                    _logger.LogMessage(LogLevels.Debug, "Creating UploadSetting table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
@@ -190,11 +190,11 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 [DefaultValue] TEXT, 
                                 [Value] TEXT
                             );";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Creating UploadField table");
+                    _logger.LogMessage(LogLevels.Debug, "Creating UploadField table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
@@ -216,11 +216,11 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 [MaximumLength] INTEGER NOT NULL, 
                                 [IsIgnored] BOOLEAN NOT NULL
                             );";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Creating UploadFile table");
+                    _logger.LogMessage(LogLevels.Debug, "Creating UploadFile table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
@@ -232,11 +232,11 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 [Type] INTEGER NOT NULL DEFAULT 0, 
                                 [StorePath] VARCHAR(255) DEFAULT NULL
                             );";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Creating UploadedItemReference table");
+                    _logger.LogMessage(LogLevels.Debug, "Creating UploadedItemReference table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
@@ -248,11 +248,11 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 [DisplayName] VARCHAR(255), 
                                 [DisplayValue] TEXT
                             );";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Creating TaskEvent table");
+                    _logger.LogMessage(LogLevels.Debug, "Creating TaskEvent table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
@@ -263,11 +263,11 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 [EventDate] DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP, 
                                 [EventInfo] TEXT
                             );";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Commit transaction");
+                    _logger.LogMessage(LogLevels.Debug, "Commit transaction");
                     transaction.Commit();
                 }
             }
@@ -281,19 +281,19 @@ namespace PriraTor.IntegrationServices.UploadTasks
         {
             using (SQLiteConnection connection = CreateConnection())
             {
-                _logger.LogMessage(LogLevels.logDEBUG, "Begin transaction");
+                _logger.LogMessage(LogLevels.Debug, "Begin transaction");
                 using (SQLiteTransaction transaction = connection.BeginTransaction(IsolationLevel.Serializable))
                 {
-                    _logger.LogMessage(LogLevels.logDEBUG, "Setting schema version");
+                    _logger.LogMessage(LogLevels.Debug, "Setting schema version");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
                         command.CommandText = "PRAGMA user_version = 2;";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Creating ClientAuthorisation table");
+                    _logger.LogMessage(LogLevels.Debug, "Creating ClientAuthorisation table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
@@ -304,11 +304,11 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 [OAuthAccessToken] TEXT,
                                 [OAuthExpiryTime] DATETIME DEFAULT NULL
                             );";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Commit transaction");
+                    _logger.LogMessage(LogLevels.Debug, "Commit transaction");
                     transaction.Commit();
                 }
             }
@@ -322,30 +322,30 @@ namespace PriraTor.IntegrationServices.UploadTasks
         {
             using (SQLiteConnection connection = CreateConnection())
             {
-                _logger.LogMessage(LogLevels.logDEBUG, "Begin transaction");
+                _logger.LogMessage(LogLevels.Debug, "Begin transaction");
                 using (SQLiteTransaction transaction = connection.BeginTransaction(IsolationLevel.Serializable))
                 {
-                    _logger.LogMessage(LogLevels.logDEBUG, "Setting schema version");
+                    _logger.LogMessage(LogLevels.Debug, "Setting schema version");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
                         command.CommandText = "PRAGMA user_version = 3;";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Altering UploadTask table");
+                    _logger.LogMessage(LogLevels.Debug, "Altering UploadTask table");
                     using (SQLiteCommand command = connection.CreateCommand())
                     {
                         command.CommandType = CommandType.Text;
                         // ADD COLUMN fails if the column already exists. This step depends on the
                         // version check so that it runs at most once.
                         command.CommandText = @"ALTER TABLE [UploadTask] ADD COLUMN [ActionId] VARCHAR(255);";
-                        _logger.LogMessage(LogLevels.logDEBUG, "Executing non-query command: " + command.CommandText);
+                        _logger.LogMessage(LogLevels.Debug, "Executing non-query command: " + command.CommandText);
                         command.ExecuteNonQuery();
                     }
 
-                    _logger.LogMessage(LogLevels.logDEBUG, "Commit transaction");
+                    _logger.LogMessage(LogLevels.Debug, "Commit transaction");
                     transaction.Commit();
                 }
             }

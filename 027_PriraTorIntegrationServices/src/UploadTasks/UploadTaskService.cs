@@ -89,7 +89,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
 
 
         /// <summary>
-        /// Re-queues tasks left Active or Waiting by a previous run. A failure on one task is
+        /// Re-queues tasks left Running or Waiting by a previous run. A failure on one task is
         /// logged and the rest are still queued; deleted tasks are skipped.
         /// </summary>
         private void AddPendingTasksToQueue()
@@ -107,7 +107,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
 
                         switch (task.StatusCode)
                         {
-                            case StatusCodes.Active:
+                            case StatusCodes.Running:
                             case StatusCodes.Waiting:
                                 StartTask(task.TaskId);
                                 break;
@@ -368,14 +368,14 @@ namespace PriraTor.IntegrationServices.UploadTasks
                     {
                         if (append)
                         {
-                            _logger.LogMessage(LogLevels.All, "Seeking end of file");
+                            _logger.LogMessage(LogLevels.Trace, "Seeking end of file");
                             storeFileStream.Seek(0, SeekOrigin.End);
                         }
                         else
                         {
                             if (storeFileStream.Length > 0)
                             {
-                                _logger.LogMessage(LogLevels.All, "Overwritting file content");
+                                _logger.LogMessage(LogLevels.Trace, "Overwritting file content");
                                 storeFileStream.SetLength(0);
                             }
                         }
@@ -521,7 +521,7 @@ namespace PriraTor.IntegrationServices.UploadTasks
                             }
                             else
                             {
-                                _logger.LogMessage(LogLevels.Warning, $"Unable to write lock upload task {task.TaskId} for removal");
+                                _logger.LogMessage(LogLevels.Warn, $"Unable to write lock upload task {task.TaskId} for removal");
                             }
                         }
                     }

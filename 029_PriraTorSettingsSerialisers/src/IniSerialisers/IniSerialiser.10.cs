@@ -435,7 +435,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers {
 			}
 		}
 
-		private static string EmailSecurityTypeToName(EmailSecurityTypes security_type) {
+		private static string EmailSecurityTypeToName(this EmailSecurityTypes security_type) {
 			switch (security_type) {
 				case EmailSecurityTypes.ExplicitSsl:
 					return "Explicit SSL/TLS";

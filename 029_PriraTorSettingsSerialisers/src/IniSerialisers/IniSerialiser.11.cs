@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PriraTor.Models;
-using PriraTor.Models.Extensions;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers
 {

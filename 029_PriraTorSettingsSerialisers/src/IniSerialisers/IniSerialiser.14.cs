@@ -3,6 +3,7 @@ using System.Resources;
 using System.Collections.Generic;
 using NodaTime;
 using NodaTime.Text;
+using PriraTor.Settings.Serialisers.Logging;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers
 {

@@ -2,8 +2,6 @@ using PriraTor.Collections;
 using PriraTor.Environment.Windows;
 using PriraTor.Models;
 using PriraTor.Primitives;
-using PriraTor.Settings.Exceptions;
-using PriraTor.Settings.Interfaces;
 using PriraTor.Settings.Serialisers.Logging;
 using NodaTime;
 using System;

@@ -4,18 +4,6 @@ using PriraTor.Collections;
 using PriraTor.Environment.Windows;
 using PriraTor.Models;
 using PriraTor.Primitives;
-using PriraTor.Primitives.Image;
-using PriraTor.Primitives.Strings;
-using PriraTor.Settings.IdSeparationMethods;
-using PriraTor.Settings.Integrations;
-using PriraTor.Settings.Integrations.Metadata;
-using PriraTor.Settings.ObjectiveUtilities;
-using PriraTor.Settings.OcrMethods;
-using PriraTor.Settings.OmrResultFileTypes;
-using PriraTor.Settings.OverlayModes;
-using PriraTor.Settings.SeparationMethods;
-using PriraTor.Settings.Stream;
-using PriraTor.Settings.TargetUniqueIdFileTypes;
 using NodaTime;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers

@@ -1,10 +1,7 @@
 using PriraTor.Models;
 using PriraTor.Settings.Serialisers.Logging;
-using PriraTor.Environment.Platform;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Primitives.Helpers;
 using PriraTor.Settings.Serialisers.IniSerialisers.LegacyUpgrades;
-using PriraTor.Settings.Serialisers.IniSerialisers.Upgrades0;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -219,7 +216,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			return connector_id + "." + setting_name;
 		}
 
-		public static string GetConnectorKey(ConnectorSettings connector_settings, string connector_id, string category, string name, string default_value)
+		public static string GetConnectorKey(ConnectorSettings connector_settings, string connector_id, string category, string name, string default_value = "")
 		{
 			var key = ConnectorSettingKey(connector_id, category, name);
 
@@ -230,7 +227,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			return default_value;
 		}
 
-		public static void SetConnectorKey(ConnectorSettings connector_settings, string connector_id, string category, string name, string default_value, string value)
+		public static void SetConnectorKey(this ConnectorSettings connector_settings, string connector_id, string category, string name, string default_value, string value)
 		{
 			var key = ConnectorSettingKey(connector_id, category, name);
 
@@ -282,13 +279,13 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			}
 		}
 
-		static string FtpConnectionTypeToName(FtpConnectionTypes connection_type)
+		static string FtpConnectionTypeToName(this FtpConnectionTypes connection_type)
 		{
 			// Any value other than Active maps to "Passive".
 			return connection_type == FtpConnectionTypes.Active ? "Active" : "Passive";
 		}
 
-		static string FtpSecurityTypeToName(FtpSecurityTypes security_type)
+		static string FtpSecurityTypeToName(this FtpSecurityTypes security_type)
 		{
 			switch (security_type) {
 				case FtpSecurityTypes.Explicit:

@@ -2,20 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PriraTor.Collections.Extensions;
-using PriraTor.Environment.Windows.Extensions;
 using PriraTor.Models;
-using PriraTor.Models.Connectors;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings;
 using PriraTor.Settings.Serialisers;
 using PriraTor.Settings.Serialisers.Logging;
 using Microsoft.Win32;
 using NodaTime.Text;
-using Action = PriraTor.Settings.Security.Action;
 using Environment = System.Environment;
-using ActionsConfiguration = PriraTor.Settings.Security.ActionsConfiguration;
-using Log = PriraTor.Settings.Serialisers.Logging.Log;
-using Pattern = NodaTime.Text.Pattern;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers
 {
@@ -1379,10 +1373,10 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             {
                 #region String reformatting
                 // Convert escape sequences to literal character
-                field.OdbcSQLStatement = field.OdbcSQLStatement?.Replace(@"\013", Environment.NewLine);
-                field.OutputOdbcSQLStatement = field.OutputOdbcSQLStatement?.Replace(@"\013", Environment.NewLine);
-                field.ReplaceInputStringFrom = field.ReplaceInputStringFrom?.Replace(@"\0x13", Environment.NewLine);
-                field.ValidateOdbcSQLStatement = field.ValidateOdbcSQLStatement?.Replace(@"\013", Environment.NewLine);
+                field.OdbcSQLStatement = field.OdbcSQLStatement?.Replace(@"\013", System.Environment.NewLine);
+                field.OutputOdbcSQLStatement = field.OutputOdbcSQLStatement?.Replace(@"\013", System.Environment.NewLine);
+                field.ReplaceInputStringFrom = field.ReplaceInputStringFrom?.Replace(@"\0x13", System.Environment.NewLine);
+                field.ValidateOdbcSQLStatement = field.ValidateOdbcSQLStatement?.Replace(@"\013", System.Environment.NewLine);
 
                 // Initialise summary rows
                 if (field.IsGrid)

@@ -1,10 +1,6 @@
 using System;
 using PriraTor.Collections;
-using PriraTor.Settings.Models;
-using PriraTor.Settings.Models.Mappers;
-using PriraTor.Settings.Models.Models;
 using Microsoft.Win32;
-using Action = PriraTor.Settings.Models.Action;
 
 
 // ReSharper disable once CheckNamespace

@@ -676,7 +676,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 }
                 // KFIOutputIndexDataRecordFormat -> CsvDataFormat
                 index_file.CsvDataFormat = config.GetSetting(
-                        section_name, "KFIOutputIndexDataRecordFormat", "").Replace("\\013", Environment.NewLine);
+                        section_name, "KFIOutputIndexDataRecordFormat", "").Replace("\\013", System.Environment.NewLine);
                 // KFIOutputIndexTrailerRecordFormat -> CsvFooterFormat
                 if (index_file.CsvOutputFooter)
                 {
@@ -799,9 +799,9 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                             section_name, "KFIOutputIndexHeaderRecordFormat1", "");
                     }
                     // The old single-line format marks line breaks with the literal text "\013",
-                    // which is replaced here by Environment.NewLine.
+                    // which is replaced here by System.Environment.NewLine.
                     index_file1.CsvDataFormat = config.GetSetting(
-                        section_name, "KFIOutputIndexDataRecordFormat1", "").Replace("\\013", Environment.NewLine);
+                        section_name, "KFIOutputIndexDataRecordFormat1", "").Replace("\\013", System.Environment.NewLine);
                     if (index_file1.CsvOutputFooter)
                     {
                         index_file1.CsvFooterFormat = config.GetSetting(

@@ -1,6 +1,5 @@
 namespace PriraTor.Settings.Serialisers.IniSerialisers
 {
-    using PriraTor.Collections.Dictionaries;
     using PriraTor.Models;
     using PriraTor.Settings.Serialisers.Logging;
     using System;

@@ -270,7 +270,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
         /// Returns the first profile of the given type. When none exists, a default profile of that
         /// type is added to the list, so the list is changed as a side effect.
         /// </summary>
-        private static RenderProfile RenderProfileByTypeAddMissing(List<RenderProfile> render_profiles, 
+        private static RenderProfile RenderProfileByTypeAddMissing(this List<RenderProfile> render_profiles, 
                                                                    RenderTypes render_type)
         {
             var output = render_profiles.FirstOrDefault(rp => rp.RenderType == render_type);

@@ -1,4 +1,3 @@
-using PriraTor.Extensions;
 using PriraTor.Models;
 using System.Collections.Generic;
 

@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PriraTor.Models;
-using PriraTor.Outputs.Connector;
-using PriraTor.Outputs.Scanner;
-using PriraTor.Outputs.Shared;
-using PriraTor.SecureStores;
 using PriraTor.Settings.Serialisers.Logging;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers

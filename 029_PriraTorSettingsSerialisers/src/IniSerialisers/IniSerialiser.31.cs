@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using PriraTor.Models;
-using PriraTor.Models.Config;
-using PriraTor.Settings.Serialisers.Interfaces;
 using PriraTor.Settings.Serialisers.Logging;
-using PriraTor.Settings.Serialisers.Settings;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers
 {

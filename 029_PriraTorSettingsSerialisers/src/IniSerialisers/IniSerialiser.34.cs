@@ -1,20 +1,11 @@
 using System.Collections.Generic;
 
 using PriraTor.Models;
-using PriraTor.Settings.Serialisers.Primitives;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers
 {
     public static partial class IniSerialiser
     {
-        /// <summary>
-        /// Shared baseline for both directions: Serialise compares each value against it to skip
-        /// unchanged settings, and Deserialise uses it as the fallback for any key absent from the
-        /// file. It is never assigned in this part of the class, so it must be set before either
-        /// method runs or every access below throws.
-        /// </summary>
-        private static Upload _defaultUpload;
-
         /// <summary>
         /// Serialises the upload
         /// </summary>

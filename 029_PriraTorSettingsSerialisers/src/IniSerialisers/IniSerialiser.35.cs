@@ -5,8 +5,6 @@ using PriraTor.Collections;
 using PriraTor.Environment.Windows;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Settings.Extensions;
-using PriraTor.Settings.Serialisers.Exceptions;
 using PriraTor.Settings.Serialisers.Logging;
 using NodaTime;
 

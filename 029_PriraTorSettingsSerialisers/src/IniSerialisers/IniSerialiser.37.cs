@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PriraTor.Collections.Extensions;
-using PriraTor.Environment.Windows.Settings;
-using PriraTor.Models.Scanner;
 using PriraTor.Models;
-using PriraTor.Primitives.Enumerations.Extensions;
-using PriraTor.Primitives.Models.Extensions;
-using PriraTor.Primitives.String.Extensions;
 using PriraTor.Settings.NodaTime;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Environment.Windows.Extensions;
 
 using PriraTor.Settings.Serialisers.Logging;
 

@@ -3,7 +3,6 @@ using PriraTor.Models;
 using PriraTor.Settings;
 using PriraTor.Settings.Serialisers;
 using PriraTor.Settings.Serialisers.Logging;
-using PriraTor.Settings.Serialisers.Utilities;
 using NodaTime;
 using System;
 using System.Collections.Generic;

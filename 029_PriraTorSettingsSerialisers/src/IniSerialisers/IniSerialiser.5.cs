@@ -5,13 +5,9 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
-using PriraTor.Models.Primitives.Extensions;
-using PriraTor.Models.Primitives.ValueTypes.Float;
 using PriraTor.Primitives;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Settings.Serialisers.DeserialiseResultKeys;
 using PriraTor.Settings.Serialisers.Logging;
-using PriraTor.Settings.Serialisers.Logging.LoggingTypes;
 using NodaTime.Text;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers
@@ -231,8 +227,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             try
             {
                 // The stored text marks line breaks with the literal sequence "\0x13", which is
-                // turned back into Environment.NewLine here.
-                discovery_profile.TargetWordContentContains = config.GetSetting(section_name, "TargetWordContentContains" + parent_suffix, "")?.Replace("\\0x13", Environment.NewLine);
+                // turned back into System.Environment.NewLine here.
+                discovery_profile.TargetWordContentContains = config.GetSetting(section_name, "TargetWordContentContains" + parent_suffix, "")?.Replace("\\0x13", System.Environment.NewLine);
                 discovery_profile.PopulateDiscoverySearchStringsUsingODBC = config.GetSetting(section_name, "PopulateDiscoverySearchStringsUsingODBC" + parent_suffix, false);
                 discovery_profile.DiscoveryOdbcDSN = config.GetSetting(section_name, "DiscoveryOdbcDSN" + parent_suffix, "");
                 // The password is read with GetEncryptedSetting, unlike the other ODBC values,
@@ -240,7 +236,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 discovery_profile.DiscoveryOdbcPassword = config.GetEncryptedSetting(section_name, "DiscoveryOdbcPassword" + parent_suffix, "");
                 // Here the line-break marker is "\013", not the "\0x13" used for
                 // TargetWordContentContains, so each key is decoded with its own marker.
-                discovery_profile.DiscoveryOdbcSQLStatement = config.GetSetting(section_name, "DiscoveryOdbcSQLStatement" + parent_suffix, "")?.Replace("\\013", Environment.NewLine);
+                discovery_profile.DiscoveryOdbcSQLStatement = config.GetSetting(section_name, "DiscoveryOdbcSQLStatement" + parent_suffix, "")?.Replace("\\013", System.Environment.NewLine);
                 discovery_profile.DiscoveryOdbcUserid = config.GetSetting(section_name, "DiscoveryOdbcUserid" + parent_suffix, "");
                 discovery_profile.DiscoveryOdbcViaLookup = config.GetSetting(section_name, "DiscoveryOdbcViaLookup" + parent_suffix, false);
                 discovery_profile.RebuildDiscoveryOdbcLookupList = (OdbcLookupTypes)config.GetSetting(section_name, "RebuildDiscoveryOdbcLookupList" + parent_suffix, 0);
@@ -262,7 +258,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             try
             {
                 discovery_profile.TargetWordUseFindRegex = config.GetSetting(section_name, "TargetWordUseFindRegex" + parent_suffix, false);
-                discovery_profile.TargetWordFindRegex = config.GetSetting(section_name, "TargetWordFindRegex" + parent_suffix, "")?.Replace("\\0x13", Environment.NewLine);
+                discovery_profile.TargetWordFindRegex = config.GetSetting(section_name, "TargetWordFindRegex" + parent_suffix, "")?.Replace("\\0x13", System.Environment.NewLine);
                 discovery_profile.UseInputReplaceRegex = config.GetSetting(section_name, "TargetWordUseInputReplaceRegex" + parent_suffix, false);
                 // The cast to IList<string> picks the list overload of GetSetting, so the value is
                 // read as a list and not as a string.

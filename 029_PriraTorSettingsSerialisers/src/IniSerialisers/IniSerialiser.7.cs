@@ -1,37 +1,7 @@
 using System.Linq;
 using PriraTor.Collections.Extensions;
-using PriraTor.Legacy.Serialisers.IniSerialisers;
-using PriraTor.Logging;
 using PriraTor.Models;
-using PriraTor.Models.Folders;
-using PriraTor.Models.Jobs;
-using PriraTor.Models.Jobs.Buttons;
-using PriraTor.Models.Jobs.Routing;
-using PriraTor.Models.KeyFieldInformation;
-using PriraTor.Models.KeyFieldInformation.Grid;
-using PriraTor.Models.Plugins;
-using PriraTor.Models.Routes;
-using PriraTor.Models.Routes.Rules;
-using PriraTor.Models.Scanning;
-using PriraTor.Settings.ObjectImporters.RoutingSchedules;
-using PriraTor.Settings.Serialisers.Folders;
-using PriraTor.Settings.Serialisers.Jobs;
-using PriraTor.Settings.Serialisers.Jobs.Buttons;
-using PriraTor.Settings.Serialisers.Jobs.Ftp;
-using PriraTor.Settings.Serialisers.Jobs.PingPrint;
-using PriraTor.Settings.Serialisers.Jobs.Prepare;
-using PriraTor.Settings.Serialisers.KeyFieldInformation;
-using PriraTor.Settings.Serialisers.KeyFieldInformation.Grid;
-using PriraTor.Settings.Serialisers.KeyFieldInformation.Upload;
-using PriraTor.Settings.Serialisers.Plugins;
-using PriraTor.Settings.Serialisers.Routes;
-using PriraTor.Settings.Serialisers.Routing;
-using PriraTor.Settings.Serialisers.Scanning;
-using PriraTor.Settings.Serialisers.Scanning.Twain;
-using PriraTor.Settings.Serialisers.Scanning.Twain.AutoDetection;
-using PriraTor.Settings.Serialisers.Separators;
 using NodaTime;
-using UnicodeTools;
 
 namespace PriraTor.Settings.Serialisers.IniSerialisers
 {

@@ -16,5 +16,13 @@ namespace PriraTor.WebServices.Core
         InfoNormal = 8,
 
         InfoDetail = 16,
+
+        // The names the hosts and the integration services log with, one for each level above.
+        Trace = DevDebug,
+        Fatal = ErrorSevere,
+        Error = WarnSevere,
+        Warn = WarnNormal,
+        Info = InfoNormal,
+        Debug = InfoDetail,
     }
 }

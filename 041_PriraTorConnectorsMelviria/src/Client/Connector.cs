@@ -26,18 +26,18 @@ namespace PriraTor.Connectors.Melviria.Client
 
         ActionResult IConnector.Heartbeat(IContext context)
         {
-            // Return Unsuccessful to prevent connector from being loaded
-            return ActionResult.Successful;
+            // Return Failure to prevent connector from being loaded
+            return ActionResult.Success;
         }
 
         ActionResult IConnector.Load(IContext context)
         {
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
 
         ActionResult IConnector.Unload(IContext context)
         {
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using PriraTor.Connectors.Sdk.Service;
+using Authorisation = PriraTor.Connectors.Sdk.Service.Authorisation;
 
 namespace PriraTor.Connectors.Melviria.Service
 {

@@ -23,7 +23,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Common
       // back to its enum value.
       var upload_mode_descriptions = upload_modes.Select(x => x.GetDisplayDescription()).ToList();
 
-      if (context.FormTools.ShowChooseFromListForm("Choose Upload mode", "", upload_mode_descriptions, null, false, out IEnumerable<int> selected_indices, null, context.OwnerWindow) == ActionResult.OK)
+      if (context.FormTools.ShowChooseFromListForm("Choose Upload mode", "", upload_mode_descriptions, null, false, out IEnumerable<int> selected_indices, null, context.OwnerWindow) == ActionResult.Success)
       {
         // Only the first selected index is used.
         return upload_modes[selected_indices.First()];

@@ -15,7 +15,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
     /// <summary>
     /// Indicates if the call was successful.
     /// </summary>
-    public bool Success => StatusCode == StatusCodes.OK;
+    public bool Success => StatusCode == StatusCodes.Success;
 
     /// <summary>
     /// The error message, if applicable.
@@ -28,7 +28,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
     public static ClientResult Ok()
     {
       // ErrorMessage stays null on success, and Success is true only for OK.
-      return new ClientResult { StatusCode = StatusCodes.OK };
+      return new ClientResult { StatusCode = StatusCodes.Success };
     }
 
     /// <summary>
@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
     {
       // FatalError and Unauthorised both make Success false. The separate code lets callers tell a
       // sign-in failure apart from other failures.
-      return new ClientResult { StatusCode = StatusCodes.FatalError, ErrorMessage = error_message };
+      return new ClientResult { StatusCode = StatusCodes.Error, ErrorMessage = error_message };
     }
 
     /// <summary>
@@ -67,7 +67,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
     {
       // Only this factory sets Value. Error results leave it at default(T), so check Success
       // before reading it.
-      return new ClientResult<T> { StatusCode = StatusCodes.OK, Value = value };
+      return new ClientResult<T> { StatusCode = StatusCodes.Success, Value = value };
     }
 
     /// <summary>
@@ -77,7 +77,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
     {
       // Hides the base factory so calls through ClientResult<T> return the typed result. The
       // setters are protected, so these factories are the only way to set the status.
-      return new ClientResult<T> { StatusCode = StatusCodes.FatalError, ErrorMessage = error_message };
+      return new ClientResult<T> { StatusCode = StatusCodes.Error, ErrorMessage = error_message };
     }
 
     /// <summary>

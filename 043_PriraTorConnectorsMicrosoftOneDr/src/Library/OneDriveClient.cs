@@ -91,7 +91,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
                 // The request is retried only when the failure maps to an authentication error and
                 // the client was built with retry enabled; any other failure is returned as is.
-                if (err.StatusCode == StatusCodes.AuthenticationError && RetryRequestOnAuthenticationError)
+                if (err.StatusCode == StatusCodes.Unauthorised && RetryRequestOnAuthenticationError)
                 {
                     // Only one retry is made, because the retry path maps its own failure to a
                     // result instead of calling back into ClientCall, so a second 401 cannot loop.
@@ -108,7 +108,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
         /// </summary>
         private async Task<ClientResult<TResult>> InvalidateSessionAndRetryClientCallAsync<TResult>(ParamsAction<TResult> func)
         {
-            LoggerCallback(LogLevel.Information, "Invalidating session and retrying request");
+            LoggerCallback(LogLevel.Info, "Invalidating session and retrying request");
             // Invalidation has to come before the second call; after it the request gets no
             // further retry.
             Session.Invalidate();
@@ -135,7 +135,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
             {
                 var err = ProcessException<object>(ex);
 
-                if (err.StatusCode == StatusCodes.AuthenticationError && RetryRequestOnAuthenticationError)
+                if (err.StatusCode == StatusCodes.Unauthorised && RetryRequestOnAuthenticationError)
                 {
                     return await InvalidateSessionAndRetryClientCallAsync(func).ConfigureAwait(continueOnCapturedContext: false);
                 }
@@ -146,7 +146,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
         private async Task<ClientResult> InvalidateSessionAndRetryClientCallAsync(ParamsAction func)
         {
-            LoggerCallback(LogLevel.Information, "Invalidating session and retrying request");
+            LoggerCallback(LogLevel.Info, "Invalidating session and retrying request");
             Session.Invalidate();
 
             try
@@ -175,7 +175,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
                 // so ConnectAsync must complete first.
                 _service = new GraphServiceClient(_authProvider, null);
 
-                LogMessage(LogLevel.Information, $"Attempting to connect to Microsoft OneDrive");
+                LogMessage(LogLevel.Info, $"Attempting to connect to Microsoft OneDrive");
 
                 // This check always passes just after construction, so the Error branch below is
                 // not reached.
@@ -275,12 +275,12 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
                 if (parent_folder_id == null)
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive root for folders and/or documents with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive root for folders and/or documents with names matching '{search_term}'");
                     req = _service.Me.Drive.Root.Search(search_term).Request();
                 }
                 else
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive folder '{parent_folder_id}' for folders and/or documents with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive folder '{parent_folder_id}' for folders and/or documents with names matching '{search_term}'");
                     req = _service.Me.Drive.Items[parent_folder_id].Search(search_term).Request();
                 }
 
@@ -297,22 +297,22 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
                 if (parent_folder_id == null && drive_id == null)
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive root of default Drive for folders with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive root of default Drive for folders with names matching '{search_term}'");
                     req = _service.Me.Drive.Root.Search(search_term).Request();
                 }
                 else if (parent_folder_id == null && drive_id != null)
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive root of Drive '{drive_id}' for folders with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive root of Drive '{drive_id}' for folders with names matching '{search_term}'");
                     req = _service.Me.Drives[drive_id].Root.Search(search_term).Request();
                 }
                 else if (parent_folder_id != null && drive_id == null)
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive folder '{parent_folder_id}' for folders with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive folder '{parent_folder_id}' for folders with names matching '{search_term}'");
                     req = _service.Me.Drive.Items[parent_folder_id].Search(search_term).Request();
                 }
                 else
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive root of Drive '{drive_id}' and Folder '{parent_folder_id}' for folders with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive root of Drive '{drive_id}' and Folder '{parent_folder_id}' for folders with names matching '{search_term}'");
                     req = _service.Me.Drives[drive_id].Items[parent_folder_id].Search(search_term).Request();
                 }
 
@@ -332,22 +332,22 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
                 if (parent_folder_id == null && drive_id == null)
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive root of default Drive for documents with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive root of default Drive for documents with names matching '{search_term}'");
                     req = _service.Me.Drive.Root.Search(search_term).Request();
                 }
                 else if (parent_folder_id == null && drive_id != null)
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive root of Drive '{drive_id}' for documents with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive root of Drive '{drive_id}' for documents with names matching '{search_term}'");
                     req = _service.Me.Drives[drive_id].Root.Search(search_term).Request();
                 }
                 else if (parent_folder_id != null && drive_id == null)
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive folder '{parent_folder_id}' for documents with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive folder '{parent_folder_id}' for documents with names matching '{search_term}'");
                     req = _service.Me.Drive.Items[parent_folder_id].Search(search_term).Request();
                 }
                 else
                 {
-                    LogMessage(LogLevel.Information, $"Searching Microsoft OneDrive root of Drive '{drive_id}' and Folder '{parent_folder_id}' for documents with names matching '{search_term}'");
+                    LogMessage(LogLevel.Info, $"Searching Microsoft OneDrive root of Drive '{drive_id}' and Folder '{parent_folder_id}' for documents with names matching '{search_term}'");
                     req = _service.Me.Drives[drive_id].Items[parent_folder_id].Search(search_term).Request();
                 }
 
@@ -362,7 +362,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
         {
             return ClientCall(func: async () =>
             {
-                LogMessage(LogLevel.Information, $"Querying Microsoft OneDrive files and directories");
+                LogMessage(LogLevel.Info, $"Querying Microsoft OneDrive files and directories");
 
                 IDriveItemChildrenCollectionRequest req = null;
 
@@ -415,7 +415,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
                 // here, so this comparison never meets a null result.
                 if ((await DirectoryExistsAsync(folder).ConfigureAwait(continueOnCapturedContext: false)).Value == true)
                 {
-                    LogMessage(LogLevel.Information, $"Attempting to upload document to folder {folder.Id}");
+                    LogMessage(LogLevel.Info, $"Attempting to upload document to folder {folder.Id}");
 
                     // The name is stored without its extension and the extension from the local
                     // path is added back when the upload path is built, e.g. "C:\in\scan.pdf"
@@ -479,7 +479,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
                     if (uploadSucceeded)
                     {
-                        LogMessage(LogLevel.Information, $"Upload file completed");
+                        LogMessage(LogLevel.Info, $"Upload file completed");
 
                         return ClientResult<DriveItem>.Ok(file);
                     }
@@ -540,7 +540,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
                 {
                     var upload_folder = r.Value;
 
-                    LogMessage(LogLevel.Information, $"Attempting to create folder in folder {upload_folder.Id}");
+                    LogMessage(LogLevel.Info, $"Attempting to create folder in folder {upload_folder.Id}");
 
                     var driveItem = new DriveItem()
                     {
@@ -559,7 +559,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
                     if (driveItem != null)
                     {
-                        LogMessage(LogLevel.Information, $"Create folder completed");
+                        LogMessage(LogLevel.Info, $"Create folder completed");
                         return ClientResult<DriveItem>.Ok(driveItem);
                     }
                     LogMessage(LogLevel.Error, $"Create folder failed");
@@ -712,14 +712,14 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
                 // written is not removed from under its writer.
                 if (!FileIsInUse(file))
                 {
-                    LogMessage(LogLevel.Information, $"Deleting Microsoft OneDrive file {file.Id}");
+                    LogMessage(LogLevel.Info, $"Deleting Microsoft OneDrive file {file.Id}");
                     await _service.Me.Drives[file.ParentReference.DriveId].Items[file.Id].Request().DeleteAsync()
                         .ConfigureAwait(continueOnCapturedContext: false);
                     return ClientResult.Ok();
                 }
                 else
                 {
-                    LogMessage(LogLevel.Information,
+                    LogMessage(LogLevel.Info,
                         $"Not deleting Microsoft OneDrive file {file.Id}, it appears to have changed recently");
                     return ClientResult.Error("Not deleting Microsoft OneDrive file " + file.Id +
                                               ", it appears to have changed recently");
@@ -761,7 +761,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 
                 if (file != null)
                 {
-                    LogMessage(LogLevel.Information, $"Rename object completed");
+                    LogMessage(LogLevel.Info, $"Rename object completed");
                     return ClientResult<DriveItem>.Ok(file);
                 }
                 LogMessage(LogLevel.Error, $"Rename object failed");

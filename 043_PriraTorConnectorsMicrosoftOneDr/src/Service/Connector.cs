@@ -88,7 +88,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service
                 if (client_authorisation.Type == InteractiveAuthorisationTypes.None)
                 {
                     context.LogDebugMessage(LogLevel.Warning, "OAuth sign-in is required to perform this operation.");
-                    return new ActionResult(StatusCodes.Unauthorized, "OAuth sign-in is required to perform this operation.");
+                    return new ActionResult(StatusCodes.Unauthorised, "OAuth sign-in is required to perform this operation.");
                 }
 
                 var settings = new Settings();
@@ -119,7 +119,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service
                     // The detailed error goes only to the log; the caller gets generic text.
                     context.LogDebugMessage(LogLevel.Warning, "Unable to connect to Microsoft OneDrive. Status: " + client_connect_result.ErrorMessage);
 
-                    return new ActionResult(StatusCodes.InternalError, "Connection unsuccessful");
+                    return new ActionResult(StatusCodes.Error, "Connection unsuccessful");
                 }
             }
             catch (Exception e)
@@ -128,7 +128,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service
                 // exception message.
                 context.LogException(LogLevel.Error, e, false);
                 context.LogDebugMessage(LogLevel.Error, "CreateClient Ex: " + e.Message);
-                return new ActionResult(StatusCodes.InternalError, e.Message);
+                return new ActionResult(StatusCodes.Error, e.Message);
             }
         }
 
@@ -153,17 +153,17 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service
 
                 return res.Success
                     ? new ActionResult(StatusCodes.Success)
-                    : new ActionResult(StatusCodes.InternalError, res.ErrorMessage);
+                    : new ActionResult(StatusCodes.Error, res.ErrorMessage);
             }
             catch (OneDriveClientException e) when (e.StatusCode == HttpStatusCode.Unauthorized)
             {
                 // A 401 from the client is reported as Unauthorized, not InternalError. This catch
                 // must stay before the general catch.
-                return new ActionResult(StatusCodes.Unauthorized, e.Message);
+                return new ActionResult(StatusCodes.Unauthorised, e.Message);
             }
             catch (Exception e)
             {
-                return new ActionResult(StatusCodes.InternalError, e.Message);
+                return new ActionResult(StatusCodes.Error, e.Message);
             }
         }
 

@@ -177,7 +177,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                 ex = aex.Flatten().InnerException;
             }
 
-            Client.LogException(LogLevel.ERROR, ex, false);
+            Client.LogException(LogLevel.Error, ex, false);
             MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
         }
         /// <summary>

@@ -9,9 +9,9 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public sealed class ActionInfo
 {
     [DataMember(Name = "id", EmitDefaultValue = true)]
-    public required string Id { get; init; }
+    public string Id { get; set; }
     [DataMember(Name = "name", EmitDefaultValue = true)]
-    public required string Name { get; init; }
+    public string Name { get; set; }
     [DataMember(Name = "description", EmitDefaultValue = true)]
-    public required string Description { get; init; }
+    public string Description { get; set; }
 }

@@ -10,9 +10,9 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class BrowseNode
 {
     [DataMember(Name = "id", EmitDefaultValue = true)]
-    public required string Id { get; init; }
+    public string Id { get; set; }
     [DataMember(Name = "name", EmitDefaultValue = true)]
-    public required string Name { get; init; }
+    public string Name { get; set; }
     /// <summary>
     /// CanSelect is set independently of IsContainer.
     /// </summary>

@@ -10,16 +10,16 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class DocumentReference : ICloneable
 {
     [DataMember(Name = "name", EmitDefaultValue = true)]
-    public required string Name { get; init; }
+    public string Name { get; set; }
 
     [DataMember(Name = "value", EmitDefaultValue = true)]
-    public required string Value { get; init; }
+    public string Value { get; set; }
 
     [DataMember(Name = "displayName", EmitDefaultValue = true)]
-    public string DisplayName { get; init; } = string.Empty;
+    public string DisplayName { get; set; } = string.Empty;
 
     [DataMember(Name = "displayValue", EmitDefaultValue = true)]
-    public string DisplayValue { get; init; } = string.Empty;
+    public string DisplayValue { get; set; } = string.Empty;
 
     /// <summary>
     /// Shallow copy: string members are immutable, so sharing them is harmless.

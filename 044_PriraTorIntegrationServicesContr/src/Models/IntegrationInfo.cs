@@ -9,21 +9,21 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class IntegrationInfo
 {
     [DataMember(Name = "id", EmitDefaultValue = true)]
-    public required string Id { get; init; }
+    public string Id { get; set; }
     [DataMember(Name = "displayName", EmitDefaultValue = true)]
-    public required string DisplayName { get; init; }
+    public string DisplayName { get; set; }
     [DataMember(Name = "isLicensed", EmitDefaultValue = true)]
-    public required bool IsLicensed { get; init; }
+    public bool IsLicensed { get; set; }
     [DataMember(Name = "supportsBrowse", EmitDefaultValue = true)]
-    public bool SupportsBrowse { get; init; }
+    public bool SupportsBrowse { get; set; }
     [DataMember(Name = "supportsDownload", EmitDefaultValue = true)]
-    public bool SupportsDownload { get; init; }
+    public bool SupportsDownload { get; set; }
     [DataMember(Name = "supportsLookup", EmitDefaultValue = true)]
-    public bool SupportsLookup { get; init; }
+    public bool SupportsLookup { get; set; }
     [DataMember(Name = "supportsSearch", EmitDefaultValue = true)]
-    public bool SupportsSearch { get; init; }
+    public bool SupportsSearch { get; set; }
     [DataMember(Name = "supportsUpload", EmitDefaultValue = true)]
-    public bool SupportsUpload { get; init; }
+    public bool SupportsUpload { get; set; }
     /// <summary>
     /// Shallow copy typed as IntegrationInfo; all members are strings or bools.
     /// </summary>

@@ -9,8 +9,8 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class LookupValue
 {
     [DataMember(Name = "name", EmitDefaultValue = true)]
-    public required string Name { get; init; }
+    public string Name { get; set; }
 
     [DataMember(Name = "value", EmitDefaultValue = true)]
-    public required string Value { get; init; }
+    public string Value { get; set; }
 }

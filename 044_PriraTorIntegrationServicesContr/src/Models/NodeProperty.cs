@@ -11,9 +11,9 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class NodeProperty
 {
     [DataMember(Name = "id", EmitDefaultValue = true)]
-    public required string Id { get; init; }
+    public string Id { get; set; }
     [DataMember(Name = "displayName", EmitDefaultValue = true)]
-    public required string DisplayName { get; init; }
+    public string DisplayName { get; set; }
     [DataMember(Name = "type", EmitDefaultValue = true)]
-    public required PropertyTypes Type { get; init; }
+    public PropertyTypes Type { get; set; }
 }

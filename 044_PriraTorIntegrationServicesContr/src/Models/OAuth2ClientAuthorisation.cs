@@ -10,7 +10,7 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class OAuth2ClientAuthorisation
 {
     [DataMember(Name = "accessToken", EmitDefaultValue = true)]
-    public required string AccessToken { get; init; }
+    public string AccessToken { get; set; }
     [DataMember(Name = "expiresAt", EmitDefaultValue = true)]
-    public required DateTime ExpiresAt { get; init; }
+    public DateTime ExpiresAt { get; set; }
 }

@@ -11,11 +11,11 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class SearchField
 {
     [DataMember(Name = "id", EmitDefaultValue = true)]
-    public required string Id { get; init; }
+    public string Id { get; set; }
     [DataMember(Name = "name", EmitDefaultValue = true)]
-    public required string Name { get; init; }
+    public string Name { get; set; }
     [DataMember(Name = "operators", EmitDefaultValue = true)]
-    public required IEnumerable<FilterOperators> Operators { get; init; }
+    public IEnumerable<FilterOperators> Operators { get; set; }
     [DataMember(Name = "defaultValue", EmitDefaultValue = true)]
-    public required string DefaultValue { get; init; }
+    public string DefaultValue { get; set; }
 }

@@ -10,9 +10,9 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public class SearchFilter
 {
     [DataMember(Name = "fieldId", EmitDefaultValue = true)]
-    public required string FieldId { get; init; }
+    public string FieldId { get; set; }
     [DataMember(Name = "operator", EmitDefaultValue = true)]
-    public required FilterOperators Operator { get; init; }
+    public FilterOperators Operator { get; set; }
     [DataMember(Name = "value", EmitDefaultValue = true)]
-    public required string Value { get; init; }
+    public string Value { get; set; }
 }

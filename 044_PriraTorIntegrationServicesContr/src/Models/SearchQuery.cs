@@ -11,9 +11,9 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public sealed class SearchQuery
 {
     [DataMember(Name = "typeId", EmitDefaultValue = true)]
-    public required string TypeId { get; init; }
+    public string TypeId { get; set; }
     [DataMember(Name = "operator", EmitDefaultValue = true)]
-    public required LogicalOperators Operator { get; init; }
+    public LogicalOperators Operator { get; set; }
     [DataMember(Name = "filters", EmitDefaultValue = true)]
-    public required List<SearchFilter> Filters { get; init; }
+    public List<SearchFilter> Filters { get; set; }
 }

@@ -10,9 +10,9 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Models;
 public sealed class SearchType
 {
     [DataMember(Name = "id", EmitDefaultValue = true)]
-    public required string Id { get; init; }
+    public string Id { get; set; }
     [DataMember(Name = "name", EmitDefaultValue = true)]
-    public required string Name { get; init; }
+    public string Name { get; set; }
     [DataMember(Name = "fields", EmitDefaultValue = true)]
-    public required IEnumerable<SearchField> Fields { get; init; }
+    public IEnumerable<SearchField> Fields { get; set; }
 }

@@ -13,48 +13,48 @@ public sealed class ServerInfo
     /// The server version.
     /// </summary>
     [DataMember(Name = "serverVersion", EmitDefaultValue = true)]
-    public required string ServerVersion { get; init; }
+    public string ServerVersion { get; set; }
 	
     /// <summary>
     /// The minimum supported API version.
     /// </summary>
     [DataMember(Name = "minimumApiVersion", EmitDefaultValue = true)]
-    public required string MinimumApiVersion { get; init; }
+    public string MinimumApiVersion { get; set; }
 
     /// <summary>
     /// The latest API version, when applied to this service, instructs the server to always
     /// use the latest version of the API.
     /// </summary>
     [DataMember(Name = "latestApiVersion", EmitDefaultValue = true)]
-    public required string LatestApiVersion { get; init; }
+    public string LatestApiVersion { get; set; }
 	
     /// <summary>
     /// The time the server was started.
     /// </summary>
     [DataMember(Name = "startedAt", EmitDefaultValue = true)]
-    public required DateTime StartedAt { get; init; }
+    public DateTime StartedAt { get; set; }
 	
     /// <summary>
     /// The total requests the application server has processed during its runtime.
     /// </summary>
     [DataMember(Name = "totalRequests", EmitDefaultValue = true)]
-    public required long TotalRequests { get; init; }
+    public long TotalRequests { get; set; }
 
     /// <summary>
     /// The total time this application server has been running.
     /// </summary>
     [DataMember(Name = "elapsedTime", EmitDefaultValue = true)]
-    public required string ElapsedTime { get; init; }
+    public string ElapsedTime { get; set; }
 	
     /// <summary>
     /// The calculated average time per request.
     /// </summary>
     [DataMember(Name = "averageTimePerRequest", EmitDefaultValue = true)]
-    public required string AverageTimePerRequest { get; init; }
+    public string AverageTimePerRequest { get; set; }
 	
     /// <summary>
     /// The calculated average requests per second.
     /// </summary>
     [DataMember(Name = "averageRequestsPerSecond", EmitDefaultValue = true)]
-    public required decimal AverageRequestsPerSecond { get; init; }
+    public decimal AverageRequestsPerSecond { get; set; }
 }

@@ -16,49 +16,49 @@ public sealed class Setting : SettingValue, ICloneable
     /// The display name of the setting.
     /// </summary>
     [DataMember(Name = "displayName", EmitDefaultValue = true)]
-    public required string DisplayName { get; set; }
+    public string DisplayName { get; set; }
 	
     /// <summary>
     /// The tooltip that should be displayed with the setting.
     /// </summary>
     [DataMember(Name = "tooltip", EmitDefaultValue = true)]
-    public required string Tooltip { get; set; }
+    public string Tooltip { get; set; }
 	
     /// <summary>
     /// The default value to use for the setting.
     /// </summary>
     [DataMember(Name = "defaultValue", EmitDefaultValue = true)]
-    public required string DefaultValue { get; set; }
+    public string DefaultValue { get; set; }
 
     /// <summary>
     /// The checked value should be used for check box editors.
     /// </summary>
     [DataMember(Name = "checkedValue", EmitDefaultValue = true)]
-    public required string CheckedValue { get; set; }
+    public string CheckedValue { get; set; }
 	
     /// <summary>
     /// The unchecked value should be used for check box editors.
     /// </summary>
     [DataMember(Name = "uncheckedValue", EmitDefaultValue = true)]
-    public required string UncheckedValue { get; set; }
+    public string UncheckedValue { get; set; }
 	
     /// <summary>
     /// A list of values should be used for combo box editors.
     /// </summary>
     [DataMember(Name = "lookupValues", EmitDefaultValue = true)]
-    public required IEnumerable<string> LookupValues { get; set; }
+    public IEnumerable<string> LookupValues { get; set; }
 	
     /// <summary>
     /// The type of editor to display.
     /// </summary>
     [DataMember(Name = "settingEditor", EmitDefaultValue = true)]
-    public required SettingEditors SettingEditor { get; set; }
+    public SettingEditors SettingEditor { get; set; }
 	
     /// <summary>
     /// The text box validations to use for the setting.
     /// </summary>
     [DataMember(Name = "textBoxValidation", EmitDefaultValue = true)]
-    public required TextBoxValidations TextBoxValidation { get; set; }
+    public TextBoxValidations TextBoxValidation { get; set; }
 	
     /// <inheritdoc />
     public override object? Clone()

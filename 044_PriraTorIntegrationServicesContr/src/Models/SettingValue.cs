@@ -13,13 +13,13 @@ public class SettingValue : ICloneable
     /// The setting ID.
     /// </summary>
     [DataMember(Name = "id", EmitDefaultValue = true)]
-    public required string Id { get; init; }
+    public string Id { get; set; }
     
     /// <summary>
     /// The setting value.
     /// </summary>
     [DataMember(Name = "value", EmitDefaultValue = true)]
-    public required string Value { get; set; }
+    public string Value { get; set; }
     
     /// <inheritdoc />
     public virtual object? Clone()

@@ -15,90 +15,90 @@ public class UploadField : ICloneable
     /// The name of the field as defined by the external server.
     /// </summary>
     [DataMember(Name = "fieldName", EmitDefaultValue = true)]
-    public required string FieldName { get; init; }
+    public string FieldName { get; set; }
 	
     /// <summary>
     /// Whether to default the field value to the <see cref="StaticValueDefault"/>.
     /// </summary>
     [DataMember(Name = "defaultToStaticValue", EmitDefaultValue = true)]
-    public required bool DefaultToStaticValue { get; init; }
+    public bool DefaultToStaticValue { get; set; }
 	
     /// <summary>
     /// The field value to default to if the <see cref="DefaultToStaticValue"/> is <see langword="true"/>.
     /// </summary>
     [DataMember(Name = "staticValueDefault", EmitDefaultValue = true)]
-    public required string StaticValueDefault { get; init; }
+    public string StaticValueDefault { get; set; }
 	
     /// <summary>
     /// The list of types supported by the external server.
     /// </summary>
     [DataMember(Name = "fieldTypes", EmitDefaultValue = true)]
-    public required IEnumerable<string> FieldTypes { get; set; }
+    public IEnumerable<string> FieldTypes { get; set; }
 
     /// <summary>
     /// The selected type for this field to be uploaded as.
     /// </summary>
     [DataMember(Name = "selectedType", EmitDefaultValue = true)]
-    public required string SelectedType { get; set; }
+    public string SelectedType { get; set; }
 
     /// <summary>
     /// Whether the field is mandatory for all upload tasks.
     /// </summary>
     [DataMember(Name = "systemMandatory", EmitDefaultValue = true)]
-    public required bool SystemMandatory { get; init; }
+    public bool SystemMandatory { get; set; }
 
     /// <summary>
     /// The maximum length the field may be.
     /// </summary>
     [DataMember(Name = "systemMaxLength", EmitDefaultValue = true)]
-    public required int SystemMaxLength { get; init; }
+    public int SystemMaxLength { get; set; }
 	
     /// <summary>
     /// The default mandatory setting defined by the user.
     /// </summary>
     [DataMember(Name = "userMandatoryDefault", EmitDefaultValue = true)]
-    public required bool UserMandatoryDefault { get; init; }
+    public bool UserMandatoryDefault { get; set; }
 
     /// <summary>
 	/// The default max length setting defined by the user.
     /// </summary>
     [DataMember(Name = "userMaxLengthDefault", EmitDefaultValue = true)]
-    public required int UserMaxLengthDefault { get; init; }
+    public int UserMaxLengthDefault { get; set; }
 
     /// <summary>
     /// Whether the field is mandatory for this upload task.
     /// </summary>
     [DataMember(Name = "mandatory", EmitDefaultValue = true)]
-    public required bool Mandatory { get; init; }
+    public bool Mandatory { get; set; }
 
     /// <summary>
     /// The maximum length is the field may be for this upload task.
     /// </summary>
     [DataMember(Name = "maxLength", EmitDefaultValue = true)]
-    public required int MaxLength { get; init; }
+    public int MaxLength { get; set; }
 
     /// <summary>
     /// Whether to ignore the field altogether for this upload task.
     /// </summary>
     [DataMember(Name = "isIgnored", EmitDefaultValue = true)]
-    public required bool IsIgnored { get; init; }
+    public bool IsIgnored { get; set; }
 	
     /// <summary>
     /// Whether this field is a custom user field.
     /// </summary>
     [DataMember(Name = "isUserCustom", EmitDefaultValue = true)]
-    public required bool IsUserCustom { get; init; }
+    public bool IsUserCustom { get; set; }
 
     /// <summary>
     /// The derived value of the field after any processing.
     /// </summary>
     [DataMember(Name = "value", EmitDefaultValue = true)]
-    public required string Value { get; init; }
+    public string Value { get; set; }
 	
     /// <inheritdoc />
     public object Clone()
     {
-        // The shallow copy shares every field with the source; the init-only members such as Value
+        // The shallow copy shares every field with the source; the members such as Value
         // and MaxLength are strings, numbers or booleans, so sharing them does not let one copy
         // change the other.
         var uploadField = (UploadField)MemberwiseClone();

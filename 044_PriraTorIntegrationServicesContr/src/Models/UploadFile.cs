@@ -37,19 +37,19 @@ public sealed class UploadFile : ICloneable
 	/// The name of the file as it will be uploaded (display name on the external server).
 	/// </summary>
     [DataMember(Name = "name", EmitDefaultValue = true)]
-	public required string Name { get; init; }
+	public string Name { get; set; }
 
 	/// <summary>
 	/// The size of the file in bytes.
 	/// </summary>
 	[DataMember(Name = "size", EmitDefaultValue = true)]
-	public required long Size { get; init; }
+	public long Size { get; set; }
 	
 	/// <summary>
 	/// The type of file being uploaded.
 	/// </summary>
 	[DataMember(Name = "type", EmitDefaultValue = true)]
-	public required UploadFileTypes Type { get; init; }
+	public UploadFileTypes Type { get; set; }
 
 	/// <inheritdoc />
 	public object Clone()

@@ -79,25 +79,25 @@ public sealed class UploadTaskEvent : ICloneable
 	/// The upload task event type.
 	/// </summary>
 	[DataMember(Name = "eventType", EmitDefaultValue = true)]
-	public required UploadTaskEventTypes EventType { get; init; }
+	public UploadTaskEventTypes EventType { get; set; }
 
 	/// <summary>
 	/// The date and time the event occurred.
 	/// </summary>
 	[DataMember(Name = "eventDate", EmitDefaultValue = true)]
-	public required DateTime EventDate { get; init; }
+	public DateTime EventDate { get; set; }
 	
 	/// <summary>
 	/// Additional information about the event.
 	/// </summary>
 	[DataMember(Name = "eventInfo", EmitDefaultValue = true)]
-	public required string EventInfo { get; init; }
+	public string EventInfo { get; set; }
 
 	/// <inheritdoc />
 	public object Clone()
 	{
-		// Every member is init-only and is a string, a DateTime or an enum, so after construction
-		// an event cannot change. A shallow copy therefore acts like a deep copy, and
+		// Every member is a string, a DateTime or an enum, so a shallow copy acts like a deep
+		// copy, and
 		// UploadTask.Clone can copy event lists without sharing mutable state.
 		return MemberwiseClone();
 	}

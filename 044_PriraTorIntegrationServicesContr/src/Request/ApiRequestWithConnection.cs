@@ -12,10 +12,10 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public class ApiRequestWithConnection
 {
     [DataMember(Name = "connectionSettings", EmitDefaultValue = true)]
-    public required List<SettingValue> ConnectionSettings { get; init; }
+    public List<SettingValue> ConnectionSettings { get; set; }
     /// <summary>
-    /// Required, so even connections without sign-in must send an authorisation object.
+    /// Even connections without sign-in send an authorisation object.
     /// </summary>
     [DataMember(Name = "clientAuthorisation", EmitDefaultValue = true)]
-    public required ClientAuthorisation ClientAuthorisation { get; init; }
+    public ClientAuthorisation ClientAuthorisation { get; set; }
 }

@@ -12,14 +12,14 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class GetDefaultUploadPropertiesResponse : ApiResponse
 {
     [DataMember(Name = "uploadSettings", EmitDefaultValue = true)]
-    public required IEnumerable<Setting> UploadSettings { get; init; }
+    public IEnumerable<Setting> UploadSettings { get; set; }
     [DataMember(Name = "builtinFields", EmitDefaultValue = true)]
-    public required IEnumerable<UploadField> BuiltinFields { get; init; }
+    public IEnumerable<UploadField> BuiltinFields { get; set; }
     /// <summary>
     /// Field type names a user may pick when adding fields.
     /// </summary>
     [DataMember(Name = "fieldTypes", EmitDefaultValue = true)]
-    public required IEnumerable<string> FieldTypes { get; init; }
+    public IEnumerable<string> FieldTypes { get; set; }
     [DataMember(Name = "allowUserToAddFields", EmitDefaultValue = true)]
-    public required bool AllowUserToAddFields { get; init; }
+    public bool AllowUserToAddFields { get; set; }
 }

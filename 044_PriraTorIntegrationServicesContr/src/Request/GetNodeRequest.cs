@@ -11,7 +11,7 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class GetNodeRequest : ApiRequestWithConnection
 {
     [DataMember(Name = "browseSettings", EmitDefaultValue = true)]
-    public required List<SettingValue> BrowseSettings { get; init; }
+    public List<SettingValue> BrowseSettings { get; set; }
     [DataMember(Name = "nodeId", EmitDefaultValue = true)]
-    public required string NodeId { get; init; }
+    public string NodeId { get; set; }
 }

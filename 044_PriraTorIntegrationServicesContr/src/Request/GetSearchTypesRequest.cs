@@ -11,5 +11,5 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class GetSearchTypesRequest : ApiRequestWithConnection
 {
     [DataMember(Name = "searchSettings", EmitDefaultValue = true)]
-    public required List<SettingValue> SearchSettings { get; init; }
+    public List<SettingValue> SearchSettings { get; set; }
 }

@@ -11,5 +11,5 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class InteractiveAuthorisationParametersRequest
 {
     [DataMember(Name = "connectionSettings", EmitDefaultValue = true)]
-    public required List<SettingValue> ConnectionSettings { get; init; }
+    public List<SettingValue> ConnectionSettings { get; set; }
 }

@@ -11,5 +11,5 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class LookupRequest : ApiRequestWithConnection
 {
     [DataMember(Name = "lookupSettings", EmitDefaultValue = true)]
-    public required List<SettingValue> LookupSettings { get; init; }
+    public List<SettingValue> LookupSettings { get; set; }
 }

@@ -11,32 +11,32 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class OAuthAccessTokenRequest
 {
     [DataMember(Name = "tokenEndpointUri", EmitDefaultValue = true)]
-    public required Uri TokenEndpointUri { get; init; }
+    public Uri TokenEndpointUri { get; set; }
 
     /// <summary>
-    /// Required yet nullable: the member must be assigned, but null is allowed.
+    /// Nullable: null is allowed.
     /// </summary>
     [DataMember(Name = "tokenEndpointAdditionalParameters", EmitDefaultValue = true)]
-    public required Dictionary<string, string>? TokenEndpointAdditionalParameters { get; init; }
+    public Dictionary<string, string>? TokenEndpointAdditionalParameters { get; set; }
 
     [DataMember(Name = "code", EmitDefaultValue = true)]
-    public required string Code { get; init; }
+    public string Code { get; set; }
 
     [DataMember(Name = "clientId", EmitDefaultValue = true)]
-    public required string ClientId { get; init; }
+    public string ClientId { get; set; }
 
     [DataMember(Name = "clientSecret", EmitDefaultValue = true)]
-    public required string ClientSecret { get; init; }
+    public string ClientSecret { get; set; }
 
     [DataMember(Name = "redirectUri", EmitDefaultValue = true)]
-    public required string RedirectUri { get; init; }
+    public string RedirectUri { get; set; }
 
     [DataMember(Name = "scope", EmitDefaultValue = true)]
-    public required string Scope { get; init; }
+    public string Scope { get; set; }
 
     /// <summary>
-    /// Required, so callers must choose explicitly whether certificate errors are ignored.
+    /// Callers choose explicitly whether certificate errors are ignored.
     /// </summary>
     [DataMember(Name = "ignoreSslCertificateErrors", EmitDefaultValue = true)]
-    public required bool IgnoreSslCertificateErrors { get; init; }
+    public bool IgnoreSslCertificateErrors { get; set; }
 }

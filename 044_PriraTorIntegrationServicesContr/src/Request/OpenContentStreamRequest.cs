@@ -11,7 +11,7 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class OpenContentStreamRequest : ApiRequestWithConnection
 {
     [DataMember(Name = "downloadSettings", EmitDefaultValue = true)]
-    public required List<SettingValue> DownloadSettings { get; init; }
+    public List<SettingValue> DownloadSettings { get; set; }
     [DataMember(Name = "nodeId", EmitDefaultValue = true)]
-    public required string NodeId { get; init; }
+    public string NodeId { get; set; }
 }

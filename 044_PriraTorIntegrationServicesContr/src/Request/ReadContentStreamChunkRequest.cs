@@ -10,9 +10,9 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class ReadContentStreamChunkRequest
 {
     [DataMember(Name = "token", EmitDefaultValue = true)]
-    public required string Token { get; init; }
+    public string Token { get; set; }
     [DataMember(Name = "position", EmitDefaultValue = true)]
-    public required int Position { get; init; }
+    public int Position { get; set; }
     [DataMember(Name = "length", EmitDefaultValue = true)]
-    public required int Length { get; init; }
+    public int Length { get; set; }
 }

@@ -9,5 +9,5 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class ReadContentStreamRequest
 {
     [DataMember(Name = "token", EmitDefaultValue = true)]
-    public required string Token { get; init; }
+    public string Token { get; set; }
 }

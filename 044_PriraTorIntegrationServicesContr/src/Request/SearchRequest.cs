@@ -8,15 +8,15 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class SearchRequest : ApiRequestWithConnection
 {
     [DataMember(Name = "searchSettings", EmitDefaultValue = true)]
-    public required List<SettingValue> SearchSettings { get; init; }
+    public List<SettingValue> SearchSettings { get; set; }
     /// <summary>
-    /// Required but nullable, so callers must set it even when no parent applies.
+    /// Nullable, for when no parent applies.
     /// </summary>
     [DataMember(Name = "parentId", EmitDefaultValue = true)]
-    public required string? ParentId { get; init; }
+    public string? ParentId { get; set; }
     /// <summary>
-    /// Required but may be null when no query is supplied.
+    /// May be null when no query is supplied.
     /// </summary>
     [DataMember(Name = "searchQuery", EmitDefaultValue = true)]
-    public required SearchQuery? SearchQuery { get; init; }
+    public SearchQuery? SearchQuery { get; set; }
 }

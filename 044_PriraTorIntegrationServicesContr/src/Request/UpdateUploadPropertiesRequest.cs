@@ -11,14 +11,14 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Request;
 public sealed class UpdateUploadPropertiesRequest : ApiRequestWithConnection
 {
     [DataMember(Name = "uploadSettings", EmitDefaultValue = true)]
-    public required IEnumerable<SettingValue> UploadSettings { get; init; }
+    public IEnumerable<SettingValue> UploadSettings { get; set; }
     [DataMember(Name = "builtinFields", EmitDefaultValue = true)]
-    public required IEnumerable<UploadField> BuiltinFields { get; init; }
+    public IEnumerable<UploadField> BuiltinFields { get; set; }
     [DataMember(Name = "customFields", EmitDefaultValue = true)]
-    public required IEnumerable<UploadField> CustomFields { get; init; }
+    public IEnumerable<UploadField> CustomFields { get; set; }
     /// <summary>
     /// Asks whether custom upload fields should be returned.
     /// </summary>
     [DataMember(Name = "getCustomUploadFields", EmitDefaultValue = true)]
-    public required bool GetCustomUploadFields { get; init; }
+    public bool GetCustomUploadFields { get; set; }
 }

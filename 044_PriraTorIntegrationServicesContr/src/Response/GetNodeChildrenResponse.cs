@@ -11,7 +11,7 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Response;
 public sealed class GetNodeChildrenResponse : ApiResponse
 {
     [DataMember(Name = "displayProperties", EmitDefaultValue = true)]
-    public required IEnumerable<NodeProperty> DisplayProperties { get; init; }
+    public IEnumerable<NodeProperty> DisplayProperties { get; set; }
     [DataMember(Name = "children", EmitDefaultValue = true)]
-    public required IEnumerable<BrowseNode> Children { get; init; }
+    public IEnumerable<BrowseNode> Children { get; set; }
 }

@@ -11,7 +11,7 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Response;
 public sealed class GetNodeResponse : ApiResponse
 {
     [DataMember(Name = "displayProperties", EmitDefaultValue = true)]
-    public required IEnumerable<NodeProperty> DisplayProperties { get; init; }
+    public IEnumerable<NodeProperty> DisplayProperties { get; set; }
     [DataMember(Name = "node", EmitDefaultValue = true)]
-    public required BrowseNode Node { get;init ; }
+    public BrowseNode Node { get;init ; }
 }

@@ -11,5 +11,5 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Response;
 public sealed class GetSearchTypesResponse : ApiResponse
 {
     [DataMember(Name = "searchTypes", EmitDefaultValue = true)]
-    public required IEnumerable<SearchType> SearchTypes { get; init; }
+    public IEnumerable<SearchType> SearchTypes { get; set; }
 }

@@ -11,5 +11,5 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Response;
 public sealed class LookupResponse : ApiResponse
 {
     [DataMember(Name = "values", EmitDefaultValue = true)]
-    public required IEnumerable<LookupValue> Values { get; init; }
+    public IEnumerable<LookupValue> Values { get; set; }
 }

@@ -10,12 +10,12 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Response;
 public sealed class OpenContentStreamResponse : ApiResponse
 {
     [DataMember(Name = "fileName", EmitDefaultValue = true)]
-    public required string FileName { get; init; }
+    public string FileName { get; set; }
     /// <summary>
     /// Total size of the content, used to plan chunked reads.
     /// </summary>
     [DataMember(Name = "contentLength", EmitDefaultValue = true)]
-    public required long ContentLength { get; init; }
+    public long ContentLength { get; set; }
     [DataMember(Name = "token", EmitDefaultValue = true)]
-    public required string Token { get; init; }
+    public string Token { get; set; }
 }

@@ -9,5 +9,5 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Response;
 public sealed class ReadContentStreamChunkResponse
 {
     [DataMember(Name = "content", EmitDefaultValue = true)]
-    public required byte[] Content { get; init; }
+    public byte[] Content { get; set; }
 }

@@ -12,7 +12,7 @@ namespace PriraTor.IntegrationServices.Contracts.V1.Response;
 public sealed class SearchResponse : ApiResponse
 {
     [DataMember(Name = "displayProperties", EmitDefaultValue = true)]
-    public required IEnumerable<NodeProperty> DisplayProperties { get; set; }
+    public IEnumerable<NodeProperty> DisplayProperties { get; set; }
     [DataMember(Name = "results", EmitDefaultValue = true)]
-    public required IEnumerable<SearchNode> Results { get; set; }
+    public IEnumerable<SearchNode> Results { get; set; }
 }

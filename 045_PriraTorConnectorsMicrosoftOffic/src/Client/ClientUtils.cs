@@ -28,7 +28,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
         {
             var field_value = e.CurrentSetting.Value;
             var result      = BrowseMailboxes(e.Context, client, ref field_value, form_position);
-            if (result == ActionResult.Ok)
+            if (result == ActionResult.Success)
             {
                 e.NewValue = field_value;
                 e.Cancel   = false;
@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
                 true)
             {
                 field_value = moniker.Serialise();
-                return ActionResult.Ok;
+                return ActionResult.Success;
             }
 
             return ActionResult.None;
@@ -179,7 +179,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
 
                 return new ImportItems
                 {
-                    Result     = ActionResult.Ok,
+                    Result     = ActionResult.Success,
                     Documents  = output_file_paths.ToArray(),
                     Indexes = index_file_paths.ToArray()
                 };
@@ -338,7 +338,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
 
                 return new ImportItems
                 {
-                    Result     = ActionResult.Ok,
+                    Result     = ActionResult.Success,
                     Documents  = output_file_paths.ToArray(),
                     Indexes = index_file_paths.ToArray()
                 };

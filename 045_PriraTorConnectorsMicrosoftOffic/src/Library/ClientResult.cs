@@ -14,13 +14,13 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         /// True only for StatusCodes.Ok; an auth-token failure counts as a failure just like a
         /// general error.
         /// </summary>
-        public bool Success => StatusCode == StatusCodes.Ok;
+        public bool Success => StatusCode == StatusCodes.Success;
 
         public string ErrorMessage { get; protected set; }
 
         public static ClientResult Ok()
         {
-            return new ClientResult { StatusCode = StatusCodes.Ok };
+            return new ClientResult { StatusCode = StatusCodes.Success };
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
 
         public static ClientResult Unauthorised(string error_message)
         {
-            return new ClientResult { StatusCode = StatusCodes.AuthTokenError, ErrorMessage = error_message };
+            return new ClientResult { StatusCode = StatusCodes.Unauthorised, ErrorMessage = error_message };
         }
     }
 
@@ -55,7 +55,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         /// </summary>
         public new static ClientResult<T> Ok(T value)
         {
-            return new ClientResult<T> { StatusCode = StatusCodes.Ok, Value = value };
+            return new ClientResult<T> { StatusCode = StatusCodes.Success, Value = value };
         }
 
         public new static ClientResult<T> Error(string error_message)
@@ -65,7 +65,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
 
         public new static ClientResult<T> Unauthorised(string error_message)
         {
-            return new ClientResult<T> { StatusCode = StatusCodes.AuthTokenError, ErrorMessage = error_message };
+            return new ClientResult<T> { StatusCode = StatusCodes.Unauthorised, ErrorMessage = error_message };
         }
     }
 }

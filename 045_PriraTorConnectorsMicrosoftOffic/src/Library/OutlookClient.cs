@@ -240,7 +240,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
                 }
                 else
                 {
-                    LogMessage(LogLevel.Warn, current_user_result.ErrorMessage);
+                    LogMessage(LogLevel.Warning, current_user_result.ErrorMessage);
                     return current_user_result;
                 }
             }
@@ -730,7 +730,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.Warn, ex);
+                LogException(LogLevel.Warning, ex);
             }
 
             // This is reached only when an exception was caught or the filter value matches no
@@ -1228,7 +1228,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.Warn, ex);
+                LogException(LogLevel.Warning, ex);
                 success = false;
             }
             return success;

@@ -38,17 +38,17 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
 
 		ActionResult IConnector.Heartbeat(IContext context)
 		{
-			return ActionResult.Successful;
+			return ActionResult.Success;
 		}
 
 		ActionResult IConnector.Load(IContext context)
 		{
-			return ActionResult.Successful;
+			return ActionResult.Success;
 		}
 
 		ActionResult IConnector.Unload(IContext context)
 		{
-			return ActionResult.Successful;
+			return ActionResult.Success;
 		}
 
 		public string Id { get; } = "Microsoft.Office365.Outlook";

@@ -12,7 +12,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         /// <summary>
         /// Only SUCCESS counts, so FAILED and AUTHORIZATION_FAILED both read as failure.
         /// </summary>
-        public bool Success => StatusCode == StatusCodes.SUCCESS;
+        public bool Success => StatusCode == StatusCodes.Success;
 
         public string ErrorMessage { get; protected set; }
 
@@ -20,7 +20,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         {
             return new ClientResult
             {
-                StatusCode = StatusCodes.SUCCESS
+                StatusCode = StatusCodes.Success
             };
         }
 
@@ -28,7 +28,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         {
             return new ClientResult
             {
-                StatusCode = StatusCodes.FAILED,
+                StatusCode = StatusCodes.Error,
                 ErrorMessage = error_message,
             };
         }
@@ -37,7 +37,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         {
             return new ClientResult
             {
-                StatusCode = StatusCodes.AUTHORIZATION_FAILED,
+                StatusCode = StatusCodes.Unauthorised,
                 ErrorMessage = error_message
             };
         }
@@ -58,7 +58,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         {
             return new ClientResult<T>
             {
-                StatusCode = StatusCodes.SUCCESS,
+                StatusCode = StatusCodes.Success,
                 Value = value
             };
         }
@@ -67,7 +67,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         {
             return new ClientResult<T>
             {
-                StatusCode = StatusCodes.FAILED,
+                StatusCode = StatusCodes.Error,
                 ErrorMessage = error_message,
             };
         }
@@ -76,7 +76,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         {
             return new ClientResult<T>
             {
-                StatusCode = StatusCodes.AUTHORIZATION_FAILED,
+                StatusCode = StatusCodes.Unauthorised,
                 ErrorMessage = error_message
             };
         }

@@ -151,7 +151,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         // Only a 401 triggers a retry, and only once: InvalidateSessionAndRetryClientCallAsync
         // runs func a second time without going back through ClientCall, so a second 401 is
         // returned as an Unauthorised result rather than looping.
-        if (result.StatusCode == StatusCodes.Unauthorized && RetryRequestOnAuthenticationError)
+        if (result.StatusCode == StatusCodes.Unauthorised && RetryRequestOnAuthenticationError)
         {
           return await InvalidateSessionAndRetryClientCallAsync(func).ConfigureAwait(false);
         }
@@ -204,7 +204,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         // if the error resulted from an 401 unauthorized response, try to refresh the token first
         var result = ProcessException<object>(ex);
 
-        if (result.StatusCode == StatusCodes.Unauthorized && RetryRequestOnAuthenticationError)
+        if (result.StatusCode == StatusCodes.Unauthorised && RetryRequestOnAuthenticationError)
         {
           return await InvalidateSessionAndRetryClientCallAsync(func).ConfigureAwait(false);
         }

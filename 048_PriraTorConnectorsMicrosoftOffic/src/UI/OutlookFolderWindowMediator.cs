@@ -144,7 +144,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI
                 ex = agg_ex.Flatten().InnerException;
                 break;
             }
-            Client.LogException(LogLevel.ERROR, ex, false);
+            Client.LogException(LogLevel.Error, ex, false);
             MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
         }
 

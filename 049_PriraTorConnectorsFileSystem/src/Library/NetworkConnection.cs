@@ -97,7 +97,7 @@ namespace PriraTor.Connectors.FileSystem.Library
                     break;
                 //1219: Multiple connections to a server or shared resource by the same user, using more than one user name, are not allowed. Disconnect all previous connections to the server or shared resource and try again.
                 case 1219:
-                    logger.LogDebugMessage(LogLevel.Diagnostic, $"Using the existing Windows connection to network share '{this.NetworkShare.Share}' with credential {credential}");
+                    logger.LogDebugMessage(LogLevel.Trace, $"Using the existing Windows connection to network share '{this.NetworkShare.Share}' with credential {credential}");
                     break;
                 default:
                     throw new Win32Exception(results);

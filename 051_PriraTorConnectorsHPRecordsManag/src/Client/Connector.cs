@@ -168,7 +168,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return ActionResult.Fail;
+                return ActionResult.Failure;
             }
         }
 

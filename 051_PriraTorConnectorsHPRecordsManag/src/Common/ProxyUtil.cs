@@ -45,16 +45,16 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                         // Severe; levels not listed are dropped.
                         switch (logMessage.LogLevel)
                         {
-                            case PriraTor.Connectors.HPRecordsManager.Library.LogLevel.Verbose:
-                                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Verbose, logMessage.LogMessage);
+                            case PriraTor.Connectors.HPRecordsManager.Library.LogLevel.Trace:
+                                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Trace, logMessage.LogMessage);
                                 break;
 
                             case PriraTor.Connectors.HPRecordsManager.Library.LogLevel.Debug:
                                 context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Debug, logMessage.LogMessage);
                                 break;
 
-                            case PriraTor.Connectors.HPRecordsManager.Library.LogLevel.Information:
-                                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Information, logMessage.LogMessage);
+                            case PriraTor.Connectors.HPRecordsManager.Library.LogLevel.Info:
+                                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Info, logMessage.LogMessage);
                                 break;
                             case PriraTor.Connectors.HPRecordsManager.Library.LogLevel.Warning:
                                 context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Warning, logMessage.LogMessage);
@@ -64,7 +64,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                                 break;
 
                             case PriraTor.Connectors.HPRecordsManager.Library.LogLevel.Fatal:
-                                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Severe, logMessage.LogMessage);
+                                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Fatal, logMessage.LogMessage);
                                 break;
                         }
                     }

@@ -42,7 +42,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                 // and endpoint.
                 string args = GetServerCommandLineArguments();
 
-                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Information, $"Launching server: \"{file}\" {args}");
+                context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Info, $"Launching server: \"{file}\" {args}");
 
                 ProcessStartInfo startInfo = new ProcessStartInfo
                 {
@@ -91,7 +91,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                                 // for this process id counts.
                                 if (commandLine.EndsWith(GetServerCommandLineArguments(), StringComparison.InvariantCultureIgnoreCase))
                                 {
-                                    context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Information, "Service is already running");
+                                    context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Info, "Service is already running");
                                     return true;
                                 }
                             }
@@ -147,7 +147,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                 }
                 catch (Exception ex)
                 {
-                    context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Information, "Create channel failed, attempt #" + (attempt + 1));
+                    context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Info, "Create channel failed, attempt #" + (attempt + 1));
                     context.LogException(PriraTor.Connectors.Sdk.Core.LogLevel.Debug, ex, false);
                     // Waits 500 ms between attempts, so max_retries attempts take about
                     // max_retries × 0.5 s plus the time of the failed calls.

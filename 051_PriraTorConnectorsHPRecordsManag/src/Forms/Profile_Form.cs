@@ -160,7 +160,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
                 // log below and the loop enumerate it again.
                 _formSettings.PreviousRecordNumbers = _formSettings.PreviousRecordNumbers.NonNull().Distinct(StringComparer.CurrentCultureIgnoreCase);
 
-                _context.LogDebugMessage(LogLevel.Verbose, "Previous document references = " + string.Join(",", _formSettings.PreviousRecordNumbers));
+                _context.LogDebugMessage(LogLevel.Trace, "Previous document references = " + string.Join(",", _formSettings.PreviousRecordNumbers));
 
                 //shortcut for getting the title here
                 foreach (string s in _formSettings.PreviousRecordNumbers)

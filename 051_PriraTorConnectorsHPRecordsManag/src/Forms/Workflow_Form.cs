@@ -288,7 +288,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
 			{
 				if (_nextAssigneeUri > 0)
 				{
-					_context.LogDebugMessage(LogLevel.Verbose, "User changed next assignee text, resetting Uri");
+					_context.LogDebugMessage(LogLevel.Trace, "User changed next assignee text, resetting Uri");
 					_nextAssigneeUri = 0;
 				}
 			}

@@ -158,7 +158,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service
                 string error_message;
                 if (!GetConnection(context, connection_settings, out connection, out error_message))
                 {
-                    return new ActionResult(Sdk.Service.StatusCodes.Failed, error_message);
+                    return new ActionResult(Sdk.Service.StatusCodes.Error, error_message);
                 }
 
                 // Release connection back to pool
@@ -170,7 +170,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service
             {
                 context.LogException(LogLevel.Error, x);
 
-                return new ActionResult(Sdk.Service.StatusCodes.Failed, x.Message);
+                return new ActionResult(Sdk.Service.StatusCodes.Error, x.Message);
             }
         }
 
@@ -180,7 +180,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service
         /// </summary>
         public bool Load(Sdk.Service.IContext context)
         {
-            context.LogDebugMessage(LogLevel.Verbose, $"Creating connection pool: MaxSize={CONNECTION_POOL_MAX_SIZE} ConnectionTimeout={CONNECTION_TIMEOUT}");
+            context.LogDebugMessage(LogLevel.Trace, $"Creating connection pool: MaxSize={CONNECTION_POOL_MAX_SIZE} ConnectionTimeout={CONNECTION_TIMEOUT}");
             ConnectionPool = new ConnectionPool(CONNECTION_POOL_MAX_SIZE, this.CONNECTION_TIMEOUT);
 
             return true;

@@ -24,7 +24,7 @@ namespace PriraTor.Connectors.iManageWork.Client
             string[] query_parts = lookup_query_string.Split('/');
             for (int i = 0; i < query_parts.Length; i++)
             {
-                context.LogDebugMessage(LogLevel.Tracing, "Query part before escaping = " + query_parts[i]);
+                context.LogDebugMessage(LogLevel.Trace, "Query part before escaping = " + query_parts[i]);
                 // Matches "<<name>>" placeholders, optionally prefixed by "~"; parts are split on
                 // every "/", so a placeholder containing "/" is never matched here.
                 MatchCollection escapable_placeholder_matches = Regex.Matches(query_parts[i], "~?<<[^>]+>>");
@@ -48,7 +48,7 @@ namespace PriraTor.Connectors.iManageWork.Client
                     query_parts[i] = query_parts[i].Insert(m.Index, placeholder);
                 }
 
-                context.LogDebugMessage(LogLevel.Tracing, "Query after before escaping = " + query_parts[i]);
+                context.LogDebugMessage(LogLevel.Trace, "Query after before escaping = " + query_parts[i]);
             }
 
             return lookup_query_string = string.Join("/", query_parts);

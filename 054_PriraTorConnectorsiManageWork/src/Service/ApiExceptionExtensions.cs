@@ -21,13 +21,13 @@ namespace PriraTor.Connectors.iManageWork.Service
                 case HttpStatusCode.Forbidden:
                     return StatusCodes.Forbidden;
                 case HttpStatusCode.Unauthorized:
-                    return StatusCodes.Unauthorized;
+                    return StatusCodes.Unauthorised;
                 case HttpStatusCode.ServiceUnavailable:
                     return StatusCodes.ServiceUnavailable;
                 case HttpStatusCode.NotFound:
                     return StatusCodes.NotFound;
                 default:
-                    return StatusCodes.UnexpectedError;
+                    return StatusCodes.Error;
             }
         }
     }

@@ -193,12 +193,12 @@ namespace PriraTor.Connectors.iManageWork.Service
                     // OAuth needs an access token obtained beforehand through interactive
                     // authorisation. A missing or empty token stops here before any handler or
                     // client is built.
-                    if ((client_authorisation.Type != InteractiveAuthorisationTypes.OAuth) || string.IsNullOrEmpty(client_authorisation.OAuth?.AccessToken))
+                    if ((client_authorisation.Type != InteractiveAuthorisationTypes.OAuth2) || string.IsNullOrEmpty(client_authorisation.OAuth?.AccessToken))
                     {
                         context.LogDebugMessage(LogLevel.Debug, "Client requires OAuth authorisation");
                         error_message = "Client requires OAuth authorisation";
 
-                        return StatusCodes.ClientAuthorisationFailed;
+                        return StatusCodes.Unauthorised;
                     }
                 }
 
@@ -257,21 +257,21 @@ namespace PriraTor.Connectors.iManageWork.Service
                 context.LogException(LogLevel.Error, ex);
                 error_message = ex.Message;
 
-                return StatusCodes.ClientAuthorisationFailed;
+                return StatusCodes.Unauthorised;
             }
             catch (ApiException ex) when (ex.StatusCode == HttpStatusCode.Forbidden)
             {
                 context.LogException(LogLevel.Error, ex);
                 error_message = ex.Message;
 
-                return StatusCodes.ServerAuthorisationFailed;
+                return StatusCodes.Unauthorised;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
                 error_message = ex.Message;
 
-                return StatusCodes.Fail;
+                return StatusCodes.Error;
             }
             finally
             {
@@ -296,7 +296,7 @@ namespace PriraTor.Connectors.iManageWork.Service
             switch (settings.AuthenticationType)
             {
                 case AuthenticationTypes.Options.Login:
-                    authorisation_parameters.Type = InteractiveAuthorisationTypes.Password;
+                    authorisation_parameters.Type = InteractiveAuthorisationTypes.None;
                     break;
 
                 case AuthenticationTypes.Options.OAuth:
@@ -304,7 +304,7 @@ namespace PriraTor.Connectors.iManageWork.Service
                     var authorization_endpoint_uri = oauth_endpoints.AuthorizationEndpointUri;
                     var token_endpoint_uri = oauth_endpoints.TokenEndpointUri;
 
-                    authorisation_parameters.Type = InteractiveAuthorisationTypes.OAuth;
+                    authorisation_parameters.Type = InteractiveAuthorisationTypes.OAuth2;
                     authorisation_parameters.OAuth2 = new OAuth2AuthorisationParameters();
                     authorisation_parameters.OAuth2.AuthorizationEndpointUri = authorization_endpoint_uri;
                     authorisation_parameters.OAuth2.TokenEndpointUri = token_endpoint_uri;
@@ -324,7 +324,7 @@ namespace PriraTor.Connectors.iManageWork.Service
                                 return OAuth2GrantTypes.Implicit;
 
                             case GrantTypes.AuthorizationCode:
-                                return OAuth2GrantTypes.Code;
+                                return OAuth2GrantTypes.AuthorizationCode;
 
                             // Any grant type other than Implicit or AuthorizationCode throws
                             // instead of returning false.
@@ -381,17 +381,17 @@ namespace PriraTor.Connectors.iManageWork.Service
             catch (ApiException ex) when (ex.StatusCode == HttpStatusCode.Unauthorized)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.ClientAuthorisationFailed, ex.Message);
+                return new ActionResult(StatusCodes.Unauthorised, ex.Message);
             }
             catch (ApiException ex) when (ex.StatusCode == HttpStatusCode.Forbidden)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.ServerAuthorisationFailed, ex.Message);
+                return new ActionResult(StatusCodes.Unauthorised, ex.Message);
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.Fail, ex.Message);
+                return new ActionResult(StatusCodes.Error, ex.Message);
             }
             finally
             {

@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.Ldap.Client
 				// Connecting to an LDAP server without passing a username and password is only supported with secure authentication (i.e. no AuthenticationTypes.None authentication type) 
 				if(result.AuthenticationType == AuthenticationTypes.None)
 				{
-					context.LogDebugMessage(LogLevel.Minimal, "Username is required for basic authentication, forcing secure authentication to impersonate the current Windows user");
+					context.LogDebugMessage(LogLevel.Info, "Username is required for basic authentication, forcing secure authentication to impersonate the current Windows user");
 					result.AuthenticationType = AuthenticationTypes.Secure;
 				}
 

@@ -30,17 +30,17 @@ namespace PriraTor.Connectors.Ldap.Library
 				// filter is written back into the caller's settings object.
 				search_settings.Filter = Regex.Replace(search_settings.Filter.NonNull(), @"[*]+", "*");
 
-				context.LogDebugMessage(LogLevel.Minimal, "Executing LDAP Search: Path='{0}'; Filter='{1}'; MaxItems={2}", connection_settings.LdapPath, search_settings.Filter, search_settings.MaxRows);
+				context.LogDebugMessage(LogLevel.Info, "Executing LDAP Search: Path='{0}'; Filter='{1}'; MaxItems={2}", connection_settings.LdapPath, search_settings.Filter, search_settings.MaxRows);
 				result = SearchLdapInternal(context, connection_settings, search_settings, out search_results, out error_message);
 
 				if (result && search_results != null)
 				{
-					context.LogDebugMessage(LogLevel.Minimal, "Search returned {0} items", search_results.Count);
+					context.LogDebugMessage(LogLevel.Info, "Search returned {0} items", search_results.Count);
 				}
 			}
 			catch (Exception ex)
 			{
-				context.LogException(LogLevel.Errors, ex);
+				context.LogException(LogLevel.Error, ex);
 				error_message = ex.Message;
 				result = false;
 			}
@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.Ldap.Library
 			}
 			catch (Exception ex)
 			{
-				context.LogException(LogLevel.Errors, ex);
+				context.LogException(LogLevel.Error, ex);
 				error_message = "Error in RunLDAPSearch: " + ex.GetType().Name + ": " + ex.Message;
 				result = false;
 			}

@@ -124,12 +124,12 @@ namespace PriraTor.Connectors.MerchantWarrior.Library
 
                 using (HttpResponseMessage response = await http_client.PostAsync(uri, null))
                 {
-                    Logger.LogDebugMessage(LogLevel.Verbose, "Reading response stream");
+                    Logger.LogDebugMessage(LogLevel.Trace, "Reading response stream");
 
                     // Deserialise the XML directly from the stream
                     using (Stream s = await response.Content.ReadAsStreamAsync())
                     {
-                        Logger.LogDebugMessage(LogLevel.Verbose, $"Deserialising XML to {typeof(TResponse).Name}");
+                        Logger.LogDebugMessage(LogLevel.Trace, $"Deserialising XML to {typeof(TResponse).Name}");
                         XmlSerializer serializer = new XmlSerializer(typeof(TResponse));
                         TResponse tr = (TResponse)serializer.Deserialize(s);
 

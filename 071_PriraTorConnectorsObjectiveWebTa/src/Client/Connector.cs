@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client
                 {
                     context.LogDebugMessage(LogLevel.Info, "Cannot prompt for credentials in the current context");
                     error_message = "Cannot prompt for credentials in the current context";
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 // Credentials entered once are cached on the connector and reused for later calls,
@@ -118,7 +118,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client
                         {
                             context.LogDebugMessage(LogLevel.Debug, "User cancelled login prompt");
                             error_message = "User cancelled login prompt";
-                            return ActionResult.Cancelled;
+                            return ActionResult.Cancel;
                         }
                     }
                 }
@@ -131,21 +131,21 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client
                 // Relies on Load having run first; _sessionManager is null before Load and after
                 // Unload.
                 if (_sessionManager.GetSession(context, settings, out session, out error_message))
-                    return ActionResult.Successful;
+                    return ActionResult.Success;
 
                 // A failed session clears the cached credentials so the next call prompts again
                 // instead of retrying the same bad login.
                 _currentUserName = null;
                 _currentPassword = null;
 
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             else
             {
                 if (_sessionManager.GetSession(context, settings, out session, out error_message))
-                    return ActionResult.Successful;
+                    return ActionResult.Success;
 
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -153,7 +153,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client
         {
             // Called periodically to drop expired server sessions; always reports success.
             _sessionManager.RemoveExpired(context);
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
 
         public ActionResult Load(IContext context)
@@ -168,12 +168,12 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client
                     _sessionManager = new SessionManager();
                 }
 
-                return ActionResult.Successful;
+                return ActionResult.Success;
             }
             catch (Exception ex)
             {
                 context.LogDebugMessage(LogLevel.Error, ex.TargetSite.Name + " Ex: " + ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -190,12 +190,12 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client
                     _sessionManager = null;
                 }
 
-                return ActionResult.Successful;
+                return ActionResult.Success;
             }
             catch (Exception ex)
             {
                 context.LogDebugMessage(LogLevel.Error, ex.TargetSite.Name + " Ex: " + ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
     }

@@ -50,20 +50,20 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
             search_info.numResultsSpecified = true;
             request.searchInput.searchInfo = search_info;
 
-            _context.LogDebugMessage(LogLevel.DebugLow, "Applying before search modifiers to search variables");
+            _context.LogDebugMessage(LogLevel.Debug, "Applying before search modifiers to search variables");
             search_variables.ToList().ForEach(i => i.ApplyModifier(_context, ModifierTypes.BeforeSearch));
 
             if (!string.IsNullOrEmpty(text_query))
             {
                 text_query = replacer.Replace(text_query);
-                _context.LogDebugMessage(LogLevel.DebugMedium, "Setting text query = " + text_query);
+                _context.LogDebugMessage(LogLevel.Debug, "Setting text query = " + text_query);
                 search_info.textQuery = text_query;
             }
 
             if (!string.IsNullOrEmpty(metadata_query))
             {
                 metadata_query = replacer.Replace(metadata_query);
-                _context.LogDebugMessage(LogLevel.DebugMedium, "Parsing metadata query = " + metadata_query);
+                _context.LogDebugMessage(LogLevel.Debug, "Parsing metadata query = " + metadata_query);
 
                 search_info.metadataQuery = MetadataQueryParser.Parse(metadata_query);
             }
@@ -104,7 +104,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                             // follows SearchResultLimit.
                             if (problem_document_ids.Count >= ProblemDocumentLimit)
                             {
-                                _context.LogDebugMessage(LogLevel.DebugHigh, "Too many problem document ids cached, aborting import");
+                                _context.LogDebugMessage(LogLevel.Trace, "Too many problem document ids cached, aborting import");
                                 break;
                             }
 
@@ -115,7 +115,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                             var item_num = search_results.ItemRange.Start + 1;
 
                             var display_range = $"{search_results.ItemRange.Start + 1}-{search_results.ItemRange.End + 1}";
-                            _context.LogDebugMessage(LogLevel.DebugMedium, $"Processing search results {display_range} of {search_results.SearchResultCount}");
+                            _context.LogDebugMessage(LogLevel.Debug, $"Processing search results {display_range} of {search_results.SearchResultCount}");
 
                             // Skipped and failed documents do not count towards
                             // ImportDocumentLimit, so one call may walk through more results than
@@ -129,9 +129,9 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                                 // so a cancelled document is not counted in any total.
                                 if (progress_item.UserCancelled)
                                 {
-                                    _context.LogDebugMessage(LogLevel.DebugMedium, "User cancelled import documents");
+                                    _context.LogDebugMessage(LogLevel.Debug, "User cancelled import documents");
                                     progress_item.Complete("Import documents cancelled");
-                                    return ActionResult.Cancelled;
+                                    return ActionResult.Cancel;
                                 }
 
                                 // Known problem documents are skipped without touching the
@@ -139,7 +139,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                                 // limit.
                                 if (problem_document_ids.Contains(document_info.Id))
                                 {
-                                    _context.LogDebugMessage(LogLevel.DebugMedium, "Skipping problem document id " + document_info.Id);
+                                    _context.LogDebugMessage(LogLevel.Debug, "Skipping problem document id " + document_info.Id);
                                     import_aborted_count += 1;
                                     continue;
                                 }
@@ -177,9 +177,9 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                                 // never end the import early.
                                 if (consecutive_error_count >= ConsecutiveErrorLimit && ConsecutiveErrorLimit > 0)
                                 {
-                                    _context.LogDebugMessage(LogLevel.DebugHigh, "Too many consecutive documents failed to download");
+                                    _context.LogDebugMessage(LogLevel.Trace, "Too many consecutive documents failed to download");
                                     progress_item.Complete("Too many download errors");
-                                    return ActionResult.GeneralException;
+                                    return ActionResult.Error;
                                 }
 
                                 item_num += 1;
@@ -190,7 +190,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                             if (search_result_count >= ImportDocumentLimit || !search_results.HasMoreItems)
                                 break;
 
-                            _context.LogDebugMessage(LogLevel.DebugMedium, "Fetching next block of search results");
+                            _context.LogDebugMessage(LogLevel.Debug, "Fetching next block of search results");
                             // Pages are contiguous and zero based: after 0-49 the next request is
                             // 50-99.
                             var end = search_results.ItemRange.End + 1;
@@ -211,23 +211,23 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                 }
                 else
                 {
-                    _context.LogDebugMessage(LogLevel.DebugMedium, "No results found");
+                    _context.LogDebugMessage(LogLevel.Debug, "No results found");
                 }
 
                 var documents_called_count = search_result_count + import_aborted_count + import_failure_count;
-                _context.LogDebugMessage(LogLevel.DebugLow, $"Total documents processed = {documents_called_count}");
+                _context.LogDebugMessage(LogLevel.Debug, $"Total documents processed = {documents_called_count}");
 
                 // After-search modifiers run only when every result was skipped, failed or
                 // imported. If the limit cut the run short, the variables stay as they were so the
                 // next run repeats the same search.
                 if (documents_called_count == search_response.numberOfResults)
                 {
-                    _context.LogDebugMessage(LogLevel.DebugMedium, "Applying after search modifiers to search variables");
+                    _context.LogDebugMessage(LogLevel.Debug, "Applying after search modifiers to search variables");
                     search_variables.ToList().ForEach(i => i.ApplyModifier(_context, ModifierTypes.AfterSearch));
                 }
                 else
                 {
-                    _context.LogDebugMessage(LogLevel.DebugMedium, "Not updating search variables as more documents might be available");
+                    _context.LogDebugMessage(LogLevel.Debug, "Not updating search variables as more documents might be available");
                 }
 
                 progress_item.Complete("Download completed");

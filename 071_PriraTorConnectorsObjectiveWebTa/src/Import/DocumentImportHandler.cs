@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
         {
             var document_version_info = document_info.Version;
 
-            _logger.LogDebugMessage(LogLevel.DebugMedium, "Found document: Id='" + document_info.Id + "' VersionNumber='" + document_version_info.Id + "' VersionLabel='" + document_version_info.Label + "' Name='" + document_info.Name + "'");
+            _logger.LogDebugMessage(LogLevel.Debug, "Found document: Id='" + document_info.Id + "' VersionNumber='" + document_version_info.Id + "' VersionLabel='" + document_version_info.Label + "' Name='" + document_info.Name + "'");
 
             // The name joins the object id with the version id, so each version gets its own file
             // in TargetFolder.
@@ -63,7 +63,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                     // its local file is deleted.
                     await OnDownloadSucceeded(document_info).ConfigureAwait(false);
 
-                    _logger.LogDebugMessage(LogLevel.DebugMedium, "Inspecting document " + document_info.Id);
+                    _logger.LogDebugMessage(LogLevel.Debug, "Inspecting document " + document_info.Id);
 
                     // The document is inspected again after the metadata update, so the XML holds
                     // the updated values rather than the search result attributes.
@@ -78,7 +78,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                     var stream = new FileStream(metadata_xml_filename, FileMode.Create, FileSystemRights.ReadData | FileSystemRights.WriteData | FileSystemRights.AppendData | FileSystemRights.ReadExtendedAttributes | FileSystemRights.WriteExtendedAttributes | FileSystemRights.ReadAttributes | FileSystemRights.WriteAttributes | FileSystemRights.Delete | FileSystemRights.ReadPermissions, FileShare.None, 4096, FileOptions.None);
                     try
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugMedium, "Writing document metadata to XML '" + metadata_xml_filename + "'");
+                        _logger.LogDebugMessage(LogLevel.Debug, "Writing document metadata to XML '" + metadata_xml_filename + "'");
 
                         var serialiser = new MetadataXmlSerialiser(_logger);
                         serialiser.Serialise(updated_info, stream);
@@ -112,7 +112,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
         {
             if (FieldValuesToApplyOnSuccess?.Any() == true)
             {
-                _logger.LogDebugMessage(LogLevel.DebugMedium, "Updating metadata of object " + document_info.Id);
+                _logger.LogDebugMessage(LogLevel.Debug, "Updating metadata of object " + document_info.Id);
                 await _client.UpdateMetadataAsync(document_info.Id, FieldValuesToApplyOnSuccess).ConfigureAwait(false);
             }
         }
@@ -121,7 +121,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
         {
             if (FieldValuesToApplyOnError?.Any() == true)
             {
-                _logger.LogDebugMessage(LogLevel.DebugMedium, "Updating metadata on failed document. Id=" + document_info.Id);
+                _logger.LogDebugMessage(LogLevel.Debug, "Updating metadata on failed document. Id=" + document_info.Id);
                 await _client.UpdateMetadataAsync(document_info.Id, FieldValuesToApplyOnError).ConfigureAwait(false);
             }
         }

@@ -23,9 +23,9 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
             // but leaves the caller's stream open for further use.
             using (var writer = new StreamWriter(stream, Encoding.UTF8, 4096, true))
             {
-                _logger.LogDebugMessage(LogLevel.Diagnostics, "Building XML document from document metadata");
+                _logger.LogDebugMessage(LogLevel.Trace, "Building XML document from document metadata");
                 var doc = BuildXmlDocument(metadata);
-                _logger.LogDebugMessage(LogLevel.Diagnostics, "Writing XML document to stream");
+                _logger.LogDebugMessage(LogLevel.Trace, "Writing XML document to stream");
                 doc.Save(writer, true);
             }
         }

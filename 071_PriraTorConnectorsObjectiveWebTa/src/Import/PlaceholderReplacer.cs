@@ -24,7 +24,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
 
         public string Replace(string input_text)
         {
-            _context.LogDebugMessage(LogLevel.Detailed, "Replacing placeholders in query = '" + input_text + "'");
+            _context.LogDebugMessage(LogLevel.Trace, "Replacing placeholders in query = '" + input_text + "'");
             // A null query is treated as empty, so null input gives an empty string. A placeholder
             // is "<<" then one or more characters other than '>' then ">>". For example,
             // "<<From>>" looks up "From".

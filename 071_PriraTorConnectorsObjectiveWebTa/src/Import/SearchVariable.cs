@@ -108,11 +108,11 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                 switch (sign)
                 {
                     case "+":
-                        context.LogDebugMessage(LogLevel.Diagnostics, $"Adding timespan '{modifierTimeSpan}' to variable '{Name}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Adding timespan '{modifierTimeSpan}' to variable '{Name}'");
                         value = value.Add(modifierTimeSpan);
                         break;
                     case "-":
-                        context.LogDebugMessage(LogLevel.Diagnostics, $"Subtracting timespan '{modifierTimeSpan}' to variable '{Name}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Subtracting timespan '{modifierTimeSpan}' to variable '{Name}'");
                         value = value.Subtract(modifierTimeSpan);
                         break;
                 }
@@ -124,7 +124,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                     var min_date = DateTime.ParseExact(context.ReplacePlaceholders(Minimum.NonNull()), date_format, CultureInfo.InvariantCulture);
                     if (value < min_date)
                     {
-                        context.LogDebugMessage(LogLevel.Diagnostics, $"Cannot apply new value '{value.ToString(date_format)}', it is less than the minimum value '{Minimum}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Cannot apply new value '{value.ToString(date_format)}', it is less than the minimum value '{Minimum}'");
                         // An out-of-range result is discarded rather than clamped, so Value keeps
                         // its previous value.
                         return;
@@ -135,13 +135,13 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                     var max_date = DateTime.ParseExact(context.ReplacePlaceholders(Maximum.NonNull()), date_format, CultureInfo.InvariantCulture);
                     if (value > max_date)
                     {
-                        context.LogDebugMessage(LogLevel.Diagnostics, $"Cannot apply new value '{value.ToString(date_format)}', it is greater than the maximum value '{Maximum}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Cannot apply new value '{value.ToString(date_format)}', it is greater than the maximum value '{Maximum}'");
                         return;
                     }
                 }
 
                 Value = value.ToString(date_format);
-                context.LogDebugMessage(LogLevel.Detailed, $"Variable '{Name}' = '{Value}'");
+                context.LogDebugMessage(LogLevel.Trace, $"Variable '{Name}' = '{Value}'");
             }
         }
 

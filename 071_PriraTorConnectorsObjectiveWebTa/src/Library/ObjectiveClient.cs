@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                 parents = false
             };
 
-            _logger.LogDebugMessage(LogLevel.Diagnostic, $"Inspecting object: Id='{object_id}', Attributes='{inspect_request.attributes}', ChildAttributes='{inspect_request.childAttributes}', Behaviours='{inspect_request.behaviours}', Sections='{inspect_request.sections}', Depth='{inspect_request.depth}'");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Inspecting object: Id='{object_id}', Attributes='{inspect_request.attributes}', ChildAttributes='{inspect_request.childAttributes}', Behaviours='{inspect_request.behaviours}', Sections='{inspect_request.sections}', Depth='{inspect_request.depth}'");
 
             using (new OperationContextScope(inspect_client.InnerChannel))
             {
@@ -123,7 +123,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
         /// </summary>
         public async Task<IEnumerable<ObjectInfo>> SearchObjectsAsync(String parent_id, SearchQuery query, int max_results)
         {
-            _logger.LogDebugMessage(LogLevel.Diagnostic, $"Search objects {parent_id}: MaxResults={max_results}, ObjectTypes={query.TypeId}");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Search objects {parent_id}: MaxResults={max_results}, ObjectTypes={query.TypeId}");
 
             var behaviours = new List<ObjectBehaviour>();
             behaviours.Add(ObjectBehaviours.ClassName);
@@ -152,7 +152,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
 
             foreach (var filter in query.Filters)
             {
-                _logger.LogDebugMessage(LogLevel.Diagnostic, $"Search filter: Field={filter.FieldId}, Operator={filter.Operator}, Value={filter.Value}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Search filter: Field={filter.FieldId}, Operator={filter.Operator}, Value={filter.Value}");
 
                 var cond = new metadataCondition();
                 // The query-wide And/Or operator is repeated on every condition, so filters cannot
@@ -202,11 +202,11 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
         {
             using (var search_client = new SearchWcfClient(_session))
             {
-                _logger.LogDebugMessage(LogLevel.Diagnostic, "Performing search");
+                _logger.LogDebugMessage(LogLevel.Trace, "Performing search");
 
                 var search_response = await search_client.SendAsync(search_request).ConfigureAwait(false);
 
-                _logger.LogDebugMessage(LogLevel.Diagnostic, $"Number of results {search_response.searchResult.numberOfResults}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Number of results {search_response.searchResult.numberOfResults}");
 
                 return search_response.searchResult;
             }
@@ -214,7 +214,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
 
         public async Task<fetchsearchResult> FetchSearchResultsAsync(String search_result_id, ItemRange item_range, bool close_result_set)
         {
-            _logger.LogDebugMessage(LogLevel.Diagnostic, $"Fetching search results: SearchResultId={search_result_id} ItemRange={item_range} CloseResultSet={close_result_set}");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Fetching search results: SearchResultId={search_result_id} ItemRange={item_range} CloseResultSet={close_result_set}");
 
             var fetch_info = new fetchsearchRequestFetchSearchInputFetchSearchInfo();
             fetch_info.closeResultSet = close_result_set;
@@ -264,7 +264,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                 sections.Add(ObjectSections.Links);
             }
 
-            _logger.LogDebugMessage(LogLevel.Diagnostic, $"Inspecting document object {document_id}");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Inspecting document object {document_id}");
 
             return InspectObject(document_id, attributes: attributes, child_attributes: null, behaviours: behaviours, sections: sections, depth: 0);
         }
@@ -303,7 +303,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                 // first to avoid colliding with an earlier download of the same name.
                 String file_path = FileSystemUtil.GenerateVersionedFilePath(Path.Combine(folder_path, file_name));
 
-                _logger.LogDebugMessage(LogLevel.Diagnostic, $"Opening file stream '{file_path}'");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Opening file stream '{file_path}'");
 
                 FileStream file_stream = new FileStream(file_path, FileMode.CreateNew,
                                                         FileSystemRights.Read | FileSystemRights.Write | FileSystemRights.Delete,
@@ -347,7 +347,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
 
                         if (cancellation_token.IsCancellationRequested)
                         {
-                            _logger.LogDebugMessage(LogLevel.Diagnostic, "User cancelled");
+                            _logger.LogDebugMessage(LogLevel.Trace, "User cancelled");
 
                             // On cancellation the partial content is truncated, but the file
                             // itself stays on disk and the stream is not disposed here; only the
@@ -444,7 +444,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
             // the later enumeration.
             if (catalogue_fields.Any(i => String.IsNullOrEmpty(i.Catalogue)))
             {
-                _logger.LogDebugMessage(LogLevel.Diagnostic, $"Resolving missing catalogue ids for update fields");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Resolving missing catalogue ids for update fields");
 
                 var object_info = InspectDocument(object_id, get_version_info: false, get_metadata: true);
 
@@ -454,7 +454,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                     {
                         if (cat.Fields.Any(f => String.Equals(f.Id, field.Field, StringComparison.CurrentCultureIgnoreCase)))
                         {
-                            _logger.LogDebugMessage(LogLevel.Diagnostic, $"Matched field to catalogue id {cat.Id}");
+                            _logger.LogDebugMessage(LogLevel.Trace, $"Matched field to catalogue id {cat.Id}");
 
                             field.Catalogue = cat.Id;
                             break;
@@ -485,7 +485,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                 {
                     var field = catalogue_fields.ElementAt(i);
 
-                    _logger.LogDebugMessage(LogLevel.Diagnostic, "Updating document field: Catalogue='" + field.Catalogue + "' Field='" + field.Field + "' Value='" + field.Value + "'");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Updating document field: Catalogue='" + field.Catalogue + "' Field='" + field.Field + "' Value='" + field.Value + "'");
 
                     metadata_info.catalogueFields[i] = CatalogueFieldConverter.ConvertToMetadataCatalogueField(field);
                 }
@@ -533,7 +533,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                     have.Add(ObjectBehaviours.ClassName);
                     have.Add(ObjectBehaviours.IdObject);
 
-                    _logger.LogDebugMessage(LogLevel.Diagnostic, "Getting object type id '" + id +"' and children");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Getting object type id '" + id +"' and children");
                     var ret = InspectObject(id, attributes: att, child_attributes: att, behaviours: have, sections: null, depth: 1);
                     
                     types.Add(new ObjectTypeInfo()

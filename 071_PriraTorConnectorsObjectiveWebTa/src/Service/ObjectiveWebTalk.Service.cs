@@ -124,17 +124,17 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Service
                 // the cache for later actions.
                 if ( GetOrCreateSession( context, connection_settings, out ObjectiveSession session, out string error_message ) )
                 {
-                    return new ActionResult( StatusCodes.SC_OK );
+                    return new ActionResult( StatusCodes.Success );
                 }
                 else
                 {
-                    return new ActionResult( StatusCodes.SC_UNAUTHORIZED, error_message );
+                    return new ActionResult( StatusCodes.Unauthorised, error_message );
                 }
             }
             catch ( Exception e )
             {
                 context.LogException( LogLevel.Error, e, false );
-                return new ActionResult( StatusCodes.SC_UNAUTHORIZED, e.Message );
+                return new ActionResult( StatusCodes.Unauthorised, e.Message );
             }
         }
 

@@ -95,10 +95,10 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service
                 var client = new EdocsClient(config);
 
                 // STEP 5 : login with client
-                context.LogDebugMessage(LogLevel.Verbose, $"Connecting to server");
+                context.LogDebugMessage(LogLevel.Trace, $"Connecting to server");
                 // The library name is passed both in the route and inside the credentials body.
                 var connection = await client.ConnectPostAsync(credentials.Library, credentials);
-                context.LogDebugMessage(LogLevel.Verbose, $"Connected to library {credentials.Library}");
+                context.LogDebugMessage(LogLevel.Trace, $"Connected to library {credentials.Library}");
                 // Headers from the connect response carry the session for later requests, so they
                 // must be set before the client is returned.
                 client.SetHeaders(connection.Headers);
@@ -111,27 +111,27 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service
             }
             catch (SwaggerException swagex)
             {
-                context.LogException(LogLevel.Information, swagex);
+                context.LogException(LogLevel.Info, swagex);
                 // HTTP statuses map onto connector status codes so the host can tell bad
                 // credentials (403), missing credentials (401), a wrong address (404) and an
                 // unavailable server (503) apart; anything else is a generic error.
                 switch (swagex.StatusCode)
                 {
                     case 403:
-                        return (StatusCodes.UnauthorisedCredentials, null, swagex.Message);
+                        return (StatusCodes.Unauthorised, null, swagex.Message);
                     case 404:
-                        return (StatusCodes.UnknownService, null, swagex.Message);
+                        return (StatusCodes.NotFound, null, swagex.Message);
                     case 503:
                         return (StatusCodes.ServiceUnavailable, null, swagex.Message);
                     case 401:
-                        return (StatusCodes.MissingCredentials, null, swagex.Message);
+                        return (StatusCodes.Unauthorised, null, swagex.Message);
                     default:
                         return (StatusCodes.Error, null, swagex.Message);
                 }
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Information, ex);
+                context.LogException(LogLevel.Info, ex);
                 return (StatusCodes.Error, null, ex.Message);
             }
         }

@@ -27,7 +27,7 @@ namespace PriraTor.Connectors.Paydock.Library
         {
             return new ClientResult
             {
-                StatusCode = StatusCodes.ActionError,
+                StatusCode = StatusCodes.Error,
                 ErrorMessage = error_message
             };
         }
@@ -36,7 +36,7 @@ namespace PriraTor.Connectors.Paydock.Library
         {
             return new ClientResult
             {
-                StatusCode = StatusCodes.ConnectionLost,
+                StatusCode = StatusCodes.ServiceUnavailable,
                 ErrorMessage = error_message
             };
         }
@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.Paydock.Library
         {
             return new ClientResult<T>
             {
-                StatusCode = StatusCodes.ActionError,
+                StatusCode = StatusCodes.Error,
                 ErrorMessage = error_message
             };
         }
@@ -71,7 +71,7 @@ namespace PriraTor.Connectors.Paydock.Library
         {
             return new ClientResult<T>
             {
-                StatusCode = StatusCodes.ConnectionLost,
+                StatusCode = StatusCodes.ServiceUnavailable,
                 ErrorMessage = error_message
             };
         }

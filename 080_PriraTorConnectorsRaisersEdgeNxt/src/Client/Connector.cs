@@ -161,11 +161,11 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client
             
             if (context.RoutingMode || context.RunningAsService || !string.IsNullOrEmpty(connection_settings[AUTHORISATION_TOKEN].Value))
             {
-                (context as ILogger)?.LogDebugMessage(LogLevel.Profile, "Creating SettingTokenStore");
+                (context as ILogger)?.LogDebugMessage(LogLevel.Debug, "Creating SettingTokenStore");
                 return new SettingTokenStore((ILogger)context, connection_settings[AUTHORISATION_TOKEN]);
             }
 
-            (context as ILogger)?.LogDebugMessage(LogLevel.Profile, "Creating MemoryTokenStore");
+            (context as ILogger)?.LogDebugMessage(LogLevel.Debug, "Creating MemoryTokenStore");
             return new MemoryTokenStore((ILogger)context, session_data);
         }
 
@@ -185,13 +185,13 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client
             // key.
             if (!_sessions.TryGetValue(session_key, out SessionData session_data))
             {
-                (context as ILogger)?.LogDebugMessage(LogLevel.Client, $"Creating new session data: Key='{session_key}'");
+                (context as ILogger)?.LogDebugMessage(LogLevel.Debug, $"Creating new session data: Key='{session_key}'");
                 session_data = new SessionData(client, null);
                 _sessions.Add(session_key, session_data);
             }
             else
             {
-                (context as ILogger)?.LogDebugMessage(LogLevel.Client, $"Found existing session data: Key='{session_key}'");
+                (context as ILogger)?.LogDebugMessage(LogLevel.Debug, $"Found existing session data: Key='{session_key}'");
             }
 
             // Resolved before the token store, so an Implicit setting in the background fails
@@ -206,7 +206,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client
             {
                 owner_window = SafeWindowHandle.FromWindow(context.OwnerWindow);
             }
-            (context as ILogger)?.LogDebugMessage(LogLevel.Client, $"Creating session: ClientId='{client.ClientId}'");
+            (context as ILogger)?.LogDebugMessage(LogLevel.Debug, $"Creating session: ClientId='{client.ClientId}'");
             // Uses the client stored in the session data, which for a reused key is the first one
             // created, not the one built above.
             var session = new ClientSession(context, session_data.Client, token_store, auth, owner_window, auth_form_setting);

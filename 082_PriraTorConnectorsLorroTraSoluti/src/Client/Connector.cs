@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Client
 				var result = client.Connect(connect_params);
 				if (result.Success)
 				{
-					context.LogDebugMessage(LogLevel.Information, "Connection successfull");
+					context.LogDebugMessage(LogLevel.Info, "Connection successfull");
 					return true;
 				}
 				// A failed connect falls through to the shared false return below, so the caller

@@ -18,7 +18,7 @@ namespace PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Common
 		/// </summary>
 		public void LogDebugMessage(string message)
 		{
-			_logger.LogDebugMessage(LogLevel.Information, message);
+			_logger.LogDebugMessage(LogLevel.Info, message);
 		}
 	}
 }

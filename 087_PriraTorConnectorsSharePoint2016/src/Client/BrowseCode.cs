@@ -53,12 +53,12 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                         // group. The hidden value is joined with ";#" rather than ";".
                         hidden_value_out = string.Join(";#", people_chosen.Select(member => people_searcher.GetFieldValueForLoginName(member.Key)));
 
-                        context.LogDebugMessage(LogLevel.Verbose, $"Lookup value chosen {value_out} : {hidden_value_out}");
+                        context.LogDebugMessage(LogLevel.Trace, $"Lookup value chosen {value_out} : {hidden_value_out}");
                         return ActionResult.Success;
                     }
                     else
                     {
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
                 }
             }
@@ -66,7 +66,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("BrowsePeopleAndGroups Ex: " + ex.Message);
-                return ActionResult.Exception;
+                return ActionResult.Error;
             }
         }
 
@@ -85,14 +85,14 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                 {
                     context.LogDebugMessage(LogLevel.Error, "Unable to obtain Term Store ID from column info");
                     context.LogUserErrorMessage("Unable to obtain Term Store ID from column info");
-                    return ActionResult.Exception;
+                    return ActionResult.Error;
                 }
 
                 if (column.TermSetId == Guid.Empty)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Unable to obtain Term Set ID from column info");
                     context.LogUserErrorMessage("Unable to obtain Term Set ID from column info");
-                    return ActionResult.Exception;
+                    return ActionResult.Error;
                 }
 
                 using (var forms = new ChooseTerms_Form())
@@ -113,7 +113,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                         }
                         else
                         {
-                            return ActionResult.Failed;
+                            return ActionResult.Failure;
                         }
                     }
                 }
@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("BrowseTaxonomyColumn Ex: " + ex.Message);
-                return ActionResult.Exception;
+                return ActionResult.Error;
             }
         }
 
@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Unable browse for workflow templates. A valid document library Url is required.");
                     context.LogUserErrorMessage("Unable browse for workflow templates.\r\nA valid document library url is required.");
-                    return ActionResult.Exception;
+                    return ActionResult.Error;
                 }
 
                 var workflow_and_types = new List<Tuple<SPWorkflowAssociation, WorkflowAssociationTypes>>();
@@ -195,14 +195,14 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                 else
                 {
                     context.LogUserErrorMessage("No workflow templates found.");
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("BrowseWorkflowTemplates Ex: " + ex.Message);
-                return ActionResult.Exception;
+                return ActionResult.Error;
             }
         }
 

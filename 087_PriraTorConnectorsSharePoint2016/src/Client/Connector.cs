@@ -155,7 +155,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
             }
             else if (context.RoutingMode || context.RunningAsService || !string.IsNullOrEmpty(authorisation_token.Value))
             {
-                context.LogDebugMessage(LogLevel.Debug2, "Creating SettingTokenStore");
+                context.LogDebugMessage(LogLevel.Debug, "Creating SettingTokenStore");
 
                 // If we are in routing mode, the setting should have the updated access token for sub-connectors
                 // If we are running as a service, also store the setting (the service instance doesn't have a session)
@@ -164,7 +164,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
             }
             else
             {
-                context.LogDebugMessage(LogLevel.Debug2, "Creating MemoryTokenStore");
+                context.LogDebugMessage(LogLevel.Debug, "Creating MemoryTokenStore");
 
                 return new MemoryTokenStore(context, session_data);
             }
@@ -219,11 +219,11 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                     // site, avoiding a fresh login each time.
                     if (_sessions.TryGetValue(settings.SiteUrl, out session_data))
                     {
-                        context.LogDebugMessage(LogLevel.Debug1, $"Found existing session data: Key='{settings.SiteUrl}'");
+                        context.LogDebugMessage(LogLevel.Debug, $"Found existing session data: Key='{settings.SiteUrl}'");
                     }
                     else
                     {
-                        context.LogDebugMessage(LogLevel.Debug1, $"Creating new session data: Key='{settings.SiteUrl}'");
+                        context.LogDebugMessage(LogLevel.Debug, $"Creating new session data: Key='{settings.SiteUrl}'");
                         session_data = new SessionData(oauth_client, null);
 
                         _sessions.Add(settings.SiteUrl, session_data);
@@ -240,7 +240,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                         owner_window = SafeWindowHandle.FromWindow(context.OwnerWindow);
                     }
 
-                    context.LogDebugMessage(LogLevel.Debug1, $"Creating session: ClientId='{oauth_client.ClientId}'");
+                    context.LogDebugMessage(LogLevel.Debug, $"Creating session: ClientId='{oauth_client.ClientId}'");
 
                     var authorisation_provider = new AzureADAuthorisationProvider();
                     var form_position = connection_settings[AUTHORISATION_FORM_POSITION];

@@ -102,10 +102,10 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             {
                 if (_fetchTask.IsCompleted == false)
                 {
-                    _logger.LogDebugMessage(LogLevel.Max, "Cancelling fetch task");
+                    _logger.LogDebugMessage(LogLevel.Finest, "Cancelling fetch task");
                     _fetchCts.Cancel();
 
-                    _logger.LogDebugMessage(LogLevel.Max, "Waiting for fetch task to abort");
+                    _logger.LogDebugMessage(LogLevel.Finest, "Waiting for fetch task to abort");
                     // A timeout of -1 waits indefinitely. On timeout the task may still be running
                     // when the finally block runs.
                     _fetchTask.Wait(timeout_milliseconds);
@@ -120,11 +120,11 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             {
                 // Wait wraps task faults in an AggregateException, so only the first inner
                 // exception is logged.
-                _logger.LogException(LogLevel.Warn, ex.Flatten().InnerException);
+                _logger.LogException(LogLevel.Warning, ex.Flatten().InnerException);
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevel.Warn, ex);
+                _logger.LogException(LogLevel.Warning, ex);
             }
             finally
             {
@@ -158,7 +158,7 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevel.Warn, ex);
+                _logger.LogException(LogLevel.Warning, ex);
             }
         }
 
@@ -208,11 +208,11 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
 
                         AutoSizeListViewColumn();
 
-                        _logger.LogDebugMessage(LogLevel.Max, "Waiting for fetch task to complete");
+                        _logger.LogDebugMessage(LogLevel.Finest, "Waiting for fetch task to complete");
                         // The await resumes on the UI thread, so the finally blocks below can
                         // touch the controls.
                         await _fetchTask;
-                        _logger.LogDebugMessage(LogLevel.Max, "Fetch task completed");
+                        _logger.LogDebugMessage(LogLevel.Finest, "Fetch task completed");
                     }
                     catch (OperationCanceledException)
                     {
@@ -220,11 +220,11 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
                     }
                     catch (AggregateException ex)
                     {
-                        _logger.LogException(LogLevel.Warn, ex.Flatten().InnerException);
+                        _logger.LogException(LogLevel.Warning, ex.Flatten().InnerException);
                     }
                     catch (Exception ex)
                     {
-                        _logger.LogException(LogLevel.Warn, ex);
+                        _logger.LogException(LogLevel.Warning, ex);
                     }
                 }
                 finally
@@ -250,7 +250,7 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
                 // wait for any outstanding fetch to complete prior to attempting to select node
                 if (_fetchTask != null && _fetchTask.IsCompleted == false)
                 {
-                    _logger.LogDebugMessage(LogLevel.Max, $"Waiting for task completion before selecting node '{folder_name}'");
+                    _logger.LogDebugMessage(LogLevel.Finest, $"Waiting for task completion before selecting node '{folder_name}'");
                     // Blocks the calling thread until the fetch ends, so the search below sees the
                     // complete collection.
                     _fetchTask.Wait();
@@ -275,7 +275,7 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevel.Warn, ex);
+                _logger.LogException(LogLevel.Warning, ex);
             }
 
             return false;
@@ -342,7 +342,7 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevel.Warn, ex);
+                _logger.LogException(LogLevel.Warning, ex);
             }
         }
 
@@ -355,7 +355,7 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             {
                 BeginInvoke(new Action(() =>
                 {
-                    _logger.LogDebugMessage(LogLevel.Max, $"Setting virtual list size = {_nodeCollection.Count}");
+                    _logger.LogDebugMessage(LogLevel.Finest, $"Setting virtual list size = {_nodeCollection.Count}");
                     SP_ListView.VirtualListSize = _nodeCollection.Count;
                 }));
             }
@@ -403,7 +403,7 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevel.Warn, ex);
+                _logger.LogException(LogLevel.Warning, ex);
             }
         }
 
@@ -440,7 +440,7 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevel.Warn, ex);
+                _logger.LogException(LogLevel.Warning, ex);
             }
         }
 

@@ -124,18 +124,18 @@ namespace PriraTor.Connectors.SharePoint2016.Service
 			{
 				using (var client = CreateConnection(context, connection_settings))
 				{
-					return new ActionResult(StatusCodes.Successful, null);
+					return new ActionResult(StatusCodes.Success, null);
 				}
 			}
-			catch (ConnectionException ex) when (ex.StatusCode == StatusCodes.AuthenticationFailed)
+			catch (ConnectionException ex) when (ex.StatusCode == StatusCodes.Unauthorised)
 			{
 				context.LogException(LogLevel.Error, ex);
-				return new ActionResult(StatusCodes.AuthenticationFailed, ex.Message);
+				return new ActionResult(StatusCodes.Unauthorised, ex.Message);
 			}
 			catch (Exception ex)
 			{
 				context.LogException(LogLevel.Error, ex);
-				return new ActionResult(StatusCodes.ServerError, ex.Message);
+				return new ActionResult(StatusCodes.Error, ex.Message);
 			}
 		}
 

@@ -64,16 +64,16 @@ namespace PriraTor.Connectors.Smtp.Client
             connection_settings.AddTextSetting(SERVER, SERVER, @"The host name or IP address of the SMTP server");
             connection_settings.AddTextSetting(PORT, PORT,
                                                $@"Enter the SMTP server's port, default is {DEFAULT_PORT}",
-                                               ConnectorTextBoxValidations.Number, DEFAULT_PORT.ToString());
+                                               ConnectorTextBoxValidations.Integer, DEFAULT_PORT.ToString());
             connection_settings.AddTextSetting(USER, USER, @"Enter the login name to access your SMTP mail server account");
             connection_settings.AddPasswordSetting(PASSWORD, PASSWORD,
                                                    @"Enter the password to access your SMTP mail server account");
             connection_settings.AddListSetting(AUTHENTICATION_METHOD, @"Authentication Method",
                                                @"Select the authentication method to use when connecting to the SMTP server, default is Auto",
-                                               ConnectorEditModes.DropDown, AUTH_METHOD_AUTO, AUTH_METHODS);
+                                               ConnectorEditModes.ReadOnly, AUTH_METHOD_AUTO, AUTH_METHODS);
             connection_settings.AddListSetting(SECURITY_TYPE, @"Security Type",
                                                @"Select the security type to use when connecting to the SMTP server, default is None",
-                                               ConnectorEditModes.DropDown, SECURITY_NONE, SECURITY_TYPES);
+                                               ConnectorEditModes.ReadOnly, SECURITY_NONE, SECURITY_TYPES);
 
             return true;
         }

@@ -30,7 +30,7 @@ namespace PriraTor.Connectors.Smtp.Library
         public SmtpClient(IContextBase context)
         {
             _context = context;
-            _context.LogDebugMessage(LogLevel.DeveloperInfo, ("Initialising SMTP client"));
+            _context.LogDebugMessage(LogLevel.Debug, ("Initialising SMTP client"));
             _mailConnection = new MailMan();
             if (!_mailConnection.UnlockComponent(UNLOCK_CODE))
                 _context.LogDebugMessage(LogLevel.Error, $"Unlock failed - {_mailConnection.LastErrorText}");
@@ -57,38 +57,38 @@ namespace PriraTor.Connectors.Smtp.Library
                 switch (connection_options.AuthMethod)
                 {
                     case AuthenticationMethods.AutoDetect:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Auth Method = AUTO");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Auth Method = AUTO");
                         _mailConnection.SmtpAuthMethod = "";
                         break;
                     case AuthenticationMethods.None:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Auth Method = NONE");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Auth Method = NONE");
                         _mailConnection.SmtpAuthMethod = "NONE";
                         break;
                     case AuthenticationMethods.Login:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Auth Method = LOGIN");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Auth Method = LOGIN");
                         _mailConnection.SmtpAuthMethod = "LOGIN";
                         break;
                     case AuthenticationMethods.Plain:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Auth Method = PLAIN");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Auth Method = PLAIN");
                         _mailConnection.SmtpAuthMethod = "PLAIN";
                         break;
                     case AuthenticationMethods.CramMD5:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Auth Method = CRAM-MD5");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Auth Method = CRAM-MD5");
                         _mailConnection.SmtpAuthMethod = "CRAM-MD5";
                         break;
                     case AuthenticationMethods.Ntlm:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Auth Method = NTLM");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Auth Method = NTLM");
                         _mailConnection.SmtpAuthMethod = "NTLM";
 
                         if (string.IsNullOrEmpty(connection_options.Username))
                         {
-                            _context.LogDebugMessage(LogLevel.DeveloperInfo, "Using current windows log-in credentials");
+                            _context.LogDebugMessage(LogLevel.Debug, "Using current windows log-in credentials");
                             _mailConnection.SmtpUsername = "default";
                             _mailConnection.SmtpPassword = "default";
                         }
                         else
                         {
-                            _context.LogDebugMessage(LogLevel.DeveloperInfo, "Checking SMTP login from domain name");
+                            _context.LogDebugMessage(LogLevel.Debug, "Checking SMTP login from domain name");
                             var username = connection_options.Username.NonNull().Split('\\');
 
                             _mailConnection.SmtpLoginDomain = username.Count() > 1 ? username.First() : "";
@@ -106,26 +106,26 @@ namespace PriraTor.Connectors.Smtp.Library
                         _mailConnection.RequireSslCertVerify = false;
                         break;
                     case SecurityTypes.ExplicitSslTls:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Security = Explicit TLS/SSL");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Security = Explicit TLS/SSL");
                         _mailConnection.SmtpSsl = false;
                         _mailConnection.StartTLS = true;
                         _mailConnection.RequireSslCertVerify = true;
                         break;
                     case SecurityTypes.ImplicitSslTls:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Setting SMTP Security = Implicit TLS/SSL");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting SMTP Security = Implicit TLS/SSL");
                         _mailConnection.StartTLS = false;
                         _mailConnection.SmtpSsl = true;
                         _mailConnection.RequireSslCertVerify = true;
                         break;
                 }
 
-                _context.LogDebugMessage(LogLevel.DeveloperInfo, $"Connecting to SMTP Server = {connection_options.Server}, Port = {connection_options.Port}");
+                _context.LogDebugMessage(LogLevel.Debug, $"Connecting to SMTP Server = {connection_options.Server}, Port = {connection_options.Port}");
 
                 _mailConnection.ConnectTimeout = CONNECTION_TIMEOUT;
                 _mailConnection.ReadTimeout = READ_TIMEOUT;
                 if (_mailConnection.OpenSmtpConnection())
                 {
-                    _context.LogDebugMessage(LogLevel.DeveloperInfo, "Connect successful");
+                    _context.LogDebugMessage(LogLevel.Debug, "Connect successful");
                     return true;
                 }
 
@@ -164,7 +164,7 @@ namespace PriraTor.Connectors.Smtp.Library
             {
                 if (_mailConnection.IsSmtpConnected)
                 {
-                    _context.LogDebugMessage(LogLevel.DeveloperInfo, "Closing SMTP connection");
+                    _context.LogDebugMessage(LogLevel.Debug, "Closing SMTP connection");
                     _mailConnection.CloseSmtpConnection();
                 }
             }
@@ -210,12 +210,12 @@ namespace PriraTor.Connectors.Smtp.Library
                     // Set email body
                     if (!send_email_options.SendBodyAsHtml)
                     {
-                        _context.LogDebugMessage(LogLevel.DeveloperDebug, "Setting email body to text");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting email body to text");
                         email_message.Body = send_email_options.BodyText;
                     }
                     else
                     {
-                        _context.LogDebugMessage(LogLevel.DeveloperDebug, "Setting email body to html");
+                        _context.LogDebugMessage(LogLevel.Debug, "Setting email body to html");
                         email_message.SetHtmlBody(GetBodyTextAsHtml(send_email_options.BodyText));
                         email_message.AddPlainTextAlternativeBody(send_email_options.BodyText);
                     }
@@ -225,25 +225,25 @@ namespace PriraTor.Connectors.Smtp.Library
                         send_email_options.SenderName = "No From Name Specified";
                     }
 
-                    _context.LogDebugMessage(LogLevel.DeveloperDebug, $"Setting sender name = {send_email_options.SenderName}");
+                    _context.LogDebugMessage(LogLevel.Debug, $"Setting sender name = {send_email_options.SenderName}");
                     email_message.FromName = send_email_options.SenderName;
 
                     if (string.IsNullOrWhiteSpace(send_email_options.ReplyTo))
                     {
                         send_email_options.ReplyTo = _mailConnection.SmtpUsername;
                     }
-                    _context.LogDebugMessage(LogLevel.DeveloperDebug, $"Setting reply address = {send_email_options.ReplyTo}");
+                    _context.LogDebugMessage(LogLevel.Debug, $"Setting reply address = {send_email_options.ReplyTo}");
                     email_message.FromAddress = send_email_options.ReplyTo;
                     
                     // Add attachments
-                    _context.LogDebugMessage(LogLevel.DeveloperDebug, "Adding attachments to email");
+                    _context.LogDebugMessage(LogLevel.Debug, "Adding attachments to email");
                     AddAttachments(email_message, send_email_options.AttachmentPaths);
 
                     // Send the email
-                    _context.LogDebugMessage(LogLevel.DeveloperDebug, "Sending email using SMTP");
+                    _context.LogDebugMessage(LogLevel.Debug, "Sending email using SMTP");
                     if (_mailConnection.SendEmail(email_message))
                     {
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, "Send email was successful");
+                        _context.LogDebugMessage(LogLevel.Debug, "Send email was successful");
                         return true;
                     }
 
@@ -267,7 +267,7 @@ namespace PriraTor.Connectors.Smtp.Library
                 if (!File.Exists(attachment))
                     throw new FileNotFoundException(@"Attachment file not found", attachment);
 
-                _context.LogDebugMessage(LogLevel.DeveloperInfo, $"Adding attachment to email: {attachment}");
+                _context.LogDebugMessage(LogLevel.Debug, $"Adding attachment to email: {attachment}");
                 email_message.AddFileAttachment(attachment);
             }
         }
@@ -279,17 +279,17 @@ namespace PriraTor.Connectors.Smtp.Library
                 switch (recipient_type)
                 {
                     case RecipientTypes.To:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, $"Adding To address: {address}");
+                        _context.LogDebugMessage(LogLevel.Debug, $"Adding To address: {address}");
                         email_message.AddTo(@"", address);
                         break;
 
                     case RecipientTypes.CC:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, $"Adding CC address: {address}");
+                        _context.LogDebugMessage(LogLevel.Debug, $"Adding CC address: {address}");
                         email_message.AddCC(@"", address);
                         break;
 
                     case RecipientTypes.BCC:
-                        _context.LogDebugMessage(LogLevel.DeveloperInfo, $"Adding BCC address: {address}");
+                        _context.LogDebugMessage(LogLevel.Debug, $"Adding BCC address: {address}");
                         email_message.AddBcc(@"", address);
                         break;
                 }
@@ -302,7 +302,7 @@ namespace PriraTor.Connectors.Smtp.Library
             {
                 if (!_isDisposed)
                 {
-                    _context.LogDebugMessage(LogLevel.DeveloperInfo, "Disposing SMTP client");
+                    _context.LogDebugMessage(LogLevel.Debug, "Disposing SMTP client");
                     _mailConnection.Dispose();
                     _isDisposed = true;
                 }

@@ -218,12 +218,12 @@ namespace PriraTor.Connectors.Smtp.Service
                     }
                 }
 
-                return new ActionResult(StatusCodes.InvalidAuthorisation, error_message);
+                return new ActionResult(StatusCodes.Unauthorised, error_message);
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.InvalidAuthorisation, ex.Message);
+                return new ActionResult(StatusCodes.Unauthorised, ex.Message);
             }
         }
         public bool Load(

@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client
                 IEcmClient client;
 
                 if (!_connector.CreateClient(context, connection_settings, true, out client))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 // The schema file is loaded by CreateClient only when its path is set and the file
                 // exists, so a null here means it was missing or not configured.
@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client
                 {
                     context.LogDebugMessage(LogLevel.Error, "No document schema file found. Please configure the 'Document Schema' field in the Connection Properties and then try again.");
                     context.LogUserErrorMessage("No document schema file found. Please configure the 'Document Schema' field in the Connection Properties and then try again.");
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 var numberOfAdditionalPages = 0;
@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"OutputDocument Ex: {ex.Message}");
 
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

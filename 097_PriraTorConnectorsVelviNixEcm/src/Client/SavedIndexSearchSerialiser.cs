@@ -23,7 +23,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client
             }
             catch (Exception ex)
             {
-                logger.LogException(LogLevel.Information, ex);
+                logger.LogException(LogLevel.Info, ex);
             }
 
             return null;
@@ -40,7 +40,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client
             }
             catch (Exception ex)
             {
-                logger.LogException(LogLevel.Information, ex);
+                logger.LogException(LogLevel.Info, ex);
             }
 
             return null;

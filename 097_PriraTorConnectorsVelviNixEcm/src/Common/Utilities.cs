@@ -100,7 +100,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
         /// </summary>
         internal static OdbcConnection OpenOdbcConnection(IEcmClient client, string odbc_dsn, string username, string password)
         {
-            client.Logger.LogDebugMessage(LogLevel.all, "Initialising OdbcConnection");
+            client.Logger.LogDebugMessage(LogLevel.Finest, "Initialising OdbcConnection");
             // The builder quotes values that contain ';' or '=', so credentials with those
             // characters do not break the connection string.
             OdbcConnectionStringBuilder connection_string = new OdbcConnectionStringBuilder();
@@ -108,7 +108,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             connection_string["UID"] = username;
             connection_string["PWD"] = password;
             OdbcConnection oCon = new OdbcConnection(connection_string.ConnectionString);
-            client.Logger.LogDebugMessage(LogLevel.all, "Opening OdbcConnection");
+            client.Logger.LogDebugMessage(LogLevel.Finest, "Opening OdbcConnection");
             oCon.Open();
 
 
@@ -127,20 +127,20 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
 
             using (OdbcConnection oCon = Utilities.OpenOdbcConnection(client, odbc_dsn, username, password))
             {
-                client.Logger.LogDebugMessage(LogLevel.all, "Creating OdbcCommand");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Creating OdbcCommand");
                 OdbcCommand oCmd = oCon.CreateCommand();
 
                 // The WHERE clause filters on FieldDetails columns, so rows with no matching
                 // FieldDetails are dropped despite the LEFT JOIN. Only captions starting with
                 // "STD: " are returned.
                 string command_text = "SELECT DISTINCT DASInfo.PanelID, DASInfo.Row_ID, DASInfo.ColumnID, DASInfo.TableName, DASInfo.FieldName, DASInfo.CapOverride, DASInfo.DisplayTypeNo, DASInfo.DisplayTypeLength, DASInfo.DisplayTypeHeight, DASInfo.SearchTypeNo, FieldDetails.DefaultCaption, FieldDetails.Mandatory, FieldDetails.FieldLength, FieldDetails.FieldType, FieldDetails.ItemDataTable, FieldDetails.ItemDataFieldName FROM DASInfo LEFT JOIN FieldDetails ON ((UPPER(DASInfo.TableName) = UPPER(FieldDetails.ItemDataTable) OR UPPER(DASInfo.TableName) = UPPER(FieldDetails.FieldTable)) AND (UPPER(DASInfo.FieldName) = UPPER(FieldDetails.ItemDataFieldName) OR UPPER(DASInfo.FieldName) = UPPER(FieldDetails.FieldName))) WHERE (DASInfo.DASObject = 'docs' AND DASInfo.PanelID = 1 AND DASInfo.FormID = 1) AND (DASInfo.Preview = 0) AND (FieldDetails.IndexNo = - 1 AND FieldDetails.Display = 1 AND FieldDetails.DefaultCaption LIKE 'STD: %') ORDER BY DASInfo.PanelID, DASInfo.Row_ID, DASInfo.ColumnID";
-                client.Logger.LogDebugMessage(LogLevel.all, "Setting CommandText = " + command_text);
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Setting CommandText = " + command_text);
                 oCmd.CommandText = command_text;
 
-                client.Logger.LogDebugMessage(LogLevel.all, "Calling ExecuteReader");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Calling ExecuteReader");
                 OdbcDataReader oRead = oCmd.ExecuteReader(CommandBehavior.Default);
 
-                client.Logger.LogDebugMessage(LogLevel.all, "Iterating OdbcDataReader");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Iterating OdbcDataReader");
                 while (oRead.Read())
                 {
                     FieldProperties field = new FieldProperties();
@@ -209,7 +209,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                             string.Compare(field.FieldName, "REGDAT", true) == 0 ||
                             string.Compare(field.FieldName, "ALLREVUSERID1", true) == 0)
                         {
-                            client.Logger.LogDebugMessage(LogLevel.all, "Skipping system readonly field: " + field.DefaultCaption);
+                            client.Logger.LogDebugMessage(LogLevel.Finest, "Skipping system readonly field: " + field.DefaultCaption);
                             skip_field = true;
                         }
                     }
@@ -231,13 +231,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                             {
                                 object[] format_items = new object[] { field.DefaultCaption, field.FieldName, field.FieldTable, field.ItemDataFieldName, field.ItemDataTable };
                                 string message = string.Format("Skipping duplicate field. DefaultCaption='{0}' FieldName='{1}' FieldTable='{2}' ItemDataFieldName='{3}' ItemDataTable='{4}'", format_items);
-                                client.Logger.LogDebugMessage(LogLevel.all, message);
+                                client.Logger.LogDebugMessage(LogLevel.Finest, message);
                             }
                         }
 
                         if (!is_duplicate)
                         {
-                            client.Logger.LogDebugMessage(LogLevel.debug, "Adding field: " + field.DefaultCaption);
+                            client.Logger.LogDebugMessage(LogLevel.Debug, "Adding field: " + field.DefaultCaption);
                             // The array grows by one per kept field. It stays exactly sized, so
                             // the result needs no trimming.
                             Array.Resize(ref all_fields, all_fields.Length + 1);
@@ -246,7 +246,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                     }
                 }
 
-                client.Logger.LogDebugMessage(LogLevel.all, "Closing OdbcConnection");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Closing OdbcConnection");
                 // Closes the connection explicitly before the using block disposes it. The reader
                 // is closed with it.
                 oCon.Close();
@@ -264,7 +264,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
         {
             try
             {
-                client.Logger.LogDebugMessage(LogLevel.all, "Getting classifications");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Getting classifications");
                 EcmClientResult<IList<ClassificationInfo>> result_classifications = client.GetClasses();
                 if (!result_classifications.Success)
                 {
@@ -278,7 +278,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                 IEnumerable<int> selected;
                 IEnumerable<int> preselected = null;
                 ActionResult show_result = context.FormTools.ShowChooseFromListForm(caption, "", classifications, preselected, false, out selected, owner_window: owner_window);
-                if (show_result == ActionResult.OK && selected.Any())
+                if (show_result == ActionResult.Success && selected.Any())
                 {
                     // The index refers to the sorted sequence. ElementAt re-runs the sort, which
                     // gives the same order because the source list is unchanged.
@@ -290,8 +290,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             }
             catch (Exception ex)
             {
-                client.Logger.LogDebugMessage(LogLevel.critical, "BrowseClassifications Exception: " + ex.Message);
-                client.Logger.LogException(LogLevel.all, ex, false);
+                client.Logger.LogDebugMessage(LogLevel.Fatal, "BrowseClassifications Exception: " + ex.Message);
+                client.Logger.LogException(LogLevel.Finest, ex, false);
                 return EcmClientResult<string>.Error(ex.Message);
             }
         }
@@ -309,12 +309,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             {
                 frm_search = new SearchMembers_Form(context, client);
 
-                client.Logger.LogDebugMessage(LogLevel.all, "Showing SearchMembers_Form");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Showing SearchMembers_Form");
                 MemberInfo selected_member;
                 DialogResult dialog_result = frm_search.ShowForm(context, "Search Users/Groups", member_names_filter, out selected_member, owner_window, position_setting);
                 if (dialog_result == DialogResult.OK)
                 {
-                    client.Logger.LogDebugMessage(LogLevel.debug, "Building object reference for member selection");
+                    client.Logger.LogDebugMessage(LogLevel.Debug, "Building object reference for member selection");
                     return EcmClientResult<string>.Ok(BuildObjectReference(selected_member.MemberName, selected_member.MemberID));
                 }
                 else
@@ -324,7 +324,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             }
             catch (Exception ex)
             {
-                client.Logger.LogException(LogLevel.error, ex, false);
+                client.Logger.LogException(LogLevel.Error, ex, false);
                 return EcmClientResult<string>.Error(ex.Message);
             }
             finally
@@ -341,7 +341,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
         {
             try
             {
-                client.Logger.LogDebugMessage(LogLevel.all, "Getting list of available task actions");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Getting list of available task actions");
                 EcmClientResult<IList<TaskInfo>> result_tasks = client.GetTasks();
                 if (result_tasks.Success)
                 {
@@ -351,7 +351,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                     IEnumerable<string> preselected = Enumerable.Empty<string>();
 
                     ActionResult show_result = context.FormTools.ShowChooseFromListForm(caption, "", tasks, preselected, true, out selected, owner_window: owner_window);
-                    if (show_result == ActionResult.OK)
+                    if (show_result == ActionResult.Success)
                     {
                         return EcmClientResult<IEnumerable<string>>.Ok(selected);
                     }
@@ -362,13 +362,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                 }
                 else
                 {
-                    client.Logger.LogDebugMessage(LogLevel.warning, "No task actions found");
+                    client.Logger.LogDebugMessage(LogLevel.Warning, "No task actions found");
                     return EcmClientResult<IEnumerable<string>>.Error("No task actions found");
                 }
             }
             catch (Exception ex)
             {
-                client.Logger.LogException(LogLevel.error, ex, false);
+                client.Logger.LogException(LogLevel.Error, ex, false);
                 return EcmClientResult<IEnumerable<string>>.Error(ex.Message);
             }
         }
@@ -391,7 +391,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
         {
             try
             {
-                client.Logger.LogDebugMessage(LogLevel.all, "Getting ECM users and groups list");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Getting ECM users and groups list");
                 EcmClientResult<IList<MemberInfo>> result_members = client.GetMembers(true);
                 if (result_members.Success)
                 {
@@ -401,7 +401,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
 
                     ActionResult show_result = context.FormTools.ShowChooseFromListForm(caption, "", member_names, preselected_items, true, out selected, owner_window: owner_window);
 
-                    if (show_result == ActionResult.OK)
+                    if (show_result == ActionResult.Success)
                     {
                         return EcmClientResult<IEnumerable<string>>.Ok(selected);
                     }
@@ -412,13 +412,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                 }
                 else
                 {
-                    client.Logger.LogDebugMessage(LogLevel.warning, "No users or groups found");
+                    client.Logger.LogDebugMessage(LogLevel.Warning, "No users or groups found");
                     return EcmClientResult<IEnumerable<string>>.Error("No users or groups found - " + result_members.ErrorMessage);
                 }
             }
             catch (Exception ex)
             {
-                client.Logger.LogException(LogLevel.error, ex, false);
+                client.Logger.LogException(LogLevel.Error, ex, false);
                 return EcmClientResult<IEnumerable<string>>.Error(ex.Message);
             }
         }
@@ -432,13 +432,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
         {
             try
             {
-                client.Logger.LogDebugMessage(LogLevel.all, "Initialising CreateTask_Form");
+                client.Logger.LogDebugMessage(LogLevel.Finest, "Initialising CreateTask_Form");
                 using (CreateTask_Form frm_create_task = new CreateTask_Form(context, client))
                 {
                     string task_name = "";
                     string comment = "";
 
-                    client.Logger.LogDebugMessage(LogLevel.all, "Showing CreateTask_Form");
+                    client.Logger.LogDebugMessage(LogLevel.Finest, "Showing CreateTask_Form");
                     CreateTaskOptions[] options = GetCreateTaskOptionsFromString(field_value).ToArray();
                     // options is passed by ref, so the form may replace the array. The output is
                     // built from what the form returns.
@@ -455,7 +455,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             }
             catch (Exception ex)
             {
-                client.Logger.LogException(LogLevel.error, ex, false);
+                client.Logger.LogException(LogLevel.Error, ex, false);
                 return EcmClientResult<string>.Error(ex.Message);
             }
         }
@@ -477,11 +477,11 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                     IEnumerable<int> selected;
                     IEnumerable<int> preselected = null;
 
-                    client.Logger.LogDebugMessage(LogLevel.all, "Showing ChooseFromList_Form");
+                    client.Logger.LogDebugMessage(LogLevel.Finest, "Showing ChooseFromList_Form");
                     ActionResult show_result = context.FormTools.ShowChooseFromListForm(caption, "", caption_callsite_info, preselected, false, out selected, owner_window: owner_window);
-                    if (show_result == ActionResult.OK)
+                    if (show_result == ActionResult.Success)
                     {
-                        client.Logger.LogDebugMessage(LogLevel.debug, "Building object reference for call site selection");
+                        client.Logger.LogDebugMessage(LogLevel.Debug, "Building object reference for call site selection");
                         CallSiteInfo call_site_info = call_sites[selected.First()];
                         return EcmClientResult<string>.Ok(BuildObjectReference(call_site_info.SiteName, call_site_info.SiteID));
                     }
@@ -497,7 +497,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             }
             catch (Exception ex)
             {
-                client.Logger.LogException(LogLevel.error, ex, false);
+                client.Logger.LogException(LogLevel.Error, ex, false);
                 return EcmClientResult<string>.Error(ex.Message);
             }
         }
@@ -517,11 +517,11 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                     IEnumerable<int> selected;
                     IEnumerable<int> preselected = null;
 
-                    client.Logger.LogDebugMessage(LogLevel.all, "Showing ChooseFromList_Form");
+                    client.Logger.LogDebugMessage(LogLevel.Finest, "Showing ChooseFromList_Form");
                     ActionResult show_result = context.FormTools.ShowChooseFromListForm(caption, "", caption_calltype_info, preselected, false, out selected, owner_window: owner_window);
-                    if (show_result == ActionResult.OK)
+                    if (show_result == ActionResult.Success)
                     {
-                        client.Logger.LogDebugMessage(LogLevel.debug, "Building object reference for call site selection");
+                        client.Logger.LogDebugMessage(LogLevel.Debug, "Building object reference for call site selection");
                         CallTypeInfo call_type_info = call_types[selected.First()];
                         return EcmClientResult<string>.Ok(BuildObjectReference(call_type_info.TypeName, call_type_info.TypeID));
                     }
@@ -537,7 +537,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             }
             catch (Exception ex)
             {
-                client.Logger.LogException(LogLevel.error, ex, false);
+                client.Logger.LogException(LogLevel.Error, ex, false);
                 return EcmClientResult<string>.Error(ex.Message);
             }
         }
@@ -557,11 +557,11 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
                     IEnumerable<int> selected;
                     IEnumerable<int> preselected = null;
 
-                    client.Logger.LogDebugMessage(LogLevel.all, "Showing ChooseFromList_Form");
+                    client.Logger.LogDebugMessage(LogLevel.Finest, "Showing ChooseFromList_Form");
                     ActionResult show_result = context.FormTools.ShowChooseFromListForm(caption, "", caption_profile_info, preselected, false, out selected, owner_window: owner_window);
-                    if (show_result == ActionResult.OK)
+                    if (show_result == ActionResult.Success)
                     {
-                        client.Logger.LogDebugMessage(LogLevel.debug, "Building object reference for quick add profile selection");
+                        client.Logger.LogDebugMessage(LogLevel.Debug, "Building object reference for quick add profile selection");
                         QuickAddProfile quick_add_info = quick_add_profiles[selected.First()];
                         return EcmClientResult<string>.Ok(BuildObjectReference(quick_add_info.Name, quick_add_info.Id));
                     }
@@ -577,7 +577,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             }
             catch (Exception ex)
             {
-                client.Logger.LogException(LogLevel.error, ex, false);
+                client.Logger.LogException(LogLevel.Error, ex, false);
                 return EcmClientResult<string>.Error(ex.Message);
             }
         }

@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
 
         private IEcmClient MakeLibraryClient(ILogger logger)
         {
-            logger.LogDebugMessage(LogLevel.Verbose, "Initialising CMIS client");
+            logger.LogDebugMessage(LogLevel.Trace, "Initialising CMIS client");
             return new Library.CMIS.EcmClient(logger);
         }
 
@@ -69,7 +69,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
                     // Upper bound on pooled clients shared by every settings combination this
                     // connector serves.
                     var max_pool_size = 50;
-                    context.LogDebugMessage(LogLevel.Verbose, $"Creating connection pool: MaxSize={max_pool_size}");
+                    context.LogDebugMessage(LogLevel.Trace, $"Creating connection pool: MaxSize={max_pool_size}");
                     // MakeLibraryClient is the factory the pool uses whenever it needs a new
                     // client.
                     _connectionPool = new ConnectionPool(max_pool_size, MakeLibraryClient);
@@ -84,17 +84,17 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
                     context.LogDebugMessage(LogLevel.Error, "Unable to connect to VelviNix ECM. Status: " + pce.Message);
                 }
 
-                context.LogDebugMessage(LogLevel.Verbose, "Connection successful");
-                return StatusCodes.OK;
+                context.LogDebugMessage(LogLevel.Trace, "Connection successful");
+                return StatusCodes.Success;
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ErrorsToFile, ex, false);
-                context.LogDebugMessage(LogLevel.ErrorsToFile, "CreateConnection Ex: " + ex.Message);
+                context.LogException(LogLevel.Error, ex, false);
+                context.LogDebugMessage(LogLevel.Error, "CreateConnection Ex: " + ex.Message);
             }
             // Reached only when reading settings, creating the pool or something else outside the
             // inner catch throws.
-            return StatusCodes.ConnectorInitialiseFailed;
+            return StatusCodes.Error;
         }
 
         public ActionResult CheckUserAuth(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation)
@@ -104,7 +104,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
             if (client_authorisation.Type != InteractiveAuthorisationTypes.None)
             {
                 context.LogDebugMessage(LogLevel.Error, "Interactive authorisation is not supported");
-                return new ActionResult(StatusCodes.ConnectorInitialiseFailed, "Not supported");
+                return new ActionResult(StatusCodes.Error, "Not supported");
             }
 
             IPooledConnection connection = null;
@@ -114,7 +114,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
                 // CreateConnection can report OK without a connection, so the null check is the
                 // real success test.
                 if (connection == null)
-                    return new ActionResult(StatusCodes.ConnectorInitialiseFailed, "Unable to connect");
+                    return new ActionResult(StatusCodes.Error, "Unable to connect");
 
                 // Check whether the connection is valid by attempting a trivial request:
                 var result = connection.Instance.GetClasses();
@@ -123,7 +123,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
                 if (result.Success)
                     return new ActionResult(create_result);
                 else
-                    return new ActionResult(StatusCodes.ConnectorInitialiseFailed, result.ErrorMessage);
+                    return new ActionResult(StatusCodes.Error, result.ErrorMessage);
             }
             finally
             {

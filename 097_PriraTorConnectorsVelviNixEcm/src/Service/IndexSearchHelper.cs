@@ -71,7 +71,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
 
         private IEnumerable<ViewFieldInfo> GetViewFields(string id)
         {
-            _logger.LogDebugMessage(LogLevel.Verbose, $"Getting search fields for index '{id}'");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Getting search fields for index '{id}'");
 
             var fields_result = _client.GetViewFields(id);
 
@@ -87,14 +87,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
             // Only text fields offer wildcard-style matching; every other type is restricted to
             // equality.
             if (view_field.FieldType == FieldTypes.FieldText)
-                return new[] { FilterOperators.Equal, FilterOperators.Contains, FilterOperators.StartsWith };
+                return new[] { FilterOperators.Equals, FilterOperators.Contains, FilterOperators.StartsWith };
             else
-                return new[] { FilterOperators.Equal };
+                return new[] { FilterOperators.Equals };
         }
 
         public SearchType GetSearchType(string id, string display_name)
         {
-            _logger.LogDebugMessage(LogLevel.Verbose, $"Generating search type for EIS: ViewId='{id}'");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Generating search type for EIS: ViewId='{id}'");
 
             var view_fields = GetViewFields(id);
 
@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
                     return exp + "*";
                 case FilterOperators.EndsWith:
                     return "*" + exp;
-                case FilterOperators.Equal:
+                case FilterOperators.Equals:
                     return exp;
             }
             return exp;
@@ -132,7 +132,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
         {
             switch (prirator_operator)
             {
-                case FilterOperators.Equal:
+                case FilterOperators.Equals:
                     return Settings.FieldComparisonTypes.Equals;
                 case FilterOperators.Contains:
                     return Settings.FieldComparisonTypes.Contains;
@@ -147,7 +147,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
 
         private Library.Models.SearchQuery MakeSearchQuery(SearchQuery input_query)
         {
-            _logger.LogDebugMessage(LogLevel.Verbose, $"Translating search query for ECM: ViewId='{input_query.TypeId}'");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Translating search query for ECM: ViewId='{input_query.TypeId}'");
 
             var view_fields = GetViewFields(input_query.TypeId);
 
@@ -256,7 +256,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
         {
             Library.Models.SearchQuery query = MakeSearchQuery(search_query);
 
-            _logger.LogDebugMessage(LogLevel.Verbose, $"Executing search");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Executing search");
 
             var search_result = _client.SearchView(query);
 

@@ -149,7 +149,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF
             {
                 ex = (ex as AggregateException).Flatten().InnerException;
             }
-            this.Logger.LogException(LogLevel.Fault, ex);
+            this.Logger.LogException(LogLevel.Error, ex);
 
             MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
         }
@@ -246,14 +246,14 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF
                         return;
                     }
 
-                    this.Logger.LogException(LogLevel.Warn, InnerEx);
+                    this.Logger.LogException(LogLevel.Warning, InnerEx);
                     MessageBox.Show(string.Format("Search Failed - {0}", InnerEx.Message), "Search Failed", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
                 return;
             }
             catch (Exception ex)
             {
-                this.Logger.LogException(LogLevel.Warn, ex);
+                this.Logger.LogException(LogLevel.Warning, ex);
                 MessageBox.Show(string.Format("Search Failed - {0}", ex.Message), "Search Failed", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             finally

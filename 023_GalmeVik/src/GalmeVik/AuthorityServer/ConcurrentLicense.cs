@@ -12,7 +12,6 @@ using PriraTor.IO;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
-using GalmeVik.FinalSoft;
 using PriraTor.AuthorityServer.Contracts;
 using AppContext = GalmeVik.Common.AppContext;
 

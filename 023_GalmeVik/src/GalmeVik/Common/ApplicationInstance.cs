@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using GalmeVik.Classes;
 using GalmeVik.StartupAndExit;
 using GalmeVik.Logging;
 using GalmeVik.PDF;

@@ -3,7 +3,6 @@ namespace GalmeVik.Common
     using System;
     using System.Runtime.InteropServices;
 
-    using GalmeVik.Legacy.Forms;
 
     /// <summary>
     /// The ApplicationInstanceInterface interface.

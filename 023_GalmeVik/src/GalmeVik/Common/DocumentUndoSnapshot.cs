@@ -1,5 +1,4 @@
 using GalmeVik.ProcessingInfo;
-using GalmeVik.Threading;
 using System;
 using Drarivan.ImagXpressSdk;
 using PriraTor.IO;

@@ -1,11 +1,9 @@
 using GalmeVik.ProcessingInfo;
-using GalmeVik.Threading;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
-using GalmeVik.ImageProcessing;
 using PriraTor.IO;
 using PriraTor.Primitives.Extensions;
 

@@ -8,11 +8,7 @@ namespace GalmeVik.Common
     using Drarivan.ImagXpressSdk;
     using GalmeVik.Settings;
     using GalmeVik.Legacy;
-    using GalmeVik.Legacy.Classes;
     using GalmeVik.Rendering;
-    using GalmeVik.Imaging_Utilities.Background;
-    using GalmeVik.IO;
-    using GalmeVik.Licensing;
 
     /// <summary>The FileCountingMode.</summary>
     internal enum FileCountingMode

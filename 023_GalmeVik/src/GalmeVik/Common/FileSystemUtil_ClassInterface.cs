@@ -6,7 +6,6 @@ namespace GalmeVik.Common
     using System.Runtime.InteropServices;
 
     using GalmeVik.Legacy;
-    using GalmeVik.Legacy.Forms;
     using GalmeVik.Settings;
 
     using Debug = System.Diagnostics.Debug;

@@ -1,6 +1,5 @@
 namespace GalmeVik.Common
 {
-    using GalmeVik.Legacy.Classes;
 
 
     /// <summary>Defines the <see cref="FolderRefreshModes" />.

@@ -1,6 +1,5 @@
 namespace GalmeVik.Common
 {
-    using GalmeVik.Legacy.Forms;
     using GalmeVik.Settings;
 
     using System;

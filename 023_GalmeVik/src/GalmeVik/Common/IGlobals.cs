@@ -7,7 +7,6 @@ using Drarivan.TwainPro8Net;
 
 using ZenviVia;
 
-using GalmeVik.Barcodes;
 
 namespace GalmeVik.Common
 {

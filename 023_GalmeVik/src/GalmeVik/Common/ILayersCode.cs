@@ -6,8 +6,6 @@ namespace GalmeVik.Common
     using Drarivan.ImagXpressSdk;
     using Drarivan.NotateXpressSdk;
 
-    using GalmeVik.Legacy.Classes;
-    using GalmeVik.Legacy.Forms;
     using GalmeVik.Settings;
     using GalmeVik.Legacy;
     using GalmeVik.Rendering;

@@ -16,8 +16,6 @@ using PriraTor.UI.Wpf.Views;
 using PriraTor.Windows.Wpf;
 using GalmeVik.Controls;
 using GalmeVik.Dialogs;
-using GalmeVik.DocumentReceiver;
-using GalmeVik.Interfaces;
 using GalmeVik.KFI;
 using GalmeVik.Legacy;
 using GalmeVik.Recognition;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using Drarivan.ImagXpressSdk;
-using GalmeVik.Barcodes;
 using GalmeVik.Imaging;
 using GalmeVik.Recognition;
 using GalmeVik.Scanning;

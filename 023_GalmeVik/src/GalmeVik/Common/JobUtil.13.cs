@@ -18,7 +18,7 @@ namespace GalmeVik.Common
     /// Static helpers for the submit and import flows; all state lives on the AppContext, the
     /// viewer and the field panel passed in, so callers must pass the same context they display.
     /// </summary>
-    internal static class JobUtil
+    internal static partial class JobUtil
     {
         /// <summary>
         /// Turns markup tools on, optionally with key processing switched off for the duration. The

@@ -25,7 +25,7 @@ namespace GalmeVik.Common
     /// Job-level helpers. Most return false or a default value and log when an exception occurs,
     /// rather than throwing it.
     /// </summary>
-    static class JobUtil
+    static partial class JobUtil
     {
         private const string BATCH_INFO_FILE_NAME = "DocumentBatch.json";
 

@@ -3,7 +3,6 @@ using PriraTor.IO;
 using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Dialogs;
-using GalmeVik.Forms.Feedback;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
 using GalmeVik.PDF;

@@ -23,19 +23,14 @@ using PriraTor.Settings.Serialisers;
 using PriraTor.UI.Wpf.Extensions;
 using PriraTor.Xml;
 using GalmeVik.Common;
-using GalmeVik.Drawing;
 using GalmeVik.Imaging;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
-using GalmeVik.Scanner;
-using GalmeVik.XmlWork;
-using GalmeVik.Trays;
 using PriraTor.Collections;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
 using PriraTor.Server.Web.Models;
 using GalmeVik.Server;
-using GalmeVik.StatusStrip;
 
 namespace GalmeVik.Common
 {

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using PriraTor.IO;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Settings;
-using GalmeVik.Swifts;
 
 namespace GalmeVik.Common
 {

@@ -31,7 +31,6 @@ using GalmeVik.Dialogs;
 using GalmeVik.Imaging;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
-using GalmeVik.UI.Viewers;
 using Drarivan.NotateXpressSdk;
 
 namespace GalmeVik.Common

@@ -11,7 +11,6 @@ using PriraTor.IO;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Dialogs;
-using GalmeVik.Environment;
 using GalmeVik.Imaging;
 using GalmeVik.Integrations.Plugins;
 using GalmeVik.KFI;
@@ -23,7 +22,6 @@ namespace GalmeVik.Common
 {
     static partial class JobUtil
     {
-        const string BATCH_INFO_FILE_NAME = "DocumentBatch.json";
 
         public static string CurrentInputFolder(Job job, ReplacePlaceholderSettings replace_settings)
         {

@@ -2,7 +2,6 @@ namespace GalmeVik.Common
 {
     using System;
 
-    using GalmeVik.Legacy.Classes;
 
     using Debug = System.Diagnostics.Debug;
 

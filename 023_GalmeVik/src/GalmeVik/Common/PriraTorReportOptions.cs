@@ -1,6 +1,5 @@
 namespace GalmeVik.Common
 {
-    using GalmeVik.Legacy.Classes;
 
     using System;
 

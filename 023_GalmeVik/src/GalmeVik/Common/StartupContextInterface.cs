@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using GalmeVik.Constants;
 
 namespace GalmeVik.Common
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 using GalmeVik.Common;
-using GalmeVik.Utilities;
 using PriraTor.Connectors;
 using System.Drawing.Imaging;
 using System.Windows.Forms;

@@ -9,7 +9,6 @@ using System.Reflection;
 using ZenviVia;
 using GalmeVik.Extensions;
 using GalmeVik.Common;
-using GalmeVik.Interfaces;
 using PriraTor.Connectors;
 
 namespace GalmeVik.Connectors

@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using GalmeVik.Common;
-using GalmeVik.Config;
 using GalmeVik.Extensions;
 using GalmeVik.KFI;
 using GalmeVik.Settings;

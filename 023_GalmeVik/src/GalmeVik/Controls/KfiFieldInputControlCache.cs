@@ -3,8 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using GalmeVik.Common;
 using GalmeVik.KFI.Controls;
-using GalmeVik.Layout;
-using GalmeVik.VB_Compatibility;
 using PriraTor.Collections.Extensions;
 
 namespace GalmeVik.Controls

@@ -1,5 +1,4 @@
 using GalmeVik.Common;
-using GalmeVik.UI.WinForms.Controls;
 
 namespace GalmeVik.Controls
 {

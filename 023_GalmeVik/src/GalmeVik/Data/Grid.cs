@@ -1,4 +1,3 @@
-using GalmeVik.Utilities;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using PriraTor.IO;
 using GalmeVik.Common;
 using PriraTor.Settings;
 using PriraTor.Windows.WinForms.Controls;
-using GalmeVik.Entities;
 using GalmeVik.Settings;
 using PriraTor.Models;
 

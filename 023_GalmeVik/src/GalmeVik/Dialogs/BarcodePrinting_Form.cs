@@ -11,7 +11,6 @@ using GalmeVik.Common;
 using static GalmeVik.Common.BarcodeUtil;
 using GalmeVik.Controls;
 using GalmeVik.KFI;
-using GalmeVik.Keyboard;
 using GalmeVik.Settings;
 using AppContext = GalmeVik.Common.AppContext;
 namespace GalmeVik.Dialogs

@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
-using GalmeVik.BarcodeReaders;
-using GalmeVik.BusinessLogic;
-using GalmeVik.BusinessLogic.IntegrationServices;
-using GalmeVik.Classes;
 using GalmeVik.Connectors;
 using GalmeVik.Controls;
 using GalmeVik.Properties;
-using GalmeVik.UieExtensions;
 using PriraTor.Interfaces;
 using PriraTorCustomClient.Properties;
 using PriraTor.CustomControls;

@@ -8,14 +8,11 @@ using GalmeVik.Common;
 using PriraTor.Models;
 using PriraTor.Server.Api.Contracts.Kfi;
 using PriraTor.Server.Api.Contracts.Model;
-using GalmeVik.ConfigurationChange;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;
-using GalmeVik.ReplaceSettings;
 using PriraTor.Settings;
 using GalmeVik.Settings;
-using GalmeVik.WebClient;
 using PriraTor.Windows.Native;
 
 namespace GalmeVik.Dialogs

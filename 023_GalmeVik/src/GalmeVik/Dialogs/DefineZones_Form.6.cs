@@ -9,8 +9,6 @@ using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.KFI;
-using GalmeVik.Security;
-using GalmeVik.Windows;
 
 namespace GalmeVik.Dialogs
 {

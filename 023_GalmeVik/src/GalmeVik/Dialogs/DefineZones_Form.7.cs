@@ -11,9 +11,7 @@ using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Xml;
 using GalmeVik.Common;
-using GalmeVik.Classes;
 using GalmeVik.Imaging;
-using GalmeVik.StateMachines.DefineZones;
 
 namespace GalmeVik.Dialogs
 {

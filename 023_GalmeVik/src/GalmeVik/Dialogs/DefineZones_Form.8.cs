@@ -3,8 +3,6 @@ using Drarivan.NotateXpressSdk;
 using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
-using GalmeVik.Export;
-using GalmeVik.Processing;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -9,7 +9,6 @@ using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
-using GalmeVik.Licensing;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using GalmeVik.Settings;

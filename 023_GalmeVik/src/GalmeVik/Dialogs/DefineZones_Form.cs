@@ -11,7 +11,6 @@ using Drarivan.NotateXpressSdk;
 using GalmeVik.ProcessingInfo;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using GalmeVik.Forms.CommonDialogs;
 
 
 namespace GalmeVik.Dialogs

@@ -15,12 +15,10 @@ using PriraTor.Settings.Models.Extensions;
 using PriraTor.Windows.WinForms.Controls;
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.ExceptionHandling;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition.Discovery;
-using GalmeVik.Serialization;
 using NodaTime;
 
 namespace GalmeVik.Dialogs

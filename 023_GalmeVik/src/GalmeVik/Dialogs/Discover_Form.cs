@@ -10,7 +10,6 @@ using PriraTor.Primitives.Extensions;
 using PriraTor.Windows.Native;
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.Models;
 
 namespace GalmeVik.Dialogs
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.DataAccess;
 using GalmeVik.Extensions;
 using GalmeVik.KFI;
 using GalmeVik.Dialogs;

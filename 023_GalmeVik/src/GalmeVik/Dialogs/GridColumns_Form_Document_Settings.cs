@@ -8,7 +8,6 @@ using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.KFI;
 using GalmeVik.Plugins;
-using GalmeVik.Plugins.Parameters;
 using ZenviVia;
 
 namespace GalmeVik.Dialogs

@@ -12,9 +12,7 @@ using PriraTor.Primitives.Patterns;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.Controls.VerticalNavbar;
 using GalmeVik.Integrations;
-using GalmeVik.Licensing;
 using GalmeVik.UI.WinForms.ViewModels;
 
 namespace GalmeVik.Dialogs {

@@ -17,7 +17,6 @@ using GalmeVik.UI.WinForms.ViewModels;
 using PriraTor.Settings.Serialisers;
 using PriraTor.UI.Wpf.Presenters;
 using PriraTor.UI.Wpf.Views;
-using GalmeVik.Common.Extensions;
 
 namespace GalmeVik.Dialogs
 {

@@ -1,5 +1,4 @@
 namespace GalmeVik.Dialogs {
-    using GalmeVik.UserControls;
 
     partial class Job_Form {      
         private void InitializeComponentPart5()

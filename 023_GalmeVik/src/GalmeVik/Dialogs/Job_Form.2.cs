@@ -13,21 +13,13 @@ using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 
 using GalmeVik.Common;
-using GalmeVik.Connector;
 using GalmeVik.Controls;
-using GalmeVik.Controls.Forms;
-using GalmeVik.Drawing;
-using GalmeVik.Enums;
-using GalmeVik.Events;
 using GalmeVik.Extensions;
 using GalmeVik.KFI;
-using GalmeVik.Models;
 using GalmeVik.Recognition;
 using GalmeVik.Settings;
-using GalmeVik.Triggers;
 
 using GalmeVik.UI.WinForms.ViewModels;
-using GalmeVik.UI.WinForms.Views;
 using PriraTor.Environment;
 using PriraTor.Server.Web;
 using PriraTor.Server.Api.Contracts.Dtos;
@@ -36,7 +28,6 @@ using PriraTor.WebServices.Hosting;
 using PriraTor.Licensing.Models;
 using PriraTor.Server.Api.Contracts;
 using PriraTor.Settings.Serialisers;
-using GalmeVik.Sdk.Utils;
 
 namespace GalmeVik.Dialogs
 {

@@ -6,14 +6,12 @@ using System.Windows.Forms;
 using System.Linq;
 using GalmeVik.Common;
 using GalmeVik.Imaging;
-using GalmeVik.Interfaces;
 using GalmeVik.Email;
 using PriraTor.Xml;
 using PriraTor.Collections.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Primitives.Extensions;
 
-using GalmeVik.PluginHandler;
 
 using PriraTor.Models;
 using GalmeVik.Scanning;

@@ -19,18 +19,13 @@ using PriraTor.Settings.Serialisers.Context.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Connectors;
 using GalmeVik.Controls;
-using GalmeVik.Dialogs.Enhancement;
-using GalmeVik.DocPerBatchProcessing;
 using GalmeVik.Extensions;
-using GalmeVik.IndexFiles;
 using GalmeVik.Integrations;
 using GalmeVik.KFI;
 using GalmeVik.Recognition;
 using GalmeVik.Scanning;
 using GalmeVik.Settings;
 using GalmeVik.UI.WinForms.ViewModels;
-using GalmeVik.Validation;
-using GalmeVik.XmlSettings;
 
 namespace GalmeVik.Dialogs
 {

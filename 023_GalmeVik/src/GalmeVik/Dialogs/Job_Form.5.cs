@@ -12,7 +12,6 @@ using GalmeVik.Extensions;
 using GalmeVik.Properties;
 using GalmeVik.Recognition;
 using GalmeVik.Settings;
-using GalmeVik.UI.WinForms.Internals;
 using Timer = System.Windows.Forms.Timer;
 
 namespace GalmeVik.Dialogs

@@ -7,7 +7,6 @@ using PriraTorServerClient;
 using NodaTime;
 using GalmeVik.Common;
 using GalmeVik.ProcessingInfo;
-using GalmeVik.Sdk.Plugins;
 using GalmeVik.Settings;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;

@@ -1,12 +1,9 @@
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.ImageProcessing;
 using GalmeVik.Integrations;
 using GalmeVik.Plugins;
 using GalmeVik.Recognition;
 using GalmeVik.Scanning;
-using GalmeVik.ScanningQueue;
-using GalmeVik.Threading;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -22,7 +19,6 @@ using PriraTor.Settings.Models.Extensions;
 using PriraTor.UI.Models.Controls.FolderScanning;
 using PriraTor.Windows.Controls;
 using IScanner = GalmeVik.Scanning.IScanner;
-using PriraTor.Settings.Models.Extensions.Windows;
 using PriraTor.DataMapper;
 
 namespace GalmeVik.Dialogs

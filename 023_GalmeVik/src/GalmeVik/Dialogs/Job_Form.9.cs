@@ -8,7 +8,6 @@ using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.PriraTor;
 using GalmeVik.Imaging;
 using GalmeVik.Integrations;
 using GalmeVik.KFI;

@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
-using GalmeVik.Dialogs.Gui.Support;
-using GalmeVik.Drawing;
 using GalmeVik.Printing;
-using GalmeVik.Scanners;
 using GalmeVik.Uploads;
-using GalmeVik.Processing;
 using Scan.Gui.Extensions;
 
 

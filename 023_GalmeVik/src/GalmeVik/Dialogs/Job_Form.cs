@@ -19,11 +19,8 @@ using PriraTor.Utilities;
 using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Extensions;
-using GalmeVik.Forms;
 using GalmeVik.Integrations;
-using GalmeVik.OCR;
 using GalmeVik.Scanning;
-using GalmeVik.Startup;
 using IntegrationServices.Client;
 
 namespace GalmeVik.Dialogs

@@ -8,14 +8,6 @@ using Drarivan.SmartZoneICRSdk;
 
 using PriraTorBarcodeSdk;
 
-using PriraTorLib.Classes;
-using PriraTorLib.DataAccess.ConnectionProvider.Native.SqlServer;
-using PriraTorLib.DataAccess.DataProvider.Auth.Xml.Dto;
-using PriraTorLib.Processing;
-using PriraTorLib.Processing.Ocr;
-using PriraTorLib.Processing.Ocr.Dta;
-using PriraTorLib.Processing.Omr;
-using PriraTorLib.Processing.RecognitionResults;
 
 using PriraTorCoreUI.UtilityClasses;
 using PriraTorCoreUI.WindowsFormsHelper;

@@ -2,23 +2,9 @@
 
 using System.Windows.Forms;
 using GalmeVik.Controls;
-using GalmeVik.Database;
 using GalmeVik.Dialogs;
-using GalmeVik.Dialogs.Field_Profiles;
-using GalmeVik.Dialogs.Settings;
 using GalmeVik.Logging;
-using GalmeVik.Models.Matching;
 using GalmeVik.Properties;
-using GalmeVik.RecordFramework.EOLocalModels;
-using GalmeVik.RecordFramework.FormatTemplates.EOFormatTemplate;
-using GalmeVik.RecordFramework.ZoneTemplateForm;
-using GalmeVik.Remote.Clients;
-using GalmeVik.Remote.Models;
-using GalmeVik.ScanEngine;
-using GalmeVik.Shared;
-using GalmeVik.Shared.DialogUtilities;
-using GalmeVik.Shared.PriraTorEnums;
-using GalmeVik.Triggers;
 using PriraTor.Infrastructure;
 using PriraTor.Models;
 using PriraTor.Models.Actions.Files;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
-using GalmeVik.Code;
 using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.Imaging;

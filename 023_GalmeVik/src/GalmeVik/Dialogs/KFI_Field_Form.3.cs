@@ -3,8 +3,6 @@ using PriraTor.Primitives;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.KFI;
-using GalmeVik.KFI.Graph;
-using GalmeVik.Scripting;
 using GalmeVik.ProcessingInfo;
 using PriraTor.Windows.Native;
 using ImageGear.Formats;
@@ -22,13 +20,10 @@ using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Environment;
 using GalmeVik.Extensions;
-using GalmeVik.Security;
 using IFormFeature = Microsoft.AspNetCore.Http.Features.IFormFeature;
 using Rectangle = ImageGear.Drawing.Rectangle;
 using PriraTor.Server.Contracts;
 using PriraTor.Settings.Models.Factories;
-using GalmeVik.Interfaces.KFI;
-using  GalmeVik.Security;
 namespace GalmeVik.Dialogs
 {
     /// <summary>

@@ -2,22 +2,10 @@ using System;
 using System.Windows.Forms;
 using PriraTor.UI.Wpf.Dialogs;
 using PriraTor.UI.Wpf.Widgets;
-using GalmeVik.Actions;
-using GalmeVik.Barcodes.Barcode;
-using GalmeVik.Barcodes.Control;
-using GalmeVik.Barcodes.DmTxLibrary.DmTx;
-using GalmeVik.Capture;
-using GalmeVik.Classes.ZoneCommandRouter;
 using GalmeVik.Common;
-using GalmeVik.Forms;
-using GalmeVik.KeyFields;
 using GalmeVik.Recognition;
-using GalmeVik.Runtime;
-using GalmeVik.Validation;
-using GalmeVik.Zones;
 using PriraTor.Server.Web.Models.Configuration;
 using PriraTor.WebServices.Hosting;
-using GalmeVik.Common.FormManager;
 using PriraTor.Models;
 using PriraTor.Models.Enums;
 using PriraTor.Settings.Operations;
@@ -25,7 +13,6 @@ using PriraTor.UI.Wpf.Widgets.ColourControl;
 using PriraTor.UI.Wpf.Widgets.Converters;
 using PriraTor.UI.Wpf.Widgets.LabelPrinterControl;
 using PriraTor.Windows.WinForms.Controls;
-using GalmeVik.Batch;
 
 namespace GalmeVik.Dialogs
 {

@@ -1,11 +1,8 @@
-using GalmeVik.Models;
 using GalmeVik.Common;
-using GalmeVik.Controllers;
 using GalmeVik.Scanning;
 using GalmeVik.Extensions;
 using GalmeVik.Integrations;
 using GalmeVik.Recognition;
-using GalmeVik.Security;
 using GalmeVik.Settings;
 using System;
 using System.Collections.Generic;

@@ -16,12 +16,9 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using GalmeVik.AuthorityServer;
-using GalmeVik.Capture;
 using GalmeVik.Common;
-using GalmeVik.Common.LineItems;
 using GalmeVik.KFI;
 using GalmeVik.Recognition;
-using PriraTor.LineItems.Remoting.UI.WinForms;
 
 namespace GalmeVik.Dialogs
 {

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GalmeVik.Configuration;
-using GalmeVik.Shared;
 using PriraTor.WebServices;
 using PriraTor.WebServices.Client;
 using PriraTorServiceClient;

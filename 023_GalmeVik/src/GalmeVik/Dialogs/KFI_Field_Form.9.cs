@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using GalmeVik.UControls;
-using GalmeVik.Shared;
-using GalmeVik.ImageProcess;
-using GalmeVik.Scripting;
 using PriraTorInterfaces;
 
 namespace GalmeVik.Dialogs

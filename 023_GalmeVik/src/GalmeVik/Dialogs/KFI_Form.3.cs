@@ -12,8 +12,6 @@ using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.Integrations;
 using GalmeVik.KFI;
-using GalmeVik.ScanningProcessor;
-using GalmeVik.ScanningProcessor.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Linq;

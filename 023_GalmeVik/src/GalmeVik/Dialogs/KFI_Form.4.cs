@@ -13,7 +13,6 @@ using PriraTor.Primitives.Extensions;
 using PriraTor.Windows.Native;
 using PriraTor.Windows.WinForms.Controls;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
-using GalmeVik.Classes;
 using GalmeVik.Common;
 using GalmeVik.KFI;
 using GalmeVik.Settings;
@@ -21,7 +20,6 @@ using PriraTor.Models;
 using GalmeVik.Imaging;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Rendering;
-using GalmeVik.Tasks;
 using Extensions = PriraTor.Settings.Models.Extensions.KfiExtensions;
 using Point = PriraTor.Models.KfiPoint;
 

@@ -9,7 +9,6 @@ using PriraTor.Models;
 using PriraTor.Models.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Primitives.Extensions;
-using GalmeVik.Controls.CustomCsvEditor;
 using GalmeVik.KFI;
 using System.Drawing.Drawing2D;
 using GalmeVik.Integrations;

@@ -1,5 +1,4 @@
 using Drarivan.ImagXpressSdk;
-using GalmeVik.ExtensionMethods;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -26,7 +25,6 @@ namespace GalmeVik.Dialogs
 
         private static readonly string[] PROCESSING_METHODS = new string[] { "Wizard", "List" };
         private static readonly string[] SUMMARY_FRAME_LOCATIONS = new string[] { "Left", "Right" };
-        private static readonly string[] INDEX_FILE_FORMATS = new string[] { "CSV", "XML" };
         /// <summary>
         /// Each array holds the display text for one fixed set of choices, and a choice's position
         /// in its array is its index.

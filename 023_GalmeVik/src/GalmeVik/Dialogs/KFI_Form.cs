@@ -11,8 +11,6 @@ using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.Imaging;
 using GalmeVik.Integrations;
-using GalmeVik.Integrations.Context;
-using GalmeVik.Integrations.PropertyGrid.Custom;
 using GalmeVik.ProcessingInfo;
 using FormField = PriraTor.Models.Field;
 using FormGroup = PriraTor.Models.Group;

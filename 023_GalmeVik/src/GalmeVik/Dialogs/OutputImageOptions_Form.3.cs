@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GalmeVik.Tools;
 
 namespace GalmeVik.Dialogs
 {

@@ -2,26 +2,11 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Properties;
 using PriraTor.Settings.Models.Extensions;
-using GalmeVik.Commands;
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.I18N;
-using GalmeVik.IndexProcessing;
-using GalmeVik.IndexProcessing.Formatters;
-using GalmeVik.Indexes;
-using GalmeVik.Information.Display;
-using GalmeVik.Information.Input;
-using GalmeVik.Information.Output;
-using GalmeVik.Information.Processing;
-using GalmeVik.Information.Progress;
 using GalmeVik.Integrations;
-using GalmeVik.IO;
-using GalmeVik.IO.Monitoring;
-using GalmeVik.Controllers;
 using GalmeVik.Settings;
-using GalmeVik.Statistics;
 using GalmeVik.Uploads;
-using GalmeVik.Validation;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -34,7 +19,6 @@ using System.Windows.Forms;
 using Aspose.Cells;
 using CommonFunctions = GalmeVik.Common.CommonFunctions;
 using Timer = System.Windows.Forms.Timer;
-using GalmeVik.IO.Packaging;
 
 namespace GalmeVik.Dialogs
 {

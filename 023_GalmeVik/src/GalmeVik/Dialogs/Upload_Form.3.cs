@@ -1,17 +1,9 @@
 using Aspose.Words;
 using ChilkatDotNet4;
-using GalmeVik.Authority;
 using GalmeVik.Common;
-using GalmeVik.IO;
 using GalmeVik.Integrations;
-using GalmeVik.Integrations.ActionHelpers;
-using GalmeVik.MarkupTools;
-using GalmeVik.Plugin.Base;
-using GalmeVik.Plugin.Interfaces;
 using GalmeVik.Recognition;
 using GalmeVik.Uploads;
-using GalmeVik.Windows;
-using GalmeVik.Xml;
 using PriraTor.AuthorityServer.Contracts.Responses;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;

@@ -1,13 +1,10 @@
 using System; 
-using GalmeVik.Validation;
 using ClassExtensions;
-using GalmeVik.SendKeysExtensions;
 using System.Text.RegularExpressions;
 using GalmeVik.Common;
 using System.Data.Common;
 using System.Data.Odbc;
 using System.Net.Mail;
-using GalmeVik.OutputGenerators;
 using Drarivan.SmartZoneICRSdk;
 using ZenviVia;
 

@@ -2,7 +2,6 @@ using PriraTor.Collections.Extensions;
 using PriraTor.IO;
 using PriraTor.Models;
 using GalmeVik.Common;
-using GalmeVik.FileSystem;
 using GalmeVik.KFI;
 using System;
 

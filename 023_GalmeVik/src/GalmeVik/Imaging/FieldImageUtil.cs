@@ -5,7 +5,6 @@ using System.Drawing;
 using Drarivan.ImagXpressSdk;
 using PriraTor.Models;
 using GalmeVik.Common;
-using GalmeVik.Extensions.Collections;
 using GalmeVik.KFI;
 using PriraTor.Collections.Extensions;
 using GalmeVik.ProcessingInfo;

@@ -1,5 +1,4 @@
 using Drarivan.ImagXpressSdk;
-using GalmeVik.Windows;
 using System;
 using System.Collections.Generic;
 using ImageGear.Core;

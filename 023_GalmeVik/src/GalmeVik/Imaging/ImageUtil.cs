@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
 
-using GalmeVik.Collections;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.Logging;

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using GalmeVik.Common;
 using System.Drawing;
-using GalmeVik.Interfaces;
 using Drarivan.ImagXpressSdk;
 using CydaRix;
 

@@ -2,7 +2,6 @@ using System;
 
 using GalmeVik.Common;
 using GalmeVik.Integrations;
-using GalmeVik.IntegrationServices.Commands;
 
 namespace GalmeVik.IntegrationServices
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 
 using GalmeVik.Common;
-using GalmeVik.ELS;
-using GalmeVik.ELS.ClientDBs;
 using GalmeVik.KFI;
 using GalmeVik.Settings;
 using PriraTor.Models;

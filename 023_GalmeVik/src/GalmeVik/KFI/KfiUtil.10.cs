@@ -12,7 +12,6 @@ using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Integrations;
-using GalmeVik.JobProcessing;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Settings;
 using AppContext = GalmeVik.Common.AppContext;

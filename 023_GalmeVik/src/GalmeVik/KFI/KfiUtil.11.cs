@@ -15,13 +15,10 @@ using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Dialogs;
-using GalmeVik.Dialogs.Windows;
-using GalmeVik.DocumentLoadersControllers;
 using GalmeVik.Imaging;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using GalmeVik.Settings;
-using GalmeVik.ViewerInterfaces;
 
 namespace GalmeVik.KFI
 {

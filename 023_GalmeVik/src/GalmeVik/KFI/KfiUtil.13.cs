@@ -8,7 +8,6 @@ using GalmeVik.Dialogs;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Settings;
 using System.Collections.Generic;
-using GalmeVik.Conversions;
 using GalmeVik.Recognition;
 using PriraTor.Primitives.Constants;
 using PriraTor.Primitives.Extensions;

@@ -10,7 +10,6 @@ using GalmeVik.Common;
 using GalmeVik.Imaging;
 using GalmeVik.Integrations;
 using PriraTor.Models;
-using GalmeVik.IO;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using GalmeVik.Uploads;

@@ -9,7 +9,6 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Xml;
 using PriraTor.IO;
-using GalmeVik.Buffers;
 using GalmeVik.Common;
 using GalmeVik.Data;
 using GalmeVik.ProcessingInfo;

@@ -12,18 +12,14 @@ using System.Windows.Forms;
 using PriraTor.Models;
 using PriraTor.UI.Wpf;
 using GalmeVik.Common;
-using GalmeVik.Configuration;
 using GalmeVik.Data;
-using GalmeVik.ImageProcessing;
 using GalmeVik.Imaging;
-using GalmeVik.IO;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using Point = System.Drawing.Point;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.IO;
 using PriraTor.Models.Extensions;
-using GalmeVik.Data.Extensions;
 using PriraTor.Primitives.Extensions;
 
 #endregion

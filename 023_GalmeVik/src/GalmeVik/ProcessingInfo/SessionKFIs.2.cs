@@ -1,6 +1,5 @@
 using GalmeVik.Common;
 using GalmeVik.Data;
-using GalmeVik.ODBC;
 using GalmeVik.Routing;
 using ZenviVia;
 using System;

@@ -1,5 +1,4 @@
 using GalmeVik.Common;
-using GalmeVik.OCR;
 using CydaRix;
 using ZenviVia;
 using Drarivan.ImagXpressSdk;

@@ -1,7 +1,6 @@
 using ZenviVia;
 using GalmeVik.Common;
 using GalmeVik.Data;
-using GalmeVik.ODBC;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.KFI;
 using System;

@@ -1,4 +1,3 @@
-using GalmeVik.ExceptionManagement;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;

@@ -10,7 +10,6 @@ using PriraTor.Primitives.Extensions;
 using PriraTor.Serialisers;
 using GalmeVik.Common;
 using GalmeVik.Email;
-using GalmeVik.HttpServer;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
 using GalmeVik.PDF;

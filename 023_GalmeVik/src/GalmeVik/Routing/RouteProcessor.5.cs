@@ -11,7 +11,6 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
-using GalmeVik.Conversion;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
 using GalmeVik.Recognition;

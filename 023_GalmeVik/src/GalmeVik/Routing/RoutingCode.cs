@@ -1,6 +1,5 @@
 using GalmeVik.Common;
 using GalmeVik.KFI;
-using GalmeVik.Processing;
 using CydaRix;
 using ZenviVia;
 using System;

@@ -5,7 +5,6 @@ using GalmeVik.Common;
 using GalmeVik.Printing;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.KFI;
-using GalmeVik.ODBC;
 using GalmeVik.PDF;
 using System;
 using System.Net.Mail;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using GalmeVik.Common;
 using PriraTor.Models;
 using System.Runtime.InteropServices;
-using GalmeVik.ExceptionManagement;
 
 namespace GalmeVik.Scanning
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalmeVik.Common;
-using GalmeVik.Forms;
 using GalmeVik.KFI;
 using GalmeVik.Routing;
 using PriraTor.Models;

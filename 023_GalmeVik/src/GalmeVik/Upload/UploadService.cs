@@ -5,16 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using PriraTor.Interfaces;
 using GalmeVik.Common;
-using GalmeVik.Connectors.Common;
-using GalmeVik.Connectors.DBUtil;
-using GalmeVik.Destinations;
 using GalmeVik.Dialogs;
 using GalmeVik.Extensions;
 using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;
-using GalmeVik.Remoting;
 using GalmeVik.Upload;
-using GalmeVik.Validation;
 using ZenviVia;
 
 namespace GalmeVik.Upload

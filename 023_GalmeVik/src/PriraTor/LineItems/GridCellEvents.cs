@@ -21,6 +21,8 @@ namespace PriraTor.LineItems
         internal TableCellPosition Position { get; set; }
     }
 
+    internal delegate void CellChangedHandler(object sender, CellChangedEventArgs e);
+
     internal class ColumnCountChangedEventArgs : EventArgs
     {
         /// <summary>

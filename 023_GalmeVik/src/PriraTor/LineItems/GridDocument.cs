@@ -4,7 +4,6 @@ using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Data;
-using GalmeVik.Http.Response.Authentication;
 using GalmeVik.KFI;
 using GalmeVik.Settings;
 using System;

@@ -2,7 +2,6 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Extensions;
 using GalmeVik.Common;
-using GalmeVik.LineItems;
 using GalmeVik.Recognition;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using PriraTor.LineItems.Extensions;
 using PriraTor.LineItems.Infrastructure;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;

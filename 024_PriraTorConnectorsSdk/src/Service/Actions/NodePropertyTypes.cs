@@ -8,7 +8,12 @@ namespace PriraTor.Connectors.Sdk.Service.Actions
         Boolean = 0,
         Date = 1,
         DateTime = 2,
-        Number = 3,
-        Text = 4,
+        Integer = 3,
+        String = 4,
+        Float = 5,
+        TaxonomyNode = 6,
+        TaxonomyEndNode = 7,
+        DocumentContent = 8,
+        DocumentPages = 9,
     }
 }

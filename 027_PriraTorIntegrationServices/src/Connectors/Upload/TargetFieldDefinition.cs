@@ -4,12 +4,12 @@ using System.Collections.Generic;
 namespace PriraTor.IntegrationServices.Connectors.Upload
 {
     /// <summary>
-    /// Editable target field definition; its object type is always Target unless copied from a
+    /// Editable target field definition; its object type is always Field unless copied from a
     /// read-only definition.
     /// </summary>
     class TargetFieldDefinition : ICoreFieldDefinitionObject, ITargetFieldDefinition
     {
-        public FieldDefinitionObjectTypes ObjectType { get; } = FieldDefinitionObjectTypes.Target;
+        public FieldDefinitionObjectTypes ObjectType { get; } = FieldDefinitionObjectTypes.Field;
 
         public TargetFieldDefinition(string name, bool is_user_custom)
         {

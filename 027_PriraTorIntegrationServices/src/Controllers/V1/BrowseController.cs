@@ -9,7 +9,7 @@ using PriraTor.IntegrationServices.Routing;
 using PriraTor.WebServices.Core;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -102,7 +102,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
       {
          return ExecuteRequestAsync<IBrowse>(id, action_id,
             async (connector, actions, action_provider, context) => {
-               _logger.LogMessage(LogLevels.logINFORMATION, "Populating connection settings");
+               _logger.LogMessage(LogLevels.Info, "Populating connection settings");
                var connection_settings = new ConnectorSettings(_logger);
                actions.ConnectionSettings(context, connection_settings);
                // Populate runs only after ConnectionSettings has added the definitions, so
@@ -115,7 +115,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                // request omits one.
                var client_auth = ConnectorsUtil.ConvertToClientAuthorisationNonNull(request.ClientAuthorisation);
 
-               _logger.LogMessage(LogLevels.logINFORMATION, "Populating browse settings");
+               _logger.LogMessage(LogLevels.Info, "Populating browse settings");
                var browse_settings = new ConnectorSettings(_logger);
                action_provider.SettingDefinitions(context, browse_settings);
                // Browse settings are populated after the provider declares its definitions, the
@@ -123,7 +123,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                // endpoint line up with what is read back here.
                browse_settings.Populate(request.BrowseSettings, IntegrationPasswordTransform.Base64Decode);
 
-               _logger.LogMessage(LogLevels.logINFORMATION, "Calling GetNode() - Id=" + request.NodeId);
+               _logger.LogMessage(LogLevels.Info, "Calling GetNode() - Id=" + request.NodeId);
                // The node id goes to the provider unchanged; an empty string asks for the root
                // node, so empty must not be treated as missing or replaced with null before this
                // call.
@@ -158,19 +158,19 @@ namespace PriraTor.IntegrationServices.Controllers.V1
       {
          return ExecuteRequestAsync<IBrowse>(id, action_id,
             async (connector, actions, action_provider, context) => {
-               _logger.LogMessage(LogLevels.logINFORMATION, "Populating connection settings");
+               _logger.LogMessage(LogLevels.Info, "Populating connection settings");
                var connection_settings = new ConnectorSettings(_logger);
                actions.ConnectionSettings(context, connection_settings);
                connection_settings.Populate(request.ConnectionSettings, IntegrationPasswordTransform.Base64Decode);
 
                var client_auth = ConnectorsUtil.ConvertToClientAuthorisationNonNull(request.ClientAuthorisation);
 
-               _logger.LogMessage(LogLevels.logINFORMATION, "Populating browse settings");
+               _logger.LogMessage(LogLevels.Info, "Populating browse settings");
                var browse_settings = new ConnectorSettings(_logger);
                action_provider.SettingDefinitions(context, browse_settings);
                browse_settings.Populate(request.BrowseSettings, IntegrationPasswordTransform.Base64Decode);
 
-               _logger.LogMessage(LogLevels.logINFORMATION, "Calling GetNodeChildren() - Id=" + request.NodeId);
+               _logger.LogMessage(LogLevels.Info, "Calling GetNodeChildren() - Id=" + request.NodeId);
                Browse.GetChildrenResult result = await action_provider.GetChildrenAsync(context, connection_settings, client_auth, browse_settings, request.NodeId, cancellation_token).ConfigureAwait(false);
                var response = new GetNodeChildrenResponse {
                   StatusCode = result.Status.ToStatusCode(),
@@ -198,7 +198,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
       {
          switch (property_type) {
             case SdkActions.NodePropertyTypes.String:
-               return Contracts.V1.Models.Types.PropertyTypes.String;
+               return Contracts.V1.Models.Types.PropertyTypes.Text;
             case SdkActions.NodePropertyTypes.TaxonomyEndNode:
                return Contracts.V1.Models.Types.PropertyTypes.TaxonomyEndNode;
             case SdkActions.NodePropertyTypes.TaxonomyNode:

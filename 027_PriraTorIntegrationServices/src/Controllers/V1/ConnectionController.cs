@@ -17,7 +17,7 @@ using PriraTor.WebServices.Core;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json.Linq;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 using ClientAuthorisation = PriraTor.Connectors.Sdk.Service.Authorisation.ClientAuthorisation;
 using ConnectorSettings = PriraTor.IntegrationServices.Connectors.ConnectorSettings;
 using InteractiveAuthorisationParameters = PriraTor.IntegrationServices.Contracts.V1.Models.InteractiveAuthorisationParameters;
@@ -84,31 +84,31 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             return ExecuteRequestAsync(id,
                 (connector, actions, context) =>
                 {
-                    _logger.LogMessage(LogLevels.logINFORMATION, "Populating connection settings");
+                    _logger.LogMessage(LogLevels.Info, "Populating connection settings");
                     var settings = new ConnectorSettings(_logger);
                     actions.ConnectionSettings(context, settings);
                     settings.Populate(request.ConnectionSettings, IntegrationPasswordTransform.Base64Decode);
 
-                    _logger.LogMessage(LogLevels.logINFORMATION, "Getting interactive authorisation parameters");
+                    _logger.LogMessage(LogLevels.Info, "Getting interactive authorisation parameters");
                     var parameters = new PriraTor.Connectors.Sdk.Service.Authorisation.InteractiveAuthorisationParameters();
                     actions.InteractiveAuthorisationParameters(context, settings, parameters);
 
-                    var result = new InteractiveAuthorisationParameters {Type = parameters.Type};
+                    var result = new InteractiveAuthorisationParameters {Type = (InteractiveAuthorisationTypes)parameters.Type};
                     if (parameters.Type == PriraTor.Connectors.Sdk.Service.Authorisation.InteractiveAuthorisationTypes.OAuth2)
                     {
                         if (parameters.OAuth2 == null)
                         {
-                            _logger.LogMessage(LogLevels.logERROR, "Connector authorisation parameters are invalid.");
+                            _logger.LogMessage(LogLevels.Error, "Connector authorisation parameters are invalid.");
                             var body = new DetailBadRequestException<string>("Connector authorisation parameters are invalid.");
-                            return Task.FromResult<IActionResult>(StatusCode(StatusCodes.Status500InternalServerError, body));
+                            return Task.FromResult<IActionResult>(StatusCode(Microsoft.AspNetCore.Http.StatusCodes.Status500InternalServerError, body));
                         }
                         result.OAuth = new OAuth2AuthorisationParameters
                         {
                             AuthorizationEndpointUri = parameters.OAuth2.AuthorizationEndpointUri,
                             ClientId = parameters.OAuth2.ClientId,
                             ClientSecret = parameters.OAuth2.ClientSecret,
-                            GrantType = parameters.OAuth2.GrantType,
-                            RedirectUri = parameters.OAuth2.RedirectUri,
+                            GrantType = (Contracts.V1.Models.OAuth2GrantTypes)parameters.OAuth2.GrantType,
+                            RedirectUri = parameters.OAuth2.RedirectUri?.ToString(),
                             Scope = parameters.OAuth2.Scope,
                             TokenEndpointUri = parameters.OAuth2.TokenEndpointUri
                         };
@@ -117,7 +117,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                 },
                 plugin =>
                 {
-                    _logger.LogMessage(LogLevels.logINFORMATION, "Plugins do not support InteractiveAuthorisationParameters, returning defaults");
+                    _logger.LogMessage(LogLevels.Info, "Plugins do not support InteractiveAuthorisationParameters, returning defaults");
                     var result = new InteractiveAuthorisationParameters {Type = InteractiveAuthorisationTypes.None};
                     return Task.FromResult<IActionResult>(Ok(result));
                 });
@@ -136,13 +136,13 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             return ExecuteRequestAsync(id,
                 (connector, actions, context) =>
                 {
-                    _logger.LogMessage(LogLevels.logINFORMATION, "Populating connection settings");
+                    _logger.LogMessage(LogLevels.Info, "Populating connection settings");
                     var settings = new ConnectorSettings(_logger);
                     actions.ConnectionSettings(context, settings);
                     settings.Populate(request.ConnectionSettings, IntegrationPasswordTransform.Base64Decode);
 
                     ClientAuthorisation authorisation = request.ClientAuthorisation.ConvertToClientAuthorisationNonNull();
-                    _logger.LogMessage(LogLevels.logINFORMATION, "Checking user authentication/authorisation");
+                    _logger.LogMessage(LogLevels.Info, "Checking user authentication/authorisation");
                     var action_result = actions.CheckUserAuth(context, settings, authorisation);
                     var result = new CheckUserAuthResponse
                     {
@@ -154,7 +154,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                 },
                 plugin =>
                 {
-                    _logger.LogMessage(LogLevels.logINFORMATION, "Plugins do not support CheckUserAuth, returning defaults");
+                    _logger.LogMessage(LogLevels.Info, "Plugins do not support CheckUserAuth, returning defaults");
                     var result = new CheckUserAuthResponse
                     {
                         StatusCode = Contracts.V1.Response.StatusCode.Success,
@@ -177,7 +177,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             return ExecuteRequestAsync(id,
                 async (connector, actions, context) =>
                 {
-                    _logger.LogMessage(LogLevels.logINFORMATION, $"Creating HTTP request: POST {token_request.TokenEndpointUri}");
+                    _logger.LogMessage(LogLevels.Info, $"Creating HTTP request: POST {token_request.TokenEndpointUri}");
                     using (var http_client = new HttpClient())
                     {
                         var form_values = new Dictionary<string, string>
@@ -220,7 +220,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                             }
                             catch (Exception x)
                             {
-                                _logger.LogException(LogLevels.logERROR, x);
+                                _logger.LogException(LogLevels.Error, x);
                                 // Ignore any problems related to parsing the response, response will still be returned to client.
                             }
                             return Ok(token_response);

@@ -18,7 +18,7 @@ using PriraTor.IntegrationServices.Services;
 using PriraTor.IntegrationServices.Swagger;
 using PriraTor.WebServices.Core;
 using Microsoft.AspNetCore.Mvc;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 
 namespace PriraTor.IntegrationServices.Controllers.V1
 {
@@ -91,7 +91,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
 
             async Task<IActionResult> ConnectorRequestCallback(Connector connector, ConnectorActions actions, IDownload action_provider, ServiceContext context)
             {
-                _logger.LogMessage(LogLevels.logDEBUG, "Populating connection settings");
+                _logger.LogMessage(LogLevels.Debug, "Populating connection settings");
                 var connection_settings = new ConnectorSettings(_logger);
                 // Connection settings are defined by the connector and download settings by the
                 // action provider; each set is first given its definitions and then filled from
@@ -100,14 +100,14 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                 connection_settings.Populate(request.ConnectionSettings, IntegrationPasswordTransform.Base64Decode);
                 var client_authorisation = request.ClientAuthorisation.ConvertToClientAuthorisationNonNull();
 
-                _logger.LogMessage(LogLevels.logDEBUG, "Populating download settings");
+                _logger.LogMessage(LogLevels.Debug, "Populating download settings");
                 var settings = new ConnectorSettings(_logger);
                 action_provider.SettingDefinitions(context, settings);
                 // ApplyDefaults is not called here as it is in DownloadSettings, so only values
                 // present in the request reach the provider.
                 settings.Populate(request.DownloadSettings, IntegrationPasswordTransform.Base64Decode);
                 
-                _logger.LogMessage(LogLevels.logDEBUG, $"Calling GetContentStream() - Id={request.NodeId}");
+                _logger.LogMessage(LogLevels.Debug, $"Calling GetContentStream() - Id={request.NodeId}");
                 // The cancellation token is passed only to GetContentStreamAsync; the rest of the
                 // request, including the actions lock, is not tied to it.
                 var result = await action_provider.GetContentStreamAsync(context, connection_settings, client_authorisation, settings, request.NodeId, cancellation_token);
@@ -165,12 +165,12 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             }
             catch (KeyNotFoundException ex)
             {
-                _logger.LogException(LogLevels.logERROR, ex);
+                _logger.LogException(LogLevels.Error, ex);
                 return NotFound();
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevels.logERROR, ex);
+                _logger.LogException(LogLevels.Error, ex);
                 // Any other failure returns 500 with the exception object itself as the response
                 // body.
                 return StatusCode(500, ex);
@@ -200,12 +200,12 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             }
             catch (KeyNotFoundException ex)
             {
-                _logger.LogException(LogLevels.logERROR, ex);
+                _logger.LogException(LogLevels.Error, ex);
                 return NotFound();
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevels.logERROR, ex);
+                _logger.LogException(LogLevels.Error, ex);
                 return StatusCode(500, ex);
             }
         }
@@ -228,12 +228,12 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             }
             catch (KeyNotFoundException ex)
             {
-                _logger.LogException(LogLevels.logERROR, ex);
+                _logger.LogException(LogLevels.Error, ex);
                 return NotFound();
             }
             catch (Exception ex)
             {
-                _logger.LogException(LogLevels.logERROR, ex);
+                _logger.LogException(LogLevels.Error, ex);
                 return StatusCode(500, ex);
             }
         }

@@ -8,7 +8,7 @@ using PriraTor.IntegrationServices.Routing;
 using PriraTor.IntegrationServices.Swagger;
 using PriraTor.WebServices.Core;
 using Microsoft.AspNetCore.Mvc;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 
 namespace PriraTor.IntegrationServices.Controllers.V1
 {
@@ -33,7 +33,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         [SwaggerResponse(200, "Returns the details of all available integrations", type: typeof(IEnumerable<IntegrationInfo>))]
         public IActionResult Get()
         {
-            _logger.LogMessage(LogLevels.logDEBUG, "Getting integration ids unfiltered");
+            _logger.LogMessage(LogLevels.Debug, "Getting integration ids unfiltered");
 
             var connectors = _integrationsManager.Connectors.Select(connector => GetIntegrationInfo(connector));
             var plugins = _integrationsManager.UploadPlugins.Select(plugin => GetIntegrationInfo(plugin));

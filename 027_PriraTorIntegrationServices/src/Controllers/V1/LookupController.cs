@@ -9,7 +9,7 @@ using PriraTor.IntegrationServices.Integrations;
 using PriraTor.IntegrationServices.Routing;
 using PriraTor.WebServices.Core;
 using Microsoft.AspNetCore.Mvc;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;

@@ -10,7 +10,7 @@ using PriraTor.IntegrationServices.Integrations;
 using PriraTor.IntegrationServices.Routing;
 using PriraTor.WebServices.Core;
 using Microsoft.AspNetCore.Mvc;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -100,7 +100,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         {
             return ExecuteRequestAsync<ISearch>(id, action_id, async (connector, actions, actionProvider, context) =>
             {
-                _logger.LogMessage(LogLevels.LogDebugInfo, "Populating connection settings");
+                _logger.LogMessage(LogLevels.Debug, "Populating connection settings");
                 var connectionSettings = new Connectors.ConnectorSettings(_logger);
                 actions.ConnectionSettings(context, connectionSettings);
                 // Connection settings come from the connector-level actions, while search settings
@@ -110,12 +110,12 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                 connectionSettings.Populate(request.ConnectionSettings, IntegrationPasswordTransform.Base64Decode);
                 var authorisation = request.ClientAuthorisation.ConvertToClientAuthorisationNonNull();
 
-                _logger.LogMessage(LogLevels.LogDebugInfo, "Populating search settings");
+                _logger.LogMessage(LogLevels.Debug, "Populating search settings");
                 var settings = new Connectors.ConnectorSettings(_logger);
                 actionProvider.SettingDefinitions(context, settings);
                 settings.Populate(request.SearchSettings, IntegrationPasswordTransform.Base64Decode);
 
-                _logger.LogMessage(LogLevels.LogDebugInfo, "Getting search types from integration");
+                _logger.LogMessage(LogLevels.Debug, "Getting search types from integration");
                 // The cancellation token from the HTTP request is passed through, so the plugin
                 // call can stop early when the client aborts.
                 var plugin_response = await actionProvider.GetSearchTypesAsync(context, connectionSettings, authorisation, settings, cancellation_token);
@@ -149,12 +149,12 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         {
             return ExecuteRequestAsync<ISearch>(id, action_id, async (connector, actions, actionProvider, context) =>
             {
-                _logger.LogMessage(LogLevels.LogDebugInfo, "Populating connection settings");
+                _logger.LogMessage(LogLevels.Debug, "Populating connection settings");
                 var connectionSettings = new Connectors.ConnectorSettings(_logger);
                 actions.ConnectionSettings(context, connectionSettings);
                 connectionSettings.Populate(request.ConnectionSettings, IntegrationPasswordTransform.Base64Decode);
 
-                _logger.LogMessage(LogLevels.LogDebugInfo, "Populating search settings");
+                _logger.LogMessage(LogLevels.Debug, "Populating search settings");
                 var settings = new Connectors.ConnectorSettings(_logger);
                 actionProvider.SettingDefinitions(context, settings);
                 settings.Populate(request.SearchSettings, IntegrationPasswordTransform.Base64Decode);
@@ -163,12 +163,12 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                 // SearchTypes. Neither populate step reads it, so the order does not matter.
                 var authorisation = request.ClientAuthorisation.ConvertToClientAuthorisationNonNull();
 
-                _logger.LogMessage(LogLevels.LogDebugInfo, "Converting search query");
+                _logger.LogMessage(LogLevels.Debug, "Converting search query");
                 // This conversion throws ArgumentException for an unmapped operator before the
                 // plugin is called. It also dereferences SearchQuery, so a request without one
                 // fails here.
                 var queryData = ToSearchQuery(request.SearchQuery);
-                _logger.LogMessage(LogLevels.LogDebugInfo, "Performing search");
+                _logger.LogMessage(LogLevels.Debug, "Performing search");
                 // ParentId is passed through unchanged. Whether a null value means a search from
                 // the root is left to the plugin.
                 var plugin_response = await actionProvider.SearchNodesAsync(context, connectionSettings, authorisation, settings, queryData, request.ParentId, cancellation_token);
@@ -203,10 +203,10 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         {
             switch (property_type)
             {
-                case NodePropertyTypes.String: return PropertyTypes.String;
+                case NodePropertyTypes.String: return PropertyTypes.Text;
                 case NodePropertyTypes.DateTime: return PropertyTypes.DateTime;
-                case NodePropertyTypes.Float: return PropertyTypes.Float;
-                case NodePropertyTypes.Integer: return PropertyTypes.Integer;
+                case NodePropertyTypes.Float: return PropertyTypes.Number;
+                case NodePropertyTypes.Integer: return PropertyTypes.Number;
                 case NodePropertyTypes.Boolean: return PropertyTypes.Boolean;
                 default: throw new ArgumentException($"Property type '{property_type}' is not supported");
             }
@@ -265,7 +265,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         {
             switch (filter_operator)
             {
-                case Contracts.V1.Models.Types.FilterOperators.EqualTo: return PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.EqualTo;
+                case Contracts.V1.Models.Types.FilterOperators.Equals: return PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.Equals;
                 case Contracts.V1.Models.Types.FilterOperators.Contains: return PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.Contains;
                 case Contracts.V1.Models.Types.FilterOperators.StartsWith: return PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.StartsWith;
                 case Contracts.V1.Models.Types.FilterOperators.EndsWith: return PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.EndsWith;
@@ -281,7 +281,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         {
             switch (filter_operator)
             {
-                case PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.EqualTo: return Contracts.V1.Models.Types.FilterOperators.EqualTo;
+                case PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.Equals: return Contracts.V1.Models.Types.FilterOperators.Equals;
                 case PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.Contains: return Contracts.V1.Models.Types.FilterOperators.Contains;
                 case PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.StartsWith: return Contracts.V1.Models.Types.FilterOperators.StartsWith;
                 case PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.EndsWith: return Contracts.V1.Models.Types.FilterOperators.EndsWith;

@@ -3,7 +3,7 @@ using PriraTor.IntegrationServices.Routing;
 using PriraTor.WebServices.Core;
 using PriraTor.WebServices.Metrics;
 using Microsoft.AspNetCore.Mvc;
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 using System;
 using System.Reflection;
 

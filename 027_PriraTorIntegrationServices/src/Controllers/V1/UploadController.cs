@@ -24,7 +24,7 @@ using PriraTor.IntegrationServices.Contracts.V1;
 using PriraTor.IntegrationServices.Contracts.V1.Models;
 using PriraTor.IntegrationServices.Contracts.V1.Request;
 
-using Swashbuckle.AspNetCore.SwaggerGen;
+using Swashbuckle.AspNetCore.Annotations;
 
 namespace PriraTor.IntegrationServices.Controllers.V1
 {
@@ -46,7 +46,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         public Task<IActionResult> BrowseSettings(string id)
         {
             return ExecuteRequestAsync(id,
-                connector_request: (connector, actions, context) =>
+                connector_callback: (connector, actions, context) =>
                 {
                     var info = actions.GetActionDescriptorsOfType<IUpload>().Select(descriptor => new ActionInfo
                     {
@@ -57,7 +57,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
 
                     return Task.FromResult((IActionResult)Ok(info));
                 },
-                plugin_request: (plugin) =>
+                plugin_callback: (plugin) =>
                 {
                     var info = new List<ActionInfo>
                     {
@@ -81,7 +81,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             [FromQuery] string action_id = default, CancellationToken cancellation_token = default)
         {
             return ExecuteRequestAsync<IUpload>(id, action_id,
-                connector_request: async (connector, actions, action_provider, context) =>
+                connector_callback: async (connector, actions, action_provider, context) =>
                 {
                     // We don't default connector settings so that future updates get applied as appropriate
 
@@ -126,7 +126,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
 
                     return Ok(response);
                 },
-                plugin_request: (plugin) =>
+                plugin_callback: (plugin) =>
                 {
                     var upload_settings = plugin.UploadSettings;
                     // Plugin settings follow the same order as the connector path: defaults first,
@@ -156,7 +156,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
             [FromQuery] string action_id = default, CancellationToken cancellation_token = default)
         {
             return ExecuteRequestAsync<IUpload>(id, action_id,
-                connector_request: async (connector, actions, action_provider, context) =>
+                connector_callback: async (connector, actions, action_provider, context) =>
                 {
                     var connection_settings = new ConnectorSettings(_logger);
                     actions.ConnectionSettings(context, connection_settings); //get connection settings that will be applied to all actions.
@@ -185,7 +185,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                     // The overall status stays Success unless the custom field lookup fails; a
                     // failure is still returned as a 200 response with its status and errors in
                     // the body.
-                    StatusCode status_code = StatusCode.Success; //overall status
+                    StatusCode status_code = StatusCodes.Success; //overall status
                     // When the lookup is skipped or fails, the response carries the custom fields
                     // the caller sent.
                     var custom_fields = current_field_set.CustomFields.Cast<TargetField>();
@@ -204,7 +204,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
 
                         // Custom fields are replaced only on success, so on failure the caller's
                         // own fields come back alongside the errors rather than an empty list.
-                        if (result.Status == StatusCode.Success)
+                        if (result.Status == StatusCodes.Success)
                         {
                             //translate back to models
                             custom_fields = custom_fields_view.Fields.OfType<TargetFieldDefinition>()
@@ -232,7 +232,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
 
                     return Ok(response);
                 },
-                plugin_request: (plugin) =>
+                plugin_callback: (plugin) =>
                 {
                     // The plugin's connection and upload settings are populated in place with the
                     // request values before the command runs.
@@ -262,7 +262,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
 
                     var response = new UpdateUploadPropertiesResponse()
                     {
-                        StatusCode = output.Success ? ApiStatusCode.Success : ApiStatusCode.Failure,
+                        StatusCode = output.Success ? ApiStatusCode.Success : ApiStatusCode.Error,
                         Errors = output.Errors,
                         UploadSettings = output.UploadSettings,
                         BuiltinFields = output.BuiltinFields,

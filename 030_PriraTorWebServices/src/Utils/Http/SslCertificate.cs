@@ -16,6 +16,7 @@ namespace PriraTor.WebServices.Utils.Http
 	using Org.BouncyCastle.Security;
 	using Org.BouncyCastle.Utilities;
 	using Org.BouncyCastle.X509;
+	using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
 	public  class CreateSslCertificateOptions
 	{

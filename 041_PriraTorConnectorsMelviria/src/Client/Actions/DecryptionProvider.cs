@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Core;
-using EDesigner = PriraTor.Connectors.Sdk.Core.Designer;
 
 
 namespace PriraTor.Connectors.Melviria.Client.Actions
@@ -18,7 +17,7 @@ namespace PriraTor.Connectors.Melviria.Client.Actions
 
             display_values.Clear();
             display_values.Add(Library.PatientUtil.DecryptPatientId(patient_id, seed).ToString());
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
     }
 }

@@ -48,7 +48,7 @@ namespace PriraTor.Connectors.Melviria.Client.Actions
         {
             returns_hidden_data = false;
 
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
 
         public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
@@ -58,8 +58,8 @@ namespace PriraTor.Connectors.Melviria.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.MultiLineText;
-            return ActionResult.Successful;
+            field_type = KfiFieldTypes.LongText;
+            return ActionResult.Success;
         }
 
         public ActionResult ShowBrowseDialog(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
@@ -72,7 +72,7 @@ namespace PriraTor.Connectors.Melviria.Client.Actions
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Patient ID is required to perform this operation");
                     context.LogUserErrorMessage("Patient ID is required to perform this operation");
-                    return ActionResult.Unsuccessful;
+                    return ActionResult.Failure;
                 }
 
                 int? seed = null;
@@ -87,7 +87,7 @@ namespace PriraTor.Connectors.Melviria.Client.Actions
                     {
                         context.LogDebugMessage(LogLevel.Warning, "Unlock Code is not a valid number");
                         context.LogUserErrorMessage("Unlock Code is not a valid number");
-                        return ActionResult.Unsuccessful;
+                        return ActionResult.Failure;
                     }
                 }
 
@@ -98,7 +98,7 @@ namespace PriraTor.Connectors.Melviria.Client.Actions
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
 
-                return ActionResult.Unsuccessful;
+                return ActionResult.Failure;
             }
         }
     }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Core;
-using EDesigner = PriraTor.Connectors.Sdk.Core.Designer;
 
 
 namespace PriraTor.Connectors.Melviria.Client.Actions
@@ -18,14 +17,14 @@ namespace PriraTor.Connectors.Melviria.Client.Actions
             {
                 context.LogDebugMessage(LogLevel.Warning, "Patient ID is not a valid number '" + patient_id + "'");
                 context.LogUserErrorMessage("Patient ID is not a valid number '" + patient_id + "'");
-                return ActionResult.Unsuccessful;
+                return ActionResult.Failure;
             }
 
             context.LogDebugMessage(LogLevel.Trace, "Encrypting patient id '" + patient_id + "'");
 
             display_values.Clear();
             display_values.Add(Library.PatientUtil.EncryptPatientId(id, seed));
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
             {
                 Library.PatientUtil.DecryptPatientId(patient_id, seed).ToString()
             };
-            return new LookupValuesResult(StatusCodes.Successful, values);
+            return new LookupValuesResult(StatusCodes.Success, values);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service;
+using Authorisation = PriraTor.Connectors.Sdk.Service.Authorisation;
 using PriraTor.Connectors.Sdk.Service.Actions;
 using PriraTor.Connectors.Sdk.Service.Actions.Lookup;
 
@@ -42,7 +43,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
                 if (String.IsNullOrWhiteSpace(settings.PatientId))
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Patient ID is required to perform this operation");
-                    return new LookupValuesResult(StatusCodes.Information, "Patient ID is required to perform this operation");
+                    return new LookupValuesResult(StatusCodes.Error, "Patient ID is required to perform this operation");
                 }
 
                 int? seed = null;
@@ -56,7 +57,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
                     catch
                     {
                         context.LogDebugMessage(LogLevel.Warning, "Unlock Code is not a valid number");
-                        return new LookupValuesResult(StatusCodes.Information, "Unlock Code is not a valid number");
+                        return new LookupValuesResult(StatusCodes.Error, "Unlock Code is not a valid number");
                     }
                 }
 
@@ -66,7 +67,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
             {
                 context.LogException(LogLevel.Error, ex);
 
-                return new LookupValuesResult(StatusCodes.Information, ex.Message);
+                return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
         }
 

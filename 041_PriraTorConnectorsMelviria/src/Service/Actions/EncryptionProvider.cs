@@ -17,7 +17,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
             if (!long.TryParse(patient_id, out long id))
             {
                 context.LogDebugMessage(LogLevel.Warning, "Patient ID is not a valid number '" + patient_id + "'");
-                return new LookupValuesResult(StatusCodes.Information, "Patient ID is not a valid number '" + patient_id + "'");
+                return new LookupValuesResult(StatusCodes.Error, "Patient ID is not a valid number '" + patient_id + "'");
             }
 
             context.LogDebugMessage(LogLevel.Trace, "Encrypting patient id '" + patient_id + "'");
@@ -26,7 +26,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
             {
                 Library.PatientUtil.EncryptPatientId(id, seed)
             };
-            return new LookupValuesResult(StatusCodes.Successful, values);
+            return new LookupValuesResult(StatusCodes.Success, values);
         }
     }
 }

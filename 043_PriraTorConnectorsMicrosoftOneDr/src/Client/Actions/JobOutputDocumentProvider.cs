@@ -83,7 +83,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
         if (!_connector.CreateClient(context, connection_settings, out var client))
         {
-          return ActionResult.Failed;
+          return ActionResult.Failure;
         }
 
         // OutputFolder holds the serialised pair written by OnBrowseSetting, split here into drive
@@ -103,9 +103,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
       }
       catch (Exception ex)
       {
-        context.LogException(LogLevel.DEBUG, ex);
+        context.LogException(LogLevel.Debug, ex);
         context.LogUserErrorMessage("OutputDocument Ex: " + ex.Message);
-        return ActionResult.Failed;
+        return ActionResult.Failure;
       }
     }
 
@@ -131,7 +131,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
           DriveItem item = null;
 
-          e.Context.LogDebugMessage(LogLevel.TRACE, "Showing Browse Form");
+          e.Context.LogDebugMessage(LogLevel.Trace, "Showing Browse Form");
 
           // Show browse dialog, and get response
           if (DialogUtil.ShowBrowseWindow(presenter, e.Context, settings.FormPosition, out item) == true)
@@ -139,14 +139,14 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
             // Saved in the same serialised form that OutputDocument deserialises.
             e.NewValue = IdHandler.Serialise(item.ParentReference.DriveId, item.Id);
             
-            e.Context.LogDebugMessage(LogLevel.TRACE, $"Item returned = Drive Id: {item.ParentReference.DriveId}, Item Id: {item.Id}");
+            e.Context.LogDebugMessage(LogLevel.Trace, $"Item returned = Drive Id: {item.ParentReference.DriveId}, Item Id: {item.Id}");
             return;
           }
         }
       }
       catch (Exception ex)
       {
-        e.Context.LogException(LogLevel.DEBUG, ex);
+        e.Context.LogException(LogLevel.Debug, ex);
         e.Context.LogUserErrorMessage("OnBrowseSetting Ex: " + ex.Message);
       }
 

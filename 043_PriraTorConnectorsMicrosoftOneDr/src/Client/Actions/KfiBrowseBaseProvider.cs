@@ -93,16 +93,16 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         // opens.
         if (!_connector.CreateClient(context, connection_settings, out var client))
         {
-          return ActionResult.Failed;
+          return ActionResult.Failure;
         }
 
         return ShowWindow(context, settings, client, display_values, hidden_values);
       }
       catch (Exception ex)
       {
-        context.LogException(LogLevel.DEBUG, ex);
+        context.LogException(LogLevel.Debug, ex);
         context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-        return ActionResult.Failed;
+        return ActionResult.Failure;
       }
     }
 
@@ -130,7 +130,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
           DriveItem item = null;
 
-          e.Context.LogDebugMessage(LogLevel.TRACE, "Showing Browse Form");
+          e.Context.LogDebugMessage(LogLevel.Trace, "Showing Browse Form");
 
           // Show browse dialog, and get response
           if (DialogUtil.ShowBrowseWindow(presenter, e.Context, settings.FormPosition, out item) == true)
@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
             // The stored value is the serialised pair of drive id and item id, the form
             // IdHandler.Deserialise reads back.
             e.NewValue = IdHandler.Serialise(item.ParentReference.DriveId, item.Id);
-            e.Context.LogDebugMessage(LogLevel.TRACE, $"Item returned = Drive Id: {item.ParentReference.DriveId}, Item Id: {item.Id}");
+            e.Context.LogDebugMessage(LogLevel.Trace, $"Item returned = Drive Id: {item.ParentReference.DriveId}, Item Id: {item.Id}");
             // Returning here skips the final cancel, so only a confirmed selection changes the
             // setting.
             return;
@@ -147,7 +147,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
       }
       catch (Exception ex)
       {
-        e.Context.LogException(LogLevel.DEBUG, ex);
+        e.Context.LogException(LogLevel.Debug, ex);
         e.Context.LogUserErrorMessage("OnBrowseSetting Ex: " + ex.Message);
       }
 

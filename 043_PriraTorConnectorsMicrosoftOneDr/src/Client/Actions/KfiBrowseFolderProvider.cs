@@ -34,7 +34,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
       DriveItem item = null;
 
-      context.LogDebugMessage(LogLevel.TRACE, "Showing Browse Form");
+      context.LogDebugMessage(LogLevel.Trace, "Showing Browse Form");
 
       // Show browse dialog, and get response
       if (DialogUtil.ShowBrowseWindow(presenter, context, settings.FormPosition, out item) == true)

@@ -110,7 +110,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
           DriveItem item = null;
 
-          e.Context.LogDebugMessage(LogLevel.TRACE, "Showing Browse Form");
+          e.Context.LogDebugMessage(LogLevel.Trace, "Showing Browse Form");
 
           // Show browse dialog, and get response
           if (DialogUtil.ShowBrowseWindow(presenter, e.Context, settings.FormPosition, out item) == true)
@@ -118,14 +118,14 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
             // Saved in the serialised form that ImportDocuments deserialises.
             e.NewValue = IdHandler.Serialise(item.ParentReference.DriveId, item.Id);
             
-            e.Context.LogDebugMessage(LogLevel.TRACE, $"Item returned = Drive Id: {item.ParentReference.DriveId}, Item Id: {item.Id}");
+            e.Context.LogDebugMessage(LogLevel.Trace, $"Item returned = Drive Id: {item.ParentReference.DriveId}, Item Id: {item.Id}");
             return;
           }
         }
       }
       catch (Exception ex)
       {
-        e.Context.LogException(LogLevel.DEBUG, ex);
+        e.Context.LogException(LogLevel.Debug, ex);
         e.Context.LogUserErrorMessage("OnBrowseSetting Ex: " + ex.Message);
       }
 
@@ -147,7 +147,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
         if (!_connector.CreateClient(context, connection_settings, out var client))
         {
-          return ActionResult.Failed;
+          return ActionResult.Failure;
         }
 
         // Both lists are joined with "|" after null entries are removed; an empty list gives an
@@ -170,16 +170,16 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         if (result.Success == false)
         {
           context.LogUserErrorMessage($"Download of files from Microsoft OneDrive failed");
-          return ActionResult.Failed;
+          return ActionResult.Failure;
         }
 
         return ActionResult.Success;
       }
       catch (Exception ex)
       {
-        context.LogException(LogLevel.DEBUG, ex);
+        context.LogException(LogLevel.Debug, ex);
         context.LogUserErrorMessage("ImportDocuments Ex: " + ex.Message);
-        return ActionResult.Failed;
+        return ActionResult.Failure;
       }
     }
   }

@@ -112,7 +112,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                             result = ActionResult.Success;
                         }
                         else
-                            result = ActionResult.Failed;
+                            result = ActionResult.Failure;
                         break;
 
                     case Fields.FIELD_NAME_FOLDER:
@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                             result = ActionResult.Success;
                         }
                         else
-                            result = ActionResult.Failed;
+                            result = ActionResult.Failure;
                         break;
 
                         // The upload mode picker returns null on cancel, and that is reported as
@@ -143,12 +143,12 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                                 result = ActionResult.Success;
                             }
                             else
-                                result = ActionResult.Failed;
+                                result = ActionResult.Failure;
                             break;
 
 
                     default:
-                        result = ActionResult.Failed;
+                        result = ActionResult.Failure;
                         break;
                 }
             }
@@ -246,7 +246,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                 if (one_drive_item?.Success == true)
                     return ActionResult.Success;
 
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             catch (Exception ex)
             {

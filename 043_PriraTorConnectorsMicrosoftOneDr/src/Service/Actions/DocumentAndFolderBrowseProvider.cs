@@ -75,9 +75,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 ActionResult login_result = _connector.CreateClient(context, connection_settings, client_authorisation, out client);
 
                 // was there an error
-                if (login_result.Status != StatusCodes.SUCCESS)
+                if (login_result.Status != StatusCodes.Success)
                 {
-                    context.LogDebugMessage(LogLevel.WARNING, "Error logging on");
+                    context.LogDebugMessage(LogLevel.Warning, "Error logging on");
                     // The login status is passed through unchanged so the caller sees the same
                     // code the connector produced, with "Error logging on" placed ahead of the
                     // connector's own errors.
@@ -107,24 +107,24 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 {
                     // A failed lookup is reported as a bad path rather than the client's own
                     // status, so the caller cannot tell not-found from other errors.
-                    context.LogDebugMessage(LogLevel.WARNING, $"Browse failed - {native_file.ErrorMessage}");
-                    return new GetNodeResult(StatusCodes.E_BADPATH, new[] { "Browse failed", native_file.ErrorMessage });
+                    context.LogDebugMessage(LogLevel.Warning, $"Browse failed - {native_file.ErrorMessage}");
+                    return new GetNodeResult(StatusCodes.NotFound, new[] { "Browse failed", native_file.ErrorMessage });
                 }
 
                 // return the results
-                return new GetNodeResult(StatusCodes.SUCCESS, display_properties, selected_node);
+                return new GetNodeResult(StatusCodes.Success, display_properties, selected_node);
             }
             catch (OneDriveClientException oe) when (oe.StatusCode == HttpStatusCode.Unauthorized)
             {
                 // Only a 401 from the client maps to REAUTH so the user can re-authorise; any
                 // other failure, including other HTTP errors, falls to the catch below.
-                return new GetNodeResult(StatusCodes.REAUTH, oe.Message);
+                return new GetNodeResult(StatusCodes.Unauthorised, oe.Message);
             }
             catch (Exception e)
             {
-                context.LogException(LogLevel.ERROR, e, false);
+                context.LogException(LogLevel.Error, e, false);
                 // Every other exception is logged and reported as a bad path with its message.
-                return new GetNodeResult(StatusCodes.E_BADPATH, e.Message);
+                return new GetNodeResult(StatusCodes.NotFound, e.Message);
             }
         }
 
@@ -148,9 +148,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 ActionResult login_result = _connector.CreateClient(context, connection_settings, client_authorisation, out client);
 
                 // was there an error
-                if (login_result.Status != StatusCodes.SUCCESS)
+                if (login_result.Status != StatusCodes.Success)
                 {
-                    context.LogDebugMessage(LogLevel.WARNING, "Error logging on");
+                    context.LogDebugMessage(LogLevel.Warning, "Error logging on");
                     // The login status is passed through unchanged, with "Error logging on" ahead
                     // of the connector's errors.
                     return new GetChildrenResult(login_result.Status, new[] { "Error logging on" }.Concat(login_result.Errors));
@@ -202,14 +202,14 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 else
                 {
                     // The check itself failed, so its error message is returned as a bad path.
-                    return new GetChildrenResult(StatusCodes.E_BADPATH, is_directory.ErrorMessage);
+                    return new GetChildrenResult(StatusCodes.NotFound, is_directory.ErrorMessage);
                 }
 
                 // check for folder
                 if (browse_result == null)
                 {
                     // Reached only when the target is not a directory.
-                    return new GetChildrenResult(StatusCodes.E_BADPATH, "Path was not a folder");
+                    return new GetChildrenResult(StatusCodes.NotFound, "Path was not a folder");
                 }
 
                 // return the results
@@ -217,20 +217,20 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 {
                     // browse_nodes is non-null here because it is set whenever browse_result
                     // succeeds.
-                    return new GetChildrenResult(StatusCodes.SUCCESS, display_properties, browse_nodes);
+                    return new GetChildrenResult(StatusCodes.Success, display_properties, browse_nodes);
                 }
 
                 // The listing ran but failed; its error message is returned as a bad path.
-                return new GetChildrenResult(StatusCodes.E_BADPATH, browse_result?.ErrorMessage);
+                return new GetChildrenResult(StatusCodes.NotFound, browse_result?.ErrorMessage);
             }
             catch (OneDriveClientException oe) when (oe.StatusCode == HttpStatusCode.Unauthorized)
             {
-                return new GetChildrenResult(StatusCodes.REAUTH, oe.Message);
+                return new GetChildrenResult(StatusCodes.Unauthorised, oe.Message);
             }
             catch (Exception e)
             {
-                context.LogException(LogLevel.ERROR, e, false);
-                return new GetChildrenResult(StatusCodes.E_BADPATH, e.Message);
+                context.LogException(LogLevel.Error, e, false);
+                return new GetChildrenResult(StatusCodes.NotFound, e.Message);
             }
         }
 

@@ -48,9 +48,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 ActionResult login_result = _connector.CreateClient(context, connection_settings, client_authorisation, out client);
 
                 // was there an error
-                if (login_result.Status != StatusCodes.SUCCESS)
+                if (login_result.Status != StatusCodes.Success)
                 {
-                    context.LogDebugMessage(LogLevel.WARNING, "Error logging on");
+                    context.LogDebugMessage(LogLevel.Warning, "Error logging on");
                     // The login status is passed through unchanged, with "Error logging on" ahead
                     // of the connector's errors.
                     return new GetContentStreamResult(login_result.Status, new[] { "Error logging on" }.Concat(login_result.Errors));
@@ -68,7 +68,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 var drive_id = ids.Item1;
                 var item_id = ids.Item2;
 
-                context.LogDebugMessage(LogLevel.DEBUG, $"Getting document by id '{node_id}'");
+                context.LogDebugMessage(LogLevel.Debug, $"Getting document by id '{node_id}'");
 
                 FileStream stream = null;
 
@@ -82,7 +82,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 if (!download_result.Success)
                 {
                     // Download failures are reported as a bad path with the client's message.
-                    return new GetContentStreamResult(StatusCodes.E_BADPATH, download_result.ErrorMessage);
+                    return new GetContentStreamResult(StatusCodes.NotFound, download_result.ErrorMessage);
                 }
 
                 // the file name should be returned
@@ -91,8 +91,8 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 // open up a stream on the file
                 var file = Path.Combine(temp_path, file_name);
 
-                context.LogDebugMessage(LogLevel.DEBUG, $"Downloaded file from Microsoft OneDrive: {node_id}");
-                context.LogDebugMessage(LogLevel.DEBUG, $"Opening file stream with DeleteOnClose option '{file}'");
+                context.LogDebugMessage(LogLevel.Debug, $"Downloaded file from Microsoft OneDrive: {node_id}");
+                context.LogDebugMessage(LogLevel.Debug, $"Opening file stream with DeleteOnClose option '{file}'");
 
                 // DeleteOnClose removes the temp copy once the caller disposes the stream, so the
                 // caller owns the stream and must close it. OpenOrCreate means a missing file
@@ -103,7 +103,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 // the downloaded name, not the temp path itself.
                 return new GetContentStreamResult
                 {
-                    Status = StatusCodes.SUCCESS,
+                    Status = StatusCodes.Success,
                     FileName = FileSystemUtil.GenerateVersionedFilePath(file_name),
                     ContentLength = stream.Length,
                     ContentStream = stream
@@ -112,12 +112,12 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
             catch (OneDriveClientException oe) when (oe.StatusCode == HttpStatusCode.Unauthorized)
             {
                 // Only a 401 maps to REAUTH; other failures are logged below as a bad path.
-                return new GetContentStreamResult(StatusCodes.REAUTH, oe.Message);
+                return new GetContentStreamResult(StatusCodes.Unauthorised, oe.Message);
             }
             catch (Exception e)
             {
-                context.LogException(LogLevel.ERROR, e, false);
-                return new GetContentStreamResult(StatusCodes.E_BADPATH, "GetContentStreamAsync Ex: " + e.Message);
+                context.LogException(LogLevel.Error, e, false);
+                return new GetContentStreamResult(StatusCodes.NotFound, "GetContentStreamAsync Ex: " + e.Message);
             }
         }
 
@@ -145,7 +145,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
             public static bool SettingDefinitions(IContext context, ISettings download_settings)
             {
                 download_settings.AddTextSetting(IMPORT_FILE_PATH_PARAM_ID, "Import File Path",
-                    "Enter the file id in Microsoft OneDrive to import from.", TextBoxValidations.NONE, "");
+                    "Enter the file id in Microsoft OneDrive to import from.", TextBoxValidations.None, "");
 
                 // Off by default, so downloads leave the source file in OneDrive unless this is
                 // ticked.

@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
             ClientAuthorisation client_authorisation, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields, CancellationToken cancellation_token)
         {
             // No custom fields are offered; only the built-in Folder field is used.
-            return new ActionResult(StatusCodes.SUCCESS);
+            return new ActionResult(StatusCodes.Success);
         }
 
         /// <summary>
@@ -96,9 +96,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 ActionResult login_result = _connector.CreateClient(context, connection_settings, client_authorisation, out client);
 
                 // was there an error
-                if (login_result.Status != StatusCodes.SUCCESS)
+                if (login_result.Status != StatusCodes.Success)
                 {
-                    context.LogDebugMessage(LogLevel.WARNING, "Error logging on");
+                    context.LogDebugMessage(LogLevel.Warning, "Error logging on");
                     // The login status is passed through unchanged, with "Error logging on" ahead
                     // of the connector's errors.
                     return new ActionResult(login_result.Status, new[] { "Error logging on" }.Concat(login_result.Errors));
@@ -110,34 +110,34 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 var folder_id = ids.Item2;
                 var drive_id = ids.Item1;
 
-                context.LogDebugMessage(LogLevel.DEBUG, $"Uploading document to Microsoft OneDrive");
+                context.LogDebugMessage(LogLevel.Debug, $"Uploading document to Microsoft OneDrive");
 
                 var file_result = await client.UploadFileAsync(document_path, folder_id, drive_id).ConfigureAwait(false);
 
                 // A null result is treated as a failure, not a success.
                 if (file_result?.Success == true)
                 {
-                    context.LogDebugMessage(LogLevel.DEBUG, $"Uploading document completed");
-                    context.LogDebugMessage(LogLevel.TRACE, $"Adding document reference: DocumentId={file_result.Value.Id}");
+                    context.LogDebugMessage(LogLevel.Debug, $"Uploading document completed");
+                    context.LogDebugMessage(LogLevel.Trace, $"Adding document reference: DocumentId={file_result.Value.Id}");
 
                     // The new OneDrive item id is recorded as the DOCID reference, so later steps
                     // can find the uploaded document.
-                    document_references.Add("DOCID", "Document ID", file_result.Value.Id, file_result.Value.Id, file_result.Value.Id, DocumentReferenceTypes.ARBITRARY);
+                    document_references.Add("DOCID", "Document ID", file_result.Value.Id, file_result.Value.Id, file_result.Value.Id, DocumentReferenceTypes.Custom);
 
-                    return new ActionResult(StatusCodes.SUCCESS);
+                    return new ActionResult(StatusCodes.Success);
                 }
 
-                return new ActionResult(StatusCodes.E_BADPATH, $"Document Upload failed - {file_result.ErrorMessage}");
+                return new ActionResult(StatusCodes.NotFound, $"Document Upload failed - {file_result.ErrorMessage}");
             }
             catch (OneDriveClientException oe) when (oe.StatusCode == HttpStatusCode.Unauthorized)
             {
                 // Only a 401 maps to REAUTH; other failures are logged below as a bad path.
-                return new ActionResult(StatusCodes.REAUTH, oe.Message);
+                return new ActionResult(StatusCodes.Unauthorised, oe.Message);
             }
             catch (Exception e)
             {
-                context.LogException(LogLevel.ERROR, e, false);
-                return new ActionResult(StatusCodes.E_BADPATH, e.Message);
+                context.LogException(LogLevel.Error, e, false);
+                return new ActionResult(StatusCodes.NotFound, e.Message);
             }
         }
 
@@ -201,7 +201,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 // Folder is the one built-in field and is added as a String field.
                 upload_field_set.AddField(FIELD_NAME_FOLDER, "", true, FIELD_TYPES, FIELD_TYPE_STRING);
 
-                return new ActionResult(StatusCodes.SUCCESS);
+                return new ActionResult(StatusCodes.Success);
             }
         }
     }

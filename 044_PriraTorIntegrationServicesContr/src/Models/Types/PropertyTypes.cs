@@ -36,5 +36,29 @@ public enum PropertyTypes
 	/// Text property type.
 	/// </summary>
 	[EnumMember(Value = "TEXT")]
-	Text
+	Text,
+
+	/// <summary>
+	/// Taxonomy node property type.
+	/// </summary>
+	[EnumMember(Value = "TAXONOMY-NODE")]
+	TaxonomyNode,
+
+	/// <summary>
+	/// Taxonomy end node property type.
+	/// </summary>
+	[EnumMember(Value = "TAXONOMY-END-NODE")]
+	TaxonomyEndNode,
+
+	/// <summary>
+	/// Document content property type.
+	/// </summary>
+	[EnumMember(Value = "DOCUMENT-CONTENT")]
+	DocumentContent,
+
+	/// <summary>
+	/// Document pages property type.
+	/// </summary>
+	[EnumMember(Value = "DOCUMENT-PAGES")]
+	DocumentPages
 }

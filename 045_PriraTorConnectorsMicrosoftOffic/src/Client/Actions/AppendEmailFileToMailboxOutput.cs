@@ -107,7 +107,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 // The client is created before the mailbox is checked, so a bad connection is
                 // reported even when no mailbox is set.
                 if (!_connector.CreateClient(context, connection_settings, out var client))
-                    return ActionResult.ActionError;
+                    return ActionResult.Error;
 
                 // A moniker can deserialise with an empty ID, so an empty mailbox is rejected here
                 // rather than sent to the service.
@@ -116,7 +116,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                     context.LogDebugMessage(LogLevel.Error, $"A valid mailbox is required.");
                     context.LogUserErrorMessage($"A valid mailbox is required.");
 
-                    return ActionResult.ActionError;
+                    return ActionResult.Error;
                 }
 
                 // Task.Run moves the async call onto the thread pool before blocking on Result, so
@@ -125,7 +125,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 var folderResult = Task.Run(() => client.AppendEmlToMailboxAsync(document_path, settings.Mailbox)).Result;
                 if (folderResult.Success)
                 {
-                    context.LogDebugMessage(LogLevel.Information, $"Adding document reference: DocumentId={folderResult.Value.Id}");
+                    context.LogDebugMessage(LogLevel.Info, $"Adding document reference: DocumentId={folderResult.Value.Id}");
                     // The new message ID is recorded as the key, display value and value of the
                     // DOCID reference.
                     document_references.Add("DOCID", "Document ID", folderResult.Value.Id, folderResult.Value.Id, folderResult.Value.Id, Sdk.Core.DocumentReferenceTypes.Literal);
@@ -135,13 +135,13 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
 
                 context.LogDebugMessage(LogLevel.Error, folderResult.ErrorMessage);
                 context.LogUserErrorMessage(folderResult.ErrorMessage);
-                return ActionResult.ActionError;
+                return ActionResult.Error;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Warning, ex);
                 context.LogUserErrorMessage($"OutputDocument Ex: {ex.Message}");
-                return ActionResult.ActionError;
+                return ActionResult.Error;
             }
         }
 

@@ -163,7 +163,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 // The client is created before the fields are read, so a connection failure is
                 // reported first.
                 if (!_connector.CreateClient(context, connection_settings, out var client))
-                    return ActionResult.ActionError;
+                    return ActionResult.Error;
                 
                 var fields = new Fields();
                 fields.Load(upload_field_set);
@@ -179,7 +179,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 // ErrorMessage lines, which the catch turns into an action error.
                 if (folderCreateResult?.Success == true)
                 {
-                    context.LogDebugMessage(LogLevel.Information, $"Adding document reference: DocumentId={folderCreateResult.Value.Id}");
+                    context.LogDebugMessage(LogLevel.Info, $"Adding document reference: DocumentId={folderCreateResult.Value.Id}");
                     document_references.Add("DOCID", "Document ID", folderCreateResult.Value.Id, folderCreateResult.Value.Id, folderCreateResult.Value.Id, DocumentReferenceTypes.Literal);
                     return ActionResult.Success;
                 }
@@ -187,13 +187,13 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
 
                 context.LogDebugMessage(LogLevel.Error, folderCreateResult.ErrorMessage);
                 context.LogUserErrorMessage(folderCreateResult.ErrorMessage);
-                return ActionResult.ActionError;
+                return ActionResult.Error;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Warning, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.ActionError;
+                return ActionResult.Error;
             }
         }
 
@@ -216,7 +216,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 settings.Load(upload_settings);
 
                 if (!_connector.CreateClient(context, connection_settings, out var client))
-                    return ActionResult.ActionError;
+                    return ActionResult.Error;
 
                 switch (field_name)
                 {
@@ -235,7 +235,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
             {
                 context.LogException(LogLevel.Warning, ex);
                 context.LogUserErrorMessage($"BrowseStaticFieldValue Ex: {ex.Message}");
-                return ActionResult.ActionError;
+                return ActionResult.Error;
             }
 
             

@@ -77,7 +77,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                         // Only the first downloaded document is returned; a null document list
                         // yields a null path rather than an empty string.
                         returned_document_path = result.Documents?.FirstOrDefault();
-                        context.LogDebugMessage(LogLevel.Verbose, $"Returning path '{returned_document_path}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Returning path '{returned_document_path}'");
                         return ActionResult.Success;
                     case ActionResult.Ignore:
                         return ActionResult.Ignore;

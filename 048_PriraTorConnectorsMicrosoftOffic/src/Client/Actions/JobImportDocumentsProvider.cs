@@ -64,7 +64,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 // showing the user anything.
                 if (!_connector.CreateClient(context, connection_settings, out client))
                 {
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 if (settings.PromptForSubfolder)
@@ -80,7 +80,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                         if (!client_result.Success)
                         {
                             context.LogUserErrorMessage(client_result.ErrorMessage);
-                            return ActionResult.Failed;
+                            return ActionResult.Failure;
                         }
 
                         // Ids and display names are projected from the same list in the same
@@ -111,7 +111,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                     catch (Exception exc)
                     {
                         context.LogUserErrorMessage("Get subfolders failed. Error=" + exc.Message);
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
 
                 }
@@ -153,7 +153,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
             {
                 context.LogException(LogLevel.Error, exc);
                 context.LogUserErrorMessage("ImportDocuments Ex: " + exc.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

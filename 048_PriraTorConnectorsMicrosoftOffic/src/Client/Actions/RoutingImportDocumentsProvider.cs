@@ -58,16 +58,16 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
 
                 if (!_connector.CreateClient(context, connection_settings, out IOutlookClient client))
                 {
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 var result = ClientUtils.DownloadAvailableEmails(context, client, download_options, target_folder, local_paths, remote_paths);
 
                 // Only Failed stops here; None and Success both fall through and are decided by
                 // whether any local file was produced.
-                if (result == ActionResult.Failed)
+                if (result == ActionResult.Failure)
                 {
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 if (local_paths.Any())
@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
             {
                 context.LogException(LogLevel.Error, exc);
                 context.LogUserErrorMessage("ImportDocuments Ex: " + exc.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

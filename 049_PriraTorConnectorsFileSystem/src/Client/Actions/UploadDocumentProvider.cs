@@ -31,14 +31,14 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
 
         public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields)
         {
-            return ActionResult.Ok;
+            return ActionResult.Success;
         }
 
         public ActionResult BrowseStaticFieldValue(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, string field_name, ref string field_value)
         {
             try
             {
-                return ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value) ? ActionResult.OkRefresh : ActionResult.Ok;
+                return ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value) ? ActionResult.OkRefresh : ActionResult.Success;
             }
             catch (Exception ex)
             {

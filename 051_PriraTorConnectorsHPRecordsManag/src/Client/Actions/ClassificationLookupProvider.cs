@@ -154,7 +154,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     {
                         var classification = result.Value.First();
 
-                        context.LogDebugMessage(LogLevel.Information, $"Found classification {classification.Uri}");
+                        context.LogDebugMessage(LogLevel.Info, $"Found classification {classification.Uri}");
 
                         display_values.Add(ReplaceClassificationPropertyPlaceholders(context, query_for_display_value, classification));
                         // A hidden value is added only when an output format is configured. This
@@ -227,7 +227,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 
         private static string GetClassificationPropertyValue(ILogger log, IClassificationInfo classification, string property_name)
         {
-            log.LogDebugMessage(LogLevel.Verbose, $"Getting classification property: {property_name}");
+            log.LogDebugMessage(LogLevel.Trace, $"Getting classification property: {property_name}");
 
             // Property names are matched case-insensitively. Unknown names log a warning and
             // become empty text, because Regex.Replace treats a null replacement as an empty

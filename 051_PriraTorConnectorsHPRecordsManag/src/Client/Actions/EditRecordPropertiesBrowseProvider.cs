@@ -101,7 +101,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         context.LogUserErrorMessage(result.ErrorMessage);
                         return ActionResult.Error;
                     case TrimActionResult.Cancel:
-                        return ActionResult.UserCancel;
+                        return ActionResult.Cancel;
                 }
 
                 display_values.Clear();

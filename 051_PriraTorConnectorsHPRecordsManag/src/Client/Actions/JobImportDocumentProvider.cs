@@ -69,7 +69,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         case DialogResult.Cancel:
                         // Any dialog result other than OK is reported as a user cancel.
                         default:
-                            return ActionResult.UserCancel;
+                            return ActionResult.Cancel;
                     }
                 }
             }

@@ -56,7 +56,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             if (!_connector.GetConnection(context, connection_settings, out var connection, out var reason))
             {
                 context.LogUserErrorMessage("Connect failed - " + reason);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
 
             try
@@ -84,14 +84,14 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     if (string.IsNullOrEmpty(options.RecordType))
                     {
                         ProxyUtil.ForceWindowIntoForeground(connection.ClientProxy);
-                        context.LogDebugMessage(LogLevel.Information, @"Prompting user for record type");
+                        context.LogDebugMessage(LogLevel.Info, @"Prompting user for record type");
                         IRecordTypeInfo recordType = client.BrowseRecordTypes(RecordTypeFilters.None, context.OwnerWindow.Handle);
                         if (recordType == null)
                         {
                             context.LogDebugMessage(LogLevel.Warning, @"User cancelled browse record types");
-                            return ActionResult.Canceled;
+                            return ActionResult.Cancel;
                         }
-                        context.LogDebugMessage(LogLevel.Information, $"User select record type: {recordType.Name}");
+                        context.LogDebugMessage(LogLevel.Info, $"User select record type: {recordType.Name}");
                         options.RecordType = recordType.Name;
                     }
 
@@ -104,20 +104,20 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     // The records client is brought to the front before CreateRecord, because that
                     // call is given the owner window handle and may show its own UI.
                     ProxyUtil.ForceWindowIntoForeground(connection.ClientProxy);
-                    context.LogDebugMessage(LogLevel.Information, $"Force new record is enabled, executing CreateRecord");
+                    context.LogDebugMessage(LogLevel.Info, $"Force new record is enabled, executing CreateRecord");
                     TrimActionResult createRecordResult = client.CreateRecord(context.OwnerWindow.Handle, document_path, options, true, ref reason, out recordInfo);
-                    context.LogDebugMessage(LogLevel.Information, $"CreateRecord returned code: {createRecordResult}");
+                    context.LogDebugMessage(LogLevel.Info, $"CreateRecord returned code: {createRecordResult}");
                     switch (createRecordResult)
                     {
                         case TrimActionResult.Failed:
                             context.LogDebugMessage(LogLevel.Warning, $"Create record failed - {reason}");
                             context.LogUserErrorMessage("Create record failed - " + reason);
-                            return ActionResult.Failed;
+                            return ActionResult.Failure;
                         case TrimActionResult.Canceled:
-                            context.LogDebugMessage(LogLevel.Information, $"Create record cancelled");
-                            return ActionResult.Canceled;
+                            context.LogDebugMessage(LogLevel.Info, $"Create record cancelled");
+                            return ActionResult.Cancel;
                         case TrimActionResult.Success:
-                            context.LogDebugMessage(LogLevel.Information, $"Create record completed");
+                            context.LogDebugMessage(LogLevel.Info, $"Create record completed");
                             // On success the new record's number and URI become the document
                             // references for the job.
                             SettingsUtil.PopulateDocumentReferences(recordInfo.Number, recordInfo.Uri, client, document_references);
@@ -147,13 +147,13 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 // This point is reached when the profile form is not confirmed. It is also reached
                 // when CreateRecord returns a value that no case in the switch handles. Both are
                 // reported as a cancel, not a failure.
-                return ActionResult.Canceled;
+                return ActionResult.Cancel;
             }
             catch (Exception err)
             {
                 context.LogException(LogLevel.Error, err, false);
                 context.LogUserErrorMessage("Output document exception - " + err.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             finally
             {

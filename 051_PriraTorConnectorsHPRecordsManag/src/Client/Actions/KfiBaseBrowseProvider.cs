@@ -175,7 +175,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             display_value = return_value;
                             break;
                         default: //Cancel
-                            return ActionResult.UserCancel;
+                            return ActionResult.Cancel;
                     }
                 }
                 else {

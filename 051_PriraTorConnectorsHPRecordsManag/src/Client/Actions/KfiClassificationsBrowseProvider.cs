@@ -99,7 +99,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 
             if (result == null)
             {
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
 
             // The classification's title is written back, not its number.

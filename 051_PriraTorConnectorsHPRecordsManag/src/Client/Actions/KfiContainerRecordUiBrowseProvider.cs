@@ -57,7 +57,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             // A successful result with no value means the user closed the dialog without choosing.
             if (result.Value == null)
             {
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
 
             // The selected item's number, not its title, becomes the field value.

@@ -40,7 +40,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             // A null result means the user cancelled. The field value is left unchanged.
             if (result == null)
             {
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
 
             return_value = result.Number;

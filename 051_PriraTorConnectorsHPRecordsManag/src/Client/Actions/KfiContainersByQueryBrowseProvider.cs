@@ -106,7 +106,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             if (result == null)
             {
                 // A null result means the user cancelled. The field value is left unchanged.
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
 
             return_value = result.Number;

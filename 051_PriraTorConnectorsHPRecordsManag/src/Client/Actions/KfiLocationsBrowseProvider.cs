@@ -110,7 +110,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 			// untouched.
 			if (selected_location == null)
 			{
-				return ActionResult.UserCancelled;
+				return ActionResult.Cancel;
 			}
 
 			return_value = CommonFunctions.GetLocationString(selected_location);

@@ -145,7 +145,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 		private List<string> ExecuteLookupQuery(IContext context, IRecordsManagerClient client_proxy,
 			string lookup_query, string result_format, SearchResultReturnType return_type = SearchResultReturnType.First, int max_results = 200)
 		{
-			context.LogDebugMessage(LogLevel.Information, "Parsing lookup query: " + lookup_query);
+			context.LogDebugMessage(LogLevel.Info, "Parsing lookup query: " + lookup_query);
 			// Splits on '/' with '~' as the escape, then replaces placeholders in each part. A '/'
 			// inside a substituted value therefore does not create a new segment.
 			var search_query_params = lookup_query.SplitStringWithEscaping('/', '~').NonNull()

@@ -100,7 +100,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 			// Null means the user cancelled the item dialog.
 			if (result == null)
 			{
-				return ActionResult.UserCancelled;
+				return ActionResult.Cancel;
 			}
 
 			return_value = result;

@@ -119,7 +119,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 else
                 {
                     // Returning OK instead of UpdateField leaves the form field untouched.
-                    return ActionResult.OK; // user might of pressed cancel
+                    return ActionResult.Success; // user might of pressed cancel
                 }
             }
             // Update the field with the user selected value.

@@ -55,7 +55,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             if (!_connector.GetConnection(context, connection_settings, out var connection, out var error_message))
             {
                 context.LogUserErrorMessage("Connect failed - " + error_message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
 
             try
@@ -172,7 +172,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             break;
                         default:
                             {
-                                context.LogDebugMessage(LogLevel.Inform,"Getting definition for field: " + field_name);
+                                context.LogDebugMessage(LogLevel.Info,"Getting definition for field: " + field_name);
                                 // Custom fields are resolved against the record type currently
                                 // entered in the "Record Type" field. That field must exist in the
                                 // field set.
@@ -238,13 +238,13 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     field_value = sNewValue;
                 }
 
-                return ActionResult.OK;
+                return ActionResult.Success;
             }
             catch (Exception exception)
             {
-                context.LogException(LogLevel.Exception, exception);
+                context.LogException(LogLevel.Error, exception);
                 context.LogUserErrorMessage("Browse static field value exception - " + exception.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             finally
             {
@@ -296,7 +296,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             catch (Exception exception)
             {
                 ProxyUtil.ProcessLogMessages(context, client_proxy);
-                context.LogException(LogLevel.Exception, exception);
+                context.LogException(LogLevel.Error, exception);
                 context.LogUserErrorMessage("Get record type fields error - " + exception.Message);
             }
 
@@ -497,7 +497,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             // Mail Message ID
             upload_field_set.AddField("Mail Message ID", "", false, FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.Never, false);
 
-            return ActionResult.OK;
+            return ActionResult.Success;
         }
 
         public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields)
@@ -510,13 +510,13 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             {
                 context.LogDebugMessage(LogLevel.Warning, "Record Type is required to auto populate custom fields");
                 context.LogUserErrorMessage("Record Type is required to auto populate custom fields");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
 
             if (!_connector.GetConnection(context, connection_settings, out var connection, out var error_message))
             {
                 context.LogUserErrorMessage("Connect failed - " + error_message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
 
             try
@@ -572,7 +572,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         // are skipped rather than duplicated.
                         if (custom_fields.Contains(userField.Name))
                         {
-                            context.LogDebugMessage(LogLevel.Inform, "Skipping field '" + userField.Name + "', field already exists");
+                            context.LogDebugMessage(LogLevel.Info, "Skipping field '" + userField.Name + "', field already exists");
                         }
                         else
                         {
@@ -584,13 +584,13 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     }
                 }
 
-                return ActionResult.OK;
+                return ActionResult.Success;
             }
             catch (Exception exception)
             {
-                context.LogException(LogLevel.Exception, exception);
+                context.LogException(LogLevel.Error, exception);
                 context.LogUserErrorMessage(exception.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             finally
             {
@@ -609,7 +609,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             if (!_connector.GetConnection(context, connection_settings, out var connection, out var error_message))
             {
                 context.LogUserErrorMessage("Connect failed - " + error_message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
 
             var bResult_ActionSuccessful = false;
@@ -661,7 +661,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         {
                             if (!GetUploadParentRecord(context, client_proxy, parentRecordField, ref latestParentRecord, ref error_message))
                             {
-                                context.LogDebugMessage(LogLevel.Exception, error_message);
+                                context.LogDebugMessage(LogLevel.Error, error_message);
                                 context.LogUserErrorMessage(error_message);
                                 bContinue = false;
                             }
@@ -679,7 +679,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 ProxyUtil.ProcessLogMessages(context, client_proxy);
                                 if (!bContinue)
                                 {
-                                    context.LogDebugMessage(LogLevel.Exception, error_message);
+                                    context.LogDebugMessage(LogLevel.Error, error_message);
                                     context.LogUserErrorMessage(error_message);
                                 }
                             }
@@ -687,7 +687,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             if (bContinue)
                             {
                                 // Report back the latest version and return success
-                                context.LogDebugMessage(LogLevel.Inform,"Replace version completed");
+                                context.LogDebugMessage(LogLevel.Info,"Replace version completed");
                                 // Document references report the record returned by the upload,
                                 // not the record that was looked up.
                                 SettingsUtil.PopulateDocumentReferences(latestParentRecord.Number, latestParentRecord.Uri, client_proxy, document_references);
@@ -702,7 +702,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             var deleteDoc = true;
                             if (!GetUploadParentRecord(context, client_proxy, parentRecordField, ref latestParentRecord, ref error_message))
                             {
-                                context.LogDebugMessage(LogLevel.Exception, error_message);
+                                context.LogDebugMessage(LogLevel.Error, error_message);
                                 context.LogUserErrorMessage(error_message);
                                 bContinue = false;
                             }
@@ -725,7 +725,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 ProxyUtil.ProcessLogMessages(context, client_proxy);
                                 if (!bContinue)
                                 {
-                                    context.LogDebugMessage(LogLevel.Exception, error_message);
+                                    context.LogDebugMessage(LogLevel.Error, error_message);
                                     context.LogUserErrorMessage(error_message);
                                 }
 
@@ -736,7 +736,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                     bContinue = AppendPagesToDocument(context, document_path, tempDocPath, false, ref error_message);
                                     if (!bContinue)
                                     {
-                                        context.LogDebugMessage(LogLevel.Exception, error_message);
+                                        context.LogDebugMessage(LogLevel.Error, error_message);
                                         context.LogUserErrorMessage(error_message);
                                     }
                                 }
@@ -750,14 +750,14 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 ProxyUtil.ProcessLogMessages(context, client_proxy);
                                 if (!bContinue)
                                 {
-                                    context.LogDebugMessage(LogLevel.Exception, error_message);
+                                    context.LogDebugMessage(LogLevel.Error, error_message);
                                     context.LogUserErrorMessage(error_message);
                                 }
                             }
 
                             if (bContinue)
                             {
-                                context.LogDebugMessage(LogLevel.Inform,"Upload revision completed");
+                                context.LogDebugMessage(LogLevel.Info,"Upload revision completed");
                                 SettingsUtil.PopulateDocumentReferences(latestParentRecord.Number, latestParentRecord.Uri, client_proxy, document_references);
                             }
 
@@ -766,7 +766,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             {
                                 try
                                 {
-                                    context.LogDebugMessage(LogLevel.Inform,"Deleting temp file: " + tempDocPath);
+                                    context.LogDebugMessage(LogLevel.Info,"Deleting temp file: " + tempDocPath);
                                     File.Delete(tempDocPath);
                                 }
                                 catch (Exception)
@@ -784,7 +784,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             var tempDocDelete = true;
                             if (!GetUploadParentRecord(context, client_proxy, parentRecordField, ref latestParentRecord, ref error_message))
                             {
-                                context.LogDebugMessage(LogLevel.Exception, error_message);
+                                context.LogDebugMessage(LogLevel.Error, error_message);
                                 context.LogUserErrorMessage(error_message);
                                 bContinue = false;
                             }
@@ -801,7 +801,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 ProxyUtil.ProcessLogMessages(context, client_proxy);
                                 if (!bContinue)
                                 {
-                                    context.LogDebugMessage(LogLevel.Exception, error_message);
+                                    context.LogDebugMessage(LogLevel.Error, error_message);
                                     context.LogUserErrorMessage(error_message);
                                 }
 
@@ -812,7 +812,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                     bContinue = AppendPagesToDocument(context, document_path, tempDocPath, true, ref error_message);
                                     if (!bContinue)
                                     {
-                                        context.LogDebugMessage(LogLevel.Exception, error_message);
+                                        context.LogDebugMessage(LogLevel.Error, error_message);
                                         context.LogUserErrorMessage(error_message);
                                     }
                                 }
@@ -825,7 +825,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 ProxyUtil.ProcessLogMessages(context, client_proxy);
                                 if (!bContinue)
                                 {
-                                    context.LogDebugMessage(LogLevel.Exception, error_message);
+                                    context.LogDebugMessage(LogLevel.Error, error_message);
                                     context.LogUserErrorMessage(error_message);
                                 }
                             }
@@ -833,7 +833,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 
                             if (bContinue)
                             {
-                                context.LogDebugMessage(LogLevel.Inform,"Upload revision completed");
+                                context.LogDebugMessage(LogLevel.Info,"Upload revision completed");
                                 SettingsUtil.PopulateDocumentReferences(latestParentRecord.Number, latestParentRecord.Uri, client_proxy, document_references);
                             }
 
@@ -842,7 +842,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             {
                                 try
                                 {
-                                    context.LogDebugMessage(LogLevel.Inform,"Deleting temp file: " + tempDocPath);
+                                    context.LogDebugMessage(LogLevel.Info,"Deleting temp file: " + tempDocPath);
                                     File.Delete(tempDocPath);
                                 }
                                 catch (Exception)
@@ -858,7 +858,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         {
                             if (!GetUploadParentRecord(context, client_proxy, parentRecordField, ref latestParentRecord, ref error_message))
                             {
-                                context.LogDebugMessage(LogLevel.Exception, error_message);
+                                context.LogDebugMessage(LogLevel.Error, error_message);
                                 context.LogUserErrorMessage(error_message);
                                 bContinue = false;
                             }
@@ -870,14 +870,14 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 ProxyUtil.ProcessLogMessages(context, client_proxy);
                                 if (!bContinue)
                                 {
-                                    context.LogDebugMessage(LogLevel.Exception, error_message);
+                                    context.LogDebugMessage(LogLevel.Error, error_message);
                                     context.LogUserErrorMessage(error_message);
                                 }
                             }
 
                             if (bContinue)
                             {
-                                context.LogDebugMessage(LogLevel.Inform,"New version completed");
+                                context.LogDebugMessage(LogLevel.Info,"New version completed");
                                 SettingsUtil.PopulateDocumentReferences(latestParentRecord.Number, latestParentRecord.Uri, client_proxy, document_references);
                             }
 
@@ -888,7 +888,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         {
                             if (!GetUploadParentRecord(context, client_proxy, parentRecordField, ref latestParentRecord, ref error_message))
                             {
-                                context.LogDebugMessage(LogLevel.Exception, error_message);
+                                context.LogDebugMessage(LogLevel.Error, error_message);
                                 context.LogUserErrorMessage(error_message);
                                 bContinue = false;
                             }
@@ -907,14 +907,14 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                     ProxyUtil.ProcessLogMessages(context, client_proxy);
                                     if (!bContinue)
                                     {
-                                        context.LogDebugMessage(LogLevel.Exception, error_message);
+                                        context.LogDebugMessage(LogLevel.Error, error_message);
                                         context.LogUserErrorMessage(error_message);
                                     }
                                 }
 
                                 if (bContinue)
                                 {
-                                    context.LogDebugMessage(LogLevel.Inform,"New version completed");
+                                    context.LogDebugMessage(LogLevel.Info,"New version completed");
                                     SettingsUtil.PopulateDocumentReferences(latestParentRecord.Number, latestParentRecord.Uri, client_proxy, document_references);
                                 }
 
@@ -930,7 +930,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         {
                             if (!GetUploadParentRecord(context, client_proxy, parentRecordField, ref latestParentRecord, ref error_message))
                             {
-                                context.LogDebugMessage(LogLevel.Exception, error_message);
+                                context.LogDebugMessage(LogLevel.Error, error_message);
                                 context.LogUserErrorMessage(error_message);
                                 bContinue = false;
                             }
@@ -947,7 +947,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 // Override is the defaults
                                 var notesOptions = new ApplyRecordNotesOptions();
 
-                                context.LogDebugMessage(LogLevel.Inform,"Preforming output method: Rendition");
+                                context.LogDebugMessage(LogLevel.Info,"Preforming output method: Rendition");
                                 if (!string.IsNullOrEmpty(document_path))
                                 {
                                     if (File.Exists(document_path))
@@ -958,7 +958,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                         if (client_proxy.AttachRendition(IntPtr.Zero, document_path, latestParentRecord.Uri, notesOptions, renditionDescription, ref error_message, out var updatedRecordInfo))
                                         {
                                             ProxyUtil.ProcessLogMessages(context, client_proxy);
-                                            context.LogDebugMessage(LogLevel.Inform,"Attach rendition completed");
+                                            context.LogDebugMessage(LogLevel.Info,"Attach rendition completed");
                                         }
                                         else
                                         {
@@ -968,13 +968,13 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                     }
                                     else
                                     {
-                                        context.LogDebugMessage(LogLevel.Exception,"Upload Rendition Document Path was not valid");
+                                        context.LogDebugMessage(LogLevel.Error,"Upload Rendition Document Path was not valid");
                                         bContinue = false;
                                     }
                                 }
                                 else
                                 {
-                                    context.LogDebugMessage(LogLevel.Exception,"Upload Rendition Document Path was not provided");
+                                    context.LogDebugMessage(LogLevel.Error,"Upload Rendition Document Path was not provided");
                                     bContinue = false;
                                 }
                             }
@@ -993,12 +993,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         ProxyUtil.ProcessLogMessages(context, client_proxy);
                         if (bContinue)
                         {
-                            context.LogDebugMessage(LogLevel.Inform,"Upload document completed");
+                            context.LogDebugMessage(LogLevel.Info,"Upload document completed");
                             SettingsUtil.PopulateDocumentReferences(latestParentRecord.Number, latestParentRecord.Uri, client_proxy, document_references);
                         }
                         else
                         {
-                            context.LogDebugMessage(LogLevel.Exception,error_message);
+                            context.LogDebugMessage(LogLevel.Error,error_message);
                             context.LogUserErrorMessage(error_message);
                         }
 
@@ -1025,7 +1025,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     ProxyUtil.ProcessLogMessages(context, client_proxy);
                     if (!bCreatedContainer)
                     {
-                        context.LogDebugMessage(LogLevel.Exception, error_message);
+                        context.LogDebugMessage(LogLevel.Error, error_message);
                         context.LogUserErrorMessage(error_message);
                     }
 
@@ -1035,9 +1035,9 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             }
             catch (Exception exception)
             {
-                context.LogException(LogLevel.Exception, exception);
+                context.LogException(LogLevel.Error, exception);
                 context.LogUserErrorMessage("Upload document exception - " + exception.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             finally
             {
@@ -1047,10 +1047,10 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             // The result is evaluated after the connection has been released in finally.
             if (!bResult_ActionSuccessful)
             {
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
 
-            return ActionResult.OK;
+            return ActionResult.Success;
         }
 
         public bool SettingDefinitions(IContext context, ISettings upload_settings)
@@ -1112,7 +1112,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             }
             catch (Exception exception)
             {
-                e.Context.LogException(LogLevel.Exception, exception);
+                e.Context.LogException(LogLevel.Error, exception);
                 e.Context.LogUserErrorMessage("Show browse dialog exception - " + exception.Message);
                 e.Cancel = true;
             }
@@ -1151,7 +1151,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     case "Record To Prepend To":
                     case "Record Barcode To Prepend To":
                     case "Record To Rendition":
-                        context.LogDebugMessage(LogLevel.Inform,"Detected parent record field: " + field.Name);
+                        context.LogDebugMessage(LogLevel.Info,"Detected parent record field: " + field.Name);
                         return field;
                 }
             }
@@ -1176,7 +1176,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     case "Record To Replace":
                     case "Record To Rendition":
                         // Record needs to accept either Number or URI
-                        context.LogDebugMessage(LogLevel.Inform, string.Format("Extracting record uri from field = {0}, value = {1}", upload_field.Name, upload_field.Value));
+                        context.LogDebugMessage(LogLevel.Info, string.Format("Extracting record uri from field = {0}, value = {1}", upload_field.Name, upload_field.Value));
                         // Record fields accept either a record number or a numeric URI. byURI
                         // reports which one was detected.
                         uriOrNumberString = CommonFunctions.CalculateIfFieldValueIsNumericURI(upload_field.Value, ref byURI);
@@ -1191,7 +1191,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         // "R" requests record barcode validation against the current database id.
                         if (BarcodeUtil.Validate(upload_field.Value, "R", client_proxy.CurrentDatabaseID, ref trimError))
                         {
-                            context.LogDebugMessage(LogLevel.Inform, string.Format("Extracting record uri from barcode field = {0}, value = {1}", upload_field.Name, upload_field.Value));
+                            context.LogDebugMessage(LogLevel.Info, string.Format("Extracting record uri from barcode field = {0}, value = {1}", upload_field.Name, upload_field.Value));
                             uriOrNumberString = BarcodeUtil.ExtractUri(upload_field.Value).ToString();
                             byURI = true;
                         }
@@ -1213,21 +1213,21 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 {
                     if (byURI)
                     {
-                        context.LogDebugMessage(LogLevel.Inform, "Getting record info. Uri=" + uriOrNumberString);
+                        context.LogDebugMessage(LogLevel.Info, "Getting record info. Uri=" + uriOrNumberString);
                         // Barcode and URI values must parse as int. A parse failure is caught
                         // below and reported as a GetUploadParentRecord exception.
                         parent_record = client_proxy.GetRecordInfoByUri(int.Parse(uriOrNumberString));
                     }
                     else
                     {
-                        context.LogDebugMessage(LogLevel.Inform, "Getting record info. Number=" + uriOrNumberString);
+                        context.LogDebugMessage(LogLevel.Info, "Getting record info. Number=" + uriOrNumberString);
                         parent_record = client_proxy.GetRecordInfoByNumber(uriOrNumberString);
                     }
                     
                     // A lookup that returns null is reported as a failure with the message below.
                     if (parent_record != null)
                     {
-                        context.LogDebugMessage(LogLevel.Inform, "Found record");
+                        context.LogDebugMessage(LogLevel.Info, "Found record");
                         bResult = true;
                     }
                     else
@@ -1272,7 +1272,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 {
                     // Get existing file type
                     var existingFiletype = Path.GetExtension(target_file).TrimStart(char.Parse("."));
-                    context.LogDebugMessage(LogLevel.Inform, "Existing document file type is " + existingFiletype.ToUpper());
+                    context.LogDebugMessage(LogLevel.Info, "Existing document file type is " + existingFiletype.ToUpper());
 
                     // Check that the source file matches the existing extension type
                     if (!FileSystemUtil.FileHasExtension(source_file, existingFiletype))
@@ -1286,7 +1286,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 // the prepend or append blocks can run.
                 if (allowAttachMerge & prepend_pages)
                 {
-                    context.LogDebugMessage(LogLevel.Inform, "Prepending pages to existing document");
+                    context.LogDebugMessage(LogLevel.Info, "Prepending pages to existing document");
                     if (!context.DocumentTools.MergeDocuments(source_file, target_file, MergeActions.Prepend))
                     {
                         error_message = "Prepend pages to existing document failed";
@@ -1296,7 +1296,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 
                 if (allowAttachMerge && (!prepend_pages))
                 {
-                    context.LogDebugMessage(LogLevel.Inform, "Appending pages to existing document");
+                    context.LogDebugMessage(LogLevel.Info, "Appending pages to existing document");
                     if (!context.DocumentTools.MergeDocuments(source_file, target_file, MergeActions.Append))
                     {
                         error_message = "Append pages to existing document failed";
@@ -1339,7 +1339,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         var recordParts = recordStr.Split(new string[] { RECORD_PART_DELIMITER }, 4, StringSplitOptions.None); // Limits = 4 so 4th placeholder is the fields
                         var recordNumber = "";
 
-                        context.LogDebugMessage(LogLevel.Inform,"Record Part count: " + recordParts.Length);
+                        context.LogDebugMessage(LogLevel.Info,"Record Part count: " + recordParts.Length);
 
                         // A record entry must have at least title, record type, container and a
                         // field part. An entry with three or fewer parts stops the whole method
@@ -1396,7 +1396,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             ProxyUtil.ProcessLogMessages(context, client_proxy);
                             if (!recordExists)
                             {
-                                context.LogDebugMessage(LogLevel.Inform,"Record not found - creating new record");
+                                context.LogDebugMessage(LogLevel.Info,"Record not found - creating new record");
                                 // Based search use last updated, so create a new record
                                 var createOptions = new CreateRecordOptions();
                                 // The container, title and type come from the first three parts of
@@ -1419,7 +1419,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 else
                                 {
                                     ProxyUtil.ProcessLogMessages(context, client_proxy);
-                                    context.LogDebugMessage(LogLevel.Exception,"An error occurred while creating related record(s): " + errorMessage);
+                                    context.LogDebugMessage(LogLevel.Error,"An error occurred while creating related record(s): " + errorMessage);
                                     // Processing stops at the first creation failure.
                                     // Relationships already added for earlier entries in the
                                     // string remain in place.
@@ -1429,12 +1429,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                         }
                         else
                         {
-                            context.LogDebugMessage(LogLevel.Exception,"Invalid number of record parts in related records string");
+                            context.LogDebugMessage(LogLevel.Error,"Invalid number of record parts in related records string");
                             return false;
                         }
 
                         // Add Relationship
-                        context.LogDebugMessage(LogLevel.Inform,string.Format("Adding relationship: Parent: {0}, Relation: {1}", parent_document_number, recordNumber));
+                        context.LogDebugMessage(LogLevel.Info,string.Format("Adding relationship: Parent: {0}, Relation: {1}", parent_document_number, recordNumber));
                         // The relationship is added for both matched and newly created records,
                         // always from the uploaded parent to the related record number.
                         client_proxy.AddRelationship(parent_document_number, recordNumber);

@@ -33,7 +33,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
         public bool SettingDefinitions(IContext context, ISettings search_settings)
         {
             // Stored as text restricted to digits and read back as an integer in SearchNodesAsync.
-            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.Numbers, "200");
+            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.Integer, "200");
             return true;
         }
 
@@ -53,7 +53,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 location
             };
 
-            return new GetSearchTypesResult(StatusCodes.Ok, types);
+            return new GetSearchTypesResult(StatusCodes.Success, types);
         }
 
         public async Task<SearchNodesResult> SearchNodesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, SearchQuery search_query, string parent_id, CancellationToken cancellation_token)
@@ -64,7 +64,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 // Logged at Info level because a failed connection is returned to the caller as
                 // ConnectionError rather than thrown.
                 context.LogDebugMessage(LogLevel.Info, "Connect failed - " + result_message);
-                return new SearchNodesResult(StatusCodes.ConnectionError, result_message);
+                return new SearchNodesResult(StatusCodes.ServiceUnavailable, result_message);
             }
 
             try
@@ -87,10 +87,10 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 {
                     var node_properties = new List<NodeProperty>(new[]
                     {
-                        new NodeProperty("Name", "Name", NodePropertyTypes.Text),
-                        new NodeProperty("EmailAddress", "Email Address", NodePropertyTypes.Text),
-                        new NodeProperty("IdNumber", "ID Number", NodePropertyTypes.Text),
-                        new NodeProperty("Uri", "URI", NodePropertyTypes.Hidden)
+                        new NodeProperty("Name", "Name", NodePropertyTypes.String),
+                        new NodeProperty("EmailAddress", "Email Address", NodePropertyTypes.String),
+                        new NodeProperty("IdNumber", "ID Number", NodePropertyTypes.String),
+                        new NodeProperty("Uri", "URI", NodePropertyTypes.String)
                     });
                     // Each Location becomes a non-container leaf node keyed by its Uri, so a
                     // selected result refers back to the record by Uri rather than by name. The
@@ -110,17 +110,17 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                         }
                     });
 
-                    return new SearchNodesResult(StatusCodes.Ok, node_properties, nodes);
+                    return new SearchNodesResult(StatusCodes.Success, node_properties, nodes);
                 }
 
-                return new SearchNodesResult(StatusCodes.OperationFailed, result_message);
+                return new SearchNodesResult(StatusCodes.Error, result_message);
             }
             catch (Exception ex)
             {
                 // Exceptions are logged and returned as OperationFailed with the message, so
                 // callers get a result instead of a thrown error.
                 context.LogException(LogLevel.Error, ex, false);
-                return new SearchNodesResult(StatusCodes.OperationFailed, "SearchNodesAsync Ex: " + ex.Message);
+                return new SearchNodesResult(StatusCodes.Error, "SearchNodesAsync Ex: " + ex.Message);
             }
             finally
             {

@@ -63,8 +63,8 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             string error_message;
             if (!_connector.GetConnection(context, connection_settings, out connection, out error_message))
             {
-                context.LogDebugMessage(Sdk.Core.LogLevel.Normal, $"Connect failed - {error_message}");
-                return new GetChildrenResult(StatusCodes.ConnectionFailed, error_message);
+                context.LogDebugMessage(Sdk.Core.LogLevel.Info, $"Connect failed - {error_message}");
+                return new GetChildrenResult(StatusCodes.ServiceUnavailable, error_message);
             }
 
             try
@@ -106,7 +106,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
 
                 if (!succeeded)
                 {
-                    return new GetChildrenResult(Sdk.Service.StatusCodes.Failed, error_message);
+                    return new GetChildrenResult(Sdk.Service.StatusCodes.Error, error_message);
                 }
 
                 // Create display properties
@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             catch (Exception x)
             {
                 context.LogException(Sdk.Core.LogLevel.Error, x);
-                return new GetChildrenResult(Sdk.Service.StatusCodes.Failed, $"GetChildrenResult Ex: {x.Message}");
+                return new GetChildrenResult(Sdk.Service.StatusCodes.Error, $"GetChildrenResult Ex: {x.Message}");
             }
             finally
             {
@@ -184,8 +184,8 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 string error_message;
                 if (!_connector.GetConnection(context, connection_settings, out connection, out error_message))
                 {
-                    context.LogDebugMessage(Sdk.Core.LogLevel.Normal, $"Connect failed - {error_message}");
-                    return new GetNodeResult(Sdk.Service.StatusCodes.ConnectionFailed, error_message);
+                    context.LogDebugMessage(Sdk.Core.LogLevel.Info, $"Connect failed - {error_message}");
+                    return new GetNodeResult(Sdk.Service.StatusCodes.ServiceUnavailable, error_message);
                 }
 
                 try
@@ -208,7 +208,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     if (record == null)
                     {
                         return new GetNodeResult(
-                            Sdk.Service.StatusCodes.Failed, 
+                            Sdk.Service.StatusCodes.Error, 
                             $"Failed to get record: {node_id}");
                     }
 

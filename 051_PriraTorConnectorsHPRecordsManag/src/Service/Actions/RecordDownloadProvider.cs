@@ -40,7 +40,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             if (!_connector.GetConnection(context, connection_settings, out connection, out output_msg))
             {
                 context.LogDebugMessage(LogLevel.Debug, $"Connect failed - {output_msg}");
-                return new GetContentStreamResult(StatusCodes.ConnectionFailed, output_msg);
+                return new GetContentStreamResult(StatusCodes.ServiceUnavailable, output_msg);
             }
 
             try
@@ -60,20 +60,20 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 if (record == null)
                 {
                     context.LogDebugMessage(LogLevel.Debug, $"Could not find record number {node_id}");                    
-                    return new GetContentStreamResult(StatusCodes.ItemNotFound, $"Could not find record number {node_id}");
+                    return new GetContentStreamResult(StatusCodes.NotFound, $"Could not find record number {node_id}");
                 }
                 // A non-empty checked-out path means the record is checked out, and this is
                 // reported as ItemNotFound rather than as a separate status.
                 if (!string.IsNullOrEmpty(record.CheckedOutPath))
                 {
                     context.LogDebugMessage(LogLevel.Debug, $"The record {node_id} is currently checked out");
-                    return new GetContentStreamResult(StatusCodes.ItemNotFound, $"The record {node_id} is currently checked out");
+                    return new GetContentStreamResult(StatusCodes.NotFound, $"The record {node_id} is currently checked out");
                 }
 
                 if (!record.IsElectronic)
                 {
                     context.LogDebugMessage(LogLevel.Debug, $"Record {node_id} has no electronic file to download");
-                    return new GetContentStreamResult(StatusCodes.ItemNotFound, $"Record {node_id} has no electronic file to download");
+                    return new GetContentStreamResult(StatusCodes.NotFound, $"Record {node_id} has no electronic file to download");
                 }
 
                 string lcl_file_name = "";
@@ -82,7 +82,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 if (!client.ImportRecord(record.Uri, out lcl_file_name, out output_msg))
                 {
                     context.LogDebugMessage(LogLevel.Debug, $"Download record {node_id} failed - {output_msg}");
-                    return new GetContentStreamResult(StatusCodes.TechnicalFault, $"Download record {node_id} failed - {output_msg}");
+                    return new GetContentStreamResult(StatusCodes.Error, $"Download record {node_id} failed - {output_msg}");
                 }
 
                 context.LogDebugMessage(LogLevel.Trace, $"Opening readonly file stream '{lcl_file_name}'");
@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             }
             catch (Exception ex)
             {
-                return new GetContentStreamResult(StatusCodes.TechnicalFault, ex.Message);
+                return new GetContentStreamResult(StatusCodes.Error, ex.Message);
             }
             finally
             {

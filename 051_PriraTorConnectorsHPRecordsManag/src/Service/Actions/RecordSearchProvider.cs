@@ -60,42 +60,42 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.Title, "Title", new[] 
             { 
-                FilterOperators.Like 
+                FilterOperators.Contains 
             }));
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.TitleWord, "Title Word", new[] 
             {
-                FilterOperators.Like
+                FilterOperators.Contains
             }));
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.Number, "Number", new[] 
             {
-                FilterOperators.Equal
+                FilterOperators.Equals
             }));
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.Uri, "URI", new[] 
             {
-                FilterOperators.Equal 
+                FilterOperators.Equals 
             }));
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.ExternalId, "External Id", new[] 
             {
-                FilterOperators.Equal 
+                FilterOperators.Equals 
             }));
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.Barcode, "Barcode", new[]
             {
-                FilterOperators.Equal
+                FilterOperators.Equals
             }));
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.DateCreated, "Date Created", new[]
             {
-                FilterOperators.Equal
+                FilterOperators.Equals
             }));
 
             record_search.Fields.Add(new SearchField(SearchFieldNames.DateClosed, "Date Closed", new[]
             {
-                FilterOperators.Equal
+                FilterOperators.Equals
             }));
 
             var search_types = new List<SearchType>();
@@ -112,7 +112,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             if (!_connector.GetConnection(context, connection_settings, out connection, out output_msg))
             {
                 context.LogDebugMessage(LogLevel.Debug, $"Connect failed - {output_msg}");
-                return new SearchNodesResult(StatusCodes.ConnectionFailed, output_msg);
+                return new SearchNodesResult(StatusCodes.ServiceUnavailable, output_msg);
             }
 
             try
@@ -168,13 +168,13 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 {
                     // A false return from the search is reported as a technical fault carrying the
                     // proxy's message.
-                    return new SearchNodesResult((StatusCodes.TechnicalFault), output_msg);
+                    return new SearchNodesResult((StatusCodes.Error), output_msg);
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new SearchNodesResult(StatusCodes.TechnicalFault, $"SearchNodesAsync Ex: {ex.Message}");
+                return new SearchNodesResult(StatusCodes.Error, $"SearchNodesAsync Ex: {ex.Message}");
             }
             finally
             {
@@ -201,11 +201,11 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 // unset on the filter.
                 switch (source.Operator)
                 {
-                    case FilterOperators.Equal:
+                    case FilterOperators.Equals:
                         search_filter.Operator = "Equals";
                         search_filter.Value = source.Value;
                         break;
-                    case FilterOperators.Like:
+                    case FilterOperators.Contains:
                         search_filter.Operator = "Contains";
                         // An empty Like value becomes a bare "*"; otherwise the value is wrapped,
                         // so "tax" is sent as "*tax*".

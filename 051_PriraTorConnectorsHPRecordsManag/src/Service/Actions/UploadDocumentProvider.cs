@@ -72,9 +72,9 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
 
             // Trim system fields - allow user option to overwrite default type and length
             // https://reference.hpe.com/search?keyword=recordlocation
-            upload_field_set.AddField( "Title", "", false, STRING_UPLOAD_FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.RequiredSystemField );
+            upload_field_set.AddField( "Title", "", false, STRING_UPLOAD_FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.System );
             upload_field_set.AddField( "Title (Structured Part)", "", false, STRING_UPLOAD_FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.None );
-            upload_field_set.AddField( "Record Type", "Document", true, STRING_UPLOAD_FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.RequiredSystemFieldWithDefaultValue );
+            upload_field_set.AddField( "Record Type", "Document", true, STRING_UPLOAD_FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.System );
             upload_field_set.AddField( "AddresseeLoc", "", false, LOCATION_UPLOAD_FIELD_TYPES, "Location", 0, 0, ValueRequiredTypes.None );
             upload_field_set.AddField( "Alternative Container", "", false, STRING_UPLOAD_FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.None );
             upload_field_set.AddField( "AuthorLoc", "", false, LOCATION_UPLOAD_FIELD_TYPES, "Location", 0, 0, ValueRequiredTypes.None );
@@ -142,7 +142,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             upload_field_set.AddField( "Attach To Workflow", "", false, FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.None );
             upload_field_set.AddField( "Mail Message ID", "", false, FIELD_TYPES, "String", 0, 0, ValueRequiredTypes.None );
 
-            return new ActionResult( StatusCodes.StatusOK );
+            return new ActionResult( StatusCodes.Success );
         }
 
         /// <summary>
@@ -165,14 +165,14 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             if (string.IsNullOrWhiteSpace(strYE_RecordType))
             {
                 context.LogDebugMessage( LogLevel.Warning, "Record Type is required to auto populate custom fields" );
-                return new ActionResult( StatusCodes.StatusOperationFailed, "Record Type is required to auto populate custom fields" );
+                return new ActionResult( StatusCodes.Error, "Record Type is required to auto populate custom fields" );
             }
             Connection conExist;
             string strConnErr;
             if ( !_connector.GetConnection( context, connection_settings, out conExist, out strConnErr ) )
             {
                 context.LogDebugMessage( LogLevel.Warning, "Connect failed - " + strConnErr );
-                return new ActionResult( StatusCodes.StatusAuthenticationFailed, strConnErr );
+                return new ActionResult( StatusCodes.Unauthorised, strConnErr );
             }
 
             try
@@ -248,12 +248,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                          );
                     }
                 }
-                return new ActionResult(StatusCodes.StatusOK);
+                return new ActionResult(StatusCodes.Success);
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.StatusOperationFailed, ex.Message);
+                return new ActionResult(StatusCodes.Error, ex.Message);
             }
             finally
             {
@@ -294,7 +294,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 if ( !_connector.GetConnection( context, connection_settings, out conTRIM, out strConnErr ) )
                 {
                     context.LogDebugMessage( LogLevel.Warning, "Connect failed - " + strConnErr );
-                    return new ActionResult( StatusCodes.StatusAuthenticationFailed, strConnErr );
+                    return new ActionResult( StatusCodes.Unauthorised, strConnErr );
                 }
 
                 try
@@ -362,18 +362,18 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                         ProxyUtil.ProcessLogMessages(context, client);
 
                         if (Success)
-                            return new ActionResult(StatusCodes.StatusOK);
+                            return new ActionResult(StatusCodes.Success);
                         else
                         {
                             context.LogDebugMessage(LogLevel.Error, error_message);
-                            return new ActionResult(StatusCodes.StatusOperationFailed, error_message);
+                            return new ActionResult(StatusCodes.Error, error_message);
                         }
                     }
                 }
                 catch ( Exception ex )
                 {
                     context.LogException( LogLevel.Error, ex );
-                    return new ActionResult( StatusCodes.StatusOperationFailed, ex.Message );
+                    return new ActionResult( StatusCodes.Error, ex.Message );
                 }
                 finally
                 {
@@ -393,7 +393,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             if (!GetUploadParentRecord(context, client_proxy, parent_field, out parent_record, out error_message))
             {
                 context.LogDebugMessage(LogLevel.Error, error_message);
-                return new ActionResult(StatusCodes.StatusOperationFailed, error_message);
+                return new ActionResult(StatusCodes.Error, error_message);
             }
             // Used as the rendition's revision text when "Rendition Description" is empty.
             string Revisions = "Rendition attached by PriraTor";
@@ -409,13 +409,13 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             if (string.IsNullOrEmpty(document_path))
             {
                 context.LogDebugMessage(LogLevel.Error, "Upload Rendition Document Path was not provided");
-                return new ActionResult(StatusCodes.StatusOperationFailed, "Upload Rendition Document Path was not provided");
+                return new ActionResult(StatusCodes.Error, "Upload Rendition Document Path was not provided");
             }
 
             if (!File.Exists(document_path))
             {
                 context.LogDebugMessage(LogLevel.Error, "Upload Rendition Document Path was not valid");
-                return new ActionResult(StatusCodes.StatusOperationFailed, "Upload Rendition Document Path was not valid");                
+                return new ActionResult(StatusCodes.Error, "Upload Rendition Document Path was not valid");                
             }
 
             IRecordInfo NewRendition;
@@ -434,12 +434,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 // Create child records
                 CreateRelatedRecords(context, client_proxy, field_dictionary["Create Related Records"].Value, "", parent_record.Number);
 
-                return new ActionResult(StatusCodes.StatusOK);
+                return new ActionResult(StatusCodes.Success);
             }
             else
             {
                 context.LogDebugMessage(LogLevel.Error, error_message);
-                return new ActionResult(StatusCodes.StatusOperationFailed, error_message);
+                return new ActionResult(StatusCodes.Error, error_message);
             }
         }
 
@@ -452,7 +452,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             if ( !GetUploadParentRecord( context, client_proxy, parent_field, out parent_record, out error_message ) )
             {
                 context.LogDebugMessage( LogLevel.Error, error_message );
-                return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                return new ActionResult( StatusCodes.Error, error_message );
             }
 
             // Check if it is a Folder/Container
@@ -480,12 +480,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     // Create child records
                     CreateRelatedRecords( context, client_proxy, field_dictionary[ "Create Related Records" ].Value, "", parent_record.Number );
 
-                    return new ActionResult( StatusCodes.StatusOK );
+                    return new ActionResult( StatusCodes.Success );
                 }
                 else
                 {
                     context.LogDebugMessage( LogLevel.Error, error_message );
-                    return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                    return new ActionResult( StatusCodes.Error, error_message );
                 }                
             }
         }
@@ -503,7 +503,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 if (!GetUploadParentRecord(context, client_proxy, parent_field, out parent_record, out error_message))
                 {
                     context.LogDebugMessage(LogLevel.Error, error_message);
-                    return new ActionResult(StatusCodes.StatusOperationFailed, error_message);
+                    return new ActionResult(StatusCodes.Error, error_message);
                 }
 
                 // Check if document can be  checked-out for appending
@@ -526,7 +526,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     if (!checked_out)
                     {
                         context.LogDebugMessage(LogLevel.Error, error_message);
-                        return new ActionResult(StatusCodes.StatusOperationFailed, error_message);
+                        return new ActionResult(StatusCodes.Error, error_message);
                     }
 
                     // Append pages to existing document
@@ -537,7 +537,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     if (!AppendPagesToDocument(context, document_path, checkout_path, false, ref error_message))
                     {
                         context.LogDebugMessage(LogLevel.Error, error_message);
-                        return new ActionResult(StatusCodes.StatusOperationFailed, error_message);
+                        return new ActionResult(StatusCodes.Error, error_message);
                     }
                 }
                     // Upload the new revision
@@ -557,12 +557,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     // Create child records
                     CreateRelatedRecords( context, client_proxy, field_dictionary[ "Create Related Records" ].Value, "", parent_record.Number );
 
-                    return new ActionResult( StatusCodes.StatusOK );
+                    return new ActionResult( StatusCodes.Success );
                 }
                 else
                 {
                     context.LogDebugMessage( LogLevel.Error, error_message );
-                    return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                    return new ActionResult( StatusCodes.Error, error_message );
                 }
             }
             finally
@@ -587,7 +587,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 if ( !GetUploadParentRecord( context, client_proxy, parent_field, out parent_record, out error_message ) )
                 {
                     context.LogDebugMessage( LogLevel.Error, error_message );
-                    return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                    return new ActionResult( StatusCodes.Error, error_message );
                 }
 
                 // Check if document can be checked-out
@@ -606,7 +606,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     if ( !checked_out )
                     {
                         context.LogDebugMessage( LogLevel.Error, error_message );
-                        return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                        return new ActionResult( StatusCodes.Error, error_message );
                     }
 
                     // Append pages to existing document
@@ -616,7 +616,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     if ( !AppendPagesToDocument( context, document_path, checkout_path, true, ref error_message ) )
                     {
                         context.LogDebugMessage( LogLevel.Error, error_message );
-                        return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                        return new ActionResult( StatusCodes.Error, error_message );
                     }
                 }
                 // Upload the new revision
@@ -635,12 +635,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                     // Create child records
                     CreateRelatedRecords( context, client_proxy, field_dictionary[ "Create Related Records" ].Value, "", parent_record.Number );
 
-                    return new ActionResult( StatusCodes.StatusOK );
+                    return new ActionResult( StatusCodes.Success );
                 }
                 else
                 {
                     context.LogDebugMessage( LogLevel.Error, error_message );
-                    return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                    return new ActionResult( StatusCodes.Error, error_message );
                 }
             }
             finally
@@ -658,7 +658,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
             if ( !GetUploadParentRecord( context, client_proxy, parent_field, out parent_record, out error_message ) )
             {
                 context.LogDebugMessage( LogLevel.Error, error_message );
-                return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                return new ActionResult( StatusCodes.Error, error_message );
             }
 
             context.LogDebugMessage( LogLevel.Trace, "Calling UploadRevision" );
@@ -677,12 +677,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 // Create child records
                 CreateRelatedRecords( context, client_proxy, field_dictionary[ "Create Related Records" ].Value, "", parent_record.Number );
 
-                return new ActionResult( StatusCodes.StatusOK );
+                return new ActionResult( StatusCodes.Success );
             }
             else
             {
                 context.LogDebugMessage( LogLevel.Error, error_message );
-                return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                return new ActionResult( StatusCodes.Error, error_message );
             }
         }
 
@@ -712,12 +712,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                 // Create child records
                 CreateRelatedRecords( context, client_proxy, field_dictionary[ "Create Related Records" ].Value, "", record_info.Number );
 
-                return new ActionResult( StatusCodes.StatusOK );
+                return new ActionResult( StatusCodes.Success );
             }
             else
             {
                 context.LogDebugMessage( LogLevel.Error, error_message );
-                return new ActionResult( StatusCodes.StatusOperationFailed, error_message );
+                return new ActionResult( StatusCodes.Error, error_message );
             }            
         }
 

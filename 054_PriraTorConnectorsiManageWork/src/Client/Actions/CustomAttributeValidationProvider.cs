@@ -84,7 +84,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                         // one result, an exact match that is not first in the search order fails.
                         if (list != null && list.Select(x => x.Id).Contains(value))
                         {
-                            context.LogDebugMessage(LogLevel.Verbose, String.Format("Found Custom: Number={0}, Id={1}", settings.CustomNumber, value));
+                            context.LogDebugMessage(LogLevel.Trace, String.Format("Found Custom: Number={0}, Id={1}", settings.CustomNumber, value));
                             is_valid = true;
                         }
                         else

@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                 }
                 else
                 {
-                    return ActionResult.Cancelled;
+                    return ActionResult.Cancel;
                 }
 
                 // Covers a fetched record with an empty Id. A null record from the fetch would
@@ -66,7 +66,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                     return ActionResult.Error;
                 }
 
-                context.LogDebugMessage(LogLevel.Tracing, "Adding document reference: DocumentId=" + id);
+                context.LogDebugMessage(LogLevel.Trace, "Adding document reference: DocumentId=" + id);
                 // The reference is added before the download, so it stays in the collection even
                 // if the download fails.
                 document_references.Add("DOCID", "Document ID", id, id, id, DocumentReferenceTypes.ExternalApplicationReferenceNumber);
@@ -74,7 +74,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                 using (RestFile result = new RestFile())
                 {
                     string filename = document_match.Name + "." + document_match.Extension;
-                    filename = FileSystemUtil.RemoveInvalidNameCharacters(filename, context, LogLevel.Verbose);
+                    filename = FileSystemUtil.RemoveInvalidNameCharacters(filename, context, LogLevel.Trace);
 
                     returned_document_path = FileSystemUtil.SafePathCombine(target_folder, filename);
                     // Version 0 is passed so an existing file with the same name is not

@@ -66,11 +66,11 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                             if (options_dialog.ShowDialog(context, settings.OptionFormPosition, context.OwnerWindow, documentMatch, ref save_as_option) != System.Windows.Forms.DialogResult.OK)
                             {
                                 context.LogDebugMessage(LogLevel.Warning, "User cancelled dialog");
-                                return ActionResult.Cancelled;
+                                return ActionResult.Cancel;
                             }
                     }
 
-                    context.LogDebugMessage(LogLevel.Verbose, String.Format("Using save option {0}", save_as_option));
+                    context.LogDebugMessage(LogLevel.Trace, String.Format("Using save option {0}", save_as_option));
 
                     string id = "";
                     // Stays Cancelled only if no switch branch runs, which means an unrecognised
@@ -155,19 +155,19 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                             break;
                     }
 
-                    context.LogDebugMessage(LogLevel.Verbose, String.Format("SaveFileUsingDialog returned code: {0}", result));
+                    context.LogDebugMessage(LogLevel.Trace, String.Format("SaveFileUsingDialog returned code: {0}", result));
 
                     // Translates the internal result into the action result; the document
                     // reference is recorded only on success.
                     switch (result)
                     {
                         case ActionResults.Success:
-                            context.LogDebugMessage(LogLevel.Tracing, "Adding document reference: DocumentId=" + id);
+                            context.LogDebugMessage(LogLevel.Trace, "Adding document reference: DocumentId=" + id);
                             document_references.Add("DOCID", "Document ID", id.ToString(), id.ToString(), id.ToString(), DocumentReferenceTypes.ExternalApplicationReferenceNumber);
                             return ActionResult.Success;
 
                         case ActionResults.Cancelled:
-                            return ActionResult.Cancelled;
+                            return ActionResult.Cancel;
 
                         case ActionResults.Error:
                         default:

@@ -77,7 +77,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions {
                 // false return means the client could not be created.
                 if (!_connector.CreateClient(context, connection_settings, out client, settings.MaxResults))
                 {
-                    return ActionResult.Failed; 
+                    return ActionResult.Failure; 
                 }
 
                 return ShowWindow(context, settings, client, display_values, hidden_values);
@@ -86,7 +86,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions {
             {
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-                return ActionResult.Failed; //show alert will show the correct error
+                return ActionResult.Failure; //show alert will show the correct error
             }
         }
         #endregion

@@ -137,7 +137,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                 // as a Fatal result rather than escaping to the caller.
                 context.LogException(LogLevel.Fatal, ex);
                 context.LogUserErrorMessage($"ShowBrowseDialog Ex: {ex.Message}");
-                return ActionResult.Fatal;
+                return ActionResult.Error;
             }
         }
 
@@ -149,14 +149,14 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
             IRestClient client;
             if (!_connector.CreateClient(context, connection_settings, out client, settings.MaxResults))
             {
-                return ActionResult.Fatal;
+                return ActionResult.Error;
             }
 
             string object_type;
             List<ProfileSearchFilter> profile_search_filters;
             if (!TryParseLookupQuery(context, settings.LookupQuery, out object_type, out profile_search_filters))
             {
-                return ActionResult.Fatal;
+                return ActionResult.Error;
             }
 
             // ToDictionary throws on a duplicate field. Aliases such as "number" and
@@ -224,7 +224,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                     // container.
                     if (workspace_id != null)
                     {
-                        context.LogDebugMessage(LogLevel.Verbose, "Ignoring Root folder setting, as Workspace Id is defined");
+                        context.LogDebugMessage(LogLevel.Trace, "Ignoring Root folder setting, as Workspace Id is defined");
                         root_folder = workspace_id;
                     }
 
@@ -312,7 +312,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                         {
                             context.LogDebugMessage(LogLevel.Debug, $"Invalid custom property number: {custom_property_number}");
                             context.LogUserErrorMessage($"Invalid custom property number: {custom_property_number}");
-                            return ActionResult.Fatal;
+                            return ActionResult.Error;
                         }
 
                         var permitted = new[]
@@ -326,7 +326,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                         {
                             context.LogDebugMessage(LogLevel.Debug, "Only Parent Name, Name and Description search fields are supported");
                             context.LogUserErrorMessage("Only Parent Name, Name and Description search fields are supported");
-                            return ActionResult.Fatal;
+                            return ActionResult.Error;
                         }
 
                         string search_text = null;
@@ -392,7 +392,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
 
                     context.LogDebugMessage(LogLevel.Debug, $"Object type '{object_type}' is not supported");
                     context.LogUserErrorMessage($"Object type '{object_type}' is not supported");
-                    return ActionResult.Fatal;
+                    return ActionResult.Error;
             }
         }
 

@@ -284,7 +284,7 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
                 {
                     // The database field is left blank in the profile. The client was created with
                     // the Database setting, and this line only logs that fact.
-                    context.LogDebugMessage(LogLevel.Attributes, $"Database upload field is blank, using Database client setting instead");
+                    context.LogDebugMessage(LogLevel.Trace, $"Database upload field is blank, using Database client setting instead");
                 }
     
                 // Assigned on every branch below before it is read.
@@ -743,7 +743,7 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
                 current_folder_id = null;
 
                 // Logged at Attributes level for each level of the path.
-                context.LogDebugMessage(LogLevel.Attributes, $"Looking for sub folder: {current_folder_name}");
+                context.LogDebugMessage(LogLevel.Trace, $"Looking for sub folder: {current_folder_name}");
 
                 // Names are compared with the current culture and case ignored. Only Folder and
                 // Tab types qualify, so a same-named item of another type is skipped and the
@@ -760,14 +760,14 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
                         // only permit folder, stick the other folder types - as-is, do not allow them to be used for uploads
                         if (folder_data.FolderType.HasValue && (folder_data.FolderType.Value == Library.Models.FolderType.Folder || folder_data.FolderType == Library.Models.FolderType.Tab))
                         {
-                            context.LogDebugMessage(LogLevel.Attributes, $"Found target folder: Id='{folder_data.Id}', Type='{folder_data.FolderType}'");
+                            context.LogDebugMessage(LogLevel.Trace, $"Found target folder: Id='{folder_data.Id}', Type='{folder_data.FolderType}'");
                             // Setting the id ends the inner loop.
                             current_folder_id = folder_data.Id;
                         }
                         else
                         {
                             // Non-folder matches are logged and skipped.
-                            context.LogDebugMessage(LogLevel.Attributes, $"Skipping folder {folder_data.Id}, the folder type '{folder_data.FolderType}' cannot be used for document uploads");
+                            context.LogDebugMessage(LogLevel.Trace, $"Skipping folder {folder_data.Id}, the folder type '{folder_data.FolderType}' cannot be used for document uploads");
                         }
                     }
                 }
@@ -784,7 +784,7 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
                         // create.
                         if (folder_operations.Data.AddFolders)
                         {
-                            context.LogDebugMessage(LogLevel.Attributes, $"Adding missing sub folder: {current_folder_name}");
+                            context.LogDebugMessage(LogLevel.Trace, $"Adding missing sub folder: {current_folder_name}");
 
                             // Only the name is set on the new folder.
                             var new_folder_data = new UploadFolder() { Name = current_folder_name };

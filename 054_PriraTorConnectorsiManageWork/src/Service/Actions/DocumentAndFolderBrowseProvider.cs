@@ -151,7 +151,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 			catch (Exception exception)
 			{
 				context.LogException(PriraTor.Connectors.Sdk.Core.LogLevel.Error, exception, false);
-				return new GetNodeResult(StatusCodes.Exception, exception.Message);
+				return new GetNodeResult(StatusCodes.Error, exception.Message);
 			}
 		}
 
@@ -166,7 +166,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 				if (String.IsNullOrEmpty(node_id))
 				{
 					context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Warning, "Invalid node id");
-					return new GetChildrenResult(StatusCodes.Exception, "Invalid node id");
+					return new GetChildrenResult(StatusCodes.Error, "Invalid node id");
 				}
 
 				var result = _connector.CreateClient(context, connection_settings, client_authorisation, out var rest_client, out string error_message);
@@ -316,7 +316,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 			catch (Exception exception)
 			{
 				context.LogException(PriraTor.Connectors.Sdk.Core.LogLevel.Error, exception, false);
-				return new GetChildrenResult(StatusCodes.Exception, exception.Message);
+				return new GetChildrenResult(StatusCodes.Error, exception.Message);
 			}
 		}
 

@@ -41,12 +41,12 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 // list.
                 var result = _connector.CreateClient(context, connection_settings, client_authorisation, out client, out string error_message, 0, null);
 
-                if (result != StatusCodes.OK)
+                if (result != StatusCodes.Success)
                 {                    
                     return new Download.GetContentStreamResult(result, error_message);
                 }
 
-                context.LogDebugMessage(LogLevel.Information, $"Getting document by id '{node_id}'");
+                context.LogDebugMessage(LogLevel.Info, $"Getting document by id '{node_id}'");
 
                 var documentResult = await client.GetDocumentAsync(node_id).ConfigureAwait(false);
                 var document = documentResult.Data;
@@ -68,7 +68,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 // A versioned path keeps two downloads of the same document version from colliding
                 // on one temp file name.
                 save_temp_path = FileSystemUtil.GenerateVersionedFilePath(save_temp_path);
-                context.LogDebugMessage(LogLevel.Information, $"Opening file stream with DeleteOnClose option '{save_temp_path}'");
+                context.LogDebugMessage(LogLevel.Info, $"Opening file stream with DeleteOnClose option '{save_temp_path}'");
 
                 // DeleteOnClose removes the temp file as soon as the stream is disposed;
                 // FileShare.Read lets other readers open it while this handle writes.
@@ -79,7 +79,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 
                 // The file name handed back is built again without invalid-character removal, so
                 // it can differ from the temp file name on disk.
-                return new Download.GetContentStreamResult(StatusCodes.OK)
+                return new Download.GetContentStreamResult(StatusCodes.Success)
                 {
                     FileName = $"{document.DocumentNumber}v{document.Version}.{document.Extension.TrimStart('.')}",
                     ContentLength = download_stream.Length,

@@ -43,7 +43,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 // MaxResults from the lookup settings bounds how many values the client returns.
                 var result = _connector.CreateClient(context, connection_settings, client_authorisation, out client, out string error_message, settings.MaxResults, null);
 
-                if (result != StatusCodes.OK)
+                if (result != StatusCodes.Success)
                 {
                     return new Lookup.LookupValuesResult(result, error_message);
                 }
@@ -70,7 +70,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                         Value = attribute.Id
                     });
 
-                return new Lookup.LookupValuesResult(StatusCodes.OK, searchResult);
+                return new Lookup.LookupValuesResult(StatusCodes.Success, searchResult);
             }
 
             catch (ApiException api_ex)
@@ -113,11 +113,11 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
             public static bool SettingDefinitions(IContext context, ISettings lookup_settings)
             {
                 lookup_settings.AddTextSetting(CUSTOM_ATTRIBUTE_NUMBER, "Custom attribute number",
-                    "Specify the custom attribute, between 1 and 30, to lookup", TextBoxValidations.Numeric, "1");
+                    "Specify the custom attribute, between 1 and 30, to lookup", TextBoxValidations.Integer, "1");
                 lookup_settings.AddTextSetting(PARENT_CUSTOM_ATTRIBUTE_NAME, "Restrict view using parent attribute alias",
-                    "", TextBoxValidations.AllCharacters, "");
+                    "", TextBoxValidations.None, "");
                 lookup_settings.AddTextSetting(MAX_RESULTS, "Max Results",
-                    "Specify the maximum number of results that search can return", TextBoxValidations.Numeric, "200");
+                    "Specify the maximum number of results that search can return", TextBoxValidations.Integer, "200");
 
                 return true;
             }

@@ -43,7 +43,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 
 				var result = _connector.CreateClient(context, connection_settings, client_authorisation, out client, out string error_message, settings.MaxResults, null);
 
-				if (result != StatusCodes.OK)
+				if (result != StatusCodes.Success)
 				{
 					return new Lookup.LookupValuesResult(result, error_message);
 				}
@@ -63,7 +63,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 							Value = document_class.Id
 						});
 
-					return new Lookup.LookupValuesResult(StatusCodes.OK, searchResult);
+					return new Lookup.LookupValuesResult(StatusCodes.Success, searchResult);
 				}
 				else
 				{
@@ -78,7 +78,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 							Value = document_class.Id
 						});
 
-					return new Lookup.LookupValuesResult(StatusCodes.OK, searchResult);
+					return new Lookup.LookupValuesResult(StatusCodes.Success, searchResult);
 				}
 			}
 			catch (ApiException api_ex)
@@ -114,9 +114,9 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 			public static bool SettingDefinitions(IContext context, ISettings lookup_settings)
 			{
 				lookup_settings.AddTextSetting(PARENT_DOCUMENT_CLASS_NAME, "Parent document class name",
-					"", TextBoxValidations.AllCharacters, "");
+					"", TextBoxValidations.None, "");
 				lookup_settings.AddTextSetting(MAX_RESULTS, "Max Results",
-					"Specify the maximum number of results that search can return", TextBoxValidations.Numeric, "200");
+					"Specify the maximum number of results that search can return", TextBoxValidations.Integer, "200");
 
 				return true;
 			}

@@ -95,7 +95,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 			public static bool BaseSettingDefinitions(IContext context, ISettings search_settings)
 			{
 				search_settings.AddTextSetting(MAX_RESULTS, "Max Results",
-					"Specify the maximum number of results that search can return", TextBoxValidations.Numeric, "200");
+					"Specify the maximum number of results that search can return", TextBoxValidations.Integer, "200");
 
 				return true;
 			}

@@ -118,7 +118,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 if (settings.CustomAttributeNumber <= 0)
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Custom attribute number is required to lookup custom attributes");
-                    return new SearchNodesResult(StatusCodes.Failed, "Custom attribute number is required to lookup custom attributes");
+                    return new SearchNodesResult(StatusCodes.Error, "Custom attribute number is required to lookup custom attributes");
                 }
 
                 // Only the first filter's value is used and any others are ignored. With no
@@ -161,7 +161,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
             catch (Exception e)
             {
                 context.LogException(LogLevel.Error, e, false);
-                return new SearchNodesResult(StatusCodes.Failed, e.Message);
+                return new SearchNodesResult(StatusCodes.Error, e.Message);
             }
         }
 

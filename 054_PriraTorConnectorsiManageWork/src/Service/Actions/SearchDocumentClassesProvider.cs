@@ -157,7 +157,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
             catch (Exception e)
             {
                 context.LogException(LogLevel.Error, e, false);
-                return new SearchNodesResult(StatusCodes.Failed, e.Message);
+                return new SearchNodesResult(StatusCodes.Error, e.Message);
             }
         }
 

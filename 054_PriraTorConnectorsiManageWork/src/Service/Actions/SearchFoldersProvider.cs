@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 // returned with its message, and no query is sent.
                 var createClientStatus = _connector.CreateClient(
                     context, connection_settings, client_authorisation, out var client, out var error_message, searchSettings.MaxResults);
-                if (createClientStatus != StatusCodes.OK) return new SearchNodesResult(createClientStatus, error_message);
+                if (createClientStatus != StatusCodes.Success) return new SearchNodesResult(createClientStatus, error_message);
 
                 // Convert the search query to a SDK compatible one.
                 var searchQueryFields = search_query.Filters
@@ -118,7 +118,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                     });
 
                 // Pass the extra processing/modifications, and the set results back.
-                return new SearchNodesResult(StatusCodes.OK, searchNodeResultProperties, searchNodeResultNodes);
+                return new SearchNodesResult(StatusCodes.Success, searchNodeResultProperties, searchNodeResultNodes);
             }
             catch (ApiException ex)
             {

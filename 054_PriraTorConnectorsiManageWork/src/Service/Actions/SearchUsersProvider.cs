@@ -35,9 +35,9 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
             // Only one search type is offered, with a single Name field that supports only the
             // Search operator. The method has no await, so it completes synchronously.
             var field = new SearchType("Users", "Users", null);
-            field.Fields.Add(new SearchField("Name", "Name", new[] {FilterOperators.Search}, null));
+            field.Fields.Add(new SearchField("Name", "Name", new[] {FilterOperators.Contains}, null));
 
-            return new GetSearchTypesResult(StatusCodes.OK, new[] {field});
+            return new GetSearchTypesResult(StatusCodes.Success, new[] {field});
         }
 
         //Required by ISearch interface.
@@ -60,7 +60,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 // returns its status before any query is sent.
                 var createClientStatus = _connector.CreateClient(
                     context, connection_settings, client_authorisation, out var client, out var error_message, searchSettings.MaxResults);
-                if (createClientStatus != StatusCodes.OK) return new SearchNodesResult(createClientStatus, error_message);
+                if (createClientStatus != StatusCodes.Success) return new SearchNodesResult(createClientStatus, error_message);
 
                 // Only the first filter's value is used, and its field and operator are ignored.
                 // With no filters the query is null.
@@ -90,7 +90,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 
 
                 // Pass the extra processing/modifications, and the set results back.
-                return new SearchNodesResult(StatusCodes.OK, searchNodeResultProperties, searchNodeResultNodes);
+                return new SearchNodesResult(StatusCodes.Success, searchNodeResultProperties, searchNodeResultNodes);
             }
             catch (ApiException ex)
             {

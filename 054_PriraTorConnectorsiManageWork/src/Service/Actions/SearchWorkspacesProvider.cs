@@ -45,7 +45,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 // returns its status before any query is sent.
                 var createClientStatus = _connector.CreateClient(
                     context, connection_settings, client_authorisation, out var client, out var error_message, searchSettings.MaxResults);
-                if (createClientStatus != StatusCodes.OK) return new SearchNodesResult(createClientStatus, error_message);
+                if (createClientStatus != StatusCodes.Success) return new SearchNodesResult(createClientStatus, error_message);
 
                 // Convert the search query to a SDK compatible one.
                 var searchQueryFields = search_query.Filters
@@ -111,7 +111,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                     });
 
                 // Pass the extra processing/modifications, and the set results back.
-                return new SearchNodesResult(StatusCodes.OK, searchNodeResultProperties, searchNodeResultNodes);
+                return new SearchNodesResult(StatusCodes.Success, searchNodeResultProperties, searchNodeResultNodes);
             }
             catch (ApiException ex)
             {

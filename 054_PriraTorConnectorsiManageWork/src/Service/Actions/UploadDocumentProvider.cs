@@ -321,8 +321,8 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 
             public static bool SettingDefinitions(IContext context, ISettings upload_settings)
             {
-                upload_settings.AddTextSetting(PARAM_ID_CLIENT_ATTRIBUTE, "Client Attribute", "The WorkSite Client Attribute. Default is 1", TextBoxValidations.Numeric, "1");
-                upload_settings.AddTextSetting(PARAM_ID_MATTER_ATTRIBUTE, "Matter Attribute", "The WorkSite Matter Attribute. Default is 2", TextBoxValidations.Numeric, "2");
+                upload_settings.AddTextSetting(PARAM_ID_CLIENT_ATTRIBUTE, "Client Attribute", "The WorkSite Client Attribute. Default is 1", TextBoxValidations.Integer, "1");
+                upload_settings.AddTextSetting(PARAM_ID_MATTER_ATTRIBUTE, "Matter Attribute", "The WorkSite Matter Attribute. Default is 2", TextBoxValidations.Integer, "2");
                 // When unchecked, a missing sub folder makes the upload fail instead of creating
                 // that folder.
                 upload_settings.AddCheckBoxSetting(PARAM_ID_CREATE_MISSING_FOLDERS, "Create Missing Folders", "Check this option to automatically create missing sub folders, or leave unchecked to force the upload to fail when a sub folder is missing", "true", "false", false);
@@ -595,7 +595,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 
                     // The same ID is supplied as the value and as both display forms of the
                     // "DOCID" reference.
-                    document_references.Add("DOCID", "Document ID", current_document.Id, current_document.Id, current_document.Id, DocumentReferenceTypes.Reference);
+                    document_references.Add("DOCID", "Document ID", current_document.Id, current_document.Id, current_document.Id, DocumentReferenceTypes.Custom);
 
                     return new ActionResult(StatusCodes.Success);
                 }
@@ -614,7 +614,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
             catch(Exception e)
             {
                 context.LogException(LogLevel.Error, e, false);
-                return new ActionResult(StatusCodes.UnexpectedError, $"{nameof(UploadDocumentAsync)} Ex: {e.Message}");
+                return new ActionResult(StatusCodes.Error, $"{nameof(UploadDocumentAsync)} Ex: {e.Message}");
             }
         }
 

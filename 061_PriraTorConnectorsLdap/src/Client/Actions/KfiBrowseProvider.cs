@@ -105,14 +105,14 @@ namespace PriraTor.Connectors.Ldap.Client.Actions
 					{
 						var search_form_position = kfi_field_settings[SEARCH_FORM_POSITION];
 
-						context.LogDebugMessage(LogLevel.Minimal, "Showing Search Form");
+						context.LogDebugMessage(LogLevel.Info, "Showing Search Form");
 						var dialog_result = new_dialog.ShowForm(context, search_form_position, co, se, out search_results);
 
 						if(dialog_result != DialogResult.OK)
 						{
 							// Closing the form with anything other than OK leaves the field
 							// untouched.
-							return ActionResult.Cancelled;
+							return ActionResult.Cancel;
 						}
 					}
 				}
@@ -121,12 +121,12 @@ namespace PriraTor.Connectors.Ldap.Client.Actions
 					// If we don't prompt the user to search with a 'Search For' value, we cannot replace '<<SF>>' (Search For) placeholders.
 					if (se.Filter.NonNull().Contains("<<SF>>"))
 					{
-						context.LogDebugMessage(LogLevel.Warnings, "LDAP filter placeholder is not supported in this context");
+						context.LogDebugMessage(LogLevel.Warning, "LDAP filter placeholder is not supported in this context");
 						context.LogUserErrorMessage("LDAP filter placeholder is not supported in this context.");
 						return ActionResult.Error;
 					}
 
-					context.LogDebugMessage(LogLevel.Minimal, "Replacing LDAP filter placeholders");
+					context.LogDebugMessage(LogLevel.Info, "Replacing LDAP filter placeholders");
 					// Placeholders are replaced only after the Search For check, so a "<<SF>>"
 					// token is refused rather than expanded here.
 					se.Filter = context.ReplacePlaceholders(se.Filter);
@@ -139,7 +139,7 @@ namespace PriraTor.Connectors.Ldap.Client.Actions
 					}
 				}
 
-				context.LogDebugMessage(LogLevel.Verbose, "Formatting search results");
+				context.LogDebugMessage(LogLevel.Trace, "Formatting search results");
 				// Rows are joined with ";" and columns with the configured delimiter, e.g. two
 				// rows with mail and cn give "a@x||A;b@x||B".
 				var search_results_formatted = LdapFunctions.FormatSearchResults(search_results, se.ReturnColumns, se.ColumnDelimiter, KfiBrowseProvider.ROW_DELIMITER);
@@ -157,7 +157,7 @@ namespace PriraTor.Connectors.Ldap.Client.Actions
 			}
 			catch (Exception ex)
 			{
-				context.LogException(LogLevel.Errors, ex);
+				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage(ex.Message);
 				result = ActionResult.Error;
 			}

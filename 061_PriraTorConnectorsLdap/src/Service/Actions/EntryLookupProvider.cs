@@ -35,7 +35,7 @@ namespace PriraTor.Connectors.Ldap.Service.Actions
                 TextBoxValidations.None, "(&(objectClass=Person)(uid=*))");
             lookup_settings.AddListSetting(SEARCH_SCOPE, "Scope", "", "Subtree", SearchScopeNames.GetNames());
             lookup_settings.AddTextSetting(MAX_ROWS, "Max Rows", "Maximum number of search rows to return",
-                TextBoxValidations.Int32, "1000");
+                TextBoxValidations.Integer, "1000");
             lookup_settings.AddTextSetting(DISPLAY_COLUMNS, "Display Columns", "LDAP results columns to display (e,g, mail,cn,sn)",
                 TextBoxValidations.None, "mail,cn,sn");
             lookup_settings.AddTextSetting(RETURN_COLUMNS, "Return Columns",
@@ -104,12 +104,12 @@ namespace PriraTor.Connectors.Ldap.Service.Actions
                 // A failed search is reported as Fail carrying SearchLdap's error text, and it is
                 // logged only as a warning.
                 context.LogDebugMessage(LogLevel.Warning, error);
-                return new LookupValuesResult(StatusCodes.Fail, error);
+                return new LookupValuesResult(StatusCodes.Error, error);
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
-                return new LookupValuesResult(StatusCodes.Fail, ex.Message);
+                return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
         }
     }

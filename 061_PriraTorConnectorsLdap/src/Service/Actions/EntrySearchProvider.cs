@@ -32,7 +32,7 @@ namespace PriraTor.Connectors.Ldap.Service.Actions
             search_settings.AddTextSetting(SEARCH_FILTER, "Filter", "LDAP Search Filter (e.g. (&(objectClass=Person)(uid=*)) returns all users, or (&(objectClass=Person)(uid=<<SF>>)) to return users matching 'Search For' criteria)",
                  TextBoxValidations.None, "(&(objectClass=Person)(uid=*))");
             search_settings.AddListSetting(SEARCH_SCOPE, "Scope", "", "Subtree", SearchScopeNames.GetNames());
-            search_settings.AddTextSetting(MAX_ROWS, "Max Rows", "Maximum number of search rows to return", TextBoxValidations.Int32, "1000");
+            search_settings.AddTextSetting(MAX_ROWS, "Max Rows", "Maximum number of search rows to return", TextBoxValidations.Integer, "1000");
             search_settings.AddTextSetting(DISPLAY_COLUMNS, "Display Columns", "LDAP results columns to display (e,g, mail,cn,sn)", TextBoxValidations.None, "mail,cn,sn");
             search_settings.AddTextSetting(RETURN_COLUMNS, "Return Columns", "LDAP results columns to return (e,g, mail,cn,sn). Columns to be returned must appear in the Display Columns list.", TextBoxValidations.None, "mail");
             search_settings.AddTextSetting(COLUMN_DELIMITER, "Column Delimiter", "Return columns using delimiter character(s) (e.g. ||)", TextBoxValidations.None, "||");
@@ -42,7 +42,7 @@ namespace PriraTor.Connectors.Ldap.Service.Actions
         public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
         {
             // Search types are not offered, and the host gets NotSupported.
-            return Task.FromResult(new GetSearchTypesResult(StatusCodes.NotSupported));
+            return Task.FromResult(new GetSearchTypesResult(StatusCodes.Error));
         }
 
         /// <summary>
@@ -130,12 +130,12 @@ namespace PriraTor.Connectors.Ldap.Service.Actions
                 }
 
                 context.LogDebugMessage(LogLevel.Warning, error);
-                return new SearchNodesResult(StatusCodes.Fail, error);
+                return new SearchNodesResult(StatusCodes.Error, error);
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
-                return new SearchNodesResult(StatusCodes.Fail, ex.Message);
+                return new SearchNodesResult(StatusCodes.Error, ex.Message);
             }
         }
 

@@ -233,7 +233,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 				// If the client cannot be created, no setting is read and no request is made.
 				if (!_connector.CreateClient(context, connection_settings, out Library.TokenPaymentsClient token_client))
 				{
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				// Only an exact "Global" chooses the shared vault. Any other value, including the
@@ -249,7 +249,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 				{
 					context.LogDebugMessage(LogLevel.Warning, "Card Name must be between 3 and 255 characters in length");
 					context.LogUserErrorMessage("Card Name must be between 3 and 255 characters in length.");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 				// Only the length is checked here: 13 to 16 characters. Spaces or other non-digits
 				// are not rejected by this check.
@@ -257,7 +257,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 				{
 					context.LogDebugMessage(LogLevel.Warning, "Card Number must be between 13 and 16 digits in length");
 					context.LogUserErrorMessage("Card Number must be between 13 and 16 digits in length.");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 				// The length and slash checks must come first: they make the Split below yield
 				// exactly two parts of two characters each, so the digit checks on indexes 0 and 1
@@ -266,7 +266,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 				{
 					context.LogDebugMessage(LogLevel.Warning, "Expiry Date must be formatted as MM/YY");
 					context.LogUserErrorMessage("Expiry Date must be formatted as MM/YY.");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				// For "08/27" the month is "08" and the year is "27". Both stay as strings, so a
@@ -278,13 +278,13 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 				{
 					context.LogDebugMessage(LogLevel.Warning, "Expiry Date MM contains invalid characters");
 					context.LogUserErrorMessage("Expiry Date MM contains invalid characters.");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 				if (!char.IsDigit(expiry_year, 0) || !char.IsDigit(expiry_year, 1))
 				{
 					context.LogDebugMessage(LogLevel.Warning, "Expiry Date YY contains invalid characters");
 					context.LogUserErrorMessage("Expiry Date YY contains invalid characters.");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				// An empty optional value becomes null before the call, so an unset email address
@@ -339,7 +339,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 					context.LogDebugMessage(LogLevel.Warning, $"Response Code = '{result.ResponseCode}'");
 					context.LogDebugMessage(LogLevel.Warning, $"Response Message = '{result.ResponseMessage}'");
 					context.LogUserErrorMessage($"Add card failed - {result.ResponseMessage} [{result.ResponseCode}].");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 				catch (AggregateException exception)
 				{
@@ -354,7 +354,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 				// a Failed result instead of propagating to the caller.
 				context.LogException(LogLevel.Error, exception);
 				context.LogUserErrorMessage($"Add card error - {exception.Message}");
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 	}

@@ -45,7 +45,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
                 if (!parent.CreateClient(context, connection_settings, out TokenPaymentsClient client))
                 {
                     context.LogDebugMessage(LogLevel.Error, $"Edit: Could not connect");
-                    return ActionResult.RetryableSystemFailure;
+                    return ActionResult.Error;
                 }
 
                 Dictionary<string, string> available_fields = new Dictionary<string, string>
@@ -63,13 +63,13 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
                 if (SupportFunctions.IsEmptyValues(entity_values))
                 {
                     context.LogDebugMessage(LogLevel.Trace, $"No values for field.");
-                    return ActionResult.LogicalFailure;
+                    return ActionResult.Failure;
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, true);
-                return ActionResult.NonRetryableSystemFailure;
+                return ActionResult.Error;
             }
 
             return ActionResult.Success;
@@ -91,7 +91,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
                 if (!parent.CreateClient(context, connection_settings, out TokenPaymentsClient client))
                 {
                     context.LogDebugMessage(LogLevel.Error, $"List: Could not connect");
-                    return ActionResult.RetryableSystemFailure;
+                    return ActionResult.Error;
                 }
 
                 ActionResult evaluate_result = ActionResult.Failure;
@@ -107,7 +107,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, true);
-                return ActionResult.NonRetryableSystemFailure;
+                return ActionResult.Error;
             }
         }
 
@@ -133,7 +133,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
                 if (!parent.CreateClient(context, connection_settings, out TokenPaymentsClient client))
                 {
                     context.LogDebugMessage(LogLevel.Error, $"List: Could not connect");
-                    return ActionResult.RetryableSystemFailure;
+                    return ActionResult.Error;
                 }
 
                 Dictionary<string, string> available_fields = new Dictionary<string, string>
@@ -151,7 +151,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
                 if (SupportFunctions.IsEmptyValues(browse_values))
                 {
                     context.LogDebugMessage(LogLevel.Trace, $"No values for field.");
-                    return ActionResult.LogicalFailure;
+                    return ActionResult.Failure;
                 }
 
                 String card_name = SupportFunctions.GetFromBrowseValues(available_fields[CARDNAME_FIELD], browse_values);
@@ -167,7 +167,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, true);
-                return ActionResult.NonRetryableSystemFailure;
+                return ActionResult.Error;
             }
 
             return ActionResult.Success;

@@ -70,7 +70,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                 // exit early if no queries included
                 if (string.IsNullOrEmpty(text_query) && string.IsNullOrEmpty(metadata_query))
                 {
-                    context.LogDebugMessage(LogLevel.Verbose, "No text query or metadata query defined, at least one is required to search for documents to import");
+                    context.LogDebugMessage(LogLevel.Trace, "No text query or metadata query defined, at least one is required to search for documents to import");
                     context.LogUserErrorMessage("No text query or metadata query defined, at least one is required to search for documents to import");
                     return ActionResult.Error;
                 }

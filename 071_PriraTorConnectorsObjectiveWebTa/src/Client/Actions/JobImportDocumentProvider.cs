@@ -44,7 +44,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                 {
                     if (res == ActionResult.Failure)
                     {
-                        context.LogDebugMessage(LogLevel.Information, $"Get or create session failed");
+                        context.LogDebugMessage(LogLevel.Info, $"Get or create session failed");
                         context.LogUserErrorMessage($"Get or create session failed - {reason}");
                     }
 
@@ -78,7 +78,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                         // ignored.
                         string document_id = returned_document_info.First().Id;
 
-                        context.LogDebugMessage(LogLevel.Detail, $"Getting version info for document '{document_id}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Getting version info for document '{document_id}'");
                         // The document is inspected again so the version label and file size used
                         // for the download come from the server, not from the search results.
                         ObjectInfo document_info = objectiveClient.InspectDocument(document_id);
@@ -132,7 +132,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                                             // without the dot, so a.pdf gives "pdf", and is set
                                             // before serialising so it appears in the XML.
                                             document_info.Version.FileType = System.IO.Path.GetExtension(document_stream.Name).TrimStart('.');
-                                            context.LogDebugMessage(LogLevel.Detail, $"Writing document metadata to XML '{xml_name}'");
+                                            context.LogDebugMessage(LogLevel.Trace, $"Writing document metadata to XML '{xml_name}'");
                                             MetadataXmlSerialiser metadataXmlSerialiser = new MetadataXmlSerialiser(context);
                                             metadataXmlSerialiser.Serialise(document_info, stream);
 
@@ -168,13 +168,13 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                     }
                     else
                     {
-                        return ActionResult.Cancelled;
+                        return ActionResult.Cancel;
                     }
                 }
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Information, ex);
+                context.LogException(LogLevel.Info, ex);
                 context.LogUserErrorMessage($"Import document error - {ex.Message}");
                 return ActionResult.Failure;
             }

@@ -134,7 +134,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Service.Actions
                 if (!_connector.GetOrCreateSession(context, connection_settings, out ObjectiveSession objectiveSession, out string session_error_message))
                 {
                     context.LogDebugMessage(LogLevel.Error, "Get or create session failed");
-                    return new GetNodeResult(StatusCodes.ServerError, $"Get or create session failed - {session_error_message}");
+                    return new GetNodeResult(StatusCodes.Error, $"Get or create session failed - {session_error_message}");
                 }
 
                 // This must run before InspectObject, because a blank id has to become the
@@ -230,7 +230,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Service.Actions
             catch (Exception e)
             {
                 context.LogException(LogLevel.Error, e);
-                return new GetNodeResult(StatusCodes.Failed, e.Message);
+                return new GetNodeResult(StatusCodes.Error, e.Message);
             }
         }
 
@@ -247,7 +247,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Service.Actions
                 if (!_connector.GetOrCreateSession(context, connection_settings, out ObjectiveSession objectiveSession, out string session_error_message))
                 {
                     context.LogDebugMessage(LogLevel.Error, "Get or create session failed");
-                    return new GetChildrenResult(StatusCodes.ServerError, $"Get or create session failed - {session_error_message}");
+                    return new GetChildrenResult(StatusCodes.Error, $"Get or create session failed - {session_error_message}");
                 }
 
                 // A blank parent id is resolved the same way as in GetNodeAsync, so both calls
@@ -386,7 +386,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Service.Actions
             catch (Exception e)
             {
                 context.LogException(LogLevel.Error, e);
-                return new GetChildrenResult(StatusCodes.Failed, e.Message);
+                return new GetChildrenResult(StatusCodes.Error, e.Message);
             }
         }
 

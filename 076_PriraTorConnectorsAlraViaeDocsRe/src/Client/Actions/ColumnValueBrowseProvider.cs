@@ -111,7 +111,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             {
                 if (!_connector.GetOrCreateClient(context, connection_settings, out EdocsClient client))
                 {
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
                 var profile_form_id = kfi_field_settings[PROFILE_FORM].Value;
                 var field_id = kfi_field_settings[COLUMN_NAME].Value;
@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"Browse Column Values Error = {ex.Message}");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
         #endregion

@@ -60,7 +60,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             {
                 if (!_connector.GetOrCreateClient(context, connection_settings, out EdocsClient client))
                 {
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 // Unchecked limits the dialog to folders; checked switches to document mode.
@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"Browse Folders Error = {ex.Message}");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
         #endregion

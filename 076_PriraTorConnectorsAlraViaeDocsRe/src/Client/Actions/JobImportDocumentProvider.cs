@@ -51,7 +51,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                 // download and lock calls.
                 if (!_connector.GetOrCreateClient(context, connection_settings, out EdocsClient client))
                 {
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 var result = DialogUtil.SelectDocumentOrFolder(context, client, null, context.OwnerWindow, out Item selected_item, BrowseTypes.DOCUMENT);
@@ -130,7 +130,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"Import Document Error = {ex.Message}");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
         #endregion

@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             // profile columns at upload time.
             upload_field_set.AllowArbitraryFieldNameEntry = true;
             upload_field_set.AvailableFieldTypes = UPLOAD_FIELD_TYPES;
-            return ActionResult.SUCCESS;
+            return ActionResult.Success;
         }
 
         public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, 
@@ -94,12 +94,12 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             try
             {
                 if(!_connector.GetOrCreateClient(context, connection_settings, out EdocsClient client))
-                    return ActionResult.FAILURE;
+                    return ActionResult.Failure;
 
                 var profile_form = current_field_set.BuiltinFields[PROFILE_FORM].Value;
                 var app_id = current_field_set.BuiltinFields[APPLICATION_ID].Value;
 
-                context.LogDebugMessage(LogLevel.INFO, $"Get profile column details for form '{profile_form}'");
+                context.LogDebugMessage(LogLevel.Info, $"Get profile column details for form '{profile_form}'");
                 // Profile columns come from the chosen form in the connected library. Each server
                 // column becomes a custom field unless a field with that name already exists.
                 var response = Task.Run(() => client.FormsColumnsByIdGetAsync(profile_form, client.ConnectionInfo.Library)).GetAwaiter().GetResult();
@@ -124,13 +124,13 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     // later.
                     custom_fields.AddField(prop_name, "", false, UPLOAD_FIELD_TYPES, prop_type, 0, 0, ValueRequiredTypes.Optional, true);
                 }
-                return ActionResult.SUCCESS;
+                return ActionResult.Success;
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"Get Custom Fields Error = {ex.Message}");
-                return ActionResult.FAILURE;
+                return ActionResult.Failure;
             }
         }
 
@@ -139,7 +139,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             try
             {
                 if (!_connector.GetOrCreateClient(context, connection_settings, out EdocsClient client))
-                    return ActionResult.FAILURE;
+                    return ActionResult.Failure;
 
                 switch (field_name)
                 {
@@ -149,12 +149,12 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                         if (string.IsNullOrEmpty(current_field_set.BuiltinFields[PROFILE_FORM].Value))
                         {
                             context.LogUserErrorMessage($"{PROFILE_FORM} is required to display lookup for " + field_name);
-                            return ActionResult.FAILURE;
+                            return ActionResult.Failure;
                         }
 
-                        context.LogDebugMessage(LogLevel.WARN, "Select Trustees is currently not supported");
+                        context.LogDebugMessage(LogLevel.Warning, "Select Trustees is currently not supported");
                         context.LogUserErrorMessage($"Select Trustees is currently not supported");
-                        return ActionResult.FAILURE;
+                        return ActionResult.Failure;
                     case DOCUMENT_IS_RELATED_TO:
                     case PARENT_DOCUMENT_NUMBER:
                     case REPLACE_DOCUMENT:
@@ -162,7 +162,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                             // Related, parent and replace fields all browse for documents. The
                             // selected item's id is written back only when the dialog succeeds.
                             var dialog_result = DialogUtil.SelectDocumentOrFolder(context, client, null, context.OwnerWindow, out Item selected_item, BrowseTypes.DOCUMENT);
-                            if (dialog_result == ActionResult.SUCCESS)
+                            if (dialog_result == ActionResult.Success)
                             {
                                 field_value = selected_item.Id.ToString();
                             }
@@ -171,7 +171,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     case PARENT_FOLDER_NUMBER:
                         {
                             var dialog_result = DialogUtil.SelectDocumentOrFolder(context, client, null, context.OwnerWindow, out Item selected_item, BrowseTypes.FOLDER);
-                            if (dialog_result == ActionResult.SUCCESS)
+                            if (dialog_result == ActionResult.Success)
                             {
                                 field_value = selected_item.Id.ToString();
                             }
@@ -191,9 +191,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("Browse Static Field Error = " + ex.Message);
-                return ActionResult.FAILURE;
+                return ActionResult.Failure;
             }
         }
 
@@ -203,9 +203,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             try
             {
                 if (!_connector.GetOrCreateClient(context, connection_settings, out EdocsClient client))
-                    return ActionResult.FAILURE;
+                    return ActionResult.Failure;
 
-                context.LogDebugMessage(LogLevel.INFO, "Gathering system and user defined field values.");
+                context.LogDebugMessage(LogLevel.Info, "Gathering system and user defined field values.");
 
                 DocumentProfile profile_data = new DocumentProfile();
                 profile_data.AdditionalProperties = new Dictionary<string, object>();
@@ -221,7 +221,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     if (string.IsNullOrEmpty(field.Value))
                         continue;
 
-                    context.LogDebugMessage(LogLevel.INFO, $"Setting '{field.Name}' = '{field.Value}'");
+                    context.LogDebugMessage(LogLevel.Info, $"Setting '{field.Name}' = '{field.Value}'");
                     switch (field.Name)
                     {
                         case APPLICATION_ID:
@@ -249,12 +249,12 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                             // non-empty value is parsed as a trustee list for explicit security.
                             if (field.Value.Equals(INHERIT_FROM_DEFAULTS, StringComparison.CurrentCultureIgnoreCase))
                             {
-                                context.LogDebugMessage(LogLevel.INFO, $"Setting 'DEFAULT_RIGHTS' = '1'");
+                                context.LogDebugMessage(LogLevel.Info, $"Setting 'DEFAULT_RIGHTS' = '1'");
                                 profile_data.AdditionalProperties.Add("DEFAULT_RIGHTS", "1");
                             }
                             else
                             {
-                                context.LogDebugMessage(LogLevel.INFO, $"Setting 'DEFAULT_RIGHTS' = '1'");
+                                context.LogDebugMessage(LogLevel.Info, $"Setting 'DEFAULT_RIGHTS' = '1'");
                                 profile_data.AdditionalProperties.Add("DEFAULT_RIGHTS", "1");
                                 profile_data.NewProfileData.Security = ParseDocumentTrustees(context, field.Value);
                             }
@@ -308,10 +308,10 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     if (!string.IsNullOrEmpty(upload_field_set.BuiltinFields[VERSION_COMMENT].Value))
                     {
                         version_profile.Comment = upload_field_set.BuiltinFields[VERSION_COMMENT].Value;
-                        context.LogDebugMessage(LogLevel.INFO, $"Setting 'VERSION_COMMENT' = '{version_profile.Comment}'");
+                        context.LogDebugMessage(LogLevel.Info, $"Setting 'VERSION_COMMENT' = '{version_profile.Comment}'");
                     }
 
-                    context.LogDebugMessage(LogLevel.INFO, $"Upload new version: DOCNUMBER={parent_document_number}");
+                    context.LogDebugMessage(LogLevel.Info, $"Upload new version: DOCNUMBER={parent_document_number}");
 
                     using (FileStream file_stream = new FileStream(document_path, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
@@ -327,9 +327,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                         }
                         catch (Exception ex)
                         {
-                            context.LogException(LogLevel.ERROR, ex);
+                            context.LogException(LogLevel.Error, ex);
                             context.LogUserErrorMessage($"Upload new version failed. Error = {ex.Message}");
-                            return ActionResult.FAILURE;
+                            return ActionResult.Failure;
                         }
                     }
                 }
@@ -344,10 +344,10 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
 
                     try
                     {
-                        context.LogDebugMessage(LogLevel.INFO, $"Getting document info: DOCNUMBER={parent_document_number}");
+                        context.LogDebugMessage(LogLevel.Info, $"Getting document info: DOCNUMBER={parent_document_number}");
                         document_profile = Task.Run(() => client.DocumentsProfileByIdGetAsync(parent_document_number, client.ConnectionInfo.Library)).GetAwaiter().GetResult();
 
-                        context.LogDebugMessage(LogLevel.INFO, "Getting latest version info");
+                        context.LogDebugMessage(LogLevel.Info, "Getting latest version info");
                         // Only the first 100 versions are requested, and the one with the highest
                         // Version value is treated as the latest. If the list is empty, Last()
                         // throws, and the catch below reports it as a replace failure.
@@ -357,13 +357,13 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                         latest_version_id = Convert.ToString(latest_version.AdditionalProperties["VERSION_ID"]);
                         latest_version_label = Convert.ToString(latest_version.AdditionalProperties["VERSION_LABEL"]);
                         var latest_version_status = latest_version.Status;
-                        context.LogDebugMessage(LogLevel.INFO, $"Latest Version: Id={latest_version_id} Label={latest_version_label}");
+                        context.LogDebugMessage(LogLevel.Info, $"Latest Version: Id={latest_version_id} Label={latest_version_label}");
                     }
                     catch (Exception ex)
                     {
-                        context.LogException(LogLevel.ERROR, ex);
+                        context.LogException(LogLevel.Error, ex);
                         context.LogUserErrorMessage($"Replace version contents failed. Error = {ex.Message}");
-                        return ActionResult.FAILURE;
+                        return ActionResult.Failure;
                     }
 
 
@@ -375,27 +375,27 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                         // contents are overwritten.
                         if (document_profile.Status == "3" && string.Equals(document_profile.TypistId, client.ConnectionInfo.UserId, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            context.LogDebugMessage(LogLevel.INFO, $"Document is already checked out to {client.ConnectionInfo.UserId}");
+                            context.LogDebugMessage(LogLevel.Info, $"Document is already checked out to {client.ConnectionInfo.UserId}");
                         }
                         else
                         {
-                            context.LogDebugMessage(LogLevel.INFO, "Locking document");
+                            context.LogDebugMessage(LogLevel.Info, "Locking document");
                             var operation = new DocumentOperation() { Status = @"%LOCK", VersionId = latest_version_id };
                             Task.Run(() => client.DocumentsProfileByIdPutAsync(parent_document_number, client.ConnectionInfo.Library, operation)).GetAwaiter().GetResult();
                         }
                     }
                     catch (Exception ex)
                     {
-                        context.LogException(LogLevel.ERROR, ex);
+                        context.LogException(LogLevel.Error, ex);
                         context.LogUserErrorMessage($"Replace version contents failed. Error = {ex.Message}");
-                        return ActionResult.FAILURE;
+                        return ActionResult.Failure;
                     }
 
                     using (FileStream file_stream = new FileStream(document_path, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         try
                         {
-                            context.LogDebugMessage(LogLevel.INFO, $"Replacing version contents: DOCNUMBER={parent_document_number}");
+                            context.LogDebugMessage(LogLevel.Info, $"Replacing version contents: DOCNUMBER={parent_document_number}");
                             var filename = Path.GetFileName(document_path);
                             // The contents are replaced using the version label, not the version
                             // id. The id is used only for the lock.
@@ -403,9 +403,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                         }
                         catch (Exception ex)
                         {
-                            context.LogException(LogLevel.ERROR, ex);
+                            context.LogException(LogLevel.Error, ex);
                             context.LogUserErrorMessage($"Replace version contents failed. Error = {ex.Message}");
-                            return ActionResult.FAILURE;
+                            return ActionResult.Failure;
                         }
                     }
                 }
@@ -425,7 +425,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                         Type = "folders",
                         Id = folder_id
                     };
-                    context.LogDebugMessage(LogLevel.INFO, $"Uploading new document to folder '{folder_id}'");
+                    context.LogDebugMessage(LogLevel.Info, $"Uploading new document to folder '{folder_id}'");
                     using (FileStream file_stream = new FileStream(document_path, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         try
@@ -441,9 +441,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                             // gets through, so the user sees the inner message.
                             if (ex is AggregateException ae)
                                 ex = ae.Flatten().InnerException;
-                            context.LogException(LogLevel.ERROR, ex);
+                            context.LogException(LogLevel.Error, ex);
                             context.LogUserErrorMessage($"Upload new document failed. Error = {ex.Message}");
-                            return ActionResult.FAILURE;
+                            return ActionResult.Failure;
                         }
                     }
                 }
@@ -457,7 +457,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                 {
                     try
                     {
-                        context.LogDebugMessage(LogLevel.INFO, $"Adding associations to profiled document {profiled_document_number}");
+                        context.LogDebugMessage(LogLevel.Info, $"Adding associations to profiled document {profiled_document_number}");
                         // The server receives the queued references as one parameter joined with a
                         // single "|".
                         var query_parameter_value = string.Join("|", relation_queue);
@@ -467,9 +467,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     {
                         if (ex is AggregateException ae)
                             ex = ae.Flatten().InnerException;
-                        context.LogException(LogLevel.ERROR, ex);
+                        context.LogException(LogLevel.Error, ex);
                         context.LogUserErrorMessage($"Add references to document failed. Error = {ex.Message}");
-                        return ActionResult.FAILURE;
+                        return ActionResult.Failure;
                     }
                 }
                 document_references.Add("DocumentId", "Document Number", profiled_document_number, profiled_document_number, profiled_document_number,
@@ -481,13 +481,13 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     string version_id = Convert.ToString(profiled_document.AdditionalProperties["VERSION_ID"]);
                     document_references.Add("VersionId", "Version ID", version_id, version_id, version_id, DocumentReferenceTypes.NONE);
                 }
-                return ActionResult.SUCCESS;
+                return ActionResult.Success;
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("Upload Document Error = " + ex.Message);
-                return ActionResult.FAILURE;
+                return ActionResult.Failure;
             }
 
         }
@@ -505,13 +505,13 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
         /// </summary>
         private static List<Trustee> ParseDocumentTrustees(ILogger logger, string field_value)
         {
-            logger.LogDebugMessage(LogLevel.INFO, "Parsing document security values");
+            logger.LogDebugMessage(LogLevel.Info, "Parsing document security values");
             var trustee_field_data = field_value.Split(new[] { "|||" }, StringSplitOptions.RemoveEmptyEntries);
 
             List<Trustee> trustees = new List<Trustee>();
             for (int i = 0; i < trustee_field_data.Length; i++)
             {
-                logger.LogDebugMessage(LogLevel.INFO, $"Trustee index = {i + 1}");
+                logger.LogDebugMessage(LogLevel.Info, $"Trustee index = {i + 1}");
                 var trustee_values = trustee_field_data[i].Split(new[] { @"||" }, StringSplitOptions.None);
                 if (trustee_values.Length == 3)
                 {
@@ -527,21 +527,21 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     switch (trustee_values[1])
                     {
                         case "P":
-                            logger.LogDebugMessage(LogLevel.INFO, $"Applying person trustee name = {new_trustee.UserId}, rights = {new_trustee.Rights}");
+                            logger.LogDebugMessage(LogLevel.Info, $"Applying person trustee name = {new_trustee.UserId}, rights = {new_trustee.Rights}");
                             trustees.Add(new_trustee);
                             break;
                         case "G":
-                            logger.LogDebugMessage(LogLevel.INFO, $"Applying group trustee name = {new_trustee.UserId}, rights = {new_trustee.Rights}");
+                            logger.LogDebugMessage(LogLevel.Info, $"Applying group trustee name = {new_trustee.UserId}, rights = {new_trustee.Rights}");
                             trustees.Add(new_trustee);
                             break;
                         default:
-                            logger.LogDebugMessage(LogLevel.WARN, $"Unknown trustee flag '{trustee_values[1]}'");
+                            logger.LogDebugMessage(LogLevel.Warning, $"Unknown trustee flag '{trustee_values[1]}'");
                             break;
                     }
                 }
                 else
                 {
-                    logger.LogDebugMessage(LogLevel.WARN, "Invalid document security parameters, should be in format DMADMIN||P||1|||TEST GROUP||G|3");
+                    logger.LogDebugMessage(LogLevel.Warning, "Invalid document security parameters, should be in format DMADMIN||P||1|||TEST GROUP||G|3");
                 }
             }
             return trustees;
@@ -565,7 +565,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                         return Convert.ToBoolean(field_value) ? "1" : "0";
                     case var date_type when string.Equals(date_type, FIELD_TYPE_DATE, StringComparison.OrdinalIgnoreCase):
 
-                        logger.LogDebugMessage(LogLevel.INFO, "Date before formatting: " + field_value);
+                        logger.LogDebugMessage(LogLevel.Info, "Date before formatting: " + field_value);
                         // A value made of two-digit, two-digit, then two- or four-digit parts
                         // separated by slashes is rearranged into last-middle-first order before
                         // parsing. For example, "05/03/2024" becomes "2024-03-05". Values in any

@@ -83,7 +83,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                     if (!string.IsNullOrEmpty(field.Lookup))
                     {
                         // STEP 4 : get lookup column values
-                        context.LogDebugMessage(LogLevel.Verbose, "Getting lookup table values");
+                        context.LogDebugMessage(LogLevel.Trace, "Getting lookup table values");
                         // The field name is sent so the server returns rows for this column's
                         // lookup.
                         var lookup = await client.LookupsByIdGetAsync(field.Lookup, client.ConnectionInfo.Library, field.Name);
@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                     else if (field.Selections != null && field.Selections.Any())
                     {
                         // STEP 5 : get column values from selection (if any)
-                        context.LogDebugMessage(LogLevel.Verbose, "Getting field's selection list");
+                        context.LogDebugMessage(LogLevel.Trace, "Getting field's selection list");
                         var column_values = new List<Sdk.Service.Actions.Lookup.LookupValue>();
                         // Selection entries keep separate display and stored values, unlike lookup
                         // rows.
@@ -121,7 +121,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Information, ex);
+                context.LogException(LogLevel.Info, ex);
                 return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
         }

@@ -58,7 +58,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                         return new GetChildrenResult(StatusCodes.Success, root_nodes);
                     }
 
-                    context.LogDebugMessage(LogLevel.Verbose, $"Getting folder by id {node_id}");
+                    context.LogDebugMessage(LogLevel.Trace, $"Getting folder by id {node_id}");
                     // Requests at most 250 items from offset 0, sorted by DOCNAME; items beyond
                     // that are not shown.
                     var list_response = await client.FoldersByIdGetAsync(node_id, client.ConnectionInfo.Library, 0, 250, "DOCNAME");
@@ -90,7 +90,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Information, ex);
+                context.LogException(LogLevel.Info, ex);
                 return new GetChildrenResult(StatusCodes.Error, ex.Message);
             }
         }
@@ -117,7 +117,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                     }
 
                     // STEP 3 : get node from eDocs folder service
-                    context.LogDebugMessage(LogLevel.Verbose, $"Getting folder by id {node_id}");
+                    context.LogDebugMessage(LogLevel.Trace, $"Getting folder by id {node_id}");
                     var item = await client.FoldersProfileByIdGetAsync(node_id, client.ConnectionInfo.Library);
                     // A single fetched node has no known parent, so ParentId is left null.
                     BrowseNode parsed_node = GetBrowseNodeForItem(null, item);
@@ -126,7 +126,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Information, ex);
+                context.LogException(LogLevel.Info, ex);
                 return new GetNodeResult(StatusCodes.Error, ex.Message);
             }
         }

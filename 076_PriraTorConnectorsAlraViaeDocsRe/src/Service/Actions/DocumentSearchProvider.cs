@@ -72,7 +72,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
         search_type.Fields.Add(new SearchField("APP_ID", "Application", (FilterOperators[])Enum.GetValues(typeof(FilterOperators)), null));
         search_type.Fields.Add(new SearchField("TYPIST_ID", "Typist", (FilterOperators[])Enum.GetValues(typeof(FilterOperators)), null));
 
-        return new GetSearchTypesResult(StatusCodes.OK, new[] { search_type });
+        return new GetSearchTypesResult(StatusCodes.Success, new[] { search_type });
       }
       catch (Exception ex)
       {
@@ -91,7 +91,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
       try
       {
         var (status_code, client, reason_phrase) = await _connector.GetOrCreateClientAsync(context, connection_settings);
-        if (status_code != StatusCodes.OK)
+        if (status_code != StatusCodes.Success)
         {
           return new SearchNodesResult(status_code, reason_phrase);
         }
@@ -132,7 +132,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 
 
         var additional_properties = new List<NodeProperty>();
-        additional_properties.Add(new NodeProperty("DOCNUM", "Document Number", NodePropertyTypes.Numeric));
+        additional_properties.Add(new NodeProperty("DOCNUM", "Document Number", NodePropertyTypes.Integer));
         additional_properties.Add(new NodeProperty("DOCNAME", "Document Name", NodePropertyTypes.String));
         additional_properties.Add(new NodeProperty("AUTHOR_ID", "Author", NodePropertyTypes.String));
         additional_properties.Add(new NodeProperty("TYPIST_ID", "Typist", NodePropertyTypes.String));
@@ -142,7 +142,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
         var search_result = await edocs_client.SearchesEvaluationPostAsync( edocs_client.ConnectionInfo.Library, search_form_data,  0, 250, "DOCNAME");
 
         // A null List from the server throws here and is reported as an Error result.
-        return new SearchNodesResult(StatusCodes.OK, search_result.List.Select(item => GetSearchNodeForItem(item)).ToList());
+        return new SearchNodesResult(StatusCodes.Success, search_result.List.Select(item => GetSearchNodeForItem(item)).ToList());
       }
       catch (Exception ex)
       {

@@ -63,7 +63,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
       try
       {
         var (status_code, client, reason_phrase) = await _connector.GetOrCreateClientAsync(context, connection_settings);
-        if (status_code != StatusCodes.OK)
+        if (status_code != StatusCodes.Success)
         {
           return new GetContentStreamResult(status_code, reason_phrase);
         }
@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
           // From here the stream goes to the caller and must not be disposed in this method.
           close_stream = false;
 
-          var result = new GetContentStreamResult(StatusCodes.OK, string.Empty)
+          var result = new GetContentStreamResult(StatusCodes.Success, string.Empty)
           {
             FileName = Path.GetFileName(temp_file_path),
             ContentLength = file_stream.Length,

@@ -52,7 +52,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
       try
       {
         var (status_code, client, reason_phrase) = await _connector.GetOrCreateClientAsync(context, connection_settings);
-        if (status_code != StatusCodes.OK)
+        if (status_code != StatusCodes.Success)
         {
           return new GetChildrenResult(status_code, reason_phrase);
         }
@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
             }
           };
 
-          return new GetChildrenResult(StatusCodes.OK, root_children);
+          return new GetChildrenResult(StatusCodes.Success, root_children);
         }
 
         context.LogDebugMessage(LogLevel.Info, $"Getting folder by id {node_id}");
@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
           }
         }
 
-        return new GetChildrenResult(StatusCodes.OK, children);
+        return new GetChildrenResult(StatusCodes.Success, children);
       }
       catch (Exception ex)
       {
@@ -119,7 +119,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
       try
       {
         var (status_code, client, reason_phrase) = await _connector.GetOrCreateClientAsync(context, connection_settings);
-        if (status_code != StatusCodes.OK)
+        if (status_code != StatusCodes.Success)
         {
           return new GetNodeResult(status_code, reason_phrase);
         }
@@ -139,7 +139,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
             IsContainer = true
           };
 
-          return new GetNodeResult(StatusCodes.OK, root_node);
+          return new GetNodeResult(StatusCodes.Success, root_node);
         }
 
         context.LogDebugMessage(LogLevel.Info, $"Getting folder by id {node_id}");
@@ -147,7 +147,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
         // The parent is not known when a single node is fetched, so the parent id is left null.
         var node = GetBrowseNodeForItem(null, folder);
 
-        return new GetNodeResult(StatusCodes.OK, node);
+        return new GetNodeResult(StatusCodes.Success, node);
       }
       catch (Exception ex)
       {

@@ -43,7 +43,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 				if (string.IsNullOrEmpty(search_settings[FORM_NAME].Value))
 				{
 					context.LogDebugMessage(Sdk.Core.LogLevel.Warning, "Form Name is required.");
-					return new GetSearchTypesResult(StatusCodes.InternalError, "A valid form name is required.");
+					return new GetSearchTypesResult(StatusCodes.Error, "A valid form name is required.");
 				}
 
 				var search_type = new SearchType("Folders", "Folders");
@@ -55,12 +55,12 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 				search_type.Fields.Add(new SearchField("APP_ID", "Application", (FilterOperators[])Enum.GetValues(typeof(FilterOperators))));
 				search_type.Fields.Add(new SearchField("TYPIST_ID", "Typist", (FilterOperators[])Enum.GetValues(typeof(FilterOperators))));
 
-				return new GetSearchTypesResult(StatusCodes.OK, new SearchType[] { search_type });
+				return new GetSearchTypesResult(StatusCodes.Success, new SearchType[] { search_type });
 			}
 			catch (Exception ex)
 			{
 				context.LogException(Sdk.Core.LogLevel.Error, ex);
-				return new GetSearchTypesResult(StatusCodes.InternalError, ex.Message);
+				return new GetSearchTypesResult(StatusCodes.Error, ex.Message);
 			}
 		}
 
@@ -70,7 +70,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 			try
 			{
 				var (status_code, client, message) = await _connector.GetOrCreateClientAsync(context, connection_settings);
-				if (status_code != StatusCodes.OK)
+				if (status_code != StatusCodes.Success)
 				{
 					return new SearchNodesResult(status_code, message);
 				}
@@ -96,10 +96,10 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 								// catch below returns as InternalError.
 								search_form_data.Criteria.Add(filter.FieldId, "*" + filter.Value + "*");
 								break;
-							case FilterOperators.Begins:
+							case FilterOperators.StartsWith:
 								search_form_data.Criteria.Add(filter.FieldId, filter.Value + "*");
 								break;
-							case FilterOperators.Ends:
+							case FilterOperators.EndsWith:
 								search_form_data.Criteria.Add(filter.FieldId, "*" + filter.Value);
 								break;
 							case FilterOperators.Equals:
@@ -112,18 +112,18 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 						}
 					}
 
-					context.LogDebugMessage(Sdk.Core.LogLevel.Information, "Executing search for folders");
+					context.LogDebugMessage(Sdk.Core.LogLevel.Info, "Executing search for folders");
 					// Only the first 250 hits, sorted by DOCNAME, are returned; there is no
 					// paging, so any further matches are never seen.
 					var response = await client.SearchesEvaluationPostAsync(client.ConnectionInfo.Library, search_form_data, 0, 250, "DOCNAME", null);
 
-					return new SearchNodesResult(StatusCodes.OK, response.List.Select(GetSearchNodeForItem).ToList());
+					return new SearchNodesResult(StatusCodes.Success, response.List.Select(GetSearchNodeForItem).ToList());
 				}
 			}
 			catch (Exception ex)
 			{
 				context.LogException(Sdk.Core.LogLevel.Error, ex);
-				return new SearchNodesResult(StatusCodes.InternalError, ex.Message);
+				return new SearchNodesResult(StatusCodes.Error, ex.Message);
 			}
 		}
 

@@ -73,7 +73,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
         {
             upload_field_set.AddField(DOCUMENT_NAME, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Required);
             // APP_ID defaults to "ACROBAT".
-            upload_field_set.AddField(APPLICATION_ID, "ACROBAT", true, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional);
+            upload_field_set.AddField(APPLICATION_ID, "ACROBAT", true, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
             upload_field_set.AddField(AUTHOR_ID, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0);
             upload_field_set.AddField(DOCUMENT_TRUSTEES, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0);
             upload_field_set.AddField(PARENT_DOCUMENT_NUMBER, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0);
@@ -141,7 +141,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                         // Names that are already builtin or already added are skipped, so each
                         // column appears only once.
                         if (!current_field_set.Contains(field_name) && !custom_fields.Contains(field_name))
-                            custom_fields.AddField(field_name, "", false, UPLOAD_FIELD_TYPES, field_type, 0, 0, ValueRequiredTypes.Optional);
+                            custom_fields.AddField(field_name, "", false, UPLOAD_FIELD_TYPES, field_type, 0, 0, ValueRequiredTypes.None);
                     }
 
                     return new ActionResult(StatusCodes.Success, null);
@@ -150,7 +150,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.FatalError, $"Get Custom Fields Error = {ex.Message}");
+                return new ActionResult(StatusCodes.Error, $"Get Custom Fields Error = {ex.Message}");
             }
         }
 
@@ -281,7 +281,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                             catch (Exception ex)
                             {
                                 context.LogException(LogLevel.Error, ex);
-                                return new ActionResult(StatusCodes.FatalError, $"Upload new version failed. Error = {ex.Message}");
+                                return new ActionResult(StatusCodes.Error, $"Upload new version failed. Error = {ex.Message}");
                             }
                         }
                     }
@@ -314,7 +314,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                         catch (Exception ex)
                         {
                             context.LogException(LogLevel.Error, ex);
-                            return new ActionResult(StatusCodes.FatalError, $"Replace version contents failed. Error = {ex.Message}");
+                            return new ActionResult(StatusCodes.Error, $"Replace version contents failed. Error = {ex.Message}");
                         }
 
                         try
@@ -340,7 +340,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                         catch (Exception ex)
                         {
                             context.LogException(LogLevel.Error, ex);
-                            return new ActionResult(StatusCodes.FatalError, $"Replace version contents failed. Error = {ex.Message}");
+                            return new ActionResult(StatusCodes.Error, $"Replace version contents failed. Error = {ex.Message}");
                         }
 
                         using (FileStream file_stream = new FileStream(document_path, FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -358,7 +358,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                             catch (Exception ex)
                             {
                                 context.LogException(LogLevel.Error, ex);
-                                return new ActionResult(StatusCodes.FatalError, $"Replace version contents failed. Error = {ex.Message}");
+                                return new ActionResult(StatusCodes.Error, $"Replace version contents failed. Error = {ex.Message}");
                             }
                         }
                     }
@@ -381,7 +381,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                             catch (Exception ex)
                             {
                                 context.LogException(LogLevel.Error, ex);
-                                return new ActionResult(StatusCodes.FatalError, $"Upload new document failed. Error = {ex.Message}");
+                                return new ActionResult(StatusCodes.Error, $"Upload new document failed. Error = {ex.Message}");
                             }
                         }
                     }
@@ -409,16 +409,16 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                             // the real cause.
                             Exception inner_exception = ex?.Flatten().InnerException;
                             context.LogException(LogLevel.Error, inner_exception);
-                            return new ActionResult(StatusCodes.FatalError, $"Add references to document failed. Error = {inner_exception.Message}");
+                            return new ActionResult(StatusCodes.Error, $"Add references to document failed. Error = {inner_exception.Message}");
                         }
                         catch (Exception ex)
                         {
                             context.LogException(LogLevel.Error, ex);
-                            return new ActionResult(StatusCodes.FatalError, $"Add references to document failed. Error = {ex.Message}");
+                            return new ActionResult(StatusCodes.Error, $"Add references to document failed. Error = {ex.Message}");
                         }
                     }
 
-                    document_references.Add("DocumentId", "Document Number", profiled_document_number, profiled_document_number, profiled_document_number, DocumentReferenceTypes.URL);
+                    document_references.Add("DocumentId", "Document Number", profiled_document_number, profiled_document_number, profiled_document_number, DocumentReferenceTypes.DocumentUri);
 
                     // A version id is reported only when the response carries VERSION_ID.
                     if (profiled_document.AdditionalProperties.ContainsKey("VERSION_ID"))
@@ -433,7 +433,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.FatalError, $"Upload Document Error = {ex.Message}");
+                return new ActionResult(StatusCodes.Error, $"Upload Document Error = {ex.Message}");
             }
         }
 
@@ -478,12 +478,12 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                             result.Add(trustee);
                             break;
                         default:
-                            logger.LogDebugMessage(LogLevel.Warn, $"Unknown trustee flag '{trustees_tokens[1]}'");
+                            logger.LogDebugMessage(LogLevel.Warning, $"Unknown trustee flag '{trustees_tokens[1]}'");
                             break;
                     }
                 }
                 else
-                    logger.LogDebugMessage(LogLevel.Warn, "Invalid document security parameters, should be in format DMADMIN||P||1|||TEST GROUP||G|3");
+                    logger.LogDebugMessage(LogLevel.Warning, "Invalid document security parameters, should be in format DMADMIN||P||1|||TEST GROUP||G|3");
             }
 
             return result;

@@ -68,7 +68,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.WinForms
       Text = title;
       selection = null;
 
-      var result = context.ShowDialog(this, form_position, owner, WindowStartupLocation.CenterOnParent, func_before_show: SetupForm);
+      var result = context.ShowDialog(this, form_position, owner, WindowStartupLocation.CenterOwner, func_before_show: SetupForm);
       if (result == DialogResult.OK)
       {
         // OK can only be reached with exactly one row selected, because of UpdateOKButton and the

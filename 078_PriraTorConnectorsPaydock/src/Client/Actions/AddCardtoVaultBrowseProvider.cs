@@ -53,7 +53,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
                 settings.Load(context, kfi_field_settings);
 
                 if (!_connector.CreateClient(context, connection_settings, out var client))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 // The card is only added when the field is still empty; a field that already holds
                 // a value returns UserAborted, so an existing token is never overwritten by a
@@ -67,10 +67,10 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
                     if(result.Success)
                     {
                         var data = result.Value.resource.data;
-                        context.LogDebugMessage(LogLevel.Information, $"Response Code = '{result.Value.status}'");
-                        context.LogDebugMessage(LogLevel.Information, $"Vault Token = '{data.vault_token}'");
+                        context.LogDebugMessage(LogLevel.Info, $"Response Code = '{result.Value.status}'");
+                        context.LogDebugMessage(LogLevel.Info, $"Vault Token = '{data.vault_token}'");
                         // Only the last four digits of the card are logged, never the full number.
-                        context.LogDebugMessage(LogLevel.Information, $"Card Number = '{data.card_number_last4}'");
+                        context.LogDebugMessage(LogLevel.Info, $"Card Number = '{data.card_number_last4}'");
 
                         // The field ends up holding exactly one value, the vault token.
                         display_values.Clear();
@@ -80,10 +80,10 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
 
                     context.LogDebugMessage(LogLevel.Warning, result.ErrorMessage);
                     context.LogUserErrorMessage($"Add card failed - {result.ErrorMessage}.");
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
-                return ActionResult.UserAborted;
+                return ActionResult.Cancel;
             }
             catch(Exception ex)
             {
@@ -91,7 +91,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
                 // the user as "Add card error - ...".
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage($"Add card error - {ex.Message}");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

@@ -215,7 +215,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
                 settings.Load(context, kfi_field_settings);
 
                 if (!this._connector.CreateClient(context, connection_settings, out PaydocksClient client))
-                    return ActionResult.Fail;
+                    return ActionResult.Failure;
 
                 // Treats null, empty or all-blank display values as an unfilled field.
                 if (display_values == null || !display_values.Any() || display_values.All(x => string.IsNullOrEmpty(x)))
@@ -242,15 +242,15 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
 
                     context.LogDebugMessage(LogLevel.Warning, result.ErrorMessage);
                     context.LogUserErrorMessage($"Add card failed - {result.ErrorMessage}.");
-                    return ActionResult.Fail;
+                    return ActionResult.Failure;
                 }
-                return ActionResult.Abort;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage("Add card error - " + ex.Message);
-                return ActionResult.Fail;
+                return ActionResult.Failure;
             }
         }
 

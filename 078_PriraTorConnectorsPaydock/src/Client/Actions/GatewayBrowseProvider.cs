@@ -49,7 +49,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
             try
             {
                 if (!_connector.CreateClient(context, connection_settings, out var client))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 // Blocks on the async call because the browse interface is synchronous; exceptions
                 // are caught below and reported as Failed.
@@ -75,18 +75,18 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
                         return ActionResult.Success;
                     }
 
-                    return ActionResult.UserAborted;
+                    return ActionResult.Cancel;
                 }
 
                 context.LogDebugMessage(LogLevel.Warning, result.ErrorMessage);
                 context.LogUserErrorMessage($"Gateway browse failed - {result.ErrorMessage}.");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             catch(Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage($"Add card error - {ex.Message}");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
     }

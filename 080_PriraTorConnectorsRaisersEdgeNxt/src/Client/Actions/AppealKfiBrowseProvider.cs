@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex, false);
+                context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage(ex.Message);
 
                 return ActionResult.Failure;
@@ -146,7 +146,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex, false);
+                context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage(ex.Message);
 
                 return ActionResult.Failure;
@@ -178,7 +178,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     // the collection only calls the API as items are enumerated.
                     using (var client = client_factory.CreateFundraisingClient())
                     {
-                        context.LogDebugMessage(LogLevel.DEBUG, "Fetching appeals list");
+                        context.LogDebugMessage(LogLevel.Debug, "Fetching appeals list");
                         // Pages are fetched 500 at a time; the lambda passes limit and offset, in
                         // that order, as the last two arguments of AppeallistAsync.
                         var appeals = new VirtualCollection<Appeal>(
@@ -186,7 +186,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                             500
                         );
 
-                        context.LogDebugMessage(LogLevel.DEBUG, "Displaying items in drop down list");
+                        context.LogDebugMessage(LogLevel.Debug, "Displaying items in drop down list");
                         value_builder.PopulateValues(new AppealReader(context), appeals, display_values, hidden_values);
 
                         return ActionResult.Success;
@@ -200,7 +200,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     // window returns Cancel and leaves the lists unchanged.
                     if (DialogHelper.ShowDialog(context, window, kfi_field_settings[SEARCH_WINDOW_POSITION], context.OwnerWindow, WindowStartupLocation.CenterScreen) == true)
                     {
-                        context.LogDebugMessage(LogLevel.DEBUG, "User selected appeal: " + window.SelectedItem.Id);
+                        context.LogDebugMessage(LogLevel.Debug, "User selected appeal: " + window.SelectedItem.Id);
 
                         value_builder.PopulateValues(new AppealReader(context), window.SelectedItem, display_values, hidden_values);
 
@@ -216,14 +216,14 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
             {
                 var E = ex.Flatten().InnerException;
 
-                context.LogException(LogLevel.ERROR, E, false);
+                context.LogException(LogLevel.Error, E, false);
                 context.LogUserErrorMessage(E.Message);
 
                 return ActionResult.Failure;
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex, false);
+                context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage(ex.Message);
 
                 return ActionResult.Failure;

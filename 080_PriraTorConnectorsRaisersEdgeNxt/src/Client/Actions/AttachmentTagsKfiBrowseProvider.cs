@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                 {
                     using (ConstituentClient client = client_factory.CreateConstituentClient())
                     {
-                        context.LogDebugMessage(LogLevel.All, "Fetching tags list");
+                        context.LogDebugMessage(LogLevel.Finest, "Fetching tags list");
 
                         // Run on the thread pool so that blocking on .Result from the UI thread
                         // cannot deadlock on the dispatcher.
@@ -116,7 +116,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                         display_values.Clear();
                         display_values.AddRange(response.Value);
 
-                        context.LogDebugMessage(LogLevel.All, "Displaying items in drop down list");
+                        context.LogDebugMessage(LogLevel.Finest, "Displaying items in drop down list");
 
                         return ActionResult.Success;
                     }
@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     AttachmentTagSearchWindow search_form = new AttachmentTagSearchWindow(context, client_factory, select_multiple_tags);
                     if (DialogHelper.ShowDialog(context, search_form, kfi_field_settings[SEARCH_WINDOW_POSITION], context.OwnerWindow, WindowStartupLocation.CenterScreen) == true)
                     {
-                        context.LogDebugMessage(LogLevel.All, String.Format("User selected tag: {0}", search_form.SelectedItem));
+                        context.LogDebugMessage(LogLevel.Finest, String.Format("User selected tag: {0}", search_form.SelectedItem));
 
                         display_values.Clear();
                         // Every selected tag is joined into one display value. For example, tags A
@@ -139,7 +139,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                         return ActionResult.Success;
                     }
 
-                    return ActionResult.Cancelled;
+                    return ActionResult.Cancel;
                 }
             }
             catch (AggregateException ex)

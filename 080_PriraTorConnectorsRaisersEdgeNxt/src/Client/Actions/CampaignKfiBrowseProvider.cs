@@ -126,7 +126,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex, false);
+                context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage(ex.Message);
 
                 return ActionResult.Failure;
@@ -143,7 +143,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex, false);
+                context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage(ex.Message);
 
                 return ActionResult.Failure;
@@ -173,13 +173,13 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     // pages of 500 are fetched only as the collection is enumerated.
                     using (var client = client_factory.CreateFundraisingClient())
                     {
-                        context.LogDebugMessage(LogLevel.DEBUG, "Fetching campaigns list");
+                        context.LogDebugMessage(LogLevel.Debug, "Fetching campaigns list");
                         var campaigns = new VirtualCollection<Campaign>(
                             (int offset, int limit) => client.CampaignlistAsync(null, null, null, null, limit, offset),
                             500
                         );
 
-                        context.LogDebugMessage(LogLevel.DEBUG, "Displaying items in drop down list");
+                        context.LogDebugMessage(LogLevel.Debug, "Displaying items in drop down list");
                         value_builder.PopulateValues(new CampaignReader(context), campaigns, display_values, hidden_values);
 
                         return ActionResult.Success;
@@ -193,7 +193,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     // opens centred on the screen; a null or false result is treated as Cancel.
                     if (DialogHelper.ShowDialog(context, window, kfi_field_settings[SEARCH_WINDOW_POSITION], context.OwnerWindow, WindowStartupLocation.CenterOwner) == true)
                     {
-                        context.LogDebugMessage(LogLevel.DEBUG, "User selected campaign: " + window.SelectedItem.Id);
+                        context.LogDebugMessage(LogLevel.Debug, "User selected campaign: " + window.SelectedItem.Id);
 
                         value_builder.PopulateValues(new CampaignReader(context), window.SelectedItem, display_values, hidden_values);
 
@@ -209,14 +209,14 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
             {
                 var E = ex.Flatten().InnerException;
 
-                context.LogException(LogLevel.ERROR, E, false);
+                context.LogException(LogLevel.Error, E, false);
                 context.LogUserErrorMessage(E.Message);
 
                 return ActionResult.Failure;
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex, false);
+                context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage(ex.Message);
 
                 return ActionResult.Failure;

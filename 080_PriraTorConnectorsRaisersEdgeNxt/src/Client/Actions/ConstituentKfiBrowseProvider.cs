@@ -108,11 +108,11 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 					// so the format strings can use fields that only the detail call returns.
 					string constituent_id = search_window.SelectedItem.Id;
 
-					context.LogDebugMessage(LogLevel.All, "User selected constituent: " + constituent_id);
+					context.LogDebugMessage(LogLevel.Finest, "User selected constituent: " + constituent_id);
 
 					using (ConstituentClient client = client_factory.CreateConstituentClient())
 					{
-						context.LogDebugMessage(LogLevel.All, "Fetching constituent details");
+						context.LogDebugMessage(LogLevel.Finest, "Fetching constituent details");
 
                         // The call runs on a thread-pool thread so its continuation does not need
                         // the WPF dispatcher that is blocked on .Result; awaiting it directly on
@@ -126,7 +126,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 					}
 				}
 
-				return ActionResult.Cancelled;
+				return ActionResult.Cancel;
 			}
 			catch (AggregateException ex)
 			{

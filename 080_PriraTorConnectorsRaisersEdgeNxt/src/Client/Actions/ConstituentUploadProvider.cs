@@ -820,7 +820,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     {
                         // An empty or unknown type is logged and skipped, and the upload still
                         // ends in Success.
-                        context.LogDebugMessage(LogLevel.Information, $"Skipping '{attachment_field_set.Name}', attachment type '{attachment_type}' is invalid");
+                        context.LogDebugMessage(LogLevel.Info, $"Skipping '{attachment_field_set.Name}', attachment type '{attachment_type}' is invalid");
                     }
                 }
 
@@ -1126,7 +1126,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                                     }
                                     else
                                     {
-                                        this.Context.LogDebugMessage(LogLevel.Information, $"Ignoring duplicate search field: {search_field_name}");
+                                        this.Context.LogDebugMessage(LogLevel.Info, $"Ignoring duplicate search field: {search_field_name}");
                                     }
                                 }
                             }

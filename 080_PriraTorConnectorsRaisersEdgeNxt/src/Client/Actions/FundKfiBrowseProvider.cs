@@ -110,7 +110,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 				{
 					using (FundraisingClient client = client_factory.CreateFundraisingClient())
 					{
-						context.LogDebugMessage(LogLevel.All, "Fetching funds list");
+						context.LogDebugMessage(LogLevel.Finest, "Fetching funds list");
 
 						// The collection pages through the fund list 500 records at a time. The
 						// lambda maps its (offset, limit) to the API's limit-then-offset parameter
@@ -118,7 +118,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 						// reading, which is why the read happens inside the using block.
 						VirtualCollection<Fund> fetch_collection = new VirtualCollection<Fund>((offset, limit) => client.FundlistAsync(null, null, null, null, limit, offset), 500);
 
-						context.LogDebugMessage(LogLevel.All, "Displaying items in drop down list");
+						context.LogDebugMessage(LogLevel.Finest, "Displaying items in drop down list");
 
 						value_builder.PopulateValues(new FundReader(context), fetch_collection, display_values, hidden_values);
 
@@ -133,7 +133,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     // setting for the next time it opens.
                     if (DialogHelper.ShowDialog(context, search_form, kfi_field_settings[SEARCH_WINDOW_POSITION], context.OwnerWindow, WindowStartupLocation.CenterScreen) == true)
 					{
-						context.LogDebugMessage(LogLevel.All, "User selected fund: " + search_form.SelectedItem.Id);
+						context.LogDebugMessage(LogLevel.Finest, "User selected fund: " + search_form.SelectedItem.Id);
 
 						// No further fetch is made here. The formats work on the item the search
 						// window returned.
@@ -142,7 +142,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 						return ActionResult.Success;
 					}
 
-					return ActionResult.Cancelled;
+					return ActionResult.Cancel;
 				}
 			}
 			catch (AggregateException ex)

@@ -149,16 +149,16 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
                 // latest search.
                 _searchCts = new CancellationTokenSource();
 
-                Context.LogDebugMessage(LogLevel.Detailed, $"Starting search async: Text='{search_text}'");
+                Context.LogDebugMessage(LogLevel.Trace, $"Starting search async: Text='{search_text}'");
 
                 _searchTask = Task.Run(() => OnSearchAsync(search_text, _searchCts.Token), _searchCts.Token);
 
-                Context.LogDebugMessage(LogLevel.Detailed, "Awaiting search task");
+                Context.LogDebugMessage(LogLevel.Trace, "Awaiting search task");
 
                 var search_results = await _searchTask;
 
                 // For a virtual collection, Count() may itself trigger a page fetch.
-                Context.LogDebugMessage(LogLevel.Detailed, $"Filling grid with results: Count={search_results.Count()}");
+                Context.LogDebugMessage(LogLevel.Trace, $"Filling grid with results: Count={search_results.Count()}");
 
                 DataContext = search_results;
 
@@ -174,11 +174,11 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
             }
             catch (OperationCanceledException)
             {
-                Context.LogDebugMessage(LogLevel.Detailed, "Task cancelled");
+                Context.LogDebugMessage(LogLevel.Trace, "Task cancelled");
             }
             catch (Exception ex)
             {
-                Context.LogException(LogLevel.Minimal, ex);
+                Context.LogException(LogLevel.Info, ex);
 
                 MessageBox.Show(this, $"Search Failed. Error = {ex.Message}", "Search Failed", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
@@ -196,7 +196,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
             // Cancel is requested at most once, and only for a search still running.
             if (_searchTask != null && !_searchTask.IsCompleted && !_searchCts.IsCancellationRequested)
             {
-                Context.LogDebugMessage(LogLevel.Detailed, "Cancelling search task");
+                Context.LogDebugMessage(LogLevel.Trace, "Cancelling search task");
 
                 _searchCts.Cancel();
             }

@@ -96,7 +96,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
                         return ProcessMatch(address, query);
                     }
                 }
-                Context.LogDebugMessage(LogLevel.Summary, $"Address value '{value}' not matched");
+                Context.LogDebugMessage(LogLevel.Info, $"Address value '{value}' not matched");
                 // When nothing matches, the result is empty instead of an exception.
                 return Enumerable.Empty<LookupResult>();
             }

@@ -163,7 +163,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
                     }
                 }
                 // Logged at Summary level, so an unmatched value is recorded without throwing.
-                Context.LogDebugMessage(LogLevel.Summary, $"Appeal value '{value}' not matched");
+                Context.LogDebugMessage(LogLevel.Info, $"Appeal value '{value}' not matched");
                 return Enumerable.Empty<LookupResult>();
             }
             throw new Exception($"Find appeal using comparison '{comparison}' is not supported");

@@ -78,7 +78,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
                         return ProcessMatch(custom_field, query);
                     }
                 }
-                Context.LogDebugMessage(LogLevel.Summary, $"Custom field value '{value}' not matched");
+                Context.LogDebugMessage(LogLevel.Info, $"Custom field value '{value}' not matched");
                 return Enumerable.Empty<LookupResult>();
             }
             throw new Exception($"Find attribute using comparison '{comparison}' is not supported");

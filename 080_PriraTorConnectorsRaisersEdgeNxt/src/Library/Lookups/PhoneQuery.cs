@@ -63,7 +63,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
                     }
 
                     // No match is logged and gives an empty result rather than an error.
-                    Context.LogDebugMessage(LogLevel.Activity, $"Phone value '{comparison_value}' not matched");
+                    Context.LogDebugMessage(LogLevel.Info, $"Phone value '{comparison_value}' not matched");
 
                     return Enumerable.Empty<LookupResult>();
 

@@ -81,10 +81,10 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             var constituent = new Constituent();
             UpdateFields(constituent, operation.FieldValues);
 
-            Context.LogDebugMessage(LogLevel.Advanced, "Adding constituent");
+            Context.LogDebugMessage(LogLevel.Debug, "Adding constituent");
             var create_result = client.ConstituentCreateAsync(constituent).Result;
 
-            Context.LogDebugMessage(LogLevel.Advanced, $"Getting constituent {create_result.Id}");
+            Context.LogDebugMessage(LogLevel.Debug, $"Getting constituent {create_result.Id}");
             var get_result = client.ConstituentGetAsync(create_result.Id).Result;
 
             // invoke any sub operations
@@ -112,7 +112,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                 var id = id_value?.ToString();
                 if (!string.IsNullOrEmpty(id))
                 {
-                    Context.LogDebugMessage(LogLevel.Advanced, $"Searching for constituent by id {id}");
+                    Context.LogDebugMessage(LogLevel.Debug, $"Searching for constituent by id {id}");
                     return client.ConstituentGetAsync(id).Result;
                 }
             }
@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                 var lookup_id = lookup_id_value?.ToString();
                 if (!string.IsNullOrEmpty(lookup_id))
                 {
-                    Context.LogDebugMessage(LogLevel.Advanced, $"Searching for constituent by lookup id {lookup_id}");
+                    Context.LogDebugMessage(LogLevel.Debug, $"Searching for constituent by lookup id {lookup_id}");
 
                     // Results are paged 200 at a time and only fetched as the loop walks them.
                     var search_results = new VirtualCollection<SearchResult>(
@@ -141,7 +141,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                         // accepted, ignoring case.
                         if (string.Equals(search_result.LookupId, lookup_id, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            Context.LogDebugMessage(LogLevel.Advanced, $"Found match. Getting constituent details by id {search_result.Id}");
+                            Context.LogDebugMessage(LogLevel.Debug, $"Found match. Getting constituent details by id {search_result.Id}");
                             return client.ConstituentGetAsync(search_result.Id).Result;
                         }
                     }
@@ -192,7 +192,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             // "Smith" becomes "Smith".
             var search_name = (first_name + " " + last_name).Trim();
 
-            Context.LogDebugMessage(LogLevel.Advanced, $"Searching for constituent by name {search_name}");
+            Context.LogDebugMessage(LogLevel.Debug, $"Searching for constituent by name {search_name}");
 
             var name_matched_results = new VirtualCollection<SearchResult>(
                 async (offset, limit) =>
@@ -206,7 +206,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             // Stops early so no list request is made with an empty id string.
             if (!name_matched_results.Any())
             {
-                Context.LogDebugMessage(LogLevel.Advanced, $"Could not find constituent");
+                Context.LogDebugMessage(LogLevel.Debug, $"Could not find constituent");
                 return null;
             }
 
@@ -214,7 +214,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             // their full details come back in one paged list request.
             var constituent_ids = string.Join(",", name_matched_results.Select(i => i.Id));
 
-            Context.LogDebugMessage(LogLevel.Advanced, $"Fetching details of constituents: {constituent_ids}");
+            Context.LogDebugMessage(LogLevel.Debug, $"Fetching details of constituents: {constituent_ids}");
 
             var constituents = new VirtualCollection<Constituent>(
                 async (offset, limit) =>
@@ -237,7 +237,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                     {
                         if (string.Equals(constituent.Email?.Address, search_email_address, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            Context.LogDebugMessage(LogLevel.Advanced, $"Matched constituent by email address {search_email_address}");
+                            Context.LogDebugMessage(LogLevel.Debug, $"Matched constituent by email address {search_email_address}");
                             return constituent;
                         }
                     }
@@ -246,14 +246,14 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                     {
                         if (string.Equals(constituent.Address?.PostalCode, search_postal_code, StringComparison.CurrentCultureIgnoreCase))
                         {
-                            Context.LogDebugMessage(LogLevel.Advanced, $"Matched constituent by postal code {search_postal_code}");
+                            Context.LogDebugMessage(LogLevel.Debug, $"Matched constituent by postal code {search_postal_code}");
                             return constituent;
                         }
                     }
                 }
             }
 
-            Context.LogDebugMessage(LogLevel.Advanced, $"Could not find constituent");
+            Context.LogDebugMessage(LogLevel.Debug, $"Could not find constituent");
             return null;
         }
 

@@ -44,7 +44,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             note.ConstituentId = _constituentId;
             UpdateFields(note, operation.FieldValues);
 
-            Context.LogDebugMessage(LogLevel.Advanced, $"Adding note");
+            Context.LogDebugMessage(LogLevel.Debug, $"Adding note");
             var create_result = client.NoteCreateAsync(note).Result;
 
             // Returns a note holding only the new id, not the stored note.
@@ -56,14 +56,14 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
         /// </summary>
         public override Note Find(Dictionary<NoteFields, object> search_fields)
         {
-            Context.LogDebugMessage(LogLevel.Advanced, $"Searching for note");
+            Context.LogDebugMessage(LogLevel.Debug, $"Searching for note");
             var existing_notes = client.NotelistSingleconstituentAsync(_constituentId).Result;
             return FindMatchIn(existing_notes.Value, search_fields);
         }
 
         public override void Update(Note item, NoteOperationData operation)
         {
-            Context.LogDebugMessage(LogLevel.Advanced, $"Updating note {item.Id}");
+            Context.LogDebugMessage(LogLevel.Debug, $"Updating note {item.Id}");
             UpdateFields(item, operation.FieldValues);
             // Sends the whole note, updated in place, back to the server under its id.
             client.NoteEditMethodAsync(item.Id, item).GetAwaiter().GetResult();
@@ -71,7 +71,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
         public override void Delete(Note item)
         {
-            Context.LogDebugMessage(LogLevel.Advanced, $"Deleting note {item.Id}");
+            Context.LogDebugMessage(LogLevel.Debug, $"Deleting note {item.Id}");
             client.NoteDeleteAsync(item.Id).GetAwaiter().GetResult();
         }
     }

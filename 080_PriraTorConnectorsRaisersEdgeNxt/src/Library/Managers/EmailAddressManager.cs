@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             };
             UpdateFields(new_email_address, operation.FieldValues);
 
-            Context.LogDebugMessage(LogLevel.Detail, "Adding email address");
+            Context.LogDebugMessage(LogLevel.Trace, "Adding email address");
             // Blocks on the async call; a failed create surfaces here as an AggregateException.
             var response = client.EmailaddressCreateAsync(new_email_address).Result;
 
@@ -59,7 +59,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
         public override EmailAddress Find(Dictionary<EmailAddressFields, object> search_fields)
         {
-            Context.LogDebugMessage(LogLevel.Detail, "Searching for email address");
+            Context.LogDebugMessage(LogLevel.Trace, "Searching for email address");
             // Fetches every address on the constituent, inactive ones included, and matches
             // locally; the first match wins.
             var response = client.EmailaddresslistSingleconstituentAsync(_constituentId, true).Result;
@@ -69,7 +69,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
         public override void Update(EmailAddress item, EmailAddressOperationData operation)
         {
-            Context.LogDebugMessage(LogLevel.Detail, $"Updating email address {item.Id}");
+            Context.LogDebugMessage(LogLevel.Trace, $"Updating email address {item.Id}");
             // Changes the caller's item in place before it is sent, so the item carries the new
             // values even if the edit fails.
             UpdateFields(item, operation.FieldValues);
@@ -78,7 +78,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
         public override void Delete(EmailAddress item)
         {
-            Context.LogDebugMessage(LogLevel.Detail, $"Deleting email address {item.Id}");
+            Context.LogDebugMessage(LogLevel.Trace, $"Deleting email address {item.Id}");
             client.EmailaddressDeleteAsync(item.Id).GetAwaiter().GetResult();
         }
     }

@@ -144,15 +144,15 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
         /// </summary>
         protected virtual TModel FindMatchIn(IEnumerable<TModel> items, Dictionary<TField, object> search_fields)
         {
-            Context.LogDebugMessage(LogLevel.Advanced, $"Searching fields = {string.Join(", ", search_fields.Keys)}");
+            Context.LogDebugMessage(LogLevel.Debug, $"Searching fields = {string.Join(", ", search_fields.Keys)}");
             // Count() walks the sequence once before the loop walks it again.
-            Context.LogDebugMessage(LogLevel.Advanced, $"Item count = {items.Count()}");
+            Context.LogDebugMessage(LogLevel.Debug, $"Item count = {items.Count()}");
 
             foreach (var item in items)
             {
                 if (IsMatch(item, search_fields))
                 {
-                    Context.LogDebugMessage(LogLevel.Advanced, "Found match");
+                    Context.LogDebugMessage(LogLevel.Debug, "Found match");
                     return item;
                 }
             }
@@ -179,7 +179,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                 var source_value = Convert.ToString(search_field.Value ?? "");
                 var target_value = Convert.ToString(GetFieldValue(item, search_field.Key) ?? "");
 
-                Context.LogDebugMessage(LogLevel.Advanced, $"Comparing field value: Source='{source_value}' Target='{target_value}'");
+                Context.LogDebugMessage(LogLevel.Debug, $"Comparing field value: Source='{source_value}' Target='{target_value}'");
 
                 if (!string.Equals(source_value, target_value, StringComparison.CurrentCultureIgnoreCase))
                 {
@@ -247,7 +247,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             var object_type = item.GetType();
             var property = GetPropertyFromFieldMapping(object_type, field);
 
-            Context.LogDebugMessage(LogLevel.Advanced, $"Setting {object_type.Name} field '{field}' = '{value}', mapped property = '{property.Name}'");
+            Context.LogDebugMessage(LogLevel.Debug, $"Setting {object_type.Name} field '{field}' = '{value}', mapped property = '{property.Name}'");
 
             // The value is assigned as is, so it must already have the property's type, or
             // SetValue throws.
@@ -261,12 +261,12 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             var object_type = item.GetType();
             var property = GetPropertyFromFieldMapping(object_type, field);
 
-            Context.LogDebugMessage(LogLevel.Advanced, $"Getting {object_type.Name} field '{field}', mapped property = '{property.Name}'");
+            Context.LogDebugMessage(LogLevel.Debug, $"Getting {object_type.Name} field '{field}', mapped property = '{property.Name}'");
 
             var value = property.GetValue(item);
 
             // The value is logged only at Developer level because it can hold personal data.
-            Context.LogDebugMessage(LogLevel.Developer, $"Value = '{value}'");
+            Context.LogDebugMessage(LogLevel.Debug, $"Value = '{value}'");
 
             return value;
         }

@@ -50,7 +50,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             };
             UpdateFields(new_phone, operation.FieldValues);
 
-            Context.LogDebugMessage(LogLevel.Detail, "Adding phone");
+            Context.LogDebugMessage(LogLevel.Trace, "Adding phone");
             var response = client.PhoneCreateAsync(new_phone).Result;
 
             // The result holds only the Id of the created phone.
@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
         public override Phone Find(Dictionary<PhoneFields, object> search_fields)
         {
-            Context.LogDebugMessage(LogLevel.Detail, "Searching for phone");
+            Context.LogDebugMessage(LogLevel.Trace, "Searching for phone");
             // Lists every phone on the constituent, inactive ones included, and returns the first
             // one that matches.
             var response = client.PhonelistSingleconstituentAsync(_constituentId, true).Result;
@@ -72,7 +72,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
         
         public override void Update(Phone item, PhoneOperationData operation)
         {
-            Context.LogDebugMessage(LogLevel.Detail, $"Updating phone {item.Id}");
+            Context.LogDebugMessage(LogLevel.Trace, $"Updating phone {item.Id}");
             UpdateFields(item, operation.FieldValues);
             // The item is changed locally first; if the edit call throws, the item keeps the
             // changed values.
@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
         public override void Delete(Phone item)
         {
-            Context.LogDebugMessage(LogLevel.Detail, $"Deleting phone {item.Id}");
+            Context.LogDebugMessage(LogLevel.Trace, $"Deleting phone {item.Id}");
             client.PhoneDeleteAsync(item.Id).GetAwaiter().GetResult();
         }
     }

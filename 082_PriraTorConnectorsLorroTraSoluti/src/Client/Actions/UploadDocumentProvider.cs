@@ -69,7 +69,7 @@ namespace PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Client.Action
 							// on, so a value like "A||B" round-trips between browse and upload.
 							field_value = string.Join(Fields.UPLOAD_MULTI_FIELD_DELIMITER, tag_list);
 
-							context.LogDebugMessage(LogLevel.Information, "Item returned = " + field_value);
+							context.LogDebugMessage(LogLevel.Info, "Item returned = " + field_value);
 							return ActionResult.Success;
 						}
 					}

@@ -71,7 +71,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
             }
             catch (System.Exception ex)
             {
-                e.Context.LogException(LogLevel.ERROR, ex);
+                e.Context.LogException(LogLevel.Error, ex);
                 e.Context.LogUserErrorMessage(ex.Message);
                 e.Cancel = true;
             }
@@ -107,7 +107,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                         
                         // Generate a valid filename from the URL
                         string filename = fileUrl.Substring(fileUrl.LastIndexOf('/') + 1);
-                        filename = CommonUtil.RemoveInvalidNameCharacters(filename, context, LogLevel.DEBUG);
+                        filename = CommonUtil.RemoveInvalidNameCharacters(filename, context, LogLevel.Debug);
 
                         // Generate a full local path for the downloaded file
                         returned_document_path = Path.Combine(target_folder, filename);
@@ -118,7 +118,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
 
                         if (CommonUtil.IsPathTooLong(returned_document_path))
                         {
-                            context.LogDebugMessage(LogLevel.WARNING, "Download path '" + returned_document_path + "' is too long, attempting to shorten path");
+                            context.LogDebugMessage(LogLevel.Warning, "Download path '" + returned_document_path + "' is too long, attempting to shorten path");
 
                             // ShortenLongFilePath may rewrite the path by ref. The shortened path
                             // is what gets created and returned.
@@ -130,7 +130,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                         }
 
                         // Download the document
-                        context.LogDebugMessage(LogLevel.DEBUG, "Opening file stream '" + returned_document_path + "'");
+                        context.LogDebugMessage(LogLevel.Debug, "Opening file stream '" + returned_document_path + "'");
                         // CreateNew together with FileShare.None means the download never appends
                         // to or shares an existing file. If the download fails, the partly written
                         // file stays on disk.
@@ -142,7 +142,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                 // action can later upload the processed file as a new version of
                                 // it.
                                 document_references.Add("DOCURL", "Document URL", fileUrl, fileUrl, fileUrl, DocumentReferenceTypes.Content);
-                                return ActionResult.Ok;
+                                return ActionResult.Success;
                             }
                             else
                             {
@@ -153,13 +153,13 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                     }
                     else
                     {
-                        return ActionResult.UserCancelled;
+                        return ActionResult.Cancel;
                     }
                 }
             }
             catch (System.Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
                 return ActionResult.Failure;
             }

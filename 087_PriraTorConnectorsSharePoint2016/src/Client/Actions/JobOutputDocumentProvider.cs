@@ -99,7 +99,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
             }
             catch (System.Exception ex)
             {
-                e.Context.LogException(LogLevel.ERROR, ex);
+                e.Context.LogException(LogLevel.Error, ex);
                 e.Context.LogUserErrorMessage(ex.Message);
                 e.Cancel = true;
             }
@@ -229,12 +229,12 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
 
                                 // User cancelled
                                 case DialogResult.Cancel:
-                                    context.LogDebugMessage(LogLevel.DEBUG, "User cancelled document profile dialog, cancelling document output.");
-                                    return ActionResult.UserCancelled;
+                                    context.LogDebugMessage(LogLevel.Debug, "User cancelled document profile dialog, cancelling document output.");
+                                    return ActionResult.Cancel;
 
                                 // Unexpected result type, should be OK or Cancel
                                 default:
-                                    context.LogDebugMessage(LogLevel.ERROR, "Unexpected result from document profile dialog, cancelling document output.");
+                                    context.LogDebugMessage(LogLevel.Error, "Unexpected result from document profile dialog, cancelling document output.");
                                     context.LogUserErrorMessage("Document output could not be completed because of an unexpected error in the Document Details form.");
                                     return ActionResult.Failure;
                             }
@@ -247,7 +247,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                         // forced on. For example, title "Invoice" and path "c:\x\a.pdf" give
                         // "Invoice.pdf".
                         string docName = System.IO.Path.ChangeExtension(docTitle, System.IO.Path.GetExtension(document_path));
-                        docName = CommonUtil.RemoveInvalidNameCharacters(docName, context, LogLevel.DEBUG);
+                        docName = CommonUtil.RemoveInvalidNameCharacters(docName, context, LogLevel.Debug);
                         return UploadDocumentToFolder(context, conn, document_path, docName, docTitle, folderUrl, document_references);
                     }
                     else
@@ -258,7 +258,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
             }
             catch (System.Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("OutputDocument Ex: " + ex.Message);
                 return ActionResult.Failure;
             }
@@ -278,11 +278,11 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
 
                 if (connection.UploadNewVersion(document_url, document_path, comments, out SPFile file, out string resultMessage))
                 {
-                    context.LogDebugMessage(LogLevel.DEBUG, "SharePoint output successful: " + file.Url);
+                    context.LogDebugMessage(LogLevel.Debug, "SharePoint output successful: " + file.Url);
                     // Recording the uploaded file's URL as a Content reference lets a later output
                     // run treat this document as already imported and offer a version upload.
                     document_references.Add("DOCID", "Document URL", file.Url, file.Url, file.Url, DocumentReferenceTypes.Content);
-                    return ActionResult.Ok;
+                    return ActionResult.Success;
                 }
                 else
                 {
@@ -292,7 +292,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
             }
             catch (System.Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("UploadDocumentVersion Ex: " + ex.Message);
                 return ActionResult.Failure;
             }
@@ -329,7 +329,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                 // Create the target folder
                 if (!connection.DocumentFolderExists(folder_url) && !connection.CreateFolders(folder_url))
                 {
-                    context.LogDebugMessage(LogLevel.ERROR, "Could not create/verify the destination folder: '" + folder_url + "'");
+                    context.LogDebugMessage(LogLevel.Error, "Could not create/verify the destination folder: '" + folder_url + "'");
                     context.LogUserErrorMessage("Could not create/verify the destination folder: '" + folder_url + "'");
                     return ActionResult.Failure;
                 }
@@ -342,9 +342,9 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
 
                 if (connection.UploadDocument(document_path, document_url, null, null, fieldsToSet, null, DocumentUploadMethods.Normal, out SPFile file, out bool created, out string resultMessage))
                 {
-                    context.LogDebugMessage(LogLevel.DEBUG, "SharePoint output successful: " + document_url);
+                    context.LogDebugMessage(LogLevel.Debug, "SharePoint output successful: " + document_url);
                     document_references.Add("DOCID", "Document URL", file.Url, file.Url, file.Url, DocumentReferenceTypes.Content);
-                    return ActionResult.Ok;
+                    return ActionResult.Success;
                 }
                 else
                 {
@@ -354,7 +354,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
             }
             catch (System.Exception ex)
             {
-                context.LogException(LogLevel.ERROR, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("UploadDocumentToFolder Ex: " + ex.Message);
                 return ActionResult.Failure;
             }

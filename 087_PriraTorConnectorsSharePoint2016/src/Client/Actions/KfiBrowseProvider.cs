@@ -111,13 +111,13 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                 returns_hidden_data = false;
             }
 
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
             field_type = KfiFieldTypes.Text;
-            return ActionResult.Successful;
+            return ActionResult.Success;
         }
 
         public ActionResult ShowBrowseDialog(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
@@ -127,7 +127,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                 SharePointClient connection;
                 // When no connection can be made, the result is Failed and no dialog is shown.
                 if (!_connector.CreateConnection(context, connection_settings, out connection))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 // The first existing values are read before the lists are cleared below. Lookup,
                 // choice, taxonomy and workflow browsing use them to preselect the previous
@@ -162,11 +162,11 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                 {
                                     context.LogDebugMessage(LogLevel.Debug, "User selected folder " + form.ChosenUrl);
                                     display_values.Add(form.ChosenUrl);
-                                    return ActionResult.Successful;
+                                    return ActionResult.Success;
                                 }
                                 else
                                 {
-                                    return ActionResult.Cancelled;
+                                    return ActionResult.Cancel;
                                 }
                             }
                         }
@@ -196,11 +196,11 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                     _lastSearchParameters.RowLimit = newSettings.RowLimit;
                                     context.LogDebugMessage(LogLevel.Debug, "User select folder " + form.ChosenUrl);
                                     display_values.Add(form.ChosenUrl);
-                                    return ActionResult.Successful;
+                                    return ActionResult.Success;
                                 }
                                 else
                                 {
-                                    return ActionResult.Cancelled;
+                                    return ActionResult.Cancel;
                                 }
                             }
                         }
@@ -217,7 +217,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                 {
                                     context.LogDebugMessage(LogLevel.Warning, "Lookup column data has not been set yet, cancelling browse.");
                                     context.LogUserErrorMessage("No lookup column defined. Please choose a lookup column in the SharePoint tab of the KFI field editor dialog.");
-                                    return ActionResult.Failed;
+                                    return ActionResult.Failure;
                                 }
 
                                 context.LogDebugMessage(LogLevel.Trace, "Unpacking lookup column settings: " + lookup_settings_packed);
@@ -227,7 +227,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                             {
                                 context.LogException(LogLevel.Error, ex, false);
                                 context.LogUserErrorMessage("Error reading the saved lookup column details.\r\nCannot identify which column to browse.");
-                                return ActionResult.Failed;
+                                return ActionResult.Failure;
                             }
 
                             //now browse for the column value
@@ -238,7 +238,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                             {
                                 context.LogDebugMessage(LogLevel.Warning, string.Format("Lookup column not found. '{0}', '{1}', '{2}'", lookup_settings.ColumnName, lookup_settings.ColumnID, lookup_settings.FolderURL));
                                 context.LogUserErrorMessage("Could not find the lookup column named '" + lookup_settings.ColumnName + "'. Has it been deleted?\n\nPlease check the settings in the SharePoint tab of the KFI field editor dialog");
-                                return ActionResult.Failed;
+                                return ActionResult.Failure;
                             }
 
                             switch (sp_column.SharePointType)
@@ -256,7 +256,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                         string hidden_val;
 
                                         var action_result = BrowseCode.BrowsePeopleAndGroups(context, connection, primary_form_position, site_url, true, true, null, out display_val, out hidden_val);
-                                        if (action_result == ActionResult.Successful)
+                                        if (action_result == ActionResult.Success)
                                         {
                                             display_values.Add(display_val);
                                             hidden_values.Add(hidden_val);
@@ -277,13 +277,13 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                         if (!connection.GetFieldValuesFromList(site_url, list_id, field_name, out list_items))
                                         {
                                             context.LogDebugMessage(LogLevel.Warning, string.Format("Could not retrieve lookup list items. '{0}', '{1}', '{2}'", site_url, list_id, field_name));
-                                            return ActionResult.Failed;
+                                            return ActionResult.Failure;
                                         }
 
                                         string display_val = first_display_value;
                                         string hidden_val = first_hidden_value;
                                         var action_result = DisplayColumnListValues(context, primary_form_position, sp_column, list_items, ref display_val, ref hidden_val);
-                                        if (action_result == ActionResult.Successful)
+                                        if (action_result == ActionResult.Success)
                                         {
                                             display_values.Add(display_val);
                                             hidden_values.Add(hidden_val);
@@ -303,7 +303,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                         string display_val = first_display_value;
                                         string hidden_val = first_hidden_value;
                                         var action_result = DisplayColumnListValues(context, primary_form_position, sp_column, list_items, ref display_val, ref hidden_val);
-                                        if (action_result == ActionResult.Successful)
+                                        if (action_result == ActionResult.Success)
                                         {
                                             display_values.Add(display_val);
                                             hidden_values.Add(hidden_val);
@@ -323,7 +323,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                                         context.LogDebugMessage(LogLevel.Debug, "Executing BrowseTaxonomyColumn");
                                         var action_result = BrowseCode.BrowseTaxonomyColumn(context, connection, primary_form_position,
                                                                                             sp_column, folder_url, ref display_val, ref hidden_val);
-                                        if (action_result == ActionResult.Successful)
+                                        if (action_result == ActionResult.Success)
                                         {
                                             display_values.Add(display_val);
                                             hidden_values.Add(hidden_val);
@@ -340,7 +340,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
 
                             // This is reached only for an unrecognised column type, after the
                             // warning above.
-                            return ActionResult.Cancelled;
+                            return ActionResult.Cancel;
                         }
 
                     case BROWSE_PERSON_OPTION:
@@ -357,7 +357,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                             string display_val;
                             string hidden_val;
                             var action_result = BrowseCode.BrowsePeopleAndGroups(context, connection, primary_form_position, browse_base, true, allow_groups, limit_to_group, out display_val, out hidden_val);
-                            if (action_result == ActionResult.Successful)
+                            if (action_result == ActionResult.Success)
                             {
                                 display_values.Add(display_val);
                                 hidden_values.Add(hidden_val);
@@ -371,7 +371,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
 
                             string display_val = first_display_value;
                             var action_result = BrowseCode.BrowseWorkflowTemplates(context, connection, primary_form_position, browse_base, "", ref display_val);
-                            if (action_result == ActionResult.Successful)
+                            if (action_result == ActionResult.Success)
                             {
                                 display_values.Add(display_val);
                             }
@@ -389,12 +389,12 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
 
             // This is reached only for an unrecognised browse mode, after the warning in the
             // default case.
-            return ActionResult.Cancelled;
+            return ActionResult.Cancel;
         }
 
         public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
@@ -528,7 +528,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                             // The group picker here has no position setting and no group limit,
                             // always starts at the connection's site url, and allows groups.
                             var action_result = BrowseCode.BrowsePeopleAndGroups(e.Context, connection, null, connection.SiteUrl, false, true, "", out selected_value, out people_and_groups_value);
-                            if (action_result == ActionResult.Successful)
+                            if (action_result == ActionResult.Success)
                             {
                                 e.NewValue = selected_value;
                             }
@@ -681,10 +681,10 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                     hidden_vals = results.Select(item => item.Id).ToArray();
                     hidden_value = lookup_column.PackValue(display_vals, hidden_vals);
                     context.LogDebugMessage(LogLevel.Trace, "Lookup value chosen " + display_value + " : " + hidden_value);
-                    return ActionResult.Successful;
+                    return ActionResult.Success;
                 }
             }
-            return ActionResult.Cancelled;
+            return ActionResult.Cancel;
         }
         #endregion
     }

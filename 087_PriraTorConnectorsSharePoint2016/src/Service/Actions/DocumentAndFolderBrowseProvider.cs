@@ -89,13 +89,13 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
 							throw new Exception($"Browse type '{browse_type}' is not valid");
 					}
 
-					context.LogDebugMessage(LogLevel.Verbose, $"Getting node '{node_id}'");
+					context.LogDebugMessage(LogLevel.Trace, $"Getting node '{node_id}'");
 					var node = client.GetNode(node_id);
 
 					bool can_select_node = CanSelectNode(selectable_types, node);
 					var browse_node = ConvertToBrowseNode(node, can_select_node);
 
-					return new GetNodeResult(StatusCodes.Successful, browse_node);
+					return new GetNodeResult(StatusCodes.Success, browse_node);
 				}
 			}
 			catch (ConnectionException ex)
@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
 			catch (Exception ex)
 			{
 				context.LogException(LogLevel.Error, ex);
-				return new GetNodeResult(StatusCodes.ServerError, ex.Message);
+				return new GetNodeResult(StatusCodes.Error, ex.Message);
 			}
 		}
 
@@ -168,12 +168,12 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
 
 					// Define the columns
 					var columns = new List<NodeProperty>();
-					columns.Add(new NodeProperty("Name", "Name", NodePropertyTypes.StringType));
-					columns.Add(new NodeProperty("NodeType", "Node Type", NodePropertyTypes.StringType));
-					columns.Add(new NodeProperty("ServerRelativeUrl", "Server Relative URL", NodePropertyTypes.StringType));
-					columns.Add(new NodeProperty("Uid", "Unique ID", NodePropertyTypes.StringType));
+					columns.Add(new NodeProperty("Name", "Name", NodePropertyTypes.String));
+					columns.Add(new NodeProperty("NodeType", "Node Type", NodePropertyTypes.String));
+					columns.Add(new NodeProperty("ServerRelativeUrl", "Server Relative URL", NodePropertyTypes.String));
+					columns.Add(new NodeProperty("Uid", "Unique ID", NodePropertyTypes.String));
 
-					context.LogDebugMessage(LogLevel.Verbose, $"Getting node '{node_id}'");
+					context.LogDebugMessage(LogLevel.Trace, $"Getting node '{node_id}'");
 					var nodes = new SPObservableCollection<SPNode>();
 					client.GetSubNodes(node_id, search_types, nodes);
 
@@ -185,7 +185,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
 						return ConvertToBrowseNode(child, can_select);
 					});
 
-					return new GetChildrenResult(StatusCodes.Successful, columns, node_children);
+					return new GetChildrenResult(StatusCodes.Success, columns, node_children);
 				}
 			}
 			catch (ConnectionException ex)
@@ -195,7 +195,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
 			catch (Exception ex)
 			{
 				context.LogException(LogLevel.Error, ex);
-				return new GetChildrenResult(StatusCodes.ServerError, ex.Message);
+				return new GetChildrenResult(StatusCodes.Error, ex.Message);
 			}
 		}
 
@@ -209,12 +209,12 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
 			{
 				if (!string.IsNullOrEmpty(browse_settings[SITE_URL].Value))
 				{
-					context.LogDebugMessage(LogLevel.Verbose, "Using browse site url as parent id");
+					context.LogDebugMessage(LogLevel.Trace, "Using browse site url as parent id");
 					node_id = browse_settings[SITE_URL].Value;
 				}
 				else
 				{
-					context.LogDebugMessage(LogLevel.Verbose, "Using connection site url as node id");
+					context.LogDebugMessage(LogLevel.Trace, "Using connection site url as node id");
 					node_id = client.SiteUrl;
 				}
 			}

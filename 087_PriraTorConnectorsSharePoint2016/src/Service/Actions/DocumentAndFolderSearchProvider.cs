@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             // site URL.
             search_settings.AddTextSetting(LIST_URL, "List URL", "The URL of the List to search", TextBoxValidations.None, "");
             // The default of 200 should match the fallback used in SearchNodesAsync.
-            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.IsNumeric, "200");
+            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.Integer, "200");
 
             return true;
         }
@@ -79,7 +79,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                 search_types.Add(new SearchType(FOLDERS));
             }
 
-            return new GetSearchTypesResult(StatusCodes.Successful, search_types);
+            return new GetSearchTypesResult(StatusCodes.Success, search_types);
         }
 
         /// <summary>
@@ -93,12 +93,12 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             {
                 if (!string.IsNullOrEmpty(search_settings[LIST_URL].Value))
                 {
-                    context.LogDebugMessage(LogLevel.Diagnostic, "Using browse site url as parent id");
+                    context.LogDebugMessage(LogLevel.Trace, "Using browse site url as parent id");
                     node_id = search_settings[LIST_URL].Value;
                 }
                 else
                 {
-                    context.LogDebugMessage(LogLevel.Diagnostic, "Using connection site url as node id");
+                    context.LogDebugMessage(LogLevel.Trace, "Using connection site url as node id");
                     node_id = client.SiteUrl;
                 }
             }
@@ -137,7 +137,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                                 node_properties.Add(new NodeProperty("ServerRelativeUrl", "Server Relative URL", NodePropertyTypes.String));
                                 node_properties.Add(new NodeProperty("Uid", "Unique ID", NodePropertyTypes.String));
 
-                                return new SearchNodesResult(StatusCodes.Successful, node_properties, client
+                                return new SearchNodesResult(StatusCodes.Success, node_properties, client
                                     .SearchForNodes(parent_id, new[] { SPNodeType.File }, SearchQueryToSearchFilter(search_query), max_results)
                                     .Select((SPNode item) => { return ConvertToSearchNode(item); }));
                             }
@@ -150,7 +150,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                                 node_properties.Add(new NodeProperty("ServerRelativeUrl", "Server Relative URL", NodePropertyTypes.String));
                                 node_properties.Add(new NodeProperty("Uid", "Unique ID", NodePropertyTypes.String));
 
-                                return new SearchNodesResult(StatusCodes.Successful, node_properties, client
+                                return new SearchNodesResult(StatusCodes.Success, node_properties, client
                                     .SearchForNodes(parent_id, new[] { SPNodeType.Folder }, SearchQueryToSearchFilter(search_query), max_results)
                                     .Select((SPNode item) => { return ConvertToSearchNode(item); }));
                             }
@@ -163,7 +163,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                                 node_properties.Add(new NodeProperty("ServerRelativeUrl", "Server Relative URL", NodePropertyTypes.String));
                                 node_properties.Add(new NodeProperty("Uid", "Unique ID", NodePropertyTypes.String));
 
-                                return new SearchNodesResult(StatusCodes.Successful, node_properties, client
+                                return new SearchNodesResult(StatusCodes.Success, node_properties, client
                                     .SearchForNodes(parent_id, new SPNodeType[] { SPNodeType.File, SPNodeType.Folder }, SearchQueryToSearchFilter(search_query), max_results)
                                     .Select((SPNode item) => { return ConvertToSearchNode(item); }));
                             }
@@ -172,7 +172,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         // reported as a failed search instead of throwing.
                         default:
                             {
-                                return (new SearchNodesResult(StatusCodes.SearchFailed, "Search type '" + search_query.TypeId + "' is not supported"));
+                                return (new SearchNodesResult(StatusCodes.Error, "Search type '" + search_query.TypeId + "' is not supported"));
                             }
                     }
                 }
@@ -185,7 +185,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             {
                 context.LogException(LogLevel.Error, e);
 
-                return new SearchNodesResult(StatusCodes.SearchFailed, e.Message);
+                return new SearchNodesResult(StatusCodes.Error, e.Message);
             }
         }
 

@@ -42,7 +42,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                 if (string.IsNullOrEmpty(node_id))
                 {
                     context.LogDebugMessage(LogLevel.Info, "Invalid node id specified");
-                    return new GetContentStreamResult(StatusCodes.DownloadFailed, "Invalid node id specified");
+                    return new GetContentStreamResult(StatusCodes.Error, "Invalid node id specified");
                 }
 
                 using (var client = _connectionManager.CreateConnection(context, connection_settings))
@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                             // reader would start at the end and see no bytes.
                             stream.Position = 0;
 
-                            return new GetContentStreamResult(StatusCodes.Successful, "")
+                            return new GetContentStreamResult(StatusCodes.Success, "")
                             {
                                 FileName = client.ExtractFileName(node_id),
                                 ContentStream = stream,
@@ -73,7 +73,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         {
                             raw_stream_owned_externally = true;
 
-                            return new GetContentStreamResult(StatusCodes.DownloadFailed, "Unable to download file '" + node_id + "' - " + error_msg);
+                            return new GetContentStreamResult(StatusCodes.Error, "Unable to download file '" + node_id + "' - " + error_msg);
                         }
                     }
                     finally
@@ -95,7 +95,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             {
                 context.LogException(LogLevel.Error, e);
 
-                return new GetContentStreamResult(StatusCodes.DownloadFailed, e.Message);
+                return new GetContentStreamResult(StatusCodes.Error, e.Message);
             }
         }
     }

@@ -135,24 +135,24 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             upload_field_set.AllowArbitraryFieldNameEntry = true;
             //
             upload_field_set.AddField(FOLDER, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.Required);
-            upload_field_set.AddField(DOCUMENT_TO_REPLACE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.NotRequired);
+            upload_field_set.AddField(DOCUMENT_TO_REPLACE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.None);
             // Document Set
-            upload_field_set.AddField(DOCUMENT_SET, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.NotRequired);
-            upload_field_set.AddField(DOCUMENT_SET_CONTENT_TYPE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.NotRequired);
+            upload_field_set.AddField(DOCUMENT_SET, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.None);
+            upload_field_set.AddField(DOCUMENT_SET_CONTENT_TYPE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.None);
             // Sys Meta Data
-            upload_field_set.AddField(CONTENT_TYPE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.NotRequired);
-            upload_field_set.AddField(TITLE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.NotRequired);
+            upload_field_set.AddField(CONTENT_TYPE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.None);
+            upload_field_set.AddField(TITLE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.None);
             // Security
-            upload_field_set.AddField(DOCUMENT_ACL, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.NotRequired);
+            upload_field_set.AddField(DOCUMENT_ACL, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.None);
             // Workflow
-            upload_field_set.AddField(RUN_WORKFLOW, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.NotRequired);
+            upload_field_set.AddField(RUN_WORKFLOW, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.None);
             // The workflow fields use the "Workflow[n]:Field" naming that ParseWorkflowFields
             // splits on ':' and groups by the first segment.
-            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", EnumUtil.GetDescription(WorkflowFields.Name)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.NotRequired);
-            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", EnumUtil.GetDescription(WorkflowFields.Type)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.NotRequired);
-            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", EnumUtil.GetDescription(WorkflowFields.Version)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.NotRequired);
-            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", "Initiation Parameter[1]", EnumUtil.GetDescription(InitiationParameterFields.Name)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.NotRequired);
-            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", "Initiation Parameter[1]", EnumUtil.GetDescription(InitiationParameterFields.Value)), "", false, ALL_FIELD_TYPES, "Text", 0, 0, ValueRequiredTypes.NotRequired);
+            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", EnumUtil.GetDescription(WorkflowFields.Name)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.None);
+            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", EnumUtil.GetDescription(WorkflowFields.Type)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.None);
+            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", EnumUtil.GetDescription(WorkflowFields.Version)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.None);
+            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", "Initiation Parameter[1]", EnumUtil.GetDescription(InitiationParameterFields.Name)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.None);
+            upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", "Initiation Parameter[1]", EnumUtil.GetDescription(InitiationParameterFields.Value)), "", false, ALL_FIELD_TYPES, "Text", 0, 0, ValueRequiredTypes.None);
             return new ActionResult(StatusCodes.Success, (string)null);
         }
 
@@ -210,7 +210,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         {
                             context.LogDebugMessage(LogLevel.Info, $"Adding field '{column.DisplayName}', type '{column.SharePointType}'");
                             var allTypes = new string[] { column.PluginType };
-                            var required = column.Required ? ValueRequiredTypes.Required : ValueRequiredTypes.NotRequired;
+                            var required = column.Required ? ValueRequiredTypes.Required : ValueRequiredTypes.None;
                             // Fields that already exist are left as they are, so earlier edits or
                             // user-defined fields are not overwritten.
                             if (!custom_fields.Contains(column.Name))
@@ -247,7 +247,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                             {
                                 context.LogDebugMessage(LogLevel.Info, $"Adding field '{column.DisplayName}', type '{column.SharePointType}'");
                                 var allTypes = new string[] { column.PluginType };
-                                var required = column.Required ? ValueRequiredTypes.Required : ValueRequiredTypes.NotRequired;
+                                var required = column.Required ? ValueRequiredTypes.Required : ValueRequiredTypes.None;
                                 // The prefix keeps document set columns apart from document
                                 // columns that share the same name.
                                 var fieldName = DOCUMENT_SET_FIELD_PREFIX + column.Name;
@@ -449,7 +449,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                             //
                             if (settings.BypassDocumentUpload)
                             {
-                                document_references.Add("DOCFOLDERID", "Document Folder URL", target_folder, target_folder, target_folder, DocumentReferenceTypes.Url);
+                                document_references.Add("DOCFOLDERID", "Document Folder URL", target_folder, target_folder, target_folder, DocumentReferenceTypes.DocumentUri);
                             }
                         }
                         else
@@ -474,7 +474,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                                 //
                                 if (settings.BypassDocumentUpload)
                                 {
-                                    document_references.Add("DOCSETID", "Document Set URL", target_url, target_url, target_url, DocumentReferenceTypes.Url);
+                                    document_references.Add("DOCSETID", "Document Set URL", target_url, target_url, target_url, DocumentReferenceTypes.DocumentUri);
                                 }
                             }
                             else
@@ -551,7 +551,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
 
                         if (upload_success)
                         {
-                            document_references.Add("DOCID", "Document URL", document_info.Url, document_info.Url, document_info.Url, DocumentReferenceTypes.Document);
+                            document_references.Add("DOCID", "Document URL", document_info.Url, document_info.Url, document_info.Url, DocumentReferenceTypes.DocumentUri);
                             return new ActionResult(StatusCodes.Success, (string)null);
                         }
                         else
@@ -596,7 +596,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             //
             if (!connection.DocumentFolderExists(document_set_url))
             {
-                context.LogDebugMessage(LogLevel.Verbose, $"Creating DocumentSet: Url='{document_set_url}', ContentType='{document_set_content_type}'");
+                context.LogDebugMessage(LogLevel.Trace, $"Creating DocumentSet: Url='{document_set_url}', ContentType='{document_set_content_type}'");
                 //
                 if (!FormatUploadTargetFields(context, document_set_metadata_fields, out List<MetadataField> formatted_fields, out string error_message))
                 {
@@ -608,7 +608,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                     context.LogDebugMessage(LogLevel.Error, $"Could not create/verify the destination documentset: '{document_set_url}'");
                     return new ActionResult(StatusCodes.Error, $"Could not create/verify the destination documentset: '{document_set_url}'");
                 }
-                context.LogDebugMessage(LogLevel.Verbose, "DocumentSet creation succeeded.");
+                context.LogDebugMessage(LogLevel.Trace, "DocumentSet creation succeeded.");
             }
             return new ActionResult(StatusCodes.Success, (string)null);
         }
@@ -629,14 +629,14 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                     context.LogDebugMessage(LogLevel.Error, $"SharePoint folder does not exist: '{target_url}'");
                     return new ActionResult(StatusCodes.Error, $"SharePoint folder does not exist: '{target_url}'");
                 }
-                context.LogDebugMessage(LogLevel.Verbose, $"Creating folder '{target_url}'");
+                context.LogDebugMessage(LogLevel.Trace, $"Creating folder '{target_url}'");
                 //
                 if (!connection.CreateFolders(target_url))
                 {
                     context.LogDebugMessage(LogLevel.Error, $"Could not create/verify the destination folder: '{target_url}'");
                     return new ActionResult(StatusCodes.Error, $"Could not create/verify the destination folder: '{target_url}'");
                 }
-                context.LogDebugMessage(LogLevel.Verbose, "Folder creation succeeded.");
+                context.LogDebugMessage(LogLevel.Trace, "Folder creation succeeded.");
             }
             return new ActionResult(StatusCodes.Success, (string)null);
         }
@@ -695,7 +695,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         // in Add, which the catch turns into a workflow failure.
                         if (!string.IsNullOrWhiteSpace(param_name) && param_value != null)
                         {
-                            context.LogDebugMessage(LogLevel.Verbose, $"Adding workflow initiation parameter '{param_name}' = '{param_value}'");
+                            context.LogDebugMessage(LogLevel.Trace, $"Adding workflow initiation parameter '{param_name}' = '{param_value}'");
                             // This throws on a duplicate parameter name.
                             parameters.Add(param_name, param_value);
                         }
@@ -911,14 +911,14 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             // If partial folder url is empty, use the SharePoint server url
             if (string.IsNullOrWhiteSpace(partial_folder_url))
             {
-                context.LogDebugMessage(LogLevel.Verbose, "Using SharePoint Server URL, partial folder URL is blank");
+                context.LogDebugMessage(LogLevel.Trace, "Using SharePoint Server URL, partial folder URL is blank");
                 return connection.SiteUrl;
             }
             //
             // Join partial folder name with SharePoint site URL if necessary
             if (!Regex.IsMatch(partial_folder_url, "^https?://", RegexOptions.IgnoreCase))
             {
-                context.LogDebugMessage(LogLevel.Verbose, "Completing partial SharePoint folder URL: " + partial_folder_url);
+                context.LogDebugMessage(LogLevel.Trace, "Completing partial SharePoint folder URL: " + partial_folder_url);
                 return SPHelper.UrlJoin(connection.SiteUrl, partial_folder_url);
             }
             //

@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             search_settings.AddListSetting(SEARCH_TYPE, "Search Type", "The type of objects to search for", USERS_AND_GROUPS, SEARCH_TYPES);
             search_settings.AddTextSetting(SITE_URL, "Site Url", "The site or library url to search in", TextBoxValidations.None, "");
             search_settings.AddTextSetting(USER_GROUP, "User Group", "Use this to limit the Person lookup to people within the specified group, or leave blank to lookup all users", TextBoxValidations.None, "");
-            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.Numeric, "200");
+            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.Integer, "200");
             return true;
         }
 
@@ -74,18 +74,18 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                     // receives it back as search_query.TypeId and switches on the same strings.
                     var search_type_entry = new SearchType(search_type, search_type, fields);
 
-                    results = new GetSearchTypesResult(StatusCodes.OK, new SearchType[] { search_type_entry });
+                    results = new GetSearchTypesResult(StatusCodes.Success, new SearchType[] { search_type_entry });
                 }
                 else
                 {
                     context.LogDebugMessage(LogLevel.Warning, $"Invalid search type '{ search_type }'");
-                    results = new GetSearchTypesResult(StatusCodes.BadConfiguration, $"Invalid search type '{ search_type }'");
+                    results = new GetSearchTypesResult(StatusCodes.Error, $"Invalid search type '{ search_type }'");
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(ex);
-                results = new GetSearchTypesResult(StatusCodes.BadConfiguration, ex.Message);
+                results = new GetSearchTypesResult(StatusCodes.Error, ex.Message);
             }
 
             return results;
@@ -162,7 +162,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                                     // The Select is lazy, yet it captures people_searcher. If the
                                     // enumeration runs after the using block disposes the
                                     // searcher, ConvertToSearchNode calls into a disposed object.
-                                    results = new SearchNodesResult(StatusCodes.OK, property_metadata, search_nodes);
+                                    results = new SearchNodesResult(StatusCodes.Success, property_metadata, search_nodes);
                                 }
                             }
                             break;
@@ -178,7 +178,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                                 {
                                     var search_nodes = people_searcher.Search(search_query.Filters.FirstOrDefault().Value, max_results).Select(item => ConvertToSearchNode(people_searcher, item));
 
-                                    results = new SearchNodesResult(StatusCodes.OK, property_metadata, search_nodes);
+                                    results = new SearchNodesResult(StatusCodes.Success, property_metadata, search_nodes);
                                 }
                             }
                             break;
@@ -194,14 +194,14 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                                 {
                                     var search_nodes = people_searcher.Search(search_query.Filters.FirstOrDefault().Value, max_results).Select(item => ConvertToSearchNode(people_searcher, item));
 
-                                    results = new SearchNodesResult(StatusCodes.OK, property_metadata, search_nodes);
+                                    results = new SearchNodesResult(StatusCodes.Success, property_metadata, search_nodes);
                                 }
                             }
                             break;
 
 
                         default:
-                            results = new SearchNodesResult(StatusCodes.BadConfiguration, $"Search type '{search_query.TypeId}' is not supported");
+                            results = new SearchNodesResult(StatusCodes.Error, $"Search type '{search_query.TypeId}' is not supported");
                             break;
                     }
                 }
@@ -215,7 +215,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(ex);
-                results = new SearchNodesResult(StatusCodes.BadConfiguration, ex.Message);
+                results = new SearchNodesResult(StatusCodes.Error, ex.Message);
             }
 
             return results;

@@ -78,12 +78,12 @@ namespace PriraTor.Connectors.Smtp.Client.Actions
 
         public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields)
         {
-            return ActionResult.NotSupported;
+            return ActionResult.Failure;
         }
 
         public ActionResult BrowseStaticFieldValue(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, string field_name, ref string field_value)
         {
-            return ActionResult.NotSupported;
+            return ActionResult.Failure;
         }
 
         public ActionResult UploadDocument(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet upload_field_set, string document_path, string index_file_path, IDocumentReferenceCollection document_references, IDocumentInfo document_info)
@@ -168,7 +168,7 @@ namespace PriraTor.Connectors.Smtp.Client.Actions
                 // without connecting to the server.
                 if (!email.ToAddresses.Any() && !email.CcAddresses.Any() && !email.BccAddresses.Any())
                 {
-                    context.LogDebugMessage(LogLevel.Action, "Blank 'To' address, 'CC' address and 'BCC' address detected. Skipping SMTP upload");
+                    context.LogDebugMessage(LogLevel.Info, "Blank 'To' address, 'CC' address and 'BCC' address detected. Skipping SMTP upload");
                     return ActionResult.Success;
                 }
 
@@ -185,7 +185,7 @@ namespace PriraTor.Connectors.Smtp.Client.Actions
                     {
                         progress.Update("Unable to connect", 0);
                         context.LogUserErrorMessage(error);
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
 
                     // The client is disposed on every path out of this block, including the failed
@@ -193,7 +193,7 @@ namespace PriraTor.Connectors.Smtp.Client.Actions
                     using (client)
                     {
                         progress.Update("Sending email...", 1);
-                        context.LogDebugMessage(LogLevel.Action, "Sending email using SMTP server");
+                        context.LogDebugMessage(LogLevel.Info, "Sending email using SMTP server");
                         if (client.SendEmail(email, out error))
                         {
                             progress.Complete("Email sent successfully");
@@ -202,7 +202,7 @@ namespace PriraTor.Connectors.Smtp.Client.Actions
 
                         progress.Update("Unable to send email", 0);
                         context.LogUserErrorMessage(error);
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
                 }
             }
@@ -210,7 +210,7 @@ namespace PriraTor.Connectors.Smtp.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
     }

@@ -165,25 +165,25 @@ namespace PriraTor.Connectors.Smtp.Service.Actions
                     !email.CcAddresses.Any() &&
                     !email.BccAddresses.Any())
                 {
-                    context.LogDebugMessage(LogLevel.Diagnostic, "Blank 'To' address, 'CC' address and 'BCC' address detected. Skipping SMTP upload");
+                    context.LogDebugMessage(LogLevel.Trace, "Blank 'To' address, 'CC' address and 'BCC' address detected. Skipping SMTP upload");
                     return new ActionResult(StatusCodes.Success);
                 }
 
                 if (!_connector.CreateAndConnectSmtpClient(context, connection_settings, out var smtp_client, out var error_message))
                 {
-                    return new ActionResult(StatusCodes.Fail, error_message);
+                    return new ActionResult(StatusCodes.Error, error_message);
                 }
 
                 using (smtp_client)
                 {
-                    context.LogDebugMessage(LogLevel.Diagnostic, "Sending email using SMTP server");
-                    return smtp_client.SendEmail(email, out error_message) ? new ActionResult(StatusCodes.Success) : new ActionResult(StatusCodes.InvalidAuthorisation, error_message);
+                    context.LogDebugMessage(LogLevel.Trace, "Sending email using SMTP server");
+                    return smtp_client.SendEmail(email, out error_message) ? new ActionResult(StatusCodes.Success) : new ActionResult(StatusCodes.Unauthorised, error_message);
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.InvalidAuthorisation, ex.Message);
+                return new ActionResult(StatusCodes.Unauthorised, ex.Message);
             }
         }
     }

@@ -120,7 +120,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			{
 				// Create a client for the ECM system
 				if (!_connector.CreateClient(context, connection_settings, true, out var client))
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 
 				// Read connector action settings
 				var settings = new Settings();
@@ -129,14 +129,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 				// Create the add note form
 				using (var add_form = new AddNote_Form(context, client, _connector.EcmSettingsFile))
 				{
-					context.LogDebugMessage(LogLevel.Debug_1, "Showing AddNote_Form");
+					context.LogDebugMessage(LogLevel.Debug, "Showing AddNote_Form");
 
 					var form_result = DialogHelper.ShowDialog(
 						context,
 						add_form,
 						settings.FormPosition,
 						context.OwnerWindow,
-						WindowStartupLocation.CenterParent);
+						WindowStartupLocation.CenterOwner);
 
 					if (form_result == DialogResult.OK)
 					{
@@ -167,7 +167,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 		/// <summary>

@@ -112,7 +112,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 {
                     context.LogUserErrorMessage(result.ErrorMessage);
                     // The browse failed after its message was shown to the user.
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
             }
             catch (System.Exception ex)

@@ -113,7 +113,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 {
                     context.LogUserErrorMessage(result.ErrorMessage);
                     // Failed reports the unsuccessful browse after its message has been shown.
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
             }
             catch (System.Exception ex)

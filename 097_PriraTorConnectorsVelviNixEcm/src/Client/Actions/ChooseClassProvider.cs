@@ -53,7 +53,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 				// If no client can be created, stop before loading settings or opening the dialog.
 				if (!_connector.CreateClient(context, connection_settings, true, out var client))
 				{
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				// Settings are loaded here so the hidden FormPosition setting is read on every
@@ -76,13 +76,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 				// Any unsuccessful dialog result is shown to the user and reported as Cancelled
 				// rather than Failed, so the field stays unchanged.
 				context.LogUserErrorMessage(result.ErrorMessage);
-				return ActionResult.Cancelled;
+				return ActionResult.Cancel;
 			}
 			catch (Exception ex)
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 

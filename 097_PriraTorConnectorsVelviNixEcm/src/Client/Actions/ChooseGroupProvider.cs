@@ -107,7 +107,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 {
                     context.LogUserErrorMessage(result.ErrorMessage);
                     // An unsuccessful browse gives Failed, after its message is shown to the user.
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
             }
             catch (System.Exception ex)

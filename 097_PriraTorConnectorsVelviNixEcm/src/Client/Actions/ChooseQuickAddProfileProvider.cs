@@ -121,7 +121,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                     context.LogUserErrorMessage(result.ErrorMessage);
                     // Failed marks an unsuccessful browse, whose message the user has already been
                     // shown.
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
             }
             catch (System.Exception ex)

@@ -200,13 +200,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			{
 				// Create a client for the ECM system
 				if (!_connector.CreateClient(context, connection_settings, true, out var client))
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 
 				// Read connector action settings
 				var settings = new Settings();
 				settings.Load(kfi_field_settings);
 
-				context.LogDebugMessage(LogLevel.Debug_1, "Executing CreateTask_Form");
+				context.LogDebugMessage(LogLevel.Debug, "Executing CreateTask_Form");
 				var field_value_string = display_values.FirstOrDefault();
 
 				// Both filter arrays come from the same settings object that is passed in
@@ -229,7 +229,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -249,14 +249,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			var result = false;
 			try
 			{
-				context.LogDebugMessage(LogLevel.Debug_1, "Initialising CreateTask_Form");
+				context.LogDebugMessage(LogLevel.Debug, "Initialising CreateTask_Form");
 				using (var create_task = new CreateTask_Form(context, client))
 				{
 					// Retrieve previous task action and task assignee
 					var task_action = settings.RecentTaskActionName;
 					var assignee_id = settings.RecentTaskAssigneeId;
 
-					context.LogDebugMessage(LogLevel.Debug_1, "Showing CreateTask_Form");
+					context.LogDebugMessage(LogLevel.Debug, "Showing CreateTask_Form");
 
 					// Ensure value is valid for intialising form
 					field_value = field_value ?? "";
@@ -303,7 +303,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 				return;
 			}
 
-			context.LogDebugMessage(LogLevel.Debug_1, "Calling BrowseTaskActionNames");
+			context.LogDebugMessage(LogLevel.Debug, "Calling BrowseTaskActionNames");
 
 			// Select tasks
 			var task_names = Common.Utilities.BrowseTaskActionNames(context, client, "Select one or more task actions", context.OwnerWindow);
@@ -320,7 +320,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 				return;
 			}
 
-			context.LogDebugMessage(LogLevel.Debug_1, "Calling SelectMembersUnfiltered");
+			context.LogDebugMessage(LogLevel.Debug, "Calling SelectMembersUnfiltered");
 
 			// Select member
 			var members = Common.Utilities.SelectMembersUnfiltered(context, client, "Select one or more members", null, context.OwnerWindow);

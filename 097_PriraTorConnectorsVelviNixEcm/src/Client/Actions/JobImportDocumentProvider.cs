@@ -116,7 +116,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 
 				// Create a client for the ECM system
 				if (!_connector.CreateClient(context, connection_settings, false, out var client))
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 
 				// Create the search form
 				using (var search_indexes = new SearchIndexes_Form(client, context))
@@ -148,16 +148,16 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 						settings.Save(context, import_document_settings);
 
 						// Download the document
-						context.LogDebugMessage(LogLevel.Debug_1, "Executing DownloadDocument");
+						context.LogDebugMessage(LogLevel.Debug, "Executing DownloadDocument");
 						var download_result = client.DownloadDocument(doc_id, target_folder);
 						if (download_result.Success)
 						{
-							context.LogDebugMessage(LogLevel.Debug_1, "Resolving document set id");
+							context.LogDebugMessage(LogLevel.Debug, "Resolving document set id");
 							// The document set ID is looked up only after a successful download,
 							// so a failed download never triggers this extra lookup.
 							var ds_id = client.GetDocumentSetID(doc_id).Value;
-							context.LogDebugMessage(LogLevel.Debug_1, $"Updating document reference. DocID={doc_id}, DocSetID={ds_id}");
-							context.LogDebugMessage(LogLevel.Debug_8, $"Adding document reference: DocumentId={doc_id}");
+							context.LogDebugMessage(LogLevel.Debug, $"Updating document reference. DocID={doc_id}, DocSetID={ds_id}");
+							context.LogDebugMessage(LogLevel.Trace, $"Adding document reference: DocumentId={doc_id}");
 							// The configured reference type picks which ID fills the <<DOCID>>
 							// placeholder; both IDs are passed as strings.
 							document_references.Populate(settings.ReturnDocumentReferenceType, doc_id.ToString(), ds_id.ToString());
@@ -169,7 +169,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 						else
 						{
 							context.LogUserErrorMessage($"File download from ECM failed - {download_result.ErrorMessage}");
-							return ActionResult.Failed;
+							return ActionResult.Failure;
 						}
 					}
 				}
@@ -183,7 +183,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 				// user in short, and the action reports Failed.
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("ImportDocument Ex: " + ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 	}

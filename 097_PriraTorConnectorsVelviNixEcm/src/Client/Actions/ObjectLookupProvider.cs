@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			{
 				if (!_connector.CreateClient(context, connection_settings, true, out var client))
 				{
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				var settings = new Settings();
@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 						case EmptyResultHandlingOptions.ReturnError:
 							context.LogDebugMessage(LogLevel.Debug, "Lookup query produced no results, returning error");
 							context.LogUserErrorMessage("Lookup query produced no results.");
-							return ActionResult.Failed;
+							return ActionResult.Failure;
 					}
 				}
 
@@ -99,7 +99,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			var parts = lookup_query_string.Split('/');
 			for (var i = 0; i < parts.Length; i++)
 			{
-				context.LogDebugMessage(LogLevel.SensitiveInformation, "Query part before escaping = " + parts[i]);
+				context.LogDebugMessage(LogLevel.Finest, "Query part before escaping = " + parts[i]);
 
 				var matches = Regex.Matches(parts[i], @"~?<<[^>]+>>");
 				// Matches are replaced from last to first so earlier match indexes stay valid
@@ -141,7 +141,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 					parts[i] = parts[i].Insert(match.Index, value);
 				}
 
-				context.LogDebugMessage(LogLevel.SensitiveInformation, "Query after before escaping = " + parts[i]);
+				context.LogDebugMessage(LogLevel.Finest, "Query after before escaping = " + parts[i]);
 			}
 
 			return lookup_query_string = string.Join("/", parts);

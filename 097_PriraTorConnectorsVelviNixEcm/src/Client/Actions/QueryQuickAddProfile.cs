@@ -73,7 +73,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 			{
 				if (!_connector.CreateClient(context, connection_settings, true, out var client))
 				{
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				// The profile ID may contain index placeholders. The result format is not run
@@ -95,14 +95,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 					// A failed profile query is reported as Failed with the client's error
 					// message.
 					context.LogUserErrorMessage(result.ErrorMessage);
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 			}
 			catch (Exception ex)
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 
 				if (properties.ContainsKey(property_id))
 				{
-					logger.LogDebugMessage(LogLevel.SensitiveInformation, $"Getting property by id '{property_id}'");
+					logger.LogDebugMessage(LogLevel.Finest, $"Getting property by id '{property_id}'");
 					var value = properties[property_id];
 
 					if (value != null)
@@ -127,7 +127,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 						// "a~~b".
 						if (value is object[] array_value)
 						{
-							logger.LogDebugMessage(LogLevel.SensitiveInformation, "Joining array values using delimiter ~~");
+							logger.LogDebugMessage(LogLevel.Finest, "Joining array values using delimiter ~~");
 							return string.Join("~~", array_value);
 						}
 						else
@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 				}
 				else
 				{
-					logger.LogDebugMessage(LogLevel.SensitiveInformation, $"Could not find property id '{property_id}'");
+					logger.LogDebugMessage(LogLevel.Finest, $"Could not find property id '{property_id}'");
 				}
 
 				// An unknown property ID or a null value becomes an empty string, so no unreplaced

@@ -140,7 +140,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                     }
                 }
 
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {

@@ -450,7 +450,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 IEcmClient ecm_client;
                 // A failed client creation returns Failed without a user message here.
                 if (!_connector.CreateClient(context, connection_settings, true, out ecm_client))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 EcmClientResult<IList<DocumentFieldDefinition>> defResult = ecm_client.GetDocumentFieldDefinitions(_connector.EcmSettingsFile);
 
@@ -495,7 +495,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 
                 context.LogUserErrorMessage(defResult.ErrorMessage);
 
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             catch (Exception ex)
             {
@@ -503,7 +503,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 // The method name is prefixed to the message so the user can tell which step
                 // threw.
                 context.LogUserErrorMessage("GetCustomUploadFields Ex: " + ex.Message); ;
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -518,7 +518,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
             {
                 IEcmClient ecm_client;
                 if (!_connector.CreateClient(context, connection_settings, true, out ecm_client))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 // Each case returns its own result. Success means field_value was replaced;
                 // Cancelled means it was left unchanged.
@@ -538,7 +538,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                                 return ActionResult.Success;
                             }
                         }
-                        return ActionResult.Cancelled;
+                        return ActionResult.Cancel;
                     case RELATED_DOCUMENT_SETS:
                         var validDocSetIndexes = Utilities.SplitDocumentIndexesString(field_value);
                         using (var form = new UI.Forms.SearchIndexes_Form(ecm_client, context))
@@ -554,7 +554,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                                 return ActionResult.Success;
                             }
                         }
-                        return ActionResult.Cancelled;
+                        return ActionResult.Cancel;
                     case FIELD_NAME_CLASS_NAME:
                         context.LogDebugMessage(LogLevel.Debug, "Calling BrowseClassifications");
                         // The prompt is built from the field name. For example, "Class Name" gives
@@ -566,7 +566,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                             field_value = clientResult.Value;
                         }
 
-                        return clientResult.Success ? ActionResult.Success : ActionResult.Cancelled;
+                        return clientResult.Success ? ActionResult.Success : ActionResult.Cancel;
                     case FIELD_NAME_CREATE_TASK:
                         context.LogDebugMessage(LogLevel.Debug, "Calling ShowCreateTaskForm");
                         var clientResult2 = Utilities.ShowCreateTaskForm(context, ecm_client, field_value, context.OwnerWindow);
@@ -575,7 +575,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                             field_value = clientResult2.Value;
                         }
 
-                        return clientResult2.Success ? ActionResult.Success : ActionResult.Cancelled;
+                        return clientResult2.Success ? ActionResult.Success : ActionResult.Cancel;
                     default:
                         context.LogDebugMessage(LogLevel.Debug, "Getting document field definitions");
                         // Custom fields are matched by Name or DisplayName, ignoring case, as
@@ -615,12 +615,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                                 if(clientResult3.Success)
                                     field_value = clientResult3.Value;
 
-                                return clientResult3.Success ? ActionResult.Success : ActionResult.Cancelled;
+                                return clientResult3.Success ? ActionResult.Success : ActionResult.Cancel;
                             }
                         }
                         // A field name matching no definition is reported as Cancelled, leaving
                         // the value as it was.
-                        return ActionResult.Cancelled;
+                        return ActionResult.Cancel;
                 }
 
                 
@@ -629,7 +629,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("BrowseStaticFieldValue Ex: " + ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -647,7 +647,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 IEcmClient ecm_client;
                 if (!_connector.CreateClient(context, connection_settings, true, out ecm_client))
                 {
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 // All fields are parsed before anything is written. A bad value then fails the
@@ -657,7 +657,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 if (!parserResult.Success)
                 {
                     context.LogUserErrorMessage(parserResult.ErrorMessage);
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 EcmClientResult<DocumentLink> uploadResult = null;
@@ -695,7 +695,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                     else
                     {
                         context.LogUserErrorMessage("Upload revision failed - " + uploadResult.ErrorMessage);
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
                 }
                 else
@@ -720,7 +720,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                     else
                     {
                         context.LogUserErrorMessage("Create document failed - " + uploadResult.ErrorMessage);
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
                 }
 
@@ -739,7 +739,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                     if (!createTaskResult.Success)
                     {
                         context.LogUserErrorMessage(createTaskResult.ErrorMessage);
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
                 }
 
@@ -751,7 +751,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 // failed action.
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("UploadDocument Ex: " + ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

@@ -128,14 +128,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 			// Support TLS 1.1 protocol
 			if ((ServicePointManager.SecurityProtocol & SecurityProtocolType.Tls11) != SecurityProtocolType.Tls11)
 			{
-				_logger.LogDebugMessage(LogLevel.Verbose, "Adding TLS 1.1 to allowed security protocols");
+				_logger.LogDebugMessage(LogLevel.Trace, "Adding TLS 1.1 to allowed security protocols");
 				ServicePointManager.SecurityProtocol = ServicePointManager.SecurityProtocol | SecurityProtocolType.Tls11;
 			}
 
 			// Support TLS 1.2 protocol
 			if ((ServicePointManager.SecurityProtocol & SecurityProtocolType.Tls12) != SecurityProtocolType.Tls12)
 			{
-				_logger.LogDebugMessage(LogLevel.Verbose, "Adding TLS 1.2 to allowed security protocols");
+				_logger.LogDebugMessage(LogLevel.Trace, "Adding TLS 1.2 to allowed security protocols");
 				ServicePointManager.SecurityProtocol = ServicePointManager.SecurityProtocol | SecurityProtocolType.Tls12;
 			}
 		}
@@ -248,9 +248,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 					if (property_value != null
 						&& DocumentIdPlaceholderReplacer.ContainsPlaceholder(property_value))
 					{
-						_logger.LogDebugMessage(LogLevel.Verbose, $"Replacing document identifier placeholder(s) in property '{property_key}' = '{property_value}'");
+						_logger.LogDebugMessage(LogLevel.Trace, $"Replacing document identifier placeholder(s) in property '{property_key}' = '{property_value}'");
 						properties[property_key] = DocumentIdPlaceholderReplacer.ReplacePlaceholders(document.DocumentId, document.DocumentSetId, property_value);
-						_logger.LogDebugMessage(LogLevel.Verbose, $"'{property_key}' = '{properties[property_key]}'");
+						_logger.LogDebugMessage(LogLevel.Trace, $"'{property_key}' = '{properties[property_key]}'");
 					}
 				}
 
@@ -267,10 +267,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 
 					foreach (KeyValuePair<string, object> document_set_property in documentSetProperties)
 					{
-						_logger.LogDebugMessage(LogLevel.Verbose, $"Setting document set property '{document_set_property.Key}' = '{document_set_property.Value}'");
+						_logger.LogDebugMessage(LogLevel.Trace, $"Setting document set property '{document_set_property.Key}' = '{document_set_property.Value}'");
 					}
 
-					_logger.LogDebugMessage(LogLevel.Verbose, "Updating document set properties");
+					_logger.LogDebugMessage(LogLevel.Trace, "Updating document set properties");
 					documentSet.UpdateProperties(documentSetProperties);
 				}
 
@@ -300,7 +300,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 				if (attach_file && create_info.Indexes.Any() == true)
 					document.Register();
 				else
-					_logger.LogDebugMessage(LogLevel.Verbose, "No indexes to apply, skipping document registration");
+					_logger.LogDebugMessage(LogLevel.Trace, "No indexes to apply, skipping document registration");
 
 				// LockDocument is compared with true, so null or false both leave the document
 				// unlocked.
@@ -447,7 +447,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 			// Document object ids have the form "document-<id>", for example 42 -> "document-42".
 			ObjectId oid = new ObjectId("document-" + document_id.ToString());
 
-			_logger.LogDebugMessage(LogLevel.Verbose, "Getting document by id '" + oid.Id + "'");
+			_logger.LogDebugMessage(LogLevel.Trace, "Getting document by id '" + oid.Id + "'");
 
 			// The 'as' cast gives null when the id resolves to something other than a document.
 			// EcmDocument is built with that null.
@@ -805,12 +805,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 		{
 			try
 			{
-				_logger.LogDebugMessage(LogLevel.Verbose, "Getting indexes folder by path '/OTHER/INDEXES'");
+				_logger.LogDebugMessage(LogLevel.Trace, "Getting indexes folder by path '/OTHER/INDEXES'");
 				OperationContext context = new OperationContext(null, false, false, false, IncludeRelationshipsFlag.None, null, false, "", true, 100);
 
 				IFolder indexes_folder = _session.GetObjectByPath("/OTHER/INDEXES", context) as IFolder;
 
-				_logger.LogDebugMessage(LogLevel.Verbose, "Getting view folders");
+				_logger.LogDebugMessage(LogLevel.Trace, "Getting view folders");
 				List<IFolder> results = indexes_folder.GetChildren(context, true).OfType<IFolder>().ToList();
 
 				List<ViewLevelInfo> view_levels = new List<ViewLevelInfo>();
@@ -876,7 +876,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 					// the type definitions and view providers are kept.
 					if (SessionInfo.Equals(_sessionInfo, session_info))
 					{
-						_logger.LogDebugMessage(LogLevel.Verbose, "Reusing existing connection: ServerUrl=" + _sessionInfo.ServerUrl);
+						_logger.LogDebugMessage(LogLevel.Trace, "Reusing existing connection: ServerUrl=" + _sessionInfo.ServerUrl);
 						return EcmClientResult.Ok();
 					}
 
@@ -900,7 +900,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 							request_params.Add(SessionParameter.User, session_info.UserName);
 							request_params.Add(SessionParameter.Password, session_info.Password);
 
-							_logger.LogDebugMessage(LogLevel.Verbose, "Creating CMIS session '" + session_info.AtomPubUrl
+							_logger.LogDebugMessage(LogLevel.Trace, "Creating CMIS session '" + session_info.AtomPubUrl
 								+ "' using basic authentication: User='" + session_info.UserName + "'");
 
 							SessionFactory factory = SessionFactory.NewInstance();
@@ -909,7 +909,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 						}
 					case AuthenticationMethods.ClaimsBased:
 						{
-							_logger.LogDebugMessage(LogLevel.Verbose, "Creating CMIS session '" + session_info.AtomPubUrl + "' using claims-based authentication");
+							_logger.LogDebugMessage(LogLevel.Trace, "Creating CMIS session '" + session_info.AtomPubUrl + "' using claims-based authentication");
 							SessionFactory factory = SessionFactory.NewInstance();
 							// For claims-based login no user or password is put in the parameters;
 							// ClaimsAuthProvider supplies authentication for the server URL.
@@ -981,7 +981,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 
 						}
 					}
-					_logger.LogDebugMessage(LogLevel.Verbose, $"CMIS Server Version: FileVersion=\"{file_version}\" ReleaseName=\"{release_name}\"");
+					_logger.LogDebugMessage(LogLevel.Trace, $"CMIS Server Version: FileVersion=\"{file_version}\" ReleaseName=\"{release_name}\"");
 
 					return new ApiVersion(file_version, release_name);
 				}
@@ -1000,7 +1000,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 		/// </summary>
 		public void Logout()
 		{
-			_logger.LogDebugMessage(LogLevel.Verbose, "Closing CMIS session");
+			_logger.LogDebugMessage(LogLevel.Trace, "Closing CMIS session");
 
 			// Dropping the reference is all that is done to end the session. IsConnected turns
 			// false and the next Login builds a new one.
@@ -1049,7 +1049,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 						return EcmClientResult<IList<IndexInfo>>.Ok(new List<IndexInfo> { result });
 					}
 
-					_logger.LogDebugMessage(LogLevel.Verbose, "No results found");
+					_logger.LogDebugMessage(LogLevel.Trace, "No results found");
 					// A missing entry gives a successful result holding null, not an empty list.
 					return EcmClientResult<IList<IndexInfo>>.Ok(null);
 				}
@@ -1163,7 +1163,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 			{
 				if (!string.IsNullOrEmpty(index_id))
 				{
-					logger.LogDebugMessage(LogLevel.Verbose, "Getting index by id '" + index_id + "'");
+					logger.LogDebugMessage(LogLevel.Trace, "Getting index by id '" + index_id + "'");
 					ICmisObject result = session.GetObject(index_id);
 
 					index_info = GetIndexInfoFromCmisObject(result);
@@ -1281,7 +1281,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 		/// <returns></returns>
 		private IList<DocumentFieldDefinition> GetDocumentFieldDefinitions(bool include_system_fields, bool include_readonly_fields)
 		{
-			_logger.LogDebugMessage(LogLevel.Verbose, "Getting property definitions from 't1documenttype' definition type");
+			_logger.LogDebugMessage(LogLevel.Trace, "Getting property definitions from 't1documenttype' definition type");
 
 			string type_id = "t1DocumentType";
 			IEnumerable<IPropertyDefinition> properties = _typeDefinitions.Get(type_id).PropertyDefinitions.OfType<IPropertyDefinition>();
@@ -1421,7 +1421,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 				// is already known.
 				int version = Convert.ToInt32(document.GetPropertyValue("cmis:versionLabel"));
 
-				_logger.LogDebugMessage(LogLevel.Verbose, $"Document Id={document_id}, Version={version}");
+				_logger.LogDebugMessage(LogLevel.Trace, $"Document Id={document_id}, Version={version}");
 
 				return EcmClientResult<int>.Ok(document_id);
 			}
@@ -1444,7 +1444,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 			// Document sets are addressed as folders with ids "folder-<id>", for example 7 ->
 			// "folder-7".
 			ObjectId oid = new ObjectId($"folder-{document_set_id}");
-			_logger.LogDebugMessage(LogLevel.Verbose, "Getting document set folder by id '" + oid.Id + "'");
+			_logger.LogDebugMessage(LogLevel.Trace, "Getting document set folder by id '" + oid.Id + "'");
 
 			return _session.GetObject(oid, context) as IFolder;
 		}
@@ -1459,11 +1459,11 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 			OperationContext context = new OperationContext(null, false, false, false, IncludeRelationshipsFlag.None, null, false, "", false, 1);
 
 			ObjectId oid = new ObjectId($"folder-{document_set_id}");
-			_logger.LogDebugMessage(LogLevel.Verbose, "Getting document set folder by id '" + oid.Id + "'");
+			_logger.LogDebugMessage(LogLevel.Trace, "Getting document set folder by id '" + oid.Id + "'");
 
 			IFolder folder = _session.GetObject(oid, context) as IFolder;
 
-			_logger.LogDebugMessage(LogLevel.Verbose, "Getting document from folder");
+			_logger.LogDebugMessage(LogLevel.Trace, "Getting document from folder");
 			// "Latest" is whichever child the server lists first. An empty set throws from First,
 			// and a non-document child gives null.
 			return folder.GetChildren(context, true).First() as IDocument;
@@ -1477,7 +1477,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 		{
 			try
 			{
-				_logger.LogDebugMessage(LogLevel.Verbose, $"Getting quick add profiles folder by path '/OTHER/QUICKADDPROFILES'");
+				_logger.LogDebugMessage(LogLevel.Trace, $"Getting quick add profiles folder by path '/OTHER/QUICKADDPROFILES'");
 				OperationContext context = new OperationContext(null, false, false, false, IncludeRelationshipsFlag.None, null, false, "", true, 100);
 
 				List<ICmisObject> results = (_session.GetObjectByPath("/OTHER/QUICKADDPROFILES", context) as IFolder).GetChildren(context, true).ToList();
@@ -1507,7 +1507,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 		{
 			try
 			{
-				_logger.LogDebugMessage(LogLevel.Verbose, "Getting default values for quick add profile {0}", profile_id);
+				_logger.LogDebugMessage(LogLevel.Trace, "Getting default values for quick add profile {0}", profile_id);
 
 				// "includeDefaults" is passed as the property filter so that the profile is
 				// returned with its default values.
@@ -1538,7 +1538,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 		{
 			try
 			{
-				_logger.LogDebugMessage(LogLevel.Verbose, "Getting note templates folder by path '/OTHER/NOTETEMPLATES'");
+				_logger.LogDebugMessage(LogLevel.Trace, "Getting note templates folder by path '/OTHER/NOTETEMPLATES'");
 				OperationContext context = new OperationContext(null, false, false, false, IncludeRelationshipsFlag.None, null, false, "", true, 100);
 
 				List<ICmisObject> results = (_session.GetObjectByPath("/OTHER/NOTETEMPLATES", context) as IFolder).GetChildren(context, true).ToList();

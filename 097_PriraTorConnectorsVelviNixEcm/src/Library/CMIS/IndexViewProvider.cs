@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                 // new provider is created. Lookups ignore case.
                 if (_cache.ContainsKey(index_name))
                 {
-                    _logger.LogDebugMessage(LogLevel.Verbose, "Using cached search fields");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Using cached search fields");
                     return EcmClientResult<IEnumerable<ViewFieldInfo>>.Ok(_cache[index_name]);
                 }
 
@@ -88,7 +88,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                     }
                 }
 
-                _logger.LogDebugMessage(LogLevel.Verbose, "Adding search fields to cache");
+                _logger.LogDebugMessage(LogLevel.Trace, "Adding search fields to cache");
                 // Add throws if the key is already present, for example when the same name is
                 // loaded twice concurrently, and that surfaces as an Error.
                 _cache.Add(index_name, search_fields);

@@ -82,7 +82,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                         string username = "";
                         string password = "";
 
-                        _logger.LogDebugMessage(LogLevel.DebugDetailed, "Checking if session is still valid");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Checking if session is still valid");
                         _dasApplication.GetDASSession(ref serverName, ref username, ref password, AppSessionFlags.flagCurrent);
                         result = _dasSession.UserID != 0;
                     }
@@ -186,7 +186,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     return EcmClientResult.Error("This connector does not support claims-based authentication");
                 }
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Initialising DASApplication");
+                _logger.LogDebugMessage(LogLevel.Trace, "Initialising DASApplication");
                 _dasApplication = new DASApplicationClass();
 
                 // With no username and no password, the login uses the application's session
@@ -200,15 +200,15 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                     try
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugDetailed, "Getting application session defaults");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Getting application session defaults");
                         _dasSession = _dasApplication.GetDASSession(ref serverName, ref defaultUsername, ref defaultPassword, AppSessionFlags.flagDefaults);
 
                         // Defaults that return no username count as not logged in and give an
                         // error. The user is not prompted in this case.
                         if (!string.IsNullOrEmpty(defaultUsername))
                         {
-                            _logger.LogDebugMessage(LogLevel.DebugVerbose, "Reusing existing session to '" + _dasSession.Server.Name + "'");
-                            _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Logged on as user '{0}' (UserID={1})", _dasSession.User, _dasSession.UserID));
+                            _logger.LogDebugMessage(LogLevel.Trace, "Reusing existing session to '" + _dasSession.Server.Name + "'");
+                            _logger.LogDebugMessage(LogLevel.Trace, string.Format("Logged on as user '{0}' (UserID={1})", _dasSession.User, _dasSession.UserID));
                             _loginUsername = defaultUsername;
                             _loginPassword = defaultPassword;
                             return EcmClientResult.Ok();
@@ -223,23 +223,23 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                         _logger.LogException(LogLevel.Info, ex);
                         _logger.LogDebugMessage(LogLevel.Info, "Get application session defaults error: " + ex.Message);
 
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, "Prompting user to logon to server '" + serverName + "'");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Prompting user to logon to server '" + serverName + "'");
                         // This prompt runs inside the catch. If the user cancels or the prompt
                         // fails, the exception propagates to the outer catch and becomes an error
                         // result.
                         _dasSession = _dasApplication.GetDASSession(ref serverName, ref defaultUsername, ref defaultPassword, AppSessionFlags.flagDefaults | AppSessionFlags.flagPrompt);
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Logged on as user '{0}' (UserID={1})", _dasSession.User, _dasSession.UserID));
+                        _logger.LogDebugMessage(LogLevel.Trace, string.Format("Logged on as user '{0}' (UserID={1})", _dasSession.User, _dasSession.UserID));
                         _loginUsername = defaultUsername;
                         _loginPassword = defaultPassword;
                         return EcmClientResult.Ok();
                     }
                 }
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Connecting to server '" + server + "' as user '" + username + "'");
+                _logger.LogDebugMessage(LogLevel.Trace, "Connecting to server '" + server + "' as user '" + username + "'");
                 // The server, username and password are passed by ref, so they may come back
                 // changed. The stored credentials use the values after the call.
                 _dasSession = _dasApplication.GetDASSession(ref server, ref username, ref password, AppSessionFlags.flagUseDefaults);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Logged on as user '{0}' (UserID={1})", _dasSession.User, _dasSession.UserID));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Logged on as user '{0}' (UserID={1})", _dasSession.User, _dasSession.UserID));
                 _loginUsername = username;
                 _loginPassword = password;
                 return EcmClientResult.Ok();
@@ -264,7 +264,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     string username = null;
                     string password = null;
                     _dasApplication.GetDASSession(ref server, ref username, ref password, AppSessionFlags.flagDisconnect);
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Disconnected session with server '" + _dasSession.Server.Name + "'");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Disconnected session with server '" + _dasSession.Server.Name + "'");
                 }
             }
             catch (Exception ex)
@@ -291,7 +291,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             try
             {
                 DWClasses classes = new DWClassesClass();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Searching for classification with id {0}", class_id));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Searching for classification with id {0}", class_id));
                 string udasUrl = string.Format("class/id/eq/{0}", class_id);
                 _dasSession.DWQuery(classes, udasUrl);
 
@@ -299,12 +299,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 {
                     // DAS collections are 1-based, so [1] is the first element.
                     value_out = classes[1];
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Found classification: " + value_out.Name);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Found classification: " + value_out.Name);
                     result = true;
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "No results found");
+                    _logger.LogDebugMessage(LogLevel.Trace, "No results found");
                     result = false;
                 }
             }
@@ -391,7 +391,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             }
             catch (Exception ex)
             {
-                _logger.LogDebugMessage(LogLevel.DebugDetailed, "GetViewFieldsFromDataSet Ex: " + ex.Message);
+                _logger.LogDebugMessage(LogLevel.Trace, "GetViewFieldsFromDataSet Ex: " + ex.Message);
                 _logger.LogException(LogLevel.Info, ex);
             }
             return fields.ToArray();
@@ -410,12 +410,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 // "alldocuments" maps to the documents view.
                 if (string.Compare(view_name, "alldocuments") == 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugDetailed, "Detected 'alldocuments' view name");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Detected 'alldocuments' view name");
                     view_name = DocumentViewName;
                 }
 
                 DWView view = new DWViewClass();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Getting view '" + view_name + "' definition");
+                _logger.LogDebugMessage(LogLevel.Trace, "Getting view '" + view_name + "' definition");
                 // Fetching a view's definition uses -1 with flagHelp, which is the same call
                 // GetViewMaxLevels and GetIndexViewLevel make.
                 _dasSession.DWQuery(view, view_name, -1, QueryFlags.flagHelp);
@@ -440,7 +440,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             try
             {
                 DWView view = new DWViewClass();
-                _logger.LogDebugMessage(LogLevel.DebugDetailed, "Getting view definition: " + view_name);
+                _logger.LogDebugMessage(LogLevel.Trace, "Getting view definition: " + view_name);
                 _dasSession.DWQuery(view, view_name, -1, QueryFlags.flagHelp);
                 return EcmClientResult<int>.Ok(view.MaxLevels);
             }
@@ -497,7 +497,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 string firstItem = document_indexes.First();
                 string udasViewName = firstItem.Substring(0, firstItem.IndexOf("/"));
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Checking if view '" + udasViewName + "' is multi-level");
+                _logger.LogDebugMessage(LogLevel.Trace, "Checking if view '" + udasViewName + "' is multi-level");
                 DWView view = new DWViewClass();
                 _dasSession.DWQuery(view, udasViewName, -1, QueryFlags.flagHelp);
 
@@ -513,7 +513,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     // depth are left unchanged.
                     if (view.MaxLevels > indexLevel)
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, "Applying filter to index: " + udasUrl);
+                        _logger.LogDebugMessage(LogLevel.Trace, "Applying filter to index: " + udasUrl);
                         document_indexes[i] = string.Format("{0}/-1", udasUrl);
                     }
                 }
@@ -521,13 +521,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 // The entries are combined into one disjunctive query. For example, "a/1/-1" and
                 // "a/2/1" give "a/1/-1/or/a/2/1".
                 string viewFilter = string.Join("/or/", document_indexes);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Searching for index: " + viewFilter);
+                _logger.LogDebugMessage(LogLevel.Trace, "Searching for index: " + viewFilter);
                 DWView results = new DWViewClass();
                 _dasSession.DWQuery(results, viewFilter);
 
                 if (results.Count > 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugDetailed, "Returning index view level");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Returning index view level");
                     // Only the first result is used, descended to its deepest first sub-level.
                     result = GetViewBaseLevel(results);
                 }
@@ -556,7 +556,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             try
             {
                 DWView results = new DWViewClass();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Executing search. DasUrl=" + search_criteria);
+                _logger.LogDebugMessage(LogLevel.Trace, "Executing search. DasUrl=" + search_criteria);
                 _dasSession.DWQuery(results, search_criteria);
 
                 List<IndexInfo> returnValue = new List<IndexInfo>();
@@ -565,13 +565,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 {
                     for (int count = 1; count <= results.Count; count++)
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugDetailed, string.Format("Processing item. Level={0} Index={1}", results[count].LevelID, count));
+                        _logger.LogDebugMessage(LogLevel.Trace, string.Format("Processing item. Level={0} Index={1}", results[count].LevelID, count));
                         returnValue.Add(GetIndexInfo(results[count], null));
                     }
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "No results found");
+                    _logger.LogDebugMessage(LogLevel.Trace, "No results found");
                 }
 
                 return EcmClientResult<IList<IndexInfo>>.Ok(returnValue);
@@ -608,7 +608,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 returnValue.Level = level_ids.Length;
                 returnValue.Description = level_data.Fields.Description;
 
-                _logger.LogDebugMessage(LogLevel.DebugDetailed, "Processing item: " + returnValue.Url);
+                _logger.LogDebugMessage(LogLevel.Trace, "Processing item: " + returnValue.Url);
 
                 for (int field_count = 1; field_count <= level_data.Fields.Count; field_count++)
                 {
@@ -657,7 +657,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 // Recursively go through any sub-levels
                 if (level_data.SubLevelCount > 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugDetailed, string.Format("Getting sub levels from level {0}", level_data.LevelID));
+                    _logger.LogDebugMessage(LogLevel.Trace, string.Format("Getting sub levels from level {0}", level_data.LevelID));
                     DWLevels sub_levels = level_data.get_SubLevels(1);
                     for (int count = 1; count <= sub_levels.Count; count++)
                     {
@@ -691,7 +691,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
             try
             {
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Initialising documents dataset");
+                _logger.LogDebugMessage(LogLevel.Trace, "Initialising documents dataset");
                 DWDocuments documents = new DWDocumentsClass();
                 _dasSession.DWInitialise(documents);
                 DWDocument new_document = null;
@@ -700,7 +700,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                 if (attach_file)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Assigning file: " + document_path);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Assigning file: " + document_path);
                     new_document.Pages.Add(document_path);
                 }
 
@@ -712,14 +712,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                 if (before_save_fields.Count > 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Setting document fields before save");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Setting document fields before save");
                     before_save_fields.ForEach(x => SetDocumentField(new_document, x));
                 }
 
                 AddDocumentIndexes(create_info, new_document);
                 AddDocumentNotes(create_info, new_document);
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Saving new document");
+                _logger.LogDebugMessage(LogLevel.Trace, "Saving new document");
                 documents.Update();
 
                 // Set fields after document is created
@@ -727,7 +727,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                 if (after_save_fields.Count > 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Setting document fields after save");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Setting document fields after save");
                     post_updated = true;
                     for (int i = 0; i < after_save_fields.Count; i++)
                     {
@@ -743,14 +743,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 if (DocumentIdPlaceholderReplacer.ContainsPlaceholder(new_document.Precis))
                 {
                     string updatedPrecis = DocumentIdPlaceholderReplacer.ReplacePlaceholders(new_document.DocID.ToString(), new_document.DocSetID.ToString(), new_document.Precis);
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Setting Precis = {updatedPrecis}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Setting Precis = {updatedPrecis}");
                     new_document.Precis = updatedPrecis;
                     post_updated = true;
                 }
 
                 if (post_updated)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Updating document with changes");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Updating document with changes");
                     // The second save runs only when a placeholder field or the Precis actually
                     // changed. flagForceMetadataInc is passed on this second save only.
                     documents.Update(SaveFlags.flagForceMetadataInc, -1);
@@ -760,7 +760,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 // DocumentSetId.
                 if (create_info.ParentCompoundDocument is not null && create_info.ParentCompoundDocument.DocumentId is not null)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for parent document with id {create_info.ParentCompoundDocument.DocumentId}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Searching for parent document with id {create_info.ParentCompoundDocument.DocumentId}");
                     string udasUrl = $"docid/eq/{create_info.ParentCompoundDocument.DocumentId}";
 
                     // The parent query is loaded into the same documents dataset that holds the
@@ -776,7 +776,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else if (create_info.ParentCompoundDocument is not null && create_info.ParentCompoundDocument.DocumentSetId is not null)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for parent document with document set id {create_info.ParentCompoundDocument.DocumentSetId}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Searching for parent document with document set id {create_info.ParentCompoundDocument.DocumentSetId}");
                     string udasUrl = $"docsetid/eq/{create_info.ParentCompoundDocument.DocumentSetId}";
 
                     _dasSession.DWQuery(documents, udasUrl);
@@ -790,7 +790,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                 if (create_info.ParentCompoundDocument is not null)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Adding current document to parent document");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Adding current document to parent document");
                     DWDocument child_document = new_document;
                     // The new document is added as a child of the parent just queried, and the
                     // dataset is saved again to persist the link.
@@ -800,7 +800,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                 if (create_info.LockDocument)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Locking the document");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Locking the document");
                     // Locking comes after every save, so no update is attempted on a locked
                     // document.
                     new_document.LockDocument();
@@ -828,7 +828,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             {
                 if (!string.IsNullOrWhiteSpace(note.Title))
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Adding note to document: Title=" + note.Title +
+                    _logger.LogDebugMessage(LogLevel.Trace, "Adding note to document: Title=" + note.Title +
                         "; Text=" + note.Text);
                     DWNote newNote = ((DWNotes)new_document.Notes).New();
                     newNote.Title = note.Title;
@@ -862,7 +862,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                     if (indexViewLevel != null)
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, "Adding index to document");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Adding index to document");
                         new_document.AddViewLevel(indexViewLevel);
                     }
                     else
@@ -904,7 +904,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                         if (itemIdMatch)
                         {
                             // Item ID matched
-                            _logger.LogDebugMessage(LogLevel.DebugVerbose, "Found similar document index: " + udasUrl);
+                            _logger.LogDebugMessage(LogLevel.Trace, "Found similar document index: " + udasUrl);
                             returnValue.Add(udasUrl);
                             document_indexes.RemoveAt(i);
                             // RemoveAt shifts later items down by one. Stepping i back makes the
@@ -943,9 +943,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             // an empty string.
             if (create_info.ClassID == null || create_info.ClassID == 0)
             {
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Getting class from file extension");
+                _logger.LogDebugMessage(LogLevel.Trace, "Getting class from file extension");
                 doc_class = _dasSession.ExtensionDefaultClass(Path.GetExtension(document_path).TrimStart('.'));
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Found Class '{doc_class.Name}' (ID={doc_class.TypeID})");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Found Class '{doc_class.Name}' (ID={doc_class.TypeID})");
             }
             else if (!GetClassById((int)create_info.ClassID, out doc_class))
             {
@@ -954,7 +954,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
             if (!create_info.DocumentDate.HasValue)
             {
-                _logger.LogDebugMessage(LogLevel.DebugDetailed, "DocumentDate has no value. Using current date instead");
+                _logger.LogDebugMessage(LogLevel.Trace, "DocumentDate has no value. Using current date instead");
                 // A missing DocumentDate is written back into create_info as today's date at
                 // midnight.
                 create_info.DocumentDate = DateTime.Today;
@@ -963,20 +963,20 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             // The date keeps hours and minutes but drops seconds and milliseconds (see
             // FormatDateTimeValue).
             DateTime doc_date = FormatDateTimeValue(create_info.DocumentDate.Value);
-            _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Formatted DocDate={0}", doc_date));
-            _logger.LogDebugMessage(LogLevel.DebugVerbose, "Creating new document");
+            _logger.LogDebugMessage(LogLevel.Trace, string.Format("Formatted DocDate={0}", doc_date));
+            _logger.LogDebugMessage(LogLevel.Trace, "Creating new document");
             new_document = documents.New();
 
-            _logger.LogDebugMessage(LogLevel.DebugVerbose, "Setting Precis = " + create_info.Precis);
+            _logger.LogDebugMessage(LogLevel.Trace, "Setting Precis = " + create_info.Precis);
             new_document.Precis = create_info.Precis;
 
-            _logger.LogDebugMessage(LogLevel.DebugVerbose, "Setting Author = " + create_info.Author);
+            _logger.LogDebugMessage(LogLevel.Trace, "Setting Author = " + create_info.Author);
             new_document.Author = create_info.Author;
 
-            _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Setting DateDocument = {0}", doc_date));
+            _logger.LogDebugMessage(LogLevel.Trace, string.Format("Setting DateDocument = {0}", doc_date));
             new_document.DateDocument = doc_date;
 
-            _logger.LogDebugMessage(LogLevel.DebugVerbose, "Setting Class = " + doc_class.Name);
+            _logger.LogDebugMessage(LogLevel.Trace, "Setting Class = " + doc_class.Name);
             new_document.Class = doc_class;
         }
 
@@ -1000,7 +1000,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                         fieldDefinition.DataType == DocumentFieldTypes.DateTime)
                     {
                         field_value.Value = FormatDateTimeValue((DateTime)field_value.Value);
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Formatted DateTime value = {field_value.Value}");
+                        _logger.LogDebugMessage(LogLevel.Trace, $"Formatted DateTime value = {field_value.Value}");
                     }
                 }
                 else if (field_value.Value is long)
@@ -1013,12 +1013,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
             if (!string.IsNullOrEmpty(fieldDefinition.Name))
             {
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Setting '{0}' using Name '{1}'. Value={2}", field_value.Caption, fieldDefinition.Name, field_value.Value));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Setting '{0}' using Name '{1}'. Value={2}", field_value.Caption, fieldDefinition.Name, field_value.Value));
                 document.set_FieldValue(fieldDefinition.Name, field_value.Value);
             }
             else if (!string.IsNullOrEmpty(fieldDefinition.DisplayName))
             {
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Setting '{0}' using DisplayName '{1}'. Value={2}", field_value.Caption, fieldDefinition.DisplayName, field_value.Value));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Setting '{0}' using DisplayName '{1}'. Value={2}", field_value.Caption, fieldDefinition.DisplayName, field_value.Value));
                 document.set_FieldValue(fieldDefinition.DisplayName, field_value.Value);
             }
             else
@@ -1035,7 +1035,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     throw new Exception($"Field '{field_value.Caption}' does not exist.");
                 }
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Setting '{0}' using UploadFieldName '{1}'. Value={2}", field_value.Caption, field_value.Caption, field_value.Value));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Setting '{0}' using UploadFieldName '{1}'. Value={2}", field_value.Caption, field_value.Caption, field_value.Value));
                 document.set_FieldValue(field_value.Caption, field_value.Value);
             }
         }
@@ -1049,7 +1049,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             try
             {
                 List<ClassificationInfo> result = new List<ClassificationInfo>();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Querying classifications");
+                _logger.LogDebugMessage(LogLevel.Trace, "Querying classifications");
                 DWClasses classes = new DWClassesClass();
                 _dasSession.DWQuery(classes, "issystemcreated/0");
 
@@ -1091,10 +1091,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     udasQuery += "/and/bropen/usertype/eq/Users/or/usertype/eq/Groups/brclose";
                 }
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Searching for member: " + search_name);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "DasUrl=" + udasUrl + "/" + udasQuery);
+                _logger.LogDebugMessage(LogLevel.Trace, "Searching for member: " + search_name);
+                _logger.LogDebugMessage(LogLevel.Trace, "DasUrl=" + udasUrl + "/" + udasQuery);
                 IDASDataset results = _dasSession.Query(udasUrl, udasQuery);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Search returned {results.Count} results");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Search returned {results.Count} results");
 
                 if (results.Count > 0)
                 {
@@ -1112,7 +1112,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "No results found");
+                    _logger.LogDebugMessage(LogLevel.Trace, "No results found");
                     return EcmClientResult<IList<MemberInfo>>.Ok(new MemberInfo[] { });
                 }
             }
@@ -1137,10 +1137,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 string udasUrl = "views/usergroups";
                 string sqlQuery = $"id1/{member_id}";
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for member: {member_id}");
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"DasUrl={udasUrl}/{sqlQuery}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Searching for member: {member_id}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"DasUrl={udasUrl}/{sqlQuery}");
                 var results = _dasSession.Query(udasUrl, sqlQuery);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Search returned {results.Count} results");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Search returned {results.Count} results");
 
                 if (results.Count > 0)
                 {
@@ -1152,7 +1152,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "No results found");
+                    _logger.LogDebugMessage(LogLevel.Trace, "No results found");
                     return EcmClientResult<MemberInfo>.Error("No results found");
                 }
             }
@@ -1180,9 +1180,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     udasQuery = "usertype/eq/Users/or/usertype/eq/Groups";
                 }
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Searching view 'UserGroups': Query=" + udasQuery);
+                _logger.LogDebugMessage(LogLevel.Trace, "Searching view 'UserGroups': Query=" + udasQuery);
                 IDASDataset results = _dasSession.Query(udasUrl, udasQuery, -1, QueryFlags.flagDistinct);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Search returned {0} results", results.Count));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Search returned {0} results", results.Count));
 
                 if (results.Count > 0)
                 {
@@ -1198,7 +1198,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "No results found");
+                    _logger.LogDebugMessage(LogLevel.Trace, "No results found");
                     return EcmClientResult<IList<MemberInfo>>.Ok(new MemberInfo[] { });
                 }
             }
@@ -1222,7 +1222,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             try
             {
                 DWDocuments documents = new DWDocumentsClass();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for document id {document_id}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Searching for document id {document_id}");
                 _dasSession.DWQuery(documents, "docid/eq/" + document_id);
 
                 if (documents == null || documents.Count == 0)
@@ -1232,7 +1232,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Found document with id {document_id}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Found document with id {document_id}");
                     DWDocument document = documents[1];
 
                     if (document.PageCount > 0)
@@ -1244,7 +1244,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                         // "Doc512.pdf".
                         string downloadFilePath = Path.Combine(output_folder, $"Doc{document.DocID}.{dwPage.DefaultExtension}");
                         DownloadFlags download_flags = DownloadFlags.flagForceWrite | DownloadFlags.flagSecured | DownloadFlags.flagOriginal;
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, "Downloading document to path: " + downloadFilePath);
+                        _logger.LogDebugMessage(LogLevel.Trace, "Downloading document to path: " + downloadFilePath);
                         dwPage.Download(downloadFilePath, "", download_flags, 200);
                         result = EcmClientResult<string>.Ok(downloadFilePath);
                     }
@@ -1279,13 +1279,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     return EcmClientResult<int>.Error("Invalid Document Id");
 
                 DWDocuments documents = new DWDocumentsClass();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for document with ID {document_id}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Searching for document with ID {document_id}");
                 _dasSession.DWQuery(documents, "docid/eq/" + document_id);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Count = {documents.Count}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Count = {documents.Count}");
 
                 if (documents.Count > 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Found document with id: {document_id}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Found document with id: {document_id}");
                     return EcmClientResult<int>.Ok(documents[1].DocSetID);
                 }
                 else
@@ -1322,9 +1322,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                 if (document_id > 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for document with ID {document_id}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Searching for document with ID {document_id}");
                     _dasSession.DWQuery(documents, "docid/eq/" + document_id);
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Count = {documents.Count}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Count = {documents.Count}");
 
                     if (documents.Count == 0)
                     {
@@ -1334,9 +1334,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for document set with ID {document_set_id}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Searching for document set with ID {document_set_id}");
                     _dasSession.DWQuery(documents, "docsetid/eq/" + document_set_id);
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Count = {documents.Count}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Count = {documents.Count}");
 
                     if (documents.Count == 0)
                     {
@@ -1353,11 +1353,11 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     DocumentSetId = documents[1].DocSetID
                 };
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Searching for latest version. DocSetID={document_set_id}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Searching for latest version. DocSetID={document_set_id}");
                 // This query uses the document_set_id argument rather than the set ID just found,
                 // and takes the first result as the latest version.
                 _dasSession.DWQuery(documents, "docsetid/" + document_set_id);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Version={documents[0].Version} DocID={documents[0].DocID}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Version={documents[0].Version} DocID={documents[0].DocID}");
                 document = documents[0];
 
                 if (document.PageCount > 0)
@@ -1377,7 +1377,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     // checked out, the ownership test below decides whether to continue.
                     if (!document.IsCheckedOut)
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, "Checking out document");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Checking out document");
                         document.CheckOut(_dasSession.UserID);
                     }
 
@@ -1389,21 +1389,21 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                         return (EcmClientResult<DocumentLink>.Error("Document is checked out to another user"));
                     }
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Adding document indexes");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Adding document indexes");
                     AddDocumentIndexes(create_info, document);
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Setting page file: {document_path}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Setting page file: {document_path}");
                     document.set_PageFile(1, 0, document_path);
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Forcing immediate upload of page file");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Forcing immediate upload of page file");
                     // The page file is uploaded before CheckIn, so the check-in carries the new
                     // file.
                     document.Pages[1].Upload(-2);
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Checking in document");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Checking in document");
                     document.CheckIn();
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Retrieving new version DocID");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Retrieving new version DocID");
                     _dasSession.DWQuery(documents, "docsetid/" + document.DocSetID);
 
                     // The new version is the entry with the highest Version in the set. If none is
@@ -1412,37 +1412,37 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     {
                         if (d.Version > document.Version)
                         {
-                            _logger.LogDebugMessage(LogLevel.DebugDetailed, $"Higher version detected. DocID={d.DocID}");
+                            _logger.LogDebugMessage(LogLevel.Trace, $"Higher version detected. DocID={d.DocID}");
                             document = d;
                         }
                     }
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"New version DocID={document.DocID}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"New version DocID={document.DocID}");
                     documentLink.DocumentId = document.DocID;
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Adding document indexes");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Adding document indexes");
                     AddDocumentIndexes(create_info, document);
 
                     // A document without pages is unregistered before the file is added and
                     // re-registered afterwards. Each state change is saved with its own Update.
                     if (!document.IsUnregistered)
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, "Unregistering document");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Unregistering document");
                         document.IsUnregistered = true;
                         documents.Update();
                     }
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Assigning file: " + document_path);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Assigning file: " + document_path);
                     document.Pages.Add(document_path);
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Updating document set");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Updating document set");
                     documents.Update();
 
                     if (document.IsUnregistered)
                     {
-                        _logger.LogDebugMessage(LogLevel.DebugVerbose, "Registering document");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Registering document");
                         document.IsUnregistered = false;
                         documents.Update();
                     }
@@ -1481,8 +1481,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 string udas_query = $"workflowname/eq/{safeQuerySearchTerm}/level1only";
                 string udas_url = "views/tasks";
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Searching for task: " + task_name);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "DasUrl=" + udas_url + "/" + udas_query);
+                _logger.LogDebugMessage(LogLevel.Trace, "Searching for task: " + task_name);
+                _logger.LogDebugMessage(LogLevel.Trace, "DasUrl=" + udas_url + "/" + udas_query);
                 IDASDataset results = _dasSession.Query(udas_url, udas_query);
 
                 if (results.Count > 0)
@@ -1493,7 +1493,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                         TaskID = results[1].ID
                     };
 
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Found task. ID={task.TaskID}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Found task. ID={task.TaskID}");
                     return EcmClientResult<TaskInfo>.Ok(task);
                 }
                 else
@@ -1519,10 +1519,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
             try
             {
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Getting list of Tasks");
+                _logger.LogDebugMessage(LogLevel.Trace, "Getting list of Tasks");
                 IDASDataset results = this._dasSession.Query("views/tasks", "level1only");
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"TaskCount={results.Count}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"TaskCount={results.Count}");
                 foreach (DASRecord task in results)
                 {
                     TaskInfo item = new TaskInfo();
@@ -1624,10 +1624,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
         {
             try
             {
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Generating Create Task URL");
+                _logger.LogDebugMessage(LogLevel.Trace, "Generating Create Task URL");
                 string url = GenerateCreateTaskUrl(document_id, create_task_options);
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "URL=" + url);
+                _logger.LogDebugMessage(LogLevel.Trace, "URL=" + url);
                 DASConnection con = _dasSession.Connect();
                 // The request carries an authentication header built from the current session. It
                 // is sent synchronously, so Body is read only after the reply has arrived.
@@ -1641,7 +1641,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 // result.
                 string response = con.Body.ToString().Replace("\n", "\r\n");
                 string resultset = response.Remove(response.IndexOf('\n'));
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Response=" + resultset);
+                _logger.LogDebugMessage(LogLevel.Trace, "Response=" + resultset);
 
                 // Success is decided only by the text TASKIDS appearing in the first response
                 // line. Any other reply, including an HTTP success with different text, is
@@ -1708,10 +1708,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
 
                 using (WebBrowser webBrowser = new())
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "Launching URL = " + load_url);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Launching URL = " + load_url);
                     // The masking pattern replaces everything from __ac_password to the end of the
                     // string. That relies on the password being the last parameter in every mode.
-                    _logger.LogDebugMessage(LogLevel.DebugDetailed, "PostData = " + Regex.Replace(post_data, "__ac_password=.*$", "__ac_password=********"));
+                    _logger.LogDebugMessage(LogLevel.Trace, "PostData = " + Regex.Replace(post_data, "__ac_password=.*$", "__ac_password=********"));
                     webBrowser.Navigate(load_url, "_blank", post, "Content-Type: application/x-www-form-urlencoded");
                 }
             }
@@ -1731,10 +1731,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             try
             {
                 List<CallSiteInfo> items = new List<CallSiteInfo>();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Searching Call Sites");
+                _logger.LogDebugMessage(LogLevel.Trace, "Searching Call Sites");
 
                 IDASDataset results = _dasSession.Query("callsite", "", -1, QueryFlags.flagDistinct);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Search returned {0} results", results.Count));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Search returned {0} results", results.Count));
 
                 if (results.Count > 0)
                 {
@@ -1752,7 +1752,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "No results found");
+                    _logger.LogDebugMessage(LogLevel.Trace, "No results found");
 
                     // An empty call-site list is returned as success with a null list, not an
                     // empty one.
@@ -1775,10 +1775,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
             try
             {
                 List<CallTypeInfo> items = new List<CallTypeInfo>();
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Searching Call Types");
+                _logger.LogDebugMessage(LogLevel.Trace, "Searching Call Types");
 
                 IDASDataset results = _dasSession.Query("calltype", "", -1, QueryFlags.flagDistinct);
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, string.Format("Search returned {0} results", results.Count));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Search returned {0} results", results.Count));
 
                 if (results.Count > 0)
                 {
@@ -1796,7 +1796,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 }
                 else
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, "No results found");
+                    _logger.LogDebugMessage(LogLevel.Trace, "No results found");
 
                     // An empty call-type list is returned as success with a null list, not an
                     // empty one.
@@ -1827,13 +1827,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                 // depends on how CompareVersions orders it against "4.0".
                 if (CommonFunctions.CompareVersions(ClientVersion, "4.0") < 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.DebugVerbose, $"Get workflow defaults not supported: ClientVersion={ClientVersion}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Get workflow defaults not supported: ClientVersion={ClientVersion}");
                     return EcmClientResult<TaskDefaults>.Error($"Get workflow defaults not supported: ClientVersion={ClientVersion}");
                 }
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Generating get workflow defaults URL");
+                _logger.LogDebugMessage(LogLevel.Trace, "Generating get workflow defaults URL");
                 string url = $"webflow/getWorkflowScheduledToAndDeadline?i1l1id:int={task_id}";
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "URL=" + url);
+                _logger.LogDebugMessage(LogLevel.Trace, "URL=" + url);
                 DASConnection con = _dasSession.Connect();
                 // The documentation for DASConnection states that httpsUse is only needed for the DASClient.
                 // It is not clear from the documentation whether the Credentials are required if this is the case.
@@ -1913,8 +1913,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                     throw new Exception("No document schema file found. Please configure the 'Document Schema' field in the Connection Properties and then try again.");
                 }
 
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, "Getting field names from document schema");
-                _logger.LogDebugMessage(LogLevel.DebugVerbose, $"PluginVersion = {settings_file.PluginVersion}");
+                _logger.LogDebugMessage(LogLevel.Trace, "Getting field names from document schema");
+                _logger.LogDebugMessage(LogLevel.Trace, $"PluginVersion = {settings_file.PluginVersion}");
 
                 var fieldDefinitions = new List<DocumentFieldDefinition>();
 

@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 if (_connector.CreateConnection(context, connection_settings, out connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Error logging on");
-                    return new LookupValuesResult(StatusCodes.OperationFailed, "Error logging on");
+                    return new LookupValuesResult(StatusCodes.Error, "Error logging on");
                 }
 
                 var client = connection.Instance;
@@ -49,7 +49,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
 
                 if (!getClassesResult.Success)
                 {
-                    return new LookupValuesResult(StatusCodes.OperationFailed, getClassesResult.ErrorMessage);
+                    return new LookupValuesResult(StatusCodes.Error, getClassesResult.ErrorMessage);
                 }
 
                 // NonNull turns a missing list into an empty one, which gives a successful, empty
@@ -65,7 +65,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Warning, ex);
-                return new LookupValuesResult(StatusCodes.OperationFailed, ex.Message);
+                return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
             finally
             {

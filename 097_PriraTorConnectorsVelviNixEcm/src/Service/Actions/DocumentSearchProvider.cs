@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 if (_connector.CreateConnection(context, connection_settings, out connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Error logging on");
-                    return new GetSearchTypesResult(StatusCodes.OperationFailed, "Error logging on");
+                    return new GetSearchTypesResult(StatusCodes.Error, "Error logging on");
                 }
 
                 var client = connection.Instance;
@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Warning, ex);
-                return new GetSearchTypesResult(StatusCodes.OperationFailed, ex.Message);
+                return new GetSearchTypesResult(StatusCodes.Error, ex.Message);
             }
             finally
             {
@@ -83,7 +83,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 if (_connector.CreateConnection(context, connection_settings, out connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Error logging on");
-                    return new SearchNodesResult(StatusCodes.OperationFailed, "Error logging on");
+                    return new SearchNodesResult(StatusCodes.Error, "Error logging on");
                 }
 
                 var client = connection.Instance;                
@@ -98,7 +98,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Warning, ex);
-                return new SearchNodesResult(StatusCodes.OperationFailed, ex.Message);
+                return new SearchNodesResult(StatusCodes.Error, ex.Message);
             }
             finally
             {

@@ -37,10 +37,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 }
                 var t1ecmClient = connSS.Instance;
 
-                context.LogDebugMessage(LogLevel.Verbose, "Getting document by id '" + node_id + "'");
+                context.LogDebugMessage(LogLevel.Trace, "Getting document by id '" + node_id + "'");
                 var docId = t1ecmClient.DocumentIdFromIndexString(node_id);
 
-                context.LogDebugMessage(LogLevel.Verbose, "Executing DownloadDocument");
+                context.LogDebugMessage(LogLevel.Trace, "Executing DownloadDocument");
                 FileStream fsTmpFile = null;
                 string tmpdir = Path.GetTempPath();
 
@@ -49,8 +49,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 var downloadedFile = t1ecmClient.DownloadDocument(docId.Value, tmpdir);
                 if (downloadedFile.Success) {
                     var tmpfilename = downloadedFile.Value;
-                    context.LogDebugMessage(LogLevel.Verbose, "Downloaded file from VelviNix ECM: " + node_id);
-                    context.LogDebugMessage(LogLevel.Verbose, "Opening file stream with DeleteOnClose option '" + tmpfilename + "'");
+                    context.LogDebugMessage(LogLevel.Trace, "Downloaded file from VelviNix ECM: " + node_id);
+                    context.LogDebugMessage(LogLevel.Trace, "Opening file stream with DeleteOnClose option '" + tmpfilename + "'");
 
                     // DeleteOnClose ties the temp file's lifetime to this stream: whoever disposes
                     // ContentStream also removes the file. FileShare.Read still lets other readers

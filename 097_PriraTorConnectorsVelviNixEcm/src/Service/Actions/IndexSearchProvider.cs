@@ -44,13 +44,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 // pooled connection.
                 if (!settings.SearchViews.Any())
                 {
-                    return new GetSearchTypesResult(StatusCodes.OperationFailed, "Search settings are not configured correctly. One or more search views are required.");
+                    return new GetSearchTypesResult(StatusCodes.Error, "Search settings are not configured correctly. One or more search views are required.");
                 }
 
                 if (_connector.CreateConnection(context, connection_settings, out connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Error logging on");
-                    return new GetSearchTypesResult(StatusCodes.OperationFailed, "Error logging on");
+                    return new GetSearchTypesResult(StatusCodes.Error, "Error logging on");
                 }
 
                 var client = connection.Instance;
@@ -61,7 +61,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
 
                 if (!viewsResult.Success)
                 {
-                    return new GetSearchTypesResult(StatusCodes.OperationFailed, viewsResult.ErrorMessage);
+                    return new GetSearchTypesResult(StatusCodes.Error, viewsResult.ErrorMessage);
                 }
 
                 // NonNull guards against a successful call that returns no list, so the lookup
@@ -80,7 +80,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                     if (matchingView == null)
                     {
                         context.LogDebugMessage(LogLevel.Error, $"Could not find view '{viewId}'");
-                        return new GetSearchTypesResult(StatusCodes.OperationFailed, $"Could not find view '{viewId}'");
+                        return new GetSearchTypesResult(StatusCodes.Error, $"Could not find view '{viewId}'");
                     }
 
                     var helper = new IndexSearchHelper(context, client);
@@ -94,7 +94,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Warning, ex);
-                return new GetSearchTypesResult(StatusCodes.OperationFailed, ex.Message);
+                return new GetSearchTypesResult(StatusCodes.Error, ex.Message);
             }
             finally
             {
@@ -116,7 +116,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 if (_connector.CreateConnection(context, connection_settings, out connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Error logging on");
-                    return new SearchNodesResult(StatusCodes.OperationFailed, "Error logging on");
+                    return new SearchNodesResult(StatusCodes.Error, "Error logging on");
                 }
 
                 var client = connection.Instance;
@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Warning, ex);
-                return new SearchNodesResult(StatusCodes.OperationFailed, ex.Message);
+                return new SearchNodesResult(StatusCodes.Error, ex.Message);
             }
             finally
             {

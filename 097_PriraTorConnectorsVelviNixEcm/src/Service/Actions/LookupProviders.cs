@@ -41,7 +41,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 }
                 var t1ecmClient = connSS.Instance;
 
-                context.LogDebugMessage(LogLevel.Verbose, "Getting call type list");
+                context.LogDebugMessage(LogLevel.Trace, "Getting call type list");
                 var call_types = t1ecmClient.GetCallTypes();
                 if (!call_types.Success)
                     return new LookupValuesResult(StatusCodes.Error, call_types.ErrorMessage);
@@ -98,7 +98,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 }
                 var t1ecmClient = connSS.Instance;
 
-                context.LogDebugMessage(LogLevel.Verbose, "Getting call site list");
+                context.LogDebugMessage(LogLevel.Trace, "Getting call site list");
                 var call_sites = t1ecmClient.GetCallSites();
                 if (!call_sites.Success)
                     return new LookupValuesResult(StatusCodes.Error, call_sites.ErrorMessage);

@@ -114,7 +114,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Exception, ex);
+                context.LogException(LogLevel.Error, ex);
                 return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
             finally

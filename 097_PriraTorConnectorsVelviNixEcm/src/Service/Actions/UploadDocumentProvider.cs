@@ -128,23 +128,23 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             // "Document Indexes…" or "Create Task…" fields that the parser matches by prefix.
             upload_field_set.AllowArbitraryFieldNameEntry = true;
 
-            upload_field_set.AddField(FIELD_NAME_PRECIS, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.Allowed);
+            upload_field_set.AddField(FIELD_NAME_PRECIS, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.None);
             upload_field_set.AddField(FIELD_NAME_CLASS_NAME, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.Required);
             // Document Indexes is declared Required here. The parser still skips it when it is
             // empty.
             upload_field_set.AddField(FIELD_NAME_DOCUMENT_INDEXES, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Required);
-            upload_field_set.AddField(FIELD_NAME_DOCDATE, "", false, DATE_FIELD_TYPES, FIELD_TYPE_DATE, 255, 255, ValueRequiredTypes.Allowed);
-            upload_field_set.AddField(FIELD_NAME_AUTHOR, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.Allowed);
+            upload_field_set.AddField(FIELD_NAME_DOCDATE, "", false, DATE_FIELD_TYPES, FIELD_TYPE_DATE, 255, 255, ValueRequiredTypes.None);
+            upload_field_set.AddField(FIELD_NAME_AUTHOR, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.None);
             
-            upload_field_set.AddField(FIELD_NAME_CREATE_TASK, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Allowed);
-            upload_field_set.AddField(FIELD_NAME_LOCK_DOCUMENT, "", false, BOOLEAN_FIELD_TYPES, FIELD_TYPE_BOOLEAN, 255, 255, ValueRequiredTypes.Allowed);
+            upload_field_set.AddField(FIELD_NAME_CREATE_TASK, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
+            upload_field_set.AddField(FIELD_NAME_LOCK_DOCUMENT, "", false, BOOLEAN_FIELD_TYPES, FIELD_TYPE_BOOLEAN, 255, 255, ValueRequiredTypes.None);
             
-            upload_field_set.AddField(FIELD_NAME_DOCUMENT, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.Allowed);
-            upload_field_set.AddField(FIELD_NAME_DOCUMENT_SET, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.Allowed);
-            upload_field_set.AddField(FIELD_NAME_NOTE_TITLE, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Allowed);
-            upload_field_set.AddField(FIELD_NAME_NOTE_TEXT, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Allowed);
-            upload_field_set.AddField(FIELD_NAME_PARENT_COMPOUND_DOC, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Allowed);
-            upload_field_set.AddField(FIELD_NAME_PARENT_COMPOUND_DOC_SET, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Allowed);
+            upload_field_set.AddField(FIELD_NAME_DOCUMENT, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.None);
+            upload_field_set.AddField(FIELD_NAME_DOCUMENT_SET, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 255, 255, ValueRequiredTypes.None);
+            upload_field_set.AddField(FIELD_NAME_NOTE_TITLE, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
+            upload_field_set.AddField(FIELD_NAME_NOTE_TEXT, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
+            upload_field_set.AddField(FIELD_NAME_PARENT_COMPOUND_DOC, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
+            upload_field_set.AddField(FIELD_NAME_PARENT_COMPOUND_DOC_SET, "", false, STRING_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
 
             return new ActionResult(StatusCodes.Success);
         }
@@ -184,7 +184,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 {
                     foreach (var dd in doc_definitions.Value)
                     {
-                        var value_required = dd.IsMandatory ? ValueRequiredTypes.Required : ValueRequiredTypes.Allowed;
+                        var value_required = dd.IsMandatory ? ValueRequiredTypes.Required : ValueRequiredTypes.None;
                         // Lookup fields are always offered as Custom whatever their data type,
                         // because their value is parsed as an object reference, not as a literal.
                         var field_type = dd.IsLookup ? FIELD_TYPE_CUSTOM : ToFieldType(dd.DataType);
@@ -364,8 +364,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
         {
             // Both references use the same string as value, id and tag. For example, DocumentId
             // 1234 gives "1234" in all three.
-            document_references.Add(name: "DocumentId", label: "Document ID", val: document_id, id: document_id, tag: document_id, type: DocumentReferenceTypes.URL);
-            document_references.Add(name: "DocumentSetId", label: "Document Set ID", val: document_set_id, id: document_set_id, tag: document_set_id, type: DocumentReferenceTypes.Binary);
+            document_references.Add(name: "DocumentId", label: "Document ID", val: document_id, id: document_id, tag: document_id, type: DocumentReferenceTypes.DocumentUri);
+            document_references.Add(name: "DocumentSetId", label: "Document Set ID", val: document_set_id, id: document_set_id, tag: document_set_id, type: DocumentReferenceTypes.Custom);
         }
         
         private static class UploadFieldsParser

@@ -80,13 +80,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 EcmClientResult<IList<MemberInfo>> memberssearchresult = null;
                 if (string.IsNullOrEmpty(strMemberName))
                 {
-                    context.LogDebugMessage(LogLevel.Verbose, "Getting members list");
+                    context.LogDebugMessage(LogLevel.Trace, "Getting members list");
                     // Both branches pass true to the client, so the listing and the name search
                     // are asked the same way.
                     memberssearchresult = t1ecmClient.GetMembers(true);
                 } else
                 {
-                    context.LogDebugMessage(LogLevel.Verbose, "Search for members by name: SearchText='" + strMemberName +"'");
+                    context.LogDebugMessage(LogLevel.Trace, "Search for members by name: SearchText='" + strMemberName +"'");
                     memberssearchresult = t1ecmClient.FindMembersByName(strMemberName, true);
                 }
 
@@ -125,7 +125,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                 var visible_properties = new List<NodeProperty>
                 {
                     new NodeProperty("Id", "ID", NodePropertyTypes.String),
-                    new NodeProperty("Name", "Name", NodePropertyTypes.Document)
+                    new NodeProperty("Name", "Name", NodePropertyTypes.DocumentContent)
                 };
 
                 return new SearchNodesResult(StatusCodes.Success, visible_properties, search_results);
@@ -157,7 +157,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
             {
                 // IntegerOnly keeps the entry numeric in the UI. The default "200" matches the
                 // fallback used in Load.
-                action_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Maximum size of search results", TextBoxValidations.IntegerOnly, "200");
+                action_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Maximum size of search results", TextBoxValidations.Integer, "200");
                 return true;
             }
 

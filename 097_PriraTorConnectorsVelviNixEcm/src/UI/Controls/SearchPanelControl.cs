@@ -219,7 +219,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
 
                 if (SearchRows_TableLayoutPanel.Controls.Count == 0)
                 {
-                    _logger.LogDebugMessage(LogLevel.Detailed, "Adding default search row, Field = " + GetViewDefaultFieldName());
+                    _logger.LogDebugMessage(LogLevel.Trace, "Adding default search row, Field = " + GetViewDefaultFieldName());
                     AddSearchCriteriaRow(_viewFields[0], new[] {""});
                 }
 
@@ -432,7 +432,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
             {
                 var available_fields = GetAvailableFieldCaptions();
 
-                _logger.LogDebugMessage(LogLevel.Detailed, "Prompting user to select field to change to");
+                _logger.LogDebugMessage(LogLevel.Trace, "Prompting user to select field to change to");
                 // Cancelling the chooser leaves the existing row unchanged.
                 if (_context.FormTools.ShowChooseFromListForm("Change To Field", "", available_fields, "", out var selected_caption, null, this) == ActionResult.OK)
                 {
@@ -473,7 +473,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
             {
                 var available_fields = GetAvailableFieldCaptions();
 
-                _logger.LogDebugMessage(LogLevel.Detailed, "Prompting user for search field");
+                _logger.LogDebugMessage(LogLevel.Trace, "Prompting user for search field");
                 if (_context.FormTools.ShowChooseFromListForm("Add Search Field", "", available_fields, "", out var selected_caption, null, this) == ActionResult.OK)
                 {
                     var field_info = GetViewFieldInfoByCaption(_viewFields, selected_caption);
@@ -561,7 +561,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
                     // Always passes three values, including any that were stored as null.
                     var search_values = new[] {row.SearchValue1, row.SearchValue2, row.SearchValue3};
 
-                    _logger.LogDebugMessage(LogLevel.Detailed, $"Adding saved search row: Field='{row.FieldName}', ViewLevel={row.ViewLevel} SearchValues='{string.Join("||", search_values)}' AndSearch={row.AndSearch}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Adding saved search row: Field='{row.FieldName}', ViewLevel={row.ViewLevel} SearchValues='{string.Join("||", search_values)}' AndSearch={row.AndSearch}");
                     AddSearchCriteriaRow(GetViewFieldInfoByName(_viewFields, row.FieldName, row.ViewLevel), search_values, row.AndSearch);
                 }
             }
@@ -584,7 +584,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
                     var field_info = GetViewFieldInfoByName(_viewFields, field_settings.FieldName, field_settings.ViewLevel);
                     if (field_info == null)
                     {
-                        _logger.LogDebugMessage(LogLevel.Information, $"View field '{field_settings.FieldName}' does not exist");
+                        _logger.LogDebugMessage(LogLevel.Info, $"View field '{field_settings.FieldName}' does not exist");
                         continue;
                     }
 
@@ -602,7 +602,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
                         and_search = saved_search_row.AndSearch;
                     }
 
-                    _logger.LogDebugMessage(LogLevel.Detailed, $"Adding configured search row: Field='{field_settings.FieldName}' ViewLevel={field_settings.ViewLevel} SearchValues='{string.Join("||", search_values)}' AndSearch={and_search}");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Adding configured search row: Field='{field_settings.FieldName}' ViewLevel={field_settings.ViewLevel} SearchValues='{string.Join("||", search_values)}' AndSearch={and_search}");
                     AddSearchCriteriaRow(field_info, search_values, and_search);
                 }
 
@@ -616,12 +616,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
 
                     if (field_info == null)
                     {
-                        _logger.LogDebugMessage(LogLevel.Information, $"View field {saved_search_row.FieldName} does not exist. ViewLevel={saved_search_row.ViewLevel}");
+                        _logger.LogDebugMessage(LogLevel.Info, $"View field {saved_search_row.FieldName} does not exist. ViewLevel={saved_search_row.ViewLevel}");
                     }
                     else if (!SearchRows_TableLayoutPanel.Controls.OfType<SearchRowControl>().Any(c => c.FieldInfo == field_info))
                     {
                         var search_values = new[] {saved_search_row.SearchValue1, saved_search_row.SearchValue2, saved_search_row.SearchValue3};
-                        _logger.LogDebugMessage(LogLevel.Detailed, $"Adding custom search row: Field='{saved_search_row.FieldName}' ViewLevel={saved_search_row.ViewLevel} SearchValues='{string.Join("||", search_values)}' AndSearch={saved_search_row.AndSearch}");
+                        _logger.LogDebugMessage(LogLevel.Trace, $"Adding custom search row: Field='{saved_search_row.FieldName}' ViewLevel={saved_search_row.ViewLevel} SearchValues='{string.Join("||", search_values)}' AndSearch={saved_search_row.AndSearch}");
                         AddSearchCriteriaRow(field_info, search_values, saved_search_row.AndSearch);
                     }
                 }

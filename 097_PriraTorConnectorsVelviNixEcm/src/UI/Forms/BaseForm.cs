@@ -35,12 +35,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
         private void BaseForm_Shown(object sender, EventArgs e)
         {
             // Name is whatever the derived form sets, so each subclass logs under its own name.
-            _logger.LogDebugMessage(LogLevel.Diagnostic, "BaseForm_Shown FormName=" + Name);
+            _logger.LogDebugMessage(LogLevel.Trace, "BaseForm_Shown FormName=" + Name);
         }
 
         private void BaseForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            _logger.LogDebugMessage(LogLevel.Diagnostic, "BaseForm_FormClosing FormName=" + Name);
+            _logger.LogDebugMessage(LogLevel.Trace, "BaseForm_FormClosing FormName=" + Name);
         }
 
         #region Component Designer generated code

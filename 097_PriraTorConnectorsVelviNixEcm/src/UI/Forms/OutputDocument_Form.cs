@@ -187,12 +187,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
         {
             try
             {
-                _logger.LogDebugMessage(LogLevel.Verbose, "Getting document field definitions");
+                _logger.LogDebugMessage(LogLevel.Trace, "Getting document field definitions");
                 // Each field definition becomes one grid row, in the order the client returns
                 // them.
                 var client_result = _client.GetDocumentFieldDefinitions(_ecmSettings);
 
-                _logger.LogDebugMessage(LogLevel.Verbose, "Adding document fields to DataGridView");
+                _logger.LogDebugMessage(LogLevel.Trace, "Adding document fields to DataGridView");
                 foreach (var field_definition in client_result.Value)
                 {
                     var row_index = NewDocument_DataGridView.Rows.Add();
@@ -421,14 +421,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
             {
                 if (NewVersion_RadioButton.Checked)
                 {
-                    _logger.LogDebugMessage(LogLevel.Verbose, "Parsing document id");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Parsing document id");
                     // Non-numeric text throws FormatException, which the catch below returns as an
                     // error result. The text box is read-only and is filled by the document
                     // search.
                     _documentId = Int32.Parse(DocumentNo_TextBox.Text);
                     _documentSetId = 0;
 
-                    _logger.LogDebugMessage(LogLevel.Verbose, "Executing UploadRevision");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Executing UploadRevision");
                     var doc_info = new CreateDocInfo();
                     var upload_result = _client.UploadRevision(_documentId, _uploadChunkSize, doc_info, _documentSetId, _documentPath);
                     if (upload_result.Success)
@@ -447,7 +447,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
                 else
                 {
                     // save field values to CreateDocInfo
-                    _logger.LogDebugMessage(LogLevel.Verbose, "Extracting field values");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Extracting field values");
                     var doc_info = new CreateDocInfo();
 
                     // Each index string is reduced to its id by GetIdFromDocumentIndexString
@@ -475,7 +475,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
 
                         if (has_value)
                         {
-                            _logger.LogDebugMessage(LogLevel.Verbose, "Extracting value from DataGridView. Field=" + field_definition.Name);
+                            _logger.LogDebugMessage(LogLevel.Trace, "Extracting value from DataGridView. Field=" + field_definition.Name);
 
                             switch (field_definition.Field)
                             {
@@ -521,7 +521,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
                         }
                     }
 
-                    _logger.LogDebugMessage(LogLevel.Verbose, "Executing CreateDocument");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Executing CreateDocument");
                     var create_doc_result = _client.CreateDocument(_documentPath, true, _uploadChunkSize, doc_info);
 
                     if (create_doc_result.Success)
@@ -537,9 +537,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
                         {
                             for (int i = 0; i < _taskOptionsArray.Length; i++)
                             {
-                                _logger.LogDebugMessage(LogLevel.Verbose, "Executing CreateTask");
+                                _logger.LogDebugMessage(LogLevel.Trace, "Executing CreateTask");
                                 var doc_task_result = _client.CreateTask(_documentId, _taskOptionsArray[i]);
-                                _logger.LogDebugMessage(LogLevel.Verbose, string.Format("CreateTask Success = {0}", doc_task_result.Success));
+                                _logger.LogDebugMessage(LogLevel.Trace, string.Format("CreateTask Success = {0}", doc_task_result.Success));
 
                                 if (!doc_task_result.Success)
                                 {
@@ -614,7 +614,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
 
             if (save_result.Success)
             {
-                _logger.LogDebugMessage(LogLevel.Verbose, "CreateDocument successful");
+                _logger.LogDebugMessage(LogLevel.Trace, "CreateDocument successful");
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
@@ -727,7 +727,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
                 // keeps the previous selection.
                 if (f.ShowDialog(_selectedIndexes, _searchIndexesProfile, false, this) == DialogResult.OK)
                 {
-                    _logger.LogDebugMessage(LogLevel.Verbose, "Updating selected indexes");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Updating selected indexes");
                     _selectedIndexes = f.SelectedIndexes;
 
                     _formSettings.LastIndexSearchViewName = f.DefaultViewName;
@@ -806,7 +806,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
                 {
                     if (combobox_editing_control.Items.Count > 0)
                     {
-                        _logger.LogDebugMessage(LogLevel.Verbose, "Entered DataGridViewComboBoxEditingControl. Selecting first item");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Entered DataGridViewComboBoxEditingControl. Selecting first item");
                         combobox_editing_control.SelectedIndex = 0;
                     }
                 }
@@ -828,7 +828,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Forms
                 {
                     if (text_editing_control.Text == "" || text_editing_control.Text == " ")
                     {
-                        _logger.LogDebugMessage(LogLevel.Verbose, "Space key is down. Populating cell with current Date/Time");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Space key is down. Populating cell with current Date/Time");
                         // The value is now minus 10 minutes, written in the cell's own format. At
                         // 14:25 a DateTime cell gets 14:15. At 00:05 a Date cell shows the
                         // previous day, because only the date part is printed.

@@ -314,7 +314,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                     // value ends up inside the filter text as is.
                     var odata_query = ODataQuery.FromQueryString( $"$filter={browse_options.PrimaryQuery}" );
 
-                    context.LogDebugMessage( LogLevel.Max, "Executing primary query" );
+                    context.LogDebugMessage( LogLevel.Finest, "Executing primary query" );
 
                     var search_result = LookupItems( context, connection_settings, browse_options, odata_query, out search_results );
 
@@ -333,7 +333,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                     switch( browse_options.ResultType )
                     {
                         case PrimaryQueryResultTypes.FirstItem:
-                            context.LogDebugMessage( LogLevel.Max, "Returning first item" );
+                            context.LogDebugMessage( LogLevel.Finest, "Returning first item" );
 
                             // Take(1) keeps the server's order, not the display order. The chosen
                             // item is whichever one the endpoint returned first, because no
@@ -342,7 +342,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                             return ActionResult.Success;
 
                         default:
-                            context.LogDebugMessage( LogLevel.Max, "Returning all items" );
+                            context.LogDebugMessage( LogLevel.Finest, "Returning all items" );
 
                             // With "All Items", several matches in a text field open the search
                             // form preloaded with those matches so the user picks one. With a
@@ -367,7 +367,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                         return ShowSearchForm( context, connection_settings, browse_options, null, out selected_items );
 
                     default:
-                        context.LogDebugMessage( LogLevel.Max, "No items to return" );
+                        context.LogDebugMessage( LogLevel.Finest, "No items to return" );
 
                         // No matches and no fallback still count as Success. search_results stays
                         // null, so the caller clears display_values and the field ends up empty.
@@ -383,7 +383,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                 {
                     if( i is OperationCanceledException )
                     {
-                        context.LogDebugMessage( LogLevel.Max, i.Message );
+                        context.LogDebugMessage( LogLevel.Finest, i.Message );
                         return ActionResult.Cancel;
                     }
 
@@ -413,7 +413,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
 
                 IEnumerable<object> search_results = null;
 
-                context.LogDebugMessage( LogLevel.Max, "Searching for available items" );
+                context.LogDebugMessage( LogLevel.Finest, "Searching for available items" );
 
                 var result = LookupItems( context, connection_settings, browse_options, odata_query, out search_results );
 
@@ -423,7 +423,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                 }
                 else if( browse_options.DisplayAsList )
                 {
-                    context.LogDebugMessage( LogLevel.Max, "Returning results as list" );
+                    context.LogDebugMessage( LogLevel.Finest, "Returning results as list" );
 
                     selected_items = search_results;
                     return ActionResult.Success;
@@ -482,7 +482,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                     return result == ActionResult.Success ? search_results : null;
                 };
 
-                context.LogDebugMessage( LogLevel.Max, $"Showing {view_model.WindowTitle} Window" );
+                context.LogDebugMessage( LogLevel.Finest, $"Showing {view_model.WindowTitle} Window" );
 
                 var dialog_result = DialogUtil.ShowSearchWindow( searchWindowPresenter, context, browse_options.SearchFormOptions.FormPosition,
                                                                  out object selected_item );
@@ -546,7 +546,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
         {
             if( !string.IsNullOrEmpty( search_filter ) )
             {
-                context.LogDebugMessage( LogLevel.Max, $"Appending search filter: {search_filter}" );
+                context.LogDebugMessage( LogLevel.Finest, $"Appending search filter: {search_filter}" );
 
                 var writer = new FilterExpressionWriter( odata_query.Filter );
 
@@ -570,7 +570,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
 
         ActionResult LookupItems( IContext context, ISettings connection_settings, BrowseOptions browse_options, ODataQuery odata_query, out IEnumerable<object> search_results )
         {
-            context.LogDebugMessage( LogLevel.Max, $"Executing query: {odata_query.Text}" );
+            context.LogDebugMessage( LogLevel.Finest, $"Executing query: {odata_query.Text}" );
 
             search_results = null;
 
@@ -620,7 +620,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
 
                 // NonNull() guards the count, because an endpoint may return a null collection.
                 // The lookup still reports Success in that case.
-                context.LogDebugMessage( LogLevel.Max, $"Search returned {search_results.NonNull().Count()} result(s)" );
+                context.LogDebugMessage( LogLevel.Finest, $"Search returned {search_results.NonNull().Count()} result(s)" );
 
                 return ActionResult.Success;
             }
@@ -632,7 +632,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                 {
                     if( i is OperationCanceledException )
                     {
-                        context.LogDebugMessage( LogLevel.Max, i.Message );
+                        context.LogDebugMessage( LogLevel.Finest, i.Message );
                         return ActionResult.Cancel;
                     }
 

@@ -190,7 +190,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                     custom_fields.AddFieldSet(invoiceLineFieldSetName, invoiceLineTempateDefinition, ValueRequiredTypes.None);
                     return ActionResult.Continue;
                 }
-                return ActionResult.Abort;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {
@@ -433,7 +433,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                 }
                 // This is reached when the user cancels a list or search, or when the field has no
                 // lookup.
-                return ActionResult.Abort;
+                return ActionResult.Cancel;
             }
             catch (AggregateException ex)
             {
@@ -586,7 +586,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
             catch (OperationCanceledException ex)
             {
                 context.LogDebugMessage(LogLevel.Debug, ex.Message);
-                return ActionResult.Abort;
+                return ActionResult.Cancel;
             }
             catch (SwaggerException ex)
             {

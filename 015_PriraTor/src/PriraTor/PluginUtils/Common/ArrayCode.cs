@@ -211,7 +211,7 @@ namespace PriraTor.PluginUtils.Common
 		/// Indexes out of range are skipped and duplicates are kept, so {0,0} returns the first
 		/// item twice.
 		/// </summary>
-		public static T[] GetItemsAtIndexes<T>(T[] array, int[] indexes)
+		public static T[] GetItemsAtIndexes<T>(this T[] array, int[] indexes)
 		{
 			T[] items = new T[0];
 
@@ -402,6 +402,13 @@ namespace PriraTor.PluginUtils.Common
 			return sorted_array;
 		}
 
-
+		/// <summary>
+		/// Trims leading and trailing spaces from each item of the string array and returns a new array
+		/// </summary>
+		public static string[] Trim(string[] string_array)
+		{
+			// Throws NullReferenceException if any element is null.
+			return (string_array != null) ? string_array.Select(s => s.Trim()).ToArray() : new string[0];
+		}
 	}
 }

@@ -26,6 +26,15 @@ namespace PriraTor.Plugins.Common
             set { _pluginLog = value; }
         }
 
+        /// <summary>
+        /// The same host logger under the name other plug-ins set it by.
+        /// </summary>
+        internal static ILogging DebugLog
+        {
+            get { return _pluginLog; }
+            set { _pluginLog = value; }
+        }
+
         #region LOGGING_METHODS
 
         /// <summary>

@@ -9,6 +9,8 @@ namespace PriraTor.Plugins.Common
     /// </summary>
     internal static class Win32
     {
+        internal const uint WM_SETREDRAW = 0x000B;
+
         [DllImport("shell32.dll", EntryPoint = "ShellExecuteW", CharSet = CharSet.Unicode, SetLastError = true)]
         internal static extern int ShellExecute(int hwnd, string lpOperation, string lpFile, string lpParams, string lpDirectory, int nShowCmd);
 

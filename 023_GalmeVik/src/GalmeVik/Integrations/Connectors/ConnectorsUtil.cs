@@ -3,7 +3,6 @@ using System.Linq;
 using System;
 using GalmeVik.Common;
 using GalmeVik.Controls;
-using GalmeVik.Integrations.Connectors.Actions;
 using GalmeVik.Integrations.Connectors.Upload;
 using GalmeVik.Uploads;
 using PriraTor.Models;

@@ -5,7 +5,6 @@ using System.Globalization;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
-using GalmeVik.Recognition.Discovery.Models;
 using GalmeVik.KFI;
 
 namespace GalmeVik.Recognition.Discovery

@@ -11,14 +11,12 @@ using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Data;
 using GalmeVik.KFI;
-using GalmeVik.Licensing;
 using GalmeVik.ProcessingInfo;
 using PriraTor.Models;
 using PriraTor.Collections.Extensions;
 using PriraTor.IO;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Services;
-using GalmeVik.Services;
 
 namespace GalmeVik.Scanning.Twain
 {

@@ -13,12 +13,7 @@ using PriraTor.Primitives.Extensions;
 using PriraTor.Windows.Forms;
 using PriraTor.Xml.Serialization.Extensions;
 using GalmeVik.Common;
-using GalmeVik.Forms;
 using GalmeVik.Imaging;
-using GalmeVik.Imaging.Formats;
-using GalmeVik.Scanning.Twain.Custom;
-using GalmeVik.Security;
-using GalmeVik.UI.Wpf;
 
 
 namespace GalmeVik.Scanning.Twain

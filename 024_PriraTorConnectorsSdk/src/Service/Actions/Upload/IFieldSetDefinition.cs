@@ -22,7 +22,7 @@ namespace PriraTor.Connectors.Sdk.Service.Actions.Upload
 
         ITargetFieldDefinition AddField(string name, string static_value_default,
             bool default_to_static_value, IEnumerable<string> field_types, string selected_type,
-            int system_max_length, int user_max_length_default, ValueRequiredTypes value_required_default);
+            int system_max_length = 0, int user_max_length_default = 0, ValueRequiredTypes value_required_default = ValueRequiredTypes.None);
 
         IFieldSetDefinition AddFieldSet(string name, IEnumerable<string> field_types,
             bool allow_arbitrary_field_name_entry, ValueRequiredTypes value_required_default);

@@ -9,7 +9,7 @@ namespace PriraTor.Connectors.Sdk.Service.Actions.Upload
     {
         /// <summary>
         /// ValueRequired and ValueRequiredDefault both take ValueRequiredTypes, where a zero or
-        /// unset value reads as Optional, the first member.
+        /// unset value reads as None, the first member.
         /// </summary>
         string StaticValueDefault { get; set; }
         bool DefaultToStaticValue { get; set; }

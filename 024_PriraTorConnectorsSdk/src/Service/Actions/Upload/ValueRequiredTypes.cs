@@ -5,8 +5,8 @@ namespace PriraTor.Connectors.Sdk.Service.Actions.Upload
     /// </summary>
     public enum ValueRequiredTypes
     {
-        Optional,
-        UserMandatory,
-        SystemMandatory
+        None,
+        Required,
+        System
     }
 }

@@ -159,7 +159,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             {
                 ex = ag_ex.Flatten().InnerException;
             }
-            Client.LogException(LogLevel.ERROR, ex, false);
+            Client.LogException(LogLevel.Error, ex, false);
             MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
         }
 

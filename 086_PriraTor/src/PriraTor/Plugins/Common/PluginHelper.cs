@@ -85,11 +85,12 @@ namespace PriraTor.Plugins.Common
 			return !field.isIgnored && !String.IsNullOrEmpty(field.Value);
 		}
 
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static string GetCurrentPluginDirectory()
 		{
-			// CodeBase is a URI, so it is unescaped to turn "%20" back into spaces before the
-			// directory is taken.
-			string codeBase = Assembly.GetExecutingAssembly().CodeBase;
+			// The calling plug-in's folder: this helper is built into a shared assembly. CodeBase is
+			// a URI, so it is unescaped to turn "%20" back into spaces before the directory is taken.
+			string codeBase = Assembly.GetCallingAssembly().CodeBase;
 			var uri = new UriBuilder(codeBase);
 			string path = Uri.UnescapeDataString(uri.Path);
 			return Path.GetDirectoryName(path);

@@ -216,7 +216,7 @@ namespace PriraTor.Plugins.Common
 		#endregion
 
 		#region XML Get Value
-		internal static String XmlGetValue(XElement element, String default_value = "")
+		internal static String XmlGetValue(this XElement element, String default_value = "")
 		{
 			if (element == null)
 			{

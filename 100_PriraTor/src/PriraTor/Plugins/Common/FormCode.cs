@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text.RegularExpressions;
-using WorkSitePlugin;
 using System.Runtime.InteropServices;
 
 namespace PriraTor.Plugins.Common

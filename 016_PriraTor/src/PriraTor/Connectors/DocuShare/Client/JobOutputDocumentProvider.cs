@@ -95,7 +95,7 @@ namespace PriraTor.Connectors.DocuShare.Client
 
 				// Reached when the form closes with anything other than OK; nothing is added to
 				// the document references in that case.
-				return ActionResult.Cancelled;
+				return ActionResult.Cancel;
 			}
 			catch (Exception ex)
 			{

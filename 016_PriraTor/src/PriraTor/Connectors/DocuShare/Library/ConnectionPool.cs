@@ -200,7 +200,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     {
                         connection.IsInUse = true;
                         connection.Context = context;
-                        context.LogDebugMessage(LogLevel.DEBUG, $"Using existing connection: Server={connection.Instance.ServerUrl} UserID={connection.Instance.LoggedInUserName}");
+                        context.LogDebugMessage(LogLevel.Debug, $"Using existing connection: Server={connection.Instance.ServerUrl} UserID={connection.Instance.LoggedInUserName}");
                         return connection;
                     }
 
@@ -220,7 +220,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     connection.IsInUse = true;
                     _connections.Add(connection);
 
-                    context.LogDebugMessage(LogLevel.DEBUG, $"Added new connection. Count={_connections.Count}");
+                    context.LogDebugMessage(LogLevel.Debug, $"Added new connection. Count={_connections.Count}");
                     return connection;
                 }
             }
@@ -318,7 +318,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                         }
                         catch (Exception ex)
                         {
-                            context.LogException(LogLevel.ERROR, ex, false);
+                            context.LogException(LogLevel.Error, ex, false);
                         }
 
                         if (!drop)
@@ -326,12 +326,12 @@ namespace PriraTor.Connectors.DocuShare.Library
                             try
                             {
                                 _connections.Remove(connection);
-                                context.LogDebugMessage(LogLevel.DEBUG, $"Removed connection. Count={_connections.Count}");
+                                context.LogDebugMessage(LogLevel.Debug, $"Removed connection. Count={_connections.Count}");
                                 connection.Close();
                             }
                             catch (Exception ex)
                             {
-                                context.LogException(LogLevel.ERROR, ex, false);
+                                context.LogException(LogLevel.Error, ex, false);
                             }
                         }
                     }

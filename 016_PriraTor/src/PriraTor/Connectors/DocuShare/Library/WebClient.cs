@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             // This writes the default domain back into the caller's ConnectionParams object.
             if (string.IsNullOrEmpty(_connectionparams.Domain))
             {
-                LogMessage(LogLevel.WARNING, "Using default DocuShare domain");
+                LogMessage(LogLevel.Warning, "Using default DocuShare domain");
                 _connectionparams.Domain = "DocuShare";
             }
 
@@ -111,7 +111,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             _authToken = null;
             try
             {
-                LogMessage(LogLevel.DEBUG, "Connnecting to docushare via HTTP/XML Interface");
+                LogMessage(LogLevel.Debug, "Connnecting to docushare via HTTP/XML Interface");
                 var login_request = new LoginRequest
                 {
                     Username = _connectionparams.Username,
@@ -134,7 +134,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     }
                     else
                     {
-                        LogMessage(LogLevel.ERROR, $"Failed to connect to Docushare server. Status code: {response.StatusCode}");
+                        LogMessage(LogLevel.Error, $"Failed to connect to Docushare server. Status code: {response.StatusCode}");
                         // Status codes other than 403, 404 and 401 fall through to
                         // ConnectStatus.Error.
                         switch (response.StatusCode)
@@ -151,7 +151,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
             }
             return ConnectStatus.Error;
         }
@@ -215,7 +215,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                         IEnumerable<PropSchema> props = schema.PropSchemas.Where(p => p.MenuLength > 0);
                         foreach (PropSchema item in props)
                         {
-                            LogMessage(LogLevel.DEBUG, $"Property {item.Name} has {item.MenuLength} menu items");
+                            LogMessage(LogLevel.Debug, $"Property {item.Name} has {item.MenuLength} menu items");
                             items.Add(schema.Name + " || " + item.Name);
                         }
                     }
@@ -291,7 +291,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     }
                     catch (ApiException ex)
                     {
-                        LogMessage(LogLevel.DEBUG, "Connection test failed with message: " + ex.ErrorMessage);
+                        LogMessage(LogLevel.Debug, "Connection test failed with message: " + ex.ErrorMessage);
                     }
                 }
                 return isConnected;
@@ -352,7 +352,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     List<string> custom_types = GetCustomClassNames();
                     foreach (var custom_type in custom_types)
                     {
-                        LogMessage(LogLevel.DEBUG, "Adding type to search: " + custom_type);
+                        LogMessage(LogLevel.Debug, "Adding type to search: " + custom_type);
                         or_op.Children.Add(new SearchCondition("eq", "entitytype", custom_type));
                     }
                     top_op.Children.Add(or_op);
@@ -365,7 +365,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     List<string> collection_types = GetCustomClassNames(@"Collection");
                     foreach (var collection_type in collection_types)
                     {
-                        LogMessage(LogLevel.DEBUG, "Adding type to search: " + collection_type);
+                        LogMessage(LogLevel.Debug, "Adding type to search: " + collection_type);
                         or_op.Children.Add(new SearchCondition("eq", "entitytype", collection_type));
                     }
                     top_op.Children.Add(or_op);
@@ -376,7 +376,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     List<string> document_types = GetCustomClassNames();
                     foreach (var document_type in document_types)
                     {
-                        LogMessage(LogLevel.DEBUG, "Adding type to search: " + document_type);
+                        LogMessage(LogLevel.Debug, "Adding type to search: " + document_type);
                         or_op.Children.Add(new SearchCondition("eq", "entitytype", document_type));
                     }
                     top_op.Children.Add(or_op);
@@ -446,7 +446,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 return ClientResult<List<DSItemInfo>>.Error(ex.Message);
             }
         }
@@ -569,7 +569,7 @@ namespace PriraTor.Connectors.DocuShare.Library
 
                 foreach (string custom_class in custom_classes)
                 {
-                    LogMessage(LogLevel.DEBUG, "Adding type to search: " + custom_class);
+                    LogMessage(LogLevel.Debug, "Adding type to search: " + custom_class);
                     or_op.Children.Add(new SearchCondition("eq", "entitytype", custom_class));
                 }
 
@@ -596,7 +596,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 // The error is logged here and rethrown so that the public wrappers can turn it
                 // into a ClientResult error.
                 throw;
@@ -650,7 +650,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 return ClientResult<string>.Error(ex.Message);
             }
         }
@@ -723,7 +723,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 return ClientResult<string>.Error(ex.Message);
             }
         }
@@ -736,7 +736,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception e)
             {
-                LogException(LogLevel.FATAL, e, true);
+                LogException(LogLevel.Fatal, e, true);
                 return ClientResult<string>.Error(e.Message);
             }
         }
@@ -784,7 +784,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 throw;
             }
         }
@@ -826,7 +826,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception e)
             {
-                LogException(LogLevel.FATAL, e, true);
+                LogException(LogLevel.Fatal, e, true);
                 return ClientResult<string>.Error(e.Message);
             }
         }
@@ -846,14 +846,14 @@ namespace PriraTor.Connectors.DocuShare.Library
                 {
                     // The downloaded file is passed as the target of the merge, and that file is
                     // what gets uploaded.
-                    if (!tools.MergeDocuments(file_path, download_file_path, MergeActions.AppendFile))
+                    if (!tools.MergeDocuments(file_path, download_file_path, MergeActions.Append))
                     {
                         throw new AmendException(AmendAction.Append, $"Failed to append pages to file - {file_name}");
                     }
                 }
                 else if (amend_type == AmendAction.Prepend)
                 {
-                    if (!tools.MergeDocuments(file_path, download_file_path, MergeActions.PrependFile))
+                    if (!tools.MergeDocuments(file_path, download_file_path, MergeActions.Prepend))
                     {
                         throw new AmendException(AmendAction.Prepend, $"Failed to prepend pages to file - {file_name}");
                     }
@@ -885,14 +885,14 @@ namespace PriraTor.Connectors.DocuShare.Library
 
             catch (Exception e)
             {
-                LogException(LogLevel.FATAL, e, true);
+                LogException(LogLevel.Fatal, e, true);
                 throw;
             }
             finally
             {
                 if (!string.IsNullOrEmpty(download_file_path) && File.Exists(download_file_path))
                 {
-                    LogMessage(LogLevel.DEBUG, "Deleting download file at " + download_file_path);
+                    LogMessage(LogLevel.Debug, "Deleting download file at " + download_file_path);
                     File.Delete(download_file_path);
                 }
             }
@@ -918,7 +918,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception e)
             {
-                LogException(LogLevel.FATAL, e, true);
+                LogException(LogLevel.Fatal, e, true);
                 throw;
             }
         }
@@ -1018,7 +1018,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 throw;
             }
         }
@@ -1032,36 +1032,36 @@ namespace PriraTor.Connectors.DocuShare.Library
         {
             try
             {
-                LogMessage(LogLevel.DEBUG, "Updating file properties");
+                LogMessage(LogLevel.Debug, "Updating file properties");
                 var update_request = new UpdatePropertyRequest();
 
                 if (!string.IsNullOrEmpty(update_options.Title))
                 {
-                    LogMessage(LogLevel.DEBUG, "Settings property 'Title' = '" + update_options.Title + "'");
+                    LogMessage(LogLevel.Debug, "Settings property 'Title' = '" + update_options.Title + "'");
                     update_request.Title = update_options.Title;
                 }
 
                 if (!string.IsNullOrEmpty(update_options.Author))
                 {
-                    LogMessage(LogLevel.DEBUG, "Settings property 'Author' = '" + update_options.Author + "'");
+                    LogMessage(LogLevel.Debug, "Settings property 'Author' = '" + update_options.Author + "'");
                     update_request.Author = update_options.Author;
                 }
 
                 if (!string.IsNullOrEmpty(update_options.Description))
                 {
-                    LogMessage(LogLevel.DEBUG, "Settings property 'Description' = '" + update_options.Description + "'");
+                    LogMessage(LogLevel.Debug, "Settings property 'Description' = '" + update_options.Description + "'");
                     update_request.Description = update_options.Description;
                 }
 
                 if (!string.IsNullOrEmpty(update_options.Keywords))
                 {
-                    LogMessage(LogLevel.DEBUG, "Settings property 'Keywords' = '" + update_options.Keywords + "'");
+                    LogMessage(LogLevel.Debug, "Settings property 'Keywords' = '" + update_options.Keywords + "'");
                     update_request.Keywords = update_options.Keywords;
                 }
 
                 if (!string.IsNullOrEmpty(update_options.Summary))
                 {
-                    LogMessage(LogLevel.DEBUG, "Settings property 'Summary' = '" + update_options.Summary + "'");
+                    LogMessage(LogLevel.Debug, "Settings property 'Summary' = '" + update_options.Summary + "'");
                     update_request.Summary = update_options.Summary;
                 }
 
@@ -1070,7 +1070,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     foreach (var custom_property in update_options.CustomProperties)
                     {
                         FormatCustomPropertyValue(custom_property);
-                        LogMessage(LogLevel.DEBUG, "Settings property '" + custom_property.PropertyName + "' = '" + custom_property.PropertyValue + "'");
+                        LogMessage(LogLevel.Debug, "Settings property '" + custom_property.PropertyName + "' = '" + custom_property.PropertyValue + "'");
                         update_request.CustomProperties.Add(custom_property);
                     }
                 }
@@ -1087,7 +1087,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 throw;
             }
         }
@@ -1096,12 +1096,12 @@ namespace PriraTor.Connectors.DocuShare.Library
         {
             try
             {
-                LogMessage(LogLevel.DEBUG, "Updating version comments");
+                LogMessage(LogLevel.Debug, "Updating version comments");
                 var update_request = new UpdatePropertyRequest();
 
                 if (!string.IsNullOrEmpty(comments))
                 {
-                    LogMessage(LogLevel.DEBUG, "Settings property 'Comment' = '" + comments + "'");
+                    LogMessage(LogLevel.Debug, "Settings property 'Comment' = '" + comments + "'");
                     update_request.Comment = comments;
                 }
 
@@ -1115,7 +1115,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 throw;
             }
         }
@@ -1154,7 +1154,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 throw;
             }
         }
@@ -1253,7 +1253,7 @@ namespace PriraTor.Connectors.DocuShare.Library
         {
             try
             {
-                LogMessage(LogLevel.DEBUG, "Get object collection from handle: " + handle);
+                LogMessage(LogLevel.Debug, "Get object collection from handle: " + handle);
                 var request = new FindPropertyRequest
                 {
                     Properties = GetXMLProperties<TProp>().Concat(custom_fields).Distinct<string>().ToList()
@@ -1287,7 +1287,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 throw;
             }
         }
@@ -1308,7 +1308,7 @@ namespace PriraTor.Connectors.DocuShare.Library
         {
             try
             {
-                LogMessage(LogLevel.DEBUG, "Get object collection from handle: " + handle);
+                LogMessage(LogLevel.Debug, "Get object collection from handle: " + handle);
                 var request = new FindPropertyRequest
                 {
                     Properties = new List<string>
@@ -1346,7 +1346,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
                 throw;
             }
         }
@@ -1448,37 +1448,37 @@ namespace PriraTor.Connectors.DocuShare.Library
         /// </summary>
         private string GenerateHeaderTemplate(string file_path, string boundary, string parent_handle, CreateDocumentOptions create_options = null)
         {
-            LogMessage(LogLevel.DEBUG, "Setting property 'Parent' = '" + parent_handle + "'");
+            LogMessage(LogLevel.Debug, "Setting property 'Parent' = '" + parent_handle + "'");
             string property_headers = CreatePropertyHeader("parent", parent_handle, boundary);
             if (create_options != null)
             {
                 if (!string.IsNullOrEmpty(create_options.Title))
                 {
-                    LogMessage(LogLevel.DEBUG, "Setting property 'Title' = '" + create_options.Title + "'");
+                    LogMessage(LogLevel.Debug, "Setting property 'Title' = '" + create_options.Title + "'");
                     property_headers += CreatePropertyHeader("title", create_options.Title, boundary);
                 }
 
                 if (!string.IsNullOrEmpty(create_options.Author))
                 {
-                    LogMessage(LogLevel.DEBUG, "Setting property 'Author' = '" + create_options.Author + "'");
+                    LogMessage(LogLevel.Debug, "Setting property 'Author' = '" + create_options.Author + "'");
                     property_headers += CreatePropertyHeader("author", create_options.Author, boundary);
                 }
 
                 if (!string.IsNullOrEmpty(create_options.Description))
                 {
-                    LogMessage(LogLevel.DEBUG, "Setting property 'Description' = '" + create_options.Description + "'");
+                    LogMessage(LogLevel.Debug, "Setting property 'Description' = '" + create_options.Description + "'");
                     property_headers += CreatePropertyHeader("description", create_options.Description, boundary);
                 }
 
                 if (!string.IsNullOrEmpty(create_options.Keywords))
                 {
-                    LogMessage(LogLevel.DEBUG, "Setting property 'Keywords' = '" + create_options.Keywords + "'");
+                    LogMessage(LogLevel.Debug, "Setting property 'Keywords' = '" + create_options.Keywords + "'");
                     property_headers += CreatePropertyHeader("keywords", create_options.Keywords, boundary);
                 }
 
                 if (!string.IsNullOrEmpty(create_options.Summary))
                 {
-                    LogMessage(LogLevel.DEBUG, "Setting property 'Summary' = '" + create_options.Summary + "'");
+                    LogMessage(LogLevel.Debug, "Setting property 'Summary' = '" + create_options.Summary + "'");
                     property_headers += CreatePropertyHeader("summary", create_options.Summary, boundary);
                 }
 
@@ -1502,7 +1502,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             foreach (var custom_property in custom_properties)
             {
                 string formatted_value = FormatCustomPropertyValue(custom_property);
-                LogMessage(LogLevel.DEBUG, "Setting custom property '" + custom_property.PropertyName + "' = '" + formatted_value + "'");
+                LogMessage(LogLevel.Debug, "Setting custom property '" + custom_property.PropertyName + "' = '" + formatted_value + "'");
                 headers.Add(CreatePropertyHeader(custom_property.PropertyName, formatted_value, boundary));
             }
             return string.Concat(headers);
@@ -1520,11 +1520,11 @@ namespace PriraTor.Connectors.DocuShare.Library
                 switch (custom_property.PropertyType)
                 {
                     case PropertyTypes.Date:
-                        LogMessage(LogLevel.WARNING, "Converting date '" + formatted_value + "' to ISO-8601 format");
+                        LogMessage(LogLevel.Warning, "Converting date '" + formatted_value + "' to ISO-8601 format");
                         formatted_value = formatted_value.FormatDateTimeIso8601();
                         break;
                     case PropertyTypes.Menu:
-                        LogMessage(LogLevel.WARNING, "Extracting item number from menu item string '" + formatted_value + "'");
+                        LogMessage(LogLevel.Warning, "Extracting item number from menu item string '" + formatted_value + "'");
                         formatted_value = FormatMenuPropertyValue(formatted_value);
                         break;
                 }
@@ -1640,7 +1640,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                 var request_timeout = CalculateRequestTimeout(content_stream.Length);
                 if (request_timeout > MINIMUM_REQUEST_TIMEOUT)
                 {
-                    LogMessage(LogLevel.DEBUG, $"Setting Timeout: {request_timeout}ms");
+                    LogMessage(LogLevel.Debug, $"Setting Timeout: {request_timeout}ms");
                 }
                 web_request.ContentLength = content_stream.Length;
                 web_request.Timeout = request_timeout;
@@ -1679,12 +1679,12 @@ namespace PriraTor.Connectors.DocuShare.Library
                 if (web_response.Headers.AllKeys.Contains("Set-Cookie"))
                 {
                     _authToken = web_response.Headers["Set-Cookie"];
-                    LogMessage(LogLevel.WARNING, "Set-Cookie received");
+                    LogMessage(LogLevel.Warning, "Set-Cookie received");
                 }
             }
             catch (Exception ex)
             {
-                LogException(LogLevel.FATAL, ex, true);
+                LogException(LogLevel.Fatal, ex, true);
             }
         }
 

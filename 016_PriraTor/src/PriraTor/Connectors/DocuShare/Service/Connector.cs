@@ -99,14 +99,14 @@ namespace PriraTor.Connectors.DocuShare.Service
 					switch (ex.Status)
 					{
 						case ConnectStatus.Forbidden: return StatusCodes.Forbidden;
-						case ConnectStatus.NotFound: return StatusCodes.InvalidSettings;
-						case ConnectStatus.Unauthorised: return StatusCodes.LogonDenied;
-						default: return StatusCodes.Failed;
+						case ConnectStatus.NotFound: return StatusCodes.Error;
+						case ConnectStatus.Unauthorised: return StatusCodes.Unauthorised;
+						default: return StatusCodes.Error;
 					}
 				}
 
 				context.LogDebugMessage(LogLevel.Info, $"Connection successful");
-				return StatusCodes.OK;
+				return StatusCodes.Success;
 			}
 			catch (Exception ex)
 			{
@@ -114,7 +114,7 @@ namespace PriraTor.Connectors.DocuShare.Service
 				context.LogDebugMessage(LogLevel.Error, "CreateConnection Ex: " + ex.Message);
 			}
 
-			return StatusCodes.Failed;
+			return StatusCodes.Error;
 		}
 
 		public ActionResult CheckUserAuth(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation)
@@ -128,7 +128,7 @@ namespace PriraTor.Connectors.DocuShare.Service
 			}
 
 			context.LogDebugMessage(LogLevel.Warning, "Interactive authorisation is not supported");
-			return new ActionResult(StatusCodes.Failed, "Not supported");
+			return new ActionResult(StatusCodes.Error, "Not supported");
 		}
 
 		public bool Heartbeat(IContext context)

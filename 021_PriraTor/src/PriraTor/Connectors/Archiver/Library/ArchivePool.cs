@@ -43,7 +43,7 @@ namespace PriraTor.Connectors.Archiver.Library
             bool added = false;
             try
             {
-                _logger.LogDebugMessage(LogLevel.Verbose, $"Adding to archive pool: {archive_path}");
+                _logger.LogDebugMessage(LogLevel.Trace, $"Adding to archive pool: {archive_path}");
                 string key = ArchiveKeyFromPath(archive_path);
                 // An existing entry is never replaced: a second Add for the same normalised path
                 // returns false and keeps the first client.
@@ -78,7 +78,7 @@ namespace PriraTor.Connectors.Archiver.Library
 
         public void Remove(string archive_path)
         {
-            _logger.LogDebugMessage(LogLevel.Verbose, $"Removing from archive pool: {archive_path}");
+            _logger.LogDebugMessage(LogLevel.Trace, $"Removing from archive pool: {archive_path}");
             // Remove does not catch UriFormatException, so an invalid path throws here unlike in
             // Add and Contains.
             string key = ArchiveKeyFromPath(archive_path);

@@ -529,7 +529,7 @@ namespace PriraTor.Connectors.Archiver.Library
 
             if (this._indexModTime != lastWrite)
             {
-                this.LogMessage(LogLevel.Warn, "Archive index has been modified, reloading the archive...");
+                this.LogMessage(LogLevel.Warning, "Archive index has been modified, reloading the archive...");
                 // Reload the archive if it has been changed outside of the current connector
                 return this.OpenArchive();
             }

@@ -11,7 +11,7 @@ namespace PriraTor.Connectors.Archiver.Library
         #region Properties
         public StatusCodes StatusCode { get; protected set; }
 
-        public bool Success => StatusCode == StatusCodes.Ok;
+        public bool Success => StatusCode == StatusCodes.Success;
 
         public string ErrorMessage { get; protected set; }
         #endregion
@@ -21,7 +21,7 @@ namespace PriraTor.Connectors.Archiver.Library
         {
             return new ClientResult()
             {
-                StatusCode = StatusCodes.Ok
+                StatusCode = StatusCodes.Success
             };
         }
 
@@ -72,7 +72,7 @@ namespace PriraTor.Connectors.Archiver.Library
         {
             return new ClientResult<T>()
             {
-                StatusCode = StatusCodes.Ok,
+                StatusCode = StatusCodes.Success,
                 Value = value
             };
         }

@@ -2,7 +2,6 @@ using PriraTor.Models;
 using PriraTor.Primitives;
 using PriraTor.Primitives.Extensions;
 using GalmeVik;
-using GalmeVik.Collections;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.Integrations;

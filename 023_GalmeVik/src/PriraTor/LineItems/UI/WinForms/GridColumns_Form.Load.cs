@@ -7,7 +7,6 @@ using PriraTor.Collections.Extensions;
 using PriraTor.IntegrationServices.Contracts;
 using PriraTor.Models;
 using GalmeVik.Common;
-using GalmeVik.Converters;
 using GalmeVik.Integrations;
 using GalmeVik.KFI;
 using GalmeVik.Properties;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using PriraTor.Collections;
 using PriraTor.Collections.Extensions;
 using PriraTor.LineItems.Infrastructure;
-using PriraTor.LineItems.Infrastructure.Models;
 using PriraTor.Models;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
 using GalmeVik;
@@ -20,8 +19,6 @@ namespace PriraTor.LineItems.UI.WinForms
 {
     public partial class GridColumns_Form : OIForm
     {
-        private List<GridInputDocumentSettings> _inputDocuments = new List<GridInputDocumentSettings>();
-        private List<GridOutputDocumentSettings> _outputDocuments = new List<GridOutputDocumentSettings>();
         /// <summary>
         /// Both flags start as true, so the first refresh of the output reference lists rebuilds
         /// them instead of reusing empty contents.
@@ -29,33 +26,17 @@ namespace PriraTor.LineItems.UI.WinForms
         bool _outputReferenceIsDirty = true;
         bool _defaultOutputReferenceIsDirty = true;
 
-        private GridInputDocumentSettings _currentInputDocument;
-        private GridOutputDocumentSettings _currentOutputDocument;
-        private GridOutputDocumentSettings _defaultOutputDocument;
         private ValueMapper<IgnoreConfidenceModes, string> _ignoreConfidenceMapper = new ValueMapper<IgnoreConfidenceModes, string>();
-        private Kfi _kfi;
         private KfiField _kfiField;
         private GridProfileManager _profileManager;
-        private bool _loadingItem;
         private bool _loadingInputColumn;
-        private bool _loadingOutputColumn;
-        private bool _loadingDefaultMap;
-        private bool _loadingOutputReferences;
         private bool _refreshingInputDocumentList;
         private bool _refreshingOutputDocumentList;
-        private bool _refreshingOutputDocuments;
-        private bool _swappingColumns;
         /// <summary>
         /// -1 means no column is selected.
         /// </summary>
-        private int _currentInputColumn = -1;
-        private int _currentOutputColumn = -1;
-        private DataTable _outputColumnIndexTable;
         private DataSet _formDatasets = new DataSet();
 
-        private int _inputColumnNameColumn;
-        private int _inputColumnOutputMapColumn;
-        private int _outputColumnNameColumn;
         private ReplacePlaceholderSettings _replaceSettings;
         private bool _shownDuringProcessing;
         private bool _addingInputProperties;
@@ -74,7 +55,6 @@ namespace PriraTor.LineItems.UI.WinForms
         const string DISPLAY_NAME_ID = "Display Name";
         const string READONLY_ID = "ReadOnly";
         const string ALTERNATE_SOURCE_ID = "Alternate Source";
-        const string STATIC_VALUE_ID = "Static Value";
         const string DISPLAYED_CHECK_VALUE_ID = "Displayed Checked Value";
 
         #endregion
@@ -93,8 +73,6 @@ namespace PriraTor.LineItems.UI.WinForms
 
         const string DEFAULT_VALUE_ID = "Default Value";
         const string VALIDATION_ID = "Validation";
-        const string FORMAT_TYPE_ID = "Format Type";
-        const string FORMAT_REGEX_ID = "Format Regex";
         const string TOTAL_VALIDATION_TYPE_ID = "Total Validation Type";
         const string TOTAL_VALIDATION_TEXT_ID = "Total Validation Value";
         const string TOTAL_VALIDATION_QUERY_ID = "Total Validation Query";
@@ -503,7 +481,6 @@ namespace PriraTor.LineItems.UI.WinForms
         private System.Windows.Forms.TableLayoutPanel Input_TableLayout;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel2;
         private System.Windows.Forms.Button InputPrevious_Button;
-        private System.Windows.Forms.ComboBox InputDocument_ComboBox;
         private System.Windows.Forms.Button InputNext_Button;
         private System.Windows.Forms.Button Cancel_Button;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
@@ -512,40 +489,27 @@ namespace PriraTor.LineItems.UI.WinForms
         private System.Windows.Forms.TextBox InputDescription_TextBox;
         private System.Windows.Forms.Label InputName_Label;
         private System.Windows.Forms.Label InputDescription_Label;
-        private System.Windows.Forms.TextBox InputName_TextBox;
         private System.Windows.Forms.Button InputAdd_Button;
         private System.Windows.Forms.Button InputDelete_Button;
-        private GalmeVik.Controls.OITabControl Grid_TabControl;
-        private System.Windows.Forms.TabPage InputDocuments_TabPage;
-        private System.Windows.Forms.TabPage OutputDocuments_TabPage;
         private System.Windows.Forms.TableLayoutPanel Output_TableLayout;
         private System.Windows.Forms.TextBox OutputDescription_TextBox;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.TextBox OutputName_TextBox;
         private System.Windows.Forms.Button OutputAdd_Button;
         private System.Windows.Forms.Button OutputDelete_Button;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel5;
         private System.Windows.Forms.Button OutputPrevious_Button;
-        private System.Windows.Forms.ComboBox OutputDocument_ComboBox;
         private System.Windows.Forms.Button OutputNext_Button;
         private System.Windows.Forms.TabPage Location_TabPage;
         private System.Windows.Forms.TableLayoutPanel Location_LayoutPanel;
         private System.Windows.Forms.Label Whitespace_Label;
         private System.Windows.Forms.NumericUpDown Whitespace_UpDown;
         private System.Windows.Forms.ToolTip Main_ToolTip;
-        private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView OutputColumns_DataGridView;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel6;
-        internal System.Windows.Forms.IconButton AddInputColumn_Button;
-        internal System.Windows.Forms.IconButton RemoveInputColumn_Button;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel7;
-        internal System.Windows.Forms.IconButton AddOutputColumn_Button;
-        internal System.Windows.Forms.IconButton RemoveOutputColumn_Button;
         private System.Windows.Forms.Label OutputDocument_Label;
-        private System.Windows.Forms.ComboBox OutputDocumentReference_ComboBox;
         private System.Windows.Forms.Button GenerateOutputDocument_Button;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel8;
-        private System.Windows.Forms.TabPage Processing_TabPage;
         private System.Windows.Forms.TableLayoutPanel Processing_LayoutPanel;
         private System.Windows.Forms.Label AutoProcessing_Label;
         private System.Windows.Forms.CheckBox AutoProcessing_CheckBox;
@@ -554,8 +518,6 @@ namespace PriraTor.LineItems.UI.WinForms
         private System.Windows.Forms.CheckBox ShowNewMapPrompt_CheckBox;
         private System.Windows.Forms.Label SearchPage_Label;
         private System.Windows.Forms.CheckBox SearchPage_CheckBox;
-        private GalmeVik.Controls.PropertyGrid OutputColumn_PropertyGrid;
-        private System.Windows.Forms.ComboBox DefaultOutputMap_ComboBox;
         private System.Windows.Forms.Label AutoMerge_Label;
         private System.Windows.Forms.CheckBox AutoMerge_CheckBox;
         private System.Windows.Forms.Button XmlFormat_Button;
@@ -566,7 +528,6 @@ namespace PriraTor.LineItems.UI.WinForms
         private System.Windows.Forms.CheckBox HighlightHighConfOcr_CheckBox;
         private System.Windows.Forms.Label HighlightHighConfOcr_Label;
         private System.Windows.Forms.Label MinPageCount_Label;
-        private System.Windows.Forms.NumericUpDown MinPageCount_UpDown;
         private System.Windows.Forms.Label MaxPageCount_Label;
         private System.Windows.Forms.NumericUpDown MaxPageCount_UpDown;
         private System.Windows.Forms.Label CurrencyRegex_Label;
@@ -590,14 +551,12 @@ namespace PriraTor.LineItems.UI.WinForms
         private System.Windows.Forms.Button DecimalRegexBrowse_Button;
         private System.Windows.Forms.Button DateRegexBrowse_Button;
         private System.Windows.Forms.TextBox IgnoreRowPattern_TextBox;
-        private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView InputColumns_DataGridView;
         private GalmeVik.Controls.PropertyGrid InputColumn_PropertyGrid;
         private System.Windows.Forms.Button MoveUpInputColumn_Button;
         private System.Windows.Forms.Label IgnoreRowPattern_Label;
         private System.Windows.Forms.TextBox GridBottomPattern_TextBox;
         private System.Windows.Forms.Label GridBottomPattern_Label;
         private System.Windows.Forms.CheckBox RememberColumns_CheckBox;
-        private System.Windows.Forms.Label Spacer_Label;
         private System.Windows.Forms.TextBox DefaultInputName_TextBox;
         private System.Windows.Forms.Label DefaultInputName_Label;
         private System.Windows.Forms.Label Max_Label;

@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using PriraTor.Models;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
-using GalmeVik.DTO;
 using GalmeVik.Integrations;
-using GalmeVik.Models;
-using GalmeVik.XmlUtility;
-using GalmeVik.XmlUtility.XmlGenerators;
 
 namespace PriraTor.LineItems.UI.WinForms
 {

@@ -8,7 +8,6 @@ using PriraTor.Primitives.Extensions.Math;
 using PriraTor.Primitives.Pair;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
-using GalmeVik.Panels;
 
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,6 @@ using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.Integrations;
 using GalmeVik.KFI;
-using GalmeVik.License;
 using GalmeVik.Settings;
 using PriraTor.LineItems.Infrastructure;
 using PriraTor.Models;

@@ -1,5 +1,4 @@
 using GalmeVik.Common;
-using GalmeVik.Exceptions;
 using GalmeVik.Settings;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;

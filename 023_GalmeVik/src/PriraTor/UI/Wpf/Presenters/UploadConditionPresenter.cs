@@ -6,7 +6,6 @@ using PriraTor.Models;
 using PriraTor.UI.Wpf.Framework;
 using PriraTor.UI.Wpf.ViewModels;
 using GalmeVik.Common;
-using GalmeVik.Dialogs.Upload_Form;
 using GalmeVik.Uploads;
 using AppContext = GalmeVik.Common.AppContext;
 using PlaceholderSettings = GalmeVik.Common.ReplacePlaceholderSettings;

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using PriraTor.Models;
 using PriraTor.UI.Wpf.Framework;
 using GalmeVik.Common;
-using GalmeVik.Dialogs.Upload_Form;
 
 namespace PriraTor.UI.Wpf.ViewModels
 {

@@ -6,9 +6,7 @@ using PriraTor.Windows.Wpf.Extensions;
 using GalmeVik;
 using GalmeVik.Common;
 using GalmeVik.Jobs;
-using GalmeVik.OperatorConsole.Windows;
 using GalmeVik.Settings;
-using GalmeVik.Utilities;
 
 namespace PriraTor.UI.Wpf.Views
 {

@@ -157,7 +157,7 @@ namespace PriraTor.Connectors.MelriDex.Client
                 // placeholder that resolves differently starts a new session.
                 if (_session != null && SessionParameters.AreEqual(session_parameters, _session.SessionParameters))
                 {
-                    context.LogDebugMessage(LogLevel.Information, "Reusing existing session");
+                    context.LogDebugMessage(LogLevel.Info, "Reusing existing session");
                     if (credentials_provider != null)
                     {
                         // Hands the previously entered credentials to the new prompt provider so a
@@ -173,7 +173,7 @@ namespace PriraTor.Connectors.MelriDex.Client
                     // open on the server.
                     CloseSession(context);
 
-                    context.LogDebugMessage(LogLevel.Information, $"Creating new session: ServiceBaseUrl='{session_parameters.ServiceBaseUrl}', AuthenticationType={session_parameters.AuthenticationType}, Username={session_parameters.UserName}");
+                    context.LogDebugMessage(LogLevel.Info, $"Creating new session: ServiceBaseUrl='{session_parameters.ServiceBaseUrl}', AuthenticationType={session_parameters.AuthenticationType}, Username={session_parameters.UserName}");
 
                     _session = new Session(session_parameters);
 

@@ -24,7 +24,7 @@ namespace PriraTor.Connectors.MelriDex.Common
             {
                 if (Regex.IsMatch(property_set_name, @"\((\d+)\)$"))
                 {
-                    logger.LogDebugMessage(LogLevel.Information, "Extracting Property Set Version");
+                    logger.LogDebugMessage(LogLevel.Info, "Extracting Property Set Version");
                     version = int.Parse(Regex.Match(property_set_name, @"(?<=\()\d+(?=\)$)").Value);
 
                     return true;

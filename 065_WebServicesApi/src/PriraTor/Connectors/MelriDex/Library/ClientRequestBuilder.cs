@@ -136,7 +136,7 @@ namespace PriraTor.Connectors.MelriDex.Library
             {
                 // Any exception, including a failing result callback, becomes an Error result with
                 // the exception message, so RunAsync does not throw from this block.
-                logger.LogException(LogLevel.Critical, ex, false);
+                logger.LogException(LogLevel.Fatal, ex, false);
                 return ClientResult.Error(ex.Message);
             }
         }
@@ -207,7 +207,7 @@ namespace PriraTor.Connectors.MelriDex.Library
             }
             catch (Exception ex)
             {
-                logger.LogException(LogLevel.Critical, ex, false);
+                logger.LogException(LogLevel.Fatal, ex, false);
                 return ClientResult.Error<TResult>(ex.Message);
             }
         }

@@ -51,7 +51,7 @@ namespace PriraTor.Connectors.MelriDex.Library
         {
             return new ClientResult
             {
-                StatusCode = StatusCodes.AuthenticationRequired,
+                StatusCode = StatusCodes.Unauthorised,
                 ErrorMessage = error_message
             };
         }
@@ -60,7 +60,7 @@ namespace PriraTor.Connectors.MelriDex.Library
         {
             return new ClientResult<T>
             {
-                StatusCode = StatusCodes.AuthenticationRequired,
+                StatusCode = StatusCodes.Unauthorised,
                 ErrorMessage = error_message
             };
         }

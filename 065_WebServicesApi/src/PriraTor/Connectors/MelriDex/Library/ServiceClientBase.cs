@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.MelriDex.Library
                     // of signing in directly.
                     if (!String.IsNullOrEmpty(Session.ImpersonateUser))
                     {
-                        Logger.LogDebugMessage(LogLevel.Information, "Creating ticket for user " + Session.ImpersonateUser);
+                        Logger.LogDebugMessage(LogLevel.Info, "Creating ticket for user " + Session.ImpersonateUser);
                         // The request takes the password first and the user name second, the
                         // reverse of AuthenticateUserRequest below.
                         authParams = (await Client.CreateTicketforUserAsync(
@@ -112,7 +112,7 @@ namespace PriraTor.Connectors.MelriDex.Library
                     }
                     else
                     {
-                        Logger.LogDebugMessage(LogLevel.Information, "Authenticating user " + credentials.UserName);
+                        Logger.LogDebugMessage(LogLevel.Info, "Authenticating user " + credentials.UserName);
                         authParams = (await Client.AuthenticateUserAsync(
                                         new WebServicesApi.AuthenticateUserRequest(credentials.UserName, credentials.Password))
                                                   .ConfigureAwait(continueOnCapturedContext: false))
@@ -136,7 +136,7 @@ namespace PriraTor.Connectors.MelriDex.Library
 
             if (success)
             {
-                Logger.LogDebugMessage(LogLevel.Verbose, "Reading authentication ticket from response");
+                Logger.LogDebugMessage(LogLevel.Trace, "Reading authentication ticket from response");
                 // Storing the ticket is what makes Session.IsAuthenticated true for later calls.
                 Session.SetAuthTicket(authParams.Attribute("ticket").Value);
                 return ClientResult.Ok();

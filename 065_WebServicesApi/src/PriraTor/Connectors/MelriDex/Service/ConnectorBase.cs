@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.MelriDex.Service
                 if (Uri.TryCreate(connection_settings[ConnectorBase.HOST].Value, UriKind.Absolute, out Uri host_uri) == false)
                 {
                     logger.LogDebugMessage(LogLevel.Warning, "Host is not a valid URI: " + connection_settings[ConnectorBase.HOST].Value);
-                    return (StatusCodes.Failure, null, "Host is not a valid URI: " + connection_settings[ConnectorBase.HOST].Value);
+                    return (StatusCodes.Error, null, "Host is not a valid URI: " + connection_settings[ConnectorBase.HOST].Value);
                 }
 
                 var connection_parameters = new SessionParameters();
@@ -135,7 +135,7 @@ namespace PriraTor.Connectors.MelriDex.Service
                 if (connection_parameters.AuthenticationType == AuthenticationTypes.Credentials && string.IsNullOrEmpty(connection_parameters.UserName) && string.IsNullOrEmpty(connection_parameters.ImpersonateUser))
                 {
                     logger.LogDebugMessage(LogLevel.Warning, "Username is required");
-                    return (StatusCodes.Failure, null, "Username is required.");
+                    return (StatusCodes.Error, null, "Username is required.");
                 }
 
                 // The pool can block here until a slot is free. Any exception becomes a Failure
@@ -146,7 +146,7 @@ namespace PriraTor.Connectors.MelriDex.Service
             catch (Exception exc)
             {
                 logger.LogException(LogLevel.Error, exc);
-                return (StatusCodes.Failure, null, exc.Message);
+                return (StatusCodes.Error, null, exc.Message);
             }
         }
 
@@ -155,7 +155,7 @@ namespace PriraTor.Connectors.MelriDex.Service
 
         public bool InteractiveAuthorisationParameters(IContext context, ISettings connection_settings, InteractiveAuthorisationParameters authorisation_parameters)
         {
-            authorisation_parameters.Type = InteractiveAuthorisationTypes.Formbased;
+            authorisation_parameters.Type = InteractiveAuthorisationTypes.None;
             return true;
         }
 
@@ -185,7 +185,7 @@ namespace PriraTor.Connectors.MelriDex.Service
             catch (Exception exc)
             {
                 context.LogException(LogLevel.Error, exc);
-                return new ActionResult(StatusCodes.Failure, exc.Message);
+                return new ActionResult(StatusCodes.Error, exc.Message);
             }
         }
 

@@ -64,7 +64,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                             // a mismatch between them can be traced.
                             context.LogDebugMessage(LogLevel.Debug, "Lookup value chosen " + value_out + " : " + hidden_value_out);
 
-                            return ActionResult.OK;
+                            return ActionResult.Success;
                         }
                         else
                             return ActionResult.Cancel;
@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                             user_value_out = SPHelper.TermInfoArrayToUserFieldValue(termsform.SelectedTerms);
                             hidden_value_out = SPHelper.TermInfoArrayToHiddenFieldValue(termsform.SelectedTerms);
 
-                            return ActionResult.OK;
+                            return ActionResult.Success;
                         }
                         else
                             return ActionResult.Cancel;
@@ -194,10 +194,10 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                                 // || ContentType::Review".
                                 value_out = string.Join(" || ", selected_tuples.Select(tuple => BuildWorkflowAssociationLink(tuple.Item2, tuple.Item1)));
 
-                                return ActionResult.OK;
+                                return ActionResult.Success;
                             }
                             else
-                                return ActionResult.OK;
+                                return ActionResult.Success;
                         }
                     }
                     else

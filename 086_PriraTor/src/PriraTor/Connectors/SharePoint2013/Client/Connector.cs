@@ -222,7 +222,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                     if (!_sessions.TryGetValue(settings.SiteUrl, out var oauth_session_data))
                     {
                         // if not existing session then create a new data store with a null access token
-                        context.LogDebugMessage(LogLevel.Verbose, $"Creating new session data: Key='{settings.SiteUrl}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Creating new session data: Key='{settings.SiteUrl}'");
                         // A new session starts with no token, so the first connection in this
                         // process has to obtain one through the token store.
                         oauth_session_data = new SessionData(oauth_client, null);
@@ -230,7 +230,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                     }
                     else
                     {
-                        context.LogDebugMessage(LogLevel.Verbose, $"Found existing session data: Key='{settings.SiteUrl}'");
+                        context.LogDebugMessage(LogLevel.Trace, $"Found existing session data: Key='{settings.SiteUrl}'");
                     }
 
                     ISetting token_setting = connection_settings[AUTHORISATION_TOKEN];
@@ -244,7 +244,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                         owner_window = SafeWindowHandle.FromWindow(context.OwnerWindow);
                     }
 
-                    context.LogDebugMessage(LogLevel.Verbose, $"Creating session: ClientId='{oauth_client.ClientId}'");
+                    context.LogDebugMessage(LogLevel.Trace, $"Creating session: ClientId='{oauth_client.ClientId}'");
                     AzureADAuthorisationProvider authorisation_provider = new AzureADAuthorisationProvider();
 
                     ISetting form_position = connection_settings[AUTHORISATION_FORM_POSITION];

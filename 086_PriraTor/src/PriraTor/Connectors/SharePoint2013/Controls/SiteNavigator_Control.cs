@@ -90,9 +90,9 @@ namespace PriraTor.Connectors.SharePoint2013.Controls
             {
                 if (!_fetchTask.IsCompleted)
                 {
-                    _logger.LogDebugMessage(LogLevel.Extended, "Cancelling fetch task");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Cancelling fetch task");
                     _fetchCts.Cancel();
-                    _logger.LogDebugMessage(LogLevel.Extended, "Waiting for fetch task to abort");
+                    _logger.LogDebugMessage(LogLevel.Trace, "Waiting for fetch task to abort");
                     // The wait may time out and leave the task still running; the finally block
                     // then drops it without disposing.
                     _fetchTask.Wait(timeout_milliseconds);
@@ -177,9 +177,9 @@ namespace PriraTor.Connectors.SharePoint2013.Controls
                         // Sized while the fetch runs, so it only accounts for the items loaded so
                         // far.
                         AutoSizeListViewColumn();
-                        _logger.LogDebugMessage(LogLevel.Extended, "Waiting for fetch task to complete");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Waiting for fetch task to complete");
                         await _fetchTask;
-                        _logger.LogDebugMessage(LogLevel.Extended, "Fetch task completed");
+                        _logger.LogDebugMessage(LogLevel.Trace, "Fetch task completed");
                     }
                     catch (OperationCanceledException) { } // thrown when cancellation (_fetchCts.Cancel()) occurs
                     catch (AggregateException ae)
@@ -210,7 +210,7 @@ namespace PriraTor.Connectors.SharePoint2013.Controls
                 SP_ListView.SelectedIndices.Clear();
                 if (_fetchTask != null && !_fetchTask.IsCompleted)
                 {
-                    _logger.LogDebugMessage(LogLevel.Extended, $"Waiting for task completion before selecting node '{folder_name}'");
+                    _logger.LogDebugMessage(LogLevel.Trace, $"Waiting for task completion before selecting node '{folder_name}'");
                     // Blocks the UI thread until the current fetch completes, so the search sees
                     // the full list.
                     _fetchTask.Wait();
@@ -222,7 +222,7 @@ namespace PriraTor.Connectors.SharePoint2013.Controls
                     if (node.Type == SPNodeType.Folder && String.Equals(node.Name, folder_name, StringComparison.CurrentCultureIgnoreCase))
                     {
                         var i = _nodeCollection.IndexOf(node);
-                        _logger.LogDebugMessage(LogLevel.Full, "Found child node at index {0}", i);
+                        _logger.LogDebugMessage(LogLevel.Finest, "Found child node at index {0}", i);
                         SP_ListView.SelectedIndices.Add(i);
                         SP_ListView.EnsureVisible(i);
                         SP_ListView.Focus();
@@ -318,7 +318,7 @@ namespace PriraTor.Connectors.SharePoint2013.Controls
                 // bursts of changes end at the latest size.
                 this.BeginInvoke(new Action(() =>
                 {
-                    _logger.LogDebugMessage(LogLevel.Extended, "Setting virtual list size = {0}", _nodeCollection.Count);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Setting virtual list size = {0}", _nodeCollection.Count);
                     SP_ListView.VirtualListSize = _nodeCollection.Count;
                 }));
             }

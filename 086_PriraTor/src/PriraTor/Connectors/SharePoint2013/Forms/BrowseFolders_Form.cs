@@ -132,7 +132,7 @@ namespace PriraTor.Connectors.SharePoint2013.Forms
             // SetupForm is passed to the helper, which applies the title, the navigator setup and
             // the search button state.
             return Tools.ShowDialog(_context, this, _formSettings.PositionSetting, owner,
-                WindowStartupLocation.CenterParent, setup_function: SetupForm);
+                WindowStartupLocation.CenterOwner, setup_function: SetupForm);
         }
 
         #endregion

@@ -197,21 +197,21 @@ namespace PriraTor.Connectors.SharePoint2013.Service
 
                 return new ActionResult(StatusCodes.Success, null);
             }
-            catch (ConnectionException ex) when (ex.StatusCode == StatusCodes.AccessDenied)
+            catch (ConnectionException ex) when (ex.StatusCode == StatusCodes.Forbidden)
             {
                 // Log
                 context.LogException(LogLevel.Warning, ex, false);
 
                 // The exception message is returned so the configuration screen can show why
                 // sign-in failed.
-                return new ActionResult(StatusCodes.AccessDenied, ex.Message);
+                return new ActionResult(StatusCodes.Forbidden, ex.Message);
             }
             catch (Exception ex)
             {
                 // Log
                 context.LogException(LogLevel.Warning, ex, false);
 
-                return new ActionResult(StatusCodes.UnexpectedError, ex.Message);
+                return new ActionResult(StatusCodes.Error, ex.Message);
             }
         }
 

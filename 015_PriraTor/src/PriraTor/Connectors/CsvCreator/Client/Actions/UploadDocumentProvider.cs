@@ -48,12 +48,12 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 
 		public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields)
 		{
-			return ActionResult.Failed;
+			return ActionResult.Failure;
 		}
 
 		public ActionResult BrowseStaticFieldValue(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, string field_name, ref string field_value)
 		{
-			return ActionResult.Failed;
+			return ActionResult.Failure;
 		}
 
 		/// <summary>
@@ -177,7 +177,7 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 					document_references.Add("DOCID", "Document ID", text, text, text, (DocumentReferenceTypes)1);
 					return ActionResult.Success;
 				}
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 			catch (Exception ex)
 			{

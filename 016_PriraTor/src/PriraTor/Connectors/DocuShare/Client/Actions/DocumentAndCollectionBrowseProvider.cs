@@ -151,7 +151,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                 {
                     using (var saveAction = new SaveAction_Form(settings.BrowseActions))
                     {
-                        context.LogDebugMessage(LogLevel.Debug_Verbose, "Showing Save Action form");
+                        context.LogDebugMessage(LogLevel.Trace, "Showing Save Action form");
                         if (DialogHelper.ShowDialog(context, saveAction, settings.FormPosition, context.OwnerWindow) == DialogResult.OK)
                         {
                             browse_action = saveAction.SelectedItem;
@@ -173,10 +173,10 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
 
                 using (var form = new BrowseCollections_Form(client, browseOptions))
                 {
-                    context.LogDebugMessage(LogLevel.Debug_Verbose, "Showing Browse Collections form");
+                    context.LogDebugMessage(LogLevel.Trace, "Showing Browse Collections form");
                     if (DialogHelper.ShowDialog(context, form, settings.FormPosition, context.OwnerWindow) == DialogResult.OK)
                     {
-                        context.LogDebugMessage(LogLevel.Debug_Verbose, "Item returned = " + form.SelectedItem.Handle);
+                        context.LogDebugMessage(LogLevel.Trace, "Item returned = " + form.SelectedItem.Handle);
                         // Only the first display value is written, so display_values must already
                         // hold at least one entry, or this throws and the catch reports Error. The
                         // written value is the selected item's handle string in the format chosen
@@ -219,7 +219,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                     
                 using var form = new BrowseCollections_Form(client, browseOptions);
                 
-                e.Context.LogDebugMessage(LogLevel.Debug_Verbose, "Showing Browse Collections form");
+                e.Context.LogDebugMessage(LogLevel.Trace, "Showing Browse Collections form");
                 // This form is shown without DialogHelper, so the saved form position does not
                 // apply while the editor is open.
                 if (form.ShowDialog() == DialogResult.OK)

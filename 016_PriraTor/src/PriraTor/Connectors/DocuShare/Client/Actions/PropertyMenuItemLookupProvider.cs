@@ -73,7 +73,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                 if (!(_connector.CreateClient(context, connection_settings, out WebClient client)))
                     return ActionResult.Error;
 
-                context.LogDebugMessage(LogLevel.Debug_Verbose, "Getting property menu items");
+                context.LogDebugMessage(LogLevel.Trace, "Getting property menu items");
                 // Class and property come from one saved value split on "||". The class part is
                 // not checked for blank; only the property is.
                 var result = client.GetPropertyMenuItems(settings.LookupClassName, settings.LookupPropertyName);
@@ -87,7 +87,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                     using (var form = new ChooseFromList_Form("Select a menu item",
                         menuItems, false, display_values.FirstOrDefault()))
                     {
-                        context.LogDebugMessage(LogLevel.Debug_Verbose, "Showing Choose From List form");
+                        context.LogDebugMessage(LogLevel.Trace, "Showing Choose From List form");
                         var dialogResult = DialogHelper.ShowDialog(context, form, settings.FormPosition, context.OwnerWindow);
                         
                         // display_values must already hold at least one entry, or this assignment
@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                 using (var form = new ChooseFromList_Form("Choose a menu field", result.Value.ToArray(), 
                     true, ""))
                 {
-                    e.Context.LogDebugMessage(LogLevel.Debug_Verbose, "Showing Choose From List Form");
+                    e.Context.LogDebugMessage(LogLevel.Trace, "Showing Choose From List Form");
                     if (form.ShowDialog() == DialogResult.OK)
                     {
                         // The value stored here is later split on "||" into class and property

@@ -392,7 +392,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                 }
                 else
                 {
-                    return ActionResult.Fail;
+                    return ActionResult.Failure;
                 }
             }
             catch (Exception ex)
@@ -436,7 +436,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                                 return ActionResult.Success;
                             }
                         }
-                        return ActionResult.Fail;
+                        return ActionResult.Failure;
                     case Settings.FIELD_NAME_TYPE:
                         var res = client.GetCustomClasses();
                         if (res.Success)
@@ -454,7 +454,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                                 }
                             }
                         }
-                        return ActionResult.Fail;
+                        return ActionResult.Failure;
                     default:
                         // If doc type isn't set, then the custom fields aren't set either..
                         if (string.IsNullOrWhiteSpace(settings.ObjectType))
@@ -482,7 +482,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
 
                 }
 
-                return ActionResult.Fail;
+                return ActionResult.Failure;
             } catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
@@ -583,7 +583,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                 }
                 else
                 {
-                    return ActionResult.Fail;
+                    return ActionResult.Failure;
                 }
             }
             catch (Exception ex)

@@ -92,7 +92,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 				// before any lookup; it cannot be selected and always reports children.
 				if (String.IsNullOrEmpty(node_id))
 				{
-					context.LogDebugMessage(LogLevel.Information, "Using Server as root node");
+					context.LogDebugMessage(LogLevel.Info, "Using Server as root node");
 					node = new BrowseNode
 					{
 						Id = Settings.SERVER_HANDLE,

@@ -98,7 +98,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                         return $"{exp}*";
                     case FilterOperators.EndsWith:
                         return $"*{exp}";
-                    case FilterOperators.Equal:
+                    case FilterOperators.Equals:
                     default:
                         return exp;
                 }
@@ -151,10 +151,10 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 
                 // The settings are read before logging on. A missing setting key throws here and
                 // ends up in the catch block, before any connection is taken.
-                if (_connector.CreateConnection(context, connection_settings, out pooled_connection) != StatusCodes.Successful)
+                if (_connector.CreateConnection(context, connection_settings, out pooled_connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Error logging on");
-                    return Task.FromResult(new SearchNodesResult(StatusCodes.Failed, "Error logging on"));
+                    return Task.FromResult(new SearchNodesResult(StatusCodes.Error, "Error logging on"));
                 }
 
                 IWebClient web_client = pooled_connection.Instance;
@@ -169,7 +169,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 
                 if (!ds_search_result.Success)
                 {
-                    return Task.FromResult(new SearchNodesResult(StatusCodes.Failed, ds_search_result.ErrorMessage));
+                    return Task.FromResult(new SearchNodesResult(StatusCodes.Error, ds_search_result.ErrorMessage));
                 }
 
                 var node_properties = new List<NodeProperty>
@@ -194,13 +194,13 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                 // connection is disposed.
                 var search_nodes = search_results?.Select(result => new SearchNode { Id = result.Handle, IsContainer = result.IsCollection, Name = result.Title, HasChildren = false, Properties = new Dictionary<string, string> { { "Title", result.Title }, { "Handle", result.Handle }, { "ParentHandle", result.ParentHandle }, { "Type", result.Type }, { "MimeType", result.MimeType }, { "IsLocked", Convert.ToString(result.IsLocked) } } }) ?? Enumerable.Empty<SearchNode>();
                 
-                return Task.FromResult(new SearchNodesResult(StatusCodes.Successful, node_properties, search_nodes));
+                return Task.FromResult(new SearchNodesResult(StatusCodes.Success, node_properties, search_nodes));
             }
             catch (Exception ex)
             {
                 // Exceptions are turned into a Failed result rather than a faulted task.
                 context.LogException(LogLevel.Error, ex, false);
-                return Task.FromResult(new SearchNodesResult(StatusCodes.Failed, ex.Message));
+                return Task.FromResult(new SearchNodesResult(StatusCodes.Error, ex.Message));
             }
             finally
             {

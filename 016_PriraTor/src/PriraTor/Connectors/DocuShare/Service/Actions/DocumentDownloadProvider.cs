@@ -51,7 +51,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 				}
 
 				IWebClient dsClient = conn.Instance;
-				context.LogDebugMessage(LogLevel.Verbose, "Getting document by id '" + node_id + "'");
+				context.LogDebugMessage(LogLevel.Trace, "Getting document by id '" + node_id + "'");
 				// A null object info stops the download before any file is written to the temp
 				// folder.
 				var obj = dsClient.GetObjectInfo(node_id);
@@ -73,8 +73,8 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 				}
 				var fileName = res.Value;
 				string fullFilePath = Path.Combine(path, fileName);
-				context.LogDebugMessage(LogLevel.Verbose, "Downloaded file from DocuShare: " + node_id);
-				context.LogDebugMessage(LogLevel.Verbose, "Opening file stream with DeleteOnClose option '" + fullFilePath + "'");
+				context.LogDebugMessage(LogLevel.Trace, "Downloaded file from DocuShare: " + node_id);
+				context.LogDebugMessage(LogLevel.Trace, "Opening file stream with DeleteOnClose option '" + fullFilePath + "'");
 				// DeleteOnClose makes the temp file vanish when the caller disposes the returned
 				// stream; FileShare.Read still lets other readers open it meanwhile. OpenOrCreate
 				// means a missing file yields an empty stream rather than an exception.

@@ -69,21 +69,21 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                 if (string.IsNullOrWhiteSpace(settings.ObjectType))
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Object Type is required");
-                    return Task.FromResult(new LookupValuesResult(StatusCodes.Failed, "Object Type is required"));
+                    return Task.FromResult(new LookupValuesResult(StatusCodes.Error, "Object Type is required"));
                 }
 
                 if (string.IsNullOrWhiteSpace(settings.LookupProperty))
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Lookup field parameter is blank");
-                    return Task.FromResult(new LookupValuesResult(StatusCodes.Failed, "Lookup field parameter is blank"));
+                    return Task.FromResult(new LookupValuesResult(StatusCodes.Error, "Lookup field parameter is blank"));
                 }
 
                 // pooled_connection is assigned through the out parameter. It stays null if the
                 // call throws, which is why the finally block uses a null-conditional dispose.
-                if (_connector.CreateConnection(context, connection_settings, out pooled_connection) != StatusCodes.Successful)
+                if (_connector.CreateConnection(context, connection_settings, out pooled_connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Error logging on");
-                    return Task.FromResult(new LookupValuesResult(StatusCodes.Failed, "Error logging on"));
+                    return Task.FromResult(new LookupValuesResult(StatusCodes.Error, "Error logging on"));
                 }
 
                 IWebClient web_client = pooled_connection.Instance;
@@ -94,7 +94,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 
                 if (!ds_property_menu_result.Success)
                 {
-                    return Task.FromResult(new LookupValuesResult(StatusCodes.Failed, ds_property_menu_result.ErrorMessage));
+                    return Task.FromResult(new LookupValuesResult(StatusCodes.Error, ds_property_menu_result.ErrorMessage));
                 }
 
                 // The query is deferred and runs only when the result is enumerated, after the
@@ -103,14 +103,14 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                 // name while its ID is what gets stored.
                 var lookup_values = ds_property_menu_result.Value.NonNull().OrderBy(prop_item => prop_item.Position).Select(prop_item => new LookupValue { Name = prop_item.Value, Value = prop_item.ID }); 
 
-                return Task.FromResult(new LookupValuesResult(StatusCodes.Successful, lookup_values));
+                return Task.FromResult(new LookupValuesResult(StatusCodes.Success, lookup_values));
             }
             catch (Exception ex)
             {
                 // Every exception becomes a Failed result carrying its message, so the returned
                 // task never faults.
                 context.LogException(LogLevel.Error, ex, false);
-                return Task.FromResult(new LookupValuesResult(StatusCodes.Failed, ex.Message));
+                return Task.FromResult(new LookupValuesResult(StatusCodes.Error, ex.Message));
             }
             finally
             {

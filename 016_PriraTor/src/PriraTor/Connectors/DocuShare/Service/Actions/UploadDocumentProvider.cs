@@ -80,7 +80,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                 if (_connector.CreateConnection(context, connection_settings, out connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Error logging on");
-                    return Task.FromResult(new ActionResult(StatusCodes.Failed, "Error logging on"));
+                    return Task.FromResult(new ActionResult(StatusCodes.Error, "Error logging on"));
                 }
 
                 var response = connection.Instance.GetClassProperties(objType);
@@ -89,7 +89,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                     foreach (var p in response.Value.Where(x => x.System == false))
                     {
                         var (type, size) = GetTypeAndSize(p);
-                        var fieldRequired = p.Required ? ValueRequiredTypes.Required : ValueRequiredTypes.Optional;
+                        var fieldRequired = p.Required ? ValueRequiredTypes.Required : ValueRequiredTypes.None;
 
                         custom_fields.AddField(p.Name, "", false, Settings.FIELD_TYPES, type, 0, size, fieldRequired);
                         context.LogDebugMessage(LogLevel.Debug, "Added custom field: " + p.Name);
@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
             catch (Exception exception)
             {
                 context.LogException(LogLevel.Error, exception);
-                return Task.FromResult(new ActionResult(StatusCodes.Failed, exception.Message));
+                return Task.FromResult(new ActionResult(StatusCodes.Error, exception.Message));
             }
             finally
             {
@@ -183,7 +183,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                 if (_connector.CreateConnection(context, connection_settings, out connection) != StatusCodes.Success)
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Error logging on");
-                    return Task.FromResult(new ActionResult(StatusCodes.Failed, "Error logging on"));
+                    return Task.FromResult(new ActionResult(StatusCodes.Error, "Error logging on"));
                 }
 
                 var client = connection.Instance;
@@ -256,12 +256,12 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                 if (uploadResult.Success)
                     return Task.FromResult(new ActionResult(StatusCodes.Success));
 
-                return Task.FromResult(new ActionResult(StatusCodes.Failed, "Document Upload failed - " + uploadResult.ErrorMessage));
+                return Task.FromResult(new ActionResult(StatusCodes.Error, "Document Upload failed - " + uploadResult.ErrorMessage));
             }
             catch (Exception exception)
             {
                 context.LogException(LogLevel.Error, exception);
-                return Task.FromResult(new ActionResult(StatusCodes.Failed, exception.Message));
+                return Task.FromResult(new ActionResult(StatusCodes.Error, exception.Message));
             }
             finally
             {
@@ -391,15 +391,15 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
                 // Lets users add custom fields by any name, typed from FIELD_TYPES.
                 upload_field_set.AvailableFieldTypes = FIELD_TYPES;
                 upload_field_set.AllowArbitraryFieldNameEntry = true;
-                upload_field_set.AddField(FIELD_NAME_PARENT, "", true, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Required | ValueRequiredTypes.Editable);
-                upload_field_set.AddField(FIELD_NAME_TYPE, DOCUMENT_TYPE_NAME, true, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Required | ValueRequiredTypes.Editable);
+                upload_field_set.AddField(FIELD_NAME_PARENT, "", true, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Required | ValueRequiredTypes.None);
+                upload_field_set.AddField(FIELD_NAME_TYPE, DOCUMENT_TYPE_NAME, true, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Required | ValueRequiredTypes.None);
                 upload_field_set.AddField(FIELD_NAME_TITLE, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 256, ValueRequiredTypes.Required);
-                upload_field_set.AddField(FIELD_NAME_AUTHOR, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 128, ValueRequiredTypes.Optional);
-                upload_field_set.AddField(FIELD_NAME_COMMENT, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 1024, ValueRequiredTypes.Optional);
-                upload_field_set.AddField(FIELD_NAME_DESCRIPTION, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional);
-                upload_field_set.AddField(FIELD_NAME_KEYWORDS, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional);
-                upload_field_set.AddField(FIELD_NAME_SUMMARY, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 1024, ValueRequiredTypes.Optional);
-                upload_field_set.AddField(FIELD_NAME_COLLECTION_TYPE, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional);
+                upload_field_set.AddField(FIELD_NAME_AUTHOR, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 128, ValueRequiredTypes.None);
+                upload_field_set.AddField(FIELD_NAME_COMMENT, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 1024, ValueRequiredTypes.None);
+                upload_field_set.AddField(FIELD_NAME_DESCRIPTION, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
+                upload_field_set.AddField(FIELD_NAME_KEYWORDS, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
+                upload_field_set.AddField(FIELD_NAME_SUMMARY, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 1024, ValueRequiredTypes.None);
+                upload_field_set.AddField(FIELD_NAME_COLLECTION_TYPE, "", false, SYSTEM_FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None);
 
                 return new ActionResult(StatusCodes.Success);
             }

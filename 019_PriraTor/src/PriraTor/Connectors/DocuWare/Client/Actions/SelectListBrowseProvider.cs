@@ -155,14 +155,14 @@ namespace PriraTor.Connectors.DocuWare.Client.Actions
                 context.LogException(LogLevel.Error, rex);
                 context.LogUserErrorMessage(rex.Message);
 
-                return ActionResult.FailCannotRetry;
+                return ActionResult.Error;
             }
             catch (System.Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("ShowBrowseDialog Ex: " + ex.Message);
 
-                return ActionResult.FailCannotRetry;
+                return ActionResult.Error;
             }
         }
 

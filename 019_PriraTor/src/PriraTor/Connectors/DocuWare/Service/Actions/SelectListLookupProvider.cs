@@ -64,20 +64,20 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
                     // missing setting is reported at a time.
                     if (string.IsNullOrEmpty(file_cabinet))
                     {
-                        context.LogDebugMessage(LogLevel.Warn, $"File Cabinet is required to lookup File Cabinet Dialog Fields");
-                        return new LookupValuesResult(StatusCodes.Failed, "File Cabinet is required to lookup File Cabinet Dialog Fields");
+                        context.LogDebugMessage(LogLevel.Warning, $"File Cabinet is required to lookup File Cabinet Dialog Fields");
+                        return new LookupValuesResult(StatusCodes.Error, "File Cabinet is required to lookup File Cabinet Dialog Fields");
                     }
                     
                     if (string.IsNullOrEmpty(file_cabinet_dialog))
                     {
-                        context.LogDebugMessage(LogLevel.Warn, $"File Cabinet Dialog is required to lookup File Cabinet Dialog Fields");
-                        return new LookupValuesResult(StatusCodes.Failed, "File Cabinet Dialog is required to lookup File Cabinet Dialog Fields");
+                        context.LogDebugMessage(LogLevel.Warning, $"File Cabinet Dialog is required to lookup File Cabinet Dialog Fields");
+                        return new LookupValuesResult(StatusCodes.Error, "File Cabinet Dialog is required to lookup File Cabinet Dialog Fields");
                     }
                     
                     if (string.IsNullOrEmpty(file_cabinet_dialog_field))
                     {
-                        context.LogDebugMessage(LogLevel.Warn, $"File Cabinet Field is required to lookup File Cabinet Dialog Fields");
-                        return new LookupValuesResult(StatusCodes.Failed, "File Cabinet Field is required to lookup File Cabinet Dialog Fields");
+                        context.LogDebugMessage(LogLevel.Warning, $"File Cabinet Field is required to lookup File Cabinet Dialog Fields");
+                        return new LookupValuesResult(StatusCodes.Error, "File Cabinet Field is required to lookup File Cabinet Dialog Fields");
                     }
                     
                     // The sequence is lazy and is only enumerated after the using block has ended
@@ -95,7 +95,7 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
             catch (UnauthorisedException ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new LookupValuesResult(StatusCodes.InvalidSettings, ex.Message);
+                return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
             catch (ForbiddenException ex)
             {
@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
             catch (System.Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new LookupValuesResult(StatusCodes.Failed, ex.Message);
+                return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
         }
     }

@@ -72,7 +72,7 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
                     // The indexer throws if the builtin field is absent; any exception here is
                     // reported as a generic error by the last catch.
                     string fileCabinet = current_field_set.BuiltinFields[FILE_CABINET].Value;
-                    context.LogDebugMessage(LogLevel.Verbose, "Retrieving custom fields for FileCabinet: " + fileCabinet);
+                    context.LogDebugMessage(LogLevel.Trace, "Retrieving custom fields for FileCabinet: " + fileCabinet);
 
                     // When the lookup returns false, no fields are added and the result is still
                     // Success.
@@ -101,7 +101,7 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
                             // were added earlier, are neither duplicated nor retyped.
                             if (!custom_fields.Fields.Contains(field.DatabaseName))
                             {
-                                context.LogDebugMessage(LogLevel.Verbose, $"Adding custom field: DatabaseName='{field.DatabaseName}' FileType={field.FieldType}");
+                                context.LogDebugMessage(LogLevel.Trace, $"Adding custom field: DatabaseName='{field.DatabaseName}' FileType={field.FieldType}");
                                 custom_fields.AddField(field.DatabaseName, "", false, CUSTOM_FIELD_TYPES, fieldType);
                             }
                         }
@@ -113,12 +113,12 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
             catch (UnauthorisedException uex)
             {
                 context.LogException(LogLevel.Error, uex);
-                return new ActionResult(StatusCodes.AuthorisationRequired, uex.Message);
+                return new ActionResult(StatusCodes.Unauthorised, uex.Message);
             }
             catch (ForbiddenException fex)
             {
                 context.LogException(LogLevel.Error, fex);
-                return new ActionResult(StatusCodes.SettingsRequired, fex.Message);
+                return new ActionResult(StatusCodes.Error, fex.Message);
             }
             catch (Exception ex)
             {
@@ -165,7 +165,7 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
                                 var fieldString = field.Value;
                                 var errorValue = "";
 
-                                context.LogDebugMessage(LogLevel.Verbose, $"Processing field - Name:'{field.Name}' Value:'{field.Value}', Type:'{field.SelectedType}'");
+                                context.LogDebugMessage(LogLevel.Trace, $"Processing field - Name:'{field.Name}' Value:'{field.Value}', Type:'{field.SelectedType}'");
 
                                 // A type outside these cases leaves value null, yet the field is
                                 // still added with a null value.
@@ -225,13 +225,13 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
                     // Parent IDs of zero and above are treated as valid document IDs.
                     if (parentDocument > -1)
                     {
-                        context.LogDebugMessage(LogLevel.Verbose, "Uploading version to DocuWare server");
+                        context.LogDebugMessage(LogLevel.Trace, "Uploading version to DocuWare server");
 
                         // The index values collected above are not passed on this path; only the
                         // file, cabinet and parent ID are sent.
                         if (client.UploadNewVersion(document_path, fileCabinet, parentDocument, out resultDocumentId))
                         {
-                            context.LogDebugMessage(LogLevel.Verbose, "Upload version successful");
+                            context.LogDebugMessage(LogLevel.Trace, "Upload version successful");
                             context.LogDebugMessage(LogLevel.Debug, $"Adding document reference: DocumentId={resultDocumentId}");
 
                             var resultValueString = resultDocumentId.ToString();
@@ -249,13 +249,13 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
                     }
                     else
                     {
-                        context.LogDebugMessage(LogLevel.Verbose, "Uploading document to DocuWare server");
+                        context.LogDebugMessage(LogLevel.Trace, "Uploading document to DocuWare server");
 
                         // The same cabinet name is used for storing. If no File Cabinet field was
                         // present it is an empty string.
                         if (client.StoreDocument(document_path, fileCabinet, fields.ToArray(), out resultDocumentId))
                         {
-                            context.LogDebugMessage(LogLevel.Verbose, "Upload document successful");
+                            context.LogDebugMessage(LogLevel.Trace, "Upload document successful");
                             context.LogDebugMessage(LogLevel.Debug, $"Adding document reference: DocumentId={resultDocumentId}");
 
                             var resultValueString = resultDocumentId.ToString();
@@ -275,12 +275,12 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
             catch (UnauthorisedException uex)
             {
                 context.LogException(LogLevel.Error, uex);
-                return new ActionResult(StatusCodes.AuthorisationRequired, uex.Message);
+                return new ActionResult(StatusCodes.Unauthorised, uex.Message);
             }
             catch (ForbiddenException fex)
             {
                 context.LogException(LogLevel.Error, fex);
-                return new ActionResult(StatusCodes.SettingsRequired, fex.Message);
+                return new ActionResult(StatusCodes.Error, fex.Message);
             }
             catch (Exception ex)
             {

@@ -98,7 +98,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
             }
             catch (Exception ex)
             {
-                e.Context.LogException(LogLevel.Information, ex);
+                e.Context.LogException(LogLevel.Info, ex);
                 e.Context.LogUserErrorMessage(ex.Message);
                 e.Cancel = true;
             }
@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
                         ForAssociations = false,
                     };
 
-                    context.LogDebugMessage(LogLevel.Verbose, "Root Path = " + options.RootFolderPath);
+                    context.LogDebugMessage(LogLevel.Trace, "Root Path = " + options.RootFolderPath);
 
                     using (var dialog = new ChooseFolder_Form(context, client, options))
                     {
@@ -161,7 +161,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Information, ex);
+                context.LogException(LogLevel.Info, ex);
                 context.LogUserErrorMessage(ex.Message);
                 return ActionResult.Failure;
             }

@@ -184,11 +184,11 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage($"Browse static field value failed. Error = {ex.Message}");
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 
 			// This is reached only when no dialog returned OK or the field has no browser.
-			return ActionResult.Cancelled;
+			return ActionResult.Cancel;
 		}
 
 		private static ActionResult BrowseDocumentTypeUploadField(IContext context, ServiceClient client, ref string field_value)
@@ -202,7 +202,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 				if (getResult.Success == false)
 				{
 					context.LogUserErrorMessage($"Get document types failed. Error = {getResult.ErrorMessage}");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				context.LogDebugMessage(LogLevel.Info, "Browsing document types list");
@@ -240,7 +240,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage($"Browse document types failed. Error = {ex.Message}");
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -262,7 +262,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 				if (string.IsNullOrEmpty(folder))
 				{
 					context.LogUserErrorMessage("A valid upload path is required to retrieve property sets");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				var result = client.GetPropertySetDefinitionsAsync(folder).GetAwaiter().GetResult();
@@ -270,7 +270,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 				if (result.Success == false)
 				{
 					context.LogUserErrorMessage($"Get property sets failed. Error = {result.ErrorMessage}");
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				var propertySets = result.Value;
@@ -286,7 +286,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage($"Browse property sets failed. Error = {ex.Message}");
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -313,7 +313,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 					if (string.IsNullOrEmpty(propertySetAndData))
 					{
 						context.LogUserErrorMessage("A valid property set is required to auto populate upload fields.");
-						return ActionResult.Failed;
+						return ActionResult.Failure;
 					}
 
 					// Failing here adds no fields, so custom_fields is left exactly as it was.
@@ -322,7 +322,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 					if (pSetResult.Success == false)
 					{
 						context.LogUserErrorMessage($"Get property set definition failed. Error = {pSetResult.ErrorMessage}");
-						return ActionResult.Failed;
+						return ActionResult.Failure;
 					}
 
 					// Custom field names follow the pattern "field::property set::0", so
@@ -360,7 +360,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage($"Browse static field value failed. Error = {ex.Message}");
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -521,7 +521,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 									{
 										context.LogDebugMessage(LogLevel.Warning, $"Parent document id '{field.Value}' is not valid number.");
 										context.LogUserErrorMessage($"Parent document id '{field.Value}' is not valid number.");
-										return ActionResult.Failed;
+										return ActionResult.Failure;
 									}
 
 									context.LogDebugMessage(LogLevel.Info, $"Getting parent document by id '{docId}'");
@@ -532,7 +532,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 									{
 										context.LogDebugMessage(LogLevel.Warning, $"Get parent document failed. Error = {docByIdresult.ErrorMessage}");
 										context.LogUserErrorMessage($"Get parent document failed. Error = {docByIdresult.ErrorMessage}");
-										return ActionResult.Failed;
+										return ActionResult.Failure;
 									}
 
 									parentDocument = docByIdresult.Value;
@@ -550,7 +550,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 									{
 										context.LogDebugMessage(LogLevel.Warning, $"Get parent document failed. Error = {docByPathResult.ErrorMessage}");
 										context.LogUserErrorMessage($"Get parent document failed. Error = {docByPathResult.ErrorMessage}");
-										return ActionResult.Failed;
+										return ActionResult.Failure;
 									}
 
 									parentDocument = docByPathResult.Value;
@@ -623,7 +623,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 							return ActionResult.Success;
 
 						context.LogUserErrorMessage(uploadNewVersionResult.ErrorMessage);
-						return ActionResult.Failed;
+						return ActionResult.Failure;
 					}
 
 					// This is reached only when no parent document was resolved. Without a folder
@@ -637,13 +637,13 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 							return ActionResult.Success;
 
 						context.LogUserErrorMessage(uploadNewVersionResult.ErrorMessage);
-						return ActionResult.Failed;
+						return ActionResult.Failure;
 					}
 					else
 					{
 						context.LogDebugMessage(LogLevel.Warning, "A valid folder path or parent document is required for upload.");
 						context.LogUserErrorMessage("A valid folder path or parent document is required for upload.");
-						return ActionResult.Failed;
+						return ActionResult.Failure;
 					}
 				}
 			}
@@ -651,7 +651,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage($"Upload document failed. Error = {ex.Message}");
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 	}

@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
             }
             catch (Exception ex)
             {
-                e.Context.LogException(LogLevel.Information, ex);
+                e.Context.LogException(LogLevel.Info, ex);
                 e.Context.LogUserErrorMessage(ex.Message);
                 e.Cancel = true;
             }
@@ -189,7 +189,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Information, ex);
+                context.LogException(LogLevel.Info, ex);
                 context.LogUserErrorMessage($"ImportDocument Ex: {ex.Message}");
                 return ActionResult.Failure;
             }

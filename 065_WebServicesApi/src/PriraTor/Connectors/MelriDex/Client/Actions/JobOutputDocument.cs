@@ -172,7 +172,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("OutputDocument Ex: " + ex.Message);
-				return ActionResult.Fail;
+				return ActionResult.Failure;
 			}
 		}
 	}

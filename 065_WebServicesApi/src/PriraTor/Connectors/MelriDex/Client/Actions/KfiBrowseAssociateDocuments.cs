@@ -175,7 +175,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("Browse associations failed. Error = " + ex.Message);
-				return ActionResult.Fail;
+				return ActionResult.Failure;
 			}
 		}
 	}

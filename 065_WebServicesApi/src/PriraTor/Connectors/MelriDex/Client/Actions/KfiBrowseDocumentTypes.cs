@@ -73,7 +73,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 					{
 						context.LogDebugMessage(LogLevel.Warning, $"Get document types failed. {result2}");
 						context.LogUserErrorMessage($"Get document types failed. {result2}");
-						return ActionResult.Fail;
+						return ActionResult.Failure;
 					}
 
 					var document_types = result2.Value;
@@ -142,7 +142,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			{
 				context.LogException(LogLevel.Error, ex);
 				context.LogUserErrorMessage("Browse document types failed. Error = " + ex.Message);
-				return ActionResult.Fail;
+				return ActionResult.Failure;
 			}
 		}
 	}

@@ -259,13 +259,13 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
                     {
                         context.LogDebugMessage(LogLevel.Warning, "Property Set is required");
                         context.LogUserErrorMessage("Property Set is required.");
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
                     if (String.IsNullOrEmpty(lookup_field))
                     {
                         context.LogDebugMessage(LogLevel.Warning, "Lookup Field is required");
                         context.LogUserErrorMessage("Lookup Field is required.");
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
 
                     if (display_as_list)
@@ -278,7 +278,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
                         {
                             context.LogDebugMessage(LogLevel.Warning, options_result.ErrorMessage);
                             context.LogUserErrorMessage($"Get property set field options failed. {options_result.ErrorMessage}");
-                            return ActionResult.Failed;
+                            return ActionResult.Failure;
                         }
                         // The outputs are cleared only after a successful fetch, so a failure
                         // leaves the caller's lists intact.
@@ -354,7 +354,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
                                                 break;
                                             default:
                                                 // Cancel - Don't add
-                                                return ActionResult.Cancelled;
+                                                return ActionResult.Cancel;
                                         }
                                     }
                                     else if (!string.IsNullOrEmpty(selected_field_value))
@@ -366,7 +366,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
                                     {
                                         // A multi-select OK with nothing selected counts as a
                                         // cancel and leaves the existing value untouched.
-                                        return ActionResult.Cancelled;
+                                        return ActionResult.Cancel;
                                     }
                                 }
                                 else
@@ -384,7 +384,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
                                 hidden_values_out.Clear();
                                 return ActionResult.Success;
                             }
-                            return ActionResult.Cancelled;
+                            return ActionResult.Cancel;
                         }
                     }
                 }
@@ -393,7 +393,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage($"Lookup field options failed. Error = {ex.Message}");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

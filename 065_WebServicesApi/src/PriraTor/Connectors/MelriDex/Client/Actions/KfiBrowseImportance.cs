@@ -142,7 +142,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex, false);
                 context.LogUserErrorMessage($"Browse importance options failed. Error = {ex.Message}");
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
        

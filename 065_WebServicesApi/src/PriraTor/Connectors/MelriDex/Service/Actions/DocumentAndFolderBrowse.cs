@@ -60,7 +60,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             // On a failed connection the status and detail are passed back unchanged, and the
             // connection is neither used nor disposed.
             var (status, connection, status_detail) = _connector.GetOrCreateConnection(context, connection_settings);
-            if (status != StatusCodes.Ok)
+            if (status != StatusCodes.Success)
                 return new GetNodeResult(status, status_detail);
 
             // A connection is taken for each call and disposed when the call returns. No node data
@@ -81,19 +81,19 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                     case NodeTypes.ServerRoot:
                     {
                         var root = MakeVirtualNode(NodeTypes.ServerRoot, "Root");
-                        return new GetNodeResult(StatusCodes.Ok, CreateDisplayProperties(), root);
+                        return new GetNodeResult(StatusCodes.Success, CreateDisplayProperties(), root);
                     }
 
                     case NodeTypes.DomainsTab:
                     {
                         var root = MakeVirtualNode(NodeTypes.DomainsTab, "Document Libraries");
-                        return new GetNodeResult(StatusCodes.Ok, CreateDisplayProperties(), root);
+                        return new GetNodeResult(StatusCodes.Success, CreateDisplayProperties(), root);
                     }
 
                     case NodeTypes.FavouritesTab:
                     {
                         var root = MakeVirtualNode(NodeTypes.FavouritesTab, "Favourites");
-                        return new GetNodeResult(StatusCodes.Ok, CreateDisplayProperties(), root);
+                        return new GetNodeResult(StatusCodes.Success, CreateDisplayProperties(), root);
                     }
 
                     case NodeTypes.Domain:
@@ -108,10 +108,10 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                         // Errors from the document system are returned to the user as they are,
                         // with no retry.
                         if (!result.Success)
-                            return new GetNodeResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                            return new GetNodeResult(StatusCodes.Error, result.ErrorMessage);
 
                         var node = ConvertNodeToBrowseNode(result.Value, selectable_types);
-                        return new GetNodeResult(StatusCodes.Ok, CreateDisplayProperties(), node);
+                        return new GetNodeResult(StatusCodes.Success, CreateDisplayProperties(), node);
                     }
 
                     case NodeTypes.Folder:
@@ -120,10 +120,10 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
 
                         var result = await connection.Instance.GetFolderAsync(keys.Path).ConfigureAwait(false);
                         if (!result.Success)
-                            return new GetNodeResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                            return new GetNodeResult(StatusCodes.Error, result.ErrorMessage);
 
                         var node = ConvertNodeToBrowseNode(result.Value, selectable_types);
-                        return new GetNodeResult(StatusCodes.Ok, CreateDisplayProperties(), node);
+                        return new GetNodeResult(StatusCodes.Success, CreateDisplayProperties(), node);
                     }
 
                     // Any type not handled above, including unknown ones, is fetched as a document
@@ -135,10 +135,10 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
 
                         var result = await connection.Instance.GetDocumentAsync(keys.Path).ConfigureAwait(false);
                         if (!result.Success)
-                            return new GetNodeResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                            return new GetNodeResult(StatusCodes.Error, result.ErrorMessage);
 
                         var node = ConvertNodeToBrowseNode(result.Value, selectable_types);
-                        return new GetNodeResult(StatusCodes.Ok, CreateDisplayProperties(), node);
+                        return new GetNodeResult(StatusCodes.Success, CreateDisplayProperties(), node);
                     }
                 }
             }
@@ -148,7 +148,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                                                     ISettings browse_settings, string node_id, CancellationToken cancellation_token)
         {
             var (status, connection, status_detail) = _connector.GetOrCreateConnection(context, connection_settings);
-            if (status != StatusCodes.Ok)
+            if (status != StatusCodes.Success)
                 return new GetChildrenResult(status, status_detail);
 
             using (connection)
@@ -188,7 +188,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
 
                                     var result = await connection.Instance.GetDomainAsync(name).ConfigureAwait(false);
                                     if (!result.Success)
-                                        return new GetChildrenResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                                        return new GetChildrenResult(StatusCodes.Error, result.ErrorMessage);
 
                                     browse_nodes.Add(ConvertNodeToBrowseNode(result.Value, selectable_types));
                                     break;
@@ -197,7 +197,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                 {
                                     var result = await connection.Instance.GetFolderAsync(default_folder_path).ConfigureAwait(false);
                                     if (!result.Success)
-                                            return new GetChildrenResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                                            return new GetChildrenResult(StatusCodes.Error, result.ErrorMessage);
                                     browse_nodes.Add(ConvertNodeToBrowseNode(result.Value, selectable_types));
                                     break;
                                 }
@@ -212,7 +212,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                             browse_nodes.Add(favourites);
                         }
 
-                        return new GetChildrenResult(StatusCodes.Ok, CreateDisplayProperties(), browse_nodes);
+                        return new GetChildrenResult(StatusCodes.Success, CreateDisplayProperties(), browse_nodes);
                     }
 
                     case NodeTypes.DomainsTab:
@@ -223,12 +223,12 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                         // path.
                         var result = await connection.Instance.GetLibraryNodesAsync().ConfigureAwait(false);
                         if (!result.Success)
-                            return new GetChildrenResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                            return new GetChildrenResult(StatusCodes.Error, result.ErrorMessage);
 
                         var domains = result.Value.Select(domain => ConvertNodeToBrowseNode(domain, selectable_types))
                                                   .ToList();
 
-                        return new GetChildrenResult(StatusCodes.Ok, CreateDisplayProperties(), domains);
+                        return new GetChildrenResult(StatusCodes.Success, CreateDisplayProperties(), domains);
                     }
 
                     case NodeTypes.FavouritesTab:
@@ -237,14 +237,14 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
 
                         var result = await connection.Instance.GetFavouritesAsync().ConfigureAwait(false);
                         if (!result.Success)
-                            return new GetChildrenResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                            return new GetChildrenResult(StatusCodes.Error, result.ErrorMessage);
 
                         // Favourites can mix domains, folders and documents. Each one keeps its
                         // own kind, and selectability follows that kind.
                         var domains = result.Value.Select(domain => ConvertNodeToBrowseNode(domain, selectable_types))
                                                   .ToList();
 
-                        return new GetChildrenResult(StatusCodes.Ok, CreateDisplayProperties(), domains);
+                        return new GetChildrenResult(StatusCodes.Success, CreateDisplayProperties(), domains);
                     }
 
                     case NodeTypes.Domain:
@@ -255,7 +255,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                         // Domains and folders are listed the same way, by path.
                         var result = await connection.Instance.GetSubNodesAsync(keys.Path).ConfigureAwait(false);
                         if (!result.Success)
-                            return new GetChildrenResult(StatusCodes.OperationFailed, result.ErrorMessage);
+                            return new GetChildrenResult(StatusCodes.Error, result.ErrorMessage);
 
                         // Documents are dropped here when they cannot be selected. Domains and
                         // folders are always kept so the user can still navigate through them.
@@ -263,7 +263,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                                    .Select(child => ConvertNodeToBrowseNode(child, selectable_types))
                                                    .ToList();
 
-                        return new GetChildrenResult(StatusCodes.Ok, CreateDisplayProperties(), children);
+                        return new GetChildrenResult(StatusCodes.Success, CreateDisplayProperties(), children);
                     }
 
                     // Documents have no children, so asking for their children lands here and is
@@ -271,7 +271,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                     default:
                     {
                         context.LogDebugMessage(LogLevel.Error, string.Format("Get children operation not supported on this node. Path='{0}' Type='{1}'", keys.Path, keys.Type));
-                        return new GetChildrenResult(StatusCodes.OperationFailed, string.Format("Get children operation not supported on this node. Path='{0}' Type='{1}'",
+                        return new GetChildrenResult(StatusCodes.Error, string.Format("Get children operation not supported on this node. Path='{0}' Type='{1}'",
                                                      keys.Path, keys.Type));
                     }
                 }

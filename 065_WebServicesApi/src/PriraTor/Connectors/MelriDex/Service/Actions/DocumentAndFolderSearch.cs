@@ -98,7 +98,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                         }));
             }
 
-            return Task.FromResult(new GetSearchTypesResult(StatusCodes.Successful, list));
+            return Task.FromResult(new GetSearchTypesResult(StatusCodes.Success, list));
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             // Connection failures are returned with their own status and message before anything
             // is searched.
             var (status_code, connection, error_message) = _connector.GetOrCreateConnection(context, connection_settings);
-            if (status_code != StatusCodes.Successful)
+            if (status_code != StatusCodes.Success)
             {
                 return new SearchNodesResult(status_code, error_message);
             }
@@ -141,7 +141,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                             var search_result = await connection.Instance.SearchAsync(root_path, name_filter, number_filter, "DOCUMENTSONLY", "DOCUMENTNAME", true).ConfigureAwait(false);
                             if (!search_result.Success)
                             {
-                                return new SearchNodesResult(StatusCodes.ConnectorError, search_result.ErrorMessage);
+                                return new SearchNodesResult(StatusCodes.Error, search_result.ErrorMessage);
                             }
                             
                             context.LogDebugMessage(LogLevel.Trace, "Getting first page of results");
@@ -150,13 +150,13 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                             var next_page = await connection.Instance.GetNextSearchPageAsync().ConfigureAwait(false);
                             if (!next_page.Success)
                             {
-                                return new SearchNodesResult(StatusCodes.ConnectorError, next_page.ErrorMessage);
+                                return new SearchNodesResult(StatusCodes.Error, next_page.ErrorMessage);
                             }
 
                             // Every result here is shaped as a document node, whatever the server
                             // returned.
                             var documents = next_page.Value.Results.Select(node => ConvertSearchResultToSearchNode(node, NodeTypes.Document)).ToList();
-                            return new SearchNodesResult(StatusCodes.Successful, CreateDisplayProperties(), documents);
+                            return new SearchNodesResult(StatusCodes.Success, CreateDisplayProperties(), documents);
                         }
 
                     case SEARCH_TYPE_FOLDER:
@@ -167,27 +167,27 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                             var search_result = await connection.Instance.SearchAsync(root_path, name_filter, number_filter, "FOLDERSONLY", "FOLDERNAME", true).ConfigureAwait(false);
                             if (!search_result.Success)
                             {
-                                return new SearchNodesResult(StatusCodes.ConnectorError, search_result.ErrorMessage);
+                                return new SearchNodesResult(StatusCodes.Error, search_result.ErrorMessage);
                             }
 
                             context.LogDebugMessage(LogLevel.Trace, "Getting first page of results");
                             var next_page = await connection.Instance.GetNextSearchPageAsync().ConfigureAwait(false);
                             if (!next_page.Success)
                             {
-                                return new SearchNodesResult(StatusCodes.ConnectorError, next_page.ErrorMessage);
+                                return new SearchNodesResult(StatusCodes.Error, next_page.ErrorMessage);
                             }
 
                             // Results are marked as folders, so they report children and can be
                             // browsed into.
                             var folders = next_page.Value.Results.Select(node => ConvertSearchResultToSearchNode(node, NodeTypes.Folder)).ToList();
-                            return new SearchNodesResult(StatusCodes.Successful, CreateDisplayProperties(), folders);
+                            return new SearchNodesResult(StatusCodes.Success, CreateDisplayProperties(), folders);
                         }
 
                     default:
                         // Unknown type IDs, including types turned off in the settings, end up
                         // here as a connector error.
                         context.LogDebugMessage(LogLevel.Error, $"Search type is not supported. Id='{search_query.TypeId}'");
-                        return new SearchNodesResult(StatusCodes.ConnectorError, $"Search type is not supported. Id='{search_query.TypeId}'");
+                        return new SearchNodesResult(StatusCodes.Error, $"Search type is not supported. Id='{search_query.TypeId}'");
                 }
             }
         }

@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             // If the connection cannot be made, the lookup returns the connection's own status and
             // message.
             var (status_code, connection, error_message) = _connector.GetOrCreateConnection(context, connection_settings);
-            if (status_code != StatusCodes.Successful)
+            if (status_code != StatusCodes.Success)
             {
                 return new LookupValuesResult(status_code, error_message);
             }
@@ -79,7 +79,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                     Value = $"{document_type.TypeName}::{document_type.TypeId}",
                 });
 
-                return new LookupValuesResult(StatusCodes.Successful, values);
+                return new LookupValuesResult(StatusCodes.Success, values);
             }
         }
     }

@@ -59,7 +59,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             // Connection failures are returned before the settings are validated, so a missing
             // setting only shows once a connection has been made.
             var (status_code, connection, error_message) = _connector.GetOrCreateConnection(context, connection_settings);
-            if (status_code != StatusCodes.Successful)
+            if (status_code != StatusCodes.Success)
             {
                 return new LookupValuesResult(status_code, error_message);
             }
@@ -71,14 +71,14 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 if (string.IsNullOrEmpty(propertySet))
                 {
                     context.LogDebugMessage(LogLevel.Error, "A valid property set is required to search");
-                    return new LookupValuesResult(StatusCodes.ConnectorError, "A valid property set is required to search.");
+                    return new LookupValuesResult(StatusCodes.Error, "A valid property set is required to search.");
                 }
 
                 string lookup_field = lookup_settings[LOOKUP_FIELD].Value;
                 if (string.IsNullOrEmpty(lookup_field))
                 {
                     context.LogDebugMessage(LogLevel.Error, "A valid lookup field is required to search");
-                    return new LookupValuesResult(StatusCodes.ConnectorError, "A valid lookup field is required to search.");
+                    return new LookupValuesResult(StatusCodes.Error, "A valid lookup field is required to search.");
                 }
 
                 context.LogDebugMessage(LogLevel.Trace, $"Lookup up property set field options. PropertySet='{propertySet}' LookupField='{lookup_field}' OptionFilter='*'");
@@ -86,14 +86,14 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 var result = await connection.Instance.GetPropertySetFieldOptionsAsync(propertySet, lookup_field, "*").ConfigureAwait(false);
                 if (!result.Success)
                 {
-                    return new LookupValuesResult(StatusCodes.ConnectorError, result.ErrorMessage);
+                    return new LookupValuesResult(StatusCodes.Error, result.ErrorMessage);
                 }
 
                 // No options is still a success, just with an empty list.
                 if (!result.Value.Any())
                 {
                     context.LogDebugMessage(LogLevel.Trace, "No results found");
-                    return new LookupValuesResult(StatusCodes.Successful, Enumerable.Empty<LookupValue>());
+                    return new LookupValuesResult(StatusCodes.Success, Enumerable.Empty<LookupValue>());
                 }
 
                 var search_results = result.Value;
@@ -107,7 +107,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 // Distinct removes repeated option values, and the same string serves as both the
                 // display name and the stored value.
                 var lookup_values = search_results.Select(option => option.GetValue(lookup_value_column)).Distinct().Select(value => new LookupValue { Name = value, Value = value }).ToList();
-                return new LookupValuesResult(StatusCodes.Successful, lookup_values);
+                return new LookupValuesResult(StatusCodes.Success, lookup_values);
             }
         }
     }

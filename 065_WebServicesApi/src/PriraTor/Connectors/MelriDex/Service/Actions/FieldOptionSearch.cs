@@ -84,7 +84,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 if (string.IsNullOrEmpty(property_set))
                 {
                     context.LogDebugMessage(LogLevel.Error, "A valid property set is required to search");
-                    return new SearchNodesResult(StatusCodes.Fault,
+                    return new SearchNodesResult(StatusCodes.Error,
                                                  "A valid property set is required to search.");
                 }
 
@@ -92,7 +92,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 if (string.IsNullOrEmpty(lookup_field))
                 {
                     context.LogDebugMessage(LogLevel.Error, "A valid lookup field is required to search");
-                    return new SearchNodesResult(StatusCodes.Fault,
+                    return new SearchNodesResult(StatusCodes.Error,
                                                  "A valid lookup field is required to search.");
                 }
 
@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 if (string.IsNullOrEmpty(filter))
                     filter = "*";
 
-                context.LogDebugMessage(LogLevel.Verbose, "Searching property set field options. PropertySet='" + property_set +
+                context.LogDebugMessage(LogLevel.Trace, "Searching property set field options. PropertySet='" + property_set +
                                                           "' LookupField='" + lookup_field + "' OptionFilter='" + filter + "'");
                 var result = await connection.Instance.GetPropertySetFieldOptionsAsync(
                                         property_set, lookup_field, filter
@@ -112,13 +112,13 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 // A failed lookup is reported as a fault carrying the library's error text, not
                 // thrown.
                 if (!result.Success)
-                    return new SearchNodesResult(StatusCodes.Fault, result.ErrorMessage);
+                    return new SearchNodesResult(StatusCodes.Error, result.ErrorMessage);
 
                 // An empty result returns success with no column definitions, so the caller sees
                 // zero rows rather than a fault.
                 if (!result.Value.Any())
                 {
-                    context.LogDebugMessage(LogLevel.Verbose, "No results found");
+                    context.LogDebugMessage(LogLevel.Trace, "No results found");
                     return new SearchNodesResult(StatusCodes.Success, Enumerable.Empty<SearchNode>());
                 }
 

@@ -104,12 +104,12 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             // Folder is the only visible builtin field and is always required. Upload still
             // succeeds without it when a parent document is given, because the parent branch runs
             // first.
-            upload_field_set.AddField(name: FOLDER, value: "", visible: true, available_types: FIELD_TYPES, type: FIELD_TYPE_CHAR, value_required: ValueRequiredTypes.Always);
+            upload_field_set.AddField(name: FOLDER, value: "", visible: true, available_types: FIELD_TYPES, type: FIELD_TYPE_CHAR, value_required: ValueRequiredTypes.Required);
 
             upload_field_set.AddField(name: DOCUMENT_TYPE, value: "", visible: false, available_types: FIELD_TYPES, type: FIELD_TYPE_CHAR);
             // Document Name is marked as always required even though it is hidden, so the user has
             // to supply a value for it.
-            upload_field_set.AddField(name: DOCUMENT_NAME, value: "", visible: false, available_types: FIELD_TYPES, type: FIELD_TYPE_CHAR, value_required: ValueRequiredTypes.Always);
+            upload_field_set.AddField(name: DOCUMENT_NAME, value: "", visible: false, available_types: FIELD_TYPES, type: FIELD_TYPE_CHAR, value_required: ValueRequiredTypes.Required);
 
             upload_field_set.AddField(name: RUN_WORKFLOW, value: "", visible: false, available_types: FIELD_TYPES, type: FIELD_TYPE_CHAR);
             upload_field_set.AddField(name: PROPERTY_SET, value: "", visible: false, available_types: FIELD_TYPES, type: FIELD_TYPE_CHAR);
@@ -147,7 +147,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             // throws.
             upload_field_set.AllowArbitraryFieldNameEntry = true;
             upload_field_set.AvailableFieldTypes = FIELD_TYPES;
-            return Task.FromResult(new ActionResult(StatusCodes.Successful));
+            return Task.FromResult(new ActionResult(StatusCodes.Success));
         }
         
         /// <summary>
@@ -159,7 +159,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             try
             {
                 var (connStatus, connection, connError) = _connector.GetOrCreateConnection(context, connection_settings);
-                if (connStatus != StatusCodes.Successful)
+                if (connStatus != StatusCodes.Success)
                     return new ActionResult(connStatus, connError);
 
                 using (connection)
@@ -169,15 +169,15 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                     var property_set_name = current_field_set.BuiltinFields[PROPERTY_SET].Value;
                     if (string.IsNullOrEmpty(property_set_name))
                     {
-                        context.LogDebugMessage(LogLevel.Detail, "A valid property set is required to auto populate upload fields.");
-                        return new ActionResult(StatusCodes.ConfigurationError, "A valid property set is required to auto populate upload fields.");
+                        context.LogDebugMessage(LogLevel.Trace, "A valid property set is required to auto populate upload fields.");
+                        return new ActionResult(StatusCodes.Error, "A valid property set is required to auto populate upload fields.");
                     }
 
                     var ps_result = await connection.Instance.GetPropertySetDefinitionAsync(property_set_name).ConfigureAwait(false);
                     if (!ps_result.Success)
                     {
-                        context.LogDebugMessage(LogLevel.Detail, $"Get property set definition failed. Error = {ps_result.ErrorMessage}");
-                        return new ActionResult(StatusCodes.ConfigurationError, $"Get property set definition failed. Error = {ps_result.ErrorMessage}.");
+                        context.LogDebugMessage(LogLevel.Trace, $"Get property set definition failed. Error = {ps_result.ErrorMessage}");
+                        return new ActionResult(StatusCodes.Error, $"Get property set definition failed. Error = {ps_result.ErrorMessage}.");
                     }
 
                     // The name has the form "[Lookup Data]::<property set>::0". Upload reads index
@@ -197,7 +197,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                         {
                             // The property set's data type and length are passed straight through.
                             // Min and max length are both set to DataLength.
-                            var value_required = f.Required ? ValueRequiredTypes.Always : ValueRequiredTypes.Never;
+                            var value_required = f.Required ? ValueRequiredTypes.Required : ValueRequiredTypes.None;
                             custom_fields.AddField(name: field,
                                                    value: "",
                                                    visible: false,
@@ -208,7 +208,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                                    value_required: value_required);
                         }
                     }
-                    return new ActionResult(StatusCodes.Successful);
+                    return new ActionResult(StatusCodes.Success);
                 }
             }
             catch (Exception ex)
@@ -216,7 +216,7 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                 context.LogException(LogLevel.Warning, ex, false);
                 // Any exception, including a missing Property Set builtin field, is reported as a
                 // configuration error instead of being thrown.
-                return new ActionResult(StatusCodes.ConfigurationError, $"Browse static field value failed. Error = {ex.Message}");
+                return new ActionResult(StatusCodes.Error, $"Browse static field value failed. Error = {ex.Message}");
             }
         }
 
@@ -240,8 +240,8 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
             try
             {
                 var (connStatus, connection, connError) = _connector.GetOrCreateConnection(context, connection_settings);
-                if (connStatus != StatusCodes.Successful)
-                    return new ActionResult(StatusCodes.ConfigurationError, connError);
+                if (connStatus != StatusCodes.Success)
+                    return new ActionResult(StatusCodes.Error, connError);
 
                 using (connection)
                 {
@@ -371,15 +371,15 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                 // to the general catch.
                                 if (!int.TryParse(nvp.Value, out var parent_document_id))
                                 {
-                                    context.LogDebugMessage(LogLevel.Detail, $"Parent document id '{nvp.Value}' is not valid number.");
-                                    return new ActionResult(StatusCodes.ConfigurationError, $"Parent document id '{nvp.Value}' is not valid number.");
+                                    context.LogDebugMessage(LogLevel.Trace, $"Parent document id '{nvp.Value}' is not valid number.");
+                                    return new ActionResult(StatusCodes.Error, $"Parent document id '{nvp.Value}' is not valid number.");
                                 }
                                 context.LogDebugMessage(LogLevel.Trace, string.Format("Getting parent document by id '{0}'", parent_document_id));
                                 var parent_result_by_id = await connection.Instance.GetDocumentByIdAsync(parent_document_id);
                                 if (!parent_result_by_id.Success)
                                 {
-                                    context.LogDebugMessage(LogLevel.Detail, $"Get parent document failed. Error = {parent_result_by_id.ErrorMessage}");
-                                    return new ActionResult(StatusCodes.ConfigurationError, $"Get parent document failed. Error = {parent_result_by_id.ErrorMessage}");
+                                    context.LogDebugMessage(LogLevel.Trace, $"Get parent document failed. Error = {parent_result_by_id.ErrorMessage}");
+                                    return new ActionResult(StatusCodes.Error, $"Get parent document failed. Error = {parent_result_by_id.ErrorMessage}");
                                 }
                                 parent_info = parent_result_by_id.Value;
                                 break;
@@ -388,8 +388,8 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                 var parent_result_path = await connection.Instance.GetDocumentAsync(nvp.Value);
                                 if (!parent_result_path.Success)
                                 {
-                                    context.LogDebugMessage(LogLevel.Detail, $"Get parent document failed. Error = {parent_result_path.ErrorMessage}");
-                                    return new ActionResult(StatusCodes.ConfigurationError, $"Get parent document failed. Error = {parent_result_path.ErrorMessage}");
+                                    context.LogDebugMessage(LogLevel.Trace, $"Get parent document failed. Error = {parent_result_path.ErrorMessage}");
+                                    return new ActionResult(StatusCodes.Error, $"Get parent document failed. Error = {parent_result_path.ErrorMessage}");
                                 }
                                 parent_info = parent_result_path.Value;
                                 break;
@@ -460,9 +460,9 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                                                              document_references: document_references).ConfigureAwait(false);
 
                         if (result.Success)
-                            return new ActionResult(StatusCodes.Successful);
+                            return new ActionResult(StatusCodes.Success);
 
-                        return new ActionResult(StatusCodes.ConfigurationError, result.ErrorMessage);
+                        return new ActionResult(StatusCodes.Error, result.ErrorMessage);
                     }
 
                     if (!string.IsNullOrEmpty(folder))
@@ -476,21 +476,21 @@ namespace PriraTor.Connectors.MelriDex.Service.Actions
                                                                               document_references: document_references).ConfigureAwait(false);
 
                         if (result.Success)
-                            return new ActionResult(StatusCodes.Successful);
+                            return new ActionResult(StatusCodes.Success);
 
-                        return new ActionResult(StatusCodes.ConfigurationError, result.ErrorMessage);
+                        return new ActionResult(StatusCodes.Error, result.ErrorMessage);
                     }
 
-                    context.LogDebugMessage(LogLevel.Detail, "A valid folder path or parent document is required for upload.");
+                    context.LogDebugMessage(LogLevel.Trace, "A valid folder path or parent document is required for upload.");
 
-                    return new ActionResult(StatusCodes.ConfigurationError, "A valid folder path or parent document is required for upload.");
+                    return new ActionResult(StatusCodes.Error, "A valid folder path or parent document is required for upload.");
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(Sdk.Core.LogLevel.Warning, ex, false);
 
-                return new ActionResult(StatusCodes.ConfigurationError, $"Upload document failed. Error = {ex.Message}");
+                return new ActionResult(StatusCodes.Error, $"Upload document failed. Error = {ex.Message}");
             }
         }
     }

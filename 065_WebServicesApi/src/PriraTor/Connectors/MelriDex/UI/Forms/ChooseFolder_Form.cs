@@ -294,7 +294,7 @@ namespace PriraTor.Connectors.MelriDex.UI.Forms
 			{
 				using( var input_dialog = new CreateFolder_Form() )
 				{
-					if( DialogHelper.ShowDialog( this._context, input_dialog, this, WindowStartupLocation.CenterParent ) == DialogResult.OK )
+					if( DialogHelper.ShowDialog( this._context, input_dialog, this, WindowStartupLocation.CenterOwner ) == DialogResult.OK )
 					{
 						var folder_name = input_dialog.NewFolderName;
 						var new_folder_path = Path.Combine( fullPath, folder_name );
@@ -639,7 +639,7 @@ namespace PriraTor.Connectors.MelriDex.UI.Forms
 				var options = new ChooseFolderDialogOptions { CanSelectFolder = true, OnlyShowBrowseTab = true };
 				using( var form = new ChooseFolder_Form( this._context, this._client, options ) )
 				{
-					if( DialogHelper.ShowDialog( this._context, form, this, WindowStartupLocation.CenterParent ) == DialogResult.OK )
+					if( DialogHelper.ShowDialog( this._context, form, this, WindowStartupLocation.CenterOwner ) == DialogResult.OK )
 					{
 						this.LookIn_Text.Text = form.SelectedPath;
 					}

@@ -396,11 +396,11 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
                 properties.RetentionDate = DateTime.Now.AddYears(SelectedRetention.Years);
                 properties.StartWorkflow = SubmitToWorkflow?.StartProperties;
 
-                _context.LogDebugMessage(LogLevel.Extreme, $"Setting PublishDocument = {PublishDocument}");
+                _context.LogDebugMessage(LogLevel.Finest, $"Setting PublishDocument = {PublishDocument}");
 
                 properties.Publish = PublishDocument ? PublishingMode.PublishDocument : PublishingMode.NoPublishing;
 
-                _context.LogDebugMessage(LogLevel.Extreme, $"Uploading file content to server");
+                _context.LogDebugMessage(LogLevel.Finest, $"Uploading file content to server");
 
                 // The duplicate check uses the name after its extension has been replaced, because
                 // that is the name the upload will create.
@@ -431,9 +431,9 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
                     return;
                 }
 
-                _context.LogDebugMessage(LogLevel.Extreme, $"Upload file content successful");
+                _context.LogDebugMessage(LogLevel.Finest, $"Upload file content successful");
 
-                _context.LogDebugMessage(LogLevel.Extreme, $"Applying metadata to document");
+                _context.LogDebugMessage(LogLevel.Finest, $"Applying metadata to document");
 
                 UploadFileResult upload_file_result_value = upload_file_result.Value;
 
@@ -456,7 +456,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
                     return;
                 }
 
-                _context.LogDebugMessage(LogLevel.Extreme, $"Upload successful");
+                _context.LogDebugMessage(LogLevel.Finest, $"Upload successful");
 
                 // A missing id from the upload becomes 0 rather than null, so a completed save
                 // always leaves a non-null value here.
@@ -541,7 +541,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
             {
                 string property_set_name = SelectedPropertySet.Value.Name;
 
-                _context.LogDebugMessage(LogLevel.Extreme, $"Getting document type property set definition: Name={property_set_name}");
+                _context.LogDebugMessage(LogLevel.Finest, $"Getting document type property set definition: Name={property_set_name}");
 
                 ClientResult<PropertySet> property_set_result = _client.GetPropertySetDefinitionAsync(property_set_name).GetAwaiter().GetResult();
 
@@ -593,7 +593,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
 
         protected virtual IEnumerable<DocumentTypeOption> GetDocumentTypeOptions()
         {
-            _context.LogDebugMessage(LogLevel.Extreme, $"Getting document types");
+            _context.LogDebugMessage(LogLevel.Finest, $"Getting document types");
 
             ClientResult<List<DocumentType>> document_types_result = _client.GetDocumentTypesAsync().GetAwaiter().GetResult();
 
@@ -632,7 +632,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
                 return null;
             }
 
-            _context.LogDebugMessage(LogLevel.Extreme, $"Getting document type property set definition: DocumentType={property_set_name}");
+            _context.LogDebugMessage(LogLevel.Finest, $"Getting document type property set definition: DocumentType={property_set_name}");
 
             ClientResult<PropertySet> property_set_result = _client.GetPropertySetDefinitionAsync(property_set_name).GetAwaiter().GetResult();
 
@@ -649,7 +649,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
 
         protected virtual IEnumerable<PropertySetOption> GetPropertySetOptions()
         {
-            _context.LogDebugMessage(LogLevel.Extreme, $"Getting property set definitions: DomainName={DomainName}");
+            _context.LogDebugMessage(LogLevel.Finest, $"Getting property set definitions: DomainName={DomainName}");
 
             ClientResult<List<PropertySet>> property_sets_result = _client.GetPropertySetDefinitionsAsync(DomainName).GetAwaiter().GetResult();
 

@@ -112,13 +112,13 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library
 
                 Logger.LogDebugMessage(LogLevel.Error, $"WCF Fault: Code={fault_exception.Code.Name} SubCode={fault_exception.Code.SubCode?.Name}");
 
-                return ClientResult.Error<TResult>(StatusCodes.Failed, fault_exception.Message);
+                return ClientResult.Error<TResult>(StatusCodes.Error, fault_exception.Message);
             }
             catch (Exception exception)
             {
                 Logger.LogException(LogLevel.Error, exception);
 
-                return ClientResult.Error<TResult>(StatusCodes.Failed, exception.Message);
+                return ClientResult.Error<TResult>(StatusCodes.Error, exception.Message);
             }
         }
     }

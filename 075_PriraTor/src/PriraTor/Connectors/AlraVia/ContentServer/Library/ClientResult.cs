@@ -28,7 +28,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library
 
         public static ClientResult Error(string error_message)
         {
-            return new ClientResult() {StatusCode = StatusCodes.Failed, ErrorMessage = error_message};
+            return new ClientResult() {StatusCode = StatusCodes.Error, ErrorMessage = error_message};
         }
 
         public static ClientResult Error(StatusCodes result, string error_message)
@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library
 
         public static ClientResult<T> Error<T>(string error_message)
         {
-            return new ClientResult<T>() {StatusCode = StatusCodes.Failed, ErrorMessage = error_message};
+            return new ClientResult<T>() {StatusCode = StatusCodes.Error, ErrorMessage = error_message};
         }
 
         public static ClientResult<T> Error<T>(StatusCodes result, string error_message)

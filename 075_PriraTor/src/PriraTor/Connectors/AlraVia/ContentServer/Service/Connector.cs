@@ -131,8 +131,8 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service
                 // absolute URIs are accepted, so a bare host name such as "server01" is rejected.
                 if (!Uri.TryCreate(connection_settings[SERVER_ADDRESS].Value ?? "", UriKind.Absolute, out Uri server_addres))
                 {
-                    logger.LogDebugMessage(LogLevel.Warn, $"A valid Server Address is required. Value='{connection_settings[SERVER_ADDRESS].Value}'");
-                    return (StatusCodes.AccessDenied, null, $"A valid Server Address is required. Value='{connection_settings[SERVER_ADDRESS].Value}'");
+                    logger.LogDebugMessage(LogLevel.Warning, $"A valid Server Address is required. Value='{connection_settings[SERVER_ADDRESS].Value}'");
+                    return (StatusCodes.Forbidden, null, $"A valid Server Address is required. Value='{connection_settings[SERVER_ADDRESS].Value}'");
                 }
 
                 var session_parameters = new SessionParameters(server_version)
@@ -191,8 +191,8 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service
                         // supports the prompt.
                         if (string.IsNullOrEmpty(session_parameters.Username))
                         {
-                            logger.LogDebugMessage(LogLevel.Warn, "Username is required");
-                            return (StatusCodes.AccessDenied, null, "Username is required.");
+                            logger.LogDebugMessage(LogLevel.Warning, "Username is required");
+                            return (StatusCodes.Forbidden, null, "Username is required.");
                         }
                         break;
                     case AuthenticationTypes.AlraViaDirectoryServices:
@@ -200,8 +200,8 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service
                         // returns AccessDenied instead of throwing.
                         if (!Uri.TryCreate(connection_settings[OTDS_SERVICE_URL].Value ?? "", UriKind.Absolute, out Uri otds_service_uri))
                         {
-                            logger.LogDebugMessage(LogLevel.Warn, $"A valid Serice Url is required for AlraVia Directory Services. Value='{connection_settings[OTDS_SERVICE_URL].Value}'");
-                            return (StatusCodes.AccessDenied, null, $"A valid Serice Url is required for AlraVia Directory Services. Value='{connection_settings[OTDS_SERVICE_URL].Value}'");
+                            logger.LogDebugMessage(LogLevel.Warning, $"A valid Serice Url is required for AlraVia Directory Services. Value='{connection_settings[OTDS_SERVICE_URL].Value}'");
+                            return (StatusCodes.Forbidden, null, $"A valid Serice Url is required for AlraVia Directory Services. Value='{connection_settings[OTDS_SERVICE_URL].Value}'");
                         }
                         session_parameters.OtdsServiceUrl = otds_service_uri;
                         // With directory services, a blank user name turns on the login prompt
@@ -245,7 +245,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service
                 // null-conditional; once acquired, any exception disposes it so the pool slot is
                 // not leaked.
                 connection?.Dispose();
-                return (StatusCodes.AccessDenied, null, ex.Message);
+                return (StatusCodes.Forbidden, null, ex.Message);
             }
         }
 
@@ -310,7 +310,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.AccessDenied, ex.Message);
+                return new ActionResult(StatusCodes.Forbidden, ex.Message);
             }
         }
 

@@ -290,7 +290,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 			{
 				RESession re_session;
 				if (_connector.GetOrCreateSession(context, connection_settings, out re_session) == false)
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 
 				// Only the constituent ID field has a browse action; other fields report
 				// ControlNotUsed so the host falls back to its default handling.
@@ -303,7 +303,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 						{
 							if (searchForm.SelectConstituent(true, out constituent))
 							{
-								context.LogDebugMessage(LogLevel.Information, "Selected Constituent ID = {0}", constituent.ConstituentId);
+								context.LogDebugMessage(LogLevel.Info, "Selected Constituent ID = {0}", constituent.ConstituentId);
 								field_value = constituent.ConstituentId;
 								return ActionResult.Success;
 							}
@@ -325,9 +325,9 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 			}
 			catch (Exception ex)
 			{
-				context.LogException(LogLevel.Critical, ex);
+				context.LogException(LogLevel.Fatal, ex);
 				context.LogUserErrorMessage("Browse error: {0}", ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -351,9 +351,9 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 			}
 			catch (Exception ex)
 			{
-				context.LogException(LogLevel.Critical, ex);
+				context.LogException(LogLevel.Fatal, ex);
 				context.LogUserErrorMessage(ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 		}
 
@@ -370,11 +370,11 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 			{
 				RESession re_session;
 				if (_connector.GetOrCreateSession(context, connection_settings, out re_session) == false)
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 
 				#region Group Upload Fields
 
-				context.LogDebugMessage(LogLevel.Information, "Grouping upload fields");
+				context.LogDebugMessage(LogLevel.Info, "Grouping upload fields");
 
 				// Fields are grouped by the text before the first colon, so
 				// "Address[1]:Phone[1]:Number" lands in the "Address[1]" group together with its
@@ -388,7 +388,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
 				#region Read Fields
 
-				context.LogDebugMessage(LogLevel.Information, "Parsing upload fields");
+				context.LogDebugMessage(LogLevel.Info, "Parsing upload fields");
 
 				var reader = new UploadFieldsReader(context, this, upload_field_set);
 				// The Constituent group is read before the loop because every other group is
@@ -462,7 +462,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 				switch (constituentOperation.Action)
 				{
 					case ManagerActions.Create:
-						context.LogDebugMessage(LogLevel.Information, "Creating new constituent");
+						context.LogDebugMessage(LogLevel.Info, "Creating new constituent");
 						// New constituents are always created as individuals; this provider does
 						// not ask for a type.
 						constituent = new Constituent(context, re_session) { Type = ConstituentTypes.Individual };
@@ -472,7 +472,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 						// ApplyObjectDataFields only adds values that are not empty, so a blank ID
 						// leaves the key missing and the dictionary indexer throws.
 						var constituentId = Convert.ToString(constituentOperation.FieldValues[ConstituentFields.ConstituentId]);
-						context.LogDebugMessage(LogLevel.Information, "Getting constituent by id: " + constituentId);
+						context.LogDebugMessage(LogLevel.Info, "Getting constituent by id: " + constituentId);
 						constituent = re_session.GetConstituentById(context, constituentId);
 						break;
 					default:
@@ -483,7 +483,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
 				#region Update Constituent
 
-				context.LogDebugMessage(LogLevel.Information, "Executing constituent operation");
+				context.LogDebugMessage(LogLevel.Info, "Executing constituent operation");
 
 				var manager = new ConstituentManager(context, re_session);
 				// All child operations (aliases, codes, addresses, actions, appeals, notes) are
@@ -520,7 +520,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 				// is only resolved when copying.
 				if (string.IsNullOrEmpty(outputDirectory) == false)
 				{
-					context.LogDebugMessage(LogLevel.Information, "Resolving placeholders in output subfolder: {0}", outputSubfolderTemplate);
+					context.LogDebugMessage(LogLevel.Info, "Resolving placeholders in output subfolder: {0}", outputSubfolderTemplate);
 
 					// Constituent placeholders such as {Constituent:SortName} are replaced first,
 					// then the host's own placeholders. With the default template this gives e.g.
@@ -528,20 +528,20 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					var outputSubfolder = ConstituentPlaceholderReplacer.Replace(outputSubfolderTemplate, constituent);
 					outputSubfolder = context.ReplacePlaceholders(outputSubfolder);
 
-					context.LogDebugMessage(LogLevel.Information, "Subfolder path = '{0}'", outputSubfolder);
+					context.LogDebugMessage(LogLevel.Info, "Subfolder path = '{0}'", outputSubfolder);
 
 					// Path.Combine returns the subfolder on its own if the resolved subfolder is a
 					// rooted path. An empty subfolder puts files directly in the output directory.
 					var outputPath = Path.Combine(outputDirectory, outputSubfolder);
 					if (Directory.Exists(outputPath) == false)
 					{
-						context.LogDebugMessage(LogLevel.Information, "Creating output directory: {0}", outputPath);
+						context.LogDebugMessage(LogLevel.Info, "Creating output directory: {0}", outputPath);
 						Directory.CreateDirectory(outputPath);
 					}
 
 					var outputFile = Path.Combine(outputPath, Path.GetFileName(document_path));
 
-					context.LogDebugMessage(LogLevel.Information, "Copying document to path = {0}", outputFile);
+					context.LogDebugMessage(LogLevel.Info, "Copying document to path = {0}", outputFile);
 					// Overwrite is false, so a second document with the same file name for the
 					// same donor throws. This happens after the constituent was saved, so the
 					// upload is reported as failed even though the record changed.
@@ -555,9 +555,9 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 			}
 			catch (Exception ex)
 			{
-				context.LogException(LogLevel.Critical, ex);
+				context.LogException(LogLevel.Fatal, ex);
 				context.LogUserErrorMessage("Update constituent failed - {0}", ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 			finally
 			{

@@ -493,7 +493,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                         return GetCustomUploadFieldsForSplitGifts(context, current_field_set, upload_settings, custom_fields);
                 }
 
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {
@@ -511,7 +511,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
             if (string.IsNullOrEmpty(template_batch_number))
             {
-                context.LogDebugMessage(LogLevel.Warn, "Template Batch must be configured to lookup fields");
+                context.LogDebugMessage(LogLevel.Warning, "Template Batch must be configured to lookup fields");
                 context.LogUserErrorMessage("Template Batch must be configured to lookup fields");
                 return ActionResult.Failure;
             }
@@ -634,7 +634,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             }
             else
             {
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
         }
 
@@ -778,7 +778,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
                 // This result covers both an unsupported field name and a search the user closed
                 // without choosing.
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {

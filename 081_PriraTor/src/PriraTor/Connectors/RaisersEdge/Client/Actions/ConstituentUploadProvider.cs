@@ -268,7 +268,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                     {
                         case OBJECT_ACTION:
                             {
-                                Context.LogDebugMessage(LogLevel.Verbose, "Parsing manager action field: Value='" + field.Value + "'");
+                                Context.LogDebugMessage(LogLevel.Trace, "Parsing manager action field: Value='" + field.Value + "'");
                                 // The text must parse to a ManagerActions member. A value that
                                 // does not parse fails inside EnumUtil, and that failure ends the
                                 // upload.
@@ -277,7 +277,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                             }
                         case SEARCH_FIELDS:
                             {
-                                Context.LogDebugMessage(LogLevel.Verbose, "Parsing search field names: Value='" + field.Value + "'");
+                                Context.LogDebugMessage(LogLevel.Trace, "Parsing search field names: Value='" + field.Value + "'");
                                 // The list is split on commas only, and names are not trimmed.
                                 // "City,,Postcode" yields City and Postcode because empty entries
                                 // are skipped, but "City, Postcode" looks up " Postcode" and
@@ -317,7 +317,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                             {
                                 throw new Exception("Invalid object field: " + field.Name);
                             }
-                            Context.LogDebugMessage(LogLevel.Verbose, "Reading field: Name='" + field.Name + "' Value='" + field.Value + "'");
+                            Context.LogDebugMessage(LogLevel.Trace, "Reading field: Name='" + field.Name + "' Value='" + field.Value + "'");
                             var value = ConvertUploadFieldToValue(field);
                             // Dictionary.Add throws if the same field key is already present, so
                             // two captured fields that map to one object field fail the whole
@@ -801,7 +801,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                 // field_value is left unchanged.
                                 if (search_form.SelectConstituent(true, out constituent))
                                 {
-                                    context.LogDebugMessage(LogLevel.Minimal, "Selected Constituent ID = {0}", constituent.ConstituentId);
+                                    context.LogDebugMessage(LogLevel.Info, "Selected Constituent ID = {0}", constituent.ConstituentId);
                                     field_value = constituent.ConstituentId;
                                     return ActionResult.SubmitRequest;
                                 }
@@ -847,7 +847,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                     return ActionResult.Failure;
                 }
                 //
-                context.LogDebugMessage(LogLevel.Minimal, "Parsing upload fields");
+                context.LogDebugMessage(LogLevel.Info, "Parsing upload fields");
                 var fields_reader = new UploadFieldsReader(context, this);
                 //
                 var constituent_data = fields_reader.ReadConstituentFields(upload_field_set);
@@ -925,7 +925,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 switch (constituent_data.Action)
                 {
                     case ManagerActions.Create:
-                        context.LogDebugMessage(LogLevel.Minimal, "Creating new constituent");
+                        context.LogDebugMessage(LogLevel.Info, "Creating new constituent");
                         constituent = new Constituent(context, session);
                         // New records always start as individuals. No captured field sets the
                         // constituent type.
@@ -936,7 +936,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                         // because empty values never reach FieldValues. The raw exception message
                         // then becomes the user error.
                         var constituent_id = System.Convert.ToString(constituent_data.FieldValues[ConstituentFields.ConstituentId]);
-                        context.LogDebugMessage(LogLevel.Minimal, "Getting constituent by id: " + constituent_id);
+                        context.LogDebugMessage(LogLevel.Info, "Getting constituent by id: " + constituent_id);
                         // The lookup behaviour for an unknown ID belongs to the session; nothing
                         // here checks the result before it is used.
                         constituent = session.GetConstituentById(context, constituent_id);
@@ -947,7 +947,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 //
                 // Update the constituent
                 //
-                context.LogDebugMessage(LogLevel.Minimal, "Executing constituent operation");
+                context.LogDebugMessage(LogLevel.Info, "Executing constituent operation");
                 var manager = new ConstituentManager(context, session);
                 // References are added only after Update, so a newly created constituent has its
                 // Id and Constituent ID available by then.
@@ -965,7 +965,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 //
                 if (!String.IsNullOrEmpty(output_directory))
                 {
-                    context.LogDebugMessage(LogLevel.Minimal, "Resolving placeholders in output subfolder: {0}", output_subfolder);
+                    context.LogDebugMessage(LogLevel.Info, "Resolving placeholders in output subfolder: {0}", output_subfolder);
                     // Constituent placeholders such as {Constituent:SortName} are replaced first,
                     // and the context placeholders after that. With the default setting, a
                     // constituent sorted as "Smith, Jo" with ID 42 and record 7 gives "Smith, Jo -
@@ -973,20 +973,20 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                     output_subfolder = Common.ConstituentPlaceholderReplacer.Replace(output_subfolder, constituent);
                     output_subfolder = context.ReplacePlaceholders(output_subfolder);
                     //
-                    context.LogDebugMessage(LogLevel.Minimal, "Subfolder path = '{0}'", output_subfolder);
+                    context.LogDebugMessage(LogLevel.Info, "Subfolder path = '{0}'", output_subfolder);
                     // Path.Combine discards the output directory if the resolved subfolder is
                     // rooted. An empty subfolder puts the file directly in the output directory.
                     var subfolder_path = System.IO.Path.Combine(output_directory, output_subfolder);
                     if (!System.IO.Directory.Exists(subfolder_path))
                     {
-                        context.LogDebugMessage(LogLevel.Minimal, "Creating output directory: {0}", subfolder_path);
+                        context.LogDebugMessage(LogLevel.Info, "Creating output directory: {0}", subfolder_path);
                         // CreateDirectory also builds any missing parent folders and does nothing
                         // if the folder already exists.
                         System.IO.Directory.CreateDirectory(subfolder_path);
                     }
                     //
                     var doc_path = System.IO.Path.Combine(subfolder_path, System.IO.Path.GetFileName(document_path));
-                    context.LogDebugMessage(LogLevel.Minimal, "Copying document to path = {0}", doc_path);
+                    context.LogDebugMessage(LogLevel.Info, "Copying document to path = {0}", doc_path);
                     // The copy never overwrites. If a file with the same name is already in the
                     // folder, the call throws and the upload reports failure, although the
                     // constituent has already been saved.

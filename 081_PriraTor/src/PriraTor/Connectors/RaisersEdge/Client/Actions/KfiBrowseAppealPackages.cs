@@ -67,7 +67,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 RESession session;
                 if (!_connector.GetOrCreateSession(context, connection_settings, out session))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 var activeOnly = kfi_field_settings[ACTIVE_ONLY].Checked;
                 
@@ -75,7 +75,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 // On false, GetAppealPackages has already told the user, so nothing more is logged
                 // here and display_values is left untouched.
                 if (!GetAppealPackages(context, session, kfi_field_settings, activeOnly, out package_ids))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 context.LogDebugMessage(LogLevel.Debug, "Displaying items in drop down list");
                 // Cleared only after the packages load, so a failed load keeps the earlier values;
@@ -91,7 +91,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -102,13 +102,13 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 RESession session;
                 if (!_connector.GetOrCreateSession(context, connection_settings, out session))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 var activeOnly = kfi_field_settings[ACTIVE_ONLY].Checked;
                 
                 List<String> package_ids;
                 if (!GetAppealPackages(context, session, kfi_field_settings, activeOnly, out package_ids))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 String selectedId;
                 // The result of the choose form is passed straight back, so a cancel there returns
@@ -127,7 +127,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

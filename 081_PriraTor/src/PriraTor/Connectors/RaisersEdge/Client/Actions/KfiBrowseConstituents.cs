@@ -64,7 +64,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 				// have reported the cause.
 				if (!_connector.GetOrCreateSession(context, connection_settings, out RESession session))
 				{
-					return ActionResult.Failed;
+					return ActionResult.Failure;
 				}
 
 				// Get the search term to use when the browse dialog first loads
@@ -94,13 +94,13 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
 				// Reached when the search ends without a selection. This is reported as Cancelled
 				// rather than Failed.
-				return ActionResult.Cancelled;
+				return ActionResult.Cancel;
 			}
 			catch (Exception ex)
 			{
 				context.LogException(LogLevel.Error, ex, false);
 				context.LogUserErrorMessage(ex.Message);
-				return ActionResult.Failed;
+				return ActionResult.Failure;
 			}
 			finally
 			{

@@ -63,7 +63,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 RESession session;
                 if (!_connector.GetOrCreateSession(context, connection_settings, out session))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 // The list is cleared before the blank entry, so repeated calls never pile up
                 // items, and an empty load still leaves just the one blank entry.
@@ -90,7 +90,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 // and the caller only sees Failed.
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -103,7 +103,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 RESession session;
                 if (!_connector.GetOrCreateSession(context, connection_settings, out session))
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 // A false or null answer from SelectFund counts as a cancel, so display_values is
                 // left as it was.
@@ -117,14 +117,14 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                         return ActionResult.Success;
                     }
 
-                    return ActionResult.Cancelled;
+                    return ActionResult.Cancel;
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             finally
             {

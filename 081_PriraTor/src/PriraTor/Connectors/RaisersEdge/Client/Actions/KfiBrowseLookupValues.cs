@@ -65,7 +65,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 // A false return from the session call means failure is reported without running
                 // the lookup.
                 if ( !_connector.GetOrCreateSession( context, connection_settings, out RESession session ) )
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 return LookupValue( context, session, kfi_field_settings, display_values, hidden_values );
             }
@@ -73,7 +73,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 context.LogException( LogLevel.Error, ex, false );
                 context.LogUserErrorMessage( ex.Message );
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -86,7 +86,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             try
             {
                 if ( !_connector.GetOrCreateSession( context, connection_settings, out RESession session ) )
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
 
                 return LookupValue( context, session, kfi_field_settings, display_values, hidden_values );
             }
@@ -94,7 +94,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             {
                 context.LogException( LogLevel.Error, ex, false );
                 context.LogUserErrorMessage( ex.Message );
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 

@@ -26,7 +26,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Extensions
                 // do not process the field set if it is marked as ignored
                 if ( fs.IsIgnored )
                 {
-                    logger.LogDebugMessage( LogLevel.Full, $"Skipping '{fs.Name}', field set is ignored" );
+                    logger.LogDebugMessage( LogLevel.Finest, $"Skipping '{fs.Name}', field set is ignored" );
                     continue;
                 }
 
@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Extensions
                 }
 
                 // call the custom parser function to obtain the object
-                logger.LogDebugMessage( LogLevel.Full, $"Processing '{fs.Name}'" );
+                logger.LogDebugMessage( LogLevel.Finest, $"Processing '{fs.Name}'" );
                 var obj = parser.Invoke( logger, fs );
 
                 // only add a fieldset when the function returns an object

@@ -70,7 +70,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 		public IEnumerable<LookupResult> Execute(CTributes collection, LookupQuery query)
 		{
 
-			_applicationContext.LogDebugMessage(LogLevel.Information, "Returning all Tribute entries");
+			_applicationContext.LogDebugMessage(LogLevel.Info, "Returning all Tribute entries");
 			// ToList forces every record to be formatted now, so a bad placeholder fails here
 			// rather than later during enumeration.
 			return collection.Cast<CTribute>().Select(item => FormatLookupResult(item, query)).ToList();

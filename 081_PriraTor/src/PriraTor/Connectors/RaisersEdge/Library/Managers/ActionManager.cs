@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override void CloseItem(CAction item)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, "Closing action");
+            Context.LogDebugMessage(LogLevel.Trace, "Closing action");
             item.CloseDown();
         }
 
@@ -143,7 +143,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override object GetFieldValue(CAction item, ActionFields field)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting action field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting action field: Name='{field}'");
             return item[ConvertFieldEnum(field)];
         }
 

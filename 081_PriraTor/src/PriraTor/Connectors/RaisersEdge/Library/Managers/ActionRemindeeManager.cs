@@ -71,7 +71,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override object GetFieldValue(CActionRemindee item, ActionRemindeeFields field)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting remindee field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting remindee field: Name='{field}'");
             return item[ConvertFieldEnum(field)];
         }
 

@@ -181,7 +181,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override object GetFieldValue(CConstitAddress item, AddressFields field)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting address field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting address field: Name='{field}'");
             return item[ConvertFieldEnum(field)];
         }
 

@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override object GetFieldValue(CAlias item, AliasFields field)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting alias field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting alias field: Name='{field}'");
             return item[ConvertFieldEnum(field)];
         }
                 

@@ -70,7 +70,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override object GetFieldValue(CConstitAppeal item, AppealFields field)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting appeal field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting appeal field: Name='{field}'");
             return item[ConvertFieldEnum(field)];
         }
 

@@ -59,7 +59,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override object GetFieldValue(IBBAttribute item, AttributeFields field)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting attribute field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting attribute field: Name='{field}'");
 
             // Category is stored as an attribute type id, but reads return its description, so a
             // Find on Category compares against the description text. For example, a stored id of

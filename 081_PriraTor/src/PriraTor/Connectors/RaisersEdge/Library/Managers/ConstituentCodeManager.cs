@@ -61,7 +61,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override object GetFieldValue(CConstituentCode item, ConstituentCodeFields field)
         {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting constituent code field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting constituent code field: Name='{field}'");
             return item[ConvertFieldEnum(field)];
         }
 

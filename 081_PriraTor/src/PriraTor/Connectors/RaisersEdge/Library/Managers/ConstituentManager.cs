@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
                 {
                     if(string.Equals(solicit_code[ECONSTITUENT_SOLICITCODESFields.CONSTITUENT_SOLICITCODES_fld_SOLICIT_CODE], solicit_code_name, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        Context.LogDebugMessage(LogLevel.Debug5, "Solicit code already exists: {0}", solicit_code_name);
+                        Context.LogDebugMessage(LogLevel.Trace, "Solicit code already exists: {0}", solicit_code_name);
                         found = true;
                         break;
                     }
@@ -48,7 +48,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
                 // first addition.
                 if(found == false)
                 {
-                    Context.LogDebugMessage(LogLevel.Debug5, "Appending solicit code: {0}", solicit_code_name);
+                    Context.LogDebugMessage(LogLevel.Trace, "Appending solicit code: {0}", solicit_code_name);
                     var solicit_code = solicit_codes.Add();
                     solicit_code[ECONSTITUENT_SOLICITCODESFields.CONSTITUENT_SOLICITCODES_fld_SOLICIT_CODE] = solicit_code_name;
                 }
@@ -73,7 +73,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
                 {
                     if(string.Equals(solicit_code[ECONSTITUENT_SOLICITCODESFields.CONSTITUENT_SOLICITCODES_fld_SOLICIT_CODE], solicit_code_name, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        Context.LogDebugMessage(LogLevel.Debug5, "Found solicit code: {0}", solicit_code_name);
+                        Context.LogDebugMessage(LogLevel.Trace, "Found solicit code: {0}", solicit_code_name);
                         found = solicit_code;
                         break;
                     }
@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
                 if(found != null)
                 {
-                    Context.LogDebugMessage(LogLevel.Debug5, "Removing solicit code: {0}", solicit_code_name);
+                    Context.LogDebugMessage(LogLevel.Trace, "Removing solicit code: {0}", solicit_code_name);
 
                     solicit_codes.Remove(
                         found
@@ -94,7 +94,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
         {
             if(fields.Any() == true)
             {
-                Context.LogDebugMessage(LogLevel.Debug5, "Updating constituent fields");
+                Context.LogDebugMessage(LogLevel.Trace, "Updating constituent fields");
 
                 foreach(var field in fields)
                 {
@@ -118,7 +118,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
                             // converted.
                             using(var spouse_constit = new Constituent(Context, Session))
                             {
-                                Context.LogDebugMessage(LogLevel.Debug5, "Getting spouse by id: " + item.SpouseId);
+                                Context.LogDebugMessage(LogLevel.Trace, "Getting spouse by id: " + item.SpouseId);
 
                                 spouse_constit.LoadByConstituentId(
                                     item.SpouseId
@@ -128,7 +128,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
                                 // already a constituent is left untouched.
                                 if(spouse_constit.IsConstituent == false)
                                 {
-                                    Context.LogDebugMessage(LogLevel.Debug5, "Converting spouse to constituent");
+                                    Context.LogDebugMessage(LogLevel.Trace, "Converting spouse to constituent");
                                     spouse_constit.IsConstituent = true;
                                     spouse_constit.Save();
                                 }
@@ -324,11 +324,11 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
             // changed; the record is still saved either way.
             if(operation.FieldValues.Any() == true || operation.Attributes.Any() == true)
             {
-                Context.LogDebugMessage(LogLevel.Debug5, "Validating constituent fields");
+                Context.LogDebugMessage(LogLevel.Trace, "Validating constituent fields");
                 item.DataObject.Validate();
             }
 
-            Context.LogDebugMessage(LogLevel.Debug5, "Saving changes to constituent");
+            Context.LogDebugMessage(LogLevel.Trace, "Saving changes to constituent");
             item.Save();
 
             // add actions need the constituent id
@@ -354,14 +354,14 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         protected override void SetFieldValue(Constituent item, ConstituentFields field, object value)
         {
-            Context.LogDebugMessage(LogLevel.Debug5, string.Format("Setting constituent field: Name='{0}' Value='{1}'", field, value));
+            Context.LogDebugMessage(LogLevel.Trace, string.Format("Setting constituent field: Name='{0}' Value='{1}'", field, value));
             // The enum value is cast to its int index for the DataObject indexer.
             item.DataObject[(int)ConvertFieldEnum(field)] = value;
         }
 
         protected override object GetFieldValue(Constituent item, ConstituentFields field)
         {
-            Context.LogDebugMessage(LogLevel.Debug7, string.Format("Getting constituent field: Name='{0}'", field));
+            Context.LogDebugMessage(LogLevel.Trace, string.Format("Getting constituent field: Name='{0}'", field));
             return item.DataObject[(int)ConvertFieldEnum(field)];
         }
 

@@ -54,13 +54,13 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers {
             // A Notes value is also written to NOTEPAD_fld_ActualNotes so both fields hold the
             // same value. Reads for matching use only NOTEPAD_fld_Notes.
             if(field == NoteFields.Notes) {
-                Context.LogDebugMessage(LogLevel.Verbose, "Copying value to NOTEPAD_fld_ActualNotes");
+                Context.LogDebugMessage(LogLevel.Trace, "Copying value to NOTEPAD_fld_ActualNotes");
                 item[ENotepadFields.NOTEPAD_fld_ActualNotes] = value;
             }
         }
 
         protected override object GetFieldValue(IBBNotepad item, NoteFields field) {
-            Context.LogDebugMessage(LogLevel.Verbose, $"Getting note field: Name='{field}'");
+            Context.LogDebugMessage(LogLevel.Trace, $"Getting note field: Name='{field}'");
             return item[ConvertFieldEnum(field)];
         }
 

@@ -17,13 +17,13 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Repositories
         /// </summary>
         public static ReadOnlyCollection<Financial> LoadConstituentFinancials(ILogger context, RESession session, int constituent_uid)
         {
-            context.LogDebugMessage(LogLevel.Audit, "Initialising CFinancials2 (Constituent UID = {0})", constituent_uid);
+            context.LogDebugMessage(LogLevel.Info, "Initialising CFinancials2 (Constituent UID = {0})", constituent_uid);
             var result = new DRAVOLIN.CFinancials2();
             result.Init(session.SessionContext, constituent_uid, DRAVOLIN.TopViewFilter_Financial2.tvf_Fin2_All, null, false);
 
             try
             {
-                context.LogDebugMessage(LogLevel.Audit, "Loading results");
+                context.LogDebugMessage(LogLevel.Info, "Loading results");
                 var finance_list = new List<Financial>();
 
                 // Each item is released right after it is read, so no COM reference outlives its
@@ -65,7 +65,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Repositories
             }
             finally
             {
-                context.LogDebugMessage(LogLevel.Audit, "Disposing CFinancials2");
+                context.LogDebugMessage(LogLevel.Info, "Disposing CFinancials2");
                 result.CloseDown();
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(result);
             }
@@ -77,7 +77,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Repositories
         /// </summary>
         public static Financial AddFinancial(ILogger context, RESession session, Financial item)
         {
-            context.LogDebugMessage(LogLevel.Audit, "Initialising CFinancial2");
+            context.LogDebugMessage(LogLevel.Info, "Initialising CFinancial2");
             var financial = new DRAVOLIN.CFinancial2();
             financial.Init(session.SessionContext);
 
@@ -99,17 +99,17 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Repositories
                     UpdateField(context, financial, DRAVOLIN.EFINANCIAL2Fields.FINANCIAL2_fld_ACCOUNT_NAME, "AccountName", item.AccountName);
                 }
 
-                context.LogDebugMessage(LogLevel.Audit, "Validating CFinancial2");
+                context.LogDebugMessage(LogLevel.Info, "Validating CFinancial2");
                 // Validate runs before Save, so that invalid data surfaces before anything is
                 // written.
                 financial.Validate();
 
-                context.LogDebugMessage(LogLevel.Audit, "Saving CFinancial2");
+                context.LogDebugMessage(LogLevel.Info, "Saving CFinancial2");
                 financial.Save();
 
                 // The ID is read only after Save, since the record has no ID until then.
                 item.Id = int.Parse((string)financial[DRAVOLIN.EFINANCIAL2Fields.FINANCIAL2_fld_ID]);
-                context.LogDebugMessage(LogLevel.Audit, "Financial ID = {0}", item.Id.ToString());
+                context.LogDebugMessage(LogLevel.Info, "Financial ID = {0}", item.Id.ToString());
 
                 return item;
             }
@@ -120,7 +120,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Repositories
             }
             finally
             {
-                context.LogDebugMessage(LogLevel.Audit, "Disposing CFinancial2");
+                context.LogDebugMessage(LogLevel.Info, "Disposing CFinancial2");
                 // The record is released whether or not the save succeeded.
                 financial.CloseDown();
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(financial);
@@ -129,7 +129,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Repositories
 
         private static void UpdateField(ILogger logger, DRAVOLIN.CFinancial2 financial, DRAVOLIN.EFINANCIAL2Fields field_id, string field_name, string field_value)
         {
-            logger.LogDebugMessage(LogLevel.Audit, "Setting {0}={1}", field_name, field_value);
+            logger.LogDebugMessage(LogLevel.Info, "Setting {0}={1}", field_name, field_value);
             financial[field_id] = field_value;
         }
     }

@@ -31,11 +31,11 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Utilities
             switch (barcode_value[0])
             {
                 case 'A':
-                    context.LogDebugMessage(LogLevel.Audit, "Parsing using Appeal Barcode Layout (with Appeal ID)");
+                    context.LogDebugMessage(LogLevel.Info, "Parsing using Appeal Barcode Layout (with Appeal ID)");
                     return AppealLayout(context, barcode_value);
 
                 case 'K':
-                    context.LogDebugMessage(LogLevel.Audit, "Parsing using Appeal Barcode Layout (with Package ID)");
+                    context.LogDebugMessage(LogLevel.Info, "Parsing using Appeal Barcode Layout (with Package ID)");
                     return PackageLayout(context, barcode_value);
 
                 default:

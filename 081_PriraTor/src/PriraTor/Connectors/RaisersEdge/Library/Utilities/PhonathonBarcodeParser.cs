@@ -28,11 +28,11 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Utilities
             // four-digit package layout; otherwise the five-digit appeal layout is used.
             if (char.ToUpperInvariant(barcode_value[13]) == 'P')
             {
-                context.LogDebugMessage(LogLevel.Audit, "Parsing using Phonathon Barcode Layout (with Package ID)");
+                context.LogDebugMessage(LogLevel.Info, "Parsing using Phonathon Barcode Layout (with Package ID)");
                 return PackageLayout(context, barcode_value);
             }
 
-            context.LogDebugMessage(LogLevel.Audit, "Parsing using Phonathon Barcode Layout (with Appeal ID)");
+            context.LogDebugMessage(LogLevel.Info, "Parsing using Phonathon Barcode Layout (with Appeal ID)");
             return AppealLayout(context, barcode_value);
         }
 

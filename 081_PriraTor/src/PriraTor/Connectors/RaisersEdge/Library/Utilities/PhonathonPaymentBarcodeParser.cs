@@ -31,11 +31,11 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Utilities
             // position 14 is parsed as a digit.
             if (char.ToUpperInvariant(barcode_value[13]) == 'P')
             {
-                context.LogDebugMessage(LogLevel.Audit, "Parsing using Phonathon Payment Barcode Layout (with Package ID)");
+                context.LogDebugMessage(LogLevel.Info, "Parsing using Phonathon Payment Barcode Layout (with Package ID)");
                 return PackageLayout(context, barcode_value);
             }
 
-            context.LogDebugMessage(LogLevel.Audit, "Parsing using Phonathon Payment Barcode Layout (with Appeal ID)");
+            context.LogDebugMessage(LogLevel.Info, "Parsing using Phonathon Payment Barcode Layout (with Appeal ID)");
             return AppealLayout(context, barcode_value);
         }
 

@@ -23,7 +23,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 		private void PromptToCompleteGift(CGift oGift,
 			ref bool bMarkAsCompleted)
 		{
-			_applicationContext.LogDebugMessage(LogLevel.Diagnostic, "PromptToCompleteGift event");
+			_applicationContext.LogDebugMessage(LogLevel.Trace, "PromptToCompleteGift event");
 			// Pumps the Windows Forms message queue so the interface keeps repainting while the
 			// API raises this prompt; the bMarkAsCompleted value is not changed.
 			Application.DoEvents();
@@ -31,7 +31,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 
 		private void PromptToAddSolicitor(ref bbVbMsgBoxResult eMsgBoxResult)
 		{
-			_applicationContext.LogDebugMessage(LogLevel.Diagnostic, "PromptToAddSolicitor event");
+			_applicationContext.LogDebugMessage(LogLevel.Trace, "PromptToAddSolicitor event");
 			Application.DoEvents();
 		}
 
@@ -39,14 +39,14 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 			ref bbVbMsgBoxResult eMsgBoxResult,
 			ref CGiftAppealPrompt oParams)
 		{
-			_applicationContext.LogDebugMessage(LogLevel.Diagnostic, "PromptToAddAppeal event");
+			_applicationContext.LogDebugMessage(LogLevel.Trace, "PromptToAddAppeal event");
 			Application.DoEvents();
 		}
 
 		private void PromptForAssignmentData(ref object oAssignment,
 			ref bool bAddSolicitor)
 		{
-			_applicationContext.LogDebugMessage(LogLevel.Diagnostic, "PromptForAssignmentData event");
+			_applicationContext.LogDebugMessage(LogLevel.Trace, "PromptForAssignmentData event");
 			Application.DoEvents();
 		}
 
@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 			bbVbMsgBoxStyle eMsgBoxIcon)
 		{
 			// Only this handler includes the message text in the log entry.
-			_applicationContext.LogDebugMessage(LogLevel.Diagnostic, "DisplayMessage event: {0}", sMsg);
+			_applicationContext.LogDebugMessage(LogLevel.Trace, "DisplayMessage event: {0}", sMsg);
 			Application.DoEvents();
 		}
 
@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 			ref bool bRemove,
 			ref bool bCancel)
 		{
-			_applicationContext.LogDebugMessage(LogLevel.Diagnostic, "Confirm matching gift requested. Forcing removal of matched gift");
+			_applicationContext.LogDebugMessage(LogLevel.Trace, "Confirm matching gift requested. Forcing removal of matched gift");
 			// Any matching gift the API asks to confirm is always removed; bCancel is left
 			// untouched, so the save is not cancelled.
 			bRemove = true;

@@ -101,7 +101,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
       }
       catch (Exception ex)
       {
-        e.Context.LogException(LogLevel.ERROR, ex);
+        e.Context.LogException(LogLevel.Error, ex);
         e.Context.LogUserErrorMessage(ex.Message);
         e.Cancel = true;
       }
@@ -152,7 +152,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
 
             // Get the short filename.
             string document_name = source_url.Substring(source_url.LastIndexOf('/') + 1);
-            document_name = FileSystemUtil.RemoveInvalidNameCharacters(document_name, context, LogLevel.TRACE);
+            document_name = FileSystemUtil.RemoveInvalidNameCharacters(document_name, context, LogLevel.Trace);
 
             returned_document_path = Path.Combine(target_folder, document_name);
 
@@ -161,7 +161,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
 
             if (FileSystemUtil.IsPathTooLong(returned_document_path))
             {
-              context.LogDebugMessage(LogLevel.WARNING, "Download path '" + returned_document_path + "' is too long, attempting to shorten path");
+              context.LogDebugMessage(LogLevel.Warning, "Download path '" + returned_document_path + "' is too long, attempting to shorten path");
 
               // Shortening may rewrite returned_document_path in place. If it fails, the download
               // stops before any file is created.
@@ -173,7 +173,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
 
             // Create a local file to download the document into.
-            context.LogDebugMessage(LogLevel.TRACE, "Opening file stream '" + returned_document_path + "'");
+            context.LogDebugMessage(LogLevel.Trace, "Opening file stream '" + returned_document_path + "'");
 
             // CreateNew throws if the file already exists, which ends up in the catch as an Error.
             // The stream is closed whether the download succeeds or fails.
@@ -206,7 +206,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
       }
       catch (Exception ex)
       {
-        context.LogException(LogLevel.ERROR, ex);
+        context.LogException(LogLevel.Error, ex);
         context.LogUserErrorMessage(ex.Message);
         return ActionResult.ActionResult_Error;
       }

@@ -148,7 +148,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
       {
         // Errors are logged and shown to the user, and the browse is cancelled, so nothing is
         // thrown back into the settings editor.
-        e.Context.LogException(LogLevel.ERROR, ex);
+        e.Context.LogException(LogLevel.Error, ex);
         e.Context.LogUserErrorMessage(ex.Message);
         e.Cancel = true;
       }
@@ -276,14 +276,14 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
 
                 case DialogResult.Cancel:
                   // User cancelled
-                  context.LogDebugMessage(LogLevel.TRACE, "User cancelled document profile dialog, cancelling document output.");
+                  context.LogDebugMessage(LogLevel.Trace, "User cancelled document profile dialog, cancelling document output.");
                   // A cancelled profile form skips this document instead of reporting an error.
                   return ActionResult.ActionResult_Skip;
 
                 // Any other dialog result is treated as a failure.
                 default:
                   // Shouldn't get here
-                  context.LogDebugMessage(LogLevel.ERROR, "Unexpected result from document profile dialog, cancelling document output.");
+                  context.LogDebugMessage(LogLevel.Error, "Unexpected result from document profile dialog, cancelling document output.");
                   context.LogUserErrorMessage("Document output could not be completed because of an unexpected error in the Document Details form.");
                   return ActionResult.ActionResult_Error;
               }
@@ -296,7 +296,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             string document_name = Path.ChangeExtension(document_title, Path.GetExtension(document_path));
             // Characters not allowed in file names are removed after the extension is applied, and
             // the removal is logged at TRACE.
-            document_name = FileSystemUtil.RemoveInvalidNameCharacters(document_name, context, LogLevel.TRACE);
+            document_name = FileSystemUtil.RemoveInvalidNameCharacters(document_name, context, LogLevel.Trace);
 
             return UploadDocumentToFolder(context, sharepoint, document_path, document_name, document_title, folder_url, document_references);
           }
@@ -311,7 +311,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
       {
         // Exceptions from either upload path are logged and end as an Error result rather than
         // propagating.
-        context.LogException(LogLevel.ERROR, ex);
+        context.LogException(LogLevel.Error, ex);
         context.LogUserErrorMessage("OutputDocument Ex: " + ex.Message);
         return ActionResult.ActionResult_Error;
       }
@@ -341,7 +341,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
         // On failure, the reason comes back in error, and uploaded_file is not used.
         if (connection.UploadNewVersion(document_url, document_path, comments, out uploaded_file, out error))
         {
-          context.LogDebugMessage(LogLevel.TRACE, "SharePoint output successful: " + uploaded_file.Url);
+          context.LogDebugMessage(LogLevel.Trace, "SharePoint output successful: " + uploaded_file.Url);
           // The new version is recorded as an IMPORT reference, the same type OutputDocument
           // checks when choosing VERSION mode.
           document_references.Add("DOCID", "Document URL", uploaded_file.Url, uploaded_file.Url, uploaded_file.Url, DocumentReferenceTypes.IMPORT);
@@ -356,7 +356,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
       }
       catch (Exception ex)
       {
-        context.LogException(LogLevel.ERROR, ex);
+        context.LogException(LogLevel.Error, ex);
         context.LogUserErrorMessage("UploadDocumentVersion Ex: " + ex.Message);
         return ActionResult.ActionResult_Error;
       }
@@ -401,7 +401,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
         // Make sure the folder exists, or try to create it.
         if (!connection.DocumentFolderExists(folder_url) && !connection.CreateFolders(folder_url))
         {
-          context.LogDebugMessage(LogLevel.ERROR, "Could not create/verify the destination folder: '" + folder_url + "'");
+          context.LogDebugMessage(LogLevel.Error, "Could not create/verify the destination folder: '" + folder_url + "'");
           context.LogUserErrorMessage("Could not create/verify the destination folder: '" + folder_url + "'");
           return ActionResult.ActionResult_Error;
         }
@@ -423,7 +423,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                                       DocumentUploadMethods.Add, out file_obj,
                                       out found_existing, out error))
         {
-          context.LogDebugMessage(LogLevel.TRACE, "SharePoint output successful: " + document_url);
+          context.LogDebugMessage(LogLevel.Trace, "SharePoint output successful: " + document_url);
           // The returned file URL, not the locally built one, is recorded as the reference.
           document_references.Add("DOCID", "Document URL", file_obj.Url, file_obj.Url, file_obj.Url, DocumentReferenceTypes.IMPORT);
 
@@ -437,7 +437,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
       }
       catch (Exception ex)
       {
-        context.LogException(LogLevel.ERROR, ex);
+        context.LogException(LogLevel.Error, ex);
         context.LogUserErrorMessage("UploadDocumentToFolder Ex: " + ex.Message);
         return ActionResult.ActionResult_Error;
       }

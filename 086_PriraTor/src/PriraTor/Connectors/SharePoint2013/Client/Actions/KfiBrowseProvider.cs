@@ -166,7 +166,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             DialogResult browse_result = browse_folders_form.ShowDialog(form_settings, context.OwnerWindow);
                             if (browse_result == DialogResult.OK)
                             {
-                                context.LogDebugMessage(LogLevel.FDBK_Trace, $"User selected folder {browse_folders_form.ChosenUrl}");
+                                context.LogDebugMessage(LogLevel.Trace, $"User selected folder {browse_folders_form.ChosenUrl}");
                                 display_values.Add(browse_folders_form.ChosenUrl);
                             }
 
@@ -201,7 +201,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                                 _lastSearchParameters.Comparison = form_settings.Comparison;
                                 _lastSearchParameters.SearchText = form_settings.SearchText;
                                 _lastSearchParameters.RowLimit = form_settings.RowLimit;
-                                context.LogDebugMessage(LogLevel.FDBK_Trace, $"User select folder {search_folders_form.ChosenUrl}");
+                                context.LogDebugMessage(LogLevel.Trace, $"User select folder {search_folders_form.ChosenUrl}");
                                 display_values.Add(search_folders_form.ChosenUrl);
                             }
 
@@ -219,17 +219,17 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             string column_lookup_setting = kfi_field_settings[COLUMN_LOOKUP].Value;
                             if (string.IsNullOrEmpty(column_lookup_setting))
                             {
-                                context.LogDebugMessage(LogLevel.FDBK_Debug, "Lookup column data has not been set yet, cancelling browse.");
+                                context.LogDebugMessage(LogLevel.Debug, "Lookup column data has not been set yet, cancelling browse.");
                                 context.LogUserErrorMessage($"No lookup column defined. Please choose a lookup column in the SharePoint tab of the KFI field editor dialog.");
                                 return ActionResult.Failure;
                             }
 
-                            context.LogDebugMessage(LogLevel.FDBK_Verbose, $"Unpacking lookup column settings: {column_lookup_setting}");
+                            context.LogDebugMessage(LogLevel.Trace, $"Unpacking lookup column settings: {column_lookup_setting}");
                             column_lookup_data = ColumnLookupSettingsParser.Unpack(column_lookup_setting);
                         }
                         catch (Exception ex)
                         {
-                            context.LogException(LogLevel.FDBK_Error, ex);
+                            context.LogException(LogLevel.Error, ex);
                             context.LogUserErrorMessage("Error reading the saved lookup column details.\r\nCannot identify which column to browse.");
                             return ActionResult.Failure;
                         }
@@ -237,7 +237,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                         SPColumn lookup_column = connection.GetColumnById(column_lookup_data.FolderURL, column_lookup_data.ColumnID);
                         if (lookup_column == null)
                         {
-                            context.LogDebugMessage(LogLevel.FDBK_Debug, $"Lookup column not found. '{column_lookup_data.ColumnName}', '{column_lookup_data.ColumnID}', '{column_lookup_data.FolderURL}'");
+                            context.LogDebugMessage(LogLevel.Debug, $"Lookup column not found. '{column_lookup_data.ColumnName}', '{column_lookup_data.ColumnID}', '{column_lookup_data.FolderURL}'");
                             context.LogUserErrorMessage($"Could not find the lookup column named '{column_lookup_data.ColumnName}'. Has it been deleted?\n\nPlease check the settings in the SharePoint tab of the KFI field editor dialog");
                             return ActionResult.Failure;
                         }
@@ -247,7 +247,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                         switch (lookup_column.SharePointType)
                         {
                             default:
-                                context.LogDebugMessage(LogLevel.FDBK_Debug, $"Unexpected column lookup type '{lookup_column.SharePointType}'");
+                                context.LogDebugMessage(LogLevel.Debug, $"Unexpected column lookup type '{lookup_column.SharePointType}'");
                                 break;
 
                             case "User":
@@ -275,7 +275,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                                     string field = lookup_column.LookupFieldName;
                                     if (!connection.GetFieldValuesFromList(site_url, list_id, field, out List<FieldListItem> list_items))
                                     {
-                                        context.LogDebugMessage(LogLevel.FDBK_Debug, $"Could not retrieve lookup list items. '{site_url}', '{list_id}', '{field}'");
+                                        context.LogDebugMessage(LogLevel.Debug, $"Could not retrieve lookup list items. '{site_url}', '{list_id}', '{field}'");
                                         return ActionResult.Failure;
                                     }
 
@@ -315,7 +315,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                                     string site_url = column_lookup_data.FolderURL;
                                     string display_offset = display_value;
                                     string hidden_offset = hidden_value;
-                                    context.LogDebugMessage(LogLevel.FDBK_Trace, $"Executing BrowseTaxonomyColumn");
+                                    context.LogDebugMessage(LogLevel.Trace, $"Executing BrowseTaxonomyColumn");
                                     ActionResult result = BrowseCode.BrowseTaxonomyColumn(context, connection, primary_form_position_setting, lookup_column, site_url, ref display_offset, ref hidden_offset);
                                     if (result == ActionResult.Success)
                                     {
@@ -364,7 +364,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                         }
 
                     default:
-                        context.LogDebugMessage(LogLevel.FDBK_Debug, $"Unexpected browse mode '{kfi_field_settings[BROWSE_METHOD].Value}'");
+                        context.LogDebugMessage(LogLevel.Debug, $"Unexpected browse mode '{kfi_field_settings[BROWSE_METHOD].Value}'");
                         break;
                 }
 
@@ -372,7 +372,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.FDBK_Error, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"ShowBrowseDialog Ex: {ex.Message}");
                 return ActionResult.Failure;
             }
@@ -398,7 +398,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                e.Context.LogException(LogLevel.FDBK_Error, ex);
+                e.Context.LogException(LogLevel.Error, ex);
                 e.Context.LogUserErrorMessage($"OnFieldSettingsInitialised Ex: {ex.Message}");
             }
         }
@@ -420,7 +420,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                e.Context.LogException(LogLevel.FDBK_Error, ex);
+                e.Context.LogException(LogLevel.Error, ex);
                 e.Context.LogUserErrorMessage($"OnFieldSettingChanging Ex: {ex.Message}");
             }
         }
@@ -453,14 +453,14 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             // to avoid complicating the interface with multiple sapi settings.
                             if (!string.IsNullOrEmpty(e.CurrentSetting.Value))
                             {
-                                e.Context.LogDebugMessage(LogLevel.FDBK_Verbose, $"Unpacking lookup column settings: {e.CurrentSetting.Value}");
+                                e.Context.LogDebugMessage(LogLevel.Trace, $"Unpacking lookup column settings: {e.CurrentSetting.Value}");
                                 find_site_column_settings = ColumnLookupSettingsParser.Unpack(e.CurrentSetting.Value);
                             }
                         }
                         catch (Exception ex)
                         {
-                            e.Context.LogException(LogLevel.FDBK_Error, ex);
-                            e.Context.LogDebugMessage(LogLevel.FDBK_Debug, $"Could not parse lookup column settings");
+                            e.Context.LogException(LogLevel.Error, ex);
+                            e.Context.LogDebugMessage(LogLevel.Debug, $"Could not parse lookup column settings");
                             // and continue
                         }
 
@@ -489,7 +489,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                                 find_site_column_settings.ColumnName = choose_lookup_column.SelectedColumnName;
                                 find_site_column_settings.ContentTypeID = choose_lookup_column.SelectedContentTypeID;
                                 find_site_column_settings.ContentTypeName = choose_lookup_column.SelectedContentTypeName;
-                                e.Context.LogDebugMessage(LogLevel.FDBK_Verbose, $"User selected column: {find_site_column_settings.ColumnName}");
+                                e.Context.LogDebugMessage(LogLevel.Trace, $"User selected column: {find_site_column_settings.ColumnName}");
                                 // The whole selection is packed into one string so a single
                                 // setting can hold folder, column and content type details;
                                 // ShowBrowseDialog unpacks the same format.
@@ -506,7 +506,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             DialogResult browse_result = browse_folders_form.ShowDialog(form_settings, e.Context.OwnerWindow);
                             if (browse_result == DialogResult.OK)
                             {
-                                e.Context.LogDebugMessage(LogLevel.FDBK_Verbose, $"User selected folder: {browse_folders_form.ChosenUrl}");
+                                e.Context.LogDebugMessage(LogLevel.Trace, $"User selected folder: {browse_folders_form.ChosenUrl}");
                                 e.NewValue = browse_folders_form.ChosenUrl;
                             }
                         }
@@ -525,7 +525,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                e.Context.LogException(LogLevel.FDBK_Error, ex);
+                e.Context.LogException(LogLevel.Error, ex);
                 e.Context.LogUserErrorMessage($"OnFieldSettingBrowsing Ex: {ex.Message}");
                 e.Cancel = true;
             }
@@ -617,18 +617,18 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                 // If we have an existing list, preserve the selections
                 if (lookup_column.UnpackValue(hidden_value, ref current_display_values, ref current_hidden_values))
                 {
-                    context.LogDebugMessage(LogLevel.FDBK_Trace, $"Setting previously-selected value of {hidden_value}");
+                    context.LogDebugMessage(LogLevel.Trace, $"Setting previously-selected value of {hidden_value}");
                 }
                 else
                 {
-                    context.LogDebugMessage(LogLevel.FDBK_Debug, $"Failed to unpack Sharepoint field value '{hidden_value}'");
+                    context.LogDebugMessage(LogLevel.Debug, $"Failed to unpack Sharepoint field value '{hidden_value}'");
                 }
             }
             else if (lookup_column.HasDefaultValue)
             {
                 // Otherwise, set the current value to the default, if there is one
                 current_display_values = new[] { lookup_column.DefaultValue };
-                context.LogDebugMessage(LogLevel.FDBK_Trace, $"Setting column default value of {lookup_column.DefaultValue}");
+                context.LogDebugMessage(LogLevel.Trace, $"Setting column default value of {lookup_column.DefaultValue}");
             }
 
             // Show the dialog
@@ -664,7 +664,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                     // carries enough to rebuild the previous selection next time through
                     // UnpackValue.
                     hidden_value = lookup_column.PackValue(current_display_values, current_hidden_values);
-                    context.LogDebugMessage(LogLevel.FDBK_Verbose, $"Lookup value chosen {display_value} : {hidden_value}");
+                    context.LogDebugMessage(LogLevel.Trace, $"Lookup value chosen {display_value} : {hidden_value}");
                     return ActionResult.Success;
                 }
                 else

@@ -224,7 +224,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                     // looked up from a known folder and content type.
                     if (string.IsNullOrWhiteSpace(folder) || string.IsNullOrWhiteSpace(content_type_name))
                     {
-                        context.LogDebugMessage(LogLevel.Warnings, "The Folder and Content Type fields must contain a static value before auto-populating fields will work.");
+                        context.LogDebugMessage(LogLevel.Warning, "The Folder and Content Type fields must contain a static value before auto-populating fields will work.");
                         context.LogUserErrorMessage("The Folder and Content Type fields must contain a static value before auto-populating fields will work.");
                         return ActionResult.Failure;
                     }
@@ -233,7 +233,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                     var content_type = content_types.Find(content_type_name);
                     if (content_type == null)
                     {
-                        context.LogDebugMessage(LogLevel.Warnings, $"Could not find content type '{content_type_name}'.");
+                        context.LogDebugMessage(LogLevel.Warning, $"Could not find content type '{content_type_name}'.");
                         context.LogUserErrorMessage($"Could not find content type '{content_type_name}'.");
                         return ActionResult.Failure;
                     }
@@ -311,7 +311,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Errors, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"Get custom upload fields failed - {ex.Message}");
                 return ActionResult.Failure;
             }
@@ -359,7 +359,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             var folder = current_field_set.Fields[FOLDER].Value;
                             if (string.IsNullOrWhiteSpace(folder))
                             {
-                                context.LogDebugMessage(LogLevel.Warnings, "Cannot browse for content types before the SharePoint destination folder is set");
+                                context.LogDebugMessage(LogLevel.Warning, "Cannot browse for content types before the SharePoint destination folder is set");
                                 context.LogUserErrorMessage("The Folder field must be populated with a static document folder path\r\nbefore browsing for a content type");
                                 return ActionResult.Failure;
                             }
@@ -395,14 +395,14 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
 
                             if (string.IsNullOrWhiteSpace(doc_folder))
                             {
-                                context.LogDebugMessage(LogLevel.Warnings, "Cannot browse custom field before the SharePoint destination folder is set");
+                                context.LogDebugMessage(LogLevel.Warning, "Cannot browse custom field before the SharePoint destination folder is set");
                                 context.LogUserErrorMessage("The Folder field must be populated with a static document folder path\r\nbefore browsing the current field.");
                                 return ActionResult.Failure;
                             }
 
                             if (string.IsNullOrWhiteSpace(doc_content_type_name))
                             {
-                                context.LogDebugMessage(LogLevel.Warnings, "Cannot browse custom field before the SharePoint content type is set");
+                                context.LogDebugMessage(LogLevel.Warning, "Cannot browse custom field before the SharePoint content type is set");
                                 context.LogUserErrorMessage("The ContentType field must be populated with a static content type name\r\nbefore browsing the current field.");
                                 return ActionResult.Failure;
                             }
@@ -410,7 +410,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             var content_type = connection.GetContentTypes(doc_folder).Find(doc_content_type_name);
                             if (content_type == null)
                             {
-                                context.LogDebugMessage(LogLevel.Warnings, $"Unable to find the specified content type name: " + doc_content_type_name);
+                                context.LogDebugMessage(LogLevel.Warning, $"Unable to find the specified content type name: " + doc_content_type_name);
                                 context.LogUserErrorMessage("A valid content type must be specified before browsing the current field.");
                                 return ActionResult.Failure;
                             }
@@ -420,7 +420,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             var column = content_type.GetColumnByName(field_name);
                             if (column == null)
                             {
-                                context.LogDebugMessage(LogLevel.Warnings, $"Unable to find the specified column name: " + field_name);
+                                context.LogDebugMessage(LogLevel.Warning, $"Unable to find the specified column name: " + field_name);
                                 context.LogUserErrorMessage("The current field could not be matched on the specified content type.");
                                 return ActionResult.Failure;
                             }
@@ -445,7 +445,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Errors, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("BrowseStaticFieldValue Ex: " + ex.Message);
                 return ActionResult.Failure;
             }
@@ -578,11 +578,11 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                     var destination_library = connection.DocumentLibraryFromURL(info.AbsoluteUri);
                     if (destination_library == null)
                     {
-                        context.LogDebugMessage(LogLevel.Errors, $"Could not find a document library containing folder '{document_url}'");
+                        context.LogDebugMessage(LogLevel.Error, $"Could not find a document library containing folder '{document_url}'");
                         context.LogUserErrorMessage($"Could not find a document library containing folder '{document_url}'");
                         return ActionResult.Failure;
                     }
-                    context.LogDebugMessage(LogLevel.VerboseErrors, string.Format("Document library ID is '{0}'", destination_library.Id));
+                    context.LogDebugMessage(LogLevel.Error, string.Format("Document library ID is '{0}'", destination_library.Id));
                     string final_document_folder_path;
                     bool destination_is_a_file, document_metadata_only;
                     SPFile destination_file_info;
@@ -659,12 +659,12 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             // name rules before any upload is attempted.
                             if (!SPHelper.IsDocumentNameValid(document_name))
                             {
-                                context.LogDebugMessage(LogLevel.Errors, $"Unable to upload document. The name must not include characters: # % & * : < > ? \\ / {{ | }} ~");
+                                context.LogDebugMessage(LogLevel.Error, $"Unable to upload document. The name must not include characters: # % & * : < > ? \\ / {{ | }} ~");
                                 context.LogUserErrorMessage($"Unable to upload document. The name must not include characters: # % & * : < > ? \\ / {{ | }} ~");
                                 return ActionResult.Failure;
                             }
                             document_url = SPHelper.UrlJoin(final_document_folder_path, document_name);
-                            context.LogDebugMessage(LogLevel.VerboseErrors, "Using document url '" + document_url + "'");
+                            context.LogDebugMessage(LogLevel.Error, "Using document url '" + document_url + "'");
                         }
 
                         // This check uses the final document URL. Under AbortUpload, an existing
@@ -672,7 +672,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                         // is written.
                         if (settings.NamingConflictAction == NamingConflictActions.AbortUpload && connection.TryGetDocumentInfo(destination_library.Id, document_url, out destination_file_info))
                         {
-                            context.LogDebugMessage(LogLevel.Warnings, $"Cannot upload to {document_url}, a document already exists with the same name");
+                            context.LogDebugMessage(LogLevel.Warning, $"Cannot upload to {document_url}, a document already exists with the same name");
                             context.LogUserErrorMessage($"Cannot upload to {document_url}, a document already exists with the same name");
                             return ActionResult.Failure;
                         }
@@ -682,7 +682,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
 
                         if (!FormatUploadTargetFields(context, upload_field_definitions, out List<MetadataField> formatted_fields))
                         {
-                            context.LogDebugMessage(LogLevel.Errors, "Unable to format upload fields. Exiting upload");
+                            context.LogDebugMessage(LogLevel.Error, "Unable to format upload fields. Exiting upload");
                             return ActionResult.Failure;
                         }
 
@@ -727,7 +727,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Errors, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage($"Upload failed - {ex.Message}");
                 return ActionResult.Failure;
             }
@@ -753,14 +753,14 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
 
                 if (!FormatUploadTargetFields(context, document_set_metadata_fields, out List<MetadataField> formatted_fields))
                 {
-                    context.LogDebugMessage(LogLevel.Errors, "Unable to format upload fields. Exiting upload");
+                    context.LogDebugMessage(LogLevel.Error, "Unable to format upload fields. Exiting upload");
                     return false;
                 }
 
                 //set up upload information
                 if (!connection.CreateDocumentSet(document_set_url, document_set_content_type, formatted_fields))
                 {
-                    context.LogDebugMessage(LogLevel.Errors, $"Could not create/verify the destination documentset: '{document_set_url}'");
+                    context.LogDebugMessage(LogLevel.Error, $"Could not create/verify the destination documentset: '{document_set_url}'");
                     context.LogUserErrorMessage($"Could not create/verify the destination documentset: '{document_set_url}'");
                     return false;
                 }
@@ -784,7 +784,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             {
                 if (!create_missing_folders)
                 {
-                    context.LogDebugMessage(LogLevel.Errors, $"SharePoint folder does not exist: '{target_url}'");
+                    context.LogDebugMessage(LogLevel.Error, $"SharePoint folder does not exist: '{target_url}'");
                     context.LogUserErrorMessage($"SharePoint folder does not exist: '{target_url}'");
                     return false;
                 }
@@ -793,7 +793,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
 
                 if (!connection.CreateFolders(target_url))
                 {
-                    context.LogDebugMessage(LogLevel.Errors, $"Could not create/verify the destination folder: '{target_url}'");
+                    context.LogDebugMessage(LogLevel.Error, $"Could not create/verify the destination folder: '{target_url}'");
                     context.LogUserErrorMessage($"Could not create/verify the destination folder: '{target_url}'");
                     return false;
                 }
@@ -814,7 +814,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                 // the workflows after it.
                 if (String.IsNullOrEmpty(workflow_name))
                 {
-                    context.LogDebugMessage(LogLevel.VerboseErrors, "Skipping workflow, no name was supplied");
+                    context.LogDebugMessage(LogLevel.Error, "Skipping workflow, no name was supplied");
                     return true;
                 }
 
@@ -826,7 +826,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                     // also falls back to List.
                     if (!String.IsNullOrEmpty(workflow_type_name) && !EnumUtil.TryGetValue(workflow_type_name, out workflowAssociationType))
                     {
-                        context.LogDebugMessage(LogLevel.Warnings, $"Unable to parse workflow type '{workflow_type_name}', defaulting to 'List'");
+                        context.LogDebugMessage(LogLevel.Warning, $"Unable to parse workflow type '{workflow_type_name}', defaulting to 'List'");
                         workflowAssociationType = Library.Workflow.WorkflowAssociationTypes.List;
                     }
                 }
@@ -867,7 +867,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                 if (is2010Workflow)
                 {
                     var failure_reason = "";
-                    context.LogDebugMessage(LogLevel.VerboseErrors, "Attempting start SP 2010 workflow: " + workflow_name);
+                    context.LogDebugMessage(LogLevel.Error, "Attempting start SP 2010 workflow: " + workflow_name);
                     if (!connection.StartSP2010Workflow(document_info, workflowAssociationType, workflow_name, content_type, parameters, out failure_reason))
                     {
                         context.LogUserErrorMessage("Start 2010 workflow '" + workflow_name + "' failed.\n\nError = " + failure_reason);
@@ -877,7 +877,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                 else
                 {
                     var failure_reason = "";
-                    context.LogDebugMessage(LogLevel.VerboseErrors, "Attempting start SP 2013 workflow: " + workflow_name);
+                    context.LogDebugMessage(LogLevel.Error, "Attempting start SP 2013 workflow: " + workflow_name);
                     if (!connection.StartSP2013Workflow(document_info, workflowAssociationType, workflow_name, content_type, parameters, out failure_reason))
                     {
                         context.LogUserErrorMessage("Start 2013 workflow '" + workflow_name + "' failed.\n\nError = " + failure_reason);
@@ -889,7 +889,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Errors, ex);
+                context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage("Start workflow '" + workflow_name + "' failed. Error = " + ex.Message);
                 return false;
             }
@@ -920,12 +920,12 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             field_name = field_name.Replace(DOCUMENT_SET_FIELD_PREFIX, "");
                         }
                         var field_value = FormatUploadFieldValue(upload_field);
-                        context.LogDebugMessage(LogLevel.VerboseErrors, "Adding metadata field: Name='" + field_name + "'; FormattedValue='" + field_value + "'");
+                        context.LogDebugMessage(LogLevel.Error, "Adding metadata field: Name='" + field_name + "'; FormattedValue='" + field_value + "'");
                         formatted_fields.Add(new MetadataField(field_name, upload_field.SelectedType, field_value));
                     }
                     catch (Exception ex)
                     {
-                        context.LogException(LogLevel.Errors, ex);
+                        context.LogException(LogLevel.Error, ex);
                         context.LogUserErrorMessage(ex.Message);
                         return false;
                     }

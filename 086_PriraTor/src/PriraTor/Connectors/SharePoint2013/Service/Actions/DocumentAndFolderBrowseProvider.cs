@@ -116,7 +116,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                     // marked unselectable.
                     var node_result =  ConvertToBrowseNode(node, can_select);
 
-                    return new GetNodeResult(StatusCodes.OK, node_result);
+                    return new GetNodeResult(StatusCodes.Success, node_result);
                 }
             }
             catch (ConnectionException e)
@@ -204,7 +204,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                         return ConvertToBrowseNode(child, select);
                     } );
 
-                    return new GetChildrenResult(StatusCodes.OK, node_properties, node_result);
+                    return new GetChildrenResult(StatusCodes.Success, node_properties, node_result);
                 }
             }
             catch (ConnectionException e)

@@ -52,7 +52,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
             search_settings.AddTextSetting(LIST_URL, "List URL", "The URL of the List to search", TextBoxValidations.None, "");
             // NumbersOnly validation applies in the portal, but the value is still parsed with a
             // fallback of 200 when read.
-            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.NumbersOnly, "200");
+            search_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", TextBoxValidations.Integer, "200");
 
             // Returning true means these settings change the node results, so they are taken into
             // account when the search runs.
@@ -116,7 +116,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                 // block have ended; an exception it throws then is not caught
                                 // here.
                                 IEnumerable<SearchNode> nodes = client.SearchForNodes(parent_id, new SPNodeType[] { SPNodeType.File }, SearchQueryToSearchFilter(search_query), max_results).Select(item => ConvertToSearchNode(item));
-                                return new SearchNodesResult(StatusCodes.OK, properties, nodes);
+                                return new SearchNodesResult(StatusCodes.Success, properties, nodes);
                             }
                         case FOLDERS:
                             {
@@ -126,7 +126,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                 properties.Add(new NodeProperty("ServerRelativeUrl", "Server Relative URL", Sdk.Service.Actions.NodePropertyTypes.String));
                                 properties.Add(new NodeProperty("Uid", "Unique ID", Sdk.Service.Actions.NodePropertyTypes.String));
                                 IEnumerable<SearchNode> nodes = client.SearchForNodes(parent_id, new SPNodeType[] { SPNodeType.Folder }, SearchQueryToSearchFilter(search_query), max_results).Select(item => ConvertToSearchNode(item));
-                                return new SearchNodesResult(StatusCodes.OK, properties, nodes);
+                                return new SearchNodesResult(StatusCodes.Success, properties, nodes);
                             }
                         case FILES_AND_FOLDERS:
                             {
@@ -136,12 +136,12 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                 properties.Add(new NodeProperty("ServerRelativeUrl", "Server Relative URL", Sdk.Service.Actions.NodePropertyTypes.String));
                                 properties.Add(new NodeProperty("Uid", "Unique ID", Sdk.Service.Actions.NodePropertyTypes.String));
                                 IEnumerable<SearchNode> nodes = client.SearchForNodes(parent_id, new SPNodeType[] { SPNodeType.File, SPNodeType.Folder }, SearchQueryToSearchFilter(search_query), max_results).Select(item => ConvertToSearchNode(item));
-                                return new SearchNodesResult(StatusCodes.OK, properties, nodes);
+                                return new SearchNodesResult(StatusCodes.Success, properties, nodes);
                             }
                         default:
                             // UnknownError is used for an unsupported type, as there is no more
                             // specific status code in use here.
-                            return new SearchNodesResult(StatusCodes.UnknownError, $"Search type '{search_query.TypeId}' is not supported");
+                            return new SearchNodesResult(StatusCodes.Error, $"Search type '{search_query.TypeId}' is not supported");
                     }
                 }
             }
@@ -154,7 +154,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 // Every other exception is logged before its message is returned, so the caller
                 // gets a result and never an exception.
                 context.LogException(LogLevel.Error, ex);
-                return new SearchNodesResult(StatusCodes.UnknownError, ex.Message);
+                return new SearchNodesResult(StatusCodes.Error, ex.Message);
             }
         }
         #endregion
@@ -198,10 +198,10 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
             // An operator other than AND or OR leaves the group operator at its default value.
             switch (search_query.Operator)
             {
-                case Sdk.Service.Actions.Search.LogicalOperators.AND:
+                case Sdk.Service.Actions.Search.LogicalOperators.And:
                     result.Operator = Library.Search.LogicalOperators.AND;
                     break;
-                case Sdk.Service.Actions.Search.LogicalOperators.OR:
+                case Sdk.Service.Actions.Search.LogicalOperators.Or:
                     result.Operator = Library.Search.LogicalOperators.OR;
                     break;
             }
@@ -232,16 +232,16 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 // map the operators
                 switch (filter.Operator)
                 {
-                    case Sdk.Service.Actions.Search.FilterOperators.CONTAINS:
+                    case Sdk.Service.Actions.Search.FilterOperators.Contains:
                         result.Items.Add(FieldSearchFilter.Contains(field_name, filter.Value));
                         break;
-                    case Sdk.Service.Actions.Search.FilterOperators.STARTS_WITH:
+                    case Sdk.Service.Actions.Search.FilterOperators.StartsWith:
                         result.Items.Add(FieldSearchFilter.StartsWith(field_name, filter.Value));
                         break;
-                    case Sdk.Service.Actions.Search.FilterOperators.ENDS_WITH:
+                    case Sdk.Service.Actions.Search.FilterOperators.EndsWith:
                         result.Items.Add(FieldSearchFilter.EndsWith(field_name, filter.Value));
                         break;
-                    case Sdk.Service.Actions.Search.FilterOperators.EQUAL:
+                    case Sdk.Service.Actions.Search.FilterOperators.Equals:
                         result.Items.Add(FieldSearchFilter.IsEqualTo(field_name, filter.Value));
                         break;
                 }

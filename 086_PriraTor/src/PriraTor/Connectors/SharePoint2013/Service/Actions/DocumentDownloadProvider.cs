@@ -53,7 +53,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                             // no bytes.
                             memory_stream.Position = 0;
 
-                            return new GetContentStreamResult(StatusCodes.OK, "")
+                            return new GetContentStreamResult(StatusCodes.Success, "")
                             {
                                 FileName = client.ExtractFileName(node_id),
                                 ContentStream = memory_stream,

@@ -62,7 +62,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
             upload_field_set.AllowArbitraryFieldNameEntry = true;
             // Folder must be given as a static value, because GetCustomUploadFieldsAsync reads it
             // at configuration time to look up content types.
-            upload_field_set.AddField(FOLDER, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.Static);
+            upload_field_set.AddField(FOLDER, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.None);
             upload_field_set.AddField(DOCUMENT_TO_REPLACE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 0, 0, ValueRequiredTypes.None);
             upload_field_set.AddField(DOCUMENT_SET, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.None);
             upload_field_set.AddField(DOCUMENT_SET_CONTENT_TYPE, "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 0, ValueRequiredTypes.None);
@@ -113,7 +113,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                     {
                         context.LogDebugMessage(LogLevel.Warning,
                             "The Folder and Content Type fields must contain a static value before auto-populating fields will work.");
-                        return new ActionResult(StatusCodes.Fail,
+                        return new ActionResult(StatusCodes.Error,
                             "The Folder and Content Type fields must contain a static value before auto-populating fields will work.");
                     }
 
@@ -123,7 +123,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                     if (selected_content_type == null)
                     {
                         context.LogDebugMessage(LogLevel.Warning, $"Could not find content type '{content_type}'.");
-                        return new ActionResult(StatusCodes.Fail, $"Could not find content type '{content_type}'.");
+                        return new ActionResult(StatusCodes.Error, $"Could not find content type '{content_type}'.");
                     }
 
                     foreach (var column in selected_content_type.Columns)
@@ -155,7 +155,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
 
                         var selectable = new[] { column.PluginType };
                         // A required column needs a static value in the configuration.
-                        var required = column.Required ? ValueRequiredTypes.Static : ValueRequiredTypes.None;
+                        var required = column.Required ? ValueRequiredTypes.None : ValueRequiredTypes.None;
                         
                         // Fields the user has already defined are kept, and their settings are not
                         // overwritten by the column definition.
@@ -199,7 +199,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                             context.LogDebugMessage(LogLevel.Trace, $"Adding field '{column.DisplayName}', type '{column.SharePointType}'");
 
                             var selectable = new[] { column.PluginType };
-                            var required = column.Required ? ValueRequiredTypes.Static : ValueRequiredTypes.None;
+                            var required = column.Required ? ValueRequiredTypes.None : ValueRequiredTypes.None;
 
                             // The prefix separates document set columns from document columns of
                             // the same name. FormatUploadTargetFields strips it off again before
@@ -223,7 +223,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.Fail, $"GetCustomUploadFieldsAsync Ex: {ex.Message}");
+                return new ActionResult(StatusCodes.Error, $"GetCustomUploadFieldsAsync Ex: {ex.Message}");
             }
         }
 
@@ -338,10 +338,10 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                     if (file_library == null)
                     {
                         context.LogDebugMessage(LogLevel.Error, $"Could not find a document library containing folder '{target_url}'");
-                        return new ActionResult(StatusCodes.Fail, $"Could not find a document library containing folder '{target_url}'");
+                        return new ActionResult(StatusCodes.Error, $"Could not find a document library containing folder '{target_url}'");
                     }
                     
-                    context.LogDebugMessage(LogLevel.Verbose, $"Document library ID is '{file_library.Id}'");
+                    context.LogDebugMessage(LogLevel.Trace, $"Document library ID is '{file_library.Id}'");
 
                     string action_target_url;
                     bool target_is_valid_document_folder;
@@ -392,7 +392,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                 // reported as the result instead of a document, because nothing is
                                 // uploaded.
                                 document_references.Add("DOCFOLDERID", "Document Folder URL", target_url,
-                                    target_url, target_url, DocumentReferenceTypes.Folder);
+                                    target_url, target_url, DocumentReferenceTypes.DocumentUri);
                             }
                         }
                         else
@@ -412,7 +412,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                 if (settings.BypassDocumentUpload)
                                 {
                                     document_references.Add("DOCSETID", "Document Set URL", action_target_url,
-                                        action_target_url, action_target_url, DocumentReferenceTypes.Folder);
+                                        action_target_url, action_target_url, DocumentReferenceTypes.DocumentUri);
                                 }
                             }
                             else
@@ -435,12 +435,12 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                             {
                                 context.LogDebugMessage(LogLevel.Error,
                                     @"Unable to upload document. The name must not include characters: # % & * : < > ? \ / { | } ~");
-                                return new ActionResult(StatusCodes.Fail,
+                                return new ActionResult(StatusCodes.Error,
                                     @"Unable to upload document. The name must not include characters: # % & * : < > ? \ / { | } ~");
                             }
 
                             target_url = SPHelper.UrlJoin(target_url, document_name);
-                            context.LogDebugMessage(LogLevel.Verbose, $"Using document url '{target_url}'");
+                            context.LogDebugMessage(LogLevel.Trace, $"Using document url '{target_url}'");
                         }
 
                         // Abort on naming conflicts (if configured)
@@ -453,7 +453,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                             {
                                 context.LogDebugMessage(LogLevel.Warning,
                                     $"Cannot upload to {target_url}, a document already exists with the same name");
-                                return new ActionResult(StatusCodes.Fail, $"Cannot upload to {target_url}, a document already exists with the same name");
+                                return new ActionResult(StatusCodes.Error, $"Cannot upload to {target_url}, a document already exists with the same name");
                             }
                         }
 
@@ -463,7 +463,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                         {
                             context.LogDebugMessage(LogLevel.Error,
                                 "Unable to format upload fields. Exiting upload");
-                            return new ActionResult(StatusCodes.Fail, error_message);
+                            return new ActionResult(StatusCodes.Error, error_message);
                         }
 
                         var errors = new List<string>();
@@ -499,7 +499,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                         {
                             // document_info is only read on success, where the upload produced it.
                             document_references.Add("DOCID", "Document URL", document_info.Url,
-                                document_info.Url, document_info.Url, DocumentReferenceTypes.Uri);
+                                document_info.Url, document_info.Url, DocumentReferenceTypes.DocumentUri);
                             return new ActionResult(StatusCodes.Success);
                         }
 
@@ -513,7 +513,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                         }
 
                         // Return the combined errors
-                        return new ActionResult(StatusCodes.Fail, errors);
+                        return new ActionResult(StatusCodes.Error, errors);
                     }
                     
                     return new ActionResult(StatusCodes.Success);
@@ -526,7 +526,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.Fail, $"UploadDocumentAsync Ex: {ex.Message}");
+                return new ActionResult(StatusCodes.Error, $"UploadDocumentAsync Ex: {ex.Message}");
             }
         }
         
@@ -627,14 +627,14 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 if (!FormatUploadTargetFields(context, document_set_metadata_fields, out var formatted_fields, out var error_message))
                 {
                     context.LogDebugMessage(LogLevel.Error, "Unable to format upload fields. Exiting upload");
-                    return new ActionResult(StatusCodes.Fail, error_message);
+                    return new ActionResult(StatusCodes.Error, error_message);
                 }
                 
                 if (!connection.CreateDocumentSet(document_set_url, document_set_content_type, null))
                 {
                     context.LogDebugMessage(LogLevel.Error,
                         $"Could not create/verify the destination documentset: '{document_set_url}'");
-                    return new ActionResult(StatusCodes.Fail, $"Could not create/verify the destination documentset: '{document_set_url}'");
+                    return new ActionResult(StatusCodes.Error, $"Could not create/verify the destination documentset: '{document_set_url}'");
                 }
 
                 context.LogDebugMessage(LogLevel.Trace, $"DocumentSet creation succeeded.");
@@ -652,7 +652,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 if (!create_missing_folders)
                 {
                     context.LogDebugMessage(LogLevel.Error, $"SharePoint folder does not exist: '{target_url}'");
-                    return new ActionResult(StatusCodes.Fail, $"SharePoint folder does not exist: '{target_url}'");
+                    return new ActionResult(StatusCodes.Error, $"SharePoint folder does not exist: '{target_url}'");
                 }
 
                 context.LogDebugMessage(LogLevel.Trace, $"Creating folder '{target_url}'");
@@ -660,7 +660,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 {
                     context.LogDebugMessage(LogLevel.Error,
                         $"Could not create/verify the destination folder: '{target_url}'");
-                    return new ActionResult(StatusCodes.Fail, $"Could not create/verify the destination folder: '{target_url}'");
+                    return new ActionResult(StatusCodes.Error, $"Could not create/verify the destination folder: '{target_url}'");
                 }
 
                 context.LogDebugMessage(LogLevel.Trace, $"Folder creation succeeded.");
@@ -685,7 +685,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 // entry does not fail the upload.
                 if (string.IsNullOrEmpty(workflow_name))
                 {
-                    context.LogDebugMessage(LogLevel.Verbose, "Skipping workflow, no name was supplied");
+                    context.LogDebugMessage(LogLevel.Trace, "Skipping workflow, no name was supplied");
                     return true;
                 }
 
@@ -748,7 +748,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 // Execute workflow.
                 if (version_2010)
                 {
-                    context.LogDebugMessage(LogLevel.Verbose, $"Attempting start SP 2010 workflow: {workflow_name}");
+                    context.LogDebugMessage(LogLevel.Trace, $"Attempting start SP 2010 workflow: {workflow_name}");
 
                     if (!connection.StartSP2010Workflow(document_info, association_type, workflow_name, content_type, parameters, out var error))
                     {
@@ -758,7 +758,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 }
                 else
                 {
-                    context.LogDebugMessage(LogLevel.Verbose, $"Attempting start SP 2013 workflow: {workflow_name}");
+                    context.LogDebugMessage(LogLevel.Trace, $"Attempting start SP 2013 workflow: {workflow_name}");
 
                     if (!connection.StartSP2013Workflow(document_info, association_type, workflow_name, content_type, parameters, out var error))
                     {
@@ -800,7 +800,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                     }
 
                     var formatted_value = FormatUploadFieldValue(field);
-                    context.LogDebugMessage(LogLevel.Verbose, $"Adding metadata field: Name='{field_name}'; FormattedValue='{formatted_value}'");
+                    context.LogDebugMessage(LogLevel.Trace, $"Adding metadata field: Name='{field_name}'; FormattedValue='{formatted_value}'");
 
                     formatted_fields.Add(new MetadataField(field_name, field.SelectedType, formatted_value));
                 }

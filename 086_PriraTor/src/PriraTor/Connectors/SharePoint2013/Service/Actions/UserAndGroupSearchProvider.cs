@@ -77,7 +77,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                         MAX_RESULTS,
                         "Max Results",
                         "Specify the maximum number of results that search can return",
-                        TextBoxValidations.MustBeInteger,
+                        TextBoxValidations.Integer,
                         "200");
             return true;
 
@@ -102,7 +102,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                 }
 
                 var search_fields = new List<SearchField>();
-                search_fields.Add(new SearchField("Name", "Name", new[] { FilterOperators.StringLike }, ""));
+                search_fields.Add(new SearchField("Name", "Name", new[] { FilterOperators.Contains }, ""));
                 // The type id and name are the raw Search Type setting value, so the switch in
                 // SearchNodesAsync matches on the same three constants.
                 var search_type = new SearchType(search_type_id, search_type_id, search_fields);

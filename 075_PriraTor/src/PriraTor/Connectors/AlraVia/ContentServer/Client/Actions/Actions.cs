@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                 if (!clientResult.Success)
                 {
                     context.LogUserErrorMessage(clientResult.ErrorMessage);
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 using (ChooseFromList_Form lookupForm = new ChooseFromList_Form(context, client))
@@ -110,14 +110,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                 }
 
                 // Reached both when the dialog is dismissed without OK and after it is disposed.
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
 
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -255,14 +255,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                     }
                 }
 
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
 
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
     }
@@ -462,14 +462,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                     }
                 }
 
-                return ActionResult.Cancelled;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex, false);
 
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
     }

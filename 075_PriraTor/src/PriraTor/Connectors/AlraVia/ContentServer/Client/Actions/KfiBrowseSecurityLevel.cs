@@ -109,12 +109,12 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
             }
             catch (Exception ex)
             {
-                // Errors are logged, shown to the user, and turned into ActionResult.Exception so
+                // Errors are logged, shown to the user, and turned into ActionResult.Error so
                 // the caller never sees the exception.
                 context.LogException(LogLevel.Warning, ex, false);
                 context.LogUserErrorMessage(ex.Message);
 
-                return ActionResult.Exception;
+                return ActionResult.Error;
             }
 
             //	Cancelled by user

@@ -227,7 +227,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
 				context.LogException (LogLevel.Warning, ex, false);
 				context.LogUserErrorMessage (ex.Message);
 
-				return ActionResult.Exception;
+				return ActionResult.Error;
 			}
 
 			//	Cancelled by user

@@ -511,7 +511,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                 {
                     context.LogUserErrorMessage("Unable to populate custom fields");
                     context.LogUserErrorMessage("Please specify the Category and then try again.");
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 var category_handle = ObjectHandle.Deserialise(category_value);
@@ -523,7 +523,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                 if (!category_info_result.Success)
                 {
                     context.LogUserErrorMessage(category_info_result.ErrorMessage);
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 var category_info = category_info_result.Value;
@@ -604,7 +604,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -792,13 +792,13 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                 }
                 // This is reached whenever a dialog is closed without OK. The field value is left
                 // unchanged.
-                return ActionResult.Canceled;
+                return ActionResult.Cancel;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -827,7 +827,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                     if (!parent_node_result.Success)
                     {
                         context.LogUserErrorMessage("Get parent document or folder failed. Error = " + parent_node_result.ErrorMessage);
-                        return ActionResult.Failed;
+                        return ActionResult.Failure;
                     }
 
                     var parent_node = parent_node_result.Value;
@@ -893,7 +893,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                             if (!search_result.Success)
                             {
                                 context.LogUserErrorMessage(search_result.ErrorMessage);
-                                return ActionResult.Failed;
+                                return ActionResult.Failure;
                             }
                         }
 
@@ -925,7 +925,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                                     upload_status.Complete("Upload document failed");
                                     context.LogDebugMessage(LogLevel.Warning, "Unable to upload new document. Duplicate document name detected in upload folder.");
                                     context.LogUserErrorMessage("Unable to upload new document. Duplicate document name detected in upload folder.");
-                                    return ActionResult.Failed;
+                                    return ActionResult.Failure;
                                 }
                             }
                         }
@@ -957,7 +957,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -1154,13 +1154,13 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
 
                 upload_status.Complete("Add version to existing document failed");
                 context.LogUserErrorMessage("Add version failed. Error = " + version_added_result.ErrorMessage);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
 
@@ -1181,7 +1181,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                 {
                     upload_status.Complete("Upload document failed");
                     context.LogUserErrorMessage("Upload document failed. Error = " + upload_document_result.ErrorMessage);
-                    return ActionResult.Failed;
+                    return ActionResult.Failure;
                 }
 
                 context.LogDebugMessage(LogLevel.Debug, $"Successfully upload document: Id={upload_document_result.Value}");
@@ -1205,7 +1205,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                         {
                             upload_status.Complete("Update nickname failed");
                             context.LogUserErrorMessage("Update nickname failed. Error = " + update_nickname_result.ErrorMessage);
-                            return ActionResult.Failed;
+                            return ActionResult.Failure;
                         }
                     }
 
@@ -1232,7 +1232,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                                 {
                                     upload_status.Complete("Apply classification failed");
                                     context.LogUserErrorMessage("Apply classification failed. Error = " + update_classification_result.ErrorMessage);
-                                    return ActionResult.Failed;
+                                    return ActionResult.Failure;
                                 }
                             }
                         }
@@ -1249,7 +1249,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                             {
                                 upload_status.Complete("Mark document as official failed");
                                 context.LogUserErrorMessage("Mark document as official failed. Error = " + mark_official_result.ErrorMessage);
-                                return ActionResult.Failed;
+                                return ActionResult.Failure;
                             }
                         }
                     }
@@ -1276,7 +1276,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                                 {
                                     upload_status.Complete("Set document security level failed");
                                     context.LogUserErrorMessage("Set document security level failed. Error = " + set_security_level_result.ErrorMessage);
-                                    return ActionResult.Failed;
+                                    return ActionResult.Failure;
                                 }
                             }
                         }
@@ -1293,7 +1293,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                             {
                                 upload_status.Complete("Apply supplemental markings to document failed");
                                 context.LogUserErrorMessage("Apply supplemental markings to document failed. Error = " + set_supplemental_mark_result.ErrorMessage);
-                                return ActionResult.Failed;
+                                return ActionResult.Failure;
                             }
                         }
                     }
@@ -1314,7 +1314,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                         {
                             upload_status.Complete("Start workflow failed");
                             context.LogUserErrorMessage("Start workflow failed. Error = " + start_workflow_result.ErrorMessage);
-                            return ActionResult.Failed;
+                            return ActionResult.Failure;
                         }
                     }
 
@@ -1356,7 +1356,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
             {
                 context.LogException(LogLevel.Error, ex);
                 context.LogUserErrorMessage(ex.Message);
-                return ActionResult.Failed;
+                return ActionResult.Failure;
             }
         }
     }

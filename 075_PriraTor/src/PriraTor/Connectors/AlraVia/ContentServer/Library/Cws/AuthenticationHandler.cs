@@ -71,7 +71,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
                         break;
 
                     case AuthenticationTypes.Windows:
-                        _logger.LogDebugMessage(LogLevel.DEBUG, "Using Windows authentication");
+                        _logger.LogDebugMessage(LogLevel.Debug, "Using Windows authentication");
                         // Windows authentication rides on the transport, so no token or expiry is
                         // held; impersonation will then be requested with a null token.
                         _result = new AuthenticationResult { AuthenticationToken = null, SessionExpiryDate = null };
@@ -93,14 +93,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
             }
             catch (FaultException fault)
             {
-                _logger.LogException(LogLevel.ERROR, fault);
+                _logger.LogException(LogLevel.Error, fault);
                 // SubCode may be null for faults without one, hence the conditional access.
-                _logger.LogDebugMessage(LogLevel.ERROR, $"WCF Fault: Code='{fault.Code.Name}' SubCode='{fault.Code.SubCode?.Name}')");
+                _logger.LogDebugMessage(LogLevel.Error, $"WCF Fault: Code='{fault.Code.Name}' SubCode='{fault.Code.SubCode?.Name}')");
                 return ClientResult.Error<AuthenticationResult>(fault.Message);
             }
             catch (Exception error)
             {
-                _logger.LogException(LogLevel.ERROR, error);
+                _logger.LogException(LogLevel.Error, error);
                 return ClientResult.Error<AuthenticationResult>(error.Message);
             }
         }
@@ -116,7 +116,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
 		/// <param name="password">The _user password.</param>
 		private async Task<AuthenticationResult> AuthenticateUserAsync(string username, string password)
         {
-            _logger.LogDebugMessage(LogLevel.DEBUG, $"Authenticating user '{username}'");
+            _logger.LogDebugMessage(LogLevel.Debug, $"Authenticating user '{username}'");
 
             // The returned token is used only to ask for the expiry date; the token kept is the
             // one that call echoes back.
@@ -124,7 +124,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
                 new AuthenticateUserRequest { userName = username, userPassword = password }
             ).ConfigureAwait(false);
 
-            _logger.LogDebugMessage(LogLevel.DEBUG, $"Getting session expiry date");
+            _logger.LogDebugMessage(LogLevel.Debug, $"Getting session expiry date");
 
             var expiry_date_result = await _authenticatonClient.Value.GetSessionExpirationDateAsync(
                 new GetSessionExpirationDateRequest
@@ -144,7 +144,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
 
         private async Task<AuthenticationResult> OtdsAuthenticateAsync(string username, string password)
         {
-            _logger.LogDebugMessage(LogLevel.DEBUG, $"Authenticating with OTDS service '{_otdsAuthenticatonClient.Value.Endpoint.Address.Uri}', Username = '{username}'");
+            _logger.LogDebugMessage(LogLevel.Debug, $"Authenticating with OTDS service '{_otdsAuthenticatonClient.Value.Endpoint.Address.Uri}', Username = '{username}'");
 
             var auth_token = new OtdsAuthentication();
             var otds_service_response = await _otdsAuthenticatonClient.Value.AuthenticateAsync(
@@ -156,7 +156,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
                 }
             ).ConfigureAwait(false);
 
-            _logger.LogDebugMessage(LogLevel.TRACE, "Validating user token");
+            _logger.LogDebugMessage(LogLevel.Trace, "Validating user token");
 
             // The directory-service token is passed as capToken; the validated result becomes the
             // server session token.
@@ -167,7 +167,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
                 }
             ).ConfigureAwait(false);
 
-            _logger.LogDebugMessage(LogLevel.DEBUG, "Getting session expiry date");
+            _logger.LogDebugMessage(LogLevel.Debug, "Getting session expiry date");
 
             var expiry_date_result = await _authenticatonClient.Value.GetSessionExpirationDateAsync(
                 new GetSessionExpirationDateRequest
@@ -185,7 +185,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
 
         private async Task<AuthenticationResult> ImpersonateUserAsync(string authentication_token, string username)
         {
-            _logger.LogDebugMessage(LogLevel.DEBUG, $"Impersonating user '{username}'");
+            _logger.LogDebugMessage(LogLevel.Debug, $"Impersonating user '{username}'");
 
             var impersonate_user_result = await _authenticatonClient.Value.ImpersonateUserAsync(
                 new ImpersonateUserRequest

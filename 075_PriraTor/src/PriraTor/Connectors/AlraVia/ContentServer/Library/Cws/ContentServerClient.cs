@@ -97,7 +97,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
             file_attributes.FileName = file_info.Name;
             file_attributes.FileSize = file_info.Length;
 
-            Logger.LogDebugMessage(LogLevel.ExtraVerbose, $"Calculating timeout for file upload: FileLength={file_info.Length}");
+            Logger.LogDebugMessage(LogLevel.Finest, $"Calculating timeout for file upload: FileLength={file_info.Length}");
             // The timeout scales with the file length, so a large file is not cut off by the
             // default binding timeout. It is written into the shared content service binding, so
             // it stays in effect for later calls on this client until something overwrites it.

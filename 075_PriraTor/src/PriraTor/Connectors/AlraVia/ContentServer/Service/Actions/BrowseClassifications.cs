@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 // A client is taken per request. A non-OK status is returned to the caller as it
                 // stands, before anything needs disposing.
                 var (session_result, client, error_message) = await _connector.CreateClientAsync(context, connection_settings).ConfigureAwait(false);
-                if (session_result != StatusCodes.OK)
+                if (session_result != StatusCodes.Success)
                 {
                     return new GetChildrenResult(session_result, error_message);
                 }
@@ -72,7 +72,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         // Every child classification becomes one browse node. An empty result
                         // gives an empty list with status OK.
                         var browse_nodes = result.Value.Select(ConvertClassificationInfoToBrowseNode).ToList();
-                        return new GetChildrenResult(StatusCodes.OK, display_properties, browse_nodes);
+                        return new GetChildrenResult(StatusCodes.Success, display_properties, browse_nodes);
                     }
 
                     // Return root classification
@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     var root_node = ConvertClassificationInfoToBrowseNode(classification_result.Value);
                     // With no node id, the children of the browse root are just the single root
                     // classification, wrapped in an array.
-                    return new GetChildrenResult(StatusCodes.OK, display_props, new[] { root_node });
+                    return new GetChildrenResult(StatusCodes.Success, display_props, new[] { root_node });
                 }
             }
             catch (Exception ex)
@@ -103,7 +103,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             try
             {
                 var (session_result, client, error_message) = await _connector.CreateClientAsync(context, connection_settings).ConfigureAwait(false);
-                if (session_result != StatusCodes.OK)
+                if (session_result != StatusCodes.Success)
                 {
                     return new GetNodeResult(session_result, error_message);
                 }
@@ -125,7 +125,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         // Return Classification node
                         var display_properties = GetDisplayProperties();
                         var browse_node = ConvertClassificationInfoToBrowseNode(result.Value);
-                        return new GetNodeResult(StatusCodes.OK, display_properties, browse_node);
+                        return new GetNodeResult(StatusCodes.Success, display_properties, browse_node);
                     }
 
                     // Return root classification
@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     var root_node = ConvertClassificationInfoToBrowseNode(classification_result.Value);
                     // With an empty node id, GetNodeAsync resolves to the root classification
                     // itself, matching what GetChildrenAsync lists at the top level.
-                    return new GetNodeResult(StatusCodes.OK, display_props, root_node);
+                    return new GetNodeResult(StatusCodes.Success, display_props, root_node);
                 }
             }
             catch (Exception ex)
@@ -154,9 +154,9 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             // ConvertClassificationInfoToBrowseNode, namely Id, Name and FileNumber.
             return new List<NodeProperty>
             {
-                new NodeProperty("Id", "ID", NodePropertyTypes.IdProperty),
-                new NodeProperty("Name", "Name", NodePropertyTypes.NameProperty),
-                new NodeProperty("FileNumber", "File Number", NodePropertyTypes.NameProperty),
+                new NodeProperty("Id", "ID", NodePropertyTypes.String),
+                new NodeProperty("Name", "Name", NodePropertyTypes.String),
+                new NodeProperty("FileNumber", "File Number", NodePropertyTypes.String),
             };
         }
 

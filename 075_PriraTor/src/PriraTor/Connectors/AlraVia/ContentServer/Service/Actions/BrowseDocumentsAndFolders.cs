@@ -139,7 +139,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 			catch(Exception error)
 			{
 				context.LogException(LogLevel.Warning, error);
-				return new GetChildrenResult(StatusCodes.UnexpectedError, error.Message);
+				return new GetChildrenResult(StatusCodes.Error, error.Message);
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 			catch(Exception error)
 			{
 				context.LogException(LogLevel.Warning, error);
-				return new GetNodeResult(StatusCodes.UnexpectedError, error.Message);
+				return new GetNodeResult(StatusCodes.Error, error.Message);
 			}
 		}
 

@@ -78,14 +78,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     if (!long.TryParse(category_id_value, out var category_id))
                     {
                         context.LogDebugMessage(LogLevel.Error, $"Category id is not valid: Value={category_id_value}");
-                        return new LookupValuesResult(StatusCodes.FieldValidationError, $"Category id is not valid: Value={category_id_value}");
+                        return new LookupValuesResult(StatusCodes.Error, $"Category id is not valid: Value={category_id_value}");
                     }
 
                     // validate attribute name has a value
                     if (string.IsNullOrEmpty(attribute_name))
                     {
                         context.LogDebugMessage(LogLevel.Error, "Attribute name is required to perform this operation.");
-                        return new LookupValuesResult(StatusCodes.FieldValidationError, "Attribute name is required to perform this operation.");
+                        return new LookupValuesResult(StatusCodes.Error, "Attribute name is required to perform this operation.");
                     }
 
                     context.LogDebugMessage(LogLevel.Trace, $"Getting category info: CategoryId={category_id}");
@@ -117,7 +117,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         else
                         {
                             context.LogDebugMessage(LogLevel.Error, $"Could not find attribute set '{attribute_set_name}'.");
-                            return new LookupValuesResult(StatusCodes.FieldValidationError, $"Could not find attribute set '{attribute_set_name}'.");
+                            return new LookupValuesResult(StatusCodes.Error, $"Could not find attribute set '{attribute_set_name}'.");
                         }
                     }
 
@@ -126,7 +126,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     if (attribute == null)
                     {
                         context.LogDebugMessage(LogLevel.Error, $"Could not find attribute '{attribute_name}'.");
-                        return new LookupValuesResult(StatusCodes.FieldValidationError, $"Could not find attribute '{attribute_name}'.");
+                        return new LookupValuesResult(StatusCodes.Error, $"Could not find attribute '{attribute_name}'.");
                     }
 
                     var values = new List<ILookupValue>();
@@ -164,7 +164,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                                 context.LogDebugMessage(LogLevel.Error, $"Attribute type not supported: Value='{attribute.Type}'.");
                                 // One unsupported type discards any values already collected and
                                 // fails the whole lookup.
-                                return new LookupValuesResult(StatusCodes.FieldValidationError, $"Attribute type not supported: Value='{attribute.Type}'.");
+                                return new LookupValuesResult(StatusCodes.Error, $"Attribute type not supported: Value='{attribute.Type}'.");
                         }
                     }
 
@@ -173,10 +173,10 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Exception, ex);
+                context.LogException(LogLevel.Error, ex);
                 // Any exception is reported as a field validation error carrying only the
                 // exception message.
-                return new LookupValuesResult(StatusCodes.FieldValidationError, ex.Message);
+                return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
         }
     }

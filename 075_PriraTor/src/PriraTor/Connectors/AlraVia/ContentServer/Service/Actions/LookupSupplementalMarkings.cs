@@ -78,10 +78,10 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Exception, ex);
+                context.LogException(LogLevel.Error, ex);
                 // Any exception is reported as a field validation error carrying only the
                 // exception message.
-                return new LookupValuesResult(StatusCodes.FieldValidationError, ex.Message);
+                return new LookupValuesResult(StatusCodes.Error, ex.Message);
             }
         }
 

@@ -148,11 +148,11 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             // error rather than as an empty success.
             if (search_types.Any())
             {
-                return Task.FromResult(new Sdk.Service.Actions.Search.GetSearchTypesResult(StatusCodes.Successful, search_types));
+                return Task.FromResult(new Sdk.Service.Actions.Search.GetSearchTypesResult(StatusCodes.Success, search_types));
             }
 
             context.LogDebugMessage(LogLevel.Error, "No search types are enabled.");
-            return Task.FromResult(new Sdk.Service.Actions.Search.GetSearchTypesResult(StatusCodes.DeviceError, "No search types are enabled."));
+            return Task.FromResult(new Sdk.Service.Actions.Search.GetSearchTypesResult(StatusCodes.Error, "No search types are enabled."));
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 (var status_code, var connection, var status_description) = await _connector.CreateClientAsync(context, connection_settings).ConfigureAwait(false);
                 // A failed connection keeps its own status code and description, so the caller
                 // sees the connector's reason rather than a generic error.
-                if (status_code != StatusCodes.Successful)
+                if (status_code != StatusCodes.Success)
                 {
                     return new Sdk.Service.Actions.Search.SearchNodesResult(status_code, status_description);
                 }
@@ -196,7 +196,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     !long.TryParse(parent_group_id_string, out parent_group_id))
                 {
                     context.LogDebugMessage(LogLevel.Error, $"Parent group id is not valid: Value={parent_group_id_string}");
-                    return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.DeviceError, $"Parent group id is not valid: Value={parent_group_id_string}");
+                    return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.Error, $"Parent group id is not valid: Value={parent_group_id_string}");
                 }
 
                 // Type ids come from the caller's query, so an id not offered by
@@ -213,7 +213,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         break;
                     default:
                         context.LogDebugMessage(LogLevel.Error, $"Search type '{search_query.TypeId}' is not supported.");
-                        return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.DeviceError, $"Search type '{search_query.TypeId}' is not supported.");
+                        return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.Error, $"Search type '{search_query.TypeId}' is not supported.");
                 }
 
                 MemberSearchColumns column;
@@ -248,13 +248,13 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                             break;
                         default:
                             context.LogDebugMessage(LogLevel.Error, $"Search field '{filter.FieldId}' is not supported.");
-                            return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.DeviceError, $"Search field '{filter.FieldId}' is not supported.");
+                            return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.Error, $"Search field '{filter.FieldId}' is not supported.");
                     }
                 }
                 else
                 {
                     context.LogDebugMessage(LogLevel.Error, "Only a single search condition is allowed.");
-                    return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.DeviceError, "Only a single search condition is allowed.");
+                    return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.Error, "Only a single search condition is allowed.");
                 }
 
                 context.LogDebugMessage(LogLevel.Trace, $"Searching members: ParentGroupId='{parent_group_id}' Type='{type}' Comlumn='{column}' StartsWith='{search_for}'");
@@ -274,7 +274,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 // converting a member is caught and reported as a DeviceError.
                 var nodes = member_result.Value.Select(ConvertMemberInfoToSearchNode).ToList();
                 return new Sdk.Service.Actions.Search.SearchNodesResult(
-                    StatusCodes.Successful,
+                    StatusCodes.Success,
                     node_properties,
                     nodes);
             }
@@ -284,7 +284,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 // a DeviceError result carrying the exception message rather than escaping to the
                 // caller.
                 context.LogException(LogLevel.Error, ex);
-                return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.DeviceError, ex.Message);
+                return new Sdk.Service.Actions.Search.SearchNodesResult(StatusCodes.Error, ex.Message);
             }
         }
 
@@ -298,13 +298,13 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             // any column added or renamed here has to be changed there as well.
             return new List<Sdk.Service.Actions.NodeProperty>()
             {
-                new Sdk.Service.Actions.NodeProperty("Id", "Id", Sdk.Service.Actions.NodePropertyTypes.WholeNumber),
-                new Sdk.Service.Actions.NodeProperty("GroupId", "GroupId", Sdk.Service.Actions.NodePropertyTypes.WholeNumber),
-                new Sdk.Service.Actions.NodeProperty("UserName", "User Name", Sdk.Service.Actions.NodePropertyTypes.Text),
-                new Sdk.Service.Actions.NodeProperty("FirstName", "First Name", Sdk.Service.Actions.NodePropertyTypes.Text),
-                new Sdk.Service.Actions.NodeProperty("LastName", "Last Name", Sdk.Service.Actions.NodePropertyTypes.Text),
-                new Sdk.Service.Actions.NodeProperty("Department", "Department", Sdk.Service.Actions.NodePropertyTypes.Text),
-                new Sdk.Service.Actions.NodeProperty("Email", "Email", Sdk.Service.Actions.NodePropertyTypes.Text)
+                new Sdk.Service.Actions.NodeProperty("Id", "Id", Sdk.Service.Actions.NodePropertyTypes.Integer),
+                new Sdk.Service.Actions.NodeProperty("GroupId", "GroupId", Sdk.Service.Actions.NodePropertyTypes.Integer),
+                new Sdk.Service.Actions.NodeProperty("UserName", "User Name", Sdk.Service.Actions.NodePropertyTypes.String),
+                new Sdk.Service.Actions.NodeProperty("FirstName", "First Name", Sdk.Service.Actions.NodePropertyTypes.String),
+                new Sdk.Service.Actions.NodeProperty("LastName", "Last Name", Sdk.Service.Actions.NodePropertyTypes.String),
+                new Sdk.Service.Actions.NodeProperty("Department", "Department", Sdk.Service.Actions.NodePropertyTypes.String),
+                new Sdk.Service.Actions.NodeProperty("Email", "Email", Sdk.Service.Actions.NodePropertyTypes.String)
             };
         }
 

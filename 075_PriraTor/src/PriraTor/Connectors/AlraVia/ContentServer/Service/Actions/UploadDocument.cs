@@ -132,7 +132,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 // behaves as if it were never mapped.
                 foreach (var field in fields.Where(field => !String.IsNullOrEmpty(field.Value)))
                 {
-                    logger.LogDebugMessage(LogLevel.Information, "Setting '" + field.Name + "' = '" + field.Value + "'");
+                    logger.LogDebugMessage(LogLevel.Info, "Setting '" + field.Name + "' = '" + field.Value + "'");
 
                     switch (field.Name)
                     {
@@ -398,7 +398,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 if (attribute_type != AttributeTypes.StringMulti && field_value != null &&
                     field_value.Contains(MULTIVALUE_SEPARATOR))
                 {
-                    logger.LogDebugMessage(LogLevel.Information,
+                    logger.LogDebugMessage(LogLevel.Info,
                         $"Detected multi-value separator, splitting field value: {field_value}");
 
                     field_values =
@@ -558,11 +558,11 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             CancellationToken cancellation_token)
         {
             upload_field_set.AddField(UPLOAD_FIELD_TITLE, "new document", true, STRING_FIELD_TYPES,
-                UPLOAD_DATA_TYPE_STRFIELD, 255, 255, ValueRequiredTypes.Mandatory);
+                UPLOAD_DATA_TYPE_STRFIELD, 255, 255, ValueRequiredTypes.Required);
             // The default handle text sets the format that ObjectHandle.Deserialise reads in
             // FieldReader.
             upload_field_set.AddField(UPLOAD_FIELD_DOCUMENT_OR_FOLDER, "2000||-2000", true, STRING_FIELD_TYPES,
-                UPLOAD_DATA_TYPE_STRFIELD, 50, 50, ValueRequiredTypes.Mandatory);
+                UPLOAD_DATA_TYPE_STRFIELD, 50, 50, ValueRequiredTypes.Required);
             upload_field_set.AddField(UPLOAD_FIELD_SUB_FOLDER1, "", false, STRING_FIELD_TYPES,
                 UPLOAD_DATA_TYPE_STRFIELD, 255, 255);
             upload_field_set.AddField(UPLOAD_FIELD_DESCRIPTION, "", false, STRING_FIELD_TYPES,
@@ -621,7 +621,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             upload_field_set.AllowArbitraryFieldNameEntry = true;
             upload_field_set.AvailableFieldTypes = FIELD_TYPES;
 
-            return Task.FromResult(new ActionResult(StatusCodes.Successful));
+            return Task.FromResult(new ActionResult(StatusCodes.Success));
         }
 
         /// <inheritdoc />
@@ -633,7 +633,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             {
                 var(status, connection, error) = await _connector.CreateClientAsync(context,
                     connection_settings).ConfigureAwait(false);
-                if (status != StatusCodes.Successful)
+                if (status != StatusCodes.Success)
                 {
                     return new ActionResult(status, error);
                 }
@@ -649,7 +649,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     {
                         context.LogDebugMessage(LogLevel.Warning,
                             $"A valid Category ID is required to perform this operation.");
-                        return new ActionResult(StatusCodes.Fatal,
+                        return new ActionResult(StatusCodes.Error,
                             "A valid Category ID is required to perform this operation.");
                     }
 
@@ -657,7 +657,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     // locate the category node.
                     var parent_node = ObjectHandle.Deserialise(category_id);
 
-                    context.LogDebugMessage(LogLevel.Information,
+                    context.LogDebugMessage(LogLevel.Info,
                         $"Fetching category info: CategoryId={parent_node.NodeId}");
 
                     var category_attributes = await connection.Instance.GetCategoryAsync(parent_node.VolumeId,
@@ -727,26 +727,26 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         // and the generated one is skipped.
                         if (custom_fields.Contains(field_name))
                         {
-                            context.LogDebugMessage(LogLevel.Information,
+                            context.LogDebugMessage(LogLevel.Info,
                                 $"Skipping attribute, a custom field with the same name already exists. Name='{field_name}'");
                             continue;
                         }
 
                         var field_required = attribute_info.Required
                             ? ValueRequiredTypes.Required
-                            : ValueRequiredTypes.Optional;
+                            : ValueRequiredTypes.None;
 
                         custom_fields.AddField(field_name, String.Empty, false, FIELD_TYPES, field_type, 0, length,
                             field_required);
                     }
 
-                    return new ActionResult(StatusCodes.Successful);
+                    return new ActionResult(StatusCodes.Success);
                 }
             }
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.Fatal, ex.Message);
+                return new ActionResult(StatusCodes.Error, ex.Message);
             }
         }
 
@@ -760,14 +760,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             {
                 var(status, connection, error) = await _connector.CreateClientAsync(context,
                     connection_settings).ConfigureAwait(false);
-                if (status != StatusCodes.Successful)
+                if (status != StatusCodes.Success)
                 {
                     return new ActionResult(status, error);
                 }
 
                 using (connection)
                 {
-                    context.LogDebugMessage(LogLevel.Information, $"Gathering Upload Field Values");
+                    context.LogDebugMessage(LogLevel.Info, $"Gathering Upload Field Values");
                     var upload_properties = FieldReader.Read(context, upload_settings,
                         upload_field_set);
 
@@ -784,7 +784,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
                     var parent_node = parent_result.Value;
 
-                    context.LogDebugMessage(LogLevel.Information,
+                    context.LogDebugMessage(LogLevel.Info,
                         $"Retrieved parent node information. Id:{parent_node.ID}");
 
                     // Only a container parent takes sub-folders and the same-name check. A
@@ -794,7 +794,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     {
                         if (upload_properties.SubFolders != null && upload_properties.SubFolders.Any())
                         {
-                            context.LogDebugMessage(LogLevel.Information, $"Searching for existing SubFolder(s)");
+                            context.LogDebugMessage(LogLevel.Info, $"Searching for existing SubFolder(s)");
                             var sub_folder_node = await BuildSubFolderPathAsync(context, connection.Instance,
                                 upload_properties, parent_node).ConfigureAwait(false);
                             // parent_node is replaced before Success is checked. On failure it is
@@ -808,7 +808,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
                         if (!upload_properties.BypassDocumentUpload)
                         {
-                            context.LogDebugMessage(LogLevel.Information,
+                            context.LogDebugMessage(LogLevel.Info,
                                 $"Checking if a document with the same name already exists");
                             var existing_result =
                                 await connection.Instance.GetNodeByNameAsync(parent_node,
@@ -820,7 +820,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                             {
                                 if (upload_properties.UpdateExistingDocument)
                                 {
-                                    context.LogDebugMessage(LogLevel.Information,
+                                    context.LogDebugMessage(LogLevel.Info,
                                         $"Found document with same name. ID:{existing_node.ID}");
                                     // The same-named document becomes the target, and the SubType
                                     // check below then routes it to UploadNewVersionAsync instead
@@ -831,7 +831,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                                 {
                                     context.LogDebugMessage(LogLevel.Warning,
                                         $"Unable to upload new document. Duplicate document name detected in upload folder.");
-                                    return new ActionResult(StatusCodes.Fatal,
+                                    return new ActionResult(StatusCodes.Error,
                                         $"Unable to upload new document. Duplicate document name detected in upload folder.");
                                 }
                             }
@@ -842,8 +842,8 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     // finds the whole folder structure and only the file upload is skipped.
                     if (upload_properties.BypassDocumentUpload)
                     {
-                        context.LogDebugMessage(LogLevel.Information, $"Bypass document upload detected. Exiting upload");
-                        return new ActionResult(StatusCodes.Successful);
+                        context.LogDebugMessage(LogLevel.Info, $"Bypass document upload detected. Exiting upload");
+                        return new ActionResult(StatusCodes.Success);
                     }
 
                     if (parent_node.SubType == NodeTypes.Document)
@@ -860,7 +860,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.Fatal, ex.Message);
+                return new ActionResult(StatusCodes.Error, ex.Message);
             }
         }
 
@@ -877,7 +877,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             // goes under the upload parent, entry 2 under entry 1, and so on.
             foreach (var sub_folder in properties.SubFolders)
             {
-                logger.LogDebugMessage(LogLevel.Information,
+                logger.LogDebugMessage(LogLevel.Info,
                     $"Searching for node '{sub_folder.DisplayName}' in parent node '{parent_node.Name}'");
 
                 var container_type = sub_folder.ContainerType;
@@ -891,7 +891,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 // ones.
                 if (result.Success && (found_node != null))
                 {
-                    logger.LogDebugMessage(LogLevel.Information,
+                    logger.LogDebugMessage(LogLevel.Info,
                         $"Using existing node '{found_node.Name}' ID:{found_node.ID}");
                     parent_node = found_node;
                 }
@@ -911,7 +911,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                                                                 "' was not found.");
                         }
 
-                        logger.LogDebugMessage(LogLevel.Information,
+                        logger.LogDebugMessage(LogLevel.Info,
                             $"Sub folder '{sub_folder.DisplayName}' was not found. Attempting to create sub folder");
                         var create_folder_result = await client.CreateFolderAsync(parent_node, sub_folder.DisplayName,
                                 sub_folder.CategoryValues)
@@ -929,7 +929,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     }
                     else
                     {
-                        logger.LogDebugMessage(LogLevel.Information,
+                        logger.LogDebugMessage(LogLevel.Info,
                             $"Compound document '{sub_folder.DisplayName}' was not found. Attempting to create compound document");
                         var create_compound_result = await client.CreateCompoundDocumentAsync(0, parent_node.ID,
                             sub_folder.DisplayName, sub_folder.CategoryValues).ConfigureAwait(false);
@@ -945,7 +945,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         }
                     }
 
-                    logger.LogDebugMessage(LogLevel.Information,
+                    logger.LogDebugMessage(LogLevel.Info,
                         $"Created node '{sub_folder.DisplayName}' Id:{new_node_id}");
                     // The create calls return only an ID, so the node is fetched again to get its
                     // VolumeId and NodeInfo, which the nickname call and the next level need.
@@ -961,7 +961,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
                     if (!String.IsNullOrEmpty(sub_folder.Nickname))
                     {
-                        logger.LogDebugMessage(LogLevel.Information,
+                        logger.LogDebugMessage(LogLevel.Info,
                             $"Updating node nickname to '{sub_folder.Nickname}'");
                         var nickname_result = await client.UpdateNicknameAsync(found_node.VolumeId, found_node.ID,
                                 sub_folder.Nickname)
@@ -982,7 +982,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     {
                         if (sub_folder.ClassificationId.HasValue)
                         {
-                            logger.LogDebugMessage(LogLevel.Information,
+                            logger.LogDebugMessage(LogLevel.Info,
                                 $"Assigning classification to node '{sub_folder.DisplayName}'");
                             var assign_result = await client.CreateRecordsManagementClient()
                                 .ClassifyAsync(found_node.ID, sub_folder.ClassificationId.Value,
@@ -999,7 +999,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
                         if (sub_folder.MarkOffical == true)
                         {
-                            logger.LogDebugMessage(LogLevel.Information,
+                            logger.LogDebugMessage(LogLevel.Info,
                                 $"Marking node '{sub_folder.DisplayName}' as official");
                             var mark_result = await client.CreateRecordsManagementClient()
                                 .MarkOfficialAsync(found_node.ID).ConfigureAwait(false);
@@ -1055,7 +1055,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
         {
             try
             {
-                context.LogDebugMessage(LogLevel.Information,
+                context.LogDebugMessage(LogLevel.Info,
                     $"Adding new version to existing document '{parent_node.ID}'");
                 // A new version gets the category values and description. Nickname,
                 // classification, security markings and workflow are applied only to new
@@ -1064,10 +1064,10 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     properties.Description, true, properties.InheritCategories).ConfigureAwait(false);
                 if (result.Success)
                 {
-                    context.LogDebugMessage(LogLevel.Information, "Add new version to existing document completed");
+                    context.LogDebugMessage(LogLevel.Info, "Add new version to existing document completed");
                     document_references.AddDocumentId(parent_node.ID);
                     document_references.AddVolumeId(parent_node.VolumeId);
-                    return new ActionResult(StatusCodes.Successful);
+                    return new ActionResult(StatusCodes.Success);
                 }
 
                 return new ActionResult(result.StatusCode, "Add version failed. Error = " + result.ErrorMessage);
@@ -1075,7 +1075,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.Fatal, ex.Message);
+                return new ActionResult(StatusCodes.Error, ex.Message);
             }
         }
 
@@ -1085,7 +1085,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
         {
             try
             {
-                context.LogDebugMessage(LogLevel.Information, $"Uploading new document.");
+                context.LogDebugMessage(LogLevel.Info, $"Uploading new document.");
                 context.LogDebugMessage(LogLevel.Debug,
                     $"Inherit Categories: {properties.InheritCategories}");
 
@@ -1099,7 +1099,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         "Upload document failed. Error = " + upload_result.ErrorMessage);
                 }
 
-                context.LogDebugMessage(LogLevel.Information,
+                context.LogDebugMessage(LogLevel.Info,
                     $"Successfully upload document: Id={upload_result.Value}");
 
                 var new_document_id = upload_result.Value;
@@ -1112,7 +1112,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                 {
                     if (!String.IsNullOrEmpty(properties.Nickname))
                     {
-                        context.LogDebugMessage(LogLevel.Information,
+                        context.LogDebugMessage(LogLevel.Info,
                             $"Updating document nickname to '{properties.Nickname}'");
                         var nickname_result =
                             await client.UpdateNicknameAsync(0, new_document_id, properties.Nickname)
@@ -1132,7 +1132,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                         // first failure stops the loop and rolls the document back.
                         if ((properties.ClassificationIds != null) && (properties.ClassificationIds.Any()))
                         {
-                            context.LogDebugMessage(LogLevel.Information,
+                            context.LogDebugMessage(LogLevel.Info,
                                 $"Adding classification(s) to uploaded document");
                             // Earlier classifications are not undone separately; deleting the
                             // document in the finally block covers them.
@@ -1151,7 +1151,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
                         if (properties.MarkOfficial == true)
                         {
-                            context.LogDebugMessage(LogLevel.Information,
+                            context.LogDebugMessage(LogLevel.Info,
                                 $"Marking uploaded document as official");
 
                             var mark_result = await records_management_client.MarkOfficialAsync(new_document_id)
@@ -1172,7 +1172,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                             // A level of 0 or below is treated as "not set".
                             if (properties.SecurityLevel.Value > 0)
                             {
-                                context.LogDebugMessage(LogLevel.Information,
+                                context.LogDebugMessage(LogLevel.Info,
                                     $"Setting security level on uploaded document");
                                 var level_result = await security_clearance_client
                                     .SetSecurityLevelOnDocumentAsync(new_document_id, properties.SecurityLevel.Value)
@@ -1187,7 +1187,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
                         if ((properties.SupplementalMarkings != null) && (properties.SupplementalMarkings.Any()))
                         {
-                            context.LogDebugMessage(LogLevel.Information,
+                            context.LogDebugMessage(LogLevel.Info,
                                 $"Adding supplemental marking(s) to uploaded document");
 
                             var supp_markings_result = await security_clearance_client
@@ -1203,14 +1203,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
                     if (properties.WorkflowMap != null)
                     {
-                        context.LogDebugMessage(LogLevel.Information,
+                        context.LogDebugMessage(LogLevel.Info,
                             $"Starting workflow map ID:{properties.WorkflowMap.NodeId}");
                         var workflow_result = await client.StartWorkflowAsync(properties.WorkflowMap.VolumeId,
                                 properties.WorkflowMap.NodeId, new_document_id)
                             .ConfigureAwait(false);
                         if (workflow_result.Success)
                         {
-                            context.LogDebugMessage(LogLevel.Information,
+                            context.LogDebugMessage(LogLevel.Info,
                                 $"Workflow instance started. Process ID={workflow_result.Value}");
                         }
                         else
@@ -1228,7 +1228,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     document_references.AddDocumentId(new_document_id);
                     document_references.AddVolumeId(parent_node.VolumeId);
 
-                    return new ActionResult(StatusCodes.Successful);
+                    return new ActionResult(StatusCodes.Success);
                 }
                 finally
                 {
@@ -1238,7 +1238,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
                     // checked, and if it throws, the outer catch reports it.
                     if (!keep_document && (new_document_id > 0))
                     {
-                        context.LogDebugMessage(LogLevel.Information, $"Attempting to delete incomplete document");
+                        context.LogDebugMessage(LogLevel.Info, $"Attempting to delete incomplete document");
                         await client.DeleteNodeAsync(0, new_document_id).ConfigureAwait(false);
                     }
                 }
@@ -1246,7 +1246,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
             catch (Exception ex)
             {
                 context.LogException(LogLevel.Error, ex);
-                return new ActionResult(StatusCodes.Fatal, ex.Message);
+                return new ActionResult(StatusCodes.Error, ex.Message);
             }
         }
     }

@@ -39,11 +39,11 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
             {
                 ClassificationInfo class_info = this.SelectedItem;
 
-                _logger.LogDebugMessage(LogLevel.DEBUG, string.Format("Adding ClassificationID of '{0}' to document", class_info.Id.ToString()));
+                _logger.LogDebugMessage(LogLevel.Debug, string.Format("Adding ClassificationID of '{0}' to document", class_info.Id.ToString()));
                 ClientResult<bool> result = _client.ClassifyAsync(document_id, class_info.Id, new ClassifyInfo()).GetAwaiter().GetResult();
                 if (result.Success)
                 {
-                    _logger.LogDebugMessage(LogLevel.INFO, "Added Classification '{0}' to document", class_info.Name);
+                    _logger.LogDebugMessage(LogLevel.Info, "Added Classification '{0}' to document", class_info.Name);
                 }
                 else
                 {

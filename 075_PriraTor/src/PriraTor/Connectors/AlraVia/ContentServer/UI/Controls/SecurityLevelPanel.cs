@@ -65,11 +65,11 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
         {
             int level = this.SelectedItem.Level;
             
-            _logger.LogDebugMessage(LogLevel.DEBUG, "Adding Security Level '{0}' to document", level);
+            _logger.LogDebugMessage(LogLevel.Debug, "Adding Security Level '{0}' to document", level);
             ClientResult<bool> result = _client.SetSecurityLevelOnDocumentAsync(document_id, level).GetAwaiter().GetResult();
             if (result.Success)
             {
-                _logger.LogDebugMessage(LogLevel.INFO, "Added Security Level '{0}' to document", level);
+                _logger.LogDebugMessage(LogLevel.Info, "Added Security Level '{0}' to document", level);
             }
             else
             {

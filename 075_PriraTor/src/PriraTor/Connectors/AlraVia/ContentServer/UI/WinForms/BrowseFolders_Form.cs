@@ -187,7 +187,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.WinForms
 
                 var node_info = result.Value;
 
-                _logger.LogDebugMessage(LogLevel.Diagnostic, string.Format("Adding workspace '{0}' ID={1}", node_info.Name, node_info.ID));
+                _logger.LogDebugMessage(LogLevel.Trace, string.Format("Adding workspace '{0}' ID={1}", node_info.Name, node_info.ID));
 
                 var workspace = ConstructTreeNode(result.Value);
 
@@ -197,7 +197,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.WinForms
                 else
                     parent_node.Nodes.Add(workspace);
 
-                _logger.LogDebugMessage(LogLevel.Diagnostic, "Getting workspace sub nodes");
+                _logger.LogDebugMessage(LogLevel.Trace, "Getting workspace sub nodes");
 
                 // Roots load one at a time in RootWorkspaces order, each with one level of
                 // children.

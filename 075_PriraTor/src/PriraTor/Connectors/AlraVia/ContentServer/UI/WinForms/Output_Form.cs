@@ -146,7 +146,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.WinForms
 				// "scan.PDF" gives the filter "PDF".
 				browseSettings.FilterFileTypeExt = Path.GetExtension(_documentPath).TrimStart('.');
 
-				_context.LogDebugMessage(LogLevel.Verbose, "Filtering viewable file type extension to '{0}'", browseSettings.FilterFileTypeExt);
+				_context.LogDebugMessage(LogLevel.Trace, "Filtering viewable file type extension to '{0}'", browseSettings.FilterFileTypeExt);
 
 				_folderBrowser = new BrowseFolders_Form(_context, _client, browseSettings);
 			}

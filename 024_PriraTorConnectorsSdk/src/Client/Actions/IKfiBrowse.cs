@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+namespace PriraTor.Connectors.Sdk.Client.Actions
+{
+    /// <summary>
+    /// How the host offers a KFI field's values: by the connector's browse dialog, by a simple
+    /// list the connector fills, or both; LongText is a browse that returns free text.
+    /// </summary>
+    public enum KfiFieldTypes
+    {
+        BrowseDialogOnly = 0,
+        SimpleListOnly = 1,
+        BrowseDialogAndSimpleList = 2,
+        LongText = 3
+    }
+
+    /// <summary>
+    /// Looks up values for a keyword (KFI) field. display_values receive what the user sees and,
+    /// when FieldReturnsHiddenData says so, hidden_values the matching stored values.
+    /// </summary>
+    public interface IKfiBrowse : IActionProvider
+    {
+        ActionResult FieldReturnsHiddenData(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out bool returns_hidden_data);
+        ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values);
+        ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type);
+        ActionResult ShowBrowseDialog(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values);
+    }
+}

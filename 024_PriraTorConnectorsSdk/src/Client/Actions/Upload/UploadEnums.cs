@@ -1,0 +1,23 @@
+namespace PriraTor.Connectors.Sdk.Client.Actions.Upload
+{
+    /// <summary>
+    /// What kind of item a field definition object is.
+    /// </summary>
+    public enum FieldDefinitionObjectTypes
+    {
+        None = 0,
+        TargetField = 1,
+        FieldSet = 2
+    }
+
+    /// <summary>
+    /// Whether an upload field must have a value: not required, required of the user, or required
+    /// by the target system (the same names as the service side's).
+    /// </summary>
+    public enum ValueRequiredTypes
+    {
+        None,
+        Required,
+        System
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriraTor.Models
+{
+    public static class Constants
+    {
+        /// <summary>
+        /// The image and PDF files a job or route imports unless set otherwise, as a '|' separated
+        /// filter (the newest value older builds stored as the FilesToImport default).
+        /// </summary>
+        public const string SUPPORTED_EXTENSIONS = "*.tif|*.tiff|*.jpg|*.jpeg|*.jp2|*.pdf|*.bmp|*.gif|*.png";
+    }
+}

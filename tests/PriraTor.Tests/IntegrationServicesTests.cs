@@ -1,0 +1,279 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace PriraTor.Tests
+{
+    /// <summary>
+    /// The Integration Services server over HTTP, started as the example host does it
+    /// (bin/IntegrationServer.exe) on 127.0.0.1 with its own data folder.
+    /// </summary>
+    public sealed class IntegrationServer : IDisposable
+    {
+        private readonly Process _process;
+
+        public IntegrationServer(string data_folder = null)
+        {
+            DataFolder = data_folder ?? Path.Combine(Path.GetTempPath(), "eis-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(DataFolder);
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            BaseAddress = $"http://127.0.0.1:{port}/";
+
+            var exe = Path.Combine(FindRoot(), "bin", "IntegrationServer.exe");
+            var args = $"--address {BaseAddress} --data \"{DataFolder}\" --workers 2";
+            var mono = Environment.OSVersion.Platform == PlatformID.Unix;
+            var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? $"\"{exe}\" {args}" : args)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+
+            var started = new ManualResetEventSlim();
+            var log = new StringBuilder();
+            _process = new Process { StartInfo = info };
+            _process.OutputDataReceived += (s, e) =>
+            {
+                lock (log) log.AppendLine(e.Data);
+                if (e.Data != null && e.Data.StartsWith("Integration Services listening")) started.Set();
+            };
+            _process.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
+            _process.Start();
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+            if (!started.Wait(TimeSpan.FromSeconds(90)))
+            {
+                Dispose();
+                throw new Exception("Server did not start:\n" + log);
+            }
+
+            Client = new HttpClient { BaseAddress = new Uri(BaseAddress), Timeout = TimeSpan.FromSeconds(60) };
+            Client.DefaultRequestHeaders.Add("X-EIS-Api-Version", "1");
+            Log = log;
+        }
+
+        public string DataFolder { get; }
+        public string BaseAddress { get; }
+        public HttpClient Client { get; }
+        public StringBuilder Log { get; }
+
+        public static string FindRoot()
+        {
+            var root = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
+            if (!string.IsNullOrEmpty(root)) return root;
+            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(IntegrationServer).Assembly.Location));
+            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;
+            return dir?.FullName ?? throw new DirectoryNotFoundException("PriraTor.sln not found");
+        }
+
+        public HttpResponseMessage Send(HttpMethod method, string path, string json = null)
+        {
+            var request = new HttpRequestMessage(method, path);
+            if (json != null) request.Content = new StringContent(json, Encoding.UTF8, "application/json");
+            return Client.SendAsync(request).GetAwaiter().GetResult();
+        }
+
+        public JToken Json(HttpMethod method, string path, string json = null)
+        {
+            var response = Send(method, path, json);
+            var body = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+            Assert.True(response.IsSuccessStatusCode, $"{method} {path}: {(int)response.StatusCode} {body}");
+            return JToken.Parse(body);
+        }
+
+        public void Dispose()
+        {
+            Client?.Dispose();
+            try { if (!_process.HasExited) { _process.Kill(); _process.WaitForExit(10000); } } catch (InvalidOperationException) { }
+            _process.Dispose();
+        }
+    }
+
+    public class IntegrationServicesTests : IClassFixture<IntegrationServicesTests.Fixture>
+    {
+        public class Fixture : IDisposable
+        {
+            public IntegrationServer Server { get; } = new IntegrationServer();
+            public void Dispose() => Server.Dispose();
+        }
+
+        private readonly IntegrationServer _server;
+
+        public IntegrationServicesTests(Fixture fixture)
+        {
+            _server = fixture.Server;
+        }
+
+        private const string TASK = "{\"integrationId\":\"FileSystem\",\"actionId\":null," +
+            "\"uploadSettings\":[{\"id\":\"Folder\",\"value\":\"out\",\"displayName\":\"Folder\",\"defaultValue\":\"\",\"settingEditor\":\"TEXTBOX\",\"textBoxValidation\":\"NONE\",\"lookupValues\":[]}]," +
+            "\"builtinFields\":[{\"fieldName\":\"Title\",\"value\":\"Scan\",\"fieldTypes\":[\"Text\"],\"selectedType\":\"Text\"}]," +
+            "\"files\":[{\"name\":\"doc.txt\",\"size\":5,\"type\":\"DOCUMENT\"}]}";
+
+        private long AddTask(string json = TASK)
+        {
+            return (long)_server.Json(HttpMethod.Post, "api/uploadTasks", json)["id"];
+        }
+
+        [Fact]
+        public void ServerInfo_ReportsVersionsAndMetrics()
+        {
+            var info = _server.Json(HttpMethod.Get, "api/serverInfo");
+            Assert.Equal("1", (string)info["latestApiVersion"]);
+            Assert.False(string.IsNullOrEmpty((string)info["serverVersion"]));
+        }
+
+        [Fact]
+        public void VersionedRoute_OtherApiVersion_IsNotRouted()
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, _server.BaseAddress + "api/serverInfo");
+            request.Headers.Add("X-EIS-Api-Version", "2");
+            var response = new HttpClient().SendAsync(request).Result;
+            Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
+        }
+
+        [Fact]
+        public void Integrations_ConnectorWithoutLicence_IsNotLoaded()
+        {
+            // The repository's service connectors need a module licence, and none is loaded: the
+            // licence check in the connector loader leaves them out.
+            var connectors = Path.Combine(IntegrationServer.FindRoot(), "bin", "Connectors");
+            var ids = _server.Json(HttpMethod.Get, "api/integrations").Select(i => (string)i["id"]).ToList();
+            if (Directory.Exists(Path.Combine(connectors, "Melviria.Service")))
+            {
+                Assert.Contains("Connector 'Melviria' is not licensed and will be ignored", _server.Log.ToString());
+                Assert.DoesNotContain("Melviria", ids);
+            }
+            Assert.Equal(HttpStatusCode.NotFound, _server.Send(HttpMethod.Get, "api/integrations/Melviria").StatusCode);
+        }
+
+        [Fact]
+        public void ConnectionSettings_IntegrationNotLoaded_NotFound()
+        {
+            var response = _server.Send(HttpMethod.Get, "api/integrations/Melviria/connection/settings");
+            Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
+            Assert.Contains("Integration does not exist", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void Download_ReadUnknownStreamToken_NotFound()
+        {
+            var response = _server.Send(HttpMethod.Post, "api/integrations/x/download/readStreamChunk", "{\"token\":\"nope\",\"position\":0,\"length\":10}");
+            Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
+            Assert.True(Directory.Exists(Path.Combine(_server.DataFolder, "Integration Services", "Downloads Cache")));
+        }
+
+        [Fact]
+        public void UploadTask_AddWriteReadAndValidateFile()
+        {
+            var id = AddTask();
+            var task = _server.Json(HttpMethod.Get, $"api/uploadTasks/{id}");
+            Assert.Equal("CREATED", (string)task["statusCode"]);
+            Assert.Equal("Folder", (string)task["uploadSettings"][0]["id"]);
+            Assert.Equal("Title", (string)task["builtinFields"][0]["fieldName"]);
+
+            var content = new ByteArrayContent(Encoding.ASCII.GetBytes("hel"));
+            content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
+            var written = _server.Client.PostAsync($"api/uploadTasks/{id}/files/doc.txt", content).Result;
+            Assert.Equal(3, (long)JToken.Parse(written.Content.ReadAsStringAsync().Result)["contentLength"]);
+            Assert.Equal(HttpStatusCode.BadRequest, _server.Send(HttpMethod.Get, $"api/uploadTasks/{id}/files/doc.txt/validate").StatusCode);
+
+            content = new ByteArrayContent(Encoding.ASCII.GetBytes("lo"));
+            content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
+            written = _server.Client.PostAsync($"api/uploadTasks/{id}/files/doc.txt?append=true", content).Result;
+            Assert.Equal(5, (long)JToken.Parse(written.Content.ReadAsStringAsync().Result)["contentLength"]);
+            Assert.Equal(HttpStatusCode.OK, _server.Send(HttpMethod.Get, $"api/uploadTasks/{id}/files/doc.txt/validate").StatusCode);
+            Assert.Equal("hello", _server.Client.GetStringAsync($"api/uploadTasks/{id}/files/doc.txt").Result);
+            Assert.Equal(HttpStatusCode.NotFound, _server.Send(HttpMethod.Get, $"api/uploadTasks/{id}/files/other.txt").StatusCode);
+        }
+
+        [Fact]
+        public void UploadTask_AddWithoutDocumentFile_BadRequest()
+        {
+            var response = _server.Send(HttpMethod.Post, "api/uploadTasks", "{\"integrationId\":\"FileSystem\",\"files\":[{\"name\":\"index.csv\",\"size\":1,\"type\":\"INDEX\"}]}");
+            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+            Assert.Contains("exactly 1 upload file of type DOCUMENT", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void UploadTask_Update_ReplacesPropertiesAndRecordsEvent()
+        {
+            var id = AddTask();
+            var task = _server.Json(HttpMethod.Put, $"api/uploadTasks/{id}", TASK.Replace("\"FileSystem\"", "\"Other\"").Replace("\"Scan\"", "\"Invoice\""));
+            Assert.Equal("Other", (string)task["integrationId"]);
+            Assert.Equal("Invoice", (string)task["builtinFields"][0]["value"]);
+            Assert.Contains("UPDATED-PROPERTIES", task["taskEvents"].Select(e => (string)e["eventType"]));
+        }
+
+        [Fact]
+        public void UploadTask_Start_RunsOnWorkerAndFailsForUnavailableIntegration()
+        {
+            var id = AddTask();
+            Assert.Equal(HttpStatusCode.OK, _server.Send(HttpMethod.Post, $"api/uploadTasks/{id}/start").StatusCode);
+
+            JToken task = null;
+            for (var i = 0; i < 100; i++)
+            {
+                task = _server.Json(HttpMethod.Get, $"api/uploadTasks/{id}");
+                if ((string)task["statusCode"] == "FAILED") break;
+                Thread.Sleep(200);
+            }
+            Assert.Equal("FAILED", (string)task["statusCode"]);
+            Assert.Contains("Integration does not exist", (string)task["statusMessage"]);
+            var events = task["taskEvents"].Select(e => (string)e["eventType"]).ToList();
+            Assert.Equal(new[] { "ADDED-TO-QUEUE", "UPLOAD-STARTED", "UPLOAD-FAILED" }, events.Where(e => e.StartsWith("ADDED") || e.StartsWith("UPLOAD")));
+        }
+
+        [Fact]
+        public void UploadTask_CancelWhenNotQueued_BadRequest()
+        {
+            var id = AddTask();
+            var response = _server.Send(HttpMethod.Post, $"api/uploadTasks/{id}/cancel");
+            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+            Assert.Contains("not queued", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void UploadTask_Delete_IsSoftAndFinal()
+        {
+            var id = AddTask();
+            Assert.Equal(HttpStatusCode.OK, _server.Send(HttpMethod.Delete, $"api/uploadTasks/{id}").StatusCode);
+            var task = _server.Json(HttpMethod.Get, $"api/uploadTasks/{id}");
+            Assert.True((bool)task["isDeleted"]);
+            Assert.NotNull((DateTime?)task["deletedOn"]);
+            Assert.Equal(HttpStatusCode.BadRequest, _server.Send(HttpMethod.Delete, $"api/uploadTasks/{id}").StatusCode);
+            Assert.Equal(HttpStatusCode.BadRequest, _server.Send(HttpMethod.Post, $"api/uploadTasks/{id}/start").StatusCode);
+            Assert.Equal(HttpStatusCode.NotFound, _server.Send(HttpMethod.Get, "api/uploadTasks/999999").StatusCode);
+        }
+
+        [Fact]
+        public void UploadTaskRepository_KeepsTasksAcrossRestart()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "eis-tests-" + Guid.NewGuid().ToString("N"));
+            long id;
+            using (var first = new IntegrationServer(data))
+            {
+                id = (long)first.Json(HttpMethod.Post, "api/uploadTasks", TASK)["id"];
+            }
+            Assert.True(File.Exists(Path.Combine(data, "Integration Services", "Upload Tasks", "uploadtasks.db")));
+            using (var second = new IntegrationServer(data))
+            {
+                var tasks = second.Json(HttpMethod.Get, "api/uploadTasks?include_details=true");
+                var task = tasks.Single(t => (long)t["id"] == id);
+                Assert.Equal("doc.txt", (string)task["files"][0]["name"]);
+            }
+        }
+    }
+}

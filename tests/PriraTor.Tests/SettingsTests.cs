@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using PriraTor.Models;
+using PriraTor.Models.Validation;
+using PriraTor.Settings;
+using PriraTor.Settings.Serialisers.IniSerialisers;
+using Xunit;
+
+namespace PriraTor.Tests
+{
+    /// <summary>
+    /// The settings models (PriraTor.Models) and their INI serialiser (PriraTor.Settings.Serialisers):
+    /// write, read, change, upgrade and validate a settings file.
+    /// </summary>
+    public class SettingsTests : IDisposable
+    {
+        private const int BUILD = 4000;
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "SettingsTests_" + Guid.NewGuid().ToString("N"));
+
+        public SettingsTests()
+        {
+            Directory.CreateDirectory(_folder);
+            PrimaryMetaSettings.CurrentBuildVersion = BUILD;
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(_folder, true); } catch (IOException) { }
+        }
+
+        private static PriraTorSettings NewSettings()
+        {
+            var settings = PriraTorSettings.Default();
+            settings.Meta = PrimaryMetaSettings.Now();
+            SettingsValidator.ValidateFullConfig(settings, true);
+
+            var job = Job.Default().CloneAsNew("Invoices");
+            job.Notes = "First line\r\nSecond ~ line";
+            job.IntegrationType = "FTP";
+            IniSerialiser.SetConnectorKey(job.ConnectorSettings, "FTP", "Connection", "Server", "", "ftp.example.test");
+            job.EnhancementProfiles[0].DeskewType = DeskewTypes.AccurateFaxImages;
+            job.EnhancementProfiles[0].RowSplits = new List<decimal> { 33.5m, 66m };
+            settings.UserSettings.Jobs.Add(job);
+            settings.UserSettings.CurrentJobName = job.Name;
+
+            var kfi = Kfi.Default().CloneAsNew("Supplier");
+            var field = KfiField.Default();
+            field.Name = "Invoice No";
+            kfi.Fields.Add(field);
+            settings.UserSettings.Kfis.Add(kfi);
+
+            var barcode = Barcode.Default().CloneAsNew("Cover");
+            barcode.BarcodeValue = "BATCH-001";
+            barcode.OdbcPassword = "secret";
+            settings.UserSettings.Barcodes.Add(barcode);
+            return settings;
+        }
+
+        private string Save(PriraTorSettings settings, IniConfig config, string name)
+        {
+            config.FilePath = Path.Combine(_folder, name);
+            Assert.True(IniSerialiser.Serialise(settings, config).Succeeded);
+            Assert.True(config.Save(), string.Join(";", config.Errors));
+            return config.FilePath;
+        }
+
+        private static (PriraTorSettings settings, IniConfig config) Load(string path)
+        {
+            var config = new IniConfig();
+            Assert.True(config.Load(path), string.Join(";", config.Errors));
+            var settings = new PriraTorSettings();
+            IniSerialiser.Deserialise(settings, config);
+            return (settings, config);
+        }
+
+        [Fact]
+        public void WrittenSettingsFileReadsBackIntoTheModels()
+        {
+            var path = Save(NewSettings(), new IniConfig(), "PriraTor.cfg");
+
+            var (loaded, _) = Load(path);
+
+            var user = loaded.UserSettings;
+            Assert.Equal(new[] { "_Default", "Invoices" }, user.Jobs.Names.OrderBy(n => n));
+            Assert.Equal("Invoices", user.CurrentJobName);
+            var job = user.Jobs["Invoices"];
+            Assert.Equal("First line\r\nSecond ~ line", job.Notes);
+            Assert.Equal("ftp.example.test", IniSerialiser.GetConnectorKey(job.ConnectorSettings, "FTP", "Connection", "Server", ""));
+            Assert.Equal(DeskewTypes.AccurateFaxImages, job.EnhancementProfiles[0].DeskewType);
+            Assert.Equal(new[] { 33.5m, 66m }, job.EnhancementProfiles[0].RowSplits);
+            Assert.Equal("Invoice No", user.Kfis["Supplier"].Fields.Single().Name);
+            Assert.Equal("BATCH-001", user.Barcodes["Cover"].BarcodeValue);
+            Assert.Equal("secret", user.Barcodes["Cover"].OdbcPassword);
+            Assert.True(user.Uploads.ContainsName("_Default") && user.Routes.ContainsName("_Default") && user.Reports.ContainsName("_Default"));
+        }
+
+        [Fact]
+        public void ChangedSettingsAreSavedAndRemovedItemsLeaveTheFile()
+        {
+            var path = Save(NewSettings(), new IniConfig(), "PriraTor.cfg");
+            var (settings, config) = Load(path);
+
+            settings.UserSettings.Jobs["Invoices"].Notes = "Changed";
+            settings.UserSettings.Barcodes.Remove(settings.UserSettings.Barcodes["Cover"]);
+            Save(settings, config, "PriraTor.cfg");
+            IniSerialiser.RemoveRoute("_Default", config);
+            Assert.True(config.Save());
+
+            var (reloaded, reloaded_config) = Load(path);
+            Assert.Equal("Changed", reloaded.UserSettings.Jobs["Invoices"].Notes);
+            Assert.False(reloaded.UserSettings.Barcodes.ContainsName("Cover"));
+            Assert.False(reloaded_config.SectionExists("Barcodes_Cover"));
+            Assert.False(reloaded_config.SectionExists("Routing__Default"));
+        }
+
+        [Fact]
+        public void LegacyFtpConnectorSectionIsUpgradedOnLoad()
+        {
+            var path = Path.Combine(_folder, "Legacy.cfg");
+            File.WriteAllText(path,
+                "[Settings]\r\nBuildVersion=3100\r\nSettingNames=Scan To Ftp\r\n\r\n" +
+                "[Settings_Scan To Ftp]\r\nBuildVersion=3100\r\nUid=6f1f1d8e-0000-4000-8000-000000000001\r\n" +
+                "IntegrationType=FTP\r\nFTPServer=ftp.example.test\r\nFTPUser=scanner\r\nFTPConnectionType=0\r\nFtpFolder=/in\r\n");
+
+            var (settings, config) = Load(path);
+
+            var job = settings.UserSettings.Jobs["Scan To Ftp"];
+            string Key(string category, string name) => IniSerialiser.GetConnectorKey(job.ConnectorSettings, "FTP", category, name, null);
+            Assert.Equal("ftp.example.test", Key("Connection", "Server"));
+            Assert.Equal("scanner", Key("Connection", "Username"));
+            Assert.Equal("Active", Key("Connection", "ConnectionType"));
+            Assert.Equal("/in", Key("OutputDocument", "TargetFolder"));
+            Assert.False(config.SettingExists("Settings_Scan To Ftp", "FTPServer"));
+            Assert.Equal(BUILD, settings.Meta.BuildVersion);
+        }
+
+        [Fact]
+        public void BrokenConfigurationIsReportedAndRepaired()
+        {
+            var settings = PriraTorSettings.Default();
+            var job = Job.Default();
+            job.Name = "Broken";
+            job.Meta = PrimaryMetaSettings.Default();
+            job.ScanProfiles = new List<ScanProfile>();
+            job.ImportFileEnhancementProfile = "Missing";
+            settings.UserSettings.Jobs.Add(job);
+            settings.UserSettings.CurrentJobName = "Nowhere";
+
+            Assert.False(SettingsValidator.ValidateFullConfig(settings, false));
+            Assert.True(SettingsValidator.ValidateFullConfig(settings, true));
+
+            var user = settings.UserSettings;
+            Assert.True(user.Jobs.ContainsName("_Default"));
+            Assert.Equal("_Default", user.CurrentJobName);
+            Assert.False(string.IsNullOrEmpty(job.Meta.Uid));
+            Assert.Equal("Default", job.ScanProfiles.Single().Name);
+            Assert.Equal("Default", job.CurrentScanProfileName);
+            Assert.Equal("(none)", job.ImportFileEnhancementProfile);
+            Assert.True(SettingsValidator.ValidateFullConfig(settings, false));
+        }
+
+        [Fact]
+        public void OnlyValuesThatDifferFromTheDefaultsAreWritten()
+        {
+            var config = new IniConfig();
+            var barcode = Barcode.Default().CloneAsNew("Plain");
+            barcode.BarcodeHeight = 250;
+            IniSerialiser.Serialise(barcode, config);
+
+            Assert.Equal("250", config.GetSetting("Barcodes_Plain", "BarcodeHeight", ""));
+            Assert.False(config.SettingExists("Barcodes_Plain", "BarcodeBarsize"));
+            Assert.False(config.SettingExists("Barcodes_Plain", "BarcodeValue"));
+        }
+
+        [Fact]
+        public void EncryptedSettingIsNotStoredAsPlainText()
+        {
+            var config = new IniConfig();
+            var barcode = Barcode.Default().CloneAsNew("Db");
+            barcode.OdbcPassword = "secret";
+            IniSerialiser.Serialise(barcode, config);
+
+            var stored = config.GetSetting("Barcodes_Db", "OdbcPassword", "");
+            Assert.False(string.IsNullOrEmpty(stored));
+            Assert.DoesNotContain("secret", stored);
+        }
+
+        [Fact]
+        public void LegacyResizeFactorBecomesResizeSettings()
+        {
+            var path = Path.Combine(_folder, "Resize.cfg");
+            File.WriteAllText(path,
+                "[Settings]\r\nBuildVersion=3100\r\nSettingNames=J\r\n\r\n[Settings_J]\r\nBuildVersion=3100\r\n\r\n" +
+                "[EnhancementProfiles_J]\r\nEnhancementProfileNames=Pixels;Paper;Bad\r\n" +
+                "ResizeFactor0=800px,600px\r\nResizeFactor1=A4\r\nResizeFactor2=1,2,3\r\n");
+
+            var (settings, config) = Load(path);
+
+            var profiles = settings.UserSettings.Jobs["J"].EnhancementProfiles;
+            Assert.Equal(ResizeUnits.Pixels, profiles[0].ResizeImageMode);
+            Assert.Equal(800m, profiles[0].ResizeImageWidth);
+            Assert.False(profiles[0].ResizeImageLockRatio);
+            Assert.True(profiles[0].Resize);
+            Assert.Equal(ResizeUnits.PaperSize, profiles[1].ResizeImageMode);
+            Assert.Equal(PaperSizes.ISO_A4, profiles[1].ResizeImagePaperSize);
+            Assert.False(config.SettingExists("EnhancementProfiles_J", "ResizeFactor0"));
+            // A value that can't be read stays in the file for a later look.
+            Assert.Equal("1,2,3", config.GetSetting("EnhancementProfiles_J", "ResizeFactor2", ""));
+        }
+
+        [Fact]
+        public void CollectionRollsBackADuplicateName()
+        {
+            var jobs = new PrimaryCollection<Job>();
+            jobs.Add(Job.Default().CloneAsNew("One"));
+            var duplicate = Job.Default().CloneAsNew("one");
+
+            Assert.ThrowsAny<ArgumentException>(() => jobs.Add(duplicate));
+            Assert.Single(jobs);
+            Assert.False(jobs.ContainsUid(duplicate.Meta.Uid));
+        }
+    }
+}
