@@ -49,6 +49,7 @@ namespace PriraTor.Models
 		/// <summary>
 		/// PaperSize_A4 is an alias of ISO_A4, so both equal 1.
 		/// </summary>
+		PaperSize_A4 = 1,
 		ISO_A7 = 22,
 		ISO_A8 = 23,
 		ISO_A9 = 24,
@@ -59,7 +60,10 @@ namespace PriraTor.Models
 		/// <summary>
 		/// The ISO B aliases share values: ISOB3 is B3 (12), ISOB4 is B4 (6) and ISOB6 is B6 (7).
 		/// </summary>
+		PaperSize_ISOB3 = 12,
+		PaperSize_ISOB4 = 6,
 		ISO_B5 = 29,
+		PaperSize_ISOB6 = 7,
 		ISO_B7 = 30,
 		ISO_B8 = 31,
 		ISO_B9 = 32,
@@ -72,6 +76,7 @@ namespace PriraTor.Models
 		/// <summary>
 		/// PaperSize_JISB5 shares the value 2 with JIS_B5.
 		/// </summary>
+		PaperSize_JISB5 = 2,
 		JIS_B6 = 39,
 		JIS_B7 = 40,
 		JIS_B8 = 41,

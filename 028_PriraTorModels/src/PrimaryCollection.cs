@@ -389,17 +389,17 @@ namespace PriraTor.Models
         #region # DeepClone
 
         /// <summary>
-        /// The items are deep-cloned but the dictionaries are cloned from the originals, so their
-        /// values still point to the source items, not the new copies.
+        /// The items are deep-cloned and the name and uid indexes are rebuilt from the copies, so
+        /// lookups on the clone find the cloned items.
         /// </summary>
         public PrimaryCollection<T> DeepClone()
         {
             PrimaryCollection<T> copy = (PrimaryCollection<T>)this.MemberwiseClone();
 
-            copy._items = this._items?.Select(item => ((IDeepCloneable<T>)item)?.DeepClone()).ToList();
-
-            copy._nameDictionary = _nameDictionary.Clone();
-            copy._uidDictionary = _uidDictionary.Clone();
+            copy._items = new List<T>();
+            copy._nameDictionary = new CaseInsensitiveDictionary<T>();
+            copy._uidDictionary = new InvariantCaseInsensitiveDictionary<T>();
+            copy.AddRange(_items.Select(item => ((IDeepCloneable<T>)item).DeepClone()));
 
             return copy;
         }

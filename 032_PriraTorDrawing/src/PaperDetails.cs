@@ -15,12 +15,12 @@ namespace PriraTor.Drawing
         #region -- Constructors --
 
         public PaperDetails()
-            : this(PaperSizes.PaperSize_None, string.Empty, decimal.Zero, decimal.Zero, PaperSizeUnits.Inch)
+            : this(PaperSizes.None, string.Empty, decimal.Zero, decimal.Zero, PaperSizeUnits.Inch)
         {
         }
 
         public PaperDetails(decimal paper_width, decimal paper_length, PaperSizeUnits size_unit)
-            : this(PaperSizes.PaperSize_None, string.Empty, paper_width, paper_length, size_unit)
+            : this(PaperSizes.None, string.Empty, paper_width, paper_length, size_unit)
         {
         }
 

@@ -14,7 +14,7 @@ namespace PriraTor.Drawing
             // Get the standard paper details based on the paper size token
             PaperDetails paper_details = StandardPaperSizes.GetSupportedPaperDetails(paper_size);
 
-            if (paper_details.PaperSize == PaperSizes.PaperSize_None)
+            if (paper_details.PaperSize == PaperSizes.None)
             {
                 return false; // Can not compare against a paper size that is not a standard paper size
             }

@@ -216,7 +216,7 @@ namespace PriraTor.Tests
         {
             private readonly Dictionary<string, ISetting> _settings = new Dictionary<string, ISetting>(StringComparer.InvariantCultureIgnoreCase);
 
-            public bool Add(string id, string display_name, string parent_id, string category, string tooltip, ConnectorSettingEditors editor,
+            private bool Add(string id, string display_name, string parent_id, string category, string tooltip, ConnectorSettingEditors editor,
                             ConnectorTextBoxValidations textbox_validation, ConnectorBrowseButtons browse_button_type, ConnectorEditModes edit_mode,
                             string value, string default_value, IEnumerable<string> lookup_values, string checked_value, string unchecked_value,
                             bool is_enabled, bool is_visible)
@@ -236,8 +236,6 @@ namespace PriraTor.Tests
                 return true;
             }
 
-            public bool AddRange(IEnumerable<ISetting> settings) => settings.All(s => _settings.ContainsKey(s.Id) ? false : (_settings[s.Id] = s) != null);
-
             public bool AddBrowseSetting(string id, string display_name, string tooltip, ConnectorBrowseButtons browse_button_type, ConnectorEditModes edit_mode = ConnectorEditModes.None, string default_value = "", string parent_id = "", string category = "")
                 => Add(id, display_name, parent_id, category, tooltip, ConnectorSettingEditors.TextBoxWithBrowse, ConnectorTextBoxValidations.None, browse_button_type, edit_mode, default_value, default_value, null, "", "", true, true);
 
@@ -254,12 +252,8 @@ namespace PriraTor.Tests
             public bool AddTextSetting(string id, string display_name, string tooltip, ConnectorTextBoxValidations textbox_validation = ConnectorTextBoxValidations.None, string default_value = "", string parent_id = "", string category = "")
                 => Add(id, display_name, parent_id, category, tooltip, ConnectorSettingEditors.Textbox, textbox_validation, ConnectorBrowseButtons.None, ConnectorEditModes.None, default_value, default_value, null, "", "", true, true);
 
-            public int IndexOf(string id) => _settings.Keys.ToList().FindIndex(k => string.Equals(k, id, StringComparison.InvariantCultureIgnoreCase));
-            public ISetting ItemByIndex(int index) => _settings.Values.ElementAt(index);
-            public ISetting ItemByName(string id) => _settings.TryGetValue(id, out var setting) ? setting : null;
-            public List<string> Names => _settings.Keys.ToList();
-            public ISetting this[int index] => ItemByIndex(index);
-            public ISetting this[string id] => ItemByName(id);
+            public ISetting this[int index] => _settings.Values.ElementAt(index);
+            public ISetting this[string id] => _settings.TryGetValue(id, out var setting) ? setting : null;
             public int Count => _settings.Count;
             public bool Contains(string id) => _settings.ContainsKey(id);
             public IEnumerator<ISetting> GetEnumerator() => _settings.Values.GetEnumerator();

@@ -127,6 +127,14 @@ namespace PriraTor.Tests
             return (long)_server.Json(HttpMethod.Post, "api/uploadTasks", json)["id"];
         }
 
+        private long WriteFile(long id, string name, string text, bool append = false)
+        {
+            var content = new ByteArrayContent(Encoding.ASCII.GetBytes(text));
+            content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
+            var written = _server.Client.PostAsync($"api/uploadTasks/{id}/files/{name}?append={append}", content).Result;
+            return (long)JToken.Parse(written.Content.ReadAsStringAsync().Result)["contentLength"];
+        }
+
         [Fact]
         public void ServerInfo_ReportsVersionsAndMetrics()
         {
@@ -184,16 +192,10 @@ namespace PriraTor.Tests
             Assert.Equal("Folder", (string)task["uploadSettings"][0]["id"]);
             Assert.Equal("Title", (string)task["builtinFields"][0]["fieldName"]);
 
-            var content = new ByteArrayContent(Encoding.ASCII.GetBytes("hel"));
-            content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
-            var written = _server.Client.PostAsync($"api/uploadTasks/{id}/files/doc.txt", content).Result;
-            Assert.Equal(3, (long)JToken.Parse(written.Content.ReadAsStringAsync().Result)["contentLength"]);
+            Assert.Equal(3, WriteFile(id, "doc.txt", "hel"));
             Assert.Equal(HttpStatusCode.BadRequest, _server.Send(HttpMethod.Get, $"api/uploadTasks/{id}/files/doc.txt/validate").StatusCode);
 
-            content = new ByteArrayContent(Encoding.ASCII.GetBytes("lo"));
-            content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
-            written = _server.Client.PostAsync($"api/uploadTasks/{id}/files/doc.txt?append=true", content).Result;
-            Assert.Equal(5, (long)JToken.Parse(written.Content.ReadAsStringAsync().Result)["contentLength"]);
+            Assert.Equal(5, WriteFile(id, "doc.txt", "lo", append: true));
             Assert.Equal(HttpStatusCode.OK, _server.Send(HttpMethod.Get, $"api/uploadTasks/{id}/files/doc.txt/validate").StatusCode);
             Assert.Equal("hello", _server.Client.GetStringAsync($"api/uploadTasks/{id}/files/doc.txt").Result);
             Assert.Equal(HttpStatusCode.NotFound, _server.Send(HttpMethod.Get, $"api/uploadTasks/{id}/files/other.txt").StatusCode);
@@ -221,6 +223,7 @@ namespace PriraTor.Tests
         public void UploadTask_Start_RunsOnWorkerAndFailsForUnavailableIntegration()
         {
             var id = AddTask();
+            WriteFile(id, "doc.txt", "hello");
             Assert.Equal(HttpStatusCode.OK, _server.Send(HttpMethod.Post, $"api/uploadTasks/{id}/start").StatusCode);
 
             JToken task = null;

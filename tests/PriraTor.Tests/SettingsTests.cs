@@ -221,5 +221,19 @@ namespace PriraTor.Tests
             Assert.Single(jobs);
             Assert.False(jobs.ContainsUid(duplicate.Meta.Uid));
         }
+
+        [Fact]
+        public void DeepClonedCollectionFindsItsOwnCopies()
+        {
+            var jobs = new PrimaryCollection<Job>();
+            jobs.Add(Job.Default().CloneAsNew("One"));
+
+            var copy = jobs.DeepClone();
+            copy["One"].Notes = "Edited copy";
+
+            Assert.Same(copy.Single(), copy["One"]);
+            Assert.Null(jobs["One"].Notes);
+            Assert.True(copy.Remove(copy["One"]));
+        }
     }
 }

@@ -4,6 +4,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Threading;
 using PriraTor.Primitives.Extensions;
+using GalmeVik.Common;
 
 namespace GalmeVik
 {

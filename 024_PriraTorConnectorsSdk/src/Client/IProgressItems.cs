@@ -9,7 +9,6 @@ namespace PriraTor.Connectors.Sdk.Client
     /// </summary>
     public interface IProgressItem : IDisposable
     {
-        bool Completed { get; }
         int StatusMax { get; set; }
         string StatusMessage { get; set; }
         int StatusValue { get; set; }

@@ -11,14 +11,6 @@ namespace PriraTor.Connectors.Sdk.Client
     /// </summary>
     public interface ISettings : ISettingCollectionBase<ISetting>
     {
-        bool Add(string id, string display_name, string parent_id, string category, string tooltip,
-                 ConnectorSettingEditors editor, ConnectorTextBoxValidations textbox_validation,
-                 ConnectorBrowseButtons browse_button_type, ConnectorEditModes edit_mode, string value,
-                 string default_value, IEnumerable<string> lookup_values, string checked_value,
-                 string unchecked_value, bool is_enabled, bool is_visible);
-
-        bool AddRange(IEnumerable<ISetting> settings);
-
         bool AddBrowseSetting(string id, string display_name, string tooltip, ConnectorBrowseButtons browse_button_type,
                               ConnectorEditModes edit_mode = ConnectorEditModes.None, string default_value = "", string parent_id = "", string category = "");
 
@@ -32,11 +24,6 @@ namespace PriraTor.Connectors.Sdk.Client
 
         bool AddTextSetting(string id, string display_name, string tooltip, ConnectorTextBoxValidations textbox_validation = ConnectorTextBoxValidations.None,
                             string default_value = "", string parent_id = "", string category = "");
-
-        int IndexOf(string id);
-        ISetting ItemByIndex(int index);
-        ISetting ItemByName(string id);
-        List<string> Names { get; }
 
         /// <summary>Raised when the host opens the settings for editing.</summary>
         event EventHandler<SettingsInitialisedEventArgs> InitialisedForEdit;

@@ -106,7 +106,7 @@ namespace GalmeVik.AuthorityServer
                         }
                         else
                         {
-                            MireTo.DebugMessage("Unable to get the web service URL from the licensing server. Error=" + webserver_result.ErrorMessage, MessageSeverity.Warning);
+                            MireTo.DebugMessage("Unable to get the web service URL from the licensing server. Error=" + webserver_result.ErrorMessage, MessageSeverity.WarnNormal);
                             ServerEndpoint = null;
                         }
                     }
@@ -115,14 +115,14 @@ namespace GalmeVik.AuthorityServer
                 {
                     SettingsSource = AuthorityServerSettingsSource.None;
                     ServerEndpoint = null;
-                    MireTo.DebugMessage("Could not discover the Authority server web service URL because concurrent license settings are unavailable", MessageSeverity.Error);
+                    MireTo.DebugMessage("Could not discover the Authority server web service URL because concurrent license settings are unavailable", MessageSeverity.ErrorSevere);
                 }
             }
             else
             {
                 SettingsSource = AuthorityServerSettingsSource.None;
                 ServerEndpoint = null;
-                MireTo.DebugMessage("Not using Authority Server", MessageSeverity.Debug);
+                MireTo.DebugMessage("Not using Authority Server", MessageSeverity.InfoDetail);
             }
 
             return false;
@@ -202,12 +202,12 @@ namespace GalmeVik.AuthorityServer
                         // Flatten unwraps nested aggregates so the first real cause is reported
                         // rather than the wrapper text.
                         response_message = e.Flatten().InnerException.Message;
-                        MireTo.DebugMessage("Get server info failed. Ex=" + e.Flatten().InnerException.Message, MessageSeverity.Error);
+                        MireTo.DebugMessage("Get server info failed. Ex=" + e.Flatten().InnerException.Message, MessageSeverity.ErrorSevere);
                     }
                     catch (Exception ex)
                     {
                         response_message = ex.Message;
-                        MireTo.DebugMessage("Get server info failed. Ex=" + ex.Message, MessageSeverity.Error);
+                        MireTo.DebugMessage("Get server info failed. Ex=" + ex.Message, MessageSeverity.ErrorSevere);
                     }
                 }
             }
@@ -222,7 +222,7 @@ namespace GalmeVik.AuthorityServer
             }
             else
             {
-                MireTo.DebugMessage($"Test failed: {response_message}", MessageSeverity.Error);
+                MireTo.DebugMessage($"Test failed: {response_message}", MessageSeverity.ErrorSevere);
             }
 
             return success;
@@ -262,32 +262,32 @@ namespace GalmeVik.AuthorityServer
                                 // retried on the next call.
                                 _lastIDCounterUpdate = DateTime.UtcNow;
 
-                                MireTo.DebugMessage($"Updating ID counters succeeded", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Updating ID counters succeeded", MessageSeverity.InfoDetail);
                             }
                             else
                             {
-                                MireTo.DebugMessage("Updating ID counters failed: " + api_result.ErrorMessage, MessageSeverity.Error);
+                                MireTo.DebugMessage("Updating ID counters failed: " + api_result.ErrorMessage, MessageSeverity.ErrorSevere);
                             }
                         }
                         catch(AggregateException e)
                         {
-                            MireTo.DebugMessage("Get ID counters error. Ex=" + e.Flatten().InnerException.Message, MessageSeverity.Error);
+                            MireTo.DebugMessage("Get ID counters error. Ex=" + e.Flatten().InnerException.Message, MessageSeverity.ErrorSevere);
                         }                           
                         catch (Exception ex)
                         {
-                            MireTo.DebugMessage("Get ID counters error. Ex=" + ex.Message, MessageSeverity.Error);
+                            MireTo.DebugMessage("Get ID counters error. Ex=" + ex.Message, MessageSeverity.ErrorSevere);
                         }
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("Not updating ID counters as WebServiceUrl property is not set", MessageSeverity.Transient);
+                    MireTo.DebugMessage("Not updating ID counters as WebServiceUrl property is not set", MessageSeverity.InfoDetail);
                 }
             }
             else
             {
                 MireTo.DebugMessage($"Not updating ID counters. force_update = {force_update},"  + 
-					$" seconds since update = {time_since_last_update}", MessageSeverity.Debug);
+					$" seconds since update = {time_since_last_update}", MessageSeverity.InfoDetail);
             }
 
             return updated;
@@ -318,7 +318,7 @@ namespace GalmeVik.AuthorityServer
                 // routine can halt processing
                 if (_placeholderErrorMessages.Count > 0)
                 {
-                    MireTo.DebugMessage("ID counter error: " + String.Join(", ", PlaceholderErrorMessages), MessageSeverity.Error);
+                    MireTo.DebugMessage("ID counter error: " + String.Join(", ", PlaceholderErrorMessages), MessageSeverity.ErrorSevere);
 
                     _placeholderErrorMessages.Clear();
 
@@ -354,7 +354,7 @@ namespace GalmeVik.AuthorityServer
                 // routine can halt processing
                 if (_placeholderErrorMessages.Count > 0)
                 {
-                    MireTo.DebugMessage("ID counter error: " + String.Join(", ", PlaceholderErrorMessages), MessageSeverity.Error);
+                    MireTo.DebugMessage("ID counter error: " + String.Join(", ", PlaceholderErrorMessages), MessageSeverity.ErrorSevere);
 
                     _placeholderErrorMessages.Clear();
 
@@ -393,7 +393,7 @@ namespace GalmeVik.AuthorityServer
                 // not halted for it.
                 if (String.IsNullOrEmpty(idcounter_name))
                 {
-                    MireTo.DebugMessage($"Can't get the batch ID counter value for job '{job.Name}' because no counters are specified", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Can't get the batch ID counter value for job '{job.Name}' because no counters are specified", MessageSeverity.WarnNormal);
                 }
                 else
                 {
@@ -429,7 +429,7 @@ namespace GalmeVik.AuthorityServer
             {
                 if (String.IsNullOrEmpty(idcounter_name))
                 {
-                    MireTo.DebugMessage($"Can't get the batch ID counter value for route '{route.Name}' because no counters are specified", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Can't get the batch ID counter value for route '{route.Name}' because no counters are specified", MessageSeverity.WarnNormal);
                 }
                 else
                 {
@@ -467,7 +467,7 @@ namespace GalmeVik.AuthorityServer
             {
                 if (String.IsNullOrEmpty(idcounter_name))
                 {
-                    MireTo.DebugMessage($"Can't get the document ID counter value for job '{job.Name}' because no counters are specified", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Can't get the document ID counter value for job '{job.Name}' because no counters are specified", MessageSeverity.WarnNormal);
                 }
                 else
                 {
@@ -505,7 +505,7 @@ namespace GalmeVik.AuthorityServer
             {
                 if (String.IsNullOrEmpty(idcounter_name))
                 {
-                    MireTo.DebugMessage($"Can't get the document ID counter value for route '{route.Name}' because no counters are specified", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Can't get the document ID counter value for route '{route.Name}' because no counters are specified", MessageSeverity.WarnNormal);
                 }
                 else
                 {
@@ -531,7 +531,7 @@ namespace GalmeVik.AuthorityServer
             var fserr = DirectoryUtil.Create(cache_path);
             if (fserr == FileSystemResult.OK)
             {
-                MireTo.DebugMessage("Server tables cache path is '" + cache_path + "'", MessageSeverity.Debug);
+                MireTo.DebugMessage("Server tables cache path is '" + cache_path + "'", MessageSeverity.InfoDetail);
                 table_manager.TableCachePath = cache_path; 
             }
 
@@ -597,12 +597,12 @@ namespace GalmeVik.AuthorityServer
                         if (response.Success)
                         {
                             counter.CounterData = response.Value;
-                            MireTo.DebugMessage($"Incremented ID counter", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Incremented ID counter", MessageSeverity.InfoDetail);
                         }
                     }
                     catch (Exception e)
                     {
-                        MireTo.DebugMessage("Incrementing ID counter failed: " + e.Message, MessageSeverity.Error);
+                        MireTo.DebugMessage("Incrementing ID counter failed: " + e.Message, MessageSeverity.ErrorSevere);
                         server_error_message = e.Message;
                         // A failure clears CounterData so no stale value from an earlier call is
                         // reported.
@@ -612,7 +612,7 @@ namespace GalmeVik.AuthorityServer
             }
             else
             {
-                MireTo.DebugMessage("Not updating ID counters as WebServiceUrl property is not set", MessageSeverity.Transient);
+                MireTo.DebugMessage("Not updating ID counters as WebServiceUrl property is not set", MessageSeverity.InfoDetail);
             }
 
             // Overwritten on every call, so an empty message means the last attempt raised no
@@ -661,7 +661,7 @@ namespace GalmeVik.AuthorityServer
         {
             MireTo.DebugMessage(
                 $"Creating LineItemsClient: Url={ServerEndpoint.BaseAddress} TenantId={ServerEndpoint.TenantId} Timeout={timeout}",
-                MessageSeverity.Debug);
+                MessageSeverity.InfoDetail);
             return new LineItemsClient(ServerEndpoint.ToClientOptions(timeout));
         }
     }

@@ -76,7 +76,7 @@ namespace GalmeVik.AuthorityServer
                 {
                     try
                     {
-                        MireTo.DebugMessage("Checking Authority Server build version", Models.MessageSeverity.Verbose);
+                        MireTo.DebugMessage("Checking Authority Server build version", Models.MessageSeverity.InfoDetail);
                         // Result wraps any failure in an AggregateException, which the catch below
                         // unwraps so that the outer handler logs the real cause.
                         var result = System.Threading.Tasks.Task.Run(() => server_client.GetServerInfoAsync()).Result;

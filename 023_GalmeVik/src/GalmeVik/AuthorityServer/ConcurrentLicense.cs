@@ -37,12 +37,12 @@ namespace GalmeVik.AuthorityServer
             {
                 if (Uri.TryCreate(server_uri, UriKind.Absolute, out Uri uri))
                 {
-                    MireTo.DebugMessage(String.Format("License server URL is set to {0}", uri), PriraTor.Models.MessageSeverity.Debug);
+                    MireTo.DebugMessage(String.Format("License server URL is set to {0}", uri), PriraTor.Models.MessageSeverity.InfoDetail);
                     ServerEndpoint = new AuthorityServerEndpointOptions(uri, tenant_id);
                     return true;
                 }
 
-                MireTo.DebugMessage("Licensing server url '" + server_uri + "' is not valid", PriraTor.Models.MessageSeverity.Critical);
+                MireTo.DebugMessage("Licensing server url '" + server_uri + "' is not valid", PriraTor.Models.MessageSeverity.ErrorSevere);
             }
 
             return false;
@@ -132,7 +132,7 @@ namespace GalmeVik.AuthorityServer
 
                     // This is reached only on failure paths; success returns early above.
                     MireTo.DebugMessage(
-                        $"{string.Join(", ", result.Errors)}: {get_result.ErrorMessage}", PriraTor.Models.MessageSeverity.Error);
+                        $"{string.Join(", ", result.Errors)}: {get_result.ErrorMessage}", PriraTor.Models.MessageSeverity.ErrorSevere);
                 }
 
                 return result;
@@ -181,7 +181,7 @@ namespace GalmeVik.AuthorityServer
                 using (var client = AuthorityServerUtil.CreateLicenseClient(ServerEndpoint))
                 {
                     MireTo.DebugMessage(String.Format("Releasing license from server '{0}'", ServerEndpoint.BaseAddress),
-                        PriraTor.Models.MessageSeverity.Debug);
+                        PriraTor.Models.MessageSeverity.InfoDetail);
                     client.ReleaseLicense();
                     HasLicense = false;
                 }
@@ -212,7 +212,7 @@ namespace GalmeVik.AuthorityServer
                 DebugTimerErrors(_licenseTimer);
                 _licenseTimer.StopTimer();
                 _licenseTimer = null;
-                MireTo.DebugMessage("Failed to start License Heartbeat", PriraTor.Models.MessageSeverity.Error);
+                MireTo.DebugMessage("Failed to start License Heartbeat", PriraTor.Models.MessageSeverity.ErrorSevere);
             }
             catch (Exception exp)
             {
@@ -238,7 +238,7 @@ namespace GalmeVik.AuthorityServer
                             .SplitLines()
                             .Where(l => !string.IsNullOrWhiteSpace(l))
                             .ToList()
-                            .ForEach(e => MireTo.DebugMessage(e, PriraTor.Models.MessageSeverity.Warning));
+                            .ForEach(e => MireTo.DebugMessage(e, PriraTor.Models.MessageSeverity.WarnNormal));
                         license_timer.ClearErrors();
                     }
                 }
@@ -275,7 +275,7 @@ namespace GalmeVik.AuthorityServer
                     result.Errors = result.AcquireResult.Errors.ToList();
                     var offlineMsg = "Lost connection to License Server";
                     result.Errors.Add(offlineMsg);
-                    MireTo.DebugMessage(offlineMsg, PriraTor.Models.MessageSeverity.Error);
+                    MireTo.DebugMessage(offlineMsg, PriraTor.Models.MessageSeverity.ErrorSevere);
                     result.NoServerConnection = true;
 
                     // With no server available, the licence is reloaded from the local path with
@@ -358,7 +358,7 @@ namespace GalmeVik.AuthorityServer
                     message += "\n\nDetails: " + string.Join("\n", acquire_result.Errors);
                 }
 
-                MireTo.DebugMessage("Showing Unlicensed Dialog", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Showing Unlicensed Dialog", PriraTor.Models.MessageSeverity.InfoDetail);
                 var dr = UnlicensedDialogResult.NotSet;
                 try
                 {
@@ -375,7 +375,7 @@ namespace GalmeVik.AuthorityServer
                     MireTo.DebugError(exp);
                 }
 
-                MireTo.DebugMessage("Unlicensed Dialog Closed", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Unlicensed Dialog Closed", PriraTor.Models.MessageSeverity.InfoDetail);
 
                 if (!result && !exitApplication)
                 {

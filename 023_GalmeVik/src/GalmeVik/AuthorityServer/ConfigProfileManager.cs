@@ -105,12 +105,12 @@ namespace GalmeVik.AuthorityServer
             // MinValue when the file is missing or unreadable, so the server returns every file.
             var newer_than = ReadTimestampFile(timestamp_path);
 
-            MireTo.DebugMessage($"Config profile server URL: {_serverEndpoint.BaseAddress}", MessageSeverity.Info);
-            MireTo.DebugMessage($"Config profile server Tenant ID: {_serverEndpoint.TenantId}", MessageSeverity.Info);
-            MireTo.DebugMessage($"Config profile file path: {_profilePath}", MessageSeverity.Info);
+            MireTo.DebugMessage($"Config profile server URL: {_serverEndpoint.BaseAddress}", MessageSeverity.InfoNormal);
+            MireTo.DebugMessage($"Config profile server Tenant ID: {_serverEndpoint.TenantId}", MessageSeverity.InfoNormal);
+            MireTo.DebugMessage($"Config profile file path: {_profilePath}", MessageSeverity.InfoNormal);
 
-            MireTo.DebugMessage("Profiles to retrieve: " + string.Join(", ", _profiles), MessageSeverity.Info);
-            MireTo.DebugMessage("Retrieve updates newer than: " + newer_than.ToLocalTime(), MessageSeverity.Info);
+            MireTo.DebugMessage("Profiles to retrieve: " + string.Join(", ", _profiles), MessageSeverity.InfoNormal);
+            MireTo.DebugMessage("Retrieve updates newer than: " + newer_than.ToLocalTime(), MessageSeverity.InfoNormal);
 
             var result = Task.Run(() => FetchUpdatesAsync(_profiles, newer_than)).Result;
 
@@ -132,7 +132,7 @@ namespace GalmeVik.AuthorityServer
 
             if (retrieved_files_count >= 0)
             {
-                MireTo.DebugMessage("Configuration updated successfully", MessageSeverity.Diagnostic);
+                MireTo.DebugMessage("Configuration updated successfully", MessageSeverity.InfoDetail);
 
                 //only move the last config update timestamp on when files were
                 //actually retrieved, otherwise leave it where it is and retry later
@@ -147,7 +147,7 @@ namespace GalmeVik.AuthorityServer
             }
             else
             {
-                MireTo.DebugMessage("Configuration update did not complete successfully, will retry next time", MessageSeverity.Error);
+                MireTo.DebugMessage("Configuration update did not complete successfully, will retry next time", MessageSeverity.ErrorSevere);
                 UpdateSucceeded = false;
             }
 
@@ -165,7 +165,7 @@ namespace GalmeVik.AuthorityServer
 
             foreach (var source_path in files_to_retrieve)
             {
-                MireTo.DebugMessage($"Retrieving update '{source_path}'", MessageSeverity.Info);
+                MireTo.DebugMessage($"Retrieving update '{source_path}'", MessageSeverity.InfoNormal);
 
                 //copy the file to the correct location
                 string target_path = GetDestinationPath(source_path);
@@ -234,7 +234,7 @@ namespace GalmeVik.AuthorityServer
                         // "tenant/../x", are dropped.
                         if (!IsWithinFolder(_commonDataPath, destination_path))
                         {
-                            MireTo.DebugMessage($"Config profiles: '{file}' is outside the common data folder and will not be copied", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Config profiles: '{file}' is outside the common data folder and will not be copied", MessageSeverity.ErrorSevere);
                             continue;
                         }
 
@@ -245,7 +245,7 @@ namespace GalmeVik.AuthorityServer
                         //report any paths that are going to be skipped because they'll be replaced
                         if (files_to_retrieve.ContainsKey(target_path))
                         {
-                            MireTo.DebugMessage($"Config profiles: '{files_to_retrieve[target_path]}' would be replaced by '{file}' so will not be copied", MessageSeverity.Info);
+                            MireTo.DebugMessage($"Config profiles: '{files_to_retrieve[target_path]}' would be replaced by '{file}' so will not be copied", MessageSeverity.InfoNormal);
                         }
 
                         // The dictionary keeps the first key's position but the last profile's
@@ -255,7 +255,7 @@ namespace GalmeVik.AuthorityServer
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Could not update '{value.ProfileName}': {value.ErrorMessage}", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Could not update '{value.ProfileName}': {value.ErrorMessage}", MessageSeverity.ErrorSevere);
                 }
             }
 
@@ -281,7 +281,7 @@ namespace GalmeVik.AuthorityServer
             backup_dir = FileSystemUtil.GenerateVersionedFilePath(backup_dir, 0);
 
 
-            MireTo.DebugMessage($"Backing up {filename} to {CONFIG_BACKUP_DIR}\\{Path.GetFileName(backup_dir)}", MessageSeverity.Info);
+            MireTo.DebugMessage($"Backing up {filename} to {CONFIG_BACKUP_DIR}\\{Path.GetFileName(backup_dir)}", MessageSeverity.InfoNormal);
 
             return FileSystemUtil.CopyFileOverWithTimestampDeprecated(source_path, backup_dir, false);
         }
@@ -326,7 +326,7 @@ namespace GalmeVik.AuthorityServer
                 // Client built with a 5 value, passed through ToClientOptions.
                 using (var client = new ConfigProfileClient(_serverEndpoint.ToClientOptions(5)))
                 {
-                    MireTo.DebugMessage("Fetching config profile updates", MessageSeverity.Info);
+                    MireTo.DebugMessage("Fetching config profile updates", MessageSeverity.InfoNormal);
 
                     var response = await client.GetUpdatesAsync(update_request);
                     if (response.Success)
@@ -337,13 +337,13 @@ namespace GalmeVik.AuthorityServer
                     }
                     else
                     {
-                        MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.Error);
+                        MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.ErrorSevere);
                     }
                 }
             }
             catch (Exception e)
             {
-                MireTo.DebugMessage($"Config update failed: {e.Message}", MessageSeverity.Warn);
+                MireTo.DebugMessage($"Config update failed: {e.Message}", MessageSeverity.WarnNormal);
             }
 
             return result;
@@ -361,12 +361,12 @@ namespace GalmeVik.AuthorityServer
                         return true;
                     }
 
-                    MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.Error);
+                    MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.ErrorSevere);
                 }
             }
             catch (Exception e)
             {
-                MireTo.DebugMessage($"Download failed: {e.Message}", MessageSeverity.Warn);
+                MireTo.DebugMessage($"Download failed: {e.Message}", MessageSeverity.WarnNormal);
             }
 
             return false;

@@ -77,21 +77,21 @@ namespace GalmeVik.AuthorityServer
                     // timeout, so the inner messages are joined with ", " and returned as the
                     // error text.
                     var message = string.Join(", ", tc_exception.FlattenInnerExceptions().Select(e => e.Message));
-                    MireTo.DebugMessage($"GetFile failed with exception '{message}'", Models.MessageSeverity.Information);
+                    MireTo.DebugMessage($"GetFile failed with exception '{message}'", Models.MessageSeverity.InfoNormal);
                     return ApiResult.Error<LicenseKey>(message);
                 }
                 else
                 {
                     // A cancellation with no inner exception is treated as the client timeout
                     // expiring.
-                    MireTo.DebugMessage($"GetFile timed-out waiting for a response", Models.MessageSeverity.Information);
+                    MireTo.DebugMessage($"GetFile timed-out waiting for a response", Models.MessageSeverity.InfoNormal);
                     return ApiResult.Error<LicenseKey>("timed-out waiting for a response");
                 }
             }
             catch (System.Net.Http.HttpRequestException httpex)
             {
                 var message = string.Join(", ", httpex.FlattenInnerExceptions().Select(e => e.Message));
-                MireTo.DebugMessage($"GetFile failed with exception(s) '{message}'", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"GetFile failed with exception(s) '{message}'", Models.MessageSeverity.InfoNormal);
                 return ApiResult.Error<LicenseKey>(message);
             }
             catch (Exception exp)

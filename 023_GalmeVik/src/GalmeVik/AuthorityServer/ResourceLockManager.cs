@@ -76,7 +76,7 @@ namespace GalmeVik.AuthorityServer
 
                 if (result.Success)
                 {
-                    MireTo.DebugMessage($"Obtained a lock on resource {claim.Resource}-{claim.ID} for {claim.Length} seconds", Models.MessageSeverity.Verbose);
+                    MireTo.DebugMessage($"Obtained a lock on resource {claim.Resource}-{claim.ID} for {claim.Length} seconds", Models.MessageSeverity.InfoDetail);
                     // A successful response with no lock data falls through to the unlocked result
                     // below.
                     if (result.Value != null)
@@ -86,16 +86,16 @@ namespace GalmeVik.AuthorityServer
                 }
                 else
                 {
-                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.Warn);
+                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.WarnNormal);
                 }
             }
             catch (AggregateException agex)
             {
-                MireTo.DebugMessage($"Claiming a resource lock failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"Claiming a resource lock failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.InfoNormal);
             }
             catch (Exception exp)
             {
-                MireTo.DebugMessage($"Claiming a resource lock failed: {exp.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"Claiming a resource lock failed: {exp.Message}", Models.MessageSeverity.InfoNormal);
             }
 
             // Lock never returns null and never throws; on any failure it hands back the caller's
@@ -133,16 +133,16 @@ namespace GalmeVik.AuthorityServer
                 }
                 else
                 {
-                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.Warn);
+                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.WarnNormal);
                 }
             }
             catch (AggregateException agex)
             {
-                MireTo.DebugMessage($"LockMany claiming resource locks failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"LockMany claiming resource locks failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.InfoNormal);
             }
             catch (Exception exp)
             {
-                MireTo.DebugMessage($"LockMany claiming resource locks failed: {exp.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"LockMany claiming resource locks failed: {exp.Message}", Models.MessageSeverity.InfoNormal);
             }
 
             // On failure the out value is null, not empty, so callers must check the return value
@@ -177,16 +177,16 @@ namespace GalmeVik.AuthorityServer
                 }
                 else
                 {
-                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.Warn);
+                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.WarnNormal);
                 }
             }
             catch (AggregateException agex)
             {
-                MireTo.DebugMessage($"LockAll claiming resource locks failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"LockAll claiming resource locks failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.InfoNormal);
             }
             catch (Exception exp)
             {
-                MireTo.DebugMessage($"LockAll claiming resource locks failed: {exp.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"LockAll claiming resource locks failed: {exp.Message}", Models.MessageSeverity.InfoNormal);
             }
 
             resource_locks = null;
@@ -221,7 +221,7 @@ namespace GalmeVik.AuthorityServer
 
                     if (result.Success)
                     {
-                        MireTo.DebugMessage($"Released lock {resource_lock.Resource}-{resource_lock.ID}", Models.MessageSeverity.Verbose);
+                        MireTo.DebugMessage($"Released lock {resource_lock.Resource}-{resource_lock.ID}", Models.MessageSeverity.InfoDetail);
                         // The Locked flag is cleared only after the server confirms, so a failed
                         // release can be retried.
                         resource_lock.Locked = false;
@@ -229,16 +229,16 @@ namespace GalmeVik.AuthorityServer
                     }
                     else
                     {
-                        MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.Warn);
+                        MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.WarnNormal);
                     }
                 }
                 catch (AggregateException agex)
                 {
-                    MireTo.DebugMessage($"Releasing a resource lock failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.Information);
+                    MireTo.DebugMessage($"Releasing a resource lock failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.InfoNormal);
                 }
                 catch (Exception exp)
                 {
-                    MireTo.DebugMessage($"Releasing a resource lock failed: {exp.Message}", Models.MessageSeverity.Information);
+                    MireTo.DebugMessage($"Releasing a resource lock failed: {exp.Message}", Models.MessageSeverity.InfoNormal);
                 }
             }
 
@@ -283,16 +283,16 @@ namespace GalmeVik.AuthorityServer
                 }
                 else
                 {
-                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.Warn);
+                    MireTo.DebugMessage(result.ErrorMessage, Models.MessageSeverity.WarnNormal);
                 }
             }
             catch (AggregateException agex)
             {
-                MireTo.DebugMessage($"ReleaseMany releasing resource locks failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"ReleaseMany releasing resource locks failed: {agex.Flatten().InnerException.Message}", Models.MessageSeverity.InfoNormal);
             }
             catch (Exception exp)
             {
-                MireTo.DebugMessage($"ReleaseMany releasing resource locks failed: {exp.Message}", Models.MessageSeverity.Information);
+                MireTo.DebugMessage($"ReleaseMany releasing resource locks failed: {exp.Message}", Models.MessageSeverity.InfoNormal);
             }
 
             return false;
@@ -306,28 +306,28 @@ namespace GalmeVik.AuthorityServer
             // Create our lock mananger
             var manager = new ResourceLockManager(new HttpClientOptions("http://localhost:32380/", null, 5));
 
-            MireTo.DebugMessage("Test obtaining a single lock", Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Test obtaining a single lock", Models.MessageSeverity.InfoDetail);
             var lock1 = manager.Lock("TEST", "1234", Environment.UserName, Environment.MachineName, 60);
 
-            MireTo.DebugMessage("Test trying to get the same lock twice", Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Test trying to get the same lock twice", Models.MessageSeverity.InfoDetail);
             // Asking again for the same resource and ID shows the behaviour when a lock is already
             // held.
             var lock2 = manager.Lock("TEST", "1234", Environment.UserName, Environment.MachineName, 60);
 
-            MireTo.DebugMessage("Test releasing a lock we don't have", Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Test releasing a lock we don't have", Models.MessageSeverity.InfoDetail);
             // If the second claim was refused it comes back unlocked, so this release sends
             // nothing to the server.
             lock2.Release();
 
-            MireTo.DebugMessage("Test releasing the lock we do have", Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Test releasing the lock we do have", Models.MessageSeverity.InfoDetail);
             lock1.Release();
 
-            MireTo.DebugMessage("Test acquiring and releasing a lock with the Dispose pattern", Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Test acquiring and releasing a lock with the Dispose pattern", Models.MessageSeverity.InfoDetail);
             using (var dispose_lock = manager.Lock("TEST", "2345", Environment.UserName, Environment.MachineName, 60))
             {
             }
 
-            MireTo.DebugMessage("Test acquiring several locks with LockMany", Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Test acquiring several locks with LockMany", Models.MessageSeverity.InfoDetail);
             // The first two entries share the ID "multi1", which exercises a duplicate inside a
             // single LockMany request.
             var locks = new System.Collections.Generic.List<ResourceLockData>()
@@ -360,7 +360,7 @@ namespace GalmeVik.AuthorityServer
 
             if (manager.LockMany(locks, out var results))
             {
-                MireTo.DebugMessage("Test releasing several locks", Models.MessageSeverity.Verbose);
+                MireTo.DebugMessage("Test releasing several locks", Models.MessageSeverity.InfoDetail);
                 manager.ReleaseMany(results);
             }
         }

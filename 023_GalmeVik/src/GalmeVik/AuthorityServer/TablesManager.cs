@@ -99,7 +99,7 @@ namespace GalmeVik.AuthorityServer
 
                 var server_tables = new List<TableInfo>();
 
-                MireTo.DebugMessage("Refreshing data tables from Authority Server", MessageSeverity.Diagnostic);
+                MireTo.DebugMessage("Refreshing data tables from Authority Server", MessageSeverity.InfoDetail);
                 // Task.Run runs the async call on the thread pool before blocking on Result, so it
                 // does not wait on the caller's synchronization context. Failures here surface as
                 // AggregateException to the caller.
@@ -110,7 +110,7 @@ namespace GalmeVik.AuthorityServer
 
                     if (!Directory.Exists(TableCachePath))
                     {
-                        MireTo.DebugMessage($"Remote server tables cache folder '{TableCachePath}' has been removed by another process", MessageSeverity.Warn);
+                        MireTo.DebugMessage($"Remote server tables cache folder '{TableCachePath}' has been removed by another process", MessageSeverity.WarnNormal);
 
                         //recreate the folder ready to store the files
                         DirectoryUtil.Create(TableCachePath);
@@ -149,7 +149,7 @@ namespace GalmeVik.AuthorityServer
                                 string local_path = PathUtil.Combine(TableCachePath, cached_info?.LocalFilename ?? table.LocalFilename);
                                 if (File.Exists(local_path))
                                 {
-                                    MireTo.DebugMessage($"Skipping download of server table '{table.TableName}' as it hasn't changed", MessageSeverity.Diagnostic);
+                                    MireTo.DebugMessage($"Skipping download of server table '{table.TableName}' as it hasn't changed", MessageSeverity.InfoDetail);
                                     continue;
                                 }
                             }
@@ -174,7 +174,7 @@ namespace GalmeVik.AuthorityServer
                         if (!exists)
                         {
                             to_delete.Add(file.FilePath);
-                            MireTo.DebugMessage($"Removing cached server table as it no longer exists on the server: '{Path.GetFileName(file.FilePath)}'", MessageSeverity.Info);
+                            MireTo.DebugMessage($"Removing cached server table as it no longer exists on the server: '{Path.GetFileName(file.FilePath)}'", MessageSeverity.InfoNormal);
                         }
                     }
 
@@ -187,7 +187,7 @@ namespace GalmeVik.AuthorityServer
                 }
                 else
                 {
-                    MireTo.DebugMessage(tables_result.ErrorMessage, MessageSeverity.Error);
+                    MireTo.DebugMessage(tables_result.ErrorMessage, MessageSeverity.ErrorSevere);
                 }
             }
             else
@@ -215,11 +215,11 @@ namespace GalmeVik.AuthorityServer
                 // folder.
                 if (!Path.GetFullPath(file_path).StartsWith(base_path, StringComparison.OrdinalIgnoreCase))
                 {
-                    MireTo.DebugMessage($"Server table '{table.TableName}' does not map to a file inside the cache folder", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Server table '{table.TableName}' does not map to a file inside the cache folder", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
-                MireTo.DebugMessage($"Downloading server table '{table.TableName}'", MessageSeverity.Info);
+                MireTo.DebugMessage($"Downloading server table '{table.TableName}'", MessageSeverity.InfoNormal);
 
                 var response = Task.Run(() => _http.DownloadTableToFileAsync(table.ID, file_path)).Result;
 
@@ -228,17 +228,17 @@ namespace GalmeVik.AuthorityServer
                     return true;
                 }
 
-                MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.Error);
+                MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.ErrorSevere);
             }
             catch (AggregateException ex)
             {
                 // Flatten exposes the first inner exception from the Task.Run wrapper so the log
                 // shows the real cause.
-                MireTo.DebugMessage($"Download failed: {ex.Flatten().InnerException.Message}", MessageSeverity.Warn);
+                MireTo.DebugMessage($"Download failed: {ex.Flatten().InnerException.Message}", MessageSeverity.WarnNormal);
             }
             catch (Exception e)
             {
-                MireTo.DebugMessage($"Download failed: {e.Message}", MessageSeverity.Warn);
+                MireTo.DebugMessage($"Download failed: {e.Message}", MessageSeverity.WarnNormal);
             }
 
             return false;
@@ -280,23 +280,23 @@ namespace GalmeVik.AuthorityServer
                         return true;
                     }
 
-                    MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.Error);
-                    MireTo.DebugMessage($"UpdateWholeTable '{table.TableName}' failed to update {rows.Count} rows", MessageSeverity.Error);
+                    MireTo.DebugMessage(response.ErrorMessage, MessageSeverity.ErrorSevere);
+                    MireTo.DebugMessage($"UpdateWholeTable '{table.TableName}' failed to update {rows.Count} rows", MessageSeverity.ErrorSevere);
                 }
                 else
                 {
-                    MireTo.DebugMessage($"UpdateWholeTable '{table_name}' failed - table does not exist", MessageSeverity.Error);
+                    MireTo.DebugMessage($"UpdateWholeTable '{table_name}' failed - table does not exist", MessageSeverity.ErrorSevere);
                 }
             }
             catch (AggregateException ex)
             {
                 // If the table was not found, table is null here, so only exceptions thrown after
                 // the lookup succeed are reported by this handler.
-                MireTo.DebugMessage($"UpdateWholeTable '{table.TableName}' failed: {ex.Flatten().InnerException.Message}", MessageSeverity.Warn);
+                MireTo.DebugMessage($"UpdateWholeTable '{table.TableName}' failed: {ex.Flatten().InnerException.Message}", MessageSeverity.WarnNormal);
             }
             catch (Exception e)
             {
-                MireTo.DebugMessage($"UpdateWholeTable '{table.TableName}' failed: {e.Message}", MessageSeverity.Warn);
+                MireTo.DebugMessage($"UpdateWholeTable '{table.TableName}' failed: {e.Message}", MessageSeverity.WarnNormal);
             }
 
             return false;

@@ -104,7 +104,7 @@ namespace GalmeVik.AuthorityServer
             // documents the server never counted.
             if (IncrementCounter())
             {
-                MireTo.DebugMessage(@"Clearing throughput document list and tries counter", MessageSeverity.Verbose);
+                MireTo.DebugMessage(@"Clearing throughput document list and tries counter", MessageSeverity.InfoDetail);
                 // Throughput done, clear the transient document list
                 Documents.Clear();
                 NumberOfTries = 0;
@@ -114,13 +114,13 @@ namespace GalmeVik.AuthorityServer
         private void IncrementTries()
         {
             ++NumberOfTries;
-            MireTo.DebugMessage($@"Number of tries to contact the throughput server: {NumberOfTries}", MessageSeverity.Verbose);
+            MireTo.DebugMessage($@"Number of tries to contact the throughput server: {NumberOfTries}", MessageSeverity.InfoDetail);
         }
 
         private void ClearTries()
         {
             NumberOfTries = 0;
-            MireTo.DebugMessage($@"Clearing throughput number of tries", MessageSeverity.Verbose);
+            MireTo.DebugMessage($@"Clearing throughput number of tries", MessageSeverity.InfoDetail);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace GalmeVik.AuthorityServer
             {
                 try
                 {
-                    MireTo.DebugMessage("Updating throughput counter", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Updating throughput counter", MessageSeverity.InfoDetail);
 
                     // Tries is incremented before the call, so an exception leaves it raised; it
                     // is reset only after a response arrives.
@@ -160,18 +160,18 @@ namespace GalmeVik.AuthorityServer
                         // 170 of 200 prints 85.0%. With a zero quota, the float division yields
                         // infinity or NaN rather than throwing.
                         MireTo.DebugMessage($@"Counter updated: used {CurrentCount} of {Quota}"
-                                           + $@" {(PageMode ? "pages" : "documents")} ({CurrentCount*100/Convert.ToSingle(Quota):f1}%)", MessageSeverity.Debug);
+                                           + $@" {(PageMode ? "pages" : "documents")} ({CurrentCount*100/Convert.ToSingle(Quota):f1}%)", MessageSeverity.InfoDetail);
                     }
                     else
-                        MireTo.DebugMessage(@"Couldn't update counter: " + result.ErrorMessage, MessageSeverity.Verbose);
+                        MireTo.DebugMessage(@"Couldn't update counter: " + result.ErrorMessage, MessageSeverity.InfoDetail);
                 }
                 catch (AggregateException ex)
                 {
-                    MireTo.DebugMessage(@"Failed to check counter: " + ex.Flatten().InnerException.Message, MessageSeverity.Error);
+                    MireTo.DebugMessage(@"Failed to check counter: " + ex.Flatten().InnerException.Message, MessageSeverity.ErrorSevere);
                 }
                 catch (Exception ex)
                 {
-                    MireTo.DebugMessage(@"Failed to check counter: " + ex.Message, MessageSeverity.Error);
+                    MireTo.DebugMessage(@"Failed to check counter: " + ex.Message, MessageSeverity.ErrorSevere);
                 }
             }
 
@@ -202,7 +202,7 @@ namespace GalmeVik.AuthorityServer
             {
                 try
                 {
-                    MireTo.DebugMessage("Updating throughput counter", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Updating throughput counter", MessageSeverity.InfoDetail);
 
                     IncrementTries();
 
@@ -214,7 +214,7 @@ namespace GalmeVik.AuthorityServer
                     {
                         CurrentCount = result.Value.Count;
                         MireTo.DebugMessage($@"Counter updated after {NumberOfTries} tries: used {CurrentCount} of {Quota}" +
-                                           $@" {(PageMode ? "pages" : "documents")} ({CurrentCount*100/Convert.ToSingle(Quota)}%)", MessageSeverity.Debug);
+                                           $@" {(PageMode ? "pages" : "documents")} ({CurrentCount*100/Convert.ToSingle(Quota)}%)", MessageSeverity.InfoDetail);
 
                         // Cleared only after the log line, so the message reports how many
                         // attempts this success needed.
@@ -225,16 +225,16 @@ namespace GalmeVik.AuthorityServer
                     {
                         // A response without success leaves tries raised and the pending documents
                         // queued for the next AddDocument.
-                        MireTo.DebugMessage("Couldn't update throughput counter, will try again later.", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Couldn't update throughput counter, will try again later.", MessageSeverity.InfoDetail);
                     }
                 }
                 catch (AggregateException ex)
                 {
-                    MireTo.DebugMessage(@"Failed to update counter: " + ex.Flatten().InnerException.Message, MessageSeverity.Error);
+                    MireTo.DebugMessage(@"Failed to update counter: " + ex.Flatten().InnerException.Message, MessageSeverity.ErrorSevere);
                 }
                 catch (Exception ex)
                 {
-                    MireTo.DebugMessage(@"Failed to update counter: " + ex.Message, MessageSeverity.Error);
+                    MireTo.DebugMessage(@"Failed to update counter: " + ex.Message, MessageSeverity.ErrorSevere);
                 }
             }
 
@@ -250,7 +250,7 @@ namespace GalmeVik.AuthorityServer
             try
             {
                 // Check throughput quota has not been exceeded
-                MireTo.DebugMessage(@"Checking if throughput quota has been exceeded", MessageSeverity.Verbose);
+                MireTo.DebugMessage(@"Checking if throughput quota has been exceeded", MessageSeverity.InfoDetail);
 
                 var type = PageMode ? "pages" : "documents";
 
@@ -258,7 +258,7 @@ namespace GalmeVik.AuthorityServer
                 // passes and 101 fails.
                 if (CurrentCount > Quota)
                 {
-                    MireTo.LogWarningAndShowUser($"The quota of {Quota} {type} has been exceeded", ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser($"The quota of {Quota} {type} has been exceeded", ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                     return false;
                 }
 
@@ -272,14 +272,14 @@ namespace GalmeVik.AuthorityServer
                     // after that it goes only to the debug log.
                     if (!context.Settings.WarnedQuota95Percent)
                     {
-                        MireTo.LogWarningAndShowUser(message_95, ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser(message_95, ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
 
                         context.Settings.WarnedQuota95Percent = true;
                         SettingsUtil.SerialiseAndSaveAppSettings(context);
                     }
                     else
                     {
-                        MireTo.DebugMessage(message_95, MessageSeverity.Error);
+                        MireTo.DebugMessage(message_95, MessageSeverity.ErrorSevere);
                     }
                 }
                 else if (CurrentCount > Quota * 0.85)
@@ -288,14 +288,14 @@ namespace GalmeVik.AuthorityServer
 
                     if (!context.Settings.WarnedQuota85Percent)
                     {
-                        MireTo.LogWarningAndShowUser(message_85, ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser(message_85, ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
 
                         context.Settings.WarnedQuota85Percent = true;
                         SettingsUtil.SerialiseAndSaveAppSettings(context);
                     }
                     else
                     {
-                        MireTo.DebugMessage(message_85, MessageSeverity.Error);
+                        MireTo.DebugMessage(message_85, MessageSeverity.ErrorSevere);
                     }
                 }
 

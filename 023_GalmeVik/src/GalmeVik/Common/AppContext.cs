@@ -82,7 +82,7 @@ namespace GalmeVik.Common
         /// </summary>
         bool AppContextInterface.SaveLegacySettings()
         {
-            MireTo.DebugMessage("SaveLegacySettings", MessageSeverity.Fatal);
+            MireTo.DebugMessage("SaveLegacySettings", MessageSeverity.ErrorSevere);
             GalmeVik.Settings.SettingsUtil.SerialiseAndSaveAppSettings(this);
             return true;
         }
@@ -93,9 +93,9 @@ namespace GalmeVik.Common
         /// </summary>
         public void WaitForPendingSaves()
         {
-            MireTo.DebugMessage("Waiting for pending saves", MessageSeverity.Detail);
+            MireTo.DebugMessage("Waiting for pending saves", MessageSeverity.InfoDetail);
             SaveTaskManager?.WaitAsync().GetAwaiter().GetResult();
-            MireTo.DebugMessage("Finished waiting for pending saves", MessageSeverity.Detail);
+            MireTo.DebugMessage("Finished waiting for pending saves", MessageSeverity.InfoDetail);
         }
 
         public TaskExecuteLastOnlyChain SaveTaskManager { get; } = new TaskExecuteLastOnlyChain();
@@ -104,7 +104,7 @@ namespace GalmeVik.Common
 
         public void ClearDocumentReferences()
         {
-            MireTo.DebugMessage("Clearing integration recent document references", MessageSeverity.Detail);
+            MireTo.DebugMessage("Clearing integration recent document references", MessageSeverity.InfoDetail);
             DocumentReferences = new GalmeVik.Integrations.IntegrationDocumentReferences();
         }
 
@@ -186,7 +186,7 @@ namespace GalmeVik.Common
                     // back to local tables.
                     if (this.AuthorityServer.SettingsSource == ServerSettingsSource.Disabled)
                     {
-                        MireTo.DebugMessage("Cannot use data tables on Authority Server, no server is configured", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Cannot use data tables on Authority Server, no server is configured", MessageSeverity.WarnNormal);
                         Lookups.UseAuthorityServerTables = false;
                     }
                     else

@@ -110,7 +110,7 @@ namespace GalmeVik.Common
             Exception exception = e.Exception;
             // The exception is only logged, never rethrown, so the message loop keeps running
             // after it.
-            MireTo.DebugMessage(string.Format("Unhandled UI Exception: {0}: {1}: {2}", exception.Message, exception.TargetSite, exception.StackTrace), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Unhandled UI Exception: {0}: {1}: {2}", exception.Message, exception.TargetSite, exception.StackTrace), MessageSeverity.ErrorSevere);
         }
 
         internal static String ApplicationName { get; private set; }
@@ -379,7 +379,7 @@ namespace GalmeVik.Common
 
             if (app_context.Startup.Mode == ExecutionMode.BarcodePrinting)
             {
-                MireTo.DebugMessage("Barcode Printing Mode", MessageSeverity.Finer);
+                MireTo.DebugMessage("Barcode Printing Mode", MessageSeverity.InfoDetail);
                 // In barcode-printing mode the form is shown, then disposed when the using block
                 // ends. The Initialise result is still returned unchanged.
                 using (var barcodePrinter = new BarcodePrinting_Form())
@@ -414,8 +414,8 @@ namespace GalmeVik.Common
 
             _testProcessor?.Unload();
 
-            MireTo.DebugMessage("Closing ApplicationInstance", MessageSeverity.Finer);
-            MireTo.DebugMessage("*Application Exited*", MessageSeverity.Finer);
+            MireTo.DebugMessage("Closing ApplicationInstance", MessageSeverity.InfoDetail);
+            MireTo.DebugMessage("*Application Exited*", MessageSeverity.InfoDetail);
 
             MireTo.Close();
         }

@@ -37,11 +37,11 @@ namespace GalmeVik.Common
         {
             if (string.IsNullOrEmpty(_assemblyFolder))
             {
-                MireTo.DebugMessage($"Unable to resolve assembly {args.Name}. Assembly folder is not set", MessageSeverity.Error);
+                MireTo.DebugMessage($"Unable to resolve assembly {args.Name}. Assembly folder is not set", MessageSeverity.ErrorSevere);
                 return null;
             }
 
-            MireTo.DebugMessage($"Resolving Assembly = {args.Name}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Resolving Assembly = {args.Name}", MessageSeverity.InfoDetail);
             // Version, culture and public key token are dropped, so any file with the matching
             // simple name is loaded.
             var assemblyname = new AssemblyName(args.Name).Name + ".dll";
@@ -56,7 +56,7 @@ namespace GalmeVik.Common
 
             if (LogWarnings)
             {
-                MireTo.DebugMessage($"Unable to resolve assembly {args.Name} in folder '{_assemblyFolder}'", MessageSeverity.Error);
+                MireTo.DebugMessage($"Unable to resolve assembly {args.Name} in folder '{_assemblyFolder}'", MessageSeverity.ErrorSevere);
             }
             
             // Returning null lets the runtime report the load failure to the original caller.

@@ -883,7 +883,7 @@ namespace GalmeVik.Common
             }
             if (display_errors)
             {
-                MireTo.LogWarningAndShowUser("Failed to create " + table_name + " table.", "Unable to Create Database Table", MessageSeverity.Error);
+                MireTo.LogWarningAndShowUser("Failed to create " + table_name + " table.", "Unable to Create Database Table", MessageSeverity.ErrorSevere);
             }
             return false;
         }
@@ -1367,7 +1367,7 @@ namespace GalmeVik.Common
                             else
                             {
                                 last_error_message = result.ErrorMessage;
-                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(input_filename)) + "): " + child_query, MessageSeverity.Details);
+                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(input_filename)) + "): " + child_query, MessageSeverity.InfoDetail);
                             }
 
                         }
@@ -1428,7 +1428,7 @@ namespace GalmeVik.Common
                             else
                             {
                                 last_error_message = result.ErrorMessage;
-                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.Details);
+                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.InfoDetail);
                             }
                         }
                         finally
@@ -1482,7 +1482,7 @@ namespace GalmeVik.Common
                             else
                             {
                                 last_error_message = result.ErrorMessage;
-                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.Details);
+                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.InfoDetail);
                             }
                         }
                         finally
@@ -1540,7 +1540,7 @@ namespace GalmeVik.Common
                             else
                             {
                                 last_error_message = result.ErrorMessage;
-                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.Details);
+                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.InfoDetail);
                             }
 
                         }
@@ -1807,7 +1807,7 @@ namespace GalmeVik.Common
                         // scanner. A null batch counts as DocumentSources.None and records no
                         // scanner settings.
                         scan_settings = CreateJobScanSettingsValue(JobUtil.GetCurrentScanSource(current_batch)).NonNull();
-                        MireTo.DebugMessage("Scanner Settings: " + scan_settings, MessageSeverity.Details);
+                        MireTo.DebugMessage("Scanner Settings: " + scan_settings, MessageSeverity.InfoDetail);
                     }
 
                     var current_job = SettingsUtil.CurrentJob(context);
@@ -1817,7 +1817,7 @@ namespace GalmeVik.Common
                     if (JobUtil.EnhancementEnabledForDocumentSource(current_job, source))
                     {
                         enhance_settings = CreateJobEnhancementSettingsValue(JobUtil.GetSelectedEnhancementProfile(current_job, source), context, job.UseLosslessCompression).NonNull();
-                        MireTo.DebugMessage("Enhancement Settings: " + enhance_settings, MessageSeverity.Details);
+                        MireTo.DebugMessage("Enhancement Settings: " + enhance_settings, MessageSeverity.InfoDetail);
                     }
                 }
 
@@ -1910,7 +1910,7 @@ namespace GalmeVik.Common
                             else
                             {
                                 last_error_message = result.ErrorMessage;
-                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.Details);
+                                MireTo.DebugMessage("Command String for failed update (Filename: " + DatabaseFunctions.QuoteText(Path.GetFileName(output_filename)) + "): " + child_query, MessageSeverity.InfoDetail);
                             }
                         }
                         finally

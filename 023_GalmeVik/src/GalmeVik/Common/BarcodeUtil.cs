@@ -456,7 +456,7 @@ namespace GalmeVik.Common
             // The value is assigned after all the layout properties, just before Create is called.
             barcode_xpress.writer.BarcodeValue = create_options.Value;
 
-            MireTo.DebugMessage("Creating 1D Barcode", MessageSeverity.Trace);
+            MireTo.DebugMessage("Creating 1D Barcode", MessageSeverity.InfoDetail);
             // The returned DIB handle belongs to the caller of this method.
             return barcode_xpress.writer.Create();
         }
@@ -499,7 +499,7 @@ namespace GalmeVik.Common
                 // The error correction value is cast straight to the engine's enum, so the stored
                 // integer must match that enum's numbering.
                 barcode_2d.ErrorCorrectionLevel = (PDF417ErrorCorrectionLevel)create_options.ErrorCorrection2D;
-                MireTo.DebugMessage("Creating PDF417 Barcode", MessageSeverity.Trace);
+                MireTo.DebugMessage("Creating PDF417 Barcode", MessageSeverity.InfoDetail);
                 return barcode_2d.Create();
             }
         }
@@ -536,7 +536,7 @@ namespace GalmeVik.Common
                 // Data Matrix size is always left at the engine default; the stored Rows2D and
                 // Columns2D settings are not applied to this type.
                 barcode_2d.RowsAndColumns = DataMatrixSizes.Default;
-                MireTo.DebugMessage("Creating DataMatrix Barcode", MessageSeverity.Trace);
+                MireTo.DebugMessage("Creating DataMatrix Barcode", MessageSeverity.InfoDetail);
                 return barcode_2d.Create();
             }
         }
@@ -607,7 +607,7 @@ namespace GalmeVik.Common
                             image_size.Height += footer_size.Height;
                         }
 
-                        MireTo.DebugMessage(string.Format("Generating new image for barcode header, Size = {0}x{1}", image_size.Width, image_size.Height), MessageSeverity.Trace);
+                        MireTo.DebugMessage(string.Format("Generating new image for barcode header, Size = {0}x{1}", image_size.Width, image_size.Height), MessageSeverity.InfoDetail);
                         // The canvas is 1 bit per pixel with a white background, so everything
                         // branded onto it is rendered in black and white.
                         using (var image = new ImageX(image_xpress, image_size.Width, image_size.Height, 1, Color.White, resolution, false))
@@ -636,7 +636,7 @@ namespace GalmeVik.Common
                                                 
                                                 if (!string.IsNullOrWhiteSpace(header_text))
                                                 {
-                                                    MireTo.DebugMessage(string.Format("Adding Header: '{0}'", header_text), MessageSeverity.Trace);
+                                                    MireTo.DebugMessage(string.Format("Adding Header: '{0}'", header_text), MessageSeverity.InfoDetail);
                                                     header_tool.AutoSize = AutoSize.False;
                                                     header_tool.BackStyle = BackStyle.Opaque;
                                                     // The header sits at the top left with a fixed size.
@@ -661,7 +661,7 @@ namespace GalmeVik.Common
 
                                                 if (!string.IsNullOrWhiteSpace(footer_text))
                                                 {
-                                                    MireTo.DebugMessage(string.Format("Adding Footer: '{0}'", footer_text), MessageSeverity.Trace);
+                                                    MireTo.DebugMessage(string.Format("Adding Footer: '{0}'", footer_text), MessageSeverity.InfoDetail);
                                                     footer_tool.AutoSize = AutoSize.ToContents;
                                                     footer_tool.BackStyle = BackStyle.Opaque;
                                                     // The footer is anchored to the bottom of the
@@ -674,7 +674,7 @@ namespace GalmeVik.Common
                                                     notate_layer.Elements.Add(footer_tool);
                                                 }
 
-                                                MireTo.DebugMessage("Branding elements", MessageSeverity.Trace);
+                                                MireTo.DebugMessage("Branding elements", MessageSeverity.InfoDetail);
                                                 // Branding burns the layer's elements into the image
                                                 // pixels. The layers are cleared afterwards so that
                                                 // no annotation objects remain attached to the view.
@@ -1080,14 +1080,14 @@ namespace GalmeVik.Common
                         // Perform a form feed if required
                         if (form_feed)
                         {
-                            MireTo.DebugMessage("Performing form feed", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Performing form feed", MessageSeverity.InfoDetail);
                             print_job.NewPage();
                         }
 
                         // Delay printing job if required
                         if (delay_printing)
                         {
-                            MireTo.DebugMessage($"Pausing printing for {delay_length} second(s)", MessageSeverity.Trace);
+                            MireTo.DebugMessage($"Pausing printing for {delay_length} second(s)", MessageSeverity.InfoDetail);
                             // This blocks the calling thread for the delay. For example, 1.5
                             // seconds gives a 1500 ms wait.
                             Task.Delay((int) (delay_length*1000)).Wait();
@@ -1109,7 +1109,7 @@ namespace GalmeVik.Common
                         // original before the exception is rethrown.
                         image_height = (int)(image_height * 0.9);
                         image_width = (int)(image_width * 0.9);
-                        MireTo.DebugMessage(string.Format("Resizing: w:{0} h:{1}", image_width, image_height), MessageSeverity.Trace); 
+                        MireTo.DebugMessage(string.Format("Resizing: w:{0} h:{1}", image_width, image_height), MessageSeverity.InfoDetail); 
                         result = true;
                         retry_count++;
                         if (retry_count >= 100)
@@ -1474,7 +1474,7 @@ namespace GalmeVik.Common
                     return BarcodeTypeFlags.UPC_E;
                 // Unmatched result types are logged and reported as None rather than throwing.
                 default:
-                    MireTo.DebugMessage($"Unable to convert barcode type '{barcode_result.BarcodeType}' defaulting to 'Unknown'", MessageSeverity.Information);
+                    MireTo.DebugMessage($"Unable to convert barcode type '{barcode_result.BarcodeType}' defaulting to 'Unknown'", MessageSeverity.InfoNormal);
                     return BarcodeTypeFlags.None;
             }
         }

@@ -111,13 +111,13 @@ namespace GalmeVik.Common
                     var result = client.RenewLicense();
                     if (result.Success)
                     {
-                        MireTo.DebugMessage("License heartbeat succeeded", MessageSeverity.Debug);
+                        MireTo.DebugMessage("License heartbeat succeeded", MessageSeverity.InfoDetail);
                         _lastHeartbeat = DateTime.Now;
                         _lastSuccessfulHeartbeat = DateTime.Now;
                     }
                     else
                     {
-                        MireTo.DebugMessage("License heartbeat failed", MessageSeverity.Warn);
+                        MireTo.DebugMessage("License heartbeat failed", MessageSeverity.WarnNormal);
                         // Errors build up in one string until ClearErrors is called; this callback
                         // runs on a thread-pool thread.
                         _errorMessages = _errorMessages + DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString() + " - Error sending concurrent license heartbeat: " + result.ErrorMessage + Environment.NewLine;

@@ -76,7 +76,7 @@ namespace GalmeVik.Common
         bool Dialog_ClassInterface.ShowAboutForm(IntPtr owner_hwnd, AppContext app_context)
         {
             if (app_context == null) return false;
-            MireTo.DebugMessage("Showing About Form", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing About Form", MessageSeverity.InfoDetail);
 
             try {
                 using (var dlg = new About_Form()) {
@@ -88,7 +88,7 @@ namespace GalmeVik.Common
                 return false;
             }
             finally {
-                MireTo.DebugMessage("About Form Closed", MessageSeverity.Trivial);
+                MireTo.DebugMessage("About Form Closed", MessageSeverity.InfoDetail);
 
                 try {
                     // A forced collection after the About form closes, so the memory usage logged
@@ -127,7 +127,7 @@ namespace GalmeVik.Common
         {
             if (app_context == null) return 0;
 
-            MireTo.DebugMessage("Showing Input Rubber Stamp Form", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Input Rubber Stamp Form", MessageSeverity.InfoDetail);
             var result = 0;
 
             try {
@@ -141,7 +141,7 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Input Rubber Stamp Form Closed", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Input Rubber Stamp Form Closed", MessageSeverity.InfoDetail);
 
             return result;
         }
@@ -152,7 +152,7 @@ namespace GalmeVik.Common
             // returns an empty string, so callers must handle both.
             if (app_context == null) return initial_value.ToString();
 
-            MireTo.DebugMessage("Showing Input Zoom Form", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Input Zoom Form", MessageSeverity.InfoDetail);
 
             try {
                 using (var dlg = new InputZoom_Form()) {
@@ -165,7 +165,7 @@ namespace GalmeVik.Common
                 return "";
             }
             finally {
-                MireTo.DebugMessage("Input Zoom Form Closed", MessageSeverity.Trivial);
+                MireTo.DebugMessage("Input Zoom Form Closed", MessageSeverity.InfoDetail);
             }
         }
 
@@ -178,7 +178,7 @@ namespace GalmeVik.Common
         {
             if (app_context == null) return 0;
 
-            MireTo.DebugMessage("Showing Custom Message Box", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Custom Message Box", MessageSeverity.InfoDetail);
             var result = 0;
             try {
                 // The arrays are passed by ref, so a null the caller passed in may come back
@@ -207,7 +207,7 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Custom Message Box Closed", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Custom Message Box Closed", MessageSeverity.InfoDetail);
 
             return result;
         }
@@ -252,7 +252,7 @@ namespace GalmeVik.Common
         {
             if (app_context == null) return 0;
 
-            MireTo.DebugMessage("Showing Move Form", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Move Form", MessageSeverity.InfoDetail);
             var form_result = 0;
 
             try {
@@ -271,7 +271,7 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Move Form Closed", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Move Form Closed", MessageSeverity.InfoDetail);
 
             return form_result;
         }
@@ -280,7 +280,7 @@ namespace GalmeVik.Common
         {
             if (app_context == null) return 0;
 
-            MireTo.DebugMessage("Showing Startup Hints Form", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Startup Hints Form", MessageSeverity.InfoDetail);
             var form_result = 0;
 
             try {
@@ -297,7 +297,7 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Startup Hints Form Closed", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Startup Hints Form Closed", MessageSeverity.InfoDetail);
 
             return form_result;
         }
@@ -347,7 +347,7 @@ namespace GalmeVik.Common
         /// </summary>
         internal static int ShowGalvelorOcrDialog(Job job, IWin32Window owner, string file_path, int num_pages, out IEnumerable<string> text_lines, AppContext app_context, IProgressManager progress_manager)
         {
-            MireTo.DebugMessage("Showing Galvelor OCR Dialog", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Galvelor OCR Dialog", MessageSeverity.InfoDetail);
             var result = 0;
             text_lines = null;
 
@@ -369,7 +369,7 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Select Galvelor OCR Dialog Closed", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Select Galvelor OCR Dialog Closed", MessageSeverity.InfoDetail);
 
             return result;
         }
@@ -378,7 +378,7 @@ namespace GalmeVik.Common
         {
             if (app_context == null) return false;
             
-            MireTo.DebugMessage("Showing Redact Form", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Redact Form", MessageSeverity.InfoDetail);
 
             try {
                 var owner = SimpleNativeWindow.FromHandle(owner_handle);
@@ -399,7 +399,7 @@ namespace GalmeVik.Common
                 return false;
             }
             finally {
-                MireTo.DebugMessage("Redact Form Closed", MessageSeverity.Normal);
+                MireTo.DebugMessage("Redact Form Closed", MessageSeverity.InfoNormal);
             }
         }
 
@@ -420,7 +420,7 @@ namespace GalmeVik.Common
         {
             if (app_context == null) return 0;
 
-            MireTo.DebugMessage("Showing Layers Form", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Showing Layers Form", MessageSeverity.InfoDetail);
             var result = 0;
 
             try {
@@ -433,7 +433,7 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Layers Form Closed", MessageSeverity.Trivial);
+            MireTo.DebugMessage("Layers Form Closed", MessageSeverity.InfoDetail);
 
             return result;
         }

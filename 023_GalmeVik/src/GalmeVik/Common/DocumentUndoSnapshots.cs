@@ -228,7 +228,7 @@ namespace GalmeVik.Common
                     }
                     else
                     {
-                        MireTo.DebugMessage("Not enough disk space to create undo snapshot - clearing all undo snapshots", PriraTor.Models.MessageSeverity.Warning);
+                        MireTo.DebugMessage("Not enough disk space to create undo snapshot - clearing all undo snapshots", PriraTor.Models.MessageSeverity.WarnNormal);
 
                         Clear();
 

@@ -324,7 +324,7 @@ namespace GalmeVik.Common
 						if (inuse_files.Count > 0)
 						{
 							_folderFiles.RemoveRange(0, inuse_files.Count);
-							inuse_files.ForEach(file => MireTo.DebugMessage("Ignoring adding in-use file: " + file.Name, MessageSeverity.Information));
+							inuse_files.ForEach(file => MireTo.DebugMessage("Ignoring adding in-use file: " + file.Name, MessageSeverity.InfoNormal));
 						}
 					}
 				}
@@ -435,14 +435,14 @@ namespace GalmeVik.Common
 				// Change handling of System & Hidden preference (SF-X-1920)
 				if (IgnoreSystemHiddenFiles && (file.Attributes & (FileAttributes.Hidden | FileAttributes.System)) == (FileAttributes.Hidden | FileAttributes.System))
 				{
-					MireTo.DebugMessage("Ignoring System+Hidden file: " + file.Name, MessageSeverity.Debug);
+					MireTo.DebugMessage("Ignoring System+Hidden file: " + file.Name, MessageSeverity.InfoDetail);
 					return true;
 				}
 
 				// Check for ignore list
 				if (!string.IsNullOrEmpty(FilesToIgnore) && FileSystemUtil.FilenameMatchesWildcard(file.Name, FilesToIgnore))
 				{
-					MireTo.DebugMessage("Explicitly ignoring file: " + file.Name, MessageSeverity.Debug);
+					MireTo.DebugMessage("Explicitly ignoring file: " + file.Name, MessageSeverity.InfoDetail);
 					return true;
 				}
 
@@ -452,11 +452,11 @@ namespace GalmeVik.Common
 					// An in-use file on the delete list is left on disk but also not cached.
 					if (IgnoreInUseFiles && FileSystemUtil.FileIsInUse(file.FullName))
 					{
-						MireTo.DebugMessage("Ignoring delete of in-use file: " + file.Name, MessageSeverity.Information);
+						MireTo.DebugMessage("Ignoring delete of in-use file: " + file.Name, MessageSeverity.InfoNormal);
 						return true;
 					}
 
-					MireTo.DebugMessage("Deleting matched file: " + file.Name, MessageSeverity.Debug);
+					MireTo.DebugMessage("Deleting matched file: " + file.Name, MessageSeverity.InfoDetail);
 					FileUtil.SafeDelete(file.FullName);
 					return true;
 				}
@@ -464,13 +464,13 @@ namespace GalmeVik.Common
 				// Check for accept list
 				if (FileSystemUtil.FilenameMatchesWildcard(file.Name, FilesToAccept))
 				{
-					MireTo.DebugMessage("Accepting file: " + file.Name, MessageSeverity.Debug);
+					MireTo.DebugMessage("Accepting file: " + file.Name, MessageSeverity.InfoDetail);
 					_folderFiles.Add(file);
 					return true;
 				}
 
 				// Implicitly ignore this file
-				MireTo.DebugMessage("Implicitly ignoring file: " + file.Name, MessageSeverity.Debug);
+				MireTo.DebugMessage("Implicitly ignoring file: " + file.Name, MessageSeverity.InfoDetail);
 				return true;
 			}
 			catch (Exception e)

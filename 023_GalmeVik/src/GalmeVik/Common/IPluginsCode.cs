@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using GalmeVik.Plugins;
+using GalmeVik.Integrations.Plugins;
 
 namespace GalmeVik.Common
 {

@@ -41,8 +41,8 @@ namespace GalmeVik.Common
 				// check if all old files deleted...
 				if (Directory.EnumerateFiles(lock_folder).Any())
 				{
-					MireTo.DebugMessage("ERROR: Couldn't delete lock subdirectory: " + lock_folder, MessageSeverity.Error);
-					MireTo.LogWarningAndShowUser(error_message, "Error Clearing Lock Directory", MessageSeverity.Error);
+					MireTo.DebugMessage("ERROR: Couldn't delete lock subdirectory: " + lock_folder, MessageSeverity.ErrorSevere);
+					MireTo.LogWarningAndShowUser(error_message, "Error Clearing Lock Directory", MessageSeverity.ErrorSevere);
 					return false;
 				}
 
@@ -89,7 +89,7 @@ namespace GalmeVik.Common
 					var current_output_files = Directory.EnumerateFiles(output_folder).ToList();
 					if (current_output_files.Count == 0)
 					{
-						MireTo.LogWarningAndShowUser("There are no files ready to commit for job '" + job.Name + "'", "Nothing to commit", MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser("There are no files ready to commit for job '" + job.Name + "'", "Nothing to commit", MessageSeverity.WarnNormal);
 						return true;
 					}
 
@@ -162,7 +162,7 @@ namespace GalmeVik.Common
 										{
 											report.Complete("Commit aborted");
 											MireTo.LogWarningAndShowUser("Commit aborted, requires a valid filename", "Commit Aborted",
-												MessageSeverity.Information);
+												MessageSeverity.InfoNormal);
 											// Returning here leaves files already moved in the
 											// commit folder and the rest in the output folder.
 											return false;
@@ -186,12 +186,12 @@ namespace GalmeVik.Common
 
 									if (!string.IsNullOrEmpty(command_line))
 									{
-										MireTo.DebugMessage("Run Commit Command Line - " + command_line, MessageSeverity.Warning);
+										MireTo.DebugMessage("Run Commit Command Line - " + command_line, MessageSeverity.WarnNormal);
 										int exit_code;
 										if (!WindowsProcessUtil.ExecuteCommandAndWait(command_line, WindowStates.SW_SHOW, out exit_code))
 										{
 											report.Complete("Failed to run commit command");
-											MireTo.LogWarningAndShowUser("Failed to run commit command " + command_line, ApplicationInstance.ApplicationInstanceName, MessageSeverity.Error);
+											MireTo.LogWarningAndShowUser("Failed to run commit command " + command_line, ApplicationInstance.ApplicationInstanceName, MessageSeverity.ErrorSevere);
 											return false;
 										}
 										// re-create output directory if command line executable has removed it...
@@ -216,7 +216,7 @@ namespace GalmeVik.Common
 					}
 
 					var message = $"{image_count} document(s) were committed, {other_count} other file(s) were committed.";
-					MireTo.DebugMessage(message, MessageSeverity.Warning);
+					MireTo.DebugMessage(message, MessageSeverity.WarnNormal);
 					// Only show balloon message if no command line is applied...
 					if (!job.OutputCommitDontCreateImages && string.IsNullOrEmpty(job.OutputCommitCommandLine))
 					{
@@ -229,7 +229,7 @@ namespace GalmeVik.Common
 			catch (Exception e)
 			{
 				MireTo.DebugError(e);
-				MireTo.LogWarningAndShowUser("Commit for job '" + job.Name + "' failed with error " + e.Message, "Error during commit", MessageSeverity.Warning);
+				MireTo.LogWarningAndShowUser("Commit for job '" + job.Name + "' failed with error " + e.Message, "Error during commit", MessageSeverity.WarnNormal);
 			}
 			return false;
 		}

@@ -198,7 +198,7 @@ namespace GalmeVik.Common
 								}
 								else
 								{
-									MireTo.DebugMessage("No keystroke sequence has been set for this job button", MessageSeverity.Information);
+									MireTo.DebugMessage("No keystroke sequence has been set for this job button", MessageSeverity.InfoNormal);
 								}
 								break;
 
@@ -303,7 +303,7 @@ namespace GalmeVik.Common
 									}
 									else
 									{
-										MireTo.DebugMessage(string.Format("Could not open KFI Lookups while running job button {0}", button_index), MessageSeverity.Warning);
+										MireTo.DebugMessage(string.Format("Could not open KFI Lookups while running job button {0}", button_index), MessageSeverity.WarnNormal);
 									}
 								}
 								else
@@ -313,22 +313,22 @@ namespace GalmeVik.Common
 								break;
 
 							case JobButtonTypes.Undefined:
-								MireTo.DebugMessage($"Selected button index {button_index}: undefined", MessageSeverity.Warning);
+								MireTo.DebugMessage($"Selected button index {button_index}: undefined", MessageSeverity.WarnNormal);
 								break;
 
 							default:
-								MireTo.DebugMessage($"Selected button index {button_index}: unknown button type", MessageSeverity.Information);
+								MireTo.DebugMessage($"Selected button index {button_index}: unknown button type", MessageSeverity.InfoNormal);
 								break;
 						}
                     }
                     else
                     {
-						MireTo.DebugMessage($"Job button error: No such button at index {button_index}", MessageSeverity.Information);
+						MireTo.DebugMessage($"Job button error: No such button at index {button_index}", MessageSeverity.InfoNormal);
 					}
 				}
 				else
 				{
-					MireTo.DebugMessage($"Job button error: No such button at index {button_index}", MessageSeverity.Information);
+					MireTo.DebugMessage($"Job button error: No such button at index {button_index}", MessageSeverity.InfoNormal);
 				}
 				return success;
 			}
@@ -471,7 +471,7 @@ namespace GalmeVik.Common
 							if (main_viewer.LegacyViewerInterface != null)
 							    main_viewer.LegacyViewerInterface.EnableControls(true);
 
-						MireTo.DebugMessage($"Job button form returns {dialog_result}", MessageSeverity.Verbose);
+						MireTo.DebugMessage($"Job button form returns {dialog_result}", MessageSeverity.InfoDetail);
 						if (dialog_result != System.Windows.Forms.DialogResult.OK)
 						{
 							context.Globals.ShowingJobButtons = false;
@@ -500,7 +500,7 @@ namespace GalmeVik.Common
 									context.Globals.ShowingJobButtons = true;
 									break;
 								default:
-									MireTo.DebugMessage($"Button {button_index} is an unknown button type", MessageSeverity.Information);
+									MireTo.DebugMessage($"Button {button_index} is an unknown button type", MessageSeverity.InfoNormal);
 									context.Globals.ShowingJobButtons = true;
 									break;
 							}
@@ -582,7 +582,7 @@ namespace GalmeVik.Common
 				}
 				else
 				{
-					MireTo.DebugMessage($"No such job button: {button_index}", MessageSeverity.Verbose);
+					MireTo.DebugMessage($"No such job button: {button_index}", MessageSeverity.InfoDetail);
 				}
 			}
 			catch (Exception x)

@@ -73,7 +73,7 @@ namespace GalmeVik.Common
                 // no range to scan.
                 if (viewer_page_count <= 0)
                     return false;
-                MireTo.DebugMessage("Locating Separator Pages ... Please Wait",MessageSeverity.Debug);
+                MireTo.DebugMessage("Locating Separator Pages ... Please Wait",MessageSeverity.InfoDetail);
 
                 // Used to determine if the function is cancelled by the  user
                 var cancelled_by_user = false;
@@ -131,7 +131,7 @@ namespace GalmeVik.Common
                 // If not cancelled by user continue on
                 if (!cancelled_by_user)
                 {
-                    MireTo.DebugMessage("Completed Search For Separator Pages", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Completed Search For Separator Pages", MessageSeverity.InfoDetail);
                     // Every page counts as a separator only when the first separator is page 1 and
                     // the separator count equals the file's page count.
                     if (context.PageSets.NextSeparatorPage() == 1 && context.PageSets.SeparatorPages.PageCount == viewer_page_count)
@@ -139,7 +139,7 @@ namespace GalmeVik.Common
                         // All remaining pages are separators
                         main_viewer.LegacyViewerInterface?.RefreshThumbnailsStatus();
                         if (GetCurrentEnhancementProfile(job, context).RemoveExtraSeparators ||
-                            MireTo.LoggedMessageBox("All remaining pages appear to be separators. Do you wish to delete the remainder of this batch?", "", owner, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageSeverity.Warn) == DialogResult.Yes)
+                            MireTo.LoggedMessageBox("All remaining pages appear to be separators. Do you wish to delete the remainder of this batch?", "", owner, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageSeverity.WarnNormal) == DialogResult.Yes)
                         {
                             // All pages but one are counted as removed duplicate separators before
                             // the source file is deleted; returning false afterwards tells the
@@ -152,7 +152,7 @@ namespace GalmeVik.Common
                     return true;
                 }
                 // If the function has been cancelled by the user 
-                MireTo.DebugMessage("Search For Separator Pages cancelled",MessageSeverity.Debug);
+                MireTo.DebugMessage("Search For Separator Pages cancelled",MessageSeverity.InfoDetail);
             }
             catch (Exception ex)
             {
@@ -175,7 +175,7 @@ namespace GalmeVik.Common
             // Verify that the file path is valid
             if (string.IsNullOrEmpty(imported_index_file_path))
             {
-                MireTo.LogWarningAndShowUser("Unable to output imported index file, file path is unknown",ApplicationInstance.ApplicationName, MessageSeverity.Warn);
+                MireTo.LogWarningAndShowUser("Unable to output imported index file, file path is unknown",ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                 return false;
             }
 
@@ -183,12 +183,12 @@ namespace GalmeVik.Common
             var target_imported_index_file_path = Path.Combine(target_folder, target_base_filename + Path.GetExtension(imported_index_file_path));
             // check if file exists and if it does add new extn for file;
             target_imported_index_file_path = FileSystemUtil.GenerateVersionedFilePath(target_imported_index_file_path);
-            MireTo.DebugMessage("Copying imported index file '" + imported_index_file_path + "' to '" + target_imported_index_file_path + "'",MessageSeverity.Debug);
+            MireTo.DebugMessage("Copying imported index file '" + imported_index_file_path + "' to '" + target_imported_index_file_path + "'",MessageSeverity.InfoDetail);
             // Versioning the path first means an existing file gets a new name rather than being
             // overwritten.
             if (!FileSystemUtil.CopyFileOverDeprecated(imported_index_file_path, target_imported_index_file_path, false, false))
             {
-                MireTo.LogWarningAndShowUser("Unable to copy imported index file to path '" + target_imported_index_file_path + "'",ApplicationInstance.ApplicationName, MessageSeverity.Warn);
+                MireTo.LogWarningAndShowUser("Unable to copy imported index file to path '" + target_imported_index_file_path + "'",ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                 return false;
             }
 
@@ -344,14 +344,14 @@ namespace GalmeVik.Common
                     {
                         using (var dlg = new CopyProblemImage_Dialog())
                         {
-                            MireTo.DebugMessage("Showing Copy Problem Image Dialog", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Showing Copy Problem Image Dialog", MessageSeverity.InfoDetail);
                             if (dlg.ShowDialog(context, owner, ref folder_path, ref desc) != DialogResult.OK)
                                 return true; // user has cancelled the close
                         }
                     }
                     finally
                     {
-                        MireTo.DebugMessage("Copy Problem Image Dialog Closed", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Copy Problem Image Dialog Closed", MessageSeverity.InfoDetail);
                     }
 
                     // Verify that the new folder path is valid
@@ -382,7 +382,7 @@ namespace GalmeVik.Common
                         // always "/" whatever the current culture.
                         return SaveProblemImage(context, job, main_viewer.GetCurrentFilePath().NonNull(), DocumentUtil.GetSourceFilePath(context.CurrentBatch).NonNull(), folder_path, desc.NonNull(), main_viewer.GetCurrentPageNumber(), ApplicationInstance.BuildVersion.NonNull(), ApplicationInstance.ExecutableBuildDate.ToString("yyyy'/'MM'/'dd"), DocumentUtil.GetBatchSourceType(context.CurrentBatch), context.DocumentKfi);
                     }
-                    MireTo.LogWarningAndShowUser("Unable to create folder '" + folder_path + "'", ApplicationInstance.ApplicationName + " - Invalid Folder", MessageSeverity.Warn);
+                    MireTo.LogWarningAndShowUser("Unable to create folder '" + folder_path + "'", ApplicationInstance.ApplicationName + " - Invalid Folder", MessageSeverity.WarnNormal);
                 }
             }
             catch (Exception ex)
@@ -498,7 +498,7 @@ namespace GalmeVik.Common
                         else
                             context.CurrentBatch.RemovePages(first_delete_page, last_delete_page);
 
-                        MireTo.DebugMessage("Using Delete Pages method", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using Delete Pages method", MessageSeverity.InfoDetail);
 
 
                         // Remove the pages the pdf document if not using tagged pages.
@@ -643,7 +643,7 @@ namespace GalmeVik.Common
                 }   // Destroys the imagxpress control
 
                 // Stop profiling speed information
-                MireTo.DebugMessage($"{deleted_pages} page{(deleted_pages > 1 ? "s" : "")} deleted in {profiling_timer.Elapsed.TotalSeconds:0.00} seconds", MessageSeverity.Debug);
+                MireTo.DebugMessage($"{deleted_pages} page{(deleted_pages > 1 ? "s" : "")} deleted in {profiling_timer.Elapsed.TotalSeconds:0.00} seconds", MessageSeverity.InfoDetail);
                 
                 // The batch metadata is saved whether or not the delete went ahead, so the file on
                 // disk matches the in-memory batch.
@@ -675,7 +675,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage($"Deleting document with page {batch_page_number}", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Deleting document with page {batch_page_number}", MessageSeverity.InfoDetail);
                 if (context.CurrentBatch.PageExists(batch_page_number))
                 {
                     var page = context.CurrentBatch.Pages[batch_page_number];
@@ -687,7 +687,7 @@ namespace GalmeVik.Common
                         
                         if (page.ParentDocument != context.CurrentBatch.Documents.FirstOrDefault())
                         {
-                            MireTo.DebugMessage("Unable to delete document with page - not supported when using barcode separation method", MessageSeverity.Warn);
+                            MireTo.DebugMessage("Unable to delete document with page - not supported when using barcode separation method", MessageSeverity.WarnNormal);
                             return false;
                         }
                     }
@@ -695,7 +695,7 @@ namespace GalmeVik.Common
                     {
                         if (context.CurrentBatch.SeparationMethod == BatchSeparationTypes.SeparatedByFirstPageWithBarcode)
                         {
-                            MireTo.DebugMessage("Unable to delete document with page - current batch separation method is unknown", MessageSeverity.Warn);
+                            MireTo.DebugMessage("Unable to delete document with page - current batch separation method is unknown", MessageSeverity.WarnNormal);
                             return false;
                         }
                     }
@@ -709,10 +709,10 @@ namespace GalmeVik.Common
                         return DeletePages(document.FirstPage().BatchPageNumber, document.LastPage().BatchPageNumber, false, false, false, context, main_viewer, job);
                     }
                     
-                    MireTo.DebugMessage("Unable to delete document with page - page must not be a separator", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Unable to delete document with page - page must not be a separator", MessageSeverity.WarnNormal);
                     return false;
                 }
-                MireTo.DebugMessage($"Unable to delete document with page - page {batch_page_number} does not exist", MessageSeverity.Warn);
+                MireTo.DebugMessage($"Unable to delete document with page - page {batch_page_number} does not exist", MessageSeverity.WarnNormal);
                 return false;
             }
             catch (Exception ex)
@@ -735,14 +735,14 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage($"Deleting remaining pages from page {first_page_to_delete} (inclusive)", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Deleting remaining pages from page {first_page_to_delete} (inclusive)", MessageSeverity.InfoDetail);
                 if (context.CurrentBatch.PageExists(first_page_to_delete))
                 {
                     // The range ends at the batch's page count, which the code treats as the last
                     // page number.
                     return DeletePages(first_page_to_delete, context.CurrentBatch.Pages.Count, false, false, false, context, main_viewer, job);
                 }
-                MireTo.DebugMessage($"Unable to delete document with page - page {first_page_to_delete} does not exist", MessageSeverity.Warn);
+                MireTo.DebugMessage($"Unable to delete document with page - page {first_page_to_delete} does not exist", MessageSeverity.WarnNormal);
                 return false;
             }
             catch (Exception ex)
@@ -761,7 +761,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage("Commenced Deleting Blank Pages", MessageSeverity.Debug);
+                MireTo.DebugMessage("Commenced Deleting Blank Pages", MessageSeverity.InfoDetail);
 
                 using (ImagXpress imagxpress = ImageUtil.CreateImagXpressControl())
                 {
@@ -853,7 +853,7 @@ namespace GalmeVik.Common
                             if (progress_dialog.UserCancelled)
                             {
                                 usercancelled = true;
-                                MireTo.DebugMessage("User cancelled Deleting Blank Pages", MessageSeverity.Debug);
+                                MireTo.DebugMessage("User cancelled Deleting Blank Pages", MessageSeverity.InfoDetail);
                                 break;
                             }
 
@@ -865,7 +865,7 @@ namespace GalmeVik.Common
                             if (page_values_have_not_changed)
                             {
                                 MireTo.DebugMessage($"Skipping loading page {image_page_number} to see if it is blank",
-                                                   MessageSeverity.Diagnostic);
+                                                   MessageSeverity.InfoDetail);
                             }
                             else
                             {
@@ -912,7 +912,7 @@ namespace GalmeVik.Common
 
                         }
 
-                        MireTo.DebugMessage("Finished Deleting Blank Pages", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Finished Deleting Blank Pages", MessageSeverity.InfoDetail);
                         if (!usercancelled)
                         {
                             progress_dialog.Complete("Finished deleting blank pages");
@@ -944,11 +944,11 @@ namespace GalmeVik.Common
                             context.Globals.DeletedBlankPagesCount = deleted_pages;
                             var delete_message = $"{deleted_pages} blank page{(deleted_pages != 1 ? "s" : "")} were deleted.";
                             if (hide_prompts)
-                                MireTo.DebugMessage(delete_message, MessageSeverity.Debug);
+                                MireTo.DebugMessage(delete_message, MessageSeverity.InfoDetail);
                             else
                                 MireTo.LogWarningAndShowUser($"{deleted_pages} blank page{(deleted_pages != 1 ? "s" : "")} were deleted.",
                                                   ApplicationInstance.ApplicationName,
-                                                  deleted_pages > 0 ? MessageSeverity.Warn : MessageSeverity.Debug);
+                                                  deleted_pages > 0 ? MessageSeverity.WarnNormal : MessageSeverity.InfoDetail);
                         }
                         else
                         {
@@ -959,7 +959,7 @@ namespace GalmeVik.Common
 
                         // show mouse pointer
                         main_viewer.LegacyViewerInterface?.SetMousePointerToCross();
-                        MireTo.DebugMessage("Finished Deleting Blank Pages", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Finished Deleting Blank Pages", MessageSeverity.InfoDetail);
                     }
                     else
                     {
@@ -969,11 +969,11 @@ namespace GalmeVik.Common
                         {
                             var delete_message = $"{deleted_pages} blank page{(deleted_pages != 1 ? "s" : "")} were deleted.";
                             if (hide_prompts)
-                                MireTo.DebugMessage(delete_message, MessageSeverity.Debug);
+                                MireTo.DebugMessage(delete_message, MessageSeverity.InfoDetail);
                             else
                                 MireTo.LogWarningAndShowUser($"{deleted_pages} blank page{(deleted_pages != 1 ? "s" : "")} were deleted.",
                                                   ApplicationInstance.ApplicationName,
-                                                  deleted_pages > 0 ? MessageSeverity.Warn : MessageSeverity.Debug);
+                                                  deleted_pages > 0 ? MessageSeverity.WarnNormal : MessageSeverity.InfoDetail);
                         }
 
                         // The else branch is reached when every page was deleted and the run
@@ -985,7 +985,7 @@ namespace GalmeVik.Common
                         // enable controls which may be disabled
                         main_viewer.LegacyViewerInterface?.EnableControls(true);
                         main_viewer.LegacyViewerInterface?.SetMousePointerToCross();
-                        MireTo.DebugMessage("Finished Deleting Blank Pages - no pages remaining", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Finished Deleting Blank Pages - no pages remaining", MessageSeverity.InfoDetail);
                     }
                 }   // Destroys the imagxpress control
 
@@ -1020,11 +1020,11 @@ namespace GalmeVik.Common
 
             if (document_batch.PageCount > 0)
             {
-                MireTo.DebugMessage("Skipping delete blank pages check as all pages have already been checked", MessageSeverity.Debug);
+                MireTo.DebugMessage("Skipping delete blank pages check as all pages have already been checked", MessageSeverity.InfoDetail);
             }
             else
             {
-                MireTo.DebugMessage("Skipping delete blank pages check as there are no pages", MessageSeverity.Debug);
+                MireTo.DebugMessage("Skipping delete blank pages check as there are no pages", MessageSeverity.InfoDetail);
             }
 
             return true;
@@ -1046,7 +1046,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage("Commenced Delete Pages", MessageSeverity.Debug);
+                MireTo.DebugMessage("Commenced Delete Pages", MessageSeverity.InfoDetail);
 
                 // display the range dialog
                 using (var dlg = new SelectPages_Dialog())
@@ -1068,7 +1068,7 @@ namespace GalmeVik.Common
                 // saving. This happens whether the dialog was accepted or cancelled.
                 main_viewer.EnableSaveControls(main_viewer.DocumentInterface.DocumentIsLoaded() && !job.DisableSave());
 
-                MireTo.DebugMessage("Finished Delete Pages", MessageSeverity.Debug);
+                MireTo.DebugMessage("Finished Delete Pages", MessageSeverity.InfoDetail);
                 return true;
             }
             catch (Exception ex)
@@ -1103,7 +1103,7 @@ namespace GalmeVik.Common
                         // If the selected document is the same tell the user and return false without doing anything
                         if (jump_to_document_number == current_document_number)
                         {
-                            MireTo.DebugMessage("Ignoring request to move to the next document as we are already within the last document",MessageSeverity.Warn);
+                            MireTo.DebugMessage("Ignoring request to move to the next document as we are already within the last document",MessageSeverity.WarnNormal);
                             return false;
                         }
                         break;
@@ -1175,7 +1175,7 @@ namespace GalmeVik.Common
                         else
                         {
                             // Any other text brings up a warning, and the question is asked again.
-                            MireTo.LogWarningAndShowUser("Please enter a whole numeric value only", "Invalid value", MessageSeverity.Warn);
+                            MireTo.LogWarningAndShowUser("Please enter a whole numeric value only", "Invalid value", MessageSeverity.WarnNormal);
                         }
                     }
                     return false;

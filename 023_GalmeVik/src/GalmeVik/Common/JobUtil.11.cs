@@ -35,7 +35,7 @@ namespace GalmeVik.Common
 
                     using (var job_output_dialog = new JobOutputSettings_Form())
                     {
-                        MireTo.DebugMessage("Showing Job Output Settings Form", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Showing Job Output Settings Form", MessageSeverity.InfoDetail);
                         try
                         {
                             if (job_output_dialog.ShowDialog(context, job, owner, ref output_folder, ref output_filename, ref output_filenumber, KfiUtil.GetJobReplaceSettings(context, job, kfi, CurrentDocumentOutputPageCount(job, main_viewer.DocumentInterface))) == DialogResult.OK)
@@ -54,7 +54,7 @@ namespace GalmeVik.Common
                         }
                         finally
                         {
-                            MireTo.DebugMessage("Job Output Settings Form Closed", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Job Output Settings Form Closed", MessageSeverity.InfoDetail);
                         }
                     }
                 }
@@ -133,7 +133,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.DebugMessage("No pages were scanned", MessageSeverity.Debug);
+                            MireTo.DebugMessage("No pages were scanned", MessageSeverity.InfoDetail);
                         }
                     }
                     else
@@ -160,11 +160,11 @@ namespace GalmeVik.Common
 
                             if (applying_enhancements)
                             {
-                                MireTo.DebugMessage("Commenced applying image enhancements", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Commenced applying image enhancements", MessageSeverity.InfoDetail);
                             }
                             else
                             {
-                                MireTo.DebugMessage("Commenced " + document_action_desc.ToLower() + " pages", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Commenced " + document_action_desc.ToLower() + " pages", MessageSeverity.InfoDetail);
                             }
 
                             // Close large main image in viewer - as we will be saving to same file
@@ -186,11 +186,11 @@ namespace GalmeVik.Common
 
                             if (applying_enhancements)
                             {
-                                MireTo.DebugMessage("Finished applying image enhancements", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Finished applying image enhancements", MessageSeverity.InfoDetail);
                             }
                             else
                             {
-                                MireTo.DebugMessage("Finished " + document_action_desc.ToLower() + " pages", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Finished " + document_action_desc.ToLower() + " pages", MessageSeverity.InfoDetail);
                             }
 
                             if (applying_enhancements)
@@ -226,7 +226,7 @@ namespace GalmeVik.Common
                                                                  planned_pages_to_replace - pages_applied,
                                                                  planned_pages_to_replace - pages_applied > 1 ? "s" : ""),
                                                    "Delete remaining pages?", owner, MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                                                   MessageSeverity.Information) == DialogResult.Yes)
+                                                   MessageSeverity.InfoNormal) == DialogResult.Yes)
                         {
                             // Removes the old pages that no scanned page replaced. In the example
                             // above, with 1 page applied, this deletes pages 9 to 10 (8 + 1
@@ -283,7 +283,7 @@ namespace GalmeVik.Common
                             {
                                 if (job.AddAuditStamp || !string.IsNullOrEmpty(job.AuditComment))
                                 {
-                                    MireTo.DebugMessage("Adding audit stamp to the start of the document", MessageSeverity.Debug);
+                                    MireTo.DebugMessage("Adding audit stamp to the start of the document", MessageSeverity.InfoDetail);
                                     success = MarkupUtil.ApplyBasicMarkup(source_file_path, 1, context.Globals.PageNumberOffset, job, replace_settings, progress_manager, owner);
                                 }
                             }
@@ -337,7 +337,7 @@ namespace GalmeVik.Common
                 {
                     // Only the finished document's pages are removed. The rest of the batch stays
                     // loaded for the next document.
-                    MireTo.DebugMessage("Document processed, removing its pages from viewer, positioning viewer to next document", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Document processed, removing its pages from viewer, positioning viewer to next document", MessageSeverity.InfoDetail);
 
                     // When users inserts separator pages we need to additional pages found before the current document that were between the last document finished and the curren document starting
                     // In a fast scanning scenario we might have pages subsequently found after the document just finished and we don't want to delete those - they could work towards the current document
@@ -421,7 +421,7 @@ namespace GalmeVik.Common
                         if (context.ImportFolder.DoPolling && context.ImportFolder.RestartPolling)
                         {
                             FileUtil.SafeDelete(PathUtil.Combine(work_flow_folder, context.ImportFolder.PollingFileName));
-                            MireTo.DebugMessage("Requesting restart of import folder polling (RemoveSubmittedDocumentFromBatch)", MessageSeverity.Error);
+                            MireTo.DebugMessage("Requesting restart of import folder polling (RemoveSubmittedDocumentFromBatch)", MessageSeverity.ErrorSevere);
                             restart_import_folder_polling = true;
                         }
                     }
@@ -450,7 +450,7 @@ namespace GalmeVik.Common
                             if (context.ImportFolder.DoPolling && context.ImportFolder.RestartPolling)
                             {
                                 FileUtil.SafeDelete(PathUtil.Combine(work_flow_folder, context.ImportFolder.PollingFileName));
-                                MireTo.DebugMessage("Requesting restart of import folder polling (RemoveSubmittedDocumentFromBatch)", MessageSeverity.Error);
+                                MireTo.DebugMessage("Requesting restart of import folder polling (RemoveSubmittedDocumentFromBatch)", MessageSeverity.ErrorSevere);
                                 restart_import_folder_polling = true;
                             }
                         }
@@ -471,7 +471,7 @@ namespace GalmeVik.Common
                 }
                 else
                 {
-                    MireTo.DebugMessage("Document processed, removing all pages from viewer", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Document processed, removing all pages from viewer", MessageSeverity.InfoDetail);
                     // A whole document was submitted, so the batch, the QAed marks and the open
                     // document are all cleared.
                     context.CurrentBatch.RemoveAllPages();
@@ -522,7 +522,7 @@ namespace GalmeVik.Common
                     // The batch header is page 1. It is removed whether it was saved or discarded.
                     DeletePages(1, 1, false, true, false, context, main_viewer, job);
 
-                    MireTo.DebugMessage("Discarded Batch (1) Header Page, barcode value = " + context.Barcodes.BatchBarcode.BarcodeMaskText1, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Discarded Batch (1) Header Page, barcode value = " + context.Barcodes.BatchBarcode.BarcodeMaskText1, MessageSeverity.InfoDetail);
                     return true;
                 }
             }

@@ -37,7 +37,7 @@ namespace GalmeVik.Common
 
                 EnhanceProfile enhance_profile = GetCurrentEnhancementProfile(job, context);
                 if (main_viewer.SubmitTimerEnabled)
-                    MireTo.DebugMessage("Disabling submit timer as we are already submitting", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Disabling submit timer as we are already submitting", MessageSeverity.WarnNormal);
                 // The submit timer is switched off before naming so it cannot fire a second submit
                 // while this one is running.
                 main_viewer.SubmitTimerEnabled = false;
@@ -73,7 +73,7 @@ namespace GalmeVik.Common
                         try
                         {
                             string line = PathUtil.Combine(destination_folder, Path.GetFileName(original_destination_file_name));
-                            MireTo.DebugMessage("Copying file '" + file_name + "' to '" + line + "'", MessageSeverity.Verbose);
+                            MireTo.DebugMessage("Copying file '" + file_name + "' to '" + line + "'", MessageSeverity.InfoDetail);
                             // The copy overwrites any existing file with the same name in the
                             // destination folder.
                             File.Copy(file_name, line, true);
@@ -81,7 +81,7 @@ namespace GalmeVik.Common
                         catch (Exception ex)
                         {
                             MireTo.DebugError(ex);
-                            MireTo.LogWarningAndShowUser("Unable to copy " + file_name + "\n to " + PathUtil.Combine(destination_folder, original_destination_file_name) + "\n\nReason = " + ex.Message, ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser("Unable to copy " + file_name + "\n to " + PathUtil.Combine(destination_folder, original_destination_file_name) + "\n\nReason = " + ex.Message, ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                             context.Globals.PerformingProfilingAction = false;
                             // On copy failure the profiling-action flag is cleared before
                             // returning, so the next attempt is not blocked.
@@ -122,7 +122,7 @@ namespace GalmeVik.Common
                         if (WindowsProcessUtil.CancelKeyDownAndApplicationIsActive(
                             owner != null ? owner.Handle : IntPtr.Zero))
                         {
-                            MireTo.DebugMessage("Aborting ProcessDocument - user cancelled", MessageSeverity.Verbose);
+                            MireTo.DebugMessage("Aborting ProcessDocument - user cancelled", MessageSeverity.InfoDetail);
                             result = false;
                         }
                     }
@@ -136,7 +136,7 @@ namespace GalmeVik.Common
                     {
                         if (context.CurrentDocument.GalvelorOcrWasPerformed)
                         {
-                            MireTo.DebugMessage("Copying Galvelor OCR Output to filename.txt", MessageSeverity.Verbose);
+                            MireTo.DebugMessage("Copying Galvelor OCR Output to filename.txt", MessageSeverity.InfoDetail);
                             if (job.UseAutoNaming)
                                 original_document_source_folder = CurrentOutputFolder(job, context) +
                                     additional_sub_folder_path + @"\" + context.Profiling.OutputDocumentName;
@@ -154,7 +154,7 @@ namespace GalmeVik.Common
                             FileUtil.SafeDelete(PathUtil.Combine(local_cache_folder_path, "ocroutput.txt"), null);
                         }
 
-                        MireTo.DebugMessage("Checking if we are outputting as TIF or something else", MessageSeverity.Verbose);
+                        MireTo.DebugMessage("Checking if we are outputting as TIF or something else", MessageSeverity.InfoDetail);
                         original_document_destination_folder = destination_folder;
                         // The profile extension is applied only to documents that will be
                         // converted. Documents with KFI exceptions, and those being deleted or
@@ -200,7 +200,7 @@ namespace GalmeVik.Common
                         )
                         {
                             original_destination_file_name = original_document_destination_file_name;
-                            MireTo.DebugMessage("Converting output TIF to " + job.ProfileFileType?.ToUpper(), MessageSeverity.Verbose);
+                            MireTo.DebugMessage("Converting output TIF to " + job.ProfileFileType?.ToUpper(), MessageSeverity.InfoDetail);
                             MireTo.DebugMemoryUsage();
                             bool convert_operation_result;
                             // Reuses the PDF from the previous pass only when the viewer reports
@@ -208,7 +208,7 @@ namespace GalmeVik.Common
                             // been output in this session.
                             if (main_viewer.UsesPreviousDocumentToOutputSecondPDF && File.Exists(context.Profiling.PreviousOutputFilePath) && context.Globals.OutputDocumentCount > 0)
                             {
-                                MireTo.DebugMessage("No changes detected - using previously generated Text Searchable PDF file for output", MessageSeverity.Verbose);
+                                MireTo.DebugMessage("No changes detected - using previously generated Text Searchable PDF file for output", MessageSeverity.InfoDetail);
                                 FileSystemUtil.CopyFileUsingVersioning(context.Profiling.PreviousOutputFilePath, PathUtil.Combine(destination_folder, original_document_destination_file_name));
                                 context.Profiling.PreviousOutputFilePath = "";
                                 convert_operation_result = true;
@@ -251,12 +251,12 @@ namespace GalmeVik.Common
                                     // name.
                                     if (job.UseMD5_AsFilename)
                                     {
-                                        MireTo.DebugMessage("Calculating file MD5 hash value", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("Calculating file MD5 hash value", MessageSeverity.InfoDetail);
                                         string hash_value = ChecksumUtil.GetMD5String(PathUtil.Combine(destination_folder, original_document_destination_file_name));
-                                        MireTo.DebugMessage("Applying MD5 hash value to the filename", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("Applying MD5 hash value to the filename", MessageSeverity.InfoDetail);
                                         if (String.IsNullOrEmpty(hash_value))
                                         {
-                                            MireTo.LogWarningAndShowUser("Error calculating Md5 hash value", ApplicationInstance.ApplicationPath, MessageSeverity.Error);
+                                            MireTo.LogWarningAndShowUser("Error calculating Md5 hash value", ApplicationInstance.ApplicationPath, MessageSeverity.ErrorSevere);
                                             result = false;
                                         }
                                         else
@@ -275,12 +275,12 @@ namespace GalmeVik.Common
                                         // the converted output exists and has been measured.
                                         FileUtil.SafeDelete(PathUtil.Combine(destination_folder, context.Profiling.OutputDocumentName), null);
                                         MireTo.DebugMemoryUsage();
-                                        MireTo.DebugMessage("Finished TIF to " + job.ProfileFileType?.ToUpper() + " conversion", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("Finished TIF to " + job.ProfileFileType?.ToUpper() + " conversion", MessageSeverity.InfoDetail);
                                     }
                                 }
                                 else
                                 {
-                                    MireTo.LogWarningAndShowUser("Error creating output " + job.ProfileFileType?.ToUpper() + ": " + PathUtil.Combine(destination_folder, original_document_destination_file_name), ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                                    MireTo.LogWarningAndShowUser("Error creating output " + job.ProfileFileType?.ToUpper() + ": " + PathUtil.Combine(destination_folder, original_document_destination_file_name), ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                                     // A missing output file after a reported success is treated
                                     // like a cancelled conversion, so callers can tell it apart
                                     // from a normal rejection.
@@ -304,8 +304,8 @@ namespace GalmeVik.Common
                     int time_elapsed_seconds = 0;
                     if (result)
                     {
-                        MireTo.DebugMessage("Output File Size = " + ByteFormatter.FormatValue(output_document_file_size), MessageSeverity.Verbose);
-                        MireTo.DebugMessage("Calculating date & time for use in the Audit Database", MessageSeverity.Verbose);
+                        MireTo.DebugMessage("Output File Size = " + ByteFormatter.FormatValue(output_document_file_size), MessageSeverity.InfoDetail);
+                        MireTo.DebugMessage("Calculating date & time for use in the Audit Database", MessageSeverity.InfoDetail);
 
                         DateTime processing_complete_time = DateTime.Now;
                         // Elapsed seconds are rounded half away from zero; for example 12.5 s
@@ -334,7 +334,7 @@ namespace GalmeVik.Common
                                     default:
                                         MireTo.LoggedMessageBox("Document stored in '" + key2 + "'",
                                             ApplicationInstance.ApplicationName, owner, MessageBoxButtons.OK,
-                                            MessageBoxIcon.Asterisk, MessageSeverity.Verbose);
+                                            MessageBoxIcon.Asterisk, MessageSeverity.InfoDetail);
                                         break;
                                 }
                             }
@@ -389,7 +389,7 @@ namespace GalmeVik.Common
                                 catch (Exception ex)
                                 {
                                     MireTo.DebugError(ex);
-                                    MireTo.DebugMessage("Failed to copy barcode file contents", MessageSeverity.Error);
+                                    MireTo.DebugMessage("Failed to copy barcode file contents", MessageSeverity.ErrorSevere);
                                 }
                             }
                         }
@@ -427,7 +427,7 @@ namespace GalmeVik.Common
                             // Clear any annotations as if the next document also has annotations with the same identifier on the same page
                             // the image cache will load the old items and not know to render the new ones and we don't want old annotations
                             // showing up unexpectantly
-                            MireTo.DebugMessage("Clearing up any old annotations from viewer", MessageSeverity.Verbose);
+                            MireTo.DebugMessage("Clearing up any old annotations from viewer", MessageSeverity.InfoDetail);
                             main_viewer.ClearAnnotations();
                             main_viewer.ClearRegoPointWarningIcon();
 
@@ -558,7 +558,7 @@ namespace GalmeVik.Common
                         // here, so submitting does not recursively pull in the next document.
                         if (current_context == ProfileContext.SubmittingDocument)
                         {
-                            MireTo.DebugMessage("Resuming polling after ProcessSubmit completion", MessageSeverity.Verbose);
+                            MireTo.DebugMessage("Resuming polling after ProcessSubmit completion", MessageSeverity.InfoDetail);
                             main_viewer.EnablePollTimer();
                         }
                         else
@@ -571,11 +571,11 @@ namespace GalmeVik.Common
                                 {
                                     if (context.JobImageLoadOperationCancelled)
                                     {
-                                        MireTo.DebugMessage("Skipping auto start of profiling as user cancelled during load operation", MessageSeverity.Warning);
+                                        MireTo.DebugMessage("Skipping auto start of profiling as user cancelled during load operation", MessageSeverity.WarnNormal);
                                     }
                                     else
                                     {
-                                        MireTo.DebugMessage("Auto profiling next import file", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("Auto profiling next import file", MessageSeverity.InfoDetail);
                                         started_profiling_next_document = true;
                                         process_document_and_send_to_next_document = true;
                                     }

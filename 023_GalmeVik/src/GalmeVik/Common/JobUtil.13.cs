@@ -66,11 +66,11 @@ namespace GalmeVik.Common
                 context.KeystrokesCounter++;
                 if (context.Globals.PerformingProfilingAction)
                 {
-                    MireTo.DebugMessage("Submit cancelled due to another profiling action already running", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Submit cancelled due to another profiling action already running", MessageSeverity.WarnNormal);
                     return;
                 }
 
-                MireTo.DebugMessage("Submitting", MessageSeverity.All);
+                MireTo.DebugMessage("Submitting", MessageSeverity.InfoDetail);
                 // True only when focus is on the final field; from any other field, submit
                 // continues only once no field still needs processing.
                 var on_last_field = context.Globals.LastZoneIndex == kfi.Fields.Count - 1;
@@ -90,11 +90,11 @@ namespace GalmeVik.Common
                     {
                         if (kfi.IgnoreKfiSubmitUntilLastField && field_panel.LayoutMode == KfiProcessingModes.List)
                         {
-                            MireTo.DebugMessage("Ignoring submit - not on last field", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Ignoring submit - not on last field", MessageSeverity.WarnNormal);
                         }
                         else
                         {
-                            MireTo.DebugMessage($"Submitting from field #{context.Globals.LastZoneIndex + 1} {kfi.Fields[context.Globals.LastZoneIndex].Name}", MessageSeverity.Information);
+                            MireTo.DebugMessage($"Submitting from field #{context.Globals.LastZoneIndex + 1} {kfi.Fields[context.Globals.LastZoneIndex].Name}", MessageSeverity.InfoNormal);
                             context.DocumentKfi.SubmittedBeforeLastField = true;
                             main_viewer.EnableNextFieldTimer();
                         }
@@ -103,7 +103,7 @@ namespace GalmeVik.Common
                         return;
                     }
                     
-                    MireTo.DebugMessage($"All fields processed - continuing submit from field #{context.Globals.LastZoneIndex+1} {kfi.Fields[context.Globals.LastZoneIndex].Name}", MessageSeverity.Information);
+                    MireTo.DebugMessage($"All fields processed - continuing submit from field #{context.Globals.LastZoneIndex+1} {kfi.Fields[context.Globals.LastZoneIndex].Name}", MessageSeverity.InfoNormal);
                 }
 
                 // prevent recursion from KfiField value changing events
@@ -377,7 +377,7 @@ namespace GalmeVik.Common
                             main_viewer.OcrToolbarButtonEnabled = false;
                             if (main_viewer.SubmitTimerEnabled)
                             {
-                                MireTo.DebugMessage("Disabling submit timer as we are already submitting", MessageSeverity.Warning);
+                                MireTo.DebugMessage("Disabling submit timer as we are already submitting", MessageSeverity.WarnNormal);
                             }
                             // The submit timer is turned off before selecting the second KFI, so
                             // the timer cannot start a submit while this one is still running.

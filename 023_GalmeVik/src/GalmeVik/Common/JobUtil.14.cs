@@ -127,7 +127,7 @@ namespace GalmeVik.Common
                             }
                             else
                             {
-                                MireTo.LogWarningAndShowUser($"Scan profile '{scan_profile}' was not found in job '{job.Name}'.\nUsing previously selected scan profile '{job.CurrentScanProfileName}' instead.", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                                MireTo.LogWarningAndShowUser($"Scan profile '{scan_profile}' was not found in job '{job.Name}'.\nUsing previously selected scan profile '{job.CurrentScanProfileName}' instead.", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                             }
                         }
                         ScanProfile scan_profile_object = job.CurrentScanProfile();
@@ -170,7 +170,7 @@ namespace GalmeVik.Common
                                         }
                                         else
                                         {
-                                            MireTo.LogWarningAndShowUser("Error detecting scanner, scanner did not initialise properly.", ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                                            MireTo.LogWarningAndShowUser("Error detecting scanner, scanner did not initialise properly.", ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                                             main_viewer.LegacyViewerInterface?.SetMousePointerToCross();
                                         }
                                     }
@@ -199,7 +199,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser($"The job '{job_name}' is not configured for scanning.", "Can't scan", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser($"The job '{job_name}' is not configured for scanning.", "Can't scan", MessageSeverity.ErrorSevere);
                             return false;
                         }
                     }
@@ -215,7 +215,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser($"The job '{job_name}' is not configured to import files.", "Can't import file", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser($"The job '{job_name}' is not configured to import files.", "Can't import file", MessageSeverity.ErrorSevere);
                             return false;
                         }
                     }
@@ -229,13 +229,13 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser($"The job '{job_name}' is not configured to import folders.", "Can't import folder", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser($"The job '{job_name}' is not configured to import folders.", "Can't import folder", MessageSeverity.ErrorSevere);
                             return false;
                         }
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser("There are no scan, import file, import folder or commit actions set up for this job.", ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser("There are no scan, import file, import folder or commit actions set up for this job.", ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                         return false;
                     }
 
@@ -296,10 +296,10 @@ namespace GalmeVik.Common
 
                     using (Job_Form job_form = new Job_Form())
                     {
-                        MireTo.DebugMessage("Showing Job Form", MessageSeverity.Memory);
+                        MireTo.DebugMessage("Showing Job Form", MessageSeverity.InfoDetail);
                         dialog_result = job_form.ShowDialog(owner, caption, restrictions, document_action, ref action_taken, ref starting_page, ref pages_to_scan, main_viewer.DocumentInterface.DocumentIsLoaded(), main_viewer, context, progress_manager, out last_file_details);
 
-                        MireTo.DebugMessage("Job Form closed", MessageSeverity.Memory);
+                        MireTo.DebugMessage("Job Form closed", MessageSeverity.InfoDetail);
                     }
 
                     if (!main_viewer.DocumentInterface.DocumentIsLoaded())
@@ -315,7 +315,7 @@ namespace GalmeVik.Common
                         switch (action_taken)
                         {
                             case Job_Form.Actions.ImportFile:
-                                MireTo.DebugMessage($"{nameof(JobUtil)}.{nameof(ShowJobForm)}: Starting at page {starting_page}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"{nameof(JobUtil)}.{nameof(ShowJobForm)}: Starting at page {starting_page}", MessageSeverity.InfoDetail);
                                 // The job and Kfi are read from settings again here, not taken
                                 // from the locals above, and the document action comes from
                                 // Globals, not from the parameter.
@@ -690,7 +690,7 @@ namespace GalmeVik.Common
                                 return;
                             }
 
-                            MireTo.DebugMessage($"File name = {save_file_dialog.FilePath}", MessageSeverity.Memory);
+                            MireTo.DebugMessage($"File name = {save_file_dialog.FilePath}", MessageSeverity.InfoDetail);
 
                             main_viewer.SaveAnyChanges();
                             main_viewer.LegacyViewerInterface?.SetMousePointerToHourglass();
@@ -701,7 +701,7 @@ namespace GalmeVik.Common
                                 // refused, with a warning.
                                 if (string.Equals(save_file_dialog.FilePath, AppFolderPaths.TempFilePath(context), StringComparison.CurrentCultureIgnoreCase))
                                 {
-                                    MireTo.LogWarningAndShowUser("You may not save using the file name '" + AppFolderPaths.TempFilePath(context) + "'", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                                    MireTo.LogWarningAndShowUser("You may not save using the file name '" + AppFolderPaths.TempFilePath(context) + "'", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                                     return;
                                 }
 
@@ -717,7 +717,7 @@ namespace GalmeVik.Common
 
                                 if (user_settings.UseBatchScanningInterface)
                                 {
-                                    MireTo.DebugMessage($"Moving file to {save_file_dialog.FilePath}", MessageSeverity.Memory);
+                                    MireTo.DebugMessage($"Moving file to {save_file_dialog.FilePath}", MessageSeverity.InfoDetail);
                                     FileSystemUtil.MoveFileOver(temp_save_filename, save_file_dialog.FilePath);
                                     context.Globals.SavedAs = true;
                                     context.Globals.SavedAllAs = true;

@@ -241,11 +241,11 @@ namespace GalmeVik.Common
                 foreach (var folder in folders)
                 {
                     if (Directory.Exists(folder)) continue;
-                    MireTo.DebugMessage("Creating job '" + job.Name + "' workflow folder '" + folder + "'", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Creating job '" + job.Name + "' workflow folder '" + folder + "'", MessageSeverity.InfoDetail);
                     if (DirectoryUtil.Create(folder) != FileSystemResult.Success)
                     {
                         MireTo.LogWarningAndShowUser("Failed to create Job '" + job.Name + "' workflow folder '" + folder + "'",
-                                                    ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+                                                    ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                         return false;
                     }
                 }
@@ -282,7 +282,7 @@ namespace GalmeVik.Common
                 foreach (var folder in folders)
                 {
                     if (!Directory.Exists(folder)) continue;
-                    MireTo.DebugMessage("Deleting workflow files for job '" + job.Name + "' from folder '" + folder + "'", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Deleting workflow files for job '" + job.Name + "' from folder '" + folder + "'", MessageSeverity.InfoDetail);
                     // Every file is attempted before anything is reported, so one locked file does
                     // not stop the others from being removed.
                     foreach (var file in Directory.EnumerateFiles(folder))
@@ -300,7 +300,7 @@ namespace GalmeVik.Common
                         "Unable to delete workflow file(s) for Job '{0}': " +
                         "\n\n{1}\n\n" +
                         "Note: Files might be locked by another user or application.", job.Name, string.Join("\n", locked_files)),
-                                                ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+                                                ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -340,7 +340,7 @@ namespace GalmeVik.Common
                     if(!connector_info.Enabled)
                         continue;
 
-                    MireTo.DebugMessage($"Processing import folder connector profile: Name='{connector_info.Name}', Index={current_index}", MessageSeverity.Good);
+                    MireTo.DebugMessage($"Processing import folder connector profile: Name='{connector_info.Name}', Index={current_index}", MessageSeverity.InfoNormal);
 
                     string user_message, admin_message;
 
@@ -455,7 +455,7 @@ namespace GalmeVik.Common
                 if (unqaed_pages.Count > page_numbers.Count)
                     page_numbers[page_numbers.Count - 1] = "...";
 
-                MireTo.LogWarningAndShowUser($"Profiling is disabled until QA of the {profile_target} is complete.\nPlease QA the following {page_description}: {string.Join(", ", page_numbers)}", "QA is not Complete", MessageSeverity.Error);
+                MireTo.LogWarningAndShowUser($"Profiling is disabled until QA of the {profile_target} is complete.\nPlease QA the following {page_description}: {string.Join(", ", page_numbers)}", "QA is not Complete", MessageSeverity.ErrorSevere);
                 return false;
             }
             catch (Exception ex)
@@ -483,7 +483,7 @@ namespace GalmeVik.Common
 
             if (context.PageSets.SelectedPages.Items.Any(p => p > end_of_document))
             {
-                MireTo.DebugMessage("You have selected pages after the separator page.  Do you wish to profile these pages?", MessageSeverity.Error);
+                MireTo.DebugMessage("You have selected pages after the separator page.  Do you wish to profile these pages?", MessageSeverity.ErrorSevere);
                 var result = MessageBox.Show(
                                              "You have selected pages after the separator page.  Do you wish to profile these pages?", ApplicationInstance.ApplicationName,
                                              MessageBoxButtons.YesNoCancel);
@@ -593,17 +593,17 @@ namespace GalmeVik.Common
                         // auto-appends, since more pages are expected.
                         auto_start = (job.AutoStartProfiling & AutoStartProfiling.Scan) == AutoStartProfiling.Scan;
                         auto_start = auto_start && !job.CurrentScanProfile().AutoAppend;
-                        MireTo.DebugMessage("Auto start profiling on scan: " + auto_start, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Auto start profiling on scan: " + auto_start, MessageSeverity.InfoDetail);
                         break;
                     case DocumentSources.ImportFile:
                         auto_start = (job.AutoStartProfiling & AutoStartProfiling.ImportFile) ==
                                          AutoStartProfiling.ImportFile;
-                        MireTo.DebugMessage("Auto start profiling on import file: " + auto_start, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Auto start profiling on import file: " + auto_start, MessageSeverity.InfoDetail);
                         break;
                     case DocumentSources.ImportFolder:
                         auto_start = (job.AutoStartProfiling & AutoStartProfiling.ImportFolder) ==
                                          AutoStartProfiling.ImportFolder;
-                        MireTo.DebugMessage("Auto start profiling on import folder: " + auto_start, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Auto start profiling on import folder: " + auto_start, MessageSeverity.InfoDetail);
                         break;
                 }
                     
@@ -653,7 +653,7 @@ namespace GalmeVik.Common
                     if (!job.AppendToEdrmsBarcodeHeader)
                     {
                         header = job.EdrmsBarcodeAppendedHeader;
-                        MireTo.DebugMessage("Overriding Header: " + header, MessageSeverity.Good);
+                        MireTo.DebugMessage("Overriding Header: " + header, MessageSeverity.InfoNormal);
                     }
                 }
                 else // Otherwise use the default header
@@ -742,7 +742,7 @@ namespace GalmeVik.Common
                 {
                     var append_header = job.EdrmsBarcodeAppendedHeader.NonNull();
                     append_header = KfiUtil.ReplacePlaceholders(append_header, replace_settings);
-                    MireTo.DebugMessage("Appending Header: " + append_header, MessageSeverity.Good);
+                    MireTo.DebugMessage("Appending Header: " + append_header, MessageSeverity.InfoNormal);
                     return append_header;
                 }
             }
@@ -766,10 +766,10 @@ namespace GalmeVik.Common
             {
                 // The target folder is not created here.
                 FileSystemUtil.CopyFileOver(source_file, target_file, false, false);
-                MireTo.DebugMessage("Redaction log file saved at " + target_file, MessageSeverity.Good);
+                MireTo.DebugMessage("Redaction log file saved at " + target_file, MessageSeverity.InfoNormal);
             }
             else
-                MireTo.DebugMessage("Unable to save Redaction log file: No log found at " + source_file, MessageSeverity.Warning);
+                MireTo.DebugMessage("Unable to save Redaction log file: No log found at " + source_file, MessageSeverity.WarnNormal);
         }
 
         internal static void PrintOrDisplayEdrmsRecordNumber(Job job, AppContext context, ReplacePlaceholderSettings replace_settings,
@@ -797,7 +797,7 @@ namespace GalmeVik.Common
                     if (!string.IsNullOrEmpty(item.UserDisplayValue))
                     {
                         MireTo.LogWarningAndShowUser("Document Profiled to " + document_references.IntegrationName + "\n" + item.UserDisplayName + ": " + job.EdrmsReturnedDocIdPrefix + item.UserDisplayValue,
-                                            "Profile Success", MessageSeverity.Good);
+                                            "Profile Success", MessageSeverity.InfoNormal);
                         break;
                     }
                 }
@@ -846,7 +846,7 @@ namespace GalmeVik.Common
                 // Create's result is not checked. A folder that cannot be created shows up as a
                 // failed copy.
                 DirectoryUtil.Create(target_folder);
-                MireTo.DebugMessage("Copying document '" + source_path + "' to folder '" + target_folder + "'", MessageSeverity.Good);
+                MireTo.DebugMessage("Copying document '" + source_path + "' to folder '" + target_folder + "'", MessageSeverity.InfoNormal);
                 // The copy keeps the source file name in the target folder.
                 return FileSystemUtil.CopyFileOverWithTimestampDeprecated(source_path, PathUtil.Combine(target_folder, Path.GetFileName(source_path)), false);
 

@@ -26,7 +26,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage("Starting CopyTaggedPages", MessageSeverity.Info);
+                MireTo.DebugMessage("Starting CopyTaggedPages", MessageSeverity.InfoNormal);
 
                 // Pending viewer edits are saved first so the page count and page images read
                 // below are current.
@@ -209,11 +209,11 @@ namespace GalmeVik.Common
 
         internal static void IncrementImageBaseNumber(Job job)
         {
-            MireTo.DebugMessage($"Incrementing Base Number from {job.ImageBaseNumber}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Incrementing Base Number from {job.ImageBaseNumber}", MessageSeverity.InfoDetail);
             // A base number of 0 or less is left as it is, so it never starts counting.
             if (job.ImageBaseNumber > 0)
                 job.ImageBaseNumber = job.ImageBaseNumber + 1;
-            MireTo.DebugMessage($"Base Number = {job.ImageBaseNumber}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Base Number = {job.ImageBaseNumber}", MessageSeverity.InfoDetail);
         }
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace GalmeVik.Common
                 if (job.UseBatchScanning && (context.PageSets.SelectedPages.PageCount == 0))
                 {
                     string error = "There are no pages selected for the captured image";
-                    MireTo.LogWarningAndShowUser(error, ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser(error, ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                     return;
                 }
 
@@ -844,7 +844,7 @@ namespace GalmeVik.Common
                 else
                 {
                     MireTo.DebugMessage("Can't determine enhancements as doc objects page is not available",
-                        MessageSeverity.Warning);
+                        MessageSeverity.WarnNormal);
                 }
             }
             catch (System.Exception ex)

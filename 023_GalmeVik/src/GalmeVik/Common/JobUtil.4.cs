@@ -59,12 +59,12 @@ namespace GalmeVik.Common
                 if (image_too_large)
                 {
                     if (enhancements_enabled)
-                        MireTo.DebugMessage("Large image detected, some enhancement operations may not be performed because of this", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Large image detected, some enhancement operations may not be performed because of this", MessageSeverity.WarnNormal);
                     else
-                        MireTo.DebugMessage("Large image detected", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Large image detected", MessageSeverity.WarnNormal);
                 }
 
-                using (var imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.Detailed))
+                using (var imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     using (var processor = new Processor(imagxpress))
                     {
@@ -98,11 +98,11 @@ namespace GalmeVik.Common
 
                                     if (skipping_blank_page)
                                     {
-                                        MireTo.DebugMessage("Skipping applying enhancements to blank page " + page_number + " white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.Detailed);
+                                        MireTo.DebugMessage("Skipping applying enhancements to blank page " + page_number + " white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.InfoDetail);
                                         return true;
                                     }
 
-                                    MireTo.DebugMessage("Not skipping applying enhancements to page " + page_number + " white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.Detailed);
+                                    MireTo.DebugMessage("Not skipping applying enhancements to page " + page_number + " white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.InfoDetail);
                                 }
 
                                 // A large image is loaded only once it is known not to be blank,
@@ -133,7 +133,7 @@ namespace GalmeVik.Common
                                 {
                                     if (bits_per_pixel > 1 && enhancement_profile.BinariseImage != BinariseOption.None)
                                         if (enhancement_profile.Despeckle1 || enhancement_profile.Despeckle3)
-                                            MireTo.DebugMessage("We noticed that you have despeckle enabled when binarisation is enabled. If the resulting image quality is poor, you could try disabling despeckle in enhancements, then retest and verify that the resulting image quality meets your needs", MessageSeverity.Information);
+                                            MireTo.DebugMessage("We noticed that you have despeckle enabled when binarisation is enabled. If the resulting image quality is poor, you could try disabling despeckle in enhancements, then retest and verify that the resulting image quality meets your needs", MessageSeverity.InfoNormal);
 
                                     DespecklePage(enhancement_profile, processor, batch_page);
                                 }
@@ -254,7 +254,7 @@ namespace GalmeVik.Common
 
                                     if (bits_per_pixel > 1 && enhancement_profile.BinariseImage != BinariseOption.None)
                                         if (enhancement_profile.Despeckle1 || enhancement_profile.Despeckle3)
-                                            MireTo.DebugMessage("We noticed that you have despeckle enabled when binarisation is enabled. If the resulting image quality is poor, you could try disabling despeckle in enhancements, then retest and verify that the resulting image quality meets your needs", MessageSeverity.Information);
+                                            MireTo.DebugMessage("We noticed that you have despeckle enabled when binarisation is enabled. If the resulting image quality is poor, you could try disabling despeckle in enhancements, then retest and verify that the resulting image quality meets your needs", MessageSeverity.InfoNormal);
 
                                     DespecklePage(enhancement_profile, processor, batch_page);
                                 }
@@ -264,7 +264,7 @@ namespace GalmeVik.Common
                                 {
                                     if (!image_too_large)
                                     {
-                                        MireTo.DebugMessage("Resetting borderline blank page " + page_number + " so it will be rechecked as it has been modified - last white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.Report);
+                                        MireTo.DebugMessage("Resetting borderline blank page " + page_number + " so it will be rechecked as it has been modified - last white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.InfoNormal);
                                         // The value is reset even when blank deletion is off, so a
                                         // later check measures the modified image.
                                         batch_page.BlankPageWhitePercent = -1; // mark as not checked
@@ -279,13 +279,13 @@ namespace GalmeVik.Common
 
                                             if (skipping_blank_page)
                                             {
-                                                MireTo.DebugMessage("Skipping blank page " + page_number + " after applying enhancements, white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.Detailed);
+                                                MireTo.DebugMessage("Skipping blank page " + page_number + " after applying enhancements, white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.InfoDetail);
                                                 return true;
                                             }
                                         }
                                     }
                                     else
-                                        MireTo.DebugMessage("Not resetting borderline blank page " + page_number + " so it will be rechecked as it is too large - white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.Report);
+                                        MireTo.DebugMessage("Not resetting borderline blank page " + page_number + " so it will be rechecked as it is too large - white pixels = " + batch_page.BlankPageWhitePercent.ToString("0.0000") + "%", MessageSeverity.InfoNormal);
                                 }
                             }
                             else

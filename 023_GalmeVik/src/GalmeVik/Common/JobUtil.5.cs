@@ -67,7 +67,7 @@ namespace GalmeVik.Common
                 }
 
                 if (process_all_pages)
-                    MireTo.DebugMessage("Profiling all pages", MessageSeverity.Information);
+                    MireTo.DebugMessage("Profiling all pages", MessageSeverity.InfoNormal);
 
                 // The temporary output must not already exist, because each kept page is appended
                 // to it by Save. A leftover file would add stale pages to the front of the output.
@@ -83,7 +83,7 @@ namespace GalmeVik.Common
                     return false;
                 }
 
-                using (var imaging = ImageUtil.CreateImagXpressControl(MessageSeverity.Warning))
+                using (var imaging = ImageUtil.CreateImagXpressControl(MessageSeverity.WarnNormal))
                 {
                     int file_page_count = ImageUtil.GetPageCount(context.Viewer.SourceFilePath, imaging, true);
                     // A count below 1 covers both an unreadable file and a missing file. The
@@ -177,7 +177,7 @@ namespace GalmeVik.Common
                             if (!current_batch.HasDeletedPages)
                                 copy_rather_than_prepare_pages = true;
                             else
-                                MireTo.DebugMessage("Preparing pages as the tif file has deleted pages", MessageSeverity.Information);
+                                MireTo.DebugMessage("Preparing pages as the tif file has deleted pages", MessageSeverity.InfoNormal);
                         }
                         else if (kfi_action == KfiActions.OutputToKfi)
                         {
@@ -210,25 +210,25 @@ namespace GalmeVik.Common
                                             if (!current_batch.HasDeletedPages)
                                                 copy_rather_than_prepare_pages = true;
                                             else
-                                                MireTo.DebugMessage("Preparing pages as the tif file has deleted pages", MessageSeverity.Information);
+                                                MireTo.DebugMessage("Preparing pages as the tif file has deleted pages", MessageSeverity.InfoNormal);
                                         }
                                         else
                                             copy_rather_than_prepare_pages = true;
                                     }
                                     else
-                                        MireTo.DebugMessage("Preparing pages as the output compression is changing", MessageSeverity.Information);
+                                        MireTo.DebugMessage("Preparing pages as the output compression is changing", MessageSeverity.InfoNormal);
                                 }
                                 else
-                                    MireTo.DebugMessage("Preparing pages as the jpeg luminance/chrominance is changing", MessageSeverity.Information);
+                                    MireTo.DebugMessage("Preparing pages as the jpeg luminance/chrominance is changing", MessageSeverity.InfoNormal);
                             }
                             else
-                                MireTo.DebugMessage("Preparing pages as the output resolution is changing", MessageSeverity.Information);
+                                MireTo.DebugMessage("Preparing pages as the output resolution is changing", MessageSeverity.InfoNormal);
                         }
                         else
-                            MireTo.DebugMessage("Preparing pages due to alternate KFI result", MessageSeverity.Information);
+                            MireTo.DebugMessage("Preparing pages due to alternate KFI result", MessageSeverity.InfoNormal);
                     }
                     else
-                        MireTo.DebugMessage("Preparing pages as not all pages will be processed", MessageSeverity.Information);
+                        MireTo.DebugMessage("Preparing pages as not all pages will be processed", MessageSeverity.InfoNormal);
 
                     // From here number_of_pages counts only the pages left after the leading
                     // discards. For example, 10 selected pages with 2 discarded leaves 8.
@@ -238,7 +238,7 @@ namespace GalmeVik.Common
                     {
                         MireTo.DebugMessage(
                             "Preparing pages because 'delete blank pages on output' is set",
-                            MessageSeverity.Information);
+                            MessageSeverity.InfoNormal);
                         // Blank page detection happens only in the page-by-page build loop, so a
                         // plain copy is ruled out whenever blank deletion applies outside routing.
                         copy_rather_than_prepare_pages = false;
@@ -250,13 +250,13 @@ namespace GalmeVik.Common
                     //prirator - v3.9800 format renaming - put "main execution" for copy here
                     if (copy_rather_than_prepare_pages)
                     {
-                        MireTo.DebugMessage("Skipping preparing pages - performing copy instead", MessageSeverity.Information);
+                        MireTo.DebugMessage("Skipping preparing pages - performing copy instead", MessageSeverity.InfoNormal);
                         if (FileSystemUtil.CopyFileOver(context.Viewer.SourceFilePath, temp_file_name) == FileSystemResult.Success)
                         {
                             //Actually, we need to handle deleting the first pages here:
                             if (pages_to_discard > 0)
                             {
-                                MireTo.DebugMessage("Discarding " + CommonFunctions.PluraliseWithNumber(pages_to_discard, "page", "", "s"), MessageSeverity.Information);
+                                MireTo.DebugMessage("Discarding " + CommonFunctions.PluraliseWithNumber(pages_to_discard, "page", "", "s"), MessageSeverity.InfoNormal);
                                 // On the copy path nothing has been filtered, so the discarded
                                 // pages are deleted from the copied file instead. The range is 1
                                 // to pages_to_discard inclusive, so discarding 3 deletes pages 1
@@ -284,7 +284,7 @@ namespace GalmeVik.Common
                                 new ItemProgress(" ", "Preparing page(s)... please wait",
                                     file_page_count, SimpleNativeWindow.FromHandle(main_viewer.Handle), 0)))
                         {
-                            MireTo.DebugMessage("Building a temporary output file", MessageSeverity.Information);
+                            MireTo.DebugMessage("Building a temporary output file", MessageSeverity.InfoNormal);
                             MireTo.DebugMemoryUsage();
 
                             main_viewer.LegacyViewerInterface?.CloseIfLargeMainImage();
@@ -326,7 +326,7 @@ namespace GalmeVik.Common
                                         {
                                             MireTo.DebugMessage(
                                                 "Deleting page #" + src_page + " because it is blank",
-                                                MessageSeverity.Information);
+                                                MessageSeverity.InfoNormal);
                                             // Pages deleted as blank are counted separately from
                                             // number_of_pages, and the emptiness check near the
                                             // end subtracts them.
@@ -369,7 +369,7 @@ namespace GalmeVik.Common
 
                                             MireTo.DebugMessage(
                                                 string.Format("{0} page #{1} to temporary output file", src_page == 1 ? "Saving" : "Appending", src_page),
-                                                MessageSeverity.Information);
+                                                MessageSeverity.InfoNormal);
 
                                             ImageTagEditor.ApplyPriraTorTagsToImage(srcPage, false);
 
@@ -414,7 +414,7 @@ namespace GalmeVik.Common
                     file_name = temp_file_name;
 
                     MireTo.DebugMemoryUsage();
-                    MireTo.DebugMessage("Completed build of temporary output file", MessageSeverity.Information);
+                    MireTo.DebugMessage("Completed build of temporary output file", MessageSeverity.InfoNormal);
 
                     // Redactions are applied to the finished temporary file, and its real page
                     // count is read again after any blank or discarded pages were removed.
@@ -443,15 +443,15 @@ namespace GalmeVik.Common
                                 context.Globals.SavedAllAs = true;
                         }
 
-                        MireTo.DebugMessage("Outputting the selected pages", MessageSeverity.Information);
+                        MireTo.DebugMessage("Outputting the selected pages", MessageSeverity.InfoNormal);
                     }
                     else
                     {
                         context.Globals.SavedAllAs = true;
                         if (process_all_pages)
-                            MireTo.DebugMessage("Outputting all pages as one document", MessageSeverity.Information);
+                            MireTo.DebugMessage("Outputting all pages as one document", MessageSeverity.InfoNormal);
                         else
-                            MireTo.DebugMessage("Outputting based on no separators", MessageSeverity.Information);
+                            MireTo.DebugMessage("Outputting based on no separators", MessageSeverity.InfoNormal);
                     }
 
                     // prirator v3.9800 format renaming - just in case the customer deletes all pages from document,
@@ -523,7 +523,7 @@ namespace GalmeVik.Common
 
                         try
                         {
-                            using (var imaging = ImageUtil.CreateImagXpressControl(MessageSeverity.Warning))
+                            using (var imaging = ImageUtil.CreateImagXpressControl(MessageSeverity.WarnNormal))
                             {
                                 using (var image = legacy_image.CopyToImageX(imaging))
                                 {
@@ -537,7 +537,7 @@ namespace GalmeVik.Common
                                             MireTo.LogWarningAndShowUser(
                                                 "Successfully created " + separator_type.ToLower() + " separator image",
                                                 ApplicationInstance.ApplicationInstanceName,
-                                                MessageSeverity.Information);
+                                                MessageSeverity.InfoNormal);
 
                                             return true;
                                         }
@@ -665,7 +665,7 @@ namespace GalmeVik.Common
                 // used below match the file's pages.
                 DocumentUtil.SynchronisePagesWithTiff(ref current_batch, image_file_path);
                 EnhanceProfile ep = JobUtil.GetSelectedEnhancementProfile(job, document_source);
-                MireTo.DebugMessage("Commenced applying image enhancements using the '" + ep.Name + "' profile", MessageSeverity.Information);
+                MireTo.DebugMessage("Commenced applying image enhancements using the '" + ep.Name + "' profile", MessageSeverity.InfoNormal);
 
                 // Build up a copy of the batch with the results of enhancements/OCR so that they can 
                 // be transferred to the client after the server has finished processing
@@ -788,7 +788,7 @@ namespace GalmeVik.Common
                         // batch are kept unchanged.
                         if (image_progress.UserCancelled)
                         {
-                            MireTo.DebugMessage("User cancelled applying enhancements", MessageSeverity.Information);
+                            MireTo.DebugMessage("User cancelled applying enhancements", MessageSeverity.InfoNormal);
 
                             exit_required = true;
                             context.JobImageLoadOperationCancelled = true;
@@ -809,8 +809,8 @@ namespace GalmeVik.Common
                     // from the original file in place instead.
                     if (source_file_batch.PageCount == 0)
                     {
-                        MireTo.DebugMessage("Deleting remaining pages from image file '" + image_file_path + "'", MessageSeverity.Information);
-                        using (var imaging = ImageUtil.CreateImagXpressControl(MessageSeverity.Warning))
+                        MireTo.DebugMessage("Deleting remaining pages from image file '" + image_file_path + "'", MessageSeverity.InfoNormal);
+                        using (var imaging = ImageUtil.CreateImagXpressControl(MessageSeverity.WarnNormal))
                             ImageUtil.DeletePages(image_file_path, 1, ImageUtil.GetPageCount(image_file_path, imaging, true), imaging);
                         current_batch = source_file_batch;
                     }
@@ -824,7 +824,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.DebugMessage("Failed to move enhance image over", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Failed to move enhance image over", MessageSeverity.WarnNormal);
                         }
                     }
                 }

@@ -92,7 +92,7 @@ namespace GalmeVik.Common
                       var source_document = source_pages.SourceDocuments.ItemBySourcePath(source_file);
                       if (source_document != null)
                       {
-                        MireTo.DebugMessage("Original file copy path = " + original_file, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Original file copy path = " + original_file, MessageSeverity.InfoDetail);
                         source_document.LocalCopyPath = original_file;
                       }
                     }
@@ -126,7 +126,7 @@ namespace GalmeVik.Common
               result = file;
               if (FileSystemUtil.FileIsInUse(file))
               {
-                MireTo.LogWarningAndShowUser("File '" + file + "' is being used by another user or application and so can not be imported at this time", "File in use", MessageSeverity.Information);
+                MireTo.LogWarningAndShowUser("File '" + file + "' is being used by another user or application and so can not be imported at this time", "File in use", MessageSeverity.InfoNormal);
               }
             }
           }
@@ -169,7 +169,7 @@ namespace GalmeVik.Common
           if(!string.IsNullOrEmpty(context.CurrentBatch.IndexWorkflowPath))
           {
             FileUtil.SafeDelete(context.CurrentBatch.IndexWorkflowPath);
-            MireTo.DebugMessage("Deleted the associated index file '" + context.CurrentBatch.IndexWorkflowPath + "'", MessageSeverity.Debug);
+            MireTo.DebugMessage("Deleted the associated index file '" + context.CurrentBatch.IndexWorkflowPath + "'", MessageSeverity.InfoDetail);
           }
         }
 
@@ -179,7 +179,7 @@ namespace GalmeVik.Common
           if (!string.IsNullOrEmpty(context.CurrentBatch.ZoneExceptionsWorkflowPath))
           {
             FileUtil.SafeDelete(context.CurrentBatch.ZoneExceptionsWorkflowPath);
-            MireTo.DebugMessage("Deleted the associated zone exceptions file '" + context.CurrentBatch.ZoneExceptionsWorkflowPath + "'", MessageSeverity.Debug);
+            MireTo.DebugMessage("Deleted the associated zone exceptions file '" + context.CurrentBatch.ZoneExceptionsWorkflowPath + "'", MessageSeverity.InfoDetail);
           }
         }
 
@@ -255,7 +255,7 @@ namespace GalmeVik.Common
           var title = string.Format("{0} - Combine the {1} selected files", ApplicationInstance.ApplicationName, file_count);
           if (dialog.ShowDialog(context, owner, title, show_insert_separators_checkbox, ref insert_separators, ref combine_order) == DialogResult.OK)
           {
-            MireTo.DebugMessage(string.Format("Insert Separators = {0}", insert_separators), MessageSeverity.Debug);
+            MireTo.DebugMessage(string.Format("Insert Separators = {0}", insert_separators), MessageSeverity.InfoDetail);
             context.Settings.UserSettings.LastCombineFileOrder = combine_order;
             return true;
           }
@@ -281,12 +281,12 @@ namespace GalmeVik.Common
             job.CascadedJobImportDocLimit > 0 &&
             context.JobStats.CascadedJobImportedDocumentCount >= job.CascadedJobImportDocLimit)
         {
-          MireTo.DebugMessage($"{context.JobStats.CascadedJobImportedDocumentCount} documents have been found: Import Document Limit ({job.CascadedJobImportDocLimit}) has been reached.", MessageSeverity.Debug);
+          MireTo.DebugMessage($"{context.JobStats.CascadedJobImportedDocumentCount} documents have been found: Import Document Limit ({job.CascadedJobImportDocLimit}) has been reached.", MessageSeverity.InfoDetail);
           context.JobStats.CascadedJobImportedDocumentCount = 0; //reset 
           return null;
         }
 
-        MireTo.DebugMessage("Commenced GetNextFileFromFolder()", MessageSeverity.Debug);
+        MireTo.DebugMessage("Commenced GetNextFileFromFolder()", MessageSeverity.InfoDetail);
 
         var file_found = false;
         var no_files = false;
@@ -386,7 +386,7 @@ namespace GalmeVik.Common
                 {
                   if (change_folder)
                   {
-                    MireTo.LogWarningAndShowUser("There are no files to process in the folder '" + job.LastImportSubFolder + "'", "The Selected Folder is Empty", MessageSeverity.Debug);
+                    MireTo.LogWarningAndShowUser("There are no files to process in the folder '" + job.LastImportSubFolder + "'", "The Selected Folder is Empty", MessageSeverity.InfoDetail);
                   }
                   context.ImportFolder.SelectedFolderEnumerator.Clear();
                   context.ImportFolder.SelectedFolderEnumerator = null;
@@ -577,7 +577,7 @@ namespace GalmeVik.Common
               {
                 if (wf_file_path != last_ignored_file_path)
                 {
-                  MireTo.DebugMessage("Ignoring in-use file: " + wf_file_path, MessageSeverity.Information);
+                  MireTo.DebugMessage("Ignoring in-use file: " + wf_file_path, MessageSeverity.InfoNormal);
                   last_ignored_file_path = wf_file_path;
                 }
                 // An in-use file is dropped from the enumerator's list so the next pass moves on
@@ -592,7 +592,7 @@ namespace GalmeVik.Common
               file_found = false;
               if (!string.IsNullOrEmpty(wf_file_path))
               {
-                MireTo.DebugMessage("File: " + wf_file_path + " no longer exists", MessageSeverity.Information);
+                MireTo.DebugMessage("File: " + wf_file_path + " no longer exists", MessageSeverity.InfoNormal);
                 wf_file_path = "";
                 // Only the enumerator that produced the path is told to drop it. A path typed into
                 // the manual picker has no enumerator entry.
@@ -636,8 +636,8 @@ namespace GalmeVik.Common
 
             if (!context.CurrentBatch.LoadFrom(GetWorkflowMetadataFilePathForJob(job, context)))
             {
-              MireTo.DebugMessage("Unable to load batch info for job workflow file '" + wf_file_path + "'", MessageSeverity.Information);
-              MireTo.DebugMessage("Details of this batch, such as original files and scan sources, will be unavailable during processing", MessageSeverity.Information);
+              MireTo.DebugMessage("Unable to load batch info for job workflow file '" + wf_file_path + "'", MessageSeverity.InfoNormal);
+              MireTo.DebugMessage("Details of this batch, such as original files and scan sources, will be unavailable during processing", MessageSeverity.InfoNormal);
             }
 
             context.CurrentBatch.CurrentFilename = Path.GetFileName(wf_file_path);
@@ -700,11 +700,11 @@ namespace GalmeVik.Common
             {
               if (File.Exists(FileSystemUtil.ReplaceFileExtension(wf_file_path, "TIF")))
               {
-                MireTo.DebugMessage("Get Work - Slow share alert '" + FileSystemUtil.ReplaceFileExtension(wf_file_path, "TIF"), MessageSeverity.Debug);
+                MireTo.DebugMessage("Get Work - Slow share alert '" + FileSystemUtil.ReplaceFileExtension(wf_file_path, "TIF"), MessageSeverity.InfoDetail);
               }
               else
               {
-                MireTo.DebugMessage("Get Work - Deleted '" + wf_file_path + "'", MessageSeverity.Debug);
+                MireTo.DebugMessage("Get Work - Deleted '" + wf_file_path + "'", MessageSeverity.InfoDetail);
               }
             }
             else

@@ -43,7 +43,7 @@ namespace GalmeVik.Common
                 if (FileSystemUtil.IsPathTooLong(workflow_tiff_path))
                 {
                     // OP-25 Ensure workflow tiff path isn't too long to avoid MoveFileUsingLocking error.
-                    MireTo.DebugMessage($"Workflow tiff path '{workflow_tiff_path}' is too long, attempting to shorten filename", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Workflow tiff path '{workflow_tiff_path}' is too long, attempting to shorten filename", MessageSeverity.InfoDetail);
                     FileSystemUtil.ShortenLongFilePath(ref workflow_tiff_path, true);
                 }
 
@@ -101,7 +101,7 @@ namespace GalmeVik.Common
                             //=============================================================================
                             // Make a copy of the origional document before we start to process it
                             //=============================================================================
-                            MireTo.DebugMessage($"Making copy of original document", MessageSeverity.Detailed);
+                            MireTo.DebugMessage($"Making copy of original document", MessageSeverity.InfoDetail);
                             // The original keeps its own name and extension, which is separate
                             // from the .tif name used for the workflow file.
                             var work_original_path = PathUtil.Combine(job.WorkflowOriginalFolder(context), Path.GetFileName(candidate_file));
@@ -112,7 +112,7 @@ namespace GalmeVik.Common
                             if (FileSystemUtil.IsPathTooLong(work_original_path))
                             {
                                 // OP-25 Ensure work_original_path isn't too long to avoid MoveFileUsingLocking error.
-                                MireTo.DebugMessage($"Original file copy path '{work_original_path}' is too long, attempting to shorten filename", MessageSeverity.Detailed);
+                                MireTo.DebugMessage($"Original file copy path '{work_original_path}' is too long, attempting to shorten filename", MessageSeverity.InfoDetail);
                                 FileSystemUtil.ShortenLongFilePath(ref work_original_path, true);
                             }
 
@@ -155,7 +155,7 @@ namespace GalmeVik.Common
                                             //========================================
                                             // Move the bad file to the \Errors folder
                                             //========================================
-                                            MireTo.DebugMessage($"Moving bad file: '{work_original_path}' to \\Errors folder", MessageSeverity.Error);
+                                            MireTo.DebugMessage($"Moving bad file: '{work_original_path}' to \\Errors folder", MessageSeverity.ErrorSevere);
                                             DirectoryUtil.Create(job.WorkflowErrorsFolder(context));
                                             // A timestamp is added to the name so that repeated
                                             // failures of a file with the same name do not
@@ -184,13 +184,13 @@ namespace GalmeVik.Common
                                 // Any other result leaves the source where it is, so the loop
                                 // retries it after the delay.
                                 default:
-                                    MireTo.DebugMessage($"Failed to move file. It may be in use: '{candidate_file}'", MessageSeverity.Error);
+                                    MireTo.DebugMessage($"Failed to move file. It may be in use: '{candidate_file}'", MessageSeverity.ErrorSevere);
                                     break;
                             }
                         }
                         else
                         {
-                            MireTo.DebugMessage($"Ignoring in-use file: '{candidate_file}'", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Ignoring in-use file: '{candidate_file}'", MessageSeverity.ErrorSevere);
                         }
                     }
                     else // Multi-import
@@ -206,7 +206,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.DebugMessage($"Failed to move multi-import file. It may be in use: '{candidate_file}'", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Failed to move multi-import file. It may be in use: '{candidate_file}'", MessageSeverity.ErrorSevere);
                             move_import_to_workflow_success = false;
                         }
                     }
@@ -226,11 +226,11 @@ namespace GalmeVik.Common
                                 // Issue warning about moving files
                                 if (FileSystemUtil.FileIsInUse(candidate_file))
                                 {
-                                    MireTo.DebugMessage($"Couldn't open file {candidate_file} as it's being used by another program or user - will keep retrying over the next 5 seconds", MessageSeverity.Error);
+                                    MireTo.DebugMessage($"Couldn't open file {candidate_file} as it's being used by another program or user - will keep retrying over the next 5 seconds", MessageSeverity.ErrorSevere);
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage($"Couldn't convert file {candidate_file} - will keep retrying over the next 5 seconds", MessageSeverity.Error);
+                                    MireTo.DebugMessage($"Couldn't convert file {candidate_file} - will keep retrying over the next 5 seconds", MessageSeverity.ErrorSevere);
                                 }
                             }
 
@@ -479,7 +479,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.DebugMessage("Unable to import from EDRMS, destination type is missing or does not support importing", MessageSeverity.Error);
+                            MireTo.DebugMessage("Unable to import from EDRMS, destination type is missing or does not support importing", MessageSeverity.ErrorSevere);
                         }
                     }
 
@@ -523,7 +523,7 @@ namespace GalmeVik.Common
                             // whole multi-selection. Both are passed on.
                             file_path = open_dialog.FilePath;
 
-                            MireTo.DebugMessage($"Imported file path = {file_path}", MessageSeverity.Detailed);
+                            MireTo.DebugMessage($"Imported file path = {file_path}", MessageSeverity.InfoDetail);
 
                             // Asking how to combine files only makes sense when more than one was
                             // picked. Cancelling that prompt cancels the whole import.
@@ -596,7 +596,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage("Document processed, tidying up the loose ends", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Document processed, tidying up the loose ends", MessageSeverity.InfoDetail);
 
                 OIFileInfo workflow_file;
                 // This is read once, at the start. An empty path means no more work is waiting,
@@ -610,15 +610,15 @@ namespace GalmeVik.Common
                     //===========================
                     // Increment document counter
                     //===========================
-                    MireTo.DebugMessage("Auto Profiling", MessageSeverity.Fine);
+                    MireTo.DebugMessage("Auto Profiling", MessageSeverity.InfoDetail);
                     IncrementImageBaseNumber(job);
                     profile_document_count++;
-                    MireTo.DebugMessage($"Profile Document Count = {profile_document_count}", MessageSeverity.Fine);
+                    MireTo.DebugMessage($"Profile Document Count = {profile_document_count}", MessageSeverity.InfoDetail);
 
                     //##### STARTOF Split From Email###################
                     if (String.Equals(job.IntegrationType, "EMAIL", StringComparison.CurrentCultureIgnoreCase) && !job.UseAutoProfiling)
                     {
-                        MireTo.DebugMessage($"Using email Integration", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"Using email Integration", MessageSeverity.InfoDetail);
 
                         if (File.Exists(PathUtil.Combine(output_folder, output_filename)))
                         {
@@ -629,31 +629,31 @@ namespace GalmeVik.Common
 
                     if (job.UseBatchScanning || String.Equals(job.IntegrationType, "NONE", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        MireTo.DebugMessage($"Using batch scanning", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"Using batch scanning", MessageSeverity.InfoDetail);
                         //===================================================
                         // Do we have more documents to scan?
                         //===================================================
                         more_documents_to_profile = !String.IsNullOrEmpty(workflow_file.Path) | part_document;
                         if (more_documents_to_profile)
                         {
-                            MireTo.DebugMessage($"There are more documents to profile", MessageSeverity.Detailed);
+                            MireTo.DebugMessage($"There are more documents to profile", MessageSeverity.InfoDetail);
                         }
                         else
                         {
-                            MireTo.DebugMessage($"There are no more documents to profile", MessageSeverity.Detailed);
+                            MireTo.DebugMessage($"There are no more documents to profile", MessageSeverity.InfoDetail);
                         }
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("Manual Profiling", MessageSeverity.Fine);
+                    MireTo.DebugMessage("Manual Profiling", MessageSeverity.InfoDetail);
                     if (job.UseAutoNaming)
                     {
                         //Only zero if using multi-profiling
                         if (!job.UseAutoProfiling || (job.UseAutoProfiling && job.UseFixedPageCount || !job.UseFixedPageCount && String.Equals(job.IntegrationType, "KFI", StringComparison.CurrentCultureIgnoreCase)))
                         {
                             profile_document_count = 1;
-                            MireTo.DebugMessage($"Profile Document Count = {profile_document_count}", MessageSeverity.Fine);
+                            MireTo.DebugMessage($"Profile Document Count = {profile_document_count}", MessageSeverity.InfoDetail);
 
                             IncrementImageBaseNumber(job);
                         }
@@ -671,7 +671,7 @@ namespace GalmeVik.Common
                     //=============================================================================
                     if (job.InputSource != SourceType.None && !String.IsNullOrEmpty(context.CurrentBatch.IndexWorkflowPath))
                     {
-                        MireTo.DebugMessage($"Deleting Input Source File", MessageSeverity.Fine);
+                        MireTo.DebugMessage($"Deleting Input Source File", MessageSeverity.InfoDetail);
 
                         // This file was copied in MoveImportFolderFileToWorkflowFolder. The path
                         // is empty there when the copy failed, so nothing is deleted in that case.
@@ -683,7 +683,7 @@ namespace GalmeVik.Common
                     //=============================================================================
                     if (job.ImportZoneExceptions && !String.IsNullOrEmpty(context.CurrentBatch.ZoneExceptionsWorkflowPath))
                     {
-                        MireTo.DebugMessage($"Deleting Zone Exceptions File", MessageSeverity.Fine);
+                        MireTo.DebugMessage($"Deleting Zone Exceptions File", MessageSeverity.InfoDetail);
 
                         FileUtil.SafeDelete(context.CurrentBatch.ZoneExceptionsWorkflowPath, (Action<string>)null);
                     }
@@ -695,7 +695,7 @@ namespace GalmeVik.Common
                     {
                         if (File.Exists(work_folder.Path.NonNull()))
                         {
-                            MireTo.DebugMessage($"Deleting orginal copy file from workflow folder '{work_folder.ParentFolder}'", MessageSeverity.Detailed);
+                            MireTo.DebugMessage($"Deleting orginal copy file from workflow folder '{work_folder.ParentFolder}'", MessageSeverity.InfoDetail);
 
                             FileUtil.SafeDelete(work_folder.Path, (Action<string>)null);
                         }
@@ -706,22 +706,22 @@ namespace GalmeVik.Common
                     //==============================================
                     if (!String.IsNullOrEmpty(workflow_file.Path))
                     {
-                        MireTo.DebugMessage($"Workflow file path is valid", MessageSeverity.Fine);
+                        MireTo.DebugMessage($"Workflow file path is valid", MessageSeverity.InfoDetail);
 
                         if (job.UpdateAuditDatabase && context.License.LicensedForAudit)
                         {
-                            MireTo.DebugMessage($"Removing curent work audit", MessageSeverity.Fine);
+                            MireTo.DebugMessage($"Removing curent work audit", MessageSeverity.InfoDetail);
                             // "*" removes every current-work audit entry for the job, not only the
                             // entry for this file.
                             AuditReporting.RemoveFileFromCurrentWorkAudit(context, job.Name, "*");
                         }
 
-                        MireTo.DebugMessage($"Deleting polling file from workflow folder '{work_flow_folder}'", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"Deleting polling file from workflow folder '{work_flow_folder}'", MessageSeverity.InfoDetail);
                         FileUtil.SafeDelete(PathUtil.Combine(work_flow_folder, context.ImportFolder.PollingFileName), (Action<string>)null);
 
                         if (File.Exists(workflow_metadata_path))
                         {
-                            MireTo.DebugMessage($"Deleting workflow metadata file from workflow folder '{job.WorkflowMetadataFolder(context)}'", MessageSeverity.Detailed);
+                            MireTo.DebugMessage($"Deleting workflow metadata file from workflow folder '{job.WorkflowMetadataFolder(context)}'", MessageSeverity.InfoDetail);
                             FileUtil.SafeDelete(workflow_metadata_path, (Action<string>)null);
                         }
 
@@ -729,7 +729,7 @@ namespace GalmeVik.Common
                         // and a restart is wanted. The caller acts on it.
                         if (context.ImportFolder.DoPolling && context.ImportFolder.RestartPolling)
                         {
-                            MireTo.DebugMessage($"Requesting restart of import folder polling (TidyUpPostProfile)", MessageSeverity.Fine);
+                            MireTo.DebugMessage($"Requesting restart of import folder polling (TidyUpPostProfile)", MessageSeverity.InfoDetail);
                             restart_import_folder_polling = true;
                         }
                     }
@@ -737,7 +737,7 @@ namespace GalmeVik.Common
                     {
                         if (job.UpdateAuditDatabase && context.License.LicensedForAudit && !String.IsNullOrEmpty(context.CurrentBatch.GetImportedFile().Path))
                         {
-                            MireTo.DebugMessage($"removing PRO work audit", MessageSeverity.Fine);
+                            MireTo.DebugMessage($"removing PRO work audit", MessageSeverity.InfoDetail);
 
                             AuditReporting.RemoveFileFromCurrentWorkAudit(context, job.Name, "*");
                         }

@@ -50,7 +50,7 @@ namespace GalmeVik.Common
                 if ((context.PageSets.NextSeparatorPage() > 0) && (pages_to_delete != null) && (pages_to_delete.Where((page_number, index) => ((page_number != index + 1) && (context.PageSets.SeparatorPages.HasPage(page_number)) && (page_number < context.CurrentBatch.Pages.Count))).Any()))
                 {
                     string message = $"WARNING: One (or more) of the pages that you have selected to {DocumentActionToString(document_action).ToLower()} is a separator page - this will merge 2 (or more) documents - Continue?";
-                    MireTo.DebugMessage(message, MessageSeverity.ErrorCritical);
+                    MireTo.DebugMessage(message, MessageSeverity.ErrorSevere);
 
                     DialogResult result = MessageBox.Show(message, ApplicationInstance.ApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
@@ -297,9 +297,9 @@ namespace GalmeVik.Common
                                     else
                                     {
                                         if (!delete_only)
-                                            MireTo.DebugMessage($"Unable to release original document, documents have already been submitted. Saving current image instead", MessageSeverity.ErrorCritical);
+                                            MireTo.DebugMessage($"Unable to release original document, documents have already been submitted. Saving current image instead", MessageSeverity.ErrorSevere);
                                         else
-                                            MireTo.DebugMessage($"Unable to release original document, file does not exist. Saving current image instead", MessageSeverity.ErrorCritical);
+                                            MireTo.DebugMessage($"Unable to release original document, file does not exist. Saving current image instead", MessageSeverity.ErrorSevere);
 
                                         string filepath;
 
@@ -309,7 +309,7 @@ namespace GalmeVik.Common
                                         }
                                         else
                                         {
-                                            MireTo.DebugMessage("Import file path is blank, using job import folder + current filename instead", MessageSeverity.ErrorCritical);
+                                            MireTo.DebugMessage("Import file path is blank, using job import folder + current filename instead", MessageSeverity.ErrorSevere);
                                             filepath = PathUtil.Combine(job.GetDefInputDirectoryOrDefault(context), DocumentUtil.GetSourceFileName(context.CurrentBatch));
                                         }
 
@@ -341,7 +341,7 @@ namespace GalmeVik.Common
                                     (context.JobStats.ProfiledDocumentCount > 0))
                                 {
                                     MireTo.LogWarningAndShowUser($"{context.JobStats.ProfiledDocumentCount} Documents Processed", 
-                                        ApplicationInstance.ApplicationName, MessageSeverity.Information);
+                                        ApplicationInstance.ApplicationName, MessageSeverity.InfoNormal);
                                     context.JobStats.ProfiledDocumentCount = 0;
                                 }
                             }
@@ -555,7 +555,7 @@ namespace GalmeVik.Common
                 string err_msg = (context.JobStats.ImportFolderErrorCount > 1) ? "errors were" : "error was";
 
                 MireTo.LogWarningAndShowUser($"{context.JobStats.ImportFolderErrorCount} import {err_msg} detected. \n\n" +
-                    $"The files and error logs can be found in the '{job.WorkflowErrorsFolder(context)}' directory.", "Import errors", MessageSeverity.Warning);
+                    $"The files and error logs can be found in the '{job.WorkflowErrorsFolder(context)}' directory.", "Import errors", MessageSeverity.WarnNormal);
                 context.JobStats.ImportFolderErrorCount = 0;
             }
         }
@@ -614,7 +614,7 @@ namespace GalmeVik.Common
                 else
                     temp_filename = file_name;
 
-                using (var image_control = ImageUtil.CreateImagXpressControl(MessageSeverity.Critical))
+                using (var image_control = ImageUtil.CreateImagXpressControl(MessageSeverity.ErrorSevere))
                 {
                     foreach (int page in Enumerable.Range(1, new_page_count))
                     {
@@ -749,7 +749,7 @@ namespace GalmeVik.Common
 
                 if (File.Exists(tiff_file_path))
                 {
-                    using (var image_control = ImageUtil.CreateImagXpressControl(MessageSeverity.Critical))
+                    using (var image_control = ImageUtil.CreateImagXpressControl(MessageSeverity.ErrorSevere))
                     {
                         int page_count = ImageUtil.GetPageCount(tiff_file_path, image_control, false);
                         int original_page_count = page_count;
@@ -828,7 +828,7 @@ namespace GalmeVik.Common
                 }
                 else
                 {
-                    MireTo.DebugMessage("Attempting to use forms recognition on a missing TIF file '" + tiff_file_path + "'", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Attempting to use forms recognition on a missing TIF file '" + tiff_file_path + "'", MessageSeverity.WarnNormal);
                     success = false;
                 }
 

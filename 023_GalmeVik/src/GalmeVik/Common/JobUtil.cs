@@ -20,6 +20,7 @@ using GalmeVik.Recognition;
 
 namespace GalmeVik.Common
 {
+    using Upload = PriraTor.Models.Upload;
     static partial class JobUtil
     {
 
@@ -86,23 +87,23 @@ namespace GalmeVik.Common
                 switch (document_source)
                 {
                     case DocumentSources.Scanner:
-                        MireTo.DebugMessage("Using scanning enhancement profile '" + current_job.CurrentScanningEnhancementProfile().Name.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using scanning enhancement profile '" + current_job.CurrentScanningEnhancementProfile().Name.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.InfoDetail);
                         return current_job.CurrentScanningEnhancementProfile();
 
                     case DocumentSources.Import_File:
-                        MireTo.DebugMessage("Using import file enhancement profile '" + current_job.ImportFileEnhancementProfile.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using import file enhancement profile '" + current_job.ImportFileEnhancementProfile.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.InfoDetail);
                         return current_job.CurrentImportFileEnhancementProfile();
 
                     case DocumentSources.Import_Folder:
-                        MireTo.DebugMessage("Using import folder enhancement profile '" + current_job.ImportFolderEnhancementProfile.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using import folder enhancement profile '" + current_job.ImportFolderEnhancementProfile.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.InfoDetail);
                         return current_job.CurrentImportFolderEnhancementProfile();
 
                     case DocumentSources.Viewer:
-                        MireTo.DebugMessage("Using viewer enhancement profile '" + current_job.ViewerEnhancementProfile.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using viewer enhancement profile '" + current_job.ViewerEnhancementProfile.NonNull() + "' for job '" + current_job.Name.NonNull() + "'", MessageSeverity.InfoDetail);
                         return current_job.EnhancementProfileOrNullByName(current_job.ViewerEnhancementProfile);
 
                     default:
-                        MireTo.DebugMessage("Enhancement settings disabled because the document source is not a scanning or import source", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Enhancement settings disabled because the document source is not a scanning or import source", MessageSeverity.WarnNormal);
                         return current_job.NoEnhancementsProfile();
                 }
             }
@@ -111,7 +112,7 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Enhancement settings disabled because an error occurred in GetSelectedEnhancementProfile", MessageSeverity.Warning);
+            MireTo.DebugMessage("Enhancement settings disabled because an error occurred in GetSelectedEnhancementProfile", MessageSeverity.WarnNormal);
             return current_job.NoEnhancementsProfile();
         }
 
@@ -449,11 +450,11 @@ namespace GalmeVik.Common
                     // The flag is set before deleting so that a second call for the same batch
                     // does nothing. It stays set even if a delete below throws.
                     batch.SourceFilesRemoved = true; // If this is forms recognition it will be called twice
-                    MireTo.DebugMessage("Deleting import files as they can no longer be used after a successful profile", MessageSeverity.Operational);
+                    MireTo.DebugMessage("Deleting import files as they can no longer be used after a successful profile", MessageSeverity.InfoNormal);
                     // now check if any of the original source documents were left on disk and delete them
                     foreach (var source_doc in batch.SourceDocuments)
                     {
-                        MireTo.DebugMessage("Deleting file '" + source_doc.SourcePath + "'", MessageSeverity.Operational);
+                        MireTo.DebugMessage("Deleting file '" + source_doc.SourcePath + "'", MessageSeverity.InfoNormal);
                         FileUtil.SafeDelete(source_doc.SourcePath);
                     }
 
@@ -490,19 +491,19 @@ namespace GalmeVik.Common
                     {
                         if (!user_settings.Kfis[sub_job.KfiName].HasRecognitionPoints())
                         {
-                            MireTo.DebugMessage(sub_job.KfiName + " KFI no longer has recgnition points. Removing related job " + recognition_jobs[i] + " from selected recognition jobs", MessageSeverity.Warning);
+                            MireTo.DebugMessage(sub_job.KfiName + " KFI no longer has recgnition points. Removing related job " + recognition_jobs[i] + " from selected recognition jobs", MessageSeverity.WarnNormal);
                             recognition_jobs.RemoveAt(i);
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage(sub_job.KfiName + " KFI no longer exists. Removing related job " + recognition_jobs[i] + " from selected recognition jobs", MessageSeverity.Warning);
+                        MireTo.DebugMessage(sub_job.KfiName + " KFI no longer exists. Removing related job " + recognition_jobs[i] + " from selected recognition jobs", MessageSeverity.WarnNormal);
                         recognition_jobs.RemoveAt(i);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage(recognition_jobs[i] + " job no longer exists. Removing from selected recognition jobs", MessageSeverity.Warning);
+                    MireTo.DebugMessage(recognition_jobs[i] + " job no longer exists. Removing from selected recognition jobs", MessageSeverity.WarnNormal);
                     recognition_jobs.RemoveAt(i);
                 }
             }
@@ -523,7 +524,7 @@ namespace GalmeVik.Common
                 var recognition_jobs = GetValidRecognitionJobs(context.Settings.UserSettings, primary_job);
                 if (recognition_jobs.Count == 0)
                 {
-                    MireTo.DebugMessage("Recognition failed. " + primary_job.Name + " no longer has any selected recognition jobs.", MessageSeverity.Error);
+                    MireTo.DebugMessage("Recognition failed. " + primary_job.Name + " no longer has any selected recognition jobs.", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
@@ -551,7 +552,7 @@ namespace GalmeVik.Common
                             // form was recognised on a rotated document - now rotate all the rest of the pages to be the same orientation
                             if (found)
                             {
-                                MireTo.DebugMessage("Form recognised rotated 180 - Rotating remaining pages...", MessageSeverity.Operational);
+                                MireTo.DebugMessage("Form recognised rotated 180 - Rotating remaining pages...", MessageSeverity.InfoNormal);
                                 // The file on disk and the in-memory batch pages are both turned
                                 // 180 degrees from starting_page on. They must stay in step, or
                                 // the page metadata would no longer match the image.

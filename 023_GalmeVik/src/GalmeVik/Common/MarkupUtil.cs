@@ -295,7 +295,7 @@ namespace GalmeVik.Common
                             // document. Pages already stamped are rolled back from the backup.
                             if (GalmeVik.Settings.KfiPlaceholders.StringContainsPlaceholders(page_markup_text))
                             {
-                                MireTo.DebugMessage($"Failed to substitute all placeholders in markup text. The text is now '{page_markup_text}'.", MessageSeverity.Error);
+                                MireTo.DebugMessage($"Failed to substitute all placeholders in markup text. The text is now '{page_markup_text}'.", MessageSeverity.ErrorSevere);
                                 success = false;
                                 break;
                             }
@@ -352,7 +352,7 @@ namespace GalmeVik.Common
             // copy itself threw, temp_document_path may not exist.
             if (!success)
             {
-                MireTo.DebugMessage("Markup failed, restoring original document", MessageSeverity.Warning);
+                MireTo.DebugMessage("Markup failed, restoring original document", MessageSeverity.WarnNormal);
                 if (System.IO.File.Exists(temp_document_path))
                 {
                     System.IO.File.Copy(temp_document_path, document_path, true);
@@ -649,7 +649,7 @@ namespace GalmeVik.Common
                 // when markup off the end of the file.
                 if (ImageUtil.GetPageCount(image_path) < document_page_count)
                 {
-                    MireTo.DebugMessage("AddAuditStampToImages_Advanced: Document page count is greater than source file page count", MessageSeverity.Critical);
+                    MireTo.DebugMessage("AddAuditStampToImages_Advanced: Document page count is greater than source file page count", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
@@ -673,7 +673,7 @@ namespace GalmeVik.Common
                     // If no page qualifies, this counts as success and the file is left untouched.
                     if (!pages_to_markup.Any())
                     {
-                        MireTo.DebugMessage($"No pages found to markup in '{image_path}'", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"No pages found to markup in '{image_path}'", MessageSeverity.WarnNormal);
                         return true;
                     }
 
@@ -924,7 +924,7 @@ namespace GalmeVik.Common
 
                 if (!user_settings.Barcodes.ContainsName(barcode_name))
                 {
-                    MireTo.DebugMessage("Audit barcode '" + barcode_name + "' does not exist or is invalid", MessageSeverity.Error);
+                    MireTo.DebugMessage("Audit barcode '" + barcode_name + "' does not exist or is invalid", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
@@ -1081,7 +1081,7 @@ namespace GalmeVik.Common
                     end_page = current_page;
                 }
 
-                MireTo.DebugMessage($"Starting redaction from page {start_page}", MessageSeverity.Information);
+                MireTo.DebugMessage($"Starting redaction from page {start_page}", MessageSeverity.InfoNormal);
 
                 using (var imagxpress = ImageUtil.CreateImagXpressControl())
                 using (var image_view_control = new ImageXView(imagxpress))
@@ -1123,7 +1123,7 @@ namespace GalmeVik.Common
                         if (progress.UserCancelled)
                         {
                             progress.Complete("Redaction cancelled");
-                            MireTo.DebugMessage("Redaction Cancelled by User", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Redaction Cancelled by User", MessageSeverity.WarnNormal);
                             return redact_document_result;
                         }
                         progress.StatusValue = page_number - start_page + 1;
@@ -1189,7 +1189,7 @@ namespace GalmeVik.Common
                 if (!ocr_toolkit.PerformOcrRecognitionOnImageXDestructive(imagxpress, ref image_x, recognition_options, out recognition_results))
                 {
                     result.ErrorMessage = $"Failed to OCR page {page_number} for redaction";
-                    MireTo.DebugMessage(result.ErrorMessage, MessageSeverity.Error);
+                    MireTo.DebugMessage(result.ErrorMessage, MessageSeverity.ErrorSevere);
                     return result;
                 }
 

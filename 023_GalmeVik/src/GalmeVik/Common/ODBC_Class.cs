@@ -60,7 +60,7 @@ namespace GalmeVik.Common
             {
                 return; // must call open first
             }
-            MireTo.DebugMessage("Beginning ODBC transaction", MessageSeverity.Information);
+            MireTo.DebugMessage("Beginning ODBC transaction", MessageSeverity.InfoNormal);
             // Only ExecuteNonQuery passes this transaction on; ExecuteQuery and UpdateWithImage
             // run outside it.
             _odbcTransaction = Connection.BeginTransaction();
@@ -74,7 +74,7 @@ namespace GalmeVik.Common
             {
                 return;
             }
-            MireTo.DebugMessage("Committing ODBC transaction", MessageSeverity.Information);
+            MireTo.DebugMessage("Committing ODBC transaction", MessageSeverity.InfoNormal);
             _odbcTransaction.Commit();
         }
 
@@ -101,7 +101,7 @@ namespace GalmeVik.Common
 
                 if (result.Succeeded)
                 {
-                    MireTo.DebugMessage("Query returned " + result.DataTable.Rows.Count.PluraliseWithNumber("row"), MessageSeverity.Information);
+                    MireTo.DebugMessage("Query returned " + result.DataTable.Rows.Count.PluraliseWithNumber("row"), MessageSeverity.InfoNormal);
                     LastErrorMessage = "";
                 }
                 else
@@ -130,7 +130,7 @@ namespace GalmeVik.Common
             {
                 // The full statement text is logged at Critical severity, so every non-query
                 // statement appears in the log.
-                MireTo.DebugMessage("ODBC Statement: " + odbc_statement, MessageSeverity.Critical);
+                MireTo.DebugMessage("ODBC Statement: " + odbc_statement, MessageSeverity.ErrorSevere);
                 DbResult result = DatabaseFunctions.ExecuteNonQuery(Connection, odbc_statement, CommandTimeout, _odbcTransaction);
 
                 if (result.Succeeded)
@@ -165,25 +165,25 @@ namespace GalmeVik.Common
 
             try
             {
-                MireTo.DebugMessage("Executing ODBC statement - " + odbc_statement, MessageSeverity.Information);
+                MireTo.DebugMessage("Executing ODBC statement - " + odbc_statement, MessageSeverity.InfoNormal);
 
                 // The cast means this method only works on an ODBC connection, not one opened by
                 // OpenAccessConnection; a failed cast is caught below and reported as an error
                 // result.
                 using (OdbcDataAdapter odbc_adaptor = new OdbcDataAdapter(odbc_statement, (OdbcConnection)Connection))
                 {
-                    MireTo.DebugMessage("Filling DateTable with query results", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Filling DateTable with query results", MessageSeverity.InfoDetail);
                     using (DataTable data_table = new DataTable())
                     {
                         odbc_adaptor.Fill(data_table);
 
-                        MireTo.DebugMessage("ODBC query returned " + data_table.Rows.Count + " rows", MessageSeverity.Information);
+                        MireTo.DebugMessage("ODBC query returned " + data_table.Rows.Count + " rows", MessageSeverity.InfoNormal);
 
                         // Exactly one row must come back; zero or several rows return a result of
                         // 0 without writing anything.
                         if (data_table.Rows.Count == 1)
                         {
-                            MireTo.DebugMessage("Reading binary from file " + file_path, MessageSeverity.Information);
+                            MireTo.DebugMessage("Reading binary from file " + file_path, MessageSeverity.InfoNormal);
                             // load images into byte array
                             byte[] image_binary = null;
                             using (FileStream image_file = new FileStream(file_path, FileMode.Open, FileAccess.Read))
@@ -193,13 +193,13 @@ namespace GalmeVik.Common
                                 // fit in an int.
                                 image_file.Read(image_binary, 0, (int)image_file.Length);
                             }
-                            MireTo.DebugMessage("Updating first column with file binary", MessageSeverity.Information);
+                            MireTo.DebugMessage("Updating first column with file binary", MessageSeverity.InfoNormal);
                             // The image is written into the first column, so the query must select
                             // the image column first and include a key the command builder can use
                             // to form the UPDATE.
                             data_table.Rows[0][0] = image_binary;                    //array goes into db
 
-                            MireTo.DebugMessage("Committing changes to row", MessageSeverity.Information);
+                            MireTo.DebugMessage("Committing changes to row", MessageSeverity.InfoNormal);
                             using (OdbcCommandBuilder odbc_builder = new OdbcCommandBuilder(odbc_adaptor))
                             {
                                 odbc_adaptor.UpdateCommand = odbc_builder.GetUpdateCommand();
@@ -207,11 +207,11 @@ namespace GalmeVik.Common
                                 odbc_adaptor.Update(data_table);
                             }
 
-                            MireTo.DebugMessage("Update with image successful " + file_path, MessageSeverity.Information);
+                            MireTo.DebugMessage("Update with image successful " + file_path, MessageSeverity.InfoNormal);
                             return new DbResult(1);
                         }
 
-                        MireTo.DebugMessage("ODBC query return an invalid number of rows", MessageSeverity.Warning);
+                        MireTo.DebugMessage("ODBC query return an invalid number of rows", MessageSeverity.WarnNormal);
                         return new DbResult(0); // if query didn't return any rows
                     }
                 }
@@ -235,7 +235,7 @@ namespace GalmeVik.Common
                 // Closing a connection that is already closed is skipped.
                 if (Connection != null && Connection.State != ConnectionState.Closed)
                 {
-                    MireTo.DebugMessage("Closing ODBC connection", MessageSeverity.Information);
+                    MireTo.DebugMessage("Closing ODBC connection", MessageSeverity.InfoNormal);
                     Connection.Close();
                 }
 
@@ -243,7 +243,7 @@ namespace GalmeVik.Common
                 // null, so a later ExecuteNonQuery still passes it on.
                 if (_odbcTransaction != null)
                 {
-                    MireTo.DebugMessage("Closing ODBC transaction", MessageSeverity.Information);
+                    MireTo.DebugMessage("Closing ODBC transaction", MessageSeverity.InfoNormal);
                     _odbcTransaction.Dispose();
                 }
 

@@ -17,6 +17,7 @@ using System.Text.RegularExpressions;
 
 namespace GalmeVik.Common
 {
+    using Upload = PriraTor.Models.Upload;
     internal static class OdbcUtil
     {
         // do not localise the string below
@@ -118,11 +119,11 @@ namespace GalmeVik.Common
                 if (!string.IsNullOrWhiteSpace(upload_settings.OdbcSQLStatement))
                 {
                     progress.Update("Running SQL Scripts", progress.StatusValue + 1);
-                    MireTo.DebugMessage("Building SQL statement", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Building SQL statement", MessageSeverity.InfoDetail);
                     string odbc_sql = upload_settings.OdbcSQLStatement;
 
                     odbc_sql = odbc_sql.Replace("\r\n", " ");
-                    MireTo.DebugMessage($"Upload Field Count = {index_record.CsvValues.Count()}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Upload Field Count = {index_record.CsvValues.Count()}", MessageSeverity.InfoDetail);
 
                     odbc_sql = UploadUtil.ReplaceOdbcUploadPlaceholders(odbc_sql, document_path, replace_settings.CloneForOdbc(), last_document_reference?.DocumentId, last_document_reference?.DocumentUri, index_record);
 
@@ -138,7 +139,7 @@ namespace GalmeVik.Common
 
                     for (int count = 0; count < odbc_sql_statements.Length; count++)
                     {
-                        MireTo.DebugMessage($"SQL Statement {count + 1} = {odbc_sql_statements[count].Substring(0, Math.Min(16000, odbc_sql_statements[count].Length))}", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"SQL Statement {count + 1} = {odbc_sql_statements[count].Substring(0, Math.Min(16000, odbc_sql_statements[count].Length))}", MessageSeverity.InfoDetail);
                     }
 
                     using (ODBC_Class odbc_connection = new ODBC_Class())
@@ -181,7 +182,7 @@ namespace GalmeVik.Common
                                     {
                                         foreach (var table_name in updated_lookups)
                                         {
-                                            MireTo.DebugMessage($"Saving changes to lookup '{table_name}'", MessageSeverity.Debug);
+                                            MireTo.DebugMessage($"Saving changes to lookup '{table_name}'", MessageSeverity.InfoDetail);
                                             context.Lookups.Save(table_name, odbc_connection.Connection);
                                         }
                                     }
@@ -233,10 +234,10 @@ namespace GalmeVik.Common
                 {
                     odbc_connection.BeginTransation();
                 }
-                MireTo.DebugMessage("ODBC connection successfully opened", MessageSeverity.Debug);
+                MireTo.DebugMessage("ODBC connection successfully opened", MessageSeverity.InfoDetail);
 
                 odbc_connection.CommandTimeout = connection_settings.OdbcCommandTimeout;
-                MireTo.DebugMessage($"ODBC Command Timeout - {odbc_connection.CommandTimeout}", MessageSeverity.Debug);
+                MireTo.DebugMessage($"ODBC Command Timeout - {odbc_connection.CommandTimeout}", MessageSeverity.InfoDetail);
 
                 bool success = true;
                 int last_rows_returned = 0;
@@ -273,7 +274,7 @@ namespace GalmeVik.Common
             {
                 string statement_number = CommonFunctions.AddNumberSuffix(statement_index + 1);
 
-                MireTo.DebugMessage($"Executing {statement_number} SQL statement", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Executing {statement_number} SQL statement", MessageSeverity.InfoDetail);
 
                 odbc_statement = odbc_statement.Trim();
 
@@ -293,7 +294,7 @@ namespace GalmeVik.Common
                         string comparison_operator = conditional_statement.Groups["operator"].Value;
                         int compare_rows = CommonFunctions.ForceConvertToInt32(conditional_statement.Groups["rows"].Value, 0);
 
-                        MireTo.DebugMessage("Removing condition '" + conditional_statement.Value + "' from ODBC statement", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Removing condition '" + conditional_statement.Value + "' from ODBC statement", MessageSeverity.InfoDetail);
 
                         odbc_statement = odbc_statement.Substring(conditional_statement.Index + conditional_statement.Length);
 
@@ -302,26 +303,26 @@ namespace GalmeVik.Common
                         switch (comparison_operator)
                         {
                             case OPERATOR_EQUAL:
-                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} = {compare_rows}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} = {compare_rows}", MessageSeverity.InfoDetail);
                                 condition_passed = (last_rows_returned == compare_rows);
                                 break;
                             case OPERATOR_NOT_EQUAL:
-                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} <> {compare_rows}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} <> {compare_rows}", MessageSeverity.InfoDetail);
                                 condition_passed = (last_rows_returned != compare_rows);
                                 break;
                             case OPERATOR_LESS_THAN:
-                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} < {compare_rows}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} < {compare_rows}", MessageSeverity.InfoDetail);
                                 condition_passed = (last_rows_returned < compare_rows);
                                 break;
                             case OPERATOR_GREATER_THAN:
-                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} > {compare_rows}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Evaluating condition: {last_rows_returned} > {compare_rows}", MessageSeverity.InfoDetail);
                                 condition_passed = (last_rows_returned > compare_rows);
                                 break;
                         }
 
                         if (!condition_passed)
                         {
-                            MireTo.DebugMessage($"QRYROWS condition returned False, skipping {statement_number} SQL statement", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"QRYROWS condition returned False, skipping {statement_number} SQL statement", MessageSeverity.InfoDetail);
                             condition_failed = true;
                         }
                     }
@@ -346,7 +347,7 @@ namespace GalmeVik.Common
 
                     if (string.IsNullOrWhiteSpace(update_with_image_type))
                     {
-                        MireTo.DebugMessage("Executing: " + odbc_statement.Substring(0, Math.Min(16000, odbc_statement.Length)), MessageSeverity.Debug);
+                        MireTo.DebugMessage("Executing: " + odbc_statement.Substring(0, Math.Min(16000, odbc_statement.Length)), MessageSeverity.InfoDetail);
 
                         if (odbc_statement.StartsWith("SELECT "))
                         {
@@ -359,7 +360,7 @@ namespace GalmeVik.Common
                                 else
                                 {
                                     upload_error_message = "ODBC ExecuteQuery failed - " + qry_result.ErrorMessage;
-                                    MireTo.DebugMessage(upload_error_message, MessageSeverity.Error);
+                                    MireTo.DebugMessage(upload_error_message, MessageSeverity.ErrorSevere);
                                 }
                             }
 
@@ -371,12 +372,12 @@ namespace GalmeVik.Common
 
                             if (result.Succeeded)
                             {
-                                MireTo.DebugMessage($"ODBC ExecuteNonQuery was successful - Rows affected = {result.RowsAffected}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"ODBC ExecuteNonQuery was successful - Rows affected = {result.RowsAffected}", MessageSeverity.InfoDetail);
                             }
                             else
                             {
                                 upload_error_message = "ODBC ExecuteNonQuery failed - " + result.ErrorMessage;
-                                MireTo.DebugMessage(upload_error_message, MessageSeverity.Error);
+                                MireTo.DebugMessage(upload_error_message, MessageSeverity.ErrorSevere);
                             }
 
                             success = result.Succeeded;
@@ -384,29 +385,29 @@ namespace GalmeVik.Common
                     }
                     else //UPDATE_WITH_IMAGE
                     {
-                        MireTo.DebugMessage($"Detected {update_with_image_type} statement", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Detected {update_with_image_type} statement", MessageSeverity.InfoDetail);
 
                         odbc_statement = odbc_statement.Replace(update_with_image_type + " ", "");
                         odbc_statement = odbc_statement.Trim().StripSurroundingText("(", ")");
 
                         if (update_with_zone_image)
                         {
-                            MireTo.DebugMessage("Building Zone Image File", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Building Zone Image File", MessageSeverity.InfoDetail);
 
                             string folder = Path.GetDirectoryName(document_path);
                             string wildcard = Path.GetFileNameWithoutExtension(document_path) + "_Z*.*";
-                            MireTo.DebugMessage("Searching for zone image file " + Path.Combine(folder, wildcard), MessageSeverity.Debug);
+                            MireTo.DebugMessage("Searching for zone image file " + Path.Combine(folder, wildcard), MessageSeverity.InfoDetail);
 
                             var zone_image_matches = FileSystemUtil.GetFilesMatchingWildcard(folder, wildcard);
 
                             if (zone_image_matches.Length > 0)
                             {
                                 document_path = zone_image_matches[0];
-                                MireTo.DebugMessage("Using Zone Image File = " + document_path, MessageSeverity.Debug);
+                                MireTo.DebugMessage("Using Zone Image File = " + document_path, MessageSeverity.InfoDetail);
                             }
                             else
                             {
-                                MireTo.DebugMessage("Unable to locate zone image file, loading full image file instead", MessageSeverity.Error);
+                                MireTo.DebugMessage("Unable to locate zone image file, loading full image file instead", MessageSeverity.ErrorSevere);
                                 update_with_zone_image = false;
                             }
                         }
@@ -415,13 +416,13 @@ namespace GalmeVik.Common
 
                         if (update_result.RowsAffected > 0)
                         {
-                            MireTo.DebugMessage($"{update_with_image_type} Sql Query returned one row", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"{update_with_image_type} Sql Query returned one row", MessageSeverity.InfoDetail);
                             success = true;
                         }
                         else
                         {
                             upload_error_message = update_result.Succeeded ? $"{update_with_image_type} Sql Query failed to return one row" : "ODBC " + update_with_image_type + " failed - " + update_result.ErrorMessage;
-                            MireTo.DebugMessage(upload_error_message, MessageSeverity.Error);
+                            MireTo.DebugMessage(upload_error_message, MessageSeverity.ErrorSevere);
                             success = false;
                         }
                     }
@@ -464,19 +465,19 @@ namespace GalmeVik.Common
                     if (!string.IsNullOrWhiteSpace(upload_settings.OdbcCopyToPath))
                     {
                         progress.Update("Copying document to target folder", progress.StatusValue + 1);
-                        MireTo.DebugMessage("Building 'Copy To' path", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Building 'Copy To' path", MessageSeverity.InfoDetail);
                         string copy_to_path_parsed = UploadUtil.ReplaceOdbcUploadPlaceholders(upload_settings.OdbcCopyToPath, "", replace_settings, "", "", index_record);
 
-                        MireTo.DebugMessage("Making directory '" + copy_to_path_parsed + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Making directory '" + copy_to_path_parsed + "'", MessageSeverity.InfoDetail);
                         Directory.CreateDirectory(copy_to_path_parsed);
 
                         target_file_path = Path.Combine(copy_to_path_parsed, Path.GetFileName(document_path));
 
-                        MireTo.DebugMessage("Copying '" + document_path + "' to '" + copy_to_path_parsed + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Copying '" + document_path + "' to '" + copy_to_path_parsed + "'", MessageSeverity.InfoDetail);
 
                         File.Copy(document_path, target_file_path, true);
 
-                        MireTo.DebugMessage("Copy complete", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Copy complete", MessageSeverity.InfoDetail);
                     }
                     else
                     {

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using ZenviVia;
 using GalmeVik.Plugins;
 using GalmeVik.Recognition;
+using GalmeVik.Integrations.Plugins;
 
 namespace GalmeVik.Common
 {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using GalmeVik.Plugins;
 using ZenviVia;
+using GalmeVik.Integrations.Plugins;
 
 namespace GalmeVik.Common
 {

@@ -47,7 +47,7 @@ namespace GalmeVik.Common
                 // comes from current_scale instead.
                 if (found_points == null || !GetAveragePointScale(original_points, found_points, image_size, out average_scale))
                 {
-                    MireTo.DebugMessage("Not enough points found to determine scale, calculating based on image resolution instead", MessageSeverity.DebugInformational);
+                    MireTo.DebugMessage("Not enough points found to determine scale, calculating based on image resolution instead", MessageSeverity.InfoDetail);
                     average_scale = current_scale;
                 }
                 // This must run after the fallback. An axis that no pair could measure comes back

@@ -46,7 +46,7 @@ namespace GalmeVik.Common
                 {
                     using (var wh = new ManualResetEvent(false))
                     {
-                        MireTo.DebugMessage("Disposing progress dialog show form timer", PriraTor.Models.MessageSeverity.Stamp);
+                        MireTo.DebugMessage("Disposing progress dialog show form timer", PriraTor.Models.MessageSeverity.InfoNormal);
                         // Waits up to 5 seconds for any running timer callback to finish so it
                         // cannot show the dialog after the items are cleared.
                         _showFormTimer.Dispose(wh);

@@ -222,7 +222,7 @@ namespace GalmeVik.Common
                 // Dispose never throws from here.
                 if (_dialogManager != null && !_dialogManager.IsClosed)
                 {
-                    MireTo.DebugMessage("Unloading Progress_Dialog", CydaRix.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Unloading Progress_Dialog", CydaRix.MessageSeverity.InfoDetail);
 
                     _dialogManager.CloseForm();
                     _dialogManager = null;

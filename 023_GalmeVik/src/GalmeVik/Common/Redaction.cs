@@ -261,7 +261,7 @@ namespace GalmeVik.Common
             using (var Context = ContextFactory())
                 foreach (var Result in results)
                 {
-                    MireTo.DebugMessage($"Checking pattern redaction result '{Result.RedactedText}' is valid", MessageSeverity.Verbose);
+                    MireTo.DebugMessage($"Checking pattern redaction result '{Result.RedactedText}' is valid", MessageSeverity.InfoDetail);
 
                     var Values = new[] { Result.RedactedText };
                     var ValidationFailureMessages = new List<string>();
@@ -282,7 +282,7 @@ namespace GalmeVik.Common
                         case ActionResult.SuccessWithData:
                             if (IsValid)
                             {
-                                MireTo.DebugMessage($"Found valid pattern redaction result '{Result.RedactedText}'", MessageSeverity.Information);
+                                MireTo.DebugMessage($"Found valid pattern redaction result '{Result.RedactedText}'", MessageSeverity.InfoNormal);
                                 filtered_results.Add(Result);
                             }
                             break;

@@ -96,7 +96,7 @@ namespace GalmeVik.Common
             var matched_words = FindWordsUsingRegex(input_text, find_regex, skip_regex);
             for (var i = 0; i < matched_words.Count; i++)
             {
-                MireTo.DebugMessage($"regex_matches({i}) {matched_words[i].Text} was found at OCR word {matched_words[i].FoundAtIndex}", MessageSeverity.Debug);
+                MireTo.DebugMessage($"regex_matches({i}) {matched_words[i].Text} was found at OCR word {matched_words[i].FoundAtIndex}", MessageSeverity.InfoDetail);
             }
 
             if (matched_words.Count > 0)
@@ -118,7 +118,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage($"Searching for words using regex '{find_regex}'", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Searching for words using regex '{find_regex}'", MessageSeverity.InfoDetail);
 
                 var matches = Regex.Matches(search_text, find_regex, RegexOptions.IgnoreCase);
                 MatchCollection skip_matches = null;
@@ -199,7 +199,7 @@ namespace GalmeVik.Common
             }
             catch (ArgumentException ex)
             {
-                MireTo.DebugMessage("Creating regex failed - " + ex.Message, MessageSeverity.Warn);
+                MireTo.DebugMessage("Creating regex failed - " + ex.Message, MessageSeverity.WarnNormal);
             }
             catch (Exception ex)
             {

@@ -75,11 +75,11 @@ namespace GalmeVik.Common
                     // accepted.
                     if (string.IsNullOrEmpty(parent_folder))
                     {
-                        MireTo.DebugMessage($"Unable to validate the path '{path_text}' due to a placeholder value", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Unable to validate the path '{path_text}' due to a placeholder value", MessageSeverity.WarnNormal);
                         return true;
                     }
 
-                    MireTo.DebugMessage($"Unable to validate the full path '{path_text}' due to a placeholder value attempting to validate the parent path '{parent_folder}'", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Unable to validate the full path '{path_text}' due to a placeholder value attempting to validate the parent path '{parent_folder}'", MessageSeverity.WarnNormal);
                     path_text = parent_folder;
                 }
 
@@ -87,7 +87,7 @@ namespace GalmeVik.Common
                 // this test.
                 if (Regex.IsMatch(path_text, "[<>/\\*\\\"\\|\\?]"))
                 {
-                    MireTo.LogWarningAndShowUser("Error: " + path_name + " \"" + path_text + "\" is invalid as it contains at least one of the following characters \"< > / * \" | ?\"", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Error: " + path_name + " \"" + path_text + "\" is invalid as it contains at least one of the following characters \"< > / * \" | ?\"", ApplicationInstance.ApplicationInstanceName, MessageSeverity.ErrorSevere);
                     return false;
                 }
 
@@ -128,13 +128,13 @@ namespace GalmeVik.Common
                             return true;
                         }
 
-                        MireTo.LogWarningAndShowUser("Error: Unable to create " + path_name + " \"" + path_text + "\"", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser("Error: Unable to create " + path_name + " \"" + path_text + "\"", ApplicationInstance.ApplicationInstanceName, MessageSeverity.ErrorSevere);
                     }
 
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Invalid " + path_name + " \"" + path_text + "\"", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Invalid " + path_name + " \"" + path_text + "\"", ApplicationInstance.ApplicationInstanceName, MessageSeverity.ErrorSevere);
                 }
             }
             catch (Exception ex)

@@ -62,7 +62,7 @@ namespace GalmeVik.Common
                     }
                     else
                     {
-                        MireTo.DebugMessage("Failed to execute spawning process", CydaRix.MessageSeverity.smMajorError);
+                        MireTo.DebugMessage("Failed to execute spawning process", CydaRix.MessageSeverity.ErrorSevere);
                         return false;
                     }
 

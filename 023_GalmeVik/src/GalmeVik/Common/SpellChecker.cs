@@ -46,13 +46,13 @@ namespace GalmeVik.Common
                             _spellingDictionaries.Add(dictionary_name, spellingDictionary);
                         else
                         {
-                            MireTo.DebugMessage($"Failed to load Dictionary file '{dictFile}'", PriraTor.Models.MessageSeverity.Warn);
+                            MireTo.DebugMessage($"Failed to load Dictionary file '{dictFile}'", PriraTor.Models.MessageSeverity.WarnNormal);
                             return false;
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Dictionary file '{dictFile}' is missing", PriraTor.Models.MessageSeverity.Warn);
+                        MireTo.DebugMessage($"Dictionary file '{dictFile}' is missing", PriraTor.Models.MessageSeverity.WarnNormal);
                         return false;
                     }
                 }
@@ -169,7 +169,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage($"Converting dictionary '{wdc_path}' to '{oidic_path}'", PriraTor.Models.MessageSeverity.Info);
+                MireTo.DebugMessage($"Converting dictionary '{wdc_path}' to '{oidic_path}'", PriraTor.Models.MessageSeverity.InfoNormal);
 
                 SpellingDictionary dictionary = new SpellingDictionary();
                 // The result of Load is not checked here; only an exception makes the conversion

@@ -114,13 +114,13 @@ namespace GalmeVik.Common
             error_message = "";
             try
             {
-                MireTo.DebugMessage(string.Format("Authenticating user {0} on {1}", user_name, dn_path), PriraTor.Models.MessageSeverity.Verbose);
+                MireTo.DebugMessage(string.Format("Authenticating user {0} on {1}", user_name, dn_path), PriraTor.Models.MessageSeverity.InfoDetail);
                 using (DirectoryEntry entry = new DirectoryEntry(dn_path, user_name, password, AuthenticationTypes.Secure))
                 {
                     // Bind to the native AdsObject to force exception if invalid
                     entry.RefreshCache();
 
-                    MireTo.DebugMessage("Authentication was successful", PriraTor.Models.MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Authentication was successful", PriraTor.Models.MessageSeverity.InfoDetail);
                     authentic = true;
                 }
             }
@@ -145,24 +145,24 @@ namespace GalmeVik.Common
                         directorySearch.PropertiesToLoad.Add(property_name);
 
                         MireTo.DebugMessage("Searching LDAP: Path='" + dn_path + "' Filter='" + directorySearch.Filter + "'",
-                            PriraTor.Models.MessageSeverity.Verbose);
+                            PriraTor.Models.MessageSeverity.InfoDetail);
                         SearchResult user_search = directorySearch.FindOne();
 
                         if (user_search != null)
                         {
                             if (user_search.Properties.Contains(property_name))
                             {
-                                MireTo.DebugMessage("Getting property '" + property_name + "'", PriraTor.Models.MessageSeverity.Debug);
+                                MireTo.DebugMessage("Getting property '" + property_name + "'", PriraTor.Models.MessageSeverity.InfoDetail);
                                 return user_search.Properties[property_name][0].ToString();
                             }
                             else
                             {
-                                MireTo.DebugMessage("LDAP property '" + property_name + "' not found", PriraTor.Models.MessageSeverity.Warning);
+                                MireTo.DebugMessage("LDAP property '" + property_name + "' not found", PriraTor.Models.MessageSeverity.WarnNormal);
                             }
                         }
                         else
                         {
-                            MireTo.DebugMessage("No LDAP result found", PriraTor.Models.MessageSeverity.Warning);
+                            MireTo.DebugMessage("No LDAP result found", PriraTor.Models.MessageSeverity.WarnNormal);
                         }
                     }
                 }
@@ -234,7 +234,7 @@ namespace GalmeVik.Common
                     // check for blank password
                     if (string.IsNullOrEmpty(user_ui.Name) || string.IsNullOrEmpty(user_ui.Password))
                     {
-                        MireTo.LogWarningAndShowUser("User name and password must not be blank", "Login Failed", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("User name and password must not be blank", "Login Failed", MessageSeverity.WarnNormal);
                     }
                     else if (user_ui.Name.Equals("Admin", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -246,7 +246,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser("Invalid Admin Password", "Login Failed", MessageSeverity.Warning);
+                            MireTo.LogWarningAndShowUser("Invalid Admin Password", "Login Failed", MessageSeverity.WarnNormal);
                         }
                     }
                     else
@@ -267,7 +267,7 @@ namespace GalmeVik.Common
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser(string.Format("Failed to authenticate against LDAP Host {0}\n{1}", host, error_message), "Login Failed", MessageSeverity.Warning);
+                            MireTo.LogWarningAndShowUser(string.Format("Failed to authenticate against LDAP Host {0}\n{1}", host, error_message), "Login Failed", MessageSeverity.WarnNormal);
                         }
 
                     }
@@ -288,7 +288,7 @@ namespace GalmeVik.Common
                 string ldp_path = LdapFunctions.BuildLdapPath(hostname_and_port, base_dn);
                 if (LdapFunctions.AuthenticateUser(ldp_path, ldap_user_name, ldap_password, ref error_message))
                 {
-                    MireTo.DebugMessage("Authentication was successful", PriraTor.Models.MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Authentication was successful", PriraTor.Models.MessageSeverity.InfoDetail);
                     user_identity = new UserIdentity()
                     {
                         Name = ldap_user_name,
@@ -297,15 +297,15 @@ namespace GalmeVik.Common
                     };
 
                     if (user_identity.Email == "-")
-                        MireTo.DebugMessage("User does not have an email address specified in the AD", PriraTor.Models.MessageSeverity.Warning);
+                        MireTo.DebugMessage("User does not have an email address specified in the AD", PriraTor.Models.MessageSeverity.WarnNormal);
                     else
-                        MireTo.DebugMessage("User email address = " + user_identity.Email, PriraTor.Models.MessageSeverity.Verbose);
+                        MireTo.DebugMessage("User email address = " + user_identity.Email, PriraTor.Models.MessageSeverity.InfoDetail);
 
                     return true;
                 }
                 else
                 {
-                    MireTo.DebugMessage("Logon authentication failed: " + error_message, PriraTor.Models.MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Logon authentication failed: " + error_message, PriraTor.Models.MessageSeverity.InfoDetail);
                 }
             }
             catch (Exception ex)
@@ -418,7 +418,7 @@ namespace GalmeVik.Common
                         MireTo.LogWarningAndShowUser(
                             "Your " + ApplicationInstance.ApplicationInstanceName + " License is no longer valid.  You are no longer licensed to use the software on this workstation.\n\n" +
                             "Please install a valid " + ApplicationInstance.ApplicationInstanceName + " - Workstation, Enterprise\nor Evaluation license to continue using this product",
-                            "Invalid License", MessageSeverity.Error);
+                            "Invalid License", MessageSeverity.ErrorSevere);
 
                     }
                     else
@@ -426,7 +426,7 @@ namespace GalmeVik.Common
                         MireTo.LogWarningAndShowUser(
                             "Your " + ApplicationInstance.ApplicationInstanceName + " License is no longer valid - the license period has expired.\n\n" +
                             "Please install a valid " + ApplicationInstance.ApplicationInstanceName + " - Workstation, Enterprise\nor Evaluation license to continue using this product",
-                            "Invalid License", MessageSeverity.Error);
+                            "Invalid License", MessageSeverity.ErrorSevere);
                     }
                     return LicenseValidationResults.Invalid;
                 }
@@ -469,7 +469,7 @@ namespace GalmeVik.Common
                             MireTo.DebugMessage(
                                 "Your " + ApplicationInstance.ApplicationInstanceName + " License is no longer valid.  You are no longer licensed to use the software on this server.\n\n" +
                                 "Please install a valid " + ApplicationInstance.ApplicationInstanceName + " - Server\nor Evaluation license to continue using this product",
-                                MessageSeverity.Error);
+                                MessageSeverity.ErrorSevere);
 
                         }
                         else
@@ -477,7 +477,7 @@ namespace GalmeVik.Common
                             MireTo.DebugMessage(
                                 "Your " + ApplicationInstance.ApplicationInstanceName + " License is no longer valid - the license period has expired.\n\n" +
                                 "Please install a valid " + ApplicationInstance.ApplicationInstanceName + " - Server\nor Evaluation license to continue using this product",
-                                MessageSeverity.Error);
+                                MessageSeverity.ErrorSevere);
                         }
 
                         cc_result.Valid = false;

@@ -36,8 +36,8 @@ namespace GalmeVik.Common
             }
             catch (Exception ex)
             {
-                MireTo.DebugMessage($"Failed to execute command line: {command_line}", MessageSeverity.Important);
-                MireTo.DebugMessage($"Error = {ex.Message}", MessageSeverity.Important);
+                MireTo.DebugMessage($"Failed to execute command line: {command_line}", MessageSeverity.WarnSevere);
+                MireTo.DebugMessage($"Error = {ex.Message}", MessageSeverity.WarnSevere);
                 process_ok = false;
             }
             return process_ok;
@@ -140,7 +140,7 @@ namespace GalmeVik.Common
 
                 if (UnsafeNativeMethods.ShellExecuteEx(ref info))
                 {
-                    MireTo.DebugMessage($"File properties dialog shown for '{file_path}'", MessageSeverity.DebugInformational);
+                    MireTo.DebugMessage($"File properties dialog shown for '{file_path}'", MessageSeverity.InfoDetail);
                     return true;
                 }
                 else
@@ -148,7 +148,7 @@ namespace GalmeVik.Common
                     // Read immediately after the failed call, so no later call can overwrite the
                     // error.
                     int error_code = Marshal.GetLastWin32Error();
-                    MireTo.DebugMessage($"File properties dialog failed to show for '{file_path}' - Error = '{FileSystemUtil.FormatWin32Error(error_code)}'", MessageSeverity.Important);
+                    MireTo.DebugMessage($"File properties dialog failed to show for '{file_path}' - Error = '{FileSystemUtil.FormatWin32Error(error_code)}'", MessageSeverity.WarnSevere);
                     return false;
                 }
             }
@@ -181,7 +181,7 @@ namespace GalmeVik.Common
                 var instances = RuntimeProcess.GetOtherInstances();
                 foreach (var instance in instances)
                 {
-                    MireTo.DebugMessage($"Closing other instance {instance.Process.Id} name: '{instance.Process.ProcessName}'   path: '{instance.Path}'   command line '{instance.CommandLine}'", MessageSeverity.Warn);
+                    MireTo.DebugMessage($"Closing other instance {instance.Process.Id} name: '{instance.Process.ProcessName}'   path: '{instance.Path}'   command line '{instance.CommandLine}'", MessageSeverity.WarnNormal);
                     var closing_instance_success = false;
                     int attempts = 2;
                     while (!closing_instance_success && attempts > 0)
@@ -190,7 +190,7 @@ namespace GalmeVik.Common
                         if (window_handle != IntPtr.Zero)
                         {
                             var window_title = instance.Process?.MainWindowTitle ?? "";
-                            MireTo.DebugMessage($"Window title: '{window_title}', hwnd: {window_handle}", MessageSeverity.DebugInformational);
+                            MireTo.DebugMessage($"Window title: '{window_title}', hwnd: {window_handle}", MessageSeverity.InfoDetail);
                             closing_instance_success = instance.Process.CloseMainWindow();
                             if (!closing_instance_success)
                             {
@@ -243,12 +243,12 @@ namespace GalmeVik.Common
                 // Check that Document Imaging Toolkit has focus before stopping batch process ...
                 if (ApplicationIsActive(application_window_handle))
                 {
-                    MireTo.DebugMessage("ESC key detected", MessageSeverity.InMethod);
+                    MireTo.DebugMessage("ESC key detected", MessageSeverity.InfoDetail);
                     return true;
                 }
                 else
                 {
-                    MireTo.DebugMessage("Ignoring ESC key as the application is not currently the active application", MessageSeverity.InMethod);
+                    MireTo.DebugMessage("Ignoring ESC key as the application is not currently the active application", MessageSeverity.InfoDetail);
                 }
             }
             return false;
@@ -284,7 +284,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                MireTo.DebugMessage("Launching URL/UNC path = " + path, MessageSeverity.InMethod);
+                MireTo.DebugMessage("Launching URL/UNC path = " + path, MessageSeverity.InfoDetail);
                 // Shell execution lets URLs and UNC paths open in their registered handler.
                 Process.Start(new ProcessStartInfo(path)
                 {
@@ -308,7 +308,7 @@ namespace GalmeVik.Common
             {
                 if (System.IO.Directory.Exists(path) || System.IO.File.Exists(path))
                 {
-                    MireTo.DebugMessage("Launching " + explorer + " at path '" + path + "'", MessageSeverity.InMethod);
+                    MireTo.DebugMessage("Launching " + explorer + " at path '" + path + "'", MessageSeverity.InfoDetail);
                     // The path is quoted so a path containing spaces reaches Explorer as one
                     // argument.
                     System.Diagnostics.Process.Start(explorer, "\"" + path + "\"");
@@ -317,13 +317,13 @@ namespace GalmeVik.Common
                 {
                     // A path that doesn't exist still opens Explorer at its default location
                     // instead of failing.
-                    MireTo.DebugMessage("Launching " + explorer + " without missing path '" + path + "'", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Launching " + explorer + " without missing path '" + path + "'", MessageSeverity.WarnNormal);
                     System.Diagnostics.Process.Start(explorer);
                 }
             }
             else
             {
-                MireTo.DebugMessage("Launching " + explorer, MessageSeverity.InMethod);
+                MireTo.DebugMessage("Launching " + explorer, MessageSeverity.InfoDetail);
                 System.Diagnostics.Process.Start(explorer);
             }
         }

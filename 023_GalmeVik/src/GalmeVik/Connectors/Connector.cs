@@ -164,11 +164,11 @@ namespace GalmeVik.Connectors
                     {
                         if (_createdByOI)
                         {
-                            MireTo.DebugMessage(string.Format("Connector: '{0}' uses the reserved name '{1}'", _connectorId, this.DisplayName), CydaRix.MessageSeverity.Info);
+                            MireTo.DebugMessage(string.Format("Connector: '{0}' uses the reserved name '{1}'", _connectorId, this.DisplayName), CydaRix.MessageSeverity.InfoNormal);
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser(string.Format("Connector: '{0}' uses the reserved name '{1}' and therefore can't be loaded.", _connectorId, this.DisplayName), "Invalid Plugin Name", CydaRix.MessageSeverity.Fatal);
+                            MireTo.LogWarningAndShowUser(string.Format("Connector: '{0}' uses the reserved name '{1}' and therefore can't be loaded.", _connectorId, this.DisplayName), "Invalid Plugin Name", CydaRix.MessageSeverity.ErrorSevere);
                             return false;
                         }
                     }
@@ -209,12 +209,12 @@ namespace GalmeVik.Connectors
                     }
                     else
                     {
-                        MireTo.DebugMessage("Connector: " + _connectorId + " does not provide any usable interface  and will be ignored", CydaRix.MessageSeverity.Info);
+                        MireTo.DebugMessage("Connector: " + _connectorId + " does not provide any usable interface  and will be ignored", CydaRix.MessageSeverity.InfoNormal);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("Connector: " + connector_dll_path + " failed to load or does not provide the mandatory IConnectorDetails interface", CydaRix.MessageSeverity.Info);
+                    MireTo.DebugMessage("Connector: " + connector_dll_path + " failed to load or does not provide the mandatory IConnectorDetails interface", CydaRix.MessageSeverity.InfoNormal);
                 }
             }
             catch (Exception ex)

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace GalmeVik.Connectors
 {
+    using FormStartPositions = PriraTor.Connectors.FormStartPositions;
     /// <summary>
     /// Base for the form helpers given to connectors. Subclasses supply every IFormTools member.
     /// Window handles are passed as int, and the delimiter shown is what separates parts of a

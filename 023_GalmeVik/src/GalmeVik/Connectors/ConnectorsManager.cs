@@ -208,7 +208,7 @@ namespace GalmeVik.Connectors
             {
                 if (!Directory.Exists(folder_path))
                 {
-                    MireTo.DebugMessage(string.Format("Connectors folder '{0}' does not exist", folder_path), CydaRix.MessageSeverity.Error);
+                    MireTo.DebugMessage(string.Format("Connectors folder '{0}' does not exist", folder_path), CydaRix.MessageSeverity.ErrorSevere);
                     return true;
                 }
                 string[] folders = Directory.GetDirectories(folder_path);
@@ -217,7 +217,7 @@ namespace GalmeVik.Connectors
                     string connector_path = FileSystemUtil.SafePathCombine(folder, Path.GetFileName(folder) + ".dll");
                     if (File.Exists(connector_path))
                     {
-                        MireTo.DebugMessage(string.Format("Attempting to load connector '{0}'", connector_path), CydaRix.MessageSeverity.Error);
+                        MireTo.DebugMessage(string.Format("Attempting to load connector '{0}'", connector_path), CydaRix.MessageSeverity.ErrorSevere);
                         var connector = new Connector();
                         if (connector.LoadDetails(connector_path, license))
                         {

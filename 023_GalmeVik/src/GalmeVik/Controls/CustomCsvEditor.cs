@@ -18,10 +18,12 @@ using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Windows.WinForms.Controls;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
+using GalmeVik.DataGridView;
 using static System.Environment;
 
 namespace GalmeVik.Controls
 {
+	using DataGridView = System.Windows.Forms.DataGridView;
 	public partial class CustomCsvEditor : UserControl
 	{
 		#region Constants
@@ -349,12 +351,12 @@ namespace GalmeVik.Controls
 
 					if(_lineItemsFields.Count == 0)
 					{
-						MireTo.DebugMessage("Disabling line items output as the KFI '" + kfi?.Name + " no longer contains any line items fields", MessageSeverity.Info);
+						MireTo.DebugMessage("Disabling line items output as the KFI '" + kfi?.Name + " no longer contains any line items fields", MessageSeverity.InfoNormal);
 						_settings.LineItems.Enabled = false;
 					}
 					else if(_settings.LineItemsItem >= _lineItemsFields.Count)
 					{
-						MireTo.DebugMessage("Disabling line items output as the KFI '" + kfi?.Name + " no longer contains " + CommonFunctions.AddNumberSuffix(_settings.LineItemsItem + 1) + " items fields", MessageSeverity.Info);
+						MireTo.DebugMessage("Disabling line items output as the KFI '" + kfi?.Name + " no longer contains " + CommonFunctions.AddNumberSuffix(_settings.LineItemsItem + 1) + " items fields", MessageSeverity.InfoNormal);
 						_settings.LineItems.Enabled = false;
 					}
 				}
@@ -375,7 +377,7 @@ namespace GalmeVik.Controls
 				// if using an empty column delimiter and still show columns, disable show columns
 				if(string.IsNullOrEmpty(_settings.ColumnDelimiter) && _settings.ShowColumns)
 				{
-					MireTo.DebugMessage("Column mode can not be used when using an empty delimiter", MessageSeverity.Warn);
+					MireTo.DebugMessage("Column mode can not be used when using an empty delimiter", MessageSeverity.WarnNormal);
 					_settings.ShowColumns = false;
 				}
 				ShowColumns_MenuItem.Enabled = !string.IsNullOrEmpty(_settings.ColumnDelimiter);

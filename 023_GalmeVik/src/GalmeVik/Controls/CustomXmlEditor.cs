@@ -652,7 +652,7 @@ namespace GalmeVik.Controls
                     }
                     else
                     {
-                        MireTo.DebugMessage("Unknown item to add", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Unknown item to add", MessageSeverity.WarnNormal);
                         return false;
                     }
                     Xml_TreeView.SelectedNode.ExpandAll();
@@ -660,7 +660,7 @@ namespace GalmeVik.Controls
                 }
                 else
                 {
-                    MireTo.DebugMessage("Selected item is not an element and can't be added to", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Selected item is not an element and can't be added to", MessageSeverity.WarnNormal);
                 }
             }
             catch (Exception ex)

@@ -959,7 +959,7 @@ namespace GalmeVik.Controls
             int oldLength = Input_TextBox.SelectionLength;
             try
             {
-                MireTo.DebugMessage(String.Format("Applying character style: Index={0}; Length={1}", start_index, length), MessageSeverity.Debug);
+                MireTo.DebugMessage(String.Format("Applying character style: Index={0}; Length={1}", start_index, length), MessageSeverity.InfoDetail);
                 Input_TextBox.Select(start_index, length);
                 Input_TextBox.SelectionBackColor = style.Highlight ? _textHighlightBackColour : _textBackColour;
             }
@@ -979,7 +979,7 @@ namespace GalmeVik.Controls
             int oldLength = Input_TextBox.SelectionLength;
             try
             {
-                MireTo.DebugMessage(String.Format("Clearing character styles: Index={0}; Length={1}", start_index, length), MessageSeverity.Debug);
+                MireTo.DebugMessage(String.Format("Clearing character styles: Index={0}; Length={1}", start_index, length), MessageSeverity.InfoDetail);
                 Input_TextBox.Select(start_index, length);
                 Input_TextBox.SelectionBackColor = _textBackColour;
             }

@@ -446,7 +446,7 @@ namespace GalmeVik.Controls
 
                         MireTo.DebugMessage(
                             string.Format("Calculating default item size: MaxTitleLength={0}; MaxDisplayLength={1}",
-                                max_title_length, max_display_length), MessageSeverity.Trace);
+                                max_title_length, max_display_length), MessageSeverity.InfoDetail);
 
                         result = sample_field.GetPreferredSize(Size.Empty);
 
@@ -508,7 +508,7 @@ namespace GalmeVik.Controls
                 for (var fieldIdx = _fieldCache.Count - 1; fieldIdx >= kfi_settings.Fields.Count; fieldIdx--)
                 {
                     MireTo.DebugMessage(string.Format("Removing field {0} from KfiFieldListView", fieldIdx),
-                        MessageSeverity.Information);
+                        MessageSeverity.InfoNormal);
                     _fieldCache.RemoveAt(fieldIdx);
                 }
 
@@ -516,7 +516,7 @@ namespace GalmeVik.Controls
                 for (var fieldIdx = _fieldCache.Count; fieldIdx < kfi_settings.Fields.Count; fieldIdx++)
                 {
                     MireTo.DebugMessage(string.Format("Adding field {0} to KfiFieldListView", fieldIdx),
-                        MessageSeverity.Information);
+                        MessageSeverity.InfoNormal);
                     var field_cache = new KfiFieldInputControlCache();
                     InitialiseFieldCache(field_cache, kfi_settings, kfi_settings.Fields[fieldIdx],
                         context, replace_settings);
@@ -877,7 +877,7 @@ namespace GalmeVik.Controls
                         control.Margin = _fieldCache.Margin;
 
                         var index = _fieldListView.IndexOf(_fieldCache);
-                        MireTo.DebugMessage($"Copying field #{index} cache to KfiFieldInputControl", MessageSeverity.Trace);
+                        MireTo.DebugMessage($"Copying field #{index} cache to KfiFieldInputControl", MessageSeverity.InfoDetail);
 
                         CopyFieldControlState(_fieldCache, control);
 
@@ -920,7 +920,7 @@ namespace GalmeVik.Controls
                 {
                     var control = Control as KfiFieldInputControl;
 
-                    MireTo.DebugMessage("Copying KfiFieldInputControl to cache", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Copying KfiFieldInputControl to cache", MessageSeverity.InfoDetail);
                     CopyFieldControlState(control, _fieldCache);
                     // Visible is set from WouldBeVisible() rather than the copied value.
                     // Control.Visible reports false whenever a parent is hidden, so the copied

@@ -712,7 +712,7 @@ namespace GalmeVik.Controls
 				return true;
 			}
 
-			MireTo.DebugMessage($"Skipping {caller_name} during processing", MessageSeverity.Information);
+			MireTo.DebugMessage($"Skipping {caller_name} during processing", MessageSeverity.InfoNormal);
 			return false;
 		}
 
@@ -773,7 +773,7 @@ namespace GalmeVik.Controls
 
                 if (cancel_change)
                 {
-                    MireTo.DebugMessage("Restoring previous KFI selection: " + old_kfi_name, MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Restoring previous KFI selection: " + old_kfi_name, MessageSeverity.InfoDetail);
                     // Reselects _currentKfiName, which this method never updates; only
                     // SetupKfiComboBox and Clear change it.
                     FormUtil.SafeComboBoxTextSelect(KfiName_ComboBox, _currentKfiName, -1);

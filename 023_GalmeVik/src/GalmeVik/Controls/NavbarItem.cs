@@ -186,7 +186,7 @@ namespace GalmeVik.Controls
             }
             else
             {
-                MireTo.DebugMessage("Unable to show node, no parent found", MessageSeverity.Error);
+                MireTo.DebugMessage("Unable to show node, no parent found", MessageSeverity.ErrorSevere);
             }
         }
 
@@ -202,7 +202,7 @@ namespace GalmeVik.Controls
             }
             else
             {
-                MireTo.DebugMessage("Unable to hide node, no parent found", MessageSeverity.Error);
+                MireTo.DebugMessage("Unable to hide node, no parent found", MessageSeverity.ErrorSevere);
             }
         }
 

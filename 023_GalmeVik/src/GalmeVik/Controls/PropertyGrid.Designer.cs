@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GalmeVik.Common;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
+using GalmeVik.DataGridView;
 using static PriraTor.Windows.WinForms.Controls.DataGridViews.DataGridViewExtensions;
 
 namespace GalmeVik.Controls

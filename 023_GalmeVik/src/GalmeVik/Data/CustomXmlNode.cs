@@ -849,7 +849,7 @@ namespace GalmeVik.Data
                 return new_node;
             }
 
-            MireTo.DebugMessage("Invalid Node format - can't unpack node", PriraTor.Models.MessageSeverity.Error);
+            MireTo.DebugMessage("Invalid Node format - can't unpack node", PriraTor.Models.MessageSeverity.ErrorSevere);
 
             return null;
         }

@@ -386,7 +386,7 @@ namespace GalmeVik.Data
             catch (Exception ex)
                 {
                 if (log_errors)
-                    MireTo.DebugMessage("Table does not exist: " + ex.Message, PriraTor.Models.MessageSeverity.Information);
+                    MireTo.DebugMessage("Table does not exist: " + ex.Message, PriraTor.Models.MessageSeverity.InfoNormal);
                 }
             return false;
             }
@@ -413,7 +413,7 @@ namespace GalmeVik.Data
 
                     if (transaction != null)
                         {
-                        MireTo.DebugMessage("Attaching DB transaction", PriraTor.Models.MessageSeverity.Debug);
+                        MireTo.DebugMessage("Attaching DB transaction", PriraTor.Models.MessageSeverity.InfoDetail);
                         executeNonQuery.Transaction = transaction;
                         }
                     // A failure during execution is logged as a warning. A failure while building
@@ -428,7 +428,7 @@ namespace GalmeVik.Data
                         }
                     catch (Exception executeEx)
                         {
-                        MireTo.DebugMessage(executeEx.Message, PriraTor.Models.MessageSeverity.Warning);
+                        MireTo.DebugMessage(executeEx.Message, PriraTor.Models.MessageSeverity.WarnNormal);
                         return new DbResult(executeEx.Message);
                         }
                     }
@@ -465,7 +465,7 @@ namespace GalmeVik.Data
                         // Row-level errors collected during Fill are logged before the rethrow,
                         // because the table is discarded afterwards.
                         foreach (DataRow row in data_set.GetErrors())
-                            MireTo.DebugMessage("Row error '" + row.RowError + "'", suppress_errors ? PriraTor.Models.MessageSeverity.Information : PriraTor.Models.MessageSeverity.Warning);
+                            MireTo.DebugMessage("Row error '" + row.RowError + "'", suppress_errors ? PriraTor.Models.MessageSeverity.InfoNormal : PriraTor.Models.MessageSeverity.WarnNormal);
 
                         // The rethrow sends control to the outer catch, which picks quiet or
                         // normal logging and returns the message as the result.
@@ -500,7 +500,7 @@ namespace GalmeVik.Data
                 if (connection.GetType() == typeof(OleDbConnection))
                 return OleDbFactory.Instance;
 
-                MireTo.DebugMessage("Failed to get factory for db connection '" + connection?.ConnectionString + "' of type '" + connection.GetType().FullName + "'", PriraTor.Models.MessageSeverity.Error);
+                MireTo.DebugMessage("Failed to get factory for db connection '" + connection?.ConnectionString + "' of type '" + connection.GetType().FullName + "'", PriraTor.Models.MessageSeverity.ErrorSevere);
                 return null;
             }
 
@@ -524,7 +524,7 @@ namespace GalmeVik.Data
                     // The text is run as a stored procedure name, so it must name a procedure
                     // rather than hold a full statement.
                     select_for_comment_entry.CommandType = CommandType.StoredProcedure;
-                    MireTo.DebugMessage("Adding parameter to ODBC command: " + parameter_name, PriraTor.Models.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Adding parameter to ODBC command: " + parameter_name, PriraTor.Models.MessageSeverity.InfoDetail);
                     select_for_comment_entry.Parameters.Add(parameter_name, parameter_type, parameter_size);
                     select_for_comment_entry.Parameters[parameter_name].Direction = ParameterDirection.Output;
                     select_for_comment_entry.ExecuteNonQuery();
@@ -535,7 +535,7 @@ namespace GalmeVik.Data
                     // A missing output value becomes an empty string, so the row always exists.
                     if (select_for_comment_entry.Parameters[parameter_name].Value != null)
                         {
-                        MireTo.DebugMessage("Getting value of ODBC parameter: " + parameter_name, PriraTor.Models.MessageSeverity.Debug);
+                        MireTo.DebugMessage("Getting value of ODBC parameter: " + parameter_name, PriraTor.Models.MessageSeverity.InfoDetail);
                         result_data_set.Rows.Add(select_for_comment_entry.Parameters[parameter_name].Value.ToString());
                         }
                     else
@@ -585,7 +585,7 @@ namespace GalmeVik.Data
                                            "PWD=" + password + ";";
                 if (!String.IsNullOrEmpty(suffix))
                     {
-                    MireTo.DebugMessage("Adding connection string suffix: " + suffix, PriraTor.Models.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Adding connection string suffix: " + suffix, PriraTor.Models.MessageSeverity.InfoDetail);
                     // The suffix is appended after PWD=...; unchanged, so it must carry its own
                     // key=value pairs and separators.
                     connection_string += suffix;
@@ -594,7 +594,7 @@ namespace GalmeVik.Data
                                              {
                                                  ConnectionTimeout = timeout
                                              };
-                MireTo.DebugMessage("Opening ODBC connection", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Opening ODBC connection", PriraTor.Models.MessageSeverity.InfoDetail);
                 selected_odbc.Open();
                 // An empty message signals success. Every failure returns null and sets the
                 // message instead.
@@ -603,7 +603,7 @@ namespace GalmeVik.Data
                 }
             catch (OdbcException exc)
                 {
-                MireTo.DebugMessage("Opening ODBC connection failed with - " + exc.Message, PriraTor.Models.MessageSeverity.Warning);
+                MireTo.DebugMessage("Opening ODBC connection failed with - " + exc.Message, PriraTor.Models.MessageSeverity.WarnNormal);
                 last_error_message = exc.Message;
                 }
             catch (Exception exc)
@@ -640,12 +640,12 @@ namespace GalmeVik.Data
                         // value stays plain SYSDATE.
                         if (!DatabaseFunctions.SupportsScalar(database_connection, date_function + " FROM DUAL", out error_message))
                             {
-                            MireTo.DebugMessage("Could not determine the supported date function for the database connection '" + database_connection.ConnectionString + "' - Last error " + error_message, PriraTor.Models.MessageSeverity.Warning);
+                            MireTo.DebugMessage("Could not determine the supported date function for the database connection '" + database_connection.ConnectionString + "' - Last error " + error_message, PriraTor.Models.MessageSeverity.WarnNormal);
                             date_function = "";
 
                             OdbcConnection odbcConnection = database_connection as OdbcConnection;
                             if (odbcConnection != null) {
-                                MireTo.DebugMessage("Driver type: " + odbcConnection.Driver, PriraTor.Models.MessageSeverity.Debug);
+                                MireTo.DebugMessage("Driver type: " + odbcConnection.Driver, PriraTor.Models.MessageSeverity.InfoDetail);
                             }
                             }
                         }
@@ -653,9 +653,9 @@ namespace GalmeVik.Data
 
                 if (!String.IsNullOrEmpty(date_function))
                     MireTo.DebugMessage("Supported date function is '" + date_function + "' for the database connection '" +
-                        database_connection.ConnectionString + "'", PriraTor.Models.MessageSeverity.Debug);
+                        database_connection.ConnectionString + "'", PriraTor.Models.MessageSeverity.InfoDetail);
                 else
-                    MireTo.DebugMessage("Supported date function was not determined for the database connection '" + database_connection.ConnectionString + "'", PriraTor.Models.MessageSeverity.Warning);
+                    MireTo.DebugMessage("Supported date function was not determined for the database connection '" + database_connection.ConnectionString + "'", PriraTor.Models.MessageSeverity.WarnNormal);
 
                 // Only a finished probe is cached. The fallback in the catch below is not stored,
                 // so a later call probes again.

@@ -45,7 +45,7 @@ internal class Lookups : IDisposable
             // seconds after a successful load; with the default of 0 every call rescans.
             if (!IsLoaded || force_refresh || DateTime.UtcNow >= _nextRefresh)
             {
-                MireTo.DebugMessage("Refreshing Lookups", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Refreshing Lookups", PriraTor.Models.MessageSeverity.InfoDetail);
 
                 if (UseAuthorityServerTables)
                     ServerTablesManager?.RefreshTableFiles();
@@ -60,7 +60,7 @@ internal class Lookups : IDisposable
                 }
             }
             else
-                MireTo.DebugMessage("Using cached Lookups", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Using cached Lookups", PriraTor.Models.MessageSeverity.InfoDetail);
         }
         catch (Exception ex)
         {
@@ -132,7 +132,7 @@ internal class Lookups : IDisposable
 
                 foreach (var lookup in overidden_lookups)
                 {
-                    MireTo.DebugMessage($"Local lookup '{lookup.Name}' is overridden by the server Table of the same name", PriraTor.Models.MessageSeverity.Information);
+                    MireTo.DebugMessage($"Local lookup '{lookup.Name}' is overridden by the server Table of the same name", PriraTor.Models.MessageSeverity.InfoNormal);
                     RemoveLookupFromCache(lookup);
                     // Keeping the displaced local lookup in the ignored store stops the next local
                     // scan from treating its path as new and adding it back.
@@ -168,7 +168,7 @@ internal class Lookups : IDisposable
                 _invalidLookups.Remove(lookup);
         }
         else
-            MireTo.DebugMessage($"Lookups folder '{folder_path}' does not exist", PriraTor.Models.MessageSeverity.Information);
+            MireTo.DebugMessage($"Lookups folder '{folder_path}' does not exist", PriraTor.Models.MessageSeverity.InfoNormal);
     }
 
     /// <summary>
@@ -177,7 +177,7 @@ internal class Lookups : IDisposable
     /// </summary>
     public void ClearAuthorityServerTables()
     {
-        MireTo.DebugMessage("Clearing any Authority Server tables", PriraTor.Models.MessageSeverity.Update);
+        MireTo.DebugMessage("Clearing any Authority Server tables", PriraTor.Models.MessageSeverity.InfoNormal);
         _ignoredLookups.Clear();
         var remove_lookups = _inUseLookups.Values.Where(lookup => lookup.IsServerTable).ToArray();
         foreach (var lookup in remove_lookups)
@@ -196,7 +196,7 @@ internal class Lookups : IDisposable
             {
                 var ds = new DataSourcerer();
 
-                MireTo.DebugMessage($"Reading all text from file '{info.FilePath}'", PriraTor.Models.MessageSeverity.Update);
+                MireTo.DebugMessage($"Reading all text from file '{info.FilePath}'", PriraTor.Models.MessageSeverity.InfoNormal);
 
                 var text = File.ReadAllText(info.FilePath, Encoding.UTF8);
 

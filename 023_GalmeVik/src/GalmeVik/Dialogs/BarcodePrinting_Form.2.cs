@@ -474,7 +474,7 @@ namespace GalmeVik.Dialogs
                         // deletion checks DEFAULT_BARCODE_NAME.
                         if (cur_barcode == Common.ApplicationConstants.DEFAULT_ITEM)
                         {
-                            Common.MireTo.LogWarningAndShowUser("You are not allowed to rename the default entry from the list.", "", MessageSeverity.Warning);
+                            Common.MireTo.LogWarningAndShowUser("You are not allowed to rename the default entry from the list.", "", MessageSeverity.WarnNormal);
                             return;
                         }
 
@@ -622,7 +622,7 @@ namespace GalmeVik.Dialogs
                         }
                         else
                         {
-                            Common.MireTo.LogWarningAndShowUser("The barcode could not be attached (no image in viewer)", "", MessageSeverity.Error);
+                            Common.MireTo.LogWarningAndShowUser("The barcode could not be attached (no image in viewer)", "", MessageSeverity.ErrorSevere);
                         }
 
                     }
@@ -635,7 +635,7 @@ namespace GalmeVik.Dialogs
                         }
                         else
                         {
-                            Common.MireTo.LogWarningAndShowUser("Please select a printer.", "", MessageSeverity.Warning);
+                            Common.MireTo.LogWarningAndShowUser("Please select a printer.", "", MessageSeverity.WarnNormal);
                         }
                     }
 
@@ -742,7 +742,7 @@ namespace GalmeVik.Dialogs
                                 else
                                 {
                                     // barcode not valid
-                                    Common.MireTo.LogWarningAndShowUser("No barcode has been defined. Please check that valid barcode values have been used.", "", MessageSeverity.Warning);
+                                    Common.MireTo.LogWarningAndShowUser("No barcode has been defined. Please check that valid barcode values have been used.", "", MessageSeverity.WarnNormal);
                                 }
                             }
 
@@ -897,7 +897,7 @@ namespace GalmeVik.Dialogs
                                     }
                                     else
                                     {
-                                        Common.MireTo.LogWarningAndShowUser("Unable to create barcode image. Export aborted.", "", MessageSeverity.Error);
+                                        Common.MireTo.LogWarningAndShowUser("Unable to create barcode image. Export aborted.", "", MessageSeverity.ErrorSevere);
                                     }
 
                                 }

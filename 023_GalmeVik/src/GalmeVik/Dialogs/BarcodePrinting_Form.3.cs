@@ -562,7 +562,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser("Unable to print Labels. Barcode Value cannot be blank,", "", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("Unable to print Labels. Barcode Value cannot be blank,", "", MessageSeverity.WarnNormal);
                         BarcodeValue_TextBox.Focus();
                     }
                     break;
@@ -575,7 +575,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser("Unable to print Coversheets. Barcode Value cannot be blank,", "", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("Unable to print Coversheets. Barcode Value cannot be blank,", "", MessageSeverity.WarnNormal);
                         BarcodeValue_TextBox.Focus();
                     }
                     break;
@@ -594,7 +594,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser("Unable to Create images. Barcode Value cannot be blank,", "", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("Unable to Create images. Barcode Value cannot be blank,", "", MessageSeverity.WarnNormal);
                         BarcodeValue_TextBox.Focus();
                     }
                     break;

@@ -20,7 +20,7 @@ namespace GalmeVik.Dialogs
 
             try
             {
-                MireTo.DebugMessage("Importing Barcodes", MessageSeverity.StandardTrace);
+                MireTo.DebugMessage("Importing Barcodes", MessageSeverity.InfoDetail);
 
                 FormUtil.SetWaitCursor(this);
                 Enabled = false;
@@ -60,7 +60,7 @@ namespace GalmeVik.Dialogs
                         }
                         odbc_reader.Close();
 
-                        MireTo.DebugMessage("Loading Barcode Settings", MessageSeverity.StandardTrace);
+                        MireTo.DebugMessage("Loading Barcode Settings", MessageSeverity.InfoDetail);
 
                         if (rowCount > 0)
                         {
@@ -105,12 +105,12 @@ namespace GalmeVik.Dialogs
 
                                         if (result == 1)
                                         {
-                                            MireTo.DebugMessage("Missing value detected: Skipping barcode.", MessageSeverity.Warning);
+                                            MireTo.DebugMessage("Missing value detected: Skipping barcode.", MessageSeverity.WarnNormal);
                                             process_barcode = false;
                                         }
                                         else
                                         {
-                                            MireTo.DebugMessage("Missing value detected: Barcode import aborted.", MessageSeverity.StandardStatus);
+                                            MireTo.DebugMessage("Missing value detected: Barcode import aborted.", MessageSeverity.InfoNormal);
                                             break;
                                         }
                                     }
@@ -178,10 +178,10 @@ namespace GalmeVik.Dialogs
 
 
                                     field = "Printer Number (integer)";
-                                    MireTo.DebugMessage($"Printer Index = {import_fields[17]}", MessageSeverity.StandardTrace);
+                                    MireTo.DebugMessage($"Printer Index = {import_fields[17]}", MessageSeverity.InfoDetail);
 
                                     var barcode_style_index = ODBC_Class.GetOdbcStringValueOrDefault(odbc_reader, import_fields[17] == null ? -1 : int.Parse(import_fields[17]), barcode_type.BarcodePrinterNumber.ToString());
-                                    MireTo.DebugMessage($"Printer Name = {barcode_style_index}", MessageSeverity.StandardTrace);
+                                    MireTo.DebugMessage($"Printer Name = {barcode_style_index}", MessageSeverity.InfoDetail);
                                     int print_index = 0;
                                     if (int.TryParse(barcode_style_index, out barcode_style))
                                     {
@@ -246,19 +246,19 @@ namespace GalmeVik.Dialogs
                                     switch (import_type)
                                     {
                                         case BarcodeImportActions.Print:
-                                            MireTo.DebugMessage("Import Barcodes: Printing Barcode", MessageSeverity.StandardTrace);
+                                            MireTo.DebugMessage("Import Barcodes: Printing Barcode", MessageSeverity.InfoDetail);
                                             PrintImportedBarcode(barcode_details);
                                             break;
                                         case BarcodeImportActions.SaveToBarcodeDatabase:
-                                            MireTo.DebugMessage("Import Barcodes: Saving Barcode Settings", MessageSeverity.StandardTrace);
+                                            MireTo.DebugMessage("Import Barcodes: Saving Barcode Settings", MessageSeverity.InfoDetail);
                                             SaveImportedBarcode(barcode_details);
                                             break;
                                         case BarcodeImportActions.SaveAsImage:
-                                            MireTo.DebugMessage("Import Barcodes: Saving Barcode Image", MessageSeverity.StandardTrace);
+                                            MireTo.DebugMessage("Import Barcodes: Saving Barcode Image", MessageSeverity.InfoDetail);
                                             SaveImportedBarcodeImage(barcode_details);
                                             break;
                                         case BarcodeImportActions.PrintQuickCoversheets:
-                                            MireTo.DebugMessage("Import Barcodes: Printing Coversheet", MessageSeverity.StandardTrace);
+                                            MireTo.DebugMessage("Import Barcodes: Printing Coversheet", MessageSeverity.InfoDetail);
                                             PrintQuickCoversheets(barcode_details, barcode_type.PreviewCoversheetBeforePrinting);
                                             break;
                                     }
@@ -268,7 +268,7 @@ namespace GalmeVik.Dialogs
 
                             if (count > 0 && import_type == BarcodeImportActions.SaveAsImage)
                             {
-                                MireTo.LogWarningAndShowUser($"{count.ToString()} Barcode image(s) saved to '{BarcodeUtil.PicturesPath(_context)}'", "", MessageSeverity.StandardTrace);
+                                MireTo.LogWarningAndShowUser($"{count.ToString()} Barcode image(s) saved to '{BarcodeUtil.PicturesPath(_context)}'", "", MessageSeverity.InfoDetail);
                             }
                         }
                     }
@@ -387,7 +387,7 @@ namespace GalmeVik.Dialogs
             }
             catch (Exception ex)
             {
-                MireTo.LogWarningAndShowUser("Get checksum error: " + ex.Message, "", MessageSeverity.StandardStatus);
+                MireTo.LogWarningAndShowUser("Get checksum error: " + ex.Message, "", MessageSeverity.InfoNormal);
 
                 return '\0';
             }
@@ -607,7 +607,7 @@ namespace GalmeVik.Dialogs
                     else
                     {
                         MireTo.DebugMessage($@"License server uri '{_context.Settings.LicenseServerUrl}' is invalid",
-                            MessageSeverity.Warning);
+                            MessageSeverity.WarnNormal);
                         uri = null;
                     }
                 }

@@ -7,6 +7,7 @@ using PriraTor.Collections.Extensions;
 using PriraTor.Models;
 using GalmeVik.Common;
 using GalmeVik.Recognition;
+using AppContext = GalmeVik.Common.AppContext;
 
 
 namespace GalmeVik.Dialogs
@@ -217,7 +218,7 @@ namespace GalmeVik.Dialogs
 				MireTo.LogWarningAndShowUser(
 					"Please select a barcode type to search for",
 					"No Barcode Type Selected",
-					MessageSeverity.Info);
+					MessageSeverity.InfoNormal);
 				return;
 			}
 			if (SpecifyTypes_RadioButton.Checked) {

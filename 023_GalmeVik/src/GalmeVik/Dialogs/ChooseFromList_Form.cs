@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GalmeVik.Common;
 using PriraTor.Collections.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {

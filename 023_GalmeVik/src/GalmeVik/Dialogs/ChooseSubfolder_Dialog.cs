@@ -8,6 +8,7 @@ using GalmeVik.Common;
 using GalmeVik.Settings;
 using PriraTor.Models;
 using PriraTor.Windows.WinForms.Controls;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {

@@ -9,9 +9,11 @@ using GalmeVik.Common;
 using GalmeVik.KFI;
 using GalmeVik.Settings;
 using PriraTor.Primitives.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
+    using Upload = PriraTor.Models.Upload;
     /// <summary>
     /// Prompts the User to enter a name to copy a Job to.  Optionally also copies the KFI referenced by the Job and the Upload referenced by the Job and/or KFI.
     /// </summary>
@@ -158,7 +160,7 @@ namespace GalmeVik.Dialogs
                         copied_kfi_name = CommonFunctions.SuggestNewName(copied_kfi_name, UserSettings.Kfis.Names);
                     }
                     MireTo.DebugMessage("Copying KFI '" + _sourceKfi.Name.NonNull() + "' to '" + copied_kfi_name + "'",
-                        MessageSeverity.Debug);
+                        MessageSeverity.InfoDetail);
 
                     // An empty name makes the copy fail before anything is added to settings.
                     if (string.IsNullOrEmpty(copied_kfi_name))
@@ -197,7 +199,7 @@ namespace GalmeVik.Dialogs
                         }
                         MireTo.DebugMessage(
                             $"Creating copy of Upload: '{_sourceUpload.Name.NonNull()}' (from the {(string.IsNullOrWhiteSpace(copied_job.UploadName) ? "KFI" : "Job")}) to '{copied_upload_name}'",
-                            MessageSeverity.Debug);
+                            MessageSeverity.InfoDetail);
 
                         if (string.IsNullOrEmpty(copied_upload_name))
                         {
@@ -240,12 +242,12 @@ namespace GalmeVik.Dialogs
                 if (System.IO.Directory.Exists(source_separator_folder))
                 {
                     MireTo.DebugMessage($"Copying custom separator pages from {source_separator_folder}.",
-                        MessageSeverity.Audit);
+                        MessageSeverity.InfoDetail);
                     Directory.CreateDirectory(destination_separator_folder);
                     foreach (var file_info in Directory.GetFiles(source_separator_folder).Select(f =>
                                  new FileInfo(f)))
                     {
-                        MireTo.DebugMessage($"Copying separator '{file_info.Name}'", MessageSeverity.Audit);
+                        MireTo.DebugMessage($"Copying separator '{file_info.Name}'", MessageSeverity.InfoDetail);
                         file_info.CopyTo(Path.Combine(destination_separator_folder, file_info.Name), true);
                     }
                 }
@@ -299,7 +301,7 @@ namespace GalmeVik.Dialogs
                 {
                     MireTo.LogWarningAndShowUser(
                         $"The Job Name '{NewJobName_TextBox.Text}' already exists. Please enter a different name.", "",
-                        MessageSeverity.Info);
+                        MessageSeverity.InfoNormal);
                     return false;
                 }
 

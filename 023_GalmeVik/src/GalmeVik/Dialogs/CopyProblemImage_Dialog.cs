@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {

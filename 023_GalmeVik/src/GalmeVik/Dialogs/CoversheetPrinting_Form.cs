@@ -96,13 +96,13 @@ namespace GalmeVik.Dialogs
 				ControlUtil.SuspendDrawing(Main_ImageXView);
 				FormUtil.SetWaitCursor(this);
 
-				MireTo.DebugMessage("Adding Barcode to Coversheet", MessageSeverity.Flow);
+				MireTo.DebugMessage("Adding Barcode to Coversheet", MessageSeverity.InfoDetail);
 				var current_barcode = _context.Settings.UserSettings.Barcodes[Barcodes_ComboBox.Text];
 				// Profiles with no value are skipped silently and are never recorded in
 				// _addedBarcodes.
 				if (string.IsNullOrEmpty(current_barcode.BarcodeValue))
 				{
-					MireTo.DebugMessage("Skipping add barcode, a valid value is required", MessageSeverity.Flow);
+					MireTo.DebugMessage("Skipping add barcode, a valid value is required", MessageSeverity.InfoDetail);
 					return;
 				}
 
@@ -136,7 +136,7 @@ namespace GalmeVik.Dialogs
 
 			try
 			{
-				MireTo.DebugMessage("Creating barcode image for profile: " + current_barcode.Name, MessageSeverity.Detailed);
+				MireTo.DebugMessage("Creating barcode image for profile: " + current_barcode.Name, MessageSeverity.InfoDetail);
 				stepsSuccessful = CreateBarcode(current_barcode, out barcode_hdib, out error_message);
 
 				if (stepsSuccessful)
@@ -162,7 +162,7 @@ namespace GalmeVik.Dialogs
 					//check that the barcode wont be printed off the page
 					if (rect.Bottom <= ii_coversheet.ImageHeight - vertical_space)
 					{
-						MireTo.DebugMessage("Attaching barcode image", MessageSeverity.Flow);
+						MireTo.DebugMessage("Attaching barcode image", MessageSeverity.InfoDetail);
 						using (var proc = new Processor(ImagXpress_Control, Main_ImageXView.Image))
 						{
 							proc.SetArea(rect);
@@ -251,7 +251,7 @@ namespace GalmeVik.Dialogs
 				while (_isPrinting)
 				{
 					Task.Delay(100).Wait();
-					MireTo.DebugMessage("Print: Getting printing parameters", MessageSeverity.Flow);
+					MireTo.DebugMessage("Print: Getting printing parameters", MessageSeverity.InfoDetail);
 					// A dialog is shown on every manual print. Without one, a printer is only
 					// picked when none is held yet.
 					if (_printer == null || show_dialog)
@@ -269,7 +269,7 @@ namespace GalmeVik.Dialogs
 						_printer.Collate = false;
 						using (var job = new PrintJob(_printer, string.Format("{0} Barcode Coversheet", ApplicationInstance.ApplicationName)))
 						{
-							MireTo.DebugMessage("Print: Printing page(s)", MessageSeverity.Flow);
+							MireTo.DebugMessage("Print: Printing page(s)", MessageSeverity.InfoDetail);
 							PrintUtil.PrintPageDIB(job, Main_ImageXView.Image.ToHdib(false));
 							job.Finish();
 						}
@@ -293,13 +293,13 @@ namespace GalmeVik.Dialogs
 				if (File.Exists(PathUtil.Combine(BarcodeUtil.PicturesPath(_context), DEFAULT_COVERSHEET_NAME)))
 				{
 					_addedBarcodes = new PriraTor.Models.Barcode[0];
-					MireTo.DebugMessage("Using default Coversheet", MessageSeverity.Flow);
+					MireTo.DebugMessage("Using default Coversheet", MessageSeverity.InfoDetail);
 					Main_ImageXView.Image = ImageX.FromFile(ImagXpress_Control, PathUtil.Combine(BarcodeUtil.PicturesPath(_context), DEFAULT_COVERSHEET_NAME));
 				}
 				else
 				{
 					MireTo.LogWarningAndShowUser(string.Format("Coversheet file not found. (Search failed for file at: {0})",
-						PathUtil.Combine(BarcodeUtil.PicturesPath(_context), DEFAULT_COVERSHEET_NAME)), "", MessageSeverity.Warning);
+						PathUtil.Combine(BarcodeUtil.PicturesPath(_context), DEFAULT_COVERSHEET_NAME)), "", MessageSeverity.WarnNormal);
 					// This throw only routes to the catch below for logging. Callers never see it,
 					// and the view keeps its previous image.
 					throw new ArgumentException();
@@ -315,13 +315,13 @@ namespace GalmeVik.Dialogs
 		{
 			try
 			{
-				MireTo.DebugMessage(string.Format("Setting printer to {0}", printer_name), MessageSeverity.Flow);
+				MireTo.DebugMessage(string.Format("Setting printer to {0}", printer_name), MessageSeverity.InfoDetail);
 				// If the named printer is not found, _printer.Name below throws. The catch then
 				// logs it, and no copies are printed.
 				_printer = Drarivan.PrintProSdk.Printer.SelectPrinter(PrintPro_Control, printer_name);
-				MireTo.DebugMessage(string.Format("Printer set to {0}", _printer.Name), MessageSeverity.Flow);
+				MireTo.DebugMessage(string.Format("Printer set to {0}", _printer.Name), MessageSeverity.InfoDetail);
 
-				MireTo.DebugMessage("Quick Print: Printing", MessageSeverity.Flow);
+				MireTo.DebugMessage("Quick Print: Printing", MessageSeverity.InfoDetail);
 				for (int i = 0; i < copies; i++)
 				{
 					// With i > 1 the pause comes only before the third and later copies. Copies 0
@@ -422,7 +422,7 @@ namespace GalmeVik.Dialogs
 				// needed.
 				_printer = Drarivan.PrintProSdk.Printer.SelectPrinter(PrintPro_Control);
 				if (_printer == null)
-					MireTo.LogWarningAndShowUser("No printer detected.", severity: MessageSeverity.Debug);
+					MireTo.LogWarningAndShowUser("No printer detected.", severity: MessageSeverity.InfoDetail);
 				var default_coversheet = PathUtil.Combine(AppFolderPaths.Pictures(_context), DEFAULT_COVERSHEET_NAME);
 				// The shipped template is copied only when the user copy is absent, so an edited
 				// template is never overwritten.
@@ -481,7 +481,7 @@ namespace GalmeVik.Dialogs
 			// closed before the view itself is disposed.
 			if (disposing && (components != null))
 			{
-				MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.Detailed);
+				MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.InfoDetail);
 				ImageUtil.CloseCurrentImage(Main_ImageXView);
 				Main_ImageXView.Dispose();
 				PrintPro_Control.Dispose();

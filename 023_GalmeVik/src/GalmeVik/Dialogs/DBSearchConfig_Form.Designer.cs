@@ -6,6 +6,7 @@ using GalmeVik.Properties;
 
 namespace GalmeVik.Dialogs
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
   public partial class DBSearchConfig_Form
   {
     private IContainer components;

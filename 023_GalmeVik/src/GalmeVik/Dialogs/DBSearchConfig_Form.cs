@@ -8,9 +8,11 @@ using GalmeVik.Common;
 using GalmeVik.KFI;
 using PriraTor.Windows.Native;
 using static GalmeVik.Common.CommonFunctions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
     public partial class DBSearchConfig_Form : OIForm
     {
         #region Constructor
@@ -88,7 +90,7 @@ namespace GalmeVik.Dialogs
                 return;
             }
 
-            MireTo.DebugMessage( "Opening DB Search Form", MessageSeverity.Debug );
+            MireTo.DebugMessage( "Opening DB Search Form", MessageSeverity.InfoDetail );
 
             using ( new TransparentWindowEffect( this.Handle ) )
             {
@@ -108,7 +110,7 @@ namespace GalmeVik.Dialogs
                 }
             }
 
-            MireTo.DebugMessage( title, MessageSeverity.Debug );
+            MireTo.DebugMessage( title, MessageSeverity.InfoDetail );
         }
 
         private void Print_Button_Click( object sender, EventArgs e )
@@ -242,7 +244,7 @@ namespace GalmeVik.Dialogs
                     return return_val;
                 }
 
-                MireTo.DebugMessage( "Unable to retrieve column info using supplied table/view name.", MessageSeverity.Warning );
+                MireTo.DebugMessage( "Unable to retrieve column info using supplied table/view name.", MessageSeverity.WarnNormal );
                 return_val = false;
             }
             catch ( Exception e )
@@ -362,7 +364,7 @@ namespace GalmeVik.Dialogs
         {
             if ( ArrayUtil.Length( sorted_column_names ) == 0 )
             {
-                MireTo.DebugMessage( "Custom sorting list does not exist. Using default sorting.", MessageSeverity.Debug );
+                MireTo.DebugMessage( "Custom sorting list does not exist. Using default sorting.", MessageSeverity.InfoDetail );
                 return unsorted_columns;
             }
 
@@ -375,7 +377,7 @@ namespace GalmeVik.Dialogs
             var sorted_columns = new DbColumnInfo[ 0 ];
             var name_match_error_displayed = false;
 
-            MireTo.DebugMessage( "Applying custom sorting.", MessageSeverity.Debug );
+            MireTo.DebugMessage( "Applying custom sorting.", MessageSeverity.InfoDetail );
 
             foreach ( var column_name in sorted_column_names )
             {
@@ -391,7 +393,7 @@ namespace GalmeVik.Dialogs
                     // produces one message.
                     if ( !name_match_error_displayed )
                     {
-                        MireTo.LogWarningAndShowUser( "One or more of the previous sorted column names could not be matched.", "", MessageSeverity.Warning );
+                        MireTo.LogWarningAndShowUser( "One or more of the previous sorted column names could not be matched.", "", MessageSeverity.WarnNormal );
                         name_match_error_displayed = true;
                     }
                 }
@@ -481,7 +483,7 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                MireTo.DebugMessage( "Saving Settings", MessageSeverity.Debug );
+                MireTo.DebugMessage( "Saving Settings", MessageSeverity.InfoDetail );
 
                 ExtractSettingsFromForm();
 
@@ -548,13 +550,13 @@ namespace GalmeVik.Dialogs
                             valid = true;
                         }
                         else
-                            MireTo.LogWarningAndShowUser( "Please select at least 1 column to return.", "", MessageSeverity.Information );
+                            MireTo.LogWarningAndShowUser( "Please select at least 1 column to return.", "", MessageSeverity.InfoNormal );
                     }
                     else
-                        MireTo.LogWarningAndShowUser( "Please select at least 1 column to display.", "", MessageSeverity.Information );
+                        MireTo.LogWarningAndShowUser( "Please select at least 1 column to display.", "", MessageSeverity.InfoNormal );
                 }
                 else
-                    MireTo.LogWarningAndShowUser( "Please select at least 1 column to search on.", "", MessageSeverity.Information );
+                    MireTo.LogWarningAndShowUser( "Please select at least 1 column to search on.", "", MessageSeverity.InfoNormal );
 
                 return valid;
             }

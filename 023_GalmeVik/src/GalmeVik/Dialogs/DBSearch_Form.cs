@@ -70,7 +70,7 @@ namespace GalmeVik.Dialogs
         private void Results_DataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             MireTo.DebugMessage($"A Data Error at row {e.RowIndex} & column {e.ColumnIndex}: {e.Exception.Message}",
-                MessageSeverity.Error);
+                MessageSeverity.ErrorSevere);
         }
 
         private void Results_DataGridView_DoubleClick(object sender, EventArgs e)
@@ -155,7 +155,7 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                MireTo.DebugMessage("Setting up DB Search form", MessageSeverity.Everything);
+                MireTo.DebugMessage("Setting up DB Search form", MessageSeverity.InfoDetail);
                 Text = _searchSettings.SearchTitle.NonNull();
 
                 Selection_Label.Text = "";
@@ -218,7 +218,7 @@ namespace GalmeVik.Dialogs
             else
             {
                 this.UpdateWarningLabel("Invalid search criteria");
-                MireTo.DebugMessage(string.Format("Invalid Search Criteria: {0}", fn), MessageSeverity.Normal);
+                MireTo.DebugMessage(string.Format("Invalid Search Criteria: {0}", fn), MessageSeverity.InfoNormal);
             }
         }
 
@@ -381,7 +381,7 @@ namespace GalmeVik.Dialogs
             }
             string sQLStatement = this.BuildSQLStatement(command_builder, database_connection, table_name, this._searchSettings.MaxRows, this._searchSettings.DateDelimiter.NonNull());
             sQLStatement = this.ReplacePlaceholders(sQLStatement, true);
-            MireTo.DebugMessage("Search statement: " + sQLStatement, MessageSeverity.Informational);
+            MireTo.DebugMessage("Search statement: " + sQLStatement, MessageSeverity.InfoNormal);
             return sQLStatement;
         }
 
@@ -411,7 +411,7 @@ namespace GalmeVik.Dialogs
                 List<DbColumnInfo> columnsToSelect = this._searchSettings.ColumnsToSelect();
                 if (columnsToSelect.Count == 0)
                 {
-                    MireTo.LogWarningAndShowUser("No column names have beed defined.", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser("No column names have beed defined.", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                     return "";
                 }
                 String selectedColumns = String.Join(", ", columnsToSelect.Select(c => DatabaseFunctions.FormatSqlObjectName(command_builder, database_connection, c.Name)));
@@ -437,7 +437,7 @@ namespace GalmeVik.Dialogs
                 string criteria_text = CommonFunctions.ObjectToNonNullString(row.Cells[2].Value);
                 if (this._editMode && RegexUtil.IsMatch(criteria_text, @"<<.+>>", RegexOptions.IgnoreCase))
                 {
-                    MireTo.LogWarningAndShowUser("Unable to test with a placeholder value in the SQL statement.\nTemporarily replace it with a real value and test, \nthen if that works put your placeholder back into the SQL statement.", "", MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser("Unable to test with a placeholder value in the SQL statement.\nTemporarily replace it with a real value and test, \nthen if that works put your placeholder back into the SQL statement.", "", MessageSeverity.WarnNormal);
                     flag = false;
                 }
                 else
@@ -541,7 +541,7 @@ namespace GalmeVik.Dialogs
         {
             this._searchSettings = this._defaultSettings.Clone();
             List<DbColumnInfo> columnsToSearch = this._searchSettings.ColumnsToSearch();
-            MireTo.DebugMessage("Resetting Grid", MessageSeverity.Everything);
+            MireTo.DebugMessage("Resetting Grid", MessageSeverity.InfoDetail);
             this.Search_DataGridView.AllowUserToAddRows = false;
             this.Search_DataGridView.Columns.Clear();
             this.Search_DataGridView.Rows.Clear();
@@ -670,7 +670,7 @@ namespace GalmeVik.Dialogs
                     {
                         if (this.IsResultGridViewRowSelected(row))
                         {
-                            MireTo.DebugMessage($"Selected row: {row.Index}", MessageSeverity.Everything);
+                            MireTo.DebugMessage($"Selected row: {row.Index}", MessageSeverity.InfoDetail);
                             table2.Rows.Add(((DataRowView)row.DataBoundItem).Row.ItemArray);
                         }
                     }

@@ -14,6 +14,7 @@ using System.Data.OleDb;
 
 namespace GalmeVik.Dialogs
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
     public partial class DbQueryConfig_Form : OIForm
     {
         /// <summary>
@@ -213,7 +214,7 @@ namespace GalmeVik.Dialogs
 
                         if (database_connection == null)
                         {
-                            SetSqlResultsText("Lookups Load Failed", MessageSeverity.Error);
+                            SetSqlResultsText("Lookups Load Failed", MessageSeverity.ErrorSevere);
                             return;
                         }
                     }
@@ -229,7 +230,7 @@ namespace GalmeVik.Dialogs
 
                         if (database_connection == null)
                         {
-                            SetSqlResultsText($"Connection Failed: {error_message}", MessageSeverity.Error);
+                            SetSqlResultsText($"Connection Failed: {error_message}", MessageSeverity.ErrorSevere);
                             return;
                         }
                     }
@@ -243,11 +244,11 @@ namespace GalmeVik.Dialogs
 
                         if (result.Succeeded)
                         {
-                            SetSqlResultsText("Insert Succeeded.", MessageSeverity.Information);
+                            SetSqlResultsText("Insert Succeeded.", MessageSeverity.InfoNormal);
                         }
                         else
                         {
-                            SetSqlResultsText($"Insert Failed: {result.ErrorMessage}", MessageSeverity.Error);
+                            SetSqlResultsText($"Insert Failed: {result.ErrorMessage}", MessageSeverity.ErrorSevere);
                         }
                         return;
                     }
@@ -259,7 +260,7 @@ namespace GalmeVik.Dialogs
                         MireTo.LogWarningAndShowUser("Unable to test with a placeholder value in the SQL statement." +
                                             "\nTemporarily replace it with a real value and test, " + "\nthen if that works put your placeholder back into the SQL statement." +
                                             "\n\n" +
-                                            test_sql_statement, ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                                            test_sql_statement, ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                         return;
                     }
 
@@ -272,21 +273,21 @@ namespace GalmeVik.Dialogs
                         if (Results_DataGridView.RowCount == 0)
                         {
                             MessageBox.Show("Your SQL Query failed to return any rows.");
-                            MireTo.DebugMessage("SQL Query did not return any results", MessageSeverity.Error);
+                            MireTo.DebugMessage("SQL Query did not return any results", MessageSeverity.ErrorSevere);
                         }
                         else
                         {
-                            SetSqlResultsText("Query Succeeded.", MessageSeverity.Information);
+                            SetSqlResultsText("Query Succeeded.", MessageSeverity.InfoNormal);
                         }
                     }
                     else
                     {
-                        SetSqlResultsText($"Query Failed: {error_msg}", MessageSeverity.Error);
+                        SetSqlResultsText($"Query Failed: {error_msg}", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please specify a SQL statement. Then try again.", ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please specify a SQL statement. Then try again.", ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                 }
             }
             catch (Exception ex)

@@ -36,7 +36,7 @@ namespace GalmeVik.Dialogs
             // it is set, nothing is shown and Cancel is returned.
             if (!_showingModalForm)
             {
-                MireTo.DebugMessage("Showing KFI Field Form", MessageSeverity.Debug);
+                MireTo.DebugMessage("Showing KFI Field Form", MessageSeverity.InfoDetail);
                 _showingModalForm = true;
 
                 // Fade into the opacity level while this form is open.
@@ -58,7 +58,7 @@ namespace GalmeVik.Dialogs
                 _showingModalForm = false;
             }
 
-            MireTo.DebugMessage(string.Format("KFI Field Result: {0}", result), MessageSeverity.Debug);
+            MireTo.DebugMessage(string.Format("KFI Field Result: {0}", result), MessageSeverity.InfoDetail);
 
             return result;
         }
@@ -164,7 +164,7 @@ namespace GalmeVik.Dialogs
                         break;
                     case TemplateMode_Enum.Grid_Mode:
                         Zone_Label.ForeColor = System.Drawing.Color.DarkOrange;
-                        MireTo.DebugMessage("TODO: Add Grid Code", MessageSeverity.Always);
+                        MireTo.DebugMessage("TODO: Add Grid Code", MessageSeverity.InfoNormal);
                         Defaults_Button.Enabled = false;
                         ObjectType_ComboBox.Text = TEMPLATE_MODE_GRID;
                         break;
@@ -269,7 +269,7 @@ namespace GalmeVik.Dialogs
                     return "R";
             }
 
-            MireTo.DebugMessage(string.Format("ZoneTypeToString - Invalid zone type: {0}", Enum.GetName(typeof(TemplateMode_Enum), mode_type)), MessageSeverity.Warning);
+            MireTo.DebugMessage(string.Format("ZoneTypeToString - Invalid zone type: {0}", Enum.GetName(typeof(TemplateMode_Enum), mode_type)), MessageSeverity.WarnNormal);
 
             return "";
         }
@@ -527,7 +527,7 @@ namespace GalmeVik.Dialogs
                     case TemplateConfigurationTypes.KFI_Type:
                         if (_kfi.Name == UserSettings.TemplatePreviousName)
                         {
-                            MireTo.DebugMessage("Applying Current User Settings", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Applying Current User Settings", MessageSeverity.InfoDetail);
 
                             // Select the current template mode.
                             FormUtil.SafeComboBoxTextSelect(ObjectType_ComboBox, UserSettings.TemplatePreviousZoneType);
@@ -539,7 +539,7 @@ namespace GalmeVik.Dialogs
                         }
                         break;
                     case TemplateConfigurationTypes.KFI_Field_Type:
-                        MireTo.DebugMessage("Setting Up Field Viewer", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting Up Field Viewer", MessageSeverity.InfoDetail);
 
                         // -1 marks a field with no saved viewer position.
                         if (_kfiField.ViewerPositionX > -1 && _kfiField.ViewerPositionY > -1)
@@ -575,7 +575,7 @@ namespace GalmeVik.Dialogs
                 switch (_configurationType)
                 {
                     case TemplateConfigurationTypes.KFI_Type:
-                        MireTo.DebugMessage("Saving Current User Settings", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Saving Current User Settings", MessageSeverity.InfoDetail);
 
                         UserSettings.TemplatePreviousName = _kfi.Name;
                         UserSettings.TemplatePreviousZoneType = ObjectType_ComboBox.Text;
@@ -584,7 +584,7 @@ namespace GalmeVik.Dialogs
                         UserSettings.TemplatePreviousLocationY = Main_ImageXView.ScrollPosition.Y;
                         break;
                     case TemplateConfigurationTypes.KFI_Field_Type:
-                        MireTo.DebugMessage("Saving Current User Settings", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Saving Current User Settings", MessageSeverity.InfoDetail);
 
                         _kfiField.ViewerPreviousZoom = Main_ImageXView.ZoomFactor;
                         _kfiField.ViewerPositionX = Main_ImageXView.ScrollPosition.X;
@@ -653,12 +653,12 @@ namespace GalmeVik.Dialogs
             if (zone_that_has_max_fill != -1)
             {
                 // The log shows a one-based zone number to match the zone keys.
-                MireTo.DebugMessage(string.Format("Setting Group Correct Value = {0} (the hit value for zone {1})", _kfi.Fields[zone_that_has_max_fill].HitValue, zone_that_has_max_fill + 1), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Setting Group Correct Value = {0} (the hit value for zone {1})", _kfi.Fields[zone_that_has_max_fill].HitValue, zone_that_has_max_fill + 1), MessageSeverity.InfoDetail);
                 _kfi.OmrGroups[current_group_index].ExpectedGroupAnswer = _kfi.Fields[zone_that_has_max_fill].HitValue;
                 return true;
             }
 
-            MireTo.DebugMessage("Unable to detect which zone in the group has the highest % of black fill. Unable to set the correct answer value.", MessageSeverity.Warning);
+            MireTo.DebugMessage("Unable to detect which zone in the group has the highest % of black fill. Unable to set the correct answer value.", MessageSeverity.WarnNormal);
             return false;
         }
         /// <summary>
@@ -709,7 +709,7 @@ namespace GalmeVik.Dialogs
 
             try
             {
-                MireTo.DebugMessage("Saving Template Image changes", MessageSeverity.Debug);
+                MireTo.DebugMessage("Saving Template Image changes", MessageSeverity.InfoDetail);
 
                 if (!string.IsNullOrEmpty(_imageFilePath))
                 {
@@ -717,7 +717,7 @@ namespace GalmeVik.Dialogs
                     if (Main_ImageXView.Image.PageCount == 1)
                     {
                         Main_ImageXView.Image.Save(_imageFilePath);
-                        MireTo.DebugMessage("Saving Page Zones", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Saving Page Zones", MessageSeverity.InfoDetail);
                         SettingsUtil.SerialiseAndSaveAppSettings(_context);
                     }
                     else
@@ -745,7 +745,7 @@ namespace GalmeVik.Dialogs
 
                             if (FileSystemUtil.MoveFileOver(temp_file, _imageFilePath))
                             {
-                                MireTo.DebugMessage("Saving Page Zones", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Saving Page Zones", MessageSeverity.InfoDetail);
                                 SettingsUtil.SerialiseAndSaveAppSettings(_context);
                             }
                             else
@@ -769,7 +769,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage("No Image File Path Found", MessageSeverity.Error);
+                    MireTo.DebugMessage("No Image File Path Found", MessageSeverity.ErrorSevere);
                 }
             }
             catch (Exception ex)

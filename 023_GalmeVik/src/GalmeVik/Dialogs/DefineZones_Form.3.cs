@@ -540,7 +540,7 @@ namespace GalmeVik.Dialogs
 
                         // Confidence is reported in hundredths, so dividing by 100 gives a
                         // fraction for percent formatting. Example: 85 is shown as 85.00%.
-                        MireTo.DebugMessage($"Deskew Operation {(deskew_success ? "Succeeded" : "Failed")} (Confidence: {confidence / 100.0:0.00%} Rotation Angle: {angle:0.00})", deskew_success ? MessageSeverity.Information : MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Deskew Operation {(deskew_success ? "Succeeded" : "Failed")} (Confidence: {confidence / 100.0:0.00%} Rotation Angle: {angle:0.00})", deskew_success ? MessageSeverity.InfoNormal : MessageSeverity.WarnNormal);
                     }
 
                     // The processor's image is handed back to the viewer even if loading into the
@@ -559,11 +559,11 @@ namespace GalmeVik.Dialogs
                 if ((int) ix_ex.Result == 1007)
                 {
                     MireTo.LogWarningAndShowUser("Unable to Deskew image due to memory limitations or missing image.", "Deskew Failed");
-                    MireTo.DebugMessage($"Error in DeskewImage: {ix_ex.Message}", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Error in DeskewImage: {ix_ex.Message}", MessageSeverity.ErrorSevere);
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Error in DeskewImage: {ix_ex.Message}", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Error in DeskewImage: {ix_ex.Message}", MessageSeverity.WarnNormal);
                 }
             }
             catch (Exception ex)

@@ -151,8 +151,8 @@ namespace GalmeVik.Dialogs
 					}
 					catch (Exception ex)
 					{
-						MireTo.DebugMessage("Simple Rotation failed, trying Advanced rotation.", MessageSeverity.Warning);
-						MireTo.DebugMessage(string.Format("Rotation Error: {0}.", ex.Message), MessageSeverity.Error);
+						MireTo.DebugMessage("Simple Rotation failed, trying Advanced rotation.", MessageSeverity.WarnNormal);
+						MireTo.DebugMessage(string.Format("Rotation Error: {0}.", ex.Message), MessageSeverity.ErrorSevere);
 						LoadImageToViewer(rotation);
 					}
 
@@ -251,7 +251,7 @@ namespace GalmeVik.Dialogs
 							current_page_only = false;
 							break;
 						default:
-							MireTo.DebugMessage("Adjust OMR Zones cancelled by user", MessageSeverity.Warning);
+							MireTo.DebugMessage("Adjust OMR Zones cancelled by user", MessageSeverity.WarnNormal);
 							return;
 					}
 				}
@@ -470,7 +470,7 @@ namespace GalmeVik.Dialogs
 			{
 				int rego_match_score = 0;
 
-				MireTo.DebugMessage("Showing KFI Rego Point Form", MessageSeverity.Warning);
+				MireTo.DebugMessage("Showing KFI Rego Point Form", MessageSeverity.WarnNormal);
 
 				// Create the Rego Point Zone, initially with the default search area
 				ImageUtil.CloseCurrentImage(Main_ImageXView);
@@ -495,7 +495,7 @@ namespace GalmeVik.Dialogs
 				else
 				{
 					kfi_page.RegistrationPoints.Remove(new_rego_point);
-					MireTo.DebugMessage("Registration point creation has been cancelled", MessageSeverity.Information);
+					MireTo.DebugMessage("Registration point creation has been cancelled", MessageSeverity.InfoNormal);
 				}
 
 				Point new_scroll_position = Main_ImageXView.ScrollPosition;
@@ -507,7 +507,7 @@ namespace GalmeVik.Dialogs
 
 		private void ConfigureNewOmitZone(int element_index)
 		{
-			MireTo.DebugMessage("Adding Omit Zone", MessageSeverity.Warning);
+			MireTo.DebugMessage("Adding Omit Zone", MessageSeverity.WarnNormal);
 
 			RectangleTool new_rect = (RectangleTool)CurrentLayer.Elements[element_index];
 			new_rect.PenColor = OMIT_COLOUR;
@@ -538,7 +538,7 @@ namespace GalmeVik.Dialogs
             {
 				using (ImageProcessor_Class image_processor = new ImageProcessor_Class(ImagXpress_Control))
 				{
-					MireTo.DebugMessage("Loading image for OMR box detection", MessageSeverity.Warning);
+					MireTo.DebugMessage("Loading image for OMR box detection", MessageSeverity.WarnNormal);
 					if (image_processor.LoadImage(CurrentImagePath, _pageNumber))
 					{
 						ImageLineRemovalOptions line_removal_options = default(ImageLineRemovalOptions);
@@ -554,7 +554,7 @@ namespace GalmeVik.Dialogs
 
 						using (DocumentKfiPage document_page = new DocumentKfiPage(-1))
 						{
-							MireTo.DebugMessage("Enhancing image for detection", MessageSeverity.Warning);
+							MireTo.DebugMessage("Enhancing image for detection", MessageSeverity.WarnNormal);
 							// Omit zones are applied before binarising so that content inside them
 							// is not detected as boxes.
 							FieldImageUtil.ApplyTemplateOmitZones(image_processor, _kfi, page_number, zone_rectangle, document_page, false);
@@ -563,7 +563,7 @@ namespace GalmeVik.Dialogs
 						image_processor.RemoveLinesFromImage(line_removal_options);
 
 						image_processor.TransferTo(ref image);
-						MireTo.DebugMessage("Starting FindOmrBoxesUsingIcr", MessageSeverity.Warning);
+						MireTo.DebugMessage("Starting FindOmrBoxesUsingIcr", MessageSeverity.WarnNormal);
 						omr_boxes = OmrRecognition.FindOmrBoxes(image.ToHdib(true), zone_rectangle);
 					}
 				} 
@@ -660,7 +660,7 @@ namespace GalmeVik.Dialogs
 			}
 			else
 			{
-	        	MireTo.DebugMessage("Showing Define OMR Group Zones form", MessageSeverity.Warning);
+	        	MireTo.DebugMessage("Showing Define OMR Group Zones form", MessageSeverity.WarnNormal);
 				DialogResult result = DialogResult.Cancel;
 
 				int group_rows = 0;
@@ -671,7 +671,7 @@ namespace GalmeVik.Dialogs
 				{
 					result = form.ShowDefineOMRGroupZonesForm(_context, _kfi, this, out group_rows, out group_columns, out auto_detect_boundaries);
 				}
-				MireTo.DebugMessage("Closed Define OMR Group Zones form", MessageSeverity.Warning);
+				MireTo.DebugMessage("Closed Define OMR Group Zones form", MessageSeverity.WarnNormal);
 
 				UpdateDimensionsLabel("Creating OMR Zones...", Color.Black, clear_width: false);
 

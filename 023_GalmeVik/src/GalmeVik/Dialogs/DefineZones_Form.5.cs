@@ -526,12 +526,12 @@ namespace GalmeVik.Dialogs
             new_omr_field.ZoneOmrBorderPercentage = zone_omr_border_percentage;
 
             // Apply the changes
-            MireTo.DebugMessage("Adding new Field", MessageSeverity.Debug);
+            MireTo.DebugMessage("Adding new Field", MessageSeverity.InfoDetail);
             InsertFieldOnPage(new_omr_field);
 
             new_omr_field.Name = $"Field {new_omr_field.Index + 1}";
 
-            MireTo.DebugMessage($"Drawing Field {new_omr_field.Index}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Drawing Field {new_omr_field.Index}", MessageSeverity.InfoDetail);
 
             Main_ImageXView.Visible = false;
             // Shifts the keys of existing data overlays from this index on, so they still match
@@ -549,7 +549,7 @@ namespace GalmeVik.Dialogs
             rect.BackStyle = BackStyle.NxTransparent;
             rect.PenColor = DATA_COLOUR;
 
-            MireTo.DebugMessage($"Finished Drawing Field {new_omr_field.Index}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Finished Drawing Field {new_omr_field.Index}", MessageSeverity.InfoDetail);
 
             Main_ImageXView.Visible = true;
 
@@ -614,7 +614,7 @@ namespace GalmeVik.Dialogs
             }
             else
             {
-                MireTo.DebugMessage("Invalid Field Index", MessageSeverity.Error);
+                MireTo.DebugMessage("Invalid Field Index", MessageSeverity.ErrorSevere);
                 form_return_code = false;
             }
 
@@ -632,7 +632,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage("Field Creation Cancelled", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Field Creation Cancelled", MessageSeverity.InfoDetail);
                     DeleteKFIZone(current_element, true);
                 }
             }
@@ -646,7 +646,7 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                MireTo.DebugMessage("Adding new field", MessageSeverity.Debug);
+                MireTo.DebugMessage("Adding new field", MessageSeverity.InfoDetail);
 
                 var field = _kfi.FieldDefaults.DeepClone();
                 field.Name = field_name;
@@ -712,7 +712,7 @@ namespace GalmeVik.Dialogs
             try
             {
                 Cursor = Cursors.WaitCursor;
-                MireTo.DebugMessage("Redrawing Zones", MessageSeverity.Debug);
+                MireTo.DebugMessage("Redrawing Zones", MessageSeverity.InfoDetail);
                 SuspendDrawing(null);
                 CurrentLayer.Visible = false;
 
@@ -859,7 +859,7 @@ namespace GalmeVik.Dialogs
             var fields_on_page = GetFieldsFromPage(_pageNumber);
             var valid_fields = fields_on_page.Where(f => IsValidDataZone(f)).ToList();
 
-            MireTo.DebugMessage($"Valid Fields: {valid_fields.Count}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Valid Fields: {valid_fields.Count}", MessageSeverity.InfoDetail);
             foreach (var field in valid_fields)
             {
                 var key = $"Z{field.Index + 1}";
@@ -948,7 +948,7 @@ namespace GalmeVik.Dialogs
             {
                 foreach (var (item, index) in indices_to_delete.Select(f => (f, template_page.RegistrationPoints.IndexOf(f))).ToList())
                 {
-                    MireTo.DebugMessage($"Deleting registration point {index + 1}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Deleting registration point {index + 1}", MessageSeverity.InfoDetail);
                     template_page.RegistrationPoints.Remove(item);
                 }
             }

@@ -230,7 +230,7 @@ namespace GalmeVik.Dialogs
             }
             else
             {
-                MireTo.DebugMessage("Source element " + sourceKey + " is not a data zone", MessageSeverity.Warn);
+                MireTo.DebugMessage("Source element " + sourceKey + " is not a data zone", MessageSeverity.WarnNormal);
                 return;
             }
 
@@ -243,7 +243,7 @@ namespace GalmeVik.Dialogs
             }
             else
             {
-                MireTo.DebugMessage("Source element " + targetKey + " is not a data zone", MessageSeverity.Warn);
+                MireTo.DebugMessage("Source element " + targetKey + " is not a data zone", MessageSeverity.WarnNormal);
                 return;
             }
 
@@ -293,7 +293,7 @@ namespace GalmeVik.Dialogs
                     //reposition field items and their references
                     if (!_kfi.ReorderFieldsAndUpdateReferences(reorderedList))
                     {
-                        MireTo.LogWarningAndShowUser("Re-ordering the fields has broken a zone relationship", "", MessageSeverity.Warn);
+                        MireTo.LogWarningAndShowUser("Re-ordering the fields has broken a zone relationship", "", MessageSeverity.WarnNormal);
                     }
                     RedrawZones(_currentTemplateMode, true);
                     break;
@@ -305,7 +305,7 @@ namespace GalmeVik.Dialogs
                     reorderedGroupList.InsertRange(groupInsertionIndex, _reorderArray);
                     if (!_kfi.ReorderGroupsAndUpdateReferences(reorderedGroupList))
                     {
-                        MireTo.LogWarningAndShowUser("Re-ordering the groups has broken a zone relationship", "", MessageSeverity.Warn);
+                        MireTo.LogWarningAndShowUser("Re-ordering the groups has broken a zone relationship", "", MessageSeverity.WarnNormal);
                     }
                     RedrawZones(_currentTemplateMode, true);
                     break;

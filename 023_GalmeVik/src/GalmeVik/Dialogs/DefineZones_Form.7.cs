@@ -66,7 +66,7 @@ namespace GalmeVik.Dialogs
 
                     if (_dataFieldsOnPage > 0)
                     {
-                        MireTo.LogWarningAndShowUser("Please click on all fields in the order you want them to be re-numbered", "Click to Re-order", MessageSeverity.Information);
+                        MireTo.LogWarningAndShowUser("Please click on all fields in the order you want them to be re-numbered", "Click to Re-order", MessageSeverity.InfoNormal);
                         _reorderArray.Clear();
                     }
                 }
@@ -75,7 +75,7 @@ namespace GalmeVik.Dialogs
                     _groupsOnPage = GetGroupsFromPage(_pageNumber).Count;
                     if (_groupsOnPage > 0)
                     {
-                        MireTo.LogWarningAndShowUser("Please click on all groups in the order you want them to be re-numbered", "Click to Re-order", MessageSeverity.Information);
+                        MireTo.LogWarningAndShowUser("Please click on all groups in the order you want them to be re-numbered", "Click to Re-order", MessageSeverity.InfoNormal);
 
                     }
                 }
@@ -332,7 +332,7 @@ namespace GalmeVik.Dialogs
             }
             else
             {
-                MireTo.LogWarningAndShowUser("No zones selected for duplication.", "No zones selected", MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("No zones selected for duplication.", "No zones selected", MessageSeverity.WarnNormal);
             }
         }
 
@@ -362,7 +362,7 @@ namespace GalmeVik.Dialogs
 
                     _zone_types = DuplicationZoneTypes.None;
 
-                    MireTo.DebugMessage($"Last 'Copy From' page: {_lastCopyFromPage}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Last 'Copy From' page: {_lastCopyFromPage}", MessageSeverity.InfoDetail);
                     if (_lastCopyFromPage > -1)
                     {
                         copy_from = _lastCopyFromPage;
@@ -437,7 +437,7 @@ namespace GalmeVik.Dialogs
                             {
                                 if (copy_to > _kfi.TemplatePages.Count)
                                 {
-                                    MireTo.LogWarningAndShowUser("The page number specified does not exist in the target template", "", MessageSeverity.Error);
+                                    MireTo.LogWarningAndShowUser("The page number specified does not exist in the target template", "", MessageSeverity.ErrorSevere);
                                     // Returning here still runs the finally block, which restores
                                     // the select mode and the cursor.
                                     return;
@@ -445,13 +445,13 @@ namespace GalmeVik.Dialogs
                             }
                             else
                             {
-                                MireTo.LogWarningAndShowUser("The page number specified does not exist in the source template", "", MessageSeverity.Error);
+                                MireTo.LogWarningAndShowUser("The page number specified does not exist in the source template", "", MessageSeverity.ErrorSevere);
                                 return;
                             }
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser("No template found in source KFI", "", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser("No template found in source KFI", "", MessageSeverity.ErrorSevere);
                             return;
                         }
                     }
@@ -617,24 +617,24 @@ namespace GalmeVik.Dialogs
             // the horizontal position stays unchanged. The vertical axis is handled the same way.
             if ((source_position.Right + shift_pixels) < Main_ImageXView.Image.ImageXData.Width)
             {
-                MireTo.DebugMessage("Shifting Duplicate Right", MessageSeverity.Debug);
+                MireTo.DebugMessage("Shifting Duplicate Right", MessageSeverity.InfoDetail);
                 new_position = new Rectangle(new_position.Left + shift_pixels, new_position.Top, new_position.Width, new_position.Height);
             }
             else if ((source_position.Left - shift_pixels) > 0)
             {
-                MireTo.DebugMessage("Shifting Duplicate Left", MessageSeverity.Debug);
+                MireTo.DebugMessage("Shifting Duplicate Left", MessageSeverity.InfoDetail);
                 new_position = new Rectangle(new_position.Left - shift_pixels, new_position.Top, new_position.Width, new_position.Height);
             }
 
 
             if ((source_position.Bottom + shift_pixels) < Main_ImageXView.Image.ImageXData.Height)
             {
-                MireTo.DebugMessage("Shifting Duplicate Down", MessageSeverity.Debug);
+                MireTo.DebugMessage("Shifting Duplicate Down", MessageSeverity.InfoDetail);
                 new_position = new Rectangle(new_position.Left, new_position.Top + shift_pixels, new_position.Width, new_position.Height);
             }
             else if ((source_position.Top - shift_pixels) > 0)
             {
-                MireTo.DebugMessage("Shifting Duplicate Up", MessageSeverity.Debug);
+                MireTo.DebugMessage("Shifting Duplicate Up", MessageSeverity.InfoDetail);
                 new_position = new Rectangle(new_position.Left, new_position.Top - shift_pixels, new_position.Width, new_position.Height);
             }
 
@@ -897,12 +897,12 @@ namespace GalmeVik.Dialogs
                     {
                         if (page_number > Main_ImageXView.Image.PageCount)
                         {
-                            MireTo.DebugMessage($"Specified page was higher than the document page count. Setting viewer to last page in document.", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Specified page was higher than the document page count. Setting viewer to last page in document.", MessageSeverity.ErrorSevere);
                             JumpToPage(Main_ImageXView.Image.PageCount);
                         }
                         else if (page_number < 1)
                         {
-                            MireTo.DebugMessage($"Specified page was invalid. Setting viewer to page 1.", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Specified page was invalid. Setting viewer to page 1.", MessageSeverity.ErrorSevere);
                             JumpToPage(1);
                         }
                         else
@@ -973,7 +973,7 @@ namespace GalmeVik.Dialogs
                 {
                     MireTo.LogWarningAndShowUser(
                         $"Page numbers entered must be between 1 and {Main_ImageXView.Image.PageCount.ToString()}",
-                        "Invalid page number", MessageSeverity.Warning);
+                        "Invalid page number", MessageSeverity.WarnNormal);
                 }
             }
         }

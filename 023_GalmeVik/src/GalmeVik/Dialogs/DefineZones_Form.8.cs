@@ -813,7 +813,7 @@ namespace GalmeVik.Dialogs
                         if (omit_zone_count > 0)
                         {
                             MireTo.LogWarningAndShowUser($"There are {omit_zone_count} omit zones still defined on page {page_number}.\nIf they were just used to help " +
-                                                        "define OMR zones, you might be able to delete them, to speed up processing time.", "Omit Zones Found", MessageSeverity.Information);
+                                                        "define OMR zones, you might be able to delete them, to speed up processing time.", "Omit Zones Found", MessageSeverity.InfoNormal);
                         }
 
                         for (int zone_index = 0; zone_index < zone_count; zone_index++)

@@ -879,19 +879,19 @@ namespace GalmeVik.Dialogs
                                 ? OMIT_COLOUR
                                 : zoneType == ZoneType.Rego_Point ? REGO_COLOUR : DATA_COLOUR;
 
-                        MireTo.DebugMessage("Fetching Graphics", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Fetching Graphics", MessageSeverity.InfoDetail);
                         // The graphics object wraps the device context the annotation control
                         // supplies, and is disposed here before the handler returns.
                         using (var graph = Graphics.FromHdc(new IntPtr(e.HandleDeviceContext)))
                         {
-                            MireTo.DebugMessage("Drawing Element", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Drawing Element", MessageSeverity.InfoDetail);
                             // Drawing Current Element with specific Colour based on the Zone Type
                             using (var pen = new Pen(drawColour))
                             {
                                 graph.DrawRectangle(pen, e.X, e.Y, e.Width, e.Height);
                             }
 
-                            MireTo.DebugMessage("Setting Element Colour", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Setting Element Colour", MessageSeverity.InfoDetail);
                             // Drawing Current Element with specific Fill
                             if (current.BackStyle != BackStyleConstants.Transparent)
                             {
@@ -917,7 +917,7 @@ namespace GalmeVik.Dialogs
                             // moved or resized then.
                             if (!_reorderZones)
                             {
-                                MireTo.DebugMessage("Drawing Handles", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Drawing Handles", MessageSeverity.InfoDetail);
                                 // This method draws the handles
                                 DrawHandles(new Rectangle(e.X, e.Y, e.Width, e.Height), graph);
                             }
@@ -981,7 +981,7 @@ namespace GalmeVik.Dialogs
             // before the views that show them are disposed.
             if (disposing && (components != null))
             {
-                MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.Debug);
+                MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.InfoDetail);
 
                 ImageUtil.CloseCurrentImage(Temp_ImageXView);
                 ImageUtil.CloseCurrentImage(Main_ImageXView);

@@ -11,6 +11,7 @@ using Drarivan.NotateXpressSdk;
 using GalmeVik.ProcessingInfo;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 
 namespace GalmeVik.Dialogs
@@ -549,7 +550,7 @@ namespace GalmeVik.Dialogs
 
         private void DisposeUnmanagedResources()
         {
-            MireTo.DebugMessage("Disposing Unmanaged Resources", MessageSeverity.Information);
+            MireTo.DebugMessage("Disposing Unmanaged Resources", MessageSeverity.InfoNormal);
             ImageUtil.CloseCurrentImage(Temp_ImageXView);
             ImageUtil.CloseCurrentImage(Main_ImageXView);
             Temp_ImageXView.Dispose();

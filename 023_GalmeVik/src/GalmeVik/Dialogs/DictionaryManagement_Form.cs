@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
@@ -23,7 +24,7 @@ namespace GalmeVik.Dialogs
 		{
 			try
 			{
-				MireTo.DebugMessage("Showing Dictionary Management Form", PriraTor.Models.MessageSeverity.Detail);
+				MireTo.DebugMessage("Showing Dictionary Management Form", PriraTor.Models.MessageSeverity.InfoDetail);
 
 				using (var form = new DictionaryManagement_Form())
 				{
@@ -32,7 +33,7 @@ namespace GalmeVik.Dialogs
 			}
 			finally
 			{
-				MireTo.DebugMessage("Showing Dictionary Management Form Closed", PriraTor.Models.MessageSeverity.Detail);
+				MireTo.DebugMessage("Showing Dictionary Management Form Closed", PriraTor.Models.MessageSeverity.InfoDetail);
 			}
 		}
 

@@ -221,7 +221,7 @@ namespace GalmeVik.Dialogs
 			DocumentKfi document_kfi = new DocumentKfi(_kfi, _context);
 			using (var image_processor = new ImageProcessor_Class(ImagXpress_Control))
 			{
-				MireTo.DebugMessage("Executing PerformRecognitionOnField", MessageSeverity.Debug);
+				MireTo.DebugMessage("Executing PerformRecognitionOnField", MessageSeverity.InfoDetail);
 				return KfiUtil.PerformRecognitionOnFieldForTesting(
 					image_processor, document_kfi, _replaceSettings, _context, _kfi, _currentField, image_file_path, false, page_number, true, false);
 			}
@@ -283,7 +283,7 @@ namespace GalmeVik.Dialogs
 		{
 			if (!_context.Viewer.DocumentIsLoaded)
 			{
-				MireTo.LogWarningAndShowUser("There is no document loaded in the viewer", "", MessageSeverity.Warning);
+				MireTo.LogWarningAndShowUser("There is no document loaded in the viewer", "", MessageSeverity.WarnNormal);
 				return;
 			}
 
@@ -299,7 +299,7 @@ namespace GalmeVik.Dialogs
 			string template_path = _kfi.GetTemplatePath(_context).NonNull();
 			if (!System.IO.File.Exists(template_path))
 			{
-				MireTo.LogWarningAndShowUser("Missing template file. Please re-choose your template first", "", MessageSeverity.Warning);
+				MireTo.LogWarningAndShowUser("Missing template file. Please re-choose your template first", "", MessageSeverity.WarnNormal);
 				return;
 			}
 
@@ -518,7 +518,7 @@ namespace GalmeVik.Dialogs
 		{
 			if (_fieldRecognitionTask != null && !_fieldRecognitionTask.IsCompleted)
 			{
-				MireTo.DebugMessage("Cannot close form, field recognition task is running", MessageSeverity.Warning);
+				MireTo.DebugMessage("Cannot close form, field recognition task is running", MessageSeverity.WarnNormal);
 				e.Cancel = true;
 			}
 		}
@@ -534,7 +534,7 @@ namespace GalmeVik.Dialogs
 		{
 			if (disposing && (components != null))
 			{
-				MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.Debug);
+				MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.InfoDetail);
 				// The image is closed before the controls that own it are disposed.
 				ImageUtil.CloseCurrentImage(Test_ImageXView);
 				NotateXpress_Control.Dispose();

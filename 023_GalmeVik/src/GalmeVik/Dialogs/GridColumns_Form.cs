@@ -13,6 +13,8 @@ using GalmeVik.DataGridView;
 using PriraTor.Interfaces;
 using GalmeVik.Plugins;
 using System.Xml;
+using GalmeVik.Integrations.Plugins;
+using PriraTor.LineItems.UI.WinForms;
 
 
 namespace GalmeVik.Dialogs

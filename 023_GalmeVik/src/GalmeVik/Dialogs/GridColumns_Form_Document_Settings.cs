@@ -9,6 +9,7 @@ using GalmeVik.Extensions;
 using GalmeVik.KFI;
 using GalmeVik.Plugins;
 using ZenviVia;
+using PriraTor.LineItems.UI.WinForms;
 
 namespace GalmeVik.Dialogs
 {

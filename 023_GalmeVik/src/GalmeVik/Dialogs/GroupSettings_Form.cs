@@ -165,7 +165,7 @@ namespace GalmeVik.Dialogs
 			}
 			else
 			{
-				MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\n{0}", GroupZoneSettings_ToolTip.GetToolTip(ConfirmHits_TextBox)), "Invalid entry", MessageSeverity.Error);
+				MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\n{0}", GroupZoneSettings_ToolTip.GetToolTip(ConfirmHits_TextBox)), "Invalid entry", MessageSeverity.ErrorSevere);
 				// Focus is pulled back, so the box cannot be left while its range is invalid.
 				ConfirmHits_TextBox.Focus();
 			}
@@ -184,7 +184,7 @@ namespace GalmeVik.Dialogs
 			}
 			else
 			{
-				MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\n{0}", GroupZoneSettings_ToolTip.GetToolTip(ValidHits_TextBox)), "Invalid entry", MessageSeverity.Error);
+				MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\n{0}", GroupZoneSettings_ToolTip.GetToolTip(ValidHits_TextBox)), "Invalid entry", MessageSeverity.ErrorSevere);
 				// Focus is pulled back, so the box cannot be left while its range is invalid.
 				ValidHits_TextBox.Focus();
 			}
@@ -198,7 +198,7 @@ namespace GalmeVik.Dialogs
 
 		private void Group_DataGridView_CellValidated(object sender, DataGridViewCellEventArgs e)
 		{
-			MireTo.DebugMessage(string.Concat("Cell Validated: ", e.RowIndex), MessageSeverity.Debug);
+			MireTo.DebugMessage(string.Concat("Cell Validated: ", e.RowIndex), MessageSeverity.InfoDetail);
 		}
 
 		private void Group_DataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -208,26 +208,26 @@ namespace GalmeVik.Dialogs
 			switch (e.ColumnIndex)
 			{
 				case 1:
-					MireTo.DebugMessage("Group Name", MessageSeverity.Debug);
+					MireTo.DebugMessage("Group Name", MessageSeverity.InfoDetail);
 					if (TestGroupName(e.FormattedValue.ToString()))
 					{
 						ResetTipsLabel();
 					}
 					else
 					{
-						MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\nThe Group Name value must be unique and not blank.", new object[0]), string.Format("Validation error in Group No {0}", (e.RowIndex + 1)), MessageSeverity.Error);
+						MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\nThe Group Name value must be unique and not blank.", new object[0]), string.Format("Validation error in Group No {0}", (e.RowIndex + 1)), MessageSeverity.ErrorSevere);
 						cancel = true;
 					}
 					break;
 				case 3:
-					MireTo.DebugMessage("Hit Values", MessageSeverity.Debug);
+					MireTo.DebugMessage("Hit Values", MessageSeverity.InfoDetail);
 					// The value list may be shorter than the member list but not longer. For
 					// example, "a,b,c" is rejected for a 2-member group. An empty members cell
 					// still counts as one member.
 					field_count = Group_DataGridView.Rows[e.RowIndex].Cells[2].FormattedValue.ToString().Split(',').Length;
 					if (e.FormattedValue.ToString().Split(',').Length > field_count)
 					{
-						MireTo.LogWarningAndShowUser(string.Format("Number of Hit Values cannot exceed the number of members in the group ({0}).", field_count), "", MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser(string.Format("Number of Hit Values cannot exceed the number of members in the group ({0}).", field_count), "", MessageSeverity.WarnNormal);
 						cancel = true;
 					}
 					else
@@ -236,11 +236,11 @@ namespace GalmeVik.Dialogs
 					}
 					break;
 				case 4:
-					MireTo.DebugMessage("Miss Values", MessageSeverity.Debug);
+					MireTo.DebugMessage("Miss Values", MessageSeverity.InfoDetail);
 					field_count = Group_DataGridView.Rows[e.RowIndex].Cells[2].FormattedValue.ToString().Split(',').Length;
 					if (e.FormattedValue.ToString().Split(',').Length > field_count)
 					{
-						MireTo.LogWarningAndShowUser(string.Format("Number of Miss Values cannot exceed the number of members in the group ({0}).", field_count), "", MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser(string.Format("Number of Miss Values cannot exceed the number of members in the group ({0}).", field_count), "", MessageSeverity.WarnNormal);
 						cancel = true;
 					}
 					else
@@ -249,11 +249,11 @@ namespace GalmeVik.Dialogs
 					}
 					break;
 				case 5:
-					MireTo.DebugMessage("NA Values", MessageSeverity.Debug);
+					MireTo.DebugMessage("NA Values", MessageSeverity.InfoDetail);
 					field_count = Group_DataGridView.Rows[e.RowIndex].Cells[2].FormattedValue.ToString().Split(',').Length;
 					if (e.FormattedValue.ToString().Split(',').Length > field_count)
 					{
-						MireTo.LogWarningAndShowUser(string.Format("Number of NA Values cannot exceed the number of members in the group ({0}).", field_count), "", MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser(string.Format("Number of NA Values cannot exceed the number of members in the group ({0}).", field_count), "", MessageSeverity.WarnNormal);
 						cancel = true;
 					}
 					else
@@ -262,22 +262,22 @@ namespace GalmeVik.Dialogs
 					}
 					break;
 				case 6:
-					MireTo.DebugMessage("Valid Hits", MessageSeverity.Debug);
+					MireTo.DebugMessage("Valid Hits", MessageSeverity.InfoDetail);
 					if (TestValidHits(e.FormattedValue.ToString()))
 						ResetTipsLabel();
 					else
 					{
-						MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\nEnter the number of hits which are valid \n(e.g. '0-2' for 0,1 or 2 hits - '0,2-4' for 0 or 2,3 or 4 hits but not 1 hit).", new object[0]), string.Format("Validation error in Group No {0}", (e.RowIndex + 1)), MessageSeverity.Error);
+						MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\nEnter the number of hits which are valid \n(e.g. '0-2' for 0,1 or 2 hits - '0,2-4' for 0 or 2,3 or 4 hits but not 1 hit).", new object[0]), string.Format("Validation error in Group No {0}", (e.RowIndex + 1)), MessageSeverity.ErrorSevere);
 						cancel = true;
 					}
 					break;
 				case 7:
-					MireTo.DebugMessage("Confirm Hits", MessageSeverity.Debug);
+					MireTo.DebugMessage("Confirm Hits", MessageSeverity.InfoDetail);
 					if (TestConfirmHits(e.FormattedValue.ToString()))
 						ResetTipsLabel();
 					else
 					{
-						MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\nEnter the number of hits which need confirmation before they are marked valid.\n (e.g. '0-2' for 0,1 or 2 hits - '0,2-4' for 0 or 2,3 or 4 hits but not 1 hit)", new object[0]), string.Format("Validation error in Group No {0}", (e.RowIndex + 1)), MessageSeverity.Error);
+						MireTo.LogWarningAndShowUser(string.Format("Invalid value entered.\nEnter the number of hits which need confirmation before they are marked valid.\n (e.g. '0-2' for 0,1 or 2 hits - '0,2-4' for 0 or 2,3 or 4 hits but not 1 hit)", new object[0]), string.Format("Validation error in Group No {0}", (e.RowIndex + 1)), MessageSeverity.ErrorSevere);
 						cancel = true;
 					}
 					break;
@@ -345,7 +345,7 @@ namespace GalmeVik.Dialogs
 					C.SortMode = DataGridViewColumnSortMode.NotSortable;
 					C.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 				}
-				MireTo.DebugMessage(string.Format("Number of groups: {0}", _groupIndexes), MessageSeverity.Debug);
+				MireTo.DebugMessage(string.Format("Number of groups: {0}", _groupIndexes), MessageSeverity.InfoDetail);
 				if (_groupIndexes > 0)
 				{
 					// The grid is hidden and layout is suspended while rows are added, so it does
@@ -354,7 +354,7 @@ namespace GalmeVik.Dialogs
 					Group_DataGridView.SuspendLayout();
 					for (int group_index = 0; group_index < _groupIndexes; group_index++)
 					{
-						MireTo.DebugMessage(string.Format("Adding Row: {0}", group_index), MessageSeverity.Debug);
+						MireTo.DebugMessage(string.Format("Adding Row: {0}", group_index), MessageSeverity.InfoDetail);
 						AddRow(group_index);
 					}
 					Group_DataGridView.ResumeLayout();
@@ -368,11 +368,11 @@ namespace GalmeVik.Dialogs
 					// With no groups, the grid is disabled and OK closes without writing anything.
 					Group_DataGridView.Enabled = false;
 				}
-				MireTo.DebugMessage("Adding Event Handlers", MessageSeverity.Debug);
+				MireTo.DebugMessage("Adding Event Handlers", MessageSeverity.InfoDetail);
 				Group_DataGridView.CellEndEdit += this.Group_DataGridView_CellEndEdit;
 				Group_DataGridView.CellValidating += this.Group_DataGridView_CellValidating;
 				Group_DataGridView.CellValidated += this.Group_DataGridView_CellValidated;
-				MireTo.DebugMessage("Finished Adding Event Handlers", MessageSeverity.Debug);
+				MireTo.DebugMessage("Finished Adding Event Handlers", MessageSeverity.InfoDetail);
 				return true;
 			}
 			catch (Exception e)
@@ -404,7 +404,7 @@ namespace GalmeVik.Dialogs
 					current_row.Cells[0].Value = (group_index + 1);
 					current_row.Cells[1].Value = current_group.GetNameOrDefault(group_index, _kfi);
 					List<int> group_fields = current_group.OmrMembers(_kfi).ToList();
-					MireTo.DebugMessage("Adding Group Members", MessageSeverity.Debug);
+					MireTo.DebugMessage("Adding Group Members", MessageSeverity.InfoDetail);
 					if (group_fields.Any()) 
 					{ 
 						foreach (int group_field in group_fields)
@@ -427,7 +427,7 @@ namespace GalmeVik.Dialogs
 					}
 					else
 					{
-						MireTo.LogWarningAndShowUser($"There were no OMR fields found for group '{current_row.Cells[1].Value}'", "No OMR Fields", MessageSeverity.Error);
+						MireTo.LogWarningAndShowUser($"There were no OMR fields found for group '{current_row.Cells[1].Value}'", "No OMR Fields", MessageSeverity.ErrorSevere);
 					}
 					// This strips the single leading comma left by the loop above. A cell that was
 					// never appended to stays empty.
@@ -452,7 +452,7 @@ namespace GalmeVik.Dialogs
 				}
 				else
 				{
-					MireTo.DebugMessage("No groups found.", MessageSeverity.Error);
+					MireTo.DebugMessage("No groups found.", MessageSeverity.ErrorSevere);
 				}
 			}
 			catch (Exception e)
@@ -605,7 +605,7 @@ namespace GalmeVik.Dialogs
 		private bool SaveSettings()
 		{
 			bool save_ok;
-			MireTo.DebugMessage("Testing settings before save", MessageSeverity.Debug);
+			MireTo.DebugMessage("Testing settings before save", MessageSeverity.InfoDetail);
 			save_ok = true;
 			for (int group_index = 0; group_index < _groupIndexes; group_index++)
 			{
@@ -619,7 +619,7 @@ namespace GalmeVik.Dialogs
 			}
 			if (save_ok)
 			{
-				MireTo.DebugMessage("Saving Group Settings", MessageSeverity.Debug);
+				MireTo.DebugMessage("Saving Group Settings", MessageSeverity.InfoDetail);
 				for (int group_index = 0; group_index < _groupIndexes; group_index++)
 				{
 					DataGridViewRow current_row = Group_DataGridView.Rows[group_index];
@@ -673,7 +673,7 @@ namespace GalmeVik.Dialogs
 								// This return happens partway through writing. Groups before this
 								// row, and members earlier in this row, have already been updated.
 								// The dialog still stays open because save_ok is false.
-								MireTo.LogWarningAndShowUser(string.Format("Invalid group member number entered ({0})", field_index + 1), "Invalid Field", MessageSeverity.Error);
+								MireTo.LogWarningAndShowUser(string.Format("Invalid group member number entered ({0})", field_index + 1), "Invalid Field", MessageSeverity.ErrorSevere);
 								return false;
 							}
 							//Set values
@@ -771,7 +771,7 @@ namespace GalmeVik.Dialogs
 			}
 			else
 			{
-				MireTo.LogWarningAndShowUser("Unable to save: An invalid value has been entered", "Invalid value", MessageSeverity.Error);
+				MireTo.LogWarningAndShowUser("Unable to save: An invalid value has been entered", "Invalid value", MessageSeverity.ErrorSevere);
 				return false;
 			}
 		}
@@ -1074,13 +1074,13 @@ namespace GalmeVik.Dialogs
 
 		private bool TestValidHits(string string_value)
 		{
-			MireTo.DebugMessage("Testing Valid Hits", MessageSeverity.Debug);
+			MireTo.DebugMessage("Testing Valid Hits", MessageSeverity.InfoDetail);
 			return FormUtil.IsValidGroupRange(string_value);
 		}
 
 		private bool TestConfirmHits(string string_value)
 		{
-			MireTo.DebugMessage("Testing Confirm Hits", MessageSeverity.Debug);
+			MireTo.DebugMessage("Testing Confirm Hits", MessageSeverity.InfoDetail);
 			return FormUtil.IsValidGroupRange(string_value);
 		}
 
@@ -1097,7 +1097,7 @@ namespace GalmeVik.Dialogs
 						// exception counts as invalid.
 						if (group_name != Group_DataGridView.SelectedCells[0] && group_name.FormattedValue.ToString() == string_value)
 						{
-							MireTo.DebugMessage("Duplicate Found", MessageSeverity.Debug);
+							MireTo.DebugMessage("Duplicate Found", MessageSeverity.InfoDetail);
 							return false;
 						}
 					}

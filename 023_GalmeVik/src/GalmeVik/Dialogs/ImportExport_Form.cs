@@ -26,6 +26,7 @@ using PriraTor.Settings.Models.Extensions;
 
 namespace GalmeVik.Dialogs
 {
+    using Upload = PriraTor.Models.Upload;
     /// <summary>
     /// Import/Export Form class
     /// </summary>
@@ -366,7 +367,7 @@ namespace GalmeVik.Dialogs
                             UpdateProgressBar(err_msg, 100);
                         }
 
-                        MireTo.DebugMessage("ImportExport_Form: " + err_msg, MessageSeverity.Error);
+                        MireTo.DebugMessage("ImportExport_Form: " + err_msg, MessageSeverity.ErrorSevere);
                     }
                 }
                 return successfully_transferred_file;
@@ -1271,7 +1272,7 @@ namespace GalmeVik.Dialogs
                             ApplicationInstance.Version.Major, ApplicationInstance.Version.Minor)
                             ,
                             "Failed to Import Configuration File - " + ApplicationInstance.ApplicationInstanceName,
-                            MessageSeverity.Error);
+                            MessageSeverity.ErrorSevere);
                         return false;
                     }
 
@@ -1293,7 +1294,7 @@ namespace GalmeVik.Dialogs
                         )
                         + "\n\nIt's recommended that you only continue with the import if you understand the risks involved (e.g some settings may be lost or not imported correctly)";
 
-                        MireTo.DebugMessage(warning, MessageSeverity.Warning);
+                        MireTo.DebugMessage(warning, MessageSeverity.WarnNormal);
                         if (MessageBox.Show(this,
                                             warning,
                                             "Import a Configuration from a Newer Version of " + ApplicationInstance.ProductName + "?",
@@ -2390,19 +2391,19 @@ namespace GalmeVik.Dialogs
                             // same rule.
                             if (success && source.Kfis.ContainsName(selected_route.KfiName) && (selected_route.RoutingType == RoutingModes.Key || !ApplicationConstants.DEFAULT_ITEM.Equals(selected_route.KfiName, StringComparison.InvariantCultureIgnoreCase)))
                             {
-                                GalmeVik.Common.MireTo.DebugMessage(string.Format("Preparing to transfer route KFI: {0}", selected_route.KfiName), MessageSeverity.Debug);
+                                GalmeVik.Common.MireTo.DebugMessage(string.Format("Preparing to transfer route KFI: {0}", selected_route.KfiName), MessageSeverity.InfoDetail);
                                 if (!selected.Kfis.Contains(selected_route.KfiName, StringComparer.CurrentCultureIgnoreCase))
                                 {
-                                    GalmeVik.Common.MireTo.DebugMessage(string.Format("Transferring route KFI: {0}", selected_route.KfiName), MessageSeverity.Debug);
+                                    GalmeVik.Common.MireTo.DebugMessage(string.Format("Transferring route KFI: {0}", selected_route.KfiName), MessageSeverity.InfoDetail);
                                     success = success && TransferReferencedNode(selected_route.KfiName, KFIS_NODE_NAME, selected, source, "Route KFI");
                                 }
                             }
                             if (success && source.Uploads.ContainsName(selected_route.UploadName) && (selected_route.RoutingType == RoutingModes.Key || !ApplicationConstants.DEFAULT_ITEM.Equals(selected_route.UploadName, StringComparison.InvariantCultureIgnoreCase)))
                             {
-                                GalmeVik.Common.MireTo.DebugMessage(string.Format("Preparing to transfer route Upload: {0}", selected_route.UploadName), MessageSeverity.Debug);
+                                GalmeVik.Common.MireTo.DebugMessage(string.Format("Preparing to transfer route Upload: {0}", selected_route.UploadName), MessageSeverity.InfoDetail);
                                 if (!selected.Uploads.Contains(selected_route.UploadName, StringComparer.CurrentCultureIgnoreCase))
                                 {
-                                    GalmeVik.Common.MireTo.DebugMessage(string.Format("Transferring route Upload: {0}", selected_route.UploadName), MessageSeverity.Debug);
+                                    GalmeVik.Common.MireTo.DebugMessage(string.Format("Transferring route Upload: {0}", selected_route.UploadName), MessageSeverity.InfoDetail);
                                     success = success && TransferReferencedNode(selected_route.UploadName, UPLOADS_NODE_NAME, selected, source, "Route Upload");
                                 }
                             }
@@ -3112,7 +3113,7 @@ namespace GalmeVik.Dialogs
                 {
                     _transferMessage += "\n\nA new license file was installed. Restart PriraTor to activate it.";
                     _importedLicenseFile = false;
-                    MireTo.LogWarningAndShowUser(_transferMessage, "", MessageSeverity.Information);
+                    MireTo.LogWarningAndShowUser(_transferMessage, "", MessageSeverity.InfoNormal);
                     _transferMessage = null;
                 }
                 ImportExport_ProgressBar.Visible = false;

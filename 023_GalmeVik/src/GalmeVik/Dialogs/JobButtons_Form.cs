@@ -246,7 +246,7 @@ namespace GalmeVik.Dialogs
                 _jobButtonSection.JobButtonPage++; //so if the button page isn't bigger than zero, increase it by one
             }
 
-            MireTo.DebugMessage("Job buttons: Starting up", MessageSeverity.Debug);
+            MireTo.DebugMessage("Job buttons: Starting up", MessageSeverity.InfoDetail);
 
             LoadSettings();
 
@@ -266,7 +266,7 @@ namespace GalmeVik.Dialogs
             // apart.
             if (seconds < 10)
             {
-                MireTo.DebugMessage(string.Format("Setting job button update frequency to the minimum 10 seconds; it was {0}", seconds), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("Setting job button update frequency to the minimum 10 seconds; it was {0}", seconds), MessageSeverity.WarnNormal);
                 seconds = 10;
             }
 
@@ -291,7 +291,7 @@ namespace GalmeVik.Dialogs
             DrawPage();
             DialogResult result = FormUtil.ShowDialog(this, owner, DialogResult.Cancel);
 
-            MireTo.DebugMessage("Stopping button update timer", MessageSeverity.Debug);
+            MireTo.DebugMessage("Stopping button update timer", MessageSeverity.InfoDetail);
             _buttonUpdateTimer.Stop();
 
             // Settings are saved after the dialog closes, so the current page and selected index
@@ -444,7 +444,7 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                MireTo.DebugMessage("Stopping button update timer", MessageSeverity.Debug);
+                MireTo.DebugMessage("Stopping button update timer", MessageSeverity.InfoDetail);
                 // The timer is stopped on every draw. Only DrawRegularPage restarts it, through
                 // UpdateWaitingFileCounts, so the menu and assign pages never refresh counts.
                 _buttonUpdateTimer.Stop();
@@ -494,7 +494,7 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void DrawAssignModePage()
         {
-            MireTo.DebugMessage("Drawing assign mode page: " + _jobButtonSection.JobButtonPage, MessageSeverity.Debug);
+            MireTo.DebugMessage("Drawing assign mode page: " + _jobButtonSection.JobButtonPage, MessageSeverity.InfoDetail);
             try
             {
                 // Assign mode always lays out every column, so the single-title layout is reset.
@@ -613,7 +613,7 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void DrawRegularPage()
         {
-            MireTo.DebugMessage("Drawing regular page: " + _jobButtonSection.JobButtonPage, MessageSeverity.Debug);
+            MireTo.DebugMessage("Drawing regular page: " + _jobButtonSection.JobButtonPage, MessageSeverity.InfoDetail);
             try
             {
                 this.BackColor = ColourFromRGBSetting(_pageColours[_jobButtonSection.JobButtonPage], WINDOW_DEFAULT_COLOUR);
@@ -748,7 +748,7 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void DrawMenuPage()
         {
-            MireTo.DebugMessage("Drawing menu page", MessageSeverity.Debug);
+            MireTo.DebugMessage("Drawing menu page", MessageSeverity.InfoDetail);
             try
             {
                 this.PageNumber_Box.Text = "";
@@ -1055,7 +1055,7 @@ namespace GalmeVik.Dialogs
             try
             {
                 job_button_index = _jobButtonSection.JobButtonIndex;
-                MireTo.DebugMessage("Selected button index is " + job_button_index, MessageSeverity.Debug);
+                MireTo.DebugMessage("Selected button index is " + job_button_index, MessageSeverity.InfoDetail);
 
                 // Locate the next button below us with a job assigned
                 if (((job_button_index + 1) % _buttonsPerPage != 0) && (_jobButtonSection.Buttons[job_button_index + 1].ButtonType != JobButtonTypes.None))
@@ -1063,7 +1063,7 @@ namespace GalmeVik.Dialogs
                     ++job_button_index;
                 }
 
-                MireTo.DebugMessage("New selected button index is " + job_button_index, MessageSeverity.Debug);
+                MireTo.DebugMessage("New selected button index is " + job_button_index, MessageSeverity.InfoDetail);
             }
             catch (Exception err)
             {
@@ -1083,7 +1083,7 @@ namespace GalmeVik.Dialogs
                 // JobButtonIndex is reduced to a slot on the visible page. For example, 17 % 14 =
                 // 3 selects the fourth button of the page.
                 int index = _jobButtonSection.JobButtonIndex % _buttonsPerPage;
-                MireTo.DebugMessage("Focussing on button " + index, MessageSeverity.Debug);
+                MireTo.DebugMessage("Focussing on button " + index, MessageSeverity.InfoDetail);
                 this._jobButtons[index].Select();
                 this._jobButtons[index].Focus();
             }
@@ -1098,7 +1098,7 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void LoadSettings()
         {
-            MireTo.DebugMessage("Job buttons: Loading settings and button assignments", MessageSeverity.Debug);
+            MireTo.DebugMessage("Job buttons: Loading settings and button assignments", MessageSeverity.InfoDetail);
 
             try
             {
@@ -1123,7 +1123,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage("Job buttons: Overriding setting for ButtonsPerPage: " + buttons_per_page, MessageSeverity.Warning);
+                    MireTo.DebugMessage("Job buttons: Overriding setting for ButtonsPerPage: " + buttons_per_page, MessageSeverity.WarnNormal);
                 }
 
                 int columns_per_page = _jobButtonSection.ColumnsPerPage;
@@ -1134,7 +1134,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage("Job buttons: Overriding setting for ColumnsPerPage: " + columns_per_page, MessageSeverity.Warning);
+                    MireTo.DebugMessage("Job buttons: Overriding setting for ColumnsPerPage: " + columns_per_page, MessageSeverity.WarnNormal);
                 }
 
                 // Integer division sets the table's row count. With 15 buttons and 2 columns this
@@ -1144,7 +1144,7 @@ namespace GalmeVik.Dialogs
 
                 if ((_buttonsPerPage / _columnsPerPage * _columnsPerPage) != _buttonsPerPage)
                 {
-                    MireTo.DebugMessage("Job buttons: ButtonsPerPage doesn't evenly divide by ColumnsPerPage", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Job buttons: ButtonsPerPage doesn't evenly divide by ColumnsPerPage", MessageSeverity.WarnNormal);
                 }
 
                 // Null lists become empty, and null entries become "", so later comparisons and
@@ -1176,7 +1176,7 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void SaveSettings()
         {
-            MireTo.DebugMessage("Job buttons: Saving settings and button assignments", MessageSeverity.Debug);
+            MireTo.DebugMessage("Job buttons: Saving settings and button assignments", MessageSeverity.InfoDetail);
 
             // The section number records how far the save got, and it is logged if any step
             // throws.
@@ -1219,7 +1219,7 @@ namespace GalmeVik.Dialogs
             catch (Exception err)
             {
                 MireTo.DebugError(err);
-                MireTo.DebugMessage(string.Format("SaveSettings error location: {0}", section), MessageSeverity.Information);
+                MireTo.DebugMessage(string.Format("SaveSettings error location: {0}", section), MessageSeverity.InfoNormal);
             }
         }
 
@@ -1266,7 +1266,7 @@ namespace GalmeVik.Dialogs
             catch (Exception err)
             {
                 MireTo.DebugError(err);
-                MireTo.DebugMessage("SaveColumnLogos error location: " + location, MessageSeverity.Information);
+                MireTo.DebugMessage("SaveColumnLogos error location: " + location, MessageSeverity.InfoNormal);
             }
         }
 
@@ -1305,7 +1305,7 @@ namespace GalmeVik.Dialogs
                                         button.ScanProfileName = scan_profile_name;
                                         SettingsUtil.SerialiseAndSaveAppSettings(_context);
 
-                                        MireTo.DebugMessage(string.Format("Scan profile settings update: Button {0}: '{1}' was assigned scan profile '{2}'.", index + 1, button_name, scan_profile_name), MessageSeverity.Information);
+                                        MireTo.DebugMessage(string.Format("Scan profile settings update: Button {0}: '{1}' was assigned scan profile '{2}'.", index + 1, button_name, scan_profile_name), MessageSeverity.InfoNormal);
                                     }
 
                                     // Profile names are compared ignoring case, using the current
@@ -1319,7 +1319,7 @@ namespace GalmeVik.Dialogs
                                         MireTo.LogWarningAndShowUser(
                                             string.Format("Button {0}: '{1}' refers to an unknown scan profile '{2}'.\r\nPlease choose another scan profile in the button editor.", index + 1, button_name, scan_profile_name),
                                             "This button has a problem",
-                                            MessageSeverity.Error
+                                            MessageSeverity.ErrorSevere
                                         );
                                     }
 
@@ -1339,7 +1339,7 @@ namespace GalmeVik.Dialogs
                             MireTo.LogWarningAndShowUser(
                                 string.Format("Button {0} refers to an unknown job '{1}'.\r\nPlease choose another job in the button editor.", index + 1, button_name),
                                 "This button has a problem",
-                                MessageSeverity.Error
+                                MessageSeverity.ErrorSevere
                             );
                         }
                         break;
@@ -1355,7 +1355,7 @@ namespace GalmeVik.Dialogs
                             MireTo.LogWarningAndShowUser(
                                 string.Format("Button {0} refers to an unknown job '{1}'.\r\nPlease choose another job in the button editor.", index + 1, button_name),
                                 "This button has a problem",
-                                MessageSeverity.Error
+                                MessageSeverity.ErrorSevere
                             );
                         }
                         break;
@@ -1370,7 +1370,7 @@ namespace GalmeVik.Dialogs
                             MireTo.LogWarningAndShowUser(
                                 string.Format("Button {0} refers to an unknown report '{1}'.\r\nPlease choose another report in the button editor.", index + 1, button_name),
                                 "This button has a problem",
-                                MessageSeverity.Error
+                                MessageSeverity.ErrorSevere
                             );
                         }
                         break;
@@ -1385,7 +1385,7 @@ namespace GalmeVik.Dialogs
                             MireTo.LogWarningAndShowUser(
                                 string.Format("Button {0} refers to an unknown barcode '{1}'.\r\nPlease choose another barcode in the button editor.", index + 1, button_name),
                                 "This button has a problem",
-                                MessageSeverity.Error
+                                MessageSeverity.ErrorSevere
                             );
                         }
                         break;
@@ -1400,7 +1400,7 @@ namespace GalmeVik.Dialogs
                             MireTo.LogWarningAndShowUser(
                                 string.Format("Button {0} refers to an unknown upload '{1}'.\r\nPlease choose another upload in the button editor.", index + 1, button_name),
                                 "This button has a problem",
-                                MessageSeverity.Error
+                                MessageSeverity.ErrorSevere
                             );
                         }
                         break;
@@ -1418,7 +1418,7 @@ namespace GalmeVik.Dialogs
                             MireTo.LogWarningAndShowUser(
                                 string.Format("Button {0} refers to an unknown lookup '{1}'.\r\nPlease choose another lookup in the button editor.", index + 1, button_name),
                                 "This button has a problem",
-                                MessageSeverity.Error
+                                MessageSeverity.ErrorSevere
                             );
                         }
                         break;
@@ -1437,7 +1437,7 @@ namespace GalmeVik.Dialogs
             else
             {
                 // Null button or not in job button section? Extremely unlikely
-                MireTo.DebugMessage(string.Format("Button {0} is not valid because it is an unknown type of button", index + 1), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("Button {0} is not valid because it is an unknown type of button", index + 1), MessageSeverity.WarnNormal);
             }
 
             return button_is_valid;
@@ -1473,12 +1473,12 @@ namespace GalmeVik.Dialogs
                         try
                         {
                             File.Delete(Path.Combine(_columnLogoDirectory, file_to_delete));
-                            MireTo.DebugMessage($"Deleted unused job button column image file {file_to_delete}", MessageSeverity.Information);
+                            MireTo.DebugMessage($"Deleted unused job button column image file {file_to_delete}", MessageSeverity.InfoNormal);
 
                         }
                         catch (Exception err)
                         {
-                            MireTo.DebugMessage($"Unable to delete file {file_to_delete} Error: {err.Message}", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Unable to delete file {file_to_delete} Error: {err.Message}", MessageSeverity.ErrorSevere);
                         }
                     }
                 }
@@ -1629,11 +1629,11 @@ namespace GalmeVik.Dialogs
             int button_index = _jobButtonSection.Buttons.IndexOf(clickedButton.Model);
             if (clickedButton.ButtonIsAssigned)
             {
-                MireTo.DebugMessage(string.Format("Button index {0} type {1} name '{2}' action '{3}' profile '{4}'", button_index, clickedButton.ButtonType, clickedButton.ButtonName, clickedButton.ButtonJobAction, clickedButton.ButtonScanProfile), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Button index {0} type {1} name '{2}' action '{3}' profile '{4}'", button_index, clickedButton.ButtonType, clickedButton.ButtonName, clickedButton.ButtonJobAction, clickedButton.ButtonScanProfile), MessageSeverity.InfoDetail);
             }
             else
             {
-                MireTo.DebugMessage(string.Format("Button index {0} is unassigned", button_index), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Button index {0} is unassigned", button_index), MessageSeverity.InfoDetail);
             }
 
             // If the 'home' (menu) page is shown, go to the page the user selected and show that one
@@ -1648,10 +1648,10 @@ namespace GalmeVik.Dialogs
                     ++index;
                 }
 
-                MireTo.DebugMessage(string.Format("Assign button: selected '{0}'", index), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Assign button: selected '{0}'", index), MessageSeverity.InfoDetail);
 
                 _jobButtonSection.JobButtonPage = index + 1;
-                MireTo.DebugMessage(string.Format("Menu button: selected '{0}'", _jobButtonSection.JobButtonPage), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Menu button: selected '{0}'", _jobButtonSection.JobButtonPage), MessageSeverity.InfoDetail);
 
                 DrawPage();
 
@@ -1706,7 +1706,7 @@ namespace GalmeVik.Dialogs
 
                 SettingsUtil.SerialiseAndSaveAppSettings(_context);
 
-                MireTo.DebugMessage(string.Format("Job buttons: selected '{0}'", _selectedIndex), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Job buttons: selected '{0}'", _selectedIndex), MessageSeverity.InfoDetail);
 
                 // Commit runs inside this dialog and leaves it open. Every other type closes with
                 // OK and leaves the caller to act on SelectedIndex.
@@ -1789,7 +1789,7 @@ namespace GalmeVik.Dialogs
                     break;
 
                 case BUTTON_CLOSE:
-                    MireTo.DebugMessage("Job buttons: Canceling", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Job buttons: Canceling", MessageSeverity.InfoDetail);
                     _closeButtonClicked = true;
                     DialogResult = DialogResult.Cancel;
                     Close();
@@ -2214,7 +2214,7 @@ namespace GalmeVik.Dialogs
             {
                 if (page_number > 0 || page_number <= _maxJobButtonPages)
                 {
-                    MireTo.DebugMessage("Job buttons: Clearing all settings for page " + page_number, MessageSeverity.Information);
+                    MireTo.DebugMessage("Job buttons: Clearing all settings for page " + page_number, MessageSeverity.InfoNormal);
 
                     if (_pageColours.Count > page_number)
                     {
@@ -2245,7 +2245,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage("ClearSettingsForPage error: page number is not valid: " + page_number, MessageSeverity.Warning);
+                    MireTo.DebugMessage("ClearSettingsForPage error: page number is not valid: " + page_number, MessageSeverity.WarnNormal);
                 }
             }
             catch (Exception err)
@@ -2291,13 +2291,13 @@ namespace GalmeVik.Dialogs
                 }
                 catch (Exception err)
                 {
-                    MireTo.DebugMessage("ShowPageLogo: Error loading page logo image: " + _commonHeaderLogoPath, MessageSeverity.Warning);
-                    MireTo.DebugMessage("ShowPageLogo: Message is " + err.Message, MessageSeverity.Warning);
+                    MireTo.DebugMessage("ShowPageLogo: Error loading page logo image: " + _commonHeaderLogoPath, MessageSeverity.WarnNormal);
+                    MireTo.DebugMessage("ShowPageLogo: Message is " + err.Message, MessageSeverity.WarnNormal);
                 }
             }
             else if (!string.IsNullOrEmpty(_commonHeaderLogoPath))
             {
-                MireTo.DebugMessage("ShowPageLogo error: page logo file not found: " + _commonHeaderLogoPath, MessageSeverity.Warning);
+                MireTo.DebugMessage("ShowPageLogo error: page logo file not found: " + _commonHeaderLogoPath, MessageSeverity.WarnNormal);
             }
 
             CommonHeaderLogo_PictureBox.Hide();
@@ -2358,8 +2358,8 @@ namespace GalmeVik.Dialogs
                                 }
                                 catch (Exception err)
                                 {
-                                    MireTo.DebugMessage("ShowColumnLogos: Error loading column logo image: " + column_logo, MessageSeverity.Warning);
-                                    MireTo.DebugMessage("ShowColumnLogos: Message is " + err.Message, MessageSeverity.Warning);
+                                    MireTo.DebugMessage("ShowColumnLogos: Error loading column logo image: " + column_logo, MessageSeverity.WarnNormal);
+                                    MireTo.DebugMessage("ShowColumnLogos: Message is " + err.Message, MessageSeverity.WarnNormal);
                                 }
                             }
                         }
@@ -2537,33 +2537,33 @@ namespace GalmeVik.Dialogs
                                 out workflow_files
                             ))
                             {
-                                MireTo.DebugMessage(string.Format("Updating Job button {0} '{1}', Import folder file count = {2}, Workflow folder file count = {3}", index, button.ButtonName, import_files, workflow_files), MessageSeverity.Information);
+                                MireTo.DebugMessage(string.Format("Updating Job button {0} '{1}', Import folder file count = {2}, Workflow folder file count = {3}", index, button.ButtonName, import_files, workflow_files), MessageSeverity.InfoNormal);
 
                                 // The count shown is the import and workflow files added together.
                                 button.ButtonFileCount = import_files + workflow_files;
                                 button.Invalidate();
                             }
                         }
-                        MireTo.DebugMessage(string.Format("Job button {0} name {1} updated in {2}ms", index, button.ButtonName, sw.ElapsedMilliseconds), MessageSeverity.Debug);
+                        MireTo.DebugMessage(string.Format("Job button {0} name {1} updated in {2}ms", index, button.ButtonName, sw.ElapsedMilliseconds), MessageSeverity.InfoDetail);
 
                     }
                 }
 
                 this.Cursor = cursor;
 
-                MireTo.DebugMessage(string.Format("Updated all buttons in {0}ms", sw_overall.ElapsedMilliseconds), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Updated all buttons in {0}ms", sw_overall.ElapsedMilliseconds), MessageSeverity.InfoDetail);
             }
 
             // Restart the button update timer if there are buttons to update on this page
             // It'll be turned off by the next button update, if required
             if (updated_buttons)
             {
-                MireTo.DebugMessage(string.Format("Starting button update timer: {0} seconds", _jobButtonSection.ButtonUpdateSeconds), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Starting button update timer: {0} seconds", _jobButtonSection.ButtonUpdateSeconds), MessageSeverity.InfoDetail);
                 _buttonUpdateTimer.Enabled = updated_buttons;
             }
             else
             {
-                MireTo.DebugMessage("Button update timer not required on this page - not starting it", MessageSeverity.Debug);
+                MireTo.DebugMessage("Button update timer not required on this page - not starting it", MessageSeverity.InfoDetail);
             }
 
             return updated_buttons;
@@ -2573,13 +2573,13 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                MireTo.DebugMessage("Updating job button file counts because the button update timer went off", MessageSeverity.Debug);
+                MireTo.DebugMessage("Updating job button file counts because the button update timer went off", MessageSeverity.InfoDetail);
                 UpdateWaitingFileCounts();
             }
             catch (Exception err)
             {
                 MireTo.DebugError(err);
-                MireTo.DebugMessage("Stopping the button update timer because of an error", MessageSeverity.Warning);
+                MireTo.DebugMessage("Stopping the button update timer because of an error", MessageSeverity.WarnNormal);
                 // An error stops the timer until the next regular page draw calls
                 // UpdateWaitingFileCounts again.
                 _buttonUpdateTimer.Stop();
@@ -2588,7 +2588,7 @@ namespace GalmeVik.Dialogs
 
         private void JobButtons_Form_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MireTo.DebugMessage("Job form cleanup.", MessageSeverity.Debug);
+            MireTo.DebugMessage("Job form cleanup.", MessageSeverity.InfoDetail);
 
             // Clean up any resources being used.
             if (_commonHeaderLogoImage != null) _commonHeaderLogoImage.Dispose();
@@ -2611,7 +2611,7 @@ namespace GalmeVik.Dialogs
                 PriraTor.Models.JobButton jb_model = job_button.Model;
                 int button_index = _jobButtonSection.Buttons.IndexOf(jb_model);
                 string button_name = jb_model.Name.NonNull();
-                MireTo.DebugMessage(String.Format("Selected button index {0}: commit job '{1}'", button_index, button_name), MessageSeverity.Information);
+                MireTo.DebugMessage(String.Format("Selected button index {0}: commit job '{1}'", button_index, button_name), MessageSeverity.InfoNormal);
 
                 // The indexer is used for lookup. A missing job throws, which the catch turns into
                 // false.

@@ -75,7 +75,7 @@ namespace GalmeVik.Dialogs {
                     } else {
                         // A missing KFI falls back to the current KFI instead of leaving the combo
                         // with a name it cannot select.
-                        MireTo.LogWarningAndShowUser("The KFI '" + kfi + "' used by this job does not exist. Defaulting to the current KFI type '" + UserSettings.CurrentKfiName + "'", "KFI Does Not Exist", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("The KFI '" + kfi + "' used by this job does not exist. Defaulting to the current KFI type '" + UserSettings.CurrentKfiName + "'", "KFI Does Not Exist", MessageSeverity.WarnNormal);
                         KFI_Combo.Text = Settings.SettingsUtil.CurrentKfi(_context).Name;
                     }
                 } else {
@@ -114,7 +114,7 @@ namespace GalmeVik.Dialogs {
                 default:
                     // Check if this is an integration type which we support and which is licensed
                     if (_context.Integrations.IntegrationExistsFiltered(integration_id, IntegrationFilters.SupportsOutputDocument, false)) {
-                        MireTo.DebugMessage("Loading integration by id '" + integration_id + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Loading integration by id '" + integration_id + "'", MessageSeverity.InfoDetail);
                         // The loaded integration is kept in _currentIntegration, which the
                         // property grid handlers need before they act on anything.
                         _currentIntegration = _context.Integrations.GetIntegration(_context, integration_id, CreateIntegrationContext(), IntegrationFilters.SupportsOutputDocument);
@@ -122,7 +122,7 @@ namespace GalmeVik.Dialogs {
                         Plugin_Tab.Text = job_type;
                         LoadIntegrationSettings();
                     } else {
-                        MireTo.DebugMessage("EDRMS type '" + job_type + "' is not supported or is not licensed", MessageSeverity.Warning);
+                        MireTo.DebugMessage("EDRMS type '" + job_type + "' is not supported or is not licensed", MessageSeverity.WarnNormal);
                     }
                     break;
             }
@@ -352,7 +352,7 @@ namespace GalmeVik.Dialogs {
         #endregion
 
         private void LoadImportFileConnectorSettings(ImportConnectorProfileViewModel import_profile_view_model) {
-            MireTo.DebugMessage("Loading import document connector profile settings: ConnectorId='" + import_profile_view_model.ConnectorId + "'", MessageSeverity.Debug);
+            MireTo.DebugMessage("Loading import document connector profile settings: ConnectorId='" + import_profile_view_model.ConnectorId + "'", MessageSeverity.InfoDetail);
             // An unknown or unlicensed connector marks the profile invalid; the property grid
             // loader then shows no connector settings for it.
             if (_context.Integrations.IntegrationExistsFiltered(import_profile_view_model.ConnectorId.NonNull(), IntegrationFilters.SupportsImportDocument, true)) {
@@ -435,7 +435,7 @@ namespace GalmeVik.Dialogs {
         }
 
         private void LoadImportFolderConnectorSettings(ImportConnectorProfileViewModel import_profile_view_model) {
-            MireTo.DebugMessage("Loading import documents connector profile settings: ConnectorId='" + import_profile_view_model.ConnectorId + "'", MessageSeverity.Debug);
+            MireTo.DebugMessage("Loading import documents connector profile settings: ConnectorId='" + import_profile_view_model.ConnectorId + "'", MessageSeverity.InfoDetail);
             // This mirrors the single-file import loader but uses the folder filter and the bulk
             // import providers.
             if (_context.Integrations.IntegrationExistsFiltered(import_profile_view_model.ConnectorId.NonNull(), IntegrationFilters.SupportsImportDocuments, true)) {

@@ -53,7 +53,7 @@ namespace GalmeVik.Dialogs
 
                 Job job = _currentJob;
 
-                MireTo.DebugMessage($"Loading job '{job.Name}'", MessageSeverity.Information);
+                MireTo.DebugMessage($"Loading job '{job.Name}'", MessageSeverity.InfoNormal);
 
                 // Update the caption to mark the job as active for scanning
                 if (_mainViewer.LegacyViewerInterface != null)
@@ -603,7 +603,7 @@ namespace GalmeVik.Dialogs
                         EmailClientTypeSMTP_Radio.Checked = true;
                         break;
                     case EmailClientTypes.Outlook:
-                        MireTo.DebugMessage("Outlook email client type is no longer supported, defaulting to SMTP", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Outlook email client type is no longer supported, defaulting to SMTP", MessageSeverity.WarnNormal);
                         EmailClientTypeSMTP_Radio.Checked = true;
                         break;
                     case EmailClientTypes.Mapi:
@@ -642,7 +642,7 @@ namespace GalmeVik.Dialogs
 
                 #endregion
 
-                MireTo.DebugMessage("Settings loaded successfully", MessageSeverity.Debug);
+                MireTo.DebugMessage("Settings loaded successfully", MessageSeverity.InfoDetail);
 
                 // Cleared before saving so the save runs normally. Calling
                 // SaveCurrentJobSettings(false) writes back any defaults or corrections made while
@@ -652,7 +652,7 @@ namespace GalmeVik.Dialogs
             }
             catch (Exception exception)
             {
-                MireTo.DebugMessage($"LoadCurrentJobSettings failed at with error {exception.GetType()}: {exception.Message}", MessageSeverity.Error);
+                MireTo.DebugMessage($"LoadCurrentJobSettings failed at with error {exception.GetType()}: {exception.Message}", MessageSeverity.ErrorSevere);
                 _processingEvent = false;
             }
         }

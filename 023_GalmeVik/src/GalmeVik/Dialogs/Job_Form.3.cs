@@ -29,7 +29,7 @@ namespace GalmeVik.Dialogs
 		/// </summary>
 		private void LoadScanTabSettings(LoadScanTab_Enum behaviour)
 		{
-			MireTo.DebugMessage("LoadScanTabSettings", MessageSeverity.Debug);
+			MireTo.DebugMessage("LoadScanTabSettings", MessageSeverity.InfoDetail);
 
 			try
 			{
@@ -65,7 +65,7 @@ namespace GalmeVik.Dialogs
 					job.CurrentScanProfileName = currentScanProfile.Name;
 					if (job.ScanProfiles.Count > 1)
 					{
-						MireTo.DebugMessage(string.Format("This job has {0} scan profiles defined. Scan profiles are not enabled, so only the '{1}' profile is available", job.ScanProfiles.Count, currentScanProfile.Name), MessageSeverity.Warning);
+						MireTo.DebugMessage(string.Format("This job has {0} scan profiles defined. Scan profiles are not enabled, so only the '{1}' profile is available", job.ScanProfiles.Count, currentScanProfile.Name), MessageSeverity.WarnNormal);
 					}
 
 					ScanProfile_Combo.Items.Clear();
@@ -75,7 +75,7 @@ namespace GalmeVik.Dialogs
 					Main_ToolTip.SetToolTip(ScanProfile_Combo, NO_SCAN_PROFILES_TOOLTIP);
 				}
 
-				MireTo.DebugMessage($"Using scan profile '{currentScanProfile.Name}'", MessageSeverity.Info);
+				MireTo.DebugMessage($"Using scan profile '{currentScanProfile.Name}'", MessageSeverity.InfoNormal);
 
 				string currentScanner = currentScanProfile.Scanner.NonNull();
 				string currentColourMode = ColourNameFromColourSetting(currentScanProfile.UseColour);
@@ -98,7 +98,7 @@ namespace GalmeVik.Dialogs
 						currentScanner = _context.ScannerManager.GetDefaultScanner(currentScanProfile, currentScanProfile.ScannerDriverType, _context);
 					}
 
-					MireTo.DebugMessage($"Using the workstation default scanner: '{currentScanner}'", MessageSeverity.Info);
+					MireTo.DebugMessage($"Using the workstation default scanner: '{currentScanner}'", MessageSeverity.InfoNormal);
 
 					Main_ToolTip.SetToolTip(SelectScanner_Button, DEFAULT_SCANNER_TOOLTIP);
 					Main_ToolTip.SetToolTip(Scanner_Box, DEFAULT_SCANNER_TOOLTIP);
@@ -112,7 +112,7 @@ namespace GalmeVik.Dialogs
 				else
 				{
 					ClearScannerName();
-					MireTo.DebugMessage("LoadScanTabSettings: No scanner selected for this job", MessageSeverity.Debug);
+					MireTo.DebugMessage("LoadScanTabSettings: No scanner selected for this job", MessageSeverity.InfoDetail);
 				}
 
 				// If scanning is disabled, don't bother setting the scanner now, do it lazily if the user clicks scan
@@ -120,7 +120,7 @@ namespace GalmeVik.Dialogs
 				{
 					bool wasInitialised = false;
 
-					MireTo.DebugMessage("LoadScanTabSettings: Initialising scanner", MessageSeverity.Debug);
+					MireTo.DebugMessage("LoadScanTabSettings: Initialising scanner", MessageSeverity.InfoDetail);
 
 					// Scanner initialisation is slow, so it only runs when the scanner name and
 					// colour mode together differ from the last pair initialised. Calling this
@@ -134,28 +134,28 @@ namespace GalmeVik.Dialogs
 						_currentScannerDetails = new ScannerDetails();
 						if (_context.ScannerManager.SetScannerFromCurrentJob(job, currentScanProfile, _context, out _currentScannerDetails))
 						{
-							MireTo.DebugMessage("LoadScanTabSettings: Scanner successfully initialised", MessageSeverity.Debug);
+							MireTo.DebugMessage("LoadScanTabSettings: Scanner successfully initialised", MessageSeverity.InfoDetail);
 							wasInitialised = true;
 						}
 						else
 						{
-							MireTo.DebugMessage("LoadScanTabSettings: Scanner initialisation FAILED", MessageSeverity.Debug);
+							MireTo.DebugMessage("LoadScanTabSettings: Scanner initialisation FAILED", MessageSeverity.InfoDetail);
 						}
 					}
 					else
 					{
-						MireTo.DebugMessage("LoadScanTabSettings: Scanner has not changed from " + _previousScannerAndMode, MessageSeverity.Debug);
+						MireTo.DebugMessage("LoadScanTabSettings: Scanner has not changed from " + _previousScannerAndMode, MessageSeverity.InfoDetail);
 					}
 
 					// Used to determine if we need to update the scanner when this method is called with different settings
 					_previousScannerAndMode = ScannerAndMode(Scanner_Box.Text, UseColour_Combo.Text);
-					MireTo.DebugMessage("LoadScanTabSettings: Previous scanner set to " + _previousScannerAndMode, MessageSeverity.Debug);
+					MireTo.DebugMessage("LoadScanTabSettings: Previous scanner set to " + _previousScannerAndMode, MessageSeverity.InfoDetail);
 
 					currentScanProfile.ScannerHasBeenInitialised = wasInitialised;
 				}
 				else
 				{
-					MireTo.DebugMessage("LoadScanTabSettings: Scanning is not enabled for this job", MessageSeverity.Debug);
+					MireTo.DebugMessage("LoadScanTabSettings: Scanning is not enabled for this job", MessageSeverity.InfoDetail);
 					// Clearing the stored pair means that when scanning is turned back on, the
 					// next load always re-initialises the scanner.
 					_previousScannerAndMode = "";
@@ -168,14 +168,14 @@ namespace GalmeVik.Dialogs
 					if (_context.License.LicensedForIsis)
 					{
 						ScannerTypeISIS_Radio.Checked = true;
-						MireTo.DebugMessage("TODO LoadScanTabSettings: Do we still need to set these ISIS properties here?", MessageSeverity.Critical);
+						MireTo.DebugMessage("TODO LoadScanTabSettings: Do we still need to set these ISIS properties here?", MessageSeverity.ErrorSevere);
 						currentScanProfile.ScannerHasBrightness = true;
 						currentScanProfile.ScannerHasContrast = true;
 					}
 					else
 					{
 						// Fall back to TWAIN driver
-						MireTo.DebugMessage("Forcing this job to use TWAIN as ISIS is not licensed.", MessageSeverity.Warning);
+						MireTo.DebugMessage("Forcing this job to use TWAIN as ISIS is not licensed.", MessageSeverity.WarnNormal);
 						ScannerTypeTWAIN_Radio.Checked = true;
 						Main_ToolTip.SetToolTip(ScannerTypeTWAIN_Radio, "Using TWAIN as ISIS is currently not licensed");
 						Main_ToolTip.SetToolTip(ScannerTypeISIS_Radio, "Using TWAIN as ISIS is currently not licensed");
@@ -197,7 +197,7 @@ namespace GalmeVik.Dialogs
 					// setting.
 					if (_currentScannerDetails.SupportsAutoColour || !_currentScannerDetails.IsOnline)
 					{
-						MireTo.DebugMessage("Scanner supports auto-colour mode.", MessageSeverity.Debug);
+						MireTo.DebugMessage("Scanner supports auto-colour mode.", MessageSeverity.InfoDetail);
 						if (!UseColour_Combo.Items.Contains("Auto Colour"))
 						{
 							UseColour_Combo.Items.Add("Auto Colour");
@@ -210,7 +210,7 @@ namespace GalmeVik.Dialogs
 					}
 					else
 					{
-						MireTo.DebugMessage("Scanner does not support auto-colour mode.", MessageSeverity.Debug);
+						MireTo.DebugMessage("Scanner does not support auto-colour mode.", MessageSeverity.InfoDetail);
 						if (UseColour_Combo.Items.Contains("Auto Colour"))
 						{
 							UseColour_Combo.Items.Remove("Auto Colour");
@@ -223,7 +223,7 @@ namespace GalmeVik.Dialogs
 				}
 				else
 				{
-					MireTo.DebugMessage("Scanner does not support auto-colour mode.", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner does not support auto-colour mode.", MessageSeverity.InfoDetail);
 					if (UseColour_Combo.Items.Contains("Auto Colour"))
 					{
 						UseColour_Combo.Items.Remove("Auto Colour");
@@ -237,13 +237,13 @@ namespace GalmeVik.Dialogs
 				// Check for unsupported colour mode
 				if (EnableScannerProcessing_CheckBox.Checked && currentColourMode == "Auto Colour" && !UseColour_Combo.Items.Contains("Auto Colour"))
 				{
-					MireTo.DebugMessage("This scanner does not support auto-colour mode, falling back to colour mode.", MessageSeverity.Warning);
+					MireTo.DebugMessage("This scanner does not support auto-colour mode, falling back to colour mode.", MessageSeverity.WarnNormal);
 					currentColourMode = "Colour (24 Bit)";
 				}
 
 				if (EnableScannerProcessing_CheckBox.Checked && currentColourMode == "Auto Grayscale" && !UseColour_Combo.Items.Contains("Auto Grayscale"))
 				{
-					MireTo.DebugMessage("This scanner does not support auto-grayscale mode, falling back to grayscale mode.", MessageSeverity.Warning);
+					MireTo.DebugMessage("This scanner does not support auto-grayscale mode, falling back to grayscale mode.", MessageSeverity.WarnNormal);
 					currentColourMode = "Grayscale";
 				}
 
@@ -347,7 +347,7 @@ namespace GalmeVik.Dialogs
 				_pagesToScanInsert = job.PagesToScanInsert;
 				_pagesToScanReplace = job.PagesToScanReplace;
 
-				MireTo.DebugMessage($"Pages to scan: Append {_pagesToScanAppend}, Insert {_pagesToScanInsert}, Replace {_pagesToScanReplace}", MessageSeverity.Debug);
+				MireTo.DebugMessage($"Pages to scan: Append {_pagesToScanAppend}, Insert {_pagesToScanInsert}, Replace {_pagesToScanReplace}", MessageSeverity.InfoDetail);
 
 				// This flag is set while loading so the PagesToScan change handler can tell a
 				// programmatic load from a user edit. The three counts are kept separately per
@@ -387,7 +387,7 @@ namespace GalmeVik.Dialogs
 		/// </summary>
 		private void LoadEnhancementProfile(string profile_name)
 		{
-			MireTo.DebugMessage($"Loading enhancement profile '{profile_name}'", MessageSeverity.Info);
+			MireTo.DebugMessage($"Loading enhancement profile '{profile_name}'", MessageSeverity.InfoNormal);
 
 			try
 			{
@@ -458,7 +458,7 @@ namespace GalmeVik.Dialogs
 			catch (Exception ex)
 			{
 				MireTo.DebugError(ex);
-				MireTo.DebugMessage($"LoadEnhancementProfile failed with error {ex.GetType().ToString()}: {ex.Message}", MessageSeverity.Error);
+				MireTo.DebugMessage($"LoadEnhancementProfile failed with error {ex.GetType().ToString()}: {ex.Message}", MessageSeverity.ErrorSevere);
 			}
 		}
 		#endregion
@@ -478,14 +478,14 @@ namespace GalmeVik.Dialogs
 				var currentScanProfile = job.CurrentScanProfile();
 
 				// Save user settings for Scan Tab
-				MireTo.DebugMessage("Saving scan tab settings", MessageSeverity.Info);
+				MireTo.DebugMessage("Saving scan tab settings", MessageSeverity.InfoNormal);
 
 				// Validate Custom paper size option
 				if (PaperSize_Combo.Text == "Custom")
 				{
 					if (CustomHeight_Box.Text == "" || CustomWidth_Box.Text == "")
 					{
-						MireTo.LogWarningAndShowUser("Custom paper size is missing a width or height value.", "Invalid Custom Paper Size", MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser("Custom paper size is missing a width or height value.", "Invalid Custom Paper Size", MessageSeverity.WarnNormal);
 						// The tab may be hidden, so only select and focus it when it is actually
 						// present.
 						if (Job_Tabs.TabPages.Contains(Scan_Tab))
@@ -613,7 +613,7 @@ namespace GalmeVik.Dialogs
 		{
 			if (string.IsNullOrEmpty(profile_name)) return false;
 
-			MireTo.DebugMessage("Saving enhancement profile '" + profile_name + "'", MessageSeverity.Info);
+			MireTo.DebugMessage("Saving enhancement profile '" + profile_name + "'", MessageSeverity.InfoNormal);
 
 			try
 			{
@@ -645,12 +645,12 @@ namespace GalmeVik.Dialogs
 					&& !_context.License.LicensedForAdvancedOcr
 					&& !_context.License.IsLite)
 				{
-					MireTo.DebugMessage("Attempted to save RotateUsingOCR true, not licensed for Advanced OCR.", MessageSeverity.Warning);
+					MireTo.DebugMessage("Attempted to save RotateUsingOCR true, not licensed for Advanced OCR.", MessageSeverity.WarnNormal);
 				}
 				if(rotateEnhanced == RotationMethods.RotateUsingBCR
 					&& !_context.License.LicensedForBcr)
 				{
-					MireTo.DebugMessage("Attempted to save RotateUsingBCR true, not licensed for BCR.", MessageSeverity.Warning);		
+					MireTo.DebugMessage("Attempted to save RotateUsingBCR true, not licensed for BCR.", MessageSeverity.WarnNormal);		
 				}
 				
 				enhance.RotationMethod = rotateEnhanced;

@@ -37,7 +37,7 @@ namespace GalmeVik.Dialogs
             {
                 var job = _currentJob;
 
-                MireTo.DebugMessage("Saving settings", MessageSeverity.Debug);
+                MireTo.DebugMessage("Saving settings", MessageSeverity.InfoDetail);
 
                 // In Replace mode the page count must be exact, so zero is rejected before
                 // anything is stored.
@@ -171,7 +171,7 @@ namespace GalmeVik.Dialogs
                 // cleared before it is copied to the job.
                 if (_importProperties["ImportZoneExceptions"].Checked && _importProperties["IndexFileType"].Value == "(None)")
                 {
-                    MireTo.DebugMessage("Import Zone Exceptions has been turned off because no index file will be imported.", MessageSeverity.Info);
+                    MireTo.DebugMessage("Import Zone Exceptions has been turned off because no index file will be imported.", MessageSeverity.InfoNormal);
                     _importProperties["ImportZoneExceptions"].Checked = false;
                 }
 
@@ -179,7 +179,7 @@ namespace GalmeVik.Dialogs
                 // value is clamped here first so the job never stores more than 999.
                 if (CommonFunctions.ForceConvertToInt32(_folderImportProperties["PollingInterval"].Value, 5) > 999)
                 {
-                    MireTo.DebugMessage($"Reducing the import folder polling interval becuase it exceeds the maximumum value of {999}.", MessageSeverity.Info);
+                    MireTo.DebugMessage($"Reducing the import folder polling interval becuase it exceeds the maximumum value of {999}.", MessageSeverity.InfoNormal);
                     _folderImportProperties["PollingInterval"].Value = 999.ToString();
                 }
 
@@ -291,7 +291,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.DebugMessage("SaveCurrentJobSettings: Trying to save barcode separators when not licensed for BCR", MessageSeverity.Warn);
+                        MireTo.DebugMessage("SaveCurrentJobSettings: Trying to save barcode separators when not licensed for BCR", MessageSeverity.WarnNormal);
                         job.UseFixedPageCount = true;
                         job.FixedPageCount = 1;
                     }
@@ -307,7 +307,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.DebugMessage("SaveCurrentJobSettings: Trying to save forms recognition separators when not licensed for IFR", MessageSeverity.Warn);
+                        MireTo.DebugMessage("SaveCurrentJobSettings: Trying to save forms recognition separators when not licensed for IFR", MessageSeverity.WarnNormal);
                         job.UseFixedPageCount = true;
                         job.FixedPageCount = 1;
                     }
@@ -547,7 +547,7 @@ namespace GalmeVik.Dialogs
             object setting_id = FirstChangedJobSetting();
             if (setting_id != null)
             {
-                MireTo.DebugMessage("First changed setting ID was " + setting_id.ToString(), MessageSeverity.Debug);
+                MireTo.DebugMessage("First changed setting ID was " + setting_id.ToString(), MessageSeverity.InfoDetail);
                 return true;
             }
 

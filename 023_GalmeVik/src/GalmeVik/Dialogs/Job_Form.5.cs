@@ -39,7 +39,7 @@ namespace GalmeVik.Dialogs
 
                 // Scan Tab properties
 
-                MireTo.DebugMessage($"Checking whether Scan Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Scan Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
                 // Saved strings go through NonNull before comparison, so a null setting matches an
                 // empty text box instead of always reading as changed.
@@ -131,7 +131,7 @@ namespace GalmeVik.Dialogs
 
                 // Import Tab properties
 
-                MireTo.DebugMessage($"Checking whether Import Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Import Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
 
                 // From here until the Enhance tab, a differing setting is reported by name as a
@@ -219,7 +219,7 @@ namespace GalmeVik.Dialogs
 
                 // Enhance Tab properties
 
-                MireTo.DebugMessage($"Checking whether Enhance Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Enhance Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 // Enhancement settings are compared against the profile named in the combo, not
                 // against a fixed profile. Switching the combo to another profile changes what
                 // every check below compares against.
@@ -310,7 +310,7 @@ namespace GalmeVik.Dialogs
 
                 // Profile Tab properties
 
-                MireTo.DebugMessage($"Checking whether Profile Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Profile Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
                 if (UseBatchScanning_CheckBox.Checked != job.UseBatchScanning) return checkingID;
                 checkingID++;
@@ -394,7 +394,7 @@ namespace GalmeVik.Dialogs
 
                 // Identifiers Tab properties
 
-                MireTo.DebugMessage($"Checking whether Identifiers Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Identifiers Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
 
                 if (GetBatchIdentifierSource() != job.BatchIdentifierSource) return checkingID;
@@ -427,7 +427,7 @@ namespace GalmeVik.Dialogs
 
                 // Output Tab properties
 
-                MireTo.DebugMessage($"Checking whether Output Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Output Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
                 if (OutputDirectory_Box.Text != job.GetDefOutputDirectoryOrDefault(_context)) return checkingID;
                 checkingID++;
@@ -480,7 +480,7 @@ namespace GalmeVik.Dialogs
 
                 // OCR Tab properties
 
-                MireTo.DebugMessage($"Checking whether OCR Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether OCR Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
                 if (Ocr.EngineFromName(OCREngine_Combo.Text) != job.OcrEngine) return checkingID;
                 checkingID++;
@@ -509,7 +509,7 @@ namespace GalmeVik.Dialogs
 
                 // Plugin Tab properties
 
-                MireTo.DebugMessage($"Checking whether Plugin Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Plugin Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
                 // All plugin settings count as a single ID, so the exact integration setting that
                 // differs is not identified here.
@@ -518,7 +518,7 @@ namespace GalmeVik.Dialogs
 
                 // Email Tab properties
 
-                MireTo.DebugMessage($"Checking whether Email Tab settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether Email Tab settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
                 if (GetEmailClientTypeFromRadios() != job.EmailClientType) return checkingID;
                 checkingID++;
@@ -535,7 +535,7 @@ namespace GalmeVik.Dialogs
 
 
                 // Remaining properties
-                MireTo.DebugMessage($"Checking whether any remaining settings have changed ({checkingID})", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Checking whether any remaining settings have changed ({checkingID})", MessageSeverity.InfoDetail);
                 checkingID++;
                 // Recognition jobs are compared in sequence, so reordering them counts as a
                 // change.
@@ -554,7 +554,7 @@ namespace GalmeVik.Dialogs
                 // not a number, is logged with the ID reached so far. That ID is then returned, so
                 // a failed comparison is reported as a changed setting rather than letting the
                 // dialog fail.
-                MireTo.DebugMessage($@"FirstChangedJobSetting failed at setting ID {checkingID} with error {ex.GetType()}: {ex.Message}", MessageSeverity.Error);
+                MireTo.DebugMessage($@"FirstChangedJobSetting failed at setting ID {checkingID} with error {ex.GetType()}: {ex.Message}", MessageSeverity.ErrorSevere);
                 return checkingID;
             }
         }

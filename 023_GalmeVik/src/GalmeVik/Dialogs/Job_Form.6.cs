@@ -355,7 +355,7 @@ namespace GalmeVik.Dialogs
                         // The list is rebuilt in natural sort order so the new job lands in its
                         // sorted position. Only then can it be selected.
                         JobName_Combo.Items.AddRange(UserSettings.Jobs.Names.NaturalSort(StringComparison.CurrentCultureIgnoreCase).ToArray());
-                        MireTo.DebugMessage("Selecting new job " + new_job_name, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Selecting new job " + new_job_name, MessageSeverity.InfoDetail);
                         JobName_Combo.SelectedItem = new_job_name;
 
                         SelectJob(new_job_name);
@@ -462,7 +462,7 @@ namespace GalmeVik.Dialogs
 	                this.Cursor = Cursors.WaitCursor;
 	                if (CopyJob(out var new_job_name))
 	                {
-		                MireTo.DebugMessage($"Copied job {old_job_name} to {new_job_name}.", MessageSeverity.Debug);
+		                MireTo.DebugMessage($"Copied job {old_job_name} to {new_job_name}.", MessageSeverity.InfoDetail);
 
 		                JobName_Combo.Items.Clear();
 		                JobName_Combo.Items.AddRange(UserSettings.Jobs.Names.NaturalSort(StringComparison.CurrentCultureIgnoreCase).ToArray());
@@ -580,7 +580,7 @@ namespace GalmeVik.Dialogs
                 "The job name '{0}' is already in use. Please try another name.", copy_from_name, ref new_job_name,
                 UserSettings.Jobs.Names, false))
             {
-                MireTo.DebugMessage("New job name: " + new_job_name, MessageSeverity.Info);
+                MireTo.DebugMessage("New job name: " + new_job_name, MessageSeverity.InfoNormal);
 
                 // The prompt may still return true with an empty name. That case is logged as a
                 // failed add.
@@ -615,7 +615,7 @@ namespace GalmeVik.Dialogs
                     return true;
                 }
 
-                MireTo.DebugMessage(string.Format("Adding the new job '{0}' failed.", new_job_name), MessageSeverity.Error);
+                MireTo.DebugMessage(string.Format("Adding the new job '{0}' failed.", new_job_name), MessageSeverity.ErrorSevere);
             }
 
             return false;
@@ -670,7 +670,7 @@ namespace GalmeVik.Dialogs
                             {
                                 MireTo.DebugMessage(
                                     $"Renaming custom separator directory {custom_separator_directory}.",
-                                    MessageSeverity.Info);
+                                    MessageSeverity.InfoNormal);
                                 // Throws if a folder with the new name already exists. The catch
                                 // then returns false, even though the job name has already been
                                 // updated above.
@@ -691,7 +691,7 @@ namespace GalmeVik.Dialogs
                         // closes, so the rename is kept even if this form is cancelled.
                         SettingsUtil.SerialiseAndSaveAppSettings(_context);
 
-                        MireTo.DebugMessage($"Replaced job {job_name} with {new_job_name}", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Replaced job {job_name} with {new_job_name}", MessageSeverity.InfoDetail);
                         return true;
                     }
                 }
@@ -716,13 +716,13 @@ namespace GalmeVik.Dialogs
                         MessageBoxDefaultButton.Button2) ==
                     DialogResult.Yes)
                 {
-                    MireTo.DebugMessage($"Deleting job '{job_name}'.", MessageSeverity.Info);
+                    MireTo.DebugMessage($"Deleting job '{job_name}'.", MessageSeverity.InfoNormal);
 
                     var custom_separator_directory = Path.Combine(Path.Combine(_context.CommonDataFolder, "Separator_Pages"), job_name);
                     if (Directory.Exists(custom_separator_directory))
                     {
                         MireTo.DebugMessage($"Deleting custom separator pages from {custom_separator_directory}.",
-                            MessageSeverity.Info);
+                            MessageSeverity.InfoNormal);
                         // The job's separator pages are deleted along with everything under that
                         // folder, before the job itself is removed. A failure here leaves the job
                         // in place.
@@ -732,7 +732,7 @@ namespace GalmeVik.Dialogs
                     Job job = UserSettings.Jobs[job_name];
                     UserSettings.Jobs.Remove(job);
 
-                    MireTo.DebugMessage($"Deleted job '{job_name}'.", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Deleted job '{job_name}'.", MessageSeverity.InfoDetail);
                     deleted = true;
                 }
 
@@ -756,7 +756,7 @@ namespace GalmeVik.Dialogs
             {
                 MireTo.DebugMessage(
                     string.Format("Adding new scan profile '{0}' to job '{1}'", new_profile_name,
-                        job.Name), MessageSeverity.Debug);
+                        job.Name), MessageSeverity.InfoDetail);
 
                 ScanProfile scanProfile = ScanProfile.Default();
                 scanProfile.Name = new_profile_name;
@@ -764,7 +764,7 @@ namespace GalmeVik.Dialogs
 
                 MireTo.DebugMessage(
                     string.Format("Added new scan profile '{0}' to job '{1}'", new_profile_name,
-                        job.Name), MessageSeverity.Debug);
+                        job.Name), MessageSeverity.InfoDetail);
                 return true;
             }
 
@@ -782,7 +782,7 @@ namespace GalmeVik.Dialogs
             {
                 MireTo.DebugMessage(
                     $"Copying scan profile '{copy_from_name}' to '{new_profile_name}' in job '{job.Name}'",
-                    MessageSeverity.Debug);
+                    MessageSeverity.InfoDetail);
 
                 // A deep clone, so later edits to the new profile do not reach the source profile.
                 var scanProfile = job.ScanProfiles.ItemByName(copy_from_name).DeepClone();
@@ -791,7 +791,7 @@ namespace GalmeVik.Dialogs
 
                 MireTo.DebugMessage(
                     $"Added new scan profile '{new_profile_name}' to job '{job.Name}'",
-                    MessageSeverity.Debug);
+                    MessageSeverity.InfoDetail);
                 return true;
             }
 

@@ -56,7 +56,7 @@ namespace GalmeVik.Dialogs
                 old_profile_name, ref new_profile_name, job.ScanProfiles.Names(), true))
             {
                 MireTo.DebugMessage("Renaming scan profile '" + old_profile_name + "' to '" +
-                                   new_profile_name + "' in job '" + job_name + "'", MessageSeverity.Debug);
+                                   new_profile_name + "' in job '" + job_name + "'", MessageSeverity.InfoDetail);
                 job.ScanProfiles.ItemByName(old_profile_name).Name = new_profile_name;
                 // The renamed profile stays selected under its new name.
                 job.CurrentScanProfileName = new_profile_name;
@@ -73,7 +73,7 @@ namespace GalmeVik.Dialogs
                         string.Equals(b.Name, job_name, StringComparison.CurrentCultureIgnoreCase) &&
                         string.Equals(b.ScanProfileName, old_profile_name, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        MireTo.DebugMessage(string.Format("Updating scan profile reference on Job Button {0} ({1})", i, b.Name), MessageSeverity.Debug);
+                        MireTo.DebugMessage(string.Format("Updating scan profile reference on Job Button {0} ({1})", i, b.Name), MessageSeverity.InfoDetail);
                         b.ScanProfileName = new_profile_name;
                     }
                 }
@@ -81,7 +81,7 @@ namespace GalmeVik.Dialogs
                 // are saved straight away. The renamed profile itself is saved with the job later.
                 SettingsUtil.SerialiseAndSaveAppSettings(_context);
                 MireTo.DebugMessage("Renamed scan profile '" + old_profile_name + "' to '" +
-                                   new_profile_name + "' in job '" + job_name + "'", MessageSeverity.Debug);
+                                   new_profile_name + "' in job '" + job_name + "'", MessageSeverity.InfoDetail);
                 return true;
             }
             return false;
@@ -111,7 +111,7 @@ namespace GalmeVik.Dialogs
                             MessageBoxDefaultButton.Button2) ==
                         DialogResult.Yes)
                     {
-                        MireTo.DebugMessage($"Deleting scan profile '{profile_name}' from job '{job_name}'", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Deleting scan profile '{profile_name}' from job '{job_name}'", MessageSeverity.InfoDetail);
                         var names = job.ScanProfiles.Names().NaturalSort(StringComparison.CurrentCultureIgnoreCase).ToList();
                         // The current profile must move to a remaining profile before this one is
                         // gone, because CurrentScanProfileName has to name a profile that still
@@ -155,13 +155,13 @@ namespace GalmeVik.Dialogs
                 current_profile_name, ref new_profile_name, job.EnhancementProfiles.Names(), false))
             {
                 MireTo.DebugMessage($"Adding new enhancement profile '{new_profile_name}' to job '{job.Name}'",
-                    MessageSeverity.Debug);
+                    MessageSeverity.InfoDetail);
                 // A new enhancement profile starts from the default settings, not from the current
                 // profile. The current name is only offered as the prompt's starting text.
                 EnhanceProfile ep = EnhanceProfile.Default();
                 ep.Name = new_profile_name;
                 job.EnhancementProfiles.Add(ep);
-                MireTo.DebugMessage($"Added new enhancement profile '{new_profile_name}' to job '{job.Name}'", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Added new enhancement profile '{new_profile_name}' to job '{job.Name}'", MessageSeverity.InfoDetail);
                 return true;
             }
             return false;
@@ -183,14 +183,14 @@ namespace GalmeVik.Dialogs
                 job.EnhancementProfiles.Names(), false))
             {
                 MireTo.DebugMessage(
-                    $"Copying enhancement profile '{copy_from_name}' to '{new_profile_name}' in job '{job.Name}'", MessageSeverity.Debug);
+                    $"Copying enhancement profile '{copy_from_name}' to '{new_profile_name}' in job '{job.Name}'", MessageSeverity.InfoDetail);
                 EnhanceProfile current_EnhanceProfile = job.EnhancementProfiles.ItemByName(copy_from_name);
                 // A deep clone is used so that edits to the copy never change the source profile.
                 EnhanceProfile new_EnhanceProfile = current_EnhanceProfile.DeepClone();
                 new_EnhanceProfile.Name = new_profile_name;
                 job.EnhancementProfiles.Add(new_EnhanceProfile);
 
-                MireTo.DebugMessage($"Added new enhancement profile '{new_profile_name}' to job '{job.Name}'", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Added new enhancement profile '{new_profile_name}' to job '{job.Name}'", MessageSeverity.InfoDetail);
                 return true;
             }
             return false;
@@ -213,7 +213,7 @@ namespace GalmeVik.Dialogs
                 job.EnhancementProfiles.Names(), true))
             {
                 MireTo.DebugMessage("Renaming enhancement profile '" + old_profile_name + "' to '" + new_profile_name +
-                                   "' in job '" + job_name + "'", MessageSeverity.Debug);
+                                   "' in job '" + job_name + "'", MessageSeverity.InfoDetail);
                 job.EnhancementProfiles.ItemByName(old_profile_name).Name = new_profile_name;
                 // Every setting that names an enhancement profile does so by name, so each one
                 // that matched the old name is moved to the new name. Otherwise it would point at
@@ -260,7 +260,7 @@ namespace GalmeVik.Dialogs
                             MessageBoxDefaultButton.Button2) ==
                         DialogResult.Yes)
                     {
-                        MireTo.DebugMessage($"Deleting enhancement profile '{profile_name}' from job '{job_name}'", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Deleting enhancement profile '{profile_name}' from job '{job_name}'", MessageSeverity.InfoDetail);
                         EnhanceProfile profile = job.EnhancementProfiles.ItemByName(profile_name);
                         job.EnhancementProfiles.Remove(profile);
                         return true;
@@ -344,7 +344,7 @@ namespace GalmeVik.Dialogs
         private void DocumentActionRadios_CheckedChanged(object sender, EventArgs e)
         {
             var radioBtn = (RadioButton)sender;
-            MireTo.DebugMessage($"Pages to scan: Append {_pagesToScanAppend}, Insert {_pagesToScanInsert}, Replace {_pagesToScanReplace}", MessageSeverity.Extended);
+            MireTo.DebugMessage($"Pages to scan: Append {_pagesToScanAppend}, Insert {_pagesToScanInsert}, Replace {_pagesToScanReplace}", MessageSeverity.InfoDetail);
             // CheckedChanged fires for both the radio being cleared and the one being set, so only
             // the newly checked radio is handled.
             if (radioBtn.Checked)
@@ -354,19 +354,19 @@ namespace GalmeVik.Dialogs
                 _updatingPagesToScan = true;
                 if (radioBtn.Name == ScanOrAppend_Radio.Name)
                 {
-                    MireTo.DebugMessage("Setting document action to Append.", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Setting document action to Append.", MessageSeverity.InfoDetail);
                     _documentAction = DocumentAction_Enum.ActionAppend;
                     PagesToScan_UpDown.Value = _pagesToScanAppend;
                 }
                 else if (radioBtn.Name == Insert_Radio.Name)
                 {
-                    MireTo.DebugMessage("Setting document action to Insert.", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Setting document action to Insert.", MessageSeverity.InfoDetail);
                     _documentAction = DocumentAction_Enum.ActionInsert;
                     PagesToScan_UpDown.Value = _pagesToScanInsert;
                 }
                 else if (radioBtn.Name == Replace_Radio.Name)
                 {
-                    MireTo.DebugMessage("Setting document action to Replace.", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Setting document action to Replace.", MessageSeverity.InfoDetail);
                     _documentAction = DocumentAction_Enum.ActionReplace;
                     PagesToScan_UpDown.Value = _pagesToScanReplace;
                 }
@@ -480,7 +480,7 @@ namespace GalmeVik.Dialogs
 
         private void Reload_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Reload button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Reload button clicked.", MessageSeverity.InfoDetail);
             // The _processingEvent flag stops a second click from starting another action while
             // this one is still running. Each handler clears it on every path out of the protected
             // block.
@@ -510,7 +510,7 @@ namespace GalmeVik.Dialogs
 
         private void LoadDocuments_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Load button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Load button clicked.", MessageSeverity.InfoDetail);
             if (!_processingEvent)
             {
                 _processingEvent = true;
@@ -533,7 +533,7 @@ namespace GalmeVik.Dialogs
 
         private void ClearWorkingFolder_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Clear button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Clear button clicked.", MessageSeverity.InfoDetail);
             if (!_processingEvent)
             {
                 _processingEvent = true;
@@ -548,11 +548,11 @@ namespace GalmeVik.Dialogs
 
                     if (ImportFolderUtil.ClearImportCache(_currentJob, _context))
                     {
-                        MireTo.DebugMessage("Cleared the job's working folder.", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Cleared the job's working folder.", MessageSeverity.InfoDetail);
                     }
                     else
                     {
-                        MireTo.DebugMessage("ClearWorkingFolder_Button_Click: ClearImportCache failed.", MessageSeverity.Warning);
+                        MireTo.DebugMessage("ClearWorkingFolder_Button_Click: ClearImportCache failed.", MessageSeverity.WarnNormal);
                     }
                 }
                 _processingEvent = false;
@@ -561,7 +561,7 @@ namespace GalmeVik.Dialogs
 
         private void ImportFile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Import File button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Import File button clicked.", MessageSeverity.InfoDetail);
             if (!_processingEvent)
             {
                 _processingEvent = true;
@@ -586,7 +586,7 @@ namespace GalmeVik.Dialogs
                         // After a cancelled or failed import start, the last batch document ID box
                         // is refreshed from the job, because the import start may have changed it.
                         LastBatchDocID_Box.Text = _currentJob.BatchHeaderLastBatchDocId.NonNull();
-                        MireTo.DebugMessage("ImportFile_Button_Click: InitialiseFileImport Cancelled.", MessageSeverity.Debug);
+                        MireTo.DebugMessage("ImportFile_Button_Click: InitialiseFileImport Cancelled.", MessageSeverity.InfoDetail);
                     }
                 }
                 _processingEvent = false;
@@ -595,7 +595,7 @@ namespace GalmeVik.Dialogs
 
         private void ImportFolder_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Import Folder button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Import Folder button clicked.", MessageSeverity.InfoDetail);
             if (!_processingEvent)
             {
                 _processingEvent = true;
@@ -618,7 +618,7 @@ namespace GalmeVik.Dialogs
 
         private void Scan_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Scan Folder button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Scan Folder button clicked.", MessageSeverity.InfoDetail);
             if (!_processingEvent)
             {
                 _processingEvent = true;
@@ -643,7 +643,7 @@ namespace GalmeVik.Dialogs
 
         private void Commit_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Commit button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Commit button clicked.", MessageSeverity.InfoDetail);
             if (!_processingEvent)
             {
                 _processingEvent = true;
@@ -664,7 +664,7 @@ namespace GalmeVik.Dialogs
 
         private void Save_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Save button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Save button clicked.", MessageSeverity.InfoDetail);
             if (!_processingEvent)
             {
                 _processingEvent = true;
@@ -675,7 +675,7 @@ namespace GalmeVik.Dialogs
 
         private void Close_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Close button clicked.", MessageSeverity.Extended);
+            MireTo.DebugMessage("Close button clicked.", MessageSeverity.InfoDetail);
             try
             {
                 if (!_processingEvent)
@@ -690,14 +690,14 @@ namespace GalmeVik.Dialogs
                         switch (save_answer)
                         {
                             case DialogResult.Cancel:
-                                MireTo.DebugMessage("Not closing Job Form", MessageSeverity.Extended);
+                                MireTo.DebugMessage("Not closing Job Form", MessageSeverity.InfoDetail);
                                 _processingEvent = false;
                                 return;
                             case DialogResult.No:
-                                MireTo.DebugMessage("Not saving setting changes", MessageSeverity.Extended);
+                                MireTo.DebugMessage("Not saving setting changes", MessageSeverity.InfoDetail);
                                 break;
                             case DialogResult.Yes:
-                                MireTo.DebugMessage("Saving changes to job", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Saving changes to job", MessageSeverity.InfoDetail);
                                 SaveCurrentJobSettings(true);
                                 break;
                         }

@@ -34,7 +34,7 @@ namespace GalmeVik.Dialogs
             // flag and calls its update path.
             if (_processingEvent) return;
 
-            MireTo.DebugMessage("EnableProfileTabControls", MessageSeverity.Debug);
+            MireTo.DebugMessage("EnableProfileTabControls", MessageSeverity.InfoDetail);
 
             // The alert label is hidden first and only shown again for evaluation licences, so
             // switching to a full licence never leaves a stale alert on screen.
@@ -128,7 +128,7 @@ namespace GalmeVik.Dialogs
         {
             if (_processingEvent) return;
 
-            MireTo.DebugMessage("EnableOutputTabControls", MessageSeverity.Debug);
+            MireTo.DebugMessage("EnableOutputTabControls", MessageSeverity.InfoDetail);
 
             var integration_type = IntegrationType_Combo.Text;
             // The combo text is the display name of the integration; it is mapped to a job
@@ -277,7 +277,7 @@ namespace GalmeVik.Dialogs
         {
             if (_processingEvent) return;
 
-            MireTo.DebugMessage("EnableOCRTabControls", MessageSeverity.Debug);
+            MireTo.DebugMessage("EnableOCRTabControls", MessageSeverity.InfoDetail);
 
             // With no engine selected the defaults leave the threshold, dictionary and language
             // settings enabled even when enable_controls is false, and keep PDF text extraction
@@ -322,7 +322,7 @@ namespace GalmeVik.Dialogs
         {
             if (_processingEvent) return;
 
-            MireTo.DebugMessage("EnablePluginTabControls", MessageSeverity.Debug);
+            MireTo.DebugMessage("EnablePluginTabControls", MessageSeverity.InfoDetail);
 
             Plugin_PropertyGrid.Enabled = enable_controls;
         }
@@ -331,7 +331,7 @@ namespace GalmeVik.Dialogs
         {
             if (_processingEvent) return;
 
-            MireTo.DebugMessage("EnableEmailTabControls", MessageSeverity.Debug);
+            MireTo.DebugMessage("EnableEmailTabControls", MessageSeverity.InfoDetail);
 
             // Every control on the email tab follows enable_controls except the close button, so
             // the user can always leave the tab.
@@ -344,7 +344,7 @@ namespace GalmeVik.Dialogs
         {
             if (_processingEvent) return;
 
-            MireTo.DebugMessage("EnableIdentifiersTabControls", MessageSeverity.Debug);
+            MireTo.DebugMessage("EnableIdentifiersTabControls", MessageSeverity.InfoDetail);
 
             // Local batch ID settings and server counter settings are driven by their own radio,
             // so only one group is enabled at a time.
@@ -395,7 +395,7 @@ namespace GalmeVik.Dialogs
 
         private void SetupLicenseDependentFields()
         {
-            MireTo.DebugMessage("SetupLicenseDependentFields", MessageSeverity.Debug);
+            MireTo.DebugMessage("SetupLicenseDependentFields", MessageSeverity.InfoDetail);
         }
 
         #endregion
@@ -415,7 +415,7 @@ namespace GalmeVik.Dialogs
             {
                 if (EnableScannerProcessing_CheckBox.Checked)
                 {
-                    MireTo.DebugMessage("Enabling scanning for this job...", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Enabling scanning for this job...", MessageSeverity.InfoDetail);
                     LoadScanTabSettings(LoadScanTab_Enum.EnableScanning);
                 }
             }
@@ -433,7 +433,7 @@ namespace GalmeVik.Dialogs
 
         private void ScanProfile_Combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("ScanProfile_Combo_SelectedIndexChanged", MessageSeverity.Debug);
+            MireTo.DebugMessage("ScanProfile_Combo_SelectedIndexChanged", MessageSeverity.InfoDetail);
             // Selecting a profile sets controls that raise their own change events; the flag makes
             // those nested events return early.
             if (_processingEvent) return;
@@ -456,7 +456,7 @@ namespace GalmeVik.Dialogs
 
         private void NewScanProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("NewScanProfile_Button_Click", MessageSeverity.Debug);
+            MireTo.DebugMessage("NewScanProfile_Button_Click", MessageSeverity.InfoDetail);
             if (_processingEvent) return;
             _processingEvent = true;
             var cursor = Cursor;
@@ -476,7 +476,7 @@ namespace GalmeVik.Dialogs
                     ScanProfile_Combo.Items.Clear();
 
                     ScanProfile_Combo.Items.AddRange(_currentJob.ScanProfiles.Names().NaturalSort(StringComparison.CurrentCultureIgnoreCase).ToArray());
-                    MireTo.DebugMessage($"Changing to scan profile '{new_profile_name}'", MessageSeverity.Information);
+                    MireTo.DebugMessage($"Changing to scan profile '{new_profile_name}'", MessageSeverity.InfoNormal);
                     // The new profile becomes current before loading, so the scan tab shows the
                     // new profile.
                     _currentJob.CurrentScanProfileName = new_profile_name;
@@ -495,7 +495,7 @@ namespace GalmeVik.Dialogs
 
         private void CopyScanProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("CopyScanProfile_Button_Click", MessageSeverity.Debug);
+            MireTo.DebugMessage("CopyScanProfile_Button_Click", MessageSeverity.InfoDetail);
             if (_processingEvent) return;
             _processingEvent = true;
             var cursor = Cursor;
@@ -510,7 +510,7 @@ namespace GalmeVik.Dialogs
                     ScanProfile_Combo.Items.Clear();
 
                     ScanProfile_Combo.Items.AddRange(_currentJob.ScanProfiles.Names().NaturalSort(StringComparison.CurrentCultureIgnoreCase).ToArray());
-                    MireTo.DebugMessage($"Changing to scan profile '{new_profile_name}'", MessageSeverity.Information);
+                    MireTo.DebugMessage($"Changing to scan profile '{new_profile_name}'", MessageSeverity.InfoNormal);
                     _currentJob.CurrentScanProfileName = new_profile_name;
                     LoadScanTabSettings(LoadScanTab_Enum.EnableScanning);
                 }
@@ -527,7 +527,7 @@ namespace GalmeVik.Dialogs
 
         private void RenameScanProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("RenameScanProfile_Button_Click", MessageSeverity.Debug);
+            MireTo.DebugMessage("RenameScanProfile_Button_Click", MessageSeverity.InfoDetail);
             if (_processingEvent) return;
             _processingEvent = true;
             var cursor = Cursor;
@@ -560,7 +560,7 @@ namespace GalmeVik.Dialogs
 
         private void DeleteScanProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("DeleteScanProfile_Button_Click", MessageSeverity.Debug);
+            MireTo.DebugMessage("DeleteScanProfile_Button_Click", MessageSeverity.InfoDetail);
             if (_processingEvent) return;
             _processingEvent = true;
             var cursor = Cursor;
@@ -574,7 +574,7 @@ namespace GalmeVik.Dialogs
                 {
                     // DeleteScanProfile is expected to have chosen the remaining current profile,
                     // which is then loaded.
-                    MireTo.DebugMessage($"Changing to scan profile '{_currentJob.CurrentScanProfileName}'", MessageSeverity.Information);
+                    MireTo.DebugMessage($"Changing to scan profile '{_currentJob.CurrentScanProfileName}'", MessageSeverity.InfoNormal);
 
                     LoadScanTabSettings(LoadScanTab_Enum.EnableScanning);
                 }
@@ -638,11 +638,11 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage("SelectScanner: _context.ScannerManager.SelectScanner failed or scanner is NONE", MessageSeverity.Debug);
+                    MireTo.DebugMessage("SelectScanner: _context.ScannerManager.SelectScanner failed or scanner is NONE", MessageSeverity.InfoDetail);
                 }
 
                 ScanningUtil.UpdateScannerNamePanel(_context.Globals.ScannerName, _currentJob, _mainViewer.LegacyViewerInterface);
-                MireTo.DebugMessage("SelectScanner: _context.ScannerManager.SelectScanner failed or scanner is NONE", MessageSeverity.Debug);
+                MireTo.DebugMessage("SelectScanner: _context.ScannerManager.SelectScanner failed or scanner is NONE", MessageSeverity.InfoDetail);
             }
             catch (Exception ex)
             {

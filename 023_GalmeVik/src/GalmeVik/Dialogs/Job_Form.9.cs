@@ -163,7 +163,7 @@ namespace GalmeVik.Dialogs
                     _context.ScannerManager.UnloadAllScannerInterfaces();
                     using (ScannerCustomCapabilities_Form currentForm = new ScannerCustomCapabilities_Form())
                     {
-                        MireTo.DebugMessage("Showing ScannerCustomCapabilities_Form", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Showing ScannerCustomCapabilities_Form", MessageSeverity.InfoDetail);
                         currentForm.ShowDialog(ReplaceSettings(), _currentJob.CurrentScanProfile(), _context, this);
                     }
 
@@ -267,7 +267,7 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void ResetInputAndOutputDirectories()
         {
-            MireTo.DebugMessage("Resetting this job's input and output directories back to the default values",                MessageSeverity.Debug);
+            MireTo.DebugMessage("Resetting this job's input and output directories back to the default values",                MessageSeverity.InfoDetail);
             if (UserSettings.CreateInputJobFolders)
             {
                 _importProperties["ImportFolder"].Value = Path.Combine(_context.CommonDataFolder, "Input") + @"\<<JOB>>";
@@ -362,7 +362,7 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void EnhancementProfile_Combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("EnhancementProfile_Combo_SelectedIndexChanged", MessageSeverity.Info);
+            MireTo.DebugMessage("EnhancementProfile_Combo_SelectedIndexChanged", MessageSeverity.InfoNormal);
 
             if (!_processingEvent)
             {
@@ -384,7 +384,7 @@ namespace GalmeVik.Dialogs
 
         private void NewEnhancementProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("NewEnhancementProfile_Button_Click", MessageSeverity.Info);
+            MireTo.DebugMessage("NewEnhancementProfile_Button_Click", MessageSeverity.InfoNormal);
 
             if (!_processingEvent)
             {
@@ -419,7 +419,7 @@ namespace GalmeVik.Dialogs
 
         private void CopyEnhancementProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("CopyEnhancementProfile_Button_Click", MessageSeverity.Info);
+            MireTo.DebugMessage("CopyEnhancementProfile_Button_Click", MessageSeverity.InfoNormal);
 
             if (!_processingEvent)
             {
@@ -452,7 +452,7 @@ namespace GalmeVik.Dialogs
 
         private void RenameEnhancementProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("RenameEnhancementProfile_Button_Click", MessageSeverity.Info);
+            MireTo.DebugMessage("RenameEnhancementProfile_Button_Click", MessageSeverity.InfoNormal);
 
             if (!_processingEvent)
             {
@@ -496,7 +496,7 @@ namespace GalmeVik.Dialogs
 
         private void DeleteEnhancementProfile_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("DeleteEnhancementProfile_Button_Click", MessageSeverity.Info);
+            MireTo.DebugMessage("DeleteEnhancementProfile_Button_Click", MessageSeverity.InfoNormal);
 
             if (!_processingEvent)
             {
@@ -658,11 +658,11 @@ namespace GalmeVik.Dialogs
                 {
                     DialogResult result;
 
-                    MireTo.DebugMessage("Showing Barcode Settings Form", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Showing Barcode Settings Form", MessageSeverity.InfoDetail);
                     // Barcode number 0 is used for the batch header barcode, and 1 and 2 for the
                     // two scan barcodes.
                     result = currentForm.ShowDialog(_context, this, show_for_reason, _currentJob, null, null, barcode_number, ReplaceSettings());
-                    MireTo.DebugMessage("Barcode Settings Form Closed", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Barcode Settings Form Closed", MessageSeverity.InfoDetail);
 
                     if (result == DialogResult.OK)
                     {
@@ -930,10 +930,10 @@ namespace GalmeVik.Dialogs
                 {
                     DialogResult result;
 
-                    MireTo.DebugMessage("Showing Output Image Options Form", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Showing Output Image Options Form", MessageSeverity.InfoDetail);
                     result = currentForm.ShowOutputImageOptionsForm(_currentJob, currentKFI, this, fileType, 0, _context,
                         ReplaceSettings());
-                    MireTo.DebugMessage("Output Image Options Form Closed", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Output Image Options Form Closed", MessageSeverity.InfoDetail);
 
                     if (result == DialogResult.OK)
                     {
@@ -997,7 +997,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.DebugMessage($"EDRMS type '{selected_type}' is not supported or is not licensed", MessageSeverity.Error);
+                        MireTo.DebugMessage($"EDRMS type '{selected_type}' is not supported or is not licensed", MessageSeverity.ErrorSevere);
                     }
                     break;
             }

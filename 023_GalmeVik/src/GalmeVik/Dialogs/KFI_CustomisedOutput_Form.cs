@@ -798,23 +798,23 @@ namespace GalmeVik.Dialogs
             // since they hold placeholders.
             if (!String.IsNullOrWhiteSpace(OptionalOutputFolder_TextBox.Text) && !OptionalOutputFolder_TextBox.Text.Contains("<<") && !System.IO.Directory.Exists(OptionalOutputFolder_TextBox.Text))
             {
-                MireTo.LogWarningAndShowUser("Warning: Optional output folder does not exist. \nYou will need to create it if you want to run the job from this PC.", "Folder not found", CydaRix.MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("Warning: Optional output folder does not exist. \nYou will need to create it if you want to run the job from this PC.", "Folder not found", CydaRix.MessageSeverity.WarnNormal);
             }
             if (PrependHeadings_CheckBox.Checked && CustomHeader_TextBox.Text.Trim() == "")
             {
-                MireTo.LogWarningAndShowUser("Customised Header format is required.", "Header Missing", CydaRix.MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("Customised Header format is required.", "Header Missing", CydaRix.MessageSeverity.WarnNormal);
             }
             else if (InsertDataText_CheckBox.Checked && CustomDataFormat_TextBox.Text.Trim() == "")
             {
-                MireTo.LogWarningAndShowUser("Customised Data format is required.", "Data Missing", CydaRix.MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("Customised Data format is required.", "Data Missing", CydaRix.MessageSeverity.WarnNormal);
             }
             else if (AppendFooter_CheckBox.Checked && CustomFooter_TextBox.Text.Trim() == "")
             {
-                MireTo.LogWarningAndShowUser("Customised Footer format is required.", "Footer Missing", CydaRix.MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("Customised Footer format is required.", "Footer Missing", CydaRix.MessageSeverity.WarnNormal);
             }
             else if (FileExtension_TextBox.Text.Trim() == "")
             {
-                MireTo.LogWarningAndShowUser("Customised File Extension mist be like: 'txt'", "File Extension Missing", CydaRix.MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("Customised File Extension mist be like: 'txt'", "File Extension Missing", CydaRix.MessageSeverity.WarnNormal);
             }
             else 
             {
@@ -1235,7 +1235,7 @@ namespace GalmeVik.Dialogs
 
                     if (set_focus)
                     {
-                        MireTo.DebugMessage("Setting Focus", CydaRix.MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting Focus", CydaRix.MessageSeverity.InfoDetail);
 
                         text_box.Focus();
                         text_box.Select(currentScrollPos + field_text.Length, 0);
@@ -1245,7 +1245,7 @@ namespace GalmeVik.Dialogs
                         }
                     }
 
-                    MireTo.DebugMessage("Field Inserted", CydaRix.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Field Inserted", CydaRix.MessageSeverity.InfoDetail);
                 }
             }
             catch (Exception x)
@@ -1273,7 +1273,7 @@ namespace GalmeVik.Dialogs
             else
             {
                 MireTo.LogWarningAndShowUser(string.Format("There are no fields selected.\nPlease select at least one field field before selecting {0}",
-                    InsertFields_Button.Text), "", CydaRix.MessageSeverity.Information);
+                    InsertFields_Button.Text), "", CydaRix.MessageSeverity.InfoNormal);
             }
         }
 
@@ -1347,7 +1347,7 @@ namespace GalmeVik.Dialogs
         {
             _selectedFields = Field_ListView.SelectedIndices;
 
-            MireTo.DebugMessage(string.Format( "Selected Fields: {0}", _selectedFields.Count), CydaRix.MessageSeverity.Debug);
+            MireTo.DebugMessage(string.Format( "Selected Fields: {0}", _selectedFields.Count), CydaRix.MessageSeverity.InfoDetail);
         }
 
         /// <summary>

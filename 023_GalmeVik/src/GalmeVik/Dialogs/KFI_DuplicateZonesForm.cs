@@ -2,6 +2,7 @@ using PriraTor.Collections.Extensions;
 using GalmeVik.Common;
 using System;
 using System.Windows.Forms;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
@@ -55,9 +56,9 @@ namespace GalmeVik.Dialogs
             // run SetupForm through the combo's change handler.
             LoadTemplateNamesCombobox();
             
-            MireTo.DebugMessage("Showing KFI Duplicate Zones Form", PriraTor.Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Showing KFI Duplicate Zones Form", PriraTor.Models.MessageSeverity.InfoDetail);
             DialogResult result = ShowDialog(context, owner, SetupForm);
-            MireTo.DebugMessage("Closing KFI Duplicate Zones Form", PriraTor.Models.MessageSeverity.Verbose);
+            MireTo.DebugMessage("Closing KFI Duplicate Zones Form", PriraTor.Models.MessageSeverity.InfoDetail);
 
             if (result == DialogResult.OK)
             {

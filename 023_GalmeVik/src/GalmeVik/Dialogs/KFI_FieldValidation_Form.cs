@@ -11,6 +11,7 @@ using GalmeVik.KFI;
 using GalmeVik.Settings;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
@@ -190,7 +191,7 @@ namespace GalmeVik.Dialogs
 			{
 				// On failure the user sees the error and SaveSettings returns false, so
 				// OK_Button_Click leaves the dialog open.
-				MireTo.LogWarningAndShowUser(string.Format("An error has occurred while saving settings: {0}", ex.Message), "Error in Save Settings", PriraTor.Models.MessageSeverity.Critical);
+				MireTo.LogWarningAndShowUser(string.Format("An error has occurred while saving settings: {0}", ex.Message), "Error in Save Settings", PriraTor.Models.MessageSeverity.ErrorSevere);
 			}
 			
 			return false;
@@ -305,7 +306,7 @@ namespace GalmeVik.Dialogs
 				// Afterwards only the row for this setting is written back.
 				IntegrationManager.ExtractSettingsFromPropertyGrid(Plugin_PropertyGrid, _validationSettings, VALIDATION_SETTING_PREFIX);
 				
-				MireTo.DebugMessage("Browsing validation setting '" + setting_name + "'", MessageSeverity.Debug);
+				MireTo.DebugMessage("Browsing validation setting '" + setting_name + "'", MessageSeverity.InfoDetail);
 				_validationProvider.OnSettingBrowsing(this.CreateIntegrationContext(), UserSettings,
                     _connectionSettings, _validationSettings, new BrowseExtensionData(_currentField.Index),
 					setting_name, ref current_value, ref cancel_change);
@@ -331,7 +332,7 @@ namespace GalmeVik.Dialogs
 				// Afterwards only the row for this setting is written back.
 				IntegrationManager.ExtractSettingsFromPropertyGrid(Plugin_PropertyGrid, _validationSettings, VALIDATION_SETTING_PREFIX);
 				
-				MireTo.DebugMessage("Changing validation setting '" + setting_name + "'", MessageSeverity.Debug);
+				MireTo.DebugMessage("Changing validation setting '" + setting_name + "'", MessageSeverity.InfoDetail);
 				_validationProvider.OnSettingChanging(this.CreateIntegrationContext(), UserSettings, _connectionSettings, _validationSettings,
 					new BrowseExtensionData(_currentField.Index), setting_name, previous_value, ref new_value, ref cancel_change);
 				
@@ -394,7 +395,7 @@ namespace GalmeVik.Dialogs
 
 			    using (var odbc_form = new KFI_ODBC_Form())
 			    {
-			        MireTo.DebugMessage("Opening KFI ODBC Form", MessageSeverity.Debug);
+			        MireTo.DebugMessage("Opening KFI ODBC Form", MessageSeverity.InfoDetail);
 
 			        if (odbc_form.ShowOdbcForm(this, _kfi, _currentField, lookup_settings, form_settings, _replaceSettings, _context, _progressManager))
 			        {
@@ -404,7 +405,7 @@ namespace GalmeVik.Dialogs
 			            SaveOdbcValidationSettings(lookup_settings);
 			        }
 
-			        MireTo.DebugMessage("Closing KFI ODBC form", MessageSeverity.Debug);
+			        MireTo.DebugMessage("Closing KFI ODBC form", MessageSeverity.InfoDetail);
 			    }
 			}
 		}

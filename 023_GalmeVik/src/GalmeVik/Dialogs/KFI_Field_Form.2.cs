@@ -466,7 +466,7 @@ namespace GalmeVik.Dialogs
                                         !ImageUtil.ConvertTiffToPriraTorTiff(image_file_path, image_file_path, 1, 24, debug_dpi,
                                             debug_dpi, TiffCompressions.Lossy, false, out error_message))
                                     {
-                                        MireTo.LogWarningAndShowUser(error_message, "Clean TIFF Error", MessageSeverity.Warning);
+                                        MireTo.LogWarningAndShowUser(error_message, "Clean TIFF Error", MessageSeverity.WarnNormal);
                                         debug_image_accepted = false;
                                     }
                                 }
@@ -618,7 +618,7 @@ namespace GalmeVik.Dialogs
 
         private void CloseImageControls(bool close_template)
         {
-            MireTo.DebugMessage("Closing image controls", MessageSeverity.Trace);
+            MireTo.DebugMessage("Closing image controls", MessageSeverity.InfoDetail);
             ImageUtil.CloseCurrentImage(ZoneAfterEnhancement_ImageXView);
             ImageUtil.CloseCurrentImage(ZoneBeforeEnhancement_ImageXView);
             ImageUtil.CloseCurrentImage(ZoneBeforeEnhancementOriginal_ImageXView);
@@ -659,7 +659,7 @@ namespace GalmeVik.Dialogs
                     // invalidate test run if template file does not exist
                     if (!File.Exists(_kfi.GetTemplatePath(_context)))
                     {
-                        MireTo.LogWarningAndShowUser("Missing template file. Please re-choose your template first", "", MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser("Missing template file. Please re-choose your template first", "", MessageSeverity.ErrorSevere);
                         test_enabled = false;
                     }
                     // invalidate test run if proper recognition type (IDF field type) has not been selected
@@ -685,7 +685,7 @@ namespace GalmeVik.Dialogs
                         if ((left + top + right + bottom) == 0)
                         {
                             // there is no zone defined
-                            MireTo.LogWarningAndShowUser("Please define a zone location first.", "", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser("Please define a zone location first.", "", MessageSeverity.ErrorSevere);
                             test_enabled = false;
                         }
                     }
@@ -701,7 +701,7 @@ namespace GalmeVik.Dialogs
                         {
                             // Loading a debug image switches recognition to debug mode.
                             bool debug_mode = !string.IsNullOrEmpty(_debugImageFilePath);
-                            MireTo.DebugMessage("Executing PerformRecognitionOnField", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Executing PerformRecognitionOnField", MessageSeverity.InfoDetail);
                             recognition_result = KfiUtil.PerformRecognitionOnField(
                                 image_processor,
                                 doc_kfi,
@@ -725,7 +725,7 @@ namespace GalmeVik.Dialogs
                         {
                             using (var image_processor = new Drarivan.ImagXpressSdk.Processor(ImagXpress_Control, last_test_run_field_image))
                             {
-                                MireTo.DebugMessage("Getting black fill percentage of enhanced image", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Getting black fill percentage of enhanced image", MessageSeverity.InfoDetail);
                                 recognition_result.FillPercentage = ImageUtil.GetBlackPixelPercentage(image_processor);
                             }
                         }
@@ -764,7 +764,7 @@ namespace GalmeVik.Dialogs
                         // Log when nothing was recognised
                         if (string.IsNullOrEmpty(recognition_result.Text))
                         {
-                            MireTo.DebugMessage("No recognition result found.", MessageSeverity.Error);
+                            MireTo.DebugMessage("No recognition result found.", MessageSeverity.ErrorSevere);
                         }
                         RulerButton_CheckBox.Enabled = true;
                     }
@@ -813,7 +813,7 @@ namespace GalmeVik.Dialogs
                 else
                 {
                     // Warn no value to add
-                    MireTo.LogWarningAndShowUser("Please enter a value to be added to the list", "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please enter a value to be added to the list", "", MessageSeverity.ErrorSevere);
                 }
             }
             catch (Exception ex)

@@ -109,7 +109,7 @@ namespace GalmeVik.Dialogs
                             // AddListItem declines to add are not counted.
                             MireTo.LogWarningAndShowUser(
                                 string.Format("{0} list entries imported.",
-                                    DisplayList_ComboBox.Items.Count - istart), "", MessageSeverity.Information);
+                                    DisplayList_ComboBox.Items.Count - istart), "", MessageSeverity.InfoNormal);
                             Cursor = Cursors.Default;
                         }
                     }
@@ -306,7 +306,7 @@ namespace GalmeVik.Dialogs
                     // tab.
                     if (string.IsNullOrEmpty(_kfi.TemplatePath))
                     {
-                        MireTo.LogWarningAndShowUser("Please use the Template tab to choose the template first.","",MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser("Please use the Template tab to choose the template first.","",MessageSeverity.ErrorSevere);
                         ok_to_continue = false;
                     }
 
@@ -321,7 +321,7 @@ namespace GalmeVik.Dialogs
                             {
                                 MireTo.LogWarningAndShowUser(
                                     string.Format("The template file {0} can no longer be found.",
-                                        _kfi.GetTemplatePath(_context)),"",MessageSeverity.Error);
+                                        _kfi.GetTemplatePath(_context)),"",MessageSeverity.ErrorSevere);
                             }
                             FileChooser.Title = "Browse and select the KFI Master Form";
                             FileChooser.DefaultExt = ".tif";
@@ -346,7 +346,7 @@ namespace GalmeVik.Dialogs
                                     File.Copy(FileChooser.FileName, copied_template_path);
                                     MireTo.LogWarningAndShowUser(
                                         string.Format("The file has been copied to {0}", copied_template_path), "",
-                                        MessageSeverity.Information);
+                                        MessageSeverity.InfoNormal);
                                 }
                                 _zoneFileName = copied_template_path;
                                 TemplateName_Label.Text = copied_template_path;
@@ -669,7 +669,7 @@ namespace GalmeVik.Dialogs
                 // An empty input is rejected before any checksum call.
                 if (string.IsNullOrEmpty(rtnValue))
                 {
-                    MireTo.LogWarningAndShowUser("Input text cannot be blank.",formCaption, MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Input text cannot be blank.",formCaption, MessageSeverity.ErrorSevere);
                     return;
                 }
 
@@ -684,16 +684,16 @@ namespace GalmeVik.Dialogs
                         rtnValue = forceValidateChecksum ? rtnValue :  rtnValue.Replace("+", "");
                         if(ChecksumUtil.IsChecksumValid(checksum_validation_type, rtnValue, modulo, weighting_mask))
                         {
-                            MireTo.LogWarningAndShowUser("Checksum is valid", formCaption, MessageSeverity.Information);
+                            MireTo.LogWarningAndShowUser("Checksum is valid", formCaption, MessageSeverity.InfoNormal);
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser("Checksum is invalid",formCaption, MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser("Checksum is invalid",formCaption, MessageSeverity.ErrorSevere);
                         }
                     }
                     catch(Exception er)
                     {
-                        MireTo.LogWarningAndShowUser("Checksum validation error: " + er.Message,formCaption, MessageSeverity.Fatal);
+                        MireTo.LogWarningAndShowUser("Checksum validation error: " + er.Message,formCaption, MessageSeverity.ErrorSevere);
                     }
                 }
                 else
@@ -702,12 +702,12 @@ namespace GalmeVik.Dialogs
                     {
                         char modulo_charnumber = ChecksumUtil.GetChecksum(checksum_validation_type, rtnValue, modulo, weighting_mask);
                         MireTo.LogWarningAndShowUser("Checksum is " + modulo_charnumber, "",
-                            MessageSeverity.Information);
+                            MessageSeverity.InfoNormal);
 
                     }
                     catch (Exception er)
                     {
-                        MireTo.LogWarningAndShowUser("Get checksum error: " + er.Message,formCaption, MessageSeverity.Fatal);
+                        MireTo.LogWarningAndShowUser("Get checksum error: " + er.Message,formCaption, MessageSeverity.ErrorSevere);
                     }
                 }
             }
@@ -837,7 +837,7 @@ namespace GalmeVik.Dialogs
             {
                 MireTo.DebugMessage(
                     "Unable to browse Discovery OCR words, no field processing info found",
-                    MessageSeverity.Error);
+                    MessageSeverity.ErrorSevere);
                 return;
             }
             string afterValidationValue, recognitionResult;

@@ -286,7 +286,7 @@ namespace GalmeVik.Dialogs
 				&& DisplayPopulateUsingODBC_CheckBox.Checked
 				&& CurrentField.RebuildOdbcLookupList == OdbcLookupTypes.UseSubfolderNameAsFieldType )
 			{
-				MireTo.LogWarningAndShowUser( "Disabling 'Populate List Using ODBC' option", String.Empty, MessageSeverity.Information );
+				MireTo.LogWarningAndShowUser( "Disabling 'Populate List Using ODBC' option", String.Empty, MessageSeverity.InfoNormal );
 				DisplayPopulateUsingODBC_CheckBox.Checked = false;
 			}
 		}

@@ -317,7 +317,7 @@ namespace GalmeVik.Dialogs
       FormUtil.SetTextBoxIfBlank(ThickenValues_TextBox, "1,1");
       if (FormUtil.IsCommaSeparatedLongPair(ThickenValues_TextBox.Text))
         return;
-      MireTo.LogWarningAndShowUser("Value entered for Thickening must be a comma-seperated pair of integers (e.g.: 1,1)", "", MessageSeverity.Warning);
+      MireTo.LogWarningAndShowUser("Value entered for Thickening must be a comma-seperated pair of integers (e.g.: 1,1)", "", MessageSeverity.WarnNormal);
       ThickenValues_TextBox.Focus();
     }
 
@@ -330,7 +330,7 @@ namespace GalmeVik.Dialogs
       FormUtil.SetTextBoxIfBlank(ThinValues_TextBox, "1,1");
       if (FormUtil.IsCommaSeparatedLongPair(ThinValues_TextBox.Text))
         return;
-      MireTo.LogWarningAndShowUser("Value entered for Thinning must be a comma-seperated pair of integers (e.g.: 1,1)", "", MessageSeverity.Warning);
+      MireTo.LogWarningAndShowUser("Value entered for Thinning must be a comma-seperated pair of integers (e.g.: 1,1)", "", MessageSeverity.WarnNormal);
       ThinValues_TextBox.Focus();
     }
 

@@ -97,7 +97,7 @@ namespace GalmeVik.Dialogs
                     // not treated as missing.
                     if ((template_filename.Trim() != "") & (!File.Exists(template_filename)))
                     {
-                        MireTo.LogWarningAndShowUser(String.Format("Unable to display image, missing file {0}", template_filename), "", MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser(String.Format("Unable to display image, missing file {0}", template_filename), "", MessageSeverity.ErrorSevere);
                         show_image = false;
                     }
                     else
@@ -195,7 +195,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser("Invalid range format Specified. Folder range value requires XXXX-YYYY format. (e.g. 0001-1999, 2000-3999, etc)", "", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("Invalid range format Specified. Folder range value requires XXXX-YYYY format. (e.g. 0001-1999, 2000-3999, etc)", "", MessageSeverity.WarnNormal);
                         // Focus stays in the box so the user can correct the text.
                         UseFolderRange_TextBox.Focus();
                     }
@@ -271,7 +271,7 @@ namespace GalmeVik.Dialogs
 
                     if (_browseProvider != null)
                     {
-                        MireTo.DebugMessage(String.Format("Browsing KFI setting '{0}'", setting_name), MessageSeverity.Info);
+                        MireTo.DebugMessage(String.Format("Browsing KFI setting '{0}'", setting_name), MessageSeverity.InfoNormal);
 
                         // The grid is copied into _browseSettings before the provider runs so it
                         // sees the current edits. Afterwards only the row of the setting concerned
@@ -306,7 +306,7 @@ namespace GalmeVik.Dialogs
 
                         if (_browseProvider != null)
                         {
-                            MireTo.DebugMessage(String.Format("Changing KFI setting '{0}'", setting_name), MessageSeverity.Verbose);
+                            MireTo.DebugMessage(String.Format("Changing KFI setting '{0}'", setting_name), MessageSeverity.InfoDetail);
 
                             // Same order as browsing: capture the grid, let the provider adjust or
                             // cancel the new value, then write that setting back.
@@ -678,7 +678,7 @@ namespace GalmeVik.Dialogs
             {
                 if ((!_isLoading))
                 {
-                    MireTo.DebugMessage(String.Format("Browsing connection setting '{0}'", property_id), MessageSeverity.Info);
+                    MireTo.DebugMessage(String.Format("Browsing connection setting '{0}'", property_id), MessageSeverity.InfoNormal);
                     // The grid is captured before the integration handles the browse. Only the
                     // browsed setting's row is written back.
                     IntegrationManager.ExtractSettingsFromPropertyGrid(ConnectionSettings_PropertyGrid, _alternativeConnectionSettings);
@@ -701,7 +701,7 @@ namespace GalmeVik.Dialogs
 
                 if ((!_isLoading))
                 {
-                    MireTo.DebugMessage(String.Format("Changing connection setting '{0}'", property_id), MessageSeverity.Verbose);
+                    MireTo.DebugMessage(String.Format("Changing connection setting '{0}'", property_id), MessageSeverity.InfoDetail);
 
                     // The integration may rewrite or cancel the new value. That one setting is
                     // then refreshed in the grid.

@@ -423,7 +423,7 @@ namespace GalmeVik.Dialogs
         }
 	    void ResetEnhancementOrder_Button_Click(object sender, EventArgs e)
 	    {
-            MireTo.DebugMessage("Applying default enhancement order", MessageSeverity.Debug);
+            MireTo.DebugMessage("Applying default enhancement order", MessageSeverity.InfoDetail);
             // The order is taken from a fresh default field, so it does not depend on the current
             // field's saved order.
             this.OrderEnhancementControls(KfiField.Default().EnhancementOrder);
@@ -655,7 +655,7 @@ namespace GalmeVik.Dialogs
             if (!_context.AuthorityServer.ServerEndpoint.IsConfigured())
             {
                 MireTo.LogWarningAndShowUser("Authority Server is not configured in workstation options.",
-                    "Authority Server Not Configured", MessageSeverity.Warning);
+                    "Authority Server Not Configured", MessageSeverity.WarnNormal);
                 return false;
             }
 
@@ -719,13 +719,13 @@ namespace GalmeVik.Dialogs
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser(create_task.ErrorMessage, "Create New Profile Error", MessageSeverity.Warning);
+                            MireTo.LogWarningAndShowUser(create_task.ErrorMessage, "Create New Profile Error", MessageSeverity.WarnNormal);
                         }
                     }
                 }
                 catch(Exception ex)
                 {
-                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.ErrorSevere);
                 }
             }
         }
@@ -767,7 +767,7 @@ namespace GalmeVik.Dialogs
                 }
                 catch (Exception ex)
                 {
-                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.ErrorSevere);
                 }
             }
         }
@@ -798,12 +798,12 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser(get_profiles_task.ErrorMessage, "Refresh Profiles Error", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser(get_profiles_task.ErrorMessage, "Refresh Profiles Error", MessageSeverity.WarnNormal);
                     }
                 }
                 catch (Exception ex)
                 {
-                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.ErrorSevere);
                 }
             }
         }
@@ -843,7 +843,7 @@ namespace GalmeVik.Dialogs
                 }
                 catch (Exception ex)
                 {
-                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser(ex.Message, "", MessageSeverity.ErrorSevere);
                 }
             }
         }
@@ -938,7 +938,7 @@ namespace GalmeVik.Dialogs
 		    // annotation control, and the ImagXpress control last.
 		    if (disposing && (components != null))
 		    {
-			    MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.Unimportant);
+			    MireTo.DebugMessage("Disposing Drarivan Controls and Images", MessageSeverity.InfoDetail);
 			    CloseImageControls(true);
 			    Temp_ImageXView.Dispose();
 			    Template_ImageXView.Dispose();

@@ -116,7 +116,7 @@ namespace GalmeVik.Dialogs
 						}
 						else
 						{
-							MireTo.DebugMessage($"Load integration '{integration_id}' failed", MessageSeverity.Error);
+							MireTo.DebugMessage($"Load integration '{integration_id}' failed", MessageSeverity.ErrorSevere);
 						}
 					}
 				}
@@ -133,7 +133,7 @@ namespace GalmeVik.Dialogs
 					}
 					else
 					{
-						MireTo.DebugMessage($"Load alternative integration '{integration_id}' failed", MessageSeverity.Error);
+						MireTo.DebugMessage($"Load alternative integration '{integration_id}' failed", MessageSeverity.ErrorSevere);
 					}
 				}
 

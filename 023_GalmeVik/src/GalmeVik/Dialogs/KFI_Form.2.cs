@@ -562,7 +562,7 @@ namespace GalmeVik.Dialogs
                     if (Fields_DataGridView.Rows[i].Cells[FIELD_NAME_COLUMN_INDEX].Value == null ||
                         Fields_DataGridView.Rows[i].Cells[FIELD_NAME_COLUMN_INDEX].Value.ToString() == "")
                     {
-                        MireTo.DebugMessage($"Deleting blank row at index {i}", MessageSeverity.Info);
+                        MireTo.DebugMessage($"Deleting blank row at index {i}", MessageSeverity.InfoNormal);
                         Fields_DataGridView.Rows.RemoveAt(i);
                         _kfiCopy.DeleteField(i, false);
                     }

@@ -290,7 +290,7 @@ namespace GalmeVik.Dialogs
                 // cleared value is only persisted if the settings are later saved.
                 if (!string.IsNullOrEmpty(upload_name) && !UserSettings.Uploads.ContainsName(upload_name))
                 {
-                    MireTo.LogWarningAndShowUser($"The upload '{upload_name}' referenced by this KFI no longer exists. To resolve this the upload setting has been cleared", "", MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser($"The upload '{upload_name}' referenced by this KFI no longer exists. To resolve this the upload setting has been cleared", "", MessageSeverity.WarnNormal);
                     upload_name = "";
                 }
                 // The leading empty entry lets the lookup represent "no upload". The remaining
@@ -302,7 +302,7 @@ namespace GalmeVik.Dialogs
                 // A missing secondary KFI is handled the same way as a missing upload.
                 if (!string.IsNullOrEmpty(kfi2_name) && !UserSettings.Kfis.ContainsName(kfi2_name))
                 {
-                    MireTo.LogWarningAndShowUser($"The KFI '{kfi2_name}' referenced by this KFI no longer exists. To resolve this the secondary KFI setting has been cleared", "", MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser($"The KFI '{kfi2_name}' referenced by this KFI no longer exists. To resolve this the secondary KFI setting has been cleared", "", MessageSeverity.WarnNormal);
                     kfi2_name = "";
                 }
                 var kfis = new[] { "", }.Concat(UserSettings.Kfis.Names.NaturalSort(StringComparison.CurrentCultureIgnoreCase)).ToArray();

@@ -50,7 +50,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
-                        MireTo.DebugMessage($"No Group Members Detected for Group {i+1}", MessageSeverity.Error);
+                        MireTo.DebugMessage($"No Group Members Detected for Group {i+1}", MessageSeverity.ErrorSevere);
                         OMRGroups_ListView.Items.Add(group.GetNameOrDefault(i, _kfiCopy) ?? "");
                     }
                 }
@@ -315,7 +315,7 @@ namespace GalmeVik.Dialogs
             if (current_name == ApplicationConstants.DEFAULT_ITEM)
             {
                 MireTo.LogWarningAndShowUser(
-                    "You are not allowed to rename the default entry from the list.", "", MessageSeverity.Error);
+                    "You are not allowed to rename the default entry from the list.", "", MessageSeverity.ErrorSevere);
                 return;
             }
 
@@ -403,7 +403,7 @@ namespace GalmeVik.Dialogs
                 {
                     MireTo.LogWarningAndShowUser(
                         "You are not allowed to delete the default entry from the list", "",
-                        MessageSeverity.Error);
+                        MessageSeverity.ErrorSevere);
                 }
                 else
                 {
@@ -510,7 +510,7 @@ namespace GalmeVik.Dialogs
                             {
                                 MireTo.LogWarningAndShowUser(
                                     "Failed to convert the template image to TIF format. Please try a TIF file instead.",
-                                    "", MessageSeverity.Warning);
+                                    "", MessageSeverity.WarnNormal);
                                 return;
                             }
 

@@ -90,7 +90,7 @@ namespace GalmeVik.Dialogs
                         {
                             MireTo.LogWarningAndShowUser(String.Format("A template file could not be located at '{0}'\n\nPlease verify that the file is in the correct path, or reload the image.",
                                         FileName),
-                                "Skipping Template Load", MessageSeverity.Warning);
+                                "Skipping Template Load", MessageSeverity.WarnNormal);
                             _templateMissingWarningShown = true;
                         }
                         else
@@ -98,7 +98,7 @@ namespace GalmeVik.Dialogs
                             MireTo.DebugMessage(
                                 String.Format(
                                     "A template file could not be located at '{0}'\n\nPlease verify that the file is in the correct path, or reload the image.",
-                                    FileName), MessageSeverity.Warning);
+                                    FileName), MessageSeverity.WarnNormal);
                         }
                     }
 
@@ -158,7 +158,7 @@ namespace GalmeVik.Dialogs
                             "Invalid resolution value detected: HR: {0} VR: {1}\n Recalculating values: HR: {2} VR: {3}",
                             templatePage.HorizontalResolution, templatePage.VerticalResolution,
                             Template_ImageXView.Image.HorizontalResolution,
-                            Template_ImageXView.Image.VerticalResolution), MessageSeverity.Warning);
+                            Template_ImageXView.Image.VerticalResolution), MessageSeverity.WarnNormal);
 
                     // SaveTemplatePageResolutionValues refills the page's HR/VR from the current
                     // image, and then the boxes are refreshed from the page.
@@ -224,7 +224,7 @@ namespace GalmeVik.Dialogs
                 {
                     MireTo.LogWarningAndShowUser(
                         String.Format("The template file '{0}' can no longer be found.\nPlease browse to find the template file.",
-                                        templateFilePath), MessageSeverity: MessageSeverity.Warning);
+                                        templateFilePath), MessageSeverity: MessageSeverity.WarnNormal);
                     success = false;
                 }
             } else
@@ -234,7 +234,7 @@ namespace GalmeVik.Dialogs
                 {
                     MireTo.LogWarningAndShowUser(
                         String.Format("The debug file '{0}' can no longer be found.",
-                                        templateFilePath), MessageSeverity: MessageSeverity.Warning);
+                                        templateFilePath), MessageSeverity: MessageSeverity.WarnNormal);
                     success = false;
                 }
             }
@@ -329,14 +329,14 @@ namespace GalmeVik.Dialogs
                 // Int32.Parse and is handled by the outer catch.
                 if ((HR_TextBox.Text == "0") || (HR_TextBox.Text == ""))
                 {
-                    MireTo.LogWarningAndShowUser("Invalid HR value detected.\n\nValid values are > 1 (300 dpi is optimal for recognition engines)", MessageSeverity: MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Invalid HR value detected.\n\nValid values are > 1 (300 dpi is optimal for recognition engines)", MessageSeverity: MessageSeverity.ErrorSevere);
                     success = false;
                 }
                 if (success)
                 {
                     if ((VR_TextBox.Text == "0") || (VR_TextBox.Text == ""))
                     {
-                        MireTo.LogWarningAndShowUser("Invalid VR value detected.\n\nValid values are > 1 (300 dpi is optimal for recognition engines)", MessageSeverity: MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser("Invalid VR value detected.\n\nValid values are > 1 (300 dpi is optimal for recognition engines)", MessageSeverity: MessageSeverity.ErrorSevere);
                         success = false;
                     }
                 }
@@ -344,7 +344,7 @@ namespace GalmeVik.Dialogs
                 // would be 1.
                 if (success && (tp.HorizontalResolution == Int32.Parse(HR_TextBox.Text)) && (tp.VerticalResolution == Int32.Parse(VR_TextBox.Text)))
                 {
-                    MireTo.LogWarningAndShowUser("Please enter new values for HR and VR and then press the Resize Button", MessageSeverity: MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please enter new values for HR and VR and then press the Resize Button", MessageSeverity: MessageSeverity.ErrorSevere);
                     HR_TextBox.Focus();
                     success = false;
                 }
@@ -534,7 +534,7 @@ namespace GalmeVik.Dialogs
                     }
                     ApplyAndSaveCurrentKfi();
 
-                    MireTo.LogWarningAndShowUser("The Template Page(s) have been resized.\n\nAll Data, group, omit and registration zones have been adjusted to match the new template page size. \nLine Removal, Comb Removal and Min/Max Character settings have also been adjusted. \n\nImage quality may be slightly degraded due to the resize (if you are concerned by this, then re-import the template from one scanned at that desired resolution). After resizing it is recommended that you retest your template page(s) to make sure they still run okay.", MessageSeverity: MessageSeverity.Information);
+                    MireTo.LogWarningAndShowUser("The Template Page(s) have been resized.\n\nAll Data, group, omit and registration zones have been adjusted to match the new template page size. \nLine Removal, Comb Removal and Min/Max Character settings have also been adjusted. \n\nImage quality may be slightly degraded due to the resize (if you are concerned by this, then re-import the template from one scanned at that desired resolution). After resizing it is recommended that you retest your template page(s) to make sure they still run okay.", MessageSeverity: MessageSeverity.InfoNormal);
 
 
 
@@ -632,7 +632,7 @@ namespace GalmeVik.Dialogs
                         PluginsServerSettings_GroupBox.Visible = true;
 
                         MireTo.DebugMessage("Loading connection settings for integration '" + _currentIntegration.Name + "'",
-                             MessageSeverity.Information);
+                             MessageSeverity.InfoNormal);
 
                         // The KFI's own settings are the default, and global settings replace them
                         // only when the KFI opts in.
@@ -796,7 +796,7 @@ namespace GalmeVik.Dialogs
             SaveAll(false, false);
             if (OMRGroups_ListView.SelectedItems.Count == 0)
             {
-                MireTo.LogWarningAndShowUser("Please select a group to edit", MessageSeverity: MessageSeverity.Error);
+                MireTo.LogWarningAndShowUser("Please select a group to edit", MessageSeverity: MessageSeverity.ErrorSevere);
                 return;
             }
             for (int x = 0; x < OMRGroups_ListView.Items.Count; x++)
@@ -847,7 +847,7 @@ namespace GalmeVik.Dialogs
                 else
                 {
                     MireTo.LogWarningAndShowUser("There are no Group zones for this page", ApplicationInstance.ApplicationName,
-                        MessageSeverity.Error);
+                        MessageSeverity.ErrorSevere);
 
                 }
             }
@@ -867,7 +867,7 @@ namespace GalmeVik.Dialogs
             SaveAll(false, false);
             if (OMRGroups_ListView.SelectedItems.Count == 0)
             {
-                MireTo.LogWarningAndShowUser("Please select a group to delete.", MessageSeverity: MessageSeverity.Error);
+                MireTo.LogWarningAndShowUser("Please select a group to delete.", MessageSeverity: MessageSeverity.ErrorSevere);
                 return;
             }
             var changed = false;
@@ -897,7 +897,7 @@ namespace GalmeVik.Dialogs
         private void ApplyFieldFlowAutomation_Button_Click(object sender, EventArgs e)
         {
             EnableFieldFlowAutomation(true);
-            MireTo.LogWarningAndShowUser("Field Flow Automation Applied", MessageSeverity: MessageSeverity.Information);
+            MireTo.LogWarningAndShowUser("Field Flow Automation Applied", MessageSeverity: MessageSeverity.InfoNormal);
         }
 
         private void EnableFieldFlowAutomation(bool enable_automation)
@@ -938,7 +938,7 @@ namespace GalmeVik.Dialogs
         private void RemoveFieldFlowAutomation_Button_Click(object sender, EventArgs e)
         {
             EnableFieldFlowAutomation(false);
-            MireTo.LogWarningAndShowUser("Field Flow Automation Removed", MessageSeverity: MessageSeverity.Information);
+            MireTo.LogWarningAndShowUser("Field Flow Automation Removed", MessageSeverity: MessageSeverity.InfoNormal);
         }
 
         #endregion

@@ -59,7 +59,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("There are no other jobs available. Please create another job", "No Jobs Found", MessageSeverity.Information);
+                    MireTo.LogWarningAndShowUser("There are no other jobs available. Please create another job", "No Jobs Found", MessageSeverity.InfoNormal);
                 }
             }
             catch (Exception ex)
@@ -201,7 +201,7 @@ namespace GalmeVik.Dialogs
                             var debug_image_filepath = browse_debug_image.FileName;
                             if (!File.Exists(debug_image_filepath))
                             {
-                                MireTo.LogWarningAndShowUser(string.Format("Unable to display image, missing file {0}", debug_image_filepath), "", MessageSeverity.Error);
+                                MireTo.LogWarningAndShowUser(string.Format("Unable to display image, missing file {0}", debug_image_filepath), "", MessageSeverity.ErrorSevere);
                                 success = false;
                             }
                             // ensure that the correct debug_image file is being loaded by checking the page count equals the template
@@ -209,7 +209,7 @@ namespace GalmeVik.Dialogs
                             {
                                 MireTo.LogWarningAndShowUser(string.Format(
                                     "The number of pages in the debug image does not match the number of pages ({0}) in the template." +
-                                    "\nPlease load the correct debug image", Template_ImageXView.Image.PageCount), "", MessageSeverity.Error);
+                                    "\nPlease load the correct debug image", Template_ImageXView.Image.PageCount), "", MessageSeverity.ErrorSevere);
                                 success = false;
                             }
                             if (success)
@@ -568,7 +568,7 @@ namespace GalmeVik.Dialogs
                 // A one-element loop that writes a single debug message.
                 foreach (var comment in new[] { "Deleting Selected Fields" })
                 {
-                    MireTo.DebugMessage(comment, MessageSeverity.Debug);
+                    MireTo.DebugMessage(comment, MessageSeverity.InfoDetail);
                 }
                 
                 // Walks the selected rows from the bottom upwards so that removing a field never
@@ -612,7 +612,7 @@ namespace GalmeVik.Dialogs
             {
                 foreach (var comment in new[] { "Deleting Current Field" })
                 {
-                    MireTo.DebugMessage(comment, MessageSeverity.Debug);
+                    MireTo.DebugMessage(comment, MessageSeverity.InfoDetail);
                 }
                 // check field index is valid
                 if (_currentField >= 0 && _currentField < kfi.Fields.Count)

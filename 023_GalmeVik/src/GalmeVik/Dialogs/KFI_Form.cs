@@ -15,6 +15,7 @@ using GalmeVik.ProcessingInfo;
 using FormField = PriraTor.Models.Field;
 using FormGroup = PriraTor.Models.Group;
 using JobKfi = PriraTor.Models.Kfi;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {

@@ -19,6 +19,7 @@ using PriraTor.IO;
 
 namespace GalmeVik.Dialogs
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
     public class KFI_ODBC_Form : OIForm
     {
         private const string MODULE_NAME = "KFI ODBC Form";
@@ -182,7 +183,7 @@ namespace GalmeVik.Dialogs
                             if (searchRecordCounter == 0 || resultsCounter == 0 || indexCounter == 0)
                             {
                                 MireTo.DebugMessage(string.Format("{0}: OK_Button_Click - Disabling lookup as search columns are not properly configured", MODULE_NAME),
-                                    MessageSeverity.Warning);
+                                    MessageSeverity.WarnNormal);
                                 MessageBox.Show("Disabling lookup as search columns are not properly configured. \nPress Configure Search to set the search columns.", @"Lookup Disabled");
                                 ConnectorOption = OdbcLookupTypes.None;
                                 SaveSettings();
@@ -197,7 +198,7 @@ namespace GalmeVik.Dialogs
                 else
                 {
                     //SQL statement is null
-                    MireTo.DebugMessage(string.Format("{0}: ODBC SQL Statement must not be blank", MODULE_NAME), MessageSeverity.Warning);
+                    MireTo.DebugMessage(string.Format("{0}: ODBC SQL Statement must not be blank", MODULE_NAME), MessageSeverity.WarnNormal);
                     MessageBox.Show(@"ODBC SQL Statement must not be blank.");
                     SQLStatement_TextBox.Focus();
                 }
@@ -205,7 +206,7 @@ namespace GalmeVik.Dialogs
             else
             {
                 //DSN is null
-                MireTo.DebugMessage(string.Format("{0}: ODBC DSN must not be blank", MODULE_NAME), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("{0}: ODBC DSN must not be blank", MODULE_NAME), MessageSeverity.WarnNormal);
                 MessageBox.Show(@"ODBC DSN must not be blank.");
                 DSN_TextBox.Focus();
             }
@@ -476,7 +477,7 @@ namespace GalmeVik.Dialogs
                         connection = _lookupsCache.SharedConnection;
                         if (connection == null)
                         {
-                            SetSqlResultsText("Lookups Load Failed", MessageSeverity.Warning);
+                            SetSqlResultsText("Lookups Load Failed", MessageSeverity.WarnNormal);
                             return;
                         }
                     }
@@ -486,7 +487,7 @@ namespace GalmeVik.Dialogs
                         connection = DatabaseFunctions.OpenOdbcConnection(DSN_TextBox.Text, UserID_TextBox.Text, Password_TextBox.Text, 100, out var connectionErrorMessage);
                         if (connection == null)
                         {
-                            SetSqlResultsText(string.Format("Connection Failed: {0}", connectionErrorMessage), MessageSeverity.Warning);
+                            SetSqlResultsText(string.Format("Connection Failed: {0}", connectionErrorMessage), MessageSeverity.WarnNormal);
                             return;
                         }
                     }
@@ -499,11 +500,11 @@ namespace GalmeVik.Dialogs
 
                         if (testInsertResult.Succeeded)
                         {
-                            SetSqlResultsText("Insert Succeeded.", MessageSeverity.Debug);
+                            SetSqlResultsText("Insert Succeeded.", MessageSeverity.InfoDetail);
                         }
                         else
                         {
-                            SetSqlResultsText("Insert Failed: " + testInsertResult.ErrorMessage, MessageSeverity.Warning);
+                            SetSqlResultsText("Insert Failed: " + testInsertResult.ErrorMessage, MessageSeverity.WarnNormal);
                         }
                     }
                     // Check if any of the  return value or fallback are selected
@@ -515,7 +516,7 @@ namespace GalmeVik.Dialogs
                         if (ConnectorOption == OdbcLookupTypes.ReturnValueByPlaceHolder && rawSqlStatement.Contains("<<"))
                         {
                             MessageBox.Show("Unable to test with a placeholder value in the SQL statement.\nTemporarily replace it with a real value and test, \nthen if that works put your placeholder back into the SQL statement.");
-                            MireTo.DebugMessage("Unable to test using placeholders", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Unable to test using placeholders", MessageSeverity.WarnNormal);
                         }
                         else
                         {
@@ -525,16 +526,16 @@ namespace GalmeVik.Dialogs
                                 if (Results_DataGridView.RowCount == 0)
                                 {
                                     MessageBox.Show(@"Your SQL Query failed to return any rows.");
-                                    MireTo.DebugMessage("SQL Query did not return any results", MessageSeverity.Warning);
+                                    MireTo.DebugMessage("SQL Query did not return any results", MessageSeverity.WarnNormal);
                                 }
                                 else
                                 {
-                                    SetSqlResultsText("Query Succeeded.", MessageSeverity.Debug);
+                                    SetSqlResultsText("Query Succeeded.", MessageSeverity.InfoDetail);
                                 }
                             }
                             else
                             {
-                                SetSqlResultsText(string.Format("Query Failed: {0}", errorMessage), MessageSeverity.Warning);
+                                SetSqlResultsText(string.Format("Query Failed: {0}", errorMessage), MessageSeverity.WarnNormal);
                             }
                         }
                     }
@@ -584,7 +585,7 @@ namespace GalmeVik.Dialogs
                                     var fileformat = default(PriraTorFileType);
                                     if (ImageUtil.ConvertUndefinedImageTypeToTif(tempPath, tempPath2, convertToImageOptions, _context, _progressManager, this, out fileformat))
                                     {
-                                        SetSqlResultsText("Image now loading into secondary viewer.", MessageSeverity.Debug);
+                                        SetSqlResultsText("Image now loading into secondary viewer.", MessageSeverity.InfoDetail);
 
                                         try
                                         {
@@ -607,7 +608,7 @@ namespace GalmeVik.Dialogs
                                     }
                                     else
                                     {
-                                        SetSqlResultsText("Failed to find a blob that could be loaded into the secondary image viewer.", MessageSeverity.Warning);
+                                        SetSqlResultsText("Failed to find a blob that could be loaded into the secondary image viewer.", MessageSeverity.WarnNormal);
                                     }
                                 }
                                 // Else open the URL or UNC
@@ -630,7 +631,7 @@ namespace GalmeVik.Dialogs
                 else
                 {
                     MessageBox.Show(@"Please specify a SQL statement. Then try again.");
-                    MireTo.DebugMessage(string.Format("{0}: Error in TestSettings - Missing SQL Statement", MODULE_NAME), MessageSeverity.Warning);
+                    MireTo.DebugMessage(string.Format("{0}: Error in TestSettings - Missing SQL Statement", MODULE_NAME), MessageSeverity.WarnNormal);
                 }
             }
             catch (Exception ex)
@@ -755,7 +756,7 @@ namespace GalmeVik.Dialogs
                 // An unknown type only logs. The caption and tooltip keep their previous values
                 // and both panels stay off.
                 default:
-                    MireTo.DebugMessage(string.Format("{0}: Error in SetupConnectorSettings - Invalid Connector Option", MODULE_NAME), MessageSeverity.Warning);
+                    MireTo.DebugMessage(string.Format("{0}: Error in SetupConnectorSettings - Invalid Connector Option", MODULE_NAME), MessageSeverity.WarnNormal);
                     break;
             }
 

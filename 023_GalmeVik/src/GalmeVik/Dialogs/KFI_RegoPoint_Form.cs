@@ -13,6 +13,7 @@ using GalmeVik.KFI;
 using GalmeVik.Recognition;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Primitives.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
@@ -442,7 +443,7 @@ namespace GalmeVik.Dialogs
 
 		private bool SetupForm()
 		{
-			MireTo.DebugMessage("Setting Up Form", MessageSeverity.Verbose);
+			MireTo.DebugMessage("Setting Up Form", MessageSeverity.InfoDetail);
 			UnlockRuntimes();
 			// The index is zero-based, so the title shows it plus one.
 			Text = $"{ApplicationInstance.ApplicationName} - Registration Point {_pointIndex + 1}";
@@ -547,16 +548,16 @@ namespace GalmeVik.Dialogs
 			}
 			else
 			{
-				MireTo.DebugMessage($"Debug image path: {_debugImagePath}", MessageSeverity.Error);
+				MireTo.DebugMessage($"Debug image path: {_debugImagePath}", MessageSeverity.ErrorSevere);
 				
 				if (!_debugMessageHasBeenShown)
 				{
-					MireTo.LogWarningAndShowUser("Debug image loaded: X & Y settings will not be saved.", "", MessageSeverity.Error);
+					MireTo.LogWarningAndShowUser("Debug image loaded: X & Y settings will not be saved.", "", MessageSeverity.ErrorSevere);
 					_debugMessageHasBeenShown = true;
 				}
 				else
 				{
-					MireTo.DebugMessage("Debug image loaded: X & Y settings will not be saved.", MessageSeverity.Error);
+					MireTo.DebugMessage("Debug image loaded: X & Y settings will not be saved.", MessageSeverity.ErrorSevere);
 				}
 			}
 			
@@ -654,7 +655,7 @@ namespace GalmeVik.Dialogs
 
 		private void LoadSettings()
 		{
-			MireTo.DebugMessage("Loading settings", MessageSeverity.Verbose);
+			MireTo.DebugMessage("Loading settings", MessageSeverity.InfoDetail);
 			// The checkbox value is loaded even when it is disabled, so a point saved under
 			// another licence keeps its setting.
 			FormID_CheckBox.Enabled = _context.License.LicensedForFormsRecognition;
@@ -807,7 +808,7 @@ namespace GalmeVik.Dialogs
 
 				if (!ZoneIsDefined())
 				{
-					MireTo.LogWarningAndShowUser("Please define the zone first.", "Zone undefined", MessageSeverity.Error);
+					MireTo.LogWarningAndShowUser("Please define the zone first.", "Zone undefined", MessageSeverity.ErrorSevere);
 					return;
 				}
 
@@ -815,7 +816,7 @@ namespace GalmeVik.Dialogs
 				if (_point.SearchAreaPercent < 100)
 				{
 					MireTo.LogWarningAndShowUser("Invalid search area percentage specified: \nValue must be greater than or equal to 100.",
-					                            "Invalid Search Area %", MessageSeverity.Error);
+					                            "Invalid Search Area %", MessageSeverity.ErrorSevere);
 					return;
 				}
 
@@ -840,7 +841,7 @@ namespace GalmeVik.Dialogs
 				
 				using (var recognition = new PointRecognition(_context))
 				{
-					MireTo.DebugMessage($"Working Image path: {WorkingImagePath}", MessageSeverity.Verbose);
+					MireTo.DebugMessage($"Working Image path: {WorkingImagePath}", MessageSeverity.InfoDetail);
 					regoPointResult = recognition.CropAndGetPoint(_templatePage, _point, _pointIndex, WorkingImagePath, _pageNumber, false, true, ref newImage, _context.Lookups);
 				}
 
@@ -970,7 +971,7 @@ namespace GalmeVik.Dialogs
 			}
 			else
 			{
-				MireTo.LogWarningAndShowUser($"Registration Point image path could not be found at '{WorkingImagePath}'", "", MessageSeverity.Warn);
+				MireTo.LogWarningAndShowUser($"Registration Point image path could not be found at '{WorkingImagePath}'", "", MessageSeverity.WarnNormal);
 			}
 		}
 		
@@ -1023,10 +1024,10 @@ namespace GalmeVik.Dialogs
 				form_settings.AllowFallbackSearch = false;
 				using (KFI_ODBC_Form kfi_odbc_form = new KFI_ODBC_Form())
 				{
-					MireTo.DebugMessage("Opening KFI ODBC Form", MessageSeverity.Debug);
+					MireTo.DebugMessage("Opening KFI ODBC Form", MessageSeverity.InfoDetail);
 					bool ok = kfi_odbc_form.ShowOdbcForm(this, _kfi, null, odbc_settings, form_settings, _replaceSettings, _context, _progressManager);
 					if (ok) SaveOdbcLookupSettings(odbc_settings);
-					MireTo.DebugMessage("Closing KFI ODBC form", MessageSeverity.Debug);
+					MireTo.DebugMessage("Closing KFI ODBC form", MessageSeverity.InfoDetail);
 				}
 			}
 		}

@@ -184,12 +184,12 @@ namespace GalmeVik.Dialogs
 				}
 				else
 				{
-					GalmeVik.Common.MireTo.LogWarningAndShowUser("Please provide a exception reason.", "No exception reason provided", CydaRix.MessageSeverity.Information);
+					GalmeVik.Common.MireTo.LogWarningAndShowUser("Please provide a exception reason.", "No exception reason provided", CydaRix.MessageSeverity.InfoNormal);
 				}
 			}
 			else
 			{
-				GalmeVik.Common.MireTo.LogWarningAndShowUser("Please select a job type first.", "No job type selected", CydaRix.MessageSeverity.Information);
+				GalmeVik.Common.MireTo.LogWarningAndShowUser("Please select a job type first.", "No job type selected", CydaRix.MessageSeverity.InfoNormal);
 			}
 		}
 

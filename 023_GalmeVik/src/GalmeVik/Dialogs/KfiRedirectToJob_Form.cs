@@ -11,6 +11,7 @@ using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.KFI;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
@@ -209,14 +210,14 @@ namespace GalmeVik.Dialogs
                 {
                     MireTo.LogWarningAndShowUser(
                         "Please provide a exception reason.",
-                        "No exception reason provided", MessageSeverity.Information);
+                        "No exception reason provided", MessageSeverity.InfoNormal);
                 }
             }
             else
             {
                 MireTo.LogWarningAndShowUser(
                     "Please select a job type first.",
-                    "No job type selected", MessageSeverity.Information);
+                    "No job type selected", MessageSeverity.InfoNormal);
             }
         }
 

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 
 namespace GalmeVik.Dialogs
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
     partial class MoreDetails_Form
     {
         /// <summary>

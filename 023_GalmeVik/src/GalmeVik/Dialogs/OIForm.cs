@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using PriraTor.Models;
 using GalmeVik.Common;
 using PriraTor.Windows.WinForms.Controls;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {

@@ -729,14 +729,14 @@ namespace GalmeVik.Dialogs
 
                         if (!CommonFunctions.isPositiveDecimal(e.FormattedValue.ToString()) && e.FormattedValue.ToString() != "")
                         {
-                            MireTo.LogWarningAndShowUser(String.Format("Text at row {0} of the '{1}' column must be a positive decimal value.", e.RowIndex + 1, Zones_DataGridView.Columns[e.ColumnIndex].HeaderText), "Invalid Entry", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser(String.Format("Text at row {0} of the '{1}' column must be a positive decimal value.", e.RowIndex + 1, Zones_DataGridView.Columns[e.ColumnIndex].HeaderText), "Invalid Entry", MessageSeverity.ErrorSevere);
                             Zones_DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
                             _validatedCellLocation = new Point(e.RowIndex, e.ColumnIndex);
                             errorsFound = true;
                         }
                         else if (e.FormattedValue.ToString() != "")
                         {
-                            MireTo.DebugMessage(String.Format("Formating value at row {0}, column {1}", e.RowIndex, e.ColumnIndex), MessageSeverity.Stacktrace);
+                            MireTo.DebugMessage(String.Format("Formating value at row {0}, column {1}", e.RowIndex, e.ColumnIndex), MessageSeverity.InfoDetail);
                             Zones_DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = String.Format("{0:0.00}", Decimal.Parse(e.FormattedValue.ToString()));
                         }
                         else
@@ -750,14 +750,14 @@ namespace GalmeVik.Dialogs
 
                         if (!CommonFunctions.isDecimal(e.FormattedValue.ToString()) && e.FormattedValue.ToString() != "")
                         {
-                            MireTo.LogWarningAndShowUser(String.Format("Text at row {0} of the '{1}' column must be a decimal value.", e.RowIndex + 1, Zones_DataGridView.Columns[e.ColumnIndex].HeaderText), "Invalid Entry", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser(String.Format("Text at row {0} of the '{1}' column must be a decimal value.", e.RowIndex + 1, Zones_DataGridView.Columns[e.ColumnIndex].HeaderText), "Invalid Entry", MessageSeverity.ErrorSevere);
                             Zones_DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
                             _validatedCellLocation = new Point(e.RowIndex, e.ColumnIndex);
                             errorsFound = true;
                         }
                         else if (e.FormattedValue.ToString() != "")
                         {
-                            MireTo.DebugMessage(String.Format("Formating value at row {0}, column {1}", e.RowIndex, e.ColumnIndex), MessageSeverity.Stacktrace);
+                            MireTo.DebugMessage(String.Format("Formating value at row {0}, column {1}", e.RowIndex, e.ColumnIndex), MessageSeverity.InfoDetail);
                             Zones_DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = String.Format("{0:0.00}", Decimal.Parse(e.FormattedValue.ToString()));
                         }
                         else
@@ -775,14 +775,14 @@ namespace GalmeVik.Dialogs
 
                             if (!CommonFunctions.isPositiveInt32(e.FormattedValue.ToString()) && e.FormattedValue.ToString() != "")
                             {
-                                MireTo.LogWarningAndShowUser(String.Format("Text at row {0} of the '{1}' column must be a positive integer value.", e.RowIndex + 1, Zones_DataGridView.Columns[e.ColumnIndex].HeaderText), "Invalid Entry", MessageSeverity.Error);
+                                MireTo.LogWarningAndShowUser(String.Format("Text at row {0} of the '{1}' column must be a positive integer value.", e.RowIndex + 1, Zones_DataGridView.Columns[e.ColumnIndex].HeaderText), "Invalid Entry", MessageSeverity.ErrorSevere);
                                 Zones_DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
                                 _validatedCellLocation = new Point(e.RowIndex, e.ColumnIndex);
                                 errorsFound = true;
                             }
                             else if (e.FormattedValue.ToString() != "")
                             {
-                                MireTo.DebugMessage(String.Format("Formating value at row {0}, column {1}", e.RowIndex, e.ColumnIndex), MessageSeverity.Stacktrace);
+                                MireTo.DebugMessage(String.Format("Formating value at row {0}, column {1}", e.RowIndex, e.ColumnIndex), MessageSeverity.InfoDetail);
                                 // Written as 0.00 here, then rounded to a whole number by
                                 // CellEndEdit. Example: "12.6" becomes "12.60", then "13".
                                 Zones_DataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = String.Format("{0:0.00}", Decimal.Parse(e.FormattedValue.ToString()));
@@ -816,7 +816,7 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                MireTo.LogWarningAndShowUser(String.Format("Invalid value at row {0}, column {1}. Cell cannot be blank.", row_index + 1, column_index + 1), "Invalid entry", MessageSeverity.Stacktrace);
+                MireTo.LogWarningAndShowUser(String.Format("Invalid value at row {0}, column {1}. Cell cannot be blank.", row_index + 1, column_index + 1), "Invalid entry", MessageSeverity.InfoDetail);
                 _validatedCellLocation = new Point(row_index, column_index);
             }
             catch (Exception ex)

@@ -6,6 +6,7 @@ using System.Drawing;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
 using GalmeVik.Common;
+using GalmeVik.DataGridView;
 
 namespace GalmeVik.Dialogs
 {

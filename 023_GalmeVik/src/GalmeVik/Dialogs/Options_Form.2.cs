@@ -206,20 +206,20 @@ namespace GalmeVik.Dialogs
                             }
                             else
                             {
-                                MireTo.LogWarningAndShowUser("Unable to initialise audit database: " + auditDatabasePath, ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                                MireTo.LogWarningAndShowUser("Unable to initialise audit database: " + auditDatabasePath, ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                             }
                         }
                         else
                         {
                             MireTo.LogWarningAndShowUser("Unable to copy '" + ApplicationInstance.AuditTemplatePath + "' to '" + auditDatabasePath + "'",
-                                ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                                ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                         }
                     }
                 }
                 else
                 {
                     MireTo.LogWarningAndShowUser("Audit Directory specified does not exist. " +
-                        "\nPlease reselect a valid audit directory.", "", MessageSeverity.Error);
+                        "\nPlease reselect a valid audit directory.", "", MessageSeverity.ErrorSevere);
                 }
             }
             catch (Exception ex)
@@ -268,7 +268,7 @@ namespace GalmeVik.Dialogs
                 if (KfiUtil.FolderDialogForTextBox(AuditDirectory_TextBox, UserSettings.GetAuditDirectoryOrDefault(_context), 
                     "", "Choose the Audit Directory", ReplaceSettings()) && !File.Exists(Path.Combine(AuditDirectory_TextBox.Text, "PriraTor_Audit.mdb")))
                 {
-                    MireTo.LogWarningAndShowUser($"There is no existing audit database file in this directory. Click Initialise Database to create it.", ApplicationInstance.ApplicationName, MessageSeverity.Information);
+                    MireTo.LogWarningAndShowUser($"There is no existing audit database file in this directory. Click Initialise Database to create it.", ApplicationInstance.ApplicationName, MessageSeverity.InfoNormal);
                 }
             }
             catch (Exception ex)
@@ -353,7 +353,7 @@ namespace GalmeVik.Dialogs
                 if (hmm == true)
                 {
                     MireTo.LogWarningAndShowUser($"Only the first {bs} jobs were loaded onto the job buttons.",
-                                                "", MessageSeverity.Information);
+                                                "", MessageSeverity.InfoNormal);
                 }
                 else
                 {
@@ -428,11 +428,11 @@ namespace GalmeVik.Dialogs
             {
                 if (cancel)
                 {
-                    MireTo.DebugMessage("LDAP Login Test Cancelled", MessageSeverity.Error);
+                    MireTo.DebugMessage("LDAP Login Test Cancelled", MessageSeverity.ErrorSevere);
                 }
                 else
                 {
-                    MireTo.DebugMessage("LDAP Login Test Failed", MessageSeverity.Error);
+                    MireTo.DebugMessage("LDAP Login Test Failed", MessageSeverity.ErrorSevere);
                 }
             }
         }
@@ -473,13 +473,13 @@ namespace GalmeVik.Dialogs
                 if (EnableServerWebService_CheckBox.Checked &&
                     string.IsNullOrEmpty(ServerBaseAddress_TextBox.Text))
                 {
-                    MireTo.LogWarningAndShowUser("Invalid Base Address specified for Server Web Service.", "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Invalid Base Address specified for Server Web Service.", "", MessageSeverity.ErrorSevere);
                     return;
                 }
                 if (EnableIntegrationServices_CheckBox.Checked &&
                     string.IsNullOrEmpty(IntegrationServicesBaseAddress_TextBox.Text))
                 {
-                    MireTo.LogWarningAndShowUser("Invalid Base Address specified for Integration Web Service.", "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Invalid Base Address specified for Integration Web Service.", "", MessageSeverity.ErrorSevere);
                     return;
                 }
 
@@ -510,7 +510,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Invalid number of pages to scan specified.", "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Invalid number of pages to scan specified.", "", MessageSeverity.ErrorSevere);
                 }
             }
             catch (Exception ex)

@@ -251,11 +251,11 @@ namespace GalmeVik.Dialogs
 
             if (Email.EmailUtil.TestSmtpConnection(options, timeout_seconds, ref error_message))
             {
-                MireTo.LogWarningAndShowUser("SMTP connection okay", "", MessageSeverity.Information);
+                MireTo.LogWarningAndShowUser("SMTP connection okay", "", MessageSeverity.InfoNormal);
             }
             else
             {
-                MireTo.LogWarningAndShowUser("SMTP connection failed.\n\n" + error_message, "", MessageSeverity.Error);
+                MireTo.LogWarningAndShowUser("SMTP connection failed.\n\n" + error_message, "", MessageSeverity.ErrorSevere);
             }
         }
 
@@ -472,13 +472,13 @@ namespace GalmeVik.Dialogs
                     // returns to the UI thread for the cursor reset and text box update.
                     await Task.Run(() =>
                     {
-                        MireTo.DebugMessage($"Generating self-signed certificate: Subject='{subject_name}' ExpiryDate='{expiry}'", MessageSeverity.Information);
+                        MireTo.DebugMessage($"Generating self-signed certificate: Subject='{subject_name}' ExpiryDate='{expiry}'", MessageSeverity.InfoNormal);
 
                         var cert = PriraTor.WebServices.Utils.Http.SslCertificate.CreateSelfSignedCertificate(
                             new CreateSslCertificateOptions(subject_name, subject_alternative_names, expiry.ToUniversalTime(), password)
                         );
 
-                        MireTo.DebugMessage($"Exporting PFX to file '" + save_file_path + "'", MessageSeverity.Information);
+                        MireTo.DebugMessage($"Exporting PFX to file '" + save_file_path + "'", MessageSeverity.InfoNormal);
                         // The same password protects the created certificate and the exported PFX
                         // file.
                         var bytes = cert.Export(X509ContentType.Pfx, password);

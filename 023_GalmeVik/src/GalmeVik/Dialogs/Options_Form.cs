@@ -240,7 +240,7 @@ namespace GalmeVik.Dialogs
 
         public static DialogResult ShowDialog(IWin32Window owner, Common.AppContext context)
         {
-            MireTo.DebugMessage("Showing Options Form", MessageSeverity.Verbose);
+            MireTo.DebugMessage("Showing Options Form", MessageSeverity.InfoDetail);
 
             try
             {
@@ -254,7 +254,7 @@ namespace GalmeVik.Dialogs
             }
             finally
             {
-                MireTo.DebugMessage("Options Form Closed", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Options Form Closed", MessageSeverity.InfoDetail);
             }
         }
 
@@ -284,7 +284,7 @@ namespace GalmeVik.Dialogs
                     // logging.
                     if (_context.Settings.UseAuthorityServerTables)
                     {
-                        MireTo.DebugMessage("Cannot use data tables on Authority Server, no server is configured", MessageSeverity.Error);
+                        MireTo.DebugMessage("Cannot use data tables on Authority Server, no server is configured", MessageSeverity.ErrorSevere);
                     }
 
                     // Cached server tables are cleared before the flag and manager are reset, so

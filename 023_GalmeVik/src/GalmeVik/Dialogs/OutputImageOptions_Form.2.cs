@@ -116,10 +116,10 @@ namespace GalmeVik.Dialogs
             // callback runs.
             var profiles = _job.RedactWordSearches.NonNull().Select(profile => profile.DeepClone()).ToList();
 
-            MireTo.DebugMessage("Showing SearchAndRedactView", MessageSeverity.HighDebugging);
+            MireTo.DebugMessage("Showing SearchAndRedactView", MessageSeverity.InfoDetail);
             SearchAndRedactView.ShowAdminDialog(profiles, search_profiles =>
                 {
-                    MireTo.DebugMessage("Saving search and redact profiles changes to Job", MessageSeverity.HighDebugging);
+                    MireTo.DebugMessage("Saving search and redact profiles changes to Job", MessageSeverity.InfoDetail);
                     _job.RedactWordSearches = search_profiles;
                 }, _context, this,
                 RedactTriggers.AfterScanning);

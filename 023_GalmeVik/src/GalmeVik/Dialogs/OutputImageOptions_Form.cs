@@ -105,13 +105,13 @@ namespace GalmeVik.Dialogs
             // removes the PDF tab. Text and image types set both flags and lose both tabs.
             if (hideTIF)
             {
-                MireTo.DebugMessage("Removing the PDF tab", MessageSeverity.Debug);
+                MireTo.DebugMessage("Removing the PDF tab", MessageSeverity.InfoDetail);
                 OutputImagingOptions_TabControl.TabPages.Remove(PDF_TabPage);
             }
 
             if (hidePDF)
             {
-                MireTo.DebugMessage("Removing the TIF tab", MessageSeverity.Debug);
+                MireTo.DebugMessage("Removing the TIF tab", MessageSeverity.InfoDetail);
                 OutputImagingOptions_TabControl.TabPages.Remove(TIFF_TabPage);
             }
 
@@ -232,7 +232,7 @@ namespace GalmeVik.Dialogs
             }
             catch (Exception ex)
             {
-                MireTo.DebugMessage(ex.Message + " " + ex.StackTrace, MessageSeverity.Error);
+                MireTo.DebugMessage(ex.Message + " " + ex.StackTrace, MessageSeverity.ErrorSevere);
             }
 
             DocumentLimit_TextBox.Text = _job.CascadedJobImportDocLimit.ToString();
@@ -340,7 +340,7 @@ namespace GalmeVik.Dialogs
 
                     if (FontName_TextBox.Text == "" || FontSize_TextBox.Text == "" || FontStyle_TextBox.Text == "")
                     {
-                        MireTo.LogWarningAndShowUser("The Markup tab Font settings are invalid. Please correct this problem.", "Invalid font settings", MessageSeverity.Advice);
+                        MireTo.LogWarningAndShowUser("The Markup tab Font settings are invalid. Please correct this problem.", "Invalid font settings", MessageSeverity.WarnNormal);
                         settings_saved = false;
                     }
                 }
@@ -536,7 +536,7 @@ namespace GalmeVik.Dialogs
             if (path_value == "")
             {
                 MireTo.LogWarningAndShowUser(
-                    string.Format("The {0} must not be blank.", path_name), "", MessageSeverity.Advice);
+                    string.Format("The {0} must not be blank.", path_name), "", MessageSeverity.WarnNormal);
                 settings_saved = false;
             }
             else
@@ -565,7 +565,7 @@ namespace GalmeVik.Dialogs
                             if (!Directory.Exists(path_value))
                             {
                                 MireTo.LogWarningAndShowUser(
-                                    string.Format("Failed to create {0} '{1}'\n\n", path_name, path_value), "", MessageSeverity.Advice);
+                                    string.Format("Failed to create {0} '{1}'\n\n", path_name, path_value), "", MessageSeverity.WarnNormal);
                             }
                         }
                     }

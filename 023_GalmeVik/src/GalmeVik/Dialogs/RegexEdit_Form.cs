@@ -9,6 +9,7 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
+using GalmeVik.DataGridView;
 
 namespace GalmeVik.Dialogs
 {
@@ -552,7 +553,7 @@ namespace GalmeVik.Dialogs
                     MireTo.LogWarningAndShowUser(
                         string.Format("Invalid number entered, must be a row number between 1 and {0} (excluding row {1})",
                         row_count, row_index),
-                        ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                        ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                 }
             }
         }

@@ -284,14 +284,14 @@ namespace GalmeVik.Dialogs
                 {
                     string lookupName = ScanningUtil.GetSupportedPaperDetails(_resizeSettings.PaperSize).PaperName;
 
-                    MireTo.DebugMessage("Paper name is " + lookupName, ez.MessageSeverity.Info);
+                    MireTo.DebugMessage("Paper name is " + lookupName, ez.MessageSeverity.InfoNormal);
 
                     // The list may hold a nickname rather than the full paper name, so the
                     // nickname is tried when the full name is absent.
                     if (!PaperSize_ComboBox.Items.Contains(lookupName))
                     {
                         lookupName = ApplicationConstants.GetPaperSizeNickname(lookupName);
-                        MireTo.DebugMessage("Paper name is now " + lookupName, ez.MessageSeverity.Info);
+                        MireTo.DebugMessage("Paper name is now " + lookupName, ez.MessageSeverity.InfoNormal);
                     }
                     PaperSize_ComboBox.Text = lookupName;
                 }
@@ -345,7 +345,7 @@ namespace GalmeVik.Dialogs
             // Only logs. Clearing the items can change the selection, and the mode handler stands
             // aside only while the flag is set.
             if (_updatingValues == false)
-                MireTo.DebugMessage("LoadComboBoxes - _updatingValues needs to be true for this to run properly", ez.MessageSeverity.Warning);
+                MireTo.DebugMessage("LoadComboBoxes - _updatingValues needs to be true for this to run properly", ez.MessageSeverity.WarnNormal);
 
             try
             {
@@ -434,7 +434,7 @@ namespace GalmeVik.Dialogs
             {
                 if (Width_UpDown.Value < 0)
                 {
-                    MireTo.DebugMessage("Width value must be 0 or greater", ez.MessageSeverity.Error);
+                    MireTo.DebugMessage("Width value must be 0 or greater", ez.MessageSeverity.ErrorSevere);
 
                     Width_UpDown.Focus();
 
@@ -442,7 +442,7 @@ namespace GalmeVik.Dialogs
                 }
                 else if (Height_UpDown.Value < 0)
                 {
-                    MireTo.DebugMessage("Height value must be 0 or greater", ez.MessageSeverity.Error);
+                    MireTo.DebugMessage("Height value must be 0 or greater", ez.MessageSeverity.ErrorSevere);
 
                     Height_UpDown.Focus();
 
@@ -476,7 +476,7 @@ namespace GalmeVik.Dialogs
             {
                 if (HorizontalResolution_UpDown.Value < 0)
                 {
-                    MireTo.DebugMessage("Horizontal Resolution value must be 0 or greater", ez.MessageSeverity.Error);
+                    MireTo.DebugMessage("Horizontal Resolution value must be 0 or greater", ez.MessageSeverity.ErrorSevere);
 
                     HorizontalResolution_UpDown.Focus();
 
@@ -484,7 +484,7 @@ namespace GalmeVik.Dialogs
                 }
                 else if (VerticalResolution_UpDown.Value < 0)
                 {
-                    MireTo.DebugMessage("Vertical Resolution value must be 0 or greater", ez.MessageSeverity.Error);
+                    MireTo.DebugMessage("Vertical Resolution value must be 0 or greater", ez.MessageSeverity.ErrorSevere);
 
                     VerticalResolution_UpDown.Focus();
 
@@ -732,7 +732,7 @@ namespace GalmeVik.Dialogs
                     if (_resolutionAspectRatio != 0.0m)
                         VerticalResolution_UpDown.Value = HorizontalResolution_UpDown.Value / _resolutionAspectRatio;
                     else
-                        MireTo.DebugMessage("Resolution aspect ratio is zero", ez.MessageSeverity.Critical);
+                        MireTo.DebugMessage("Resolution aspect ratio is zero", ez.MessageSeverity.ErrorSevere);
                     
                     _updatingValues = false;
                 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace GalmeVik.Dialogs
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
     partial class Results_Form
     {
         private IContainer components;

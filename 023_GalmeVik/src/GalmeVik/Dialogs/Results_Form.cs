@@ -191,7 +191,7 @@ namespace GalmeVik.Dialogs
                             if (item.StartsWith("<%GE%>"))          // Group validation validation error
                             {
                                 MireTo.DebugMessage(string.Format("Found group error: {0}", item.Replace("<%GE%>", "")));
-                                MireTo.DebugMessage(string.Format("Cell Address: {0}:{1}", onecell.ColumnIndex, onecell.RowIndex), MessageSeverity.Info);
+                                MireTo.DebugMessage(string.Format("Cell Address: {0}:{1}", onecell.ColumnIndex, onecell.RowIndex), MessageSeverity.InfoNormal);
                                 onecell.Style = style;
                                 onecell.Style.BackColor = Color.Orange;
                                 onecell.Value = item.Replace("<%GE%>", "");
@@ -199,7 +199,7 @@ namespace GalmeVik.Dialogs
                             }
                             else if (item.StartsWith("<%SE%>"))     // Serious item validation error
                             {
-                                MireTo.DebugMessage("Found serious error", MessageSeverity.Error);
+                                MireTo.DebugMessage("Found serious error", MessageSeverity.ErrorSevere);
                                 onecell.Style = style;
                                 onecell.Style.BackColor = Color.Red;
                                 onecell.Value = item.Replace("<%SE%>", "");
@@ -309,7 +309,7 @@ namespace GalmeVik.Dialogs
             if (!_summaryRowsRemoved && (e.Y <= Results_DataGridView.ColumnHeadersHeight))
             {
                 // The rows appear after the header row
-                MireTo.DebugMessage("Removing summary rows", MessageSeverity.Info);
+                MireTo.DebugMessage("Removing summary rows", MessageSeverity.InfoNormal);
 
                 foreach (DataGridViewRow gridRow in Results_DataGridView.Rows)
                 {

@@ -4,6 +4,7 @@ using GalmeVik.Properties;
 
 namespace GalmeVik.Dialogs
 {
+    using DataGridView = System.Windows.Forms.DataGridView;
   public partial class RouteCascadeOrder_Form
   {
     /// <summary>

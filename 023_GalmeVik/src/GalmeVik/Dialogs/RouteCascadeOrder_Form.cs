@@ -10,6 +10,7 @@ using GalmeVik.Common;
 using GalmeVik.Routing;
 using GalmeVik.Settings;
 using StringComparison = System.StringComparison;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
@@ -86,7 +87,7 @@ namespace GalmeVik.Dialogs
       
       try
       {
-        MireTo.DebugMessage( "Saving route cascade order", MessageSeverity.Info );
+        MireTo.DebugMessage( "Saving route cascade order", MessageSeverity.InfoNormal );
         
         var primaryRoute = "";
 

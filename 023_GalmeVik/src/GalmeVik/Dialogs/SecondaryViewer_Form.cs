@@ -9,6 +9,7 @@ using PriraTor.IO;
 using GalmeVik.Common;
 using GalmeVik.Imaging;
 using GalmeVik.Properties;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {
@@ -100,7 +101,7 @@ namespace GalmeVik.Dialogs
                 FileUtil.SafeDelete(_imageFilePath);
             }
 
-            MireTo.DebugMessage("Secondary Viewer Form Closed", Models.MessageSeverity.Debug);
+            MireTo.DebugMessage("Secondary Viewer Form Closed", Models.MessageSeverity.InfoDetail);
         }
 
         /// <summary>
@@ -374,7 +375,7 @@ namespace GalmeVik.Dialogs
         {
             if (!_readOnly)
             {
-                MireTo.DebugMessage($"Saving Secondary Viewer Image to: {_imageFilePath}", Models.MessageSeverity.Debug);
+                MireTo.DebugMessage($"Saving Secondary Viewer Image to: {_imageFilePath}", Models.MessageSeverity.InfoDetail);
 
                 var save_options = new SaveOptions();
                 using (Processor processor = new Processor(ImagXpress_Control))
@@ -441,7 +442,7 @@ namespace GalmeVik.Dialogs
             _readOnly = read_only;
             _deleteFileOnClose = delete_file_on_close;
 
-            MireTo.DebugMessage("Showing Secondary Viewer Form", Models.MessageSeverity.Debug);
+            MireTo.DebugMessage("Showing Secondary Viewer Form", Models.MessageSeverity.InfoDetail);
 
             if (SetupForm(alternate_title_text))
             {
@@ -563,7 +564,7 @@ namespace GalmeVik.Dialogs
                 // Load the image from the appropriate source
                 if (IsFromHdib)
                 {
-                    MireTo.DebugMessage("Image from handle", Models.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Image from handle", Models.MessageSeverity.InfoDetail);
                     Viewer_ImageXView.Image = ImageX.FromHdib(ImagXpress_Control, _imageHdib, true);
                     // Paging reloads from the file path, so paging is hidden for handle-based
                     // images.
@@ -571,7 +572,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage("Image file path: " + _imageFilePath, Models.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Image file path: " + _imageFilePath, Models.MessageSeverity.InfoDetail);
                     Viewer_ImageXView.Image = ImageX.FromFile(ImagXpress_Control, _imageFilePath);
                     // Page numbers are 1-based, matching the 1..PageCount range checked in
                     // ChangePage.
@@ -770,11 +771,11 @@ namespace GalmeVik.Dialogs
                         {
                             if ((pixels_to_crop * 2) >= Viewer_ImageXView.Image.ImageXData.Width)
                             {
-                                MireTo.LogWarningAndShowUser("The value entered is greater than the image width allows", "Invalid Crop Value", Models.MessageSeverity.Error);
+                                MireTo.LogWarningAndShowUser("The value entered is greater than the image width allows", "Invalid Crop Value", Models.MessageSeverity.ErrorSevere);
                             }
                             else if ((pixels_to_crop * 2) >= Viewer_ImageXView.Image.ImageXData.Height)
                             {
-                                MireTo.LogWarningAndShowUser("The value entered is greater than the image height allows", "Invalid Crop Value", Models.MessageSeverity.Error);
+                                MireTo.LogWarningAndShowUser("The value entered is greater than the image height allows", "Invalid Crop Value", Models.MessageSeverity.ErrorSevere);
                             }
                             else
                             {
@@ -783,12 +784,12 @@ namespace GalmeVik.Dialogs
                         }
                         else
                         {
-                            MireTo.LogWarningAndShowUser("The value entered must be greater than 0", "Invalid Crop Value", Models.MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser("The value entered must be greater than 0", "Invalid Crop Value", Models.MessageSeverity.ErrorSevere);
                         }
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser("The value entered must be a digit greater than 0", "Invalid Crop Value", Models.MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser("The value entered must be a digit greater than 0", "Invalid Crop Value", Models.MessageSeverity.ErrorSevere);
                     }
                 }
                 else
@@ -824,11 +825,11 @@ namespace GalmeVik.Dialogs
                     {
                         // Attempt to crop the image using the Drarivan Auto crop function
                         processor.CropBorder(auto_crop_factor, CropType.Accu);
-                        MireTo.DebugMessage("Auto border crop completed successfully.", Models.MessageSeverity.Debug);
+                        MireTo.DebugMessage("Auto border crop completed successfully.", Models.MessageSeverity.InfoDetail);
                     }
                     catch(Exception ex)
                     {
-                        MireTo.DebugMessage($"Auto border crop failed: {ex.Message}", Models.MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Auto border crop failed: {ex.Message}", Models.MessageSeverity.WarnNormal);
                     }
                 }
             }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using PriraTor.Windows.WinForms.Controls;
 using GalmeVik.Common;
 using GalmeVik.Imaging;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
 {

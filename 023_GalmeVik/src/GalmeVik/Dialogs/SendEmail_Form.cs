@@ -39,7 +39,7 @@ namespace GalmeVik.Dialogs
         Cursor = Cursors.WaitCursor;
         UseWaitCursor = true;
 
-        MireTo.DebugMessage("Saving email settings", MessageSeverity.Debug);
+        MireTo.DebugMessage("Saving email settings", MessageSeverity.InfoDetail);
 
         _job.EmailTo = To_TextBox.Text.NonNull();
         _job.EmailCC = CC_TextBox.Text.NonNull();
@@ -67,7 +67,7 @@ namespace GalmeVik.Dialogs
         Cursor = Cursors.WaitCursor;
         UseWaitCursor = true;
 
-        MireTo.DebugMessage("Loading email settings", MessageSeverity.Debug);
+        MireTo.DebugMessage("Loading email settings", MessageSeverity.InfoDetail);
 
         To_TextBox.Text = _job.EmailTo;
         CC_TextBox.Text = _job.EmailCC;
@@ -157,19 +157,19 @@ namespace GalmeVik.Dialogs
           case EmailClientTypes.Smtp:
             if (_job.EmailClientType == EmailClientTypes.Outlook)
             {
-              MireTo.DebugMessage("Sending email via Outlook is no longer supported, using SMTP instead", MessageSeverity.Debug);
+              MireTo.DebugMessage("Sending email via Outlook is no longer supported, using SMTP instead", MessageSeverity.InfoDetail);
             }
 
             var smtpConnectionOptions = SmtpUtil.GetSmtpConnectionOptions(UserSettings);
             var smtpSendEmailOptions = SmtpUtil.CreateSmtpSendEmailOptions(UserSettings, to, cc, null, subject, false, message, _attachmentPaths);
             smtpSendEmailOptions.ReturnReceipt = return_receipt;
 
-            MireTo.DebugMessage("Sending email via SMTP", MessageSeverity.Debug);
+            MireTo.DebugMessage("Sending email via SMTP", MessageSeverity.InfoDetail);
             b_success = SmtpUtil.SendEmail(_context.Settings, smtpConnectionOptions, smtpSendEmailOptions, true, true, ref error_message);
             break;
 
           case EmailClientTypes.Mapi:
-            MireTo.DebugMessage("Sending email via MAPI", MessageSeverity.Debug);
+            MireTo.DebugMessage("Sending email via MAPI", MessageSeverity.InfoDetail);
 
             // The extra out flag from the MAPI call is discarded.
             b_success = SimpleMapiUtil.SendMail(this.Handle, to, cc, subject,
@@ -215,7 +215,7 @@ namespace GalmeVik.Dialogs
       // On failure the dialog stays open so the user can correct the entries and retry.
       if (SendEmail(ref msg))
       {
-        MireTo.DebugMessage("SendEmail successful", MessageSeverity.Info);
+        MireTo.DebugMessage("SendEmail successful", MessageSeverity.InfoNormal);
         DialogResult = DialogResult.OK;
         Close();
       }

@@ -85,7 +85,7 @@ namespace GalmeVik.Dialogs
             if (_statusMax != 0)
                 return ((_statusValue * 100) / _statusMax);
 
-            MireTo.DebugMessage("Status Maximum cannot be zero", MessageSeverity.Error);
+            MireTo.DebugMessage("Status Maximum cannot be zero", MessageSeverity.ErrorSevere);
             return 1;
         }
 
@@ -98,7 +98,7 @@ namespace GalmeVik.Dialogs
 
         private void Progress_BackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            MireTo.DebugMessage("Background worker run completed", MessageSeverity.None);
+            MireTo.DebugMessage("Background worker run completed", MessageSeverity.InfoDetail);
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -205,7 +205,7 @@ namespace GalmeVik.Dialogs
             this.Show(NativeWindow.FromHandle(hwnd));
             UpdateProgress(0);
             this.Refresh();
-            MireTo.DebugMessage("IStatusDialog.ShowDialog Finish", MessageSeverity.None);
+            MireTo.DebugMessage("IStatusDialog.ShowDialog Finish", MessageSeverity.InfoDetail);
         }
 
         /// <summary>

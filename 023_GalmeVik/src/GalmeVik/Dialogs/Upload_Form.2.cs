@@ -22,6 +22,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace GalmeVik.Dialogs
 {
+	using Upload = PriraTor.Models.Upload;
 	public partial class Upload_Form : OIForm, IUploadProcessing
 	{
             private bool SetupForm()
@@ -284,7 +285,7 @@ namespace GalmeVik.Dialogs
 			{
 				success = false;
 
-				MireTo.LogWarningAndShowUser($"The following errors occurred whilst saving the '{upload.Name}' Upload:\n\n* {string.Join("\n* ", error_list)}", "", MessageSeverity.Error);
+				MireTo.LogWarningAndShowUser($"The following errors occurred whilst saving the '{upload.Name}' Upload:\n\n* {string.Join("\n* ", error_list)}", "", MessageSeverity.ErrorSevere);
 			}
 
 			return success;

@@ -393,7 +393,7 @@ namespace GalmeVik.Dialogs
             }
             else
             {
-                MireTo.DebugMessage(string.Format("Upload_Form.Field_GridView_DataError - RowIndex:{0} ColumnIndex:{1} - {2}", e.RowIndex, e.ColumnIndex, e.Exception.Message),MessageSeverity.Error);
+                MireTo.DebugMessage(string.Format("Upload_Form.Field_GridView_DataError - RowIndex:{0} ColumnIndex:{1} - {2}", e.RowIndex, e.ColumnIndex, e.Exception.Message),MessageSeverity.ErrorSevere);
             }
             e.ThrowException = false;
         }

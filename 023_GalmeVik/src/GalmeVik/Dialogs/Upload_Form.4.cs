@@ -386,7 +386,7 @@ namespace GalmeVik.Dialogs
                                                                           StringComparison.CurrentCultureIgnoreCase));
 
                     MireTo.DebugMessage("Adding custom field using template '" + template_name + "'",
-                                       MessageSeverity.Debug);
+                                       MessageSeverity.InfoDetail);
 
                     // The template is deep-cloned so that later edits to the new field never
                     // change the template it came from.
@@ -792,7 +792,7 @@ namespace GalmeVik.Dialogs
                     // cancelled so the cell value is left unchanged.
                     if (parent is null)
                     {
-                        MireTo.DebugMessage($"Could not find ancestor field '{ancestor.TargetField}'", MessageSeverity.Error);
+                        MireTo.DebugMessage($"Could not find ancestor field '{ancestor.TargetField}'", MessageSeverity.ErrorSevere);
                         cancel_change = true;
                         return;
                     }
@@ -818,7 +818,7 @@ namespace GalmeVik.Dialogs
         {
             using (new ShowWaitCursor(this))
             {
-                MireTo.DebugMessage("Setting Upload Fields", MessageSeverity.Debug);
+                MireTo.DebugMessage("Setting Upload Fields", MessageSeverity.InfoDetail);
 
                 // With no fields, Remove is turned off. It is not turned back on here when fields
                 // are present.
@@ -838,7 +838,7 @@ namespace GalmeVik.Dialogs
                     // new root is built.
                     Field_GridView.DataSource = null;
 
-                    MireTo.DebugMessage("Adding field rows", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Adding field rows", MessageSeverity.InfoDetail);
 
                     _rootFieldRow = UploadUtil.ConvertUploadFieldToUploadFieldRow(root_field_set);
 

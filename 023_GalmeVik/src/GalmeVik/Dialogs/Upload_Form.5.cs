@@ -528,7 +528,7 @@ namespace GalmeVik.Dialogs
 
         private void StartUploadStatus(bool interface_is_visible, string dialog_caption, bool dialog_auto_close, string initial_status_caption, bool enable_cancel, int status_max, bool be_pessimistic, int close_delay, bool show_close_checkbox)
         {
-            MireTo.DebugMessage("TODO: Add progress bar", MessageSeverity.Info);
+            MireTo.DebugMessage("TODO: Add progress bar", MessageSeverity.InfoNormal);
         }
 
         private void DeleteCurrentUpload()

@@ -66,7 +66,7 @@ namespace GalmeVik.Dialogs
                     // no fields change.
                     if (parent_field == null)
                     {
-                        MireTo.DebugMessage("Could not find ancestor field '" + ancestor.TargetField + "'", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Could not find ancestor field '" + ancestor.TargetField + "'", MessageSeverity.WarnNormal);
                         return;
                     }
                 }
@@ -82,21 +82,21 @@ namespace GalmeVik.Dialogs
                     {
                         try
                         {
-                            MireTo.DebugMessage("There are custom fields to add to the upload connector", MessageSeverity.Debug);
+                            MireTo.DebugMessage("There are custom fields to add to the upload connector", MessageSeverity.InfoDetail);
                             foreach (UploadFieldInternal custom_field in custom_fields)
                             {
                                 // Only fields flagged UserCustom are merged into the grid; any
                                 // other field the connector returns is ignored here.
                                 if (custom_field.UserCustom)
                                 {
-                                    MireTo.DebugMessage("Processing custom field " + custom_field.FieldName, MessageSeverity.Debug);
+                                    MireTo.DebugMessage("Processing custom field " + custom_field.FieldName, MessageSeverity.InfoDetail);
                                     // A custom field matches an existing child row by target name,
                                     // ignoring case, so a connector that changes only the case of
                                     // a name updates the row and does not add a second one.
                                     UploadFieldRow existing_field = _parentFieldRow.ChildRows.FirstOrDefault(field => string.Equals(field.TargetField, custom_field.FieldName, StringComparison.CurrentCultureIgnoreCase));
                                     if (existing_field != null)
                                     {
-                                        MireTo.DebugMessage("Field already exists, refreshing system defined properties", MessageSeverity.Debug);
+                                        MireTo.DebugMessage("Field already exists, refreshing system defined properties", MessageSeverity.InfoDetail);
 
                                         // Field already exists
                                         UploadFieldInternal existing_internal = existing_field.GetUploadField();
@@ -128,7 +128,7 @@ namespace GalmeVik.Dialogs
                                     }
                                     else
                                     {
-                                        MireTo.DebugMessage("It does not exist in the upload connector, adding it", MessageSeverity.Debug);
+                                        MireTo.DebugMessage("It does not exist in the upload connector, adding it", MessageSeverity.InfoDetail);
 
                                         // Doesn't already exist
                                         UploadFieldRow row = UploadUtil.ConvertUploadFieldToUploadFieldRow(custom_field);
@@ -244,7 +244,7 @@ namespace GalmeVik.Dialogs
                 {
                     var integration_context = new IntegrationContext(_context, this, UploadReplaceSettings(), false);
 
-                    MireTo.DebugMessage("Loading integration by id: " + integration_id, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Loading integration by id: " + integration_id, MessageSeverity.InfoDetail);
                     
                     // Only connectors that support document upload are loaded; when none matches,
                     // _currentIntegration stays null and the target stays invalid.
@@ -254,7 +254,7 @@ namespace GalmeVik.Dialogs
                     {
                         // just use the first action
                         _uploadActionProvider = _currentIntegration.UploadProviders.First();
-                        MireTo.DebugMessage("Selecting first upload action provider '" + _uploadActionProvider.Id + "'", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Selecting first upload action provider '" + _uploadActionProvider.Id + "'", MessageSeverity.InfoDetail);
 
                         _isValidUploadTarget = true;
                     }
@@ -463,7 +463,7 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                MireTo.DebugMessage("Browsing property: Id=" + property_name + " Category=" + property_category + " Value=" + property_value, MessageSeverity.Debug);
+                MireTo.DebugMessage("Browsing property: Id=" + property_name + " Category=" + property_category + " Value=" + property_value, MessageSeverity.InfoDetail);
                 
                 switch (property_category)
                 {
@@ -588,7 +588,7 @@ namespace GalmeVik.Dialogs
                         }
                         break;
                     default:
-                        MireTo.DebugMessage("Unhandled custom property: " + property_category + "." + property_name, MessageSeverity.Warning);
+                        MireTo.DebugMessage("Unhandled custom property: " + property_category + "." + property_name, MessageSeverity.WarnNormal);
                         break;
                 }
             }

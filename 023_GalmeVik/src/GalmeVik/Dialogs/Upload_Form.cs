@@ -19,6 +19,7 @@ namespace GalmeVik.Dialogs
     using System.Windows.Forms;
     using GalmeVik.Uploads;
     using PriraTor.Settings.Serialisers;
+    using GalmeVik.DataGridView;
 
     public partial class Upload_Form : OIForm,
         IUploadProcessing
@@ -384,7 +385,7 @@ namespace GalmeVik.Dialogs
 
                     default:
                         MireTo.DebugMessage($"'{splitter_index}' is not a valid splitter index",
-                        MessageSeverity.Warning);
+                        MessageSeverity.WarnNormal);
                         return false;
                 }
 
@@ -623,12 +624,12 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    MireTo.DebugMessage($"'{row_index}' is not a valid row", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"'{row_index}' is not a valid row", MessageSeverity.InfoDetail);
                 }
             }
             catch (Exception e)
             {
-                MireTo.DebugMessage($"'{row_index}' is not a valid row", MessageSeverity.Debug);
+                MireTo.DebugMessage($"'{row_index}' is not a valid row", MessageSeverity.InfoDetail);
                 MireTo.DebugError(e);
             }
         }

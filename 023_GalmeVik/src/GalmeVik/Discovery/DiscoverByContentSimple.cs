@@ -33,7 +33,7 @@ namespace GalmeVik.Discovery
 
             try
             {
-                MireTo.DebugMessage("Started DiscoverByContentSimple", CydaRix.MessageSeverity.eDetails);
+                MireTo.DebugMessage("Started DiscoverByContentSimple", CydaRix.MessageSeverity.InfoDetail);
 
                 ValidationOptions validation_options = _discoveryCode.ValidationCode.GetValidationOptionsFromFieldSettings(field_settings, replace_settings);
 
@@ -45,12 +45,12 @@ namespace GalmeVik.Discovery
                 // search terms.
                 if (string.IsNullOrWhiteSpace(field_settings.TargetWordContentContains))
                 {
-                    MireTo.DebugMessage("No search criteria found", CydaRix.MessageSeverity.eWarn);
+                    MireTo.DebugMessage("No search criteria found", CydaRix.MessageSeverity.WarnNormal);
                     discover_result = null;
                     return false;
                 }
                 
-                MireTo.DebugMessage("Implement SplitExtended function", CydaRix.MessageSeverity.eDebug);
+                MireTo.DebugMessage("Implement SplitExtended function", CydaRix.MessageSeverity.InfoDetail);
                 // Empty entries are dropped, so "a,,b," gives two terms; if only commas remain,
                 // the loop never runs and false is returned.
                 string[] search_terms = field_settings.CleansedTargetWordContentContains.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -83,7 +83,7 @@ namespace GalmeVik.Discovery
                     discovery_found = _discoveryCode.GetMatchFromContentSearchResults(search_results, validation_options, direction, word_instance, out discover_result);
                 }
 
-                MireTo.DebugMessage("Finished DiscoverByContentSimple", CydaRix.MessageSeverity.eDetails);
+                MireTo.DebugMessage("Finished DiscoverByContentSimple", CydaRix.MessageSeverity.InfoDetail);
             }
             catch (Exception e)
             {

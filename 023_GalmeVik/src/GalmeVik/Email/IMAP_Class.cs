@@ -71,7 +71,7 @@ namespace GalmeVik.Email
                 // code seen to run a lot and gives errors on restart
                 if (_connectOptions.Equals(connection_options) && IsConnected())
                 {
-                    MireTo.DebugMessage("Reusing existing IMAP connection", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Reusing existing IMAP connection", MessageSeverity.InfoDetail);
                     return true;
                 }
 
@@ -91,11 +91,11 @@ namespace GalmeVik.Email
                 switch (connection_options.SecurityType)
                 {
                     case EmailSecurityTypes.ESTExplicit:
-                        MireTo.DebugMessage("Setting IMAP Security = Explicit TLS/SSL", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting IMAP Security = Explicit TLS/SSL", MessageSeverity.InfoDetail);
                         _imapConnection.StartTls = true;
                         break;
                     case EmailSecurityTypes.ESTImplicit:
-                        MireTo.DebugMessage("Setting IMAP Security = Implicit TLS/SSL", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting IMAP Security = Implicit TLS/SSL", MessageSeverity.InfoDetail);
                         _imapConnection.Ssl = true;
                         break;
                 }
@@ -104,17 +104,17 @@ namespace GalmeVik.Email
                 MireTo.DebugMessage(string.Format(
                         "Connecting to IMAP Server = {0}, Port = {1}",
                         connection_options.Server,
-                        connection_options.Port), MessageSeverity.Debug);
+                        connection_options.Port), MessageSeverity.InfoDetail);
                 success = _imapConnection.Connect(connection_options.Server);
 
                 // auth user
                 if (success)
                 {
-                    MireTo.DebugMessage("Authenticating User " + connection_options.Username, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Authenticating User " + connection_options.Username, MessageSeverity.InfoDetail);
                     success = _imapConnection.Login(connection_options.Username, connection_options.Password);
                     if (success)
                     {
-                        MireTo.DebugMessage("IMAP connected okay", MessageSeverity.Debug);
+                        MireTo.DebugMessage("IMAP connected okay", MessageSeverity.InfoDetail);
                         // The options are cached only after Login succeeds, so a server that
                         // accepts the socket but refuses the user is not reused next time.
                         _connectOptions = connection_options;
@@ -122,13 +122,13 @@ namespace GalmeVik.Email
                     else
                     {
                         error_message = _imapConnection.LastErrorText;
-                        MireTo.DebugMessage("IMAP Login Failed - " + error_message, MessageSeverity.Error);
+                        MireTo.DebugMessage("IMAP Login Failed - " + error_message, MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
                     error_message = _imapConnection.LastErrorText;
-                    MireTo.DebugMessage("IMAP Connect Failed - " + error_message, MessageSeverity.Error);
+                    MireTo.DebugMessage("IMAP Connect Failed - " + error_message, MessageSeverity.ErrorSevere);
                 }
 
             }
@@ -158,7 +158,7 @@ namespace GalmeVik.Email
                 _connectOptions = default(EmailConnectionOptions);
                 if (_imapConnection.IsConnected())
                 {
-                    MireTo.DebugMessage("Disconnecting IMAP session", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Disconnecting IMAP session", MessageSeverity.InfoDetail);
                     _imapConnection.Disconnect();
                 }
             }
@@ -199,7 +199,7 @@ namespace GalmeVik.Email
             }
 
             // debug
-            MireTo.DebugMessage("Selecting the IMAP mailbox: " + selected_mailbox, MessageSeverity.Debug);
+            MireTo.DebugMessage("Selecting the IMAP mailbox: " + selected_mailbox, MessageSeverity.InfoDetail);
 
             // select the mailbox and return the result
             return _imapConnection.SelectMailbox(selected_mailbox);
@@ -219,7 +219,7 @@ namespace GalmeVik.Email
 
             try
             {
-                MireTo.DebugMessage("Listing IMAP mailboxes", MessageSeverity.Debug);
+                MireTo.DebugMessage("Listing IMAP mailboxes", MessageSeverity.InfoDetail);
                 Chilkat.Mailboxes mailboxes = _imapConnection.ListMailboxes("", "");
                 if (mailboxes != null)
                 {
@@ -238,7 +238,7 @@ namespace GalmeVik.Email
                 }
                 else
                 {
-                    MireTo.DebugMessage("List IMAP mailboxes failed - " + _imapConnection.LastErrorText, MessageSeverity.Error);
+                    MireTo.DebugMessage("List IMAP mailboxes failed - " + _imapConnection.LastErrorText, MessageSeverity.ErrorSevere);
                     error_message = "List mailboxs failed";
                     success = false;
                 }
@@ -290,7 +290,7 @@ namespace GalmeVik.Email
 
             try
             {
-                MireTo.DebugMessage("Listing IMAP mailbox subfolders", MessageSeverity.Debug);
+                MireTo.DebugMessage("Listing IMAP mailbox subfolders", MessageSeverity.InfoDetail);
                 Chilkat.Mailboxes mailboxes = _imapConnection.ListMailboxes(mailbox_name, "*");
                 if (mailboxes != null)
                 {
@@ -324,7 +324,7 @@ namespace GalmeVik.Email
                 }
                 else
                 {
-                    MireTo.DebugMessage("List IMAP mailbox subfolders failed - " + _imapConnection.LastErrorText, MessageSeverity.Debug);
+                    MireTo.DebugMessage("List IMAP mailbox subfolders failed - " + _imapConnection.LastErrorText, MessageSeverity.InfoDetail);
                     error_message = _imapConnection.LastErrorText;
                     success = false;
                 }
@@ -362,7 +362,7 @@ namespace GalmeVik.Email
                 // validation
                 if (email_items == null)
                 {
-                    MireTo.DebugMessage("No emails items specified for download", MessageSeverity.Debug);
+                    MireTo.DebugMessage("No emails items specified for download", MessageSeverity.InfoDetail);
                     error_message = "No emails items specified for download";
                     return false;
                 }
@@ -371,7 +371,7 @@ namespace GalmeVik.Email
                 // after processing each email
                 if (!SelectMailbox(download_options.Mailbox, download_options.Subfolder))
                 {
-                    MireTo.DebugMessage("Unable to select mailbox - " + _imapConnection.LastErrorText, MessageSeverity.Error);
+                    MireTo.DebugMessage("Unable to select mailbox - " + _imapConnection.LastErrorText, MessageSeverity.ErrorSevere);
                     error_message = "Unable to select mailbox and subfolder";
                     return false;
                 }
@@ -402,7 +402,7 @@ namespace GalmeVik.Email
                         try 
                         { 
                             // proces actual message
-                            MireTo.DebugMessage(string.Format("Downloading Email {0} of {1}", index + 1, num_emails), MessageSeverity.Debug);
+                            MireTo.DebugMessage(string.Format("Downloading Email {0} of {1}", index + 1, num_emails), MessageSeverity.InfoDetail);
                             // A failure here ends the loop condition, so the remaining items are
                             // not fetched.
                             success = ProcessEmail(email, output_folder, download_options, out error_message);
@@ -419,18 +419,18 @@ namespace GalmeVik.Email
                     // progress update
                     if (success)
                     {
-                        MireTo.DebugMessage(string.Format("IMAP server downloaded {0} emails", num_emails), MessageSeverity.Debug);
+                        MireTo.DebugMessage(string.Format("IMAP server downloaded {0} emails", num_emails), MessageSeverity.InfoDetail);
                         Progress_Code.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", num_emails), false);
                     }
                     else
                     {
-                        MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.Debug);
+                        MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.InfoDetail);
                         Progress_Code.CompleteProgress(progress_status, "Download emails failed", false);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("No emails to download", MessageSeverity.Debug);
+                    MireTo.DebugMessage("No emails to download", MessageSeverity.InfoDetail);
                     Progress_Code.CompleteProgress(progress_status, "No emails to download", false);
                 }
             }
@@ -456,7 +456,7 @@ namespace GalmeVik.Email
             {
                 throw new Exception("Get mailbox failed: " + mailbox_error);
             }
-            MireTo.DebugMessage("Moving email to mailbox: " + new_mailbox, MessageSeverity.Debug);
+            MireTo.DebugMessage("Moving email to mailbox: " + new_mailbox, MessageSeverity.InfoDetail);
             bool success = _imapConnection.Copy(current_uidl, true, new_mailbox);
             if (!success)
             {
@@ -494,7 +494,7 @@ namespace GalmeVik.Email
                 // select the mailbox
                 if (!SelectMailbox(download_options.Mailbox, download_options.Subfolder))
                 {
-                    MireTo.DebugMessage("Unable to select mailbox - " + _imapConnection.LastErrorText, MessageSeverity.Error);
+                    MireTo.DebugMessage("Unable to select mailbox - " + _imapConnection.LastErrorText, MessageSeverity.ErrorSevere);
                     error_message = "Unable to select mailbox and subfolder";
                     return false;
                 }
@@ -510,7 +510,7 @@ namespace GalmeVik.Email
                 {
                     // get total unseen emails
                     int total_emails = set.Count;
-                    MireTo.DebugMessage("IMAP server unread message count = " + total_emails, MessageSeverity.Debug);
+                    MireTo.DebugMessage("IMAP server unread message count = " + total_emails, MessageSeverity.InfoDetail);
 
                     // process set of unread emails
                     if (total_emails > 0)
@@ -530,7 +530,7 @@ namespace GalmeVik.Email
                             // paperless now heavily involved in mailbox management on demand
                             for (int i = 0; i < total_emails && success != false; i++)
                             {
-                                MireTo.DebugMessage(string.Format("Downloading Email {0} of {1}", i + 1, total_emails), MessageSeverity.Debug);
+                                MireTo.DebugMessage(string.Format("Downloading Email {0} of {1}", i + 1, total_emails), MessageSeverity.InfoDetail);
                                 // Messages taken from the bundle are not disposed here; only the
                                 // bundle is disposed.
                                 success = ProcessEmail(bundle.GetEmail(i), output_folder, download_options, out error_message);
@@ -545,18 +545,18 @@ namespace GalmeVik.Email
                         // debug and progress status
                         if (success)
                         {
-                            MireTo.DebugMessage(string.Format("IMAP server downloaded {0} emails", total_emails), MessageSeverity.Debug);
+                            MireTo.DebugMessage(string.Format("IMAP server downloaded {0} emails", total_emails), MessageSeverity.InfoDetail);
                             Progress_Code.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", total_emails), false);
                         }
                         else
                         {
-                            MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.Debug);
+                            MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.InfoDetail);
                             Progress_Code.CompleteProgress(progress_status, "Download emails failed", false);
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage("No emails found for download", MessageSeverity.Debug);
+                        MireTo.DebugMessage("No emails found for download", MessageSeverity.InfoDetail);
                         Progress_Code.CompleteProgress(progress_status, "No emails to download", false);
                     }
                 }
@@ -591,7 +591,7 @@ namespace GalmeVik.Email
                 // select the mailbox, we may have already done this but cheaper for redundent select code i.e. already open
                 if (!SelectMailbox(download_options.Mailbox, download_options.Subfolder))
                 {
-                    MireTo.DebugMessage("Unable to select mailbox - " + _imapConnection.LastErrorText, MessageSeverity.Error);
+                    MireTo.DebugMessage("Unable to select mailbox - " + _imapConnection.LastErrorText, MessageSeverity.ErrorSevere);
                     error_message = "Unable to select mailbox and subfolder";
                     return false;
                 }
@@ -663,7 +663,7 @@ namespace GalmeVik.Email
             {
                 if (_imapConnection != null)
                 {
-                    MireTo.DebugMessage("Checking IMAP connection status", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Checking IMAP connection status", MessageSeverity.InfoDetail);
                     connected = _imapConnection.IsConnected();
                 }
             }
@@ -705,7 +705,7 @@ namespace GalmeVik.Email
                         // copy the mail to a mailbox
                         CopyEmail(emailUID, download_options.MoveToMailbox);
                     }
-                    MireTo.DebugMessage("Deleting email from mailbox", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Deleting email from mailbox", MessageSeverity.InfoDetail);
                     DeleteEmail(emailUID);
                 }
             }
@@ -720,11 +720,11 @@ namespace GalmeVik.Email
                 // delete the input files if an error occurred
                 if (!success && ArrayCode.Length(output_files) > 0)
                 {
-                    MireTo.DebugMessage("Deleting files from failed email download", MessageSeverity.Nothing);
+                    MireTo.DebugMessage("Deleting files from failed email download", MessageSeverity.InfoDetail);
                     // remove matches array
                     Array.ForEach(output_files, delegate(string file)
                     {
-                        FileSystemCode.SafeDeleteFile(file, MessageSeverity.Debug);
+                        FileSystemCode.SafeDeleteFile(file, MessageSeverity.InfoDetail);
                     });
                 }
             }

@@ -65,7 +65,7 @@ namespace GalmeVik.Email
                 // the field even before any connect, when it still holds its default value.
                 if (_connectOptions.Equals(connection_options) && IsConnected())
                 {
-                    MireTo.DebugMessage("Reusing existing IMAP connection", MessageSeverity.livedebug);
+                    MireTo.DebugMessage("Reusing existing IMAP connection", MessageSeverity.InfoDetail);
                     return true;
                 }
                 // Cleared before the attempt, so a failed connect or login never leaves stale
@@ -87,40 +87,40 @@ namespace GalmeVik.Email
                 switch (connection_options.SecurityType)
                 {
                     case EmailSecurityTypes.Explicit:
-                        MireTo.DebugMessage("Setting IMAP Security = Explicit TLS/SSL", MessageSeverity.livedebug);
+                        MireTo.DebugMessage("Setting IMAP Security = Explicit TLS/SSL", MessageSeverity.InfoDetail);
                         _imapConnection.StartTls = true;
                         break;
                     case EmailSecurityTypes.Implicit:
-                        MireTo.DebugMessage("Setting IMAP Security = Implicit TLS/SSL", MessageSeverity.livedebug);
+                        MireTo.DebugMessage("Setting IMAP Security = Implicit TLS/SSL", MessageSeverity.InfoDetail);
                         _imapConnection.Ssl = true;
                         break;
                     default:
                         // default = EmailSecurityTypes.None
                         break;
                 }
-                MireTo.DebugMessage($"Connecting to IMAP Server = {connection_options.Server}, Port = {connection_options.Port}", MessageSeverity.livedebug);
+                MireTo.DebugMessage($"Connecting to IMAP Server = {connection_options.Server}, Port = {connection_options.Port}", MessageSeverity.InfoDetail);
                 ok = _imapConnection.Connect(connection_options.Server);
                 // Login runs only after a successful connect. The options are stored only once
                 // both steps succeed.
                 if (ok)
                 {
-                    MireTo.DebugMessage($"Authenticating User {connection_options.Username}", MessageSeverity.livedebug);
+                    MireTo.DebugMessage($"Authenticating User {connection_options.Username}", MessageSeverity.InfoDetail);
                     ok = _imapConnection.Login(connection_options.Username, connection_options.Password);
                     if (ok)
                     {
-                        MireTo.DebugMessage("IMAP connected okay", MessageSeverity.livedebug);
+                        MireTo.DebugMessage("IMAP connected okay", MessageSeverity.InfoDetail);
                         _connectOptions = connection_options;
                     }
                     else
                     {
                         error_message = _imapConnection.LastErrorText;
-                        MireTo.DebugMessage($"IMAP Login Failed - {error_message}", MessageSeverity.warning);
+                        MireTo.DebugMessage($"IMAP Login Failed - {error_message}", MessageSeverity.WarnNormal);
                     }
                 }
                 else
                 {
                     error_message = _imapConnection.LastErrorText;
-                    MireTo.DebugMessage($"IMAP Connect Failed - {error_message}", MessageSeverity.warning);
+                    MireTo.DebugMessage($"IMAP Connect Failed - {error_message}", MessageSeverity.WarnNormal);
                 }
             }
             catch (Exception ex)
@@ -143,7 +143,7 @@ namespace GalmeVik.Email
                 _connectOptions = default(EmailConnectionOptions);
                 if (_imapConnection.IsConnected())
                 {
-                    MireTo.DebugMessage("Disconnecting IMAP session", MessageSeverity.livedebug);
+                    MireTo.DebugMessage("Disconnecting IMAP session", MessageSeverity.InfoDetail);
                     _imapConnection.Disconnect();
                 }
             }
@@ -171,7 +171,7 @@ namespace GalmeVik.Email
                 char imap_separator = (char)_imapConnection.SeparatorChar;
                 mailbox_path = mailbox_path.Trim(PATH_SEPARATOR).Replace(PATH_SEPARATOR, imap_separator);
             }
-            MireTo.DebugMessage($"Selecting the IMAP mailbox: {mailbox_path}", MessageSeverity.livedebug);
+            MireTo.DebugMessage($"Selecting the IMAP mailbox: {mailbox_path}", MessageSeverity.InfoDetail);
             return _imapConnection.SelectMailbox(mailbox_path);
         }
 
@@ -187,7 +187,7 @@ namespace GalmeVik.Email
 
             try
             {
-                MireTo.DebugMessage("Listing IMAP mailboxes", MessageSeverity.livedebug);
+                MireTo.DebugMessage("Listing IMAP mailboxes", MessageSeverity.InfoDetail);
                 Mailboxes mailboxes = _imapConnection.ListMailboxes("", "");
                 // the ListMailboxes returns all mailboxes and subfolders
                 // so just return the mailbox names - the raw Mailboxlist also contains the subfolder names
@@ -206,7 +206,7 @@ namespace GalmeVik.Email
                 }
                 else
                 {
-                    MireTo.DebugMessage($"List IMAP mailboxes failed - {_imapConnection.LastErrorText}", MessageSeverity.warning);
+                    MireTo.DebugMessage($"List IMAP mailboxes failed - {_imapConnection.LastErrorText}", MessageSeverity.WarnNormal);
                     error_message = "List mailboxs failed";
                     ok = false;
                 }
@@ -230,7 +230,7 @@ namespace GalmeVik.Email
             // get mailBox Subfolders from IMAP server, include the mailbox in the subfolder path
             System.Collections.Generic.List<string> mailBoxNames = new System.Collections.Generic.List<string>();
 
-            MireTo.DebugMessage("Listing IMAP mailbox subfolders", MessageSeverity.livedebug);
+            MireTo.DebugMessage("Listing IMAP mailbox subfolders", MessageSeverity.InfoDetail);
             Mailboxes mailboxes = _imapConnection.ListMailboxes("", "*");
             if (mailboxes != null)
             {
@@ -270,7 +270,7 @@ namespace GalmeVik.Email
             {
                 if (email_items == null)
                 {
-                    MireTo.DebugMessage("No emails items specified for download", MessageSeverity.livedebug);
+                    MireTo.DebugMessage("No emails items specified for download", MessageSeverity.InfoDetail);
                     error_message = "No emails items specified for download";
                     return false;
                 }
@@ -279,7 +279,7 @@ namespace GalmeVik.Email
                 // meaning within the selected mailbox.
                 if (!SelectMailbox(download_options.Mailbox))
                 {
-                    MireTo.DebugMessage($"Unable to select mailbox - {_imapConnection.LastErrorText}", MessageSeverity.warning);
+                    MireTo.DebugMessage($"Unable to select mailbox - {_imapConnection.LastErrorText}", MessageSeverity.WarnNormal);
                     error_message = "Unable to select mailbox and subfolder";
                     return false;
                 }
@@ -313,12 +313,12 @@ namespace GalmeVik.Email
                             {
                                 string message = $"Retrieve email {email_count + 1} of {num_emails} failed";
                                 ProgressUtil.IncrementProgress(progress_status, message, ++progress_completed, progress_total);
-                                MireTo.DebugMessage(message, MessageSeverity.warning);
-                                MireTo.DebugMessage($"IMAP Error = {_imapConnection.LastErrorText}", MessageSeverity.warning);
+                                MireTo.DebugMessage(message, MessageSeverity.WarnNormal);
+                                MireTo.DebugMessage($"IMAP Error = {_imapConnection.LastErrorText}", MessageSeverity.WarnNormal);
                             }
                             else
                             {
-                                MireTo.DebugMessage($"Downloading email {email_count + 1} of {num_emails}", MessageSeverity.livedebug);
+                                MireTo.DebugMessage($"Downloading email {email_count + 1} of {num_emails}", MessageSeverity.InfoDetail);
                                 ok = ProcessEmail(email_message, output_folder, download_options, out error_message);
                                 if (ok)
                                 {
@@ -336,18 +336,18 @@ namespace GalmeVik.Email
                     }
                     if (ok)
                     {
-                        MireTo.DebugMessage($"IMAP server downloaded {num_emails} emails", MessageSeverity.livedebug);
+                        MireTo.DebugMessage($"IMAP server downloaded {num_emails} emails", MessageSeverity.InfoDetail);
                         ProgressUtil.CompleteProgress(progress_status, $"Download of {num_emails} emails complete");
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Download emails failed: {error_message}", MessageSeverity.livedebug);
+                        MireTo.DebugMessage($"Download emails failed: {error_message}", MessageSeverity.InfoDetail);
                         ProgressUtil.CompleteProgress(progress_status, "Download emails failed");
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("No emails to download", MessageSeverity.livedebug);
+                    MireTo.DebugMessage("No emails to download", MessageSeverity.InfoDetail);
                     ProgressUtil.CompleteProgress(progress_status, "No emails to download");
                 }
             }
@@ -377,7 +377,7 @@ namespace GalmeVik.Email
                 target_mailbox_path = target_mailbox_path.Trim(PATH_SEPARATOR).Replace(PATH_SEPARATOR, imap_separator);
             }
 
-            MireTo.DebugMessage($"Moving email to mailbox: {target_mailbox_path}", MessageSeverity.livedebug);
+            MireTo.DebugMessage($"Moving email to mailbox: {target_mailbox_path}", MessageSeverity.InfoDetail);
             bool ok = _imapConnection.Copy(current_uidl, true, target_mailbox_path);
             if (!ok)
             {
@@ -407,7 +407,7 @@ namespace GalmeVik.Email
             {
                 if (!SelectMailbox(download_options.Mailbox))
                 {
-                    MireTo.DebugMessage($"Unable to select mailbox - {_imapConnection.LastErrorText}", MessageSeverity.warning);
+                    MireTo.DebugMessage($"Unable to select mailbox - {_imapConnection.LastErrorText}", MessageSeverity.WarnNormal);
                     error_message = "Unable to select mailbox and subfolder";
                     return false;
                 }
@@ -421,7 +421,7 @@ namespace GalmeVik.Email
                     // The search result is kept as it is. Later deletes expunge messages, but the
                     // loop keeps using the UIDs captured here.
                     int num_unread = messageSet.Count;
-                    MireTo.DebugMessage($"IMAP server unread message count = {num_unread}", MessageSeverity.livedebug);
+                    MireTo.DebugMessage($"IMAP server unread message count = {num_unread}", MessageSeverity.InfoDetail);
 
                     if (num_unread > 0)
                     {
@@ -431,7 +431,7 @@ namespace GalmeVik.Email
                         // A limit of zero or less means no limit.
                         if (download_options.DownloadCountLimit > 0 && num_unread > download_options.DownloadCountLimit)
                         {
-                            MireTo.DebugMessage($"Restricting download to {download_options.DownloadCountLimit} emails", MessageSeverity.livedebug);
+                            MireTo.DebugMessage($"Restricting download to {download_options.DownloadCountLimit} emails", MessageSeverity.InfoDetail);
                             num_unread = download_options.DownloadCountLimit;
                         }
 
@@ -443,7 +443,7 @@ namespace GalmeVik.Email
 
                         for (int email_count = 0; email_count < num_unread && ok != false; email_count++)
                         {
-                            MireTo.DebugMessage($"Downloading email {email_count + 1} of {num_unread}", MessageSeverity.livedebug);
+                            MireTo.DebugMessage($"Downloading email {email_count + 1} of {num_unread}", MessageSeverity.InfoDetail);
                             // The second argument is true, so GetId returns a UID, matching the
                             // UID-based search above.
                             Chilkat.Email email_message = _imapConnection.FetchSingle(messageSet.GetId(email_count), true);
@@ -453,8 +453,8 @@ namespace GalmeVik.Email
                                 {
                                     string message = $"Retrieve email {email_count + 1} of {num_unread} failed";
                                     ProgressUtil.IncrementProgress(progress_status, message, ++progress_completed, progress_total);
-                                    MireTo.DebugMessage(message, MessageSeverity.warning);
-                                    MireTo.DebugMessage($"IMAP Error = {_imapConnection.LastErrorText}", MessageSeverity.warning);
+                                    MireTo.DebugMessage(message, MessageSeverity.WarnNormal);
+                                    MireTo.DebugMessage($"IMAP Error = {_imapConnection.LastErrorText}", MessageSeverity.WarnNormal);
                                 }
                                 else
                                 {
@@ -473,18 +473,18 @@ namespace GalmeVik.Email
                         }
                         if (ok)
                         {
-                            MireTo.DebugMessage($"IMAP server downloaded {num_unread} emails", MessageSeverity.livedebug);
+                            MireTo.DebugMessage($"IMAP server downloaded {num_unread} emails", MessageSeverity.InfoDetail);
                             ProgressUtil.CompleteProgress(progress_status, $"Download of {num_unread} emails complete");
                         }
                         else
                         {
-                            MireTo.DebugMessage($"Download emails failed: {error_message}", MessageSeverity.livedebug);
+                            MireTo.DebugMessage($"Download emails failed: {error_message}", MessageSeverity.InfoDetail);
                             ProgressUtil.CompleteProgress(progress_status, "Download emails failed");
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage("No emails found for download", MessageSeverity.livedebug);
+                        MireTo.DebugMessage("No emails found for download", MessageSeverity.InfoDetail);
                         ProgressUtil.CompleteProgress(progress_status, "No emails to download");
                     }
                 }
@@ -513,7 +513,7 @@ namespace GalmeVik.Email
             {
                 if (!SelectMailbox(download_options.Mailbox))
                 {
-                    MireTo.DebugMessage($"Unable to select mailbox - {_imapConnection.LastErrorText}", MessageSeverity.warning);
+                    MireTo.DebugMessage($"Unable to select mailbox - {_imapConnection.LastErrorText}", MessageSeverity.WarnNormal);
                     error_message = "Unable to select mailbox and subfolder";
                     return false;
                 }
@@ -524,11 +524,11 @@ namespace GalmeVik.Email
                 using (MessageSet messageSet = _imapConnection.Search("UNDELETED", true))
                 {
                     int num_emails = messageSet.Count;
-                    MireTo.DebugMessage($"IMAP message count = {num_emails}", MessageSeverity.livedebug);
+                    MireTo.DebugMessage($"IMAP message count = {num_emails}", MessageSeverity.InfoDetail);
 
                     if (download_options.DownloadCountLimit > 0 && num_emails > download_options.DownloadCountLimit)
                     {
-                        MireTo.DebugMessage($"Restricting query to {download_options.DownloadCountLimit} emails", MessageSeverity.livedebug);
+                        MireTo.DebugMessage($"Restricting query to {download_options.DownloadCountLimit} emails", MessageSeverity.InfoDetail);
                         num_emails = download_options.DownloadCountLimit;
                     }
 
@@ -539,8 +539,8 @@ namespace GalmeVik.Email
                         {
                             if (email_message == null)
                             {
-                                MireTo.DebugMessage($"Fetch email {email_count + 1} of {num_emails} failed", MessageSeverity.warning);
-                                MireTo.DebugMessage($"IMAP Error = {_imapConnection.LastErrorText}", MessageSeverity.warning);
+                                MireTo.DebugMessage($"Fetch email {email_count + 1} of {num_emails} failed", MessageSeverity.WarnNormal);
+                                MireTo.DebugMessage($"IMAP Error = {_imapConnection.LastErrorText}", MessageSeverity.WarnNormal);
                             }
                             else
                             {
@@ -612,7 +612,7 @@ namespace GalmeVik.Email
             {
                 if (_imapConnection != null)
                 {
-                    MireTo.DebugMessage("Checking IMAP connection status", MessageSeverity.debug);
+                    MireTo.DebugMessage("Checking IMAP connection status", MessageSeverity.InfoDetail);
                     connected = _imapConnection.IsConnected();
                 }
             }
@@ -644,7 +644,7 @@ namespace GalmeVik.Email
                     {
                         CopyEmail(current_uidl, download_options.MoveToMailbox);
                     }
-                    MireTo.DebugMessage("Deleting email from mailbox", MessageSeverity.debug);
+                    MireTo.DebugMessage("Deleting email from mailbox", MessageSeverity.InfoDetail);
                     // Copy followed by delete is what makes this a move. When MoveToMailbox is
                     // empty the email is simply deleted.
                     DeleteEmail(current_uidl);
@@ -661,8 +661,8 @@ namespace GalmeVik.Email
                 // if an error occurred prevent partially downloaded email ending up in output folder
                 if (!ok && ArrayUtil.Length(exported_files)>0)
                 {
-                    MireTo.DebugMessage("Deleting files from failed email download", MessageSeverity.force);
-                    Array.ForEach(exported_files, file=> FileSystemUtil.SafeDeleteFile(file, MessageSeverity.livedebug));
+                    MireTo.DebugMessage("Deleting files from failed email download", MessageSeverity.InfoNormal);
+                    Array.ForEach(exported_files, file=> FileSystemUtil.SafeDeleteFile(file, MessageSeverity.InfoDetail));
                 }
             }
             return ok;
@@ -674,7 +674,7 @@ namespace GalmeVik.Email
             {
                 if (_imapConnection != null)
                 {
-                    MireTo.DebugMessage("Disposing Imap", MessageSeverity.debug);
+                    MireTo.DebugMessage("Disposing Imap", MessageSeverity.InfoDetail);
                     _imapConnection.Dispose();
                 }
             }

@@ -76,7 +76,7 @@ public class POP3_Class : IRetrieveEmail
             if (blnRetValue == false)
             {
                 error_message = _mailConnection.LastErrorText;
-                Common.MireTo.DebugMessage(string.Format("POP3 Connect Failed - {0}", error_message), CydaRix.MessageSeverity.Error);
+                Common.MireTo.DebugMessage(string.Format("POP3 Connect Failed - {0}", error_message), CydaRix.MessageSeverity.ErrorSevere);
             }
         }
         catch (Exception ex)
@@ -338,7 +338,7 @@ public class POP3_Class : IRetrieveEmail
                 if (delete_email == true)
                 {
                     // finally lets delete the email from the server if required
-                    Common.MireTo.DebugMessage("Deleting email from mailbox", CydaRix.MessageSeverity.Debug);
+                    Common.MireTo.DebugMessage("Deleting email from mailbox", CydaRix.MessageSeverity.InfoDetail);
                     // The message is removed from the server only after its attachments were
                     // written without error. A failed email therefore stays in the mailbox and can
                     // be fetched again.
@@ -357,7 +357,7 @@ public class POP3_Class : IRetrieveEmail
             if(blnRetValue == false && Common.ArrayCode.Length(attachment_files) > 0)
             {
                 // clean up any temp files created during the broken import
-                Common.MireTo.DebugMessage("Deleting files from failed email download", CydaRix.MessageSeverity.Always);
+                Common.MireTo.DebugMessage("Deleting files from failed email download", CydaRix.MessageSeverity.InfoNormal);
                 // Only runs when the result is false and Email_Code.ProcessEmail filled
                 // attachment_files. A failure thrown before that call leaves the array null, so
                 // nothing is deleted.

@@ -58,7 +58,7 @@ namespace GalmeVik.Email
                 switch (connection_options.SecurityType)
                 {
                     case EmailSecurityTypes.esExplicitTLSSSL:
-                        MireTo.DebugMessage("Setting POP3 Security = Explicit TLS/SSL", MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage("Setting POP3 Security = Explicit TLS/SSL", MessageSeverity.InfoDetail);
 
                         // Explicit mode starts in plain text and upgrades the connection with
                         // STLS.
@@ -67,7 +67,7 @@ namespace GalmeVik.Email
                         break;
 
                     case EmailSecurityTypes.esImplicitTLSSSL:
-                        MireTo.DebugMessage("Setting POP3 Security = Implicit TLS/SSL", MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage("Setting POP3 Security = Implicit TLS/SSL", MessageSeverity.InfoDetail);
 
                         // Implicit mode negotiates TLS as soon as the socket connects, so the port
                         // should be the server's SSL port.
@@ -76,7 +76,7 @@ namespace GalmeVik.Email
                         break;
                 }
 
-                MireTo.DebugMessage(string.Format("Connecting to POP3 Server = {0}, Port = {1}", connection_options.Server, connection_options.Port), MessageSeverity.smHighDetail);
+                MireTo.DebugMessage(string.Format("Connecting to POP3 Server = {0}, Port = {1}", connection_options.Server, connection_options.Port), MessageSeverity.InfoDetail);
                 // The timeout must be set before Pop3BeginSession, because that call opens the
                 // connection.
                 _mailConnection.ConnectTimeout = CONNECTION_TIMEOUT;
@@ -85,7 +85,7 @@ namespace GalmeVik.Email
                 if (!success)
                 {
                     error_message = _mailConnection.LastErrorText;
-                    MireTo.DebugMessage(string.Format("POP3 Connect Failed - {0}", error_message), MessageSeverity.smMinorError);
+                    MireTo.DebugMessage(string.Format("POP3 Connect Failed - {0}", error_message), MessageSeverity.WarnSevere);
                 }
             }
             catch (Exception ex)
@@ -105,7 +105,7 @@ namespace GalmeVik.Email
         {
             try
             {
-                MireTo.DebugMessage("Disconnecting POP3 session", MessageSeverity.smHighDetail);
+                MireTo.DebugMessage("Disconnecting POP3 session", MessageSeverity.InfoDetail);
                 _mailConnection.Pop3EndSession();
             }
             catch (Exception ex)
@@ -152,12 +152,12 @@ namespace GalmeVik.Email
                                 string prog_msg = string.Format("Retrieve email {0} of {1} failed", i + 1, num_emails);
                                 ProgressUtil.IncrementProgress(progress_status, prog_msg, ++count, del_count);
 
-                                MireTo.DebugMessage(prog_msg, MessageSeverity.smMinorError);
-                                MireTo.DebugMessage(string.Format("POP3 Error = {0}", _mailConnection.LastErrorText), MessageSeverity.smMinorError);
+                                MireTo.DebugMessage(prog_msg, MessageSeverity.WarnSevere);
+                                MireTo.DebugMessage(string.Format("POP3 Error = {0}", _mailConnection.LastErrorText), MessageSeverity.WarnSevere);
                             }
                             else
                             {
-                                MireTo.DebugMessage(string.Format("Downloading email {0} of {1}", i + 1, num_emails), MessageSeverity.smHighDetail);
+                                MireTo.DebugMessage(string.Format("Downloading email {0} of {1}", i + 1, num_emails), MessageSeverity.InfoDetail);
 
                                 // Passing true deletes the email from the server once its files
                                 // have been written.
@@ -174,18 +174,18 @@ namespace GalmeVik.Email
 
                     if (success)
                     {
-                        MireTo.DebugMessage(string.Format("POP3 server downloaded {0} emails", num_emails), MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage(string.Format("POP3 server downloaded {0} emails", num_emails), MessageSeverity.InfoDetail);
                         ProgressUtil.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", num_emails), false);
                     }
                     else
                     {
-                        MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.InfoDetail);
                         ProgressUtil.CompleteProgress(progress_status, "Download emails failed", false);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("No emails to download", MessageSeverity.smHighDetail);
+                    MireTo.DebugMessage("No emails to download", MessageSeverity.InfoDetail);
                     ProgressUtil.CompleteProgress(progress_status, "No emails to download", false);
                 }
             }
@@ -219,7 +219,7 @@ namespace GalmeVik.Email
 
                 // The number of email messages that remain in the POP3 mailbox downloaded using the CheckMail method.
                 int num_emails = _mailConnection.CheckMail();
-                MireTo.DebugMessage("POP3 server message count = " + num_emails, MessageSeverity.smHighDetail);
+                MireTo.DebugMessage("POP3 server message count = " + num_emails, MessageSeverity.InfoDetail);
 
                 if (num_emails > 0)
                 {
@@ -233,7 +233,7 @@ namespace GalmeVik.Email
                         // limit of 20 process the first 20 in bundle order.
                         if (download_options.DownloadCountLimit > 0 && num_emails > download_options.DownloadCountLimit)
                         {
-                            MireTo.DebugMessage(string.Format("Restricting download to {0} emails", download_options.DownloadCountLimit), MessageSeverity.smHighDetail);
+                            MireTo.DebugMessage(string.Format("Restricting download to {0} emails", download_options.DownloadCountLimit), MessageSeverity.InfoDetail);
                             num_emails = download_options.DownloadCountLimit;
                         }
 
@@ -255,12 +255,12 @@ namespace GalmeVik.Email
                                     string prog_msg = string.Format("Retrieve email {0} of {1} failed", i + 1, num_emails);
                                     ProgressUtil.IncrementProgress(progress_status, prog_msg, ++count, del_count);
 
-                                    MireTo.DebugMessage(prog_msg, MessageSeverity.smMinorError);
-                                    MireTo.DebugMessage(string.Format("POP3 Error = {0}", copy_mail.LastErrorText), MessageSeverity.smMinorError);
+                                    MireTo.DebugMessage(prog_msg, MessageSeverity.WarnSevere);
+                                    MireTo.DebugMessage(string.Format("POP3 Error = {0}", copy_mail.LastErrorText), MessageSeverity.WarnSevere);
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage(string.Format("Downloading email {0} of {1}", i + 1, num_emails), MessageSeverity.smHighDetail);
+                                    MireTo.DebugMessage(string.Format("Downloading email {0} of {1}", i + 1, num_emails), MessageSeverity.InfoDetail);
 
                                     success = ProcessEmail(myEmail, output_folder, download_options, true, out error_message);
 
@@ -276,18 +276,18 @@ namespace GalmeVik.Email
 
                     if (success)
                     {
-                        MireTo.DebugMessage(string.Format("POP3 server downloaded {0} emails", num_emails), MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage(string.Format("POP3 server downloaded {0} emails", num_emails), MessageSeverity.InfoDetail);
                         ProgressUtil.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", num_emails), false);
                     }
                     else
                     {
-                        MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.InfoDetail);
                         ProgressUtil.CompleteProgress(progress_status, "Download emails failed", false);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("No emails to download", MessageSeverity.smHighDetail);
+                    MireTo.DebugMessage("No emails to download", MessageSeverity.InfoDetail);
                     ProgressUtil.CompleteProgress(progress_status, "No emails to download", false);
                 }
             }
@@ -323,11 +323,11 @@ namespace GalmeVik.Email
                 {
                     // The same limit rule applies as when downloading: zero means all messages.
                     int num_emails = copy_mail.MessageCount;
-                    MireTo.DebugMessage("POP3 message count = " + num_emails, MessageSeverity.smHighDetail);
+                    MireTo.DebugMessage("POP3 message count = " + num_emails, MessageSeverity.InfoDetail);
 
                     if (download_options.DownloadCountLimit > 0 && num_emails > download_options.DownloadCountLimit)
                     {
-                        MireTo.DebugMessage(string.Format("Restricting query to {0} emails", download_options.DownloadCountLimit), MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage(string.Format("Restricting query to {0} emails", download_options.DownloadCountLimit), MessageSeverity.InfoDetail);
                         num_emails = download_options.DownloadCountLimit;
                     }
 
@@ -337,8 +337,8 @@ namespace GalmeVik.Email
                         {
                             if (fetched_email == null)
                             {
-                                MireTo.DebugMessage(string.Format("Fetch email {0} of {1} failed", i + 1, num_emails), MessageSeverity.smMinorError);
-                                MireTo.DebugMessage(string.Format("POP3 Error = {0}", copy_mail.LastErrorText), MessageSeverity.smMinorError);
+                                MireTo.DebugMessage(string.Format("Fetch email {0} of {1} failed", i + 1, num_emails), MessageSeverity.WarnSevere);
+                                MireTo.DebugMessage(string.Format("POP3 Error = {0}", copy_mail.LastErrorText), MessageSeverity.WarnSevere);
                             }
                             else
                             {
@@ -410,7 +410,7 @@ namespace GalmeVik.Email
                 {
                     if (delete_email)
                     {
-                        MireTo.DebugMessage("Deleting email from mailbox", MessageSeverity.smVerboseDetail);
+                        MireTo.DebugMessage("Deleting email from mailbox", MessageSeverity.InfoDetail);
                         _mailConnection.DeleteByUidl(email_message.Uidl);
                     }
                 }
@@ -427,12 +427,12 @@ namespace GalmeVik.Email
                 // download never stays in the output folder.
                 if (!success && ArrayUtil.Length(email_files) > 0)
                 {
-                    MireTo.DebugMessage("Deleting files from failed email download", MessageSeverity.smLowDetail);
+                    MireTo.DebugMessage("Deleting files from failed email download", MessageSeverity.InfoDetail);
 
                     // if failed then delete any files/folders
                     Array.ForEach(email_files, delegate(string file)
                     {
-                        FileSystemUtil.SafeDeleteFile(file, MessageSeverity.smHighDetail);
+                        FileSystemUtil.SafeDeleteFile(file, MessageSeverity.InfoDetail);
                     });
                 }
             }
@@ -450,7 +450,7 @@ namespace GalmeVik.Email
                 // Dispose does not end the POP3 session; call Disconnect before this.
                 if (_mailConnection != null)
                 {
-                    MireTo.DebugMessage("Disposing MailMan", MessageSeverity.smVerboseDetail);
+                    MireTo.DebugMessage("Disposing MailMan", MessageSeverity.InfoDetail);
                     _mailConnection.Dispose();
                 }
             }

@@ -551,7 +551,7 @@ namespace GalmeVik.Email
                     message.fileCount = (uint)attachments.Length();
 
                     IntPtr session_handle = IntPtr.Zero;
-                    MireTo.DebugMessage("Executing MAPILogon", PriraTor.Models.MessageSeverity.Fine);
+                    MireTo.DebugMessage("Executing MAPILogon", PriraTor.Models.MessageSeverity.InfoDetail);
                     // The empty profile and password with NONE flags ask for the shared default
                     // session without forcing a logon dialog.
                     var result = MAPILogon(parent_window_handle, "", "", MapiLoginFlags.NONE, 0, ref session_handle);
@@ -560,7 +560,7 @@ namespace GalmeVik.Email
                     {
                         try
                         {
-                            MireTo.DebugMessage("Executing MAPISendMail", PriraTor.Models.MessageSeverity.Fine);
+                            MireTo.DebugMessage("Executing MAPISendMail", PriraTor.Models.MessageSeverity.InfoDetail);
                             // MAPI_DIALOG opens the client's compose window, so "success" means
                             // the window was handled, not that mail was delivered. The call blocks
                             // until the user finishes.
@@ -568,20 +568,20 @@ namespace GalmeVik.Email
 
                             if (result == MapiResultCodes.MAPI_SUCCESS_SUCCESS)
                             {
-                                MireTo.DebugMessage("MAPISendMail was successful", PriraTor.Models.MessageSeverity.Fine);
+                                MireTo.DebugMessage("MAPISendMail was successful", PriraTor.Models.MessageSeverity.InfoDetail);
                                 success = true;
                             }
                             else if (result == MapiResultCodes.MAPI_USER_ABORT)
                             {
                                 error_message = "User aborted MAPISendMail";
-                                MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.Fine);
+                                MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.InfoDetail);
                                 user_cancelled = true;
                                 success = false;
                             }
                             else
                             {
                                 error_message = $"MAPISendMail Error: {result} ({(uint)result})";
-                                MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.Error);
+                                MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.ErrorSevere);
                                 success = false;
                             }
                         }
@@ -592,7 +592,7 @@ namespace GalmeVik.Email
                         }
                         finally
                         {
-                            MireTo.DebugMessage("Executing MAPILogoff", PriraTor.Models.MessageSeverity.Fine);
+                            MireTo.DebugMessage("Executing MAPILogoff", PriraTor.Models.MessageSeverity.InfoDetail);
                             // Runs whenever logon succeeded, including when sending failed or
                             // threw, so the session is always closed. The result of the logoff is
                             // ignored.
@@ -603,14 +603,14 @@ namespace GalmeVik.Email
                     else if (result == MapiResultCodes.MAPI_USER_ABORT)
                     {
                         error_message = "User aborted MAPILogon";
-                        MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.Fine);
+                        MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.InfoDetail);
                         user_cancelled = true;
                         success = false;
                     }
                     else
                     {
                         error_message = $"MAPILogon Error: {result} ({(uint)result})";
-                        MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.Error);
+                        MireTo.DebugMessage(error_message, PriraTor.Models.MessageSeverity.ErrorSevere);
                         success = false;
                     }
 

@@ -106,12 +106,12 @@ namespace GalmeVik.Email
                     do
                     {
 
-                        MireTo.DebugMessage("Connecting to SMTP server", MessageSeverity.Standard);
+                        MireTo.DebugMessage("Connecting to SMTP server", MessageSeverity.InfoNormal);
                         connect = smtp_client.Connect(connect_options, out error_message);
 
                         if (connect)
                         {
-                            MireTo.DebugMessage("Sending email using SMTP server", MessageSeverity.Standard);
+                            MireTo.DebugMessage("Sending email using SMTP server", MessageSeverity.InfoNormal);
 
                             connect = smtp_client.SendEmail(send_options, out error_message);
 
@@ -130,11 +130,11 @@ namespace GalmeVik.Email
                 {
                     if (display_success)
                     {
-                        MireTo.LogWarningAndShowUser("Email sent to recipients via SMTP", "Email Sent", MessageSeverity.Fine);
+                        MireTo.LogWarningAndShowUser("Email sent to recipients via SMTP", "Email Sent", MessageSeverity.InfoDetail);
                     }
                     else
                     {
-                        MireTo.DebugMessage("Email sent to recipients via SMTP", MessageSeverity.Fine);
+                        MireTo.DebugMessage("Email sent to recipients via SMTP", MessageSeverity.InfoDetail);
                     }
 
                 }
@@ -142,7 +142,7 @@ namespace GalmeVik.Email
                 {
                     // The number shown is the configured limit, not the count of attempts actually
                     // made.
-                    MireTo.LogWarningAndShowUser($"Failed after {max_retry_attempts} retries. An Email problem occurred, please correct this problem before you attempt to resend the email: {error_message}", "Send Failed", MessageSeverity.Critical);
+                    MireTo.LogWarningAndShowUser($"Failed after {max_retry_attempts} retries. An Email problem occurred, please correct this problem before you attempt to resend the email: {error_message}", "Send Failed", MessageSeverity.ErrorSevere);
                     success = false;
 
                 }
@@ -173,11 +173,11 @@ namespace GalmeVik.Email
                 success = false;
                 if (display_alerts)
                 {
-                    MireTo.LogWarningAndShowUser(error_message, "Email not configured", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser(error_message, "Email not configured", MessageSeverity.ErrorSevere);
                 }
                 else
                 {
-                    MireTo.DebugMessage(error_message, MessageSeverity.Error);
+                    MireTo.DebugMessage(error_message, MessageSeverity.ErrorSevere);
                 }
             }
             return success;
@@ -199,11 +199,11 @@ namespace GalmeVik.Email
                 success = false;
                 if (display_alerts)
                 {
-                    MireTo.LogWarningAndShowUser(error_message, "", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser(error_message, "", MessageSeverity.ErrorSevere);
                 }
                 else
                 {
-                    MireTo.DebugMessage(error_message, MessageSeverity.Error);
+                    MireTo.DebugMessage(error_message, MessageSeverity.ErrorSevere);
                 }
             }
             return success;
@@ -217,11 +217,11 @@ namespace GalmeVik.Email
 
                 if (string.IsNullOrEmpty(settings_file.UserSettings.SmtpHost))
                 {
-                    MireTo.DebugMessage("Admin Options settings for Email have not been setup properly!", MessageSeverity.Critical);
+                    MireTo.DebugMessage("Admin Options settings for Email have not been setup properly!", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
-                MireTo.DebugMessage("Using Admin Options settings for SMTP Server", MessageSeverity.Fine);
+                MireTo.DebugMessage("Using Admin Options settings for SMTP Server", MessageSeverity.InfoDetail);
                 var connect_options = GetSmtpConnectionOptions(settings_file.UserSettings);
                 // When the configured login equals this placeholder token, the credentials of the
                 // given user are used instead. If that user's name is empty, the token goes
@@ -247,7 +247,7 @@ namespace GalmeVik.Email
 
                 string error_message = "";
 
-                MireTo.DebugMessage($"Sending exception message: '{body_text}' to {to_addresses}", MessageSeverity.Fine);
+                MireTo.DebugMessage($"Sending exception message: '{body_text}' to {to_addresses}", MessageSeverity.InfoDetail);
                 var success = SendEmail(settings_file, connect_options, send_options, false, false, ref error_message);
 
                 return success;

@@ -30,9 +30,9 @@ namespace GalmeVik.FTP
 		/// </summary>
 		public void Initialise()
 		{
-			MireTo.DebugMessage("Initialising FTP component", CydaRix.MessageSeverity.InformationalNotice);
+			MireTo.DebugMessage("Initialising FTP component", CydaRix.MessageSeverity.InfoNormal);
 			_ftpConnection = new Ftp2();
-			MireTo.DebugMessage("Unlocking FTP component", CydaRix.MessageSeverity.Detail);
+			MireTo.DebugMessage("Unlocking FTP component", CydaRix.MessageSeverity.InfoDetail);
 			// Initialise must run before any other member; every method dereferences
 			// _ftpConnection, which is null until this line.
 			bool success = _ftpConnection.UnlockComponent("<FTP_UNLOCK_CODE>");
@@ -52,12 +52,12 @@ namespace GalmeVik.FTP
 			try
 			{
 				string current_folder = _ftpConnection.GetCurrentRemoteDir();
-				MireTo.DebugMessage(string.Format("Changing remote directory to '{0}'", path), CydaRix.MessageSeverity.InformationalNotice);
+				MireTo.DebugMessage(string.Format("Changing remote directory to '{0}'", path), CydaRix.MessageSeverity.InfoNormal);
 				result = _ftpConnection.ChangeRemoteDir(path);
 				if (!result)
 				{
 					error_message = string.Format("Change remote directory to '{0}' failed.\n\n{1}", path, _ftpConnection.LastErrorText);
-					MireTo.DebugMessage(error_message, CydaRix.MessageSeverity.Error);
+					MireTo.DebugMessage(error_message, CydaRix.MessageSeverity.ErrorSevere);
 				}
 			}
 			catch (Exception ex)
@@ -97,21 +97,21 @@ namespace GalmeVik.FTP
 					{
 						string current_folder = _ftpConnection.GetCurrentRemoteDir();
 						string folder_to_create = FtpPath.Combine(current_folder, folder);
-						MireTo.DebugMessage("Creating FTP folder: " + folder_to_create, CydaRix.MessageSeverity.InformationalNotice);
+						MireTo.DebugMessage("Creating FTP folder: " + folder_to_create, CydaRix.MessageSeverity.InfoNormal);
 						if (_ftpConnection.CreateRemoteDir(folder))
 						{
-							MireTo.DebugMessage("Successfully created folder", CydaRix.MessageSeverity.InformationalNotice);
+							MireTo.DebugMessage("Successfully created folder", CydaRix.MessageSeverity.InfoNormal);
 							if (!_ftpConnection.ChangeRemoteDir(folder))
 							{
 								error_message = string.Format("Change remote directory failed - {0}", _ftpConnection.LastErrorText);
-								MireTo.DebugMessage(error_message, CydaRix.MessageSeverity.Error);
+								MireTo.DebugMessage(error_message, CydaRix.MessageSeverity.ErrorSevere);
 								return false;
 							}
 						}
 						else
 						{
 							error_message = string.Format("Failed to create folder - {0}", _ftpConnection.LastErrorText);
-							MireTo.DebugMessage(error_message, CydaRix.MessageSeverity.Error);
+							MireTo.DebugMessage(error_message, CydaRix.MessageSeverity.ErrorSevere);
 							return false;
 						}
 					}
@@ -152,7 +152,7 @@ namespace GalmeVik.FTP
 					++inx, step_count);
 
 				MireTo.DebugMessage("FTP Target Directory = " + target_folder,
-					CydaRix.MessageSeverity.InformationalNotice);
+					CydaRix.MessageSeverity.InfoNormal);
 				// A failed change is treated as a missing folder and the path is created; if
 				// creation also fails the upload is skipped and the creation error is returned.
 				if (!SetCurrentDirectory(target_folder, out error_message))
@@ -169,8 +169,8 @@ namespace GalmeVik.FTP
 					ProgressUtil.IncrementProgress(upload_status, "Uploading file to FTP server",
 						++inx, step_count);
 
-					MireTo.DebugMessage("Uploading file to the FTP server", CydaRix.MessageSeverity.InformationalNotice);
-					MireTo.DebugMessage("FTP File = " + ftp_file_path, CydaRix.MessageSeverity.InformationalNotice);
+					MireTo.DebugMessage("Uploading file to the FTP server", CydaRix.MessageSeverity.InfoNormal);
+					MireTo.DebugMessage("FTP File = " + ftp_file_path, CydaRix.MessageSeverity.InfoNormal);
 
 					byte[] file_content = File.ReadAllBytes(file_path);
 
@@ -181,11 +181,11 @@ namespace GalmeVik.FTP
 					{
 						MireTo.DebugMessage(
 							"FTP upload to " + ftp_file_path + " completed successfully",
-							CydaRix.MessageSeverity.InformationalNotice);
+							CydaRix.MessageSeverity.InfoNormal);
 					}
 					else
 					{
-						MireTo.DebugMessage("PutFile failed - " + _ftpConnection.LastErrorText, CydaRix.MessageSeverity.Warning);
+						MireTo.DebugMessage("PutFile failed - " + _ftpConnection.LastErrorText, CydaRix.MessageSeverity.WarnNormal);
 						error_message = "Unable to upload file " + remote_filename;
 					}
 				}
@@ -235,13 +235,13 @@ namespace GalmeVik.FTP
 				{
 					filepath_to_save = CommonFunctions.AddNumericSuffix(filepath_to_save, "({0})");
 					MireTo.DebugMessage(string.Format("Downloading FTP file '{0}' to '{1}' as a local file already exists with the same name", ftp_file_path, filepath_to_save),
-						CydaRix.MessageSeverity.InformationalNotice);
+						CydaRix.MessageSeverity.InfoNormal);
 				}
 
 				if ((result == true) && (FileIsInUse(remote_filename)))
 				{
 					MireTo.DebugMessage(string.Format("Not downloading FTP file '{0}' - file is in use", ftp_file_path),
-						CydaRix.MessageSeverity.InformationalNotice);
+						CydaRix.MessageSeverity.InfoNormal);
 					result = false;
 				}
 
@@ -249,7 +249,7 @@ namespace GalmeVik.FTP
 				{
 					int file_size = _ftpConnection.GetSizeByName(remote_filename);
 					MireTo.DebugMessage(string.Format("Downloading FTP file '{0}' (size = {1})", ftp_file_path, CommonFunctions.FormatFileSize(file_size)),
-						CydaRix.MessageSeverity.InformationalNotice);
+						CydaRix.MessageSeverity.InfoNormal);
 
 					// Download data and save file locally
 					// Need to wrap the GetRemoteFileBinaryData() in the DoWork() wrapper as is can time-out.
@@ -262,13 +262,13 @@ namespace GalmeVik.FTP
 					if (bin_data != null && bin_data.Length > 0)
 					{
 						MireTo.DebugMessage(string.Format("Saving binary data to file path '{0}'", filepath_to_save),
-							CydaRix.MessageSeverity.InformationalNotice);
+							CydaRix.MessageSeverity.InfoNormal);
 						File.WriteAllBytes(filepath_to_save, bin_data);
 						result = true;
 					}
 					else
 					{
-						MireTo.DebugMessage("Failed to download FTP file. Error = " + _ftpConnection.LastErrorText, CydaRix.MessageSeverity.Warning);
+						MireTo.DebugMessage("Failed to download FTP file. Error = " + _ftpConnection.LastErrorText, CydaRix.MessageSeverity.WarnNormal);
 						result = false;
 					}
 				}
@@ -277,16 +277,16 @@ namespace GalmeVik.FTP
 				{
 					if (delete_server_file)
 					{
-						MireTo.DebugMessage(string.Format("Deleting FTP file '{0}'", ftp_file_path), CydaRix.MessageSeverity.InformationalNotice);
+						MireTo.DebugMessage(string.Format("Deleting FTP file '{0}'", ftp_file_path), CydaRix.MessageSeverity.InfoNormal);
 						// Need to wrap the DeleteRemoteFile() in the DoWork() wrapper as is can time-out.
 						// This way it is done on a background thread.
 						result = AsyncUtil.DoWork<bool>(() => _ftpConnection.DeleteRemoteFile(remote_filename));
 						if (!result)
 						{
 							MireTo.DebugMessage(string.Format("Failed to deleting FTP file {0}, Error = {1}", ftp_file_path, _ftpConnection.LastErrorText), 
-								CydaRix.MessageSeverity.Warning);
+								CydaRix.MessageSeverity.WarnNormal);
 							// If file was not deleted from FTP then we need to get rid of local copy to prevent duplicates
-							MireTo.DebugMessage("Removing local copy of file " + filepath_to_save, CydaRix.MessageSeverity.InformationalNotice);
+							MireTo.DebugMessage("Removing local copy of file " + filepath_to_save, CydaRix.MessageSeverity.InfoNormal);
 							// Removes the local copy when the server delete fails, so the next
 							// run, which will download the file again, does not leave two copies.
 							FileSystemUtil.DeleteUntilGone(filepath_to_save, 3, 20);
@@ -311,7 +311,7 @@ namespace GalmeVik.FTP
 				string ftp_file_path = FtpPath.Combine(_ftpConnection.GetCurrentRemoteDir(), remote_filename);
 				if (!FileIsInUse(remote_filename))
 				{
-					MireTo.DebugMessage(string.Format("Deleting FTP file '{0}'", ftp_file_path), CydaRix.MessageSeverity.InformationalNotice);
+					MireTo.DebugMessage(string.Format("Deleting FTP file '{0}'", ftp_file_path), CydaRix.MessageSeverity.InfoNormal);
 					// Need to wrap the DeleteRemoteFile() in the DoWork() wrapper as is can time-out.
 					// This way it is done on a background thread.
 					result = AsyncUtil.DoWork<bool>(() => _ftpConnection.DeleteRemoteFile(remote_filename));
@@ -319,13 +319,13 @@ namespace GalmeVik.FTP
 					{
 						MireTo.DebugMessage(
 							string.Format("Delete FTP file '{0}' failed. Error = {1}", ftp_file_path, _ftpConnection.LastErrorText),
-							CydaRix.MessageSeverity.Warning);
+							CydaRix.MessageSeverity.WarnNormal);
 					}
 				}
 				else
 				{
 					MireTo.DebugMessage(string.Format("Not deleting FTP file '{0}' - file is in use", ftp_file_path),
-						CydaRix.MessageSeverity.InformationalNotice);
+						CydaRix.MessageSeverity.InfoNormal);
 					result = false;
 				}
 			}
@@ -372,17 +372,17 @@ namespace GalmeVik.FTP
 						string new_filename = CommonFunctions.RemoveInvalidNameCharacters(filename);
 						if (FileSystemUtil.FilenameMatchesWildcard(new_filename, download_matching_wildcards, true))
 						{
-							MireTo.DebugMessage(string.Format("Adding FTP file {0} to download filenames", filename), CydaRix.MessageSeverity.Detail);
+							MireTo.DebugMessage(string.Format("Adding FTP file {0} to download filenames", filename), CydaRix.MessageSeverity.InfoDetail);
 							ArrayUtil.Append<string>(ref files_to_download, filename);
 						}
 						else if (FileSystemUtil.FilenameMatchesWildcard(new_filename, delete_matching_wildcards, true))
 						{
-							MireTo.DebugMessage(string.Format("Adding FTP file {0} to delete filenames", filename), CydaRix.MessageSeverity.Detail);
+							MireTo.DebugMessage(string.Format("Adding FTP file {0} to delete filenames", filename), CydaRix.MessageSeverity.InfoDetail);
 							ArrayUtil.Append<string>(ref files_to_delete, filename);
 						}
 						else
 						{
-							MireTo.DebugMessage(string.Format("Not downloading or deleting FTP file {0}", filename), CydaRix.MessageSeverity.Detail);
+							MireTo.DebugMessage(string.Format("Not downloading or deleting FTP file {0}", filename), CydaRix.MessageSeverity.InfoDetail);
 						}
 					}
 				}
@@ -403,7 +403,7 @@ namespace GalmeVik.FTP
 			string error = "";
 			if (!this.SetCurrentDirectory(folder_path, out error))
 				throw new Exception(error);
-			MireTo.DebugMessage("Querying FTP files and directories", CydaRix.MessageSeverity.InformationalNotice);
+			MireTo.DebugMessage("Querying FTP files and directories", CydaRix.MessageSeverity.InfoNormal);
 			List<FtpNode> items = new List<FtpNode>();
 			for (int i = 0; i < _ftpConnection.NumFilesAndDirs; i++)
 			{
@@ -516,7 +516,7 @@ namespace GalmeVik.FTP
 
 		private void SetConnectTimeout(int connect_timeout)
 		{
-			MireTo.DebugMessage("Setting ConnectTimeout = " + connect_timeout, CydaRix.MessageSeverity.InformationalNotice);
+			MireTo.DebugMessage("Setting ConnectTimeout = " + connect_timeout, CydaRix.MessageSeverity.InfoNormal);
 			_ftpConnection.ConnectTimeout = connect_timeout;
 		}
 
@@ -536,7 +536,7 @@ namespace GalmeVik.FTP
 				// and mode all match; only the timeout is refreshed on reuse.
 				if (_ftpConnection.IsConnected && !ConnectionHasChanged(connection_params))
 				{
-					MireTo.DebugMessage("Using Existing Connection", CydaRix.MessageSeverity.InformationalNotice);
+					MireTo.DebugMessage("Using Existing Connection", CydaRix.MessageSeverity.InfoNormal);
 					SetConnectTimeout(connection_params.ConnectTimeout);
 					result = true;
 				}
@@ -560,23 +560,23 @@ namespace GalmeVik.FTP
 					_ftpConnection.AuthTls = false;
 					if (connection_params.SecurityType == FtpSecurityTypes.ExplicitTLS)
 					{
-						MireTo.DebugMessage("Setting FTP security = Explicit TLS/SSL", CydaRix.MessageSeverity.InformationalNotice);
+						MireTo.DebugMessage("Setting FTP security = Explicit TLS/SSL", CydaRix.MessageSeverity.InfoNormal);
 						// Explicit TLS/SSL E.g. FTPES
 						_ftpConnection.AuthTls = true;
 					}
 					if (connection_params.SecurityType == FtpSecurityTypes.ImplicitTLS)
 					{
-						MireTo.DebugMessage("Setting FTP security = Implicit TLS/SSL", CydaRix.MessageSeverity.InformationalNotice);
+						MireTo.DebugMessage("Setting FTP security = Implicit TLS/SSL", CydaRix.MessageSeverity.InfoNormal);
 						// Implicit TLS/SSL E.g. FTPS
 						_ftpConnection.Ssl = true;
 					}
 
 					string formatted_connection_type = Enum.GetName(typeof(FtpConnectionTypes), connection_params.ConnectionType);
-					MireTo.DebugMessage("Setting connection type = " + formatted_connection_type, CydaRix.MessageSeverity.InformationalNotice);
+					MireTo.DebugMessage("Setting connection type = " + formatted_connection_type, CydaRix.MessageSeverity.InfoNormal);
 					_ftpConnection.Passive = (connection_params.ConnectionType == FtpConnectionTypes.Passive) ? true : false;
 
 					// Connect
-					MireTo.DebugMessage(string.Format("Connecting to FTP server = {0}, Port = {1}", connection_params.Server, connection_params.Port), CydaRix.MessageSeverity.InformationalNotice);
+					MireTo.DebugMessage(string.Format("Connecting to FTP server = {0}, Port = {1}", connection_params.Server, connection_params.Port), CydaRix.MessageSeverity.InfoNormal);
 
 					// Need to wrap the Connect() in the DoWork() wrapper as is can time-out.
 					// This way it is done on a background thread.
@@ -584,28 +584,28 @@ namespace GalmeVik.FTP
 
 					if (result)
 					{
-						MireTo.DebugMessage(string.Format("Authenticated user {0}", connection_params.Username), CydaRix.MessageSeverity.InformationalNotice);
+						MireTo.DebugMessage(string.Format("Authenticated user {0}", connection_params.Username), CydaRix.MessageSeverity.InfoNormal);
 						SetConnectTimeout(connection_params.ConnectTimeout);
 
 						// Stored only on success, which is what lets the next Connect reuse this
 						// session.
 						_connectionParams = connection_params;
 
-						MireTo.DebugMessage("Setting DirListingCharset = 'UTF-8'", CydaRix.MessageSeverity.InformationalNotice);
+						MireTo.DebugMessage("Setting DirListingCharset = 'UTF-8'", CydaRix.MessageSeverity.InfoNormal);
 						_ftpConnection.DirListingCharset = "utf-8";
 
 					}
 					else
 					{
 						error_message = GetConnectionErrorMessage();
-						MireTo.DebugMessage(string.Format("FTP connection failed - {0}", error_message), CydaRix.MessageSeverity.InformationalNotice);
-						MireTo.DebugMessage(string.Format("FTP error code = {0}", _ftpConnection.ConnectFailReason), CydaRix.MessageSeverity.InformationalNotice);
+						MireTo.DebugMessage(string.Format("FTP connection failed - {0}", error_message), CydaRix.MessageSeverity.InfoNormal);
+						MireTo.DebugMessage(string.Format("FTP error code = {0}", _ftpConnection.ConnectFailReason), CydaRix.MessageSeverity.InfoNormal);
 					}
 				}
 			}
 			catch (Exception exception)
 			{
-				MireTo.DebugMessage(exception.Message, CydaRix.MessageSeverity.Warning);
+				MireTo.DebugMessage(exception.Message, CydaRix.MessageSeverity.WarnNormal);
 				error_message = exception.Message;
 				result = false;
 			}
@@ -621,7 +621,7 @@ namespace GalmeVik.FTP
 		{
 			if (!IsConnected())
 			{
-				MireTo.DebugMessage("Reconnecting to server", CydaRix.MessageSeverity.InformationalNotice);
+				MireTo.DebugMessage("Reconnecting to server", CydaRix.MessageSeverity.InfoNormal);
 				if (!_ftpConnection.Connect())
 					throw new Exception(string.Format("Reconnect to server failed.\n\n{0}", _ftpConnection.LastErrorText));
 			}
@@ -673,12 +673,12 @@ namespace GalmeVik.FTP
 		{
 			try
 			{
-				MireTo.DebugMessage("Disconnecting", CydaRix.MessageSeverity.InformationalNotice);
+				MireTo.DebugMessage("Disconnecting", CydaRix.MessageSeverity.InfoNormal);
 				_ftpConnection.Disconnect();
 			}
 			catch (Exception exception)
 			{
-				MireTo.DebugMessage(exception.Message, CydaRix.MessageSeverity.Warning);
+				MireTo.DebugMessage(exception.Message, CydaRix.MessageSeverity.WarnNormal);
 			}
 		}
 

@@ -339,7 +339,7 @@ namespace GalmeVik.Imaging
                         //Check for invalid zones, do not apply them
                         if (omit_zone_rect.Width == 0 || omit_zone.Height == 0)
                         {
-                            MireTo.DebugMessage("Skipping omit zone with height = 0 or width = 0", CydaRix.MessageSeverity.Debug);
+                            MireTo.DebugMessage("Skipping omit zone with height = 0 or width = 0", CydaRix.MessageSeverity.InfoDetail);
                             continue;
                         }
 
@@ -416,14 +416,14 @@ namespace GalmeVik.Imaging
                             {
                                 omit_zone_rect.Offset(-field_zone_rect.X, -field_zone_rect.Y);
                             }
-                            MireTo.DebugMessage("Applying template omit zone " + omit_zone_rect.ToString(), CydaRix.MessageSeverity.Debug);
+                            MireTo.DebugMessage("Applying template omit zone " + omit_zone_rect.ToString(), CydaRix.MessageSeverity.InfoDetail);
                             // The result reflects only the last erase performed. Zones skipped or
                             // not overlapping leave it unchanged.
                             result = image_processor.EraseArea(new EraseAreaOptions(omit_zone_rect));
                         }
                         else
                         {
-                            MireTo.DebugMessage("Skipping template omit zone " + omit_zone_rect.ToString(), CydaRix.MessageSeverity.Debug);
+                            MireTo.DebugMessage("Skipping template omit zone " + omit_zone_rect.ToString(), CydaRix.MessageSeverity.InfoDetail);
                         }
                     }
 
@@ -475,7 +475,7 @@ namespace GalmeVik.Imaging
                                 // The rectangle is always offset by the field origin, which
                                 // assumes the image is cropped to field_zone_rect.
                                 omit_zone_rect.Offset(-field_zone_rect.X, -field_zone_rect.Y);
-                                MireTo.DebugMessage("Applying dynamic omit zone " + omit_zone_rect.ToString(), CydaRix.MessageSeverity.Debug);
+                                MireTo.DebugMessage("Applying dynamic omit zone " + omit_zone_rect.ToString(), CydaRix.MessageSeverity.InfoDetail);
                                 EraseAreaOptions erase_options = new EraseAreaOptions(omit_zone_rect);
                                 result = image_processor.EraseArea(erase_options);
                             }
@@ -524,10 +524,10 @@ namespace GalmeVik.Imaging
                             ResolutionY = BCR_ZONE_MAXIMUM_RESY,
                             UpdateResolution = true
                         };
-                        MireTo.DebugMessage(string.Format("Current image HR={0}, VR={1}", info.ResolutionX, info.ResolutionY), CydaRix.MessageSeverity.Debug);
-                        MireTo.DebugMessage(string.Format("Reduced image HR={0}, VR={1}", BCR_ZONE_MAXIMUM_RESX, BCR_ZONE_MAXIMUM_RESY), CydaRix.MessageSeverity.Debug);
+                        MireTo.DebugMessage(string.Format("Current image HR={0}, VR={1}", info.ResolutionX, info.ResolutionY), CydaRix.MessageSeverity.InfoDetail);
+                        MireTo.DebugMessage(string.Format("Reduced image HR={0}, VR={1}", BCR_ZONE_MAXIMUM_RESX, BCR_ZONE_MAXIMUM_RESY), CydaRix.MessageSeverity.InfoDetail);
                         result = image_processor.ResizeImage(resize_options);
-                        MireTo.DebugMessage("ResizeImage=" + result, CydaRix.MessageSeverity.Info);
+                        MireTo.DebugMessage("ResizeImage=" + result, CydaRix.MessageSeverity.InfoNormal);
                         resize_factor.Width *= (float)CalculateScaleResizeFactor(info.ResolutionX, BCR_ZONE_MAXIMUM_RESX);
                         resize_factor.Height *= (float)CalculateScaleResizeFactor(info.ResolutionY, BCR_ZONE_MAXIMUM_RESY);
                         image_was_resized = true;
@@ -550,9 +550,9 @@ namespace GalmeVik.Imaging
                         {
                             pad_options.Bottom = (OCR_ZONE_MINIMUM_HEIGHT - info.ImageHeight);
                         }
-                        MireTo.DebugMessage("Zone doesn't meet minimum height and width requirements for OCR engine. Padding zones image control to comply.", CydaRix.MessageSeverity.Debug);
+                        MireTo.DebugMessage("Zone doesn't meet minimum height and width requirements for OCR engine. Padding zones image control to comply.", CydaRix.MessageSeverity.InfoDetail);
                         result = image_processor.PadImage(pad_options);
-                        MireTo.DebugMessage("PadImage=" + result, CydaRix.MessageSeverity.Info);
+                        MireTo.DebugMessage("PadImage=" + result, CydaRix.MessageSeverity.InfoNormal);
                         used_zone_as_ocr_zone = true;
                     }
                 }
@@ -564,7 +564,7 @@ namespace GalmeVik.Imaging
                     resize_options.ImageWidth = ResizeIntegerByScale(info.ImageWidth, 100, field_settings.ResizeZoneHorizontally);
                     resize_options.ImageHeight = info.ImageHeight;
                     result = image_processor.ResizeImage(resize_options);
-                    MireTo.DebugMessage("ResizeImageX=" + result, CydaRix.MessageSeverity.Info);
+                    MireTo.DebugMessage("ResizeImageX=" + result, CydaRix.MessageSeverity.InfoNormal);
                     resize_factor.Width *= (float)CalculateScaleResizeFactor(100, field_settings.ResizeZoneHorizontally);
                     image_was_resized = true;
                 }
@@ -576,7 +576,7 @@ namespace GalmeVik.Imaging
                     resize_options.ImageHeight = ResizeIntegerByScale(info.ImageHeight, 100, field_settings.ResizeZoneVertically);
                     resize_options.ImageWidth = info.ImageWidth;
                     result = image_processor.ResizeImage(resize_options);
-                    MireTo.DebugMessage("ResizeImageY=" + result, CydaRix.MessageSeverity.Info);
+                    MireTo.DebugMessage("ResizeImageY=" + result, CydaRix.MessageSeverity.InfoNormal);
                     resize_factor.Height *= (float)CalculateScaleResizeFactor(100, field_settings.ResizeZoneVertically);
                     image_was_resized = true;
                 }
@@ -593,7 +593,7 @@ namespace GalmeVik.Imaging
                         resize_options.ImageWidth = ResizeIntegerByScale(info.ImageWidth, 100, SMALL_ZONE_MAGNIFICATION);
                         resize_options.ImageHeight = ResizeIntegerByScale(info.ImageHeight, 100, SMALL_ZONE_MAGNIFICATION);
                         result = image_processor.ResizeImage(resize_options);
-                        MireTo.DebugMessage("ResizeImage=" + result, CydaRix.MessageSeverity.Info);
+                        MireTo.DebugMessage("ResizeImage=" + result, CydaRix.MessageSeverity.InfoNormal);
                         resize_factor.Width *= (float)CalculateScaleResizeFactor(100, SMALL_ZONE_MAGNIFICATION);
                         resize_factor.Height *= (float)CalculateScaleResizeFactor(100, SMALL_ZONE_MAGNIFICATION);
                         image_was_resized = true;
@@ -647,7 +647,7 @@ namespace GalmeVik.Imaging
             try
             {
                 ImageRotateOptions rotate_options = CreateFieldRotationOptions(field_settings);
-                MireTo.DebugMessage("RotatationAngle=" + rotate_options.RotationAngle, CydaRix.MessageSeverity.Debug);
+                MireTo.DebugMessage("RotatationAngle=" + rotate_options.RotationAngle, CydaRix.MessageSeverity.InfoDetail);
                 return image_processor.RotateImage(rotate_options);
             }
             catch (System.Exception ex)
@@ -675,7 +675,7 @@ namespace GalmeVik.Imaging
             {
             bool result = true;
             image_scale = new SizeF(1, 1);
-            MireTo.DebugMessage("Assigning zone image to ImageProcessor", CydaRix.MessageSeverity.Debug);
+            MireTo.DebugMessage("Assigning zone image to ImageProcessor", CydaRix.MessageSeverity.InfoDetail);
             // The processor takes the zone image for the duration of the enhancements and gives it
             // back through ReleaseImage below, even when an enhancement throws.
             if (image_processor.LoadImage(zone_image))
@@ -686,12 +686,12 @@ namespace GalmeVik.Imaging
                     if (KFI_Code.TemplatePageHasOmitZones(kfi_settings, field_settings.ZonePageNumber))
                     {
                         result = ApplyTemplateOmitZones(image_processor, kfi_settings, field_settings, field_zone_rect, page_alignment_info);
-                        MireTo.DebugMessage("ApplyFieldOmitZones=" + result, CydaRix.MessageSeverity.Debug);
+                        MireTo.DebugMessage("ApplyFieldOmitZones=" + result, CydaRix.MessageSeverity.InfoDetail);
                     }
                     // Dynamic omit zones run on every call. Template omit zones run only when the
                     // page defines some.
                     result = ApplyDynamicOmitZones(image_processor, kfi_settings, field_settings, field_zone_rect, kfi_processing_info, page_alignment_info);
-                    MireTo.DebugMessage("ApplyDynamicOmitZones=" + result, CydaRix.MessageSeverity.Debug);
+                    MireTo.DebugMessage("ApplyDynamicOmitZones=" + result, CydaRix.MessageSeverity.InfoDetail);
                     
                     // Steps run in the order returned for this field. Later steps read
                     // image_scale, so resizing or smoothing affects comb and line removal only if
@@ -703,7 +703,7 @@ namespace GalmeVik.Imaging
                             case ZenviVia.FieldEnhancements.Binarisation:
                                 ImageBinariseOptions binarise_options = CreateFieldBinariseOptions(field_settings);
                                 result = image_processor.BinariseImage(binarise_options);
-                                MireTo.DebugMessage("BinariseImage=" + result, CydaRix.MessageSeverity.Debug);
+                                MireTo.DebugMessage("BinariseImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 break;
                             case ZenviVia.FieldEnhancements.Deskew:
                 
@@ -711,7 +711,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageDeskewOptions deskew_options = CreateFieldDeskewOptions(field_settings);
                                     result = image_processor.DeskewImage(deskew_options, out _, out _);
-                                    MireTo.DebugMessage("DeskewImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("DeskewImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.Despeckle:
@@ -719,7 +719,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageDespeckleOptions despeckle_options = CreateFieldDespeckleOptions(field_settings);
                                     result = image_processor.DespeckleImage(despeckle_options);
-                                    MireTo.DebugMessage("DespeckleImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("DespeckleImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.DotMatrix:
@@ -731,7 +731,7 @@ namespace GalmeVik.Imaging
                                         Amount = 2
                                     };
                                     result = image_processor.DilateImage(dilate_options);
-                                    MireTo.DebugMessage("DilateImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("DilateImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.ThickThin:
@@ -739,19 +739,19 @@ namespace GalmeVik.Imaging
                                 if (dynamic_enhancement == DynamicEnhancements.Thicken)
                                 {
                                     result = DilateZoneImage(image_processor, field_settings);
-                                    MireTo.DebugMessage("DilateZoneImage" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("DilateZoneImage" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 if (dynamic_enhancement == DynamicEnhancements.Thin)
                                 {
                                     result = ErodeZoneImage(image_processor, field_settings);
-                                    MireTo.DebugMessage("ErodeZoneImage" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("ErodeZoneImage" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.ZoneNegate:
                                 if (field_settings.EnableZoneNegation)
                                 {
                                     result = image_processor.NegateImage();
-                                    MireTo.DebugMessage("NegateImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("NegateImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 else
                                 {
@@ -762,7 +762,7 @@ namespace GalmeVik.Imaging
                                     if (info.ResolutionX < 400 && info.ResolutionY < 400)
                                     {
                                         result = image_processor.CorrectInverseText();
-                                        MireTo.DebugMessage("AutoNegateImage=" + result, CydaRix.MessageSeverity.Debug);
+                                        MireTo.DebugMessage("AutoNegateImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                     }
                                 }
                                 break;
@@ -771,7 +771,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageCombRemovalOptions remove_combs_options = CreateFieldCombRemovalOptions(field_settings, image_scale);
                                     result = image_processor.RemoveCombsFromImage(remove_combs_options);
-                                    MireTo.DebugMessage("RemoveCombsFromImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("RemoveCombsFromImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.RemoveLines:
@@ -779,7 +779,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageLineRemovalOptions remove_lines_options = CreateFieldLineRemovalOptions(field_settings, image_scale);
                                     result = image_processor.RemoveLinesFromImage(remove_lines_options);
-                                    MireTo.DebugMessage("RemoveLinesFromImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("RemoveLinesFromImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             // image_scale is replaced, not combined. It becomes 1,1 when this step
@@ -789,9 +789,9 @@ namespace GalmeVik.Imaging
                                 bool image_was_resized = false;
                                 SizeF resize_factor = SizeF.Empty;
                                 result = ApplyZoneImageResizing(image_processor, field_settings, out image_was_resized, out resize_factor);
-                                MireTo.DebugMessage("ApplyZoneImageResizing=" + result, CydaRix.MessageSeverity.Debug);
+                                MireTo.DebugMessage("ApplyZoneImageResizing=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 //Calculate the new image scale based upon the current scale and resizing
-                                MireTo.DebugMessage("Calculate the new image scale based upon the current scale and resizing", CydaRix.MessageSeverity.Info);
+                                MireTo.DebugMessage("Calculate the new image scale based upon the current scale and resizing", CydaRix.MessageSeverity.InfoNormal);
                                 image_scale = image_was_resized ? resize_factor : new SizeF(1, 1);
                                 break;
                             case ZenviVia.FieldEnhancements.RotateZone:
@@ -799,7 +799,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageRotateOptions rotate_options = CreateFieldRotationOptions(field_settings);
                                     image_processor.RotateImage(rotate_options);
-                                    MireTo.DebugMessage("RotateImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("RotateImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.ShearZone:
@@ -807,14 +807,14 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageShearOptions shear_options = CreateFieldShearOptions(field_settings);
                                     result = image_processor.ShearImage(shear_options);
-                                    MireTo.DebugMessage("ShearImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("ShearImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.SmoothZone:
                                 if (field_settings.EnableZoneSmoothing)
                                 {
                                     result = image_processor.SmoothImage();
-                                    MireTo.DebugMessage("SmoothImage=" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("SmoothImage=" + result, CydaRix.MessageSeverity.InfoDetail);
                                     if (result == true)
                                     {
                                         //KFI sets the ascii conversion to 2x, however we must follow the same pattern as the legacy processor
@@ -828,7 +828,7 @@ namespace GalmeVik.Imaging
                                 if (field_settings.EnableZoneEnhancementThicker)
                                 {
                                     result = DilateZoneImage(image_processor, field_settings);
-                                    MireTo.DebugMessage("DilateZoneImage" + result, CydaRix.MessageSeverity.Debug);
+                                    MireTo.DebugMessage("DilateZoneImage" + result, CydaRix.MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case ZenviVia.FieldEnhancements.ZoneEnaancementThinner:
@@ -836,7 +836,7 @@ namespace GalmeVik.Imaging
                                 {
                                     {
                                         result = ErodeZoneImage(image_processor, field_settings);
-                                        MireTo.DebugMessage("ErodeZoneImage" + result, CydaRix.MessageSeverity.Debug);
+                                        MireTo.DebugMessage("ErodeZoneImage" + result, CydaRix.MessageSeverity.InfoDetail);
                                     }
                                 }
                                 break;
@@ -850,14 +850,14 @@ namespace GalmeVik.Imaging
                 }
 
                 //Release the current zone image
-                MireTo.DebugMessage("Releasing image from ImageProcessor", CydaRix.MessageSeverity.Debug);
+                MireTo.DebugMessage("Releasing image from ImageProcessor", CydaRix.MessageSeverity.InfoDetail);
                 // The possibly changed image is handed back through zone_image, so callers must
                 // use the ref value rather than their earlier reference.
                 Image_Code.SetImageReference(ref zone_image, image_processor.ReleaseImage());
             }
             else
             {
-                MireTo.DebugMessage("Failed to load image for enhancements", CydaRix.MessageSeverity.Fail);
+                MireTo.DebugMessage("Failed to load image for enhancements", CydaRix.MessageSeverity.ErrorSevere);
                 result = false;
                 // When loading fails, nothing is applied, image_scale stays 1,1 and the
                 // processor's image is disposed.

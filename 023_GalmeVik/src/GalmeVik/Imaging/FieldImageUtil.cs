@@ -305,7 +305,7 @@ namespace GalmeVik.Imaging
                         // before any scaling.
                         if (template_omit_zone_rect.Width == 0 || zone.Height == 0)
                         {
-                            MireTo.DebugMessage("Skipping omit zone with height = 0 or width = 0", MessageSeverity.ObsoleteDebug);
+                            MireTo.DebugMessage("Skipping omit zone with height = 0 or width = 0", MessageSeverity.InfoDetail);
                             continue;
                         }
 
@@ -378,12 +378,12 @@ namespace GalmeVik.Imaging
                                 template_omit_zone_rect.Offset(-field_zone_rect.X, -field_zone_rect.Y);
                             }
 
-                            MireTo.DebugMessage("Applying template omit zone " + template_omit_zone_rect.ToString(), MessageSeverity.ObsoleteDebug);
+                            MireTo.DebugMessage("Applying template omit zone " + template_omit_zone_rect.ToString(), MessageSeverity.InfoDetail);
                             operation_succeeded = image_processor.EraseArea(new EraseAreaOptions(template_omit_zone_rect));
                         }
                         else
                         {
-                            MireTo.DebugMessage("Skipping template omit zone " + template_omit_zone_rect.ToString(), MessageSeverity.ObsoleteDebug);
+                            MireTo.DebugMessage("Skipping template omit zone " + template_omit_zone_rect.ToString(), MessageSeverity.InfoDetail);
                         }
                     }
                 }
@@ -426,7 +426,7 @@ namespace GalmeVik.Imaging
                     // Dynamic zone rectangles are in page coordinates, and this path always
                     // assumes a cropped image.
                     dynamic_omit_zone_rect.Offset(-field_zone_rect.X, -field_zone_rect.Y);
-                    MireTo.DebugMessage("Applying dynamic omit zone " + dynamic_omit_zone_rect.ToString(), MessageSeverity.ObsoleteDebug);
+                    MireTo.DebugMessage("Applying dynamic omit zone " + dynamic_omit_zone_rect.ToString(), MessageSeverity.InfoDetail);
 
                     var erase_options = new EraseAreaOptions(dynamic_omit_zone_rect);
                     operation_succeeded = image_processor.EraseArea(erase_options);
@@ -473,11 +473,11 @@ namespace GalmeVik.Imaging
                         resize_options.ResolutionY = BCR_ZONE_MAXIMUM_RESY;
                         resize_options.UpdateResolution = true;
 
-                        MireTo.DebugMessage(string.Format("Current image HR={0}, VR={1}", image_info.ResolutionX, image_info.ResolutionY), MessageSeverity.ObsoleteDebug);
-                        MireTo.DebugMessage(string.Format("Reduced image HR={0}, VR={1}", BCR_ZONE_MAXIMUM_RESX, BCR_ZONE_MAXIMUM_RESY), MessageSeverity.ObsoleteDebug);
+                        MireTo.DebugMessage(string.Format("Current image HR={0}, VR={1}", image_info.ResolutionX, image_info.ResolutionY), MessageSeverity.InfoDetail);
+                        MireTo.DebugMessage(string.Format("Reduced image HR={0}, VR={1}", BCR_ZONE_MAXIMUM_RESX, BCR_ZONE_MAXIMUM_RESY), MessageSeverity.InfoDetail);
 
                         operation_succeeded = image_processor.ResizeImage(resize_options);
-                        MireTo.DebugMessage("ResizeImage=" + operation_succeeded, MessageSeverity.Debug);
+                        MireTo.DebugMessage("ResizeImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                         // Adjust the resize factor by multiplying existing scaling factor with the reduction resolution
                         resize_factor.Width *= (float)CalculateScaleResizeFactor(image_info.ResolutionX, BCR_ZONE_MAXIMUM_RESX);
                         resize_factor.Height *= (float)CalculateScaleResizeFactor(image_info.ResolutionY, BCR_ZONE_MAXIMUM_RESY);
@@ -512,9 +512,9 @@ namespace GalmeVik.Imaging
                             pad_options.Bottom = (minimum_zone_height - image_info.ImageHeight);
                         }
 
-                        MireTo.DebugMessage("Zone doesn't meet minimum height and width requirements for OCR engine. Padding zones image control to comply.", MessageSeverity.ObsoleteDebug);
+                        MireTo.DebugMessage("Zone doesn't meet minimum height and width requirements for OCR engine. Padding zones image control to comply.", MessageSeverity.InfoDetail);
                         operation_succeeded = image_processor.PadImage(pad_options);
-                        MireTo.DebugMessage("PadImage=" + operation_succeeded, MessageSeverity.Debug);
+                        MireTo.DebugMessage("PadImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                         small_zone_image_has_been_resized = true;
                     }
                 }
@@ -529,7 +529,7 @@ namespace GalmeVik.Imaging
                     resize_options.ImageHeight = image_info.ImageHeight;
 
                     operation_succeeded = image_processor.ResizeImage(resize_options);
-                    MireTo.DebugMessage("ResizeImageX=" + operation_succeeded, MessageSeverity.Debug);
+                    MireTo.DebugMessage("ResizeImageX=" + operation_succeeded, MessageSeverity.InfoDetail);
                     resize_factor.Width *= (float)CalculateScaleResizeFactor(100, field_settings.ResizeZoneHorizontally);
                     image_was_resized = true;
                 }
@@ -542,7 +542,7 @@ namespace GalmeVik.Imaging
                     resize_options.ImageWidth = image_info.ImageWidth;
 
                     operation_succeeded = image_processor.ResizeImage(resize_options);
-                    MireTo.DebugMessage("ResizeImageY=" + operation_succeeded, MessageSeverity.Debug);
+                    MireTo.DebugMessage("ResizeImageY=" + operation_succeeded, MessageSeverity.InfoDetail);
                     resize_factor.Height *= (float)CalculateScaleResizeFactor(100, field_settings.ResizeZoneVertically);
                     image_was_resized = true;
                 }
@@ -555,13 +555,13 @@ namespace GalmeVik.Imaging
                     // automatically magnifiy small regions when using internal OCR
                     ImageInfo image_info = image_processor.GetImageInfo();
 
-                    MireTo.DebugMessage("Doubling size of small zone image", MessageSeverity.ObsoleteDebug);
+                    MireTo.DebugMessage("Doubling size of small zone image", MessageSeverity.InfoDetail);
                     ImageResizeOptions resize_options = new ImageResizeOptions();
                     resize_options.ImageWidth = ResizeIntegerByScale(image_info.ImageWidth, 100, SMALL_ZONE_MAGNIFICATION);
                     resize_options.ImageHeight = ResizeIntegerByScale(image_info.ImageHeight, 100, SMALL_ZONE_MAGNIFICATION);
 
                     operation_succeeded = image_processor.ResizeImage(resize_options);
-                    MireTo.DebugMessage("ResizeImage=" + operation_succeeded, MessageSeverity.Debug);
+                    MireTo.DebugMessage("ResizeImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                     resize_factor.Width *= (float)CalculateScaleResizeFactor(100, SMALL_ZONE_MAGNIFICATION);
                     resize_factor.Height *= (float)CalculateScaleResizeFactor(100, SMALL_ZONE_MAGNIFICATION);
 
@@ -602,7 +602,7 @@ namespace GalmeVik.Imaging
             try
             {
                 ImageRotateOptions rotate_options = CreateFieldRotationOptions(field);
-                MireTo.DebugMessage(string.Format("RotatationAngle = {0}", rotate_options.RotationAngle), MessageSeverity.ObsoleteDebug);
+                MireTo.DebugMessage(string.Format("RotatationAngle = {0}", rotate_options.RotationAngle), MessageSeverity.InfoDetail);
                 return image_processor.RotateImage(rotate_options);
             }
             catch (Exception ex)
@@ -624,7 +624,7 @@ namespace GalmeVik.Imaging
             bool operation_succeeded = true;
             image_scale = new SizeF(1, 1); //changed by +- scale factor
 
-            MireTo.DebugMessage("Assigning zone image to ImageProcessor", MessageSeverity.ObsoleteDebug);
+            MireTo.DebugMessage("Assigning zone image to ImageProcessor", MessageSeverity.InfoDetail);
             if (image_processor.LoadImage(zone_image))
             {
                 try
@@ -642,14 +642,14 @@ namespace GalmeVik.Imaging
                         if (current_page.HasOmitZones())
                         {
                             operation_succeeded = ApplyTemplateOmitZones(image_processor, kfi_settings, field_settings, field_zone_rect, page_alignment_info);
-                            MireTo.DebugMessage("ApplyFieldOmitZones=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                            MireTo.DebugMessage("ApplyFieldOmitZones=" + operation_succeeded, MessageSeverity.InfoDetail);
                         }
                     }
 
                     // Dynamic zones are applied even when the template zones failed, and this
                     // result overwrites the earlier one.
                     operation_succeeded = ApplyDynamicOmitZones(image_processor, kfi_settings, field_settings, field_zone_rect, kfi_processing_info);
-                    MireTo.DebugMessage("ApplyDynamicOmitZones=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                    MireTo.DebugMessage("ApplyDynamicOmitZones=" + operation_succeeded, MessageSeverity.InfoDetail);
 
                     foreach (FieldEnhancements enhancement in KfiUtil.GetEnhancementOrder(field_settings))
                     {
@@ -660,7 +660,7 @@ namespace GalmeVik.Imaging
                                 // also changes the shared field settings for later use.
                                 if (!field_settings.BinariseImage && ZoneRecognitionRequiresBinarisation(field_settings))
                                 {
-                                    MireTo.DebugMessage(string.Format("Forcing on binarisation for field {0} '{1}' as the recognition is set to {2} and the selected recognition engine requires bitonal images", field_settings.Index + 1, field_settings.Name.NonNull(), field_settings.RecognitionType), MessageSeverity.Information);
+                                    MireTo.DebugMessage(string.Format("Forcing on binarisation for field {0} '{1}' as the recognition is set to {2} and the selected recognition engine requires bitonal images", field_settings.Index + 1, field_settings.Name.NonNull(), field_settings.RecognitionType), MessageSeverity.InfoNormal);
                                     field_settings.BinariseImage = true;
                                 }
 
@@ -668,7 +668,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageBinariseOptions options = CreateFieldBinariseOptions(field_settings);
                                     operation_succeeded = image_processor.BinariseImage(options);
-                                    MireTo.DebugMessage("BinariseImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("BinariseImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Deskew:
@@ -679,7 +679,7 @@ namespace GalmeVik.Imaging
                                     var options = CreateFieldDeskewOptions();
                                     operation_succeeded = image_processor.DeskewImage(options, out skew_angle_degrees, out skew_angle_confidence);
 
-                                    MireTo.DebugMessage("DeskewImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("DeskewImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Despeckle:
@@ -692,10 +692,10 @@ namespace GalmeVik.Imaging
                                     {
                                         ImageDespeckleOptions options = CreateFieldDespeckleOptions(field_settings);
                                         operation_succeeded = image_processor.DespeckleImage(options);
-                                        MireTo.DebugMessage("DespeckleImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("DespeckleImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                     }
                                     else
-                                        MireTo.DebugMessage("Skipping Despeckle - bitdepths greater than 1 not supported", MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("Skipping Despeckle - bitdepths greater than 1 not supported", MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.DotMatrix:
@@ -705,7 +705,7 @@ namespace GalmeVik.Imaging
                                     options.Direction = DilateDirection.All;
                                     options.Amount = 2;
                                     operation_succeeded = image_processor.DilateImage(options);
-                                    MireTo.DebugMessage("DilateImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("DilateImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                             // The None slot is where dynamic thicken or thin from the caller is
@@ -715,20 +715,20 @@ namespace GalmeVik.Imaging
                                 if (dynamic_enhancement == DynamicEnhancements.Thicken)
                                 {
                                     operation_succeeded = DilateZoneImage(image_processor, field_settings);
-                                    MireTo.DebugMessage("DilateZoneImage" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("DilateZoneImage" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
 
                                 if (dynamic_enhancement == DynamicEnhancements.Thin)
                                 {
                                     operation_succeeded = ErodeZoneImage(image_processor, field_settings);
-                                    MireTo.DebugMessage("ErodeZoneImage" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("ErodeZoneImage" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Negate:
                                 if (field_settings.NegateZone == NegateTypes.Yes)
                                 {
                                     operation_succeeded = image_processor.NegateImage();
-                                    MireTo.DebugMessage("NegateImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("NegateImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 else if (field_settings.NegateZone == NegateTypes.Automatic)
                                 {
@@ -736,7 +736,7 @@ namespace GalmeVik.Imaging
                                     if (image_info.ImageBPP == 1 && image_info.ResolutionX < BCR_ZONE_MAXIMUM_RESX && image_info.ResolutionY < BCR_ZONE_MAXIMUM_RESY)
                                     {
                                         operation_succeeded = image_processor.CorrectInverseText();
-                                        MireTo.DebugMessage("AutoNegateImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("AutoNegateImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                     }
                                 }
                                 break;
@@ -751,10 +751,10 @@ namespace GalmeVik.Imaging
                                         SizeF total_image_scale_factor = image_scale.Multiply(template_resolution_factor);
                                         ImageCombRemovalOptions options = CreateFieldCombRemovalOptions(field_settings, total_image_scale_factor);
                                         operation_succeeded = image_processor.RemoveCombsFromImage(options);
-                                        MireTo.DebugMessage("RemoveCombsFromImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("RemoveCombsFromImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                     }
                                     else
-                                        MireTo.DebugMessage("Skipping Remove Combs - bitdepths greater than 1 not supported", MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("Skipping Remove Combs - bitdepths greater than 1 not supported", MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.RemoveLines:
@@ -765,10 +765,10 @@ namespace GalmeVik.Imaging
                                         SizeF total_image_scale_factor = image_scale.Multiply(template_resolution_factor);
                                         ImageLineRemovalOptions options = CreateFieldLineRemovalOptions(field_settings, total_image_scale_factor);
                                         operation_succeeded = image_processor.RemoveLinesFromImage(options);
-                                        MireTo.DebugMessage("RemoveLinesFromImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("RemoveLinesFromImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                     }
                                     else
-                                        MireTo.DebugMessage("Skipping Remove Lines - bitdepths greater than 1 not supported", MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("Skipping Remove Lines - bitdepths greater than 1 not supported", MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Resize:
@@ -776,8 +776,8 @@ namespace GalmeVik.Imaging
                                 // Size.Empty is (0,0), but the out parameter always overwrites it.
                                 SizeF resize_factor = (SizeF)Size.Empty;
                                 operation_succeeded = ApplyZoneImageResizing(image_processor, field_settings, out image_was_resized, out resize_factor);
-                                MireTo.DebugMessage("ApplyZoneImageResizing=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
-                                MireTo.DebugMessage("Calculate the new image scale based upon the current scale and resizing", MessageSeverity.Debug);
+                                MireTo.DebugMessage("ApplyZoneImageResizing=" + operation_succeeded, MessageSeverity.InfoDetail);
+                                MireTo.DebugMessage("Calculate the new image scale based upon the current scale and resizing", MessageSeverity.InfoDetail);
                                 // IF resizing has been performed THEN
                                 // adjust the general scale factor by the image resizing factor
                                 if (image_was_resized)
@@ -792,7 +792,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageRotateOptions options = CreateFieldRotationOptions(field_settings);
                                     image_processor.RotateImage(options);
-                                    MireTo.DebugMessage("RotateImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("RotateImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Shear:
@@ -800,7 +800,7 @@ namespace GalmeVik.Imaging
                                 {
                                     ImageShearOptions options = CreateFieldShearOptions(field_settings);
                                     operation_succeeded = image_processor.ShearImage(options);
-                                    MireTo.DebugMessage("ShearImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("ShearImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Smooth:
@@ -809,7 +809,7 @@ namespace GalmeVik.Imaging
                                     if (image_processor.GetImageInfo().ImageBPP == 1)
                                     {
                                         operation_succeeded = image_processor.SmoothImage();
-                                        MireTo.DebugMessage("SmoothImage=" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("SmoothImage=" + operation_succeeded, MessageSeverity.InfoDetail);
                                         // limitiation here to differentiate between zone scaling
                                         // and page resolution scaling...
 
@@ -818,21 +818,21 @@ namespace GalmeVik.Imaging
                                             image_scale = new SizeF(image_scale.Width * 2, image_scale.Height * 2);
                                     }
                                     else
-                                        MireTo.DebugMessage("Skipping Smooth - bitdepths greater than 1 not supported", MessageSeverity.ObsoleteDebug);
+                                        MireTo.DebugMessage("Skipping Smooth - bitdepths greater than 1 not supported", MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Thicken:
                                 if (field_settings.EnableZoneEnhancementThicker)
                                 {
                                     operation_succeeded = DilateZoneImage(image_processor, field_settings);
-                                    MireTo.DebugMessage("DilateZoneImage" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("DilateZoneImage" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                             case FieldEnhancements.Thin:
                                 if (field_settings.EnableZoneEnhancementThinner)
                                 {
                                     operation_succeeded = ErodeZoneImage(image_processor, field_settings);
-                                    MireTo.DebugMessage("ErodeZoneImage" + operation_succeeded, MessageSeverity.ObsoleteDebug);
+                                    MireTo.DebugMessage("ErodeZoneImage" + operation_succeeded, MessageSeverity.InfoDetail);
                                 }
                                 break;
                         }
@@ -845,7 +845,7 @@ namespace GalmeVik.Imaging
                     operation_succeeded = false;
                 }
 
-                MireTo.DebugMessage("Releasing image from ImageProcessor", MessageSeverity.ObsoleteDebug);
+                MireTo.DebugMessage("Releasing image from ImageProcessor", MessageSeverity.InfoDetail);
                 // The processor's image is taken back into the caller's reference. This happens
                 // even if an enhancement threw an exception, so the caller gets the partly
                 // processed image.
@@ -853,7 +853,7 @@ namespace GalmeVik.Imaging
             }
             else
             {
-                MireTo.DebugMessage("Failed to load image for enhancements", MessageSeverity.Error);
+                MireTo.DebugMessage("Failed to load image for enhancements", MessageSeverity.ErrorSevere);
                 operation_succeeded = false;
                 // Loading failed, so any partial image held by the processor is discarded, and
                 // zone_image is left unchanged.

@@ -28,7 +28,7 @@ namespace GalmeVik.Imaging
         /// </summary>
         public bool Initialise()
         {
-            MireTo.DebugMessage("Initialising ImageTagEditor", MessageSeverity.Verbose);
+            MireTo.DebugMessage("Initialising ImageTagEditor", MessageSeverity.InfoDetail);
 
             try
             {
@@ -1895,7 +1895,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                using (var imagXpress = ImageUtil.CreateImagXpressControl(MessageSeverity.Debug))
+                using (var imagXpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     int page_count = ImageUtil.GetPageCount(file_path, imagXpress, false);
                     foreach (var page_no in Enumerable.Range(1, page_count))

@@ -71,7 +71,7 @@ namespace GalmeVik.Imaging
 
                     // Populate Exif
 
-                    using (ImagXpress imag_xpress = ImageUtil.CreateImagXpressControl(MessageSeverity.Debug))
+                    using (ImagXpress imag_xpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
                     using (ImageX image_x = ImageX.ReadAllMetaData(imag_xpress, file_path, page_number))
                     {
                         if (image_x != null && (image_x.Tags != null))
@@ -328,11 +328,11 @@ namespace GalmeVik.Imaging
                 // Dispose instead of listing nothing.
                 TagLevel tagLevel = _imageTagLevels[tagLevelNum];
 
-                MireTo.DebugMessage(string.Format("Exif Level {0}", tagLevel), MessageSeverity.Verbose);
+                MireTo.DebugMessage(string.Format("Exif Level {0}", tagLevel), MessageSeverity.InfoDetail);
 
                 foreach (ImageTag tag in tagLevel.Tags.Values)
                 {
-                    MireTo.DebugMessage(string.Format("Tag Id: {0} - {1} = {2}", (int)tag.TagId, tag.Name, tag.TagValue), MessageSeverity.Verbose);
+                    MireTo.DebugMessage(string.Format("Tag Id: {0} - {1} = {2}", (int)tag.TagId, tag.Name, tag.TagValue), MessageSeverity.InfoDetail);
                 }
 
             } // For each key

@@ -362,7 +362,7 @@ namespace GalmeVik.Imaging
                     int new_height = (int)(Math.Truncate((double)(info.ImageHeight * (new_resolution.Vertical / info.ResolutionY))));
 
                     if (!string.IsNullOrEmpty(description))
-                    { MireTo.DebugMessage(String.Format("Changing {0} resolution: Current={1}x{2} dpi; New={3}x{4} dpi", description, current_resolution.Horizontal, current_resolution.Vertical, new_resolution.Horizontal, new_resolution.Vertical), MessageSeverity.Detailed); }
+                    { MireTo.DebugMessage(String.Format("Changing {0} resolution: Current={1}x{2} dpi; New={3}x{4} dpi", description, current_resolution.Horizontal, current_resolution.Vertical, new_resolution.Horizontal, new_resolution.Vertical), MessageSeverity.InfoDetail); }
 
                     // Nearest-neighbour sampling keeps bitonal scans as crisp 1 bpp instead of
                     // creating grey edges.
@@ -409,7 +409,7 @@ namespace GalmeVik.Imaging
                 if (new_bit_depth != processor.Image.BitsPerPixel)
                 {
                     if (!string.IsNullOrEmpty(description))
-                    { MireTo.DebugMessage(String.Format("Changing {0} bit depth: Current={1}; New={2}", description, processor.Image.BitsPerPixel, new_bit_depth), MessageSeverity.Detailed); }
+                    { MireTo.DebugMessage(String.Format("Changing {0} bit depth: Current={1}; New={2}", description, processor.Image.BitsPerPixel, new_bit_depth), MessageSeverity.InfoDetail); }
 
                     // NOTE: Change to the target bit depth
                     PaletteType paletteType = (new_bit_depth == 8) ? PaletteType.Gray : PaletteType.Optimized;
@@ -891,7 +891,7 @@ namespace GalmeVik.Imaging
             }
             catch (ProcessorException picex) when ((picex.Result == ErrorCodes.MCROPNOTFOUND) && (crop_border_type != CropBorderTypes.FixedAmount))
             {
-                MireTo.DebugMessage("Auto-cropping determined that no cropping is required", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Auto-cropping determined that no cropping is required", MessageSeverity.InfoDetail);
                 return true;
             }
             catch (Exception ex)
@@ -1045,11 +1045,11 @@ namespace GalmeVik.Imaging
             {
                 if (suppress_dialogs)
                 {
-                    MireTo.DebugMessage((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file does not exist.", MessageSeverity.Warning);
+                    MireTo.DebugMessage((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file does not exist.", MessageSeverity.WarnNormal);
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file does not exist.", (prepend_tif ? "Prepend" : "Append") + " to TIF failed", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file does not exist.", (prepend_tif ? "Prepend" : "Append") + " to TIF failed", MessageSeverity.ErrorSevere);
                 }
 
                 return false;
@@ -1072,7 +1072,7 @@ namespace GalmeVik.Imaging
 
             try
             {
-                MireTo.DebugMessage("Appending pages to existing TIF", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Appending pages to existing TIF", MessageSeverity.InfoDetail);
 
                 if (File.Exists(target_tif_path))
                 {
@@ -1083,7 +1083,7 @@ namespace GalmeVik.Imaging
                     // messages use the real target.
                     if (prepend_tif) { CommonFunctions.Swap(ref source_tif_path, ref target_tif_path); }
 
-                    MireTo.DebugMessage($"Copying target TIF '{target_tif_path}' to '{result_path}'", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Copying target TIF '{target_tif_path}' to '{result_path}'", MessageSeverity.InfoDetail);
 
                     File.Copy(target_tif_path, result_path, true);
 
@@ -1135,7 +1135,7 @@ namespace GalmeVik.Imaging
             {
                 if (suppress_dialogs)
                 {
-                    MireTo.DebugMessage((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file has not been altered.", MessageSeverity.Warning);
+                    MireTo.DebugMessage((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file has not been altered.", MessageSeverity.WarnNormal);
                 }
                 else
                 {
@@ -1144,7 +1144,7 @@ namespace GalmeVik.Imaging
                         error = "\n\n" + error;
                     }
 
-                    MireTo.LogWarningAndShowUser((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file has not been altered." + error, (prepend_tif ? "Prepend" : "Append") + " to TIF failed", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser((prepend_tif ? "Prepend" : "Append") + " to TIF failed, the destination file has not been altered." + error, (prepend_tif ? "Prepend" : "Append") + " to TIF failed", MessageSeverity.ErrorSevere);
                 }
             }
 
@@ -1183,7 +1183,7 @@ namespace GalmeVik.Imaging
                 }
                 else
                 {
-                    MireTo.DebugMessage("No TIF paths provided - so nothing to combine", MessageSeverity.Warning);
+                    MireTo.DebugMessage("No TIF paths provided - so nothing to combine", MessageSeverity.WarnNormal);
                     return false;
                 }
             }
@@ -1197,11 +1197,11 @@ namespace GalmeVik.Imaging
 
         internal static void AppendPagesToTif(string source_tif_path, string target_tif_path)
         {
-            using (ImagXpress controller = CreateImagXpressControl(MessageSeverity.LevelLow))
+            using (ImagXpress controller = CreateImagXpressControl(MessageSeverity.InfoDetail))
             {
                 int page_count = ImageX.NumPages(controller, source_tif_path);
 
-                MireTo.DebugMessage(string.Format("Appending pages from '{0}' to '{1}'", source_tif_path, target_tif_path), MessageSeverity.Detailed);
+                MireTo.DebugMessage(string.Format("Appending pages from '{0}' to '{1}'", source_tif_path, target_tif_path), MessageSeverity.InfoDetail);
                 // Inserting at int.MaxValue places the pages after the last page of the target.
                 ImageX.InsertPages(controller, source_tif_path, 1, page_count, target_tif_path, int.MaxValue);
             }
@@ -1218,11 +1218,11 @@ namespace GalmeVik.Imaging
             int height = (int)(size_in_inches.Height * resolution.Height);
             var save_options = new SaveOptions() { Format = image_format };
 
-            using (ImagXpress imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.LevelLow))
+            using (ImagXpress imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
             {
                 using (ImageX image = new ImageX(imagxpress, width, height, 1, back_colour))
                 {
-                    MireTo.DebugMessage(string.Format("Saving blank page to \"{0}\"", target_file_path), MessageSeverity.Detailed);
+                    MireTo.DebugMessage(string.Format("Saving blank page to \"{0}\"", target_file_path), MessageSeverity.InfoDetail);
 
                     image.Save(target_file_path, save_options);
                 }
@@ -1280,13 +1280,13 @@ namespace GalmeVik.Imaging
                     }
                     else
                     {
-                        MireTo.DebugMessage("Attempting to insert separator after last page of the TIF file: " + target_tif_path, MessageSeverity.Error);
+                        MireTo.DebugMessage("Attempting to insert separator after last page of the TIF file: " + target_tif_path, MessageSeverity.ErrorSevere);
                         success = false; // Failure
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("Attempting to insert separator into missing TIF file: " + target_tif_path, MessageSeverity.Error);
+                    MireTo.DebugMessage("Attempting to insert separator into missing TIF file: " + target_tif_path, MessageSeverity.ErrorSevere);
                     success = false; // Failure
                 }
 
@@ -1371,7 +1371,7 @@ namespace GalmeVik.Imaging
 
             if (Process.GetCurrentProcess().ProcessName.StartsWith("VB6"))
             {
-                MireTo.DebugMessage("Checking ImagXpress licence is valid", MessageSeverity.LevelLow);
+                MireTo.DebugMessage("Checking ImagXpress licence is valid", MessageSeverity.InfoDetail);
                 try
                 {
                     // FromHdib with a null handle is used to trigger the licence check. Demo and
@@ -1406,7 +1406,7 @@ namespace GalmeVik.Imaging
 
             try
             {
-                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     int page_count = ImageX.NumPages(image_control, source_file_path);
 
@@ -1417,7 +1417,7 @@ namespace GalmeVik.Imaging
 
                     if (reduction_required)
                     {
-                        MireTo.DebugMessage($"Reducing bit depth of page(s) in file: {source_file_path}", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"Reducing bit depth of page(s) in file: {source_file_path}", MessageSeverity.InfoDetail);
 
                         // Changing TIF colour depth from 32-bit to 24-bit as OCR engines can't process 32-bit TIFs.
                         temp_file = ECommon.FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("tif");
@@ -1430,7 +1430,7 @@ namespace GalmeVik.Imaging
 
                         for (int i = 1; i <= page_count; i++)
                         {
-                            MireTo.DebugMessage(string.Format("Loading page {0}", i), MessageSeverity.LevelLow);
+                            MireTo.DebugMessage(string.Format("Loading page {0}", i), MessageSeverity.InfoDetail);
 
                             using (ImageX image = ImageX.FromFile(image_control, source_file_path, i))
                             {
@@ -1442,7 +1442,7 @@ namespace GalmeVik.Imaging
                                     // bound has any effect.
                                     ChangeImageColourDepth(processor, 1, max_bit_depth, String.Format("page {0}", i), out depth, out changed);
 
-                                    MireTo.DebugMessage(string.Format("Saving page {0}", i), MessageSeverity.LevelLow);
+                                    MireTo.DebugMessage(string.Format("Saving page {0}", i), MessageSeverity.InfoDetail);
 
                                     SaveOptions save_options = CreateImagXpressTiffSaveOptions(image, true);
 
@@ -1462,7 +1462,7 @@ namespace GalmeVik.Imaging
             {
                 if (File.Exists(temp_file))
                 {
-                    MireTo.DebugMessage($"Deleting temp file: {temp_file}", MessageSeverity.LevelLow);
+                    MireTo.DebugMessage($"Deleting temp file: {temp_file}", MessageSeverity.InfoDetail);
                     ECommon.FileSystemUtil.DeleteUntilGone(temp_file, 3);
                 }
             }
@@ -1527,18 +1527,18 @@ namespace GalmeVik.Imaging
                     {
                         ImageInfo info = GetImageInfo(source_file_path, image_page_counter);
 
-                        MireTo.DebugMessage($"File: {source_file_path} - Page: {image_page_counter} - Res X: {info.ResolutionX}in - Res Y: {info.ResolutionY}in", MessageSeverity.LevelLow);
+                        MireTo.DebugMessage($"File: {source_file_path} - Page: {image_page_counter} - Res X: {info.ResolutionX}in - Res Y: {info.ResolutionY}in", MessageSeverity.InfoDetail);
 
                         if (info.ResolutionX <= 0 || info.ResolutionY <= 0)
                         {
                             valid_resolution_values = false;
-                            MireTo.DebugMessage($"Invalid resolution values in file: {source_file_path} - Page: {image_page_counter} - Res X: {info.ResolutionX}in - Res Y: {info.ResolutionY}in", MessageSeverity.Warning);
+                            MireTo.DebugMessage($"Invalid resolution values in file: {source_file_path} - Page: {image_page_counter} - Res X: {info.ResolutionX}in - Res Y: {info.ResolutionY}in", MessageSeverity.WarnNormal);
                         }
                     }
 
                     if (valid_resolution_values)
                     {
-                        MireTo.DebugMessage($"File: '{source_file_path}' has valid resolution units", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"File: '{source_file_path}' has valid resolution units", MessageSeverity.InfoDetail);
                     }
                 }
             }
@@ -1567,7 +1567,7 @@ namespace GalmeVik.Imaging
 
             try
             {
-                MireTo.DebugMessage("Verifying image ResX and ResY values", MessageSeverity.LevelLow);
+                MireTo.DebugMessage("Verifying image ResX and ResY values", MessageSeverity.InfoDetail);
 
                 if (image.Resolution.Units != GraphicsUnit.Inch)
                 {
@@ -1579,14 +1579,14 @@ namespace GalmeVik.Imaging
 
                 if (current_resX == 0)
                 {
-                    MireTo.DebugMessage("Invalid image X resolution of 0dpi, resetting to 200dpi", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Invalid image X resolution of 0dpi, resetting to 200dpi", MessageSeverity.WarnNormal);
                     current_resX = 200;
                     had_invalid_resolution = true;
                 }
 
                 if (current_resY == 0)
                 {
-                    MireTo.DebugMessage("Invalid image Y resolution of 0dpi, resetting to 200dpi", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Invalid image Y resolution of 0dpi, resetting to 200dpi", MessageSeverity.WarnNormal);
                     current_resY = 200;
                     had_invalid_resolution = true;
                 }
@@ -1622,9 +1622,9 @@ namespace GalmeVik.Imaging
             {
                 bool clean_needed = false;
 
-                MireTo.DebugMessage("Starting ConvertTIFFtoPriraTorTIFF", MessageSeverity.LevelLow);
+                MireTo.DebugMessage("Starting ConvertTIFFtoPriraTorTIFF", MessageSeverity.InfoDetail);
 
-                imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow);
+                imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail);
 
                 if (force_clean)
                 {
@@ -1647,12 +1647,12 @@ namespace GalmeVik.Imaging
                     }
                     else if (image_info.Compression == Compression.None && compression != TiffCompressions.Uncompressed)
                     {
-                        MireTo.DebugMessage("Uncompressed TIF detected, forcing TIF compression ON", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Uncompressed TIF detected, forcing TIF compression ON", MessageSeverity.InfoDetail);
                         clean_needed = true;
                     }
                     else if (!TiffHasValidResolutionValues(source_file_path))
                     {
-                        MireTo.DebugMessage($"File '{source_file_path}' has invalid resolution values and will be repaired", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"File '{source_file_path}' has invalid resolution values and will be repaired", MessageSeverity.InfoDetail);
                         clean_needed = true;
                     }
                     else
@@ -1663,7 +1663,7 @@ namespace GalmeVik.Imaging
                         {
                             if (ChangingImageColourDepthOrResolution(source_file_path, Enumerable.Range(1, ImageX.NumPages(imagxpress, source_file_path)).ToArray(), minimum_bit_depth, maximum_bit_depth, minimum_resolution, maximum_resolution))
                             {
-                                MireTo.DebugMessage($"File '{source_file_path}' needs to have it's resolution updated", MessageSeverity.Detailed);
+                                MireTo.DebugMessage($"File '{source_file_path}' needs to have it's resolution updated", MessageSeverity.InfoDetail);
                                 clean_needed = true;
                             }
                         }
@@ -1674,7 +1674,7 @@ namespace GalmeVik.Imaging
                 {
                     if (clean_needed)
                     {
-                        MireTo.DebugMessage($"Cleaning TIF {source_file_path}", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"Cleaning TIF {source_file_path}", MessageSeverity.InfoDetail);
 
                         string temp_file_path = "";
 
@@ -1689,7 +1689,7 @@ namespace GalmeVik.Imaging
                             temp_file_path = ECommon.FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("tif");
                         }
 
-                        EIO.FileUtil.SafeDelete(temp_file_path, s => MireTo.DebugMessage("Deleting file: " + s, MessageSeverity.Detailed));
+                        EIO.FileUtil.SafeDelete(temp_file_path, s => MireTo.DebugMessage("Deleting file: " + s, MessageSeverity.InfoDetail));
 
                         int page_count = ImageX.NumPages(imagxpress, source_file_path);
 
@@ -1737,12 +1737,12 @@ namespace GalmeVik.Imaging
                     else if (!EIO.PathUtil.AreEqual(source_file_path, target_file_path))
                     {
                         // We're trying to convert and copy a TIF so we copy anyway.
-                        MireTo.DebugMessage($"Copying TIF {source_file_path}", MessageSeverity.Detailed);
+                        MireTo.DebugMessage($"Copying TIF {source_file_path}", MessageSeverity.InfoDetail);
                         File.Copy(source_file_path, target_file_path, true);
                     }
                 }
 
-                MireTo.DebugMessage("Finished ConvertTIFFtoPriraTorTIFF", MessageSeverity.LevelLow);
+                MireTo.DebugMessage("Finished ConvertTIFFtoPriraTorTIFF", MessageSeverity.InfoDetail);
             }
             catch (Exception cmpres_ex)
             {
@@ -1917,7 +1917,7 @@ namespace GalmeVik.Imaging
 
         internal static void MovePages(string tif_path, int first_source_page, int first_target_page, int pages_to_move = 1)
         {
-            using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+            using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
             {
                 MovePages(imagxpress, tif_path, first_source_page, first_target_page, pages_to_move);
             }
@@ -1934,7 +1934,7 @@ namespace GalmeVik.Imaging
 
             try
             {
-                MireTo.DebugMessage($"Moving {pages_to_move} pages in {tif_path} from {first_source_page} to {first_target_page}", MessageSeverity.Detailed);
+                MireTo.DebugMessage($"Moving {pages_to_move} pages in {tif_path} from {first_source_page} to {first_target_page}", MessageSeverity.InfoDetail);
                 File.Copy(tif_path, temp_path);
                 ImageX.DeletePages(imagxpress, tif_path, first_source_page, pages_to_move);
                 ImageX.InsertPages(imagxpress, temp_path, first_source_page, pages_to_move, tif_path, first_target_page);
@@ -1973,7 +1973,7 @@ namespace GalmeVik.Imaging
                 PriraTorFileType blob_type;
                 if (ConvertUndefinedImageTypeToTif(blob_file_path, tif_path, convert_options, context, progress_manager, owner, out blob_type))
                 {
-                    MireTo.DebugMessage($"Loading BLOB as image format {ImageTypeName(blob_type)} into 2nd viewer", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Loading BLOB as image format {ImageTypeName(blob_type)} into 2nd viewer", MessageSeverity.InfoDetail);
 
                     int page_number = 1;
 
@@ -2008,10 +2008,10 @@ namespace GalmeVik.Imaging
 
             try
             {
-                MireTo.DebugMessage("Starting SavePages to " + target_tif_path, MessageSeverity.Detailed);
+                MireTo.DebugMessage("Starting SavePages to " + target_tif_path, MessageSeverity.InfoDetail);
 
                 // Start the image control and bring in the image
-                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     LoadOptions load_options = new LoadOptions();
                     load_options.Rotation = rotate_angle;
@@ -2026,20 +2026,20 @@ namespace GalmeVik.Imaging
                             save_options.Tiff.Compression = (image.BitsPerPixel == 1) ? Compression.Group4 : Compression.Jpeg;
                             save_options.Jpeg.Grayscale = (image.BitsPerPixel == 8);
 
-                            MireTo.DebugMessage(string.Format("Saving page {0}, Compression={1}, Greyscale={2}", page_number, save_options.Tiff.Compression, save_options.Jpeg.Grayscale), MessageSeverity.LevelLow);
+                            MireTo.DebugMessage(string.Format("Saving page {0}, Compression={1}, Greyscale={2}", page_number, save_options.Tiff.Compression, save_options.Jpeg.Grayscale), MessageSeverity.InfoDetail);
 
                             image.Save(target_tif_path, save_options);
                         }
                     }
 
-                    MireTo.DebugMessage("Finished SavePages", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Finished SavePages", MessageSeverity.InfoDetail);
                 }
             }
             catch (Exception cmpres_ex)
             {
                 ApplicationInstance.Errors.ProcessException(cmpres_ex);
 
-                EIO.FileUtil.SafeDelete(target_tif_path, s => MireTo.DebugMessage("Deleting file: " + s, MessageSeverity.Detailed));
+                EIO.FileUtil.SafeDelete(target_tif_path, s => MireTo.DebugMessage("Deleting file: " + s, MessageSeverity.InfoDetail));
 
                 throw;
             }
@@ -2050,7 +2050,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     return SaveTempPage(imagxpress, source_tif_path, page_number, target_tif_path, save_options, overwrite);
                 }
@@ -2067,7 +2067,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                MireTo.DebugMessage($"Loading page {page_number} from '{source_tif_path}'", MessageSeverity.LevelLow);
+                MireTo.DebugMessage($"Loading page {page_number} from '{source_tif_path}'", MessageSeverity.InfoDetail);
 
                 using (var image = ImageX.FromFile(imagxpress, source_tif_path, page_number))
                 {
@@ -2087,7 +2087,7 @@ namespace GalmeVik.Imaging
             try
             {
                 MireTo.DebugMessage($"Saving image '{target_tif_path}', Compression={save_options.Tiff.Compression}",
-                    MessageSeverity.LevelLow);
+                    MessageSeverity.InfoDetail);
 
                 if (overwrite)
                 {
@@ -2119,14 +2119,14 @@ namespace GalmeVik.Imaging
                 {
                     load_options.CropRectangle = zone;
                     String message = $"Loading zone image (L {zone.Left}, T {zone.Top}, R {zone.Right}, B {zone.Bottom}) from page {page_number} in '{source_tif_path}'";
-                    MireTo.DebugMessage(message, MessageSeverity.LevelLow);
+                    MireTo.DebugMessage(message, MessageSeverity.InfoDetail);
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Loading zone image from entire page {page_number} in '{source_tif_path}'", MessageSeverity.LevelLow);
+                    MireTo.DebugMessage($"Loading zone image from entire page {page_number} in '{source_tif_path}'", MessageSeverity.InfoDetail);
                 }
 
-                using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 using (var image = ImageX.FromFile(imagxpress, source_tif_path, page_number, load_options))
                 {
                     var save_options = CreateImagXpressTiffSaveOptions(image, overwrite);
@@ -2150,7 +2150,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                using (ImagXpress controller = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (ImagXpress controller = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     using (ImageX temp_page = new ImageX(controller, 1, 1, 1, Color.White))
                     {
@@ -2330,7 +2330,7 @@ namespace GalmeVik.Imaging
 
                 if (!can_undo && info.IsColour)
                 {
-                    MireTo.DebugMessage("This image is too large to Deskew...skipping", MessageSeverity.Warning);
+                    MireTo.DebugMessage("This image is too large to Deskew...skipping", MessageSeverity.WarnNormal);
                     return true;
                 }
 
@@ -2391,7 +2391,7 @@ namespace GalmeVik.Imaging
                 double max_allowable_skew_angle = Math.Max(3, 7 - Math.Min(3, Math.Round((95 - confidence) / 10.0)));
                 if (Math.Abs(angle) > max_allowable_skew_angle && can_undo)
                 {
-                    MireTo.DebugMessage($"Page {page_number} - Ignoring deskew as the angle ({angle:0.0} degrees) is too large for this confidence ({confidence}%)", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Page {page_number} - Ignoring deskew as the angle ({angle:0.0} degrees) is too large for this confidence ({confidence}%)", MessageSeverity.InfoDetail);
                     image_processor.DisposeImage();
                     return false;
                 }
@@ -2403,7 +2403,7 @@ namespace GalmeVik.Imaging
                 }
 
                 if (!can_undo && Math.Abs(angle) > max_allowable_skew_angle)
-                { MireTo.DebugMessage($"Page {page_number} - Image is too large to undo agressive deskew angle of ({angle:0.0} degrees)", MessageSeverity.Warning); }
+                { MireTo.DebugMessage($"Page {page_number} - Image is too large to undo agressive deskew angle of ({angle:0.0} degrees)", MessageSeverity.WarnNormal); }
 
                 return true;
             }
@@ -2528,7 +2528,7 @@ namespace GalmeVik.Imaging
             {
                 string temp_page_path = ECommon.FileSystemUtil.GenerateTempFilePathInApplicationTempFolder(Path.GetExtension(file_path));
 
-                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     using (Processor processor = new Processor(image_control))
                     {
@@ -2657,7 +2657,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                MireTo.DebugMessage("Starting RenderFileToTargetType", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Starting RenderFileToTargetType", MessageSeverity.InfoDetail);
 
                 bool result = true;
 
@@ -2668,19 +2668,19 @@ namespace GalmeVik.Imaging
 
                 if (!valid_target_types.Contains(target_type))
                 {
-                    MireTo.DebugMessage($"Render file type '{target_type}' is not supported", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Render file type '{target_type}' is not supported", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(args.SourceFile))
                 {
-                    MireTo.DebugMessage("Render file source path is missing", MessageSeverity.Error);
+                    MireTo.DebugMessage("Render file source path is missing", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
                 if (string.IsNullOrEmpty(args.TargetFile))
                 {
-                    MireTo.DebugMessage("Render file target path is missing", MessageSeverity.Error);
+                    MireTo.DebugMessage("Render file target path is missing", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
@@ -2689,7 +2689,7 @@ namespace GalmeVik.Imaging
                 if (result)
                 {
                     string temp_tif = EIO.PathUtil.GenerateTempFilePathInTempFolder("tif");
-                    MireTo.DebugMessage("Temporary file path = " + temp_tif, MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Temporary file path = " + temp_tif, MessageSeverity.InfoDetail);
 
                     var render_handler = new Rendering_Code();
                     var render_result = new DocumentBatch();
@@ -2730,12 +2730,12 @@ namespace GalmeVik.Imaging
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Render file to tif failed - {remarks}", MessageSeverity.Error);
+                        MireTo.DebugMessage($"Render file to tif failed - {remarks}", MessageSeverity.ErrorSevere);
                     }
 
                     EIO.FileUtil.SafeDelete(temp_tif);
                 }
-                MireTo.DebugMessage("Finished RenderFileToTargetType", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Finished RenderFileToTargetType", MessageSeverity.InfoDetail);
                 return result;
             }
             catch (Exception cmpres_ex)
@@ -2927,7 +2927,7 @@ namespace GalmeVik.Imaging
             if (ReferenceEquals(processor, null)) { throw new ArgumentNullException(nameof(processor)); }
             if (ReferenceEquals(processor.Image, null)) { throw new ArgumentException($"{nameof(processor)} Image is null"); }
 
-            MireTo.DebugMessage(String.Format("Replacing colour range on image: Range={0}; NewColour={1}", colour_range, new_colour), MessageSeverity.LevelLow);
+            MireTo.DebugMessage(String.Format("Replacing colour range on image: Range={0}; NewColour={1}", colour_range, new_colour), MessageSeverity.InfoDetail);
             processor.ReplaceColors(colour_range.Start, colour_range.End, new_colour);
         }
 
@@ -2939,7 +2939,7 @@ namespace GalmeVik.Imaging
 
             if (processor.Image.BitsPerPixel > 1)
             {
-                MireTo.DebugMessage("Reducing image colour depth to 1-bpp (bitonal)", MessageSeverity.LevelLow);
+                MireTo.DebugMessage("Reducing image colour depth to 1-bpp (bitonal)", MessageSeverity.InfoDetail);
                 processor.ColorDepth(1, PaletteType.Fixed, DitherType.FloydSteinburg);
             }
         }
@@ -2952,7 +2952,7 @@ namespace GalmeVik.Imaging
 
             if (processor.Image.BitsPerPixel > 1)
             {
-                MireTo.DebugMessage("Reducing image colour depth to 8-bpp (grayscale)", MessageSeverity.LevelLow);
+                MireTo.DebugMessage("Reducing image colour depth to 8-bpp (grayscale)", MessageSeverity.InfoDetail);
                 processor.ColorDepth(8, PaletteType.Gray, DitherType.FloydSteinburg);
             }
         }
@@ -3163,7 +3163,7 @@ namespace GalmeVik.Imaging
             {
                 if (File.Exists(file_path))
                 {
-                    using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                    using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                     {
                         String temp_file_name = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("tif");
                         ECommon.FileSystemUtil.CopyFileOverDeprecated(file_path, temp_file_name);
@@ -3569,7 +3569,7 @@ namespace GalmeVik.Imaging
                             new_width = info.ImageWidth;
                             new_height = info.ImageHeight;
 
-                            MireTo.DebugMessage("Resize settings indicate paper size but it's set to None - can't resize", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Resize settings indicate paper size but it's set to None - can't resize", MessageSeverity.WarnNormal);
                         }
                         break;
 
@@ -3588,7 +3588,7 @@ namespace GalmeVik.Imaging
                 if (new_width != info.ImageWidth || new_height != info.ImageHeight ||
                     resolution_x != info.ResolutionX || resolution_y != info.ResolutionY)
                 {
-                    MireTo.DebugMessage(String.Format("Resizing the page {0}, {1} : {2} x {3}px", resize_description, description, new_width, new_height), MessageSeverity.Detailed);
+                    MireTo.DebugMessage(String.Format("Resizing the page {0}, {1} : {2} x {3}px", resize_description, description, new_width, new_height), MessageSeverity.InfoDetail);
                     Size new_size = new Size(new_width, new_height);
                     SizeF new_dpi = new SizeF((float)(resolution_x), (float)(resolution_y));
 
@@ -3598,12 +3598,12 @@ namespace GalmeVik.Imaging
                     processor.Image.Resolution.Precision = 0;
                     processor.Image.Resolution.Dimensions = new_dpi;
 
-                    MireTo.DebugMessage("Resized", MessageSeverity.LevelLow);
+                    MireTo.DebugMessage("Resized", MessageSeverity.InfoDetail);
                     image_modified = true;
                 }
                 else
                 {
-                    MireTo.DebugMessage("Skipping page resize as no dimensions would be changed", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Skipping page resize as no dimensions would be changed", MessageSeverity.InfoDetail);
                 }
 
                 return image_modified;
@@ -3661,7 +3661,7 @@ namespace GalmeVik.Imaging
                     return false;
                 }
 
-                MireTo.DebugMessage(string.Format("Deleting {0} pages starting from page {1}", number_of_pages_to_delete, first_page), MessageSeverity.Detailed);
+                MireTo.DebugMessage(string.Format("Deleting {0} pages starting from page {1}", number_of_pages_to_delete, first_page), MessageSeverity.InfoDetail);
                 ImageX.DeletePages(imagxpress, image_path, first_page, number_of_pages_to_delete);
 
                 return true;
@@ -3758,7 +3758,7 @@ namespace GalmeVik.Imaging
 
                         if (image_modified)
                         {
-                            MireTo.DebugMessage($"Resizing image to {new_image_size.Width} x {new_image_size.Height}px; {new_resolution.Width} x {new_resolution.Height}dpi", MessageSeverity.LevelLow);
+                            MireTo.DebugMessage($"Resizing image to {new_image_size.Width} x {new_image_size.Height}px; {new_resolution.Width} x {new_resolution.Height}dpi", MessageSeverity.InfoDetail);
                             processor.Resize(new_image_size, ResizeType.Nearest);
                             processor.Image.Resolution.Units = GraphicsUnit.Inch;
                             processor.Image.Resolution.Precision = 0;
@@ -3987,7 +3987,7 @@ namespace GalmeVik.Imaging
                     {
                         if (batch_page.SeparatorLimit == white_percent_limit)
                         {
-                            MireTo.DebugMessage($"Batch Page {page_number} has already been checked for being a separator", MessageSeverity.LevelLow);
+                            MireTo.DebugMessage($"Batch Page {page_number} has already been checked for being a separator", MessageSeverity.InfoDetail);
                         }
                         else
                         {
@@ -4003,14 +4003,14 @@ namespace GalmeVik.Imaging
                                 batch_page.IsSeparator = (white_percentage >= white_percent_limit);
                             }
 
-                            MireTo.DebugMessage($"Updating Batch Page {page_number} separator status as white percent limit has changed", MessageSeverity.LevelLow);
+                            MireTo.DebugMessage($"Updating Batch Page {page_number} separator status as white percent limit has changed", MessageSeverity.InfoDetail);
                         }
                         using_batch_page = true;
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Batch Page {page_number} is nothing - can't use newer doc objects", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Batch Page {page_number} is nothing - can't use newer doc objects", MessageSeverity.WarnNormal);
                 }
 
                 return using_batch_page;
@@ -4092,7 +4092,7 @@ namespace GalmeVik.Imaging
                 case 270:
                     return RotateAngle.Rotate270;
                 default:
-                    MireTo.DebugMessage($"Custom rotation angles are not supported in RotateAngleFromInt32() (angle = {angle})", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Custom rotation angles are not supported in RotateAngleFromInt32() (angle = {angle})", MessageSeverity.WarnNormal);
                     return RotateAngle.NoRotation;
             }
         }
@@ -4111,10 +4111,10 @@ namespace GalmeVik.Imaging
 
                 if (file_paths.Count > 0)
                 {
-                    MireTo.DebugMessage("Combining OXI's. Source Files =  " + String.Join(",", source_files) + " .Target Directory = " + target_folder, MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Combining OXI's. Source Files =  " + String.Join(",", source_files) + " .Target Directory = " + target_folder, MessageSeverity.InfoDetail);
                     foreach (var source_path in file_paths)
                     {
-                        MireTo.DebugMessage("Reading OXI File =  " + source_path, MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Reading OXI File =  " + source_path, MessageSeverity.InfoDetail);
 
                         string source_layer = Path.GetDirectoryName(source_path);
 
@@ -4166,7 +4166,7 @@ namespace GalmeVik.Imaging
 
                                                 if (!ok)
                                                 {
-                                                    MireTo.DebugMessage("Failed to combine OXI files", MessageSeverity.Error);
+                                                    MireTo.DebugMessage("Failed to combine OXI files", MessageSeverity.ErrorSevere);
                                                     return false;
                                                 }
                                             }
@@ -4177,7 +4177,7 @@ namespace GalmeVik.Imaging
                                         }
                                         else
                                         {
-                                            MireTo.DebugMessage("Unable to delete existing file " + target_path + ", exiting Combine OXI Files function", MessageSeverity.Error);
+                                            MireTo.DebugMessage("Unable to delete existing file " + target_path + ", exiting Combine OXI Files function", MessageSeverity.ErrorSevere);
                                             return false;
                                         }
 
@@ -4185,14 +4185,14 @@ namespace GalmeVik.Imaging
                                     }
                                     else
                                     {
-                                        MireTo.DebugMessage("Failed to combine OXI files, unsupported filetypes detected, exiting function",MessageSeverity.Error);
+                                        MireTo.DebugMessage("Failed to combine OXI files, unsupported filetypes detected, exiting function",MessageSeverity.ErrorSevere);
                                         return false;
                                     }
 
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage("Skipping transaction, no images to combine", MessageSeverity.Detailed);
+                                    MireTo.DebugMessage("Skipping transaction, no images to combine", MessageSeverity.InfoDetail);
                                 }
                             }
                         }
@@ -4205,7 +4205,7 @@ namespace GalmeVik.Imaging
                 }
                 else
                 {
-                    MireTo.DebugMessage("No OXI file paths detected - so nothing to combine", MessageSeverity.Warning);
+                    MireTo.DebugMessage("No OXI file paths detected - so nothing to combine", MessageSeverity.WarnNormal);
                     return false;
                 }
             }
@@ -4265,7 +4265,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     using (ImageX image = legacy_image.TransferToImageX(imagxpress))
                     {
@@ -4324,7 +4324,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     using (var viewer = new ImageXView(imagxpress))
                     {
@@ -4352,7 +4352,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     using (ImageX image = ImageX.FromFile(image_control, image_path, page_number))
                     {
@@ -4388,7 +4388,7 @@ namespace GalmeVik.Imaging
 
                 using (var file_progress = progress_manager.Attach(new ItemProgress("Combining Files", "", image_files.Length, owner)))
                 {
-                    using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                    using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                     {
                         image_files = FileSystemUtil.SortSelectedFilesForCombining(image_files, combine_order).ToArray();
                         var convert_options = new ConvertToTiffOptions();
@@ -4471,16 +4471,16 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                MireTo.DebugMessage($"Checking file '{file_path}' page {start_page} to {end_page} for annotations", MessageSeverity.Detailed);
+                MireTo.DebugMessage($"Checking file '{file_path}' page {start_page} to {end_page} for annotations", MessageSeverity.InfoDetail);
 
                 var load_options = new LoadOptions();
 
                 // range limited to top corner of image
                 load_options.CropRectangle = new Rectangle(0, 0, 1, 1);
 
-                using (var image_control = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (var image_control = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 using (var image_view_control = new ImageXView(image_control))
-                using (var notate_xpress = ImageUtil.CreateNotateXpresControl(image_view_control, MessageSeverity.LevelLow))
+                using (var notate_xpress = ImageUtil.CreateNotateXpresControl(image_view_control, MessageSeverity.InfoDetail))
                 {
                     // Only Load Drawn and not Hot/Hyper Links since they are not annotations
                     // Unicode mode must be on to catch language characters
@@ -4492,7 +4492,7 @@ namespace GalmeVik.Imaging
                         {
                             if (HasAnnotations(notate_xpress))
                             {
-                                MireTo.DebugMessage($"Annotations found on page {page}", MessageSeverity.Detailed);
+                                MireTo.DebugMessage($"Annotations found on page {page}", MessageSeverity.InfoDetail);
                                 return true;
                             }
                         }
@@ -4500,7 +4500,7 @@ namespace GalmeVik.Imaging
                     
                 }
 
-                MireTo.DebugMessage("No annotations found", MessageSeverity.Detailed);
+                MireTo.DebugMessage("No annotations found", MessageSeverity.InfoDetail);
             }
             catch (Exception cmpres_ex)
             {
@@ -4529,7 +4529,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                using (ImagXpress imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (ImagXpress imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     ImageX.CompactFile(imagxpress, source_path, target_path);
                 }
@@ -4559,17 +4559,17 @@ namespace GalmeVik.Imaging
                 if (percent_black > black_threshold_percentage)
                 {
                     processor.Negate(); // Negate image using the Acceussoft routine
-                    MireTo.DebugMessage($"Page auto negation was required, negation performed (black fill {percent_black}%)", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Page auto negation was required, negation performed (black fill {percent_black}%)", MessageSeverity.InfoDetail);
                     return true;
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Page auto negation was not required (black fill {percent_black}%)", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Page auto negation was not required (black fill {percent_black}%)", MessageSeverity.InfoDetail);
                 }
             }
             else
             {
-                MireTo.DebugMessage("Skipped page auto negation, not supported on grayscale/colour pages", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Skipped page auto negation, not supported on grayscale/colour pages", MessageSeverity.InfoDetail);
             }
 
             return false;
@@ -4603,7 +4603,7 @@ namespace GalmeVik.Imaging
                     else if (rotation_value == 270 || rotation_value == -90) { load_options.Rotation = RotateAngle.Rotate270; }
                     else
                     {
-                        MireTo.DebugMessage($@"A rotation amount of {rotation_value} is not supported with large images", MessageSeverity.Warning);
+                        MireTo.DebugMessage($@"A rotation amount of {rotation_value} is not supported with large images", MessageSeverity.WarnNormal);
                         return false;
                     }
 
@@ -4662,7 +4662,7 @@ namespace GalmeVik.Imaging
                 if (processor.Image.BitsPerPixel > MAX_IMAGE_BIT_DEPTH)
                 {
                     // Change to the target bit depth
-                    MireTo.DebugMessage($"Reducing image colour depth from {processor.Image.BitsPerPixel} BPP to 24 BPP", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Reducing image colour depth from {processor.Image.BitsPerPixel} BPP to 24 BPP", MessageSeverity.WarnNormal);
                     processor.ColorDepth(MAX_IMAGE_BIT_DEPTH, PaletteType.Optimized, DitherType.FloydSteinburg);
                 }
 
@@ -4693,7 +4693,7 @@ namespace GalmeVik.Imaging
 
                 try
                 {
-                    MireTo.DebugMessage("Merging image to erase area " + area.ToString(), MessageSeverity.System);
+                    MireTo.DebugMessage("Merging image to erase area " + area.ToString(), MessageSeverity.InfoNormal);
                     processor.SetArea(area);
                     processor.Merge(ref image, MergeSize.CropToFit, MergeStyle.Normal, false, Color.Black, 100, 0);
                 }
@@ -4777,7 +4777,7 @@ namespace GalmeVik.Imaging
                     if (borders.Bottom > 0)
                     {
                         processor.SetArea(right_border);
-                        MireTo.DebugMessage("Executing Merge to clear bottom border", MessageSeverity.System);
+                        MireTo.DebugMessage("Executing Merge to clear bottom border", MessageSeverity.InfoNormal);
                         processor.Merge(ref horizontal_image, MergeSize.CropToFit, MergeStyle.Normal, false, Color.Black, 100, 0);
                     }
                 }
@@ -4963,7 +4963,7 @@ namespace GalmeVik.Imaging
         {
             try
             {
-                MireTo.DebugMessage("Splitting image pages", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Splitting image pages", MessageSeverity.InfoDetail);
 
                 DocumentBatch new_document_pages = new DocumentBatch();
                 DocumentUtil.SynchronisePagesWithTiff(ref document_batch, source_file);
@@ -4980,7 +4980,7 @@ namespace GalmeVik.Imaging
                     }
                     else
                     {
-                        MireTo.DebugMessage($"The split percentage for row {(row_index + 1)} will take the total over 99% and thus will be ignored to leave room for the final row", MessageSeverity.Error);
+                        MireTo.DebugMessage($"The split percentage for row {(row_index + 1)} will take the total over 99% and thus will be ignored to leave room for the final row", MessageSeverity.ErrorSevere);
                     }
                 }
 
@@ -4995,21 +4995,21 @@ namespace GalmeVik.Imaging
                     }
                     else
                     {
-                        MireTo.DebugMessage($"The split percentage for column {(column_index + 1)} will take the total over 99% and thus will be ignored to leave room for the final column", MessageSeverity.Error);
+                        MireTo.DebugMessage($"The split percentage for column {(column_index + 1)} will take the total over 99% and thus will be ignored to leave room for the final column", MessageSeverity.ErrorSevere);
                     }
                 }
 
                 int total_splits = (row_percentages.Count + 1) * (column_percentages.Count + 1);
                 if (total_splits == 1)
                 {
-                    MireTo.DebugMessage("No splitting is required as there is only 1 split region defined", MessageSeverity.Warning);
+                    MireTo.DebugMessage("No splitting is required as there is only 1 split region defined", MessageSeverity.WarnNormal);
                 }
 
                 // Start the image control and bring in the image
-                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (ImagXpress image_control = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     int page_count = GetPageCount(source_file, image_control, true);
-                    MireTo.DebugMessage($"Splitting {page_count} pages into {total_splits} regions creating {page_count * total_splits} pages in {(reverse_order ? "reverse" : "forward")} order", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Splitting {page_count} pages into {total_splits} regions creating {page_count * total_splits} pages in {(reverse_order ? "reverse" : "forward")} order", MessageSeverity.InfoDetail);
 
                     for (int page_index = 1; page_index <= page_count; page_index++)
                     {
@@ -5074,7 +5074,7 @@ namespace GalmeVik.Imaging
                                     catch (Exception cmpres_ex)
                                     {
                                         MireTo.DebugError(cmpres_ex);
-                                        MireTo.DebugMessage($"Failed to save region {crop_index + 1} from page {page_index}", MessageSeverity.Error);
+                                        MireTo.DebugMessage($"Failed to save region {crop_index + 1} from page {page_index}", MessageSeverity.ErrorSevere);
                                         return false;
                                     }
                                 }
@@ -5082,7 +5082,7 @@ namespace GalmeVik.Imaging
                             catch (Exception cmpres_ex)
                             {
                                 MireTo.DebugError(cmpres_ex);
-                                MireTo.DebugMessage($"Failed to load region {crop_index + 1} from page {page_index}", MessageSeverity.Error);
+                                MireTo.DebugMessage($"Failed to load region {crop_index + 1} from page {page_index}", MessageSeverity.ErrorSevere);
                                 return false;
                             }
 
@@ -5151,12 +5151,12 @@ namespace GalmeVik.Imaging
                             }
                             else
                             {
-                                MireTo.DebugMessage("A page count not divisible by 4 was passed for a booklet", MessageSeverity.Error);
+                                MireTo.DebugMessage("A page count not divisible by 4 was passed for a booklet", MessageSeverity.ErrorSevere);
                             }
                         }
                         else
                         {
-                            MireTo.DebugMessage("Page count for booklet ordering must be at least 4 and a multiple of 4", MessageSeverity.Error);
+                            MireTo.DebugMessage("Page count for booklet ordering must be at least 4 and a multiple of 4", MessageSeverity.ErrorSevere);
                         }
                         break;
                 }
@@ -5178,7 +5178,7 @@ namespace GalmeVik.Imaging
 
                 DocumentUtil.SynchronisePagesWithTiff(ref document_batch, source_file);
 
-                using (var imagxpress = CreateImagXpressControl(MessageSeverity.LevelLow))
+                using (var imagxpress = CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     int page_count = GetPageCount(source_file, imagxpress, true);
                     start_page = Math.Max(1, start_page);

@@ -32,7 +32,7 @@ namespace GalmeVik.Imaging
                 // initialise imagXpress _imagXpress as required
                 if (_imagXpress == null)
                 {
-                    _imagXpress = ImageUtil.CreateImagXpressControl(PriraTor.Models.MessageSeverity.Debug);
+                    _imagXpress = ImageUtil.CreateImagXpressControl(PriraTor.Models.MessageSeverity.InfoDetail);
                 }
 
                 return _imagXpress;

@@ -243,13 +243,13 @@ namespace GalmeVik.Imaging
                         {
                             _imageProcessor.NegateImage();
                             image_was_modified = true;
-                            MireTo.DebugMessage("Page auto negation was required, negation performed", MessageSeverity.smHighDetail);
+                            MireTo.DebugMessage("Page auto negation was required, negation performed", MessageSeverity.InfoDetail);
                         }
                         else
-                            MireTo.DebugMessage("Page auto negation was not required", MessageSeverity.smHighDetail);
+                            MireTo.DebugMessage("Page auto negation was not required", MessageSeverity.InfoDetail);
                     }
                     else
-                        MireTo.DebugMessage("Skipped page auto negation, not supported on grayscale/colour pages", MessageSeverity.smHighDetail);
+                        MireTo.DebugMessage("Skipped page auto negation, not supported on grayscale/colour pages", MessageSeverity.InfoDetail);
 
                     success = true;
                 }

@@ -79,7 +79,7 @@ namespace GalmeVik.IntegrationServices
             terminate_with_error = false;
             try
             {
-                MireTo.DebugMessage("Starting integration service", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Starting integration service", PriraTor.Models.MessageSeverity.InfoDetail);
             
                 try
                 {
@@ -87,7 +87,7 @@ namespace GalmeVik.IntegrationServices
                     // before any web host or context is created.
                     if (!_context.License.LicensedForIntegrationServices)
                     {
-                        MireTo.LogWarningAndShowUser("PriraTor is not licensed to run Integration Web Services", "", PriraTor.Models.MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser("PriraTor is not licensed to run Integration Web Services", "", PriraTor.Models.MessageSeverity.ErrorSevere);
                         terminate_with_error = true;
                         return;
                     }
@@ -118,7 +118,7 @@ namespace GalmeVik.IntegrationServices
                         // Load must succeed before Configure and Start, or the host never starts.
                         if (!_serviceContext.Load())
                         {
-                            MireTo.LogWarningAndShowUser("Failed to load integration services", "", PriraTor.Models.MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser("Failed to load integration services", "", PriraTor.Models.MessageSeverity.ErrorSevere);
                             terminate_with_error = true;
                             return;
                         }
@@ -154,7 +154,7 @@ namespace GalmeVik.IntegrationServices
                 }
                 finally
                 {
-                    MireTo.DebugMessage("Integration service stopped", PriraTor.Models.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Integration service stopped", PriraTor.Models.MessageSeverity.InfoDetail);
                 }
             }
             catch(Exception ex)
@@ -171,7 +171,7 @@ namespace GalmeVik.IntegrationServices
         /// </summary>
         protected override void OnStop()
         {
-            MireTo.DebugMessage("Stop service requested", PriraTor.Models.MessageSeverity.Debug);
+            MireTo.DebugMessage("Stop service requested", PriraTor.Models.MessageSeverity.InfoDetail);
             ShutdownHost();
             try
             {

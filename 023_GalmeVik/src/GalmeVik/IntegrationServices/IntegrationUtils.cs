@@ -57,7 +57,7 @@ namespace GalmeVik.IntegrationServices
                 {
                     try
                     {
-                        GalmeVik.Common.MireTo.DebugMessage("Loading upload plugin details for '" + plugin.Id + "'", PriraTor.Models.MessageSeverity.Debug);
+                        GalmeVik.Common.MireTo.DebugMessage("Loading upload plugin details for '" + plugin.Id + "'", PriraTor.Models.MessageSeverity.InfoDetail);
                         imports.Add(LoadUploadPluginDetails(plugin));
                     }
                     catch (Exception ex)

@@ -24,7 +24,7 @@ namespace GalmeVik.IntegrationServices
                     case UploadCommands.UploadDocument:
                         return new UploadDocumentCommand(app_context, integration_manager);
                     default:
-                        MireTo.DebugMessage(string.Format("Upload command '{0}' is not supported", command_type), PriraTor.Models.MessageSeverity.Error);
+                        MireTo.DebugMessage(string.Format("Upload command '{0}' is not supported", command_type), PriraTor.Models.MessageSeverity.ErrorSevere);
                         return null;
                 }
             }

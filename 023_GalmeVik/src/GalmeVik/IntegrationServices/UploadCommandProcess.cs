@@ -82,14 +82,14 @@ namespace GalmeVik.IntegrationServices
                     {
                         using (var json_writer = new JsonTextWriter(writer))
                         {
-                            MireTo.DebugMessage("Encrypting password values", PriraTor.Models.MessageSeverity.Debug);
+                            MireTo.DebugMessage("Encrypting password values", PriraTor.Models.MessageSeverity.InfoDetail);
                             // input is replaced by the encrypted copy from EncryptPasswords before
                             // it is serialised.
                             input = input.EncryptPasswords();
 
                             var serializer = new JsonSerializer();
                             serializer.Formatting = Formatting.Indented;
-                            MireTo.DebugMessage("Serialising command input as type '" + typeof(TInput).Name + "'", PriraTor.Models.MessageSeverity.Debug);
+                            MireTo.DebugMessage("Serialising command input as type '" + typeof(TInput).Name + "'", PriraTor.Models.MessageSeverity.InfoDetail);
                             serializer.Serialize(json_writer, input);
                         }
                     }
@@ -105,9 +105,9 @@ namespace GalmeVik.IntegrationServices
                             {
                                 var serializer = new JsonSerializer();
                                 serializer.Formatting = Formatting.Indented;
-                                MireTo.DebugMessage("Deserialising command output as type '" + typeof(TOutput).Name + "'", PriraTor.Models.MessageSeverity.Debug);
+                                MireTo.DebugMessage("Deserialising command output as type '" + typeof(TOutput).Name + "'", PriraTor.Models.MessageSeverity.InfoDetail);
                                 var output = serializer.Deserialize<TOutput>(json_reader);
-                                MireTo.DebugMessage("Decrypting password values", PriraTor.Models.MessageSeverity.Debug);
+                                MireTo.DebugMessage("Decrypting password values", PriraTor.Models.MessageSeverity.InfoDetail);
                                 return output.DecryptPasswords();
                             }
                         }
@@ -133,18 +133,18 @@ namespace GalmeVik.IntegrationServices
             process_info.FileName = System.IO.Path.Combine(GalmeVik.Common.ApplicationInstance.ApplicationPath, "PriraTor.exe");
             process_info.Arguments = "-UploadTask " + command + " -UploadIntegration " + QuoteArgument(integration_id) + " -UploadInputFile " + QuoteArgument(input_file_path) + " -UploadOutputFile " + QuoteArgument(output_file_path) + " -LogFilePath " + QuoteArgument(log_file_path);
 
-            MireTo.DebugMessage("Starting process: " + process_info.FileName + " " + process_info.Arguments, PriraTor.Models.MessageSeverity.Debug);
+            MireTo.DebugMessage("Starting process: " + process_info.FileName + " " + process_info.Arguments, PriraTor.Models.MessageSeverity.InfoDetail);
             var process = Process.Start(process_info);
             if (timeout > 0)
             {
-                MireTo.DebugMessage(string.Format("Waiting for exit (timeout = {0}ms)", timeout), PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Waiting for exit (timeout = {0}ms)", timeout), PriraTor.Models.MessageSeverity.InfoDetail);
                 // When the wait times out, the child is left running, and false here leads to the
                 // TimeoutException.
                 return process.WaitForExit(timeout);
             }
             else
             {
-                MireTo.DebugMessage("Waiting for exit (no timeout)", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Waiting for exit (no timeout)", PriraTor.Models.MessageSeverity.InfoDetail);
                 process.WaitForExit();
                 return true;
             }

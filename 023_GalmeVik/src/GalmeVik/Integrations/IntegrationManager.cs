@@ -12,6 +12,7 @@ using GalmeVik.Controls;
 using GalmeVik.Integrations.Connectors;
 using GalmeVik.Integrations.Plugins;
 using GalmeVik.Integrations.Wrappers;
+using GalmeVik.Plugins;
 using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Integrations
@@ -201,7 +202,7 @@ namespace GalmeVik.Integrations
                 return new ConnectorWrapper(connector, app_context);
             }
             
-            MireTo.DebugMessage($"Integration id '{integration_id}' does not exist", MessageSeverity.Error);
+            MireTo.DebugMessage($"Integration id '{integration_id}' does not exist", MessageSeverity.ErrorSevere);
             // Returns null for an unknown id or one that does not meet the filter; callers must
             // check for it.
             return null;
@@ -526,7 +527,7 @@ namespace GalmeVik.Integrations
             // is empty.
             string local_action_id = action_id ?? "";
 
-            MireTo.DebugMessage($"Getting action provider: Name='{action_id}' Type='{typeof(T).Name}'", MessageSeverity.Info);
+            MireTo.DebugMessage($"Getting action provider: Name='{action_id}' Type='{typeof(T).Name}'", MessageSeverity.InfoNormal);
 
             var action_provider = action_providers.FirstOrDefault(i => string.Equals(i.Id, local_action_id, StringComparison.InvariantCultureIgnoreCase));
             if (action_provider == null)
@@ -539,7 +540,7 @@ namespace GalmeVik.Integrations
                     action_provider = action_providers.FirstOrDefault();
                     if (action_provider != null)
                     {
-                        MireTo.DebugMessage($"Falling back to first action provider '{action_provider.Id}'", MessageSeverity.Info);
+                        MireTo.DebugMessage($"Falling back to first action provider '{action_provider.Id}'", MessageSeverity.InfoNormal);
                         // The id is written back through ref so the caller stores the provider
                         // that was actually chosen.
                         action_id = action_provider.Id;
@@ -549,7 +550,7 @@ namespace GalmeVik.Integrations
                 if (action_provider == null)
                 {
                     //No fallback found -> Action type cannot be validated
-                    MireTo.DebugMessage($"Could not find action provider '{action_id}'", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Could not find action provider '{action_id}'", MessageSeverity.WarnNormal);
                 }
             }
 

@@ -63,7 +63,7 @@ namespace GalmeVik.Jobs
             ButtonsPerPage = settings.ButtonsPerPage;
             if (ButtonsPerPage <= 0 || ButtonsPerPage >= 99)
             {
-                Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: Overriding setting for {nameof(ButtonsPerPage)}: {settings.ButtonsPerPage}", PriraTor.Models.MessageSeverity.Warning);
+                Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: Overriding setting for {nameof(ButtonsPerPage)}: {settings.ButtonsPerPage}", PriraTor.Models.MessageSeverity.WarnNormal);
                 ButtonsPerPage = DEFAULT_BUTTONS_PER_PAGE;
             }
 
@@ -71,7 +71,7 @@ namespace GalmeVik.Jobs
 
             if (ColumnsPerPage <= 0 || ColumnsPerPage >= 10)
             {
-                Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: Overriding setting for {nameof(ColumnsPerPage)}: {settings.ColumnsPerPage}", PriraTor.Models.MessageSeverity.Warning);
+                Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: Overriding setting for {nameof(ColumnsPerPage)}: {settings.ColumnsPerPage}", PriraTor.Models.MessageSeverity.WarnNormal);
                 ColumnsPerPage = DEFAULT_COLUMNS_PER_PAGE;
             }
 
@@ -83,7 +83,7 @@ namespace GalmeVik.Jobs
 
             if (buttons_per_column_exact % 1 != 0)
             {
-                Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: {nameof(ButtonsPerPage)} doesn't evenly divide by {nameof(ColumnsPerPage)}", PriraTor.Models.MessageSeverity.Warning);
+                Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: {nameof(ButtonsPerPage)} doesn't evenly divide by {nameof(ColumnsPerPage)}", PriraTor.Models.MessageSeverity.WarnNormal);
             }
 
             // Job Buttons tab '~ GENERAL ~'
@@ -94,7 +94,7 @@ namespace GalmeVik.Jobs
 
             if (ButtonUpdateSeconds < MIN_UPDATE_SECONDS)
             {
-                Common.MireTo.DebugMessage($"Setting job button update frequency to the minimum {MIN_UPDATE_SECONDS} seconds; it was {ButtonUpdateSeconds}", PriraTor.Models.MessageSeverity.Warning);
+                Common.MireTo.DebugMessage($"Setting job button update frequency to the minimum {MIN_UPDATE_SECONDS} seconds; it was {ButtonUpdateSeconds}", PriraTor.Models.MessageSeverity.WarnNormal);
                 ButtonUpdateSeconds = MIN_UPDATE_SECONDS;
             }
 
@@ -260,7 +260,7 @@ namespace GalmeVik.Jobs
 
         public void Save()
         {
-            Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: Saving settings and button assignments", PriraTor.Models.MessageSeverity.Verbose);
+            Common.MireTo.DebugMessage($"{nameof(JobButtonsManager)}: Saving settings and button assignments", PriraTor.Models.MessageSeverity.InfoDetail);
 
             try
             {
@@ -397,13 +397,13 @@ namespace GalmeVik.Jobs
 
         public JobButtonsAddImageResult AddImageFile(JobButtonsImageFolder image_folder, FileInfo file_to_copy, JobButtonsImageNamingStratergy naming_strategry, out FileInfo new_file)
         {
-            Common.MireTo.DebugMessage("Adding image file '" + file_to_copy.FullName + "'", PriraTor.Models.MessageSeverity.Debug);
+            Common.MireTo.DebugMessage("Adding image file '" + file_to_copy.FullName + "'", PriraTor.Models.MessageSeverity.InfoDetail);
 
             new_file = null;
 
             if (!IsImageFileTypeSupported(file_to_copy))
             {
-                Common.MireTo.DebugMessage("Image file type is not supported", PriraTor.Models.MessageSeverity.Warning);
+                Common.MireTo.DebugMessage("Image file type is not supported", PriraTor.Models.MessageSeverity.WarnNormal);
                 return JobButtonsAddImageResult.UnsupportedType;
             }
 
@@ -414,7 +414,7 @@ namespace GalmeVik.Jobs
                 switch (naming_strategry)
                 {
                     case JobButtonsImageNamingStratergy.Overwrite:
-                        Common.MireTo.DebugMessage("Copying file to '" + new_path + "', Overwite=True", PriraTor.Models.MessageSeverity.Debug);
+                        Common.MireTo.DebugMessage("Copying file to '" + new_path + "', Overwite=True", PriraTor.Models.MessageSeverity.InfoDetail);
                         file_to_copy.CopyTo(new_path, overwrite: true);
                         break;
 
@@ -427,7 +427,7 @@ namespace GalmeVik.Jobs
                             new_path = Common.CommonFunctions.AddNumericSuffix(new_path, "({0})");
                         }
 
-                        Common.MireTo.DebugMessage("Copying file to '" + new_path + "', Overwite=False", PriraTor.Models.MessageSeverity.Debug);
+                        Common.MireTo.DebugMessage("Copying file to '" + new_path + "', Overwite=False", PriraTor.Models.MessageSeverity.InfoDetail);
                         file_to_copy.CopyTo(new_path, overwrite: false);
                         break;
 
@@ -435,11 +435,11 @@ namespace GalmeVik.Jobs
                     default:
                         if (File.Exists(new_path))
                         {
-                            Common.MireTo.DebugMessage("A file with name '" + file_to_copy.Name + "' already exists", PriraTor.Models.MessageSeverity.Warning);
+                            Common.MireTo.DebugMessage("A file with name '" + file_to_copy.Name + "' already exists", PriraTor.Models.MessageSeverity.WarnNormal);
                             return JobButtonsAddImageResult.FileAlreadyExists;
                         }
 
-                        Common.MireTo.DebugMessage("Copying file to '" + new_path + "', Overwite=False", PriraTor.Models.MessageSeverity.Debug);
+                        Common.MireTo.DebugMessage("Copying file to '" + new_path + "', Overwite=False", PriraTor.Models.MessageSeverity.InfoDetail);
                         file_to_copy.CopyTo(new_path, overwrite: false);
                         break;
                 }
@@ -466,12 +466,12 @@ namespace GalmeVik.Jobs
                     {
                         try
                         {
-                            Common.MireTo.DebugMessage("Deleting unused job button image file '" + file.FullName + "'", PriraTor.Models.MessageSeverity.Debug);
+                            Common.MireTo.DebugMessage("Deleting unused job button image file '" + file.FullName + "'", PriraTor.Models.MessageSeverity.InfoDetail);
                             file.Delete();
                         }
                         catch (Exception ex)
                         {
-                            Common.MireTo.DebugMessage("Unable to delete file '" + file.FullName + "' Error: " + ex.Message, PriraTor.Models.MessageSeverity.Error);
+                            Common.MireTo.DebugMessage("Unable to delete file '" + file.FullName + "' Error: " + ex.Message, PriraTor.Models.MessageSeverity.ErrorSevere);
                         }
                     }
                 }

@@ -31,7 +31,7 @@ namespace GalmeVik.Jobs
                 // one. After CloseResources the next access creates a fresh one.
                 if (_imagXpress == null)
                 {
-                    _imagXpress = ImageUtil.CreateImagXpressControl(MessageSeverity.Error);
+                    _imagXpress = ImageUtil.CreateImagXpressControl(MessageSeverity.ErrorSevere);
                 }
 
                 return _imagXpress;

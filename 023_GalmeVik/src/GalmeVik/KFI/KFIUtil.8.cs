@@ -7,6 +7,7 @@ using GalmeVik.Common;
 using GalmeVik.KFI;
 using GalmeVik.Settings;
 using PriraTor.Models;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
@@ -23,7 +24,7 @@ namespace GalmeVik.KFI
         {
             if (field_info.DocumentKfi.Fields[field.Index].NeedsValidation == false)
             {
-                MireTo.DebugMessage(string.Format("Field {0} '{1}' has already been validated", field.Index +1, field.Name), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("Field {0} '{1}' has already been validated", field.Index +1, field.Name), MessageSeverity.InfoDetail);
                 spelling_error_out = false;
                 return true;
             }

@@ -6,6 +6,7 @@ using GalmeVik.Legacy;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using PriraTor.Primitives.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {

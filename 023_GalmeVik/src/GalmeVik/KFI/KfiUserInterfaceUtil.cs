@@ -20,6 +20,7 @@ using System.Media;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GalmeVik.KFI.Controls;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
@@ -216,7 +217,7 @@ namespace GalmeVik.KFI
 
             try
             {
-                MireTo.DebugMessage("Adjusting visibility of automated fields that reference field " + (target_field.Index + 1), MessageSeverity.Debug);
+                MireTo.DebugMessage("Adjusting visibility of automated fields that reference field " + (target_field.Index + 1), MessageSeverity.InfoDetail);
 
                 foreach (var i in target_field.AutomationReferencedBy)
                 {
@@ -277,7 +278,7 @@ namespace GalmeVik.KFI
 
                         if (recognition_result.Confidence < confidence_threshold)
                         {
-                            MireTo.DebugMessage("Field text does not match recognition letters, highlighting all characters", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Field text does not match recognition letters, highlighting all characters", MessageSeverity.InfoDetail);
                             text_box.ApplyCharacterStyle(0, text_box.Text.Length, new CharacterStyle {Highlight = true});
                         }
                     }
@@ -372,7 +373,7 @@ namespace GalmeVik.KFI
                 // are saved. The UID list drops names that no longer resolve to settings.
                 if (kfi_names.Any(kfi_name => string.Equals(kfi_name, job.KfiName, StringComparison.CurrentCultureIgnoreCase)) == false)
                 {
-                    MireTo.DebugMessage("Adding the Job's KFI '" + job.KfiName + "' to the list of a available KFIs as it was missing", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Adding the Job's KFI '" + job.KfiName + "' to the list of a available KFIs as it was missing", MessageSeverity.WarnNormal);
                     kfi_names.Add(job.KfiName);
                     job.AvailableKfiNames = kfi_names;
 
@@ -541,7 +542,7 @@ namespace GalmeVik.KFI
                                 else
                                 {
                                     MireTo.DebugMessage(string.Format("Incrementing field #{0} '{1}' failed as the value '{2}' is not numeric",
-                                        idx + 1, field.Name, fieldInfo.FieldValue(idx)), MessageSeverity.Error);
+                                        idx + 1, field.Name, fieldInfo.FieldValue(idx)), MessageSeverity.ErrorSevere);
                                 }
                             }
                         }
@@ -750,15 +751,15 @@ namespace GalmeVik.KFI
                     {
                         if (position <= kfi_field_panel.GetField(field_index).ListCount && position > 0)
                         {
-                            MireTo.DebugMessage("Selecting list item #" + position, MessageSeverity.TooDetailedForUser);
+                            MireTo.DebugMessage("Selecting list item #" + position, MessageSeverity.InfoDetail);
                             kfi_field_panel.GetField(field_index).ListIndex = position - 1;
                             field_info.AutomaticFieldValue(field_index, field_info.FieldValue(field_index).NonNull()); // toggle index change event so address fields get updated
                             return;
                         }
-                        MireTo.DebugMessage("Unable to select list value at position " + position + ", there are not that many entries in the list", MessageSeverity.TooDetailedForUser);
+                        MireTo.DebugMessage("Unable to select list value at position " + position + ", there are not that many entries in the list", MessageSeverity.InfoDetail);
                         return;
                     }
-                    MireTo.DebugMessage("Unable to select list value at position '" + field.ListDefaultValue + "', should be like #1, #2 or #3", MessageSeverity.TooDetailedForUser);
+                    MireTo.DebugMessage("Unable to select list value at position '" + field.ListDefaultValue + "', should be like #1, #2 or #3", MessageSeverity.InfoDetail);
                     return;
                 }
 
@@ -766,14 +767,14 @@ namespace GalmeVik.KFI
                 // set, and in that case nothing is selected.
                 if (!string.IsNullOrEmpty(list_default))
                 {
-                    MireTo.DebugMessage("Selecting list item '" + list_default + "'", MessageSeverity.TooDetailedForUser);
+                    MireTo.DebugMessage("Selecting list item '" + list_default + "'", MessageSeverity.InfoDetail);
                     if (kfi_field_panel.GetField(field_index).SelectExisting(list_default))
                     {
                         field_info.AutomaticFieldValue(field_index, field_info.FieldValue(field_index).NonNull()); // toggle index change event so address fields get updated
                     }
                     else
                     {
-                        MireTo.DebugMessage("Could not find item in list", MessageSeverity.TooDetailedForUser);
+                        MireTo.DebugMessage("Could not find item in list", MessageSeverity.InfoDetail);
                     }
                 }
             }
@@ -1014,7 +1015,7 @@ namespace GalmeVik.KFI
             {
                 if (kfi_field_panel.GetField(field.Index).ListCount == 0)
                 {
-                    MireTo.DebugMessage("Zero rows returned by Plugin query", MessageSeverity.TooDetailedForUser);
+                    MireTo.DebugMessage("Zero rows returned by Plugin query", MessageSeverity.InfoDetail);
 
                     // Accept an empty result if the 'Replace this' is E_M_P_T_Y
 
@@ -1042,12 +1043,12 @@ namespace GalmeVik.KFI
                     context.DocumentKfi.Fields[field.Index].ValidationError = false;
                 }
 
-                MireTo.DebugMessage("retained value " + field.RetainedValue, MessageSeverity.TooDetailedForUser);
+                MireTo.DebugMessage("retained value " + field.RetainedValue, MessageSeverity.InfoDetail);
 
                 if (!string.IsNullOrEmpty(field.RetainedValue))
                 {
                     if (kfi_field_panel.GetField(field.Index).SelectItem(field.RetainedValue, field_info.FieldValue(field.Index).NonNull(), kfi_field_panel.GetField(field.Index).ListIndex))
-                        MireTo.DebugMessage("reusing retained value " + field.RetainedValue, MessageSeverity.TooDetailedForUser);
+                        MireTo.DebugMessage("reusing retained value " + field.RetainedValue, MessageSeverity.InfoDetail);
 
                     // The field value is re-stored internally after selection, so the stored value
                     // matches the control.
@@ -1078,7 +1079,7 @@ namespace GalmeVik.KFI
                         // otherwise overwrite it. It is restored below.
                         retained_value = field_info.FieldValue(field.Index);
 
-                        MireTo.DebugMessage("Performing ODBC lookup using placeholder field value(s)", MessageSeverity.TooDetailedForUser);
+                        MireTo.DebugMessage("Performing ODBC lookup using placeholder field value(s)", MessageSeverity.InfoDetail);
 
                         KfiUtil.ExecuteReusableOdbcQuery(kfi, field, out field_list, field_info, context.SessionKfis, replace_settings, context);
 
@@ -1089,7 +1090,7 @@ namespace GalmeVik.KFI
                     }
                     else if (field.RebuildOdbcLookupList == OdbcLookupTypes.FieldImageRetrieval)
                     {
-                        MireTo.DebugMessage("Performing ODBC lookup for an image using placeholder field value(s)", MessageSeverity.TooDetailedForUser);
+                        MireTo.DebugMessage("Performing ODBC lookup for an image using placeholder field value(s)", MessageSeverity.InfoDetail);
 
                         // Create a temporary file name (we're going to delete it right away)
                         var output_file_path = field.OdbcImageRetrievalOption == OdbcImageReturnTypes.DisplayInSecondaryViewer
@@ -1110,13 +1111,13 @@ namespace GalmeVik.KFI
                             }
                         }
 
-                        MireTo.DebugMessage("Filling combobox with query results", MessageSeverity.TooDetailedForUser);
+                        MireTo.DebugMessage("Filling combobox with query results", MessageSeverity.InfoDetail);
 
                         kfi_field_panel.GetField(field.Index).AddRange(field_list, select_first: true, always_trigger_on_select: false);
 
                         if (kfi_field_panel.GetField(field.Index).ListCount == 0)
                         {
-                            MireTo.DebugMessage("Zero rows returned by ODBC query", MessageSeverity.TooDetailedForUser);
+                            MireTo.DebugMessage("Zero rows returned by ODBC query", MessageSeverity.InfoDetail);
                             context.DocumentKfi.Fields[field.Index].ValidationError = true;
                         }
                         else
@@ -1243,7 +1244,7 @@ namespace GalmeVik.KFI
         {
             try
             {
-                MireTo.DebugMessage("Clearing all field values", MessageSeverity.TooDetailedForUser);
+                MireTo.DebugMessage("Clearing all field values", MessageSeverity.InfoDetail);
 
                 for (var i = 0; i < field_panel.FieldCount; i++)
                 {
@@ -1290,7 +1291,7 @@ namespace GalmeVik.KFI
                     return context.LastKfiOutputFileName;
                 }
 
-                MireTo.LogWarningAndShowUser("Please enter a valid batch name", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("Please enter a valid batch name", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
             }
         }
 
@@ -1315,7 +1316,7 @@ namespace GalmeVik.KFI
 
                 if (force_list_layout_mode)
                 {
-                    MireTo.DebugMessage("KFI frame layout = Summary", MessageSeverity.TooDetailedForUser);
+                    MireTo.DebugMessage("KFI frame layout = Summary", MessageSeverity.InfoDetail);
                 }
                 else
                 {
@@ -1323,13 +1324,13 @@ namespace GalmeVik.KFI
                     {
                         case KfiProcessingModes.Wizard:
 
-                            MireTo.DebugMessage("KFI frame layout = Wizard", MessageSeverity.TooDetailedForUser);
+                            MireTo.DebugMessage("KFI frame layout = Wizard", MessageSeverity.InfoDetail);
                             kfi_layout_mode = KfiProcessingModes.Wizard;
                             break;
 
                         case KfiProcessingModes.List:
 
-                            MireTo.DebugMessage("KFI frame layout = List", MessageSeverity.TooDetailedForUser);
+                            MireTo.DebugMessage("KFI frame layout = List", MessageSeverity.InfoDetail);
                             break;
                     }
                 }
@@ -1388,7 +1389,7 @@ namespace GalmeVik.KFI
 
                     if (field.AutoDropDown)
                     {
-                        MireTo.DebugMessage($"Checking if field #{field_index + 1} drop down should be shown", MessageSeverity.TooDetailedForUser);
+                        MireTo.DebugMessage($"Checking if field #{field_index + 1} drop down should be shown", MessageSeverity.InfoDetail);
 
                         // The drop-down opens only for an empty field with a real choice of items
                         // that cannot be skipped.
@@ -1398,7 +1399,7 @@ namespace GalmeVik.KFI
                             && !KfiUtil.CanIgnoreField(kfi, field, new FieldValueProvider(field_info), replace_settings, main_viewer.DocumentInterface.CurrentDocumentInputPageCount, false)
                             )
                         {
-                            MireTo.DebugMessage($"Starting AutoDropDown timer for field #{field_index + 1}", MessageSeverity.TooDetailedForUser);
+                            MireTo.DebugMessage($"Starting AutoDropDown timer for field #{field_index + 1}", MessageSeverity.InfoDetail);
                             main_viewer.AutoDropDownTimerEnabled = true;
                         }
                     }

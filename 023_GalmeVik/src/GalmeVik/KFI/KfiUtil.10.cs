@@ -148,7 +148,7 @@ namespace GalmeVik.KFI
                 {
                     //User Cancelled
                     case IntegrationActionResult.UserCancelled:
-                        MireTo.DebugMessage("User cancelled", MessageSeverity.Information);
+                        MireTo.DebugMessage("User cancelled", MessageSeverity.InfoNormal);
                         break;
 
                     //User Accepted
@@ -187,7 +187,7 @@ namespace GalmeVik.KFI
                                 {
                                     if (!string.IsNullOrEmpty(current_user_value))
                                     {
-                                        MireTo.DebugMessage("Restoring previous selection: " + current_user_value, MessageSeverity.Information);
+                                        MireTo.DebugMessage("Restoring previous selection: " + current_user_value, MessageSeverity.InfoNormal);
                                         kfi_panel.SelectExisting(current_user_value, true);
                                     }
                                     else
@@ -216,7 +216,7 @@ namespace GalmeVik.KFI
                                     //Auto select previous value - but in reverse order to KFI screen fields)
                                     if (!string.IsNullOrEmpty(current_user_value))
                                     {
-                                        MireTo.DebugMessage("Restoring previous selection: " + current_user_value, MessageSeverity.Information);
+                                        MireTo.DebugMessage("Restoring previous selection: " + current_user_value, MessageSeverity.InfoNormal);
                                         // The match ignores case. A previous value that is no
                                         // longer in the list leaves the field unselected.
                                         var indexValue = list_items.FindIndex(value => string.Equals(value, current_user_value, StringComparison.CurrentCultureIgnoreCase));
@@ -251,7 +251,7 @@ namespace GalmeVik.KFI
                         // screen errors are shown to the user.
                         if (is_routing)
                         {
-                            MireTo.DebugMessage(error_message, MessageSeverity.Error);
+                            MireTo.DebugMessage(error_message, MessageSeverity.ErrorSevere);
                         }
                         else
                         {
@@ -259,7 +259,7 @@ namespace GalmeVik.KFI
                             MireTo.LogWarningAndShowUser(
                                 error_message,
                                 "Browse " + integration_name + " Failed",
-                                MessageSeverity.Error
+                                MessageSeverity.ErrorSevere
                             );
                         }
 
@@ -403,7 +403,7 @@ namespace GalmeVik.KFI
                     break;
                     //This will be depreciated - use the Static Text extraction type
                     case -4:
-                        MireTo.DebugMessage("String Extraction AAA.BBB.CCC.DDD is no longer supported and has been replaced with alternate extraction options", MessageSeverity.Error);
+                        MireTo.DebugMessage("String Extraction AAA.BBB.CCC.DDD is no longer supported and has been replaced with alternate extraction options", MessageSeverity.ErrorSevere);
                         value = "";
                         break;
                     //Forground Window
@@ -711,7 +711,7 @@ namespace GalmeVik.KFI
                     #region Limit Value By Regular Expression
                     if (!String.IsNullOrEmpty(field.LimitExtractValueRegex))
                     {
-                        MireTo.DebugMessage("Find regex match in extracted value", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Find regex match in extracted value", MessageSeverity.InfoDetail);
                         value = RegexUtil.GetRegexMatch(value, field.LimitExtractValueRegex, true);
                     }
                     #endregion
@@ -772,7 +772,7 @@ namespace GalmeVik.KFI
                 // place.
                 if(document_kfi != null)
                 {
-                    MireTo.DebugMessage("Disposing DocumentKfiInfo", MessageSeverity.Information);
+                    MireTo.DebugMessage("Disposing DocumentKfiInfo", MessageSeverity.InfoNormal);
                     document_kfi.Dispose();
                     document_kfi = null;
                 }

@@ -19,6 +19,7 @@ using GalmeVik.Imaging;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using GalmeVik.Settings;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
@@ -89,7 +90,7 @@ namespace GalmeVik.KFI
             {
                 var word_array = field_processing_info.DiscoveryBrowseWords.NonNull();
 
-                MireTo.DebugMessage(String.Format("OCR word list count = {0}", word_array.Count()), MessageSeverity.Debug);
+                MireTo.DebugMessage(String.Format("OCR word list count = {0}", word_array.Count()), MessageSeverity.InfoDetail);
 
                 if (word_array.Any())
                 {
@@ -221,7 +222,7 @@ namespace GalmeVik.KFI
                                 {
                                     string field_value = context.DocumentKfi.Fields[field.Index].FieldValue;
 
-                                    MireTo.DebugMessage("Markup value before replace placeholders = " + field_value, MessageSeverity.Pii);
+                                    MireTo.DebugMessage("Markup value before replace placeholders = " + field_value, MessageSeverity.InfoDetail);
 
                                     // The page number in placeholders counts from the start of
                                     // this document, not the file: file page 7 in a document that
@@ -229,7 +230,7 @@ namespace GalmeVik.KFI
                                     replace_settings.PageNumber = page_number - first_document_page + 1;
                                     field_value = ReplacePlaceholders(field_value, replace_settings);
 
-                                    MireTo.DebugMessage("Markup value after replace placeholders = " + field_value, MessageSeverity.Pii);
+                                    MireTo.DebugMessage("Markup value after replace placeholders = " + field_value, MessageSeverity.InfoDetail);
 
                                     Color font_colour = MarkupUtil.FontColourFromName(field.MarkupColour);
                                     MarkupUtil.AddTextAnnotation(imageXView1.Image, notate_layer, field_value, field.MarkupJustification,
@@ -348,7 +349,7 @@ namespace GalmeVik.KFI
                     if (available_kfi_names.Contains(kfi_name, StringComparer.CurrentCultureIgnoreCase)
                         && context.Settings.UserSettings.Kfis.ContainsName(kfi_name))
                     {
-                        MireTo.DebugMessage("Using Barcode to switch KFI to " + kfi_name, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using Barcode to switch KFI to " + kfi_name, MessageSeverity.InfoDetail);
                         return kfi_name;
                     }
 
@@ -357,13 +358,13 @@ namespace GalmeVik.KFI
                     if (document_is_loaded)
                     {
                         MireTo.LogWarningAndShowUser("The KFI '" + kfi_name + "' referred to by the barcode value is not available or no longer exists. Unable " +
-                            "to switch to that KFI. Reusing the job's KFI selection '" + job.KfiName + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+                            "to switch to that KFI. Reusing the job's KFI selection '" + job.KfiName + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                     }
                 }
                 else if (document_is_loaded)
                 {
                     MireTo.LogWarningAndShowUser("Failed to use barcode to switch KFI because no barcode value was read. Reusing the job's KFI selection '" + job.KfiName + "'",
-                        ApplicationInstance.ApplicationInstanceName, MessageSeverity.Information);
+                        ApplicationInstance.ApplicationInstanceName, MessageSeverity.InfoNormal);
                 }
             }
             catch (Exception ex)
@@ -381,7 +382,7 @@ namespace GalmeVik.KFI
             if (job.ResetDefaultKfiWhen != ResetDefaultKfiEvents.Never && !String.IsNullOrEmpty(job.DefaultKfiUid) && (!String.Equals(job.DefaultKfiName, job.KfiName, StringComparison.CurrentCultureIgnoreCase)
                 || !String.Equals(job.DefaultKfiUid, job.KfiUid, StringComparison.CurrentCultureIgnoreCase)))
             {
-                MireTo.DebugMessage("Resetting the KFI for job '" + job.Name + "' from '" + job.KfiName + "' to the default of '" + job.DefaultKfiName + "'", MessageSeverity.Debug);
+                MireTo.DebugMessage("Resetting the KFI for job '" + job.Name + "' from '" + job.KfiName + "' to the default of '" + job.DefaultKfiName + "'", MessageSeverity.InfoDetail);
 
                 job.KfiName = job.DefaultKfiName;
                 job.KfiUid = job.DefaultKfiUid;

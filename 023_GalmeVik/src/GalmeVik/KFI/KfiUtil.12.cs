@@ -40,7 +40,7 @@ namespace GalmeVik.KFI
                         continue;
                     }
 
-                    MireTo.DebugMessage(string.Format("Processing Field {0}", startIndex + 1), MessageSeverity.Verbose);
+                    MireTo.DebugMessage(string.Format("Processing Field {0}", startIndex + 1), MessageSeverity.InfoDetail);
 
                     // startIndex is passed both by value, as the field to process, and by ref, as
                     // the next field to go to. ProcessField overwrites the ref copy, and a value
@@ -224,7 +224,7 @@ namespace GalmeVik.KFI
                 // without touching the browse button or the flags.
                 if (context.Globals.IsBrowsingFieldValue)
                 {
-                    MireTo.DebugMessage("BrowseForFieldValue: Field browsing is locked", MessageSeverity.Warning);
+                    MireTo.DebugMessage("BrowseForFieldValue: Field browsing is locked", MessageSeverity.WarnNormal);
                     return;
                 }
 
@@ -247,7 +247,7 @@ namespace GalmeVik.KFI
                     // value.
                     if (field.DbSearch.AllowMultiSelect && !string.IsNullOrWhiteSpace(field_info.FieldValue(field_index)))
                     {
-                        result = MireTo.LoggedMessageBox("The current KFI Field's value will be lost if you search for another value. Do you want to continue?", "Overwrite Existing Field Value", owner, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageSeverity.Warning);
+                        result = MireTo.LoggedMessageBox("The current KFI Field's value will be lost if you search for another value. Do you want to continue?", "Overwrite Existing Field Value", owner, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageSeverity.WarnNormal);
                     }
 
                     if (result == DialogResult.OK)
@@ -342,7 +342,7 @@ namespace GalmeVik.KFI
                     }
                     else if (processing_fields == false)
                     {
-                        if (MireTo.LoggedMessageBox("Do you want to restart the Discovery process on this field?", ApplicationInstance.ApplicationName, owner, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageSeverity.Verbose) == DialogResult.Yes)
+                        if (MireTo.LoggedMessageBox("Do you want to restart the Discovery process on this field?", ApplicationInstance.ApplicationName, owner, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageSeverity.InfoDetail) == DialogResult.Yes)
                         {
                             main_viewer?.DeleteZoneElement();
                             field_info.ClearFieldValue(field_index);
@@ -481,7 +481,7 @@ namespace GalmeVik.KFI
 
                     if (context.Globals.LockKfiProcessing)
                     {
-                        MireTo.DebugMessage("Ignoring " + action_text + " document button press while KFI processing is locked", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Ignoring " + action_text + " document button press while KFI processing is locked", MessageSeverity.WarnNormal);
                         return;
                     }
 
@@ -561,7 +561,7 @@ namespace GalmeVik.KFI
                     }
                     // Only a delete asks for confirmation, and the second condition is evaluated
                     // only for a delete.
-                    if (user_action == KfiActions.RedirectToJob || MireTo.LoggedMessageBox("Are you sure you really want to delete this image?", ApplicationInstance.ApplicationName, owner, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageSeverity.Verbose) == DialogResult.Yes)
+                    if (user_action == KfiActions.RedirectToJob || MireTo.LoggedMessageBox("Are you sure you really want to delete this image?", ApplicationInstance.ApplicationName, owner, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageSeverity.InfoDetail) == DialogResult.Yes)
                     {
                         RedirectOrDeleteDocument(user_action, DocumentRedirectTriggers.UserInitiated, job, kfi, context, main_viewer, field_info, field_panel, ocr_util, progress_manager, owner);
                     }

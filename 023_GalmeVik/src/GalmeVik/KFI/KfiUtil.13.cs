@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using GalmeVik.Recognition;
 using PriraTor.Primitives.Constants;
 using PriraTor.Primitives.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
@@ -53,14 +54,14 @@ namespace GalmeVik.KFI
                             context.Lookups.IgnoreRefreshPeriod = 0;
                             using (Lookup_Form lookup_form = new Lookup_Form())
                             {
-                                MireTo.DebugMessage("Showing Lookups Form", MessageSeverity.Verbose);
+                                MireTo.DebugMessage("Showing Lookups Form", MessageSeverity.InfoDetail);
                                 try
                                 {
                                     lookup_form.ShowDialog(context, owner);
                                 }
                                 finally
                                 {
-                                    MireTo.DebugMessage("Lookups Form Closed", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage("Lookups Form Closed", MessageSeverity.InfoDetail);
                                 }
                             }
 						    context.Lookups.IgnoreRefreshPeriod = ignore_refresh_period;
@@ -94,7 +95,7 @@ namespace GalmeVik.KFI
         internal static void ShowInvalidLookupsMessage(IEnumerable<string> invalid_lookup_paths)
         {
             MireTo.LogWarningAndShowUser("The following lookup files are invalid (they have possibly been manually modified/created) and will not be available for editing or searching in PriraTor: \n\n" +
-                                       string.Join("\n", invalid_lookup_paths) + "\n\nEither manually repair the listed files or move/delete them out of the lookups folder to remove this warning.", "Invalid Lookups", MessageSeverity.Warning);
+                                       string.Join("\n", invalid_lookup_paths) + "\n\nEither manually repair the listed files or move/delete them out of the lookups folder to remove this warning.", "Invalid Lookups", MessageSeverity.WarnNormal);
         }
 
 		/// <summary>
@@ -137,7 +138,7 @@ namespace GalmeVik.KFI
                             case KfiForms.Admin:
                                 using (KFI_Form kfi_form = new KFI_Form())
                                 {
-                                    MireTo.DebugMessage("Showing KFI Form", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage("Showing KFI Form", MessageSeverity.InfoDetail);
                                     try
                                     {
                                         // When a document is loaded, the admin form is opened with
@@ -147,7 +148,7 @@ namespace GalmeVik.KFI
                                     }
                                     finally
                                     {
-                                        MireTo.DebugMessage("KFI Form Closed", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("KFI Form Closed", MessageSeverity.InfoDetail);
                                     }
                                 }
                                 break;
@@ -157,7 +158,7 @@ namespace GalmeVik.KFI
                                     string errorMsg = "";
                                     bool fields_updated = false;
                                     var replace_settings = GetJobReplaceSettings(context, job, current_kfi, JobUtil.CurrentDocumentOutputPageCount(job, main_viewer_document));
-                                    MireTo.DebugMessage("Showing KFI Field Form", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage("Showing KFI Field Form", MessageSeverity.InfoDetail);
                                     try
                                     {
                                         kfi_field_form.ShowDialog(
@@ -168,13 +169,13 @@ namespace GalmeVik.KFI
                                     }
                                     finally
                                     {
-                                        MireTo.DebugMessage("KFI Field Form closed", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("KFI Field Form closed", MessageSeverity.InfoDetail);
                                     }
                                     // Settings are saved only when the field form reports a change
                                     // through the ref flag.
                                     if (fields_updated)
                                     {
-                                        MireTo.DebugMessage("Saving KFI changes", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("Saving KFI changes", MessageSeverity.InfoDetail);
                                         SettingsUtil.SerialiseAndSaveAppSettings(context);
                                     }
                                 }
@@ -183,7 +184,7 @@ namespace GalmeVik.KFI
                                 using (Discover_Form discover_form = new Discover_Form())
                                 {
                                     var replace_settings = GetJobReplaceSettings(context, job, current_kfi, JobUtil.CurrentDocumentOutputPageCount(job, main_viewer_document));
-                                    MireTo.DebugMessage("Showing Discover Form", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage("Showing Discover Form", MessageSeverity.InfoDetail);
                                     // The discovery dialog edits a deep clone, so cancelling
                                     // leaves the live field untouched. The clone replaces the
                                     // original only on DialogResult.OK.
@@ -198,7 +199,7 @@ namespace GalmeVik.KFI
                                     }
                                     finally
                                     {
-                                        MireTo.DebugMessage("Discover Form Closed", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("Discover Form Closed", MessageSeverity.InfoDetail);
                                     }
                                 }
                                 break;
@@ -215,7 +216,7 @@ namespace GalmeVik.KFI
 							} 
 							else if (context.DocumentKfi.Fields.Count != current_kfi.Fields.Count) 
 							{
-                                MireTo.DebugMessage($"Refreshing KFI processing info - as field count of {context.DocumentKfi.Fields.Count} does not match the expected count of {current_kfi.Fields.Count}", MessageSeverity.Informational);
+                                MireTo.DebugMessage($"Refreshing KFI processing info - as field count of {context.DocumentKfi.Fields.Count} does not match the expected count of {current_kfi.Fields.Count}", MessageSeverity.InfoNormal);
 								context.DocumentKfi.Refresh(current_kfi, context);
 							}
 						}

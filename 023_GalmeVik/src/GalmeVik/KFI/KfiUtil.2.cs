@@ -23,6 +23,8 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
+    using Upload = PriraTor.Models.Upload;
+    using OutputDocument = GalmeVik.ProcessingInfo.OutputDocument;
     internal static partial class KfiUtil
     {
         /// <summary>
@@ -83,7 +85,7 @@ namespace GalmeVik.KFI
                 // if it's correcting position && didn't fail, update edit parameters
                 if (update_zone_anchors && (EnumMethods.IsEqual(field_settings.RecognitionType, RecognitionTypes.Zone) || EnumMethods.IsEqual(field_settings.RecognitionType, RecognitionTypes.Ocr)))
                 {
-                    MireTo.DebugMessage("Updating zone anchors on field", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Updating zone anchors on field", MessageSeverity.InfoDetail);
                     // The anchor is absolute: the search area origin plus the match offset inside
                     // it. For example, search area left 100 and match left 12 give ZoneAnchorLeft
                     // 112.
@@ -693,7 +695,7 @@ namespace GalmeVik.KFI
 
                         if (string.IsNullOrWhiteSpace(output_file_path))
                         {
-                            MireTo.DebugMessage($"No target path provided for index file {i}", MessageSeverity.Error);
+                            MireTo.DebugMessage($"No target path provided for index file {i}", MessageSeverity.ErrorSevere);
                             return false;
                         }
 

@@ -18,6 +18,7 @@ using PriraTor.LineItems;
 
 namespace GalmeVik.KFI
 {
+	using Upload = PriraTor.Models.Upload;
 	internal static partial class KfiUtil
 	{
 		private static Boolean OutputCsvIndexFile(Kfi kfi, KfiIndexFile index_file, String target_path, ReplacePlaceholderSettings replace_settings, DocumentKfi document_kfi)
@@ -73,18 +74,18 @@ namespace GalmeVik.KFI
 							}
 							else
 							{
-								MireTo.DebugMessage($"Unable to output data for the line items field #{line_items_field.Index + 1} '{line_items_field.Name}' for the KFI '{kfi.Name}' as the grid data failed to load", MessageSeverity.Warning);
+								MireTo.DebugMessage($"Unable to output data for the line items field #{line_items_field.Index + 1} '{line_items_field.Name}' for the KFI '{kfi.Name}' as the grid data failed to load", MessageSeverity.WarnNormal);
 							}
 						}
 						else
 						{
-							MireTo.DebugMessage($"Skipping output data for the empty line items field #{line_items_field.Index + 1} '{line_items_field.Name}' for the KFI '{kfi.Name}'", MessageSeverity.Diagnostic);
+							MireTo.DebugMessage($"Skipping output data for the empty line items field #{line_items_field.Index + 1} '{line_items_field.Name}' for the KFI '{kfi.Name}'", MessageSeverity.InfoDetail);
 						}
 					}
 					else
 					{
 						var grid_field_count = kfi.Fields.Cast<KfiField>().Count(f => f.IsGrid);
-						MireTo.DebugMessage($"Unable to output data for the {CommonFunctions.AddNumberSuffix(index_file.CsvLineItemsItem + 1)} line items field for the KFI '{kfi.Name}' as there are {grid_field_count} grid fields configured", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Unable to output data for the {CommonFunctions.AddNumberSuffix(index_file.CsvLineItemsItem + 1)} line items field for the KFI '{kfi.Name}' as there are {grid_field_count} grid fields configured", MessageSeverity.WarnNormal);
 					}
 				}
 
@@ -319,7 +320,7 @@ namespace GalmeVik.KFI
 			{
 				var format_type = index_file.UseCustomFormat ? "Custom XML" : "Default XML";
 				var index_file_number = kfi.IndexFiles.IndexOf(index_file);
-				MireTo.DebugMessage($"Outputting {format_type.ToLower()} for index file {index_file_number + 1} '{target_path}'", MessageSeverity.Diagnostic);
+				MireTo.DebugMessage($"Outputting {format_type.ToLower()} for index file {index_file_number + 1} '{target_path}'", MessageSeverity.InfoDetail);
 
 				CustomXmlNode data_node;
 				if (index_file.UseCustomFormat)
@@ -328,7 +329,7 @@ namespace GalmeVik.KFI
 					var format = index_file.XmlFormat.NonNull().ToArray();
 					if (format.Length == 0)
 					{
-						MireTo.DebugMessage($"Custom XML format has not been setup", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Custom XML format has not been setup", MessageSeverity.WarnNormal);
 						return false;
 					}
 
@@ -336,7 +337,7 @@ namespace GalmeVik.KFI
 
 					if (data_node == null)
 					{
-						MireTo.DebugMessage($"Custom XML format failed to unpack", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Custom XML format failed to unpack", MessageSeverity.WarnNormal);
 						return false;
 					}
 				}
@@ -388,7 +389,7 @@ namespace GalmeVik.KFI
 								AppendTemporaryCustomLineItemsNodes(data_node, matched_document);
 							}
 
-							MireTo.DebugMessage($"Outputting {format_type.ToLower()} for field {f + 1} '{field_settings.Name}'", MessageSeverity.Diagnostic);
+							MireTo.DebugMessage($"Outputting {format_type.ToLower()} for field {f + 1} '{field_settings.Name}'", MessageSeverity.InfoDetail);
 							var line_items_replacer = new GridFieldPlaceholderReplacer();
 							// The load result is not checked here. If loading fails, GridRowCount
 							// decides whether any rows are written.
@@ -406,11 +407,11 @@ namespace GalmeVik.KFI
 							var custom_xml_lines = output_document.XmlOutputFormat.NonNull().ToList().ReplaceNullsWithEmpty().ToList();
 							if (custom_xml_lines.Any())
 							{
-								MireTo.DebugMessage($"Outputting (Output Document) custom xml for field {f + 1} '{field_settings.Name.NonNull()}'", MessageSeverity.Diagnostic);
+								MireTo.DebugMessage($"Outputting (Output Document) custom xml for field {f + 1} '{field_settings.Name.NonNull()}'", MessageSeverity.InfoDetail);
 								var line_items_node = CustomXmlNode.Unpack(custom_xml_lines);
 								if (line_items_node == null)
 								{
-									MireTo.DebugMessage($"(Output Document) Custom XML format failed to unpack", MessageSeverity.Warning);
+									MireTo.DebugMessage($"(Output Document) Custom XML format failed to unpack", MessageSeverity.WarnNormal);
 									// Returns before saving, so a failure to unpack any field's
 									// output format means no XML file is written at all.
 									return false;
@@ -428,7 +429,7 @@ namespace GalmeVik.KFI
 					}
 					else
 					{
-						MireTo.DebugMessage($"Skipping output of XML data for the empty line items field #{f + 1} '{field_settings.Name}' for the KFI '{kfi.Name}'", MessageSeverity.Diagnostic);
+						MireTo.DebugMessage($"Skipping output of XML data for the empty line items field #{f + 1} '{field_settings.Name}' for the KFI '{kfi.Name}'", MessageSeverity.InfoDetail);
 					}
 				}
 
@@ -458,7 +459,7 @@ namespace GalmeVik.KFI
 
 				if (item_node == null)
 				{
-					MireTo.DebugMessage("Line Items (Append) node not found in the custom XML definition for this KFI", MessageSeverity.Error);
+					MireTo.DebugMessage("Line Items (Append) node not found in the custom XML definition for this KFI", MessageSeverity.ErrorSevere);
 					return false;
 				}
 
@@ -548,7 +549,7 @@ namespace GalmeVik.KFI
 			{
 				//Replace the comparison value
 				var comparison_value = ReplacePlaceholders(field_settings.OutputOriginalFileComparisonValue, replace_settings);
-				MireTo.DebugMessage($"Checking if field requires output original file: Condition='{field_settings.OutputOriginalFileCondition}' Comparison='{comparison_value}'", MessageSeverity.Diagnostic);
+				MireTo.DebugMessage($"Checking if field requires output original file: Condition='{field_settings.OutputOriginalFileCondition}' Comparison='{comparison_value}'", MessageSeverity.InfoDetail);
 
 				switch (field_settings.OutputOriginalFileCondition)
 				{
@@ -567,11 +568,11 @@ namespace GalmeVik.KFI
 						break;
 
 					default:
-						MireTo.DebugMessage($"Output original file condition '{field_settings.OutputOriginalFileCondition}' is not supported", MessageSeverity.Error);
+						MireTo.DebugMessage($"Output original file condition '{field_settings.OutputOriginalFileCondition}' is not supported", MessageSeverity.ErrorSevere);
 						output_required = false;
 						break;
 				}
-				MireTo.DebugMessage($"Output original file required = {output_required}", MessageSeverity.Diagnostic);
+				MireTo.DebugMessage($"Output original file required = {output_required}", MessageSeverity.InfoDetail);
 			}
 			else
 			{
@@ -657,7 +658,7 @@ namespace GalmeVik.KFI
 				MireTo.LogWarningAndShowUser(
 					$"The Upload '{upload.Name.NonNull()}' has the following issues:\n{String.Join("\n", errors)}",
 					$"{ApplicationInstance.ApplicationInstanceName} - Invalid Upload Settings",
-					MessageSeverity.Warning);
+					MessageSeverity.WarnNormal);
 				return false;
 			}
 

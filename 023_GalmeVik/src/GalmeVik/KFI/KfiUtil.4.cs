@@ -14,6 +14,7 @@ using PriraTor.Xml;
 using GalmeVik.Common;
 using GalmeVik.Data;
 using GalmeVik.ProcessingInfo;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
@@ -162,7 +163,7 @@ namespace GalmeVik.KFI
                                   : "due to an evaluation exception";
 
                 MireTo.DebugMessage( $"Forcing field #{field.Index + 1} to be hidden {err_msg}",
-                                    MessageSeverity.Verbose );
+                                    MessageSeverity.InfoDetail );
                 // Hiding on failure keeps a field whose condition cannot be worked out away from
                 // the operator.
                 return true;
@@ -219,13 +220,13 @@ namespace GalmeVik.KFI
                         if( (result_page_number >= 1) && (result_page_number <= document_page_count) )
                         {
                             MireTo.DebugMessage( $"Moving zone to page {result_page_number}",
-                                                MessageSeverity.Debug );
+                                                MessageSeverity.InfoDetail );
                             return result_page_number;
                         }
 
                         MireTo.DebugMessage(
                             $"Unable to move zone to page {result_page_number} as it no longer exists in this document",
-                            MessageSeverity.Information );
+                            MessageSeverity.InfoNormal );
                         // A recorded page beyond the end of the document is reported as an error,
                         // yet the configured page is still returned.
                         error_occurred = true;
@@ -263,7 +264,7 @@ namespace GalmeVik.KFI
                     // Positive page numbers are from the start of the document
                     if( (move_to_page >= 1) && (move_to_page <= document_page_count) )
                     {
-                        MireTo.DebugMessage( "Moving zone to page " + move_to_page, MessageSeverity.Debug );
+                        MireTo.DebugMessage( "Moving zone to page " + move_to_page, MessageSeverity.InfoDetail );
                         return move_to_page;
                     }
 
@@ -273,21 +274,21 @@ namespace GalmeVik.KFI
                     {
                         MireTo.DebugMessage(
                             "Unable to move to page " + move_to_page + ", Page does not exist. Zone processing skipped",
-                            MessageSeverity.Debug );
+                            MessageSeverity.InfoDetail );
                     }
                     else if( display_errors )
                     {
                         MireTo.LogWarningAndShowUser( "Unable to move zone to page " + move_to_page +
                                                      " as the page does not exist in this document",
                                                      ApplicationInstance.ApplicationInstanceName,
-                                                     MessageSeverity.Warning );
+                                                     MessageSeverity.WarnNormal );
                     }
                     else
                     {
                         MireTo.DebugMessage(
                             "Unable to move zone to page " + move_to_page +
                             " as the page does not exist in this document",
-                            MessageSeverity.Warning );
+                            MessageSeverity.WarnNormal );
                     }
                 }
             }
@@ -404,7 +405,7 @@ namespace GalmeVik.KFI
                     {
                         MireTo.DebugMessage(
                             "Search page number does not fall into the valid page number range: " + result,
-                            MessageSeverity.Information );
+                            MessageSeverity.InfoNormal );
                         result = document_page_count;
                     }
                 }
@@ -417,7 +418,7 @@ namespace GalmeVik.KFI
                     {
                         MireTo.DebugMessage(
                             "Search page number does not fall into the valid page number range: " + result,
-                            MessageSeverity.Information );
+                            MessageSeverity.InfoNormal );
                         result = 1;
                     }
                 }
@@ -426,11 +427,11 @@ namespace GalmeVik.KFI
             {
                 // Without a valid page count the search stays on the zone's own page.
                 MireTo.DebugMessage( "Unable to calculate search to zone page number, document page count is invalid",
-                                    MessageSeverity.Information );
+                                    MessageSeverity.InfoNormal );
                 result = zone_page_number;
             }
 
-            MireTo.DebugMessage( "Zone search to page number = " + result, MessageSeverity.Debug );
+            MireTo.DebugMessage( "Zone search to page number = " + result, MessageSeverity.InfoDetail );
             return result;
         }
 
@@ -804,7 +805,7 @@ namespace GalmeVik.KFI
                         var index = current_kfi.Fields[field_index].GridOutputDocuments.IndexOf( grid_sheet );
                         MireTo.DebugMessage(
                                            $"Custom XML format has not been setup for Output Document {index + 1} '{grid_sheet.Name}' on Field {field.Index + 1} '{field.Name}'",
-                                           MessageSeverity.Warning );
+                                           MessageSeverity.WarnNormal );
                         return false;
                     }
 
@@ -814,7 +815,7 @@ namespace GalmeVik.KFI
                         var index = current_kfi.Fields[field_index].GridOutputDocuments.IndexOf( grid_sheet );
                         MireTo.DebugMessage(
                                            $"Custom XML format failed to unpack for Output Document {index + 1} '{grid_sheet.Name}' on Field {field.Index + 1} '{field.Name}'",
-                                           MessageSeverity.Warning );
+                                           MessageSeverity.WarnNormal );
                         return false;
                     }
                 }
@@ -930,7 +931,7 @@ namespace GalmeVik.KFI
                             }
                             else
                             {
-                                MireTo.DebugMessage( "Variable Date: '" + field_value + "' is not valid and thus can not be extracted for output", MessageSeverity.Warning );
+                                MireTo.DebugMessage( "Variable Date: '" + field_value + "' is not valid and thus can not be extracted for output", MessageSeverity.WarnNormal );
                                 // An unparseable date becomes an empty string rather than passing
                                 // through unformatted.
                                 field_value = "";
@@ -944,7 +945,7 @@ namespace GalmeVik.KFI
                             }
                             else
                             {
-                                MireTo.DebugMessage( "Date: '" + field_value + "' is not valid and thus can not be extracted for output", MessageSeverity.Warning );
+                                MireTo.DebugMessage( "Date: '" + field_value + "' is not valid and thus can not be extracted for output", MessageSeverity.WarnNormal );
                                 field_value = "";
                             }
                         }

@@ -11,6 +11,7 @@ using PriraTor.IO;
 using GalmeVik.Integrations;
 using GalmeVik.Settings;
 using PriraTor.Primitives.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
@@ -102,7 +103,7 @@ namespace GalmeVik.KFI
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
-                MireTo.DebugMessage("Bad value: '" + value + "'", MessageSeverity.Error);
+                MireTo.DebugMessage("Bad value: '" + value + "'", MessageSeverity.ErrorSevere);
             }
             return value;
 
@@ -143,7 +144,7 @@ namespace GalmeVik.KFI
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
-                MireTo.DebugMessage("Bad value: '" + value + "'", MessageSeverity.Error);
+                MireTo.DebugMessage("Bad value: '" + value + "'", MessageSeverity.ErrorSevere);
             }
             return value;
 
@@ -370,7 +371,7 @@ namespace GalmeVik.KFI
                         // message is logged first so it is not lost.
                         if (!valid && !string.IsNullOrEmpty(field.ValidateCompareFailMessage))
                         {
-                            MireTo.DebugMessage(document_kfi_field.ErrorMessage.NonNull(), MessageSeverity.Error);
+                            MireTo.DebugMessage(document_kfi_field.ErrorMessage.NonNull(), MessageSeverity.ErrorSevere);
                             document_kfi_field.ErrorMessage = ReplacePlaceholders(field.ValidateCompareFailMessage, replace_settings);
                         }
                     }
@@ -398,7 +399,7 @@ namespace GalmeVik.KFI
             DocumentKfiField document_field = context.DocumentKfi.Fields[field.Index];
             if (document_field.SupportsBrowsing == null)
             {
-                MireTo.DebugMessage("Evaluating if field supports browsing", MessageSeverity.Unwanted);
+                MireTo.DebugMessage("Evaluating if field supports browsing", MessageSeverity.InfoDetail);
                 document_field.SupportsBrowsing = FieldSupportsBrowsing(kfi, field, context, replace_settings, is_routing);
             }
             return document_field.SupportsBrowsing.Value;
@@ -643,7 +644,7 @@ namespace GalmeVik.KFI
                         {
                             field_output_value = GetFieldOutputValue(field, document_kfi.Fields[field.Index], replace_settings);
                         }
-                        MireTo.DebugMessage(string.Format("KFI - Output value for field '{0}' #{1} = {2}", field.Name.NonNull(), field.Index + 1, field_output_value.NonNull()), MessageSeverity.Info);
+                        MireTo.DebugMessage(string.Format("KFI - Output value for field '{0}' #{1} = {2}", field.Name.NonNull(), field.Index + 1, field_output_value.NonNull()), MessageSeverity.InfoNormal);
                     }
                 }
             }
@@ -762,7 +763,7 @@ namespace GalmeVik.KFI
                         }
                         else
                         {
-                            MireTo.DebugMessage("Not using blank field #" + (field_index + 1) + " '" + kfi.Fields[field_index].Name.NonNull() + "' as part of the " + file_description + " filename", MessageSeverity.Info);
+                            MireTo.DebugMessage("Not using blank field #" + (field_index + 1) + " '" + kfi.Fields[field_index].Name.NonNull() + "' as part of the " + file_description + " filename", MessageSeverity.InfoNormal);
                         }
                     }
                 }

@@ -279,7 +279,7 @@ namespace GalmeVik.KFI
             }
             else if (!string.IsNullOrEmpty(result.ErrorMessage))
             {
-                MireTo.LogWarningAndShowUser(result.ErrorMessage, ApplicationInstance.ApplicationInstanceName, MessageSeverity.Error);
+                MireTo.LogWarningAndShowUser(result.ErrorMessage, ApplicationInstance.ApplicationInstanceName, MessageSeverity.ErrorSevere);
             }
 
             return result;
@@ -312,7 +312,7 @@ namespace GalmeVik.KFI
                 try
                 {
                     var sql_command_text = lookup_settings.SqlStatement.NonNull().Trim();
-                    MireTo.DebugMessage("SQL Query = " + sql_command_text, MessageSeverity.Info);
+                    MireTo.DebugMessage("SQL Query = " + sql_command_text, MessageSeverity.InfoNormal);
                     // Statements that change data are found only by their leading keywords,
                     // matched without regard to case. Any other statement runs as a query.
                     if (( new[]{ "INSERT INTO", "UPDATE", "DELETE FROM"}).Any(command => sql_command_text.StartsWith(command, StringComparison.InvariantCultureIgnoreCase)))
@@ -345,7 +345,7 @@ namespace GalmeVik.KFI
                                 // a successful change, including tables that were not locked.
                                 foreach (var table_name in affected_tables ?? new string[0])
                                 {
-                                    MireTo.DebugMessage("Saving changes to lookup '" + table_name + "'", MessageSeverity.Info);
+                                    MireTo.DebugMessage("Saving changes to lookup '" + table_name + "'", MessageSeverity.InfoNormal);
                                     context.Lookups.Save(table_name, connection);
                                 }
 
@@ -586,7 +586,7 @@ namespace GalmeVik.KFI
                 var recognition_pages_local = recognition_pages.FirstOrDefault();
                 if (recognition_pages_local == null)
                 {
-                    MireTo.DebugMessage("No recognition pages defined", MessageSeverity.Warning);
+                    MireTo.DebugMessage("No recognition pages defined", MessageSeverity.WarnNormal);
                     // With no pages, recognition reports failure and recognition_result stays
                     // Empty.
                     return false;
@@ -597,11 +597,11 @@ namespace GalmeVik.KFI
                 // caller through ref.
                 if (recognition_options.CalculateZonePosition && recognition_options.RecognitionType != RecognitionTypes.Discovery)
                 {
-                    MireTo.DebugMessage(string.Format("Calculating field zone position: CurrentZone={0}; ApplyTemplatePageOffsets={1}; ApplyRelativeZoneOffsets={2}", zone_rectangle, recognition_options.ApplyTemplatePageOffsets, recognition_options.ApplyRelativeZoneOffsets), MessageSeverity.Debug);
+                    MireTo.DebugMessage(string.Format("Calculating field zone position: CurrentZone={0}; ApplyTemplatePageOffsets={1}; ApplyRelativeZoneOffsets={2}", zone_rectangle, recognition_options.ApplyTemplatePageOffsets, recognition_options.ApplyRelativeZoneOffsets), MessageSeverity.InfoDetail);
                     CalculateFieldZonePosition(kfi_processing_info, kfi, field_settings, field_settings.DiscoveryProfiles.FirstOrDefault(), recognition_pages_local.Path, recognition_pages_local.PageNumber, ref zone_rectangle, recognition_options.ApplyTemplatePageOffsets, recognition_options.ApplyRelativeZoneOffsets, false, false, context);
                 }
 
-                MireTo.DebugMessage(string.Format("Zone rectangle = {0}", zone_rectangle), MessageSeverity.Info);
+                MireTo.DebugMessage(string.Format("Zone rectangle = {0}", zone_rectangle), MessageSeverity.InfoNormal);
 
                 // A recognition type with no case leaves success true and the result Empty.
                 switch (recognition_options.RecognitionType)

@@ -49,7 +49,7 @@ namespace GalmeVik.KFI
                             dkfi_field.ValidationError = true;
                         }
 
-                        MireTo.DebugMessage(dkfi_field.ErrorMessage, MessageSeverity.DIAG);
+                        MireTo.DebugMessage(dkfi_field.ErrorMessage, MessageSeverity.InfoDetail);
 
                         // The configured fail message overrides the built-in text only after the
                         // built-in text has been logged. The log therefore always shows the
@@ -77,7 +77,7 @@ namespace GalmeVik.KFI
             // equals the trimmed user value, because that value is never null after NonNull.
             if (string.Equals(dkfi_field.OdbcValidationQueryResult, user_field_value, StringComparison.CurrentCultureIgnoreCase))
             {
-                MireTo.DebugMessage("ODBC validation lookup was successful", MessageSeverity.DIAG);
+                MireTo.DebugMessage("ODBC validation lookup was successful", MessageSeverity.InfoDetail);
                 dkfi_field.ErrorMessage = "";
                 dkfi_field.IsProcessed = true;
                 return true;
@@ -103,7 +103,7 @@ namespace GalmeVik.KFI
                 dkfi_field.ValidationError = true;
             }
 
-            MireTo.DebugMessage(dkfi_field.ErrorMessage, MessageSeverity.DIAG);
+            MireTo.DebugMessage(dkfi_field.ErrorMessage, MessageSeverity.InfoDetail);
             // Every failed path clears the cache. Only a successful comparison leaves the query
             // and result in place for reuse.
             dkfi_field.OdbcValidationQuery = "";
@@ -256,7 +256,7 @@ namespace GalmeVik.KFI
                 // matter what the hit count is.
                 if (na_count == group.Members.Count)
                 {
-                    MireTo.DebugMessage("Not Applicable has been detected for this group" + group.GetNameOrDefault(group_index, kfi), MessageSeverity.GENERATION);
+                    MireTo.DebugMessage("Not Applicable has been detected for this group" + group.GetNameOrDefault(group_index, kfi), MessageSeverity.InfoDetail);
                     return true;
                 }
 

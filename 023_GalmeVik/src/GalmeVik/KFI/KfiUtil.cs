@@ -44,13 +44,13 @@ namespace GalmeVik.KFI
                         string target_template_full_path = PathUtil.Combine(AppFolderPaths.KfiTemplates(context),
                                                                             target_template_name + Path.GetExtension(path));
                         MireTo.DebugMessage("Copying existing KFI Template Image " + path + " to " + target_template_full_path,
-                                            MessageSeverity.Trace);
+                                            MessageSeverity.InfoDetail);
                         // An existing target image with the same name is overwritten.
                         File.Copy(path, target_template_full_path, true);
                     }
                     else
                     {
-                        MireTo.DebugMessage("KFI Template Image is missing from '" + path + "'", MessageSeverity.Warning);
+                        MireTo.DebugMessage("KFI Template Image is missing from '" + path + "'", MessageSeverity.WarnNormal);
                         return false;
                     }
                 }
@@ -80,7 +80,7 @@ namespace GalmeVik.KFI
                     string source_image_path = Path.Combine(kfi_template_path, source_template_filename);
 
                     MireTo.DebugMessage("Renaming existing KFI Template Image " + source_image_path + " to " +
-                                       target_template_full_path, MessageSeverity.Trace);
+                                       target_template_full_path, MessageSeverity.InfoDetail);
                     FileSystemUtil.MoveFileOver(source_image_path, target_template_full_path);
                 }
                 return true;
@@ -140,7 +140,7 @@ namespace GalmeVik.KFI
                     {
                         Kfi kfi = user_settings.Kfis[kfi_name];
 
-                        MireTo.DebugMessage("Resetting field flags on KFI: " + kfi.Name, MessageSeverity.Trace);
+                        MireTo.DebugMessage("Resetting field flags on KFI: " + kfi.Name, MessageSeverity.InfoDetail);
                         ResetFieldRuntimeFlags(kfi);
                     }
                 }
@@ -372,14 +372,14 @@ namespace GalmeVik.KFI
 
         internal static Rectangle FindPageMarginsUsingOcr(Common.AppContext context, string file_path, int page_number)
         {
-            MireTo.DebugMessage("Starting FindPageMarginsUsingOcr", MessageSeverity.Trace);
+            MireTo.DebugMessage("Starting FindPageMarginsUsingOcr", MessageSeverity.InfoDetail);
 
             Rectangle page_margins;
             using (PointRecognition rego_point_recognition = new PointRecognition(context))
             {
                 rego_point_recognition.FindPageMarginsUsingOcr(file_path, page_number, out page_margins);
             }
-            MireTo.DebugMessage("Finished FindPageMarginsUsingOcr", MessageSeverity.Trace);
+            MireTo.DebugMessage("Finished FindPageMarginsUsingOcr", MessageSeverity.InfoDetail);
             // page_margins is whatever the recognizer returned through its out parameter.
             return page_margins;
         }
@@ -499,14 +499,14 @@ namespace GalmeVik.KFI
             {
                 MireTo.LogWarningAndShowUser(
                     $"Unable to position this field as it's 'Position Relative To Zone' option is set to use the field '{kfi_field.Name}' that has no co-ordinates for this document",
-                    ApplicationInstance.ApplicationName, MessageSeverity.Exception);
+                    ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
             }
             else
             {
                 string recognition_type = RecognitionTypeToName(kfi_field.RecognitionType);
                 MireTo.LogWarningAndShowUser(
                     $"Unable to position this field as it's 'Position Relative To Zone' option is set to use the {recognition_type} field '{kfi_field.Name}' that has failed template {recognition_type} recognition for this document",
-                    ApplicationInstance.ApplicationName, MessageSeverity.Exception);
+                    ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
             }
             return relative_to_offset;
         }
@@ -539,7 +539,7 @@ namespace GalmeVik.KFI
         {
             try
             {
-                MireTo.DebugMessage($"Getting processing info for field #{current_field.Index + 1} '{current_field.Name}'", MessageSeverity.Embarrassing);
+                MireTo.DebugMessage($"Getting processing info for field #{current_field.Index + 1} '{current_field.Name}'", MessageSeverity.InfoDetail);
                 DocumentKfiField field_alignment_info = kfi_processing_info.Fields.GetOrCreate(current_field.Index);
 
                 // A zone already worked out for this document is reused unless the caller forces a
@@ -547,11 +547,11 @@ namespace GalmeVik.KFI
                 if (!field_alignment_info.ZoneRectangle.IsEmpty && !ignore_existing_zone_calculations)
                 {
                     zone_rectangle = field_alignment_info.ZoneRectangle;
-                    MireTo.DebugMessage($"Using existing zone calculations for field #{current_field.Index + 1} '{current_field.Name}'", MessageSeverity.Embarrassing);
+                    MireTo.DebugMessage($"Using existing zone calculations for field #{current_field.Index + 1} '{current_field.Name}'", MessageSeverity.InfoDetail);
                     return true;
                 }
 
-                MireTo.DebugMessage($"Getting alignment info for page: {image_page_number}", MessageSeverity.Embarrassing);
+                MireTo.DebugMessage($"Getting alignment info for page: {image_page_number}", MessageSeverity.InfoDetail);
                 DocumentKfiPage page_alignment_info = kfi_processing_info.Pages.GetOrCreate(image_page_number);
 
                 var current_image_info = ImageUtil.GetImageInfo(image_file_path, image_page_number);
@@ -581,7 +581,7 @@ namespace GalmeVik.KFI
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Getting settings for template page: {current_field.ZonePageNumber}", MessageSeverity.Embarrassing);
+                    MireTo.DebugMessage($"Getting settings for template page: {current_field.ZonePageNumber}", MessageSeverity.InfoDetail);
                     int field_template_page_index = current_field.ZonePageNumber - 1;
                     Kfi template_settings = kfi_settings;
                     KfiTemplatePage template_page_info = template_settings.TemplatePageByNumber(current_field.ZonePageNumber);
@@ -717,7 +717,7 @@ namespace GalmeVik.KFI
                     // searches the whole page instead.
                     if (zone_rectangle.IsEmpty)
                     {
-                        MireTo.DebugMessage("No fixed zone defined for this field - assuming whole page search is required", MessageSeverity.Exception);
+                        MireTo.DebugMessage("No fixed zone defined for this field - assuming whole page search is required", MessageSeverity.ErrorSevere);
                         zone_rectangle = ZoneCoordinates.ExpandToSearchArea(zone_rectangle, DiscoveryAreas.Page, RectangleF.Empty, current_image_info);
                     }
                 }

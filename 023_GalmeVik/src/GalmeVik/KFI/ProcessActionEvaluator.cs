@@ -275,7 +275,7 @@ namespace GalmeVik.KFI
             // itself from the readiness check.
             if (treat_current_field_as == FieldProcessAs.Unprocessed && result.FieldIgnoresIteslf)
             {
-                MireTo.DebugMessage($"Cannot evaluate action #{all_actions.IndexOf(process_action) + 1}, as field ignores itself", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Cannot evaluate action #{all_actions.IndexOf(process_action) + 1}, as field ignores itself", MessageSeverity.InfoDetail);
                 result.EvaluationState = EvaluationState.FailureMissingReference;
                 return result;
             }
@@ -288,7 +288,7 @@ namespace GalmeVik.KFI
             // returns for them.
             if (field_references_excluding_self.Any(field_index => !field_values.IsFieldProcessed(field_index) && !field_values.WasFieldSkipped(field_index)))
             {
-                MireTo.DebugMessage($"Cannot evaluate action #{all_actions.IndexOf(process_action) + 1}, one or more referenced fields are not processed", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Cannot evaluate action #{all_actions.IndexOf(process_action) + 1}, one or more referenced fields are not processed", MessageSeverity.InfoDetail);
                 result.EvaluationState = EvaluationState.FailureMissingReference;
                 return result;
             }
@@ -325,7 +325,7 @@ namespace GalmeVik.KFI
 
             var left_value = GetFieldOrStaticValue(process_action.LeftSourceIndex, process_action.LeftStaticValue, field_values, replace_settings);
 
-            MireTo.DebugMessage($"Evaluating field process action: LeftValue='{left_value}' Condition='{process_action.ComparisonType}' BlankValue='{blank_value}'", MessageSeverity.Audit);
+            MireTo.DebugMessage($"Evaluating field process action: LeftValue='{left_value}' Condition='{process_action.ComparisonType}' BlankValue='{blank_value}'", MessageSeverity.InfoDetail);
 
             switch (process_action.ComparisonType)
             {
@@ -346,7 +346,7 @@ namespace GalmeVik.KFI
 
             var right_value = GetFieldOrStaticValue(process_action.RightSourceIndex, process_action.RightStaticValue, field_values, replace_settings);
 
-            MireTo.DebugMessage($"Evaluating field process action: LeftValue='{left_value}' Condition='{process_action.ComparisonType}' RightValue='{right_value}'", MessageSeverity.Audit);
+            MireTo.DebugMessage($"Evaluating field process action: LeftValue='{left_value}' Condition='{process_action.ComparisonType}' RightValue='{right_value}'", MessageSeverity.InfoDetail);
 
             switch (process_action.ComparisonType)
             {

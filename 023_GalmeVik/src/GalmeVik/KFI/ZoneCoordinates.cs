@@ -8,6 +8,7 @@ using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;
 using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
@@ -156,7 +157,7 @@ namespace GalmeVik.KFI
             // Numbers above the field count are rejected so the index below stays in range.
             if (field.PositionRelativeToZone > kfi.Fields.Count)
             {
-                MireTo.LogWarningAndShowUser("This field's 'Position Relative To Zone' option is set to an invalid setting. Unable to move the zone because of this problem", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("This field's 'Position Relative To Zone' option is set to an invalid setting. Unable to move the zone because of this problem", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                 return zone_rectangle;
             }
 
@@ -183,14 +184,14 @@ namespace GalmeVik.KFI
                 }
                 else
                 {
-                    MireTo.DebugMessage("Bypassing re-positioning zone as zone anchor was not found", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Bypassing re-positioning zone as zone anchor was not found", MessageSeverity.InfoDetail);
                 }
             }
 
             // This only warns. The offset is still calculated and applied afterwards.
             if (reference_field.ZoneBottom == 0)
             {
-                MireTo.LogWarningAndShowUser("This field's 'Position Relative To Zone' option is set to a field that does not have a zone defined. Unable to move the zone because of this problem", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("This field's 'Position Relative To Zone' option is set to a field that does not have a zone defined. Unable to move the zone because of this problem", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
             }
 
             var zone_location_offsets = KfiUtil.CalculateRelativeZoneOffset(kfi_processing_info, kfi, field);
@@ -210,18 +211,18 @@ namespace GalmeVik.KFI
             var template_path = kfi.GetTemplatePath(context);
             if (string.IsNullOrEmpty(template_path))
             {
-                MireTo.DebugMessage("Unable to calculate zone position relative to corner - KFI has no template assigned", MessageSeverity.Warning);
+                MireTo.DebugMessage("Unable to calculate zone position relative to corner - KFI has no template assigned", MessageSeverity.WarnNormal);
                 return zone_rectangle;
             }
 
             if (!File.Exists(template_path))
             {
-                MireTo.DebugMessage("Unable to calculate zone position relative to corner - KFI template file is missing", MessageSeverity.Warning);
+                MireTo.DebugMessage("Unable to calculate zone position relative to corner - KFI template file is missing", MessageSeverity.WarnNormal);
                 return zone_rectangle;
             }
 
             //Template zone coordinates have no corresponding processing info, so just position relative to template corner using constant offsets
-            MireTo.DebugMessage("Calculating zone position relative to corner using current zone template border offsets", MessageSeverity.Detailed);
+            MireTo.DebugMessage("Calculating zone position relative to corner using current zone template border offsets", MessageSeverity.InfoDetail);
 
             // Any incoming position is discarded. The zone is rebuilt from the template
             // coordinates at template size, with no resolution scaling.

@@ -119,11 +119,11 @@ namespace GalmeVik.Logging
                 _targetEnabledMenus.Add(enabledMenu);
 
                 var targetLevelMenu = (ToolStripMenuItem)targetMenu.DropDownItems.Add("&Log Level");
-                AddTargetLevelMenu(targetLevelMenu, "&1 - Errors", MessageSeverity.Error);
-                AddTargetLevelMenu(targetLevelMenu, "&2 - Warnings (Severe)", MessageSeverity.SevereWarning);
-                AddTargetLevelMenu(targetLevelMenu, "&3 - Warnings", MessageSeverity.NormalWarning);
-                AddTargetLevelMenu(targetLevelMenu, "&4 - Information", MessageSeverity.Info);
-                AddTargetLevelMenu(targetLevelMenu, "&5 - Information (Detailed)", MessageSeverity.InfoDetailed);
+                AddTargetLevelMenu(targetLevelMenu, "&1 - Errors", MessageSeverity.ErrorSevere);
+                AddTargetLevelMenu(targetLevelMenu, "&2 - Warnings (Severe)", MessageSeverity.WarnSevere);
+                AddTargetLevelMenu(targetLevelMenu, "&3 - Warnings", MessageSeverity.WarnNormal);
+                AddTargetLevelMenu(targetLevelMenu, "&4 - Information", MessageSeverity.InfoNormal);
+                AddTargetLevelMenu(targetLevelMenu, "&5 - Information (Detailed)", MessageSeverity.InfoDetail);
 
                 var level = MireTo.Instance.GetLoggerSeverity(id);
                 foreach (ToolStripMenuItem i in targetLevelMenu.DropDownItems)
@@ -185,21 +185,21 @@ namespace GalmeVik.Logging
                 var severity = (MessageSeverity)e.Value;
                 switch (severity)
                 {
-                    case MessageSeverity.Debug:
+                    case MessageSeverity.InfoDetail:
                         e.Value = "DEV";
                         e.FormattingApplied = true;
                         break;
-                    case MessageSeverity.Error:
+                    case MessageSeverity.ErrorSevere:
                         e.Value = "ERROR";
                         e.FormattingApplied = true;
                         break;
-                    case MessageSeverity.SevereWarning:
-                    case MessageSeverity.NormalWarning:
+                    case MessageSeverity.WarnSevere:
+                    case MessageSeverity.WarnNormal:
                         e.Value = "WARN";
                         e.FormattingApplied = true;
                         break;
-                    case MessageSeverity.Info:
-                    case MessageSeverity.InfoDetailed:
+                    case MessageSeverity.InfoNormal:
+                    case MessageSeverity.InfoDetail:
                         e.Value = "INFO";
                         e.FormattingApplied = true;
                         break;
@@ -218,22 +218,22 @@ namespace GalmeVik.Logging
                 var severity = (MessageSeverity)Log_DataGridView[_typeColumnIndex, rowIndex].Value;
                 switch (severity)
                 {
-                    case MessageSeverity.Debug:
+                    case MessageSeverity.InfoDetail:
                         Log_DataGridView.Rows[rowIndex].DefaultCellStyle = _devDebugCellStyle;
                         break;
-                    case MessageSeverity.Error:
+                    case MessageSeverity.ErrorSevere:
                         Log_DataGridView.Rows[rowIndex].DefaultCellStyle = _errorSevereCellStyle;
                         break;
-                    case MessageSeverity.SevereWarning:
+                    case MessageSeverity.WarnSevere:
                         Log_DataGridView.Rows[rowIndex].DefaultCellStyle = _warnSevereCellStyle;
                         break;
-                    case MessageSeverity.NormalWarning:
+                    case MessageSeverity.WarnNormal:
                         Log_DataGridView.Rows[rowIndex].DefaultCellStyle = _warnNormalCellStyle;
                         break;
-                    case MessageSeverity.Info:
+                    case MessageSeverity.InfoNormal:
                         Log_DataGridView.Rows[rowIndex].DefaultCellStyle = _infoNormalCellStyle;
                         break;
-                    case MessageSeverity.InfoDetailed:
+                    case MessageSeverity.InfoDetail:
                         Log_DataGridView.Rows[rowIndex].DefaultCellStyle = _infoDetailCellStyle;
                         break;
                     default:
@@ -295,17 +295,17 @@ namespace GalmeVik.Logging
                             {
                                 switch (messages[i].Severity)
                                 {
-                                    case MessageSeverity.Error:
+                                    case MessageSeverity.ErrorSevere:
                                         _errorCount++;
                                         updateStats = true;
                                         break;
 
-                                    case MessageSeverity.SevereWarning:
+                                    case MessageSeverity.WarnSevere:
                                         _warnSevereCount++;
                                         updateStats = true;
                                         break;
 
-                                    case MessageSeverity.NormalWarning:
+                                    case MessageSeverity.WarnNormal:
                                         _warnNormalCount++;
                                         updateStats = true;
                                         break;
@@ -417,11 +417,11 @@ namespace GalmeVik.Logging
         {
             // Tags are set when the Debug menu is opened, before these items can be clicked.
             // LogLevel_MenuItem_Click depends on that to unbox a MessageSeverity.
-            Errors_MenuItem.Tag = MessageSeverity.Error;
-            WarnSevere_MenuItem.Tag = MessageSeverity.SevereWarning;
-            WarnNormal_MenuItem.Tag = MessageSeverity.NormalWarning;
-            InfoNormal_MenuItem.Tag = MessageSeverity.Info;
-            InfoDetailed_MenuItem.Tag = MessageSeverity.InfoDetailed;
+            Errors_MenuItem.Tag = MessageSeverity.ErrorSevere;
+            WarnSevere_MenuItem.Tag = MessageSeverity.WarnSevere;
+            WarnNormal_MenuItem.Tag = MessageSeverity.WarnNormal;
+            InfoNormal_MenuItem.Tag = MessageSeverity.InfoNormal;
+            InfoDetailed_MenuItem.Tag = MessageSeverity.InfoDetail;
         }
 
         private void SetupLineCacheMenus()

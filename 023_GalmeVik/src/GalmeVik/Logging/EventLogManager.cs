@@ -54,11 +54,11 @@ namespace GalmeVik.Logging
         {
             get
             {
-                return _startupEvents.Events.Where(e => e.SeverityLevel == MessageSeverity.Error).Concat(_errorEvents.Events);
+                return _startupEvents.Events.Where(e => e.SeverityLevel == MessageSeverity.ErrorSevere).Concat(_errorEvents.Events);
             }
         }
 
-        public MessageSeverity DefaultSeverityLevel { get; set; } = MessageSeverity.Normal;
+        public MessageSeverity DefaultSeverityLevel { get; set; } = MessageSeverity.InfoNormal;
         internal bool AttachLogger(string logger_id, IEventLogger event_logger, MessageSeverity severity_level, bool logger_enabled, bool skip_remembered_events = false)
         {
             try
@@ -251,7 +251,7 @@ namespace GalmeVik.Logging
                 {
                     if (NeedsToReplayCache(logger, _startupEvents))
                     {
-                        if (logger.EventLogger.LogEvent(new LogEventDetails("->Replaying start-up log...", MessageSeverity.Normal)) == false)
+                        if (logger.EventLogger.LogEvent(new LogEventDetails("->Replaying start-up log...", MessageSeverity.InfoNormal)) == false)
                         {
                             return false;
                         }
@@ -259,7 +259,7 @@ namespace GalmeVik.Logging
                         {
                             return false;
                         }
-                        if (logger.EventLogger.LogEvent(new LogEventDetails("->Finished replaying start-up log", MessageSeverity.Normal)) == false)
+                        if (logger.EventLogger.LogEvent(new LogEventDetails("->Finished replaying start-up log", MessageSeverity.InfoNormal)) == false)
                         {
                             return false;
                         }
@@ -271,7 +271,7 @@ namespace GalmeVik.Logging
                         int first_error_index = _contextEvents[0].Index;
                         if (NeedsToReplayCache(logger, _errorEvents, 0, first_error_index))
                         {
-                            if (logger.EventLogger.LogEvent(new LogEventDetails("->Replaying error log...", MessageSeverity.Normal)) == false)
+                            if (logger.EventLogger.LogEvent(new LogEventDetails("->Replaying error log...", MessageSeverity.InfoNormal)) == false)
                             {
                                 return false;
                             }
@@ -279,7 +279,7 @@ namespace GalmeVik.Logging
                             {
                                 return false;
                             }
-                            if (logger.EventLogger.LogEvent(new LogEventDetails("->Finished replaying error log", MessageSeverity.Normal)) == false)
+                            if (logger.EventLogger.LogEvent(new LogEventDetails("->Finished replaying error log", MessageSeverity.InfoNormal)) == false)
                             {
                                 return false;
                             }
@@ -343,19 +343,19 @@ namespace GalmeVik.Logging
             // Return true if there is any event that "TransmitLog" will pass to the logger
             return Enumerable.Range(0, event_cache.Count).Select(i => event_cache[i]).Any(
                     e => e.Index > start_after_index && e.Index < stop_before_index
-                    && ((e.SeverityLevel <= logger.MaxSeverity) || (e.SeverityLevel == MessageSeverity.Developer)));
+                    && ((e.SeverityLevel <= logger.MaxSeverity) || (e.SeverityLevel == MessageSeverity.DevDebug)));
         }
 
         private void WriteEventToLog(EventLoggerDetails logger, LogEventDetails event_details)
         {
             if (logger.Enabled)
             {
-                if (event_details.SeverityLevel == MessageSeverity.Developer)
+                if (event_details.SeverityLevel == MessageSeverity.DevDebug)
                 {
                     // For developer messages only pass them to loggers that specifically want them
                     // or when the application has specifically requested that developer messages be logged
                     // (really in DEBUG mode)
-                    if (DevDebugEnabled || logger.MaxSeverity == MessageSeverity.Developer)
+                    if (DevDebugEnabled || logger.MaxSeverity == MessageSeverity.DevDebug)
                     {
                         logger.EventLogger.LogEvent(event_details);
                     }
@@ -364,7 +364,7 @@ namespace GalmeVik.Logging
                 {
                     // If the severity is not greater than the MaxLogLevel
                     // then log the event
-                    if ((event_details.SeverityLevel <= logger.MaxSeverity) || logger.MaxSeverity == MessageSeverity.Developer)
+                    if ((event_details.SeverityLevel <= logger.MaxSeverity) || logger.MaxSeverity == MessageSeverity.DevDebug)
                     {
                         logger.EventLogger.LogEvent(event_details);
                     }
@@ -384,27 +384,23 @@ namespace GalmeVik.Logging
 
                 switch (event_details.SeverityLevel)
                 {
-                    case MessageSeverity.Error:
+                    case MessageSeverity.ErrorSevere:
                         Statistics.ErrorCount = SafeIncrement(Statistics.ErrorCount);
                         break;
-                    case MessageSeverity.SevereWarning:
+                    case MessageSeverity.WarnSevere:
                         Statistics.SevereWarningCount = SafeIncrement(Statistics.SevereWarningCount);
                         break;
-                    case MessageSeverity.Warning:
+                    case MessageSeverity.WarnNormal:
                         Statistics.NormalWarningCount = SafeIncrement(Statistics.NormalWarningCount);
                         break;
-                    case MessageSeverity.Normal:
+                    case MessageSeverity.InfoNormal:
                         Statistics.NormalInfoCount = SafeIncrement(Statistics.NormalInfoCount);
                         break;
-                    case MessageSeverity.Detail:
+                    case MessageSeverity.InfoDetail:
                         Statistics.DetailInfoCount = SafeIncrement(Statistics.DetailInfoCount);
                         break;
-                    case MessageSeverity.Developer:
+                    case MessageSeverity.DevDebug:
                         Statistics.DevDebugCount = SafeIncrement(Statistics.DevDebugCount);
-                        break;
-                    case MessageSeverity.Unknown:
-                        break;
-                    case MessageSeverity.SecureWarning:
                         break;
                 }
 
@@ -414,7 +410,7 @@ namespace GalmeVik.Logging
                 {
                     // Yes...
                     _contextEvents.Add(event_details);
-                    if (event_details.SeverityLevel == MessageSeverity.Error && _errorEvents.IsFull == false)
+                    if (event_details.SeverityLevel == MessageSeverity.ErrorSevere && _errorEvents.IsFull == false)
                     {
                         // We have to clone the event details because the original details will be recycled and modified
                         _errorEvents.Add(event_details.Clone());
@@ -451,7 +447,7 @@ namespace GalmeVik.Logging
             return 1;
         }
 
-        internal bool LogMessage(string message_text, MessageSeverity severity_level = MessageSeverity.Normal)
+        internal bool LogMessage(string message_text, MessageSeverity severity_level = MessageSeverity.InfoNormal)
         {
             // Prefer old events that can be recycled rather than creating new objects
             try
@@ -487,19 +483,19 @@ namespace GalmeVik.Logging
         {
             switch (severity)
             {
-                case MessageSeverity.Developer:
+                case MessageSeverity.DevDebug:
                     return "DEV";
-                case MessageSeverity.Error:
+                case MessageSeverity.ErrorSevere:
                     return "ERROR";
-                case MessageSeverity.SevereWarning:
-                case MessageSeverity.Warning:
+                case MessageSeverity.WarnSevere:
+                case MessageSeverity.WarnNormal:
                     return "WARN";
-                case MessageSeverity.Normal:
-                case MessageSeverity.Detail:
+                case MessageSeverity.InfoNormal:
+                case MessageSeverity.InfoDetail:
                     return "INFO";
                 default:
-                    // Unknown and SecureWarning have no short name, so a FileLogger throws for
-                    // them and AppendToFile is never reached.
+                    // A value outside the enum has no short name, so a FileLogger throws for
+                    // it and AppendToFile is never reached.
                     throw new ArgumentOutOfRangeException(nameof(severity));
             }
         }

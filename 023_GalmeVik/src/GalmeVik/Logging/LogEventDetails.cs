@@ -13,7 +13,7 @@ namespace GalmeVik.Logging
         {
         }
 
-        public LogEventDetails(string message_text, MessageSeverity message_severity = MessageSeverity.Normal)
+        public LogEventDetails(string message_text, MessageSeverity message_severity = MessageSeverity.InfoNormal)
         {
             Text = message_text;
             SeverityLevel = message_severity;

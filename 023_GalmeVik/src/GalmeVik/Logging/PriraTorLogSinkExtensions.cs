@@ -28,12 +28,12 @@ namespace GalmeVik.Logging
         /// </summary>
         static readonly Dictionary<LogEventLevel, MessageSeverity> _logLevels = new Dictionary<LogEventLevel, MessageSeverity>
         {
-            { LogEventLevel.Fatal, MessageSeverity.Error },
-            { LogEventLevel.Error, MessageSeverity.Error },
-            { LogEventLevel.Warning, MessageSeverity.Important },
-            { LogEventLevel.Information, MessageSeverity.Normal },
-            { LogEventLevel.Verbose, MessageSeverity.Extreme },
-            { LogEventLevel.Debug, MessageSeverity.None }
+            { LogEventLevel.Fatal, MessageSeverity.ErrorSevere },
+            { LogEventLevel.Error, MessageSeverity.ErrorSevere },
+            { LogEventLevel.Warning, MessageSeverity.WarnSevere },
+            { LogEventLevel.Information, MessageSeverity.InfoNormal },
+            { LogEventLevel.Verbose, MessageSeverity.InfoDetail },
+            { LogEventLevel.Debug, MessageSeverity.InfoDetail }
         };
 
 
@@ -41,12 +41,12 @@ namespace GalmeVik.Logging
         {
             // A level missing from the table falls back to Extreme.
             if (!_logLevels.TryGetValue(log_event.Level, out MessageSeverity log_level))
-                log_level = MessageSeverity.Extreme;
+                log_level = MessageSeverity.InfoDetail;
 
 
             // An Error-level event that carries an exception logs only the exception; its rendered
             // message text is dropped.
-            if (log_level == MessageSeverity.Error && log_event.Exception != null)
+            if (log_level == MessageSeverity.ErrorSevere && log_event.Exception != null)
             {
                 MireTo.DebugError(log_event.Exception);
                 return;

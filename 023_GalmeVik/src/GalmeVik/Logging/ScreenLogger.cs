@@ -48,7 +48,7 @@ namespace GalmeVik.Logging
                 // Without an interactive desktop the window cannot be shown, so enabling is
                 // cancelled and nothing is replayed.
                 cancel_enabling = true;
-                log_manager.LogMessage("Unable to start screen logger when the application is not running in UserInteractive mode", MessageSeverity.Warning);
+                log_manager.LogMessage("Unable to start screen logger when the application is not running in UserInteractive mode", MessageSeverity.WarnNormal);
                 return;
             }
             cancel_enabling = false;

@@ -85,14 +85,14 @@ class TrackerPdf : IDisposable
     {
         try
         {
-            MireTo.DebugMessage("Creating PDF document", MessageSeverity.Minor);
+            MireTo.DebugMessage("Creating PDF document", MessageSeverity.InfoDetail);
 
             var ret = PXCLib40.PXC_NewDocumentEx(ref pdf_handle, "YOUR-PDF-TOOLS-LICENSE-KEY", "YOUR-PDF-TOOLS-LICENSE-PASSWORD", pdf_mode);
             if (PXC_isSuccess(ret))
             {
                 if (pdf_mode == PXCLib40.PdfModes.Mode_Pdf)
                 {
-                    MireTo.DebugMessage("Setting PDF specification version", MessageSeverity.Minor);
+                    MireTo.DebugMessage("Setting PDF specification version", MessageSeverity.InfoDetail);
                     ret = PXCLib40.PXC_SetSpecVersion(pdf_handle, spec_version, false);
                     if (PXC_isSuccess(ret))
                     {
@@ -100,7 +100,7 @@ class TrackerPdf : IDisposable
                     }
 
                     MireTo.LogWarningAndShowUser("Failed to set PDF specification version - " + PXCp_Error.GetPdfToolsErrorText(ret),
-                        "", MessageSeverity.Error);
+                        "", MessageSeverity.ErrorSevere);
                 }
                 else
                 {
@@ -110,7 +110,7 @@ class TrackerPdf : IDisposable
             else
             {
                 MireTo.LogWarningAndShowUser("Failed to create new PDF Document - " + PXCp_Error.GetPdfToolsErrorText(ret), "",
-                    MessageSeverity.Error);
+                    MessageSeverity.ErrorSevere);
             }
         }
         catch (Exception exc)
@@ -119,7 +119,7 @@ class TrackerPdf : IDisposable
             // Logs which pxclib40.dll was found on the path, since an exception here often comes
             // from loading the native library.
             MireTo.DebugMessage("Using library '" + FileSystemUtil.FindFileOnPath("pxclib40.dll") + "'",
-                                MessageSeverity.Information);
+                                MessageSeverity.InfoNormal);
         }
 
         return false;
@@ -143,7 +143,7 @@ class TrackerPdf : IDisposable
                 return true;
             }
 
-            MireTo.DebugMessage("Error releasing PDF document - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.Error);
+            MireTo.DebugMessage("Error releasing PDF document - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.ErrorSevere);
         }
         catch (Exception exc)
         {
@@ -164,7 +164,7 @@ class TrackerPdf : IDisposable
             }
 
             MireTo.DebugMessage("Error saving PDF file " + file_path + " - " + PXCp_Error.GetPdfToolsErrorText(ret),
-                MessageSeverity.Error);
+                MessageSeverity.ErrorSevere);
         }
         catch (Exception exc)
         {
@@ -189,7 +189,7 @@ class TrackerPdf : IDisposable
             }
 
             MireTo.DebugMessage("Error adding font to pdf document - " + PXCp_Error.GetPdfToolsErrorText(ret),
-                MessageSeverity.Error);
+                MessageSeverity.ErrorSevere);
         }
         catch (Exception exc)
         {
@@ -240,14 +240,14 @@ class TrackerPdf : IDisposable
 
             // The "Colour" label prints the grayscale type. The two are always equal here, because
             // both are set together.
-            MireTo.DebugMessage("Setting PDF document compression. Colour = " + GetPxcCompressionTypeName(compression_type_grayscale) + ", Bitonal = " + GetPxcCompressionTypeName(compression_type_bitonal), MessageSeverity.Information);
+            MireTo.DebugMessage("Setting PDF document compression. Colour = " + GetPxcCompressionTypeName(compression_type_grayscale) + ", Bitonal = " + GetPxcCompressionTypeName(compression_type_bitonal), MessageSeverity.InfoNormal);
             var ret = PXCLib40.PXC_SetCompression(pdf_handle, true, false, compression_type_grayscale, jpeg_quality, compression_type_colour, compression_type_bitonal);
             if (PXCp_Error.PXC_isSuccess(ret))
             {
                 return true;
             }
 
-            MireTo.DebugMessage("Error setting PDF compression - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.Error);
+            MireTo.DebugMessage("Error setting PDF compression - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.ErrorSevere);
         }
         catch (Exception exc)
         {
@@ -348,7 +348,7 @@ class TrackerPdf : IDisposable
                 return true;
             }
 
-            MireTo.DebugMessage("Error setting PDF " + InfoFieldToName(info_field) + " to '" + field_value + "' - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.Error);
+            MireTo.DebugMessage("Error setting PDF " + InfoFieldToName(info_field) + " to '" + field_value + "' - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.ErrorSevere);
         }
         catch (Exception exc)
         {
@@ -397,7 +397,7 @@ class TrackerPdf : IDisposable
                 return true;
             }
 
-            MireTo.DebugMessage("Error setting font embedding options on pdf document - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.Error);
+            MireTo.DebugMessage("Error setting font embedding options on pdf document - " + PXCp_Error.GetPdfToolsErrorText(ret), MessageSeverity.ErrorSevere);
         }
         catch (Exception exc)
         {
@@ -424,7 +424,7 @@ class TrackerPdf : IDisposable
                 return pdf_page;
             }
 
-            MireTo.DebugMessage(string.Format("Error adding PDF page {0} - {1}", _pdfPages.Count + 1, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error adding PDF page {0} - {1}", _pdfPages.Count + 1, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         }
         catch (Exception exc)
         {
@@ -449,7 +449,7 @@ class TrackerPdf : IDisposable
 
         // The logged page number is the count of pages already added, which is the page currently
         // being filled.
-        MireTo.DebugMessage(string.Format("Error adding image for page {0} to PDF - {1}", _pdfPages.Count, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+        MireTo.DebugMessage(string.Format("Error adding image for page {0} to PDF - {1}", _pdfPages.Count, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         MireTo.DebugMemoryUsage();
         return 0;
     }

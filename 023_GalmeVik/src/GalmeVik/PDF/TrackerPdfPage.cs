@@ -38,7 +38,7 @@ class TrackerPdfPage
                 return true;
             }
 
-            MireTo.DebugMessage(string.Format("Error setting text rendering mode for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error setting text rendering mode for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         }
         catch (System.Exception exc)
         {
@@ -58,7 +58,7 @@ class TrackerPdfPage
                 return true;
             }
 
-            MireTo.DebugMessage(string.Format("Error setting text colour for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error setting text colour for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         }
         catch (System.Exception exc)
         {
@@ -79,7 +79,7 @@ class TrackerPdfPage
                 return true;
             }
 
-            MireTo.DebugMessage(string.Format("Error setting font for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error setting font for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         }
         catch (System.Exception exc)
         {
@@ -104,7 +104,7 @@ class TrackerPdfPage
                 return true;
             }
 
-            MireTo.DebugMessage(string.Format("Error getting text width on page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error getting text width on page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         }
         catch (System.Exception exc)
         {
@@ -125,7 +125,7 @@ class TrackerPdfPage
                 return true;
             }
 
-            MireTo.DebugMessage(string.Format("Error setting char spacing for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error setting char spacing for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         }
         catch (System.Exception exc)
         {
@@ -145,7 +145,7 @@ class TrackerPdfPage
                 return true;
             }
 
-            MireTo.DebugMessage(string.Format("Error outputting text '{0}' for page {1} - {2}", text, _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error outputting text '{0}' for page {1} - {2}", text, _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
         }
         catch (System.Exception exc)
         {
@@ -173,7 +173,7 @@ class TrackerPdfPage
                 return true;
             }
 
-            MireTo.DebugMessage(string.Format("Error placing image in PDF for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.Error);
+            MireTo.DebugMessage(string.Format("Error placing image in PDF for page {0} - {1}", _pageNumber, PXCp_Error.GetPdfToolsErrorText(ret)), MessageSeverity.ErrorSevere);
             MireTo.DebugMemoryUsage();
         }
         catch (System.Exception exc)

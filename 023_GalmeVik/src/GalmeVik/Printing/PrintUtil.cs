@@ -31,12 +31,12 @@ namespace GalmeVik.Printing
         private void InitialiseAndUnlockControls()
         {
             // Initialise and unlock PrintPro control
-            MireTo.DebugMessage("Initialising PrintPro", MessageSeverity.Trace);
+            MireTo.DebugMessage("Initialising PrintPro", MessageSeverity.InfoDetail);
             _printPro = new PrintPro();
-            MireTo.DebugMessage("Unlocking PrintPro", MessageSeverity.Trace);
+            MireTo.DebugMessage("Unlocking PrintPro", MessageSeverity.InfoDetail);
             LicenseUtil.UnlockPrintProControl(_printPro);
 
-            _imagXpress = ImageUtil.CreateImagXpressControl(MessageSeverity.Debug);
+            _imagXpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail);
 
         }
 
@@ -51,12 +51,12 @@ namespace GalmeVik.Printing
             // Get printer           
             if (!string.IsNullOrEmpty(printer_name))
             {
-                MireTo.DebugMessage("Getting printer by name: " + printer_name, MessageSeverity.Trace);
+                MireTo.DebugMessage("Getting printer by name: " + printer_name, MessageSeverity.InfoDetail);
                 printer = Printer.SelectPrinter(_printPro, printer_name);
             }
             else
             {
-                MireTo.DebugMessage("Getting default printer", MessageSeverity.Trace);
+                MireTo.DebugMessage("Getting default printer", MessageSeverity.InfoDetail);
                 printer = Printer.SelectPrinter(_printPro);
             }
 
@@ -71,7 +71,7 @@ namespace GalmeVik.Printing
 
         private PrintJob CreatePrintJob(Printer printer, bool use_hardware_margins, string document_name)
         {
-            MireTo.DebugMessage("Creating print job with found printer", MessageSeverity.Trace);
+            MireTo.DebugMessage("Creating print job with found printer", MessageSeverity.InfoDetail);
             return new PrintJob(_printPro, printer, use_hardware_margins, document_name);
         }
 
@@ -107,14 +107,14 @@ namespace GalmeVik.Printing
                 using (Printer printer = GetPrinterByName(printer_name))
                 {
                     // Show Printers printer setup dialog
-                    MireTo.DebugMessage("Showing printer setup dialog", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Showing printer setup dialog", MessageSeverity.InfoDetail);
                     printer.SetupDialog();
 
                     // Construct print job
                     using (PrintJob print_job = CreatePrintJob(printer, true, "Document"))
                     {
                         // Check page range is valid
-                        MireTo.DebugMessage("Getting source file page count", MessageSeverity.Trace);
+                        MireTo.DebugMessage("Getting source file page count", MessageSeverity.InfoDetail);
                         int doc_page_count = ImageUtil.GetPageCount(source_file_path, false);
                         // Both ends are inclusive and 1-based. For a 5-page file, 2..4 and 3..3
                         // pass, while 0..3, 4..2 and 2..6 throw. A file with no pages rejects
@@ -138,7 +138,7 @@ namespace GalmeVik.Printing
                         }
 
                         // Finish print job
-                        MireTo.DebugMessage("Ending print document", MessageSeverity.Trace);
+                        MireTo.DebugMessage("Ending print document", MessageSeverity.InfoDetail);
                         // Finish is reached only after every page has printed. An exception skips
                         // it, and the job is disposed unfinished.
                         print_job.Finish();
@@ -156,7 +156,7 @@ namespace GalmeVik.Printing
 
         private ImageX LoadImageFromFile(string file_path, int page_number)
         {
-            MireTo.DebugMessage(string.Format("Loading page {0} from file {1}", page_number, file_path), MessageSeverity.Trace);
+            MireTo.DebugMessage(string.Format("Loading page {0} from file {1}", page_number, file_path), MessageSeverity.InfoDetail);
             return ImageX.FromFile(_imagXpress, file_path, page_number);
         }
 
@@ -194,7 +194,7 @@ namespace GalmeVik.Printing
             using (ImageX print_image = LoadImageFromFile(source_file_path, page_number))
             {
                 // Burn annotations onto image if any
-                MireTo.DebugMessage("Burning annotations onto print image", MessageSeverity.Trace);
+                MireTo.DebugMessage("Burning annotations onto print image", MessageSeverity.InfoDetail);
                 // All passes null layers with true. Displayed passes the caller's visible_layers
                 // with false. Any other value prints the image bare.
                 switch (printing_annotations)
@@ -258,7 +258,7 @@ namespace GalmeVik.Printing
                 destination_rectangle.Height -= print_job.TopMargin;
                 destination_rectangle.Height -= print_job.BottomMargin;
 
-                MireTo.DebugMessage("Printing DIB: " + page_dib.ToInt32(), MessageSeverity.Debug);
+                MireTo.DebugMessage("Printing DIB: " + page_dib.ToInt32(), MessageSeverity.InfoDetail);
                 // Print the image.
                 print_job.PrintDib(page_dib, PointF.Empty, SizeF.Empty, origin_point, destination_rectangle, true);
                 success = true;
@@ -300,7 +300,7 @@ namespace GalmeVik.Printing
                         using (PrintJob print_job = CreatePrintJob(printer, true, print_job_name))
                         {
                             // Get page range
-                            MireTo.DebugMessage("Getting source file page count", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Getting source file page count", MessageSeverity.InfoDetail);
                             int doc_page_count = ImageUtil.GetPageCount(source_file_path, false);
                             // StatusValue is set to the page number after each page, so it reaches
                             // StatusMax only when the last page is done. A 3-page file reports 1,
@@ -335,7 +335,7 @@ namespace GalmeVik.Printing
                             }
 
                             // Finish print job
-                            MireTo.DebugMessage("Ending print document", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Ending print document", MessageSeverity.InfoDetail);
                             print_job.Finish();
 
                         }
@@ -378,7 +378,7 @@ namespace GalmeVik.Printing
                         using (PrintJob print_job = CreatePrintJob(printer, true, print_job_name))
                         {
                             // Get page range
-                            MireTo.DebugMessage("Getting source file page count", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Getting source file page count", MessageSeverity.InfoDetail);
                             int doc_page_count = ImageUtil.GetPageCount(source_file_path, false);
                             item_progress.StatusMax = doc_page_count;
 
@@ -407,7 +407,7 @@ namespace GalmeVik.Printing
                             }
 
                             // Finish print job
-                            MireTo.DebugMessage("Ending print document", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Ending print document", MessageSeverity.InfoDetail);
                             print_job.Finish();
 
                         }

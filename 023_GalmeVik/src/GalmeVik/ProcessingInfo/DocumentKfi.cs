@@ -7,6 +7,7 @@ using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Legacy;
 using GalmeVik.Settings;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.ProcessingInfo
 {

@@ -111,13 +111,13 @@ namespace GalmeVik.ProcessingInfo
             // error, so (0, 2.5) becomes (1, 2.5).
             if (_pageScale.X <= 0)
             {
-                MireTo.DebugMessage(string.Format("Fixing invalid page scale X: {0}", _pageScale.X), MessageSeverity.Error);
+                MireTo.DebugMessage(string.Format("Fixing invalid page scale X: {0}", _pageScale.X), MessageSeverity.ErrorSevere);
                 _pageScale.X = 1;
             }
 
             if (_pageScale.Y <= 0)
             {
-                MireTo.DebugMessage(string.Format("Fixing invalid page scale Y: {0}", _pageScale.Y), MessageSeverity.Error);
+                MireTo.DebugMessage(string.Format("Fixing invalid page scale Y: {0}", _pageScale.Y), MessageSeverity.ErrorSevere);
                 _pageScale.Y = 1;
             }
         }

@@ -13,6 +13,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.ProcessingInfo
 {
+    using FileSystemResult = PriraTor.IO.FileSystemResult;
     /// <summary>
     /// Static helpers that build document batches, keep batch and document identifiers in step with
     /// the saved settings, and move or merge output files. Most methods catch and log their own
@@ -313,7 +314,7 @@ namespace GalmeVik.ProcessingInfo
 
             if (document_batch.PageCount < target_page_count)
             {
-                MireTo.DebugMessage($"Batch page count ({document_batch.PageCount}) does not match target page count ({target_page_count}). Adding missing pages to batch", MessageSeverity.Warning);
+                MireTo.DebugMessage($"Batch page count ({document_batch.PageCount}) does not match target page count ({target_page_count}). Adding missing pages to batch", MessageSeverity.WarnNormal);
                 document_batch.AppendPages(target_page_count - document_batch.PageCount);
             }
         }
@@ -360,13 +361,13 @@ namespace GalmeVik.ProcessingInfo
 
                 source_document.DocumentReferences = document_references;
 
-                MireTo.DebugMessage($"Updated source document info", MessageSeverity.Debug);
-                MireTo.DebugMessage($"Source Path = {source_document.SourcePath}", MessageSeverity.Debug);
-                MireTo.DebugMessage($"Local Copy Path = {source_document.LocalCopyPath}", MessageSeverity.Debug);
-                MireTo.DebugMessage($"Relative Import Folder = {source_document.RelativeImportFolder}", MessageSeverity.Debug);
-                MireTo.DebugMessage($"Image Tag Count = {source_document.ImageTags.Count}", MessageSeverity.Debug);
-                MireTo.DebugMessage($"Pdf Property Count = {source_document.PdfProperties.Count}", MessageSeverity.Debug);
-                MireTo.DebugMessage($"Document References Count = {source_document.DocumentReferences?.Count ?? 0}", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Updated source document info", MessageSeverity.InfoDetail);
+                MireTo.DebugMessage($"Source Path = {source_document.SourcePath}", MessageSeverity.InfoDetail);
+                MireTo.DebugMessage($"Local Copy Path = {source_document.LocalCopyPath}", MessageSeverity.InfoDetail);
+                MireTo.DebugMessage($"Relative Import Folder = {source_document.RelativeImportFolder}", MessageSeverity.InfoDetail);
+                MireTo.DebugMessage($"Image Tag Count = {source_document.ImageTags.Count}", MessageSeverity.InfoDetail);
+                MireTo.DebugMessage($"Pdf Property Count = {source_document.PdfProperties.Count}", MessageSeverity.InfoDetail);
+                MireTo.DebugMessage($"Document References Count = {source_document.DocumentReferences?.Count ?? 0}", MessageSeverity.InfoDetail);
 
             }
             catch (Exception ex)
@@ -534,7 +535,7 @@ namespace GalmeVik.ProcessingInfo
                 {
                     if (alter_value_by < 0) // can't just alter server-based identifiers...they need to be reserved in one go from the server
                     { 
-                        MireTo.DebugMessage($"Server-based batch ID's cannot be decremented", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Server-based batch ID's cannot be decremented", MessageSeverity.WarnNormal);
                         return;
                     }
 
@@ -739,7 +740,7 @@ namespace GalmeVik.ProcessingInfo
                     {
                         file_description = Path.GetExtension(source_file).TrimStart(new char[] { '.' }).ToUpper();
                     }
-                    MireTo.DebugMessage("Moving " + file_description + " '" + source_file + "' to '" + target_file_path + "'", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Moving " + file_description + " '" + source_file + "' to '" + target_file_path + "'", MessageSeverity.WarnNormal);
                     FileSystemResult directory_create_result = PriraTor.IO.DirectoryUtil.Create(error_folder_path);
                     if (directory_create_result != FileSystemResult.A_OK)
                     {
@@ -832,7 +833,7 @@ namespace GalmeVik.ProcessingInfo
                             b_result = ImageUtil.AppendToTifStrict(source_file_path, target_file_path, output_file_mode == OutputFileMode.Prepend, suppress_dialogs);
                             break;
                         default:
-                            MireTo.LogWarningAndShowUserIf(dialog_action + " to file is not supported for the current output file type " + output_file_type, dialog_action + " to file not supported", MessageSeverity.Warning, !suppress_dialogs);
+                            MireTo.LogWarningAndShowUserIf(dialog_action + " to file is not supported for the current output file type " + output_file_type, dialog_action + " to file not supported", MessageSeverity.WarnNormal, !suppress_dialogs);
                             break;
                     }
                     // The source is deleted only after a successful merge, so a failed append
@@ -844,7 +845,7 @@ namespace GalmeVik.ProcessingInfo
                 }
                 else
                 {
-                    MireTo.DebugMessage(dialog_action + " output file '" + source_file_path + "' to '" + target_file_path + "'", MessageSeverity.Debug);
+                    MireTo.DebugMessage(dialog_action + " output file '" + source_file_path + "' to '" + target_file_path + "'", MessageSeverity.InfoDetail);
                     if (delete_source_file)
                     {
                         b_result = FileSystemUtil.MoveFileOver(source_file_path, target_file_path);
@@ -855,7 +856,7 @@ namespace GalmeVik.ProcessingInfo
                     }
                     if (!b_result && !suppress_dialogs)
                     {
-                        MireTo.LogWarningAndShowUser("Error " + dialog_action.ToLower() + " output file to target destination '" + target_file_path + "'", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("Error " + dialog_action.ToLower() + " output file to target destination '" + target_file_path + "'", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
                     }
                     // The creation date is read from a TIFF tag on the target.
                     if (b_result & maintain_create_date)

@@ -95,7 +95,7 @@ namespace GalmeVik.ProcessingInfo
             }
             else
             {
-                MireTo.DebugMessage($@"Can't select page {page_number} as it does not exist", MessageSeverity.Error);
+                MireTo.DebugMessage($@"Can't select page {page_number} as it does not exist", MessageSeverity.ErrorSevere);
             }
         }
 

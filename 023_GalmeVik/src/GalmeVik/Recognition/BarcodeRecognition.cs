@@ -30,7 +30,7 @@ namespace GalmeVik.Recognition
         /// </summary>
         public BarcodeRecognition()
         {
-            MireTo.DebugMessage("Initialising BarcodeXpress", MessageSeverity.Debug);
+            MireTo.DebugMessage("Initialising BarcodeXpress", MessageSeverity.InfoDetail);
 
             // create new instance of BarcodeXpress control
             _barcodeXpress = new Drarivan.BarcodeXpressSdk.BarcodeXpress();
@@ -71,13 +71,13 @@ namespace GalmeVik.Recognition
                     case ImageCleanupModes.Median:
                         MireTo.DebugMessage(
                             "Retrying barcode detection using image repair mode 1 (Median)",
-                            MessageSeverity.Information);
+                            MessageSeverity.InfoNormal);
                         ip_class.Median();
                         break;
                     case ImageCleanupModes.Despeckle1x1:
                         MireTo.DebugMessage(
                             "Retrying barcode detection using image repair mode 2 (Despeckle 1x1)",
-                            MessageSeverity.Information);
+                            MessageSeverity.InfoNormal);
 
                         // The despeckle step is only fed a 1-bit image. Colour or greyscale input
                         // is binarised first with the default options. The Median mode skips this
@@ -98,7 +98,7 @@ namespace GalmeVik.Recognition
                     case ImageCleanupModes.Despeckle3x3:
                         MireTo.DebugMessage(
                             "Retrying barcode detection using image repair mode 3 (Despeckle 3x3)",
-                            MessageSeverity.Information);
+                            MessageSeverity.InfoNormal);
 
                         if (image.BitsPerPixel != 1)
                         {
@@ -119,7 +119,7 @@ namespace GalmeVik.Recognition
                 // reference with the current processed image
                 MireTo.DebugMessage(
                     "Returning cleansed barcode image",
-                    MessageSeverity.Debug);
+                    MessageSeverity.InfoDetail);
                 // The processor releases ownership of its working image into the caller's
                 // reference. From here on, the caller is responsible for disposing it.
                 ImageUtil.SetImageReference(ref image, ip_class.ReleaseImage());
@@ -203,7 +203,7 @@ namespace GalmeVik.Recognition
 
                 _barcodeXpress.reader.ScanDistance = recognition_options.ScanDistance;
 
-                MireTo.DebugMessage("Starting BarcodeXpress Analyse", MessageSeverity.Information);
+                MireTo.DebugMessage("Starting BarcodeXpress Analyse", MessageSeverity.InfoNormal);
 
 
                 // analyse the image for valid barcode(s)
@@ -242,7 +242,7 @@ namespace GalmeVik.Recognition
 
                 // Reports the final count after any retries, with plural handling: "1 barcode
                 // found", "0 barcodes found".
-                MireTo.DebugMessage(string.Format("{0} barcode{1} found", results.Length, (results.Length == 1 ? "" : "s")), MessageSeverity.Information);
+                MireTo.DebugMessage(string.Format("{0} barcode{1} found", results.Length, (results.Length == 1 ? "" : "s")), MessageSeverity.InfoNormal);
 
                 // check for valid results
                 if (results.Length > 0)
@@ -463,7 +463,7 @@ namespace GalmeVik.Recognition
             try
             {
 
-                MireTo.DebugMessage($"Barcode Value = {barcode_result}, Barcode Starts With Mask Value = {barcode_mask}", MessageSeverity.Information);
+                MireTo.DebugMessage($"Barcode Value = {barcode_result}, Barcode Starts With Mask Value = {barcode_mask}", MessageSeverity.InfoNormal);
 
                 // An empty mask fails outright. This differs from the plain-prefix path, where an
                 // empty prefix matches everything.
@@ -523,7 +523,7 @@ namespace GalmeVik.Recognition
 
                 }
 
-                MireTo.DebugMessage("DoesBarcodeStartWithMaskValue = " + ret_val.ToString(), MessageSeverity.Information);
+                MireTo.DebugMessage("DoesBarcodeStartWithMaskValue = " + ret_val.ToString(), MessageSeverity.InfoNormal);
 
 
             }
@@ -851,7 +851,7 @@ namespace GalmeVik.Recognition
                 default:
                     MireTo.DebugMessage(
                         $"BarcodeNameFromType - Barcode type '{barcode_type}' does not match known types - defaulting to 'Unknown'",
-                        MessageSeverity.Warning);
+                        MessageSeverity.WarnNormal);
 
                     return "UNKNOWN";
             }
@@ -904,7 +904,7 @@ namespace GalmeVik.Recognition
             // would fail inside the try and be reported as no result.
             if (_barcodeXpress != null)
             {
-                MireTo.DebugMessage("Disposing BarcodeXpress", MessageSeverity.Debug);
+                MireTo.DebugMessage("Disposing BarcodeXpress", MessageSeverity.InfoDetail);
                 _barcodeXpress.Dispose();
                 _barcodeXpress = null;
             }

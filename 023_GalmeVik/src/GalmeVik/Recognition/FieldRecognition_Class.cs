@@ -44,13 +44,13 @@ namespace GalmeVik.Recognition
 
             try
             {
-                MireTo.DebugMessage("Loading field zone image from file " + image_path, MessageSeverity.Verbose);
+                MireTo.DebugMessage("Loading field zone image from file " + image_path, MessageSeverity.InfoDetail);
                 image_processor.LoadImage(image_path, page_number, field_zone_rect);
                 // Rotation is applied while the processor still holds the image, before it is
                 // released.
                 if (rotate_image) FieldImageUtil.ApplyFieldRotation(field, image_processor);
 
-                MireTo.DebugMessage("Releasing image from ImageProcessor", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Releasing image from ImageProcessor", MessageSeverity.InfoDetail);
                 zone_image = image_processor.ReleaseImage();
 
                 success = true;
@@ -225,7 +225,7 @@ namespace GalmeVik.Recognition
                         {
                             var language = InternalOcr.DictionaryNameToEnum(field_settings.DictionaryName);
                             string dictionary_file = InternalOcr.GetDictionaryFilePath(language, ApplicationInstance.WDC_DictionaryFolder);
-                            MireTo.DebugMessage($"Dictionary={dictionary_file}", MessageSeverity.Verbose);
+                            MireTo.DebugMessage($"Dictionary={dictionary_file}", MessageSeverity.InfoDetail);
                             oceanic_ocr.SetLanguage(language, dictionary_file);
 
                             IntPtr zone_image_hdib = kfi_zone_image.ToHdib(true);
@@ -259,7 +259,7 @@ namespace GalmeVik.Recognition
                                 else
                                 {
                                     MireTo.DebugMessage(
-                                        $"Unable to find word {field_settings.OcrFindText} in OCR results", MessageSeverity.Warning);
+                                        $"Unable to find word {field_settings.OcrFindText} in OCR results", MessageSeverity.WarnNormal);
                                     recognise_text = false;
                                 }
                             }
@@ -525,7 +525,7 @@ namespace GalmeVik.Recognition
                                 else
                                 {
                                     MireTo.DebugMessage(
-                                        $"Unable to find word {field_settings.OcrFindText} in OCR results", MessageSeverity.Warning);
+                                        $"Unable to find word {field_settings.OcrFindText} in OCR results", MessageSeverity.WarnNormal);
                                     recognise_text = false;
                                 }
                             }
@@ -633,8 +633,8 @@ namespace GalmeVik.Recognition
                                 for (var counter = 0; counter < ArrayUtil.Length(barcodes) && !found; counter++)
                                 {
                                     BarcodeResult barcode = barcodes[counter];
-                                    MireTo.DebugMessage($"Barcode Value: {barcode.Value}", MessageSeverity.Information);
-                                    MireTo.DebugMessage($"Barcode Type: {barcode.BarcodeName}", MessageSeverity.Information);
+                                    MireTo.DebugMessage($"Barcode Value: {barcode.Value}", MessageSeverity.InfoNormal);
+                                    MireTo.DebugMessage($"Barcode Type: {barcode.BarcodeName}", MessageSeverity.InfoNormal);
 
                                     found = barcode_xpress.FoundRequiredBarcode(barcode.Value, field_settings.BarcodeStartsWith, field_settings.BarcodeMinimumLength, field_settings.BarcodeMaximumLength);
                                     if (found)
@@ -650,7 +650,7 @@ namespace GalmeVik.Recognition
                                                 int modulo_value = CommonFunctions.ForceConvertToInt32(field_settings.BarcodeModuloValue, -1);
                                                 if (ChecksumUtil.IsChecksumValid(checksum_validation, barcode.Value, modulo_value, field_settings.BarcodeModuloWeightingMask))
                                                 {
-                                                    MireTo.DebugMessage("Barcode checksum is valid", MessageSeverity.Information);
+                                                    MireTo.DebugMessage("Barcode checksum is valid", MessageSeverity.InfoNormal);
                                                     // A valid checksum means the last character is the
                                                     // check digit, and it is removed from the returned
                                                     // value. Example: "79927398713" becomes
@@ -659,13 +659,13 @@ namespace GalmeVik.Recognition
                                                 }
                                                 else
                                                 {
-                                                    MireTo.DebugMessage("Barcode checksum is invalid, ignoring barcode", MessageSeverity.Information);
+                                                    MireTo.DebugMessage("Barcode checksum is invalid, ignoring barcode", MessageSeverity.InfoNormal);
                                                     found = false;
                                                 }
                                             }
                                             catch (Exception e)
                                             {
-                                                MireTo.DebugMessage($"Barcode checksum validation error: {e.Message}", MessageSeverity.Warning);
+                                                MireTo.DebugMessage($"Barcode checksum validation error: {e.Message}", MessageSeverity.WarnNormal);
                                                 found = false;
                                             }
                                         }
@@ -698,12 +698,12 @@ namespace GalmeVik.Recognition
                                                 recognition_result.SearchArea = zone_rectangle;
                                                 recognition_result.Area = adjusted_barcode_area;
                                                 recognition_result.Rotation = barcode.Skew;
-                                                MireTo.DebugMessage($"Barcode skew angle = {barcode.Skew}", MessageSeverity.Information);
-                                                MireTo.DebugMessage($"Barcode confidence = {barcode.Confidence}", MessageSeverity.Information);
+                                                MireTo.DebugMessage($"Barcode skew angle = {barcode.Skew}", MessageSeverity.InfoNormal);
+                                                MireTo.DebugMessage($"Barcode confidence = {barcode.Confidence}", MessageSeverity.InfoNormal);
 
                                                 if (field_settings.UseBarcodeMask)
                                                 {
-                                                    MireTo.DebugMessage("Applying column mask to barcode text", MessageSeverity.Verbose);
+                                                    MireTo.DebugMessage("Applying column mask to barcode text", MessageSeverity.InfoDetail);
                                                     recognition_result.Text = barcode_xpress.ApplyColumnMask(
                                                         recognition_result.Text,
                                                         field_settings.BarcodeMaskStartColumn,
@@ -752,7 +752,7 @@ namespace GalmeVik.Recognition
                 // zone near the page edge still stays inside the image.
                 zone_rectangle = ZoneCoordinates.ApplyOmrBorderOffset(zone_rectangle, kfi_settings, field_settings);
                 zone_rectangle = ZoneCoordinates.LimitToImageBounds(zone_rectangle, image_info);
-                MireTo.DebugMessage($"OMR Zone with Border Offset = {zone_rectangle}", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"OMR Zone with Border Offset = {zone_rectangle}", MessageSeverity.InfoDetail);
 
                 if (LoadZoneImageFromFile(image_processor, field_settings, image_path, page_number, zone_rectangle, false, out kfi_zone_image))
                 {
@@ -883,14 +883,14 @@ namespace GalmeVik.Recognition
                 enhancements[2] = DynamicEnhancements.Thicken;
                 for (var i = 0; i < enhancements.Length; i++)
                 {
-                    MireTo.DebugMessage($"Performing ICR/OCR recognition pass #{i + 1}", MessageSeverity.Information);
+                    MireTo.DebugMessage($"Performing ICR/OCR recognition pass #{i + 1}", MessageSeverity.InfoNormal);
                     successes[i] = GetFieldValueUsingIcrSinglePass(image_processor, kfi_processing_info,
                                        kfi_settings, field_settings, image_path, page_number, zone_rectangle,
                                        enhancements[i], out recognition_results[i]);
                 }
 
                 int pass_index = FindMostAccurateRecognitionResult(recognition_results);
-                MireTo.DebugMessage($"Most accurate enhancement pass was calculated to be pass {pass_index + 1} of 3. Using those results", MessageSeverity.Information);
+                MireTo.DebugMessage($"Most accurate enhancement pass was calculated to be pass {pass_index + 1} of 3. Using those results", MessageSeverity.InfoNormal);
                 recognition_result = recognition_results[pass_index];
                 // The success flag comes from the same pass as the chosen result, so a chosen
                 // failed pass reports failure.
@@ -1160,7 +1160,7 @@ namespace GalmeVik.Recognition
                                 case IcrEngines.Eze:
                                     {
                                         // ICR using the Oceanic SmartzoneICR object
-                                        MireTo.DebugMessage("Processing zone using Drarivan ICR engine", MessageSeverity.Information);
+                                        MireTo.DebugMessage("Processing zone using Drarivan ICR engine", MessageSeverity.InfoNormal);
                                         using (var ocean_icr = new SmartZoneIcr())
                                         {
                                             var recognitionOptions = new SmartZoneICRRecognitionOptions();
@@ -1239,7 +1239,7 @@ namespace GalmeVik.Recognition
                                             // whether recognition succeeds or throws.
                                             hDib = kfi_zone_image.ToHdib(true);
 
-                                            MireTo.DebugMessage("Processing zone using Recogniform ICR engine", MessageSeverity.Information);
+                                            MireTo.DebugMessage("Processing zone using Recogniform ICR engine", MessageSeverity.InfoNormal);
                                             if (_recogniformIcr.PerformRecognition(hDib, filters, multipleLines, minimumCharacterHeight, maximumCharacterHeight, out recognition_words))
                                             {
                                                 var letters = ReturnLinesFromRecognitionWords(recognition_words, source_image_info, field_settings);
@@ -1274,7 +1274,7 @@ namespace GalmeVik.Recognition
                                 case IcrEngines.Eze:
                                     {
                                         // OCR using the Oceanic SmartzoneICR object
-                                        MireTo.DebugMessage("Processing zone using OCR engine", MessageSeverity.Information);
+                                        MireTo.DebugMessage("Processing zone using OCR engine", MessageSeverity.InfoNormal);
                                         using (var ocean_ocr = new SmartZoneOcr())
                                         {
                                             var recognitionOptions = new SmartZoneOCRRecognitionOptions();
@@ -1325,7 +1325,7 @@ namespace GalmeVik.Recognition
                                 // that with IcrAndOcr the selection falls back to the ICR result.
                                 case IcrEngines.Recogniform:
                                     {
-                                        MireTo.DebugMessage("OCR option not supported with Recogniform ICR engine", MessageSeverity.Warning);
+                                        MireTo.DebugMessage("OCR option not supported with Recogniform ICR engine", MessageSeverity.WarnNormal);
                                         ocr_result.Confidence = -1;
                                         ocr_success = true; //even though success is false, we want to keep processing gracefully; the app has the option to bail out
                                         break;
@@ -1356,13 +1356,13 @@ namespace GalmeVik.Recognition
                             {
                                 if (!(ocr_success) && ocr_result.Confidence > icr_result.Confidence)
                                 {
-                                    MireTo.DebugMessage($"Using OCR results (confidence = {ocr_result.Confidence}), not ICR results (confidence = {icr_result.Confidence})", MessageSeverity.Information);
+                                    MireTo.DebugMessage($"Using OCR results (confidence = {ocr_result.Confidence}), not ICR results (confidence = {icr_result.Confidence})", MessageSeverity.InfoNormal);
                                     recognition_result = ocr_result;
                                     process_success = !ocr_success;
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage($"Using ICR results (confidence = {icr_result.Confidence}), not OCR results (confidence = {ocr_result.Confidence})", MessageSeverity.Information);
+                                    MireTo.DebugMessage($"Using ICR results (confidence = {icr_result.Confidence}), not OCR results (confidence = {ocr_result.Confidence})", MessageSeverity.InfoNormal);
                                     recognition_result = icr_result;
                                     process_success = !icr_success;
                                 }
@@ -1370,7 +1370,7 @@ namespace GalmeVik.Recognition
                             else
                             {
                                 MireTo.DebugMessage(
-                                    $"Using OCR results (confidence = {ocr_result.Confidence}), not ICR results (confidence = {icr_result.Confidence})", MessageSeverity.Information);
+                                    $"Using OCR results (confidence = {ocr_result.Confidence}), not ICR results (confidence = {icr_result.Confidence})", MessageSeverity.InfoNormal);
                                 recognition_result = ocr_result;
                                 process_success = !ocr_success;
                             }
@@ -1407,7 +1407,7 @@ namespace GalmeVik.Recognition
         /// </summary>
         private static int FindMostAccurateRecognitionResult(FieldRecognitionResult[] recognition_results)
         {
-            MireTo.DebugMessage("Comparing the dynamic enhancement results to determine the value with the highest confidence %", MessageSeverity.Information);
+            MireTo.DebugMessage("Comparing the dynamic enhancement results to determine the value with the highest confidence %", MessageSeverity.InfoNormal);
 
             for (var i = 0; i < recognition_results.Length; i++)
             {
@@ -1416,13 +1416,13 @@ namespace GalmeVik.Recognition
                 switch (i)
                 {
                     case 0:
-                        MireTo.DebugMessage(@"Pass 1 Thinned Characters: " + result_info, MessageSeverity.Information);
+                        MireTo.DebugMessage(@"Pass 1 Thinned Characters: " + result_info, MessageSeverity.InfoNormal);
                         break;
                     case 1:
-                        MireTo.DebugMessage(@"Pass 2 Normal Characters: " + result_info, MessageSeverity.Information);
+                        MireTo.DebugMessage(@"Pass 2 Normal Characters: " + result_info, MessageSeverity.InfoNormal);
                         break;
                     case 2:
-                        MireTo.DebugMessage(@"Pass 3 Thickened Characters: " + result_info, MessageSeverity.Information);
+                        MireTo.DebugMessage(@"Pass 3 Thickened Characters: " + result_info, MessageSeverity.InfoNormal);
                         break;
                 }
             }
@@ -1481,7 +1481,7 @@ namespace GalmeVik.Recognition
 
             if (result_with_conf_index != same_value_with_highest_index && same_value_with_highest_index != -1)
             {
-                MireTo.DebugMessage(@"Several passes returned same information, using highest confidence results", MessageSeverity.Information);
+                MireTo.DebugMessage(@"Several passes returned same information, using highest confidence results", MessageSeverity.InfoNormal);
                 result_with_conf_index = same_value_with_highest_index;
             }
 
@@ -1532,7 +1532,7 @@ namespace GalmeVik.Recognition
                 {
                     MireTo.DebugMessage(
                         $@"Discovery result: Rank={result.Rank} Score={result.Score} Page={result.Page.PageNumber} Text='{result.Result.Text}' Profile='{result.Profile.Name}'",
-                        MessageSeverity.Verbose);
+                        MessageSeverity.InfoDetail);
                 }
             }
 
@@ -1557,13 +1557,13 @@ namespace GalmeVik.Recognition
 
                 if (field.CaptureOcrWords)
                 {
-                    MireTo.DebugMessage("Capturing OCR word text for current field", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Capturing OCR word text for current field", MessageSeverity.InfoDetail);
                     kfi_field_info.LastJoinedOcrWords = match_profile.OcrLines.GetText();
                 }
 
                 if (field.BrowseOcrWordList)
                 {
-                    MireTo.DebugMessage("Capturing OCR word list for current field", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Capturing OCR word list for current field", MessageSeverity.InfoDetail);
                     kfi_field_info.DiscoveryBrowseWords = match_page.ProfileResults
                                                             .SelectMany(profile => (IEnumerable<RecognitionWord>)profile.OcrLines.Words)
                                                             .Distinct().ToList();
@@ -1580,13 +1580,13 @@ namespace GalmeVik.Recognition
             //update settings, store resulting data into processing data values.
             if (field.CaptureOcrWords)
             {
-                MireTo.DebugMessage("Capturing OCR word text for current field", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Capturing OCR word text for current field", MessageSeverity.InfoDetail);
                 kfi_field_info.LastJoinedOcrWords = match_profile.OcrLines.GetText();
             }
 
             if (field.BrowseOcrWordList)
             {
-                MireTo.DebugMessage("Capturing OCR word list for current field", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Capturing OCR word list for current field", MessageSeverity.InfoDetail);
                 kfi_field_info.DiscoveryBrowseWords = match_page.ProfileResults
                                                         .SelectMany(profile => (IEnumerable<RecognitionWord>)profile.OcrLines.Words)
                                                         .Distinct().ToList();

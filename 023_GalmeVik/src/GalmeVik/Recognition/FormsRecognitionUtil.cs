@@ -80,7 +80,7 @@ namespace GalmeVik.Recognition
                                 // Break out of comparisons if any of these conditions are met
                                 if (recognition_form_points_found.Count >= template_minimum_points)
                                 {
-                                    MireTo.DebugMessage($"Found minimum required points ({template_minimum_points}) on page #{page_index + 1}: Found={recognition_form_points_found.Count}; Total={enabled_points.Count}", MessageSeverity.Debug);
+                                    MireTo.DebugMessage($"Found minimum required points ({template_minimum_points}) on page #{page_index + 1}: Found={recognition_form_points_found.Count}; Total={enabled_points.Count}", MessageSeverity.InfoDetail);
                                     continue_point_comparisons = false;
                                 }
                                 else
@@ -92,7 +92,7 @@ namespace GalmeVik.Recognition
                                     // found and i=2, only 2 remain, so the loop stops.
                                     if (remaining_comparisons < (template_minimum_points - recognition_form_points_found.Count))
                                     {
-                                        MireTo.DebugMessage($"No enough points remaining ({remaining_comparisons}) to find minimum required points ({template_minimum_points}) on page #{page_index + 1}: Found={recognition_form_points_found.Count}; Total={enabled_points.Count}", MessageSeverity.Debug);
+                                        MireTo.DebugMessage($"No enough points remaining ({remaining_comparisons}) to find minimum required points ({template_minimum_points}) on page #{page_index + 1}: Found={recognition_form_points_found.Count}; Total={enabled_points.Count}", MessageSeverity.InfoDetail);
                                         continue_point_comparisons = false;
                                     }
                                 }
@@ -144,15 +144,15 @@ namespace GalmeVik.Recognition
                                 recognition_form_types.Add(CreateRouteRecognitionFormType(route_settings));
                             } else
                             {
-                                MireTo.DebugMessage(route_settings.KfiName + " KFI has no ID Points defined. Not included route " + recognition_routes[i] + " in forms recognition options", MessageSeverity.Warning);
+                                MireTo.DebugMessage(route_settings.KfiName + " KFI has no ID Points defined. Not included route " + recognition_routes[i] + " in forms recognition options", MessageSeverity.WarnNormal);
                             }
                         } else
                         {
-                            MireTo.DebugMessage(route_settings.KfiName + " KFI no longer exists. Not included route " + recognition_routes[i] + " in forms recognition options", MessageSeverity.Warning);
+                            MireTo.DebugMessage(route_settings.KfiName + " KFI no longer exists. Not included route " + recognition_routes[i] + " in forms recognition options", MessageSeverity.WarnNormal);
                         }
                     } else
                     {
-                        MireTo.DebugMessage("Not including route " + recognition_routes[i] + " in forms recognition options as this route does not exists", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Not including route " + recognition_routes[i] + " in forms recognition options as this route does not exists", MessageSeverity.WarnNormal);
                     }
                 }
 
@@ -185,7 +185,7 @@ namespace GalmeVik.Recognition
                 return RecogniseFormsInDocument(recognition_options, file_path, out recognition_form_matches, context);
             } else
             {
-                MireTo.DebugMessage("Route using Forms Recognition failed. " + primary_route.Name + " no longer has any selected recognition routes.", MessageSeverity.Error);
+                MireTo.DebugMessage("Route using Forms Recognition failed. " + primary_route.Name + " no longer has any selected recognition routes.", MessageSeverity.ErrorSevere);
             }
             // With no usable form types this returns false and an empty match array, not null.
             recognition_form_matches = new RecognitionFormMatch[0];

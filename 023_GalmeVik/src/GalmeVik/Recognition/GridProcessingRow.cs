@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using ZenviVia;
 using GalmeVik.Common;
+using PriraTor.LineItems;
 
 namespace GalmeVik.Recognition
 {

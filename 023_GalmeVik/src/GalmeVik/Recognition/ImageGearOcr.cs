@@ -27,7 +27,7 @@ namespace GalmeVik.Recognition
 
         public ImageGearOcr(string ocr_library_folder)
         {
-            MireTo.DebugMessage("Initialising Recognition Engine", MessageSeverity.Debug);
+            MireTo.DebugMessage("Initialising Recognition Engine", MessageSeverity.InfoDetail);
 
             if (_licensingErrorOccurred)
                 throw new InvalidOperationException("Cannot initialise Recognition Engine after licensing error - please restart " +
@@ -76,7 +76,7 @@ namespace GalmeVik.Recognition
         {
             try
             {
-                MireTo.DebugMessage("Loading Recognition Defaults", MessageSeverity.Debug);
+                MireTo.DebugMessage("Loading Recognition Defaults", MessageSeverity.InfoDetail);
 
                 ig_recognition.ResetToDefaultSettings();
                 ig_recognition.OutputManager.RejectionSymbol = '~';
@@ -107,7 +107,7 @@ namespace GalmeVik.Recognition
                 if (string.IsNullOrWhiteSpace(language_name))
                 {
                     MireTo.DebugMessage($"Blank language name found - Settings OCR Language to {DEFAULT_CHARACTER_SET_LANGUAGE}",
-                                       MessageSeverity.Warning);
+                                       MessageSeverity.WarnNormal);
                     languages = new[] {DEFAULT_CHARACTER_SET_LANGUAGE};
                 }
                 else
@@ -119,7 +119,7 @@ namespace GalmeVik.Recognition
                     languages = language_name.Split(new[] {";"}, StringSplitOptions.RemoveEmptyEntries);
                 }
 
-                MireTo.DebugMessage("Resetting OCR Languages.", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Resetting OCR Languages.", MessageSeverity.InfoDetail);
                 ig_recognition.Recognition.LanguageEnabled.DisableAll();
                 // LanguagesPlus is cleared before each load, so extra characters added for Maori
                 // do not carry over to the next language set. Two other places depend on this: any
@@ -129,7 +129,7 @@ namespace GalmeVik.Recognition
 
                 for (var i = 0; i < languages.Length; i++)
                 {
-                    MireTo.DebugMessage($"Loading OCR Language: {languages[i]}", MessageSeverity.Detailed);
+                    MireTo.DebugMessage($"Loading OCR Language: {languages[i]}", MessageSeverity.InfoDetail);
 
                     switch (languages[i])
                     {
@@ -522,7 +522,7 @@ namespace GalmeVik.Recognition
                         // "French;Klingon" leaves both French and English on.
                         default:
                             MireTo.DebugMessage("Language name cannot be resolved. Settings OCR Language to English",
-                                               MessageSeverity.Warning);
+                                               MessageSeverity.WarnNormal);
                             ig_recognition.Recognition.LanguageEnabled[ImGearRecLanguage.igrecEnglish] = true;
                             break;
                     }
@@ -540,7 +540,7 @@ namespace GalmeVik.Recognition
             {
                 if (File.Exists(dictionary_path))
                 {
-                    MireTo.DebugMessage("Using Custom Dictionary", MessageSeverity.Always);
+                    MireTo.DebugMessage("Using Custom Dictionary", MessageSeverity.InfoNormal);
 
                     var user_dictionary = ig_recognition.Recognition.UserDictionary;
                     // A fresh user dictionary is created and saved to dictionary_path only when a
@@ -611,33 +611,33 @@ namespace GalmeVik.Recognition
             // All and None to igrecFilterAll, so this filter always arrives non-empty.
             if (filter == ImGearRecFilter.igrecFilterAll || filter == ImGearRecFilter.igrecFilterNone)
             {
-                MireTo.DebugMessage("Using All OCR Character Sets", MessageSeverity.Debug);
+                MireTo.DebugMessage("Using All OCR Character Sets", MessageSeverity.InfoDetail);
             }
             else
             {
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterAlpha))
-                    MireTo.DebugMessage("Using Alpha (Upper and Lower) OCR Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Alpha (Upper and Lower) OCR Character Set", MessageSeverity.InfoDetail);
 
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterDigit))
-                    MireTo.DebugMessage("Using Digit OCR Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Digit OCR Character Set", MessageSeverity.InfoDetail);
 
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterLowercase))
-                    MireTo.DebugMessage("Using Alpha Lowercase Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Alpha Lowercase Character Set", MessageSeverity.InfoDetail);
 
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterMisc))
-                    MireTo.DebugMessage("Using Misc OCR Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Misc OCR Character Set", MessageSeverity.InfoDetail);
 
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterNumeric))
-                    MireTo.DebugMessage("Using Numbers OCR Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Numbers OCR Character Set", MessageSeverity.InfoDetail);
 
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterPlus))
-                    MireTo.DebugMessage("Using Custom OCR Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Custom OCR Character Set", MessageSeverity.InfoDetail);
 
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterPunc))
-                    MireTo.DebugMessage("Using Punctuation OCR Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Punctuation OCR Character Set", MessageSeverity.InfoDetail);
 
                 if (filter.HasFlag(ImGearRecFilter.igrecFilterUppercase))
-                    MireTo.DebugMessage("Using Alpha Uppercase OCR Character Set", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Using Alpha Uppercase OCR Character Set", MessageSeverity.InfoDetail);
             }
 
             ig_recognition.Recognition.DefaultFilter = filter;
@@ -647,7 +647,7 @@ namespace GalmeVik.Recognition
         {
             if (image != null)
             {
-                MireTo.DebugMessage("Loading recognition page from ImageX", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Loading recognition page from ImageX", MessageSeverity.InfoDetail);
 
                 // HorizontalResolution and VerticalResolution are compared against dpi constants,
                 // so the units are set to inches first.
@@ -662,7 +662,7 @@ namespace GalmeVik.Recognition
                     if (image.HorizontalResolution != image.VerticalResolution)
                     {
                         MireTo.DebugMessage("Image vertical and horizontal resolution aren't the same and the resolution is too low.",
-                                           MessageSeverity.Warning);
+                                           MessageSeverity.WarnNormal);
                     }
 
                     using (var processor = new Processor(imagxpress, image))
@@ -684,7 +684,7 @@ namespace GalmeVik.Recognition
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
 
-                MireTo.DebugMessage("Recognition page loaded.", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Recognition page loaded.", MessageSeverity.InfoDetail);
 
                 return recognition_page;
             }
@@ -701,7 +701,7 @@ namespace GalmeVik.Recognition
                 case ImGearRecOrientationMode.igrecOrientation270: return 270;
                 case ImGearRecOrientationMode.igrecOrientationNone: return 0;
                 default:
-                    MireTo.DebugMessage("Unable to determine page orientation", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Unable to determine page orientation", MessageSeverity.WarnNormal);
                     return 0;
             }
         }
@@ -811,7 +811,7 @@ namespace GalmeVik.Recognition
         private static void SetFillingMethod(ImGearRecognition ig_recognition, ImageGearFillingMethod filling_method_index)
         {
             var method = GetImGearRecFillingMethod(filling_method_index);
-            MireTo.DebugMessage($"Setting Filling Method To: {method}", MessageSeverity.Detailed);
+            MireTo.DebugMessage($"Setting Filling Method To: {method}", MessageSeverity.InfoDetail);
             ig_recognition.Recognition.DefaultFillingMethod = method;
         }
 
@@ -835,7 +835,7 @@ namespace GalmeVik.Recognition
                     break;
             }
 
-            MireTo.DebugMessage($"Setting Performance Tradeoff To: {trade_off}", MessageSeverity.Detailed);
+            MireTo.DebugMessage($"Setting Performance Tradeoff To: {trade_off}", MessageSeverity.InfoDetail);
             ig_recognition.Recognition.Tradeoff = trade_off;
         }
 
@@ -937,7 +937,7 @@ namespace GalmeVik.Recognition
                 if (log_recognition_text)
                 {
                     log_text = RecognitionLettersToString(recognition_letters);
-                    MireTo.DebugMessage($"Recognition text before filtering = {log_text}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Recognition text before filtering = {log_text}", MessageSeverity.InfoDetail);
                 }
 
                 FilterRecognitionLetters(ref recognition_letters, recognition_options);
@@ -945,7 +945,7 @@ namespace GalmeVik.Recognition
                 if (log_recognition_text)
                 {
                     log_text = RecognitionLettersToString(recognition_letters);
-                    MireTo.DebugMessage($"Recognition text after filtering = {log_text}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Recognition text after filtering = {log_text}", MessageSeverity.InfoDetail);
                 }
 
                 while (letters_index < recognition_letters.Length)
@@ -1098,20 +1098,20 @@ namespace GalmeVik.Recognition
                         return_letter = second_letter;
                         MireTo.DebugMessage(
                             $"Using Secondary Pass Letter: {Convert.ToString(second_letter.Code)} Conf%: {second_letter.Confidence}, Original Letter: {Convert.ToString(current_letter.Code)} Conf%: {current_letter.Confidence}",
-                            MessageSeverity.Detailed);
+                            MessageSeverity.InfoDetail);
                     }
                     else
                     { 
                         MireTo.DebugMessage(
                             $"Using Original Letter: {Convert.ToString(current_letter.Code)} Conf%: {current_letter.Confidence}, Secondary Pass Letter: {Convert.ToString(second_letter.Code)} Conf%: {second_letter.Confidence}",
-                            MessageSeverity.Detailed);
+                            MessageSeverity.InfoDetail);
                     }
                 }
                 else
                 {
                     MireTo.DebugMessage(
                         $"Using Original Letter: {Convert.ToString(current_letter.Code)} Conf%: {current_letter.Confidence}, Secondary Pass Letter: (not found)",
-                        MessageSeverity.Detailed);
+                        MessageSeverity.InfoDetail);
                 }
             }
 
@@ -1132,7 +1132,7 @@ namespace GalmeVik.Recognition
 
                 if (options.PreprocessAutoInvertImage)
                 {
-                    MireTo.DebugMessage("Auto inverting recognition image", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Auto inverting recognition image", MessageSeverity.InfoDetail);
                     ig_recognition.Preprocessing.InversionMode = ImGearRecInvertMode.igrecInvertAuto;
                 }
                 else
@@ -1149,11 +1149,11 @@ namespace GalmeVik.Recognition
                 {
                     if (recognition_page.Image.BitsPerPixel > 1)
                     {
-                        MireTo.DebugMessage("Binarising image", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Binarising image", MessageSeverity.InfoDetail);
                     }
                     else
                     {
-                        MireTo.DebugMessage("Correcting colour depth of bitonal image", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Correcting colour depth of bitonal image", MessageSeverity.InfoDetail);
                     }
 
                     ig_recognition.Preprocessing.PrimaryReductionMode = ImGearRecReductionMode.igrecBinarization;
@@ -1190,7 +1190,7 @@ namespace GalmeVik.Recognition
         {
             try
             {
-                MireTo.DebugMessage("Performing OCR recognition", MessageSeverity.Debug);
+                MireTo.DebugMessage("Performing OCR recognition", MessageSeverity.InfoDetail);
 
                 // deal with large files (images > 8400 pixels)
                 // cannot OCR fonts < 10 pixels high - all well and good because large files
@@ -1206,7 +1206,7 @@ namespace GalmeVik.Recognition
                     // preprocessing time is spent on them.
                     if (recognition_page.Image.DetectBlankPage())
                     {
-                        MireTo.DebugMessage("Blank page detected - skipping recognition", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Blank page detected - skipping recognition", MessageSeverity.InfoDetail);
                         return OcrResultTypes.BlankPage;
                     }  
                 }
@@ -1230,7 +1230,7 @@ namespace GalmeVik.Recognition
                 
                 if (use_large_image_file && recognition_page.Image.DetectBlankPage())
                 {
-                    MireTo.DebugMessage("Blank page detected - skipping recognition", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Blank page detected - skipping recognition", MessageSeverity.InfoDetail);
                     return OcrResultTypes.BlankPage;
                 }
 
@@ -1248,7 +1248,7 @@ namespace GalmeVik.Recognition
                         // Because of this we want to minimise the number of decompositions required - so an accurate full page 
                         // character set detection and OCR reads the same image twice, this is an unnecessary performance drain
 
-                        MireTo.DebugMessage("Locating zones on image using STANDARD decomposition method", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Locating zones on image using STANDARD decomposition method", MessageSeverity.InfoDetail);
                         ig_recognition.Recognition.DecompMethod = ImGearRecDecompositionMethod.igrecDecompStandard;
                         // Accurate and Balanced both use standard decomposition with the NC
                         // module. Fast keeps the default module.
@@ -1258,7 +1258,7 @@ namespace GalmeVik.Recognition
                     }
                     case OCRPerformanceTradeoff_Enum.Fast:
                     {
-                        MireTo.DebugMessage("Locating zones on image using FAST decomposition method", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Locating zones on image using FAST decomposition method", MessageSeverity.InfoDetail);
                         ig_recognition.Recognition.DecompMethod = ImGearRecDecompositionMethod.igrecDecompFast;
                         rec_module = ImGearRecRecognitionModule.igrecRecModuleDefault;
                         break;
@@ -1274,7 +1274,7 @@ namespace GalmeVik.Recognition
 
                     if (!String.IsNullOrEmpty(ig_recognition.Recognition.LanguagesPlus))
                     {
-                        MireTo.DebugMessage("Using Multi-Language OCR", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using Multi-Language OCR", MessageSeverity.InfoDetail);
                         rec_module = ImGearRecRecognitionModule.igrecRecModuleGeneralized;
                     }
 
@@ -1286,13 +1286,13 @@ namespace GalmeVik.Recognition
                     }
                 }
 
-                MireTo.DebugMessage("Recognizing text in page zones", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Recognizing text in page zones", MessageSeverity.InfoDetail);
                 recognition_page.Recognize();
                 return OcrResultTypes.Success;
             }
             catch (ImGearException e) when (e.Value1 == IG_OCR_TIMEOUT_ERROR_CODE && recognition_options.SuppressTimeoutError)
             {
-                MireTo.DebugMessage("OCR Hard timeout - unable to recognise page text - discarding page results", MessageSeverity.Error);
+                MireTo.DebugMessage("OCR Hard timeout - unable to recognise page text - discarding page results", MessageSeverity.ErrorSevere);
                 return OcrResultTypes.BlankPage; // discard any found results
             }
             catch (Exception e)
@@ -1379,7 +1379,7 @@ namespace GalmeVik.Recognition
                 // 0 degrees, which means no rotation.
                 if (Ocr.ImageIsTooLargeToOcr(image_info, OcrEngines.ImageGear))
                 {
-                    MireTo.DebugMessage($"Skipping detection of image rotation. The image dimensions {image.Width}x{image.Height} exceeds the range allowed", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Skipping detection of image rotation. The image dimensions {image.Width}x{image.Height} exceeds the range allowed", MessageSeverity.ErrorSevere);
                     return 0;
                 }
 
@@ -1422,7 +1422,7 @@ namespace GalmeVik.Recognition
 
                 if (Ocr.ImageIsTooLargeToOcr(image_info, OcrEngines.ImageGear))
                 {
-                    MireTo.DebugMessage($"Skipping detection of image rotation. The image dimensions {image_copy.Width}x{image_copy.Height} exceeds the range allowed", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Skipping detection of image rotation. The image dimensions {image_copy.Width}x{image_copy.Height} exceeds the range allowed", MessageSeverity.ErrorSevere);
                     return 0;
                 }
 
@@ -1512,7 +1512,7 @@ namespace GalmeVik.Recognition
 
             try
             {
-                MireTo.DebugMessage("Using large image rotation via OCR method", MessageSeverity.Debug);
+                MireTo.DebugMessage("Using large image rotation via OCR method", MessageSeverity.InfoDetail);
                 var process_settings = new CommandLineRotateOcrSettings
                 {
                     PageNumber = 1,
@@ -1566,13 +1566,13 @@ namespace GalmeVik.Recognition
                             if (!process.WaitForExit(300000)) // 5 minutes
                             {
                                 process.Kill();
-                                MireTo.DebugMessage("Large image rotation via OCR timed out", MessageSeverity.Warning);
+                                MireTo.DebugMessage("Large image rotation via OCR timed out", MessageSeverity.WarnNormal);
                                 return false;
                             }
 
                             if (process.ExitCode != 0)
                             {
-                                MireTo.DebugMessage($"Large image rotation via OCR failed with exit code {process.ExitCode}", MessageSeverity.Warning);
+                                MireTo.DebugMessage($"Large image rotation via OCR failed with exit code {process.ExitCode}", MessageSeverity.WarnNormal);
                                 return false;
                             }
                         }
@@ -1613,7 +1613,7 @@ namespace GalmeVik.Recognition
                     FileUtil.SafeDelete(temp_log_path);
                 }
 
-                MireTo.DebugMessage("Large image rotation via OCR completed", MessageSeverity.Debug);
+                MireTo.DebugMessage("Large image rotation via OCR completed", MessageSeverity.InfoDetail);
 
                 return true;
             }
@@ -1791,7 +1791,7 @@ namespace GalmeVik.Recognition
                 return PerformOcrRecognitionExternally(image, recognition_options, out word_array);
             }
 
-            using (var imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.Detailed))
+            using (var imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
             {
                 ImageX image_copy = null;
 
@@ -1872,7 +1872,7 @@ namespace GalmeVik.Recognition
 
             try
             {
-                MireTo.DebugMessage("Using large image OCR method", MessageSeverity.Debug);
+                MireTo.DebugMessage("Using large image OCR method", MessageSeverity.InfoDetail);
                 var process_settings = new CommandLineOcrSettings
                 {
                     RecognitionOptions = recognition_options,
@@ -1923,13 +1923,13 @@ namespace GalmeVik.Recognition
                             if (!process.WaitForExit(300000)) // 5 minutes
                             {
                                 process.Kill();
-                                MireTo.DebugMessage("Large image OCR timed out", MessageSeverity.Warning);
+                                MireTo.DebugMessage("Large image OCR timed out", MessageSeverity.WarnNormal);
                                 return false;
                             }
 
                             if (process.ExitCode != 0)
                             {
-                                MireTo.DebugMessage($"Large image OCR failed with exit code {process.ExitCode}", MessageSeverity.Warning);
+                                MireTo.DebugMessage($"Large image OCR failed with exit code {process.ExitCode}", MessageSeverity.WarnNormal);
                                 return false;
                             }
                         }
@@ -1967,7 +1967,7 @@ namespace GalmeVik.Recognition
                     FileUtil.SafeDelete(temp_log_path);
                 }
 
-                MireTo.DebugMessage("Large image OCR completed", MessageSeverity.Debug);
+                MireTo.DebugMessage("Large image OCR completed", MessageSeverity.InfoDetail);
 
                 return true;
             }
@@ -1987,7 +1987,7 @@ namespace GalmeVik.Recognition
 
             try
             {
-                MireTo.DebugMessage("Loading recognition settings", MessageSeverity.Debug);
+                MireTo.DebugMessage("Loading recognition settings", MessageSeverity.InfoDetail);
 
                 SetRecognitionOptions(ig_recognition, recognition_options);
                 OcrResultTypes result = RecogniseLoadedImage(ig_recognition, recognition_page, 
@@ -1997,7 +1997,7 @@ namespace GalmeVik.Recognition
                 // an Error result leaves word_array null and returns false.
                 if (result == OcrResultTypes.Success)
                 {
-                    MireTo.DebugMessage("Processing recognition page results", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Processing recognition page results", MessageSeverity.InfoDetail);
                     word_array = GetRecognitionWordsFromRecPage(recognition_page, recognition_options, log_recognition_text);
                     return true;
                 }
@@ -2045,18 +2045,18 @@ namespace GalmeVik.Recognition
                     // behind. A stale file from an earlier run cannot be mistaken for the result.
                     if (File.Exists(output_path))
                     {
-                        MireTo.DebugMessage("Deleting output file", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Deleting output file", MessageSeverity.InfoDetail);
                         File.Delete(output_path);
                     }
 
-                    MireTo.DebugMessage("Configuring Recognition Options", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Configuring Recognition Options", MessageSeverity.InfoDetail);
 
                     SetFillingMethod(_imageGearRecognition, ImageGearFillingMethod.OmniFont);
                     SetPerformanceTradeoff(_imageGearRecognition, OCRPerformanceTradeoff_Enum.Accurate);
                     LoadCharacterSetLanguage(_imageGearRecognition, "English");
                     LoadCharacterSets(_imageGearRecognition, ImageGearCharacterSet.All);
 
-                    MireTo.DebugMessage("Configuring Output Manager", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Configuring Output Manager", MessageSeverity.InfoDetail);
 
                     // Engine settings changed here stay in force for later OCR calls on this
                     // instance, until they are set again.
@@ -2068,12 +2068,12 @@ namespace GalmeVik.Recognition
                     // automatic layout.
                     if (output_format == "Converters.Text.Excel2000" || output_format == "Converters.Text.XlsX")
                     {
-                        MireTo.DebugMessage("Setting OutputLevel = SPREADSHEET", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting OutputLevel = SPREADSHEET", MessageSeverity.InfoDetail);
                         _imageGearRecognition.OutputManager.Level = ImGearRecOutputLevel.igrecLevelSpreadSheet;
                     }
                     else
                     {
-                        MireTo.DebugMessage("Setting OutputLevel = AUTO", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting OutputLevel = AUTO", MessageSeverity.InfoDetail);
                         _imageGearRecognition.OutputManager.Level = ImGearRecOutputLevel.igrecLevelAuto;
                     }
 
@@ -2081,7 +2081,7 @@ namespace GalmeVik.Recognition
                     {
                         using (ImGearRecDocument dc = _imageGearRecognition.OutputManager.CreateDocument(null))
                         {
-                            MireTo.DebugMessage("Loading recognition pages", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Loading recognition pages", MessageSeverity.InfoDetail);
                             // The input is read as TIFF. Page indexes are 0-based for loading and
                             // 1-based for progress reporting.
                             int PageCount = ImGearFileFormats.GetPageCount(fs, ImGearFormats.igFormatTIF);
@@ -2095,7 +2095,7 @@ namespace GalmeVik.Recognition
                             {
                                 item_progress.Update($"Page {p} of {PageCount}", p);
 
-                                MireTo.DebugMessage($"Loading recognition page {p}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Loading recognition page {p}", MessageSeverity.InfoDetail);
 
                                 ImGearRasterPage imgPage = (ImGearRasterPage) ImGearFileFormats.LoadPage(fs, i);
                                 ImGearRecPage recPage = _imageGearRecognition.ImportPage(imgPage);
@@ -2124,12 +2124,12 @@ namespace GalmeVik.Recognition
 
                             try
                             {
-                                MireTo.DebugMessage($"Writing document {output_path}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Writing document {output_path}", MessageSeverity.InfoDetail);
                                 _imageGearRecognition.OutputManager.WriteDocument(dc, output_path);
                             }
                             catch
                             {
-                                MireTo.DebugMessage("Write document failed, trying again", MessageSeverity.Error);
+                                MireTo.DebugMessage("Write document failed, trying again", MessageSeverity.ErrorSevere);
                                 // The write is retried once. A second failure reaches the outer
                                 // catch and the render is reported as failed.
                                 _imageGearRecognition.OutputManager.WriteDocument(dc, output_path);

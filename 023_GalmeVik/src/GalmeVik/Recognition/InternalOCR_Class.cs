@@ -162,7 +162,7 @@ namespace GalmeVik.Recognition
                         break;
                 }
 
-                Common.MireTo.DebugMessage("Setting OIOCR Dictionary = " + dictionary_name, CydaRix.MessageSeverity.Debug);
+                Common.MireTo.DebugMessage("Setting OIOCR Dictionary = " + dictionary_name, CydaRix.MessageSeverity.InfoDetail);
                 OIOCR_DLL.SetLanguage(dictionary, dictionary_path);
                 function_return_value = true;
             }
@@ -213,7 +213,7 @@ namespace GalmeVik.Recognition
 
                 if (Common.ArrayCode.Length(recognition_words) > 0)
                 {
-                    Common.MireTo.DebugMessage("Converting results to OcrWord array", CydaRix.MessageSeverity.Debug);
+                    Common.MireTo.DebugMessage("Converting results to OcrWord array", CydaRix.MessageSeverity.InfoDetail);
                     ocr_words = Array.ConvertAll(recognition_words, RecognitionWordToOCRWord);
                 }
             }
@@ -240,7 +240,7 @@ namespace GalmeVik.Recognition
             _word_array = new RecognitionWord[0];
             _current_word = new RecognitionWord();
 
-            Common.MireTo.DebugMessage("Starting PerformRecognition", CydaRix.MessageSeverity.Debug);
+            Common.MireTo.DebugMessage("Starting PerformRecognition", CydaRix.MessageSeverity.InfoDetail);
 
             try
             {
@@ -266,7 +266,7 @@ namespace GalmeVik.Recognition
                 Common.MireTo.DebugError(ex);
                 function_return_value = false;
             }
-            Common.MireTo.DebugMessage("Finished PerformRecognition", CydaRix.MessageSeverity.Debug);
+            Common.MireTo.DebugMessage("Finished PerformRecognition", CydaRix.MessageSeverity.InfoDetail);
 
             return function_return_value;
         }
@@ -279,7 +279,7 @@ namespace GalmeVik.Recognition
         {
             bool function_return_value = true;
 
-            Common.MireTo.DebugMessage("Starting GetPageMargins", CydaRix.MessageSeverity.Debug);
+            Common.MireTo.DebugMessage("Starting GetPageMargins", CydaRix.MessageSeverity.InfoDetail);
 
             try
             {
@@ -294,7 +294,7 @@ namespace GalmeVik.Recognition
                 function_return_value = false;
             }
 
-            Common.MireTo.DebugMessage("Finished GetPageMargins", CydaRix.MessageSeverity.Debug);
+            Common.MireTo.DebugMessage("Finished GetPageMargins", CydaRix.MessageSeverity.InfoDetail);
 
             return function_return_value;
         }

@@ -153,7 +153,7 @@ namespace GalmeVik.Recognition
                         break;
                 }
 
-                MireTo.DebugMessage("Setting OIOCR Dictionary = " + dictionary_name, PriraTor.Models.MessageSeverity.Information);
+                MireTo.DebugMessage("Setting OIOCR Dictionary = " + dictionary_name, PriraTor.Models.MessageSeverity.InfoNormal);
                 OIOCR_DLL.SetLanguage(dictionary, dictionary_path);
 
                 success = true;
@@ -179,7 +179,7 @@ namespace GalmeVik.Recognition
             _wordArray = new RecognitionWord[0];
             _currentWord = new RecognitionWord();
 
-            MireTo.DebugMessage("Starting PerformRecognition", PriraTor.Models.MessageSeverity.Information);
+            MireTo.DebugMessage("Starting PerformRecognition", PriraTor.Models.MessageSeverity.InfoNormal);
 
             try
             {
@@ -211,7 +211,7 @@ namespace GalmeVik.Recognition
                 success = false;
             }
 
-            MireTo.DebugMessage("Finished PerformRecognition", PriraTor.Models.MessageSeverity.Information);
+            MireTo.DebugMessage("Finished PerformRecognition", PriraTor.Models.MessageSeverity.InfoNormal);
 
             return success;
         }
@@ -229,7 +229,7 @@ namespace GalmeVik.Recognition
             right_margin = 0;
             bottom_margin = 0;
 
-            MireTo.DebugMessage("Starting GetPageMargins", PriraTor.Models.MessageSeverity.Information);
+            MireTo.DebugMessage("Starting GetPageMargins", PriraTor.Models.MessageSeverity.InfoNormal);
             try
             {
                 int int_img = OIOCR_DLL.DIBToIMG(hdib);
@@ -242,7 +242,7 @@ namespace GalmeVik.Recognition
                 success = false;
             }
 
-            MireTo.DebugMessage("Finished GetPageMargins", PriraTor.Models.MessageSeverity.Information);
+            MireTo.DebugMessage("Finished GetPageMargins", PriraTor.Models.MessageSeverity.InfoNormal);
 
             return success;
         }

@@ -244,7 +244,7 @@ namespace GalmeVik.Recognition
                 Rectangle block_area = new Rectangle(offset, 0, Math.Min(this_block_width, remaining_width), bitmap.Height);
                 LineBlock block = DetectBlock(bitmap, block_index + 1, block_area, Color.Black, 2);
                 ArrayUtil.Append(ref blocks, block);
-                MireTo.DebugMessage(String.Format("Block #{0}: Fill={1:0.00}% Centre={2}", block_index, block.FillPercent, block.Centre), PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage(String.Format("Block #{0}: Fill={1:0.00}% Centre={2}", block_index, block.FillPercent, block.Centre), PriraTor.Models.MessageSeverity.InfoDetail);
 
                 // Prepare next iteration
                 offset = block_area.Right;

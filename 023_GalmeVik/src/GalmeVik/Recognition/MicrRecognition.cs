@@ -23,17 +23,17 @@ namespace GalmeVik.Recognition
             // fail inside its own catch.
             try
             {
-                MireTo.DebugMessage("Initialising MicrXpress", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Initialising MicrXpress", PriraTor.Models.MessageSeverity.InfoDetail);
                 _micrXpress = new MicrXpress();
 
-                MireTo.DebugMessage("Unlocking MicrXpress runtime", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Unlocking MicrXpress runtime", PriraTor.Models.MessageSeverity.InfoDetail);
                 _micrXpress.Licensing.UnlockRunTime(0, 0, 0, 0);
 
 
-                MireTo.DebugMessage("Initialising ImagXpress", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Initialising ImagXpress", PriraTor.Models.MessageSeverity.InfoDetail);
                 _imagXpress = new ImagXpress();
 
-                MireTo.DebugMessage("Unlocking ImagXpress runtime", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Unlocking ImagXpress runtime", PriraTor.Models.MessageSeverity.InfoDetail);
                 LicenseUtil.UnlockImagXpressControl(_imagXpress);
             }
             catch (Exception ex)
@@ -66,15 +66,15 @@ namespace GalmeVik.Recognition
 
             try
             {
-                MireTo.DebugMessage("Loading hDIB: " + hdib, PriraTor.Models.MessageSeverity.Information);
+                MireTo.DebugMessage("Loading hDIB: " + hdib, PriraTor.Models.MessageSeverity.InfoNormal);
                 image = ImageX.FromHdib(_imagXpress, new IntPtr(hdib), true);
 
-                MireTo.DebugMessage("Performing MICR recognition on hDIB", PriraTor.Models.MessageSeverity.Information);
+                MireTo.DebugMessage("Performing MICR recognition on hDIB", PriraTor.Models.MessageSeverity.InfoNormal);
                 Drarivan.MicrXpressSdk.TextBlockResult ocr_result = _micrXpress.Reader.AnalyzeField(image.ToHdib(false));
 
                 if (ocr_result != null && ocr_result.NumberTextLines > 0)
                 {
-                    MireTo.DebugMessage(string.Format("{0} text lines detected", ocr_result.NumberTextLines), PriraTor.Models.MessageSeverity.Information);
+                    MireTo.DebugMessage(string.Format("{0} text lines detected", ocr_result.NumberTextLines), PriraTor.Models.MessageSeverity.InfoNormal);
                     recognition_result.TextLines = new string[ocr_result.NumberTextLines];
                     // Confidence starts at 100 and drops to the lowest confidence of any kept
                     // character; if none are kept it stays 100.
@@ -105,7 +105,7 @@ namespace GalmeVik.Recognition
                 }
                 else
                 {
-                    MireTo.DebugMessage("No text lines detected", PriraTor.Models.MessageSeverity.Information);
+                    MireTo.DebugMessage("No text lines detected", PriraTor.Models.MessageSeverity.InfoNormal);
                     // No lines gives a null TextLines and zero confidence, yet the call still
                     // reports success.
                     recognition_result.TextLines = null;
@@ -124,7 +124,7 @@ namespace GalmeVik.Recognition
             {
                 if (image != null)
                 {
-                    MireTo.DebugMessage("Disposing Image", PriraTor.Models.MessageSeverity.Debug);
+                    MireTo.DebugMessage("Disposing Image", PriraTor.Models.MessageSeverity.InfoDetail);
                     image.Dispose();
                     image = null;
                 }
@@ -140,7 +140,7 @@ namespace GalmeVik.Recognition
         {
             if (_micrXpress != null)
             {
-                MireTo.DebugMessage("Disposing MicrXpress instance", PriraTor.Models.MessageSeverity.Debug);
+                MireTo.DebugMessage("Disposing MicrXpress instance", PriraTor.Models.MessageSeverity.InfoDetail);
                 _micrXpress.Dispose();
                 _micrXpress = null;
             }

@@ -181,19 +181,19 @@ namespace GalmeVik.Recognition
                     switch (verify_action)
                     {
                         case OcrCorrectionsAction.None:
-                            MireTo.DebugMessage("OCR corrections action = None", MessageSeverity.MediumImportance);
+                            MireTo.DebugMessage("OCR corrections action = None", MessageSeverity.InfoNormal);
                             action = OcrProcessingActions.ContinueProcessing;
                             break;
                         case OcrCorrectionsAction.SkipPage:
-                            MireTo.DebugMessage("OCR corrections action = SkipPage", MessageSeverity.MediumImportance);
+                            MireTo.DebugMessage("OCR corrections action = SkipPage", MessageSeverity.InfoNormal);
                             action = OcrProcessingActions.SkipCurrentPage;
                             break;
                         case OcrCorrectionsAction.SkipAll:
-                            MireTo.DebugMessage("OCR corrections action = SkipAll", MessageSeverity.MediumImportance);
+                            MireTo.DebugMessage("OCR corrections action = SkipAll", MessageSeverity.InfoNormal);
                             action = OcrProcessingActions.SkipRemainingPages;
                             break;
                         default:
-                            MireTo.DebugMessage("OCR corrections action = Cancel", MessageSeverity.MediumImportance);
+                            MireTo.DebugMessage("OCR corrections action = Cancel", MessageSeverity.InfoNormal);
                             action = OcrProcessingActions.CancelProcessing;
                             break;
                     }
@@ -315,9 +315,9 @@ namespace GalmeVik.Recognition
                 // example, 30 questionable characters out of 600 gives 5.00.
                 double questionable_percentage = (Convert.ToDouble(Math.Max(total_qchars, 0.01)) / Convert.ToDouble(Math.Max(total_chars, 0.01))) * 100;
 
-                MireTo.DebugMessage(string.Format("Total OCR read characters = {0}", total_chars), MessageSeverity.MediumVerboseImportance);
-                MireTo.DebugMessage(string.Format("Total OCR questionable characters = {0}", total_qchars), MessageSeverity.MediumVerboseImportance);
-                MireTo.DebugMessage(string.Format("Total OCR read characters = {0:0.00}", questionable_percentage), MessageSeverity.MediumVerboseImportance);
+                MireTo.DebugMessage(string.Format("Total OCR read characters = {0}", total_chars), MessageSeverity.InfoDetail);
+                MireTo.DebugMessage(string.Format("Total OCR questionable characters = {0}", total_qchars), MessageSeverity.InfoDetail);
+                MireTo.DebugMessage(string.Format("Total OCR read characters = {0:0.00}", questionable_percentage), MessageSeverity.InfoDetail);
 
                 // A page is dropped only when there is at least one questionable character and
                 // text correction is off. When CorrectText is set, low-confidence words go to the
@@ -327,7 +327,7 @@ namespace GalmeVik.Recognition
                     && total_qchars > 0
                         && questionable_percentage >= ocr_options.QuestionablePagePercentage)
                 {
-                    MireTo.DebugMessage("Discarding questionable OCR page results", MessageSeverity.MediumImportance);
+                    MireTo.DebugMessage("Discarding questionable OCR page results", MessageSeverity.InfoNormal);
                     return true;
                 }
             }
@@ -365,7 +365,7 @@ namespace GalmeVik.Recognition
                         using (ItemProgress progress = progress_manager.Attach(new ItemProgress("OCR Processing ... Please Wait",
                             "OCR Processing ... Please Wait", pages_to_process, owner, 0)))
                         {
-                            using (ImagXpress imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.MediumVerboseImportance))
+                            using (ImagXpress imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
                             {
                                 // The loop stops on the first failure or cancel, or once the zone
                                 // dialog returns anything other than Continue.
@@ -414,7 +414,7 @@ namespace GalmeVik.Recognition
                                                 string dict_file_path = InternalOcr.GetDictionaryFilePath(ocr_language,
                                                     ApplicationInstance.WDC_DictionaryFolder);
 
-                                                MireTo.DebugMessage("Dictionary=" + dict_file_path, MessageSeverity.MediumVerboseImportance);
+                                                MireTo.DebugMessage("Dictionary=" + dict_file_path, MessageSeverity.InfoDetail);
 
                                                 internal_ocr.SetLanguage(ocr_language, dict_file_path);
                                             }
@@ -431,7 +431,7 @@ namespace GalmeVik.Recognition
 
                                     if (progress.UserCancelled)
                                     {
-                                        MireTo.DebugMessage("User cancelled, aborting PDF conversion", MessageSeverity.MediumImportance);
+                                        MireTo.DebugMessage("User cancelled, aborting PDF conversion", MessageSeverity.InfoNormal);
                                         success = false;
                                     }
 
@@ -491,13 +491,13 @@ namespace GalmeVik.Recognition
                 // processing carries on.
                 if (DiscardPageOcrResults(ocr_options, words))
                 {
-                    MireTo.DebugMessage("Discarding questionable OCR page results", MessageSeverity.MediumImportance);
+                    MireTo.DebugMessage("Discarding questionable OCR page results", MessageSeverity.InfoNormal);
                 }
                 else
                 {
                     if (ocr_options.DiscardQuestionableWords)
                     {
-                        MireTo.DebugMessage("Discarding questionable OCR words", MessageSeverity.MediumVerboseImportance);
+                        MireTo.DebugMessage("Discarding questionable OCR words", MessageSeverity.InfoDetail);
                         // When dropping words, a confidence exactly equal to the threshold is
                         // kept.
                         words = words.Where(w => w.Confidence >= ocr_options.ConfidenceThreshold).ToArray();
@@ -584,7 +584,7 @@ namespace GalmeVik.Recognition
             {
                 ocr_options.MakeValid();
 
-                using (ImagXpress imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.MediumVerboseImportance))
+                using (ImagXpress imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
                 {
                     LoadOptions load_options = new LoadOptions();
 
@@ -600,7 +600,7 @@ namespace GalmeVik.Recognition
                         load_options.CropRectangle = Rectangle.Intersect(crop_rectangle, image_bounds);
                     }
 
-                    MireTo.DebugMessage(string.Format("Loading image file: '{0}' Page={1}; Area={2}", source_image_path, page_number, crop_rectangle), MessageSeverity.MediumImportance);
+                    MireTo.DebugMessage(string.Format("Loading image file: '{0}' Page={1}; Area={2}", source_image_path, page_number, crop_rectangle), MessageSeverity.InfoNormal);
                     image_x = ImageX.FromFile(imagxpress, source_image_path, page_number, load_options);
 
                     RecognitionWord[] recognition_words = null;
@@ -611,7 +611,7 @@ namespace GalmeVik.Recognition
 
                             if (imagegear_ocr == null)
                             {
-                                MireTo.DebugMessage("Initialising ImageGearOCR", MessageSeverity.MediumVerboseImportance);
+                                MireTo.DebugMessage("Initialising ImageGearOCR", MessageSeverity.InfoDetail);
                                 imagegear_ocr = new ImageGearOcr(ApplicationInstance.OcrLibFolder);
                             }
 
@@ -658,7 +658,7 @@ namespace GalmeVik.Recognition
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage("Extract lines from recognition words", MessageSeverity.MediumVerboseImportance);
+                                    MireTo.DebugMessage("Extract lines from recognition words", MessageSeverity.InfoDetail);
 
                                     List<RecognitionLetter> letter_buffer = ReturnLinesFromRecognitionWords(recognition_words, 0, new_line_delimiter);
 
@@ -670,7 +670,7 @@ namespace GalmeVik.Recognition
 
                             if (internal_ocr == null)
                             {
-                                MireTo.DebugMessage("Initialising InternalOCR", MessageSeverity.MediumVerboseImportance);
+                                MireTo.DebugMessage("Initialising InternalOCR", MessageSeverity.InfoDetail);
 
                                 internal_ocr = new InternalOcr();
                             }
@@ -681,7 +681,7 @@ namespace GalmeVik.Recognition
 
                             string dict_file_path = InternalOcr.GetDictionaryFilePath(ocr_language, ApplicationInstance.WDC_DictionaryFolder);
 
-                            MireTo.DebugMessage("Dictionary=" + dict_file_path, MessageSeverity.MediumVerboseImportance);
+                            MireTo.DebugMessage("Dictionary=" + dict_file_path, MessageSeverity.InfoDetail);
 
                             internal_ocr.SetLanguage(ocr_language, dict_file_path);
 
@@ -694,7 +694,7 @@ namespace GalmeVik.Recognition
 
                             if (success)
                             {
-                                MireTo.DebugMessage("Extract lines from recognition words", MessageSeverity.MediumVerboseImportance);
+                                MireTo.DebugMessage("Extract lines from recognition words", MessageSeverity.InfoDetail);
 
                                 List<RecognitionLetter> letter_buffer = ReturnLinesFromRecognitionWords(recognition_words, 0, new_line_delimiter);
 
@@ -706,7 +706,7 @@ namespace GalmeVik.Recognition
                         case OcrEngines.OmniPage_Pro_17:
                             if (omnipage_ocr == null)
                             {
-                                MireTo.DebugMessage("Initialising OmniPageOCR", MessageSeverity.MediumVerboseImportance);
+                                MireTo.DebugMessage("Initialising OmniPageOCR", MessageSeverity.InfoDetail);
                                 omnipage_ocr = new OmniPageOcr(context.CommonDataFolder);
                             }
 
@@ -720,7 +720,7 @@ namespace GalmeVik.Recognition
                             
                             if (success)
                             {
-                                MireTo.DebugMessage("Replacing line endings with new delimiter", MessageSeverity.MediumVerboseImportance);
+                                MireTo.DebugMessage("Replacing line endings with new delimiter", MessageSeverity.InfoDetail);
 
                                 // OmniPage returns CRLF line endings. These are converted to the
                                 // caller's delimiter to match the other engines.

@@ -25,7 +25,7 @@ namespace GalmeVik.Recognition
                 {
                     // A new control is made for each call and disposed at the end, so calls do not
                     // share reader settings.
-                    using (var icr_control = SmartZoneIcr.CreateSmartZoneICRControl(MessageSeverity.debug))
+                    using (var icr_control = SmartZoneIcr.CreateSmartZoneICRControl(MessageSeverity.InfoDetail))
                     {
                         // specific parameters for letter box recognition
                         icr_control.Reader.Segmentation.MinimumTextLineHeight = 8;
@@ -41,7 +41,7 @@ namespace GalmeVik.Recognition
 
                         TextBlockResult text_block_result = icr_control.Reader.AnalyzeField(image_hdib);
                         // To get all text, loop through each text line
-                        MireTo.DebugMessage(string.Format("Shape recognition: Found {0} text lines", text_block_result.NumberTextLines), MessageSeverity.info);
+                        MireTo.DebugMessage(string.Format("Shape recognition: Found {0} text lines", text_block_result.NumberTextLines), MessageSeverity.InfoNormal);
                         if (text_block_result.NumberTextLines > 0)
                         {
                             for (int i = 0; i < text_block_result.NumberTextLines; i++)
@@ -76,7 +76,7 @@ namespace GalmeVik.Recognition
             {
                 if (image_hdib != IntPtr.Zero)
                 {
-                    MireTo.DebugMessage("Disposing image hDIB", MessageSeverity.debug);
+                    MireTo.DebugMessage("Disposing image hDIB", MessageSeverity.InfoDetail);
                     ImageX.DisposeHdib(image_hdib);
                 }
             }

@@ -58,7 +58,7 @@ namespace GalmeVik.Recognition
 
         public RecogniformIcr(string library_path)
         {
-            MireTo.DebugMessage("Initialising Recogniform ICR engine", MessageSeverity.Info);
+            MireTo.DebugMessage("Initialising Recogniform ICR engine", MessageSeverity.InfoNormal);
             // A zero handle means the session could not be opened; the constructor throws, so an
             // instance always holds a non-zero handle until Dispose.
             _sessionHandle = ICR_Init(UNLOCK_NAME, UNLOCK_KEY);
@@ -115,24 +115,24 @@ namespace GalmeVik.Recognition
                     options = 1;//use 1 to recognize punctuation marks
                 }
 
-                MireTo.DebugMessage(string.Format("Selecting recogniser: {0}", recogniser), MessageSeverity.Info);
+                MireTo.DebugMessage(string.Format("Selecting recogniser: {0}", recogniser), MessageSeverity.InfoNormal);
                 ICR_SelectRecognizer(_sessionHandle, recogniser);
                 int num_results = 0;
                 // Paragraph mode allows several text lines in the image; line mode expects a
                 // single line.
                 if (multiple_text_lines)
                 {
-                    MireTo.DebugMessage(string.Format("Recognising paragraph: Options={0}", options), MessageSeverity.Info);
+                    MireTo.DebugMessage(string.Format("Recognising paragraph: Options={0}", options), MessageSeverity.InfoNormal);
                     // hdib.ToInt32 truncates the handle to 32 bits and throws OverflowException if
                     // it does not fit; that is caught below and the call returns false.
                     num_results = ICR_RecognizeParagraph(_sessionHandle, hdib.ToInt32(), options);
                 }
                 else
                 {
-                    MireTo.DebugMessage(string.Format("Recognising line: Options={0}", options), MessageSeverity.Info);
+                    MireTo.DebugMessage(string.Format("Recognising line: Options={0}", options), MessageSeverity.InfoNormal);
                     num_results = ICR_RecognizeLine(_sessionHandle, hdib.ToInt32(), options);
                 }
-                MireTo.DebugMessage(string.Format("Number of characters found = {0}", num_results), MessageSeverity.Info);
+                MireTo.DebugMessage(string.Format("Number of characters found = {0}", num_results), MessageSeverity.InfoNormal);
 
                 if (num_results > 0)
                 {
@@ -154,7 +154,7 @@ namespace GalmeVik.Recognition
                         //punctuation characters (i.e. things other than a-z A-Z digits 0-9 are not recognised out of the box so skip them and handle manually)
                         if (PUNCTUATION_CHARACTERS.Contains(character_value))
                         {
-                            MireTo.DebugMessage(string.Format("Character {0}: Value='{1}' Confidence=N/A", i, character_value), MessageSeverity.Detail);
+                            MireTo.DebugMessage(string.Format("Character {0}: Value='{1}' Confidence=N/A", i, character_value), MessageSeverity.InfoDetail);
                             // A space only ends the current word and is never stored as a letter;
                             // the other punctuation characters join the word with a fixed
                             // confidence of 100 and an empty area.
@@ -184,7 +184,7 @@ namespace GalmeVik.Recognition
                                 int alt_confidence = 0;
                                 ICR_GetCharacterValue(_sessionHandle, char_pos_index, alt, ref alt_character_value);
                                 ICR_GetCharacterConfidence(_sessionHandle, char_pos_index, alt, ref alt_confidence);
-                                MireTo.DebugMessage(string.Format("Character {0}: AlternativeIndex={1} Value='{2}' Confidence={3}%", i, alt, alt_character_value, alt_confidence), MessageSeverity.Detail);
+                                MireTo.DebugMessage(string.Format("Character {0}: AlternativeIndex={1} Value='{2}' Confidence={3}%", i, alt, alt_character_value, alt_confidence), MessageSeverity.InfoDetail);
                             }
 
                             //Save the recognised character
@@ -243,7 +243,7 @@ namespace GalmeVik.Recognition
                 // session twice.
                 if (_sessionHandle != 0)
                 {
-                    MireTo.DebugMessage("Disposing Recogniform ICR engine", MessageSeverity.Info);
+                    MireTo.DebugMessage("Disposing Recogniform ICR engine", MessageSeverity.InfoNormal);
                     ICR_Done(_sessionHandle);
                     _sessionHandle = 0;
                 }

@@ -38,7 +38,7 @@ namespace GalmeVik.Recognition
     {
         internal SmartZoneIcr()
         {
-            _icrControl = CreateSmartZoneICRControl(MessageSeverity.debug); 
+            _icrControl = CreateSmartZoneICRControl(MessageSeverity.InfoDetail); 
         }
 
         internal static SmartZoneICR CreateSmartZoneICRControl(MessageSeverity log_level)
@@ -388,7 +388,7 @@ namespace GalmeVik.Recognition
             {
                 if (disposing && _icrControl != null)
                 {
-                    MireTo.DebugMessage("Disposing SmartZoneICR instance", MessageSeverity.debug);
+                    MireTo.DebugMessage("Disposing SmartZoneICR instance", MessageSeverity.InfoDetail);
                     _icrControl.Dispose();
                 }
 

@@ -28,10 +28,10 @@ namespace GalmeVik.Recognition {
         /// own.
         /// </summary>
         internal SmartZoneOcr() {
-            MireTo.DebugMessage("Initialising SmartZoneOCR", MessageSeverity.Fatal);
+            MireTo.DebugMessage("Initialising SmartZoneOCR", MessageSeverity.ErrorSevere);
             _ocrControl = new SmartZoneOCR();
 
-            MireTo.DebugMessage("Unlocking SmartZoneOCR", MessageSeverity.Fatal);
+            MireTo.DebugMessage("Unlocking SmartZoneOCR", MessageSeverity.ErrorSevere);
             LicenseUtil.UnlockSmartZoneOCRControl(_ocrControl);
         }
 
@@ -385,7 +385,7 @@ namespace GalmeVik.Recognition {
             if (!_disposed) {
                 if (disposing) {
                     if (_ocrControl != null) {
-                        MireTo.DebugMessage("Disposing SmartZoneOCR instance", MessageSeverity.Fatal);
+                        MireTo.DebugMessage("Disposing SmartZoneOCR instance", MessageSeverity.ErrorSevere);
                         _ocrControl.Dispose();
                     }
                 }

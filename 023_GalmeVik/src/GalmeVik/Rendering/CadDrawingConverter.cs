@@ -121,7 +121,7 @@ namespace GalmeVik.Rendering
 
 
 			// Open the image
-			MireTo.DebugMessage($"Rendering CAD drawing '{source_file_path}' to '{target_file_path}'", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Rendering CAD drawing '{source_file_path}' to '{target_file_path}'", MessageSeverity.InfoDetail);
 
 			// The ImageGear controls are unlocked before any format is initialised or loaded.
 			LicenseUtil.UnlockImageGearControls();
@@ -185,7 +185,7 @@ namespace GalmeVik.Rendering
 						{
 							if (string.Equals(view_names[i], layout_name, StringComparison.CurrentCultureIgnoreCase))
 							{
-								MireTo.DebugMessage($"Found layout '{layout_name}'", MessageSeverity.Debug);
+								MireTo.DebugMessage($"Found layout '{layout_name}'", MessageSeverity.InfoDetail);
 
 								start_layout_i = i;
 								stop_layout_i = i;
@@ -224,7 +224,7 @@ namespace GalmeVik.Rendering
 								layout_index <= stop_layout_i;
 								layout_index++)
 							{
-								MireTo.DebugMessage($"Setting active view: Index={layout_index}, Name='{view_names[layout_index]}'", MessageSeverity.Debug);
+								MireTo.DebugMessage($"Setting active view: Index={layout_index}, Name='{view_names[layout_index]}'", MessageSeverity.InfoDetail);
 								SetActiveView(image_gear_cad_page, layout_index, view_names[layout_index]);
 
 								// The save options are set again for each layout, after the active
@@ -232,7 +232,7 @@ namespace GalmeVik.Rendering
 								image_gear_cad_page.SaveOptions["PDFSaveOptions"] = new CADPDFSaveOptions { PDFVersion = CADPDFSaveOptions.PDFVersionOption.VERSION_17 };
 
 								//  currently this saves the PDF on disk using the location in the temp folder
-								MireTo.DebugMessage($"Saving to temporary PDF: Page={page_no}, File='{temp_input_file}'", MessageSeverity.Debug);
+								MireTo.DebugMessage($"Saving to temporary PDF: Page={page_no}, File='{temp_input_file}'", MessageSeverity.InfoDetail);
 								ImGearFileFormats.SavePage(image_gear_cad_page, pdf_stream, page_no, ImGearSavingModes.OVERWRITE, ImGearSavingFormats.PDF);
 								OnProgressChanged(++page_no, total_pages);
 							}

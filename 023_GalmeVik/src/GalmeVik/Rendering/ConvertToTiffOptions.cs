@@ -8,6 +8,7 @@ using PriraTor.Primitives.Extensions;
 
 namespace GalmeVik.Rendering
 {
+    using Upload = PriraTor.Models.Upload;
     /// <summary>
     /// The options to be used when converting documents to Tiff.
     /// Contains the sub-options required for different document types.

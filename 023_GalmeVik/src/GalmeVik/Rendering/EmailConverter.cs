@@ -388,11 +388,11 @@ namespace GalmeVik.Rendering
                                 shape.Height = shape.Height * (shape.Width / original_size.Width);
                             }
 
-                            MireTo.DebugMessage($"Scaling image to fit page: NewSize={shape.Width}x{shape.Height}pts, OldSize={original_size.Width}x{original_size.Height}pts", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Scaling image to fit page: NewSize={shape.Width}x{shape.Height}pts, OldSize={original_size.Width}x{original_size.Height}pts", MessageSeverity.InfoDetail);
                         }
                         else
                         {
-                            MireTo.DebugMessage($"Unable to scale image to fit page, the resulting image would have no width", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Unable to scale image to fit page, the resulting image would have no width", MessageSeverity.InfoDetail);
                         }
                     }
                 }

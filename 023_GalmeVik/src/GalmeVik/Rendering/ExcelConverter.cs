@@ -123,7 +123,7 @@ namespace GalmeVik.Rendering
 			//  - XLSB - The Excel Macro-enabled Binary Spreadsheet file
 			//  - XLT - MS Excel Spreadsheet Template file (old office)
 
-			MireTo.DebugMessage($"Opening Excel file for conversion to TIFF: {source_file_path}", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Opening Excel file for conversion to TIFF: {source_file_path}", MessageSeverity.InfoDetail);
 
 			// Open an existing spreadsheet
 			var workbook = new Workbook(source_file_path);
@@ -150,7 +150,7 @@ namespace GalmeVik.Rendering
 					break;
 			}
 
-			MireTo.DebugMessage($"Rendering to: {target_file_path}", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Rendering to: {target_file_path}", MessageSeverity.InfoDetail);
 			workbook.Save(target_file_path, image_options);
 			OnProgressChanged(2, 2);
 		}

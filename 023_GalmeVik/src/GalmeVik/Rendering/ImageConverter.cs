@@ -112,7 +112,7 @@ namespace GalmeVik.Rendering
 			}
 			else
 			{
-				MireTo.DebugMessage($"Opening Image file for conversion to TIFF: {source_file_path}", MessageSeverity.Debug);
+				MireTo.DebugMessage($"Opening Image file for conversion to TIFF: {source_file_path}", MessageSeverity.InfoDetail);
 
 				using (var image_gear = ImageUtil.CreateImagXpressControl())
 				{
@@ -134,7 +134,7 @@ namespace GalmeVik.Rendering
 						// nothing and the method still returns true.
 						for (var file_page_no = 1; file_page_no <= image_count; file_page_no++)
 						{
-							MireTo.DebugMessage($"Converting page number {file_page_no}", MessageSeverity.Debug);
+							MireTo.DebugMessage($"Converting page number {file_page_no}", MessageSeverity.InfoDetail);
 							// The total is one more than the page count, so the last page reports
 							// count/(count+1) rather than a full bar. With 3 pages the values are
 							// 1/4, 2/4 and 3/4.
@@ -211,7 +211,7 @@ namespace GalmeVik.Rendering
 										// A bad orientation tag is logged as a warning and does
 										// not stop the conversion; the page is saved unrotated.
 										MireTo.DebugError(ex);
-										MireTo.DebugMessage($"Failed to determine and apply orientation for file '{source_file_path}'", MessageSeverity.Warning);
+										MireTo.DebugMessage($"Failed to determine and apply orientation for file '{source_file_path}'", MessageSeverity.WarnNormal);
 									}
 								}
 

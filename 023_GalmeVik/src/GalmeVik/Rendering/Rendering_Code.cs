@@ -116,7 +116,7 @@ namespace GalmeVik.Rendering
                 }
 
                 if (!Directory.Exists(originals_folder)) {
-                    MireTo.DebugMessage($"Creating directory: {originals_folder}", MessageSeverity.Standard);
+                    MireTo.DebugMessage($"Creating directory: {originals_folder}", MessageSeverity.InfoNormal);
                     Directory.CreateDirectory(originals_folder);
                 }
 
@@ -200,17 +200,17 @@ namespace GalmeVik.Rendering
         {
             if (converter_mapping.FileNameFilters.NonNull().Count() > 0) {
                 if (converter_mapping.FileNameFilters.Any(filter => FileSystemUtil.FilenameMatchesWildcard(source_file_path, filter))) {
-                    MireTo.DebugMessage("Converter matched using file name filters", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Converter matched using file name filters", MessageSeverity.InfoDetail);
                     return true;
                 }
             }
             else {
                 if (converter_mapping.FileExtensions != null && PathUtil.FileHasExtension(source_file_path, converter_mapping.FileExtensions)) {
-                    MireTo.DebugMessage("Converter matched using file type extensions", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Converter matched using file type extensions", MessageSeverity.InfoDetail);
                     return true;
                 }
                 if (converter_mapping.FileTypes.NonNull().Any(item => item == treat_as_file_type)) {
-                    MireTo.DebugMessage("Converter matched using known file types", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Converter matched using known file types", MessageSeverity.InfoDetail);
                     return true;
                 }
             }
@@ -469,7 +469,7 @@ namespace GalmeVik.Rendering
                         if (string.IsNullOrEmpty(error_message)) {
                             error_message = "Failed to convert " + Path.GetExtension(source_file_path).TrimStart('.').ToUpper() + " file to TIFF (check log for error details)";
                         }
-                        MireTo.LogWarningAndShowUser(error_message, "Convert To TIF Failed", MessageSeverity.Error);
+                        MireTo.LogWarningAndShowUser(error_message, "Convert To TIF Failed", MessageSeverity.ErrorSevere);
                     }
                     // The reason is derived from the extension; for example, a failed "x.msg" gets
                     // the reason "Corrupt MSG".

@@ -144,7 +144,7 @@ namespace GalmeVik.Rendering
 			// Word document format
 			var load_format = DetermineLoadFormat(source_file_path);
 
-			MireTo.DebugMessage($"Opening Word file for conversion to TIFF: {source_file_path}", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Opening Word file for conversion to TIFF: {source_file_path}", MessageSeverity.InfoDetail);
 			var doc = new Document(source_file_path, new LoadOptions { LoadFormat = load_format });
 			// The progress has two steps: 50% after loading and 100% after saving.
 			OnProgressChanged(1, 2);
@@ -168,7 +168,7 @@ namespace GalmeVik.Rendering
 			}
 
 			// Save document as TIFF
-			MireTo.DebugMessage($"Rendering to: {target_file_path}", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Rendering to: {target_file_path}", MessageSeverity.InfoDetail);
 			// All rendered pages go into one TIFF at target_file_path.
 			doc.Save(target_file_path, save_options);
 			OnProgressChanged(2, 2);

@@ -62,9 +62,9 @@ namespace GalmeVik.Routing
                         return true;
                     }
 
-                    MireTo.DebugMessage("Load deprecated workflow metadata file failed", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Load deprecated workflow metadata file failed", MessageSeverity.WarnNormal);
 
-                    config.Errors.ToList().ForEach(error => MireTo.DebugMessage(error, MessageSeverity.Error));
+                    config.Errors.ToList().ForEach(error => MireTo.DebugMessage(error, MessageSeverity.ErrorSevere));
 
                     return false;
                 }

@@ -95,7 +95,7 @@ namespace GalmeVik.Routing
                                 source_file_path = original_file_path;
                             }
                             else
-                                MireTo.DebugMessage("Unable to move original file to errors folder as '" + original_file_path + "' no longer exists. Using workflow file instead", MessageSeverity.Warn);
+                                MireTo.DebugMessage("Unable to move original file to errors folder as '" + original_file_path + "' no longer exists. Using workflow file instead", MessageSeverity.WarnNormal);
                         }
                         failure_reason = "Split documents by barcode failed: " + failure_reason;
                         // The remaining-files lists are built from the file that is actually being
@@ -129,7 +129,7 @@ namespace GalmeVik.Routing
                 if (!File.Exists(file_path))
                 {
                     failure_reason = "Input file does not exist: " + file_path;
-                    MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.Warn);
+                    MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);
                     return false;
                 }
                 // A file with zero or fewer pages is reported as a failure rather than producing
@@ -138,7 +138,7 @@ namespace GalmeVik.Routing
                 if (input_page_count <= 0)
                 {
                     failure_reason = "Input file '" + file_path + "' has no pages";
-                    MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.Warn);
+                    MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -290,10 +290,10 @@ namespace GalmeVik.Routing
                     if (!GalmeVik.Common.FileSystemUtil.MoveFileOver(file_path, working_file_path))
                     {
                         failure_reason = "Failed to move workflow tiff '" + file_path + "' to temp path '" + working_file_path + "'";
-                        MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.Warn);
+                        MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);
                         return false;
                     }
-                    MireTo.DebugMessage("Commenced splitting first barcoded documents", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Commenced splitting first barcoded documents", MessageSeverity.InfoDetail);
                     string output_file_path;
                     for (int i = 0; i < barcode_pages.Count; i++)
                     {
@@ -313,7 +313,7 @@ namespace GalmeVik.Routing
                             catch (Exception ex)
                             {
                                 failure_reason = "Save pages for barcode document failed: " + ex.Message;
-                                MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.Warn);
+                                MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);
                                 return false;
                             }
                             output_file_list.Add(output_file_path);
@@ -337,7 +337,7 @@ namespace GalmeVik.Routing
                             if (DirectoryUtil.Create(failure_directory_path) != FileSystemResult.OK)
                             {
                                 failure_reason = "Create directory '" + failure_directory_path + "' for barcode exceptions failed";
-                                MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.Warn);
+                                MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);
                                 return false;
                             }
                             // The versioned path keeps an existing exception file with the same
@@ -350,11 +350,11 @@ namespace GalmeVik.Routing
                             catch (Exception ex)
                             {
                                 failure_reason = "Save pages for barcode exception failed: " + ex.Message;
-                                MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.Warn);
+                                MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);
                                 return false;
                             }
                             output_file_list.Add(final_output_file_path);
-                            MireTo.DebugMessage("Routing Separator Barcode exception routed to " + final_output_file_path, MessageSeverity.Info);
+                            MireTo.DebugMessage("Routing Separator Barcode exception routed to " + final_output_file_path, MessageSeverity.InfoNormal);
                             if (route.BarcodeEmailExceptionMessages && !string.IsNullOrEmpty(route.BarcodeEmailExceptionAddresses))
                             {
                                 //send an email
@@ -365,9 +365,9 @@ namespace GalmeVik.Routing
 
                         //split a separator barcodes doc off...
                         split_count++;
-                        MireTo.DebugMessage("Next barcoded document", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Next barcoded document", MessageSeverity.InfoDetail);
                     }
-                    MireTo.DebugMessage("Completed splitting barcoded documents", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Completed splitting barcoded documents", MessageSeverity.InfoDetail);
                     //and finish with the original first one
                     output_file_path = GalmeVik.Common.FileSystemUtil.AppendTextToFilename(file_path, "_0");
                     // If entry 0 went to the exceptions folder, no "_0" file exists and file_path
@@ -377,7 +377,7 @@ namespace GalmeVik.Routing
                         if (!GalmeVik.Common.FileSystemUtil.MoveFileOver(output_file_path, file_path))
                         {
                             failure_reason = "Failed to move workflow tiff '" + output_file_path + "' to '" + file_path + "'";
-                            MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.Warn);
+                            MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);
                             return false;
                         }
                     }

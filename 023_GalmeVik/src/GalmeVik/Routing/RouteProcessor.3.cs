@@ -347,7 +347,7 @@ namespace GalmeVik.Routing
 
 
                                     MireTo.DebugMessage(
-                                        "Saving enhanced image for page number " + i, MessageSeverity.Debug);
+                                        "Saving enhanced image for page number " + i, MessageSeverity.InfoDetail);
 
                                     // Each kept page is added to output_file_path as a multi-page
                                     // TIFF, in source order. Pages that were removed are never
@@ -566,7 +566,7 @@ namespace GalmeVik.Routing
                         var success_message = ApplyOutputRedactions(route, rule_settings, source_file_path, progress_manager, owner, context);
                         if (!success_message.Success)
                         {
-                            MireTo.DebugMessage("Output search and redact failed. Error = " + success_message.ErrorMessage, MessageSeverity.Warning);
+                            MireTo.DebugMessage("Output search and redact failed. Error = " + success_message.ErrorMessage, MessageSeverity.WarnNormal);
                             error_message = "Output search and redact failed. Error = " + success_message.ErrorMessage;
                             return true;
                         }
@@ -610,7 +610,7 @@ namespace GalmeVik.Routing
                         }
                         else
                         {
-                            MireTo.DebugMessage("Discarding first page would leave no remaining pages", MessageSeverity.Error);
+                            MireTo.DebugMessage("Discarding first page would leave no remaining pages", MessageSeverity.ErrorSevere);
                             error_message = "Discarding first page would leave no remaining pages";
                             success = false;
                         }
@@ -640,14 +640,14 @@ namespace GalmeVik.Routing
 
                             if (!FileSystemUtil.CopyFileOverDeprecated(source_file.Path, target_file_path, false, false))
                             {
-                                MireTo.DebugMessage("Copy original file failed - " + source_file.Path, MessageSeverity.Error);
+                                MireTo.DebugMessage("Copy original file failed - " + source_file.Path, MessageSeverity.ErrorSevere);
                                 error_message = "Copy original file failed - " + source_file.Path;
                                 success = false;
                             }
                         }
                         else
                         {
-                            MireTo.DebugMessage("Missing original document " + source_file.Path, MessageSeverity.Error);
+                            MireTo.DebugMessage("Missing original document " + source_file.Path, MessageSeverity.ErrorSevere);
                             error_message = "Missing original document " + source_file.Path;
                             success = false;
                         }
@@ -659,7 +659,7 @@ namespace GalmeVik.Routing
 
                         if (!FileSystemUtil.CopyFileOverDeprecated(source_file_path, target_file_path, false, false))
                         {
-                            MireTo.DebugMessage("Copy source file failed - " + source_file_path, MessageSeverity.Error);
+                            MireTo.DebugMessage("Copy source file failed - " + source_file_path, MessageSeverity.ErrorSevere);
                             error_message = "Copy source file failed - " + source_file_path;
                             success = false;
                         }
@@ -871,7 +871,7 @@ namespace GalmeVik.Routing
                 else if (!string.IsNullOrEmpty(rule_settings.BaseFileName))
                 {
                     MireTo.DebugMessage("Generating rule output filename using base filename: " +
-                                       rule_settings.BaseFileName, MessageSeverity.Debug);
+                                       rule_settings.BaseFileName, MessageSeverity.InfoDetail);
                     file_name_no_ext = KfiUtil.ReplacePlaceholders(
                         rule_settings.BaseFileName, replace_settings);
 
@@ -882,14 +882,14 @@ namespace GalmeVik.Routing
                 else if (!string.IsNullOrEmpty(target_file_name_no_ext))
                 {
                     MireTo.DebugMessage("Generating rule output filename using target filename: " +
-                                       target_file_name_no_ext, MessageSeverity.Debug);
+                                       target_file_name_no_ext, MessageSeverity.InfoDetail);
                     file_name_no_ext = PriraTor.IO.PathUtil.RemoveInvalidFilenameChars(target_file_name_no_ext).Trim();
                 }
 
 
                 if (!string.IsNullOrEmpty(target_file_name_suffix))
                 {
-                    MireTo.DebugMessage("Appending text to rule output filename: " + target_file_name_suffix, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Appending text to rule output filename: " + target_file_name_suffix, MessageSeverity.InfoDetail);
                     // The delimiter is dropped when there is no base name, so a suffix on its own
                     // does not start with the delimiter.
                     target_file_name_delimiter = string.IsNullOrEmpty(file_name_no_ext)
@@ -903,7 +903,7 @@ namespace GalmeVik.Routing
                 if (!string.IsNullOrEmpty(file_name_no_ext))
                 {
                     MireTo.DebugMessage("Using file extension on output filename: " + file_ext,
-                        MessageSeverity.Debug);
+                        MessageSeverity.InfoDetail);
 
                     file_name_no_ext = file_name_no_ext + "." + file_ext;
                 }

@@ -46,7 +46,7 @@ namespace GalmeVik.Routing
                 // method goes straight to the error-folder branch.
                 if (!File.Exists(source_tif_file_path))
                 {
-                    MireTo.DebugMessage("Attempting to use forms recognition on a missing TIF file: " + source_tif_file_path, MessageSeverity.Warn);
+                    MireTo.DebugMessage("Attempting to use forms recognition on a missing TIF file: " + source_tif_file_path, MessageSeverity.WarnNormal);
                     error_message = "Attempting to use forms recognition on a missing TIF file: " + source_tif_file_path;
                     ret_code = false;
                 }
@@ -54,17 +54,17 @@ namespace GalmeVik.Routing
                 RecognitionFormMatch[] form_match_array = null;
                 if (ret_code)
                 {
-                    MireTo.DebugMessage("Starting RecogniseFormsInDocument", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Starting RecogniseFormsInDocument", MessageSeverity.InfoDetail);
                     _eventsHandler.OnStatusChanged("Starting Forms Recognition");
                     ret_code = FormsRecognitionUtil.RecogniseFormsInRoutingDocument(primary_route, source_tif_file_path, out form_match_array, context);
-                    MireTo.DebugMessage("Finished RecogniseFormsInDocument", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Finished RecogniseFormsInDocument", MessageSeverity.InfoDetail);
                 }
 
                 if (ret_code)
                 {
                     _eventsHandler.OnStatusChanged("Processing Forms Recognition Matches");
 
-                    MireTo.DebugMessage("Processing form matches", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Processing form matches", MessageSeverity.InfoDetail);
                     int document_number = 0;
                     int page_number = 1;
 
@@ -101,7 +101,7 @@ namespace GalmeVik.Routing
                         // The temp path is cleared first so SavePages writes a new file rather
                         // than appending to or clashing with a leftover file.
                         FileSystemUtil.DeleteUntilGone(temp_tif_file_path, 20, 100);
-                        MireTo.DebugMessage("Writing document #" + document_number + " to " + temp_tif_file_path, MessageSeverity.Trace);
+                        MireTo.DebugMessage("Writing document #" + document_number + " to " + temp_tif_file_path, MessageSeverity.InfoDetail);
                         _eventsHandler.OnStartDocument(source_tif_file_path);
 
                         if (ret_code)
@@ -126,7 +126,7 @@ namespace GalmeVik.Routing
                                 recognition_form_route = context.Settings.UserSettings.Routes[form_name];
                             }
 
-                            MireTo.DebugMessage("Executing RouteFormsRecognitionDocument - " + temp_tif_file_path, MessageSeverity.Trace);
+                            MireTo.DebugMessage("Executing RouteFormsRecognitionDocument - " + temp_tif_file_path, MessageSeverity.InfoDetail);
 
                             var route_recognition_doc = new RouteDocument(route_document, temp_tif_file_path);
                             // The page count is read from the split temp file, not from the source
@@ -138,7 +138,7 @@ namespace GalmeVik.Routing
                                 , context, progress_manager, owner
                                 , out error_message);
 
-                            MireTo.DebugMessage("RouteFormsRecognitionDocument = " + ret_code, MessageSeverity.Trace);
+                            MireTo.DebugMessage("RouteFormsRecognitionDocument = " + ret_code, MessageSeverity.InfoDetail);
 
                             //this failure could be recoverable
                             if (!ret_code)
@@ -157,13 +157,13 @@ namespace GalmeVik.Routing
                 // the source and its remaining files go to the error folder instead.
                 if (ret_code)
                 {
-                    MireTo.DebugMessage("Route using forms recognition completed", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Route using forms recognition completed", MessageSeverity.InfoDetail);
                     // Delete original file
                     FileUtil.SafeDelete(source_tif_file_path, (System.Action<string>)null);
                 }
                 else
                 {
-                    MireTo.DebugMessage("Moving file " + source_tif_file_path + " to errors folder", MessageSeverity.Error);
+                    MireTo.DebugMessage("Moving file " + source_tif_file_path + " to errors folder", MessageSeverity.ErrorSevere);
                     var files_list = GetRemainingFilesLists(source_tif_file_path);
                     MoveRemainingFilesToErrorFolder(files_list, GetErrorFolderPath(context, primary_route, replace_settings), error_message);
                 }
@@ -227,7 +227,7 @@ namespace GalmeVik.Routing
                     // placeholder-expanded path may not exist yet.
                     DirectoryUtil.Create(target_directory);
 
-                    MireTo.DebugMessage("Moving file to " + target_file_path, MessageSeverity.Trace);
+                    MireTo.DebugMessage("Moving file to " + target_file_path, MessageSeverity.InfoDetail);
 
                     if (!FileSystemUtil.MoveFileOver(source_file_path, target_file_path))
                     {
@@ -290,7 +290,7 @@ namespace GalmeVik.Routing
                     // using unmatched recognition document
                     output_image_options.TargetFileNameNoExt = Path.GetFileNameWithoutExtension(target_file_path_no_ext);
 
-                    MireTo.DebugMessage("Executing RouteImage on unmatched recognition form", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Executing RouteImage on unmatched recognition form", MessageSeverity.InfoDetail);
                     ret_code = RouteImage(route_document,
                         primary_route, output_image_options, "", RoutingUtil.GetUnmatchedRuleIndex(primary_route),
                         document_kfi,
@@ -360,7 +360,7 @@ namespace GalmeVik.Routing
                 if (!System.IO.File.Exists(file_path))
                 {
                     failure_reason = "Input file does not exist: " + file_path;
-                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.Warn);
+                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -371,7 +371,7 @@ namespace GalmeVik.Routing
                 if (total_pages <= 0)
                 {
                     failure_reason = "Input file '" + file_path + "' has no pages";
-                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.Warn);
+                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -400,7 +400,7 @@ namespace GalmeVik.Routing
                 if (separator_pages.Count == total_pages)
                 {
                     failure_reason = "No document pages remaining after excluding separators";
-                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.Warn);
+                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -458,7 +458,7 @@ namespace GalmeVik.Routing
                         }
                         else
                         {
-                            MireTo.DebugMessage("Skipping duplicate separator page", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Skipping duplicate separator page", MessageSeverity.InfoDetail);
                         }
                     }
 
@@ -469,7 +469,7 @@ namespace GalmeVik.Routing
                     if (System.IO.File.Exists(output_file) && !FileSystemUtil.MoveFileOver(output_file, file_path))
                     {
                         failure_reason = "Failed to move workflow tiff '" + output_file + "' to '" + file_path + "'";
-                        MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.Warn);
+                        MireTo.DebugMessage(nameof(SplitRoutingDocumentsBySeparators_Internal) + "() - " + failure_reason, MessageSeverity.WarnNormal);
                         return false;
                     }
                 }
@@ -532,7 +532,7 @@ namespace GalmeVik.Routing
                 if (!System.IO.File.Exists(file_path))
                 {
                     failure_reason = "Input file does not exist: " + file_path;
-                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsByFixedPageCount_Internal) + "() - " + failure_reason, MessageSeverity.Warn);
+                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsByFixedPageCount_Internal) + "() - " + failure_reason, MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -541,7 +541,7 @@ namespace GalmeVik.Routing
                 if (total_pages <= 0)
                 {
                     failure_reason = "Input file '" + file_path + "' has no pages";
-                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsByFixedPageCount_Internal) + "() - " + failure_reason, MessageSeverity.Warn);
+                    MireTo.DebugMessage(nameof(SplitRoutingDocumentsByFixedPageCount_Internal) + "() - " + failure_reason, MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -586,7 +586,7 @@ namespace GalmeVik.Routing
                     if (!FileSystemUtil.MoveFileOver(output_file, file_path))
                     {
                         failure_reason = "Failed to move workflow tiff '" + output_file + "' to '" + file_path + "'";
-                        MireTo.DebugMessage(nameof(SplitRoutingDocumentsByFixedPageCount_Internal) + "() - " + failure_reason, MessageSeverity.Warn);
+                        MireTo.DebugMessage(nameof(SplitRoutingDocumentsByFixedPageCount_Internal) + "() - " + failure_reason, MessageSeverity.WarnNormal);
                         return false;
                     }
                 }
@@ -622,7 +622,7 @@ namespace GalmeVik.Routing
                 {
                     // If the original copy is missing, the workflow file is moved instead, so
                     // something still reaches error handling.
-                    MireTo.DebugMessage("Unable to move original file to errors folder as '" + original_path + "' no longer exists. Using workflow file instead", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Unable to move original file to errors folder as '" + original_path + "' no longer exists. Using workflow file instead", MessageSeverity.WarnNormal);
                 }
             }
 

@@ -19,9 +19,11 @@ using GalmeVik.Uploads;
 using KfiUtil = GalmeVik.KFI.KfiUtil;
 using Output = GalmeVik.Conversion.Output;
 using RotateFlipType = Drarivan.ImagXpressSdk.RotateFlipType;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
+    using Upload = PriraTor.Models.Upload;
     internal sealed partial class RouteProcessor
     {
         /// <summary>
@@ -85,7 +87,7 @@ namespace GalmeVik.Routing
                         if (!ApplyImageEnhancements(route, route_document.WorkingFilePath, working_file_path, ref strip_color_page, 
                                                     ref dpi_needs_reducing, route_document.BatchInfo, ocr_util))
                         {
-                            MireTo.DebugMessage("Apply image enhancements failed due to a load or save error", MessageSeverity.Error);
+                            MireTo.DebugMessage("Apply image enhancements failed due to a load or save error", MessageSeverity.ErrorSevere);
                             failure_reason = "Apply image enhancements failed due to a load or save error";
                             successfulProcessing = false;
                         }
@@ -100,7 +102,7 @@ namespace GalmeVik.Routing
 
                         if (page_count <= 0)
                         {
-                            MireTo.DebugMessage("No pages remaining after applying image enhancements", MessageSeverity.Error);
+                            MireTo.DebugMessage("No pages remaining after applying image enhancements", MessageSeverity.ErrorSevere);
                             failure_reason = "No pages remaining after applying image enhancements";
                             successfulProcessing = false;
                         }
@@ -114,7 +116,7 @@ namespace GalmeVik.Routing
                         if (!ApplyImportRedactions(route, route_document.BatchInfo, working_file_path, page_count, progress_manager, owner, 
                                                    context, out var strip_color_page_2))
                         {
-                            MireTo.DebugMessage("Apply import redactions failed", MessageSeverity.Error);
+                            MireTo.DebugMessage("Apply import redactions failed", MessageSeverity.ErrorSevere);
                             failure_reason = "Apply import redactions failed";
                             successfulProcessing = false;
                         }
@@ -127,7 +129,7 @@ namespace GalmeVik.Routing
                     // the enhanced temp file is discarded below.
                     if (successfulProcessing && strip_color_page)
                     {
-                        MireTo.DebugMessage("Updating original image with enhanced image", MessageSeverity.Information);
+                        MireTo.DebugMessage("Updating original image with enhanced image", MessageSeverity.InfoNormal);
 
                         // Guards against deleting the source when both paths name the same file,
                         // compared without regard to case.
@@ -140,7 +142,7 @@ namespace GalmeVik.Routing
                                 FileSystemUtil.DeleteUntilGone(route_document.WorkingFilePath, 50, 100);
                             if (!FileSystemUtil.CopyFileOverDeprecated(working_file_path, route_document.WorkingFilePath, false, false))
                             {
-                                MireTo.DebugMessage("Update original image with enhanced image failed", MessageSeverity.Error);
+                                MireTo.DebugMessage("Update original image with enhanced image failed", MessageSeverity.ErrorSevere);
                                 failure_reason = "Update original image with enhanced image failed";
                                 successfulProcessing = false;
                             }
@@ -153,7 +155,7 @@ namespace GalmeVik.Routing
                 }
                 else
                 {
-                    MireTo.DebugMessage("Skipping image enhancements - workflow file does not support image operations", MessageSeverity.Information);
+                    MireTo.DebugMessage("Skipping image enhancements - workflow file does not support image operations", MessageSeverity.InfoNormal);
                     page_count = 0; // not used for these file types 
                 }
 
@@ -162,7 +164,7 @@ namespace GalmeVik.Routing
                 // reason.
                 if (!context.AuthorityServer.FillIDCounterPlaceholders(context.Settings.UserSettings, route, context.CurrentBatch))
                 {
-                    MireTo.DebugMessage("Route document failed - can't fill document/batch ID counters from Authority server", MessageSeverity.Error);
+                    MireTo.DebugMessage("Route document failed - can't fill document/batch ID counters from Authority server", MessageSeverity.ErrorSevere);
                     successfulProcessing = false;
                 }
 
@@ -183,7 +185,7 @@ namespace GalmeVik.Routing
                             }
                             else
                             {
-                                MireTo.DebugMessage("Route document using forms recognition failed - workflow file does not support image operations", MessageSeverity.Error);
+                                MireTo.DebugMessage("Route document using forms recognition failed - workflow file does not support image operations", MessageSeverity.ErrorSevere);
                                 failure_reason = "Route document using forms recognition not supported on unrenderable file";
                                 successfulProcessing = false;
                             }
@@ -202,7 +204,7 @@ namespace GalmeVik.Routing
                             }
                             else
                             {
-                                MireTo.DebugMessage("Route document using BCR failed - workflow file does not support image operations", MessageSeverity.Error);
+                                MireTo.DebugMessage("Route document using BCR failed - workflow file does not support image operations", MessageSeverity.ErrorSevere);
                                 failure_reason = "Route document using BCR not supported on unrenderable file";
                                 successfulProcessing = false;
                             }
@@ -219,7 +221,7 @@ namespace GalmeVik.Routing
                             }
                             else
                             {
-                                MireTo.DebugMessage("Route document using OCR failed - workflow file does not support image operations", MessageSeverity.Error);
+                                MireTo.DebugMessage("Route document using OCR failed - workflow file does not support image operations", MessageSeverity.ErrorSevere);
                                 failure_reason = "Route document using OCR not supported on unrenderable file";
                                 successfulProcessing = false;
                             }
@@ -265,7 +267,7 @@ namespace GalmeVik.Routing
             error_message = "";
             try
             {
-                MireTo.DebugMessage("Started RouteIndexFileToUpload", MessageSeverity.Information);
+                MireTo.DebugMessage("Started RouteIndexFileToUpload", MessageSeverity.InfoNormal);
                 using (var progress = progress_manager.Attach(new ItemProgress("Uploading Folder via Route", "", 100, owner, 0)))
                 {
                     var messages = new List<string>();
@@ -326,7 +328,7 @@ namespace GalmeVik.Routing
                     }
 
                     progress.Complete("Upload Folder - " + (result ? "success" : "failure"));
-                    MireTo.DebugMessage("Finished RouteIndexFileToUpload", MessageSeverity.Information);
+                    MireTo.DebugMessage("Finished RouteIndexFileToUpload", MessageSeverity.InfoNormal);
                     return result;
                 }
             }
@@ -354,7 +356,7 @@ namespace GalmeVik.Routing
 
             try
             {
-                MireTo.DebugMessage("Started RouteDocumentUsingKFI", MessageSeverity.Information);
+                MireTo.DebugMessage("Started RouteDocumentUsingKFI", MessageSeverity.InfoNormal);
 
                 var result = true;
                 // Zone images go to a shared temp subfolder that is emptied first. This keeps
@@ -396,7 +398,7 @@ namespace GalmeVik.Routing
                         if (field_has_exceptions || !RoutingUtil.RouteHasKfiExceptionRule(route))
                         {
                             output_file_name_suffix = KfiUtil.BuildKfiFileName(kfi.GetFileNameFields().ToArray(), kfi, document_kfi, "", replace_settings, "output");
-                            MireTo.DebugMessage("Building current document additional folder path", MessageSeverity.Information);
+                            MireTo.DebugMessage("Building current document additional folder path", MessageSeverity.InfoNormal);
                             kfi_subfolder_path = KfiUtil.BuildAdditionalFolderPath(kfi, document_kfi, replace_settings);
 
                             if (route_document.SupportsImageOperations(route.ImportUnsupportedFileAction))
@@ -422,7 +424,7 @@ namespace GalmeVik.Routing
                 }
                 else
                 {
-                    MireTo.DebugMessage("Using Imported KFI Fields From Verify Txt File - Skipping Rules", MessageSeverity.Information);
+                    MireTo.DebugMessage("Using Imported KFI Fields From Verify Txt File - Skipping Rules", MessageSeverity.InfoNormal);
                 }
 
                 bool field_exception_handling_complete = false;
@@ -439,14 +441,14 @@ namespace GalmeVik.Routing
                         // to kfi.Fields[2].
                         var field_index = exception_fields[i] - 1;
                         var field = kfi.Fields[field_index];
-                        MireTo.DebugMessage("Field " + (field_index + 1) + " '" + field.Name + "' has exception '" + document_kfi.Fields[field_index].ErrorMessage + "'", MessageSeverity.WarningSupplementary);
+                        MireTo.DebugMessage("Field " + (field_index + 1) + " '" + field.Name + "' has exception '" + document_kfi.Fields[field_index].ErrorMessage + "'", MessageSeverity.WarnNormal);
                         if (field.SendToExceptions)
                         {
                             // Set before the move is tried, so even a failed move skips normal
                             // rule routing below. result is false in that case.
                             field_exception_handling_complete = true;
                             
-                            MireTo.DebugMessage("Routing file using field '" + field.Name + "' exception handling", MessageSeverity.Information);
+                            MireTo.DebugMessage("Routing file using field '" + field.Name + "' exception handling", MessageSeverity.InfoNormal);
 
                             events_handler.OnStartRule(Path.GetFileName(route_document.WorkingFilePath), "Moving to field exception:", field.Name);
                             string field_exception_path = KfiUtil.ReplacePlaceholders(field.ExceptionFolder.NonNull(), replace_settings);
@@ -469,14 +471,14 @@ namespace GalmeVik.Routing
                                             input_file = route_document.OriginalCopyPath;
                                         else
                                             MireTo.DebugMessage("Original file '" + route_document.OriginalCopyPath +
-                                                               "' is missing, using output file instead", MessageSeverity.WarningSupplementary);
+                                                               "' is missing, using output file instead", MessageSeverity.WarnNormal);
                                     }
 
                                     if (string.IsNullOrEmpty(input_file))
                                         input_file = route_document.WorkingFilePath;
 
                                     string destination_file = PathUtil.Combine(field_exception_path, Path.GetFileName(input_file));
-                                    MireTo.DebugMessage("Moving source file '" + input_file + "' to '" + destination_file + "'", MessageSeverity.WarningSupplementary);
+                                    MireTo.DebugMessage("Moving source file '" + input_file + "' to '" + destination_file + "'", MessageSeverity.WarnNormal);
                                     // The move versions the name to avoid overwriting. The
                                     // returned path may differ from the one built above and is the
                                     // one used from here on.
@@ -498,11 +500,11 @@ namespace GalmeVik.Routing
                                             if (File.Exists(source_path))
                                             {
                                                 string new_path = FileSystemUtil.ReplaceFileExtension(destination_file, Path.GetExtension(source_path));
-                                                MireTo.DebugMessage("Moving index file '" + source_path + "' to '" + new_path + "'", MessageSeverity.WarningSupplementary);
+                                                MireTo.DebugMessage("Moving index file '" + source_path + "' to '" + new_path + "'", MessageSeverity.WarnNormal);
                                                 FileSystemUtil.MoveFileOver(source_path, new_path);
                                             }
                                             else
-                                                MireTo.DebugMessage("Pass-thru index file is missing", MessageSeverity.Warning);
+                                                MireTo.DebugMessage("Pass-thru index file is missing", MessageSeverity.WarnNormal);
                                         }
 
                                         if (route.InputSource != PriraTor.Models.SourceType.None)
@@ -510,11 +512,11 @@ namespace GalmeVik.Routing
                                             if (File.Exists(route_document.BatchInfo.IndexWorkflowPath.NonNull()))
                                             {
                                                 string new_path = FileSystemUtil.ReplaceFileExtension(destination_file, Path.GetExtension(route_document.BatchInfo.IndexWorkflowPath));
-                                                MireTo.DebugMessage("Moving index file '" + route_document.BatchInfo.IndexWorkflowPath + "' to '" + new_path + "'", MessageSeverity.WarningSupplementary);
+                                                MireTo.DebugMessage("Moving index file '" + route_document.BatchInfo.IndexWorkflowPath + "' to '" + new_path + "'", MessageSeverity.WarnNormal);
                                                 FileSystemUtil.MoveFileOver(route_document.BatchInfo.IndexWorkflowPath, new_path);
                                             }
                                             else
-                                                MireTo.DebugMessage("Index file '" + route_document.BatchInfo.IndexWorkflowPath + "' is missing", MessageSeverity.Warning);
+                                                MireTo.DebugMessage("Index file '" + route_document.BatchInfo.IndexWorkflowPath + "' is missing", MessageSeverity.WarnNormal);
                                         }
 
                                         // Index output sits next to the moved file with a .txt
@@ -613,7 +615,7 @@ namespace GalmeVik.Routing
                         }
                         else if (RoutingUtil.RouteHasKfiExceptionRule(route))
                         {
-                            MireTo.DebugMessage("Using KFI exception rule for field '" + field.Name + "' exception", MessageSeverity.Information);
+                            MireTo.DebugMessage("Using KFI exception rule for field '" + field.Name + "' exception", MessageSeverity.InfoNormal);
                             field_exception_processed = true;
                         }
                     }
@@ -629,13 +631,13 @@ namespace GalmeVik.Routing
                     {
                         if (route_document.SupportsImageOperations(route.ImportUnsupportedFileAction))
                         {
-                            MireTo.DebugMessage("Adding KFI zone redaction on output document", MessageSeverity.Information);
+                            MireTo.DebugMessage("Adding KFI zone redaction on output document", MessageSeverity.InfoNormal);
                             KfiUtil.AddZoneRedactions(kfi, field_info.DocumentKfi, replace_settings, route_document.WorkingFilePath,
                                 CreateImagingOptions(route), 1, true, 0, progress_manager, owner, out _);
                         }
                         else
                         {
-                            MireTo.DebugMessage("Skipping KFI zone redactions - workflow file does not support image operations", MessageSeverity.Information);
+                            MireTo.DebugMessage("Skipping KFI zone redactions - workflow file does not support image operations", MessageSeverity.InfoNormal);
                         }
                     }
 
@@ -678,7 +680,7 @@ namespace GalmeVik.Routing
                 // remove zone image temporary files
                 DirectoryUtil.SafeDelete(zones_folder_path, true);
 
-                MireTo.DebugMessage("Finished RouteDocumentUsingKFI", MessageSeverity.Information);
+                MireTo.DebugMessage("Finished RouteDocumentUsingKFI", MessageSeverity.InfoNormal);
 
                 return result;
             }
@@ -698,11 +700,11 @@ namespace GalmeVik.Routing
             Kfi kfi = null;
             if (route.RoutingType == PriraTor.Models.RoutingModes.Zonal)
             {
-                MireTo.DebugMessage("Getting KFI '" + route.KfiName + "'", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Getting KFI '" + route.KfiName + "'", MessageSeverity.InfoDetail);
                 
                 kfi = context.Settings.UserSettings.Kfis[route.KfiName];
                 if (kfi == null)
-                    MireTo.DebugMessage("GetRouteKfi - KFI '" + route.KfiName + "' does not exist", MessageSeverity.Warning);
+                    MireTo.DebugMessage("GetRouteKfi - KFI '" + route.KfiName + "' does not exist", MessageSeverity.WarnNormal);
             }
 
             return kfi;

@@ -19,9 +19,11 @@ using GalmeVik.Recognition;
 using PriraTor.Environment;
 using PriraTor.Settings.Models.Extensions;
 using Newtonsoft.Json;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
+	using FileSystemResult = PriraTor.IO.FileSystemResult;
 	sealed partial class RouteProcessor
 	{
 		private readonly RouteServer _routeService;
@@ -81,7 +83,7 @@ namespace GalmeVik.Routing
 					if (importProfile.Enabled)
 					{
 
-						MireTo.DebugMessage($"Processing import connector profile: Name='{importProfile.Name}', Index={importProfileIndex}", MessageSeverity.Debug);
+						MireTo.DebugMessage($"Processing import connector profile: Name='{importProfile.Name}', Index={importProfileIndex}", MessageSeverity.InfoDetail);
 
 						var importResult = context.Integrations.Connectors.ImportDocumentsForRoute(context, route_settings, importProfile,
 							fullInputSourceImportFolderPath, replace_settings, owner, out var errorMessage, out var additionalDetails);
@@ -129,7 +131,7 @@ namespace GalmeVik.Routing
 								ByteFormatter.FormatValue(workflow_file_size_in_bytes, ByteFormats.KB, "#,##0", "#,##0.0"),
 								ByteFormatter.FormatValue(workflow_file_size_in_bytes, ByteFormats.Friendly, "#,##0", "#,##0.0"),
 								ByteFormatter.FormatValue(maximum_file_size_in_bytes, ByteFormats.KB, "#,##0", "#,##0.0"),
-								ByteFormatter.FormatValue(maximum_file_size_in_bytes, ByteFormats.Friendly, "#,##0", "#,##0.0")), MessageSeverity.Debug);
+								ByteFormatter.FormatValue(maximum_file_size_in_bytes, ByteFormats.Friendly, "#,##0", "#,##0.0")), MessageSeverity.InfoDetail);
 							var target_folder = KfiUtil.ReplacePlaceholders(route.MoveLargeFilesTo.NonNull(), replace_settings);
 							DirectoryUtil.Create(target_folder);
 							// Missing files are dropped here, so the workflow file is expected at
@@ -159,7 +161,7 @@ namespace GalmeVik.Routing
 							// already points at the new workflow file name.
 							for (var i = 0; i < dest_files.Count; i++)
 							{
-								MireTo.DebugMessage("Moving " + source_files[i] + " to the " + target_folder + " directory", MessageSeverity.Debug);
+								MireTo.DebugMessage("Moving " + source_files[i] + " to the " + target_folder + " directory", MessageSeverity.InfoDetail);
 								File.Move(source_files[i], dest_files[i]);
 							}
 							file_moved = true;
@@ -190,10 +192,10 @@ namespace GalmeVik.Routing
 				{
 					if (!Directory.Exists(folder.NonNull()))
 					{
-						MireTo.DebugMessage("Creating route '" + route.Name + "' workflow folder '" + folder + "'", MessageSeverity.Detailed);
+						MireTo.DebugMessage("Creating route '" + route.Name + "' workflow folder '" + folder + "'", MessageSeverity.InfoDetail);
 						if (DirectoryUtil.Create(folder) != FileSystemResult.NoError)
 						{
-							MireTo.DebugMessage("Unable to create workflow folder '" + folder + "' for route '" + route.Name + "'", MessageSeverity.Error);
+							MireTo.DebugMessage("Unable to create workflow folder '" + folder + "' for route '" + route.Name + "'", MessageSeverity.ErrorSevere);
 							return false;
 						}
 					}
@@ -225,12 +227,12 @@ namespace GalmeVik.Routing
 				{
 					if (Directory.Exists(workflow_folder.NonNull()))
 					{
-						MireTo.DebugMessage($"Deleting workflow files for route '{route.Name}' from folder '{workflow_folder}'", MessageSeverity.Detailed);
+						MireTo.DebugMessage($"Deleting workflow files for route '{route.Name}' from folder '{workflow_folder}'", MessageSeverity.InfoDetail);
 						foreach (var file in Directory.EnumerateFiles(workflow_folder))
 						{
 							if (!FileSystemUtil.DeleteUntilGone(file, 3, 100))
 							{
-								MireTo.DebugMessage($"Unable to delete workflow file '{file}' for Route '{route.Name}'", MessageSeverity.Warning);
+								MireTo.DebugMessage($"Unable to delete workflow file '{file}' for Route '{route.Name}'", MessageSeverity.WarnNormal);
 								result = false;
 							}
 						}
@@ -288,7 +290,7 @@ namespace GalmeVik.Routing
 
 			enumerator.FileCacheLimit = route.ImportFolderFileCacheLimit;
 
-			MireTo.DebugMessage($"Import Folder File Cache Limit = {enumerator.FileCacheLimit}", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Import Folder File Cache Limit = {enumerator.FileCacheLimit}", MessageSeverity.InfoDetail);
 		
 			return enumerator;
 		}
@@ -407,7 +409,7 @@ namespace GalmeVik.Routing
 					{
 						return true;
 					}
-					MireTo.DebugMessage($"Waiting for index file '{Path.GetFileName(path)}' to arrive, attempt {remaining}", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Waiting for index file '{Path.GetFileName(path)}' to arrive, attempt {remaining}", MessageSeverity.InfoDetail);
 					// Sleeps while processing events so the UI stays responsive during the wait.
 					CommonFunctions.SleepWithEvents(2000);
 				}
@@ -429,13 +431,13 @@ namespace GalmeVik.Routing
 			{
 				if (!KeepOriginalFileCopy(context, route, original_file_path))
 				{
-					MireTo.DebugMessage("Deleting original file and source copy: " + original_file_path + ", " + FileSystemUtil.ReplaceFileExtension(source_file_path, Path.GetExtension(original_file_path)), MessageSeverity.Debug);
+					MireTo.DebugMessage("Deleting original file and source copy: " + original_file_path + ", " + FileSystemUtil.ReplaceFileExtension(source_file_path, Path.GetExtension(original_file_path)), MessageSeverity.InfoDetail);
 					FileUtil.SafeDelete(original_file_path);
 					FileUtil.SafeDelete(FileSystemUtil.ReplaceFileExtension(source_file_path, Path.GetExtension(original_file_path)));
 				}
 				else
 				{
-					MireTo.DebugMessage("Keeping original file copy, it's still referenced by another workflow file", MessageSeverity.Detailed);
+					MireTo.DebugMessage("Keeping original file copy, it's still referenced by another workflow file", MessageSeverity.InfoDetail);
 				}
 			}
 			return true;
@@ -447,11 +449,11 @@ namespace GalmeVik.Routing
 			{
 				foreach (var file in remaining.VersionFilesToIgnore.Where(File.Exists))
 				{
-					MireTo.DebugMessage("Ignoring version file '" + file + "'", MessageSeverity.Debug);
+					MireTo.DebugMessage("Ignoring version file '" + file + "'", MessageSeverity.InfoDetail);
 				}
 				foreach (var file in remaining.AttributeFilesToIgnore.Where(File.Exists))
 				{
-					MireTo.DebugMessage("Ignoring additional file '" + file + "' due to one or more file attributes being set", MessageSeverity.Debug);
+					MireTo.DebugMessage("Ignoring additional file '" + file + "' due to one or more file attributes being set", MessageSeverity.InfoDetail);
 				}
 				foreach (var file in remaining.FilesToMoveToErrors.Where(File.Exists))
 				{
@@ -459,7 +461,7 @@ namespace GalmeVik.Routing
 					// The timestamp pattern matches a suffix that is already present, so a file
 					// that is sent to errors again has its timestamp replaced rather than stacked.
 					var destination_path = FileSystemUtil.AppendOrReplaceTimestampInFilename(PathUtil.Combine(error_folder, Path.GetFileName(file)), "_yyyyMMdd_HHmmss", @"_20\d{6}_[0-2]\d([0-5]\d){2}$");
-					MireTo.DebugMessage("Moving additional file '" + file + "' to '" + destination_path + "' due to error: " + error_message, MessageSeverity.Error);
+					MireTo.DebugMessage("Moving additional file '" + file + "' to '" + destination_path + "' due to error: " + error_message, MessageSeverity.ErrorSevere);
 					FileSystemUtil.MoveFileOver(file, destination_path);
 					// Stops at the first file that could not be moved, leaving the later lists
 					// unprocessed.
@@ -472,7 +474,7 @@ namespace GalmeVik.Routing
 				// companions are moved with the error file.
 				foreach (var file in remaining.FilesToDelete.Where(File.Exists))
 				{
-					MireTo.DebugMessage("Deleting converted file '" + file + "' due to error: " + error_message, MessageSeverity.Error);
+					MireTo.DebugMessage("Deleting converted file '" + file + "' due to error: " + error_message, MessageSeverity.ErrorSevere);
 					FileUtil.SafeDelete(file);
 				}
 				return true;
@@ -571,7 +573,7 @@ namespace GalmeVik.Routing
 					// instead.
 					if (route.RoutingRules[exceptions_indexOf].Name != rule_that_failed?.Name)
 					{
-						MireTo.DebugMessage("Outputting document $'" + file_path + "' to general exception rule '" + route.GeneralExceptionsRule + "'", MessageSeverity.Debug);
+						MireTo.DebugMessage("Outputting document $'" + file_path + "' to general exception rule '" + route.GeneralExceptionsRule + "'", MessageSeverity.InfoDetail);
 						var document = new RouteDocument(route, DateTime.Now, file_path, null, batch, barcode_globals, context.PageSets);
 						document.AncillaryFiles.AddRange(ancillary_files ?? Enumerable.Empty<string>());
 						var image_options = new RouteImageOptions();
@@ -588,12 +590,12 @@ namespace GalmeVik.Routing
 					}
 					else
 					{
-						MireTo.DebugMessage("Skipping routing to general exception rule '" + route.GeneralExceptionsRule + "' due to failure when attempting to route to this rule, falling back to error folder", MessageSeverity.Warning);
+						MireTo.DebugMessage("Skipping routing to general exception rule '" + route.GeneralExceptionsRule + "' due to failure when attempting to route to this rule, falling back to error folder", MessageSeverity.WarnNormal);
 					}
 				}
 				else
 				{
-					MireTo.DebugMessage("Failed to find general exception rule '" + route.GeneralExceptionsRule + "', falling back to error folder", MessageSeverity.Warning);
+					MireTo.DebugMessage("Failed to find general exception rule '" + route.GeneralExceptionsRule + "', falling back to error folder", MessageSeverity.WarnNormal);
 				}
 			}
 			// Reached whenever the exceptions rule is unset, missing, the failing rule, or fails
@@ -613,7 +615,7 @@ namespace GalmeVik.Routing
 				destination_path = FileSystemUtil.AppendOrReplaceTimestampInFilename(destination_path, "_yyyyMMdd_HHmmss", @"_20\d{6}_[0-2]\d([0-5]\d){2}$");
 				if (FileSystemUtil.IsPathTooLong(destination_path))
 				{
-					MireTo.DebugMessage("Error file path '" + destination_path + "' is too long, attempting to shorten filename", MessageSeverity.Debug);
+					MireTo.DebugMessage("Error file path '" + destination_path + "' is too long, attempting to shorten filename", MessageSeverity.InfoDetail);
 					FileSystemUtil.ShortenLongFilePath(ref destination_path, true);
 				}
 
@@ -656,11 +658,11 @@ namespace GalmeVik.Routing
 
 				if (File.Exists(file_path))
 				{
-					MireTo.DebugMessage("Moving error file '" + file_path + "' to '" + destination_path + "' due to error: " + error_message, MessageSeverity.Error);
+					MireTo.DebugMessage("Moving error file '" + file_path + "' to '" + destination_path + "' due to error: " + error_message, MessageSeverity.ErrorSevere);
 				}
 				else
 				{
-					MireTo.DebugMessage("Cannot move non-existent error file '" + file_path + "' to '" + destination_path + "' original error: " + error_message, MessageSeverity.Error);
+					MireTo.DebugMessage("Cannot move non-existent error file '" + file_path + "' to '" + destination_path + "' original error: " + error_message, MessageSeverity.ErrorSevere);
 				}
 				DirectoryUtil.Create(error_folder);
 				FileSystemUtil.MoveFileOver(file_path, destination_path);

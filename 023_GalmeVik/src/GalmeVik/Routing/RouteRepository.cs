@@ -56,14 +56,14 @@ namespace GalmeVik.Routing
 
             if (string.IsNullOrEmpty(route_uid))
             {
-                MireTo.DebugMessage("Route Uid is blank", MessageSeverity.Error);
+                MireTo.DebugMessage("Route Uid is blank", MessageSeverity.ErrorSevere);
                 return (HttpStatusCode.BadRequest, null, "Route UID is blank");
             }
 
             var route_settings = _context.Settings.UserSettings.Routes.ItemOrNullByUid(route_uid);
             if (route_settings == null)
             {
-                MireTo.DebugMessage("Could not find Route: Uid='" + route_uid + "'", MessageSeverity.Error);
+                MireTo.DebugMessage("Could not find Route: Uid='" + route_uid + "'", MessageSeverity.ErrorSevere);
                 return (HttpStatusCode.NotFound, null, "Could not find Route: Uid='" + route_uid + "'");
 
             }
@@ -78,14 +78,14 @@ namespace GalmeVik.Routing
                 {
                     if (string.IsNullOrWhiteSpace(file.FileName))
                     {
-                        MireTo.DebugMessage("FileName is blank", MessageSeverity.Error);
+                        MireTo.DebugMessage("FileName is blank", MessageSeverity.ErrorSevere);
                         return (HttpStatusCode.BadRequest, null, "FileName must be supplied");
                     }
                     // Rejects path separators and other characters Windows forbids in file names,
                     // so Path.Combine cannot leave target_folder.
                     if (Regex.IsMatch(file.FileName, "[" + Regex.Escape(@"<>\/*""|?:") + "]"))
                     {
-                        MireTo.DebugMessage("FileName contains invalid characters: FileName='" + file.FileName + "'", MessageSeverity.Error);
+                        MireTo.DebugMessage("FileName contains invalid characters: FileName='" + file.FileName + "'", MessageSeverity.ErrorSevere);
                         return (HttpStatusCode.BadRequest, null, "FileName must not contain invalid characters: Name=" + file.FileName);
                     }
 
@@ -93,7 +93,7 @@ namespace GalmeVik.Routing
                     // An existing file is never overwritten; the upload fails with Conflict.
                     if (File.Exists(target))
                     {
-                        MireTo.DebugMessage("File already exists in import directory: FileName='" + file.FileName + "'", MessageSeverity.Error);
+                        MireTo.DebugMessage("File already exists in import directory: FileName='" + file.FileName + "'", MessageSeverity.ErrorSevere);
                         return (HttpStatusCode.Conflict, null, "File already exists in import directory with name '" + file.FileName + "'");
                     }
 

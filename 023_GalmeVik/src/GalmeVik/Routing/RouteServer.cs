@@ -8,6 +8,7 @@ using GalmeVik.Common;
 using GalmeVik.Server;
 using GalmeVik.Settings;
 using static GalmeVik.Common.ApplicationInstance;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
@@ -98,7 +99,7 @@ namespace GalmeVik.Routing
                 // recursively.
                 if (RoutingUtil.CircularReferenceFound(Context, current_route, current_route.Name, true, out var circular_route_name))
                 {
-                    MireTo.LogWarningAndShowUser($"The route {current_route.Name} is a Primary route and cannot be pointed to by {circular_route_name}. It's Cascaded route value has now been reset to (None)", "", MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser($"The route {current_route.Name} is a Primary route and cannot be pointed to by {circular_route_name}. It's Cascaded route value has now been reset to (None)", "", MessageSeverity.WarnNormal);
                 }
 
                 // Sums rules along the whole cascade chain. For example, a primary route with 3
@@ -107,7 +108,7 @@ namespace GalmeVik.Routing
 
                 if (Context.License.LicensedForInboundRouting && cascaded_rule_count > Context.License.InboundRoutingLimit)
                 {
-                    MireTo.LogWarningAndShowUser($"The number of routing rule licences required ({cascaded_rule_count}), exceeds your license count ({Context.License.InboundRoutingLimit})\nPlease remove the additional rules, or purchase more licenses", "", MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser($"The number of routing rule licences required ({cascaded_rule_count}), exceeds your license count ({Context.License.InboundRoutingLimit})\nPlease remove the additional rules, or purchase more licenses", "", MessageSeverity.WarnNormal);
                     Aborting?.Invoke(this, AbortReason.FatalError);
                     return;
                 }
@@ -124,7 +125,7 @@ namespace GalmeVik.Routing
                     var create_result = PriraTor.IO.DirectoryUtil.Create(routing_folder);
                     if (create_result != PriraTor.IO.FileSystemResult.Ok)
                     {
-                        MireTo.LogWarningAndShowUser($"Create routing folder '{routing_folder}' failed, aborting process", "", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser($"Create routing folder '{routing_folder}' failed, aborting process", "", MessageSeverity.WarnNormal);
                         Aborting?.Invoke(this, AbortReason.FatalError);
                         return;
                     }
@@ -171,7 +172,7 @@ namespace GalmeVik.Routing
                 PrimaryRouteName = Context.Settings.InitialServiceRoute;
                 if (!Context.Settings.UserSettings.Routes.ContainsName(PrimaryRouteName))
                 {
-                    MireTo.DebugMessage("Primary route not found, using current route instead - " + current_route.Name, MessageSeverity.Warning);
+                    MireTo.DebugMessage("Primary route not found, using current route instead - " + current_route.Name, MessageSeverity.WarnNormal);
                     PrimaryRouteName = current_route.Name;
                 }
             }
@@ -214,7 +215,7 @@ namespace GalmeVik.Routing
                         // A zero or negative interval is written back to the route as 5 seconds.
                         if (current_route.PollingInterval <= 0)
                         {
-                            MireTo.DebugMessage("Forcing route polling time to 5 seconds", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Forcing route polling time to 5 seconds", MessageSeverity.WarnNormal);
                             current_route.PollingInterval = 5;
                         }
 

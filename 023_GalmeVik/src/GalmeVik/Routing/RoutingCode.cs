@@ -49,7 +49,7 @@ namespace GalmeVik.Routing
                 "RoutFlow",
                 current_route.Name);
 
-            MireTo.DebugMessage("Route workflow path = " + folder_path, MessageSeverity.Verbose);
+            MireTo.DebugMessage("Route workflow path = " + folder_path, MessageSeverity.InfoDetail);
 
             if (Directory.Exists(folder_path))
             {
@@ -59,7 +59,7 @@ namespace GalmeVik.Routing
                 {
                     // get files stored directly in workflow folder
                     string delete_file = Path.Combine(folder_path, doc_file);
-                    FileSystemCode.SafeDeleteFile(delete_file, MessageSeverity.Debug);
+                    FileSystemCode.SafeDeleteFile(delete_file, MessageSeverity.InfoDetail);
                 }
             }
 
@@ -73,14 +73,14 @@ namespace GalmeVik.Routing
                 "RoutFlow",
                 "Lock");
 
-            MireTo.DebugMessage("Route lock path = " + lock_path, MessageSeverity.Verbose);
+            MireTo.DebugMessage("Route lock path = " + lock_path, MessageSeverity.InfoDetail);
 
             if (Directory.Exists(lock_path))
             {
                 foreach (string file_name in file_names)
                 {
                     string delete_file = Path.Combine(lock_path, file_name);
-                    FileSystemCode.SafeDeleteFile(delete_file, MessageSeverity.Debug);
+                    FileSystemCode.SafeDeleteFile(delete_file, MessageSeverity.InfoDetail);
                 }
             }
         }
@@ -108,7 +108,7 @@ namespace GalmeVik.Routing
                 if (replace_placeholders)
                 {
                     bool has_placeholder = false;
-                    MireTo.DebugMessage("Replacing placeholders on path: " + path_text, MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Replacing placeholders on path: " + path_text, MessageSeverity.InfoDetail);
                     // Placeholders are filled with the current time and empty document values, so
                     // only date and route based tokens resolve for the check.
                     path_text = kfi_interface.ReplaceSystemPlaceholders(path_text,
@@ -131,7 +131,7 @@ namespace GalmeVik.Routing
                 {
                     if (prompt_user)
                     {
-                        MireTo.LogWarningAndShowUser(string.Format("{0} must not be blank.", path_name), prompt_caption, MessageSeverity.Debug);
+                        MireTo.LogWarningAndShowUser(string.Format("{0} must not be blank.", path_name), prompt_caption, MessageSeverity.InfoDetail);
                     }
                     success = false;
                 }
@@ -150,7 +150,7 @@ namespace GalmeVik.Routing
                                 MireTo.LogWarningAndShowUser(
                                     string.Format("{0} is using a mapped drive. Running as a Service will require a UNC path! Please change this to a UNC path", path_name),
                                     "",
-                                    MessageSeverity.Debug);
+                                    MessageSeverity.InfoDetail);
                             }
                             // A mapped drive fails even when the folder exists, since a service
                             // cannot see it.

@@ -7,6 +7,7 @@ using GalmeVik.Common;
 using GalmeVik.Server;
 using GalmeVik.StartupAndExit;
 using static GalmeVik.Common.ApplicationInstance;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {

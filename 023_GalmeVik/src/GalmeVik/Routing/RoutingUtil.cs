@@ -13,6 +13,7 @@ using GalmeVik.Printing;
 using GalmeVik.Server;
 using GalmeVik.Settings;
 using GalmeVik.StartupAndExit;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
@@ -45,7 +46,7 @@ namespace GalmeVik.Routing
                         if (update_reference == true)
                         {
                             MireTo.DebugMessage("The route called " + current_route.CascadedRouteName +
-                                               " is the Primary route and cannot be pointed to by " + current_route.Name + ". It's Cascaded route value has now been reset to (None)", MessageSeverity.Warning);
+                                               " is the Primary route and cannot be pointed to by " + current_route.Name + ". It's Cascaded route value has now been reset to (None)", MessageSeverity.WarnNormal);
 
                             current_route.CascadedRouteName = "(none)";
                             current_route.CascadedRouteUid = "";
@@ -59,7 +60,7 @@ namespace GalmeVik.Routing
                         if (update_reference == true)
                         {
                             MireTo.DebugMessage("The route called '" + current_route.CascadedRouteName +
-                                               "' has already be referenced and cannot be pointed to by '" + current_route.Name + "'. It's Cascaded route value has now been reset to (None)", MessageSeverity.Warning);
+                                               "' has already be referenced and cannot be pointed to by '" + current_route.Name + "'. It's Cascaded route value has now been reset to (None)", MessageSeverity.WarnNormal);
                             current_route.CascadedRouteName = "(none)";
                             current_route.CascadedRouteUid = "";
                             SettingsUtil.SerialiseAndSaveAppSettings(context);
@@ -75,7 +76,7 @@ namespace GalmeVik.Routing
                     else
                     {
                         MireTo.DebugMessage("The route called '" + current_route.CascadedRouteName +
-                                           "' no longer exists (because its been deleted or hasn't been imported). The existing route '" + current_route.Name + "' was using this route as its next cascaded route. It's cascaded route value has now been reset to (None)", MessageSeverity.Warning);
+                                           "' no longer exists (because its been deleted or hasn't been imported). The existing route '" + current_route.Name + "' was using this route as its next cascaded route. It's cascaded route value has now been reset to (None)", MessageSeverity.WarnNormal);
                         current_route.CascadedRouteName = "(none)";
                         current_route.CascadedRouteUid = "";
                         SettingsUtil.SerialiseAndSaveAppSettings(context);
@@ -139,7 +140,7 @@ namespace GalmeVik.Routing
                         "\n\n" +
                         "The existing route " + current_route.Name + " was using this route as its next cascaded route.\n" +
                         "Its cascaded route value has now been set to (None) until you specify which cascaded route to use",
-                        MessageSeverity.Error);
+                        MessageSeverity.ErrorSevere);
                         current_route.CascadedRouteName = null;
                 }
                 SettingsUtil.SerialiseAndSaveAppSettings(context);
@@ -173,7 +174,7 @@ namespace GalmeVik.Routing
                 throw new Exception("Unable to clear workflow folder, routing is running in another process");
             }
             var workflow_path = current_route.WorkflowFolder(context);
-            MireTo.DebugMessage("Route workflow path = " + workflow_path, MessageSeverity.Debug);
+            MireTo.DebugMessage("Route workflow path = " + workflow_path, MessageSeverity.InfoDetail);
             if (System.IO.Directory.Exists(workflow_path))
             {
                 var file_list = System.IO.Directory.GetFiles(workflow_path);
@@ -197,7 +198,7 @@ namespace GalmeVik.Routing
             {
                 if (replace_settings != null)
                 {
-                    MireTo.DebugMessage("Replacing placeholders on path: " + path_text, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Replacing placeholders on path: " + path_text, MessageSeverity.InfoDetail);
                     path_text = KfiUtil.ReplacePlaceholders(path_text, replace_settings);
                 }
 
@@ -264,7 +265,7 @@ namespace GalmeVik.Routing
                             }
                             else
                             {
-                                MireTo.DebugMessage($"Circular cascade reference detected from Route '{next_route.Name}' to Route '{name}'", MessageSeverity.Error);
+                                MireTo.DebugMessage($"Circular cascade reference detected from Route '{next_route.Name}' to Route '{name}'", MessageSeverity.ErrorSevere);
                             }
                         }
                     }
@@ -288,7 +289,7 @@ namespace GalmeVik.Routing
         internal static bool IsRouteScheduled(Route current_route)
         {
             var scheduled = RouteSchedules.IsRouteScheduled(current_route.RouteScheduleMode, (current_route.RouteSchedules.NonNull()).ExceptNulls());
-            MireTo.DebugMessage($"Route {current_route.Name} scheduled: {scheduled}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Route {current_route.Name} scheduled: {scheduled}", MessageSeverity.InfoDetail);
 
             return scheduled;
         }

@@ -48,7 +48,7 @@ namespace GalmeVik.Scanning
                     {
                         var line = lines[i];
 
-                        MireTo.DebugMessage("Current Line = " + line, MessageSeverity.All);
+                        MireTo.DebugMessage("Current Line = " + line, MessageSeverity.InfoDetail);
 
                         if (!string.IsNullOrEmpty(line))
                         {
@@ -58,13 +58,13 @@ namespace GalmeVik.Scanning
                             {
                                 // found a section
                                 current_section_name = Regex.Replace(line, INI_SECTION_REGEX, "$1", RegexOptions.IgnoreCase);
-                                MireTo.DebugMessage("Found section: " + current_section_name, MessageSeverity.Verbose);
+                                MireTo.DebugMessage("Found section: " + current_section_name, MessageSeverity.InfoDetail);
                             }
                             else if (RegexUtil.IsMatch(line, INI_SETTING_REGEX, RegexOptions.IgnoreCase))
                             {
                                 var current_setting = GetINISettingFromString(current_section_name, line);
                                 // found a setting
-                                MireTo.DebugMessage("Found setting: " + current_setting.Id, MessageSeverity.Verbose);
+                                MireTo.DebugMessage("Found setting: " + current_setting.Id, MessageSeverity.InfoDetail);
                                 settings.Add(current_setting);
                             }
                         }

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Job = PriraTor.Models.Job;
 using ScannerDriverTypes = PriraTor.Models.ScannerDriverTypes;
 using PriraTor.IO;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Scanning
 {
@@ -133,10 +134,10 @@ namespace GalmeVik.Scanning
                 // invalid-scanner message.
                 if (!scanner_interface.SelectScannerByName(scanner_name, scan_profile, out user_cancelled, out error_message))
                 {
-                    MireTo.LogWarningAndShowUser(INVALID_SCANNER_MESSAGE, "Invalid Scanner Selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser(INVALID_SCANNER_MESSAGE, "Invalid Scanner Selected", MessageSeverity.ErrorSevere);
                     return false;
                 }
-                MireTo.DebugMessage("Set current scanner: " + scanner_name, MessageSeverity.Debug);
+                MireTo.DebugMessage("Set current scanner: " + scanner_name, MessageSeverity.InfoDetail);
                 // update the job with the selected scanner
                 ScanningUtil.SetScannerName(scanner_name, job, scan_profile, _context, _mainViewerLegacy);
 
@@ -144,12 +145,12 @@ namespace GalmeVik.Scanning
                 // failure leaves the name on the job while ScannerHasBeenInitialised stays false.
                 if (scanner_interface.ReadScannerCapabilities(scan_profile, out scanner_details))
                 {
-                    MireTo.DebugMessage("Set up scanner: " + scanner_name, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Set up scanner: " + scanner_name, MessageSeverity.InfoDetail);
                     scan_profile.ScannerHasBeenInitialised = true;
                     return true;
                 }
 
-                MireTo.LogWarningAndShowUser("Error detecting scanner, aborting operation.", "Error detecting scanner", MessageSeverity.Error);
+                MireTo.LogWarningAndShowUser("Error detecting scanner, aborting operation.", "Error detecting scanner", MessageSeverity.ErrorSevere);
                 scan_profile.ScannerHasBeenInitialised = false;
 
                 return false;
@@ -196,13 +197,13 @@ namespace GalmeVik.Scanning
                     // the driver's error text.
                     if (!user_cancelled)
                         MireTo.LogWarningAndShowUser("Unable to select scanner. Error is:  \r\n" + error_message,
-                            "Select Scanner Error", MessageSeverity.Error);
+                            "Select Scanner Error", MessageSeverity.ErrorSevere);
                     ScanningUtil.ClearScannerName(job, _context, _mainViewerLegacy);
                     return false;
                 }
 
                 scanner_name = scanner_interface.ScannerName;
-                MireTo.DebugMessage("Selected scanner: " + scanner_name, MessageSeverity.Debug);
+                MireTo.DebugMessage("Selected scanner: " + scanner_name, MessageSeverity.InfoDetail);
 
                 // update the job with the selected scanner
                 ScanningUtil.SetScannerName(scanner_name, job, scan_profile, _context, _mainViewerLegacy);
@@ -220,12 +221,12 @@ namespace GalmeVik.Scanning
                     scan_profile.ScannerHasBeenInitialised = false;
                     if (scanner_interface.ReadScannerCapabilities(scan_profile, out scanner_details))
                     {
-                        MireTo.DebugMessage("Set up scanner: " + scanner_name, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Set up scanner: " + scanner_name, MessageSeverity.InfoDetail);
                         scan_profile.ScannerHasBeenInitialised = true;
                         return true;
                     }
 
-                    MireTo.LogWarningAndShowUser("Error detecting scanner, aborting operation.", "Error detecting scanner", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Error detecting scanner, aborting operation.", "Error detecting scanner", MessageSeverity.ErrorSevere);
                     scan_profile.ScannerHasBeenInitialised = false;
                     return false;
                 }
@@ -308,11 +309,11 @@ namespace GalmeVik.Scanning
             IProgressManager progress_dialog, IWin32Window owner, AppContext context)
         {
             // One imaging control serves every page preview and is disposed once the batch ends.
-            using (var ix_control = ImageUtil.CreateImagXpressControl(MessageSeverity.Verbose))
+            using (var ix_control = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
             {
                 var scanner_interface = GetOrCreateScannerInstance(scan_profile.ScannerDriverType, context);
 
-                MireTo.DebugMessage("Setting PageScanned callback", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Setting PageScanned callback", MessageSeverity.InfoDetail);
                 // Each scanned page is shown in the main viewer for quality checking while the
                 // batch runs.
                 scanner_interface.PageScanned = event_args => {
@@ -324,7 +325,7 @@ namespace GalmeVik.Scanning
                 }
                 finally
                 {
-                    MireTo.DebugMessage("Clearing PageScanned callback", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Clearing PageScanned callback", MessageSeverity.InfoDetail);
                     // Cleared in finally so a cached scanner instance never keeps calling back
                     // into an imaging control that has been disposed, even when scanning throws.
                     scanner_interface.PageScanned = null;
@@ -360,7 +361,7 @@ namespace GalmeVik.Scanning
         /// </summary>
         public void UnloadAllScannerInterfaces()
         {
-            MireTo.DebugMessage("Unloading all scanner interfaces", MessageSeverity.Debug);
+            MireTo.DebugMessage("Unloading all scanner interfaces", MessageSeverity.InfoDetail);
             UnloadIsisScanner();
             UnloadTwainScanner();
             UnloadWiaScanner();
@@ -376,7 +377,7 @@ namespace GalmeVik.Scanning
                 case ScannerDriverTypes.ISIS:
                     if (_isisScanner == null)
                     {
-                        MireTo.DebugMessage("Creating IsisScanner instance", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Creating IsisScanner instance", MessageSeverity.InfoDetail);
                         _isisScanner = new IsisScanner();
                     }
                     var isis_debugpath = PathUtil.Combine(context.CommonDataFolder, "Logs", "ISIS.log");
@@ -387,7 +388,7 @@ namespace GalmeVik.Scanning
                 case ScannerDriverTypes.TWAIN:
                     if (_twainScanner == null)
                     {
-                        MireTo.DebugMessage("Creating TwainScanner instance", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Creating TwainScanner instance", MessageSeverity.InfoDetail);
                         _twainScanner = new TwainScanner(_context.LegacyTwain);
                     }
                     var twain_debugpath = PathUtil.Combine(context.CommonDataFolder, "Logs", "TWAIN.log");
@@ -398,7 +399,7 @@ namespace GalmeVik.Scanning
                 case ScannerDriverTypes.WIA:
                     if (_wiaScanner == null)
                     {
-                        MireTo.DebugMessage("Creating WiaScanner instance", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Creating WiaScanner instance", MessageSeverity.InfoDetail);
                         _wiaScanner = new WiaScanner(context);
                     }
                     // WIA gets no debug log setup here.
@@ -420,7 +421,7 @@ namespace GalmeVik.Scanning
             {
                 if (_isisScanner != null)
                 {
-                    MireTo.DebugMessage("Disposing IsisScanner", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Disposing IsisScanner", MessageSeverity.InfoDetail);
                     _isisScanner.Dispose();
                     _isisScanner = null;
                 }
@@ -437,7 +438,7 @@ namespace GalmeVik.Scanning
             {
                 if (_twainScanner != null)
                 {
-                    MireTo.DebugMessage("Disposing TwainScanner", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Disposing TwainScanner", MessageSeverity.InfoDetail);
                     _twainScanner.Dispose();
                     _twainScanner = null;
                 }
@@ -454,7 +455,7 @@ namespace GalmeVik.Scanning
             {
                 if (_wiaScanner != null)
                 {
-                    MireTo.DebugMessage("Disposing WiaScanner", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Disposing WiaScanner", MessageSeverity.InfoDetail);
                     _wiaScanner.Dispose();
                     _wiaScanner = null;
                 }

@@ -22,6 +22,7 @@ namespace GalmeVik.Scanning
     using GalmeVik.Recognition;
     using GalmeVik.Settings;
     using PriraTor.Settings.Models.Extensions;
+    using AppContext = GalmeVik.Common.AppContext;
 
     #endregion Namespaces
 
@@ -903,7 +904,7 @@ namespace GalmeVik.Scanning
                             if (image_width >= min_image_width && image_width <= max_image_width)
                             {
                                 MireTo.DebugMessage(string.Format("Papersize estimated as {0}, {1}, {2} dpi", paper_size.PaperName,
-                                    paper_size.Orientation == PageOrientations.PORTRAIT ? "portrait" : "landscape", possible_res), MessageSeverity.DEBUG);
+                                    paper_size.Orientation == PageOrientations.PORTRAIT ? "portrait" : "landscape", possible_res), MessageSeverity.InfoDetail);
 
                                 return possible_res;
                             }
@@ -956,7 +957,7 @@ namespace GalmeVik.Scanning
                 {
                     string temp_file = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("ini");
 
-                    MireTo.DebugMessage("Converting scanner inifile " + input_file + " from unicode to ansi in temporary file " + temp_file, MessageSeverity.DEBUG);
+                    MireTo.DebugMessage("Converting scanner inifile " + input_file + " from unicode to ansi in temporary file " + temp_file, MessageSeverity.InfoDetail);
                     //convert the contents of the ini file from unicode to ansi
                     var convert_text = System.IO.File.ReadAllText(input_file, System.Text.Encoding.Unicode);
 
@@ -985,7 +986,7 @@ namespace GalmeVik.Scanning
             {
                 string temp_file = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("ini");
 
-                MireTo.DebugMessage("Converting scanner inifile " + input_file + " from ansi to unicode in temporary file " + temp_file, MessageSeverity.DEBUG);
+                MireTo.DebugMessage("Converting scanner inifile " + input_file + " from ansi to unicode in temporary file " + temp_file, MessageSeverity.InfoDetail);
                 //convert the contents of the ini file from ansi to unicode
                 var convert_text = System.IO.File.ReadAllText(input_file, System.Text.Encoding.Default);
                 System.IO.File.WriteAllText(temp_file, convert_text, System.Text.Encoding.Unicode);
@@ -1023,10 +1024,10 @@ namespace GalmeVik.Scanning
                             estimated_resolution = EstimateMinolta7000ImageResolution(image.Height, image.Width);
                         }
 
-                        MireTo.DebugMessage(string.Format("Estimated Scanned Resolution Setting = {0} dpi.", estimated_resolution), MessageSeverity.DEBUG);
+                        MireTo.DebugMessage(string.Format("Estimated Scanned Resolution Setting = {0} dpi.", estimated_resolution), MessageSeverity.InfoDetail);
                         if (estimated_resolution == 0)
                         {
-                            MireTo.DebugMessage("Unable to determine the resolution of the scanned image. Please setup the PriraTor Scanner Resolution setting to match that of the scanner creating the images)", MessageSeverity.WARNING);
+                            MireTo.DebugMessage("Unable to determine the resolution of the scanned image. Please setup the PriraTor Scanner Resolution setting to match that of the scanner creating the images)", MessageSeverity.WarnNormal);
                         }
                         // The estimate is stored even when it is 0, so a failed estimate also
                         // stops the previous value from being reused for this image.
@@ -1062,7 +1063,7 @@ namespace GalmeVik.Scanning
                         // gives 3 ticks of five 200 ms waits each.
                         int seconds_to_delay = Math.Max(scan_profile.ScanDelaySeconds, 1);
 
-                        MireTo.DebugMessage(string.Format("Prompting operator to continue scanning in {0} seconds", scan_profile.ScanDelaySeconds), MessageSeverity.DEBUG);
+                        MireTo.DebugMessage(string.Format("Prompting operator to continue scanning in {0} seconds", scan_profile.ScanDelaySeconds), MessageSeverity.InfoDetail);
 
                         using (var progress = new ItemProgress("Appending Pages", "Place the next page on the scanner now...", seconds_to_delay, owner, 0))
                         {
@@ -1076,20 +1077,20 @@ namespace GalmeVik.Scanning
                                 // stops early, and the check here ends the session.
                                 if (progress.UserCancelled)
                                 {
-                                    MireTo.DebugMessage("User cancelled - Scanning completed", MessageSeverity.DEBUG);
+                                    MireTo.DebugMessage("User cancelled - Scanning completed", MessageSeverity.InfoDetail);
                                     progress.Complete("User cancelled");
                                     return false;
                                 }
                                 progress.Update("Place the next page on the scanner now...", i + 1);
                             }
-                            MireTo.DebugMessage("Scanning next page", MessageSeverity.DEBUG);
+                            MireTo.DebugMessage("Scanning next page", MessageSeverity.InfoDetail);
                             progress.Complete("Scanning next page ...");
                             return true;
                         }
                     }
                     else if (scan_profile.ScanDelaySeconds == -1)
                     {
-                        MireTo.DebugMessage("Prompting operator to continue scanning", MessageSeverity.DEBUG);
+                        MireTo.DebugMessage("Prompting operator to continue scanning", MessageSeverity.InfoDetail);
 
                         using (var message_dialog = new CustomMessageBox_Dialog())
                         {
@@ -1105,19 +1106,19 @@ namespace GalmeVik.Scanning
                             // ends the session.
                             if (response == 0)
                             {
-                                MireTo.DebugMessage("Scanning next page", MessageSeverity.DEBUG);
+                                MireTo.DebugMessage("Scanning next page", MessageSeverity.InfoDetail);
                                 return true;
                             }
                             else
                             {
-                                MireTo.DebugMessage("User cancelled - Scanning completed", MessageSeverity.DEBUG);
+                                MireTo.DebugMessage("User cancelled - Scanning completed", MessageSeverity.InfoDetail);
                                 return false;
                             }
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage(string.Format("Invalid scan delay '{0}' specified", scan_profile.ScanDelaySeconds), MessageSeverity.WARNING);
+                        MireTo.DebugMessage(string.Format("Invalid scan delay '{0}' specified", scan_profile.ScanDelaySeconds), MessageSeverity.WarnNormal);
                         return false;
                     }
                 }
@@ -1127,7 +1128,7 @@ namespace GalmeVik.Scanning
                 MireTo.DebugError(ex);
             }
 
-            MireTo.DebugMessage("Not continuing scanning", MessageSeverity.DEBUG);
+            MireTo.DebugMessage("Not continuing scanning", MessageSeverity.InfoDetail);
             return false;
         }
 
@@ -1138,7 +1139,7 @@ namespace GalmeVik.Scanning
             {
                 if (scanned_image.ImageXData == null)
                 {
-                    MireTo.DebugMessage(string.Format("Unable to display page {0}, image is missing", page_number), MessageSeverity.WARNING);
+                    MireTo.DebugMessage(string.Format("Unable to display page {0}, image is missing", page_number), MessageSeverity.WarnNormal);
                     return;
                 }
                 // Redraw is held off while the image is replaced and enhanced. Only selected pages
@@ -1250,7 +1251,7 @@ namespace GalmeVik.Scanning
                 }
                 if (!job.EnableScannerProcessing)
                 {
-                    MireTo.DebugMessage("Scanning is disabled for this job '" + job.Name + "'.", MessageSeverity.ERROR);
+                    MireTo.DebugMessage("Scanning is disabled for this job '" + job.Name + "'.", MessageSeverity.ErrorSevere);
                     return false;
                 }
                 context.JobImageLoadOperationCancelled = false;
@@ -1263,21 +1264,21 @@ namespace GalmeVik.Scanning
                 {
                     if (!string.IsNullOrEmpty(context.Settings.UserSettings.DefaultScanner))
                     {
-                        MireTo.DebugMessage("Using workstation default scanner selection " + context.Settings.UserSettings.DefaultScanner + " for this job.", MessageSeverity.INFO);
+                        MireTo.DebugMessage("Using workstation default scanner selection " + context.Settings.UserSettings.DefaultScanner + " for this job.", MessageSeverity.InfoNormal);
                     }
                     else
                     {
-                        MireTo.DebugMessage("'Use workstation default scanner' is enabled, but no scanner is selected.", MessageSeverity.ERROR);
+                        MireTo.DebugMessage("'Use workstation default scanner' is enabled, but no scanner is selected.", MessageSeverity.ErrorSevere);
                     }
                 }
                 else if (ScannerIsSelected(current_scan_profile.Scanner))
                 {
-                    MireTo.DebugMessage("Using job scanner selection " + current_scan_profile.Scanner + " for this job.", MessageSeverity.INFO);
+                    MireTo.DebugMessage("Using job scanner selection " + current_scan_profile.Scanner + " for this job.", MessageSeverity.InfoNormal);
                 }
                 else
                 {
                     MireTo.DebugMessage("Ignoring scan request because no scanner is selected in the " +
-                                       "job or as a workstation default scanner.", MessageSeverity.ERROR);
+                                       "job or as a workstation default scanner.", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
@@ -1330,7 +1331,7 @@ namespace GalmeVik.Scanning
                 {
                     if (current_scan_profile.ScannerHasManualDuplex && current_scan_profile.UseManualDuplex)
                     {
-                        MireTo.LogWarningAndShowUser("Blank pages can not be deleted whilst scanning in manual duplex mode. This setting will be ignored.", "Ignoring Delete Blank Pages option", MessageSeverity.WARNING);
+                        MireTo.LogWarningAndShowUser("Blank pages can not be deleted whilst scanning in manual duplex mode. This setting will be ignored.", "Ignoring Delete Blank Pages option", MessageSeverity.WarnNormal);
                     }
                 }
 
@@ -1425,7 +1426,7 @@ namespace GalmeVik.Scanning
                             var result = current_suffix.ToString(new string('0', format));
 
                             MireTo.LogWarningAndShowUser("Batch Identifier = " + KfiUtil.GetCurrentBatchPrefix(replace_settings, context.Settings.UserSettings) +
-                                result, ApplicationInstance.ApplicationName, MessageSeverity.DEBUG);
+                                result, ApplicationInstance.ApplicationName, MessageSeverity.InfoDetail);
                         }
                     }
                     else
@@ -1444,7 +1445,7 @@ namespace GalmeVik.Scanning
                             var result = current_suffix.ToString(new string('0', format));
 
                             MireTo.LogWarningAndShowUser("Batch Identifier = " + KfiUtil.GetCurrentBatchPrefix(replace_settings, context.Settings.UserSettings) +
-                                result, ApplicationInstance.ApplicationName, MessageSeverity.DEBUG);
+                                result, ApplicationInstance.ApplicationName, MessageSeverity.InfoDetail);
                         }
                     }
 
@@ -1509,12 +1510,12 @@ namespace GalmeVik.Scanning
                         break;
                 }
 
-                MireTo.DebugMessage("Scan job '" + job.Name + "' using scan profile '" + current_scan_profile.Name + "'", MessageSeverity.DEBUG);
+                MireTo.DebugMessage("Scan job '" + job.Name + "' using scan profile '" + current_scan_profile.Name + "'", MessageSeverity.InfoDetail);
 
                 // Clamped because insert and replace with a starting page of 0 set this to -1
                 // above.
                 context.Scanning.LastScannedPageNumber = Math.Max(0, context.Scanning.LastScannedPageNumber);
-                MireTo.DebugMessage($"LastScannedPageNumber = {context.Scanning.LastScannedPageNumber}", MessageSeverity.INFO);
+                MireTo.DebugMessage($"LastScannedPageNumber = {context.Scanning.LastScannedPageNumber}", MessageSeverity.InfoNormal);
 
                 ScannerResult scan_result = ScannerResult.Success;
                 var scano_info = new List<ScannedPageInfo>();
@@ -1525,7 +1526,7 @@ namespace GalmeVik.Scanning
                 do
                 {
                     scanning_attempts += 1;
-                    MireTo.DebugMessage("Starting scan # " + scanning_attempts.ToString(), MessageSeverity.DEBUG);
+                    MireTo.DebugMessage("Starting scan # " + scanning_attempts.ToString(), MessageSeverity.InfoDetail);
 
                     bool invalid_scanner;
                     string invalid_scanner_message;
@@ -1536,7 +1537,7 @@ namespace GalmeVik.Scanning
                     {
                         if (!invalid_scanner)
                         {
-                            MireTo.LogWarningAndShowUser($"Invalid scanner selected\n\n1. Make sure the scanner is plugged in and turned on.\n2. Making sure no other application is using the scanner.\n3. Try reselecting the scanner on the job admin form scanner tab.", "Invalid Scanner Selected", MessageSeverity.ERROR);
+                            MireTo.LogWarningAndShowUser($"Invalid scanner selected\n\n1. Make sure the scanner is plugged in and turned on.\n2. Making sure no other application is using the scanner.\n3. Try reselecting the scanner on the job admin form scanner tab.", "Invalid Scanner Selected", MessageSeverity.ErrorSevere);
                         }
 
                         ClearScannerName(job, context, main_viewer.LegacyViewerInterface);
@@ -1544,7 +1545,7 @@ namespace GalmeVik.Scanning
                         return false;
                     }
 
-                    MireTo.DebugMessage("Selected Scanner = " + current_scan_profile.Scanner, MessageSeverity.DEBUG);
+                    MireTo.DebugMessage("Selected Scanner = " + current_scan_profile.Scanner, MessageSeverity.InfoDetail);
 
                     SetScannerName(current_scan_profile.Scanner, job, current_scan_profile, context, main_viewer.LegacyViewerInterface);
 
@@ -1565,7 +1566,7 @@ namespace GalmeVik.Scanning
                         if (scan_batch_result.PageCount != 1 && scan_batch_result.TimeElapsed != TimeSpan.Zero)
                         {
                             double time_taken = scan_batch_result.TimeElapsed.TotalSeconds;
-                            MireTo.DebugMessage($"{scan_batch_result.PageCount} pages scanned in {time_taken.ToString("0.00")} seconds", MessageSeverity.DEBUG);
+                            MireTo.DebugMessage($"{scan_batch_result.PageCount} pages scanned in {time_taken.ToString("0.00")} seconds", MessageSeverity.InfoDetail);
 
                             // The first page is left out of the count because elapsed time runs
                             // from the first page onward. For example, 11 pages in 5 seconds gives
@@ -1573,7 +1574,7 @@ namespace GalmeVik.Scanning
                             // single-page batches and zero times, which would make this
                             // meaningless or divide by zero.
                             double imgs_per_minute = 60.0 * (Convert.ToDouble(scan_batch_result.PageCount - 1) / Convert.ToDouble(time_taken));
-                            MireTo.DebugMessage($"Scanner throughput estimated at {imgs_per_minute:0.00} images per minute", MessageSeverity.DEBUG);
+                            MireTo.DebugMessage($"Scanner throughput estimated at {imgs_per_minute:0.00} images per minute", MessageSeverity.InfoDetail);
                         }
                     }
                 }
@@ -1583,12 +1584,12 @@ namespace GalmeVik.Scanning
                 if (System.IO.File.Exists(temp_tiff_path_for_partial_update))
                 {
                     scanned_pages_count = Math.Max(0, ImageUtil.GetPageCount(temp_tiff_path_for_partial_update, false));
-                    MireTo.DebugMessage($"ScannedPagesCount = {scanned_pages_count}", MessageSeverity.INFO);
+                    MireTo.DebugMessage($"ScannedPagesCount = {scanned_pages_count}", MessageSeverity.InfoNormal);
                 }
                 else
                 {
                     scanned_pages_count = 0;
-                    MireTo.DebugMessage("No pages were scanned", MessageSeverity.DEBUG);
+                    MireTo.DebugMessage("No pages were scanned", MessageSeverity.InfoDetail);
                 }
 
                 // remove pages according to the options selected
@@ -1600,7 +1601,7 @@ namespace GalmeVik.Scanning
                     // and a successful pass has set it.
                     scan_source.IsInitialBatchSource = first_document; // upgrade for 2.0.8.3
 
-                    MireTo.DebugMessage("Processing scanned pages", MessageSeverity.INFO);
+                    MireTo.DebugMessage("Processing scanned pages", MessageSeverity.InfoNormal);
                     JobUtil.ProcessScannedPages(temp_tiff_path_for_partial_update, output_tiff_path, context.Globals.DocumentAction, false, scan_source, scano_info, starting_page_for_scanner, pages_to_scan_for_scanner, job, context, main_viewer, progress_manager, owner, ocr_util);
                     new_pages_count = ImageUtil.GetPageCount(output_tiff_path, true);
 
@@ -1608,7 +1609,7 @@ namespace GalmeVik.Scanning
                     // tells the user.
                     if (new_pages_count <= 0)
                     {
-                        MireTo.LogWarningAndShowUser("There were no pages left after image enhancement", ApplicationInstance.ApplicationName, MessageSeverity.DEBUG);
+                        MireTo.LogWarningAndShowUser("There were no pages left after image enhancement", ApplicationInstance.ApplicationName, MessageSeverity.InfoDetail);
                     }
                 }
 
@@ -1659,7 +1660,7 @@ namespace GalmeVik.Scanning
                     // viewer state.
                     context.CurrentBatch.SaveTo(JobUtil.GetWorkflowMetadataFilePathForJob(job, context));
 
-                    MireTo.DebugMessage("Loading image file: " + output_tiff_path, MessageSeverity.INFO);
+                    MireTo.DebugMessage("Loading image file: " + output_tiff_path, MessageSeverity.InfoNormal);
                     main_viewer.LoadImageFile(output_tiff_path, starting_page, -1, false, is_new_document);
                     context.Globals.SomethingChanged = true;
 
@@ -1701,8 +1702,8 @@ namespace GalmeVik.Scanning
                 }
                 else
                 {
-                    MireTo.DebugMessage("No pages to display after scan", MessageSeverity.INFO);
-                    MireTo.DebugMessage("Clearing the main form", MessageSeverity.INFO);
+                    MireTo.DebugMessage("No pages to display after scan", MessageSeverity.InfoNormal);
+                    MireTo.DebugMessage("Clearing the main form", MessageSeverity.InfoNormal);
                     main_viewer.ClearForm(true, false, false);
                 }
 
@@ -1710,7 +1711,7 @@ namespace GalmeVik.Scanning
 
                 // added 2.0.8.3 to enable wmv handling of "0.bmp" clipboard image
                 context.Globals.ScanningMode = false;
-                MireTo.DebugMessage("Before Scan Page Count", MessageSeverity.DEBUG);
+                MireTo.DebugMessage("Before Scan Page Count", MessageSeverity.InfoDetail);
 
                 // the blank page count may not be set correctly after the scan is complete,
                 // so add in the pages removed during scanning
@@ -1723,15 +1724,15 @@ namespace GalmeVik.Scanning
                 var operation_summary = JobUtil.FormatScanPageStats(job, context, context.Globals.DeletedBlankPagesCount, context.Globals.DupBlackSepRemovedCount);
                 if (current_scan_profile.DisplayScanCount)
                 {
-                    MireTo.DebugMessage("Displaying Scan Page Count", MessageSeverity.DEBUG);
-                    MireTo.LogWarningAndShowUser(operation_summary, ApplicationInstance.ApplicationName, MessageSeverity.DEBUG);
+                    MireTo.DebugMessage("Displaying Scan Page Count", MessageSeverity.InfoDetail);
+                    MireTo.LogWarningAndShowUser(operation_summary, ApplicationInstance.ApplicationName, MessageSeverity.InfoDetail);
                 }
                 else
                 {
-                    MireTo.DebugMessage(operation_summary, MessageSeverity.DEBUG);
+                    MireTo.DebugMessage(operation_summary, MessageSeverity.InfoDetail);
                 }
 
-                MireTo.DebugMessage("Re-enabling controls after scan", MessageSeverity.INFO);
+                MireTo.DebugMessage("Re-enabling controls after scan", MessageSeverity.InfoNormal);
 
                 // Re-enable all the buttons
                 main_viewer.LegacyViewerInterface?.EnableControls(true);
@@ -1748,12 +1749,12 @@ namespace GalmeVik.Scanning
                     // cleared either way.
                     if (scan_result != ScannerResult.Success && is_profiling_started)
                     {
-                        MireTo.DebugMessage("Skipping auto start of profiling as scan operation was aborted", MessageSeverity.WARNING);
+                        MireTo.DebugMessage("Skipping auto start of profiling as scan operation was aborted", MessageSeverity.WarnNormal);
                         is_profiling_started = false;
                     }
                     else if (context.JobImageLoadOperationCancelled && is_profiling_started)
                     {
-                        MireTo.DebugMessage("Skipping auto start of profiling as user cancelled during load operation", MessageSeverity.WARNING);
+                        MireTo.DebugMessage("Skipping auto start of profiling as user cancelled during load operation", MessageSeverity.WarnNormal);
                         is_profiling_started = false;
                     }
                     context.JobImageLoadOperationCancelled = false;
@@ -1764,7 +1765,7 @@ namespace GalmeVik.Scanning
                     {
                         context.Globals.IsProcessingLocked = false;
 
-                        MireTo.DebugMessage("Starting profiling after scan", MessageSeverity.DEBUG);
+                        MireTo.DebugMessage("Starting profiling after scan", MessageSeverity.InfoDetail);
                         bool finished = false; // if ProcessDocument UI == Not Displayed Then bFinished = True
                         bool cancelled = false;
                         JobUtil.StartProfiling(true,
@@ -1787,7 +1788,7 @@ namespace GalmeVik.Scanning
                 else
                 {
                     // user aborted after scanning 0 pages
-                    MireTo.DebugMessage("Decrementing batch identifiers", MessageSeverity.DEBUG);
+                    MireTo.DebugMessage("Decrementing batch identifiers", MessageSeverity.InfoDetail);
                     // No document survived the scan, so the identifiers incremented at batch start
                     // are rolled back and the batch doc IDs are reset.
                     DocumentUtil.DecrementBatchIdentifiers(new JobOrRoute(job), context);

@@ -4,6 +4,7 @@ using PriraTor.Models;
 using System;
 using System.IO;
 using System.Threading;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Server
 {

@@ -2,6 +2,7 @@ using GalmeVik.Common;
 using GalmeVik.IntegrationServices;
 using GalmeVik.Routing;
 using System;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Server
 {

@@ -28,7 +28,7 @@ namespace GalmeVik.Server
             // A failed open is only logged, not thrown. Wrappers opened from this object then
             // report HasHandle false, so callers must check it.
             if (_serviceManagerHandle == IntPtr.Zero)
-                MireTo.DebugMessage("Failed to open service manager handle", MessageSeverity.Warning);
+                MireTo.DebugMessage("Failed to open service manager handle", MessageSeverity.WarnNormal);
         }
 
         IntPtr _serviceManagerHandle = IntPtr.Zero;
@@ -259,7 +259,7 @@ namespace GalmeVik.Server
         /// <returns></returns>
         public static bool Update(string service_name, string display_name, string description, string executable_path)
         {
-            MireTo.DebugMessage("Updating settings for existing service '" + service_name + "'", MessageSeverity.Info);
+            MireTo.DebugMessage("Updating settings for existing service '" + service_name + "'", MessageSeverity.InfoNormal);
 
             using (var sm = new ServiceManager(NativeMethods.ServiceManagerRights.Connect | NativeMethods.ServiceManagerRights.CreateService))
             {
@@ -272,7 +272,7 @@ namespace GalmeVik.Server
 
                     if (!service.HasHandle)
                     {
-                        MireTo.DebugMessage("Updating settings for existing service '" + service_name + "' failed - service does not exist", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Updating settings for existing service '" + service_name + "' failed - service does not exist", MessageSeverity.WarnNormal);
                         return false;
                     }
 

@@ -48,7 +48,7 @@ namespace GalmeVik.Server
         {
             try
             {
-                MireTo.DebugMessage("Stopping PriraTor Server", MessageSeverity.Info);
+                MireTo.DebugMessage("Stopping PriraTor Server", MessageSeverity.InfoNormal);
                 ApplicationMain.AppService.Stop();
             }
             catch (System.Exception x)

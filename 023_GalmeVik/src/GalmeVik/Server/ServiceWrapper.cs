@@ -48,7 +48,7 @@ namespace GalmeVik.Server
                 _serviceHandle = UnsafeNativeMethods.OpenService(service_manager_handle, name, desired_access);
 
             if (_serviceHandle == IntPtr.Zero && warn_if_missing)  // report error if it fails to open service. No need to report if asking to determine if service exists to avoid double error report for missing services
-                MireTo.DebugMessage(string.Format("Failed to open handle to service '{0}'", name), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("Failed to open handle to service '{0}'", name), MessageSeverity.WarnNormal);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace GalmeVik.Server
                 // The Win32 error is read straight after the failing call, before the logging call
                 // can overwrite it.
                 int err = Marshal.GetLastWin32Error();
-                MireTo.DebugMessage(string.Format("Could not delete service '{0}' - error code {1}", Name, err), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("Could not delete service '{0}' - error code {1}", Name, err), MessageSeverity.WarnNormal);
             }
 
             return true;
@@ -130,7 +130,7 @@ namespace GalmeVik.Server
             {
                 // Read before logging, as in Delete.
                 int err = Marshal.GetLastWin32Error();
-                MireTo.DebugMessage(string.Format("Could not update service '{0}' - error code {1}", Name, err), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("Could not update service '{0}' - error code {1}", Name, err), MessageSeverity.WarnNormal);
 
                 return false;
             }
@@ -152,7 +152,7 @@ namespace GalmeVik.Server
             if (!UnsafeNativeMethods.ChangeServiceConfig2(_serviceHandle, 1, ref desc))
             {
                 int err = Marshal.GetLastWin32Error();
-                MireTo.DebugMessage(string.Format("Could not update service description '{0}' - error code {1}", Name, err), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("Could not update service description '{0}' - error code {1}", Name, err), MessageSeverity.WarnNormal);
 
                 return false;
             }
@@ -172,7 +172,7 @@ namespace GalmeVik.Server
             if (UnsafeNativeMethods.QueryServiceStatus(_serviceHandle, out status) == 0)
             {
                 int err = Marshal.GetLastWin32Error();
-                MireTo.DebugMessage(string.Format("Could not query status for service '{0}' - error code {1}", Name, err), MessageSeverity.Warning);
+                MireTo.DebugMessage(string.Format("Could not query status for service '{0}' - error code {1}", Name, err), MessageSeverity.WarnNormal);
                 return new NativeMethods.SERVICE_STATUS();
             }
 

@@ -4,6 +4,7 @@ using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Scanning;
 using PriraTor.Models;
+using AppContext = GalmeVik.Common.AppContext;
 
 
 namespace GalmeVik.Settings

@@ -284,7 +284,7 @@ namespace GalmeVik.Settings
                 || property_grid[OUTPUT_DOCUMENT_COPY_PROPERTY_ID].Checked
                 || property_grid[OUTPUT_WORKING_TIF_COPY_PROPERTY_ID].Checked)
             {
-                MireTo.DebugMessage("Validating field: Output copy path", MessageSeverity.Debug);
+                MireTo.DebugMessage("Validating field: Output copy path", MessageSeverity.InfoDetail);
 
                 return RoutingUtil.IsPathValid(property_grid[OUTPUT_COPY_PATH_PROPERTY_ID].Value, "Output copy path",
                     true, "", true, replace_settings);
@@ -298,7 +298,7 @@ namespace GalmeVik.Settings
         /// </summary>
         internal bool ValidateFolderSettings(PropertyGrid property_grid, AppContext context, Route route, ReplacePlaceholderSettings replace_settings)
         {
-            MireTo.DebugMessage("Validating field: Output Folder", MessageSeverity.Debug);
+            MireTo.DebugMessage("Validating field: Output Folder", MessageSeverity.InfoDetail);
 
             return RoutingUtil.IsPathValid(property_grid[FOLDER_PATH_PROPERTY_ID].Value, "Output Folder",
                 true, "", true, replace_settings);
@@ -654,14 +654,14 @@ namespace GalmeVik.Settings
                         break;
 
                     case REDACT_WORD_SEARCHES_PROPERTY_ID:
-                        MireTo.DebugMessage("Showing SearchAndRedactView", MessageSeverity.Information);
+                        MireTo.DebugMessage("Showing SearchAndRedactView", MessageSeverity.InfoNormal);
 
                         // The callback replaces the working list only when the dialog saves; the
                         // rule itself changes later in Save.
                         SearchAndRedactView.ShowAdminDialog(_redactWordSearches,
                             (search_profiles) =>
                             {
-                                MireTo.DebugMessage("Saving search and redact profiles changes to Route", MessageSeverity.Information);
+                                MireTo.DebugMessage("Saving search and redact profiles changes to Route", MessageSeverity.InfoNormal);
 
                                 _redactWordSearches = search_profiles;
                             }, context, owner_window, RedactTriggers.FileOutput);

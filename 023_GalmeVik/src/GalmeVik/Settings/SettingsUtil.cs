@@ -20,6 +20,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Settings
 {
+	using Upload = PriraTor.Models.Upload;
 	[ComVisible(true)]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("6C1245F1-DE40-450C-827C-A6E7CF5CC91B")]
@@ -163,7 +164,7 @@ namespace GalmeVik.Settings
 							// below.
 							if (!string.Equals(import.Name, existing.Name, StringComparison.CurrentCultureIgnoreCase))
 							{
-								MireTo.DebugMessage($"Renaming {type_name} '{existing.Name}' to '{import.Name}'", MessageSeverity.Warning);
+								MireTo.DebugMessage($"Renaming {type_name} '{existing.Name}' to '{import.Name}'", MessageSeverity.WarnNormal);
 							}
 							target_items.Remove(existing);
 						}
@@ -172,7 +173,7 @@ namespace GalmeVik.Settings
 						// collection.
 						if (target_items.TryGetByName(import.Name, out var duplicateName))
 						{
-							MireTo.DebugMessage($"Removing {type_name} with duplicate name '{duplicateName.Name}", MessageSeverity.Warning);
+							MireTo.DebugMessage($"Removing {type_name} with duplicate name '{duplicateName.Name}", MessageSeverity.WarnNormal);
 							target_items.Remove(duplicateName);
 						}
 					}
@@ -523,13 +524,13 @@ namespace GalmeVik.Settings
 						{
 							if (button_uid_dict.TryGetValue(button_name, out var found_uid))
 							{
-								MireTo.DebugMessage($"Updating job button's reference Uid for {button_item_type} '{button_name}'", MessageSeverity.Info);
+								MireTo.DebugMessage($"Updating job button's reference Uid for {button_item_type} '{button_name}'", MessageSeverity.InfoNormal);
 								button.ReferencedUid = found_uid;
 								info.FixedCount++;
 							}
 							else
 							{
-								MireTo.DebugMessage($"Can not find job button's referenced {button_item_type} '{button_name}'", MessageSeverity.Warning);
+								MireTo.DebugMessage($"Can not find job button's referenced {button_item_type} '{button_name}'", MessageSeverity.WarnNormal);
 							}
 						}
 						else
@@ -585,13 +586,13 @@ namespace GalmeVik.Settings
 				{
 					if (names.TryGetValue(name, out string found_uid))
 					{
-						MireTo.DebugMessage($"Adding {item_type} reference Uid for '{name}'", MessageSeverity.Info);
+						MireTo.DebugMessage($"Adding {item_type} reference Uid for '{name}'", MessageSeverity.InfoNormal);
 						uid_set_property(found_uid);
 						info.FixedCount++;
 					}
                     else
                     {
-                        MireTo.DebugMessage($"Can not find referenced {item_type} '{name}'", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Can not find referenced {item_type} '{name}'", MessageSeverity.WarnNormal);
                     }
 				}
 				return SuccessResult.FromInfo(info);
@@ -657,13 +658,13 @@ namespace GalmeVik.Settings
 							{
 								if (lookup_names.TryGetValue(name, out string found_uid))
 								{
-									MireTo.DebugMessage($"Adding {item_type} reference Uid for '{name}'", MessageSeverity.Info);
+									MireTo.DebugMessage($"Adding {item_type} reference Uid for '{name}'", MessageSeverity.InfoNormal);
 									uids[i] = found_uid;
 									uids_changed = true;
 								}
                                 else
                                 {
-                                    MireTo.DebugMessage($"Can not find referenced {item_type} '{name}'", MessageSeverity.Warning);
+                                    MireTo.DebugMessage($"Can not find referenced {item_type} '{name}'", MessageSeverity.WarnNormal);
                                 }
 							}
 						}
@@ -1146,12 +1147,12 @@ namespace GalmeVik.Settings
 					// change in case is written back.
 					if (!string.Equals(found_item.Meta?.Uid.NonNull(), reference_uid.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating job uid reference '{reference_uid}' to '{found_item.Meta?.Uid}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating job uid reference '{reference_uid}' to '{found_item.Meta?.Uid}'", MessageSeverity.WarnNormal);
 						uid_set_property(reference_uid = found_item.Meta?.Uid.NonNull());
 					}
 					if (!string.Equals(found_item.Name.NonNull(), reference_name.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating job name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating job name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.WarnNormal);
 						name_set_property(reference_name = found_item.Name.NonNull());
 					}
 
@@ -1210,13 +1211,13 @@ namespace GalmeVik.Settings
 				{
 					if (!string.Equals(found_item.Meta.Uid.NonNull(), uid.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating job uid reference '{uid}' to '{found_item.Meta.Uid}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating job uid reference '{uid}' to '{found_item.Meta.Uid}'", MessageSeverity.WarnNormal);
 						reference_uids[i] = found_item.Meta.Uid.NonNull();
 						uids_changed = true;
 					}
 					if (!string.Equals(found_item.Name.NonNull(), name.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating job name reference '{name}' to '{found_item.Name}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating job name reference '{name}' to '{found_item.Name}'", MessageSeverity.WarnNormal);
 						reference_names[i] = found_item.Name.NonNull();
 						names_changed = true;
 					}
@@ -1308,13 +1309,13 @@ namespace GalmeVik.Settings
 				{
 					if (!string.Equals(found_item.Meta.Uid.NonNull(), uid.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating kfi uid reference '{uid}' to '{found_item.Meta.Uid}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating kfi uid reference '{uid}' to '{found_item.Meta.Uid}'", MessageSeverity.WarnNormal);
 						reference_uids[i] = found_item.Meta.Uid.NonNull();
 						uids_changed = true;
 					}
 					if (!string.Equals(found_item.Name.NonNull(), name.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating kfi name reference '{name}' to '{found_item.Name}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating kfi name reference '{name}' to '{found_item.Name}'", MessageSeverity.WarnNormal);
 						reference_names[i] = found_item.Name.NonNull();
 						names_changed = true;
 					}
@@ -1351,12 +1352,12 @@ namespace GalmeVik.Settings
 				{
 					if (!string.Equals(found_item.Meta?.Uid.NonNull(), reference_uid.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating upload uid reference '{reference_uid}' to '{found_item.Meta.Uid}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating upload uid reference '{reference_uid}' to '{found_item.Meta.Uid}'", MessageSeverity.WarnNormal);
 						uid_set_property(reference_uid = found_item.Meta.Uid.NonNull());
 					}
 					if (!string.Equals(found_item.Name.NonNull(), reference_name.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating upload name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating upload name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.WarnNormal);
 						name_set_property(reference_name = found_item.Name.NonNull());
 					}
 					return true;
@@ -1446,13 +1447,13 @@ namespace GalmeVik.Settings
 				{
 					if (!string.Equals(found_item.Meta.Uid.NonNull(), uid.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating route uid reference '{uid}' to '{found_item.Meta.Uid}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating route uid reference '{uid}' to '{found_item.Meta.Uid}'", MessageSeverity.WarnNormal);
 						reference_uids[i] = found_item.Meta.Uid.NonNull();
 						uids_changed = true;
 					}
 					if (!string.Equals(found_item.Name.NonNull(), name.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating route name reference '{name}' to '{found_item.Name}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating route name reference '{name}' to '{found_item.Name}'", MessageSeverity.WarnNormal);
 						reference_names[i] = found_item.Name.NonNull();
 						names_changed = true;
 					}
@@ -1489,12 +1490,12 @@ namespace GalmeVik.Settings
 				{
 					if (!string.Equals(found_item.Meta.Uid.NonNull(), reference_uid.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating report uid reference '{reference_uid}' to '{found_item.Meta.Uid}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating report uid reference '{reference_uid}' to '{found_item.Meta.Uid}'", MessageSeverity.WarnNormal);
 						uid_set_property(reference_uid = found_item.Meta.Uid.NonNull());
 					}
 					if (!string.Equals(found_item.Name.NonNull(), reference_name.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating report name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating report name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.WarnNormal);
 						name_set_property(reference_name = found_item.Name.NonNull());
 					}
 					return true;
@@ -1528,12 +1529,12 @@ namespace GalmeVik.Settings
 				{
 					if (!string.Equals(found_item.Meta.Uid.NonNull(), reference_uid.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating barcode uid reference '{reference_uid}' to '{found_item.Meta.Uid}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating barcode uid reference '{reference_uid}' to '{found_item.Meta.Uid}'", MessageSeverity.WarnNormal);
 						uid_set_property(reference_uid = found_item.Meta.Uid.NonNull());
 					}
 					if (!string.Equals(found_item.Name.NonNull(), reference_name.NonNull()))
 					{
-						MireTo.DebugMessage($"Updating barcode name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Updating barcode name reference '{reference_name}' to '{found_item.Name}'", MessageSeverity.WarnNormal);
 						name_set_property(reference_name = found_item.Name.NonNull());
 					}
 					return true;

@@ -6,6 +6,7 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Scanning;
 using PriraTor.Collections.Extensions;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Settings
 {

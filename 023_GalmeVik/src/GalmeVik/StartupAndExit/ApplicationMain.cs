@@ -268,7 +268,7 @@ namespace GalmeVik.StartupAndExit
                         {
                             if (StartupUtil.Initialise(ApplicationInstance.InstanceNumber, AppMutex, Context, ExeName))
                             {
-                                MireTo.DebugMessage($"Barcode Printing Mode", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Barcode Printing Mode", MessageSeverity.InfoDetail);
                                 GalmeVik.Dialogs.BarcodePrinting_Form printDialog = new GalmeVik.Dialogs.BarcodePrinting_Form();
                                 using (printDialog)
                                 {
@@ -296,7 +296,7 @@ namespace GalmeVik.StartupAndExit
                             AppService = AppServiceUtil.CreateInstance(Context, apiService, Context.Startup.ServiceType);
                             if (StartupUtil.Initialise(ApplicationInstance.InstanceNumber, AppMutex, Context, ExeName))
                             {
-                                MireTo.DebugMessage($"Running as Service", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Running as Service", MessageSeverity.InfoDetail);
 
                                 // Background thread, so it cannot keep the process alive once
                                 // RunService returns.
@@ -388,7 +388,7 @@ namespace GalmeVik.StartupAndExit
             {
                 var fileLogger = new Logging.RawFileLogger();
                 fileLogger.FilePath = Context.Startup.Tools.ParentLogPath;
-                MireTo.Instance.AttachLogger("tool", fileLogger, MessageSeverity.Debug | MessageSeverity.Error | MessageSeverity.Information | MessageSeverity.Warning,
+                MireTo.Instance.AttachLogger("tool", fileLogger, MessageSeverity.InfoDetail | MessageSeverity.ErrorSevere | MessageSeverity.InfoNormal | MessageSeverity.WarnNormal,
                     true, true);
             }
 
@@ -554,7 +554,7 @@ namespace GalmeVik.StartupAndExit
 
                     string serviceBaseName = ServiceBaseName();
                     MireTo.DebugMessage($"Installing {serviceBaseName} (instance #{ApplicationInstance.InstanceNumber})",
-                        MessageSeverity.Debug);
+                        MessageSeverity.InfoDetail);
 
                     if (InstallService(ExePath))
                     {
@@ -562,7 +562,7 @@ namespace GalmeVik.StartupAndExit
                         // needs the admin rights checked above.
                         RegisterEventSource();
                         string message = $"{serviceBaseName} (instance #{ApplicationInstance.InstanceNumber}) Installed";
-                        MireTo.DebugMessage(message, MessageSeverity.Debug);
+                        MireTo.DebugMessage(message, MessageSeverity.InfoDetail);
                         if (Context.HasConsole)
                         {
                             Console.WriteLine(message);
@@ -577,7 +577,7 @@ namespace GalmeVik.StartupAndExit
 
                     string downMessage =
                         $"{serviceBaseName} (instance #{ApplicationInstance.InstanceNumber}) Service Install Failed";
-                    MireTo.DebugMessage(downMessage, MessageSeverity.Warning);
+                    MireTo.DebugMessage(downMessage, MessageSeverity.WarnNormal);
                     if (Context.HasConsole)
                     {
                         Console.WriteLine(downMessage);
@@ -599,12 +599,12 @@ namespace GalmeVik.StartupAndExit
 
                     string serviceBaseName = ServiceBaseName();
                     MireTo.DebugMessage($"Uninstalling {serviceBaseName} (instance #{ApplicationInstance.InstanceNumber})",
-                        MessageSeverity.Debug);
+                        MessageSeverity.InfoDetail);
 
                     if (UninstallService())
                     {
                         string message = $"{serviceBaseName} (instance #{ApplicationInstance.InstanceNumber}) Uninstalled";
-                        MireTo.DebugMessage(message, MessageSeverity.Debug);
+                        MireTo.DebugMessage(message, MessageSeverity.InfoDetail);
                         if (Context.HasConsole)
                         {
                             Console.WriteLine(message);
@@ -619,7 +619,7 @@ namespace GalmeVik.StartupAndExit
 
                     string downMessage =
                         $"{serviceBaseName} (instance #{ApplicationInstance.InstanceNumber}) Service Uninstall Failed";
-                    MireTo.DebugMessage(downMessage, MessageSeverity.Warning);
+                    MireTo.DebugMessage(downMessage, MessageSeverity.WarnNormal);
                     if (Context.HasConsole)
                     {
                         Console.WriteLine(downMessage);
@@ -661,7 +661,7 @@ namespace GalmeVik.StartupAndExit
                     return AppServiceType.Integration;
                 default:
                     string message = $"Invalid Service Type: {value}";
-                    MireTo.DebugMessage(message, MessageSeverity.Warning);
+                    MireTo.DebugMessage(message, MessageSeverity.WarnNormal);
                     if (Context.HasConsole)
                     {
                         Console.WriteLine(message);
@@ -726,7 +726,7 @@ namespace GalmeVik.StartupAndExit
 
             if (ServiceManager.IsInstalled(name))
             {
-                MireTo.DebugMessage("Uninstalling Service '" + name + "'", MessageSeverity.Debug);
+                MireTo.DebugMessage("Uninstalling Service '" + name + "'", MessageSeverity.InfoDetail);
 
                 if (!ServiceManager.Uninstall(name))
                 {
@@ -735,12 +735,12 @@ namespace GalmeVik.StartupAndExit
             }
             else if (!uninstallLegacy)
             {
-                MireTo.DebugMessage("Service '" + name + "' is not installed.", MessageSeverity.Information);
+                MireTo.DebugMessage("Service '" + name + "' is not installed.", MessageSeverity.InfoNormal);
             }
 
             if (uninstallLegacy)
             {
-                MireTo.DebugMessage("Uninstalling Service '" + legacyName + "'", MessageSeverity.Debug);
+                MireTo.DebugMessage("Uninstalling Service '" + legacyName + "'", MessageSeverity.InfoDetail);
 
                 return ServiceManager.Uninstall(legacyName);
             }
@@ -803,7 +803,7 @@ namespace GalmeVik.StartupAndExit
         {
             try
             {
-                MireTo.DebugMessage("Starting Service", MessageSeverity.Debug);
+                MireTo.DebugMessage("Starting Service", MessageSeverity.InfoDetail);
                 bool sigKill;
                 // When sigKill is set, the exit code is 1, so Terminate skips saving settings.
                 AppService.Run(out sigKill);

@@ -115,7 +115,7 @@ namespace GalmeVik.StartupAndExit
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser($"Invalid Job Button number '{val}'", ApplicationInstance.ApplicationName, PriraTor.Models.MessageSeverity.ERROR);
+                        MireTo.LogWarningAndShowUser($"Invalid Job Button number '{val}'", ApplicationInstance.ApplicationName, PriraTor.Models.MessageSeverity.ErrorSevere);
                         return false;
                     }
                 }

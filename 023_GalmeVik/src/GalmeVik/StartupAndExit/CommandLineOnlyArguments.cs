@@ -66,14 +66,14 @@ namespace GalmeVik.StartupAndExit
                 else
                 {
                     MireTo.LogWarningAndShowUser($"Invalid instance number '{Instance.Values.First()}' provided. Must be 1 or greater.", 
-                        ApplicationInstance.ApplicationName, PriraTor.Models.MessageSeverity.ERROR);
+                        ApplicationInstance.ApplicationName, PriraTor.Models.MessageSeverity.ErrorSevere);
                     return false;
                 }
             }
             else if (Instance.ProvidedInvalid)
             {
                 MireTo.LogWarningAndShowUser("-Instance flag provided with no number. Exiting",
-                    ApplicationInstance.ApplicationName, PriraTor.Models.MessageSeverity.ERROR);
+                    ApplicationInstance.ApplicationName, PriraTor.Models.MessageSeverity.ErrorSevere);
                 return false;
             }
 

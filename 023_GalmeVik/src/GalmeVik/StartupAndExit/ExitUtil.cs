@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using PriraTor.IO;
 using GalmeVik.Common;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.StartupAndExit
 {

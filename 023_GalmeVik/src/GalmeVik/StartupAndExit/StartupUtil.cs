@@ -65,7 +65,7 @@ namespace GalmeVik.StartupAndExit
 		{
 			try
 			{
-				MireTo.DebugMessage($"CreateApplicationFolders in '{context.CommonDataFolder}'", MessageSeverity.Debug);
+				MireTo.DebugMessage($"CreateApplicationFolders in '{context.CommonDataFolder}'", MessageSeverity.InfoDetail);
 
 				var folders = new List<string>
 				{
@@ -113,7 +113,7 @@ namespace GalmeVik.StartupAndExit
 					if (!FileSystemUtil.HasWritePermissions(folder))
 					{
 						failed.Add(folder);
-						MireTo.DebugMessage($"'{folder}' does not have write permissions", MessageSeverity.Warning);
+						MireTo.DebugMessage($"'{folder}' does not have write permissions", MessageSeverity.WarnNormal);
 					}
 				}
 
@@ -149,7 +149,7 @@ namespace GalmeVik.StartupAndExit
 				if (failed.Count == 0) return true;
 
 				MireTo.LogWarningAndShowUser($"Failed to create or modify the following folders:\n\t{string.Join("\n\t", failed)}\n Please check that you have the correct user permissions",
-					ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+					ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 				return false;
 			}
 			catch (Exception ex)
@@ -221,7 +221,7 @@ namespace GalmeVik.StartupAndExit
 
 			if (log_path_value)
 			{
-				MireTo.DebugMessage(log_prefix + path, MessageSeverity.Debug);
+				MireTo.DebugMessage(log_prefix + path, MessageSeverity.InfoDetail);
 			}
 		}
 
@@ -230,19 +230,19 @@ namespace GalmeVik.StartupAndExit
 			var library_path = FileSystemUtil.FindFileOnPath(file_name);
 			if (!string.IsNullOrEmpty(library_path))
 			{
-				MireTo.DebugMessage($"Using library file '{library_path}'", MessageSeverity.Detail);
+				MireTo.DebugMessage($"Using library file '{library_path}'", MessageSeverity.InfoDetail);
 				return;
 			}
-			MireTo.DebugMessage($"Using library file '{file_name}' not found", MessageSeverity.Warning);
+			MireTo.DebugMessage($"Using library file '{file_name}' not found", MessageSeverity.WarnNormal);
 		}
 
 		private static void LogTempPathVariables()
 		{
 			try
 			{
-				MireTo.DebugMessage("Environment Variable: TMP=" + Environment.GetEnvironmentVariable("TMP"), MessageSeverity.Debug);
-				MireTo.DebugMessage("Environment Variable: TEMP=" + Environment.GetEnvironmentVariable("TEMP"), MessageSeverity.Debug);
-				MireTo.DebugMessage("Environment Variable: USERPROFILE=" + Environment.GetEnvironmentVariable("USERPROFILE"), MessageSeverity.Debug);
+				MireTo.DebugMessage("Environment Variable: TMP=" + Environment.GetEnvironmentVariable("TMP"), MessageSeverity.InfoDetail);
+				MireTo.DebugMessage("Environment Variable: TEMP=" + Environment.GetEnvironmentVariable("TEMP"), MessageSeverity.InfoDetail);
+				MireTo.DebugMessage("Environment Variable: USERPROFILE=" + Environment.GetEnvironmentVariable("USERPROFILE"), MessageSeverity.InfoDetail);
 			}
 			catch (Exception ex)
 			{
@@ -269,11 +269,11 @@ namespace GalmeVik.StartupAndExit
 					// Settings" name are rewritten.
 					if (Regex.IsMatch(tmp, @"\\Users\\[^\\]+\\(LOCALS~1|Local Settings)", RegexOptions.IgnoreCase))
 					{
-						MireTo.DebugMessage("Expanding junctions in TMP variable: " + tmp, MessageSeverity.Debug);
+						MireTo.DebugMessage("Expanding junctions in TMP variable: " + tmp, MessageSeverity.InfoDetail);
 						// For example "C:\Users\ann\Local Settings\Temp" becomes
 						// "C:\Users\ann\AppData\Local\Temp"; the captured user part is kept.
 						tmp = Regex.Replace(tmp, @"(\\Users\\[^\\]+)\\(LOCALS~1|Local Settings)", @"$1\AppData\Local", RegexOptions.IgnoreCase);
-						MireTo.DebugMessage("Setting TMP variable=" + tmp, MessageSeverity.Debug);
+						MireTo.DebugMessage("Setting TMP variable=" + tmp, MessageSeverity.InfoDetail);
 						// Only TMP is changed; TEMP is left as it was.
 						Environment.SetEnvironmentVariable("TMP", tmp);
 					}
@@ -292,7 +292,7 @@ namespace GalmeVik.StartupAndExit
 		internal static void ClearInstanceTempFolder(StartupContext startup)
 		{
 			var temp_folder = ApplicationInstance.TempFolder;
-			MireTo.DebugMessage($"Clearing temp directory '{temp_folder}'", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Clearing temp directory '{temp_folder}'", MessageSeverity.InfoDetail);
 			DirectoryUtil.SafeDelete(temp_folder, true);
 
 			var retries = 0;
@@ -301,7 +301,7 @@ namespace GalmeVik.StartupAndExit
 			while (Directory.Exists(temp_folder) && retries < 3)
 			{
 				retries++;
-				MireTo.DebugMessage($"Failed to delete temp folder {temp_folder}. Retrying...({retries})", MessageSeverity.Warning);
+				MireTo.DebugMessage($"Failed to delete temp folder {temp_folder}. Retrying...({retries})", MessageSeverity.WarnNormal);
 				Task.Delay(2000).Wait();
 				// The recursive flag is passed only while retries is below 3, so the last retry
 				// deletes without recursion.
@@ -325,7 +325,7 @@ namespace GalmeVik.StartupAndExit
 		internal static void ShowFailedLockWarning(LockFile lock_file, string common_data_folder)
 		{
 			MireTo.LogWarningAndShowUser($"The common data folder '{common_data_folder}' is currently locked by another process {lock_file.FileContents}.",
-				"Unable to lock common data folder", MessageSeverity.Warning);
+				"Unable to lock common data folder", MessageSeverity.WarnNormal);
 		}
 
 		/// <summary>
@@ -400,7 +400,7 @@ namespace GalmeVik.StartupAndExit
 						$"Command Line '{Environment.CommandLine}'",
 						$"User '{Environment.UserName}@{Environment.MachineName}'",
 						$"OS '{WindowsEnvironment.WindowsVersionName}'"
-					}), "Fatal Error", MessageSeverity.Warning);
+					}), "Fatal Error", MessageSeverity.WarnNormal);
 
 					// The process ends here when the check fails, so the return below is never
 					// reached at run time.
@@ -431,7 +431,7 @@ namespace GalmeVik.StartupAndExit
 				{
 					MireTo.LogWarningAndShowUser("Error whilst retrieving information using WMI (Windows Management Instrumentation). WMI registration may be corrupt or missing.\n\nMessage: "
 						+ ApplicationInstance.Errors.WmiException.Message + "\n\nStack trace: " + ApplicationInstance.Errors.WmiException.StackTrace,
-						ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+						ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 					return false;
 				}
 
@@ -441,7 +441,7 @@ namespace GalmeVik.StartupAndExit
 				if (string.IsNullOrEmpty(override_file_name))
 				{
 					MireTo.LogWarningAndShowUser($"Error: Invalid exe name '{exe_name}.exe' name detected. This is not permitted and the program will terminate",
-						ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+						ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 					return false;
 				}
 
@@ -457,7 +457,7 @@ namespace GalmeVik.StartupAndExit
 				context.CommonDataFolder = Environment.ExpandEnvironmentVariables(!string.IsNullOrWhiteSpace(context.Startup.CommonDataFolder)
 					? context.Startup.CommonDataFolder
 					: ApplicationInstance.DefaultCommonDataFolder);
-				MireTo.DebugMessage($"Setting the CommonData folder to '{context.CommonDataFolder}", MessageSeverity.Debug);
+				MireTo.DebugMessage($"Setting the CommonData folder to '{context.CommonDataFolder}", MessageSeverity.InfoDetail);
 
 				// Placeholders are replaced after environment expansion, so a value can use both.
 				ReplaceOverridePlaceholders(context);
@@ -465,7 +465,7 @@ namespace GalmeVik.StartupAndExit
 				if (string.IsNullOrEmpty(ApplicationInstance.ApplicationPath))
 				{
 					ApplicationInstance.SetApplicationPath(exe_folder);
-					MireTo.DebugMessage($"Application Path = '{exe_folder}'", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Application Path = '{exe_folder}'", MessageSeverity.InfoDetail);
 				}
 
 				// Loggers are set up only once the common data folder is known, because log files
@@ -475,15 +475,15 @@ namespace GalmeVik.StartupAndExit
 
 				if (legacy_developer_mode)
 				{
-					MireTo.DebugMessage("Developer Mode - Running from: VB6", MessageSeverity.Debug);
+					MireTo.DebugMessage("Developer Mode - Running from: VB6", MessageSeverity.InfoDetail);
 				}
 				else if (debugger_attached)
 				{
-					MireTo.DebugMessage("Developer Mode - Running from: " + exe_path, MessageSeverity.Debug);
+					MireTo.DebugMessage("Developer Mode - Running from: " + exe_path, MessageSeverity.InfoDetail);
 				}
 				else
 				{
-					MireTo.DebugMessage("Running from: " + exe_path, MessageSeverity.Debug);
+					MireTo.DebugMessage("Running from: " + exe_path, MessageSeverity.InfoDetail);
 				}
 
 				// The temp fix and PATH changes come last, after the overrides and command line
@@ -510,7 +510,7 @@ namespace GalmeVik.StartupAndExit
 			{
 				if (context.Startup.CloseOtherInstances && !WindowsProcessUtil.CloseOtherPriraTorInstances())
 				{
-					MireTo.LogWarningAndShowUser("Failed to close other PriraTor Instances - unable to continue", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+					MireTo.LogWarningAndShowUser("Failed to close other PriraTor Instances - unable to continue", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 					return false;
 				}
 
@@ -530,7 +530,7 @@ namespace GalmeVik.StartupAndExit
 					if (!mutex.Acquire($"Client_{Environment.UserName}_", 5000))
 					{
 						MireTo.LogWarningAndShowUser($"Unable to start {ApplicationInstance.ApplicationName} (instance #{ApplicationInstance.InstanceNumber}) as it is already running on this computer as user '{Environment.UserName}'.",
-							ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+							ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 						return false;
 					}
 				}
@@ -541,7 +541,7 @@ namespace GalmeVik.StartupAndExit
 					if (!mutex.Acquire(mutex_name, 2500))
 					{
 						MireTo.LogWarningAndShowUser($"Unable to start {ApplicationInstance.ApplicationName} (instance #{ApplicationInstance.InstanceNumber}) as it is already running on this computer.",
-							ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+							ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 						return false;
 					}
 				}
@@ -564,7 +564,7 @@ namespace GalmeVik.StartupAndExit
 						if (PriraTorMutex.Exists(""))
 						{
 							MireTo.LogWarningAndShowUser($"Unable to start {ApplicationInstance.ApplicationName} (instance #{ApplicationInstance.InstanceNumber}) as it is already running on this computer.",
-								ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+								ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 						}
 						else
 						{
@@ -584,7 +584,7 @@ namespace GalmeVik.StartupAndExit
 					catch (Exception ex)
 					{
 						MireTo.LogWarningAndShowUser($"Unable to start {ApplicationInstance.ApplicationName} due to a failure clearing the temp folder '{ApplicationInstance.TempFolder}'\nError is '{ex.Message}'",
-							ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+							ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 						return false;
 					}
 				}
@@ -606,7 +606,7 @@ namespace GalmeVik.StartupAndExit
 						catch (Exception ex)
 						{
 							MireTo.LogWarningAndShowUser($"Unable to start {ApplicationInstance.ApplicationName} due to a failure clearing the temp folder '{ApplicationInstance.TempFolder}'\nError is '{ex.Message}'",
-								ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+								ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 							return false;
 						}
 
@@ -652,7 +652,7 @@ namespace GalmeVik.StartupAndExit
 					// config is never overwritten by it.
 					if (!string.IsNullOrEmpty(context.Startup.SettingsTemplateFolder) && !File.Exists(config_path) && Directory.Exists(context.Startup.SettingsTemplateFolder))
 					{
-						MireTo.DebugMessage($"Creating initial settings from template folder '{context.Startup.SettingsTemplateFolder}'", MessageSeverity.Information);
+						MireTo.DebugMessage($"Creating initial settings from template folder '{context.Startup.SettingsTemplateFolder}'", MessageSeverity.InfoNormal);
 						FileSystemUtil.CopyFolder(context.Startup.SettingsTemplateFolder, context.CommonDataFolder.NonNull());
 					}
 
@@ -661,7 +661,7 @@ namespace GalmeVik.StartupAndExit
 						var default_config_path = PathUtil.Combine(ApplicationInstance.ApplicationPath, "Default.cfg");
 						if (File.Exists(default_config_path))
 						{
-							MireTo.DebugMessage($"Initialising settings from default template '{default_config_path}'", MessageSeverity.Debug);
+							MireTo.DebugMessage($"Initialising settings from default template '{default_config_path}'", MessageSeverity.InfoDetail);
 							// Copying without overwrite fails rather than replacing a config that
 							// appears between the check and the copy.
 							File.Copy(default_config_path, config_path, false);
@@ -676,20 +676,20 @@ namespace GalmeVik.StartupAndExit
 				// and saved to that path.
 				if (File.Exists(config_path) && FileSystemUtil.SafeGetFileSize(config_path) > 0L)
 				{
-					MireTo.DebugMessage("Caching settings", MessageSeverity.Debug);
+					MireTo.DebugMessage("Caching settings", MessageSeverity.InfoDetail);
 					context.Startup.CreatedConfig = false;
 					context.ConfigFile.Load(config_path);
 				}
 				else
 				{
-					MireTo.DebugMessage("Initialising new config file", MessageSeverity.Debug);
+					MireTo.DebugMessage("Initialising new config file", MessageSeverity.InfoDetail);
 					context.ConfigFile.FilePath = config_path;
 					context.Startup.CreatedConfig = true;
 				}
 
 				MireTo.SetScreenLoggerSettings(context.ConfigFile);
 
-				MireTo.DebugMessage("Checking server settings", MessageSeverity.Debug);
+				MireTo.DebugMessage("Checking server settings", MessageSeverity.InfoDetail);
 				// The licence server address is read from the cached config, which is why the
 				// config has to be loaded before licensing.
 				context.ConcurrentLicense.TrySetLicenseServerUri(context.Settings.ReadLicenseServerUrl(context.ConfigFile), context.Settings.ReadLicenseServerTenantId(context.ConfigFile));
@@ -746,7 +746,7 @@ namespace GalmeVik.StartupAndExit
 
 					if (context.License.ThroughputQuotaMode)
 					{
-						MireTo.DebugMessage("Running in throughput quota mode", MessageSeverity.Debug);
+						MireTo.DebugMessage("Running in throughput quota mode", MessageSeverity.InfoDetail);
 						context.Throughput.ThroughputMode = true;
 						context.Throughput.ServerEndpoint = context.AuthorityServer.ServerEndpoint;
 
@@ -765,7 +765,7 @@ namespace GalmeVik.StartupAndExit
 						}
 						else
 						{
-							MireTo.LogWarningAndShowUser("Could not contact PriraTor Authority Server to validate the quota. Please contact your administrator.", "Fatal: could not contact server", MessageSeverity.Warning);
+							MireTo.LogWarningAndShowUser("Could not contact PriraTor Authority Server to validate the quota. Please contact your administrator.", "Fatal: could not contact server", MessageSeverity.WarnNormal);
 							return false;
 						}
 					}
@@ -802,7 +802,7 @@ namespace GalmeVik.StartupAndExit
 						if (!ApplicationMain.AppService.IsLockAcquirable())
 						{
 							MireTo.LogWarningAndShowUser($"Unable to start {ApplicationMain.AppService.ApplicationName} (instance #{ApplicationInstance.InstanceNumber}) as this service is already running from another process on this computer.",
-								ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+								ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 							return false;
 						}
 
@@ -810,7 +810,7 @@ namespace GalmeVik.StartupAndExit
 						// Later saves go to the service cache config, so the shared config file is
 						// left untouched.
 						context.ConfigFile.FilePath = cache_config_path;
-						MireTo.DebugMessage($"Detected dual routing mode, copying config to '{cache_config_path}'", MessageSeverity.Debug);
+						MireTo.DebugMessage($"Detected dual routing mode, copying config to '{cache_config_path}'", MessageSeverity.InfoDetail);
 						// The cache copy belongs to this service alone, so it is writable even
 						// without the common data lock.
 						context.ConfigFile.ReadOnly = false;
@@ -828,14 +828,14 @@ namespace GalmeVik.StartupAndExit
 						catch (Exception ex)
 						{
 							MireTo.LogWarningAndShowUser($"Unable to start {ApplicationInstance.ApplicationName} due to a failure clearing the temp folder '{ApplicationInstance.TempFolder}'\nError is '{ex.Message}'",
-								ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+								ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 							return false;
 						}
 					}
 					else if (!context.Startup.CommonDataLock.Locked)
 					{
 						MireTo.LogWarningAndShowUser($"The common data folder '{context.CommonDataFolder}' is currently locked by '{context.Startup.CommonDataLock.FileContents}'.",
-							"Unable to lock common data folder", MessageSeverity.Warning);
+							"Unable to lock common data folder", MessageSeverity.WarnNormal);
 						return false;
 					}
 				}
@@ -852,7 +852,7 @@ namespace GalmeVik.StartupAndExit
 							if (!mutex.Acquire("", 2500))
 							{
 								MireTo.LogWarningAndShowUser($"Unable to start {ApplicationInstance.ApplicationName} (instance #{ApplicationInstance.InstanceNumber}) as it is already running on this computer.",
-									ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+									ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 								return false;
 							}
 						}
@@ -864,7 +864,7 @@ namespace GalmeVik.StartupAndExit
 				{
 					if (context.Startup.Mode == ExecutionMode.Client || context.Startup.Mode == ExecutionMode.BarcodePrinting)
 					{
-						MireTo.DebugMessage("Loading Splash Form", MessageSeverity.Detail);
+						MireTo.DebugMessage("Loading Splash Form", MessageSeverity.InfoDetail);
 						if (!context.Settings.ReadHideSplashScreen(context.ConfigFile))
 						{
 							try
@@ -893,7 +893,7 @@ namespace GalmeVik.StartupAndExit
 						BackupSettingsPostPatch(context);
 					}
 
-					MireTo.DebugMessage("Starting settings items load", MessageSeverity.Debug);
+					MireTo.DebugMessage("Starting settings items load", MessageSeverity.InfoDetail);
 					context.Settings = new PriraTorSettings();
 					// The build version is read from the raw file before deserialising, so it can
 					// be compared later with the version the settings end up with.
@@ -905,11 +905,11 @@ namespace GalmeVik.StartupAndExit
 
 					if (deserialise_result.Succeeded)
 					{
-						MireTo.DebugMessage("Finished settings load", MessageSeverity.Debug);
+						MireTo.DebugMessage("Finished settings load", MessageSeverity.InfoDetail);
 
 						if (context.Settings.Meta.BuildVersion > PrimaryMetaSettings.CurrentBuildVersion)
 						{
-							MireTo.DebugMessage($"Loading config with newer build version of {context.Settings.Meta.BuildVersion} - application build version is {PrimaryMetaSettings.CurrentBuildVersion}", MessageSeverity.Debug);
+							MireTo.DebugMessage($"Loading config with newer build version of {context.Settings.Meta.BuildVersion} - application build version is {PrimaryMetaSettings.CurrentBuildVersion}", MessageSeverity.InfoDetail);
 
 							// A config from a newer major or minor version is refused; one that
 							// differs only in build or revision is loaded.
@@ -919,7 +919,7 @@ namespace GalmeVik.StartupAndExit
 									|| config_app_version.Major == ApplicationInstance.Version.Major && config_app_version.Minor > ApplicationInstance.Version.Minor)
 								{
 									MireTo.LogWarningAndShowUser($"Unable to load newer configuration file '{context.ConfigFile.FilePath}'. This file has been saved with the newer version {config_app_version.Major}.{config_app_version.Minor} of {ApplicationInstance.ProductName} which may not be compatible with the current version {ApplicationInstance.Version.Major}.{ApplicationInstance.Version.Minor}",
-										"Failed to Import Configuration File - " + ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+										"Failed to Import Configuration File - " + ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 									return false;
 								}
 							}
@@ -933,23 +933,23 @@ namespace GalmeVik.StartupAndExit
 
 						if (SettingsValidator.ValidateFullConfig(context.Settings, true))
 						{
-							MireTo.DebugMessage("Finished settings validation", MessageSeverity.Debug);
+							MireTo.DebugMessage("Finished settings validation", MessageSeverity.InfoDetail);
 						}
 						else
 						{
-							MireTo.DebugMessage("Settings validation failed", MessageSeverity.Warning);
+							MireTo.DebugMessage("Settings validation failed", MessageSeverity.WarnNormal);
 						}
 					}
 					else
 					{
-						MireTo.DebugMessage("Settings failed to load - " + string.Join(",", deserialise_result.ErrorMessages), MessageSeverity.Warning);
+						MireTo.DebugMessage("Settings failed to load - " + string.Join(",", deserialise_result.ErrorMessages), MessageSeverity.WarnNormal);
 					}
 
 					// The quota check runs after settings are loaded and before the context is
 					// initialised.
 					if ((context.License?.IsConcurrent ?? false) && context.License.ThroughputQuotaMode && !context.Throughput.Check(context))
 					{
-						MireTo.LogWarningAndShowUser("Shutting down because throughput quota has been exceeded or failed to read throughput quota", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser("Shutting down because throughput quota has been exceeded or failed to read throughput quota", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
 						return false;
 					}
 
@@ -973,28 +973,28 @@ namespace GalmeVik.StartupAndExit
 
 							if (context.Startup.CreatedConfig)
 							{
-								MireTo.DebugMessage("Save and create initial config file", MessageSeverity.Debug);
+								MireTo.DebugMessage("Save and create initial config file", MessageSeverity.InfoDetail);
 								SettingsUtil.SerialiseAndSaveAppSettings(context);
 							}
 							else if (uids_changed || config_build_version < context.Settings.Meta.BuildVersion)
 							{
-								MireTo.DebugMessage("Saving upgraded config file", MessageSeverity.Debug);
+								MireTo.DebugMessage("Saving upgraded config file", MessageSeverity.InfoDetail);
 								SettingsUtil.SerialiseAndSaveAppSettings(context);
 							}
 						}
 
-						MireTo.DebugMessage("Plugins - loading", MessageSeverity.Debug);
+						MireTo.DebugMessage("Plugins - loading", MessageSeverity.InfoDetail);
 						if (context.Integrations.Plugins.FindAvailablePlugins(context))
 						{
-							MireTo.DebugMessage("Plugins - loaded", MessageSeverity.Debug);
+							MireTo.DebugMessage("Plugins - loaded", MessageSeverity.InfoDetail);
 							context.Integrations.Plugins.RegisterPluginTypes(context.Settings.UserSettings);
 						}
 						else
 						{
-							MireTo.DebugMessage("Plugins failed to load", MessageSeverity.Warning);
+							MireTo.DebugMessage("Plugins failed to load", MessageSeverity.WarnNormal);
 						}
 
-						MireTo.DebugMessage("Connectors - loading", MessageSeverity.Debug);
+						MireTo.DebugMessage("Connectors - loading", MessageSeverity.InfoDetail);
 						context.Integrations.Connectors.LoadAllDetails(context, ApplicationInstance.ConnectorsFolder);
 						// Field information is built after plugins and connectors are loaded.
 						context.FieldInfo = new FieldInfo(context);
@@ -1031,7 +1031,7 @@ namespace GalmeVik.StartupAndExit
 							debug_method = "Default";
 							break;
 					}
-					MireTo.DebugMessage("Debugging method set to: " + debug_method, MessageSeverity.Debug);
+					MireTo.DebugMessage("Debugging method set to: " + debug_method, MessageSeverity.InfoDetail);
 
 					// A server must have a valid licence and be licensed for its service; clients
 					// were already handled by the licensing report.
@@ -1039,13 +1039,13 @@ namespace GalmeVik.StartupAndExit
 					{
 						if (!context.License.IsValid)
 						{
-							MireTo.LogWarningAndShowUser("Aborting: PriraTor - Unlicensed - Please install a valid license.", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+							MireTo.LogWarningAndShowUser("Aborting: PriraTor - Unlicensed - Please install a valid license.", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 							return false;
 						}
 
 						if (!ApplicationMain.AppService.IsLicensed)
 						{
-							MireTo.LogWarningAndShowUser($"Aborting: PriraTor - Unlicensed for {ApplicationMain.AppService.ApplicationName} - Please install a valid license.", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+							MireTo.LogWarningAndShowUser($"Aborting: PriraTor - Unlicensed for {ApplicationMain.AppService.ApplicationName} - Please install a valid license.", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 							return false;
 						}
 					}
@@ -1093,19 +1093,19 @@ namespace GalmeVik.StartupAndExit
 
 			if (!Directory.Exists(common_data_folder))
 			{
-				MireTo.LogWarningAndShowUser($"Error: Could not find the PriraTor CommonDataFolder location '{common_data_folder}'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
-				MireTo.DebugMessage($"Common Data Folder = '{common_data_folder}'", MessageSeverity.Warning);
+				MireTo.LogWarningAndShowUser($"Error: Could not find the PriraTor CommonDataFolder location '{common_data_folder}'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
+				MireTo.DebugMessage($"Common Data Folder = '{common_data_folder}'", MessageSeverity.WarnNormal);
 				return false;
 			}
 
-			MireTo.DebugMessage($"Common Data Folder = '{common_data_folder}'", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Common Data Folder = '{common_data_folder}'", MessageSeverity.InfoDetail);
 
 			// Write access is checked only when this instance will write.
 			if (!read_only && !FileSystemUtil.HasWritePermissions(common_data_folder))
 			{
 				MireTo.LogWarningAndShowUser("Error: The user does not have enough permissions on the \n\n'" + common_data_folder
 					+ "'\n\n folder and it's sub folders to run PriraTor\n\nPlease ensure this user has read, write and modify permisions on this folder and it's sub folders.\nThe application must now close.",
-					ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warning);
+					ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
 				return false;
 			}
 
@@ -1122,7 +1122,7 @@ namespace GalmeVik.StartupAndExit
 			{
 				if (File.Exists(override_ini_path))
 				{
-					MireTo.DebugMessage($"Getting '{Path.GetFileName(override_ini_path)}' contents", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Getting '{Path.GetFileName(override_ini_path)}' contents", MessageSeverity.InfoDetail);
 
 					var overrides = new IniConfig();
 					if (overrides.Load(override_ini_path, Encoding.Default))
@@ -1140,12 +1140,12 @@ namespace GalmeVik.StartupAndExit
 							// choice always wins.
 							if (context.DebugTarget == DebugTargets.Default)
 							{
-								MireTo.DebugMessage($"Overriding Debugging Method with '{debugging_method}'", MessageSeverity.Debug);
+								MireTo.DebugMessage($"Overriding Debugging Method with '{debugging_method}'", MessageSeverity.InfoDetail);
 								context.DebugTarget = (DebugTargets)debugging_method;
 							}
 							else
 							{
-								MireTo.DebugMessage($"Not overriding previously overriden Debugging Method '{context.DebugTarget}' with '{debugging_method}'", MessageSeverity.Information);
+								MireTo.DebugMessage($"Not overriding previously overriden Debugging Method '{context.DebugTarget}' with '{debugging_method}'", MessageSeverity.InfoNormal);
 							}
 						}
 
@@ -1156,11 +1156,11 @@ namespace GalmeVik.StartupAndExit
 							if (string.IsNullOrEmpty(context.Startup.CommonDataFolder))
 							{
 								context.Startup.CommonDataFolder = Environment.ExpandEnvironmentVariables(common_data_folder);
-								MireTo.DebugMessage($"Overriding Common Data Folder with '{context.Startup.CommonDataFolder}'", MessageSeverity.Debug);
+								MireTo.DebugMessage($"Overriding Common Data Folder with '{context.Startup.CommonDataFolder}'", MessageSeverity.InfoDetail);
 							}
 							else
 							{
-								MireTo.DebugMessage($"Not Overriding already set Common Data Folder '{context.Startup.CommonDataFolder}' with '{Environment.ExpandEnvironmentVariables(common_data_folder)}'", MessageSeverity.Information);
+								MireTo.DebugMessage($"Not Overriding already set Common Data Folder '{context.Startup.CommonDataFolder}' with '{Environment.ExpandEnvironmentVariables(common_data_folder)}'", MessageSeverity.InfoNormal);
 							}
 						}
 
@@ -1170,11 +1170,11 @@ namespace GalmeVik.StartupAndExit
 							if (Directory.Exists(application_path))
 							{
 								ApplicationInstance.SetApplicationPath(application_path);
-								MireTo.DebugMessage($"Override applied, Application Path = '{application_path}'", MessageSeverity.Information);
+								MireTo.DebugMessage($"Override applied, Application Path = '{application_path}'", MessageSeverity.InfoNormal);
 							}
 							else
 							{
-								MireTo.DebugMessage($"Ignoring Override Application Path = '{application_path}' as the folder does not exist", MessageSeverity.Information);
+								MireTo.DebugMessage($"Ignoring Override Application Path = '{application_path}' as the folder does not exist", MessageSeverity.InfoNormal);
 							}
 						}
 
@@ -1222,7 +1222,7 @@ namespace GalmeVik.StartupAndExit
 
 						if (overrides.TryGetStringSetting("startup", "commandline", out var command_line) && !string.IsNullOrWhiteSpace(command_line))
 						{
-							MireTo.DebugMessage("Command line (common): " + command_line, MessageSeverity.Debug);
+							MireTo.DebugMessage("Command line (common): " + command_line, MessageSeverity.InfoDetail);
 							var parser = new ArgumentParser("", false);
 							var shared_arguments = new SharedArguments(parser);
 							if (parser.Parse(command_line).Succeeded)
@@ -1242,7 +1242,7 @@ namespace GalmeVik.StartupAndExit
 				}
 				else
 				{
-					MireTo.DebugMessage($"Override file '{Path.GetFileName(override_ini_path)}' not found", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Override file '{Path.GetFileName(override_ini_path)}' not found", MessageSeverity.InfoDetail);
 				}
 				return true;
 			}
@@ -1273,7 +1273,7 @@ namespace GalmeVik.StartupAndExit
 
 				if (shared_arguments.PrototypeMergeConfig.Provided)
 				{
-					MireTo.DebugMessage($"Merge Config Path command line property '{shared_arguments.PrototypeMergeConfig.Values[0]}", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Merge Config Path command line property '{shared_arguments.PrototypeMergeConfig.Values[0]}", MessageSeverity.InfoDetail);
 					prototype.MergeConfig = true;
 					prototype.MergeConfigPath = Environment.ExpandEnvironmentVariables(shared_arguments.PrototypeMergeConfig.Values[0]);
 				}
@@ -1290,12 +1290,12 @@ namespace GalmeVik.StartupAndExit
 					// so the override file wins.
 					if (string.IsNullOrEmpty(startup.CommonDataFolder))
 					{
-						MireTo.DebugMessage("CommonData folder command line property '" + shared_arguments.CommonData.Values[0], MessageSeverity.Debug);
+						MireTo.DebugMessage("CommonData folder command line property '" + shared_arguments.CommonData.Values[0], MessageSeverity.InfoDetail);
 						startup.CommonDataFolder = Environment.ExpandEnvironmentVariables(shared_arguments.CommonData.Values[0]);
 					}
 					else
 					{
-						MireTo.DebugMessage($"CommonData folder already set to '{startup.CommonDataFolder}' not overriding with command line property '{shared_arguments.CommonData.Values[0]}", MessageSeverity.Information);
+						MireTo.DebugMessage($"CommonData folder already set to '{startup.CommonDataFolder}' not overriding with command line property '{shared_arguments.CommonData.Values[0]}", MessageSeverity.InfoNormal);
 					}
 				}
 
@@ -1305,13 +1305,13 @@ namespace GalmeVik.StartupAndExit
 					// TMP and TEMP are changed only when the folder exists or can be created.
 					if (DirectoryUtil.Create(temp_folder) == FileSystemResult.Success)
 					{
-						MireTo.DebugMessage($"Overriding temp path variables with: '{temp_folder}'", MessageSeverity.Debug);
+						MireTo.DebugMessage($"Overriding temp path variables with: '{temp_folder}'", MessageSeverity.InfoDetail);
 						Environment.SetEnvironmentVariable("TMP", temp_folder);
 						Environment.SetEnvironmentVariable("TEMP", temp_folder);
 					}
 					else
 					{
-						MireTo.DebugMessage($"Unable to override temp path variables with: '{temp_folder}' as directory creation failed", MessageSeverity.Warning);
+						MireTo.DebugMessage($"Unable to override temp path variables with: '{temp_folder}' as directory creation failed", MessageSeverity.WarnNormal);
 					}
 				}
 
@@ -1340,7 +1340,7 @@ namespace GalmeVik.StartupAndExit
 				if (shared_arguments.DebugDetail.Provided)
 				{
 					startup.MaxSeverityLevelSet = true;
-					startup.MaxSeverityLevel = MessageSeverity.Detail;
+					startup.MaxSeverityLevel = MessageSeverity.InfoDetail;
 				}
 				if (shared_arguments.DebugMemory.Provided) startup.DebugMemoryUsage = true;
 				if (shared_arguments.DebugGdiObjects.Provided) startup.DebugGdiObjectUsage = true;
@@ -1362,11 +1362,11 @@ namespace GalmeVik.StartupAndExit
 					{
 						// Zero is accepted but stored as 1, so at least one log is always kept.
 						startup.LogsToKeep = Math.Max(1, logs_to_keep);
-						MireTo.DebugMessage($"Logs to keep: {logs_to_keep}", MessageSeverity.Debug);
+						MireTo.DebugMessage($"Logs to keep: {logs_to_keep}", MessageSeverity.InfoDetail);
 					}
 					else
 					{
-						MireTo.DebugMessage($"Invalid logs to keep value of '{shared_arguments.LogsToKeep.Values[0]}'", MessageSeverity.Information);
+						MireTo.DebugMessage($"Invalid logs to keep value of '{shared_arguments.LogsToKeep.Values[0]}'", MessageSeverity.InfoNormal);
 					}
 				}
 
@@ -1378,16 +1378,16 @@ namespace GalmeVik.StartupAndExit
 						startup.MaxLogSize = max_log_size;
 						if (max_log_size > 0)
 						{
-							MireTo.DebugMessage($"Max log size: {max_log_size}", MessageSeverity.Debug);
+							MireTo.DebugMessage($"Max log size: {max_log_size}", MessageSeverity.InfoDetail);
 						}
 						else
 						{
-							MireTo.DebugMessage("No log size limit", MessageSeverity.Debug);
+							MireTo.DebugMessage("No log size limit", MessageSeverity.InfoDetail);
 						}
 					}
 					else
 					{
-						MireTo.DebugMessage($"Invalid max log size value of '{shared_arguments.MaxLogSize.Values[0]}'", MessageSeverity.Information);
+						MireTo.DebugMessage($"Invalid max log size value of '{shared_arguments.MaxLogSize.Values[0]}'", MessageSeverity.InfoNormal);
 					}
 				}
 
@@ -1416,7 +1416,7 @@ namespace GalmeVik.StartupAndExit
 				{
 					startup.TestMode = true;
 					startup.TestModePath = shared_arguments.TestMode.Values[0];
-					MireTo.DebugMessage($"Operating in test mode with config file '{startup.TestModePath}'", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Operating in test mode with config file '{startup.TestModePath}'", MessageSeverity.InfoDetail);
 				}
 
 				return true;
@@ -1498,7 +1498,7 @@ namespace GalmeVik.StartupAndExit
 				// failing start-up.
 				if (start_context.AutoStart.Action == AutoStartActions.RunJobButton && start_context.AutoStart.JobButtonIndex < 0)
 				{
-					MireTo.DebugMessage("Ignoring request to run job button as no job button number was provided", MessageSeverity.Warning);
+					MireTo.DebugMessage("Ignoring request to run job button as no job button number was provided", MessageSeverity.WarnNormal);
 					start_context.AutoStart.Action = AutoStartActions.None;
 				}
 				return true;
@@ -1518,7 +1518,7 @@ namespace GalmeVik.StartupAndExit
 		{
 			try
 			{
-				MireTo.DebugMessage("Checking for licensing issues", MessageSeverity.Detail);
+				MireTo.DebugMessage("Checking for licensing issues", MessageSeverity.InfoDetail);
 
 				var messages = new List<string>();
 				var license = context.License;
@@ -1535,7 +1535,7 @@ namespace GalmeVik.StartupAndExit
 							{
 								if (license.IsLiteEvaluation && !File.Exists(license_path.NonNull()))
 								{
-									MireTo.DebugMessage($"There is no license file installed at '{license_path}'. Unable to start without a valid license.", MessageSeverity.Warning);
+									MireTo.DebugMessage($"There is no license file installed at '{license_path}'. Unable to start without a valid license.", MessageSeverity.WarnNormal);
 									return false;
 								}
 
@@ -1543,7 +1543,7 @@ namespace GalmeVik.StartupAndExit
 								// numbers are refused.
 								if (license.ExeInstances < ApplicationInstance.InstanceNumber)
 								{
-									MireTo.DebugMessage($"Instance {ApplicationInstance.InstanceNumber} is not valid for license file installed at '{license_path}'. Unable to start without a valid license.", MessageSeverity.Warning);
+									MireTo.DebugMessage($"Instance {ApplicationInstance.InstanceNumber} is not valid for license file installed at '{license_path}'. Unable to start without a valid license.", MessageSeverity.WarnNormal);
 									return false;
 								}
 							}
@@ -1568,23 +1568,23 @@ namespace GalmeVik.StartupAndExit
 							// otherwise the user sees it, and an expired one stops start-up.
 							if (!license.IsEvaluation && license.DaysRemaining > 14)
 							{
-								MireTo.DebugMessage(string.Join(" ", messages), MessageSeverity.Information);
+								MireTo.DebugMessage(string.Join(" ", messages), MessageSeverity.InfoNormal);
 							}
 							else
 							{
 								if (license.DaysRemaining < 0)
 								{
-									MireTo.LogWarningAndShowUser(string.Join(" ", messages), ApplicationInstance.ApplicationInstanceName + " - License Expired", MessageSeverity.Warning);
+									MireTo.LogWarningAndShowUser(string.Join(" ", messages), ApplicationInstance.ApplicationInstanceName + " - License Expired", MessageSeverity.WarnNormal);
 									return false;
 								}
 
 								if (context.Startup.Mode == ExecutionMode.Tools)
 								{
-									MireTo.DebugMessage(string.Join(" ", messages), MessageSeverity.Information);
+									MireTo.DebugMessage(string.Join(" ", messages), MessageSeverity.InfoNormal);
 								}
 								else
 								{
-									MireTo.LogWarningAndShowUser(string.Join(" ", messages), ApplicationInstance.ApplicationInstanceName + " - License Expiry", MessageSeverity.Information);
+									MireTo.LogWarningAndShowUser(string.Join(" ", messages), ApplicationInstance.ApplicationInstanceName + " - License Expiry", MessageSeverity.InfoNormal);
 								}
 							}
 						}
@@ -1594,12 +1594,12 @@ namespace GalmeVik.StartupAndExit
 						if (license.LicenseType == LicenseTypes.Enterprise)
 						{
 							MireTo.LogWarningAndShowUser("Your " + ApplicationInstance.ApplicationInstanceName + " license file is not licensed for this enterprise domain.\nPlease contact your Reseller to either purchase a valid enterprise license\nor to have an existing enterprise license transferred.\n\n--\n\nUse of this product is subject to the license agreement terms and conditions (Refer to the License Agreement under the Help menu)",
-								ApplicationInstance.ApplicationInstanceName + " - Invalid License", MessageSeverity.Warning);
+								ApplicationInstance.ApplicationInstanceName + " - Invalid License", MessageSeverity.WarnNormal);
 						}
 						else
 						{
 							MireTo.LogWarningAndShowUser("Your " + ApplicationInstance.ApplicationInstanceName + " license file is not licensed for this workstation.\nPlease contact your Reseller to either purchase a production license\nor to have an existing license transferred to this workstation.\n\n--\n\nUse of this product is subject to the license agreement terms and conditions (Refer to the License Agreement under the Help menu)",
-								ApplicationInstance.ApplicationInstanceName + " - Invalid License", MessageSeverity.Warning);
+								ApplicationInstance.ApplicationInstanceName + " - Invalid License", MessageSeverity.WarnNormal);
 						}
 						return false;
 					}
@@ -1607,7 +1607,7 @@ namespace GalmeVik.StartupAndExit
 				else if (license == null || !license.IsConcurrent)
 				{
 					MireTo.LogWarningAndShowUser("Your " + ApplicationInstance.ApplicationInstanceName + " License file is corrupt.\nYou may need to contact your Reseller to obtain a replacement file.",
-						ApplicationInstance.ApplicationInstanceName + " - Invalid License", MessageSeverity.Warning);
+						ApplicationInstance.ApplicationInstanceName + " - Invalid License", MessageSeverity.WarnNormal);
 					return false;
 				}
 
@@ -1627,11 +1627,11 @@ namespace GalmeVik.StartupAndExit
 					}
 					else if (license.IsConcurrent)
 					{
-						MireTo.DebugMessage("Unable to obtain license from server. Unable to start without a valid license.", MessageSeverity.Warning);
+						MireTo.DebugMessage("Unable to obtain license from server. Unable to start without a valid license.", MessageSeverity.WarnNormal);
 					}
 					else
 					{
-						MireTo.DebugMessage($"There is no valid license file installed at '{license_path}'. Unable to start without a valid license.", MessageSeverity.Warning);
+						MireTo.DebugMessage($"There is no valid license file installed at '{license_path}'. Unable to start without a valid license.", MessageSeverity.WarnNormal);
 					}
 					return false;
 				}
@@ -1723,7 +1723,7 @@ namespace GalmeVik.StartupAndExit
 				var backup_folder = PathUtil.Combine(context.CommonDataFolder, "Backups");
 				if (DirectoryUtil.Create(backup_folder) != FileSystemResult.Success)
 				{
-					MireTo.DebugMessage($"Backup settings post patch failed - unable to create directory '{backup_folder}'", MessageSeverity.Warning);
+					MireTo.DebugMessage($"Backup settings post patch failed - unable to create directory '{backup_folder}'", MessageSeverity.WarnNormal);
 					return;
 				}
 
@@ -1734,7 +1734,7 @@ namespace GalmeVik.StartupAndExit
 
 				if (!File.Exists(backup_path))
 				{
-					MireTo.DebugMessage($"Backing up settings file '{config_path}' to '{backup_path}' (post patch)", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Backing up settings file '{config_path}' to '{backup_path}' (post patch)", MessageSeverity.InfoDetail);
 					File.Copy(config_path, backup_path, true);
 				}
 			}
@@ -1783,13 +1783,13 @@ namespace GalmeVik.StartupAndExit
 				// Placeholder replacement runs only when the path holds "<<".
 				if (context.CommonDataFolder.NonNull().Contains("<<"))
 				{
-					MireTo.DebugMessage($"Replacing placeholders in the overriden Common Data folder path '{context.CommonDataFolder}'", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Replacing placeholders in the overriden Common Data folder path '{context.CommonDataFolder}'", MessageSeverity.InfoDetail);
 					var placeholder_settings = new ReplacePlaceholderSettings(context);
 					// Recorded so the replacement does not pick a job on its own while start-up is
 					// still running.
 					placeholder_settings.AutoSetMissingJob = false;
 					context.CommonDataFolder = KfiUtil.ReplacePlaceholders(context.CommonDataFolder, placeholder_settings);
-					MireTo.DebugMessage($"Common Data folder path = '{context.CommonDataFolder}'", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Common Data folder path = '{context.CommonDataFolder}'", MessageSeverity.InfoDetail);
 				}
 				return true;
 			}
@@ -1817,7 +1817,7 @@ namespace GalmeVik.StartupAndExit
 					if (job.EnableInputQueuePolling && FileSystemUtil.GetFilesMatchingWildcard(job.WorkflowFolder(context), "*.tif").Any())
 					{
 						MireTo.LogWarningAndShowUser("An unfinished import folder job has been detected\n\nThe file will be automatically recovered when that import folder job is restarted.",
-							"PriraTor File Recovery", MessageSeverity.Debug);
+							"PriraTor File Recovery", MessageSeverity.InfoDetail);
 						FileUtil.SafeDelete(temp_file_path, null);
 					}
 					else

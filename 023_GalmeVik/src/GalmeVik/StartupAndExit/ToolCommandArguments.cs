@@ -139,10 +139,10 @@ namespace GalmeVik.StartupAndExit
                         context.MergePdfs.OutputFilePath = MergeTarget.Values.First();
                         return true;
                     }
-                    MireTo.DebugMessage("Merge failed as no merge target (-MergeTo) provided", PriraTor.Models.MessageSeverity.Error);
+                    MireTo.DebugMessage("Merge failed as no merge target (-MergeTo) provided", PriraTor.Models.MessageSeverity.ErrorSevere);
                     return false;
                 }
-                MireTo.DebugMessage("Merge failed unable to process source paths", PriraTor.Models.MessageSeverity.Error);
+                MireTo.DebugMessage("Merge failed unable to process source paths", PriraTor.Models.MessageSeverity.ErrorSevere);
                 return false;
             }
             if (MergeTiffs.Provided)
@@ -159,10 +159,10 @@ namespace GalmeVik.StartupAndExit
                         context.MergeTiffs.OutputFilePath = MergeTarget.Values.First();
                         return true;
                     }
-                    MireTo.DebugMessage("Merge failed as no merge target (-MergeTo) provided", PriraTor.Models.MessageSeverity.Error);
+                    MireTo.DebugMessage("Merge failed as no merge target (-MergeTo) provided", PriraTor.Models.MessageSeverity.ErrorSevere);
                     return false;
                 }
-                MireTo.DebugMessage("Merge failed unable to process source paths", PriraTor.Models.MessageSeverity.Error);
+                MireTo.DebugMessage("Merge failed unable to process source paths", PriraTor.Models.MessageSeverity.ErrorSevere);
                 return false;
             }
             if (MergeOxis.Provided)
@@ -180,10 +180,10 @@ namespace GalmeVik.StartupAndExit
                         context.MergeOxis.OutputFolderPath = MergeTarget.Values.First();
                         return true;
                     }
-                    MireTo.DebugMessage("Merge failed as no merge target (-MergeTo) provided", PriraTor.Models.MessageSeverity.Error);
+                    MireTo.DebugMessage("Merge failed as no merge target (-MergeTo) provided", PriraTor.Models.MessageSeverity.ErrorSevere);
                     return false;
                 }
-                MireTo.DebugMessage("Merge failed unable to process source paths", PriraTor.Models.MessageSeverity.Error);
+                MireTo.DebugMessage("Merge failed unable to process source paths", PriraTor.Models.MessageSeverity.ErrorSevere);
                 return false;
             }
             if (SplitPdf.Provided)
@@ -213,7 +213,7 @@ namespace GalmeVik.StartupAndExit
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Split failed invalid split size of '{SplitSizeInBytes.Values.First()}' provided", PriraTor.Models.MessageSeverity.Error);
+                        MireTo.DebugMessage($"Split failed invalid split size of '{SplitSizeInBytes.Values.First()}' provided", PriraTor.Models.MessageSeverity.ErrorSevere);
                         return false;
                     }
                 }
@@ -290,7 +290,7 @@ namespace GalmeVik.StartupAndExit
                         break;
                     default:
                         // The error logs the value as the user typed it, not the lowered form.
-                        MireTo.DebugMessage("Upload task failed, invalid type '" + UploadTask.Values.First() + "' provided", PriraTor.Models.MessageSeverity.Error);
+                        MireTo.DebugMessage("Upload task failed, invalid type '" + UploadTask.Values.First() + "' provided", PriraTor.Models.MessageSeverity.ErrorSevere);
                         return false;
                 }
                 // Integration id and both file paths are optional and are not checked here.
@@ -339,7 +339,7 @@ namespace GalmeVik.StartupAndExit
                     }
                     else
                     {
-                        MireTo.DebugMessage("Extract PDF words failed, invalid SourcePage '" + ExtractPdfWordsPage.Values.First() + "' provided", PriraTor.Models.MessageSeverity.Error);
+                        MireTo.DebugMessage("Extract PDF words failed, invalid SourcePage '" + ExtractPdfWordsPage.Values.First() + "' provided", PriraTor.Models.MessageSeverity.ErrorSevere);
                         return false;
                     }
                 }
@@ -353,7 +353,7 @@ namespace GalmeVik.StartupAndExit
                     }
                     else
                     {
-                        MireTo.DebugMessage("Extract PDF words failed, invalid DPI '" + ExtractPdfWordsDpi.Values.First() + "' provided", PriraTor.Models.MessageSeverity.Error);
+                        MireTo.DebugMessage("Extract PDF words failed, invalid DPI '" + ExtractPdfWordsDpi.Values.First() + "' provided", PriraTor.Models.MessageSeverity.ErrorSevere);
                         return false;
                     }
                 }

@@ -46,7 +46,7 @@ namespace GalmeVik.Testing
 
         internal static RouteServer CreateRouteServer(ITestContainer container)
         {
-            MireTo.DebugMessage("Creating RouteServer", MessageSeverity.Debug);
+            MireTo.DebugMessage("Creating RouteServer", MessageSeverity.InfoDetail);
 
             // The host is built from the container's context and service flag, so the container
             // must have both set before this call.
@@ -57,7 +57,7 @@ namespace GalmeVik.Testing
 
         internal static RouteProcessor CreateRouteProcessor(RouteServer route_server, ITestContainer container)
         {
-            MireTo.DebugMessage("Creating RouteProcessor", MessageSeverity.Debug);
+            MireTo.DebugMessage("Creating RouteProcessor", MessageSeverity.InfoDetail);
             // The processor reuses the server's events handler and host, so it must be created
             // from an already built RouteServer.
             return new RouteProcessor(route_server, route_server.EventsHandler, route_server.Host);

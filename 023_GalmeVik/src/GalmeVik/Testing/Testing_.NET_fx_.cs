@@ -160,7 +160,7 @@ namespace GalmeVik.Testing
                 // when createmissingdest allows it and DirectoryUtil.Create reports OK.
                 if (Directory.Exists(destination) || (createMissingDestMode && DirectoryUtil.Create(destination) == FileSystemResult.OK))
                 {
-                    MireTo.DebugMessage($"CopyFile: Copying from '{source}' to '{destination}'", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"CopyFile: Copying from '{source}' to '{destination}'", MessageSeverity.InfoDetail);
                     // The copy keeps the source file name and overwrites any file of that name
                     // already in the folder.
                     File.Copy(source, Path.Combine(destination, new FileInfo(source).Name), true);
@@ -168,13 +168,13 @@ namespace GalmeVik.Testing
                 }
                 else
                 {
-                    MireTo.DebugMessage($"CopyFile: destination directory does not exist: '{destination}'", MessageSeverity.Error);
+                    MireTo.DebugMessage($"CopyFile: destination directory does not exist: '{destination}'", MessageSeverity.ErrorSevere);
                     return (TestStatuses.Failed);
                 }
             }
             else
             {
-                MireTo.DebugMessage($"CopyFile: source file does not exist: '{source}'", MessageSeverity.Error);
+                MireTo.DebugMessage($"CopyFile: source file does not exist: '{source}'", MessageSeverity.ErrorSevere);
                 return (TestStatuses.Failed);
             }
         }
@@ -298,7 +298,7 @@ namespace GalmeVik.Testing
             }
             else
             {
-                MireTo.DebugMessage($"Can't set current job to '{job_name}' because it doesn't exist", MessageSeverity.Error);
+                MireTo.DebugMessage($"Can't set current job to '{job_name}' because it doesn't exist", MessageSeverity.ErrorSevere);
                 return (TestStatuses.Failed);
             }
         }
@@ -329,7 +329,7 @@ namespace GalmeVik.Testing
             }
             else
             {
-                MireTo.DebugMessage($"Can't set current kfi to '{kfi_name}' because it doesn't exist", MessageSeverity.Error);
+                MireTo.DebugMessage($"Can't set current kfi to '{kfi_name}' because it doesn't exist", MessageSeverity.ErrorSevere);
                 return (TestStatuses.Failed);
             }
         }
@@ -360,7 +360,7 @@ namespace GalmeVik.Testing
             }
             else
             {
-                MireTo.DebugMessage($"Can't set current upload to '{upload_name}' because it doesn't exist", MessageSeverity.Error);
+                MireTo.DebugMessage($"Can't set current upload to '{upload_name}' because it doesn't exist", MessageSeverity.ErrorSevere);
                 return (TestStatuses.Failed);
             }
         }
@@ -391,7 +391,7 @@ namespace GalmeVik.Testing
             }
             else
             {
-                MireTo.DebugMessage($"Can't set current route to '{route_name}' because it doesn't exist", MessageSeverity.Error);
+                MireTo.DebugMessage($"Can't set current route to '{route_name}' because it doesn't exist", MessageSeverity.ErrorSevere);
                 return (TestStatuses.Failed);
             }
         }
@@ -419,7 +419,7 @@ namespace GalmeVik.Testing
             }
             else
             {
-                MireTo.DebugMessage($"Can't set current report to '{report_name}' because it doesn't exist", MessageSeverity.Error);
+                MireTo.DebugMessage($"Can't set current report to '{report_name}' because it doesn't exist", MessageSeverity.ErrorSevere);
                 return (TestStatuses.Failed);
             }
         }
@@ -449,7 +449,7 @@ namespace GalmeVik.Testing
             }
             else
             {
-                MireTo.DebugMessage($"Can't set current barcode to '{barcode_name}' because it doesn't exist", MessageSeverity.Error);
+                MireTo.DebugMessage($"Can't set current barcode to '{barcode_name}' because it doesn't exist", MessageSeverity.ErrorSevere);
                 return (TestStatuses.Failed);
             }
         }
@@ -504,7 +504,7 @@ namespace GalmeVik.Testing
                             }
                             break;
                         default:
-                            MireTo.DebugMessage($"Test Step '{test_step.StepType}' failed due to no handler defined for opening a form called '{form_name}'", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Test Step '{test_step.StepType}' failed due to no handler defined for opening a form called '{form_name}'", MessageSeverity.ErrorSevere);
                             break;
                     }
                     // If nothing moved the status off InProgress during the calls above, the step
@@ -519,7 +519,7 @@ namespace GalmeVik.Testing
                 {
                     // A missing name leaves the step InProgress. The next call then marks it
                     // Completed.
-                    MireTo.DebugMessage($"Test Step '{test_step.StepType}' is missing a 'name' parameter", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Test Step '{test_step.StepType}' is missing a 'name' parameter", MessageSeverity.ErrorSevere);
                 }
             }
 
@@ -622,17 +622,17 @@ namespace GalmeVik.Testing
                                 if (step.FailOnError && step.EventStatisticsBefore.ErrorCount != step.EventStatisticsAfter.ErrorCount)
                                 {
                                     step.Status = TestStatuses.Failed;
-                                    MireTo.DebugMessage($"    Failing step {current_step_index + 1} '{step.StepType}' as it generated {step.EventStatisticsAfter.ErrorCount - step.EventStatisticsBefore.ErrorCount} errors", MessageSeverity.Warn);
+                                    MireTo.DebugMessage($"    Failing step {current_step_index + 1} '{step.StepType}' as it generated {step.EventStatisticsAfter.ErrorCount - step.EventStatisticsBefore.ErrorCount} errors", MessageSeverity.WarnNormal);
                                 }
                                 else if (step.FailOnWarnSevere && step.EventStatisticsBefore.SevereWarningCount != step.EventStatisticsAfter.SevereWarningCount)
                                 {
                                     step.Status = TestStatuses.Failed;
-                                    MireTo.DebugMessage($"    Failing step {current_step_index + 1} '{step.StepType}' as it generated {step.EventStatisticsAfter.SevereWarningCount - step.EventStatisticsBefore.SevereWarningCount} severe warnings", MessageSeverity.Warn);
+                                    MireTo.DebugMessage($"    Failing step {current_step_index + 1} '{step.StepType}' as it generated {step.EventStatisticsAfter.SevereWarningCount - step.EventStatisticsBefore.SevereWarningCount} severe warnings", MessageSeverity.WarnNormal);
                                 }
                                 else if (step.FailOnWarnNormal && step.EventStatisticsBefore.NormalWarningCount != step.EventStatisticsAfter.NormalWarningCount)
                                 {
                                     step.Status = TestStatuses.Failed;
-                                    MireTo.DebugMessage($"    Failing step {current_step_index + 1} '{step.StepType}' as it generated {step.EventStatisticsAfter.NormalWarningCount - step.EventStatisticsBefore.NormalWarningCount} normal warnings", MessageSeverity.Warn);
+                                    MireTo.DebugMessage($"    Failing step {current_step_index + 1} '{step.StepType}' as it generated {step.EventStatisticsAfter.NormalWarningCount - step.EventStatisticsBefore.NormalWarningCount} normal warnings", MessageSeverity.WarnNormal);
                                 }
                             }
                         }
@@ -642,12 +642,12 @@ namespace GalmeVik.Testing
                         }
                         else if (step.Status == TestStatuses.Failed && !step.HaltOnFailure)
                         {
-                            MireTo.DebugMessage($"    Step {current_step_index + 1} '{step.StepType}' Failed after {step.ElapsedMilliseconds()} msec - continuing with next step", MessageSeverity.Warn);
+                            MireTo.DebugMessage($"    Step {current_step_index + 1} '{step.StepType}' Failed after {step.ElapsedMilliseconds()} msec - continuing with next step", MessageSeverity.WarnNormal);
                         }
 
                         if (step.Status == TestStatuses.Failed && step.HaltOnFailure)
                         {
-                            MireTo.DebugMessage($"    Step {current_step_index + 1} '{step.StepType}' Failed after {step.ElapsedMilliseconds()} msec - halting testing of case '{step.TestCase.Name}'", MessageSeverity.Error);
+                            MireTo.DebugMessage($"    Step {current_step_index + 1} '{step.StepType}' Failed after {step.ElapsedMilliseconds()} msec - halting testing of case '{step.TestCase.Name}'", MessageSeverity.ErrorSevere);
                             Status = TestStatuses.Failed;
                         }
                         else
@@ -785,14 +785,14 @@ namespace GalmeVik.Testing
                 {
                     using (var web_client = new System.Net.WebClient())
                     {
-                        MireTo.DebugMessage("Downloading TestMode config from " + config_path, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Downloading TestMode config from " + config_path, MessageSeverity.InfoDetail);
                         config = web_client.DownloadString(config_path);
                         retVal = true;
                     }
                 }
                 catch (Exception ex)
                 {
-                    MireTo.DebugMessage("Failed to download TestMode config.", MessageSeverity.Severe);
+                    MireTo.DebugMessage("Failed to download TestMode config.", MessageSeverity.ErrorSevere);
                     MireTo.DebugError(ex);
                 }
             }
@@ -806,13 +806,13 @@ namespace GalmeVik.Testing
                 }
                 catch (Exception ex)
                 {
-                    MireTo.DebugMessage("Failed to read TestMode config file.", MessageSeverity.Severe);
+                    MireTo.DebugMessage("Failed to read TestMode config file.", MessageSeverity.ErrorSevere);
                     MireTo.DebugError(ex);
                 }
             }
             else
             {
-                MireTo.DebugMessage($"Could not find TestMode file '{config_path}'", MessageSeverity.Severe);
+                MireTo.DebugMessage($"Could not find TestMode file '{config_path}'", MessageSeverity.ErrorSevere);
             }
 
             return retVal;
@@ -911,7 +911,7 @@ namespace GalmeVik.Testing
                 // Just for debugging messags - rprints the index number for this test
                 if (testCase.Status == TestStatuses.NotStarted)
                 {
-                    MireTo.DebugMessage($"Running test {current_case_index + 1}: '{CurrentCase.Name}'", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Running test {current_case_index + 1}: '{CurrentCase.Name}'", MessageSeverity.InfoDetail);
                 }
 
                 if (!testCase.Finished)
@@ -930,10 +930,10 @@ namespace GalmeVik.Testing
                             switch (testCase.Status)
                             {
                                 case TestStatuses.Completed:
-                                    MireTo.DebugMessage($"Test {current_case_index + 1}: '{testCase.Name}' Succeeded", MessageSeverity.Debug);
+                                    MireTo.DebugMessage($"Test {current_case_index + 1}: '{testCase.Name}' Succeeded", MessageSeverity.InfoDetail);
                                     break;
                                 case TestStatuses.Failed:
-                                    MireTo.DebugMessage($"Test {current_case_index + 1}: '{testCase.Name}' Failed", MessageSeverity.Debug);
+                                    MireTo.DebugMessage($"Test {current_case_index + 1}: '{testCase.Name}' Failed", MessageSeverity.InfoDetail);
                                     if (testCase.HaltOnFailure)
                                     {
                                         Halted = true;
@@ -970,7 +970,7 @@ namespace GalmeVik.Testing
             // is reported as Completed overall.
             if (overall_status != TestStatuses.InProgress)
             {
-                MireTo.DebugMessage("Testing Finished", MessageSeverity.Debug);
+                MireTo.DebugMessage("Testing Finished", MessageSeverity.InfoDetail);
                 overall_status = TestStatuses.Completed;
             }
 

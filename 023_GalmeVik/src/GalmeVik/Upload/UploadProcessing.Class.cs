@@ -12,6 +12,8 @@ using GalmeVik.Connectors;
 using GalmeVik.Dialogs;
 using ZenviVia;
 using Microsoft.WindowsAPICodePack.Dialogs;
+using GalmeVik.Integrations.Connectors;
+using GalmeVik.Integrations.Plugins;
 using Upload_Interface = GalmeVik.Upload.Upload_Interface;
 
 namespace GalmeVik.Upload

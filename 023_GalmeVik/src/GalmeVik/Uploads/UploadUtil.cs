@@ -33,6 +33,7 @@ using PriraTor.IO;
 
 namespace GalmeVik.Uploads
 {
+    using Upload = PriraTor.Models.Upload;
     internal static class UploadUtil
     {
         internal static string[] ExpandInputFieldNames(string[] source_fields, int required_length)
@@ -82,14 +83,14 @@ namespace GalmeVik.Uploads
             
             try
             {
-                MireTo.DebugMessage("Opening index files for reading in to upload", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Opening index files for reading in to upload", MessageSeverity.InfoDetail);
                 MireTo.DebugMemoryUsage();
 
                 var upload_chain_items = GetUploadChain(context.Settings.UserSettings.Uploads, target_upload).ToList();
 
                 if (upload_chain_items.Count > 1 && upload_chain_items[0] == upload_chain_items.Last())
                 {
-                    NotifyUser($"Error: A recursive chain upload is defined (the first upload is called again by another upload in the chain - which results in a chain with no end)", $"{ApplicationInstance.ApplicationName} - Recursive Chain Upload Defined", MessageSeverity.Error, interface_is_visible);
+                    NotifyUser($"Error: A recursive chain upload is defined (the first upload is called again by another upload in the chain - which results in a chain with no end)", $"{ApplicationInstance.ApplicationName} - Recursive Chain Upload Defined", MessageSeverity.ErrorSevere, interface_is_visible);
                     error_messages.Add("Recursive chain upload defined");
                     return false;
                 }
@@ -104,7 +105,7 @@ namespace GalmeVik.Uploads
 
                 if (non_empty_indexes.Count == 0)
                 {
-                    NotifyUser($"Error: No index files provided to Upload", $"{ApplicationInstance.ApplicationName} - Upload Failed", MessageSeverity.Error, interface_is_visible);
+                    NotifyUser($"Error: No index files provided to Upload", $"{ApplicationInstance.ApplicationName} - Upload Failed", MessageSeverity.ErrorSevere, interface_is_visible);
                     error_messages.Add("No index files provided to Upload");
                     upload_process_interface.SetStatus("Upload Failed - No index file provided");
                     fatal_error_occurred = true;
@@ -156,7 +157,7 @@ namespace GalmeVik.Uploads
                                     csv_index_file.ReadBackwards = sub_upload_settings.ReverseFile;
                                     csv_index_file.ReadOnly = sub_upload_settings.KeepIndexFile | always_keep_index_file;
 
-                                    MireTo.DebugMessage($"Opening index file #{index_idx + 1} using delimiter '{csv_index_file.FileDelimiter}'", MessageSeverity.Debug);
+                                    MireTo.DebugMessage($"Opening index file #{index_idx + 1} using delimiter '{csv_index_file.FileDelimiter}'", MessageSeverity.InfoDetail);
                                     index_file = csv_index_file;
                                     break;
 
@@ -166,7 +167,7 @@ namespace GalmeVik.Uploads
                                     xml_index_file.ReadBackwards = sub_upload_settings.ReverseFile;
                                     xml_index_file.ReadOnly = sub_upload_settings.KeepIndexFile | always_keep_index_file;
 
-                                    MireTo.DebugMessage($"Opening index file #{index_idx + 1} using xpath '{xml_index_file.XPath}'", MessageSeverity.Debug);
+                                    MireTo.DebugMessage($"Opening index file #{index_idx + 1} using xpath '{xml_index_file.XPath}'", MessageSeverity.InfoDetail);
                                     index_file = xml_index_file;
                                     break;
                             }
@@ -175,11 +176,11 @@ namespace GalmeVik.Uploads
 
                             if (index_file.OpenFile())
                             {
-                                MireTo.DebugMessage("Opening input file was successful", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Opening input file was successful", MessageSeverity.InfoDetail);
                             }
                             else
                             {
-                                NotifyUser($"Error: Failed to open index file #{index_idx + 1} '{index_filepaths_list[index_idx]}'", $"{ApplicationInstance.ApplicationName} - Upload Failed", MessageSeverity.Error, interface_is_visible);
+                                NotifyUser($"Error: Failed to open index file #{index_idx + 1} '{index_filepaths_list[index_idx]}'", $"{ApplicationInstance.ApplicationName} - Upload Failed", MessageSeverity.ErrorSevere, interface_is_visible);
                                 error_messages.Add($"Failed to open index file #{index_idx + 1} '{index_filepaths_list[index_idx]}'");
                                 upload_process_interface.SetStatus("Upload Failed - Error opening file");
                                 fatal_error_occurred = true;
@@ -210,7 +211,7 @@ namespace GalmeVik.Uploads
                                 MessageBox.Show("Upload halted. Continue with import?", "",
                                     MessageBoxButtons.YesNo) == DialogResult.No)
                             {
-                                NotifyUser("Upload halted by user", "", MessageSeverity.Warning, interface_is_visible);
+                                NotifyUser("Upload halted by user", "", MessageSeverity.WarnNormal, interface_is_visible);
                                 run_another_loop = false;
                                 break;
                             }
@@ -244,7 +245,7 @@ namespace GalmeVik.Uploads
                                 //folder mode
                                 MireTo.DebugMessage(
                                     "Running chained upload '" + upload_settings.Name + "' in folder mode",
-                                    MessageSeverity.Verbose);
+                                    MessageSeverity.InfoDetail);
                                 UploadFolder(upload_settings, upload_settings.SourceFolder, document_folder, is_routing,
                                     interface_is_visible, display_profile_messages,
                                     replace_settings, context, log_folder, upload_log_path,
@@ -267,7 +268,7 @@ namespace GalmeVik.Uploads
                         }
                         else
                         {
-                            NotifyUser("Upload halted due to an error", ApplicationInstance.ApplicationName, MessageSeverity.Error, interface_is_visible);
+                            NotifyUser("Upload halted due to an error", ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere, interface_is_visible);
                             run_another_loop = false;
                         }
                     }
@@ -287,13 +288,13 @@ namespace GalmeVik.Uploads
                         {
                             // if document is in both lists, don't delete
                             MireTo.DebugMessage($"Not deleting kept document: {document_to_delete}",
-                                MessageSeverity.Verbose);
+                                MessageSeverity.InfoDetail);
                         }
                         else
                         {
                             // if document is ONLY in documents_to_delete list, delete
                             MireTo.DebugMessage($"Deleting uploaded document: {document_to_delete}",
-                                MessageSeverity.Verbose);
+                                MessageSeverity.InfoDetail);
                             FileUtil.SafeDelete(document_to_delete);
                         }
 
@@ -323,12 +324,12 @@ namespace GalmeVik.Uploads
                 {
                     if (display_profile_messages && interface_is_visible)
                     {
-                        MireTo.LogWarningAndShowUser("Upload completed", "", MessageSeverity.Verbose);
+                        MireTo.LogWarningAndShowUser("Upload completed", "", MessageSeverity.InfoDetail);
                     }
                 }
 
                 // Email Any Error Report
-                MireTo.DebugMessage("Finishing up", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Finishing up", MessageSeverity.InfoDetail);
 
                 if (target_upload.EmailErrorReport & interface_is_visible)
                 {
@@ -336,7 +337,7 @@ namespace GalmeVik.Uploads
                     {
                         if (!EmailUploadErrorReport(context.Settings, target_upload, documents_to_delete))
                         {
-                            MireTo.DebugMessage("Failed to send upload error email", MessageSeverity.Error);
+                            MireTo.DebugMessage("Failed to send upload error email", MessageSeverity.ErrorSevere);
                         }
                     }
                 }
@@ -368,7 +369,7 @@ namespace GalmeVik.Uploads
                     upload_settings.ErrorEmailAddress, "", "", subject, false, message);
 
                 string error_message = "";
-                MireTo.DebugMessage("Sending Upload error report", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Sending Upload error report", MessageSeverity.InfoDetail);
 
                 res = SmtpUtil.SendEmail(settings_file, email_options, email_message, false, false, ref error_message);
             }
@@ -392,7 +393,7 @@ namespace GalmeVik.Uploads
 
                 if (index_record.CanIgnore)
                 {
-                    MireTo.DebugMessage("Ignoring commented out upload row", MessageSeverity.Verbose); upload_process_interface.SetStatus("Ignoring commented out upload row");
+                    MireTo.DebugMessage("Ignoring commented out upload row", MessageSeverity.InfoDetail); upload_process_interface.SetStatus("Ignoring commented out upload row");
                     upload_log_path = GetUploadLogPath(upload, log_folder, index_record.IndexFile);
                     AppendToUploadLog($"{DateTime.Now},(IGNORED),{index_record.Description}", true, upload_log_path);
                     return res;
@@ -408,7 +409,7 @@ namespace GalmeVik.Uploads
                 {
                     upload_process_interface.SetCurrentRecord(index_record);
                 }
-                MireTo.DebugMessage("Loading completed for the text field array values", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Loading completed for the text field array values", MessageSeverity.InfoDetail);
 
                 if (!ShouldRunUploadOnRecord(upload, index_record, replace_settings))
                 {
@@ -419,7 +420,7 @@ namespace GalmeVik.Uploads
                 }
 
                 //Get the document path
-                MireTo.DebugMessage(("Working out the filename"), MessageSeverity.Verbose);
+                MireTo.DebugMessage(("Working out the filename"), MessageSeverity.InfoDetail);
 
                 var document_path = GetUploadDocumentPath(upload, index_record, replace_settings);
 
@@ -434,7 +435,7 @@ namespace GalmeVik.Uploads
                     document_path = PathUtil.Combine(document_folder, document_path);
                 }
                 
-                MireTo.DebugMessage($"Entering Upload File Function", MessageSeverity.Verbose);
+                MireTo.DebugMessage($"Entering Upload File Function", MessageSeverity.InfoDetail);
 
                 // get path to original document as paths can be changed 
                 var original_document_path = document_path;
@@ -464,7 +465,7 @@ namespace GalmeVik.Uploads
                         JustificationPositions markup_justification = upload.MarkupJustification;
                         MarkupBackColours markup_background_colour = upload.MarkupBackColour;
 
-                        MireTo.DebugMessage("Starting upload document markup", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Starting upload document markup", MessageSeverity.InfoDetail);
 
                         if (PathUtil.FileHasExtension(document_path, new[] { "tif", "tiff" }))
                         {
@@ -478,7 +479,7 @@ namespace GalmeVik.Uploads
                                     markup_style, markup_background_colour, markup_justification, replace_settings);
                         }
 
-                        MireTo.DebugMessage("Finished upload document markup", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Finished upload document markup", MessageSeverity.InfoDetail);
 
                         if (res)
                         {
@@ -492,7 +493,7 @@ namespace GalmeVik.Uploads
                     }
                     else
                     {
-                        MireTo.DebugMessage("Skipping markup on unsupported file type: " + Path.GetExtension(document_path), MessageSeverity.Verbose);
+                        MireTo.DebugMessage("Skipping markup on unsupported file type: " + Path.GetExtension(document_path), MessageSeverity.InfoDetail);
                     }
                 }
 
@@ -509,7 +510,7 @@ namespace GalmeVik.Uploads
                         // create temporary folder for file conversion
                         file_conversion_temp_folder = PathUtil.GenerateTempFolderPathInTempFolder();
 
-                        MireTo.DebugMessage($"Temp Conversion Folder: {file_conversion_temp_folder}", MessageSeverity.Verbose);
+                        MireTo.DebugMessage($"Temp Conversion Folder: {file_conversion_temp_folder}", MessageSeverity.InfoDetail);
 
                         Directory.CreateDirectory(file_conversion_temp_folder);
 
@@ -560,7 +561,7 @@ namespace GalmeVik.Uploads
 
                         if (context.Integrations.IntegrationExistsFiltered(upload_type, IntegrationFilters.SupportsUploadDocument, suppress_exceptions: false))
                         {
-                            MireTo.DebugMessage($"Getting integration by id: {upload_type}", MessageSeverity.Verbose);
+                            MireTo.DebugMessage($"Getting integration by id: {upload_type}", MessageSeverity.InfoDetail);
 
                             var integration_context = new IntegrationContext(context, owner, replace_settings, is_routing);
 
@@ -577,18 +578,18 @@ namespace GalmeVik.Uploads
 
                                 if (upload.PluginUseGlobalConnection && integration.GlobalConnectionAvailable(context.Settings.UserSettings))
                                 {
-                                    MireTo.DebugMessage("Loading global connection settings", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage("Loading global connection settings", MessageSeverity.InfoDetail);
                                     connection_settings_store = new GlobalConnectionSettingsStore(context.Settings.UserSettings);
                                     connection_settings = integration.LoadConnectionSettings(integration_context, new GlobalConnectionSettingsStore(context.Settings.UserSettings), true);
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage("Loading connection settings", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage("Loading connection settings", MessageSeverity.InfoDetail);
                                     connection_settings_store = new UploadConnectionSettingsStore(upload);
                                     connection_settings = integration.LoadConnectionSettings(integration_context, connection_settings_store, false);
                                 }
 
-                                MireTo.DebugMessage("Loading upload settings", MessageSeverity.Verbose);
+                                MireTo.DebugMessage("Loading upload settings", MessageSeverity.InfoDetail);
 
                                 var source_fields = new SourceFields(context.Settings.UserSettings, string.Empty, 0, 0);
                                 var upload_settings_store = ActionSettingsStore.ForUpload(upload);
@@ -602,12 +603,12 @@ namespace GalmeVik.Uploads
                                     Fields = new List<UploadFieldInternal>()
                                 };
 
-                                MireTo.DebugMessage("Loading upload fields", MessageSeverity.Verbose);
+                                MireTo.DebugMessage("Loading upload fields", MessageSeverity.InfoDetail);
 
                                 // populate upload fields
                                 upload_provider.LoadUploadFields(integration_context, connection_settings, upload_settings, upload_field);
 
-                                MireTo.DebugMessage("Filling upload fields using index record", MessageSeverity.Verbose);
+                                MireTo.DebugMessage("Filling upload fields using index record", MessageSeverity.InfoDetail);
 
                                 // assign values to upload fields
                                 FillUploadFieldSetWithRecordValues(upload.Fields.NonNull(), upload_field, index_record, replace_settings);
@@ -644,7 +645,7 @@ namespace GalmeVik.Uploads
                                     
                                     if (res)
                                     {
-                                        MireTo.DebugMessage("Applying document references", MessageSeverity.Debug);
+                                        MireTo.DebugMessage("Applying document references", MessageSeverity.InfoDetail);
                                         document_references_list.Add(document_reference);
                                         replace_settings.Context.DocumentReferences = document_reference;
                                     }
@@ -657,7 +658,7 @@ namespace GalmeVik.Uploads
 
                                     if (post_document_reference == null || post_document_reference.Count == 0)
                                     {
-                                        MireTo.DebugMessage("Upload operation returned an empty document reference, falling back to previous document reference", MessageSeverity.Verbose);
+                                        MireTo.DebugMessage("Upload operation returned an empty document reference, falling back to previous document reference", MessageSeverity.InfoDetail);
 
                                         post_document_reference = previous_document_references;
                                     }
@@ -685,10 +686,10 @@ namespace GalmeVik.Uploads
                     if (res) // upload successful                    
                     {
                         AppendToUploadLog(DateTime.Now.ToString("yyyy'/'MM'/'dd HH':'mm':'ss") + "," + original_document_path + " - upload completed", true, upload_log_path);
-                        MireTo.DebugMessage($"Upload {upload_type} Function Okay", MessageSeverity.Verbose);
+                        MireTo.DebugMessage($"Upload {upload_type} Function Okay", MessageSeverity.InfoDetail);
                         upload_process_interface.SetStatus("File Upload Okay");
 
-                        MireTo.DebugMessage("Deleting the uploaded file from the input directory", MessageSeverity.Verbose);
+                        MireTo.DebugMessage("Deleting the uploaded file from the input directory", MessageSeverity.InfoDetail);
 
                         var current_job = SettingsUtil.CurrentJob(context);
 
@@ -735,11 +736,11 @@ namespace GalmeVik.Uploads
 
                         if (upload.HaltOnError & interface_is_visible)
                         {
-                            MireTo.LogWarningAndShowUser("Upload " + integration_name + " function failed: " + upload_error_message, $"{ApplicationInstance.ApplicationName} - Upload Error", MessageSeverity.Error);
+                            MireTo.LogWarningAndShowUser("Upload " + integration_name + " function failed: " + upload_error_message, $"{ApplicationInstance.ApplicationName} - Upload Error", MessageSeverity.ErrorSevere);
                         }
                         else
                         {
-                            MireTo.DebugMessage("Upload " + integration_name + " Function Failed: " + upload_error_message, MessageSeverity.Critical);
+                            MireTo.DebugMessage("Upload " + integration_name + " Function Failed: " + upload_error_message, MessageSeverity.ErrorSevere);
                         }
                     }
                 }
@@ -843,7 +844,7 @@ namespace GalmeVik.Uploads
                 {
                     MireTo.DebugMessage(
                         $"Failed to convert file '{document_path}' to {(string.IsNullOrEmpty(temp_tif_path) ? "TIF" : file_type)}",
-                        MessageSeverity.Warning);
+                        MessageSeverity.WarnNormal);
                     converted_path = "";
                 }
 
@@ -946,7 +947,7 @@ namespace GalmeVik.Uploads
                 {
                     if (!FileSystemUtil.AppendToFile(upload_log_path, message))
                     {
-                        MireTo.DebugMessage("Logging to the upload log failed, so upload log messages will be sent to the debug log instead", MessageSeverity.Error);
+                        MireTo.DebugMessage("Logging to the upload log failed, so upload log messages will be sent to the debug log instead", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
@@ -958,11 +959,11 @@ namespace GalmeVik.Uploads
                 {
                     if (is_success_message)
                     {
-                        MireTo.DebugMessage(message, MessageSeverity.Verbose);
+                        MireTo.DebugMessage(message, MessageSeverity.InfoDetail);
                     }
                     else
                     {
-                        MireTo.DebugMessage(message, MessageSeverity.Error);
+                        MireTo.DebugMessage(message, MessageSeverity.ErrorSevere);
                     }
                 }
             }
@@ -1005,13 +1006,13 @@ namespace GalmeVik.Uploads
             {
                 return true;
             }
-            MireTo.DebugMessage("Checking if upload should run for this record", MessageSeverity.Verbose);
+            MireTo.DebugMessage("Checking if upload should run for this record", MessageSeverity.InfoDetail);
 
             var input_value = upload.Condition.InputValue;
             var left_value = index_record.GetValue(input_value.ValueSource, input_value.StaticValue, input_value.CsvColumnIndex, input_value.XmlMapping, replace_settings).NonNull();
             var right_value = upload.Condition.ComparisonValue.NonNull();
 
-            MireTo.DebugMessage($"Evaluating condition: LeftValue='{left_value}' Comparison='{upload.Condition.ComparisonType}' RightValue='{right_value}'", MessageSeverity.Verbose);
+            MireTo.DebugMessage($"Evaluating condition: LeftValue='{left_value}' Comparison='{upload.Condition.ComparisonType}' RightValue='{right_value}'", MessageSeverity.InfoDetail);
 
             bool upload_condition_result;
 
@@ -1041,7 +1042,7 @@ namespace GalmeVik.Uploads
                 case UploadConditionActionTypes.RunWhen:
                     if (!upload_condition_result)
                     {
-                        MireTo.DebugMessage("Skipping upload for this record, Run When condition returned False", MessageSeverity.Verbose);
+                        MireTo.DebugMessage("Skipping upload for this record, Run When condition returned False", MessageSeverity.InfoDetail);
                         return false;
                     }
                     break;
@@ -1049,7 +1050,7 @@ namespace GalmeVik.Uploads
                     if (upload_condition_result)
                     {
                         MireTo.DebugMessage("Skipping upload for this record, Skip When condition returned True",
-                            MessageSeverity.Verbose);
+                            MessageSeverity.InfoDetail);
                         return false;
                     }
                     break;
@@ -1057,7 +1058,7 @@ namespace GalmeVik.Uploads
                     throw new Exception($"Upload condition action type {upload.Condition.ActionType} is not supported");
             }
 
-            MireTo.DebugMessage($"Upload should run for this record. ActionType={upload.Condition.ActionType} EvaluationResult={upload_condition_result}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Upload should run for this record. ActionType={upload.Condition.ActionType} EvaluationResult={upload_condition_result}", MessageSeverity.InfoDetail);
             return true;
         }
 
@@ -1074,11 +1075,11 @@ namespace GalmeVik.Uploads
                 upload_process_interface?.SetStatus("");
                 if (string.IsNullOrEmpty(index_file_path))
                 {
-                    MireTo.LogWarningAndShowUser("You must select an index file to import.", "No Index File Selected", MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser("You must select an index file to import.", "No Index File Selected", MessageSeverity.WarnNormal);
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser($"'{index_file_path}' does not exist. Please select an existing index file to import.", "Index File Not Found", MessageSeverity.Warning);
+                    MireTo.LogWarningAndShowUser($"'{index_file_path}' does not exist. Please select an existing index file to import.", "Index File Not Found", MessageSeverity.WarnNormal);
                 }
             }
 
@@ -1099,11 +1100,11 @@ namespace GalmeVik.Uploads
                     upload_process_interface?.SetStatus("");
                     if (string.IsNullOrEmpty(index_folder_path))
                     {
-                        MireTo.LogWarningAndShowUser("You must select an index folder to import from.", "No index source folder selected", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser("You must select an index folder to import from.", "No index source folder selected", MessageSeverity.WarnNormal);
                     }
                     else
                     {
-                        MireTo.LogWarningAndShowUser($"Directory '{index_folder_path}' does not exist. Please select an existing index source folder to import from.", "Index source folder not found", MessageSeverity.Warning);
+                        MireTo.LogWarningAndShowUser($"Directory '{index_folder_path}' does not exist. Please select an existing index source folder to import from.", "Index source folder not found", MessageSeverity.WarnNormal);
                     }
                     res = false;
                 }
@@ -1210,7 +1211,7 @@ namespace GalmeVik.Uploads
                 if (traversed_uploads.Contains(upload))
                 {
                     traversed_uploads.Add(upload); // print duplicate item in chain
-                    MireTo.DebugMessage("Upload chain is recursive: " + string.Join(" -> ", traversed_uploads.Select(u => u.Name.NonNull())), MessageSeverity.Error);
+                    MireTo.DebugMessage("Upload chain is recursive: " + string.Join(" -> ", traversed_uploads.Select(u => u.Name.NonNull())), MessageSeverity.ErrorSevere);
                     return traversed_uploads;
                 }
 
@@ -1261,7 +1262,7 @@ namespace GalmeVik.Uploads
                 // upload field sets cannot have a selected type, but integration may check that selected type is valid - therefore provide a placeholder group/empty entry
                 MireTo.DebugMessage(
                     $"SanitiseUploadFieldSet - Field Set '{upload_field_set.FieldName}' has no field types defined, adding a blank entry",
-                    MessageSeverity.Warning);
+                    MessageSeverity.WarnNormal);
                 upload_field_set.AvailableTypes = new string[]{""};
             }
         }
@@ -1289,13 +1290,13 @@ namespace GalmeVik.Uploads
                     else
                     {
                         MireTo.DebugMessage(
-                            $"GetOrCreateUploadFieldFromSettings - Unable to rebuild field '{field_settings.FieldName}' from template '{field_settings.TemplateName}', template is missing", MessageSeverity.Warning);
+                            $"GetOrCreateUploadFieldFromSettings - Unable to rebuild field '{field_settings.FieldName}' from template '{field_settings.TemplateName}', template is missing", MessageSeverity.WarnNormal);
                     }
                 }
                 else
                 {
                     MireTo.DebugMessage(
-                        $"GetOrCreateUploadFieldFromSettings - Unable to rebuild field '{field_settings.FieldName}' from template '{field_settings.TemplateName}', parent field has no templates defined", MessageSeverity.Warning);
+                        $"GetOrCreateUploadFieldFromSettings - Unable to rebuild field '{field_settings.FieldName}' from template '{field_settings.TemplateName}', parent field has no templates defined", MessageSeverity.WarnNormal);
                 }
             }
 
@@ -1313,7 +1314,7 @@ namespace GalmeVik.Uploads
                 // field types are optional for field sets
                 if (field.ObjectType == UploadFieldObjectTypes.Field && field.AvailableTypes.Length == 0)
                 {
-                    MireTo.DebugMessage($"GetOrCreateUploadFieldFromSettings - Field '{field_settings.FieldName}' has no field types defined, using parent's field types instead", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"GetOrCreateUploadFieldFromSettings - Field '{field_settings.FieldName}' has no field types defined, using parent's field types instead", MessageSeverity.WarnNormal);
                     field.AvailableTypes = upload_field_set.AvailableTypes.NonNull();
                     // field here is likely part of multiple set expansion (which cloned parent field original type names), and will vary for each parent expansion set
                 }
@@ -1327,7 +1328,7 @@ namespace GalmeVik.Uploads
                 field.UserMaxLength = field_settings.MaxLength;
                 if (ArrayUtil.Length(field.AvailableTypes) > 0 && field.AvailableTypes.Contains(field.SelectedType, StringComparer.CurrentCultureIgnoreCase) == false)
                 {
-                    MireTo.DebugMessage($"GetOrCreateUploadFieldFromSettings - Field '{field_settings.FieldName}' selected type '{field.SelectedType}' is invalid, using first available type instead", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"GetOrCreateUploadFieldFromSettings - Field '{field_settings.FieldName}' selected type '{field.SelectedType}' is invalid, using first available type instead", MessageSeverity.WarnNormal);
                     field.SelectedType = field.AvailableTypes.First();
                 }
             }
@@ -1465,7 +1466,7 @@ namespace GalmeVik.Uploads
 
                                 break;
                             case UploadFieldSources.CsvIndexFile:
-                                MireTo.DebugMessage($"Cannot use CSV mapping on field set '{field.FieldName}', forcing to ignore", MessageSeverity.Warning);
+                                MireTo.DebugMessage($"Cannot use CSV mapping on field set '{field.FieldName}', forcing to ignore", MessageSeverity.WarnNormal);
 
                                 field.IsIgnored = true;
                                 field.SourceField = 0;
@@ -1480,14 +1481,14 @@ namespace GalmeVik.Uploads
                                 field.SourceField = 1;
                                 field.Value = "";
 
-                                MireTo.DebugMessage($"Finding records to apply to field set '{field.FieldName}'", MessageSeverity.Verbose);
+                                MireTo.DebugMessage($"Finding records to apply to field set '{field.FieldName}'", MessageSeverity.InfoDetail);
 
                                 // set multiple records                                
                                 var xml_records = index_record.GetXmlRecords(field_settings.ValueSource, field_settings.XmlMapping);
 
                                 if (xml_records != null && xml_records.Count() > 0)
                                 {
-                                    MireTo.DebugMessage($"Found {xml_records.Count()} records", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage($"Found {xml_records.Count()} records", MessageSeverity.InfoDetail);
 
                                     var replacement_field_sets = new List<UploadFieldInternal>();
                                     foreach (var xml_record in xml_records)
@@ -1503,7 +1504,7 @@ namespace GalmeVik.Uploads
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage("No records found, filling child fields from settings and setting to ignored", MessageSeverity.Verbose);
+                                    MireTo.DebugMessage("No records found, filling child fields from settings and setting to ignored", MessageSeverity.InfoDetail);
 
                                     // no records at this level, ignore set and all children
                                     FillUploadFieldSetChildrenFromSettingsAndIgnore(field, field_settings);
@@ -1733,14 +1734,14 @@ namespace GalmeVik.Uploads
 
                     string command_cli = ReplaceOdbcUploadPlaceholders(run_command, target_file_path, replace_settings, document_references?.DocumentId, document_references?.DocumentUri, index_record);
 
-                    MireTo.DebugMessage($"Run command - {command_cli}", MessageSeverity.Verbose);
+                    MireTo.DebugMessage($"Run command - {command_cli}", MessageSeverity.InfoDetail);
 
                     //Execute program and wait for it to finish - Wait used in conditional routines may not work as expected
                     res = WindowsProcessUtil.ExecuteCommandAndWait(command_cli, application_state, out exit_code);
 
                     if (res && exit_code != 0)
                     {
-                        MireTo.DebugMessage($"Run {command_type} command failed, exit code = {exit_code}", MessageSeverity.Error);
+                        MireTo.DebugMessage($"Run {command_type} command failed, exit code = {exit_code}", MessageSeverity.ErrorSevere);
                         upload_error_message = $"Exit code = {exit_code}";
                         res = false;
                     }
@@ -1903,7 +1904,7 @@ namespace GalmeVik.Uploads
                         }
                         else
                         {
-                            MireTo.DebugMessage($"Upload '{upload_name}' does not exist", MessageSeverity.Error);
+                            MireTo.DebugMessage($"Upload '{upload_name}' does not exist", MessageSeverity.ErrorSevere);
                             res = false;
                         }
                     }
@@ -2087,7 +2088,7 @@ namespace GalmeVik.Uploads
                 {
                     var upload_process = new UploadProcessing_Class();
 
-                    MireTo.DebugMessage("Running Current Upload", MessageSeverity.Verbose);
+                    MireTo.DebugMessage("Running Current Upload", MessageSeverity.InfoDetail);
 
                     if (context?.CurrentBatch != null)
                     {
@@ -2104,14 +2105,14 @@ namespace GalmeVik.Uploads
                 {
                     using (var upload_form = new Upload_Form())
                     {
-                        MireTo.DebugMessage("Showing Upload Form", MessageSeverity.Verbose);
+                        MireTo.DebugMessage("Showing Upload Form", MessageSeverity.InfoDetail);
                         try
                         {
                             upload_form.ShowUploadForm(owner, form_state, context, out _, (!context.Startup.TestMode && context.Startup.CloseOnCompletion));
                         }
                         finally
                         {
-                            MireTo.DebugMessage("Upload Form Closed", MessageSeverity.Verbose);                            
+                            MireTo.DebugMessage("Upload Form Closed", MessageSeverity.InfoDetail);                            
                         }
                     }
                 }

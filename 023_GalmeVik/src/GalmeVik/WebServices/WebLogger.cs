@@ -30,22 +30,22 @@ namespace GalmeVik.WebServices
             switch (log_level)
             {
                 case LogLevels.Trace: 
-                    return MessageSeverity.verbose;
+                    return MessageSeverity.InfoDetail;
                 case LogLevels.Debug:
-                    return MessageSeverity.debug;
+                    return MessageSeverity.InfoDetail;
                 case LogLevels.Info:
-                    return MessageSeverity.information;
+                    return MessageSeverity.InfoNormal;
                 case LogLevels.Warn:
-                    return MessageSeverity.warning;
+                    return MessageSeverity.WarnNormal;
                 case LogLevels.Error:
-                    return MessageSeverity.error;
+                    return MessageSeverity.ErrorSevere;
                 case LogLevels.Fatal:
-                    return MessageSeverity.fatal;
+                    return MessageSeverity.ErrorSevere;
             }
 
             // Any level not listed above, such as a value added to LogLevels later, is logged as
             // an error rather than dropped.
-            return MessageSeverity.error;
+            return MessageSeverity.ErrorSevere;
         }
     }
 }

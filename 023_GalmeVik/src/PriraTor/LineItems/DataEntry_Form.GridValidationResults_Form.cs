@@ -7,6 +7,7 @@ using PriraTor.Windows;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
+using GalmeVik.DataGridView;
 
 using AppContext = GalmeVik.Common.AppContext;
 
@@ -33,7 +34,7 @@ namespace PriraTor.LineItems {
 
       ShowDialog(context, owner, () => SetupForm(errors, validation_type), null);
       if (IgnoreErrors) {
-        MireTo.DebugMessage($"Ignoring {validation_type} Validation Errors", Models.MessageSeverity.Warn);
+        MireTo.DebugMessage($"Ignoring {validation_type} Validation Errors", Models.MessageSeverity.WarnNormal);
       } else {
         /* returns to grid, so select the failing row to aid the user */
         try {
@@ -45,7 +46,7 @@ namespace PriraTor.LineItems {
           SelectedIndex = 0;
           MireTo.DebugError(ex);
         }
-        MireTo.DebugMessage($"{validation_type} Validation Error - returning to grid to allow the user to resolve it", Models.MessageSeverity.Stupid);
+        MireTo.DebugMessage($"{validation_type} Validation Error - returning to grid to allow the user to resolve it", Models.MessageSeverity.InfoDetail);
       }
       
       return IgnoreErrors;

@@ -1103,7 +1103,7 @@ namespace PriraTor.LineItems
             {
                 MireTo.DebugMessage(
                     string.Format("Failed to get column {0} total as there is no grid", output_column_index + 1),
-                    MessageSeverity.Warning);
+                    MessageSeverity.WarnNormal);
                 return null;
             }
 
@@ -1113,7 +1113,7 @@ namespace PriraTor.LineItems
                 MireTo.DebugMessage(
                     string.Format("Failed to get column {0} total as there are only {1} output columns available",
                         output_column_index + 1, output_column_indexes.Count),
-                    MessageSeverity.Warning);
+                    MessageSeverity.WarnNormal);
                 return null;
             }
 
@@ -1125,7 +1125,7 @@ namespace PriraTor.LineItems
                 MireTo.DebugMessage(
                     string.Format("Failed to get column {0} total as the column type '{1}' does not suppport totals",
                         output_column_index + 1, format_type),
-                    MessageSeverity.Warning);
+                    MessageSeverity.WarnNormal);
             }
 
             return total;
@@ -1156,7 +1156,7 @@ namespace PriraTor.LineItems
             {
                 if (Primary == null || !Primary.HasAnyGrid)
                 {
-                    MireTo.DebugMessage("Failed to get row count as there is no grid", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Failed to get row count as there is no grid", MessageSeverity.WarnNormal);
                     return 0;
                 }
 

@@ -255,7 +255,7 @@ namespace PriraTor.LineItems
             // as the half height.
             double half_average_height = large_words.Any() ? large_words.Average(w => w.Height) / 2.0 : 10.0;
             var rows = new List<GridRowResult>() { new GridRowResult(words.Take(1).ToList()) };
-            MireTo.DebugMessage(string.Format("Word '{0}' appended to row {1}", words.First().Text, rows.Count), MessageSeverity.Stamp);
+            MireTo.DebugMessage(string.Format("Word '{0}' appended to row {1}", words.First().Text, rows.Count), MessageSeverity.InfoNormal);
 
             foreach (var word in words.Skip(1))
             {
@@ -267,7 +267,7 @@ namespace PriraTor.LineItems
                     row = new GridRowResult();
                     rows.Add(row);
                 }
-                MireTo.DebugMessage(string.Format("Word '{0}' appended to row {1}", word.Text, rows.IndexOf(row)), MessageSeverity.Stamp);
+                MireTo.DebugMessage(string.Format("Word '{0}' appended to row {1}", word.Text, rows.IndexOf(row)), MessageSeverity.InfoNormal);
                 row.Words.Add(word);
             }
 

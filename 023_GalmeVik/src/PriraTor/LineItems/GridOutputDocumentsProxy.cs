@@ -62,7 +62,7 @@ namespace PriraTor.LineItems {
 				// Only reached for incremental fetches, which GetInternalList makes only after a
 				// successful fetch has set _lastUpdateTime.
 				if (refresh_all == false) modified_after = _lastUpdateTime.Value.ToDateTimeOffset();
-				MireTo.DebugMessage($"Fetching output documents from server: ModifiedAfter={modified_after}", MessageSeverity.Debug);
+				MireTo.DebugMessage($"Fetching output documents from server: ModifiedAfter={modified_after}", MessageSeverity.InfoDetail);
 				var fetch_result = GridProfile.TryExecuteWithOfflineCheck(client => client.GetOutputDocumentsAsync(GridProfile.Uid, modified_after: modified_after));
 				if (fetch_result.Success) {
 					// On the first successful fetch the local list is replaced by the server's
@@ -73,7 +73,7 @@ namespace PriraTor.LineItems {
 					MergeDocuments(fetch_result.Value, refresh_all);
 				}
 				else {
-					MireTo.DebugMessage("Fetch output document from server failed - " + fetch_result.ErrorMessage, MessageSeverity.Error);
+					MireTo.DebugMessage("Fetch output document from server failed - " + fetch_result.ErrorMessage, MessageSeverity.ErrorSevere);
 					GridProfile.ReportError<IEnumerable<AuthorityServer.Contracts.LineItems.OutputDocument>>(fetch_result);
 				}
 			}
@@ -112,7 +112,7 @@ namespace PriraTor.LineItems {
 				// Added documents are created without a row version; others are sent only if they
 				// differ from the last server copy.
 				if (tracker.State == GridProfileDocumentState.Added) {
-					MireTo.DebugMessage("Posting new output document to server", MessageSeverity.Debug);
+					MireTo.DebugMessage("Posting new output document to server", MessageSeverity.InfoDetail);
 					var request_payload = GridProfilesUtil.MakeOutputDocumentRequest(GridProfile.Kfi, document, null);
 					var create_result = GridProfile.TryExecuteWithOfflineCheck(client => client.CreateOutputDocumentAsync(GridProfile.Uid, request_payload));
 					if (create_result.Success) {
@@ -127,18 +127,18 @@ namespace PriraTor.LineItems {
 						}
 					}
 					else {
-						MireTo.DebugMessage("Create output document on server failed - " + create_result.ErrorMessage, MessageSeverity.Error);
+						MireTo.DebugMessage("Create output document on server failed - " + create_result.ErrorMessage, MessageSeverity.ErrorSevere);
 						GridProfile.ReportError<AuthorityServer.Contracts.LineItems.OutputDocument>(create_result);
 					}
 				}
 				else {
-					MireTo.DebugMessage("Checking if output document has any changes", MessageSeverity.Debug2);
+					MireTo.DebugMessage("Checking if output document has any changes", MessageSeverity.InfoDetail);
 					var are_equal = ModelComparers.GridOutputDocumentsAreEqual(tracker.ServerDocument, document);
 					if (are_equal == true) {
-						MireTo.DebugMessage("No changes detected", MessageSeverity.Debug2);
+						MireTo.DebugMessage("No changes detected", MessageSeverity.InfoDetail);
 						return;
 					}
-					MireTo.DebugMessage("Posting output document changes to server", MessageSeverity.Debug);
+					MireTo.DebugMessage("Posting output document changes to server", MessageSeverity.InfoDetail);
 					// The stored row version goes with the update so the server can reject changes
 					// based on a stale copy.
 					var request_payload = GridProfilesUtil.MakeOutputDocumentRequest(GridProfile.Kfi, document, tracker.RowVersion);
@@ -155,7 +155,7 @@ namespace PriraTor.LineItems {
 						}
 					}
 					else {
-						MireTo.DebugMessage("Update output document on server failed - " + update_result.ErrorMessage, MessageSeverity.Error);
+						MireTo.DebugMessage("Update output document on server failed - " + update_result.ErrorMessage, MessageSeverity.ErrorSevere);
 						GridProfile.ReportError<AuthorityServer.Contracts.LineItems.OutputDocument>(update_result);
 					}
 				}
@@ -180,7 +180,7 @@ namespace PriraTor.LineItems {
 					_documents.Remove(document.Uid);
 				}
 				else {
-					MireTo.DebugMessage("Deleting output document on server", MessageSeverity.Debug);
+					MireTo.DebugMessage("Deleting output document on server", MessageSeverity.InfoDetail);
 					var request_payload = GridProfilesUtil.MakeOutputDocumentRequest(GridProfile.Kfi, document, tracker.RowVersion);
 					var delete_result = GridProfile.TryExecuteWithOfflineCheck(client => client.DeleteOutputDocumentAsync(GridProfile.Uid, request_payload));
 					// On failure the tracker is kept, so the server copy can return on the next
@@ -190,7 +190,7 @@ namespace PriraTor.LineItems {
 						_documents.Remove(document.Uid);
 					}
 					else {
-						MireTo.DebugMessage("Delete output document on server failed - " + delete_result.ErrorMessage, MessageSeverity.Error);
+						MireTo.DebugMessage("Delete output document on server failed - " + delete_result.ErrorMessage, MessageSeverity.ErrorSevere);
 						GridProfile.ReportError<AuthorityServer.Contracts.LineItems.OutputDocument>(delete_result);
 					}
 				}
@@ -206,13 +206,13 @@ namespace PriraTor.LineItems {
 				var current_documents = base.GetInternalList().ToList();
 				foreach (var server_document in fetch_results) {
 					if (String.IsNullOrEmpty(server_document.Meta.Uid)) {
-						MireTo.DebugMessage("Output document does not have a valid uid", MessageSeverity.Error);
+						MireTo.DebugMessage("Output document does not have a valid uid", MessageSeverity.ErrorSevere);
 						continue;
 					}
 					GridOutputDocument filtered_document;
 					var deserialised = GridProfilesUtil.TryDeserialiseOutputDocumentRecord(server_document, out filtered_document);
 					if (deserialised == false) {
-						MireTo.DebugMessage("Deserialise output document failed '" + server_document.Name + "': Uid=" + server_document.Meta.Uid, MessageSeverity.Error);
+						MireTo.DebugMessage("Deserialise output document failed '" + server_document.Name + "': Uid=" + server_document.Meta.Uid, MessageSeverity.ErrorSevere);
 						continue;
 					}
 					// Find a match
@@ -246,7 +246,7 @@ namespace PriraTor.LineItems {
 					}
 					// Write changes to local document
 					if (local_document != null && filtered_document != null) {
-						MireTo.DebugMessage("Writing changes to output document '" + server_document.Name + "' Uid=" + server_document.Meta.Uid, MessageSeverity.Debug2);
+						MireTo.DebugMessage("Writing changes to output document '" + server_document.Name + "' Uid=" + server_document.Meta.Uid, MessageSeverity.InfoDetail);
 						filtered_document.CopyPropertiesTo(local_document);
 					}
 				}
@@ -264,7 +264,7 @@ namespace PriraTor.LineItems {
 							orphaned_documents.Add(local_document);
 						}
 						if (_documents.ContainsKey(local_document.Uid) == false) {
-							MireTo.DebugMessage("Removing orphaned output document '" + local_document.Name + "' Uid=" + local_document.Uid, MessageSeverity.Error);
+							MireTo.DebugMessage("Removing orphaned output document '" + local_document.Name + "' Uid=" + local_document.Uid, MessageSeverity.ErrorSevere);
 							orphaned_documents.Add(local_document);
 						}
 					}
@@ -288,7 +288,7 @@ namespace PriraTor.LineItems {
 		/// stays empty.
 		/// </summary>
 		public void RefreshAll() {
-			MireTo.DebugMessage($"Refreshing all output documents", MessageSeverity.Debug);
+			MireTo.DebugMessage($"Refreshing all output documents", MessageSeverity.InfoDetail);
 			InternalCollection.Clear();
 			_lastUpdateTime = null;
 			TryFetchDocumentsFromServer(true);

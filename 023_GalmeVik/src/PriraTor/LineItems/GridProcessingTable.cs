@@ -406,7 +406,7 @@ namespace PriraTor.LineItems
                     case CellValueSources.None:
                         break;
                     default:
-                        MireTo.DebugMessage($"ApplyOutputColumn - Unhandled column source {output_column.AlternateSource}", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"ApplyOutputColumn - Unhandled column source {output_column.AlternateSource}", MessageSeverity.WarnNormal);
                         break;
                 }
 
@@ -1713,7 +1713,7 @@ namespace PriraTor.LineItems
                     {
                         cell.Errors |= CellValidationErrors.FailedInputRegex;
 
-                        MireTo.DebugMessage($"Cell [{(position.ColumnIndex.Value + 1)}, {(position.RowIndex.Value + 1)}] failed input regex", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Cell [{(position.ColumnIndex.Value + 1)}, {(position.RowIndex.Value + 1)}] failed input regex", MessageSeverity.InfoDetail);
                     }
                 }
 
@@ -1748,7 +1748,7 @@ namespace PriraTor.LineItems
                     {
                         cell.Errors |= CellValidationErrors.FailedOutputRegex;
 
-                        MireTo.DebugMessage($"Cell [{(position.ColumnIndex.Value + 1)}, {(position.RowIndex.Value + 1)}] failed output regex", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Cell [{(position.ColumnIndex.Value + 1)}, {(position.RowIndex.Value + 1)}] failed output regex", MessageSeverity.InfoDetail);
                     }
 
                     if ((cell.Errors & CellValidationErrors.FailedInputRegex) != CellValidationErrors.FailedInputRegex && (cell.Errors & CellValidationErrors.FailedOutputRegex) != CellValidationErrors.FailedOutputRegex && column.OutputColumn.ValueValidationType != ColumnValidationTypes.None)
@@ -2800,11 +2800,11 @@ namespace PriraTor.LineItems
                 {
                     var header_contents = OcrColumnHeaders;
 
-                    MireTo.DebugMessage("Creating new input document " + name, MessageSeverity.Information);
+                    MireTo.DebugMessage("Creating new input document " + name, MessageSeverity.InfoNormal);
 
                     if (!_profileManager.InputDocuments.AddNew(out GridInputDocument new_input_document))
                     {
-                        MireTo.DebugMessage("Create new input document '" + name + "' failed", MessageSeverity.Error);
+                        MireTo.DebugMessage("Create new input document '" + name + "' failed", MessageSeverity.ErrorSevere);
 
                         return false;
                     }

@@ -156,10 +156,10 @@ namespace PriraTor.LineItems {
             // Cancelled, Error and any other result all reach the shared failure return below;
             // only the log message differs.
             case IntegrationActionResult.UserCancelled:
-              MireTo.DebugMessage($"User cancelled {query_type}", MessageSeverity.Stupid);
+              MireTo.DebugMessage($"User cancelled {query_type}", MessageSeverity.InfoDetail);
               break;
             case IntegrationActionResult.Error:
-              MireTo.DebugMessage($"Integration {query_type} failed - {msg}", MessageSeverity.Warn);
+              MireTo.DebugMessage($"Integration {query_type} failed - {msg}", MessageSeverity.WarnNormal);
               break;
           }
         }

@@ -23,17 +23,17 @@ namespace PriraTor.LineItems
             var grid = new GridSubResult(header_words);
             foreach (var row in grid.Rows)
             {
-                MireTo.DebugMessage("Row Words: '" + string.Join("','", row.Words.Select(w => w.Text)) + "'", MessageSeverity.Debug);
+                MireTo.DebugMessage("Row Words: '" + string.Join("','", row.Words.Select(w => w.Text)) + "'", MessageSeverity.InfoDetail);
                 if (row.Words.Count > 1)
                 {
                     // These figures are distances between the left edges of neighbouring words,
                     // not the space between words.
                     var gaps = Enumerable.Range(0, row.Words.Count - 1).Select(i => (row.Words[i + 1].Left - row.Words[i].Left).ToString());
-                    MireTo.DebugMessage("Row gaps: '" + string.Join("','", gaps) + "'", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Row gaps: '" + string.Join("','", gaps) + "'", MessageSeverity.InfoDetail);
                 }
             }
             var columns = grid.SplitToColumns();
-            MireTo.DebugMessage("Column Words: '" + string.Join("','", columns.Select(column => string.Join(" ", column.SelectMany(r => r.Words.Select(w => w.Text))))) + "'", MessageSeverity.Debug);
+            MireTo.DebugMessage("Column Words: '" + string.Join("','", columns.Select(column => string.Join(" ", column.SelectMany(r => r.Words.Select(w => w.Text))))) + "'", MessageSeverity.InfoDetail);
             // The flattened list of found words is used for the quick word-confidence filter on
             // each document.
             var column_words = columns.SelectMany(c => c.SelectMany(r => r.Words.Select(w => w.Text))).ToList();
@@ -53,8 +53,8 @@ namespace PriraTor.LineItems
                     var confidence = LevenshteinDistance.ComputeConfidence(column_words, expected_words, StringComparison.CurrentCulture);
                     if (confidence > 0 || use_poor_confidence)
                     {
-                        MireTo.DebugMessage($"Estimated {estimated_rows} rows for '{input_document.Name.NonNull()}' - {grid.Rows.Count} found", MessageSeverity.Debug);
-                        MireTo.DebugMessage($"Word Confidence for '{input_document.Name.NonNull()}' is {confidence:0.0}%", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Estimated {estimated_rows} rows for '{input_document.Name.NonNull()}' - {grid.Rows.Count} found", MessageSeverity.InfoDetail);
+                        MireTo.DebugMessage($"Word Confidence for '{input_document.Name.NonNull()}' is {confidence:0.0}%", MessageSeverity.InfoDetail);
                         var confidence_result = CalculateInputDocumentHeaderMatch(input_document, confidence_threshold, columns, expected_column_names, out var word_map, out var expected_column_words);
                         // A perfect score replaces every earlier candidate, and the break further
                         // down stops checking the remaining documents.
@@ -82,14 +82,14 @@ namespace PriraTor.LineItems
                             while (skip_row)
                             {
                                 skip_row = false;
-                                MireTo.DebugMessage($"Testing if match with '{input_document.Name.NonNull()}' is improved by removing {top_rows_skipped} rows from the top and {bottom_rows_skipped} rows from the bottom", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Testing if match with '{input_document.Name.NonNull()}' is improved by removing {top_rows_skipped} rows from the top and {bottom_rows_skipped} rows from the bottom", MessageSeverity.InfoDetail);
                                 // GetRange needs a non-negative count. Growth is limited by the
                                 // check that the remaining rows still exceed the estimate.
                                 var skip_candidate = columns.Select(c => c.GetRange(top_rows_skipped, c.Count - (top_rows_skipped + bottom_rows_skipped))).ToList();
                                 var confidence_candidate = CalculateInputDocumentHeaderMatch(input_document, confidence_threshold, skip_candidate, expected_column_names, out var word_map_candidate, out var expected_column_words_candidate);
                                 if (confidence_candidate > confidence_result)
                                 {
-                                    MireTo.DebugMessage($"Match with '{input_document.Name.NonNull()}' was improved ({confidence_candidate:0.0}% > {confidence_result:0.0}%) by removing {top_rows_skipped} rows from the top and {bottom_rows_skipped} rows from the bottom", MessageSeverity.Debug);
+                                    MireTo.DebugMessage($"Match with '{input_document.Name.NonNull()}' was improved ({confidence_candidate:0.0}% > {confidence_result:0.0}%) by removing {top_rows_skipped} rows from the top and {bottom_rows_skipped} rows from the bottom", MessageSeverity.InfoDetail);
                                     confidence_result = confidence_candidate;
                                     if (confidence_result == 100)
                                     {
@@ -148,7 +148,7 @@ namespace PriraTor.LineItems
 
                     else
                     {
-                        MireTo.DebugMessage($"Word Confidence for '{input_document.Name}' is {confidence:0.0}%", MessageSeverity.Trace);
+                        MireTo.DebugMessage($"Word Confidence for '{input_document.Name}' is {confidence:0.0}%", MessageSeverity.InfoDetail);
                     }
                 }
                 if (use_poor_confidence)
@@ -277,7 +277,7 @@ namespace PriraTor.LineItems
                 }
                 else
                 {
-                    MireTo.DebugMessage("Unmatched (exact) '" + column_word.Text + "'", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Unmatched (exact) '" + column_word.Text + "'", MessageSeverity.InfoDetail);
                 }
             }
 
@@ -299,7 +299,7 @@ namespace PriraTor.LineItems
                     }
                     else
                     {
-                        MireTo.DebugMessage("Unmatched (ignoring case) '" + column_word.Text + "'", MessageSeverity.Trace);
+                        MireTo.DebugMessage("Unmatched (ignoring case) '" + column_word.Text + "'", MessageSeverity.InfoDetail);
                     }
                 }
 
@@ -342,9 +342,9 @@ namespace PriraTor.LineItems
             // weight comes from its confidence, not its length. sum_letters must be above zero,
             // because decimal division by zero throws.
             var final_confidence = word_map_copy.Sum(w => w.Confidence) / sum_letters;
-            MireTo.DebugMessage($"Final Confidence for '{input_document.Name.NonNull()}' is {final_confidence:0.0}%", MessageSeverity.Debug);
-            MireTo.DebugMessage("Unmatched expected '" + string.Join("','", unmatched_expected_words) + "'", MessageSeverity.Debug);
-            MireTo.DebugMessage("Unmatched found '" + string.Join("','", unmatched_found_words) + "'", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Final Confidence for '{input_document.Name.NonNull()}' is {final_confidence:0.0}%", MessageSeverity.InfoDetail);
+            MireTo.DebugMessage("Unmatched expected '" + string.Join("','", unmatched_expected_words) + "'", MessageSeverity.InfoDetail);
+            MireTo.DebugMessage("Unmatched found '" + string.Join("','", unmatched_found_words) + "'", MessageSeverity.InfoDetail);
             return final_confidence;
         }
 

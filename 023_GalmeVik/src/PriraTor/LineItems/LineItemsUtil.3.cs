@@ -99,7 +99,7 @@ namespace PriraTor.LineItems
                     if (scaled_columns.Any(x => x < 0 || x >= grid_recognition_results.ImageDimensions.Width))
                     {
                         // Width drasticaly changed: possibly text has scaled down
-                        MireTo.DebugMessage($"Scaled grid has stretched off the image - resetting columns to saved values with no scaling", MessageSeverity.LogDebug);
+                        MireTo.DebugMessage($"Scaled grid has stretched off the image - resetting columns to saved values with no scaling", MessageSeverity.InfoDetail);
                         // The fallback treats saved locations as percentages of the image width.
                         // For example, 50 on an image 1001 pixels wide gives 500.
                         scaled_columns = match.Document.ColumnLocations.Select(x => Convert.ToInt32(Math.Round(x / 100m * (grid_recognition_results.ImageDimensions.Width - 1)))).ToList();
@@ -112,12 +112,12 @@ namespace PriraTor.LineItems
                         // Clip out of bounds column lines:
                         if (scaled_columns[0] < 0)
                         {
-                            MireTo.DebugMessage($"Fixing invalid first column line #{1} - was at {scaled_columns[0]} now at {grid_recognition_results.GridDimensions.Left}", MessageSeverity.LogWarning);
+                            MireTo.DebugMessage($"Fixing invalid first column line #{1} - was at {scaled_columns[0]} now at {grid_recognition_results.GridDimensions.Left}", MessageSeverity.WarnNormal);
                             scaled_columns[0] = grid_recognition_results.GridDimensions.Left;
                         }
                         if (scaled_columns[scaled_columns.Count - 1] >= grid_recognition_results.ImageDimensions.Width)
                         {
-                            MireTo.DebugMessage($"Fixing invalid last column line #{scaled_columns.Count} - was at {scaled_columns[scaled_columns.Count - 1]} now at {grid_recognition_results.GridDimensions.Right}", MessageSeverity.LogWarning);
+                            MireTo.DebugMessage($"Fixing invalid last column line #{scaled_columns.Count} - was at {scaled_columns[scaled_columns.Count - 1]} now at {grid_recognition_results.GridDimensions.Right}", MessageSeverity.WarnNormal);
                             scaled_columns[scaled_columns.Count - 1] = grid_recognition_results.GridDimensions.Right;
                         }
                         
@@ -137,7 +137,7 @@ namespace PriraTor.LineItems
                                 {
                                     // At least 1, in case the division is 0 (unlikely if grid dimension is as expected)
                                     var increment = Math.Max(1, (scaled_columns[i] - scaled_columns[left]) / (i - left)); 
-                                    MireTo.DebugMessage($"Providing average location from invalid column line #{gap + 1} - was at {scaled_columns[gap]} now at {scaled_columns[gap - 1] + increment}", MessageSeverity.LogWarning);
+                                    MireTo.DebugMessage($"Providing average location from invalid column line #{gap + 1} - was at {scaled_columns[gap]} now at {scaled_columns[gap - 1] + increment}", MessageSeverity.WarnNormal);
                                     // Each filled gap builds on the one before it, so gaps are
                                     // filled left to right and stay evenly spaced. Lines after the
                                     // last accepted one keep their values.
@@ -178,11 +178,11 @@ namespace PriraTor.LineItems
                 // to one column. Rejected matches do not advance the expectations.
                 if (m.MatchColumn < expected_column_index || ((m.Position.ColumnIndex.Value == expected_column) && (m.MatchColumn != expected_column_index)))
                 {
-                    MireTo.DebugMessage(String.Format("Bad column match '{0}' = {1}", m.Word.Text, m.MatchColumn), MessageSeverity.LogInfo);
+                    MireTo.DebugMessage(String.Format("Bad column match '{0}' = {1}", m.Word.Text, m.MatchColumn), MessageSeverity.InfoNormal);
                     m.Unmatch();
                     continue;
                 }
-                MireTo.DebugMessage(String.Format("Match '{0}' = {1}", m.Text, m.MatchColumn), MessageSeverity.LogInfo);
+                MireTo.DebugMessage(String.Format("Match '{0}' = {1}", m.Text, m.MatchColumn), MessageSeverity.InfoNormal);
                 // These are updated only from accepted matches, so later matches are compared
                 // against the last accepted one.
                 expected_column_index = m.MatchColumn;
@@ -198,7 +198,7 @@ namespace PriraTor.LineItems
             {
                 if (expected_column_index == m.MatchColumn && expected_word_index > m.MatchWordIndex)
                 {
-                    MireTo.DebugMessage(String.Format("Bad word match '{0}' = {1}", m.Word.Text, m.MatchColumn), MessageSeverity.LogInfo);
+                    MireTo.DebugMessage(String.Format("Bad word match '{0}' = {1}", m.Word.Text, m.MatchColumn), MessageSeverity.InfoNormal);
                     m.Unmatch();
                     continue;
                 }
@@ -317,7 +317,7 @@ namespace PriraTor.LineItems
 
             if (word_builder.ToString() != word.Text)
             {
-                MireTo.DebugMessage("Word changed from '" + word.Text + "' to '" + word_builder.ToString() + "'", MessageSeverity.LogInfo);
+                MireTo.DebugMessage("Word changed from '" + word.Text + "' to '" + word_builder.ToString() + "'", MessageSeverity.InfoNormal);
             }
             var final_text = word_builder.ToString();
 
@@ -550,7 +550,7 @@ namespace PriraTor.LineItems
                                 )
                                 {
                                     is_orphan = true;
-                                    MireTo.DebugMessage($"Continuing to merge suspect orphan data row {row_index + 1} with the previous row as it is not ignored by the settings for input document {matched_document.Name}", MessageSeverity.LogInfo);
+                                    MireTo.DebugMessage($"Continuing to merge suspect orphan data row {row_index + 1} with the previous row as it is not ignored by the settings for input document {matched_document.Name}", MessageSeverity.InfoNormal);
                                 }
 
                                 if (is_orphan)
@@ -561,7 +561,7 @@ namespace PriraTor.LineItems
                                 }
                                 else if (is_ineligible_due_to_larger_font)
                                 {
-                                    MireTo.DebugMessage($"Not merging data row {row_index + 1} with the previous row as it font size {row_font_sizes[row_index]}pts is larger than {row_font_sizes[row_index] - 1}pts", MessageSeverity.LogInfo);
+                                    MireTo.DebugMessage($"Not merging data row {row_index + 1} with the previous row as it font size {row_font_sizes[row_index]}pts is larger than {row_font_sizes[row_index] - 1}pts", MessageSeverity.InfoNormal);
                                 }
                             }
                             else

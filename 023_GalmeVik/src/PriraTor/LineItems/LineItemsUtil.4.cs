@@ -247,7 +247,7 @@ namespace PriraTor.LineItems
                 {
                     MireTo.DebugMessage(
                         $"Forcing column locations due to {Math.Max(0, grid_recognition_results.ColumnLocations.Length - 1)} being found when {specific_input_document.Columns.Count} are required for input document '{specific_input_document.Name}'",
-                        MessageSeverity.Warn
+                        MessageSeverity.WarnNormal
                     );
 
                     grid_recognition_results.ColumnLocations = GetDocumentColumnLocationsOrDefault(
@@ -337,7 +337,7 @@ namespace PriraTor.LineItems
             {
                 MireTo.DebugMessage(
                     $"Using default locations as there are {Math.Max(0, column_locations.Count - 1)} column location details when {input_document.Columns.Count} are required for input document '{input_document.Name}'",
-                    MessageSeverity.Warn
+                    MessageSeverity.WarnNormal
                 );
 
                 int default_column_width = Convert.ToInt32(Math.Round(Convert.ToDecimal(grid_width) / Convert.ToDecimal(input_document.Columns.Count), MidpointRounding.AwayFromZero));
@@ -375,7 +375,7 @@ namespace PriraTor.LineItems
                 // position cannot be estimated.
                 if(page_stats.Count == 0 && previous_grid_page == null)
                 {
-                    MireTo.DebugMessage("Unable to locate headerless grid as there are no statistics available", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Unable to locate headerless grid as there are no statistics available", MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -492,7 +492,7 @@ namespace PriraTor.LineItems
 
                     MireTo.DebugMessage(
                         $"Header - Top {header_dimensions.Top - 1} Bottom {header_dimensions.Bottom + 1}",
-                        MessageSeverity.Info
+                        MessageSeverity.InfoNormal
                     );
 
                     // The header band is widened by a pixel each side and grows as overlapping
@@ -552,10 +552,10 @@ namespace PriraTor.LineItems
                             );
                         }
                     }
-                    MireTo.DebugMessage($"Header Results: {possible_grid.HeaderWords.Length}", MessageSeverity.Info);
+                    MireTo.DebugMessage($"Header Results: {possible_grid.HeaderWords.Length}", MessageSeverity.InfoNormal);
 
                     possible_grid.GridWords = found_grid_words.ToArray();
-                    MireTo.DebugMessage($"Grid Results: {found_grid_words.Count}", MessageSeverity.Info);
+                    MireTo.DebugMessage($"Grid Results: {found_grid_words.Count}", MessageSeverity.InfoNormal);
                 }
 
                 return results.Where(g => g.GridWords.Length > 0).ToList();

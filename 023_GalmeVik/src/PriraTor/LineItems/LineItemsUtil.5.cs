@@ -19,6 +19,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.XPath;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.LineItems
 {
@@ -73,7 +74,7 @@ namespace PriraTor.LineItems
 			if ( grid_zone_specified )
 			{
 				// User has defined box
-				MireTo.DebugMessage( $"Selecting the topmost group from {header_result_grid.Count} possible headers for a user defined grid", MessageSeverity.Debug );
+				MireTo.DebugMessage( $"Selecting the topmost group from {header_result_grid.Count} possible headers for a user defined grid", MessageSeverity.InfoDetail );
 				return header_result_grid.Take(1).ToList();
 			}
 			else
@@ -278,7 +279,7 @@ namespace PriraTor.LineItems
 		{
 			if( grid.RowCount == 0 || grid.ColumnCount == 0 )
 			{
-				MireTo.DebugMessage( "[(empty grid)]", MessageSeverity.Critical );
+				MireTo.DebugMessage( "[(empty grid)]", MessageSeverity.ErrorSevere );
 			}
 			else
 			{
@@ -289,7 +290,7 @@ namespace PriraTor.LineItems
 					{
 						row += grid[ new OcrCellPosition( new OcrColumnIndex(j), new OcrRowIndex(i)) ].Text + " | ";
 					}
-					MireTo.DebugMessage( row.Trim(), MessageSeverity.Critical );
+					MireTo.DebugMessage( row.Trim(), MessageSeverity.ErrorSevere );
 				}
 			}
 		}
@@ -471,7 +472,7 @@ namespace PriraTor.LineItems
 
 				if( conn == null )
 				{
-					MireTo.DebugMessage( "Skipping ODBC query - no connection available", MessageSeverity.Warning );
+					MireTo.DebugMessage( "Skipping ODBC query - no connection available", MessageSeverity.WarnNormal );
 					return false;
 				}
 
@@ -542,7 +543,7 @@ namespace PriraTor.LineItems
 
 				if( conn == null )
 				{
-					MireTo.DebugMessage( "Skipping ODBC query - no connection available", MessageSeverity.Warning );
+					MireTo.DebugMessage( "Skipping ODBC query - no connection available", MessageSeverity.WarnNormal );
 					return false;
 				}
 
@@ -651,7 +652,7 @@ namespace PriraTor.LineItems
 						}
 						else
 						{
-							MireTo.DebugMessage($"Unable to skip {grid_result.GridTables.StartPagesToSkip} pages from the start of the document with only {following_page_count} pages", MessageSeverity.Warning );
+							MireTo.DebugMessage($"Unable to skip {grid_result.GridTables.StartPagesToSkip} pages from the start of the document with only {following_page_count} pages", MessageSeverity.WarnNormal );
 						}
 					}
 					if (grid_result.GridTables.EndPagesToSkip > 0)
@@ -663,7 +664,7 @@ namespace PriraTor.LineItems
 						}
 						else
 						{
-							MireTo.DebugMessage($"Unable to skip {grid_result.GridTables.EndPagesToSkip} pages from the end of the document with only {following_page_count} pages", MessageSeverity.Warning );
+							MireTo.DebugMessage($"Unable to skip {grid_result.GridTables.EndPagesToSkip} pages from the end of the document with only {following_page_count} pages", MessageSeverity.WarnNormal );
 						}
 					}
 
@@ -784,7 +785,7 @@ namespace PriraTor.LineItems
 				invalid_text = $"No grid found on page {grid_document.CurrentPage}";
 			}
 
-			MireTo.DebugMessage(invalid_text, MessageSeverity.Warning);
+			MireTo.DebugMessage(invalid_text, MessageSeverity.WarnNormal);
 			return new AutoValidationResult
 				   {
 					   ResultType = GetAutoRouteExceptionResult( kfi, field, is_headless ),
@@ -813,7 +814,7 @@ namespace PriraTor.LineItems
 					   };
 
 			string invalid_text = $"The {grid_document.PageCount} grid page{(grid_document.PageCount > 1 ? "s" : "")} failed column validation";
-			MireTo.DebugMessage(invalid_text, MessageSeverity.Warning);
+			MireTo.DebugMessage(invalid_text, MessageSeverity.WarnNormal);
 			return new AutoValidationResult
 				   {
 					   ResultType = GetAutoRouteExceptionResult( kfi, field, is_headless ),

@@ -23,6 +23,7 @@ using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Xml;
 using Drarivan.ImagXpressSdk;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.LineItems
 {
@@ -139,14 +140,14 @@ namespace PriraTor.LineItems
                             // at +13, +26 and +39.
                             if (space_available >= (required_columns * 5))
                             {
-                                MireTo.DebugMessage($"Splitting column {location_index + 1} to create {required_columns} extra columns to fit the selected input document", MessageSeverity.Information);
+                                MireTo.DebugMessage($"Splitting column {location_index + 1} to create {required_columns} extra columns to fit the selected input document", MessageSeverity.InfoNormal);
                                 column_locations.InsertRange(location_index + 1, Enumerable.Range(1, required_columns).Select(step => column_locations[location_index] + step * (space_available / required_columns)));
                             }
                         }
                         else if (location_index > zone_index)
                         {
                             var excess_columns = location_index - zone_index;
-                            MireTo.DebugMessage($"Merging {excess_columns} columns in to column {zone_index + 1} to fit the selected input document", MessageSeverity.Information);
+                            MireTo.DebugMessage($"Merging {excess_columns} columns in to column {zone_index + 1} to fit the selected input document", MessageSeverity.InfoNormal);
 
                             column_locations.RemoveRange(location_index - (excess_columns - 1), excess_columns);
                         }
@@ -163,14 +164,14 @@ namespace PriraTor.LineItems
                     // This uses the same 5 pixel per column minimum as the per-zone split.
                     if (space_available >= (required_columns * 5))
                     {
-                        MireTo.DebugMessage($"Splitting the last column to create {required_columns} extra columns to fit the selected input document", MessageSeverity.Information);
+                        MireTo.DebugMessage($"Splitting the last column to create {required_columns} extra columns to fit the selected input document", MessageSeverity.InfoNormal);
                         column_locations.InsertRange(column_locations.Count - 2, Enumerable.Range(1, required_columns).Select(step => column_locations[column_locations.Count - 2] + step * (space_available / required_columns)));
                     }
                 }
                 else if (grid_recognition_results.FuzzyHeaderZones.Count < column_locations.Count - 1)
                 {
                     int excess_columns = column_locations.Count - 1 - grid_recognition_results.FuzzyHeaderZones.Count;
-                    MireTo.DebugMessage($"Merging {excess_columns} extra columns in to the last column to fit the selected input document", MessageSeverity.Information);
+                    MireTo.DebugMessage($"Merging {excess_columns} extra columns in to the last column to fit the selected input document", MessageSeverity.InfoNormal);
 
                     column_locations.RemoveRange(column_locations.Count - 2 - (excess_columns - 1), excess_columns);
                 }
@@ -179,7 +180,7 @@ namespace PriraTor.LineItems
                 // input document is cleared instead of returning columns that are misaligned.
                 if (grid_recognition_results.FuzzyHeaderZones.Count != column_locations.Count - 1)
                 {
-                    MireTo.DebugMessage($"Unable to modify the columns to fit the selected input document (Columns found {column_locations.Count - 1}, Columns required {grid_recognition_results.FuzzyHeaderZones.Count}) - clearing the match", MessageSeverity.Information);
+                    MireTo.DebugMessage($"Unable to modify the columns to fit the selected input document (Columns found {column_locations.Count - 1}, Columns required {grid_recognition_results.FuzzyHeaderZones.Count}) - clearing the match", MessageSeverity.InfoNormal);
                     grid_recognition_results.MatchedInputDocument = GridInputDocumentResult.EmptyResult();
                 }
             }
@@ -229,29 +230,29 @@ namespace PriraTor.LineItems
 
                 if (string.IsNullOrWhiteSpace(xml_file_path))
                 {
-                    MireTo.DebugMessage($"Failed to load line items data as no XML document has been imported or configured for input document '{input_document.Name}'", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Failed to load line items data as no XML document has been imported or configured for input document '{input_document.Name}'", MessageSeverity.WarnNormal);
                     return false;
                 }
 
                 if (xml_file_path != batch.IndexWorkflowPath && xml_file_path.Contains("<<"))
                 {
-                    MireTo.DebugMessage($"Replacing placeholder in override document path of '{xml_file_path}'", MessageSeverity.Debug2);
+                    MireTo.DebugMessage($"Replacing placeholder in override document path of '{xml_file_path}'", MessageSeverity.InfoDetail);
                     xml_file_path = KfiUtil.ReplacePlaceholders(xml_file_path, replace_settings);
                 }
 
                 if (!File.Exists(xml_file_path))
                 {
-                    MireTo.DebugMessage($"Failed to load line items data as XML document '{xml_file_path}' is missing for input document '{input_document.Name}'", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Failed to load line items data as XML document '{xml_file_path}' is missing for input document '{input_document.Name}'", MessageSeverity.WarnNormal);
                     return false;
                 }
 
                 if (string.IsNullOrWhiteSpace(input_document.XmlXPath))
                 {
-                    MireTo.DebugMessage($"Failed to load line items data from '{xml_file_path}' no XML XPath has been configured for input document '{input_document.Name}'", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Failed to load line items data from '{xml_file_path}' no XML XPath has been configured for input document '{input_document.Name}'", MessageSeverity.WarnNormal);
                     return false;
                 }
 
-                MireTo.DebugMessage($"Loading line items data from '{xml_file_path}' using XPath of '{input_document.XmlXPath}' for input document '{input_document.Name}'", MessageSeverity.Debug1);
+                MireTo.DebugMessage($"Loading line items data from '{xml_file_path}' using XPath of '{input_document.XmlXPath}' for input document '{input_document.Name}'", MessageSeverity.InfoDetail);
 
                 var new_query_results = new GridDocument.GridQueryResults();
 
@@ -307,7 +308,7 @@ namespace PriraTor.LineItems
 
                 if (string.IsNullOrEmpty(connector_id) || string.Equals(connector_id, "(none)", StringComparison.OrdinalIgnoreCase))
                 {
-                    MireTo.DebugMessage("GetGridDetailsUsingConnector() - connector is not configured", MessageSeverity.Information);
+                    MireTo.DebugMessage("GetGridDetailsUsingConnector() - connector is not configured", MessageSeverity.InfoNormal);
                     return false;
                 }
 
@@ -335,7 +336,7 @@ namespace PriraTor.LineItems
             }
             catch (OperationCanceledException)
             {
-                MireTo.DebugMessage("GetGridDetailsUsingConnector() - operation was cancelled", MessageSeverity.Information);
+                MireTo.DebugMessage("GetGridDetailsUsingConnector() - operation was cancelled", MessageSeverity.InfoNormal);
             }
             catch (Exception ex)
             {
@@ -376,7 +377,7 @@ namespace PriraTor.LineItems
                 }
             }
 
-            grid_query_results.ValidationErrors.ForEach(m => MireTo.DebugMessage(m, MessageSeverity.Warning));
+            grid_query_results.ValidationErrors.ForEach(m => MireTo.DebugMessage(m, MessageSeverity.WarnNormal));
             return grid_query_results.IsValid;
         }
 
@@ -541,7 +542,7 @@ namespace PriraTor.LineItems
 
                 if (removals != 0)
                 {
-                    MireTo.DebugMessage($"Removed {removals} empty words", MessageSeverity.Debug1);
+                    MireTo.DebugMessage($"Removed {removals} empty words", MessageSeverity.InfoDetail);
                 }
 
                 return ocr_words;
@@ -566,13 +567,13 @@ namespace PriraTor.LineItems
         {
             using (var ip = new ImageProcessor_Class(imagxpress))
             {
-                MireTo.DebugMessage("Loading grid zone image", MessageSeverity.Debug);
+                MireTo.DebugMessage("Loading grid zone image", MessageSeverity.InfoDetail);
                 FieldRecognition_Class.LoadZoneImageFromFile(ip, kfi_field, source_file_path, page_number, zone_rect, true, out zone_image);
 
                 // The page entry is created when it does not exist, because the enhancements
                 // record per-page details in it.
                 var doc_kfi_page = document_kfi.Pages.GetOrCreate(page_number);
-                MireTo.DebugMessage("Applying grid enhancements", MessageSeverity.Debug);
+                MireTo.DebugMessage("Applying grid enhancements", MessageSeverity.InfoDetail);
                 FieldImageUtil.ApplyEnhancements(ip, kfi, kfi_field, zone_rect, document_kfi, doc_kfi_page, ref zone_image, out SizeF _);
             }
         }
@@ -592,7 +593,7 @@ namespace PriraTor.LineItems
                 ocr.DecompSingleColumnModeEnabled = true;
                 ocr.LocateZones = false;
 
-                MireTo.DebugMessage($"Getting Grid Details using OCR", MessageSeverity.Debug2);
+                MireTo.DebugMessage($"Getting Grid Details using OCR", MessageSeverity.InfoDetail);
 
                 RecognitionWord[] ocr_words = new RecognitionWord[0];
 

@@ -138,7 +138,7 @@ namespace GalmeVik.Integrations.Connectors
             // Null becomes "", so the id comparison never receives null.
             var validated_action_id = action_id ?? "";
 
-            MireTo.DebugMessage($"Getting {typeof(T).Name} action provider '{action_id}'", PriraTor.Models.MessageSeverity.Debug);
+            MireTo.DebugMessage($"Getting {typeof(T).Name} action provider '{action_id}'", PriraTor.Models.MessageSeverity.InfoDetail);
 
             IActionDescriptor action_descriptor = GetActionDescriptorOfType<T>(validated_action_id);
 
@@ -150,14 +150,14 @@ namespace GalmeVik.Integrations.Connectors
 
                     if (action_descriptor != null)
                     {
-                        MireTo.DebugMessage($"Falling back to first {typeof(T).Name} action provider '{action_descriptor.Id}'", PriraTor.Models.MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Falling back to first {typeof(T).Name} action provider '{action_descriptor.Id}'", PriraTor.Models.MessageSeverity.InfoDetail);
                         action_id = action_descriptor.Id;
                     }
                 }
 
                 if (action_descriptor == null)
                 {
-                    MireTo.DebugMessage($"Could not find {typeof(T).Name} action provider '{action_id}'", PriraTor.Models.MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Could not find {typeof(T).Name} action provider '{action_id}'", PriraTor.Models.MessageSeverity.WarnNormal);
                 }
             }
 

@@ -33,7 +33,7 @@ namespace GalmeVik.Integrations.Connectors
       }
 
       var type = instance.GetType();
-      MireTo.DebugMessage($"Loading details from type: {type.FullName}", MessageSeverity.Debug);
+      MireTo.DebugMessage($"Loading details from type: {type.FullName}", MessageSeverity.InfoDetail);
 
       Instance = instance;
       Id = Instance.Id;
@@ -76,7 +76,7 @@ namespace GalmeVik.Integrations.Connectors
         throw new ArgumentNullException(nameof(license));
       }
 
-      MireTo.DebugMessage($"Loading details from type: {type.FullName}", MessageSeverity.Debug);
+      MireTo.DebugMessage($"Loading details from type: {type.FullName}", MessageSeverity.InfoDetail);
 
       // The "as" cast gives null for a type that does not implement IConnector, and the next line
       // then throws NullReferenceException.

@@ -1,5 +1,6 @@
 using GalmeVik.Common;
 using System;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Integrations.Connectors
 {

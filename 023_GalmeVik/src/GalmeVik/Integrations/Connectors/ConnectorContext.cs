@@ -6,6 +6,7 @@ using GalmeVik.KFI;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Integrations.Connectors
 {
@@ -142,16 +143,16 @@ namespace GalmeVik.Integrations.Connectors
         {
             switch (log_level)
             {
-                case LogLevel.None: return PriraTor.Models.MessageSeverity.None;
-                case LogLevel.Debug: return PriraTor.Models.MessageSeverity.Debug;
-                case LogLevel.Error: return PriraTor.Models.MessageSeverity.Error;
-                case LogLevel.Fatal: return PriraTor.Models.MessageSeverity.Fatal;
-                case LogLevel.Info: return PriraTor.Models.MessageSeverity.Information;
-                case LogLevel.Warning: return PriraTor.Models.MessageSeverity.Warning;
+                case LogLevel.None: return PriraTor.Models.MessageSeverity.InfoDetail;
+                case LogLevel.Debug: return PriraTor.Models.MessageSeverity.InfoDetail;
+                case LogLevel.Error: return PriraTor.Models.MessageSeverity.ErrorSevere;
+                case LogLevel.Fatal: return PriraTor.Models.MessageSeverity.ErrorSevere;
+                case LogLevel.Info: return PriraTor.Models.MessageSeverity.InfoNormal;
+                case LogLevel.Warning: return PriraTor.Models.MessageSeverity.WarnNormal;
             }
 
             // Any log level not listed is logged as Information.
-            return PriraTor.Models.MessageSeverity.Information;
+            return PriraTor.Models.MessageSeverity.InfoNormal;
         }
 
         /// <summary>
@@ -280,7 +281,7 @@ namespace GalmeVik.Integrations.Connectors
                 return ActionResult.Success;
             }
 
-            MireTo.DebugMessage($"System parameter '{value_name}' does not exist", PriraTor.Models.MessageSeverity.Warning);
+            MireTo.DebugMessage($"System parameter '{value_name}' does not exist", PriraTor.Models.MessageSeverity.WarnNormal);
             return ActionResult.Failure;
         }
 

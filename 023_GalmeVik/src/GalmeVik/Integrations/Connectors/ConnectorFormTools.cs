@@ -7,6 +7,7 @@ using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Tools;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Integrations.Connectors
 {
@@ -46,7 +47,7 @@ namespace GalmeVik.Integrations.Connectors
       {
         MireTo.DebugMessage(
           "ChooseFromList form cannot be shown, user prompts are not allowed in this context",
-          MessageSeverity.Warning);
+          MessageSeverity.WarnNormal);
         return ActionResult.Cancel;
       }
 
@@ -87,7 +88,7 @@ namespace GalmeVik.Integrations.Connectors
       {
         MireTo.DebugMessage(
           "ChooseFromList form cannot be shown, user prompts are not allowed in this context",
-          MessageSeverity.Warning);
+          MessageSeverity.WarnNormal);
         return ActionResult.Cancel;
       }
 
@@ -128,7 +129,7 @@ namespace GalmeVik.Integrations.Connectors
       {
         MireTo.DebugMessage(
           "ChooseFromList form cannot be shown, user prompts are not allowed in this context",
-          MessageSeverity.Warning);
+          MessageSeverity.WarnNormal);
         return ActionResult.Cancel;
       }
 
@@ -182,7 +183,7 @@ namespace GalmeVik.Integrations.Connectors
       {
         MireTo.DebugMessage(
           "CustomMessageBox dialog cannot be shown, user prompts are not allowed in this context",
-          MessageSeverity.Warning);
+          MessageSeverity.WarnNormal);
         return -1;
       }
 
@@ -216,7 +217,7 @@ namespace GalmeVik.Integrations.Connectors
       {
         MireTo.DebugMessage(
           "InputBox dialog cannot be shown, user prompts are not allowed in this context",
-          MessageSeverity.Warning);
+          MessageSeverity.WarnNormal);
         return ActionResult.Cancel;
       }
 

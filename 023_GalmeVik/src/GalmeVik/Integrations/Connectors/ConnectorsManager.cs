@@ -26,6 +26,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Integrations.Connectors
 {
+    using DocumentReferenceTypes = PriraTor.Connectors.Sdk.Core.DocumentReferenceTypes;
     internal class ConnectorsManager : IDisposable
     {
         /// <summary>
@@ -264,7 +265,7 @@ namespace GalmeVik.Integrations.Connectors
                     // on the list is skipped with a warning, even if the dll is missing.
                     if (!CanLoadAssembly(context, assem_path))
                     {
-                        MireTo.DebugMessage($"Skipping connector assembly '{assem_path}'. PrototypeConnectors command line argument is required to load this connector", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Skipping connector assembly '{assem_path}'. PrototypeConnectors command line argument is required to load this connector", MessageSeverity.WarnNormal);
                         continue;
                     }
                     if (File.Exists(assem_path))
@@ -297,7 +298,7 @@ namespace GalmeVik.Integrations.Connectors
 
                             // Find all classes in the assembly that implement IConnector
                             var interface_type = typeof(PriraTor.Connectors.Sdk.Client.IConnector);
-                            MireTo.DebugMessage("Finding types that implement " + interface_type.FullName, MessageSeverity.Warning);
+                            MireTo.DebugMessage("Finding types that implement " + interface_type.FullName, MessageSeverity.WarnNormal);
                             // Types are matched on the interface's full name rather than by type
                             // identity. A plug-in compiled against its own copy of the SDK
                             // assembly may load a separate IConnector type, and an identity check
@@ -317,7 +318,7 @@ namespace GalmeVik.Integrations.Connectors
                                         MireTo.DebugMessage("Id: " + connector.Id);
                                         MireTo.DebugMessage("Display Name: " + connector.DisplayName);
                                         MireTo.DebugMessage($"Version: {connector.Version}");
-                                        MireTo.DebugMessage($"Created By OI: {connector.CreatedByOI}", MessageSeverity.Warning);
+                                        MireTo.DebugMessage($"Created By OI: {connector.CreatedByOI}", MessageSeverity.WarnNormal);
                                     }
                                 }
                             }
@@ -335,7 +336,7 @@ namespace GalmeVik.Integrations.Connectors
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Ignoring missing library file '{assem_path}'", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Ignoring missing library file '{assem_path}'", MessageSeverity.WarnNormal);
                     }
                 }
 
@@ -379,7 +380,7 @@ namespace GalmeVik.Integrations.Connectors
                         {
                             if (!configuration.Enabled)
                             {
-                                MireTo.DebugMessage($"Connector '{connector.Id}' is disabled and will be ignored", MessageSeverity.Warning);
+                                MireTo.DebugMessage($"Connector '{connector.Id}' is disabled and will be ignored", MessageSeverity.WarnNormal);
                                 return false;
                             }
 
@@ -387,7 +388,7 @@ namespace GalmeVik.Integrations.Connectors
                             // connector's own name.
                             if (!string.IsNullOrEmpty(configuration.DisplayName))
                             {
-                                MireTo.DebugMessage($"Overriding DisplayName with configuration value '{configuration.DisplayName}'", MessageSeverity.Warning);
+                                MireTo.DebugMessage($"Overriding DisplayName with configuration value '{configuration.DisplayName}'", MessageSeverity.WarnNormal);
                                 connector.DisplayName = configuration.DisplayName;
                             }
 
@@ -400,19 +401,19 @@ namespace GalmeVik.Integrations.Connectors
                 // connector is therefore judged by its final display name.
                 if (ArrayUtil.Contains(IntegrationType.RESERVED_DESTINATION_NAMES, connector.DisplayName, StringComparison.InvariantCultureIgnoreCase))
                 {
-                    MireTo.DebugMessage($"Connector '{connector.Id}' uses the reserved name '{connector.DisplayName}'", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Connector '{connector.Id}' uses the reserved name '{connector.DisplayName}'", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
                 if (!connector.SupportsAny)
                 {
-                    MireTo.DebugMessage($"Connector '{connector.Id}' does not provide any usable interface and will be ignored", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Connector '{connector.Id}' does not provide any usable interface and will be ignored", MessageSeverity.ErrorSevere);
                     return false;
                 }
 
                 if (!connector.IsLicensed)
                 {
-                    MireTo.DebugMessage($"Connector '{connector.Id}' is not licensed and will be ignored", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Connector '{connector.Id}' is not licensed and will be ignored", MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -661,7 +662,7 @@ namespace GalmeVik.Integrations.Connectors
                             document_references.IntegrationName = connector.DisplayName;
                             AppendIntegrationDocumentReferences(document_references_out, document_references);
 
-                            document_references.WriteToDebugLog(MessageSeverity.Debug);
+                            document_references.WriteToDebugLog(MessageSeverity.InfoDetail);
                             break;
 
                         case ConnectorActionResult.Error:
@@ -677,14 +678,14 @@ namespace GalmeVik.Integrations.Connectors
                     var settings_changed = false;
                     if (ConnectorsUtil.SettingsHaveChanged(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings))
                     {
-                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings);
                         settings_changed = true;
                     }
 
                     if (ConnectorsUtil.SettingsHaveChanged(action_settings, connector.Id, ConnectorSettingCategories.ImportDocument, action_settings_persist))
                     {
-                        MireTo.DebugMessage("ImportDocument settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("ImportDocument settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(action_settings, connector.Id, ConnectorSettingCategories.ImportDocument, action_settings_persist);
                         settings_changed = true;
                     }
@@ -782,7 +783,7 @@ namespace GalmeVik.Integrations.Connectors
                     // equivalent become None.
                     application_context.PreviousDocumentReferences = ConvertToDocumentReferences(previous_document_references);
 
-                    MireTo.DebugMessage($"Outputting document to connector '{connector.Id}', previous document references count = '{previous_document_references?.Count ?? 0}'", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Outputting document to connector '{connector.Id}', previous document references count = '{previous_document_references?.Count ?? 0}'", MessageSeverity.WarnNormal);
 
                     // Call the connector's output document action
                     result = ConnectorsUtil.ConvertActionResult(action.OutputDocument(application_context, connection_settings, action_settings, document_path, document_references_out, document_info_out));
@@ -792,7 +793,7 @@ namespace GalmeVik.Integrations.Connectors
                             document_references.IntegrationName = connector.DisplayName;
                             AppendIntegrationDocumentReferences(document_references_out, document_references);
 
-                            document_references.WriteToDebugLog(MessageSeverity.Debug);
+                            document_references.WriteToDebugLog(MessageSeverity.InfoDetail);
                             break;
 
                         case ConnectorActionResult.Error:
@@ -804,14 +805,14 @@ namespace GalmeVik.Integrations.Connectors
                     var settings_changed = false;
                     if (ConnectorsUtil.SettingsHaveChanged(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings))
                     {
-                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings);
                         settings_changed = true;
                     }
 
                     if (ConnectorsUtil.SettingsHaveChanged(action_settings, connector.Id, ConnectorSettingCategories.OutputDocument, action_settings_persist))
                     {
-                        MireTo.DebugMessage("OutputDocument settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("OutputDocument settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(action_settings, connector.Id, ConnectorSettingCategories.OutputDocument, action_settings_persist);
                         settings_changed = true;
                     }
@@ -908,14 +909,14 @@ namespace GalmeVik.Integrations.Connectors
                     var settings_changed = false;
                     if (ConnectorsUtil.SettingsHaveChanged(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings))
                     {
-                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings);
                         settings_changed = true;
                     }
 
                     if (ConnectorsUtil.SettingsHaveChanged(action_settings, connector.Id, ConnectorSettingCategories.ImportDocuments, action_settings_persist))
                     {
-                        MireTo.DebugMessage("ImportDocuments settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("ImportDocuments settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(action_settings, connector.Id, ConnectorSettingCategories.ImportDocuments, action_settings_persist);
                         settings_changed = true;
                     }
@@ -1011,14 +1012,14 @@ namespace GalmeVik.Integrations.Connectors
                     var settings_changed = false;
                     if (ConnectorsUtil.SettingsHaveChanged(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings))
                     {
-                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings);
                         settings_changed = true;
                     }
 
                     if (ConnectorsUtil.SettingsHaveChanged(action_settings, connector.Id, ConnectorSettingCategories.ImportDocuments, action_settings_persist))
                     {
-                        MireTo.DebugMessage("ImportDocuments settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("ImportDocuments settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(action_settings, connector.Id, ConnectorSettingCategories.ImportDocuments, action_settings_persist);
                         settings_changed = true;
                     }
@@ -1110,14 +1111,14 @@ namespace GalmeVik.Integrations.Connectors
                     var settings_changed = false;
                     if (ConnectorsUtil.SettingsHaveChanged(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings))
                     {
-                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(connection_settings, connector.Id, ConnectorSettingCategories.Connection, settings);
                         settings_changed = true;
                     }
 
                     if (ConnectorsUtil.SettingsHaveChanged(action_settings, connector.Id, ConnectorSettingCategories.OutputDocument, action_settings_persist))
                     {
-                        MireTo.DebugMessage("OutputDocument settings have changed. Saving changes", MessageSeverity.Debug);
+                        MireTo.DebugMessage("OutputDocument settings have changed. Saving changes", MessageSeverity.InfoDetail);
                         ConnectorsUtil.SaveSettings(action_settings, connector.Id, ConnectorSettingCategories.OutputDocument, action_settings_persist);
                         settings_changed = true;
                     }
@@ -1145,7 +1146,7 @@ namespace GalmeVik.Integrations.Connectors
             var connector = ItemById(connector_id);
             if (connector == null)
             {
-                MireTo.DebugMessage($"ExecuteTableQueryAsync() - could not find connector '{connector_id}'", MessageSeverity.Error);
+                MireTo.DebugMessage($"ExecuteTableQueryAsync() - could not find connector '{connector_id}'", MessageSeverity.ErrorSevere);
                 return TableQueryResult.Error($"Could not find integration '{connector_id}'");
             }
 
@@ -1154,7 +1155,7 @@ namespace GalmeVik.Integrations.Connectors
             var action_descriptor = connector.Actions.GetActionDescriptorByIdAllowingDefault<ITableQuery>(ref action_id);
             if (action_descriptor == null)
             {
-                MireTo.DebugMessage($"ExecuteTableQueryAsync() - could not find table query action '{action_id}'", MessageSeverity.Error);
+                MireTo.DebugMessage($"ExecuteTableQueryAsync() - could not find table query action '{action_id}'", MessageSeverity.ErrorSevere);
                 return TableQueryResult.Error($"Could not find table query action '{action_id}'");
             }
 
@@ -1174,14 +1175,14 @@ namespace GalmeVik.Integrations.Connectors
                 var settings_changed = false;
                 if (ConnectorsUtil.SettingsHaveChanged(connection_settings, connector.Id, ConnectorSettingCategories.Connection, connection_settings_store))
                 {
-                    MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Connection settings have changed. Saving changes", MessageSeverity.InfoDetail);
                     ConnectorsUtil.SaveSettings(connection_settings, connector.Id, ConnectorSettingCategories.Connection, connection_settings_store);
                     settings_changed = true;
                 }
 
                 if (ConnectorsUtil.SettingsHaveChanged(query_settings, connector.Id, ConnectorSettingCategories.TableQuery, action_settings_store))
                 {
-                    MireTo.DebugMessage("Action settings have changed. Saving changes", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Action settings have changed. Saving changes", MessageSeverity.InfoDetail);
                     ConnectorsUtil.SaveSettings(query_settings, connector.Id, ConnectorSettingCategories.TableQuery, action_settings_store);
                     settings_changed = true;
                 }
@@ -1195,7 +1196,7 @@ namespace GalmeVik.Integrations.Connectors
 
         public Task<TableQueryResult> ExecuteTableQueryAsync(ConnectorContext context, IActionDescriptor action_descriptor, ITableQuery action_provider, ConnectorSettings connection_settings, ConnectorSettings action_settings, CancellationToken cancellation_token)
         {
-            MireTo.DebugMessage($"Executing table query: ActionId='{action_descriptor.Id}'", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Executing table query: ActionId='{action_descriptor.Id}'", MessageSeverity.InfoDetail);
 
             // The query runs on a thread-pool thread. If the token is already cancelled, the task
             // is cancelled without ever running the query.

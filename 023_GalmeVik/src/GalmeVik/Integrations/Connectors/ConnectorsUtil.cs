@@ -472,11 +472,11 @@ namespace GalmeVik.Integrations.Connectors {
 							}.AsReadOnly();
 							break;
 						default:
-							MireTo.DebugMessage(string.Format("Template '{0}' object type '{1}' is invalid", template.Name, template.ObjectType), MessageSeverity.Warning);
+							MireTo.DebugMessage(string.Format("Template '{0}' object type '{1}' is invalid", template.Name, template.ObjectType), MessageSeverity.WarnNormal);
 							break;
 					}
 				} else {
-					MireTo.DebugMessage("Could not find template '" + source_field.TemplateName + "' for field '" + source_field.FieldName + "'", MessageSeverity.Warning);
+					MireTo.DebugMessage("Could not find template '" + source_field.TemplateName + "' for field '" + source_field.FieldName + "'", MessageSeverity.WarnNormal);
 				}
 			}
 			field_object_type = source_field.ObjectType;
@@ -486,7 +486,7 @@ namespace GalmeVik.Integrations.Connectors {
 				// definition's kind rather than cast to the wrong definition type below.
 				var field_from_definition_type = ConvertFieldDefinitionTypeToFieldSettingsType(field_definition.ObjectType);
 				if (field_object_type != field_from_definition_type) {
-					MireTo.DebugMessage(string.Format("Forcing field '{0}' object type '{1}' to match definition type '{2}'", source_field.FieldName, field_object_type, field_from_definition_type), MessageSeverity.Warning);
+					MireTo.DebugMessage(string.Format("Forcing field '{0}' object type '{1}' to match definition type '{2}'", source_field.FieldName, field_object_type, field_from_definition_type), MessageSeverity.WarnNormal);
 					field_object_type = field_from_definition_type;
 				}
 			}
@@ -544,7 +544,7 @@ namespace GalmeVik.Integrations.Connectors {
 				// skips the null result, so the field is dropped with a warning instead of failing
 				// the whole conversion.
 				default:
-					MireTo.DebugMessage(string.Format("Unable to add field '{0}', object type '{1}' is not valid", source_field.FieldName, field_object_type), MessageSeverity.Warning);
+					MireTo.DebugMessage(string.Format("Unable to add field '{0}', object type '{1}' is not valid", source_field.FieldName, field_object_type), MessageSeverity.WarnNormal);
 					break;
 			}
 			return null;

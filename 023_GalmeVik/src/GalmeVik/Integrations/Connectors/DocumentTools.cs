@@ -126,7 +126,7 @@ namespace GalmeVik.Integrations.Connectors
         {
             try
             {
-                Common.MireTo.DebugMessage($"Applying markup to document '{file_path}'", PriraTor.Models.MessageSeverity.Finer);
+                Common.MireTo.DebugMessage($"Applying markup to document '{file_path}'", PriraTor.Models.MessageSeverity.InfoDetail);
 
                 if (!File.Exists(file_path))
                 {
@@ -149,11 +149,11 @@ namespace GalmeVik.Integrations.Connectors
                                                     _replaceSettings,
                                                     0))
                     {
-                        Common.MireTo.DebugMessage("Apply markup successful", PriraTor.Models.MessageSeverity.Finer);
+                        Common.MireTo.DebugMessage("Apply markup successful", PriraTor.Models.MessageSeverity.InfoDetail);
                         return true;
                     }
 
-                    Common.MireTo.DebugMessage("Apply markup failed", PriraTor.Models.MessageSeverity.Warning);
+                    Common.MireTo.DebugMessage("Apply markup failed", PriraTor.Models.MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -171,11 +171,11 @@ namespace GalmeVik.Integrations.Connectors
                                         ConvertMarkupAlignment(markup_options.Alignment), 
                                         _replaceSettings))
                     {
-                        Common.MireTo.DebugMessage("Apply markup successful", PriraTor.Models.MessageSeverity.Finer);
+                        Common.MireTo.DebugMessage("Apply markup successful", PriraTor.Models.MessageSeverity.InfoDetail);
                         return true;
                     }
 
-                    Common.MireTo.DebugMessage("Apply markup failed", PriraTor.Models.MessageSeverity.Warning);
+                    Common.MireTo.DebugMessage("Apply markup failed", PriraTor.Models.MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -204,7 +204,7 @@ namespace GalmeVik.Integrations.Connectors
         {
             try
             {
-                Common.MireTo.DebugMessage($"Merging document '{source_file}' to '{target_file}', action = {merge_action}", PriraTor.Models.MessageSeverity.Finer);
+                Common.MireTo.DebugMessage($"Merging document '{source_file}' to '{target_file}', action = {merge_action}", PriraTor.Models.MessageSeverity.InfoDetail);
 
                 if (!File.Exists(source_file))
                 {
@@ -234,11 +234,11 @@ namespace GalmeVik.Integrations.Connectors
 
                     if (ImageUtil.AppendToTifStrict(source_file, target_file, insert_at_front, false))
                     {
-                        Common.MireTo.DebugMessage("Merge documents successful", PriraTor.Models.MessageSeverity.Finer);
+                        Common.MireTo.DebugMessage("Merge documents successful", PriraTor.Models.MessageSeverity.InfoDetail);
                         return true;
                     }
 
-                    Common.MireTo.DebugMessage("Merge documents failed", PriraTor.Models.MessageSeverity.Warning);
+                    Common.MireTo.DebugMessage("Merge documents failed", PriraTor.Models.MessageSeverity.WarnNormal);
                     return false;
                 }
 
@@ -252,11 +252,11 @@ namespace GalmeVik.Integrations.Connectors
 
                     if (TrackerProPdf.AppendToPdf(source_file, target_file, insert_at_front, false))
                     {
-                        Common.MireTo.DebugMessage("Merge documents successful", PriraTor.Models.MessageSeverity.Finer);
+                        Common.MireTo.DebugMessage("Merge documents successful", PriraTor.Models.MessageSeverity.InfoDetail);
                         return true;
                     }
 
-                    Common.MireTo.DebugMessage("Merge documents failed", PriraTor.Models.MessageSeverity.Warning);
+                    Common.MireTo.DebugMessage("Merge documents failed", PriraTor.Models.MessageSeverity.WarnNormal);
                     return false;
                 }
 

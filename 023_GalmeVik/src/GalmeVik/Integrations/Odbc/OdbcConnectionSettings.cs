@@ -2,6 +2,7 @@ using PriraTor.Models;
 
 namespace GalmeVik.Integrations.Odbc
 {
+    using Upload = PriraTor.Models.Upload;
     /// <summary>
     /// Wraps an Upload and exposes only its ODBC connection fields. Nothing is copied: every getter
     /// reads from the wrapped Upload and every setter writes straight to it.

@@ -3,6 +3,7 @@ using PriraTor.Models;
 
 namespace GalmeVik.Integrations.Odbc
 {
+    using Upload = PriraTor.Models.Upload;
     /// <summary>
     /// Exposes the ODBC upload-step fields of the wrapped Upload. Setters write straight through to
     /// it, so changes here change that Upload.

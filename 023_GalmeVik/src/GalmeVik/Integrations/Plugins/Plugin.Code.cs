@@ -14,11 +14,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using GalmeVik.Upload;
+using AppContext = GalmeVik.Common.AppContext;
 
 #endregion
 
 namespace GalmeVik.Integrations.Plugins
 {
+    using Upload = PriraTor.Models.Upload;
    /// <summary>
    /// Class to manipulate plugin interfaces from PriraTor_Adapter
    /// </summary>
@@ -634,7 +637,7 @@ namespace GalmeVik.Integrations.Plugins
 			upload_error_message = "";
 			try
 			{
-				MireTo.DebugMessage("Starting upload to plugin", MessageSeverity.eDebug);
+				MireTo.DebugMessage("Starting upload to plugin", MessageSeverity.InfoDetail);
 				// The upload's EdrmsTab holds the plugin ID.
 				string plugin_id = upload.EdrmsTab;
 
@@ -652,18 +655,18 @@ namespace GalmeVik.Integrations.Plugins
 				// connection settings apply.
 				if (string.Equals(settings_file.UserSettings.EdrmsIntegrationType, current_plugin.Id, StringComparison.InvariantCultureIgnoreCase) && upload.PluginUseGlobalConnection)
 				{
-					MireTo.DebugMessage("Using Global connection details", MessageSeverity.eDebug);
+					MireTo.DebugMessage("Using Global connection details", MessageSeverity.InfoDetail);
 					connection_parameters = GetGlobalPluginConnectionParameters(settings_file.UserSettings, current_plugin);
 				}
 				else
 				{
-					MireTo.DebugMessage("Using upload connection details", MessageSeverity.eDebug);
+					MireTo.DebugMessage("Using upload connection details", MessageSeverity.InfoDetail);
 					connection_parameters = GetPluginUploadConnectionParameters(upload, current_plugin);
 				}
 
 				// Load Upload Parameters
 				UserConfigurableParameter[] upload_parameters = current_plugin.UploadInterface.UploadParameters;
-				MireTo.DebugMessage("Loading upload parameters", MessageSeverity.eDebug);
+				MireTo.DebugMessage("Loading upload parameters", MessageSeverity.InfoDetail);
 				for (int i = 0; i < ArrayUtil.Length(upload_parameters); i++)
 				{
 					// Unlike CloneAndFillParameters, DefaultValue and the result are not passed
@@ -674,7 +677,7 @@ namespace GalmeVik.Integrations.Plugins
 				// Load Upload Fields
 				UploadTargetField[] builtin_upload_fields = new UploadTargetField[0];
 				current_plugin.UploadInterface.GetBuiltinUploadFields(ref builtin_upload_fields);
-				MireTo.DebugMessage("Loading upload fields", MessageSeverity.eDebug);
+				MireTo.DebugMessage("Loading upload fields", MessageSeverity.InfoDetail);
 				for (int i = 0; i < ArrayUtil.Length(builtin_upload_fields); i++)
 				{
 					// Built-in fields with no matching row field keep whatever values the plugin
@@ -698,7 +701,7 @@ namespace GalmeVik.Integrations.Plugins
 					// The plugin's field types are offered as choices on every custom field.
 					current_plugin.UploadInterface.GetUploadFieldTypes(ref field_types);
 
-					MireTo.DebugMessage("Loading custom upload fields", MessageSeverity.eDebug);
+					MireTo.DebugMessage("Loading custom upload fields", MessageSeverity.InfoDetail);
 					for (int i = 0; i < upload_row_data.Fields.Count; i++)
 					{
 						if (UploadRowData.FieldIsCustom(upload_row_data.Fields[i]))
@@ -756,12 +759,12 @@ namespace GalmeVik.Integrations.Plugins
 				plugin.SettingsHandler.SettingsContext = settings_context;
 				try
 				{
-					MireTo.DebugMessage("Connecting to plugin", MessageSeverity.eDebug);
+					MireTo.DebugMessage("Connecting to plugin", MessageSeverity.InfoDetail);
 					// Disconnect runs only in the inner finally, that is, only after a successful
 					// Connect; the context is cleared in the outer finally on every path.
 					if (plugin.ConnectionInterface.Connect(ref connection_parameters))
 					{
-						MireTo.DebugMessage("Connection successful", MessageSeverity.eDebug);
+						MireTo.DebugMessage("Connection successful", MessageSeverity.InfoDetail);
 						try
 						{
 							UploadTargetField[] upload_fields = builtin_upload_fields.NonNull();
@@ -774,7 +777,7 @@ namespace GalmeVik.Integrations.Plugins
 								string[] field_types = new string[] { };
 								plugin.UploadInterface.GetUploadFieldTypes(ref field_types);
 
-								MireTo.DebugMessage("Appending custom upload fields", MessageSeverity.eDebug);
+								MireTo.DebugMessage("Appending custom upload fields", MessageSeverity.InfoDetail);
 								upload_fields = upload_fields.Concat(custom_upload_fields).ToArray();
 							}
 							IStatusProvider status_notifier = new PluginItemProgress(progress);
@@ -783,7 +786,7 @@ namespace GalmeVik.Integrations.Plugins
 							{
 								document_references.IntegrationName = plugin.Name;
 								AppendDocumentReferences(plugin, document_references);
-								document_references.WriteToDebugLog(MessageSeverity.eStandard);
+								document_references.WriteToDebugLog(MessageSeverity.InfoNormal);
 								return true;
 							}
 							else
@@ -791,19 +794,19 @@ namespace GalmeVik.Integrations.Plugins
 								// Passing true clears the plugin log once the message has been
 								// read, so the message cannot be read a second time.
 								error_message = plugin.LogHandler.GetFormattedMessage(" ", true);
-								MireTo.DebugMessage("Plugin upload document failed - " + error_message, MessageSeverity.eError);
+								MireTo.DebugMessage("Plugin upload document failed - " + error_message, MessageSeverity.ErrorSevere);
 							}
 						}
 						finally
 						{
-							MireTo.DebugMessage("Disconnecting plugin", MessageSeverity.eDebug);
+							MireTo.DebugMessage("Disconnecting plugin", MessageSeverity.InfoDetail);
 							plugin.ConnectionInterface.Disconnect(false);
 						}
 					}
 					else
 					{
 						error_message = plugin.LogHandler.GetFormattedMessage(" ", true);
-						MireTo.DebugMessage("Plugin connection failed - " + error_message, MessageSeverity.eError);
+						MireTo.DebugMessage("Plugin connection failed - " + error_message, MessageSeverity.ErrorSevere);
 					}
 				}
 				finally
@@ -1009,14 +1012,14 @@ namespace GalmeVik.Integrations.Plugins
 
 							UserConfigurableParameter[] output_parameters = GetPluginJobOutputParameters(job_settings, current_plugin);
 
-							MireTo.DebugMessage("Outputting document to plugin '" + current_plugin.Name + "', PreviousDocumentReference = '" + previous_document_id + "'", MessageSeverity.eDebug);
+							MireTo.DebugMessage("Outputting document to plugin '" + current_plugin.Name + "', PreviousDocumentReference = '" + previous_document_id + "'", MessageSeverity.InfoDetail);
 							action_result = current_plugin.OutputInterface.OutputDocument(document_path, ref output_parameters, previous_document_id);
 							if (action_result == PluginActionResultHelper.UserAccepted)
 							{
 								document_references.IntegrationName = current_plugin.Name;
 								AppendDocumentReferences(current_plugin, document_references);
 
-								document_references.WriteToDebugLog(MessageSeverity.eStandard);
+								document_references.WriteToDebugLog(MessageSeverity.InfoNormal);
 							}
 							else if (action_result < 0)
 							{
@@ -1098,7 +1101,7 @@ namespace GalmeVik.Integrations.Plugins
 								document_references.IntegrationName = current_plugin.Name;
 								AppendDocumentReferences(current_plugin, document_references);
 
-								document_references.WriteToDebugLog(MessageSeverity.eStandard);
+								document_references.WriteToDebugLog(MessageSeverity.InfoNormal);
 							}
 							else
 							{
@@ -1164,7 +1167,7 @@ namespace GalmeVik.Integrations.Plugins
 						retry_browse = false;
 						try
 						{
-							MireTo.DebugMessage(string.Format("Calling BrowseField plugin settings KfiFieldIndex = {0}", field_index), MessageSeverity.eDebug);
+							MireTo.DebugMessage(string.Format("Calling BrowseField plugin settings KfiFieldIndex = {0}", field_index), MessageSeverity.InfoDetail);
 							// The field index is set on a clone so the caller's context stays
 							// unchanged; the finally block restores the caller's context.
 							PluginSettingsContext new_settings_context = settings_context.Clone();
@@ -1245,7 +1248,7 @@ namespace GalmeVik.Integrations.Plugins
 						retry_browse = false;
 						try
 						{
-							MireTo.DebugMessage(string.Format("Calling BrowseField for validation: KfiFieldIndex={0}", field_index), MessageSeverity.eDebug);
+							MireTo.DebugMessage(string.Format("Calling BrowseField for validation: KfiFieldIndex={0}", field_index), MessageSeverity.InfoDetail);
 							PluginSettingsContext new_settings_context = settings_context.Clone();
 							new_settings_context.KfiFieldIndex = field_index;
 							// Validation mode tells the plugin it is checking a value, and

@@ -5,6 +5,7 @@ using System.Linq;
 using GalmeVik;
 using GalmeVik.Common;
 using PriraTor.Models;
+using GalmeVik.Plugins;
 
 namespace GalmeVik.Integrations.Plugins
 {
@@ -166,7 +167,7 @@ namespace GalmeVik.Integrations.Plugins
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Plugins folder '{folder_path}' does not exist", PriraTor.Models.MessageSeverity.Information);
+                    MireTo.DebugMessage($"Plugins folder '{folder_path}' does not exist", PriraTor.Models.MessageSeverity.InfoNormal);
                 }
 
                 success = true;
@@ -244,7 +245,7 @@ namespace GalmeVik.Integrations.Plugins
 
         public void UnloadAll()
         {
-            MireTo.DebugMessage("Unloading plugins", PriraTor.Models.MessageSeverity.Information);
+            MireTo.DebugMessage("Unloading plugins", PriraTor.Models.MessageSeverity.InfoNormal);
             foreach (var i in _plugins)
                 if (i.IsLoaded)
                     i.UnloadPlugin();

@@ -1,6 +1,7 @@
 using PriraTor.IntegrationServices;
 using GalmeVik.Common;
 using PriraTor.Interfaces;
+using GalmeVik.Plugins;
 
 
 namespace GalmeVik.Integrations.Plugins

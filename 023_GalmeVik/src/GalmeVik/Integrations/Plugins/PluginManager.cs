@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using GalmeVik.Common;
 using PriraTor.Models;
+using GalmeVik.Plugins;
 
 namespace GalmeVik.Integrations.Plugins
 {
@@ -66,7 +67,7 @@ namespace GalmeVik.Integrations.Plugins
                 List<string> s_file_types = user_settings.PluginAvailableInterfaces ?? new List<string>();
 
                 //Look for updated plugins
-                MireTo.DebugMessage("Registering plugin types", MessageSeverity.Debug);
+                MireTo.DebugMessage("Registering plugin types", MessageSeverity.InfoDetail);
 
                 for (var pi = 0; pi < AvailablePlugins.Count; pi++)
                 {
@@ -93,7 +94,7 @@ namespace GalmeVik.Integrations.Plugins
                         if (DateTime.TryParse(s_file_dates[ip], out DateTime setting_file_date) && DateUtil.DatesAreWithinSecond(file_date, setting_file_date) && plugin_types != 0)
                         {                          
                             //Use previously known data
-                            MireTo.DebugMessage(is_external ? "Plugin unchanged: " + current_plugin.Name : current_plugin.Name, MessageSeverity.Debug);
+                            MireTo.DebugMessage(is_external ? "Plugin unchanged: " + current_plugin.Name : current_plugin.Name, MessageSeverity.InfoDetail);
                             file_names.Add(s_file_names[ip]);
                             file_dates.Add(s_file_dates[ip]);
                             file_types.Add(s_file_types[ip]);
@@ -103,7 +104,7 @@ namespace GalmeVik.Integrations.Plugins
                         else if (is_external)
                         {
                             //Plugins has changed - update version
-                            MireTo.DebugMessage("Plugin changed: " + current_plugin.Name, MessageSeverity.Debug);
+                            MireTo.DebugMessage("Plugin changed: " + current_plugin.Name, MessageSeverity.InfoDetail);
 
                             //Indicate we are missing it (we will fetch it below)
                             ip = -1;
@@ -111,7 +112,7 @@ namespace GalmeVik.Integrations.Plugins
                         else
                         {
                             //They have been updated - force reload
-                            MireTo.DebugMessage("* " + current_plugin.Name, MessageSeverity.Debug);
+                            MireTo.DebugMessage("* " + current_plugin.Name, MessageSeverity.InfoDetail);
 
                             //Indicate we are missing it (we will fetch it below)
                             ip = -1;
@@ -121,11 +122,11 @@ namespace GalmeVik.Integrations.Plugins
                     {
                         if (is_external)
                         {
-                            MireTo.DebugMessage("Plugin new: " + current_plugin.Name, MessageSeverity.Debug);
+                            MireTo.DebugMessage("Plugin new: " + current_plugin.Name, MessageSeverity.InfoDetail);
                         }
                         else
                         {
-                            MireTo.DebugMessage("* " + current_plugin.Name, MessageSeverity.Debug);
+                            MireTo.DebugMessage("* " + current_plugin.Name, MessageSeverity.InfoDetail);
                         }
                     }
 

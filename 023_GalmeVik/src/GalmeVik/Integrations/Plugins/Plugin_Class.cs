@@ -10,6 +10,7 @@ using System.Runtime.InteropServices.ComTypes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PriraTor.Models;
+using GalmeVik.Plugins;
 
 namespace GalmeVik.Integrations.Plugins
 {
@@ -159,7 +160,7 @@ namespace GalmeVik.Integrations.Plugins
                 }
                 else
                 {
-                    MireTo.DebugMessage($"Plugin: {plugin_dll_path} does not provide the mandatory IConnection interface", MessageSeverity.Error);
+                    MireTo.DebugMessage($"Plugin: {plugin_dll_path} does not provide the mandatory IConnection interface", MessageSeverity.ErrorSevere);
                     result = false;
                 }
 
@@ -179,7 +180,7 @@ namespace GalmeVik.Integrations.Plugins
                     if (Plugins_Code.IsReservedDestinationName(_pluginId) ||
                         Plugins_Code.IsReservedDestinationName(_pluginName))
                     {
-                        MireTo.DebugMessage($"Plugin: {plugin_dll_path} uses a reserved name and therefore can't be loaded.", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Plugin: {plugin_dll_path} uses a reserved name and therefore can't be loaded.", MessageSeverity.WarnNormal);
                         result = false;
                     }
 
@@ -208,13 +209,13 @@ namespace GalmeVik.Integrations.Plugins
                 //Create instance
                 if (_isDotNet)
                 {
-                    MireTo.DebugMessage("Loading .Net plugin", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Loading .Net plugin", MessageSeverity.InfoDetail);
                     var pi_assembly = Assembly.LoadFrom(_dllPath);
                     _connectionInterface = (IConnection)pi_assembly.CreateInstance(_connectionClass);
                 }
                 else
                 {
-                    MireTo.DebugMessage("Loading COM plugin", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Loading COM plugin", MessageSeverity.InfoDetail);
                     // A COM plugin is created from a ProgID built as library name plus "." plus
                     // class name. It uses _pluginName, which the config file may have replaced, so
                     // a renamed COM plugin looks up that new ProgID.
@@ -233,12 +234,12 @@ namespace GalmeVik.Integrations.Plugins
 
                 if (result)
                 {
-                    MireTo.DebugMessage(string.Format("Id: {0}", _pluginId), MessageSeverity.Debug);
-                    MireTo.DebugMessage(string.Format("Name: {0}", _pluginName), MessageSeverity.Debug);
-                    MireTo.DebugMessage(string.Format("Version: {0}", _pluginVersion), MessageSeverity.Debug);
-                    MireTo.DebugMessage(string.Format("Connection Interface: {0}", _connectionClass), MessageSeverity.Detailed);
-                    MireTo.DebugMessage(string.Format("Path: {0}", _dllPath), MessageSeverity.Detailed);
-                    MireTo.DebugMessage(string.Format(".Net: {0}", _isDotNet), MessageSeverity.Detailed);
+                    MireTo.DebugMessage(string.Format("Id: {0}", _pluginId), MessageSeverity.InfoDetail);
+                    MireTo.DebugMessage(string.Format("Name: {0}", _pluginName), MessageSeverity.InfoDetail);
+                    MireTo.DebugMessage(string.Format("Version: {0}", _pluginVersion), MessageSeverity.InfoDetail);
+                    MireTo.DebugMessage(string.Format("Connection Interface: {0}", _connectionClass), MessageSeverity.InfoDetail);
+                    MireTo.DebugMessage(string.Format("Path: {0}", _dllPath), MessageSeverity.InfoDetail);
+                    MireTo.DebugMessage(string.Format(".Net: {0}", _isDotNet), MessageSeverity.InfoDetail);
 
                     //Load interfaces
                     _importInterface = _connectionInterface.ImportHandler;
@@ -287,7 +288,7 @@ namespace GalmeVik.Integrations.Plugins
 
             try
             {
-                MireTo.DebugMessage(String.Format("Unloading plugin: {0}", _pluginName), MessageSeverity.Debug);
+                MireTo.DebugMessage(String.Format("Unloading plugin: {0}", _pluginName), MessageSeverity.InfoDetail);
 
                 if (_connectionInterface != null)
                 {
@@ -305,7 +306,7 @@ namespace GalmeVik.Integrations.Plugins
                     // instance is simply dropped, and its assembly stays loaded in the AppDomain.
                     if (!_isDotNet)
                     {
-                        MireTo.DebugMessage("Releasing COM object", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Releasing COM object", MessageSeverity.InfoDetail);
                         Marshal.FinalReleaseComObject(_connectionInterface);
                     }
                 }
@@ -341,7 +342,7 @@ namespace GalmeVik.Integrations.Plugins
 
             try
             {
-                MireTo.DebugMessage(string.Format("Loading properties from JSON file: {0}", json_file_path), MessageSeverity.Detailed);
+                MireTo.DebugMessage(string.Format("Loading properties from JSON file: {0}", json_file_path), MessageSeverity.InfoDetail);
 
                 using (JsonReader reader = new JsonTextReader(File.AlraVia(json_file_path)))
                 {
@@ -356,7 +357,7 @@ namespace GalmeVik.Integrations.Plugins
 
                         if (!string.IsNullOrWhiteSpace(str_value))
                         {
-                            MireTo.DebugMessage(string.Format("Name: {0}", str_value), MessageSeverity.Detailed);
+                            MireTo.DebugMessage(string.Format("Name: {0}", str_value), MessageSeverity.InfoDetail);
                             _pluginName = str_value;
                         }
                     }
@@ -408,7 +409,7 @@ namespace GalmeVik.Integrations.Plugins
                 MireTo.DebugQuietError(ex);
                 foreach (var load_exception in ex.LoaderExceptions)
                 {
-                    MireTo.DebugMessage("LoadException: " + load_exception.Message, MessageSeverity.Detailed);
+                    MireTo.DebugMessage("LoadException: " + load_exception.Message, MessageSeverity.InfoDetail);
                 }
             }
             catch (Exception ex)

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Common_Library;
 using Common_Library.FileOps;
 using PriraTor;
+using GalmeVik.Integrations.Plugins;
 
 namespace GalmeVik.Plugins.TRIM
 {

@@ -9,6 +9,7 @@ using GalmeVik.KFI;
 using GalmeVik.Upload;
 using CydaRix;
 using ZenviVia;
+using GalmeVik.Integrations.Plugins;
 using TrimSdkBitnesses = PriraTor.Plugins.HP.TRIM.TrimSdkBitnesses;
 
 namespace GalmeVik.Plugins.TRIM
@@ -71,7 +72,7 @@ namespace GalmeVik.Plugins.TRIM
 
         private void InitialiseConnector()
         {
-            MireTo.DebugMessage("Initialising TrimConnector", MessageSeverity.Debug);
+            MireTo.DebugMessage("Initialising TrimConnector", MessageSeverity.InfoDetail);
 
             // The connector is created before the legacy code and logger it is given, and it
             // receives them through Initialise rather than its constructor.
@@ -88,7 +89,7 @@ namespace GalmeVik.Plugins.TRIM
             // This runs only after the connector type has loaded, so the version logged is that of
             // the assembly actually resolved.
             string assemblyVersion = typeof(TrimConnector).Assembly.GetName().Version.ToString();
-            MireTo.DebugMessage(string.Format("Version: {0}", assemblyVersion), MessageSeverity.Debug);
+            MireTo.DebugMessage(string.Format("Version: {0}", assemblyVersion), MessageSeverity.InfoDetail);
         }
 
         /// <summary>
@@ -108,18 +109,18 @@ namespace GalmeVik.Plugins.TRIM
                 {
                     if (String.Equals(_trimConnector.CurrentDatabaseID, database_id, StringComparison.CurrentCultureIgnoreCase))
                     {
-                        MireTo.DebugMessage("Using existing connector to database " + database_id, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using existing connector to database " + database_id, MessageSeverity.InfoDetail);
 
                         return true;
                     }
 
                     // The ID logged here is the requested one, not the one being closed.
-                    MireTo.DebugMessage("Disconnecting connection to database " + database_id, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Disconnecting connection to database " + database_id, MessageSeverity.InfoDetail);
 
                     _trimConnector.Disconnect();
                 }
 
-                MireTo.DebugMessage("Connecting to database " + database_id, MessageSeverity.Debug);
+                MireTo.DebugMessage("Connecting to database " + database_id, MessageSeverity.InfoDetail);
 
                 // The false argument is passed straight through to the connector; whatever it
                 // controls, it is the same on every connect from this class.
@@ -148,13 +149,13 @@ namespace GalmeVik.Plugins.TRIM
                 {
                     if (_trimConnector.IsConnected(TrimSdkBitnesses.Bitness32bit))
                     {
-                        MireTo.DebugMessage("Disconnecting database " + _trimConnector.CurrentDatabaseID + " (32-bit)", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Disconnecting database " + _trimConnector.CurrentDatabaseID + " (32-bit)", MessageSeverity.InfoDetail);
 
                         _trimConnector.Disconnect();
                     }
                     else if (_trimConnector.IsConnected(TrimSdkBitnesses.Bitness64bit))
                     {
-                        MireTo.DebugMessage("Disconnecting database " + _trimConnector.CurrentDatabaseID + " (64-bit)", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Disconnecting database " + _trimConnector.CurrentDatabaseID + " (64-bit)", MessageSeverity.InfoDetail);
 
                         _trimConnector.Disconnect();
                     }
@@ -258,7 +259,7 @@ namespace GalmeVik.Plugins.TRIM
 
                         TrimUploadSettings trimUploadSettings = new TrimUploadSettings(upload_settings);
 
-                        MireTo.DebugMessage("Executing ITrimConnector UploadDocument", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Executing ITrimConnector UploadDocument", MessageSeverity.InfoDetail);
 
                         // The connector takes the field array by ref and may change it.
                         if (_trimConnector.UploadDocument(document_path, trimUploadSettings, ref uploadFields))
@@ -274,19 +275,19 @@ namespace GalmeVik.Plugins.TRIM
                             // message per line.
                             error_message = _pluginLogger.GetFormattedMessage(Environment.NewLine, true);
 
-                            MireTo.DebugMessage("Failed to upload document: " + error_message, MessageSeverity.Error);
+                            MireTo.DebugMessage("Failed to upload document: " + error_message, MessageSeverity.ErrorSevere);
                         }
                     }
                     else
                     {
                         error_message = string.Format("Could not connect to TRIM database {0} - {1}", databaseId, error_message);
 
-                        MireTo.DebugMessage(error_message, MessageSeverity.Error);
+                        MireTo.DebugMessage(error_message, MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("TRIM database not selected", MessageSeverity.Error);
+                    MireTo.DebugMessage("TRIM database not selected", MessageSeverity.ErrorSevere);
 
                     error_message = "Please select a valid Database Name first, before using this option";
                 }
@@ -326,7 +327,7 @@ namespace GalmeVik.Plugins.TRIM
                         // existing_value as the return value.
                         string filledValue = existing_value;
 
-                        MireTo.DebugMessage("Executing ITrimConnector BrowseKfiField", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Executing ITrimConnector BrowseKfiField", MessageSeverity.InfoDetail);
 
                         _trimConnector.BrowseKfiField(parent_window_handle, jobSettings, kfiFieldSettings, ref filledValue);
 
@@ -335,12 +336,12 @@ namespace GalmeVik.Plugins.TRIM
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", databaseId, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
             #pragma warning disable 0168
@@ -361,14 +362,14 @@ namespace GalmeVik.Plugins.TRIM
         {
             try
             {
-                MireTo.DebugMessage("Executing ITrimConnector.GetDatabases", MessageSeverity.Debug);
+                MireTo.DebugMessage("Executing ITrimConnector.GetDatabases", MessageSeverity.InfoDetail);
 
                 string[] databaseNames;
                 string[] databaseFolders;
                 string errorMessage = "";
                 if (!_trimConnector.GetDatabases(sdk_bitness, out databaseNames, out databaseFolders, out errorMessage))
                 {
-                    MireTo.LogWarningAndShowUser("Failed to get database names - " + errorMessage, "Select TRIM Database", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Failed to get database names - " + errorMessage, "Select TRIM Database", MessageSeverity.ErrorSevere);
                     return "";
                 }
 
@@ -376,7 +377,7 @@ namespace GalmeVik.Plugins.TRIM
             	// it by index.
             	if (ArrayUtil.Length(databaseFolders) == 0)
             	{
-					MireTo.LogWarningAndShowUser("Unable to find any valid TRIM databases.", "Select TRIM Database", MessageSeverity.Error);
+					MireTo.LogWarningAndShowUser("Unable to find any valid TRIM databases.", "Select TRIM Database", MessageSeverity.ErrorSevere);
                     return "";
                 }
 
@@ -389,7 +390,7 @@ namespace GalmeVik.Plugins.TRIM
                         // Names and folders are parallel arrays, so the folder is found at the
                         // position of the chosen name in the name list.
                         selectedFolder = databaseFolders[ArrayUtil.IndexOf(databaseNames, selectedName, StringComparison.CurrentCultureIgnoreCase, -1)];
-                        MireTo.DebugMessage("User selected database ID: " + selectedFolder, MessageSeverity.Debug);
+                        MireTo.DebugMessage("User selected database ID: " + selectedFolder, MessageSeverity.InfoDetail);
                     }
                     // Cancelling the dialog returns the empty selectedFolder.
                     return selectedFolder;
@@ -442,19 +443,19 @@ namespace GalmeVik.Plugins.TRIM
                     {
                         TrimJobSettings jobSettings = new TrimJobSettings(job_settings);
 
-                        MireTo.DebugMessage("Executing ITrimConnector BrowseKfiField", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Executing ITrimConnector BrowseKfiField", MessageSeverity.InfoDetail);
 
                         _trimConnector.ImportDocument(parent_window_handle, jobSettings, ref imported_file_path);
                     }
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", databaseId, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
             #pragma warning disable 0168
@@ -493,7 +494,7 @@ namespace GalmeVik.Plugins.TRIM
                     {
                         TrimJobSettings jobSettings = new TrimJobSettings(job_settings);
 
-                        MireTo.DebugMessage("Executing ITrimConnector OutputDocument", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Executing ITrimConnector OutputDocument", MessageSeverity.InfoDetail);
 
                         // If the connector reports failure, no user message is shown here; the
                         // method just returns false.
@@ -508,12 +509,12 @@ namespace GalmeVik.Plugins.TRIM
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", databaseId, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
             #pragma warning disable 0168
@@ -544,19 +545,19 @@ namespace GalmeVik.Plugins.TRIM
                     string error_message;
                     if (Connect(sdk_bitness, database_id, out error_message))
                     {
-                        MireTo.DebugMessage("Browsing TRIM Record Types", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Browsing TRIM Record Types", MessageSeverity.InfoDetail);
 
                         return _trimConnector.BrowseRecordTypes(parent_window_handle);
                     }
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", database_id, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
             #pragma warning disable 0168
@@ -587,19 +588,19 @@ namespace GalmeVik.Plugins.TRIM
                     string error_message;
                     if (Connect(sdkBitness, databaseId, out error_message))
                     {
-                        MireTo.DebugMessage("Browsing TRIM Lookup Sets", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Browsing TRIM Lookup Sets", MessageSeverity.InfoDetail);
 
                         return _trimConnector.BrowseLookupSets(parent_window_handle);
                     }
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", databaseId, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
             #pragma warning disable 0168
@@ -630,19 +631,19 @@ namespace GalmeVik.Plugins.TRIM
                     string error_message;
                     if (Connect(sdkBitness, databaseId, out error_message))
                     {
-                        MireTo.DebugMessage("Browsing TRIM Record Searches", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Browsing TRIM Record Searches", MessageSeverity.InfoDetail);
 
                         return _trimConnector.BrowseRecordSearches(parent_window_handle);
                     }
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", databaseId, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
 #pragma warning disable 0168
@@ -678,7 +679,7 @@ namespace GalmeVik.Plugins.TRIM
                     string error_message;
                     if (Connect(sdkBitness, databaseId, out error_message))
                     {
-                        MireTo.DebugMessage("Getting TRIM custom upload fields", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Getting TRIM custom upload fields", MessageSeverity.InfoDetail);
 
                         // Returns true after the connector call, whatever that call reports.
                         _trimConnector.GetCustomUploadFields(parent_window_handle, ref upload_fields, ref custom_fields);
@@ -688,12 +689,12 @@ namespace GalmeVik.Plugins.TRIM
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", databaseId, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
             #pragma warning disable 0168
@@ -724,7 +725,7 @@ namespace GalmeVik.Plugins.TRIM
                     string error_message;
                     if (Connect(sdk_bitness, database_id, out error_message))
                     {
-                        MireTo.DebugMessage("Browsing upload field: " + field_name, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Browsing upload field: " + field_name, MessageSeverity.InfoDetail);
 
                         // The upload field array is passed by ref, but changes the connector makes
                         // to it are not returned to this method's caller.
@@ -733,12 +734,12 @@ namespace GalmeVik.Plugins.TRIM
                     else
                     {
                         MireTo.LogWarningAndShowUser(string.Format("Unable to connect to TRIM database {0} - {1}", database_id, error_message),
-                            "Connect to TRIM database failed", MessageSeverity.Error);
+                            "Connect to TRIM database failed", MessageSeverity.ErrorSevere);
                     }
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Please select a valid Database Name first, before using this option", "TRIM database not selected", MessageSeverity.ErrorSevere);
                 }
             }
             #pragma warning disable 0168
@@ -757,7 +758,7 @@ namespace GalmeVik.Plugins.TRIM
         {
             try
             {
-                MireTo.DebugMessage("Getting TRIM Connector built-in upload fields", MessageSeverity.Debug);
+                MireTo.DebugMessage("Getting TRIM Connector built-in upload fields", MessageSeverity.InfoDetail);
 
                 PriraTor.Interfaces.UploadTargetField[] builtinFields = null;
                 _trimConnector.GetBuiltinUploadFields(ref builtinFields);
@@ -783,7 +784,7 @@ namespace GalmeVik.Plugins.TRIM
             //Get built-in/default upload fields
             PriraTor.Interfaces.UploadTargetField[] uploadFields = GetBuiltinUploadFields();
 
-            MireTo.DebugMessage("Loading upload fields", MessageSeverity.Profiling);
+            MireTo.DebugMessage("Loading upload fields", MessageSeverity.InfoDetail);
 
             //Update uploadFields[] with current file data
             for (int i = 0; i < ArrayUtil.Length(uploadFields); i++)
@@ -804,7 +805,7 @@ namespace GalmeVik.Plugins.TRIM
             string[] uploadFieldTypes = _trimConnector.UploadFieldTypes;
 
 
-            MireTo.DebugMessage("Loading custom upload fields", MessageSeverity.Profiling);
+            MireTo.DebugMessage("Loading custom upload fields", MessageSeverity.InfoDetail);
 
             //Get any custom fields uploadData[]
             for (int i = 0; i < ArrayUtil.Length(upload_row_data.Fields); i++)
@@ -842,7 +843,7 @@ namespace GalmeVik.Plugins.TRIM
                 {
                     Disconnect();
 
-                    MireTo.DebugMessage("Disposing TrimConnector", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Disposing TrimConnector", MessageSeverity.InfoDetail);
 
                     _trimConnector.Dispose();
                     _trimConnector = null;

@@ -9,6 +9,7 @@ namespace GalmeVik.Recognition.Discovery
     using System.Collections.Generic;
     using System.Linq;
     using System.Text.RegularExpressions;
+    using AppContext = GalmeVik.Common.AppContext;
 
     /// <summary>
     /// Searches recognised text for each search term and collects the matches that pass validation.
@@ -27,11 +28,11 @@ namespace GalmeVik.Recognition.Discovery
             var result = new DiscoverSearchResult();
             try
             {
-                MireTo.DebugMessage("Started DiscoverByContentSimple", MessageSeverity.Debug);
+                MireTo.DebugMessage("Started DiscoverByContentSimple", MessageSeverity.InfoDetail);
 
                 if (!GetSearchTerms(field, discovery_profile, context, replace_settings, out List<string> search_terms, out List<string> substitute_with))
                 {
-                    MireTo.DebugMessage("DiscoveryByContentSimple: Get search terms failed", MessageSeverity.Warn);
+                    MireTo.DebugMessage("DiscoveryByContentSimple: Get search terms failed", MessageSeverity.WarnNormal);
                     result.Success = false;
                     return result;
                 }
@@ -88,7 +89,7 @@ namespace GalmeVik.Recognition.Discovery
                         // must come from the same lookup rows.
                         if (at_least_one_match_found && !string.IsNullOrEmpty(discovery_profile.DiscoverySubstituteOdbcMatchWithColumn))
                         {
-                            MireTo.DebugMessage($"Substituting search term match '{primaryMatch.Text}' with '{substitute_with[index]}'", MessageSeverity.Info);
+                            MireTo.DebugMessage($"Substituting search term match '{primaryMatch.Text}' with '{substitute_with[index]}'", MessageSeverity.InfoNormal);
                             primaryMatch.Text = substitute_with[index];
                         }
 
@@ -99,7 +100,7 @@ namespace GalmeVik.Recognition.Discovery
                         result.Matches.AddRange(additionalMatches.NonNull());
                     }
                 }
-                MireTo.DebugMessage("Finished DiscoverByContentSimple", MessageSeverity.Debug);
+                MireTo.DebugMessage("Finished DiscoverByContentSimple", MessageSeverity.InfoDetail);
             }
             catch (Exception ex)
             {
@@ -140,7 +141,7 @@ namespace GalmeVik.Recognition.Discovery
                         // would otherwise overwrite the lookup terms.
                         if (result.RowsAffected > 0)
                         {
-                            MireTo.DebugMessage("Using first column of ODBC search results as search terms", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Using first column of ODBC search results as search terms", MessageSeverity.InfoDetail);
                             search_terms = result.TextResults?
                                 .Select(column_values => column_values.FirstOrDefault())
                                 .ToList();
@@ -150,7 +151,7 @@ namespace GalmeVik.Recognition.Discovery
                                 var column_index = result.ColumnNames.ToList().IndexOf(substitute_with_column);
                                 if (column_index > -1)
                                 {
-                                    MireTo.DebugMessage($"Getting substitution values from column '{substitute_with_column}'", MessageSeverity.Debug);
+                                    MireTo.DebugMessage($"Getting substitution values from column '{substitute_with_column}'", MessageSeverity.InfoDetail);
                                     // ElementAt throws when a row has fewer columns. That
                                     // exception is caught by Discover's outer handler and reported
                                     // as a failure.
@@ -160,7 +161,7 @@ namespace GalmeVik.Recognition.Discovery
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage($"Could not find substitution column '{substitute_with_column}' in ODBC search results", MessageSeverity.Warn);
+                                    MireTo.DebugMessage($"Could not find substitution column '{substitute_with_column}' in ODBC search results", MessageSeverity.WarnNormal);
                                     return false;
                                 }
                             }
@@ -168,7 +169,7 @@ namespace GalmeVik.Recognition.Discovery
                         }
                         else
                         {
-                            MireTo.DebugMessage("Discovery field ODBC search strings lookup failed to return any rows", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Discovery field ODBC search strings lookup failed to return any rows", MessageSeverity.InfoDetail);
                             return false;
                         }
                     }
@@ -192,11 +193,11 @@ namespace GalmeVik.Recognition.Discovery
                                     , TargetWords.ReplaceNullsWithEmpty().SurroundWithQuotes("\""));
 
                                 var search_string = discovery_profile.TargetWordContentContains.Replace(Environment.NewLine, "");
-                                MireTo.DebugMessage("Discovery field ODBC search strings lookup = " + search_string, MessageSeverity.Debug);
+                                MireTo.DebugMessage("Discovery field ODBC search strings lookup = " + search_string, MessageSeverity.InfoDetail);
                             }
                             else
                             {
-                                MireTo.DebugMessage("Discovery field ODBC search strings lookup failed to return any rows", MessageSeverity.Debug);
+                                MireTo.DebugMessage("Discovery field ODBC search strings lookup failed to return any rows", MessageSeverity.InfoDetail);
                                 return false;
                             }
                         }
@@ -213,7 +214,7 @@ namespace GalmeVik.Recognition.Discovery
             }
             else
             {
-                MireTo.DebugMessage("No search criteria found", MessageSeverity.Warn);
+                MireTo.DebugMessage("No search criteria found", MessageSeverity.WarnNormal);
                 return false;
             }
 

@@ -34,7 +34,7 @@ namespace GalmeVik.Recognition.Discovery
         internal DiscoverSearchResult Discover(KfiField field, DiscoveryProfile discovery_profile, Common.ReplacePlaceholderSettings replace_settings, OcrLineList search_text_lines, bool find_all_matches)
         {
             DiscoverSearchResult discover_result = new DiscoverSearchResult();
-            MireTo.DebugMessage("Started DiscoverBySearchTermsRegex", MessageSeverity.Diagnostic);
+            MireTo.DebugMessage("Started DiscoverBySearchTermsRegex", MessageSeverity.InfoDetail);
             try
             {
                 string find_regex = "";
@@ -71,8 +71,8 @@ namespace GalmeVik.Recognition.Discovery
                     skip_regex = discovery_profile.SkipRegex;
                 }
 
-                MireTo.DebugMessage("Search Terms Find Regex = " + find_regex, MessageSeverity.Verbose);
-                MireTo.DebugMessage("Search Terms Skip Regex = " + skip_regex, MessageSeverity.Verbose);
+                MireTo.DebugMessage("Search Terms Find Regex = " + find_regex, MessageSeverity.InfoDetail);
+                MireTo.DebugMessage("Search Terms Skip Regex = " + skip_regex, MessageSeverity.InfoDetail);
 
                 // LocateWordsFromBottom scans the lines upward, so hits nearer the bottom of the
                 // page come first.
@@ -97,12 +97,12 @@ namespace GalmeVik.Recognition.Discovery
                     for (int i = 0; i < results.Length && (discover_result.Success == false || find_all_matches) ; i++)
                     {
                         DiscoverResult search_result = results[i];
-                        MireTo.DebugMessage(string.Format("Processing search result found at word index {0}, search result text = {1}", search_result.FoundAtWord, search_result.Text), MessageSeverity.Diagnostic);
+                        MireTo.DebugMessage(string.Format("Processing search result found at word index {0}, search result text = {1}", search_result.FoundAtWord, search_result.Text), MessageSeverity.InfoDetail);
                         // With a word count of zero, the search term itself is the result and no
                         // validation is done.
                         if (discovery_profile.TargetReturnWordCount == 0)
                         {
-                            MireTo.DebugMessage("Using search term: '" + search_result.Text + "'", MessageSeverity.Diagnostic);
+                            MireTo.DebugMessage("Using search term: '" + search_result.Text + "'", MessageSeverity.InfoDetail);
                             // PrimaryMatch keeps the first success; later ones are only added to
                             // Matches.
                             discover_result.PrimaryMatch = discover_result.PrimaryMatch ?? search_result;
@@ -132,7 +132,7 @@ namespace GalmeVik.Recognition.Discovery
                                 }
                                 if (TargetWordContainsSkipString(discovery_profile.SkipWordsContainingStrings, target_words))
                                 {
-                                    MireTo.DebugMessage("Target word contains skip string", MessageSeverity.Diagnostic);
+                                    MireTo.DebugMessage("Target word contains skip string", MessageSeverity.InfoDetail);
                                 }
                                 else if (target_words != null)
                                 {
@@ -141,10 +141,10 @@ namespace GalmeVik.Recognition.Discovery
                                     // the whole page word list, not in its line.
                                     int found_at_word_index = search_text_lines.Words.IndexOf(target_words[0]);
                                     DiscoverResult target_word_result = new DiscoverResult(target_words.ToArray(), discovered_text, found_at_word_index);
-                                    MireTo.DebugMessage(string.Format("Validating search result found at word index {0}, search result text = {1}", target_word_result.FoundAtWord, target_word_result.Text), MessageSeverity.Diagnostic);
+                                    MireTo.DebugMessage(string.Format("Validating search result found at word index {0}, search result text = {1}", target_word_result.FoundAtWord, target_word_result.Text), MessageSeverity.InfoDetail);
                                     if (_discoveryCode.ValidationCode.ValidateSearchResult(target_word_result, validation_options))
                                     {
-                                        MireTo.DebugMessage("Keeping validated search result", MessageSeverity.Diagnostic);
+                                        MireTo.DebugMessage("Keeping validated search result", MessageSeverity.InfoDetail);
                                         discover_result.PrimaryMatch = discover_result.PrimaryMatch ?? target_word_result;
                                         discover_result.Matches.Add(target_word_result);
                                         discover_result.Success = true;
@@ -161,7 +161,7 @@ namespace GalmeVik.Recognition.Discovery
                 MireTo.DebugError(ee);
                 discover_result.Success = false;
             }
-            MireTo.DebugMessage("Finished DiscoverBySearchTermsRegex", MessageSeverity.Diagnostic);
+            MireTo.DebugMessage("Finished DiscoverBySearchTermsRegex", MessageSeverity.InfoDetail);
             return discover_result;
         }
 

@@ -10,6 +10,7 @@ using GalmeVik.PDF;
 using GalmeVik.ProcessingInfo;
 using PriraTor.Documents.Models;
 using PriraTor.Models;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Recognition.Discovery {
     /// <summary>
@@ -104,7 +105,7 @@ namespace GalmeVik.Recognition.Discovery {
                 var profile = discovery_profiles.ElementAt(n);
                 var search_zone = search_zones.ElementAt(n);
 
-                MireTo.DebugMessage("Extracting OCR results from region " + search_zone, MessageSeverity.Info);
+                MireTo.DebugMessage("Extracting OCR results from region " + search_zone, MessageSeverity.InfoNormal);
 
                 // Each profile gets its own copy of the lines, so changes made while searching one
                 // profile do not reach the cache or other profiles.
@@ -208,10 +209,10 @@ namespace GalmeVik.Recognition.Discovery {
                 // no matter what search area is asked for.
                 if (field.DiscoveryUseCache) {
                     if (page_settings.DiscoveryOcrCache != null) {
-                        MireTo.DebugMessage($"Getting Discovery OCR word cache for page {page_number}", MessageSeverity.Info);
+                        MireTo.DebugMessage($"Getting Discovery OCR word cache for page {page_number}", MessageSeverity.InfoNormal);
                         return page_settings.DiscoveryOcrCache;
                     }
-                    MireTo.DebugMessage($"Discovery OCR word cache for page {page_number} is null", MessageSeverity.Info);
+                    MireTo.DebugMessage($"Discovery OCR word cache for page {page_number} is null", MessageSeverity.InfoNormal);
                 }
 
                 var image_info = ImageUtil.GetImageInfo(image_path, page_number);
@@ -220,7 +221,7 @@ namespace GalmeVik.Recognition.Discovery {
                 // With caching on, the whole page is read so that the stored result can serve
                 // later searches on other zones.
                 if (field.DiscoveryUseCache) {
-                    MireTo.DebugMessage("Expanding zone rectangle to page", MessageSeverity.Fatal);
+                    MireTo.DebugMessage("Expanding zone rectangle to page", MessageSeverity.ErrorSevere);
                     adjusted_area = new Rectangle(0, 0, image_info.ImageWidth - 1, image_info.ImageHeight - 1);
                 }
 
@@ -239,7 +240,7 @@ namespace GalmeVik.Recognition.Discovery {
                         switch (ocr_engine) {
                             case DiscoveryEngines.InternalOcr: {
                                 using (var ocr = new InternalOcr()) {
-                                    MireTo.DebugMessage("Performing InternalOCR recognition on enhanced image", MessageSeverity.Info);
+                                    MireTo.DebugMessage("Performing InternalOCR recognition on enhanced image", MessageSeverity.InfoNormal);
                                     ocr.PerformRecognition(
                                         enhanced_zone_image.ToHdib(true).ToInt32(),
                                         out recognition_words);
@@ -259,7 +260,7 @@ namespace GalmeVik.Recognition.Discovery {
                                         RejectionCharacter = '~'.ToString()
                                     };
 
-                                    MireTo.DebugMessage("Performing ImageGear recognition on enhanced image", MessageSeverity.Info);
+                                    MireTo.DebugMessage("Performing ImageGear recognition on enhanced image", MessageSeverity.InfoNormal);
                                     ocr.PerformOcrRecognitionOnImageXDestructive(
                                         image_processor.ImagXpressControl,
                                         ref enhanced_zone_image,
@@ -277,7 +278,7 @@ namespace GalmeVik.Recognition.Discovery {
                                         DetectSpaces = true
                                     };
 
-                                    MireTo.DebugMessage("Performing SmartZoneOCR recognition on enhanced image", MessageSeverity.Info);
+                                    MireTo.DebugMessage("Performing SmartZoneOCR recognition on enhanced image", MessageSeverity.InfoNormal);
                                     ocr.PerformRecognitionOnImageX(
                                         enhanced_zone_image,
                                         recognition_options,
@@ -315,7 +316,7 @@ namespace GalmeVik.Recognition.Discovery {
                             recognition_words = PdfUtil.MergeOcrAndPdfRecognitionWords(recognition_words, pdf_words).ToArray();
                         }
                         
-                        MireTo.DebugMessage("Populating OCRPage with results", MessageSeverity.Info);
+                        MireTo.DebugMessage("Populating OCRPage with results", MessageSeverity.InfoNormal);
 
                         var page = new OcrLineList(recognition_words, new Size((int)image_info.ResolutionX, (int)image_info.ResolutionY));
                         // A page is cached only when it was read successfully. Failed loads or

@@ -89,7 +89,7 @@ namespace GalmeVik.Recognition.Discovery
 
         internal bool ValidateSearchResult(DiscoverResult search_result, ValidationOptions validation_options)
         {
-            MireTo.DebugMessage("Validating search result: " + search_result.Text, MessageSeverity.Trace);
+            MireTo.DebugMessage("Validating search result: " + search_result.Text, MessageSeverity.InfoDetail);
             // Trimmed once here; the data type regexes, the length limits and the MustContain
             // search all use this trimmed copy, while the numeric range check further down parses
             // the untrimmed search_result.Text.
@@ -106,35 +106,35 @@ namespace GalmeVik.Recognition.Discovery
                     case TargetWordDataTypes.Alpha:
                         if(!RegexUtil.IsMatch(result_text, VALIDATE_ALPHA_REGEX, RegexOptions.IgnoreCase))
                         {
-                            MireTo.DebugMessage("Search result text failed Alpha data type validation", MessageSeverity.Detail);
+                            MireTo.DebugMessage("Search result text failed Alpha data type validation", MessageSeverity.InfoDetail);
                             return false;
                         }
                         break;
                     case TargetWordDataTypes.Numeric:
                         if (!RegexUtil.IsMatch(result_text, VALIDATE_NUMERIC_REGEX, RegexOptions.IgnoreCase))
                         {
-                            MireTo.DebugMessage("Search result text failed Numeric data type validation", MessageSeverity.Detail);
+                            MireTo.DebugMessage("Search result text failed Numeric data type validation", MessageSeverity.InfoDetail);
                             return false;
                         }
                         break;
                     case TargetWordDataTypes.Currency:
                         if (!RegexUtil.IsMatch(result_text, VALIDATE_CURRENCY_REGEX, RegexOptions.IgnoreCase))
                         {
-                            MireTo.DebugMessage("Search result text failed Currency data type validation", MessageSeverity.Detail);
+                            MireTo.DebugMessage("Search result text failed Currency data type validation", MessageSeverity.InfoDetail);
                             return false;
                         }
                         break;
                     case TargetWordDataTypes.AlphaNumeric:
                         if (!RegexUtil.IsMatch(result_text, VALIDATE_ALPHANUMERIC_REGEX, RegexOptions.IgnoreCase))
                         {
-                            MireTo.DebugMessage("Search result text failed AlphaNumeric data type validation", MessageSeverity.Detail);
+                            MireTo.DebugMessage("Search result text failed AlphaNumeric data type validation", MessageSeverity.InfoDetail);
                             return false;
                         }
                         break;
                     case TargetWordDataTypes.Date:
                         if (!IsDateStringValid(result_text, validation_options.DateRangeMinimum, validation_options.DateRangeMaximum, out failure_reason))
                         {
-                            MireTo.DebugMessage("Search result text failed Date data type validation - " + failure_reason, MessageSeverity.Detail);
+                            MireTo.DebugMessage("Search result text failed Date data type validation - " + failure_reason, MessageSeverity.InfoDetail);
                             return false;
                         }
                         break;
@@ -144,7 +144,7 @@ namespace GalmeVik.Recognition.Discovery
                         // with [A-Z] also accepts lower-case letters.
                         if (!RegexUtil.IsMatch(result_text, validation_options.CustomRegex, RegexOptions.IgnoreCase))
                         {
-                            MireTo.DebugMessage("Search result text failed Custom data type validation", MessageSeverity.Detail);
+                            MireTo.DebugMessage("Search result text failed Custom data type validation", MessageSeverity.InfoDetail);
                             return false;
                         }
                         break;
@@ -156,21 +156,21 @@ namespace GalmeVik.Recognition.Discovery
                             case BusinessNumberValidationTypes.AustraliaBusinessNumber:
                                 if (!ChecksumUtil.ValidateStringUsingAbnChecksum(result_text, out failure_reason))
                                 {
-                                    MireTo.DebugMessage("Search result text failed BusinessNumber data type validation - " + failure_reason, MessageSeverity.Detail);
+                                    MireTo.DebugMessage("Search result text failed BusinessNumber data type validation - " + failure_reason, MessageSeverity.InfoDetail);
                                     return false;
                                 }
                                 break;
                             case BusinessNumberValidationTypes.AustraliaTaxFileNumber:
                                 if (!ChecksumUtil.ValidateStringUsingIrdChecksum(result_text, out failure_reason))
                                 {
-                                    MireTo.DebugMessage("Search result text failed BusinessNumber data type validation - " + failure_reason, MessageSeverity.Detail);
+                                    MireTo.DebugMessage("Search result text failed BusinessNumber data type validation - " + failure_reason, MessageSeverity.InfoDetail);
                                     return false;
                                 }
                                 break;
                             case BusinessNumberValidationTypes.CanadianGstRegistrationNumber:
                                 if (!IsValidCandaianBusinessNumber(result_text, out failure_reason))
                                 {
-                                    MireTo.DebugMessage("Search result text failed BusinessNumber data type validation - " + failure_reason, MessageSeverity.Detail);
+                                    MireTo.DebugMessage("Search result text failed BusinessNumber data type validation - " + failure_reason, MessageSeverity.InfoDetail);
                                     return false;
                                 }
                                 break;
@@ -182,7 +182,7 @@ namespace GalmeVik.Recognition.Discovery
                             // This will strip any spaces from the input, if any exist.
                             if (!ChecksumUtil.ValidateStringUsingLuhnChecksum(result_text.Replace(" ", "")))
                             {
-                                MireTo.DebugMessage("Search result text failed Credit Card Number (Luhn) validation", MessageSeverity.Detail);
+                                MireTo.DebugMessage("Search result text failed Credit Card Number (Luhn) validation", MessageSeverity.InfoDetail);
                                 return false;
                             }
                         }
@@ -201,7 +201,7 @@ namespace GalmeVik.Recognition.Discovery
             {
                 if (search_result.MinimumCharacterConfidence < validation_options.MinimumConfidence)
                 {
-                    MireTo.DebugMessage(string.Format("Search result validation failed, confidence {0} is less than minimum confidence {1}", search_result.MinimumCharacterConfidence, validation_options.MinimumConfidence), MessageSeverity.Detail);
+                    MireTo.DebugMessage(string.Format("Search result validation failed, confidence {0} is less than minimum confidence {1}", search_result.MinimumCharacterConfidence, validation_options.MinimumConfidence), MessageSeverity.InfoDetail);
                     return false;
                 }              
             }
@@ -210,7 +210,7 @@ namespace GalmeVik.Recognition.Discovery
             {
                 if (result_text.Length < validation_options.MinimumLength)
                 {
-                    MireTo.DebugMessage(string.Format("Search result validation failed, length {0} is less than minimum length {1}", result_text.Length, validation_options.MinimumLength), MessageSeverity.Detail);
+                    MireTo.DebugMessage(string.Format("Search result validation failed, length {0} is less than minimum length {1}", result_text.Length, validation_options.MinimumLength), MessageSeverity.InfoDetail);
                     return false;
                 }
             }
@@ -219,7 +219,7 @@ namespace GalmeVik.Recognition.Discovery
             {
                 if (result_text.Length > validation_options.MaximumLength)
                 {
-                    MireTo.DebugMessage(string.Format("Search result validation failed, length {0} is greater than maximum length {1}", result_text.Length, validation_options.MaximumLength), MessageSeverity.Detail);
+                    MireTo.DebugMessage(string.Format("Search result validation failed, length {0} is greater than maximum length {1}", result_text.Length, validation_options.MaximumLength), MessageSeverity.InfoDetail);
                     return false;
                 }
             }
@@ -228,7 +228,7 @@ namespace GalmeVik.Recognition.Discovery
             {
                 if (search_result.MinimumCharacterHeight < validation_options.MinimumHeight)
                 {
-                    MireTo.DebugMessage(string.Format("Search result validation failed, height {0} is less than minimum height {1}", search_result.MinimumCharacterHeight, validation_options.MinimumHeight), MessageSeverity.Detail);
+                    MireTo.DebugMessage(string.Format("Search result validation failed, height {0} is less than minimum height {1}", search_result.MinimumCharacterHeight, validation_options.MinimumHeight), MessageSeverity.InfoDetail);
                     return false;
                 }
             }
@@ -239,7 +239,7 @@ namespace GalmeVik.Recognition.Discovery
                 // character against the minimum height. Every character must fall within the band.
                 if (search_result.MaximumCharacterHeight > validation_options.MaximumHeight)
                 {
-                    MireTo.DebugMessage(string.Format("Search result validation failed, height {0} is greater than minimum height {1}", search_result.MaximumCharacterHeight, validation_options.MaximumHeight), MessageSeverity.Detail);
+                    MireTo.DebugMessage(string.Format("Search result validation failed, height {0} is greater than minimum height {1}", search_result.MaximumCharacterHeight, validation_options.MaximumHeight), MessageSeverity.InfoDetail);
                     return false;
                 }
             }
@@ -248,22 +248,22 @@ namespace GalmeVik.Recognition.Discovery
             {
                 // The raw, untrimmed text is parsed here. When either bound is set, text that
                 // cannot be parsed fails validation, even if the data type check already passed.
-                var number = ConvertCurrencyTextToDecimalAllowingNull(search_result.Text, MessageSeverity.Verbose);
+                var number = ConvertCurrencyTextToDecimalAllowingNull(search_result.Text, MessageSeverity.InfoDetail);
                 if (number == null)
                 {
-                        MireTo.DebugMessage("Search result numeric range validation failed, could not parse text for comparison", MessageSeverity.Detail);
+                        MireTo.DebugMessage("Search result numeric range validation failed, could not parse text for comparison", MessageSeverity.InfoDetail);
                         return false;
                 }
 
                 if (validation_options.NumericRangeMinimum != null && number < validation_options.NumericRangeMinimum)
                 {
-                    MireTo.DebugMessage(string.Format("Search result numeric range validation failed, value {0} is less than minimum {1}", number, validation_options.NumericRangeMinimum), MessageSeverity.Detail);
+                    MireTo.DebugMessage(string.Format("Search result numeric range validation failed, value {0} is less than minimum {1}", number, validation_options.NumericRangeMinimum), MessageSeverity.InfoDetail);
                     return false;
                 }
 
                 if (validation_options.NumericRangeMaximum != null && number > validation_options.NumericRangeMaximum)
                 {
-                    MireTo.DebugMessage(string.Format("Search result numeric range validation failed, value {0} is greater than maximum {1}", number, validation_options.NumericRangeMaximum), MessageSeverity.Detail);
+                    MireTo.DebugMessage(string.Format("Search result numeric range validation failed, value {0} is greater than maximum {1}", number, validation_options.NumericRangeMaximum), MessageSeverity.InfoDetail);
                     return false;
                 }
             }
@@ -276,7 +276,7 @@ namespace GalmeVik.Recognition.Discovery
                     // any order and position, and an empty entry always matches.
                     if (result_text.IndexOf(s, StringComparison.OrdinalIgnoreCase) == -1)
                     {
-                        MireTo.DebugMessage(string.Format("Search result validation failed, text '{0}' does not contain string '{1}'", result_text, s), MessageSeverity.Detail);
+                        MireTo.DebugMessage(string.Format("Search result validation failed, text '{0}' does not contain string '{1}'", result_text, s), MessageSeverity.InfoDetail);
                         return false;
                     }
                 }
@@ -363,7 +363,7 @@ namespace GalmeVik.Recognition.Discovery
         {
             // Null profile text becomes a non-null string before placeholder replacement. If the
             // replaced text is empty, the limit is null and that side of the range is not checked.
-            return ConvertCurrencyTextToDecimalAllowingNull(KfiUtil.ReplacePlaceholders(input_text.NonNull(), replace_settings), MessageSeverity.Detail);
+            return ConvertCurrencyTextToDecimalAllowingNull(KfiUtil.ReplacePlaceholders(input_text.NonNull(), replace_settings), MessageSeverity.InfoDetail);
         }
 
         private static decimal? ConvertCurrencyTextToDecimalAllowingNull(string input_text, MessageSeverity log_level)
@@ -413,26 +413,26 @@ namespace GalmeVik.Recognition.Discovery
                     {
                         if (!string.IsNullOrEmpty(program))
                         {
-                            MireTo.DebugMessage("Input value appears to be a Canadian GST/HST Number", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Input value appears to be a Canadian GST/HST Number", MessageSeverity.InfoDetail);
                         }
                         else
                         {
-                            MireTo.DebugMessage("Input value appears to be a Canadian Business Number", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Input value appears to be a Canadian Business Number", MessageSeverity.InfoDetail);
                         }
                     }
                     else
                     {
                         if (!string.IsNullOrEmpty(program))
                         {
-                            MireTo.DebugMessage("Input value appears to be a Québec QST Number", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Input value appears to be a Québec QST Number", MessageSeverity.InfoDetail);
                         }
                         else
                         {
-                            MireTo.DebugMessage("Input value appears to be a Québec Enterprise Number", MessageSeverity.Trace);
+                            MireTo.DebugMessage("Input value appears to be a Québec Enterprise Number", MessageSeverity.InfoDetail);
                         }
                     }
 
-                    MireTo.DebugMessage("Validating number '" + number + "' using Luhn", MessageSeverity.Trace);
+                    MireTo.DebugMessage("Validating number '" + number + "' using Luhn", MessageSeverity.InfoDetail);
 
                     // Only the "number" group is checksum tested. The program letters and
                     // reference digits only need to match the pattern.

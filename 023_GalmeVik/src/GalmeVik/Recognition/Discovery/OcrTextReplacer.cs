@@ -30,7 +30,7 @@ namespace GalmeVik.Recognition.Discovery
             try { matches = Regex.Matches(text, pattern, RegexOptions.IgnoreCase); }
             catch (ArgumentException ex)
             {
-                MireTo.DebugMessage($"Replace regex failed - {ex.Message}", MessageSeverity.Error);
+                MireTo.DebugMessage($"Replace regex failed - {ex.Message}", MessageSeverity.ErrorSevere);
                 return;
             }
 

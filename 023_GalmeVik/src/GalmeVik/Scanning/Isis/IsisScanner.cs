@@ -77,20 +77,20 @@ namespace GalmeVik.Scanning.Isis
         {
             if(new_value)
             {
-                MireTo.DebugMessage("Enabling ISIS Logging to " + log_file_path, MessageSeverity.Detailed);
+                MireTo.DebugMessage("Enabling ISIS Logging to " + log_file_path, MessageSeverity.InfoDetail);
                 _isisXpress.DebugLogFile = log_file_path;
                 _isisXpress.DebugErrorLevel = ErrorLevelInfo.All;
                 _isisXpress.Debug = true;
                 return;
             }
 
-            MireTo.DebugMessage("Disabling ISIS Logging", MessageSeverity.Detailed);
+            MireTo.DebugMessage("Disabling ISIS Logging", MessageSeverity.InfoDetail);
             _isisXpress.Debug = false;
         }
 
         private void SetScannerWindow(IsisWindowSides window)
         {
-            MireTo.DebugMessage("Setting scanner window to " + window, MessageSeverity.Detailed);
+            MireTo.DebugMessage("Setting scanner window to " + window, MessageSeverity.InfoDetail);
 
             _settings.SetLong(IsisTags.TAG_WINDOW, "TAG_WINDOW", (int)window);
         }
@@ -196,12 +196,12 @@ namespace GalmeVik.Scanning.Isis
                 bool found_driver = false;
                 foreach(var driver in driver_and_scanner)
                 {
-                    MireTo.DebugMessage(string.Format("Scanner: Driver={0}, Model={1}", driver.DriverName, driver.ScannerModel), MessageSeverity.Extended);
+                    MireTo.DebugMessage(string.Format("Scanner: Driver={0}, Model={1}", driver.DriverName, driver.ScannerModel), MessageSeverity.InfoDetail);
 
                     // The driver name match ignores case; the first match wins.
                     if(string.Compare(driver.DriverName, scanner_name, true) == 0)
                     {
-                        MireTo.DebugMessage(string.Format("Found required scanner driver = {0}", scanner_name), MessageSeverity.Detailed);
+                        MireTo.DebugMessage(string.Format("Found required scanner driver = {0}", scanner_name), MessageSeverity.InfoDetail);
                         _isisXpress.Scanner.Name = scanner_name;
                         found_driver = true;
                         break;
@@ -220,7 +220,7 @@ namespace GalmeVik.Scanning.Isis
 
                         if(!_isisXpress.Scanner.DriverLoaded)
                         {
-                            MireTo.DebugMessage("Loading driver", MessageSeverity.Extended);
+                            MireTo.DebugMessage("Loading driver", MessageSeverity.InfoDetail);
                             _isisXpress.Scanner.LoadDriver();
                         }
 
@@ -229,12 +229,12 @@ namespace GalmeVik.Scanning.Isis
                 }
                 else
                 {
-                    MireTo.DebugMessage("Requested scanner not found. If you are using a networked ISIS driver, please make sure your ISIS Network Server is started, the scanner shares still exists, the scanner is turned on and plugged in on the the server PC, and you have also ticked the 'Use Network Server' option on the Advanced Scanner Settings form.", MessageSeverity.Error);
+                    MireTo.DebugMessage("Requested scanner not found. If you are using a networked ISIS driver, please make sure your ISIS Network Server is started, the scanner shares still exists, the scanner is turned on and plugged in on the the server PC, and you have also ticked the 'Use Network Server' option on the Advanced Scanner Settings form.", MessageSeverity.ErrorSevere);
                 }
             }
             catch (CancelException cancel_error)
             {
-                MireTo.DebugMessage("User cancelled", MessageSeverity.Detailed);
+                MireTo.DebugMessage("User cancelled", MessageSeverity.InfoDetail);
                 error_message = cancel_error.Message;
                 user_cancelled = true;
             }
@@ -270,7 +270,7 @@ namespace GalmeVik.Scanning.Isis
                 // The connected-scanner dialog is opened with networking on so network scanners
                 // are listed too; the finally block always turns it off again.
                 _isisXpress.Scanner.UsingNetworkedScanner = true;
-                MireTo.DebugMessage("Showing ISIS select scanner dialog", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Showing ISIS select scanner dialog", MessageSeverity.InfoDetail);
                 _isisXpress.Scanner.SelectConnected(owner != null ? owner.Handle : IntPtr.Zero);
 
                 if(!string.IsNullOrEmpty(_isisXpress.Scanner.Name))
@@ -286,14 +286,14 @@ namespace GalmeVik.Scanning.Isis
                     // starting with "Network" is treated as using the network server.
                     current_scan_profile.UseISISNetworkServer = connection_name.StartsWith("Network", StringComparison.CurrentCultureIgnoreCase);
                     current_scan_profile.IsisConnectionName = connection_name;
-                    MireTo.DebugMessage(string.Format("Selected scanner connection = {0}", connection_name), MessageSeverity.Detailed);
+                    MireTo.DebugMessage(string.Format("Selected scanner connection = {0}", connection_name), MessageSeverity.InfoDetail);
 
                     result = true;
                 }
             }
             catch(CancelException cancel_error)
             {
-                MireTo.DebugMessage("User cancelled", MessageSeverity.Detailed);
+                MireTo.DebugMessage("User cancelled", MessageSeverity.InfoDetail);
                 error_message = cancel_error.Message;
                 user_cancelled = true;
             }
@@ -357,25 +357,25 @@ namespace GalmeVik.Scanning.Isis
                 if(Settings.IsSupported(IsisTags.TAG_FEEDER))
                 {
                     var flags = _settings.GetLong(IsisTags.TAG_FEEDER, "TAG_FEEDER", 0);
-                    MireTo.DebugMessage("TAG_FEEDER value = " + flags, MessageSeverity.Detailed);
+                    MireTo.DebugMessage("TAG_FEEDER value = " + flags, MessageSeverity.InfoDetail);
                 }
 
                 // If scanner supports scanning both front and back, then need to change the scan loop so we scan both sides
                 bool use_duplex = false;
                 if(current_scan_profile.UseADF == false)
                 {
-                    MireTo.DebugMessage("Setting ADF Setting to Flatbed", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Setting ADF Setting to Flatbed", MessageSeverity.InfoDetail);
                     Window.SetScanType(IsisScanTypes.Flatbed);
                 }
                 else if(current_scan_profile.UseDuplex)
                 {
-                    MireTo.DebugMessage("Setting ADF Setting to Duplex", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Setting ADF Setting to Duplex", MessageSeverity.InfoDetail);
                     Window.SetScanType(IsisScanTypes.Duplex);
                     use_duplex = true;
                 }
                 else
                 {
-                    MireTo.DebugMessage("Setting ADF Setting to Simplex", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Setting ADF Setting to Simplex", MessageSeverity.InfoDetail);
                     Window.SetScanType(IsisScanTypes.Feeder);
                 }
 
@@ -397,7 +397,7 @@ namespace GalmeVik.Scanning.Isis
                         }
                         else
                         {
-                            MireTo.DebugMessage("Scanner does not support TAG_SCANAHEAD = 1", MessageSeverity.Detailed);
+                            MireTo.DebugMessage("Scanner does not support TAG_SCANAHEAD = 1", MessageSeverity.InfoDetail);
                         }
                     }
                     else
@@ -409,7 +409,7 @@ namespace GalmeVik.Scanning.Isis
                         }
                         else
                         {
-                            MireTo.DebugMessage("Scanner does not support TAG_SCANAHEAD = 0", MessageSeverity.Detailed);
+                            MireTo.DebugMessage("Scanner does not support TAG_SCANAHEAD = 0", MessageSeverity.InfoDetail);
                         }
                     }
                 }
@@ -420,7 +420,7 @@ namespace GalmeVik.Scanning.Isis
                 if(Settings.IsSupported(IsisTags.TAG_FEEDEROFFSET))
                 {
                     var flags = this.Settings.GetLong(IsisTags.TAG_FEEDEROFFSET, "TAG_FEEDEROFFSET", 0);
-                    MireTo.DebugMessage("TAG_FEEDEROFFSET value = " + flags, MessageSeverity.Detailed);
+                    MireTo.DebugMessage("TAG_FEEDEROFFSET value = " + flags, MessageSeverity.InfoDetail);
                 }
 
                 var scan_colour_mode = current_scan_profile.UseColour;
@@ -434,12 +434,12 @@ namespace GalmeVik.Scanning.Isis
                     switch(scan_colour_mode)
                     {
                         case ScanColourModes.AutoDetect:
-                            MireTo.DebugMessage("Scanner does not support auto colour detection, falling back to colour", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Scanner does not support auto colour detection, falling back to colour", MessageSeverity.WarnNormal);
                             scan_colour_mode = ScanColourModes.Colour;
                             use_auto_colour = false;
                             break;
                         case ScanColourModes.AutoDetectGrayscale:
-                            MireTo.DebugMessage("Scanner does not support auto grayscale detection, falling back to grayscale", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Scanner does not support auto grayscale detection, falling back to grayscale", MessageSeverity.WarnNormal);
                             scan_colour_mode = ScanColourModes.Grayscale;
                             use_auto_colour = false;
                             break;
@@ -553,7 +553,7 @@ namespace GalmeVik.Scanning.Isis
             {
                 Window.SetResolution(current_scan_profile.Density, current_scan_profile.Density);
 
-                MireTo.DebugMessage("Setting scanner page layout", MessageSeverity.Extended);
+                MireTo.DebugMessage("Setting scanner page layout", MessageSeverity.InfoDetail);
                 Window.SetPageLayout(current_scan_profile);
 
                 Window.SetAutoDeskew(current_scan_profile.UseScannerDeskew);
@@ -602,7 +602,7 @@ namespace GalmeVik.Scanning.Isis
                         colour_dropout = IsisDropoutColours.Blue;
                         break;
                     default:
-                        MireTo.DebugMessage("ISIS colour droupout does not support colour '" + current_scan_profile.Dropout + "'", MessageSeverity.Warning);
+                        MireTo.DebugMessage("ISIS colour droupout does not support colour '" + current_scan_profile.Dropout + "'", MessageSeverity.WarnNormal);
                         supported = false;
                         break;
                 }
@@ -616,7 +616,7 @@ namespace GalmeVik.Scanning.Isis
                 if(_scannerOverrides.IsVelnetoISeries && pixel_type == IsisPixelTypes.Bitonal 
                     && !current_scan_profile.HalfTones.Equals("(None)", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    MireTo.DebugMessage("Applying halftones setting to the selected Velneto Alaris Scanner", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Applying halftones setting to the selected Velneto Alaris Scanner", MessageSeverity.InfoDetail);
 
                     if(current_scan_profile.HalfTones.Equals("Fixed Thresholding", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -673,12 +673,12 @@ namespace GalmeVik.Scanning.Isis
                 {
                     UseCompression = true;
                     var supported_types = Settings.GetLongList(IsisTags.TAG_COMPRESSION);
-                    MireTo.DebugMessage("Supported compression types: " + string.Join(",", supported_types.Select(new Func<int, string>(i => ((IsisCompressionTypes)i).ToString()))), MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Supported compression types: " + string.Join(",", supported_types.Select(new Func<int, string>(i => ((IsisCompressionTypes)i).ToString()))), MessageSeverity.InfoDetail);
 
                     // Check if JPEG Transfer should be enabled
                     if(current_scan_profile.EnableJpegTransferScanMode && scan_colour_type != ScanColourModes.Bitonal)
                     {
-                        MireTo.DebugMessage("Setting Compression to JPEG", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Setting Compression to JPEG", MessageSeverity.InfoDetail);
 
                         // Set JPEG Compression
                         if(Settings.ListContains(IsisTags.TAG_COMPRESSION, (int)IsisCompressionTypes.JPEG))
@@ -695,32 +695,32 @@ namespace GalmeVik.Scanning.Isis
                         }
                         else if(Settings.ListContains(IsisTags.TAG_COMPRESSION, (int)IsisCompressionTypes.None))
                         {
-                            MireTo.DebugMessage("Value not supported, setting compression to None", MessageSeverity.Detailed);
+                            MireTo.DebugMessage("Value not supported, setting compression to None", MessageSeverity.InfoDetail);
                             Settings.SetLong(IsisTags.TAG_COMPRESSION, "TAG_COMPRESSION", (int)IsisCompressionTypes.None);
                             UseCompression = false;
                         }
                         else
                         {
-                            MireTo.DebugMessage("Unable to disable compression", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Unable to disable compression", MessageSeverity.WarnNormal);
                         }
                     }
                     else
                     {
                         if(Settings.ListContains(IsisTags.TAG_COMPRESSION, (int)IsisCompressionTypes.None))
                         {
-                            MireTo.DebugMessage("Setting Compression to None", MessageSeverity.Detailed);
+                            MireTo.DebugMessage("Setting Compression to None", MessageSeverity.InfoDetail);
                             Settings.SetLong(IsisTags.TAG_COMPRESSION, "TAG_COMPRESSION", (int)IsisCompressionTypes.None);
                             UseCompression = false;
                         }
                         else
                         {
-                            MireTo.DebugMessage("Unable to disable compression", MessageSeverity.Warning);
+                            MireTo.DebugMessage("Unable to disable compression", MessageSeverity.WarnNormal);
                         }
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("ISIS driver does not appear to support TAG_COMPRESSION", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("ISIS driver does not appear to support TAG_COMPRESSION", MessageSeverity.InfoDetail);
                     UseCompression = false;
                 }
             }
@@ -842,7 +842,7 @@ namespace GalmeVik.Scanning.Isis
                 {
                     // Convert back to ANSI
                     var target_ssf = IniFile.ConvertFromAnsiToUnicode(file_path_to_edit);
-                    MireTo.DebugMessage(string.Format("Moving '{0}' to '{1}'", target_ssf, ini_file_path), MessageSeverity.Extended);
+                    MireTo.DebugMessage(string.Format("Moving '{0}' to '{1}'", target_ssf, ini_file_path), MessageSeverity.InfoDetail);
 
                     FileSystemUtil.MoveFileOver(target_ssf, ini_file_path);
                 }
@@ -874,19 +874,19 @@ namespace GalmeVik.Scanning.Isis
                 scanner_details.SupportsAutoGrayscale = true;
 
                 // Supported Page Sizes
-                MireTo.DebugMessage("Retrieving supported paper sizes from scanner " + _isisXpress.Scanner.Name, MessageSeverity.Detailed);
+                MireTo.DebugMessage("Retrieving supported paper sizes from scanner " + _isisXpress.Scanner.Name, MessageSeverity.InfoDetail);
                 var page_sizes = Settings.GetStringList(IsisTags.TAG_PAGESIZE);
                 if(page_sizes != null)
                 {
-                    MireTo.DebugMessage(string.Join("; ", page_sizes), MessageSeverity.Detailed);
+                    MireTo.DebugMessage(string.Join("; ", page_sizes), MessageSeverity.InfoDetail);
                 }
 
                 // Resolutions
-                MireTo.DebugMessage("Retrieving supported resolutions from scanner " + _isisXpress.Scanner.Name, MessageSeverity.Detailed);
+                MireTo.DebugMessage("Retrieving supported resolutions from scanner " + _isisXpress.Scanner.Name, MessageSeverity.InfoDetail);
                 var resolutions = Settings.GetList(IsisTags.TAG_XRESOLUTION);
                 if(resolutions != null)
                 {
-                    MireTo.DebugMessage(string.Join("; ", resolutions), MessageSeverity.Detailed);
+                    MireTo.DebugMessage(string.Join("; ", resolutions), MessageSeverity.InfoDetail);
                 }
 
                 // Feeder and Duplex Support
@@ -1109,7 +1109,7 @@ namespace GalmeVik.Scanning.Isis
 
                 if(show_setup_form)
                 {
-                    MireTo.DebugMessage("Showing scanner UI", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Showing scanner UI", MessageSeverity.InfoDetail);
                     _isisXpress.Scanner.Setup(owner != null ? owner.Handle.ToInt32() : 0, SetupOptions.Both);
                 }
 
@@ -1117,14 +1117,14 @@ namespace GalmeVik.Scanning.Isis
                 Application.DoEvents();
 
                 // The events will manage the scanning
-                MireTo.DebugMessage("Starting scan", MessageSeverity.Detailed);
+                MireTo.DebugMessage("Starting scan", MessageSeverity.InfoDetail);
                 _isisXpress.Scanner.ScanBatch();
 
                 result = ScannerResult.Success;
             }
             catch(CancelException)
             {
-                MireTo.DebugMessage("User cancelled", MessageSeverity.Detailed);
+                MireTo.DebugMessage("User cancelled", MessageSeverity.InfoDetail);
                 result = ScannerResult.UserCancelled;
             }
             catch(IsisXpressLibraryException isis_error)
@@ -1166,13 +1166,13 @@ namespace GalmeVik.Scanning.Isis
                         }
                         else
                         {
-                            MireTo.DebugMessage("Continue scanning selecting", MessageSeverity.Detailed);
+                            MireTo.DebugMessage("Continue scanning selecting", MessageSeverity.InfoDetail);
                             e.StopScan = false;
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage("Continue scanning selecting", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Continue scanning selecting", MessageSeverity.InfoDetail);
                         e.StopScan = false;
                     }
                 }
@@ -1205,7 +1205,7 @@ namespace GalmeVik.Scanning.Isis
                         if(_isisXpress.Output.FileDataInMemory != null)
                         {
                             var image_size = _isisXpress.Output.FileDataInMemory.Length;
-                            MireTo.DebugMessage(string.Format("Loading page {0} from memory. Size = {1}", e.PageNumber, ByteFormatter.FormatValue(image_size, ByteFormats.Binary, "#,##0", "")), MessageSeverity.Extended);
+                            MireTo.DebugMessage(string.Format("Loading page {0} from memory. Size = {1}", e.PageNumber, ByteFormatter.FormatValue(image_size, ByteFormats.Binary, "#,##0", "")), MessageSeverity.InfoDetail);
                             var scanned_image = ImageX.FromByteArray(_imagXpress, _isisXpress.Output.FileDataInMemory, 1);
                             scanned_image.TransferTo(image);
                             // The decoded image is disposed by hand after its data moves into the
@@ -1215,7 +1215,7 @@ namespace GalmeVik.Scanning.Isis
                     }
                     else
                     {
-                        MireTo.DebugMessage(string.Format("Transferring page {0} scanned image to ImageX", e.PageNumber), MessageSeverity.Extended);
+                        MireTo.DebugMessage(string.Format("Transferring page {0} scanned image to ImageX", e.PageNumber), MessageSeverity.InfoDetail);
                         _isisXpress.Output.TransferTo(image);
                     }
 
@@ -1252,7 +1252,7 @@ namespace GalmeVik.Scanning.Isis
                     // setting it; Scanner.Cancel takes effect through the running ScanBatch call.
                     if(page_scanned_event_args.Cancel)
                     {
-                        MireTo.DebugMessage("Cancelling scan", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Cancelling scan", MessageSeverity.InfoDetail);
                         _isisXpress.Scanner.Cancel();
                     }
                 }

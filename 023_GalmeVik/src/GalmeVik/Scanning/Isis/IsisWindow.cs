@@ -191,7 +191,7 @@ namespace GalmeVik.Scanning.Isis
 
                     if (maximum_paper.Any())
                     {
-                        MireTo.DebugMessage($"Found maximum paper size: {maximum_paper.First()}", MessageSeverity.Trace);
+                        MireTo.DebugMessage($"Found maximum paper size: {maximum_paper.First()}", MessageSeverity.InfoDetail);
                         return maximum_paper.First();
                     }
 
@@ -203,7 +203,7 @@ namespace GalmeVik.Scanning.Isis
 
                     if (selected_paper.Any())
                     {
-                        MireTo.DebugMessage($"Found maximum ANSI A paper size: {selected_paper.First()}", MessageSeverity.Trace);
+                        MireTo.DebugMessage($"Found maximum ANSI A paper size: {selected_paper.First()}", MessageSeverity.InfoDetail);
                         return selected_paper.First();
                     }
                 }
@@ -266,7 +266,7 @@ namespace GalmeVik.Scanning.Isis
                                 // Cleared here because an earlier partial match may have set it to
                                 // true.
                                 requires_landscape_mode_fix = false;
-                                MireTo.DebugMessage($"Exact Match of PriraTor Paper Size to ISIS Paper Size {match}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Exact Match of PriraTor Paper Size to ISIS Paper Size {match}", MessageSeverity.InfoDetail);
                                 break;
                             }
                             // Record partial match
@@ -275,7 +275,7 @@ namespace GalmeVik.Scanning.Isis
                             // orientation fix. The caller then sets TAG_SCANORIENTATION to
                             // landscape.
                             requires_landscape_mode_fix = true;
-                            MireTo.DebugMessage($"Partial Match PriraTor Paper Size to ISIS Paper Size {partial_match}", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Partial Match PriraTor Paper Size to ISIS Paper Size {partial_match}", MessageSeverity.InfoDetail);
                         }
                         else
                         {
@@ -283,7 +283,7 @@ namespace GalmeVik.Scanning.Isis
                             {
                                 match = isis_paper;
                                 requires_landscape_mode_fix = false;
-                                MireTo.DebugMessage($"Exact Match of PriraTor Paper Size to ISIS Paper Size {match}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Exact Match of PriraTor Paper Size to ISIS Paper Size {match}", MessageSeverity.InfoDetail);
                                 break;
                             }
                             // Record partial match
@@ -291,7 +291,7 @@ namespace GalmeVik.Scanning.Isis
                             // A portrait request that finds only a landscape size is used as is,
                             // with no orientation fix.
                             requires_landscape_mode_fix = false;
-                            MireTo.DebugMessage($"Partial Match PriraTor Paper Size to ISIS Paper Size {partial_match}", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Partial Match PriraTor Paper Size to ISIS Paper Size {partial_match}", MessageSeverity.InfoDetail);
                         }
                     }
                 }
@@ -308,15 +308,15 @@ namespace GalmeVik.Scanning.Isis
                     // When nothing matches, the largest area is used so the page is not cropped.
                     // The warning records the substitution.
                     match = GetMaximumPaperSize(isis_paper_sizes);
-                    MireTo.DebugMessage($"PriraTor Paper Size {prirator_paper_name} ({(use_landscape ? "Landscape" : "Portrait")}) could not be found in ISIS Paper size list. Using {match} instead", MessageSeverity.Warn);
+                    MireTo.DebugMessage($"PriraTor Paper Size {prirator_paper_name} ({(use_landscape ? "Landscape" : "Portrait")}) could not be found in ISIS Paper size list. Using {match} instead", MessageSeverity.WarnNormal);
                 }
                 else if (requires_landscape_mode_fix)
                 {
-                    MireTo.DebugMessage($"PriraTor Paper Size {prirator_paper_name} ({(use_landscape ? "Landscape" : "Portrait")}) equates to {match} with TAG_SCANORIENTATION being set to LANDSCAPE", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"PriraTor Paper Size {prirator_paper_name} ({(use_landscape ? "Landscape" : "Portrait")}) equates to {match} with TAG_SCANORIENTATION being set to LANDSCAPE", MessageSeverity.InfoDetail);
                 }
                 else
                 {
-                    MireTo.DebugMessage($"PriraTor Paper Size {prirator_paper_name} ({(use_landscape ? "Landscape" : "Portrait")}) equates to {match}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"PriraTor Paper Size {prirator_paper_name} ({(use_landscape ? "Landscape" : "Portrait")}) equates to {match}", MessageSeverity.InfoDetail);
                 }
             }
             catch (Exception ex)
@@ -337,7 +337,7 @@ namespace GalmeVik.Scanning.Isis
                 // The supported size list is read once and shared by both the custom path and the
                 // named path.
                 var isis_paper_sizes = _settings.GetStringList(IsisTags.TAG_PAGESIZE);
-                MireTo.DebugMessage("Supported Paper Sizes = " + string.Join(", ", isis_paper_sizes), MessageSeverity.Debug);
+                MireTo.DebugMessage("Supported Paper Sizes = " + string.Join(", ", isis_paper_sizes), MessageSeverity.InfoDetail);
 
                 // These comparisons ignore case. A null PaperSize throws, and the catch below logs
                 // it.
@@ -364,7 +364,7 @@ namespace GalmeVik.Scanning.Isis
         {
             // Find suitable paper size name
             string paper_size_name_max = GetMaximumPaperSize(isis_paper_sizes);
-            MireTo.DebugMessage($"Setting Papersize to {paper_size_name_max}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Setting Papersize to {paper_size_name_max}", MessageSeverity.InfoDetail);
 
             // The page size is set to the maximum area before the custom window is applied, so the
             // window can lie anywhere inside that area.
@@ -384,7 +384,7 @@ namespace GalmeVik.Scanning.Isis
             // A glass size of 0 means the driver reported none, so no limit is applied.
             if (glass_width > 0 && custom_width > glass_width)
             {
-                MireTo.DebugMessage("Limiting custom width to glass width, to avert ISIS driver problems", MessageSeverity.Warn);
+                MireTo.DebugMessage("Limiting custom width to glass width, to avert ISIS driver problems", MessageSeverity.WarnNormal);
 
                 // Kept just below the glass size. For example, a glass of 2550 and a request of
                 // 3000 give 2549.99, which the int cast below truncates to 2549.
@@ -393,7 +393,7 @@ namespace GalmeVik.Scanning.Isis
 
             if (glass_length > 0 && custom_height > glass_length)
             {
-                MireTo.DebugMessage("Limiting custom height to glass length, to avert ISIS driver problems", MessageSeverity.Warn);
+                MireTo.DebugMessage("Limiting custom height to glass length, to avert ISIS driver problems", MessageSeverity.WarnNormal);
 
                 custom_height = glass_length - 0.01M;
             }
@@ -446,12 +446,12 @@ namespace GalmeVik.Scanning.Isis
             // converts A3 size 297x420 portrait to Scanners Maximum in all cases
             if (_scannerOverrides.IsHpScanJetSeries && paper_size_name.Equals("A3 - 297 x 420 mm"))
             {
-                MireTo.DebugMessage("Setting papersize to Scanner's Maximum to workaround a bug in the HP ISIS driver for A3 paper size", MessageSeverity.Warn);
+                MireTo.DebugMessage("Setting papersize to Scanner's Maximum to workaround a bug in the HP ISIS driver for A3 paper size", MessageSeverity.WarnNormal);
 
                 paper_size_name = SCANNERS_MAXIMUM;
             }
 
-            MireTo.DebugMessage($"Setting Page Size to {paper_size_name}", MessageSeverity.Debug);
+            MireTo.DebugMessage($"Setting Page Size to {paper_size_name}", MessageSeverity.InfoDetail);
 
             _settings.SetString(IsisTags.TAG_PAGESIZE, nameof(IsisTags.TAG_PAGESIZE), paper_size_name);
 
@@ -463,7 +463,7 @@ namespace GalmeVik.Scanning.Isis
                 {
                     // if Default, driver will use short side as width and long side as length
                     // else Landscape will use long side as width
-                    MireTo.DebugMessage("Setting TAG_SCANORIENTATION to Landscape Mode", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Setting TAG_SCANORIENTATION to Landscape Mode", MessageSeverity.InfoDetail);
 
                     // The HP Scanjet driver ignores our orientation setting, but will scan
                     // other paper sizes in landscape if we set isisTag_PaperOrientation 
@@ -471,7 +471,7 @@ namespace GalmeVik.Scanning.Isis
 
                     if (_scannerOverrides.IsHpScanJetSeries)
                     {
-                        MireTo.DebugMessage("Using workaround fix for HP N9120 landscape problem", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Using workaround fix for HP N9120 landscape problem", MessageSeverity.InfoDetail);
 
                         // HP ScanJet models get the rotation value instead of the landscape value,
                         // as the comment above explains.
@@ -484,14 +484,14 @@ namespace GalmeVik.Scanning.Isis
                 }
                 else
                 {
-                    MireTo.DebugMessage("Setting TAG_SCANORIENTATION to Portrait Mode", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Setting TAG_SCANORIENTATION to Portrait Mode", MessageSeverity.InfoDetail);
 
                     _settings.SetLong(IsisTags.TAG_SCANORIENTATION, nameof(IsisTags.TAG_SCANORIENTATION), (int)ScanOrientations.SCANNER_ORIENTATION_PORTRAIT);
                 }
             }
             else
             {
-                MireTo.DebugMessage("ISIS driver does not appear to support TAG_SCANORIENTATION", MessageSeverity.Debug);
+                MireTo.DebugMessage("ISIS driver does not appear to support TAG_SCANORIENTATION", MessageSeverity.InfoDetail);
             }
 
             // Detection is turned off so the driver keeps the explicitly chosen size.
@@ -578,7 +578,7 @@ namespace GalmeVik.Scanning.Isis
             }
             else
             {
-                MireTo.DebugMessage("Velneto Alaris scanner does not support auto colour detection", MessageSeverity.Warn);
+                MireTo.DebugMessage("Velneto Alaris scanner does not support auto colour detection", MessageSeverity.WarnNormal);
             }
         }
 

@@ -31,7 +31,7 @@ namespace GalmeVik.Scanning.Twain
 			{
 				if (e.ScannedImage == null)
 				{
-					MireTo.DebugMessage($"Page {_pageNumber} has no scanned image", MessageSeverity.Error);
+					MireTo.DebugMessage($"Page {_pageNumber} has no scanned image", MessageSeverity.ErrorSevere);
 					return;
 				}
 
@@ -47,7 +47,7 @@ namespace GalmeVik.Scanning.Twain
 					// Compressed ones are passed through a stream and loaded as page 1.
 					if (scannedData.Compression == ScannedImageCompression.TWCP_NONE)
 					{
-						MireTo.DebugMessage($"Transferring page {_pageNumber} hdib to ImageX: {scannerInfo}", MessageSeverity.Debug);
+						MireTo.DebugMessage($"Transferring page {_pageNumber} hdib to ImageX: {scannerInfo}", MessageSeverity.InfoDetail);
                         imagX = new ImageX(_imagXpress);
 						e.ScannedImage.TransferTo(imagX);
 					}
@@ -55,7 +55,7 @@ namespace GalmeVik.Scanning.Twain
 					{
 						using (var imageStream = new MemoryStream())
 						{
-							MireTo.DebugMessage($"Transferring page {_pageNumber} compressed image to ImageX: {scannerInfo}", MessageSeverity.Debug);
+							MireTo.DebugMessage($"Transferring page {_pageNumber} compressed image to ImageX: {scannerInfo}", MessageSeverity.InfoDetail);
 							e.ScannedImage.SaveSourceCompressedImageToStream(imageStream);
 							imagX = ImageX.FromStream(_imagXpress, imageStream, 1);
 						}
@@ -87,17 +87,17 @@ namespace GalmeVik.Scanning.Twain
                                 if (extendedImageInfo.Values[0] is ExtendedImageInfoContainerValueString)
                                 {
 		                            var micr_value = (ExtendedImageInfoContainerValueString)extendedImageInfo.Values[0];
-		                            MireTo.DebugMessage($"Page {_pageNumber} - Found MICR value in extended image info. Value='{micr_value.Value}'", MessageSeverity.Information);
+		                            MireTo.DebugMessage($"Page {_pageNumber} - Found MICR value in extended image info. Value='{micr_value.Value}'", MessageSeverity.InfoNormal);
                                     scannedPageInfo.MicrValue = micr_value.Value;
                                 }
                                 else
                                 {
-		                            MireTo.DebugMessage($"Page {_pageNumber} - Found MICR value in extended image info but data type is unsupported. Type='{extendedImageInfo.Values[0].GetType().FullName}'", MessageSeverity.Warning);
+		                            MireTo.DebugMessage($"Page {_pageNumber} - Found MICR value in extended image info but data type is unsupported. Type='{extendedImageInfo.Values[0].GetType().FullName}'", MessageSeverity.WarnNormal);
                                 }
                             }
                             else
                             {
-		                        MireTo.DebugMessage($"Page {_pageNumber} - No MICR value was found in extended image info", MessageSeverity.Debug);
+		                        MireTo.DebugMessage($"Page {_pageNumber} - No MICR value was found in extended image info", MessageSeverity.InfoDetail);
                             }
 						}
 						catch (Exception ex)
@@ -135,7 +135,7 @@ namespace GalmeVik.Scanning.Twain
 
 						if (ea.Cancel)
 						{
-							MireTo.DebugMessage("Cancelling scan", MessageSeverity.Information);
+							MireTo.DebugMessage("Cancelling scan", MessageSeverity.InfoNormal);
 							e.Cancel = true;
 						}
 					}
@@ -167,7 +167,7 @@ namespace GalmeVik.Scanning.Twain
 			{
 				if (e.PendingTransfers == 0 && StopScanningWhenPendingTransfersIsZero(_scannerName))
 				{
-					MireTo.DebugMessage("Cancelling TWAIN session. PendingTransfers=0", MessageSeverity.Information);
+					MireTo.DebugMessage("Cancelling TWAIN session. PendingTransfers=0", MessageSeverity.InfoNormal);
 					e.Cancel = true;
 				}
 			}
@@ -436,7 +436,7 @@ namespace GalmeVik.Scanning.Twain
 				{
 					if (System.Windows.Forms.MessageBox.Show($"Do you want to try setting capability {capability_description} to {new_value}", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 					{
-						MireTo.DebugMessage($"Scanner Debug Mode - Skipped setting capability {capability_description} to {new_value}", MessageSeverity.Information);
+						MireTo.DebugMessage($"Scanner Debug Mode - Skipped setting capability {capability_description} to {new_value}", MessageSeverity.InfoNormal);
 						return false;
 					}
 				}
@@ -445,14 +445,14 @@ namespace GalmeVik.Scanning.Twain
 				{
 					if (!string.IsNullOrEmpty(capability_description))
 					{
-						MireTo.DebugMessage($"Not supported - {capability_description} ({new_value}) on the scanner", MessageSeverity.Information);
+						MireTo.DebugMessage($"Not supported - {capability_description} ({new_value}) on the scanner", MessageSeverity.InfoNormal);
 					}
 					return false;
 				}
 
 				if (!string.IsNullOrEmpty(capability_description))
 				{
-					MireTo.DebugMessage($"Setting {capability_description} ({new_value}) on the scanner", MessageSeverity.Information);
+					MireTo.DebugMessage($"Setting {capability_description} ({new_value}) on the scanner", MessageSeverity.InfoNormal);
 				}
 
 				CapabilityContainerOneValueFloat capabilityContainer = new CapabilityContainerOneValueFloat(capability_id);
@@ -490,7 +490,7 @@ namespace GalmeVik.Scanning.Twain
 				{
 					if (System.Windows.Forms.MessageBox.Show("Do you want to try setting capability " + capability_description + " to " + new_value, "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 					{
-						MireTo.DebugMessage("Scanner Debug Mode - Skipped setting capability " + capability_description + " to " + new_value, MessageSeverity.Information);
+						MireTo.DebugMessage("Scanner Debug Mode - Skipped setting capability " + capability_description + " to " + new_value, MessageSeverity.InfoNormal);
 						return false;
 					}
 				}
@@ -499,14 +499,14 @@ namespace GalmeVik.Scanning.Twain
 				{
 					if (!string.IsNullOrEmpty(capability_description))
 					{
-						MireTo.DebugMessage("Not supported - " + capability_description + " (" + new_value + ") on the scanner", MessageSeverity.Information);
+						MireTo.DebugMessage("Not supported - " + capability_description + " (" + new_value + ") on the scanner", MessageSeverity.InfoNormal);
 					}
 					return false;
 				}
 
 				if (!string.IsNullOrEmpty(capability_description))
 				{
-					MireTo.DebugMessage("Setting " + capability_description + " (" + new_value + ") on the scanner", MessageSeverity.Information);
+					MireTo.DebugMessage("Setting " + capability_description + " (" + new_value + ") on the scanner", MessageSeverity.InfoNormal);
 				}
 
 				CapabilityContainerOneValueString capabilityContainer = new CapabilityContainerOneValueString(capability_id);
@@ -544,7 +544,7 @@ namespace GalmeVik.Scanning.Twain
 		{
 			try
 			{
-				MireTo.DebugMessage($"Setting {capability_description} ({new_value}) on the scanner", MessageSeverity.Information);
+				MireTo.DebugMessage($"Setting {capability_description} ({new_value}) on the scanner", MessageSeverity.InfoNormal);
 
 				CapabilityContainerFrame capabilityContainer = new CapabilityContainerFrame(capability_id);
 				capabilityContainer.Value = new_value;
@@ -605,7 +605,7 @@ namespace GalmeVik.Scanning.Twain
 
 				if (capability_container is CapabilityContainerArray)
 				{
-					MireTo.DebugMessage("Negotiating " + capability_description + " values with scanner. Type: Array", MessageSeverity.Information);
+					MireTo.DebugMessage("Negotiating " + capability_description + " values with scanner. Type: Array", MessageSeverity.InfoNormal);
 
 					values = ((CapabilityContainerArray)capability_container).Values.OfType<CapabilityContainerOneValueFloat>().Select(i => i.Value).ToArray();
 
@@ -618,11 +618,11 @@ namespace GalmeVik.Scanning.Twain
 					// logged by the catch below.
 					step = range / values.Count();
 
-					MireTo.DebugMessage($"{capability_description} Values=" + string.Join(", ", values), MessageSeverity.Information);
+					MireTo.DebugMessage($"{capability_description} Values=" + string.Join(", ", values), MessageSeverity.InfoNormal);
 				}
 				else if (capability_container is CapabilityContainerEnum)
 				{
-					MireTo.DebugMessage("Negotiating " + capability_description + " values with scanner. Type: Enum", MessageSeverity.Information);
+					MireTo.DebugMessage("Negotiating " + capability_description + " values with scanner. Type: Enum", MessageSeverity.InfoNormal);
 
 					values = ((CapabilityContainerEnum)capability_container).Values.OfType<CapabilityContainerOneValueFloat>().Select(i => i.Value).ToArray();
 
@@ -632,11 +632,11 @@ namespace GalmeVik.Scanning.Twain
 
 					step = range / values.Count();
 
-					MireTo.DebugMessage($"{capability_description} Values=" + string.Join(", ", values), MessageSeverity.Information);
+					MireTo.DebugMessage($"{capability_description} Values=" + string.Join(", ", values), MessageSeverity.InfoNormal);
 				}
 				else if (capability_container is CapabilityContainerRange)
 				{
-					MireTo.DebugMessage("Negotiating " + capability_description + " values with scanner. Type: TWON_RANGE", MessageSeverity.Information);
+					MireTo.DebugMessage("Negotiating " + capability_description + " values with scanner. Type: TWON_RANGE", MessageSeverity.InfoNormal);
 
 					var contrast_range = (CapabilityContainerRange)capability_container;
 					min = contrast_range.Minimum;
@@ -644,20 +644,20 @@ namespace GalmeVik.Scanning.Twain
 					range = Math.Abs(min) + Math.Abs(max);
 					step = contrast_range.Step;
 
-					MireTo.DebugMessage($"{capability_description} Min=" + min + ", Max=" + max + ", StepSize=" + step, MessageSeverity.Information);
+					MireTo.DebugMessage($"{capability_description} Min=" + min + ", Max=" + max + ", StepSize=" + step, MessageSeverity.InfoNormal);
 				}
 				else
 				{
 					// Unknown container types, such as a single value, fall back to a 0..255 range
 					// with step 1.
-					MireTo.DebugMessage("Current capability type is not supported. Forcing range values", MessageSeverity.Debug);
+					MireTo.DebugMessage("Current capability type is not supported. Forcing range values", MessageSeverity.InfoDetail);
 
 					min = 0f;
 					max = 255f;
 					range = 255f;
 					step = 1f;
 
-					MireTo.DebugMessage($"{capability_description} Min=" + min + ", Max=" + max + ", StepSize=" + step, MessageSeverity.Information);
+					MireTo.DebugMessage($"{capability_description} Min=" + min + ", Max=" + max + ", StepSize=" + step, MessageSeverity.InfoNormal);
 				}
 
 				// Scales input_value from 0..input_range onto the device span. Example: input 128
@@ -685,7 +685,7 @@ namespace GalmeVik.Scanning.Twain
 					value = closestValue;
 				}
 
-				MireTo.DebugMessage($"Setting {capability_description} ({value} on the scanner", MessageSeverity.Information);
+				MireTo.DebugMessage($"Setting {capability_description} ({value} on the scanner", MessageSeverity.InfoNormal);
 
 				CapabilityContainerOneValueFloat capabilityContainer = new CapabilityContainerOneValueFloat(capability_id);
 				capabilityContainer.Value = value;
@@ -712,12 +712,12 @@ namespace GalmeVik.Scanning.Twain
 
 		private static void LogTwainProError(TwainProException ex)
 		{
-			MireTo.DebugMessage("Twain Control Error: " + ex.Message + " [" + ex.ErrorNumber + "]", MessageSeverity.Warning);
+			MireTo.DebugMessage("Twain Control Error: " + ex.Message + " [" + ex.ErrorNumber + "]", MessageSeverity.WarnNormal);
 		}
 
 		private static void LogTwainCondition(TwainException ex)
 		{
-			MireTo.DebugMessage("Twain Scanner Error: " + GetTwainConditionDescription(ex.ConditionCode) + " [" + ex.ConditionCode + "]", MessageSeverity.Warning);
+			MireTo.DebugMessage("Twain Scanner Error: " + GetTwainConditionDescription(ex.ConditionCode) + " [" + ex.ConditionCode + "]", MessageSeverity.WarnNormal);
 		}
 
 		private static string GetTwainConditionDescription(ConditionCode condition_code)

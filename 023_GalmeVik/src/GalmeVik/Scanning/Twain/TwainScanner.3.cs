@@ -137,7 +137,7 @@ namespace GalmeVik.Scanning.Twain
 
         private static string DeriveIniSectionFromCanonScannerName(string scanner_name)
         {
-            MireTo.DebugMessage("Working out Canon INI section name for " + scanner_name, MessageSeverity.Debug);
+            MireTo.DebugMessage("Working out Canon INI section name for " + scanner_name, MessageSeverity.InfoDetail);
 
             string ini_section_name;
             // These three names are matched exactly, ignoring case, and have fixed section names.
@@ -158,7 +158,7 @@ namespace GalmeVik.Scanning.Twain
                 ini_section_name = name_components[1].NonNull().Replace("-", "") + "-" + name_components[0] + " " + name_components[1];
             }
 
-            MireTo.DebugMessage("Setscan.ini section name = " + ini_section_name, MessageSeverity.Info);
+            MireTo.DebugMessage("Setscan.ini section name = " + ini_section_name, MessageSeverity.InfoNormal);
             return ini_section_name;
         }
         
@@ -181,10 +181,10 @@ namespace GalmeVik.Scanning.Twain
                 // An empty string, not null, signals "no usable file" to callers. Exceptions, such
                 // as from Regex on a null name, are logged and reported the same way.
                 if (File.Exists(ini_file_path)) {
-                    MireTo.DebugMessage("Inifile " + ini_file_path + " exists okay", MessageSeverity.Info);
+                    MireTo.DebugMessage("Inifile " + ini_file_path + " exists okay", MessageSeverity.InfoNormal);
                     return ini_file_path;
                 }
-                MireTo.DebugMessage("Inifile " + ini_file_path + " does not exist", MessageSeverity.Error);
+                MireTo.DebugMessage("Inifile " + ini_file_path + " does not exist", MessageSeverity.ErrorSevere);
                 return "";
             } catch (Exception ex) {
                 MireTo.DebugError(ex);
@@ -208,7 +208,7 @@ namespace GalmeVik.Scanning.Twain
             // Nothing is written unless the settings file already exists. The driver's file is
             // edited in place, never created.
             if (string.IsNullOrEmpty(ini_file_path)) {
-                MireTo.DebugMessage("Unable to set Canon scanner specific INI settings. This INI file does not exist", MessageSeverity.Warn);
+                MireTo.DebugMessage("Unable to set Canon scanner specific INI settings. This INI file does not exist", MessageSeverity.WarnNormal);
                 return;
             }
 
@@ -217,7 +217,7 @@ namespace GalmeVik.Scanning.Twain
             // The section name is derived only after the path check. An unknown Canon model
             // therefore fails on the missing file before the name split can throw.
             if (string.IsNullOrEmpty(ini_section_name)) {
-                MireTo.DebugMessage("Unable to set Canon scanner specific INI settings. Could not determine INI Section name", MessageSeverity.Warn);
+                MireTo.DebugMessage("Unable to set Canon scanner specific INI settings. Could not determine INI Section name", MessageSeverity.WarnNormal);
                 return;
             }
 
@@ -248,7 +248,7 @@ namespace GalmeVik.Scanning.Twain
             // takes the disable branch. Models outside the three listed get a log line but no file
             // change in either branch.
             if (scan_profile.PaperSize == "Auto") {
-                MireTo.DebugMessage("Enabling Canon Auto Paper Sizing via users setscan.ini file", MessageSeverity.Info);
+                MireTo.DebugMessage("Enabling Canon Auto Paper Sizing via users setscan.ini file", MessageSeverity.InfoNormal);
                 if (string.Equals(scanner_name, "CANON DR-3080CII TWAIN", StringComparison.CurrentCultureIgnoreCase)) {
                     IniFile.SetProperty(ini_section_name, "DetectPagesizeEx", "1", ini_file_path);
                     IniFile.SetProperty(ini_section_name, "TagAutoSize", "1", ini_file_path);
@@ -265,7 +265,7 @@ namespace GalmeVik.Scanning.Twain
                     IniFile.SetProperty(ini_section_name, "CropDetect", "3", ini_file_path);
                 }
             } else {
-                MireTo.DebugMessage("Disabling Canon Auto Paper Sizing via users setscan.ini file", MessageSeverity.Info);
+                MireTo.DebugMessage("Disabling Canon Auto Paper Sizing via users setscan.ini file", MessageSeverity.InfoNormal);
                 if (string.Equals(scanner_name, "CANON DR-3080CII TWAIN", StringComparison.CurrentCultureIgnoreCase)) {
                     IniFile.SetProperty(ini_section_name, "DetectPagesizeEx", "0", ini_file_path);
                     IniFile.SetProperty(ini_section_name, "TagAutoSize", "0", ini_file_path);
@@ -291,19 +291,19 @@ namespace GalmeVik.Scanning.Twain
                     // As per Canon support, we cannot set the TransferMode to TWFM_JPEG using 
                     // the twain interface as this mode is only supported at TWAIN version 1.7 and above
                     // Canon have indicated they will fix this at some point.
-                    MireTo.DebugMessage("Enabling Canon JPEG Transfer Mode via users setscan.ini file", MessageSeverity.Info);
+                    MireTo.DebugMessage("Enabling Canon JPEG Transfer Mode via users setscan.ini file", MessageSeverity.InfoNormal);
                     // This is set through the file rather than the TWAIN interface, per the vendor
                     // note above. It takes effect only through the driver reading setscan.ini.
                     IniFile.SetProperty(ini_section_name, "TransferMode", "1", ini_file_path);
                 } else {
-                    MireTo.DebugMessage("Unable to enable Canon JPEG Transfer Mode. Scanner not supported", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Unable to enable Canon JPEG Transfer Mode. Scanner not supported", MessageSeverity.InfoDetail);
                 }
             } else {
                 if (Regex.IsMatch(scanner_name.NonNull(), "DR-(G1100|G1130|M140|M160|3010C|4010C|5010C|6010C|6050C|7550C|9050C|X10C)", RegexOptions.IgnoreCase)) {
-                    MireTo.DebugMessage("Disabling Canon JPEG Transfer Mode via users setscan.ini file", MessageSeverity.Info);
+                    MireTo.DebugMessage("Disabling Canon JPEG Transfer Mode via users setscan.ini file", MessageSeverity.InfoNormal);
                     IniFile.SetProperty(ini_section_name, "TransferMode", "0", ini_file_path);
                 } else {
-                    MireTo.DebugMessage("Unable to disable Canon JPEG Transfer Mode. Scanner not supported", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Unable to disable Canon JPEG Transfer Mode. Scanner not supported", MessageSeverity.InfoDetail);
                 }
             }
 
@@ -386,17 +386,17 @@ namespace GalmeVik.Scanning.Twain
                     // logged as an error. Edits will then go to that file if it exists.
                     default: 
                         ini_file_path = PathUtil.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"EPSON\ESCNDV\ES0095\0000.ssf");
-                        MireTo.DebugMessage("Epson scanner detected (" + scanner_name + ") but this model is not fully supported by Prirator. Auto paper sizing may not work properly. Please contact PriraTor support about this error message", MessageSeverity.Error);
+                        MireTo.DebugMessage("Epson scanner detected (" + scanner_name + ") but this model is not fully supported by Prirator. Auto paper sizing may not work properly. Please contact PriraTor support about this error message", MessageSeverity.ErrorSevere);
                         break;
                 }
 
                 // As with Canon, an empty string means the file is absent or an error occurred.
                 // Callers then skip every edit.
                 if (File.Exists(ini_file_path)) {
-                    MireTo.DebugMessage("Inifile " + ini_file_path + " exists okay", MessageSeverity.Info);
+                    MireTo.DebugMessage("Inifile " + ini_file_path + " exists okay", MessageSeverity.InfoNormal);
                     return ini_file_path;
                 }
-                MireTo.DebugMessage("Inifile " + ini_file_path + " does not exist", MessageSeverity.Error);
+                MireTo.DebugMessage("Inifile " + ini_file_path + " does not exist", MessageSeverity.ErrorSevere);
                 return "";
             } catch (Exception ex) {
                 MireTo.DebugError(ex);
@@ -424,10 +424,10 @@ namespace GalmeVik.Scanning.Twain
                 // Deskew is written for every Epson model that has a file. Model checks apply only
                 // to the double-feed and threshold settings.
                 if (scan_profile.UseScannerDeskew) {
-                    MireTo.DebugMessage("Enabling Epson Deskew via users scanner .ssf file", MessageSeverity.Info);
+                    MireTo.DebugMessage("Enabling Epson Deskew via users scanner .ssf file", MessageSeverity.InfoNormal);
                     IniFile.SetProperty("ScanSettings", "SkewCorrection", "1", ansi_temp_ini_file3_path);
                 } else {
-                    MireTo.DebugMessage("Disabling Epson Deskew via users scanner .ssf file", MessageSeverity.Info);
+                    MireTo.DebugMessage("Disabling Epson Deskew via users scanner .ssf file", MessageSeverity.InfoNormal);
                     IniFile.SetProperty("ScanSettings", "SkewCorrection", "0", ansi_temp_ini_file3_path);
                 }
 
@@ -440,10 +440,10 @@ namespace GalmeVik.Scanning.Twain
                     // DoubleFeedDetectionType as we are defaulting this capability
                     // to false: DoubleFeedDetectionType == none
                     if ((scan_profile.DoubleFeedDetectionType & DoubleFeedDetectionTypes.Ultrasonic) == DoubleFeedDetectionTypes.Ultrasonic) {
-                        MireTo.DebugMessage("Enabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Enabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.InfoNormal);
                         IniFile.SetProperty("ScanSettings", "DoubleFeedDetection", "1", ansi_temp_ini_file3_path);
                     } else {
-                        MireTo.DebugMessage("Disabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Disabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.InfoNormal);
                         IniFile.SetProperty("ScanSettings", "DoubleFeedDetection", "0", ansi_temp_ini_file3_path);
                     }
                 } else if (scanner_overrides.IsEpsonDs5500Series || scanner_overrides.IsEpsonDs50000Series) {
@@ -451,12 +451,12 @@ namespace GalmeVik.Scanning.Twain
                     // is required and an appropriate value must match ADF
                     // DoubleFeedDetectionType. 
                     if ((scan_profile.DoubleFeedDetectionType & DoubleFeedDetectionTypes.Ultrasonic) == DoubleFeedDetectionTypes.Ultrasonic) {
-                        MireTo.DebugMessage("Enabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Enabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.InfoNormal);
                         // The DS-5500 and DS-50000 series keep this key under ConfigSettings, not
                         // ScanSettings as the GT-50 series does.
                         IniFile.SetProperty("ConfigSettings", "DoubleFeedDetection", "1", ansi_temp_ini_file3_path);
                     } else {
-                        MireTo.DebugMessage("Disabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Disabling Epson Double Feed Detection via users scanner .ssf file", MessageSeverity.InfoNormal);
                         IniFile.SetProperty("ConfigSettings", "DoubleFeedDetection", "0", ansi_temp_ini_file3_path);
                     }
                 }
@@ -468,12 +468,12 @@ namespace GalmeVik.Scanning.Twain
                     // Default DataSource Architecture (no DirectImageXfer support). We are manually setting 
                     // dynamic thresholding behaviour in PriraTor AfterAcquireMemory() method
                     if (scan_profile.UseScannerDynamicThreshold && scan_profile.UseColour == ScanColourModes.Mono) {
-                        MireTo.DebugMessage("Enabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Enabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.InfoNormal);
                         IniFile.SetProperty("ScanSettings", "TextEnhancement", "1", ansi_temp_ini_file3_path);
                         // Enabling uses threshold 110, and disabling restores 128.
                         IniFile.SetProperty("ScanSettings", "Threshold", "110", ansi_temp_ini_file3_path);
                     } else if (!scan_profile.UseScannerDynamicThreshold && scan_profile.UseColour == ScanColourModes.Mono) {
-                        MireTo.DebugMessage("Disabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Disabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.InfoNormal);
                         IniFile.SetProperty("ScanSettings", "TextEnhancement", "0", ansi_temp_ini_file3_path);
                         IniFile.SetProperty("ScanSettings", "Threshold", "128", ansi_temp_ini_file3_path);
                     }
@@ -484,7 +484,7 @@ namespace GalmeVik.Scanning.Twain
                     // Default DataSource Architecture (no DirectImageXfer support). We are manually setting 
                     // dynamic thresholding behaviour in PriraTor AfterAcquireMemory() method
                     if (scan_profile.UseScannerDynamicThreshold && scan_profile.UseColour == ScanColourModes.Mono) {
-                        MireTo.DebugMessage("Enabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Enabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.InfoNormal);
                         IniFile.SetProperty("ScanSettings", "TextEnhancement", "1", ansi_temp_ini_file3_path);
                         IniFile.SetProperty("ScanSettings", "Threshold", "110", ansi_temp_ini_file3_path);
                         // These series also hold a ScanSettings_Dual section. Both sections get
@@ -492,7 +492,7 @@ namespace GalmeVik.Scanning.Twain
                         IniFile.SetProperty("ScanSettings_Dual", "TextEnhancement", "1", ansi_temp_ini_file3_path);
                         IniFile.SetProperty("ScanSettings_Dual", "Threshold", "110", ansi_temp_ini_file3_path);
                     } else if (!scan_profile.UseScannerDynamicThreshold && scan_profile.UseColour == ScanColourModes.Mono) {
-                        MireTo.DebugMessage("Disabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.Info);
+                        MireTo.DebugMessage("Disabling Epson Dynamic Thresholding via users scanner .ssf file", MessageSeverity.InfoNormal);
                         IniFile.SetProperty("ScanSettings", "TextEnhancement", "0", ansi_temp_ini_file3_path);
                         IniFile.SetProperty("ScanSettings", "Threshold", "128", ansi_temp_ini_file3_path);
                         IniFile.SetProperty("ScanSettings_Dual", "TextEnhancement", "0", ansi_temp_ini_file3_path);
@@ -506,7 +506,7 @@ namespace GalmeVik.Scanning.Twain
                 if (PathUtil.FileHasExtension(ini_file_path, "ssf")) {
                     // we now convert the manually edited ansi copy of the .ssf file back to unicode
                     string temp_ini_file4_path = IniFile.ConvertFromAnsiToUnicode(ansi_temp_ini_file3_path);
-                    MireTo.DebugMessage("Moving " + temp_ini_file4_path + " to " + ini_file_path, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Moving " + temp_ini_file4_path + " to " + ini_file_path, MessageSeverity.InfoDetail);
                     FileSystemUtil.MoveFileOver(temp_ini_file4_path, ini_file_path);
                 }
             }
@@ -541,14 +541,14 @@ namespace GalmeVik.Scanning.Twain
                     // returns an empty string.
                     port_id = "0" + (int.Parse(name_components[1]) - 1).ToString();
                 } else {
-                    MireTo.DebugMessage("Unable to decode scanner name " + scanner_name + " to determine scanner ID and port info", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Unable to decode scanner name " + scanner_name + " to determine scanner ID and port info", MessageSeverity.WarnNormal);
                     return  "";
                 }
 
                 // decode scanner ID
                 string scanner_id = ConvertFujitsuScannerModelToID(scanner_name_abbrev);
                 if (!string.IsNullOrEmpty(scanner_id)) {
-                    MireTo.DebugMessage("Decoded scanner ID = " + scanner_id + ", port = " + port_id, MessageSeverity.Debug);
+                    MireTo.DebugMessage("Decoded scanner ID = " + scanner_id + ", port = " + port_id, MessageSeverity.InfoDetail);
 
                     // determine fujitsu ini folder path (@"C:\Users\[user]\AppData\Roaming\Fujitsu\Fjtwain")
                     string ini_folder_path = PathUtil.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Fujitsu\Fjtwain");
@@ -560,13 +560,13 @@ namespace GalmeVik.Scanning.Twain
                     // Only an existing file is returned. Every failure path returns an empty
                     // string rather than null.
                     if (File.Exists(ini_file_path)) {
-                        MireTo.DebugMessage("Inifile " + ini_file_path + " exists okay", MessageSeverity.Info);
+                        MireTo.DebugMessage("Inifile " + ini_file_path + " exists okay", MessageSeverity.InfoNormal);
                         return ini_file_path;
                     }
-                    MireTo.DebugMessage("Inifile " + ini_file_path + " does not exist", MessageSeverity.Error);
+                    MireTo.DebugMessage("Inifile " + ini_file_path + " does not exist", MessageSeverity.ErrorSevere);
                     return "";
                 }
-                MireTo.DebugMessage("Unable to determine scanner ID for scanner model " + scanner_name_abbrev, MessageSeverity.Error);
+                MireTo.DebugMessage("Unable to determine scanner ID for scanner model " + scanner_name_abbrev, MessageSeverity.ErrorSevere);
                 return "";
             } catch (Exception ex) {
                 MireTo.DebugError(ex);

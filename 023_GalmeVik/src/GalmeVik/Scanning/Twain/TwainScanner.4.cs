@@ -39,7 +39,7 @@ namespace GalmeVik.Scanning.Twain
             if (string.IsNullOrEmpty(scanner_ini_file))
             {
                 MireTo.DebugMessage("Unable to set Fujitsu scanner specific INI settings. This INI file does not exist",
-                    MessageSeverity.Error);
+                    MessageSeverity.ErrorSevere);
                 return;
             }
 
@@ -297,7 +297,7 @@ namespace GalmeVik.Scanning.Twain
             if (string.IsNullOrEmpty(full_path))
             {
                 MireTo.DebugMessage("Unable to set Panasonic scanner specific INI settings. This INI file does not exist",
-                    MessageSeverity.Error);
+                    MessageSeverity.ErrorSevere);
                 return;
             }
 
@@ -440,7 +440,7 @@ namespace GalmeVik.Scanning.Twain
                 {
                     var temp_ini_file3_path = ScanningUtil.ConvertScannerIniFileFromAnsiToUnicode(temp_ini_file2_path);
 
-                    MireTo.DebugMessage($"Moving {temp_ini_file2_path} to {ini_file_path}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Moving {temp_ini_file2_path} to {ini_file_path}", MessageSeverity.InfoDetail);
                     FileSystemUtil.MoveFileOver(temp_ini_file3_path, ini_file_path);
                 }
 
@@ -508,7 +508,7 @@ namespace GalmeVik.Scanning.Twain
                     // Only a value of exactly 1 counts as enabled.
                     is_adf_enabled = adf_enabled == 1;
                 }
-                MireTo.DebugMessage($"ADF enabled = {is_adf_enabled}", MessageSeverity.Debug);
+                MireTo.DebugMessage($"ADF enabled = {is_adf_enabled}", MessageSeverity.InfoDetail);
                 return is_adf_enabled;
             }
             catch (Exception ex)

@@ -28,7 +28,7 @@ namespace GalmeVik.Scanning.Twain
                         SetScannerCapabilityValue(0x8040, true, 1,
                             "CAP_DOUBLEFEEDDETECTION_ULTRASONIC");
                     else
-                        MireTo.DebugMessage("Canon scanner does not suppport capability CAP_DOUBLEFEEDDETECTION_ULTRASONIC", MessageSeverity.Info);
+                        MireTo.DebugMessage("Canon scanner does not suppport capability CAP_DOUBLEFEEDDETECTION_ULTRASONIC", MessageSeverity.InfoNormal);
                 }
                 else if (IsCapabilitySupported(0x8040))
                     SetScannerCapabilityValue(0x8040, true, 0,
@@ -40,7 +40,7 @@ namespace GalmeVik.Scanning.Twain
                         SetScannerCapabilityValue(0x803F, true, 1,
                             "CAP_DOUBLEFEEDDETECTION_BYLENGTH");
                     else
-                        MireTo.DebugMessage("Canon scanner does not suppport capability CAP_DOUBLEFEEDDETECTION_BYLENGTH", MessageSeverity.Info);
+                        MireTo.DebugMessage("Canon scanner does not suppport capability CAP_DOUBLEFEEDDETECTION_BYLENGTH", MessageSeverity.InfoNormal);
                 }
                 else if (IsCapabilitySupported(0x803F))
                     SetScannerCapabilityValue(0x803F, true, 0,
@@ -124,7 +124,7 @@ namespace GalmeVik.Scanning.Twain
                 {
                     if (enable_auto_colour)
                     {
-                        MireTo.DebugMessage("Setting Velneto Alaris scanner auto colour detection ON",MessageSeverity.BlackBox);
+                        MireTo.DebugMessage("Setting Velneto Alaris scanner auto colour detection ON",MessageSeverity.InfoDetail);
                         SetScannerCapabilityValue(4441, true, 1,
                             "ICAP_AUTOCOLORENABLED");
                         // An unlisted sensitivity leaves the content unchanged while auto colour
@@ -160,7 +160,7 @@ namespace GalmeVik.Scanning.Twain
                     else
                     {
                         MireTo.DebugMessage("Setting Velneto Alaris scanner auto colour detection OFF",
-                            MessageSeverity.BlackBox);
+                            MessageSeverity.InfoDetail);
                         // When turning off, the content is cleared before the enable flag. When
                         // turning on, the flag is written first.
                         SetScannerCapabilityValue(0x8093, true, 0,
@@ -238,7 +238,7 @@ namespace GalmeVik.Scanning.Twain
                 // Black-and-white scans and unsupported sources return without changes. An
                 // unlisted smoothing mode also writes nothing.
                 if (scan_profile.UseColour == ScanColourModes.BlackAndWhite || IsCapabilitySupported(0x80AE) == false) return;
-                MireTo.DebugMessage("Setting Velneto Alaris scanner background smoothing", MessageSeverity.BlackBox);
+                MireTo.DebugMessage("Setting Velneto Alaris scanner background smoothing", MessageSeverity.InfoDetail);
                 switch (scan_profile.VelnetoBkgdSmoothingMode)
                 {
                     case VelnetoBkgdSmoothingModes.BkgdSmoothingOff:
@@ -279,7 +279,7 @@ namespace GalmeVik.Scanning.Twain
                 // The layout is rounded to 2 decimal places before the frame is set. For example,
                 // a width of 8.267 becomes 8.27.
                 image_layout = ApplyRoundingToImageLayout(image_layout, 2);   // Scanner wants 2 d.p.
-                MireTo.DebugMessage("Setting custom paper size using ICAP_FRAMES", MessageSeverity.BlackBox);
+                MireTo.DebugMessage("Setting custom paper size using ICAP_FRAMES", MessageSeverity.InfoDetail);
                 SetCapabilityFrameValue(TwainCapabilities.ICAP_FRAMES, image_layout);
                 return true;
             }
@@ -333,7 +333,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Velneto Alaris scanner does not suppport capability CAP_ULTRASONICSENSITIVITY", MessageSeverity.Info);
+                        MireTo.DebugMessage("Velneto Alaris scanner does not suppport capability CAP_ULTRASONICSENSITIVITY", MessageSeverity.InfoNormal);
                     }
                 }
                 else if (IsCapabilitySupported(CAP_ULTRASONICSENSITIVITY)) // ultrasonic is OFF
@@ -356,7 +356,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Velneto Alaris scanner does not suppport capability CAP_MULTIFEEDLENGTHDETECTION", MessageSeverity.Info);
+                        MireTo.DebugMessage("Velneto Alaris scanner does not suppport capability CAP_MULTIFEEDLENGTHDETECTION", MessageSeverity.InfoNormal);
                     }
                 }
                 else if (IsCapabilitySupported(CAP_MULTIFEEDLENGTHDETECTION)) // multi feed length is off
@@ -374,21 +374,21 @@ namespace GalmeVik.Scanning.Twain
                     if (IsCapabilityEnumValueSupported(0x80BA, 2)) /* 0x80BA CAP_MULTIFEEDRESPONSE (Velneto only) */
                     {
                         MireTo.DebugMessage("Setting Velneto Alaris scanner multifeed response = TWMR_ENDOFJOBLEAVEPAPER",
-                            MessageSeverity.BlackBox);
+                            MessageSeverity.InfoDetail);
                         SetScannerCapabilityValue(0x80BA, true, 2,
                             "CAP_MULTIFEEDRESPONSE"); // TWMR_ENDOFJOBLEAVEPAPER
                     }
                     else if (IsCapabilityEnumValueSupported(0x80BA, 1)) /* 0x80BA CAP_MULTIFEEDRESPONSE (Velneto only) */
                     {
                         MireTo.DebugMessage("Setting Velneto Alaris scanner multifeed response = TWMR_ENDOFJOB",
-                            MessageSeverity.BlackBox);
+                            MessageSeverity.InfoDetail);
                         SetScannerCapabilityValue(0x80BA, true, 1,
                             "CAP_MULTIFEEDRESPONSE"); // TWMR_ENDOFJOB
                     }
                     else
                     {
                         MireTo.DebugMessage("Setting Velneto Alaris scanner multifeed response = TWMR_CONTINUE",
-                            MessageSeverity.BlackBox);
+                            MessageSeverity.InfoDetail);
                         SetScannerCapabilityValue(0x80BA, true, 0,
                             "CAP_MULTIFEEDRESPONSE"); // TWMR_CONTINUE
                     }
@@ -413,7 +413,7 @@ namespace GalmeVik.Scanning.Twain
 
                 if (IsCapabilitySupported(0x809F) == true && string.IsNullOrEmpty(profile_id) == false)
                 {
-                    MireTo.DebugMessage("Setting Velneto Alaris scanner profile", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Setting Velneto Alaris scanner profile", MessageSeverity.InfoDetail);
                     SetScannerCapabilityValue(0x809F, true, profile,
                         "CAP_PROFILES");
                 }
@@ -435,7 +435,7 @@ namespace GalmeVik.Scanning.Twain
                 var use_punch_value = use_punch_hole_removal ? 1 : 0;
                 if (IsCapabilitySupported(0x8104)) /* 0x8104  ICAP_HOLEFILLENABLED	*/
                 {
-                    MireTo.DebugMessage("Setting Velneto Alaris scanner punch hole removal", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Setting Velneto Alaris scanner punch hole removal", MessageSeverity.InfoDetail);
                     SetScannerCapabilityValue(0x8104, true, use_punch_value,
                         "ICAP_HOLEFILLENABLED");
                 }
@@ -450,12 +450,12 @@ namespace GalmeVik.Scanning.Twain
         {
             try
             {
-                MireTo.DebugMessage("Querying CAP_PAPERSOURCE capability", MessageSeverity.Debug);
+                MireTo.DebugMessage("Querying CAP_PAPERSOURCE capability", MessageSeverity.InfoDetail);
                 // The default value is read only for the log line below. The decision uses
                 // current_value alone.
                 float default_value = GetCapabilityDefaultValue(0x802C, -1);
                 float current_value = GetCapabilityValueSingle(0x802C);
-                MireTo.DebugMessage(string.Format("CurrentValue={0} DefaultValue={1}", current_value, default_value), MessageSeverity.Debug);
+                MireTo.DebugMessage(string.Format("CurrentValue={0} DefaultValue={1}", current_value, default_value), MessageSeverity.InfoDetail);
                 // Automatic leaves CAP_PAPERSOURCE as the scanner already has it. Nothing is
                 // written.
                 if (scan_profile.VelnetoPaperSource != VelnetoPaperSources.Automatic)
@@ -511,13 +511,13 @@ namespace GalmeVik.Scanning.Twain
                     // equality is exact.
                     if (value != current_value)
                     {
-                        MireTo.DebugMessage(string.Format("Setting Velneto Alaris scanner paper source = {0}", scan_profile.VelnetoPaperSource), MessageSeverity.BlackBox);
+                        MireTo.DebugMessage(string.Format("Setting Velneto Alaris scanner paper source = {0}", scan_profile.VelnetoPaperSource), MessageSeverity.InfoDetail);
                         SetScannerCapabilityValue(0x802C, true, value,
                             "CAP_PAPERSOURCE");
                     }
                     else
                     {
-                        MireTo.DebugMessage("Not setting CAP_PAPERSOURCE, it is already set to the correct value", MessageSeverity.BlackBox);
+                        MireTo.DebugMessage("Not setting CAP_PAPERSOURCE, it is already set to the correct value", MessageSeverity.InfoDetail);
                     }
                 }
             }
@@ -543,12 +543,12 @@ namespace GalmeVik.Scanning.Twain
                 // it is otherwise explicitly set to 0, even in colour.
                 if (scan_profile.UseScannerDynamicThreshold && scan_profile.UseColour == ScanColourModes.BlackAndWhite)
                 {
-                    MireTo.DebugMessage("Enabling Avision Dynamic Thresholding by setting AutoBrightness = 1", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Enabling Avision Dynamic Thresholding by setting AutoBrightness = 1", MessageSeverity.InfoDetail);
                     SetScannerCapabilityValue(TwainCapabilities.ICAP_AUTOBRIGHT, true, 0x1, "ICAP_AUTOBRIGHT"); //bool
                 }
                 else
                 {
-                    MireTo.DebugMessage("Disabling Dynamic Thresholding by setting AutoBrightness = 0", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Disabling Dynamic Thresholding by setting AutoBrightness = 0", MessageSeverity.InfoDetail);
                     SetScannerCapabilityValue(TwainCapabilities.ICAP_AUTOBRIGHT, true, 0, "ICAP_AUTOBRIGHT"); //bool
                 }
             }
@@ -566,7 +566,7 @@ namespace GalmeVik.Scanning.Twain
 
                 if (IsCapabilitySupported(32849) /* 0x8051 ICAP_AUTOCOLORCONTENT */)
                 {
-                    MireTo.DebugMessage("Setting Epson scanner autocolour detection", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Setting Epson scanner autocolour detection", MessageSeverity.InfoDetail);
                     SetScannerCapabilityValue(32849, true, value, "ICAP_AUTOCOLORCONTENT");
                 }
             }
@@ -632,7 +632,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability ICAP_AUTOBRIGHTNESS is not supported", MessageSeverity.BlackBox);
+                        MireTo.DebugMessage("Capability ICAP_AUTOBRIGHTNESS is not supported", MessageSeverity.InfoDetail);
                     }
                 }
             }
@@ -715,7 +715,7 @@ namespace GalmeVik.Scanning.Twain
                 // Round to 3 d.p. (works for iX500 with 2856 - but fails on 2638 by
                 // 10px unless round up to 3 d.p.)
                 image_layout = ApplyRoundingToImageLayout(image_layout, 3);
-                MireTo.DebugMessage("Setting custom paper size using ICAP_FRAMES", MessageSeverity.BlackBox);
+                MireTo.DebugMessage("Setting custom paper size using ICAP_FRAMES", MessageSeverity.InfoDetail);
                 SetCapabilityFrameValue(TwainCapabilities.ICAP_FRAMES, image_layout);
                 // The same rounded width and height go to two pairs of capabilities, after the
                 // frame.
@@ -781,7 +781,7 @@ namespace GalmeVik.Scanning.Twain
                 }
                 else
                 {
-                    MireTo.DebugMessage("Fujitsu scanner does not suppport capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.Info);
+                    MireTo.DebugMessage("Fujitsu scanner does not suppport capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.InfoNormal);
                 }
             }
             catch (Exception ex)
@@ -852,7 +852,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability ICAP_AUTOCOLOURMODE is not supported", MessageSeverity.BlackBox);
+                        MireTo.DebugMessage("Capability ICAP_AUTOCOLOURMODE is not supported", MessageSeverity.InfoDetail);
                     }
                 }
             }
@@ -890,7 +890,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     // Only 0 reads as OFF; both stacking-area and imaging-area modes log ON.
                     var mode_string = (mode == 0 ? "OFF" : "ON");
-                    MireTo.DebugMessage("Setting Fujitsu scanner punch hole removal " + mode_string, MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Setting Fujitsu scanner punch hole removal " + mode_string, MessageSeverity.InfoDetail);
                     SetScannerCapabilityValue(0xA085, true, 0, "ICAP_HOLEFILL_MODE");
                     // 0x80F1 ICAP_HOLEFILL_BACKGROUND
                     SetScannerCapabilityValue(0x80F1, true, mode, "ICAP_HOLEFILL_BACKGROUND");
@@ -914,7 +914,7 @@ namespace GalmeVik.Scanning.Twain
                 // native transfer.
                 if (use_memory_transfer_mode && !CurrentScannerSupportsMemoryTransferMode(_scannerName, scan_profile))
                 {
-                    MireTo.DebugMessage("Scanner does not support memory transfer, using native transfer instead", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Scanner does not support memory transfer, using native transfer instead", MessageSeverity.InfoDetail);
                     use_memory_transfer_mode = false;
                 }
 
@@ -923,19 +923,19 @@ namespace GalmeVik.Scanning.Twain
                 if (use_memory_transfer_mode && scan_profile.UseColour != ScanColourModes.Greyscale &&
                     scan_profile.UseColour != ScanColourModes.Colour)
                 {
-                    MireTo.DebugMessage("Memory transfer mode is not supported for the current scan colour type, using native transfer instead", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Memory transfer mode is not supported for the current scan colour type, using native transfer instead", MessageSeverity.InfoDetail);
                     use_memory_transfer_mode = false;
                 }
                 // Exactly one transfer mode is assigned. If an exception is thrown before this
                 // point, the device keeps its previous mode.
                 if (use_memory_transfer_mode)
                 {
-                    MireTo.DebugMessage("Setting Transfer Mode to TWSX_MEMORY", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Setting Transfer Mode to TWSX_MEMORY", MessageSeverity.InfoDetail);
                     _twainDevice.TransferMode = TransferMode.TWSX_MEMORY;
                 }
                 else
                 {
-                    MireTo.DebugMessage("Setting Transfer Mode to TWSX_NATIVE", MessageSeverity.BlackBox);
+                    MireTo.DebugMessage("Setting Transfer Mode to TWSX_NATIVE", MessageSeverity.InfoDetail);
                     _twainDevice.TransferMode = TransferMode.TWSX_NATIVE;
                 }
             }

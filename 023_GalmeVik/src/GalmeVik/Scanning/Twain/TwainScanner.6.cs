@@ -131,7 +131,7 @@ namespace GalmeVik.Scanning.Twain
                             }
                             else
                             {
-                                MireTo.DebugMessage($"Capability CAP_AUTOSCAN does not support value {autoscan_value}",MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Capability CAP_AUTOSCAN does not support value {autoscan_value}",MessageSeverity.InfoDetail);
                             }
                         }
                         else
@@ -147,7 +147,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability CAP_AUTOSCAN is not supported",MessageSeverity.Debug);
+                        MireTo.DebugMessage("Capability CAP_AUTOSCAN is not supported",MessageSeverity.InfoDetail);
                     }
                 }
             }
@@ -294,7 +294,7 @@ namespace GalmeVik.Scanning.Twain
                 {
                     if (enable_auto_colour)
                     {
-                        MireTo.DebugMessage("Setting scanner auto colour detection ON",MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting scanner auto colour detection ON",MessageSeverity.InfoDetail);
 
                         SetScannerCapabilityValue(TwainCapabilities.ICAP_AUTOMATICCOLORENABLED, false, 1, "ICAP_AUTOMATICCOLORENABLED");
                         // Pages judged not to be colour are delivered as black and white.
@@ -302,7 +302,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Setting scanner auto colour detection OFF",MessageSeverity.Debug);
+                        MireTo.DebugMessage("Setting scanner auto colour detection OFF",MessageSeverity.InfoDetail);
 
                         // The pixel type is read before auto colour is turned off because some
                         // drivers change ICAP_PIXELTYPE as a side effect; it is put back below if
@@ -317,7 +317,7 @@ namespace GalmeVik.Scanning.Twain
 
                         if (new_pixel_type != (int)original_pixel_type)
                         {
-                            MireTo.DebugMessage($"ICAP_PIXELTYPE was changed to {GetPixelTypeName((PixelType)new_pixel_type)} when disabling auto colour detection, restoring its value to {GetPixelTypeName(original_pixel_type)}",MessageSeverity.Debug);
+                            MireTo.DebugMessage($"ICAP_PIXELTYPE was changed to {GetPixelTypeName((PixelType)new_pixel_type)} when disabling auto colour detection, restoring its value to {GetPixelTypeName(original_pixel_type)}",MessageSeverity.InfoDetail);
 
                             SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELTYPE, false, (int)original_pixel_type, "ICAP_PIXELTYPE");
                         }
@@ -354,7 +354,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Scanner does not support imprinter capabilites",MessageSeverity.Warning);
+                        MireTo.DebugMessage("Scanner does not support imprinter capabilites",MessageSeverity.WarnNormal);
                     }
                 }
                 else
@@ -394,7 +394,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability CAP_ENDORSER is not supported", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Capability CAP_ENDORSER is not supported", MessageSeverity.InfoDetail);
                     }
 
                     if (IsCapabilitySupported(TwainCapabilities.CAP_PRINTERINDEX))
@@ -403,7 +403,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability CAP_PRINTERINDEX is not supported", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Capability CAP_PRINTERINDEX is not supported", MessageSeverity.InfoDetail);
                     }
                     
                     if (IsCapabilitySupported(TwainCapabilities.CAP_PRINTERMODE))
@@ -412,7 +412,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability CAP_PRINTERMODE is not supported", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Capability CAP_PRINTERMODE is not supported", MessageSeverity.InfoDetail);
                     }
 
                     if (_scannerOverrides.IsVelnetoISeries)
@@ -425,7 +425,7 @@ namespace GalmeVik.Scanning.Twain
                         }
                         else
                         {
-                            MireTo.DebugMessage("Capability CAP_PRINTERPOSITION is not supported", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Capability CAP_PRINTERPOSITION is not supported", MessageSeverity.InfoDetail);
                         }
                     }
                     else if (IsCapabilitySupported(TwainCapabilities.CAP_PRINTERVERTICALOFFSET))
@@ -434,7 +434,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability CAP_PRINTERVERTICALOFFSET is not supported", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Capability CAP_PRINTERVERTICALOFFSET is not supported", MessageSeverity.InfoDetail);
                     }
 
                     if (IsCapabilitySupported(TwainCapabilities.CAP_PRINTERSTRING))
@@ -443,7 +443,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability CAP_PRINTERSTRING is not supported", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Capability CAP_PRINTERSTRING is not supported", MessageSeverity.InfoDetail);
                     }
                 }
 
@@ -478,7 +478,7 @@ namespace GalmeVik.Scanning.Twain
                     // the driver refuse it.
                     if (intStrCapability == 4099)
                     {
-                        MireTo.DebugMessage("Skipping request to set Custom CAP 4099, its read only",MessageSeverity.Debug);
+                        MireTo.DebugMessage("Skipping request to set Custom CAP 4099, its read only",MessageSeverity.InfoDetail);
                     }
                     else
                     {
@@ -514,7 +514,7 @@ namespace GalmeVik.Scanning.Twain
                 // settings unchanged.
                 if (!CurrentScannerSupportsCustomDSData())
                 {
-                    MireTo.DebugMessage("Scanner is not TWAIN 2.0 compliant. Exiting SetSettingsViaCustomDSData().",MessageSeverity.Debug);
+                    MireTo.DebugMessage("Scanner is not TWAIN 2.0 compliant. Exiting SetSettingsViaCustomDSData().",MessageSeverity.InfoDetail);
                     return;
                 }
 
@@ -524,7 +524,7 @@ namespace GalmeVik.Scanning.Twain
                 // file.
                 FileUtil.SafeDelete(input_ds_data_filename);
 
-                MireTo.DebugMessage("Reading CUSTOMDSDATA values from the scanner driver",MessageSeverity.Debug);
+                MireTo.DebugMessage("Reading CUSTOMDSDATA values from the scanner driver",MessageSeverity.InfoDetail);
                 _twainDevice.GetCustomDataSourceData(input_ds_data_filename);
 
                 try
@@ -546,7 +546,7 @@ namespace GalmeVik.Scanning.Twain
                             IniFile.SetProperty(ini_section, ini_key, ini_value, formattedIni);
                         }
 
-                        MireTo.DebugMessage("Writing CUSTOMDSDATA changes back to the scanner driver", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Writing CUSTOMDSDATA changes back to the scanner driver", MessageSeverity.InfoDetail);
                         // input_ds_data_filename is reassigned so the outer finally deletes the
                         // converted file that was sent to the driver.
                         input_ds_data_filename = ConvertIniFileFormatToCUSTOMDSDATA(_scannerName, formattedIni);
@@ -618,7 +618,7 @@ namespace GalmeVik.Scanning.Twain
             {
                 if (IsCapabilitySupported(TwainCapabilities.ICAP_SUPPORTEDSIZES))
                 {
-                    MireTo.DebugMessage("Detecting if scanner supports size " + paper_size.ToString(), MessageSeverity.Information);
+                    MireTo.DebugMessage("Detecting if scanner supports size " + paper_size.ToString(), MessageSeverity.InfoNormal);
 
                     // The size enum's number is compared with the float values the driver lists.
                     float singlePaperSize = (int)paper_size;
@@ -680,7 +680,7 @@ namespace GalmeVik.Scanning.Twain
                 width_offset = 0;
             }
 
-            MireTo.DebugMessage("Widthoffset = " + width_offset, MessageSeverity.Debug);
+            MireTo.DebugMessage("Widthoffset = " + width_offset, MessageSeverity.InfoDetail);
 
             return width_offset;
         }
@@ -712,18 +712,18 @@ namespace GalmeVik.Scanning.Twain
                 {
                     if (image_layout.Right > glass_area.Right)
                     {
-                        MireTo.DebugMessage("Paper layout width is outside glass boundary: LayoutRight=" + image_layout.Right.ToString("0.000") + " GlassWidth=" + glass_area.Width.ToString("0.000"), MessageSeverity.Warning);
+                        MireTo.DebugMessage("Paper layout width is outside glass boundary: LayoutRight=" + image_layout.Right.ToString("0.000") + " GlassWidth=" + glass_area.Width.ToString("0.000"), MessageSeverity.WarnNormal);
                     }
                     if (image_layout.Bottom > glass_area.Bottom)
                     {
-                        MireTo.DebugMessage("Paper layout length is outside glass boundary: LayoutBottom=" + image_layout.Bottom.ToString("0.000") + " exceeds GlassHeight=" + glass_area.Height.ToString("0.000"), MessageSeverity.Warning);
+                        MireTo.DebugMessage("Paper layout length is outside glass boundary: LayoutBottom=" + image_layout.Bottom.ToString("0.000") + " exceeds GlassHeight=" + glass_area.Height.ToString("0.000"), MessageSeverity.WarnNormal);
                     }
 
-                    MireTo.DebugMessage("Cropping image layout to fit glass area", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Cropping image layout to fit glass area", MessageSeverity.InfoDetail);
                     // Intersecting keeps the part of the layout inside the glass, so the driver
                     // never gets an area bigger than the glass.
                     image_layout = RectangleF.Intersect(image_layout, glass_area);
-                    MireTo.DebugMessage("Cropped image layout = " + image_layout.ToString(), MessageSeverity.Debug);
+                    MireTo.DebugMessage("Cropped image layout = " + image_layout.ToString(), MessageSeverity.InfoDetail);
                 }
                 
                 _twainDevice.ImageLayout = image_layout;
@@ -769,7 +769,7 @@ namespace GalmeVik.Scanning.Twain
 
                         for (int i = 0; i < halftones.Count(); i++)
                         {
-                            MireTo.DebugMessage($"Halftone #{i + 1} = {halftones[i]}",MessageSeverity.Information);
+                            MireTo.DebugMessage($"Halftone #{i + 1} = {halftones[i]}",MessageSeverity.InfoNormal);
                             if (String.Equals(halftone_name, halftones[i], StringComparison.CurrentCultureIgnoreCase))
                             {
                                 // The name is only sent when the driver lists it, since the driver
@@ -779,11 +779,11 @@ namespace GalmeVik.Scanning.Twain
                             }
                         }
 
-                        MireTo.DebugMessage("Halftone setting " + halftone_name + " is not supported by this scanner", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Halftone setting " + halftone_name + " is not supported by this scanner", MessageSeverity.WarnNormal);
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability ICAP_HALFTONES is not supported",MessageSeverity.Warning);
+                        MireTo.DebugMessage("Capability ICAP_HALFTONES is not supported",MessageSeverity.WarnNormal);
                     }
                 }
             }
@@ -819,7 +819,7 @@ namespace GalmeVik.Scanning.Twain
                             return true;
                         }
                         
-                        MireTo.DebugMessage("Scanner bit depth 8bpp is not supported", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Scanner bit depth 8bpp is not supported", MessageSeverity.WarnNormal);
                         break;
 
                     case PixelType.Color:
@@ -834,7 +834,7 @@ namespace GalmeVik.Scanning.Twain
                             return true;
                         }
                         
-                        MireTo.DebugMessage("Scanner bit depth 24bpp is not supported", MessageSeverity.Warning);
+                        MireTo.DebugMessage("Scanner bit depth 24bpp is not supported", MessageSeverity.WarnNormal);
                         break;
                 }
             }
@@ -868,7 +868,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                 }
 
-                MireTo.DebugMessage("Scanner has ADF = " + has_adf, MessageSeverity.Debug);
+                MireTo.DebugMessage("Scanner has ADF = " + has_adf, MessageSeverity.InfoDetail);
                 return has_adf;
             }
             catch (Exception err)
@@ -893,13 +893,13 @@ namespace GalmeVik.Scanning.Twain
                     SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELTYPE, false, 0, "ICAP_PIXELTYPE");
                 }
                 
-                MireTo.DebugMessage("Checking if halftones are supported",MessageSeverity.Debug);
+                MireTo.DebugMessage("Checking if halftones are supported",MessageSeverity.InfoDetail);
                 scanner_details.SupportsHalftones = IsCapabilityEnumValueSupported(TwainCapabilities.ICAP_BITDEPTHREDUCTION, 1);
                 if (scanner_details.SupportsHalftones)
                 {
                     SetScannerCapabilityValue(TwainCapabilities.ICAP_BITDEPTHREDUCTION, false, 1, "ICAP_BITDEPTHREDUCTION");
 
-                    MireTo.DebugMessage("Reading halftone capabilities", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Reading halftone capabilities", MessageSeverity.InfoDetail);
 
                     if (IsCapabilitySupported(TwainCapabilities.ICAP_HALFTONES))
                     {
@@ -913,7 +913,7 @@ namespace GalmeVik.Scanning.Twain
                             // threshold support can change with the chosen halftone.
                             scanner_details.Halftones[i].HalftoneName = halftone;
 
-                            MireTo.DebugMessage($"Halftone #{i} = {halftone}", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Halftone #{i} = {halftone}", MessageSeverity.InfoDetail);
 
                             if (SetScannerCapabilityStringValue(TwainCapabilities.ICAP_HALFTONES, false, halftone, ""))
                             {
@@ -926,7 +926,7 @@ namespace GalmeVik.Scanning.Twain
                 }
                 else
                 {
-                    MireTo.DebugMessage("Pixel type does not support halftones", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Pixel type does not support halftones", MessageSeverity.InfoDetail);
                 }
             }
             catch (Exception err)
@@ -945,7 +945,7 @@ namespace GalmeVik.Scanning.Twain
             {
                 if (IsCapabilitySupported(TwainCapabilities.CAP_ALARMS) == false)
                 {
-                    MireTo.DebugMessage("Resetting Alarms is not supported", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Resetting Alarms is not supported", MessageSeverity.InfoDetail);
                 }
                 else
                 {
@@ -953,7 +953,7 @@ namespace GalmeVik.Scanning.Twain
 
                     if (alarm_values.Length > 0)
                     {
-                        MireTo.DebugMessage($"Resetting {alarm_values.Length} Alarms", MessageSeverity.Debug);
+                        MireTo.DebugMessage($"Resetting {alarm_values.Length} Alarms", MessageSeverity.InfoDetail);
 
                         var capability_container = new CapabilityContainerArray(TwainCapabilities.CAP_ALARMS);
 
@@ -998,20 +998,20 @@ namespace GalmeVik.Scanning.Twain
                     // treated as online.
                     if (MessageBox.Show("Do you want to try testing capability CAP_DEVICEONLINE", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
-                        MireTo.DebugMessage("Scanner Debug Mode - Skipped testing capability CAP_DEVICEONLINE", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Scanner Debug Mode - Skipped testing capability CAP_DEVICEONLINE", MessageSeverity.InfoDetail);
                         return true;
                     }
                 }
 
                 if (_scannerOverrides.SkipDeviceOnlineCheck)
                 {
-                    MireTo.DebugMessage("Skipping device online check", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Skipping device online check", MessageSeverity.InfoDetail);
                     return true;
                 }
 
                 if (!IsCapabilitySupported(TwainCapabilities.CAP_DEVICEONLINE))
                 {
-                    MireTo.DebugMessage("Capability CAP_DEVICEONLINE is not supported, skipping device online checks",MessageSeverity.Debug);
+                    MireTo.DebugMessage("Capability CAP_DEVICEONLINE is not supported, skipping device online checks",MessageSeverity.InfoDetail);
                     return true;
                 }
 
@@ -1021,7 +1021,7 @@ namespace GalmeVik.Scanning.Twain
                 {
                     try
                     {
-                        MireTo.DebugMessage(string.Format("Checking device is online attempt #{0}", i),MessageSeverity.Debug);
+                        MireTo.DebugMessage(string.Format("Checking device is online attempt #{0}", i),MessageSeverity.InfoDetail);
                         if (GetCapabilityValue(TwainCapabilities.CAP_DEVICEONLINE, 0) == 1)
                         {
                             return true;
@@ -1055,7 +1055,7 @@ namespace GalmeVik.Scanning.Twain
                 string serial_number = GetCapabilityStringValue(TwainCapabilities.CAP_SERIALNUMBER, "");
                 if (!String.IsNullOrEmpty(serial_number))
                 {
-                    MireTo.DebugMessage("Setting scanner global SERIALNUMBER = " + serial_number, MessageSeverity.Information);
+                    MireTo.DebugMessage("Setting scanner global SERIALNUMBER = " + serial_number, MessageSeverity.InfoNormal);
                     scan_info_out.Capabilities.SetValue("SERIALNUMBER", serial_number);
                 }
             }

@@ -25,17 +25,17 @@ namespace GalmeVik.Scanning.Twain
 
 			try
 			{
-				MireTo.DebugMessage(string.Concat("Checking if pixel type is supported: ", GetPixelTypeName(pixel_type)), MessageSeverity.Debug);
+				MireTo.DebugMessage(string.Concat("Checking if pixel type is supported: ", GetPixelTypeName(pixel_type)), MessageSeverity.InfoDetail);
 				pixel_type_details.IsSupported = IsCapabilityEnumValueSupported(TwainCapabilities.ICAP_PIXELTYPE, Convert.ToSingle((int)pixel_type));
 				if (!pixel_type_details.IsSupported)
 				{
-					MireTo.DebugMessage("Pixel type is not supported", MessageSeverity.Debug);
+					MireTo.DebugMessage("Pixel type is not supported", MessageSeverity.InfoDetail);
 				}
 				else
 				{
 
 					SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELTYPE, false, Convert.ToSingle((int)pixel_type), "ICAP_PIXELTYPE");
-					MireTo.DebugMessage("Reading pixel type capabilities", MessageSeverity.Debug);
+					MireTo.DebugMessage("Reading pixel type capabilities", MessageSeverity.InfoDetail);
 					// Value 0 is written only when the device lists it, because an unsupported
 					// enum value would make the set call fail.
 					if (IsCapabilityEnumValueSupported(TwainCapabilities.ICAP_BITDEPTHREDUCTION, 0f))
@@ -76,7 +76,7 @@ namespace GalmeVik.Scanning.Twain
 				string disabled_reason;
 				if (!OpenSession(out disabled_reason))
 				{
-					MireTo.LogWarningAndShowUser(string.Format(SCANNER_OFFLINE_TIPS, this._scannerName), "", MessageSeverity.Critical);
+					MireTo.LogWarningAndShowUser(string.Format(SCANNER_OFFLINE_TIPS, this._scannerName), "", MessageSeverity.ErrorSevere);
 					return false;
 				}
 				
@@ -87,7 +87,7 @@ namespace GalmeVik.Scanning.Twain
 					if (!scanner_details.IsOnline)
 					{
 						// the device we are trying to talk to is offline
-						MireTo.LogWarningAndShowUser(string.Format(SCANNER_OFFLINE_TIPS, this._scannerName), "", MessageSeverity.Critical);
+						MireTo.LogWarningAndShowUser(string.Format(SCANNER_OFFLINE_TIPS, this._scannerName), "", MessageSeverity.ErrorSevere);
 						return false;
 					}
 
@@ -95,7 +95,7 @@ namespace GalmeVik.Scanning.Twain
 					// negotiate ADF
 					// ======================================================================
 
-					MireTo.DebugMessage("Negotiating ADF availability with scanner", MessageSeverity.Debug);
+					MireTo.DebugMessage("Negotiating ADF availability with scanner", MessageSeverity.InfoDetail);
 
 					scanner_details.HasFeeder = ScannerHasAutomaticDocumentFeeder();
 
@@ -105,7 +105,7 @@ namespace GalmeVik.Scanning.Twain
 					// differs in any character will not get the forced feeder.
 					if (!scanner_details.HasFeeder && string.Equals(_scannerName, "(Velneto|Alaris) Scanner: i600", StringComparison.CurrentCultureIgnoreCase))
 					{
-						MireTo.DebugMessage("Forcing ADF Setting for Velneto Alaris i600 series scanner)", MessageSeverity.Debug);
+						MireTo.DebugMessage("Forcing ADF Setting for Velneto Alaris i600 series scanner)", MessageSeverity.InfoDetail);
 						scanner_details.HasFeeder = true;
 					}
 
@@ -115,7 +115,7 @@ namespace GalmeVik.Scanning.Twain
 						// negotiate duplex hardware
 						// ======================================================================
 
-						MireTo.DebugMessage("Negotiating Duplex availability with scanner", MessageSeverity.Debug);
+						MireTo.DebugMessage("Negotiating Duplex availability with scanner", MessageSeverity.InfoDetail);
 
 						if (IsCapabilitySupported(TwainCapabilities.CAP_DUPLEX))
 						{
@@ -126,15 +126,15 @@ namespace GalmeVik.Scanning.Twain
 							switch ((CapabilityConstants)(duplex_value))
 							{
 								case CapabilityConstants.TWDX_NONE:
-									MireTo.DebugMessage("Scanner does not support duplex", MessageSeverity.Debug);
+									MireTo.DebugMessage("Scanner does not support duplex", MessageSeverity.InfoDetail);
 									scanner_details.SupportsDuplex = false;
 									break;
 								case CapabilityConstants.TWDX_1PASSDUPLEX:
-									MireTo.DebugMessage("Scanner supports 1-pass duplex", MessageSeverity.Debug);
+									MireTo.DebugMessage("Scanner supports 1-pass duplex", MessageSeverity.InfoDetail);
 									scanner_details.SupportsDuplex = true;
 									break;
 								case CapabilityConstants.TWDX_2PASSDUPLEX:
-									MireTo.DebugMessage("Scanner supports 2-pass duplex", MessageSeverity.Debug);
+									MireTo.DebugMessage("Scanner supports 2-pass duplex", MessageSeverity.InfoDetail);
 									scanner_details.SupportsDuplex = true;
 									break;
 							}
@@ -142,7 +142,7 @@ namespace GalmeVik.Scanning.Twain
 						else
 						{
 							// scanner does not support duplex
-							MireTo.DebugMessage("Scanner does not support duplex", MessageSeverity.Debug);
+							MireTo.DebugMessage("Scanner does not support duplex", MessageSeverity.InfoDetail);
 							scanner_details.SupportsDuplex = false;
 						}
 					}
@@ -179,13 +179,13 @@ namespace GalmeVik.Scanning.Twain
 
 					scanner_details.ColourDetails = color_pixel_type_details;
 
-					MireTo.DebugMessage("Negotiating Memory Transfer capability with scanner", MessageSeverity.Debug);
+					MireTo.DebugMessage("Negotiating Memory Transfer capability with scanner", MessageSeverity.InfoDetail);
 
 					// This only logs; capability reading still succeeds when the memory transfer
 					// mode is absent.
 					if (!IsCapabilityEnumValueSupported(TwainCapabilities.ICAP_XFERMECH, 2f))
 					{
-						MireTo.DebugMessage("Scanner does not support memory transfer mode (TWSX_MEMORY)", MessageSeverity.Debug);
+						MireTo.DebugMessage("Scanner does not support memory transfer mode (TWSX_MEMORY)", MessageSeverity.InfoDetail);
 					}
 
 					// The result is ignored. A failure here still lets the method return true with
@@ -228,7 +228,7 @@ namespace GalmeVik.Scanning.Twain
 				if (_scannerOverrides.IsFujitsuFiSeries)
 				{
 					//  Fujitsu fi series scanners appear to support Threshold, Brightness and Contrast based on the colour mode being used
-					MireTo.DebugMessage("Detected Fujistu Scanner. Enabling/Disabling Brightness/Threshold/Contrast based on what the Fujitsu TWAIN panel would normally do", MessageSeverity.Debug);
+					MireTo.DebugMessage("Detected Fujistu Scanner. Enabling/Disabling Brightness/Threshold/Contrast based on what the Fujitsu TWAIN panel would normally do", MessageSeverity.InfoDetail);
 					switch (colour_mode)
 					{
 						case ScanColourModes.BW:
@@ -255,9 +255,9 @@ namespace GalmeVik.Scanning.Twain
 				else
 				{
 					ScanColourModes[] colour_modes;
-					MireTo.DebugMessage("Implement HalfTones for scanner other than Velneto Alaris", MessageSeverity.DebugError);
+					MireTo.DebugMessage("Implement HalfTones for scanner other than Velneto Alaris", MessageSeverity.ErrorSevere);
 
-					MireTo.DebugMessage("Negotiating Brightness, Threshold, Contrast and HalfTones availability in current colour mode", MessageSeverity.Debug);
+					MireTo.DebugMessage("Negotiating Brightness, Threshold, Contrast and HalfTones availability in current colour mode", MessageSeverity.InfoDetail);
 					colour_modes = new ScanColourModes[3] { ScanColourModes.BW, ScanColourModes.Grayscale, ScanColourModes.RGB };
 					foreach (ScanColourModes current_colour_mode in colour_modes)
 					{
@@ -332,38 +332,38 @@ namespace GalmeVik.Scanning.Twain
 			{
 				if (scan_profile.ScannerHasBrightness)
 				{
-					MireTo.DebugMessage("Scanner Brightness setting is enabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner Brightness setting is enabled", MessageSeverity.InfoDetail);
 				}
 				else
 				{
-					MireTo.DebugMessage("Scanner Brightness setting has been disabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner Brightness setting has been disabled", MessageSeverity.InfoDetail);
 				}
 
 				if (scan_profile.ScannerHasThreshold)
 				{
-					MireTo.DebugMessage("Scanner Threshold setting is enabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner Threshold setting is enabled", MessageSeverity.InfoDetail);
 				}
 				else
 				{
-					MireTo.DebugMessage("Scanner Threshold setting has been disabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner Threshold setting has been disabled", MessageSeverity.InfoDetail);
 				}
 
 				if (scan_profile.ScannerHasContrast)
 				{
-					MireTo.DebugMessage("Scanner Contrast setting is enabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner Contrast setting is enabled", MessageSeverity.InfoDetail);
 				}
 				else
 				{
-					MireTo.DebugMessage("Scanner Contrast setting has been disabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner Contrast setting has been disabled", MessageSeverity.InfoDetail);
 				}
 
 				if (scan_profile.ScannerHasHalfTones)
 				{
-					MireTo.DebugMessage("Scanner HalfTones setting is enabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner HalfTones setting is enabled", MessageSeverity.InfoDetail);
 				}
 				else
 				{
-					MireTo.DebugMessage("Scanner HalfTones setting has been disabled", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner HalfTones setting has been disabled", MessageSeverity.InfoDetail);
 				}
 			}
 			catch (Exception ex) 
@@ -381,7 +381,7 @@ namespace GalmeVik.Scanning.Twain
 					GetCapabilityValue(TwainCapabilities.ICAP_PIXELTYPE, 0f) != (int)pixel_type)
 				{
 					//  if we set it and it's still not the correct mode, tell the Operator
-					MireTo.LogWarningAndShowUser(string.Concat("Failed to verify colour after setting colour to ", ColorNameFromIndex(pixel_type), "."), "", MessageSeverity.DebugWarning);
+					MireTo.LogWarningAndShowUser(string.Concat("Failed to verify colour after setting colour to ", ColorNameFromIndex(pixel_type), "."), "", MessageSeverity.WarnNormal);
 				}
 
 				// 24-bit colour for colour and greyscale modes
@@ -412,7 +412,7 @@ namespace GalmeVik.Scanning.Twain
 				}
 				if (resolution_bogus)
 				{
-					MireTo.LogWarningAndShowUser(string.Format("Resolution setting of {0} dpi is not supported by this scanner.\r\nResolution is currently set to {1} by {2} dpi.", scan_profile.Density.ToString(), flo_resx, flo_resy), "", MessageSeverity.DebugWarning);
+					MireTo.LogWarningAndShowUser(string.Format("Resolution setting of {0} dpi is not supported by this scanner.\r\nResolution is currently set to {1} by {2} dpi.", scan_profile.Density.ToString(), flo_resx, flo_resy), "", MessageSeverity.WarnNormal);
 				}
 
 				if (pixel_type == PixelType.BW && IsCapabilitySupported(TwainCapabilities.ICAP_PIXELFLAVORCODES))
@@ -429,12 +429,12 @@ namespace GalmeVik.Scanning.Twain
 					{
 						if (flo_default == (int)TwainPixelFlavours.TWPF_CHOCOLATE)
 						{
-							MireTo.DebugMessage("Setting scanner to negate image mode", MessageSeverity.Debug);
+							MireTo.DebugMessage("Setting scanner to negate image mode", MessageSeverity.InfoDetail);
 							SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELFLAVOR, true, (float)TwainPixelFlavours.TWPF_VANILLA, "ICAP_PIXELFLAVOR");
 						}
 						else
 						{
-							MireTo.DebugMessage("Scanner sppears to already be in negate image mode, retaining this setting", MessageSeverity.Debug);
+							MireTo.DebugMessage("Scanner sppears to already be in negate image mode, retaining this setting", MessageSeverity.InfoDetail);
 							SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELFLAVOR, true, (float)TwainPixelFlavours.TWPF_CHOCOLATE, "ICAP_PIXELFLAVOR");
 						}
 					}
@@ -442,12 +442,12 @@ namespace GalmeVik.Scanning.Twain
 					{
 						if (flo_default == (int)TwainPixelFlavours.TWPF_CHOCOLATE)
 						{
-							MireTo.DebugMessage("Setting scanner to normal image mode", MessageSeverity.Debug);
+							MireTo.DebugMessage("Setting scanner to normal image mode", MessageSeverity.InfoDetail);
 							SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELFLAVOR, true, (float)TwainPixelFlavours.TWPF_CHOCOLATE, "ICAP_PIXELFLAVOR");
 						}
 						else
 						{
-							MireTo.DebugMessage("Scanner sppears to already be in normal image mode, retaining this setting", MessageSeverity.Debug);
+							MireTo.DebugMessage("Scanner sppears to already be in normal image mode, retaining this setting", MessageSeverity.InfoDetail);
 							SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELFLAVOR, true, (float)TwainPixelFlavours.TWPF_VANILLA, "ICAP_PIXELFLAVOR");
 						}
 					}
@@ -479,7 +479,7 @@ namespace GalmeVik.Scanning.Twain
 							}
 							else
 							{
-								MireTo.DebugMessage("Scanner does not support ICAP_BITDEPTHREDUCTION option TWBR_DYNAMICTHRESHOLD", MessageSeverity.Debug);
+								MireTo.DebugMessage("Scanner does not support ICAP_BITDEPTHREDUCTION option TWBR_DYNAMICTHRESHOLD", MessageSeverity.InfoDetail);
 							}
 						}
 						else
@@ -491,7 +491,7 @@ namespace GalmeVik.Scanning.Twain
 							}
 							else
 							{
-								MireTo.DebugMessage("Scanner does not support ICAP_BITDEPTHREDUCTION option TWBR_THRESHOLD", MessageSeverity.Debug);
+								MireTo.DebugMessage("Scanner does not support ICAP_BITDEPTHREDUCTION option TWBR_THRESHOLD", MessageSeverity.InfoDetail);
 							}
 						}
 					}
@@ -504,7 +504,7 @@ namespace GalmeVik.Scanning.Twain
 						}
 						else
 						{
-							MireTo.DebugMessage("Scanner does not support ICAP_BITDEPTHREDUCTION option TWBR_HALFTONE", MessageSeverity.Debug);
+							MireTo.DebugMessage("Scanner does not support ICAP_BITDEPTHREDUCTION option TWBR_HALFTONE", MessageSeverity.InfoDetail);
 						}
 					}
 				}
@@ -562,7 +562,7 @@ namespace GalmeVik.Scanning.Twain
 						// uncompressed data in that case.
 						if (this._saveOptions.ImageOptions.UseLosslessCompression && capability == AdvancedCapabilityCompression.TWCP_JPEG)
 						{
-							MireTo.DebugMessage("Job has lossless compression enabled. Disabling scanner compression", MessageSeverity.Warning);
+							MireTo.DebugMessage("Job has lossless compression enabled. Disabling scanner compression", MessageSeverity.WarnNormal);
 							capability = AdvancedCapabilityCompression.TWCP_NONE;
 						}
 
@@ -633,17 +633,17 @@ namespace GalmeVik.Scanning.Twain
 					// own setting.
 					if (IsCapabilityEnumValueSupported(TwainCapabilities.ICAP_NOISEFILTER, (int)noise_filter))
 					{
-						MireTo.DebugMessage("Setting capability ICAP_NOISEFILTER = " + GetNoiseFilterName(noise_filter), MessageSeverity.Debug);
+						MireTo.DebugMessage("Setting capability ICAP_NOISEFILTER = " + GetNoiseFilterName(noise_filter), MessageSeverity.InfoDetail);
 						SetScannerCapabilityValue(TwainCapabilities.ICAP_NOISEFILTER, false, (int)noise_filter, "ICAP_NOISEFILTER");
 					}
 					else
 					{
-						MireTo.DebugMessage("Capability ICAP_NOISEFILTER does not support value: " + GetNoiseFilterName(noise_filter), MessageSeverity.Warning);
+						MireTo.DebugMessage("Capability ICAP_NOISEFILTER does not support value: " + GetNoiseFilterName(noise_filter), MessageSeverity.WarnNormal);
 					}
 				}
 				else
 				{
-					MireTo.DebugMessage("Capability ICAP_NOISEFILTER is not supported", MessageSeverity.Debug);
+					MireTo.DebugMessage("Capability ICAP_NOISEFILTER is not supported", MessageSeverity.InfoDetail);
 				}
 
 				if (pixel_type == PixelType.BW)
@@ -679,12 +679,12 @@ namespace GalmeVik.Scanning.Twain
 					{
 						if (IsCapabilityEnumValueSupported(TwainCapabilities.CAP_DOUBLEFEEDDETECTION, 0x01))
 						{
-							MireTo.DebugMessage("Adding item TWDF_ULTRASONIC to capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.Debug);
+							MireTo.DebugMessage("Adding item TWDF_ULTRASONIC to capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.InfoDetail);
 							detection_types.Add(DoubleFeedDetectionTypes.Ultrasonic);
 						}
 						else
 						{
-							MireTo.DebugMessage("Scanner capability CAP_DOUBLEFEEDDETECTION does not support TWDF_ULTRASONIC", MessageSeverity.Warning);
+							MireTo.DebugMessage("Scanner capability CAP_DOUBLEFEEDDETECTION does not support TWDF_ULTRASONIC", MessageSeverity.WarnNormal);
 						}
 					}
 
@@ -692,12 +692,12 @@ namespace GalmeVik.Scanning.Twain
 					{
 						if (IsCapabilityEnumValueSupported(TwainCapabilities.CAP_DOUBLEFEEDDETECTION, 0x02))
 						{
-							MireTo.DebugMessage("Adding item TWDF_BYLENGTH to capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.Debug);
+							MireTo.DebugMessage("Adding item TWDF_BYLENGTH to capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.InfoDetail);
 							detection_types.Add(DoubleFeedDetectionTypes.Length);
 						}
 						else
 						{
-							MireTo.DebugMessage("Scanner capability CAP_DOUBLEFEEDDETECTION does not support TWDF_BYLENGTH", MessageSeverity.Warning);
+							MireTo.DebugMessage("Scanner capability CAP_DOUBLEFEEDDETECTION does not support TWDF_BYLENGTH", MessageSeverity.WarnNormal);
 						}
 					}
 
@@ -740,7 +740,7 @@ namespace GalmeVik.Scanning.Twain
 					}
 					else
 					{
-						MireTo.DebugMessage("Scanner does not suppport capability CAP_DOUBLEFEEDDETECTIONSENSITIVITY", MessageSeverity.Debug);
+						MireTo.DebugMessage("Scanner does not suppport capability CAP_DOUBLEFEEDDETECTIONSENSITIVITY", MessageSeverity.InfoDetail);
 					}
 
 					// The length is sent only when length detection was actually accepted, not
@@ -753,13 +753,13 @@ namespace GalmeVik.Scanning.Twain
 						}
 						else
 						{
-							MireTo.DebugMessage("Scanner does not suppport capability CAP_DOUBLEFEEDDETECTIONLENGTH", MessageSeverity.Debug);
+							MireTo.DebugMessage("Scanner does not suppport capability CAP_DOUBLEFEEDDETECTIONLENGTH", MessageSeverity.InfoDetail);
 						}
 					}
 				}
 				else
 				{
-					MireTo.DebugMessage("Scanner does not suppport capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.Debug);
+					MireTo.DebugMessage("Scanner does not suppport capability CAP_DOUBLEFEEDDETECTION", MessageSeverity.InfoDetail);
 				}
 			}
 			catch (TwainException tex)
@@ -812,7 +812,7 @@ namespace GalmeVik.Scanning.Twain
             //  However, the twain.ImageCount increments as we would normally expect.
             if ( scanner_name.StartsWith("EPSON Perfection V33/V330", StringComparison.CurrentCultureIgnoreCase) )
             {
-                MireTo.DebugMessage("Scanning should continue, ignoring Pending Transfers=0", MessageSeverity.Debug);
+                MireTo.DebugMessage("Scanning should continue, ignoring Pending Transfers=0", MessageSeverity.InfoDetail);
                 return false;
             }
             return true;

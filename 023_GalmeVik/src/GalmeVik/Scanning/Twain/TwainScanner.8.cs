@@ -34,7 +34,7 @@ namespace GalmeVik.Scanning.Twain
             user_cancelled = false;
             try
             {
-                MireTo.DebugMessage("Started ConfigureBasicScanSettings", MessageSeverity.Finest);
+                MireTo.DebugMessage("Started ConfigureBasicScanSettings", MessageSeverity.InfoDetail);
 
                 // When the profile does not use its own TWAIN settings, the driver's own dialog is
                 // shown instead, and only image size and border detection are set.
@@ -47,7 +47,7 @@ namespace GalmeVik.Scanning.Twain
 
                     if (IsCapabilitySupported(TwainCapabilities.CAP_INDICATORS))
                     {
-                        MireTo.DebugMessage("Scanner supports capability CAP_INDICATORS", MessageSeverity.ExtremeDebug);
+                        MireTo.DebugMessage("Scanner supports capability CAP_INDICATORS", MessageSeverity.InfoDetail);
 
                         // Indicators are turned off only on Velneto i-series scanners outside the
                         // i200 series. The flag appears to record that this was done, for
@@ -63,7 +63,7 @@ namespace GalmeVik.Scanning.Twain
 
                     if (scan_profile.UseADF || scan_profile.AutoSenseMedium)
                     {
-                        MireTo.DebugMessage("Setting ADF on the scanner", MessageSeverity.Finest);
+                        MireTo.DebugMessage("Setting ADF on the scanner", MessageSeverity.InfoDetail);
 
                         if (ScannerHasAutomaticDocumentFeeder())
                         {
@@ -107,7 +107,7 @@ namespace GalmeVik.Scanning.Twain
                                 else
                                 {
                                     MireTo.DebugMessage("CAP_AUTOMATICSENSEMEDIUM is not supported",
-                                        MessageSeverity.Warning);
+                                        MessageSeverity.WarnNormal);
                                     auto_sense_medium_request_ok = false;
                                 }
                             }
@@ -121,7 +121,7 @@ namespace GalmeVik.Scanning.Twain
                                 if (IsCapabilitySupported(TwainCapabilities.CAP_FEEDERLOADED))
                                 {
                                     scanner_feeder_loaded = GetCapabilityValue(TwainCapabilities.CAP_FEEDERLOADED, 0);
-                                    MireTo.DebugMessage("CAP_FEEDERLOADED = " + scanner_feeder_loaded, MessageSeverity.ExtremeDebug);
+                                    MireTo.DebugMessage("CAP_FEEDERLOADED = " + scanner_feeder_loaded, MessageSeverity.InfoDetail);
 
                                     // This model's feeder-loaded value is ignored and treated as
                                     // loaded, which means the "load pages" prompt never appears
@@ -134,7 +134,7 @@ namespace GalmeVik.Scanning.Twain
                                 }
                                 else
                                 {
-                                    MireTo.DebugMessage("CAP_FEEDERLOADED is not supported", MessageSeverity.ExtremeDebug);
+                                    MireTo.DebugMessage("CAP_FEEDERLOADED is not supported", MessageSeverity.InfoDetail);
                                     scanner_feeder_loaded = 0;
                                 }
 
@@ -163,11 +163,11 @@ namespace GalmeVik.Scanning.Twain
                                     if (IsCapabilitySupported(TwainCapabilities.CAP_FEEDERLOADED))
                                     {
                                         scanner_feeder_loaded = GetCapabilityValue(TwainCapabilities.CAP_FEEDERLOADED, 0);
-                                        MireTo.DebugMessage("CAP_FEEDERLOADED = " + scanner_feeder_loaded, MessageSeverity.ExtremeDebug);
+                                        MireTo.DebugMessage("CAP_FEEDERLOADED = " + scanner_feeder_loaded, MessageSeverity.InfoDetail);
                                     }
                                     else
                                     {
-                                        MireTo.DebugMessage("CAP_FEEDERLOADED is not supported", MessageSeverity.ExtremeDebug);
+                                        MireTo.DebugMessage("CAP_FEEDERLOADED is not supported", MessageSeverity.InfoDetail);
                                         scanner_feeder_loaded = 0;
                                     }
 
@@ -222,7 +222,7 @@ namespace GalmeVik.Scanning.Twain
                         else
                         {
                             MireTo.DebugMessage(
-                                "No ADF, Using the flatbed instead to acquire an image", MessageSeverity.Finest);
+                                "No ADF, Using the flatbed instead to acquire an image", MessageSeverity.InfoDetail);
 
                             if (IsCapabilitySupported(TwainCapabilities.CAP_FEEDERENABLED))
                             {
@@ -235,7 +235,7 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Using the flatbed to acquire an image", MessageSeverity.Finest);
+                        MireTo.DebugMessage("Using the flatbed to acquire an image", MessageSeverity.InfoDetail);
 
                         if (IsCapabilitySupported(TwainCapabilities.CAP_FEEDERENABLED))
                         {
@@ -303,7 +303,7 @@ namespace GalmeVik.Scanning.Twain
 
                             if (apply_auto_colour_now)
                             {
-                                MireTo.DebugMessage("Applying pixel type dependent settings for BW & RGB options", MessageSeverity.Finest);
+                                MireTo.DebugMessage("Applying pixel type dependent settings for BW & RGB options", MessageSeverity.InfoDetail);
                                 // setting the black/white capability to yes and then setting the actual capabilities for black and white
                                 SetPixelTypeDependentCapabilities(scan_profile, PixelType.BW);
                                 // setting the color to yes and then setting the capabilities for RGB
@@ -311,7 +311,7 @@ namespace GalmeVik.Scanning.Twain
                             }
                             else
                             {
-                                MireTo.DebugMessage( "Scanner does not support auto colour detection, falling back to colour" , MessageSeverity.Warning);
+                                MireTo.DebugMessage( "Scanner does not support auto colour detection, falling back to colour" , MessageSeverity.WarnNormal);
                                 SetPixelTypeDependentCapabilities(scan_profile, PixelType.RGB);
                             }
                             break;
@@ -321,7 +321,7 @@ namespace GalmeVik.Scanning.Twain
 
                             if (apply_auto_colour_now)
                             {
-                                MireTo.DebugMessage("Applying pixel type dependent settings for BW & GRAY options", MessageSeverity.Finest);
+                                MireTo.DebugMessage("Applying pixel type dependent settings for BW & GRAY options", MessageSeverity.InfoDetail);
                                 // setting the black/white capability to yes and then setting the actual capabilities for black and white
                                 SetPixelTypeDependentCapabilities(scan_profile, PixelType.BW);
                                 // setting the capabilities for grayscale
@@ -329,7 +329,7 @@ namespace GalmeVik.Scanning.Twain
                             }
                             else
                             {
-                                MireTo.DebugMessage( "Scanner does not support auto grayscale detection, falling back to grayscale" , MessageSeverity.Warning);
+                                MireTo.DebugMessage( "Scanner does not support auto grayscale detection, falling back to grayscale" , MessageSeverity.WarnNormal);
                                 SetPixelTypeDependentCapabilities(scan_profile, PixelType.Gray);
                             }
                             break;
@@ -338,7 +338,7 @@ namespace GalmeVik.Scanning.Twain
                     var glass_area = new RectangleF(0, 0, 0, 0);
                     glass_area.Width = GetCapabilityValue(TwainCapabilities.ICAP_PHYSICALWIDTH, 0);
                     glass_area.Height = GetCapabilityValue(TwainCapabilities.ICAP_PHYSICALHEIGHT, 0);
-                    MireTo.DebugMessage("Glass Area: Width=" + glass_area.Width.ToString("0.000") + "in Height=" + glass_area.Height.ToString("0.000") + "in", MessageSeverity.Finest);
+                    MireTo.DebugMessage("Glass Area: Width=" + glass_area.Width.ToString("0.000") + "in Height=" + glass_area.Height.ToString("0.000") + "in", MessageSeverity.InfoDetail);
 
                     var full_paper_details = ScanningUtil.GetPaperDetailsFromNameAllowingCustom(scan_profile.PaperSize,
                         Convert.ToDecimal(scan_profile.CustomWidth),
@@ -346,7 +346,7 @@ namespace GalmeVik.Scanning.Twain
 
                     MireTo.DebugMessage("Setting Image Layout to " + scan_profile.PaperSize + " " +
                                        (scan_profile.UseLandscape ? "Landscape" : "") + " on the scanner",
-                        MessageSeverity.Finest);
+                        MessageSeverity.InfoDetail);
 
                     var twainSupportedSize = PaperSizeToTwainProSupporedSize(full_paper_details.PaperSize);
 
@@ -356,7 +356,7 @@ namespace GalmeVik.Scanning.Twain
                     if (twainSupportedSize != SupportedSizes.None ||
                         (full_paper_details.PaperLengthInches > 0 && full_paper_details.PaperWidthInches > 0))
                     {
-                        MireTo.DebugMessage("Papersize is NOT using Auto", MessageSeverity.Finest);
+                        MireTo.DebugMessage("Papersize is NOT using Auto", MessageSeverity.InfoDetail);
 
                         SetScannerCapabilityValue(TwainCapabilities.ICAP_AUTOMATICBORDERDETECTION, true, 0,
                             "ICAP_AUTOMATICBORDERDETECTION");
@@ -444,13 +444,13 @@ namespace GalmeVik.Scanning.Twain
                                 image_layout.Offset(Convert.ToSingle(widthOffset), 0.0f);
                             }
 
-                            MireTo.DebugMessage($"Image layout set to: {image_layout}", MessageSeverity.Finest);
+                            MireTo.DebugMessage($"Image layout set to: {image_layout}", MessageSeverity.InfoDetail);
                             SetImageLayout(image_layout, glass_area);
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage("Papersize is using Auto", MessageSeverity.Finest);
+                        MireTo.DebugMessage("Papersize is using Auto", MessageSeverity.InfoDetail);
 
                         if (_scannerOverrides.IsCanonDrSeries)
                         {
@@ -552,12 +552,12 @@ namespace GalmeVik.Scanning.Twain
                         }
                         else
                         {
-                            MireTo.DebugMessage($"Capability CAP_MICRENABLED does not support value: {use_micr}", MessageSeverity.Finest );
+                            MireTo.DebugMessage($"Capability CAP_MICRENABLED does not support value: {use_micr}", MessageSeverity.InfoDetail );
                         }
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability CAP_MICRENABLED is not supported", MessageSeverity.Finest);
+                        MireTo.DebugMessage("Capability CAP_MICRENABLED is not supported", MessageSeverity.InfoDetail);
                     }
 
                     SetScannerImprinter(replace_settings, scan_profile);
@@ -584,12 +584,12 @@ namespace GalmeVik.Scanning.Twain
                         }
                        else
                        {
-                           MireTo.DebugMessage($"Capability ICAP_AUTOMATICROTATE does not support value: {rotate}", MessageSeverity.Finest);
+                           MireTo.DebugMessage($"Capability ICAP_AUTOMATICROTATE does not support value: {rotate}", MessageSeverity.InfoDetail);
                        }
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability ICAP_AUTOMATICROTATE is not supported", MessageSeverity.Finest);
+                        MireTo.DebugMessage("Capability ICAP_AUTOMATICROTATE is not supported", MessageSeverity.InfoDetail);
                     }
                 }
                 else
@@ -614,7 +614,7 @@ namespace GalmeVik.Scanning.Twain
                         SetScannerCapabilityValue(TwainCapabilities.ICAP_AUTOMATICBORDERDETECTION, true, 0, "ICAP_AUTOMATICBORDERDETECTION");
                     }
                 }
-                MireTo.DebugMessage("Finished ConfigureBasicScanSettings", MessageSeverity.Finest);
+                MireTo.DebugMessage("Finished ConfigureBasicScanSettings", MessageSeverity.InfoDetail);
                 return true;
             }
             catch (Exception ex)
@@ -634,7 +634,7 @@ namespace GalmeVik.Scanning.Twain
         {
             try
             {
-                MireTo.DebugMessage("Started ConfigureAdvancedScanSettings", MessageSeverity.Finest);
+                MireTo.DebugMessage("Started ConfigureAdvancedScanSettings", MessageSeverity.InfoDetail);
 
                 var timeout = scan_profile.ScannerTransportTimeoutSeconds;
                 var is_using_transport_timeout = scan_profile.UseScannerTransportTimeout;
@@ -703,12 +703,12 @@ namespace GalmeVik.Scanning.Twain
                     }
                     else
                     {
-                        MireTo.DebugMessage("Capability ICAP_AUTODISCARDBLANKPAGES does not support value: " + (float)value_to_use, MessageSeverity.Finest);
+                        MireTo.DebugMessage("Capability ICAP_AUTODISCARDBLANKPAGES does not support value: " + (float)value_to_use, MessageSeverity.InfoDetail);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("Capability ICAP_AUTODISCARDBLANKPAGES is not supported", MessageSeverity.Finest);
+                    MireTo.DebugMessage("Capability ICAP_AUTODISCARDBLANKPAGES is not supported", MessageSeverity.InfoDetail);
                 }
 
                 // Custom capabilities and custom data source data both apply only when custom
@@ -726,7 +726,7 @@ namespace GalmeVik.Scanning.Twain
                     SetSettingsViaCustomDSData(replace_settings, scan_profile);
                 }
 
-                MireTo.DebugMessage("Finished ConfigureAdvancedScanSettings", MessageSeverity.Finest);
+                MireTo.DebugMessage("Finished ConfigureAdvancedScanSettings", MessageSeverity.InfoDetail);
             }
             catch (Exception ex)
             {
@@ -756,7 +756,7 @@ namespace GalmeVik.Scanning.Twain
                 using (var item_progress =
                     progress_dialog.Attach(new ItemProgress(" ", "Sorting Pages ... Please Wait", total_pages*2, owner)))
                 {
-                    MireTo.DebugMessage("Appending manual duplex scans to file " + target_file_path, MessageSeverity.Finest);
+                    MireTo.DebugMessage("Appending manual duplex scans to file " + target_file_path, MessageSeverity.InfoDetail);
 
                     var running_count = 0;
 

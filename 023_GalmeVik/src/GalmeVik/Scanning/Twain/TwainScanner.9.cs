@@ -42,7 +42,7 @@ namespace GalmeVik.Scanning.Twain
 
 			try
 			{
-				MireTo.DebugMessage("Commenced Scan Button Processing", MessageSeverity.Debug);
+				MireTo.DebugMessage("Commenced Scan Button Processing", MessageSeverity.InfoDetail);
 
 				// Create a temporary file to hold the scanned pages
 				scan_front_path = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("tif");
@@ -72,7 +72,7 @@ namespace GalmeVik.Scanning.Twain
 					{
 						filepath = scan_file_path;
 					}
-					MireTo.DebugMessage($"Using scan file path: {filepath}", MessageSeverity.Debug);
+					MireTo.DebugMessage($"Using scan file path: {filepath}", MessageSeverity.InfoDetail);
 
 					// The second pass, the back sides of a manual duplex, asks for reverse order
 					// because the stack is flipped. For example, fronts 1,2,3 come back as backs
@@ -104,7 +104,7 @@ namespace GalmeVik.Scanning.Twain
 					// Picking up the spare cards is expected to be part of this process
 					if (aggregate_result.Result == ScannerResult.Success && page_count == 0)
 					{
-						MireTo.DebugMessage("No pages were saved, cancelling scan", MessageSeverity.Debug);
+						MireTo.DebugMessage("No pages were saved, cancelling scan", MessageSeverity.InfoDetail);
 						aggregate_result.Result = ScannerResult.UserCancelled;
 						break;
 					}
@@ -140,7 +140,7 @@ namespace GalmeVik.Scanning.Twain
 									if (appended_user_cancelled)
 									{
 										MireTo.DebugMessage("Cancelled append manual duplex scaned",
-											MessageSeverity.Debug);
+											MessageSeverity.InfoDetail);
 										aggregate_result.Result = ScannerResult.UserCancelled;
 										return aggregate_result;
 									}
@@ -239,7 +239,7 @@ namespace GalmeVik.Scanning.Twain
 					// Impossible to control all of the settings otherwise
 					if (Regex.IsMatch(_scannerName, "^Colortrac SmartLF TWAIN", RegexOptions.IgnoreCase))
 					{
-						MireTo.DebugMessage("Scanner does not support non-UI mode, forcing show UI", MessageSeverity.Debug);
+						MireTo.DebugMessage("Scanner does not support non-UI mode, forcing show UI", MessageSeverity.InfoDetail);
 						show_ui = true;
 					}
 					else

@@ -86,13 +86,13 @@ namespace GalmeVik.Scanning.Twain {
 
         public void EnableDebugging(string log_file_path, bool new_value) {
             if (new_value) {
-                MireTo.DebugMessage("Enabling TWAIN Logging to " + log_file_path, MessageSeverity.Debug);
+                MireTo.DebugMessage("Enabling TWAIN Logging to " + log_file_path, MessageSeverity.InfoDetail);
                 _twainPro.DebugLogFile = log_file_path;
                 _twainPro.DebugErrorLevel = ErrorLevel.Warning;
                 _twainPro.Debug = true;
             }
             else {
-                MireTo.DebugMessage("Disabling TWAIN Logging", MessageSeverity.Debug);
+                MireTo.DebugMessage("Disabling TWAIN Logging", MessageSeverity.InfoDetail);
                 _twainPro.Debug = false;
             }
         }
@@ -140,7 +140,7 @@ namespace GalmeVik.Scanning.Twain {
                         (CapabilityContainerOneValueString) container);
                 }
                 else if (container is CapabilityContainerFrame) {
-                    MireTo.DebugMessage("Frame value type is not supported", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Frame value type is not supported", MessageSeverity.WarnNormal);
                 }
             }
             return value;
@@ -210,9 +210,9 @@ namespace GalmeVik.Scanning.Twain {
         internal bool OpenSession(out string error_message) {
             error_message = "";
             try {
-                MireTo.DebugMessage("Opening TWAIN session", MessageSeverity.Debug);
+                MireTo.DebugMessage("Opening TWAIN session", MessageSeverity.InfoDetail);
                 _twainDevice.OpenSession();
-                MireTo.DebugMessage("Opened TWAIN session", MessageSeverity.Debugfinish);
+                MireTo.DebugMessage("Opened TWAIN session", MessageSeverity.InfoDetail);
                 return true;
             }
             catch (TwainException twain_ex) {
@@ -241,9 +241,9 @@ namespace GalmeVik.Scanning.Twain {
 
         internal void CloseSession() {
             try {
-                MireTo.DebugMessage("Closing TWAIN session", MessageSeverity.Debug);
+                MireTo.DebugMessage("Closing TWAIN session", MessageSeverity.InfoDetail);
                 _twainDevice.CloseSession();
-                MireTo.DebugMessage("Closed TWAIN session", MessageSeverity.Debugfinish);
+                MireTo.DebugMessage("Closed TWAIN session", MessageSeverity.InfoDetail);
             }
             catch (TwainException twain_ex) {
                 LogTwainCondition(twain_ex);
@@ -264,9 +264,9 @@ namespace GalmeVik.Scanning.Twain {
                 var isSupportedByCurrent = GetCapabilityValueSingle(TwainSdk.CAP_CUSTOMDSDATA) == 1;
                 if (isSupportedByCurrent) {
                     var tmp_file = PathUtil.GenerateTempFilePathInTempFolder("ds");
-                    MireTo.DebugMessage("Getting TWAIN Scanner CustomDSData", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Getting TWAIN Scanner CustomDSData", MessageSeverity.InfoDetail);
                     _twainDevice.GetCustomDataSourceData(tmp_file);
-                    MireTo.DebugMessage("CustomDSData saved to " + tmp_file, MessageSeverity.Debug);
+                    MireTo.DebugMessage("CustomDSData saved to " + tmp_file, MessageSeverity.InfoDetail);
 
                     string[] custom_ds_lines = null;
                     // These vendors' files use ':' where other drivers use line breaks, so the
@@ -274,26 +274,26 @@ namespace GalmeVik.Scanning.Twain {
                     // case-insensitive and looks anywhere in the selected scanner name.
                     if (RegexUtil.IsMatch(_scannerName, "CANON|HP SCANJET", RegexOptions.IgnoreCase)) {
                         MireTo.DebugMessage("Extracting lines from CANON CustomDsData file " + tmp_file,
-                            MessageSeverity.Debug);
+                            MessageSeverity.InfoDetail);
                         // Canon's CustomDsData file has ':' between lines so we need to convert these back to new lines
                         custom_ds_lines = File.ReadAllText(tmp_file).Split(':');
                     }
                     else {
                         MireTo.DebugMessage("Extracting lines from CustomDsData file " + tmp_file,
-                            MessageSeverity.Debug);
+                            MessageSeverity.InfoDetail);
                         custom_ds_lines = File.ReadAllLines(tmp_file);
                     }
                     MireTo.DebugMessage("Processing CustomDsData lines. Line count = " + custom_ds_lines.Length,
-                        MessageSeverity.Debugfinish);
+                        MessageSeverity.InfoDetail);
                     dsdata_values = ScannerIniUtil.GetINISettingsFromStringArray(custom_ds_lines,
                         "DSDATA");
-                    MireTo.DebugMessage("Deleting CustomDsData file " + tmp_file, MessageSeverity.Debugfinish);
+                    MireTo.DebugMessage("Deleting CustomDsData file " + tmp_file, MessageSeverity.InfoDetail);
                     // The temp file is removed only on the success path. If an exception is thrown
                     // after the driver writes it, the file stays in the temp folder.
                     FileSystemUtil.DeleteUntilGone(tmp_file, 3, 100);
                     return true;
                 }
-                MireTo.DebugMessage("Scanner does not support CustomDsData", MessageSeverity.Warning);
+                MireTo.DebugMessage("Scanner does not support CustomDsData", MessageSeverity.WarnNormal);
             }
             catch (TwainException twain_ex) {
                 LogTwainCondition(twain_ex);
@@ -317,33 +317,33 @@ namespace GalmeVik.Scanning.Twain {
             // profile. A null profile or an unrecognised profile value falls back to preferring
             // DSM2 with DSM1 allowed.
             if (_useLegacyTwainDsm) {
-                MireTo.DebugMessage("Forcing TWAIN Data Source version 1.X for LegacyTWAIN",MessageSeverity.Debug);
+                MireTo.DebugMessage("Forcing TWAIN Data Source version 1.X for LegacyTWAIN",MessageSeverity.InfoDetail);
                 _twainDevice.DataSourceManagerVersion = DataSourceManagerVersion.PreferDSM1;
             }
             else {
                 if (scanner_overrides.RequiresLegacyDataSourceManager) {
                     MireTo.DebugMessage("Scanner requires legacy DSM, forcing TWAIN Data Source version 1.X",
-                        MessageSeverity.Debug);
+                        MessageSeverity.InfoDetail);
                     _twainDevice.DataSourceManagerVersion = DataSourceManagerVersion.PreferDSM1;
                 }
                 else if (scan_profile == null) {
                     MireTo.DebugMessage("Using latest TWAIN Data Source version (2.X)",
-                        MessageSeverity.Debug);
+                        MessageSeverity.InfoDetail);
                     _twainDevice.DataSourceManagerVersion = DataSourceManagerVersion.BothPreferDSM2;
                 }
                 else {
                     switch (scan_profile.TwainDsmVersion) {
                         case TwainDsmVersions.Legacy:
-                            MireTo.DebugMessage("Using TWAIN Data Source version 1.X", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Using TWAIN Data Source version 1.X", MessageSeverity.InfoDetail);
                             _twainDevice.DataSourceManagerVersion = DataSourceManagerVersion.PreferDSM1;
                             break;
                         case TwainDsmVersions.Native:
-                            MireTo.DebugMessage("Using TWAIN Data Source version 2.X", MessageSeverity.Debug);
+                            MireTo.DebugMessage("Using TWAIN Data Source version 2.X", MessageSeverity.InfoDetail);
                             _twainDevice.DataSourceManagerVersion = DataSourceManagerVersion.PreferDSM2;
                             break;
                         default:
                             MireTo.DebugMessage("Using latest TWAIN Data Source version (2.X)",
-                                MessageSeverity.Debug);
+                                MessageSeverity.InfoDetail);
                             _twainDevice.DataSourceManagerVersion = DataSourceManagerVersion.BothPreferDSM2;
                             break;
                     }
@@ -368,7 +368,7 @@ namespace GalmeVik.Scanning.Twain {
                 return;
             }
             try {
-                MireTo.DebugMessage("Clearing scanner selection", MessageSeverity.Debug);
+                MireTo.DebugMessage("Clearing scanner selection", MessageSeverity.InfoDetail);
                 CloseSession();
                 ResetScannerInfo();
             }
@@ -382,7 +382,7 @@ namespace GalmeVik.Scanning.Twain {
             user_cancelled = false;
             error_message = "";
             try {
-                MireTo.DebugMessage("Selecting data source",MessageSeverity.Debug);
+                MireTo.DebugMessage("Selecting data source",MessageSeverity.InfoDetail);
                 // Scanner state is cleared before the new source is opened. On any failure, or if
                 // no name matches, the scanner is left unselected with an empty name.
                 ResetScannerInfo();
@@ -449,7 +449,7 @@ namespace GalmeVik.Scanning.Twain {
                 }
             }
             catch (OperationCancelledException) {
-                MireTo.DebugMessage("User cancelled scanner selection", MessageSeverity.Debug);
+                MireTo.DebugMessage("User cancelled scanner selection", MessageSeverity.InfoDetail);
                 error_message = "User cancelled";
                 user_cancelled = true;
             }
@@ -474,13 +474,13 @@ namespace GalmeVik.Scanning.Twain {
             var ret = false;
             capability_ids = null;
             try {
-                MireTo.DebugMessage("Getting scanner supported capabilities", MessageSeverity.Debug);
+                MireTo.DebugMessage("Getting scanner supported capabilities", MessageSeverity.InfoDetail);
                 if (_twainDevice.IsCapabilitySupported(TwainSdk.CAP_SUPPORTEDCAPS)) {
                     var container = _twainDevice.GetCapability(TwainSdk.CAP_SUPPORTEDCAPS);
                     // A supported cap with any other container type returns false without the "not
                     // supported" warning.
                     if (container is CapabilityContainerArray || container is CapabilityContainerEnum) {
-                        MireTo.DebugMessage("Extracting capability ids", MessageSeverity.Debug);
+                        MireTo.DebugMessage("Extracting capability ids", MessageSeverity.InfoDetail);
                         var ids = GetCapabilityValues(TwainSdk.CAP_SUPPORTEDCAPS);
                         // This reuses the float reader, so ids arrive sorted and are converted
                         // back to int. The list therefore follows ascending id order, not driver
@@ -490,7 +490,7 @@ namespace GalmeVik.Scanning.Twain {
                     }
                 }
                 else {
-                    MireTo.DebugMessage("Capability is not supported", MessageSeverity.Warning);
+                    MireTo.DebugMessage("Capability is not supported", MessageSeverity.WarnNormal);
                     ret = false;
                 }
             }
@@ -511,14 +511,14 @@ namespace GalmeVik.Scanning.Twain {
             try {
                 _saveFilePath = file_path;
                 _saveOptions = save_options;
-                MireTo.DebugMessage("Starting TWAIN session", MessageSeverity.Debug);
+                MireTo.DebugMessage("Starting TWAIN session", MessageSeverity.InfoDetail);
                 _twainPro.ParentWindowHandle = owner?.Handle ?? IntPtr.Zero;
                 _twainDevice.ShowUserInterface = show_user_interface;
                 _twainDevice.StartSession();
-                MireTo.DebugMessage("Started TWAIN session", MessageSeverity.Debugfinish);
+                MireTo.DebugMessage("Started TWAIN session", MessageSeverity.InfoDetail);
             }
             catch (OperationCancelledException) {
-                MireTo.DebugMessage("User cancelled", MessageSeverity.Debug);
+                MireTo.DebugMessage("User cancelled", MessageSeverity.InfoDetail);
                 result = ScannerResult.UserCancelled;
             }
             catch (TwainException twain_ex) when (twain_ex.ConditionCode == ConditionCode.PaperDoubleFeed) {
@@ -539,7 +539,7 @@ namespace GalmeVik.Scanning.Twain {
                     LogTwainCondition(twain_ex);
                     MireTo.LogWarningAndShowUser(
                         $"Unable to acquire. Twain Scanner Error - {twain_ex.ConditionDescription} [{twain_ex.ConditionCode}]",
-                        "", MessageSeverity.Info);
+                        "", MessageSeverity.InfoNormal);
                 }
                 result = ScannerResult.ScannerError;
             }
@@ -564,7 +564,7 @@ namespace GalmeVik.Scanning.Twain {
             var cvs = new CapabilityValues();
             try {
                 if (!GetSupportedCapabilities(out var capabilities)) {
-                    MireTo.DebugMessage("Get supported capabilities failed, using manual checking instead",MessageSeverity.Warning);
+                    MireTo.DebugMessage("Get supported capabilities failed, using manual checking instead",MessageSeverity.WarnNormal);
                     // Fallback when the scanner cannot list its capabilities: probe every id from
                     // 0 to 65534, since Enumerable.Range(0, 65535) excludes UInt16.MaxValue
                     // itself. Each id costs one IsCapabilitySupported call, so this path is slow.
@@ -574,7 +574,7 @@ namespace GalmeVik.Scanning.Twain {
                     && ScanningUtil.ScannerIsCanonDrSeries(_scannerName)) {
                     MireTo.DebugMessage(
                             string.Format("Skipping capability id {0} to prevent crash due to AccessViolationException",
-                                canon_dr_crash_cap_id), MessageSeverity.Warning);
+                                canon_dr_crash_cap_id), MessageSeverity.WarnNormal);
                     capabilities.Remove(canon_dr_crash_cap_id);
                 }
                 for (var i = 0; i < capabilities.Count; i++) {
@@ -595,7 +595,7 @@ namespace GalmeVik.Scanning.Twain {
                         catch {
                             //ignore if failure to get value
                         }
-                        MireTo.DebugMessage($"Adding {cv.Id}={cv.Value}", MessageSeverity.Debugfinish);
+                        MireTo.DebugMessage($"Adding {cv.Id}={cv.Value}", MessageSeverity.InfoDetail);
                         cvs.Add(cv);
                     }
                 }

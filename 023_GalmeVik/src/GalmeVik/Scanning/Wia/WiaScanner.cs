@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Scanning.Wia
 {
@@ -167,7 +168,7 @@ namespace GalmeVik.Scanning.Wia
                 if (is_device_property)
                 {
                     MireTo.DebugMessage($"Getting property '{property_id.ToString()}' from device properties",
-                        MessageSeverity.Detailed);
+                        MessageSeverity.InfoDetail);
                     wiaProp = GetProperty(_scannerDevice.Properties, property_id);
                 }
                 else
@@ -176,7 +177,7 @@ namespace GalmeVik.Scanning.Wia
                     //               see http://msdn.microsoft.com/en-us/library/ms630507(v=vs.85).aspx
                     // also        http://msdn.microsoft.com/en-us/library/ms630841(VS.85).aspx
                     MireTo.DebugMessage($"Getting property '{property_id.ToString()}' from item properties",
-                        MessageSeverity.Detailed);
+                        MessageSeverity.InfoDetail);
                     wiaProp = GetProperty((WIA.Properties)_scannerDevice.Items[1].Properties, property_id);
                 }
 
@@ -227,24 +228,24 @@ namespace GalmeVik.Scanning.Wia
                 //  check for paper jams, etc - let the user know straight away, before going through all the hoops
                 if ((docStatus & DocumentHandlingStatus.PATH_COVER_UP) == DocumentHandlingStatus.PATH_COVER_UP)
                 {
-                    MireTo.LogWarningAndShowUser("Feeder cover is open", "WIA Error", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Feeder cover is open", "WIA Error", MessageSeverity.ErrorSevere);
                     return (ScannerResult.ScannerError, scannedPages);
                 }
                 if ((docStatus & DocumentHandlingStatus.FLAT_COVER_UP) == DocumentHandlingStatus.FLAT_COVER_UP)
                 {
-                    MireTo.LogWarningAndShowUser("Flatbed cover is open", "WIA Error", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Flatbed cover is open", "WIA Error", MessageSeverity.ErrorSevere);
                     return (ScannerResult.ScannerError, scannedPages);
                 }
                 if ((docStatus & DocumentHandlingStatus.PAPER_JAM) == DocumentHandlingStatus.PAPER_JAM)
                 {
-                    MireTo.LogWarningAndShowUser("Paper jam detected", "WIA Error", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("Paper jam detected", "WIA Error", MessageSeverity.ErrorSevere);
                     return (ScannerResult.PaperJam, scannedPages);
                 }
 
                 if ((docSelect & DocumentHandlingSelect.FEEDER) == DocumentHandlingSelect.FEEDER &&
                     (docStatus & DocumentHandlingStatus.FEED_READY) != DocumentHandlingStatus.FEED_READY)
                 {
-                    MireTo.LogWarningAndShowUser("No paper loaded in feeder", "WIA Error", MessageSeverity.Error);
+                    MireTo.LogWarningAndShowUser("No paper loaded in feeder", "WIA Error", MessageSeverity.ErrorSevere);
                     return (ScannerResult.ScannerError, scannedPages);
                 }
 
@@ -256,7 +257,7 @@ namespace GalmeVik.Scanning.Wia
                 {
                     try
                     {
-                        MireTo.DebugMessage("Calling ShowTransfer", MessageSeverity.Detailed);
+                        MireTo.DebugMessage("Calling ShowTransfer", MessageSeverity.InfoDetail);
                         imageFile = wiaCommonDialog.ShowTransfer(item, GetPreferredFormatID(item), false);
                     }
                     catch (COMException ex) when (ex.ErrorCode == -2145320957)
@@ -275,7 +276,7 @@ namespace GalmeVik.Scanning.Wia
                     //  delete any existing files with the same name (leftover from previous runs, perchance?)
                     FileSystemUtil.DeleteUntilGone(tempScanFilePath, attempts: 3, max_millis_per_attempt: 100);
 
-                    MireTo.DebugMessage("Saving image file to {temp_file_path}", MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Saving image file to {temp_file_path}", MessageSeverity.InfoDetail);
                     imageFile.SaveFile(tempScanFilePath);
 
                     try
@@ -283,7 +284,7 @@ namespace GalmeVik.Scanning.Wia
                         //  release the COM object, JUST IN CASE it causes any file locking...
                         ReleaseComObject(imageFile);
 
-                        MireTo.DebugMessage("FrameCount=" + frameCount, MessageSeverity.Detailed);
+                        MireTo.DebugMessage("FrameCount=" + frameCount, MessageSeverity.InfoDetail);
                         for (int i = 1; i <= frameCount; i++)
                         {
                             count++;
@@ -295,7 +296,7 @@ namespace GalmeVik.Scanning.Wia
 
                             if (cancelScan)
                             {
-                                MireTo.DebugMessage("User cancelled scan", MessageSeverity.Warn);
+                                MireTo.DebugMessage("User cancelled scan", MessageSeverity.WarnNormal);
 
                                 return (ScannerResult.UserCancelled, scannedPages);
                             }
@@ -303,7 +304,7 @@ namespace GalmeVik.Scanning.Wia
                             //  if we have done all the required pages, return
                             if (pages_to_scan > 0 && count >= pages_to_scan)
                             {
-                                MireTo.DebugMessage($"Finished scanning {pages_to_scan} pages", MessageSeverity.Warn);
+                                MireTo.DebugMessage($"Finished scanning {pages_to_scan} pages", MessageSeverity.WarnNormal);
 
                                 return (ScannerResult.Success, scannedPages);
                             }
@@ -360,7 +361,7 @@ namespace GalmeVik.Scanning.Wia
         {
             try
             {
-                MireTo.DebugMessage($"Loading scanned image {source_page_number} from file {source_file_path}", MessageSeverity.Detailed);
+                MireTo.DebugMessage($"Loading scanned image {source_page_number} from file {source_file_path}", MessageSeverity.InfoDetail);
 
                 using (ImageX image = ImageX.FromFile(_imagXpress, source_file_path, source_page_number))
                 {
@@ -389,7 +390,7 @@ namespace GalmeVik.Scanning.Wia
                     PageScanned?.Invoke(e);
                     if (e.Cancel)
                     {
-                        MireTo.DebugMessage("Cancelling scan", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Cancelling scan", MessageSeverity.WarnNormal);
                         cancel = true;
                     }
                 }
@@ -436,31 +437,31 @@ namespace GalmeVik.Scanning.Wia
 
                 if (!formatFound && FormatExists(item, formatTiff))
                 {
-                    MireTo.DebugMessage("Using scan format TIFF", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Using scan format TIFF", MessageSeverity.WarnNormal);
                     retVal = formatTiff;
                     formatFound = true;
                 }
                 if (!formatFound && FormatExists(item, formatJpeg))
                 {
-                    MireTo.DebugMessage("Using scan format JPEG", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Using scan format JPEG", MessageSeverity.WarnNormal);
                     retVal = formatJpeg;
                     formatFound = true;
                 }
                 if (!formatFound && FormatExists(item, formatBmp))
                 {
-                    MireTo.DebugMessage("Using scan format BMP", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Using scan format BMP", MessageSeverity.WarnNormal);
                     retVal = formatBmp;
                     formatFound = true;
                 }
                 if (!formatFound && FormatExists(item, formatPng))
                 {
-                    MireTo.DebugMessage("Using scan format PNG", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Using scan format PNG", MessageSeverity.WarnNormal);
                     retVal = formatPng;
                     formatFound = true;
                 }
                 if (!formatFound && FormatExists(item, formatGif))
                 {
-                    MireTo.DebugMessage("Using scan format GIF", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Using scan format GIF", MessageSeverity.WarnNormal);
                     retVal = formatGif;
                     formatFound = true;
                 }
@@ -473,7 +474,7 @@ namespace GalmeVik.Scanning.Wia
             {
                 if (!formatFound)
                 {
-                    MireTo.DebugMessage("Defaulting to scan format TIFF", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Defaulting to scan format TIFF", MessageSeverity.WarnNormal);
                     retVal = formatTiff;
                 }
             }
@@ -487,7 +488,7 @@ namespace GalmeVik.Scanning.Wia
             {
                 if (property.PropertyID == (int)property_id)
                 {
-                    MireTo.DebugMessage("Found property: " + property.Name, MessageSeverity.Detailed);
+                    MireTo.DebugMessage("Found property: " + property.Name, MessageSeverity.InfoDetail);
                     return property;
                 }
             }
@@ -561,7 +562,7 @@ namespace GalmeVik.Scanning.Wia
 
                     if (result == DialogResult.OK)
                     {
-                        MireTo.DebugMessage("User selected scanner: " + scannerName, MessageSeverity.Detailed);
+                        MireTo.DebugMessage("User selected scanner: " + scannerName, MessageSeverity.InfoDetail);
                         return SelectScannerByName(scannerName, scan_profile, out user_cancelled, out error_message);
                     }
                 }
@@ -635,16 +636,16 @@ namespace GalmeVik.Scanning.Wia
                 {
                     if (!ShowScannerUI(scan_profile, owner, out WiaBasicScanSettings scan_settings))
                     {
-                        MireTo.DebugMessage("User cancelled scanner dialog", MessageSeverity.Warn);
+                        MireTo.DebugMessage("User cancelled scanner dialog", MessageSeverity.WarnNormal);
                         return new ScanBatchResult(ScannerResult.UserCancelled, null, source);
                     }
 
-                    MireTo.DebugMessage("Calling ConfigureScannerWithBasicSettings", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Calling ConfigureScannerWithBasicSettings", MessageSeverity.WarnNormal);
                     ConfigureScannerWithBasicSettings(scan_profile, scan_settings);
                 }
                 else
                 {
-                    MireTo.DebugMessage("Calling ConfigureScanner", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Calling ConfigureScanner", MessageSeverity.WarnNormal);
                     ConfigureScanner(scan_profile);
                 }
 
@@ -665,7 +666,7 @@ namespace GalmeVik.Scanning.Wia
 
             try
             {
-                MireTo.DebugMessage("Showing WIA Scan Form", MessageSeverity.Warn);
+                MireTo.DebugMessage("Showing WIA Scan Form", MessageSeverity.WarnNormal);
 
                 using (var form = new WiaScan_Form())
                 {
@@ -686,7 +687,7 @@ namespace GalmeVik.Scanning.Wia
             }
             finally
             {
-                MireTo.DebugMessage("WIA Scan Form Closed", MessageSeverity.Warn);
+                MireTo.DebugMessage("WIA Scan Form Closed", MessageSeverity.WarnNormal);
             }
         }
 
@@ -703,22 +704,22 @@ namespace GalmeVik.Scanning.Wia
                 switch (scan_settings.ColourType)
                 {
                     case WiaColourType.Bitonal:
-                        MireTo.DebugMessage("Setting scanner colour = Bitonal", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner colour = Bitonal", MessageSeverity.WarnNormal);
                         SetPropertyValue(false, WiaPropertyIds.WIA_IPS_CUR_INTENT, WiaColourType.Bitonal);
                         break;
 
                     case WiaColourType.Grayscale:
-                        MireTo.DebugMessage("Setting scanner colour = Greyscale", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner colour = Greyscale", MessageSeverity.WarnNormal);
                         SetPropertyValue(false, WiaPropertyIds.WIA_IPS_CUR_INTENT, WiaColourType.Grayscale);
                         break;
 
                     case WiaColourType.Colour:
-                        MireTo.DebugMessage("Setting scanner colour = Colour", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner colour = Colour", MessageSeverity.WarnNormal);
                         SetPropertyValue(false, WiaPropertyIds.WIA_IPS_CUR_INTENT, WiaColourType.Colour);
                         break;
                 }
 
-                MireTo.DebugMessage("Setting scanner resolution", MessageSeverity.Warn);
+                MireTo.DebugMessage("Setting scanner resolution", MessageSeverity.WarnNormal);
                 SetPropertyValue(false, WiaPropertyIds.WIA_IPS_XRES, scan_settings.Resolution);
                 SetPropertyValue(false, WiaPropertyIds.WIA_IPS_YRES, scan_settings.Resolution);
 
@@ -727,9 +728,9 @@ namespace GalmeVik.Scanning.Wia
 
                 SetPaperSizeAndFeederOffset(scan_profile, scan_settings.Source, paperDetails, false, scan_settings.Resolution);
 
-                MireTo.DebugMessage("Setting scanner brightness", MessageSeverity.Warn);
+                MireTo.DebugMessage("Setting scanner brightness", MessageSeverity.WarnNormal);
                 SetPropertyRangeValue(false, WiaPropertyIds.WIA_IPS_BRIGHTNESS, scan_settings.Brightness);
-                MireTo.DebugMessage("Setting scanner contrast", MessageSeverity.Warn);
+                MireTo.DebugMessage("Setting scanner contrast", MessageSeverity.WarnNormal);
                 SetPropertyRangeValue(false, WiaPropertyIds.WIA_IPS_CONTRAST, scan_settings.Contrast);
             }
             catch (Exception ex)
@@ -752,34 +753,34 @@ namespace GalmeVik.Scanning.Wia
                 {
                     //  Scan 2 pages into the hardware buffer ahead of the scanner trigger.
                     //  This means there should always be 1 extra page for a document break to be invoked on!
-                    MireTo.DebugMessage("Setting scan ahead pages = 2", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Setting scan ahead pages = 2", MessageSeverity.WarnNormal);
                     SetPropertyValue(true, WiaPropertyIds.WIA_DPS_SCAN_AHEAD_PAGES, 2);
                 }
                 else
                 {
-                    MireTo.DebugMessage("Setting scan ahead pages = 0", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Setting scan ahead pages = 0", MessageSeverity.WarnNormal);
                     SetPropertyValue(true, WiaPropertyIds.WIA_DPS_SCAN_AHEAD_PAGES, 0);
                 }
 
                 switch (scan_profile.UseColour)
                 {
                     case ScanColourModes.BlackAndWhite:
-                        MireTo.DebugMessage("Setting scanner colour = Bitonal", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner colour = Bitonal", MessageSeverity.WarnNormal);
                         SetPropertyValue(false, WiaPropertyIds.WIA_IPS_CUR_INTENT, WiaColourType.Bitonal);
                         break;
 
                     case ScanColourModes.Greyscale:
-                        MireTo.DebugMessage("Setting scanner colour = Greyscale", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner colour = Greyscale", MessageSeverity.WarnNormal);
                         SetPropertyValue(false, WiaPropertyIds.WIA_IPS_CUR_INTENT, WiaColourType.Grayscale);
                         break;
 
                     case ScanColourModes.Colour:
-                        MireTo.DebugMessage("Setting scanner colour = Colour", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner colour = Colour", MessageSeverity.WarnNormal);
                         SetPropertyValue(false, WiaPropertyIds.WIA_IPS_CUR_INTENT, WiaColourType.Colour);
                         break;
                 }
 
-                MireTo.DebugMessage("Setting scanner resolution", MessageSeverity.Warn);
+                MireTo.DebugMessage("Setting scanner resolution", MessageSeverity.WarnNormal);
                 SetPropertyValue(false, WiaPropertyIds.WIA_IPS_XRES, scan_profile.Density);
                 SetPropertyValue(false, WiaPropertyIds.WIA_IPS_YRES, scan_profile.Density);
 
@@ -792,13 +793,13 @@ namespace GalmeVik.Scanning.Wia
 
                 if (scan_profile.Brightness > 0)
                 {
-                    MireTo.DebugMessage("Setting scanner brightness", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Setting scanner brightness", MessageSeverity.WarnNormal);
                     SetPropertyRangeValue(false, WiaPropertyIds.WIA_IPS_BRIGHTNESS,
                         (scan_profile.Brightness - 1) / 254.0);
                 }
                 if (scan_profile.Contrast > 0)
                 {
-                    MireTo.DebugMessage("Setting scanner contrast", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Setting scanner contrast", MessageSeverity.WarnNormal);
                     SetPropertyRangeValue(false, WiaPropertyIds.WIA_IPS_CONTRAST,
                         (scan_profile.Contrast - 1) / 254.0);
                 }
@@ -826,14 +827,14 @@ namespace GalmeVik.Scanning.Wia
                     else
                     {
                         if (scan_profile.UseDuplex)
-                            MireTo.DebugMessage("Scanner does not support Duplex", MessageSeverity.Error);
+                            MireTo.DebugMessage("Scanner does not support Duplex", MessageSeverity.ErrorSevere);
                         return WiaScannerSource.AdfSimplex;
                     }
                 }
                 else
                 {
                     if (scan_profile.UseADF)
-                        MireTo.DebugMessage("Scanner does not support ADF", MessageSeverity.Error);
+                        MireTo.DebugMessage("Scanner does not support ADF", MessageSeverity.ErrorSevere);
                     return WiaScannerSource.Flatbed;
                 }
             }
@@ -854,17 +855,17 @@ namespace GalmeVik.Scanning.Wia
                 switch (scanner_source)
                 {
                     case WiaScannerSource.Flatbed:
-                        MireTo.DebugMessage("Setting scanner source = Flatbed", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner source = Flatbed", MessageSeverity.WarnNormal);
                         SetPropertyValue(true, WiaPropertyIds.WIA_DPS_DOCUMENT_HANDLING_SELECT, DocumentHandlingSelect.FLATBED);
                         break;
 
                     case WiaScannerSource.AdfSimplex:
-                        MireTo.DebugMessage("Setting scanner source = Feeder Simplex", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner source = Feeder Simplex", MessageSeverity.WarnNormal);
                         SetPropertyValue(true, WiaPropertyIds.WIA_DPS_DOCUMENT_HANDLING_SELECT, DocumentHandlingSelect.FEEDER);
                         break;
 
                     case WiaScannerSource.AdfDuplex:
-                        MireTo.DebugMessage("Setting scanner source = Feeder Duplex", MessageSeverity.Warn);
+                        MireTo.DebugMessage("Setting scanner source = Feeder Duplex", MessageSeverity.WarnNormal);
                         SetPropertyValue(true, WiaPropertyIds.WIA_DPS_DOCUMENT_HANDLING_SELECT, DocumentHandlingSelect.FEEDER | DocumentHandlingSelect.DUPLEX);
                         break;
                 }
@@ -920,24 +921,24 @@ namespace GalmeVik.Scanning.Wia
 
                 if (use_landscape && paper_details.PaperSize != PaperSizes.Custom)
                 {
-                    MireTo.DebugMessage("Swapping paper dimensions to Landscape", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Swapping paper dimensions to Landscape", MessageSeverity.WarnNormal);
                     paper_details.SwapDimensions();
                 }
 
                 if (bedWidthInches > 0 && (paper_details.PaperWidthInches + leftMarginPaperOffset) > bedWidthInches)
                 {
-                    MireTo.DebugMessage("Paper width is greater than glass width. Using glass width instead", MessageSeverity.Error);
+                    MireTo.DebugMessage("Paper width is greater than glass width. Using glass width instead", MessageSeverity.ErrorSevere);
                     paper_details.PaperWidthInches = bedWidthInches;
                 }
 
                 if (bedHeightInches > 0 && 
                     (paper_details.PaperLengthInches + topMarginPaperOffset) > bedHeightInches)
                 {
-                    MireTo.DebugMessage("Paper length is greater than glass length. Using glass length instead", MessageSeverity.Error);
+                    MireTo.DebugMessage("Paper length is greater than glass length. Using glass length instead", MessageSeverity.ErrorSevere);
                     paper_details.PaperLengthInches = bedHeightInches;
                 }
 
-                MireTo.DebugMessage("Setting scanner paper size", MessageSeverity.Warn);
+                MireTo.DebugMessage("Setting scanner paper size", MessageSeverity.WarnNormal);
 
                 //  allow 1/100th of an inch margin (in case of scanner calibration issues)
                 decimal paperWidthInches = Math.Truncate(paper_details.PaperWidthInches * 100) / 100;
@@ -948,11 +949,11 @@ namespace GalmeVik.Scanning.Wia
                 //  set the scanning position
                 decimal feederOffsetLeft = 0;
                 //  work around for the feeder alignment issue on HP Scanjet models 
-                MireTo.DebugMessage("Setting scanner feeder/flatbed position", MessageSeverity.Warn);
+                MireTo.DebugMessage("Setting scanner feeder/flatbed position", MessageSeverity.WarnNormal);
 
                 if (DoesCurrentScannerRequireFeederAlignmentFix(_scannerInfo.ScannerName))
                 {
-                    MireTo.DebugMessage("Fixing feeder alignment. Should be left justified", MessageSeverity.Warn);
+                    MireTo.DebugMessage("Fixing feeder alignment. Should be left justified", MessageSeverity.WarnNormal);
                     feederOffsetLeft = (bedWidthInches - paperWidthInches) / 2.0M;
                 }
 

@@ -92,13 +92,13 @@ namespace PriraTor.LineItems.Infrastructure
 
 		public virtual bool Save()
 		{
-			MireTo.DebugMessage("Saving " + typeof(TDocument).Name + "s to settings", PriraTor.Models.MessageSeverity.Debug);
+			MireTo.DebugMessage("Saving " + typeof(TDocument).Name + "s to settings", PriraTor.Models.MessageSeverity.InfoDetail);
 
 			// Saving writes the whole app settings of the grid profile context, not only these
 			// documents.
 			SettingsUtil.SerialiseAndSaveAppSettings(GridProfile.Context);
 
-			MireTo.DebugMessage(typeof(TDocument).Name + "s were saved to settings", PriraTor.Models.MessageSeverity.Success);
+			MireTo.DebugMessage(typeof(TDocument).Name + "s were saved to settings", PriraTor.Models.MessageSeverity.InfoNormal);
 
 			return true;
 		}

@@ -97,7 +97,7 @@ namespace PriraTor.LineItems.Remoting
                     {
                         try
                         {
-                            MireTo.DebugMessage("Executing line items client method with offline check", MessageSeverity.All);                            
+                            MireTo.DebugMessage("Executing line items client method with offline check", MessageSeverity.InfoDetail);                            
                             // The callback runs on the thread pool and is waited on synchronously.
                             return Task.Run(() => callback(client)).GetAwaiter().GetResult();
                         }
@@ -119,7 +119,7 @@ namespace PriraTor.LineItems.Remoting
                 {
                     if (ShowWarnings)
                     {
-                        MireTo.DebugMessage("Authority Server appears to be offline. Prompting user if they would like to retry", MessageSeverity.Error);                        
+                        MireTo.DebugMessage("Authority Server appears to be offline. Prompting user if they would like to retry", MessageSeverity.ErrorSevere);                        
 
                         // supply some options to let the user try again or go into offline mode
                         using (var msg_window = new CustomMessageBox_Dialog())

@@ -103,7 +103,7 @@ namespace PriraTor.LineItems.Remoting
                 if (refresh_all == false)
                     modified_after = _lastUpdateTime.Value.ToDateTimeOffset();
 
-                MireTo.DebugMessage($"Fetching output documents from server: ModifiedAfter={modified_after}", MessageSeverity.Info);
+                MireTo.DebugMessage($"Fetching output documents from server: ModifiedAfter={modified_after}", MessageSeverity.InfoNormal);
 
                 // make the request
                 var result = GridProfile.TryExecuteWithOfflineCheck(
@@ -113,7 +113,7 @@ namespace PriraTor.LineItems.Remoting
                 // On failure _lastUpdateTime is left unchanged, so the next list read tries again.
                 if (result.Success == false)
                 {
-                    MireTo.DebugMessage("Fetch input documents from server failed - " + result.ErrorMessage, MessageSeverity.Error);
+                    MireTo.DebugMessage("Fetch input documents from server failed - " + result.ErrorMessage, MessageSeverity.ErrorSevere);
                     GridProfile.ReportError(result);
                     return;
                 }
@@ -179,7 +179,7 @@ namespace PriraTor.LineItems.Remoting
                 // first check if this document is new and exists in local only scope
                 if (document_tracker.State == GridProfileDocumentState.Added)
                 {
-                    MireTo.DebugMessage("Posting new input document to server", MessageSeverity.Info);
+                    MireTo.DebugMessage("Posting new input document to server", MessageSeverity.InfoNormal);
 
                     // A null row version marks a create. Update and delete send the tracker's row
                     // version for the server's version check.
@@ -206,23 +206,23 @@ namespace PriraTor.LineItems.Remoting
                     }
                     else
                     {
-                        MireTo.DebugMessage("Create input document on server failed - " + result.ErrorMessage, MessageSeverity.Error);
+                        MireTo.DebugMessage("Create input document on server failed - " + result.ErrorMessage, MessageSeverity.ErrorSevere);
                         GridProfile.ReportError(result);
                     }
                 }
                 else
                 {
-                    MireTo.DebugMessage("Checking if input document has any changes", MessageSeverity.Debug);
+                    MireTo.DebugMessage("Checking if input document has any changes", MessageSeverity.InfoDetail);
 
                     // Only documents that differ from the last known server copy are posted, which
                     // keeps Save from sending every row each time.
                     if (ModelComparers.GridInputDocumentsAreEqual(document_tracker.ServerDocument, document))
                     {
-                        MireTo.DebugMessage("No changes detected", MessageSeverity.Debug);
+                        MireTo.DebugMessage("No changes detected", MessageSeverity.InfoDetail);
                         return;
                     }
 
-                    MireTo.DebugMessage("Posting input document changes to server", MessageSeverity.Info);
+                    MireTo.DebugMessage("Posting input document changes to server", MessageSeverity.InfoNormal);
 
                     var request_payload = GridProfilesUtil.MakeInputDocumentRequest(GridProfile.Kfi, document, document_tracker.RowVersion);
                     var result = GridProfile.TryExecuteWithOfflineCheck(client => client.UpdateInputDocumentAsync(GridProfile.Uid, request_payload));
@@ -244,7 +244,7 @@ namespace PriraTor.LineItems.Remoting
                     }
                     else
                     {
-                        MireTo.DebugMessage("Update input document on server failed - " + result.ErrorMessage, MessageSeverity.Error);
+                        MireTo.DebugMessage("Update input document on server failed - " + result.ErrorMessage, MessageSeverity.ErrorSevere);
                         GridProfile.ReportError(result);
                     }
                 }
@@ -280,7 +280,7 @@ namespace PriraTor.LineItems.Remoting
                 }
                 else
                 {
-                    MireTo.DebugMessage("Deleting input document on server", MessageSeverity.Info);
+                    MireTo.DebugMessage("Deleting input document on server", MessageSeverity.InfoNormal);
 
                     var request_payload = GridProfilesUtil.MakeInputDocumentRequest(GridProfile.Kfi, document, document_tracker.RowVersion);
                     var result = GridProfile.TryExecuteWithOfflineCheck(client => client.DeleteInputDocumentAsync(GridProfile.Uid, request_payload));
@@ -294,7 +294,7 @@ namespace PriraTor.LineItems.Remoting
                     }
                     else
                     {
-                        MireTo.DebugMessage("Delete input document on server failed - " + result.ErrorMessage, MessageSeverity.Error);
+                        MireTo.DebugMessage("Delete input document on server failed - " + result.ErrorMessage, MessageSeverity.ErrorSevere);
                         GridProfile.ReportError(result);
                     }
                 }
@@ -328,13 +328,13 @@ namespace PriraTor.LineItems.Remoting
                     // the tracker dictionary.
                     if (string.IsNullOrEmpty(gd.Meta.Uid))
                     {
-                        MireTo.DebugMessage("Input document does not have a valid uid", MessageSeverity.Error);
+                        MireTo.DebugMessage("Input document does not have a valid uid", MessageSeverity.ErrorSevere);
                         continue;
                     }
 
                     if (GridProfilesUtil.TryDeserialiseInputDocumentRecord(gd, out InputDocument rec) == false)
                     {
-                        MireTo.DebugMessage("Deserialise input document failed '" + gd.Name + "': Uid=" + gd.Meta.Uid, MessageSeverity.Error);
+                        MireTo.DebugMessage("Deserialise input document failed '" + gd.Name + "': Uid=" + gd.Meta.Uid, MessageSeverity.ErrorSevere);
                         continue;
                     }
 
@@ -387,7 +387,7 @@ namespace PriraTor.LineItems.Remoting
                     if (local_record != null && rec != null)
                     {
                         // over write local model properites with server
-                        MireTo.DebugMessage("Writing changes to input document '" + gd.Name + "' Uid=" + gd.Meta.Uid, MessageSeverity.Debug);
+                        MireTo.DebugMessage("Writing changes to input document '" + gd.Name + "' Uid=" + gd.Meta.Uid, MessageSeverity.InfoDetail);
                         rec.CopyPropertiesTo(local_record);
                     }
                 }
@@ -415,7 +415,7 @@ namespace PriraTor.LineItems.Remoting
                         if (_documents.ContainsKey(rec.Uid) == false)
                         {
                             // must have been deleted on server
-                            MireTo.DebugMessage("Removing orphaned input document '" + rec.Name + "' Uid=" + rec.Uid, MessageSeverity.Error);
+                            MireTo.DebugMessage("Removing orphaned input document '" + rec.Name + "' Uid=" + rec.Uid, MessageSeverity.ErrorSevere);
                             orphans.Add(rec);
                         }
                     }
@@ -441,7 +441,7 @@ namespace PriraTor.LineItems.Remoting
 
         public void RefreshAll()
         {
-            MireTo.DebugMessage("Refreshing all input documents", MessageSeverity.Info);
+            MireTo.DebugMessage("Refreshing all input documents", MessageSeverity.InfoNormal);
 
             // remove all existing records
             InternalCollection.Clear();

@@ -44,7 +44,7 @@ namespace PriraTor.LineItems.Remoting
 
         public static string Serialise(GridInputDocument item)
         {
-            MireTo.DebugMessage("Serialising GridInputDocument", MessageSeverity.All);
+            MireTo.DebugMessage("Serialising GridInputDocument", MessageSeverity.InfoDetail);
 
             var ini_file = new IniConfig();
             var serialise_result = IniSerialiser.Serialise(item, 0, "", INPUT_DOCUMENT_SECTION, ini_file);
@@ -66,7 +66,7 @@ namespace PriraTor.LineItems.Remoting
 
         public static DeserialiseResult Deserialise(string uid, int build_number, GridInputDocument item, string content)
         {
-            MireTo.DebugMessage("Deserialising GridInputDocument", MessageSeverity.All);
+            MireTo.DebugMessage("Deserialising GridInputDocument", MessageSeverity.InfoDetail);
 
             // The uid and build number come from the caller and override the defaults from Now().
             var meta_settings = PrimaryMetaSettings.Now();
@@ -82,7 +82,7 @@ namespace PriraTor.LineItems.Remoting
 
         public static string Serialise(GridOutputDocument item)
         {
-            MireTo.DebugMessage("Serialising GridOutputDocument", MessageSeverity.All);
+            MireTo.DebugMessage("Serialising GridOutputDocument", MessageSeverity.InfoDetail);
 
             // The current build is stamped before output documents are serialised. The input
             // document path does not do this.
@@ -107,7 +107,7 @@ namespace PriraTor.LineItems.Remoting
 
         public static DeserialiseResult Deserialise(string uid, int build_number, GridOutputDocument item, string content)
         {
-            MireTo.DebugMessage("Deserialising GridOutputDocument", MessageSeverity.All);
+            MireTo.DebugMessage("Deserialising GridOutputDocument", MessageSeverity.InfoDetail);
 
             var meta_settings = PrimaryMetaSettings.Now();
             meta_settings.Uid = uid;

@@ -231,7 +231,7 @@ namespace PriraTor.LineItems.Remoting
                         // Nested comparers log too, so one changed column writes its own line and
                         // then a line for the parent's Columns property. The parent line's values
                         // are the list objects as formatted by ToString.
-                        MireTo.DebugMessage($"{typeof(TModel).Name} property '{Property.Name}' has changed: OriginalValue='{loggedOriginal}' CurrentValue='{loggedCurrent}'", MessageSeverity.Detail);
+                        MireTo.DebugMessage($"{typeof(TModel).Name} property '{Property.Name}' has changed: OriginalValue='{loggedOriginal}' CurrentValue='{loggedCurrent}'", MessageSeverity.InfoDetail);
                     }
 
                     return new ComparisonResult

@@ -9,14 +9,12 @@ namespace PriraTor.Connectors.Sdk.UI.TextInputWindow.ViewModels
 
         public TextInputWindowViewModel(Window window, string title, string prompt)
         {
-            Window = window;
             Title = title;
             Prompt = prompt;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public Window Window { get; }
         public string Title { get; }
         public string Prompt { get; }
 

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GalmeVik.Integrations;
+using GalmeVik.DataGridView;
 
 namespace PriraTor.LineItems.UI.WinForms
 {
@@ -638,7 +639,7 @@ namespace PriraTor.LineItems.UI.WinForms
 						MireTo.LogWarningAndShowUser(
 							string.Format("There are no columns defined for the '{0}' input document", _inputDocuments[document_index].Name),
 							"Save Aborted",
-							MessageSeverity.Warning);
+							MessageSeverity.WarnNormal);
 
 						return false;
 					}
@@ -697,7 +698,7 @@ namespace PriraTor.LineItems.UI.WinForms
 										InputColumns_DataGridView.CurrentCell = InputColumns_DataGridView[_inputColumnOutputMapColumn, column_index];
 									}
 
-									MireTo.LogWarningAndShowUser(error_message, "Save Aborted", MessageSeverity.Warning);
+									MireTo.LogWarningAndShowUser(error_message, "Save Aborted", MessageSeverity.WarnNormal);
 									return false;
 								}
 							}
@@ -718,7 +719,7 @@ namespace PriraTor.LineItems.UI.WinForms
 						MireTo.LogWarningAndShowUser(
 							string.Format("There are no columns defined for the '{0}' output document", _outputDocuments[output_index].Name),
 							"Save Aborted",
-							MessageSeverity.Warning);
+							MessageSeverity.WarnNormal);
 
 						Grid_TabControl.SelectedTab = OutputDocuments_TabPage;
 						FormUtil.SafeComboBoxTextSelect(OutputDocument_ComboBox, _outputDocuments[output_index].Name, -1);
@@ -736,7 +737,7 @@ namespace PriraTor.LineItems.UI.WinForms
 				MireTo.LogWarningAndShowUser(
 					string.Format("The minimum page count must not be 0"),
 					"Save Aborted",
-					MessageSeverity.Warning);
+					MessageSeverity.WarnNormal);
 
 				Grid_TabControl.SelectedTab = Processing_TabPage;
 				MinPageCount_UpDown.Focus();

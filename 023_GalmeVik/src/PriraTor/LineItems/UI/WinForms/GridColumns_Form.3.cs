@@ -73,14 +73,14 @@ namespace PriraTor.LineItems.UI.WinForms
                         // GetKfiIntegrationConnectionSettings when browsing.
                         if (_currentOutputDocument.Columns[_currentOutputColumn].Source == CellValueSources.Edrms)
                         {
-                            MireTo.DebugMessage($"Loading connection settings for integration '{integrationId}'. Output column index = {_currentOutputColumn}", MessageSeverity.ExtraDetailed);
+                            MireTo.DebugMessage($"Loading connection settings for integration '{integrationId}'. Output column index = {_currentOutputColumn}", MessageSeverity.InfoDetail);
                             _currentOutputDocument.Columns[_currentOutputColumn].IntegrationConnectionSettings = integrationWrapper.DefaultConnectionSettings(context, true);
                         }
                         if (integrationBrowseProvider != null)
                         {
                             if (_currentOutputDocument.Columns[_currentOutputColumn].Source == CellValueSources.EdrmsDataMapping || _currentOutputDocument.Columns[_currentOutputColumn].Source == CellValueSources.Edrms)
                             {
-                                MireTo.DebugMessage($"Loading browse settings for integration '{integrationId}'. Output column index = {_currentOutputColumn}", MessageSeverity.ExtraDetailed);
+                                MireTo.DebugMessage($"Loading browse settings for integration '{integrationId}'. Output column index = {_currentOutputColumn}", MessageSeverity.InfoDetail);
                                 _currentOutputDocument.Columns[_currentOutputColumn].IntegrationBrowseSettings = integrationBrowseProvider.DefaultSettings(context, true);
                             }
                         }
@@ -89,7 +89,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Integration '{integrationId}' is missing or unlicensed. Output column index = {_currentOutputColumn}", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Integration '{integrationId}' is missing or unlicensed. Output column index = {_currentOutputColumn}", MessageSeverity.WarnNormal);
                     }
                 }
                 // Runs whether or not an integration was found, so the grid always reflects the
@@ -112,7 +112,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     {
                         if (_currentOutputDocument.Columns[_currentOutputColumn].Source == CellValueSources.EdrmsDataMapping || _currentOutputDocument.Columns[_currentOutputColumn].Source == CellValueSources.Edrms)
                         {
-                            MireTo.DebugMessage($"Loading browse settings for provider '{integrationBrowseProvider.Id}'. Output column index = {_currentOutputColumn}", MessageSeverity.ExtraDetailed);
+                            MireTo.DebugMessage($"Loading browse settings for provider '{integrationBrowseProvider.Id}'. Output column index = {_currentOutputColumn}", MessageSeverity.InfoDetail);
                             IntegrationContext context = new IntegrationContext(_context, this, _replaceSettings, false);
                             _currentOutputDocument.Columns[_currentOutputColumn].IntegrationBrowseSettings = integrationBrowseProvider.DefaultSettings(context, true);
                         }
@@ -471,7 +471,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     // sees the user's unsaved edits.
                     IntegrationManager.ExtractSettingsFromPropertyGrid(OutputColumn_PropertyGrid, currentSettings, CONNECTION_SETTING_PREFIX);
 
-                    MireTo.DebugMessage($"Browsing output column integration connection settings '{setting_id}'", MessageSeverity.ExtraDetailed);
+                    MireTo.DebugMessage($"Browsing output column integration connection settings '{setting_id}'", MessageSeverity.InfoDetail);
                     currentIntegration.ConnectionSettingBrowsing(context, UserSettings, currentSettings, setting_id, ref current_value, ref cancel_change);
 
                     // Writes back the values the browse may have changed, starting at this
@@ -508,7 +508,7 @@ namespace PriraTor.LineItems.UI.WinForms
                         IIntegrationSettings browseSettings = _currentOutputDocument.Columns[_currentOutputColumn].IntegrationBrowseSettings;
                         IntegrationManager.ExtractSettingsFromPropertyGrid(OutputColumn_PropertyGrid, browseSettings, BROWSE_SETTING_PREFIX);
 
-                        MireTo.DebugMessage($"Browsing output column integration browse settings '{setting_id}'", MessageSeverity.ExtraDetailed);
+                        MireTo.DebugMessage($"Browsing output column integration browse settings '{setting_id}'", MessageSeverity.InfoDetail);
                         browseProvider.OnSettingBrowsing(context, UserSettings, connectionSettings, browseSettings, new BrowseExtensionData(_kfiField.Index), setting_id, ref current_value, ref cancel_change);
 
                         IntegrationManager.UpdateSettingsInPropertyGrid(OutputColumn_PropertyGrid, browseSettings, BROWSE_SETTING_PREFIX, browseSettings.IndexOf(setting_id));

@@ -15,6 +15,7 @@ using System.Text.RegularExpressions;
 
 namespace PriraTor.LineItems.UI.WinForms
 {
+	using PropertyGrid = GalmeVik.Controls.PropertyGrid;
 	public partial class GridColumns_Form : OIForm
 	{
 		#region Delegates
@@ -199,7 +200,7 @@ namespace PriraTor.LineItems.UI.WinForms
 			else
 			{
 				// An unknown name is logged and treated as NONE rather than throwing.
-				MireTo.DebugMessage("Name '" + name + "' is not a valid grid type", MessageSeverity.WARN);
+				MireTo.DebugMessage("Name '" + name + "' is not a valid grid type", MessageSeverity.WarnNormal);
 				return GridTypes.NONE;
 			}
 		}
@@ -260,7 +261,7 @@ namespace PriraTor.LineItems.UI.WinForms
 					{
 						if (String.IsNullOrEmpty(kfi.EdrmsIntegrationType) || String.Equals(kfi.EdrmsIntegrationType, "(none)", StringComparison.OrdinalIgnoreCase))
 						{
-							MireTo.LogWarningAndShowUser("KFI has no EDRMS configured.", "", MessageSeverity.ERROR);
+							MireTo.LogWarningAndShowUser("KFI has no EDRMS configured.", "", MessageSeverity.ErrorSevere);
 							// This break leaves the switch; the using block still disposes the
 							// form.
 							break;

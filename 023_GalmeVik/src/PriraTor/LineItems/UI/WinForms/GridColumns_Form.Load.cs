@@ -279,7 +279,7 @@ namespace PriraTor.LineItems.UI.WinForms
                         // columns get browse settings only.
                         if (local_document_settings.Columns[j].Source == CellValueSources.ConnectorBrowse)
                         {
-                            MireTo.DebugMessage($"Loading connection settings for integration '{integration_type_id}'. Output column index = {j}", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Loading connection settings for integration '{integration_type_id}'. Output column index = {j}", MessageSeverity.InfoDetail);
                             local_document_settings.Columns[j].IntegrationConnectionSettings = integration_wrapper.LoadConnectionSettings(integration_context, new BrowseConnectionSettingsStore(output_column), true);
                         }
 
@@ -290,7 +290,7 @@ namespace PriraTor.LineItems.UI.WinForms
                             if (local_document_settings.Columns[j].Source == CellValueSources.Edrms
                              || local_document_settings.Columns[j].Source == CellValueSources.ConnectorBrowse)
                             {
-                                MireTo.DebugMessage($"Loading browse settings for integration '{integration_type_id}'. Output column index = {j}", MessageSeverity.Debug);
+                                MireTo.DebugMessage($"Loading browse settings for integration '{integration_type_id}'. Output column index = {j}", MessageSeverity.InfoDetail);
 
                                 local_document_settings.Columns[j].IntegrationBrowseSettings = browse_action.LoadSettings(integration_context, ActionSettingsStore.ForKfiBrowse(output_column), new BrowseExtensionData(_kfiField.Index), true);
                             }
@@ -301,7 +301,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Integration '{integration_type_id}' is missing or unlicensed. Output column index = {j}", MessageSeverity.Warning);
+                        MireTo.DebugMessage($"Integration '{integration_type_id}' is missing or unlicensed. Output column index = {j}", MessageSeverity.WarnNormal);
                     }
                 }
             }

@@ -440,7 +440,7 @@ namespace PriraTor.LineItems.UI.WinForms
                         {
                             // The column number in the log is one-based: the first column logs as
                             // #1.
-                            MireTo.DebugMessage($"Saving integration connection settings for output column #{i + 1}", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Saving integration connection settings for output column #{i + 1}", MessageSeverity.InfoDetail);
                             local_document_settings.Columns[i].IntegrationWrapper.SaveConnectionSettings(integration_context,
                                 new BrowseConnectionSettingsStore(output_column),
                                 local_document_settings.Columns[i].IntegrationConnectionSettings);
@@ -451,7 +451,7 @@ namespace PriraTor.LineItems.UI.WinForms
                         if (local_document_settings.Columns[i].IntegrationBrowseProvider != null &&
                             local_document_settings.Columns[i].IntegrationBrowseSettings != null)
                         {
-                            MireTo.DebugMessage($"Saving integration browse settings for output column #{i + 1}", MessageSeverity.Debug);
+                            MireTo.DebugMessage($"Saving integration browse settings for output column #{i + 1}", MessageSeverity.InfoDetail);
                             // The browse extension data carries the index of the field that was
                             // passed to ShowDialog.
                             local_document_settings.Columns[i].IntegrationBrowseProvider.SaveSettings(integration_context,
@@ -462,7 +462,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     }
                     else
                     {
-                        MireTo.DebugMessage($"Output Column #{i + 1}: Not saving integration settings", MessageSeverity.Warn);
+                        MireTo.DebugMessage($"Output Column #{i + 1}: Not saving integration settings", MessageSeverity.WarnNormal);
                     }
                 }
             }

@@ -40,11 +40,11 @@ namespace PriraTor.LineItems.UI.WinForms
             {
                 if (string.IsNullOrWhiteSpace(InputName_TextBox.Text))
                 {
-                    MireTo.LogWarningAndShowUser("Input document name can not be blank, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warn);
+                    MireTo.LogWarningAndShowUser("Input document name can not be blank, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Input document name '" + InputName_TextBox.Text + "' has already been used, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warn);
+                    MireTo.LogWarningAndShowUser("Input document name '" + InputName_TextBox.Text + "' has already been used, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                 }
             }
 
@@ -168,11 +168,11 @@ namespace PriraTor.LineItems.UI.WinForms
                 RefreshOutputDocumentList(null);
                 if (string.IsNullOrWhiteSpace(OutputName_TextBox.Text))
                 {
-                    MireTo.LogWarningAndShowUser("Output document name can not be blank, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warn);
+                    MireTo.LogWarningAndShowUser("Output document name can not be blank, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                 }
                 else
                 {
-                    MireTo.LogWarningAndShowUser("Output document name '" + OutputName_TextBox.Text + "' has already been used, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.Warn);
+                    MireTo.LogWarningAndShowUser("Output document name '" + OutputName_TextBox.Text + "' has already been used, renaming this document to '" + document.Name + "'", ApplicationInstance.ApplicationInstanceName, MessageSeverity.WarnNormal);
                 }
             }
             document.Description = OutputDescription_TextBox.Text;

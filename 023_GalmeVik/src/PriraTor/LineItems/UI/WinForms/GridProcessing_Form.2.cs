@@ -90,7 +90,7 @@ namespace PriraTor.LineItems.UI.WinForms
                         {
                             // this has to be done after the grid is drawn because changing the Visible property doesn't
                             // preserve the previous value (yes SERIOUSLY).  it depends on if setting the value to is chnaged or not
-                            MireTo.DebugMessage("Configuring mapping controls", MessageSeverity.Developer);
+                            MireTo.DebugMessage("Configuring mapping controls", MessageSeverity.DevDebug);
 
                             SetMappingControlsVisible(true);
 
@@ -117,7 +117,7 @@ namespace PriraTor.LineItems.UI.WinForms
                         Results_DataGridView.Refresh();
 
                         if (Results_DataGridView.Visible)
-                            MireTo.DebugMessage("Data grid refreshed", MessageSeverity.Developer);
+                            MireTo.DebugMessage("Data grid refreshed", MessageSeverity.DevDebug);
                     }
                     catch (Exception IGNORE)
                     {
@@ -154,7 +154,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 {
                     RefreshAllResultsCellSizes();
                     Results_DataGridView.Refresh();
-                    MireTo.DebugMessage("Data grid refreshed after becoming visible", MessageSeverity.Developer);
+                    MireTo.DebugMessage("Data grid refreshed after becoming visible", MessageSeverity.DevDebug);
                 }
 
                 SetupPageControls();

@@ -16,13 +16,13 @@ namespace PriraTor.LineItems.UI.WinForms
 
         private bool OutputReportDetails(GridRecognitionResults grid_recognition_results)
         {
-            WriteToDetails($"Grid Dimensions: L {grid_recognition_results.GridDimensions.Left}, T {grid_recognition_results.GridDimensions.Top}, R {grid_recognition_results.GridDimensions.Right}, B {grid_recognition_results.GridDimensions.Bottom}\r\n", MessageSeverity.Serious);
-            WriteToDetails($"Header Average Conf: {grid_recognition_results.AverageHeaderConfidence:#.00}%\r\n", MessageSeverity.Serious);
-            WriteToDetails($"Header Words Found: {grid_recognition_results.HeaderWordCount}\r\n", MessageSeverity.Serious);
-            WriteToDetails($"Header Dimensions: L {grid_recognition_results.HeaderDimensions.Left}, T {grid_recognition_results.HeaderDimensions.Top}, R {grid_recognition_results.HeaderDimensions.Right}, B {grid_recognition_results.HeaderDimensions.Bottom}\r\n", MessageSeverity.Serious);
-            WriteToDetails($"Data Words Found: {grid_recognition_results.DataWordCount}\r\n", MessageSeverity.Serious);
-            WriteToDetails($"Data Average Conf: {grid_recognition_results.AverageDataConfidence:#.00}%\r\n", MessageSeverity.Serious);
-            WriteToDetails("Grid Words:\r\n-----------\r\n", MessageSeverity.Verbose);
+            WriteToDetails($"Grid Dimensions: L {grid_recognition_results.GridDimensions.Left}, T {grid_recognition_results.GridDimensions.Top}, R {grid_recognition_results.GridDimensions.Right}, B {grid_recognition_results.GridDimensions.Bottom}\r\n", MessageSeverity.ErrorSevere);
+            WriteToDetails($"Header Average Conf: {grid_recognition_results.AverageHeaderConfidence:#.00}%\r\n", MessageSeverity.ErrorSevere);
+            WriteToDetails($"Header Words Found: {grid_recognition_results.HeaderWordCount}\r\n", MessageSeverity.ErrorSevere);
+            WriteToDetails($"Header Dimensions: L {grid_recognition_results.HeaderDimensions.Left}, T {grid_recognition_results.HeaderDimensions.Top}, R {grid_recognition_results.HeaderDimensions.Right}, B {grid_recognition_results.HeaderDimensions.Bottom}\r\n", MessageSeverity.ErrorSevere);
+            WriteToDetails($"Data Words Found: {grid_recognition_results.DataWordCount}\r\n", MessageSeverity.ErrorSevere);
+            WriteToDetails($"Data Average Conf: {grid_recognition_results.AverageDataConfidence:#.00}%\r\n", MessageSeverity.ErrorSevere);
+            WriteToDetails("Grid Words:\r\n-----------\r\n", MessageSeverity.InfoDetail);
             string type = "";
             for (int counter = 0; counter < grid_recognition_results.GridWords.Length; counter++)
             {
@@ -50,16 +50,16 @@ namespace PriraTor.LineItems.UI.WinForms
                     }
                 }
 
-                WriteToDetails($"{type} Word {counter + 1}: {word.Text} ({word.Confidence:0.00}%) (L {word.Left}, T {word.Top}, W {word.Width}, H {word.Height})\r\n", MessageSeverity.Verbose);
+                WriteToDetails($"{type} Word {counter + 1}: {word.Text} ({word.Confidence:0.00}%) (L {word.Left}, T {word.Top}, W {word.Width}, H {word.Height})\r\n", MessageSeverity.InfoDetail);
             }
-            WriteToDetails($"Min Avg Char Width: {grid_recognition_results.MinAverageCharWidth}\r\n", MessageSeverity.Serious);
+            WriteToDetails($"Min Avg Char Width: {grid_recognition_results.MinAverageCharWidth}\r\n", MessageSeverity.ErrorSevere);
             return true;
         }
 
         /// <summary>
         /// Write text to the details textbox and also diagnostic log file.
         /// </summary>
-        private void WriteToDetails(string text, MessageSeverity severity = MessageSeverity.Serious)
+        private void WriteToDetails(string text, MessageSeverity severity = MessageSeverity.ErrorSevere)
         {
             GalmeVik.Common.MireTo.DebugMessage(text, severity);
             // The text is appended to the end of the box, so the details build up across calls
@@ -233,7 +233,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 _ignoreColumnWidthChangeLocks++;
                 try
                 {
-                    GalmeVik.Common.MireTo.DebugMessage("Loading Results to Grid", MessageSeverity.Serious);
+                    GalmeVik.Common.MireTo.DebugMessage("Loading Results to Grid", MessageSeverity.ErrorSevere);
                     ClearResultsGrid();
                     //Add required columns.
                     Results_DataGridView.Columns.AddRange(_gridDocument.Current.ColumnHeaders.Select(name => GenerateResultColumn(name)).ToArray());
@@ -282,7 +282,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     }
 
                     RefreshColumnStyles();
-                    GalmeVik.Common.MireTo.DebugMessage("Results loaded", MessageSeverity.Serious);
+                    GalmeVik.Common.MireTo.DebugMessage("Results loaded", MessageSeverity.ErrorSevere);
                 }
                 finally
                 {
@@ -650,7 +650,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 // after Cancel, Find All or Replace All.
                 do
                 {
-                    GalmeVik.Common.MireTo.DebugMessage("Showing Find and replace dialog", MessageSeverity.Serious);
+                    GalmeVik.Common.MireTo.DebugMessage("Showing Find and replace dialog", MessageSeverity.ErrorSevere);
                     response = f.ShowDialog(_context, this, ref _replaceMode, ref _findString, ref _replaceString, ref _matchCase, ref _matchWholeWord, ref _searchUp);
                     FindAndReplace(_findString, _replaceString, _matchCase, _matchWholeWord, _searchUp, response);
                 }
@@ -733,7 +733,7 @@ namespace PriraTor.LineItems.UI.WinForms
             if (!found)
             {
                 GalmeVik.Common.MireTo.LogWarningAndShowUser("No instances of the term '" + search_string + "' were found",
-                    GalmeVik.Common.ApplicationInstance.ApplicationName, MessageSeverity.Error);
+                    GalmeVik.Common.ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
             }
 
             return instances_counter;
@@ -824,7 +824,7 @@ namespace PriraTor.LineItems.UI.WinForms
             int max = FindAllInstances(search_string, match_case, match_whole_word);
             do
             {
-                GalmeVik.Common.MireTo.DebugMessage($"Counter: {counter} Max: {max}", MessageSeverity.Debug);
+                GalmeVik.Common.MireTo.DebugMessage($"Counter: {counter} Max: {max}", MessageSeverity.InfoDetail);
                 // The counter starts at -1 and is incremented before each attempt. After the loop
                 // it therefore equals the number of successful replacements; the final failed
                 // attempt is not counted.
@@ -833,7 +833,7 @@ namespace PriraTor.LineItems.UI.WinForms
             while (ReplaceNextInstance(search_string, replace_string, false, match_case, match_whole_word, true) && counter <= max);
 
             GalmeVik.Common.MireTo.LogWarningAndShowUser($"Search complete - {counter} instance(s) replaced.",
-                GalmeVik.Common.ApplicationInstance.ApplicationName, MessageSeverity.Serious);
+                GalmeVik.Common.ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
         }
         #endregion
     }

@@ -292,7 +292,7 @@ namespace PriraTor.LineItems.UI.WinForms {
 				if (table_at_row_position.Value > 0 && table_at_row_position.Value < _gridDocument.Current.RowCount && _gridDocument.Current.RowIgnored(table_at_row_position))
 				{
 					// we want to further split an empty row.  We will unignore the row and try the split of the subrow
-					MireTo.DebugMessage("Un-ignoring row so it can be split", MessageSeverity.Debug);
+					MireTo.DebugMessage("Un-ignoring row so it can be split", MessageSeverity.InfoDetail);
 					ToggleIgnoreRow(table_at_row_position);
 				}
 				var new_row_index = _gridAnnotation.InsertRow(row_position);
@@ -331,14 +331,14 @@ namespace PriraTor.LineItems.UI.WinForms {
 					var row_index_above = target_row_index.Previous();
 					if (_gridDocument.Current.RowIgnored(row_index_above))
 					{
-						MireTo.DebugMessage("Un-ignoring top row so it can be merged", MessageSeverity.Debug);
+						MireTo.DebugMessage("Un-ignoring top row so it can be merged", MessageSeverity.InfoDetail);
 						ToggleIgnoreRow(row_index_above);
 					}
 					// The bottom row is checked only when it exists, because the target index can
 					// equal RowCount when the last line is deleted.
 					if ((target_row_index.Value < _gridDocument.Current.RowCount) && (_gridDocument.Current.RowIgnored(target_row_index)))
 					{
-						MireTo.DebugMessage("Un-ignoring bottom row so it can be merged", MessageSeverity.Debug);
+						MireTo.DebugMessage("Un-ignoring bottom row so it can be merged", MessageSeverity.InfoDetail);
 						ToggleIgnoreRow(target_row_index);
 					}
 				}
@@ -348,7 +348,7 @@ namespace PriraTor.LineItems.UI.WinForms {
 					// check row 1 is not ignored as it should not be ignored
 					if ((_gridDocument.Current.RowCount > 1) && (_gridDocument.Current.RowIgnored(new TableRowIndex(1))))
 					{
-						MireTo.DebugMessage("Un-ignoring new header row as it can not be ignored", MessageSeverity.Debug);
+						MireTo.DebugMessage("Un-ignoring new header row as it can not be ignored", MessageSeverity.InfoDetail);
 						ToggleIgnoreRow(new TableRowIndex(1));
 					}
 				}
@@ -416,7 +416,7 @@ namespace PriraTor.LineItems.UI.WinForms {
 				// rather than deleted row by row.
 				if (target_row_line.Value <= 1)
 				{
-					MireTo.DebugMessage("Deleting all rows", MessageSeverity.Debug);
+					MireTo.DebugMessage("Deleting all rows", MessageSeverity.InfoDetail);
 					ClearGrid();
 					return true;
 				}
@@ -553,7 +553,7 @@ namespace PriraTor.LineItems.UI.WinForms {
 			UserSelect_Timer.Enabled = false;
 			if (_userSelectionRectangle != null)
 			{
-				MireTo.DebugMessage("Manually selecting the grid", MessageSeverity.Debug);
+				MireTo.DebugMessage("Manually selecting the grid", MessageSeverity.InfoDetail);
 				var selection_rectangle = _userSelectionRectangle.BoundingRectangle;
 				// remove the element so that they dont not display again if an errors is encountered
 				NotateXpress_Control.Layers.Selected().Elements.Remove(_userSelectionRectangle);
@@ -775,14 +775,14 @@ namespace PriraTor.LineItems.UI.WinForms {
 					// mapping has changed, inputs are not the same
 					if (!_gridDocument.OnFirstPage)
 					{
-						MireTo.LogWarningAndShowUser("The selected input document name does not match the previous page.  Add or remove columns until the number of columns matches the previous page", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser("The selected input document name does not match the previous page.  Add or remove columns until the number of columns matches the previous page", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
 						return false;
 					}
 
 					// validate new doc 
 					if (String.IsNullOrWhiteSpace(this.NewName_TextBox.Text))
 					{
-						MireTo.LogWarningAndShowUser("Please provide an Input Document Name", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser("Please provide an Input Document Name", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
 						NewName_TextBox.Focus();
 						return false;
 					}
@@ -790,7 +790,7 @@ namespace PriraTor.LineItems.UI.WinForms {
 					// duplicates.
 					if (_currentField.GridInputDocuments.Any(d => String.Equals(d.Name, this.NewName_TextBox.Text, StringComparison.CurrentCultureIgnoreCase)))
 					{
-						MireTo.LogWarningAndShowUser("'" + NewName_TextBox.Text + "' already exists. Please provide a different Input Document Name", ApplicationInstance.ApplicationName, MessageSeverity.Warning);
+						MireTo.LogWarningAndShowUser("'" + NewName_TextBox.Text + "' already exists. Please provide a different Input Document Name", ApplicationInstance.ApplicationName, MessageSeverity.WarnNormal);
 						NewName_TextBox.Focus();
 						return false;
 					}
@@ -798,7 +798,7 @@ namespace PriraTor.LineItems.UI.WinForms {
 				else if (this._gridDocument.OnFirstPage && !this._gridDocument.SecondaryMappingIsValid()) 
 				{
 					// if we are using the primary form, and it has changed and will adversly affect the following subgrids, we need to warn the user that their operation will destroy the data.
-					MireTo.DebugMessage("Input document has changed. Grids on the following pages will be cleared", MessageSeverity.Warning);
+					MireTo.DebugMessage("Input document has changed. Grids on the following pages will be cleared", MessageSeverity.WarnNormal);
 
 					// Accepting resets the grids on the later pages. Cancelling keeps the form
 					// open.
@@ -904,7 +904,7 @@ namespace PriraTor.LineItems.UI.WinForms {
 		// focus the user to the first column that has an error if they cant fix the problem.
 		private int ShowValidationDialog(List<string> errors, string validation_type)
 		{
-			MireTo.DebugMessage(String.Join(", ", errors), MessageSeverity.Warning);
+			MireTo.DebugMessage(String.Join(", ", errors), MessageSeverity.WarnNormal);
 			using (var errors_form = new GridValidationResults_Form())
 			{
 				// Skipping is offered only when the field does not force validation fixes. The

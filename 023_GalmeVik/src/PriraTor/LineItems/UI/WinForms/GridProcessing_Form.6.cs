@@ -884,7 +884,7 @@ namespace PriraTor.LineItems.UI.WinForms
             // owner. SWP_NOACTIVATE keeps the focus where it is.
             if (!(_isClosing || _formActivated || FormUtil.FormIsBehindParent(this.Handle, OwnerHandle)))
             {
-                MireTo.DebugMessage("Bringing the form back to the top", MessageSeverity.Debug);
+                MireTo.DebugMessage("Bringing the form back to the top", MessageSeverity.InfoDetail);
                 Win32.SetWindowPos(this.Handle, OwnerHandle, 0, 0, 0, 0,
                     Win32.SWP_NOSIZE | Win32.SWP_NOMOVE | Win32.SWP_NOACTIVATE);
             }

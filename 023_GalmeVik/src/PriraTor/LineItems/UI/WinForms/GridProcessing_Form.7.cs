@@ -14,7 +14,7 @@ using GalmeVik.KFI;
 using GalmeVik.Settings;
 using PriraTor.LineItems.Infrastructure;
 using PriraTor.Models;
-using PriraTor.Primitives.Extensions.StringExtensions;
+using PriraTor.Primitives.Extensions;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
 
 // ReSharper disable ConditionIsAlwaysTrueOrFalse
@@ -228,7 +228,7 @@ namespace PriraTor.LineItems.UI.WinForms
             // Header cells report index -1 and are skipped.
             if (e.ColumnIndex > -1 && e.RowIndex > -1)
             {
-                MireTo.DebugMessage($"A Data Error at row {e.RowIndex} & column {e.ColumnIndex}: {e.Exception.Message}", MessageSeverity.Warning);
+                MireTo.DebugMessage($"A Data Error at row {e.RowIndex} & column {e.ColumnIndex}: {e.Exception.Message}", MessageSeverity.WarnNormal);
             }
         }
 
@@ -297,7 +297,7 @@ namespace PriraTor.LineItems.UI.WinForms
 
         private void NextPage_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Next Page", MessageSeverity.Verbose);
+            MireTo.DebugMessage("Next Page", MessageSeverity.InfoDetail);
 
             // Pending cell edits are committed before validation, so the checks see the typed
             // values.
@@ -411,7 +411,7 @@ namespace PriraTor.LineItems.UI.WinForms
 
         private void PreviousPage_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Previous Page", MessageSeverity.Verbose);
+            MireTo.DebugMessage("Previous Page", MessageSeverity.InfoDetail);
 
             // The value is captured before the move, so ShowGrid gets the state of the page being
             // left.
@@ -447,7 +447,7 @@ namespace PriraTor.LineItems.UI.WinForms
         {
             try
             {
-                MireTo.DebugMessage("Clearing the grid", MessageSeverity.Verbose);
+                MireTo.DebugMessage("Clearing the grid", MessageSeverity.InfoDetail);
 
                 // Handlers are removed before the grid is emptied, so clearing does not fire
                 // change events into the emptied table.
@@ -510,7 +510,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     // first page with secondary grids reset.
                     if (_gridDocument.MoveToPage(_gridDocument.FirstPage))
                     {
-                        MireTo.DebugMessage("First Page", MessageSeverity.Verbose);
+                        MireTo.DebugMessage("First Page", MessageSeverity.InfoDetail);
 
 
                         LoadDocumentNames();

@@ -393,7 +393,7 @@ namespace PriraTor.LineItems.UI.WinForms
             else
             {
                 // No page image, so warn the user and close.
-                MireTo.LogWarningAndShowUser("Error - File '" + _imagePath + "' not found.  Unable to locate grid.", "Missing Image File", MessageSeverity.Warning);
+                MireTo.LogWarningAndShowUser("Error - File '" + _imagePath + "' not found.  Unable to locate grid.", "Missing Image File", MessageSeverity.WarnNormal);
                 // Close is called while the form is being set up, and setup carries on below it;
                 // the title bar uses a 1-based field number.
                 Close();
@@ -506,7 +506,7 @@ namespace PriraTor.LineItems.UI.WinForms
 
         private void Reload_Button_Click(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Reloading", MessageSeverity.Information);
+            MireTo.DebugMessage("Reloading", MessageSeverity.InfoNormal);
 
             _gridDocument.AcquirePossibleInputDocuments();
 

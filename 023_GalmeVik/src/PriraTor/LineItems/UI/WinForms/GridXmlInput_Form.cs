@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.UI;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.LineItems.UI.WinForms
 {

@@ -98,7 +98,7 @@ namespace PriraTor.Settings.Models.Extensions
 
         public static string FilesToSkip(this Job job)
         {
-            MireTo.DebugMessage("JobExtensions.FilesToSkip: This should not exist - Find and fix the bug that loops on BAD files, etc", MessageSeverity.ImportantMessage);
+            MireTo.DebugMessage("JobExtensions.FilesToSkip: This should not exist - Find and fix the bug that loops on BAD files, etc", MessageSeverity.WarnSevere);
             return "*.bad";
         }
 

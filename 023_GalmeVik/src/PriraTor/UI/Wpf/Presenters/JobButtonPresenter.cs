@@ -317,7 +317,7 @@ namespace PriraTor.UI.Wpf.Presenters
                     RunCommitButton();
                     break;
                 default:
-                    MireTo.DebugMessage($"Job buttons: selected '{Index}'", MessageSeverity.FineDetail);
+                    MireTo.DebugMessage($"Job buttons: selected '{Index}'", MessageSeverity.InfoDetail);
                     Clicked?.Invoke(this, new JobButtonClickedEventArgs(Index));
                     break;
             }
@@ -367,7 +367,7 @@ namespace PriraTor.UI.Wpf.Presenters
         {
             try
             {
-                MireTo.DebugMessage(String.Format("Selected button index {0}: commit job '{1}'", Index, _jobButton.Name), MessageSeverity.Warning);
+                MireTo.DebugMessage(String.Format("Selected button index {0}: commit job '{1}'", Index, _jobButton.Name), MessageSeverity.WarnNormal);
                 // Null when no job has this name; that case is left to CommitFiles.
                 Job job = _context.Settings.UserSettings.Jobs.ItemOrNullByName(_jobButton.Name);
                 return ImportFolderUtil.CommitFiles(_context, job, _progressManager, this.GetOwnerWindow());
@@ -399,7 +399,7 @@ namespace PriraTor.UI.Wpf.Presenters
                         new ReplacePlaceholderSettings(_context, job)), FileCountingMode.CountAllFiles, _context,
                         out int import_folder_file_count, out int workflow_folder_file_count))
                 {
-                    MireTo.DebugMessage($"Updating Job button {Index} '{ViewModel.Name}', Import folder file count = {import_folder_file_count}, Workflow folder file count = {workflow_folder_file_count}", MessageSeverity.Warning);
+                    MireTo.DebugMessage($"Updating Job button {Index} '{ViewModel.Name}', Import folder file count = {import_folder_file_count}, Workflow folder file count = {workflow_folder_file_count}", MessageSeverity.WarnNormal);
                     // Shows the total of both folders, for example 4 import and 3 workflow files
                     // give 7.
                     ViewModel.FileCount = import_folder_file_count + workflow_folder_file_count;
@@ -411,7 +411,7 @@ namespace PriraTor.UI.Wpf.Presenters
                 // the caller.
                 timer.Stop();
             }
-            MireTo.DebugMessage($"Job button {Index} name {ViewModel.Name} updated in {timer.ElapsedMilliseconds}ms", MessageSeverity.FineDetail);
+            MireTo.DebugMessage($"Job button {Index} name {ViewModel.Name} updated in {timer.ElapsedMilliseconds}ms", MessageSeverity.InfoDetail);
         }
     }
 }

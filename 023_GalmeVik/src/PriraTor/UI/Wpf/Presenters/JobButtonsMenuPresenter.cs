@@ -6,6 +6,7 @@ using PriraTor.UI.Wpf.Framework;
 using PriraTor.UI.Wpf.ViewModels;
 using GalmeVik.Common;
 using GalmeVik.Jobs;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.UI.Wpf.Presenters
 {
@@ -108,7 +109,7 @@ namespace PriraTor.UI.Wpf.Presenters
 
         public void MenuButtonClick(JobButtonsMenuButtonViewModel menu_button)
         {
-            MireTo.DebugMessage(string.Format("{0}: User clicked button #{1}",  nameof(JobButtonsMenuPresenter), menu_button.Number), MessageSeverity.Information);
+            MireTo.DebugMessage(string.Format("{0}: User clicked button #{1}",  nameof(JobButtonsMenuPresenter), menu_button.Number), MessageSeverity.InfoNormal);
 
             // The button number is passed on as the page number for the page to open.
             PageSelected?.Invoke(this, new JobButtonsPageSelectedEventArgs(menu_button.Number));

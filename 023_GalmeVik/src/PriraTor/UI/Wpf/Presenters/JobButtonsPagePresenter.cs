@@ -9,6 +9,7 @@ using PriraTor.UI.Wpf.Framework;
 using PriraTor.UI.Wpf.ViewModels;
 using GalmeVik.Common;
 using GalmeVik.Jobs;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.UI.Wpf.Presenters
 {
@@ -335,7 +336,7 @@ namespace PriraTor.UI.Wpf.Presenters
                 var button = ViewModel.Columns.SelectMany(column => column.JobButtons).ElementAtOrDefault(button_index);
                 if (button != null)
                 {
-                    MireTo.DebugMessage($"Focusing on button {button_index}", MessageSeverity.Debug);
+                    MireTo.DebugMessage($"Focusing on button {button_index}", MessageSeverity.InfoDetail);
                     button.IsFocused = true;
                 }
             }
@@ -369,7 +370,7 @@ namespace PriraTor.UI.Wpf.Presenters
             }
 
             if (performed_update)
-                MireTo.DebugMessage($"Updated all buttons in {sw.ElapsedMilliseconds}ms", MessageSeverity.Debug);
+                MireTo.DebugMessage($"Updated all buttons in {sw.ElapsedMilliseconds}ms", MessageSeverity.InfoDetail);
         }
     }
 

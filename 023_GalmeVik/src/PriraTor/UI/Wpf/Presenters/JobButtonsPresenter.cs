@@ -9,6 +9,7 @@ using PriraTor.Models;
 using System.Windows.Controls;
 using System.IO;
 using System.Windows.Threading;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.UI.Wpf.Presenters
 {
@@ -130,7 +131,7 @@ namespace PriraTor.UI.Wpf.Presenters
         /// </summary>
         private void View_Closed(object sender, EventArgs e)
         {
-            MireTo.DebugMessage("Stopping button update timer",MessageSeverity.Debug);
+            MireTo.DebugMessage("Stopping button update timer",MessageSeverity.InfoDetail);
             _buttonUpdateTimer.Stop();
         }
 
@@ -522,7 +523,7 @@ namespace PriraTor.UI.Wpf.Presenters
             {
                 //Stop trying for errors
                 MireTo.DebugError(exception);
-                MireTo.DebugMessage("Stopping the button update timer because of an error", MessageSeverity.WindowsException);
+                MireTo.DebugMessage("Stopping the button update timer because of an error", MessageSeverity.ErrorSevere);
                 // After an error the timer stays stopped until SetCurrentPage starts it again on
                 // another page.
                 _buttonUpdateTimer.Stop();
@@ -536,7 +537,7 @@ namespace PriraTor.UI.Wpf.Presenters
             // disturb unsaved layout changes.
             if (_currentPagePresenter is JobButtonsPagePresenter presenter && !presenter.IsInEditMode)
             {
-                MireTo.DebugMessage("Updating job button file counts because the button update timer went off", MessageSeverity.Debug);
+                MireTo.DebugMessage("Updating job button file counts because the button update timer went off", MessageSeverity.InfoDetail);
                 presenter.UpdateWaitingFileCounts();
             }
         }

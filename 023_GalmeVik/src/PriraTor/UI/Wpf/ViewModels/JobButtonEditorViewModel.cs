@@ -7,6 +7,7 @@ using PriraTor.UI.Wpf.Framework;
 
 namespace PriraTor.UI.Wpf.ViewModels
 {
+    using JobButton = PriraTor.Models.JobButton;
     /// <summary>
     /// Editor wrapper that writes straight through to a JobButton model. Each setter changes the
     /// model before raising its notification, so a cancel needs a copy of the model taken
