@@ -14,6 +14,16 @@ namespace PriraTor.Models
 		StartOnImportFile = 2,
 		StartOnScan = 4,
 		ProfileNextDocument = 8,
+		ImportFolder = StartOnImportFolder,
+		ImportFile = StartOnImportFile,
+		Scan = StartOnScan,
+		OnFolderImportFinished = StartOnImportFolder,
+		OnFileImportFinished = StartOnImportFile,
+		OnScanningFinished = StartOnScan,
+		StartAfterImportFolder = StartOnImportFolder,
+		StartAfterImportFile = StartOnImportFile,
+		StartAfterScanning = StartOnScan,
+
 
 	}
 }

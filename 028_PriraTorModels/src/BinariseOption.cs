@@ -5,8 +5,8 @@ namespace PriraTor.Models
 	/// </summary>
 	public enum BinariseOption
 	{ 
-		NoBinarise,
+		None,
 		BinariseAuto,
-		BinariseForce
+		ForceAll
 	}
 }

@@ -5,8 +5,12 @@ namespace PriraTor.Models
 	/// </summary>
 	public enum BusinessNumberValidationTypes
 	{
-		AustralianBusinessNumber,
-		NewZealandGSTNumber,
-		CanadianBusinessNumber
+		Australian,
+		NewZealand,
+		Canadian,
+		AustraliaTaxFileNumber,
+		AustraliaBusinessNumber = Australian,
+		CanadianGstRegistrationNumber = Canadian,
+
 	}
 }

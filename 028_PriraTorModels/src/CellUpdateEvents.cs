@@ -7,7 +7,7 @@ namespace PriraTor.Models
 	{
 		LeaveCell,
 		LeaveRow,
-		PreGridValidation,
-		PostGridValidation
+		BeforeGrid,
+		AfterGrid
 	}
 }

@@ -5,7 +5,7 @@ namespace PriraTor.Models
 	/// </summary>
 	public enum ChooseSubfolderDialogTabs
 	{
-		TreeViewTab,
-		ListViewTab
+		TreeView,
+		ListView
 	}
 }

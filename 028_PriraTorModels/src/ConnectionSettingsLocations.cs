@@ -10,6 +10,10 @@ namespace PriraTor.Models
 		Internal = 2,
 		CustomSettings = Custom,
 		This = Custom,
+		Local = Custom,
+		LocalJob = Custom,
+		GlobalWorkstation = Global,
+
 
 	}
 }

@@ -6,9 +6,12 @@ namespace PriraTor.Models
 	public enum DbCaseTypes
 	{
 		None = 0,
-		DbAllUpper = 1,
-		DbAllLower = 2,
-		DbUserUpper = 3,
-		DbUserLower = 4
+		AllUpper = 1,
+		AllLower = 2,
+		EntryToUpper = 3,
+		EntryToLower = 4,
+		Ignore = None,
+		Off = None,
+
 	}
 }

@@ -5,8 +5,10 @@ namespace PriraTor.Models
 	/// </summary>
 	public enum DbColumnStates
 	{
-		DefaultState,
-		RetainState,
-		LockedState
+		Default,
+		Retain,
+		Locked,
+		Unlocked = Default,
+
 	}
 }

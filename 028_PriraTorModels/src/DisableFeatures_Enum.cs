@@ -11,8 +11,8 @@ namespace PriraTor.Models
 		/// Each value is a single bit, so features can be combined, for example 5 for printing and
 		/// saving.
 		/// </summary>
-		DisablePrinting = 1,
-		DisableDeleting = 2,
-		DisableSaving = 4,
+		Print = 1,
+		Delete = 2,
+		Save = 4,
 	}
 }

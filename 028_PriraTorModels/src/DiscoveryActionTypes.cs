@@ -3,10 +3,10 @@ namespace PriraTor.Models
 	public enum DiscoveryActionTypes
 	{
 		/// <summary>
-		/// AlwaysRunProfile is 0 and is the default for an unset field.
+		/// None is 0 and is the default for an unset field.
 		/// </summary>
-		AlwaysRunProfile,
-		ProcessProfileWhen,
-		SkipProfileWhen
+		None,
+		Process,
+		Skip
 	}
 }

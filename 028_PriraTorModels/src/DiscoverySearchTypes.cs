@@ -10,6 +10,11 @@ namespace PriraTor.Models
 		ContentSearch,
 		SearchTerms,
 		InvoiceItem,
-		PositionSearch
+		PositionSearch,
+		ContentSimple = SimpleSearch,
+		ContentAdvanced = ContentSearch,
+		InvoiceItems = InvoiceItem,
+		WordPosition = PositionSearch,
+
 	}
 }

@@ -7,6 +7,10 @@ namespace PriraTor.Models
 		/// </summary>
 		Low,
 		Medium,
-		High
+		High,
+		LOW = Low,
+		MEDIUM = Medium,
+		HIGH = High,
+
 	}
 }

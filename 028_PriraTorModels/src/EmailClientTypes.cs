@@ -3,10 +3,10 @@ namespace PriraTor.Models
 	public enum EmailClientTypes
 	{
 		/// <summary>
-		/// SMTPClientType is 0 and is the default for an unset field.
+		/// Smtp is 0 and is the default for an unset field.
 		/// </summary>
-		SMTPClientType,
-		OutlookClientType,
-		MAPIClientType
+		Smtp,
+		Outlook,
+		Mapi
 	}
 }

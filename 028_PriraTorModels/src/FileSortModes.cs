@@ -3,11 +3,11 @@ namespace PriraTor.Models
 	public enum FileSortModes
 	{
 		/// <summary>
-		/// SortByDateAscending is 0 and is the default for an unset field.
+		/// DateAscending is 0 and is the default for an unset field.
 		/// </summary>
-		SortByDateAscending,
-		SortByDateDescending,
-		SortByNameAscending,
-		SortByNameDescending
+		DateAscending,
+		DateDescending,
+		NameAscending,
+		NameDescending
 	}
 }

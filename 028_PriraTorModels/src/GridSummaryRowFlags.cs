@@ -9,9 +9,11 @@ namespace PriraTor.Models
 		/// None is 0. The other members are single bits that can be combined.
 		/// </summary>
 		None = 0,
-		ShowOutputTo = 1,
+		OutputTo = 1,
 		ShowTotals = 2,
-		ShowChecks = 4,
-		ShowDifference = 8,
+		Check = 4,
+		Difference = 8,
+		Validation = 16,
+
 	}
 }

@@ -6,6 +6,9 @@ namespace PriraTor.Models
 		/// Default is 0, so an unset field selects it.
 		/// </summary>
 		Default,
-		Utf8
+		Utf8,
+		UTF8 = Utf8,
+		Ansi = Default,
+
 	}
 }

@@ -6,6 +6,8 @@ namespace PriraTor.Models
 		/// Csv is 0 and is the default for an unset field.
 		/// </summary>
 		Csv,
-		Xml
+		Xml,
+		CSV = Csv,
+
 	}
 }

@@ -6,11 +6,11 @@ namespace PriraTor.Models
 		/// Horizontal and vertical values share space. Top equals Left at 0, and Centered
 		/// Horizontally is 1.
 		/// </summary>
-		LeftJustified = 0,
-		CenteredHorizontally,
-		RightJustified,
-		TopJustified = 0,
-		CenteredVertically = 4,
-		BottomJustified = 8
+		Left = 0,
+		Center,
+		Right,
+		Top = 0,
+		Middle = 4,
+		Bottom = 8
 	}
 }

@@ -46,20 +46,20 @@ namespace PriraTor.Models
                 EnhancementOrder =
                     new List<FieldEnhancements>
                     {
-                        FieldEnhancements.FieldEnhancement_ConvertColours,
-                        FieldEnhancements.FieldEnhancement_Rotate,
-                        FieldEnhancements.FieldEnhancement_RemoveComb,
-                        FieldEnhancements.FieldEnhancement_RemoveLines,
-                        FieldEnhancements.FieldEnhancement_Resize,
-                        FieldEnhancements.FieldEnhancement_Negate,
-                        FieldEnhancements.FieldEnhancement_DotMatrix,
-                        FieldEnhancements.FieldEnhancement_Smooth,
-                        FieldEnhancements.FieldEnhancement_DynamicThinkenThin,
-                        FieldEnhancements.FieldEnhancement_Thicken,
-                        FieldEnhancements.FieldEnhancement_Thin,
-                        FieldEnhancements.FieldEnhancement_Despeckle,
-                        FieldEnhancements.FieldEnhancement_Deskew,
-                        FieldEnhancements.FieldEnhancement_Shear
+                        FieldEnhancements.Binarise,
+                        FieldEnhancements.Rotate,
+                        FieldEnhancements.RemoveCombs,
+                        FieldEnhancements.RemoveLines,
+                        FieldEnhancements.Resize,
+                        FieldEnhancements.Negate,
+                        FieldEnhancements.DotMatrix,
+                        FieldEnhancements.Smooth,
+                        FieldEnhancements.DynamicThinkenThin,
+                        FieldEnhancements.Thicken,
+                        FieldEnhancements.Thin,
+                        FieldEnhancements.Despeckle,
+                        FieldEnhancements.Deskew,
+                        FieldEnhancements.Shear
                     },
                 EnhancementThickerCustomValues = "1,1",
                 EnhancementThinnerCustomValues = "1,1",
@@ -80,10 +80,10 @@ namespace PriraTor.Models
                 GridOutputDocuments = new List<GridOutputDocument>(),
                 GridOutputRowDelimiter = "~",
                 GridPerformAutoEnhancement = true,
-                GridVisibleSummaryRows = GridSummaryRowFlags.ShowOutputTo |
+                GridVisibleSummaryRows = GridSummaryRowFlags.OutputTo |
                                          GridSummaryRowFlags.ShowTotals |
-                                         GridSummaryRowFlags.ShowChecks |
-                                         GridSummaryRowFlags.ShowDifference,
+                                         GridSummaryRowFlags.Check |
+                                         GridSummaryRowFlags.Difference,
                 GridWrapLongText = true,
                 HitFillMaximumPercentage = 100,
                 HitFillMinimumPercentage = 5,

@@ -5,11 +5,16 @@ namespace PriraTor.Models
 		/// <summary>
 		/// The values are single bits but the enum has no Flags attribute.
 		/// </summary>
-		NoPdfPropertyTarget = 0,
+		None = 0,
 		Keyword = 1,
 		Bookmark = 2,
-		PdfDocumentTitle = 4,
-		PdfDocumentAuthor = 8,
-		PdfDocumentSubject = 16
+		Title = 4,
+		Author = 8,
+		Subject = 16,
+		Creator = 32,
+		NoPropertyTarget = None,
+		Keywords = Keyword,
+		Bookmarks = Bookmark,
+
 	}
 }

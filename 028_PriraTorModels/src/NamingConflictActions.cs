@@ -9,7 +9,12 @@ namespace PriraTor.Models
 		AutoCreateSubVersion,
 		Overwrite,
 		Prompt,
-		AppendToExisting,
-		PrependToExisting
+		Append,
+		Prepend,
+		SubVersion = AutoCreateSubVersion,
+		Version = AutoCreateSubVersion,
+		PromptIfExisting = Prompt,
+		OverwriteFile = Overwrite,
+
 	}
 }

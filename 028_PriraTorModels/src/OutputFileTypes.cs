@@ -27,6 +27,16 @@ namespace PriraTor.Models
 		ISISReducedData,
 		BarcodeRecord,
 		Pdf = PDF,
+		TIF = TIFF,
+		Tiff = TIFF,
+		Txt = TXT,
+		RTF = Rtf,
+		DOC = Doc,
+		DOCX = DocX,
+		Docx = DocX,
+		XLS = Xls,
+		XLSX = XlsX,
+
 
 	}
 }

@@ -6,6 +6,8 @@ namespace PriraTor.Models
 		/// Portrait is 0 and is the default for an unset field.
 		/// </summary>
 		Portrait,
-		Landscape
+		Landscape,
+		PORTRAIT = Portrait,
+
 	}
 }

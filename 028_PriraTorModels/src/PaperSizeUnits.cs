@@ -6,6 +6,10 @@ namespace PriraTor.Models
 		/// Inch is 0 and is the default for an unset field.
 		/// </summary>
 		Inch,
-		Millimetre
+		Millimetre,
+		Cm,
+		INCHES = Inch,
+		MILLIMETERS = Millimetre,
+
 	}
 }

@@ -6,8 +6,11 @@ namespace PriraTor.Models
 		/// Current is 0 and is the default for an unset field.
 		/// </summary>
 		Current,
-		RedactAllPages,
+		AllPages,
 		Selected,
+		All = AllPages,
+		CurrentPage = Current,
+
 
 	}
 }

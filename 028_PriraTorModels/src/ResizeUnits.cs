@@ -10,6 +10,12 @@ namespace PriraTor.Models
 		Pixels,
 		Inches,
 		Millimetres,
-		PaperSize
+		PaperSize,
+		NONE = Disabled,
+		PERCENT = Percent,
+		INCHES = Inches,
+		MM = Millimetres,
+		Pixel = Pixels,
+
 	}
 }

@@ -13,6 +13,11 @@ namespace PriraTor.Models
 		Up = 8,
 		LeftUp = 16,
 		LeftDown = 32,
+		Above = Up,
+		Below = Down,
+		Right = RightNext,
+		Left = LeftNext,
+
 
 	}
 }

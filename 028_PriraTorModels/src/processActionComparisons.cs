@@ -9,8 +9,11 @@ namespace PriraTor.Models
 		NotBlank,
 		Equals,
 		NotEquals,
-		ValueStartsWith,
-		ValueEndsWith,
-		ValueContains
+		StartsWith,
+		EndsWith,
+		Contains,
+		IsBlank = Blank,
+		IsNotBlank = NotBlank,
+
 	}
 }

@@ -47,8 +47,6 @@ namespace PriraTor.AuthorityServer.Client
 
         protected async Task<ApiResult> PutAsync(string path, object body) => await SendAsync<object>(HttpMethod.Put, path, body);
 
-        protected async Task<ApiResult> DeleteAsync(string path, object body = null) => await SendAsync<object>(HttpMethod.Delete, path, body);
-
         protected async Task<ApiResult<T>> SendAsync<T>(HttpMethod method, string path, object body)
         {
             using (var request = new HttpRequestMessage(method, path))

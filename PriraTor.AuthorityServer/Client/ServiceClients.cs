@@ -100,23 +100,23 @@ namespace PriraTor.AuthorityServer.Client
         {
         }
 
-        public Task<ApiResult<List<InputDocument>>> GetInputDocumentsAsync(Guid profile_uid, string name = null, DateTimeOffset? modified_after = null)
-            => GetAsync<List<InputDocument>>(DocumentsPath(profile_uid, "input") + Query(name, modified_after));
+        public Task<ApiResult<IEnumerable<InputDocument>>> GetInputDocumentsAsync(Guid profile_uid, string name = null, DateTimeOffset? modified_after = null)
+            => GetAsync<IEnumerable<InputDocument>>(DocumentsPath(profile_uid, "input") + Query(name, modified_after));
 
-        public Task<ApiResult<List<OutputDocument>>> GetOutputDocumentsAsync(Guid profile_uid, string name = null, DateTimeOffset? modified_after = null)
-            => GetAsync<List<OutputDocument>>(DocumentsPath(profile_uid, "output") + Query(name, modified_after));
+        public Task<ApiResult<IEnumerable<OutputDocument>>> GetOutputDocumentsAsync(Guid profile_uid, string name = null, DateTimeOffset? modified_after = null)
+            => GetAsync<IEnumerable<OutputDocument>>(DocumentsPath(profile_uid, "output") + Query(name, modified_after));
 
         public Task<ApiResult<InputDocument>> CreateInputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => PostAsync<InputDocument>(DocumentsPath(profile_uid, "input"), request);
 
         public Task<ApiResult<InputDocument>> UpdateInputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => PutAsync<InputDocument>(DocumentsPath(profile_uid, "input"), request);
 
-        public Task<ApiResult> DeleteInputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => DeleteAsync(DocumentsPath(profile_uid, "input"), request);
+        public Task<ApiResult<InputDocument>> DeleteInputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => SendAsync<InputDocument>(System.Net.Http.HttpMethod.Delete, DocumentsPath(profile_uid, "input"), request);
 
         public Task<ApiResult<OutputDocument>> CreateOutputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => PostAsync<OutputDocument>(DocumentsPath(profile_uid, "output"), request);
 
         public Task<ApiResult<OutputDocument>> UpdateOutputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => PutAsync<OutputDocument>(DocumentsPath(profile_uid, "output"), request);
 
-        public Task<ApiResult> DeleteOutputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => DeleteAsync(DocumentsPath(profile_uid, "output"), request);
+        public Task<ApiResult<OutputDocument>> DeleteOutputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => SendAsync<OutputDocument>(System.Net.Http.HttpMethod.Delete, DocumentsPath(profile_uid, "output"), request);
 
         private static string DocumentsPath(Guid profile_uid, string kind) => $"api/lineitems/profiles/{profile_uid:D}/{kind}";
 

@@ -107,7 +107,7 @@ namespace PriraTor.Tests
         /// </summary>
         static (IConnector Connector, HostContext Context, HostActions Actions) LoadConnector()
         {
-            var folder = Path.Combine(RepoRoot(), "bin", "Connectors", "Melviria.Service");
+            var folder = Path.Combine(RepoRoot(), "bin", "Connectors", "Melviria");
             var assembly = Assembly.LoadFrom(Path.Combine(folder, Path.GetFileName(folder) + ".dll"));
             var type = assembly.GetTypes().Single(t => t.GetInterfaces().Any(i => i.FullName == typeof(IConnector).FullName));
             var connector = (IConnector)Activator.CreateInstance(type);

@@ -20,7 +20,7 @@ namespace PriraTor.Tests
     {
         private readonly Process _process;
 
-        public IntegrationServer(string data_folder = null)
+        public IntegrationServer(string data_folder = null, string connectors_folder = null)
         {
             DataFolder = data_folder ?? Path.Combine(Path.GetTempPath(), "eis-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataFolder);
@@ -33,6 +33,7 @@ namespace PriraTor.Tests
 
             var exe = Path.Combine(FindRoot(), "bin", "IntegrationServer.exe");
             var args = $"--address {BaseAddress} --data \"{DataFolder}\" --workers 2";
+            if (connectors_folder != null) args += $" --connectors \"{connectors_folder}\"";
             var mono = Environment.OSVersion.Platform == PlatformID.Unix;
             var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? $"\"{exe}\" {args}" : args)
             {
@@ -165,6 +166,23 @@ namespace PriraTor.Tests
                 Assert.DoesNotContain("Melviria", ids);
             }
             Assert.Equal(HttpStatusCode.NotFound, _server.Send(HttpMethod.Get, "api/integrations/Melviria").StatusCode);
+        }
+
+        [Fact]
+        public void Connectors_ConfigFileDisablesConnector()
+        {
+            // Connectors\<Name>\<Name>.dll with its optional <Name>.config, read before the licence check.
+            var built = Path.Combine(IntegrationServer.FindRoot(), "bin", "Connectors", "Melviria.Service", "Melviria.Service.dll");
+            if (!File.Exists(built)) return;
+            var connectors = Path.Combine(Path.GetTempPath(), "eis-tests-" + Guid.NewGuid().ToString("N"));
+            var folder = Directory.CreateDirectory(Path.Combine(connectors, "Melviria.Service")).FullName;
+            File.Copy(built, Path.Combine(folder, "Melviria.Service.dll"));
+            File.WriteAllText(Path.Combine(folder, "Melviria.Service.config"), "{\"connectors\":[{\"id\":\"Melviria\",\"enabled\":false}]}");
+            using (var server = new IntegrationServer(connectors_folder: connectors))
+            {
+                Assert.Contains("Connector 'Melviria' is disabled and will be ignored", server.Log.ToString());
+                Assert.Empty(server.Json(HttpMethod.Get, "api/integrations"));
+            }
         }
 
         [Fact]

@@ -799,7 +799,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                             section_name, "KFIOutputIndexHeaderRecordFormat1", "");
                     }
                     // The old single-line format marks line breaks with the literal text "\013",
-                    // which is replaced here by System.Environment.NewLine.
+                    // which is replaced here by Environment.NewLine.
                     index_file1.CsvDataFormat = config.GetSetting(
                         section_name, "KFIOutputIndexDataRecordFormat1", "").Replace("\\013", System.Environment.NewLine);
                     if (index_file1.CsvOutputFooter)

@@ -227,7 +227,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             try
             {
                 // The stored text marks line breaks with the literal sequence "\0x13", which is
-                // turned back into System.Environment.NewLine here.
+                // turned back into Environment.NewLine here.
                 discovery_profile.TargetWordContentContains = config.GetSetting(section_name, "TargetWordContentContains" + parent_suffix, "")?.Replace("\\0x13", System.Environment.NewLine);
                 discovery_profile.PopulateDiscoverySearchStringsUsingODBC = config.GetSetting(section_name, "PopulateDiscoverySearchStringsUsingODBC" + parent_suffix, false);
                 discovery_profile.DiscoveryOdbcDSN = config.GetSetting(section_name, "DiscoveryOdbcDSN" + parent_suffix, "");

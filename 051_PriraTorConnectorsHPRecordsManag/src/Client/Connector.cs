@@ -60,7 +60,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client
         public bool SettingDefinitions(IContext context, ISettings connection_settings)
         {
             // Database ID
-            connection_settings.AddBrowseSetting(DATABASE_PARAM_ID, "Database ID", "Enter the ID of the Database you want to login to (e.g. 45, TD, PD)", ConnectorBrowseButtons.Text, ConnectorEditModes.Normal, "");
+            connection_settings.AddBrowseSetting(DATABASE_PARAM_ID, "Database ID", "Enter the ID of the Database you want to login to (e.g. 45, TD, PD)", ConnectorBrowseButtons.Text, ConnectorEditModes.None, "");
 
             // force 32-bit or 64-bit
             connection_settings.AddListSetting(SDK_BITNESS_PARAM_ID, "SDK Bitness", "Select the bitness of TRIM SDK that is installed, or leave as Auto Detect", ConnectorEditModes.ReadOnly, AUTO_DETECT, SDK_BITNESSES);

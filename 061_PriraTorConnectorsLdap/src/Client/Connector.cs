@@ -50,7 +50,7 @@ namespace PriraTor.Connectors.Ldap.Client
 			connection_settings.AddListSetting(
 				AUTHENTICATION_TYPE,
 				"Authentication Type",
-				editMode: ConnectorEditModes.DropDownList, 
+				editMode: ConnectorEditModes.ReadOnly, 
 				default_value: "Secure", 
 				settings: AuthenticationTypeNames.GetNames());
 			connection_settings.AddTextSetting(

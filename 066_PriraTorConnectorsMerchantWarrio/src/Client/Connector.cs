@@ -41,9 +41,9 @@ namespace PriraTor.Connectors.MerchantWarrior.Client
 
         public Boolean SettingDefinitions(IContext context, ISettings setting_definitions)
         {
-            setting_definitions.AddTextSetting(SERVICE_ADDRESS, "Service Address", "", ConnectorTextBoxValidations.NONE, "https://api.merchantwarrior.com/");
+            setting_definitions.AddTextSetting(SERVICE_ADDRESS, "Service Address", "", ConnectorTextBoxValidations.None, "https://api.merchantwarrior.com/");
             setting_definitions.AddTextSetting(MERCHANT_UUID, "Merchant UUID", "");
-            setting_definitions.AddBrowseSetting(API_KEY, "API Key", "", ConnectorBrowseButtons.NONE, ConnectorEditModes.PASSWORD);
+            setting_definitions.AddBrowseSetting(API_KEY, "API Key", "", ConnectorBrowseButtons.None, ConnectorEditModes.PASSWORD);
             setting_definitions.SettingBrowsing += OnSettingBrowsing;
 
             return true;

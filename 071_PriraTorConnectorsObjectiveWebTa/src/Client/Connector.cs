@@ -56,7 +56,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client
         public bool SettingDefinitions(IContext context, ISettings connection_settings)
         {
             connection_settings.AddTextSetting(SERVER_URL, "Server URL", "Enter the Objective Webtalk server URL (i.e. https://objective.local:8443/)", ConnectorTextBoxValidations.None);
-            connection_settings.AddListSetting(AUTH_TYPE, "Authentication Type", "Select an authentication type, use Windows (Single Sign-On) to pass-through the current Windows user credentials", ConnectorEditModes.Fixed, BASIC, AUTH_TYPES);
+            connection_settings.AddListSetting(AUTH_TYPE, "Authentication Type", "Select an authentication type, use Windows (Single Sign-On) to pass-through the current Windows user credentials", ConnectorEditModes.ReadOnly, BASIC, AUTH_TYPES);
             connection_settings.AddTextSetting(DOMAIN, DOMAIN, "Enter the domain");
             connection_settings.AddTextSetting(USERNAME, USERNAME, "Enter the username");
             connection_settings.AddPasswordSetting(PASSWORD, PASSWORD, "Enter the password");

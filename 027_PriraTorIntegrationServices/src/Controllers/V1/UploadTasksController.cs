@@ -168,7 +168,7 @@ namespace PriraTor.IntegrationServices.Controllers.V1
         [SwaggerOperation(OperationId = "writeUploadTaskFile")]
         [SwaggerResponse(200, "Returns the size of the file after the write", typeof(UploadFileContentResponse))]
         [SwaggerResponse(404, "Returned when the upload task or file cannot be found")]
-        public IActionResult WriteFile(long task_id, string name, FileContentStream content, [FromQuery] bool append = false)
+        public IActionResult WriteFile(long task_id, string name, [FromBody] FileContentStream content, [FromQuery] bool append = false)
         {
             return Execute(() =>
             {

@@ -217,7 +217,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     "Import Folder",
                     "Enter the folder on Microsoft OneDrive to import from.",
                     ConnectorBrowseButtons.ReadOnly,
-                    ConnectorEditModes.Editable,
+                    ConnectorEditModes.None,
                     "",
                     "",
                     "");

@@ -186,7 +186,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     "Import Folder",
                     "Enter the folder on Microsoft OneDrive to import from.",
                     ConnectorBrowseButtons.ReadOnly,
-                    ConnectorEditModes.Editable,
+                    ConnectorEditModes.None,
                     "",
                     "",
                     "");
@@ -196,7 +196,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     FILE_LIMIT_PROPERTY_ID,
                     "File import limit",
                     "Specify the maximum number of files to import per session, or leave as 0 for unlimited.",
-                    ConnectorTextBoxValidations.Numeric,
+                    ConnectorTextBoxValidations.Integer,
                     "0",
                     "",
                     "");

@@ -61,7 +61,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         // NumericOnly entry with default "0", so the loaded limit is normally a whole number.
         import_documents_settings.AddTextSetting(FILE_LIMIT_PROPERTY_ID,
           "File import limit", "Specify the maximum number of files to import per session, or leave as 0 for unlimited.",
-          ConnectorTextBoxValidations.NumericOnly, defaultValue: "0");
+          ConnectorTextBoxValidations.Integer, defaultValue: "0");
 
         // Stored as the strings "true" and "false"; Load reads it through Checked.
         import_documents_settings.AddCheckBoxSetting(DELETE_ON_DOWNLOAD_PARAM_ID,

@@ -274,7 +274,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 import_settings.AddTextSetting("DownloadCountLimit",
                     "Download count limit",
                     "Specify the maximum number of emails to display/download, default is 0 for unlimited",
-                    ConnectorTextBoxValidations.Numeric, "0");
+                    ConnectorTextBoxValidations.Integer, "0");
 
                 import_settings.AddTextSetting("EmailDocumentBaseName",
                     "Document basename",

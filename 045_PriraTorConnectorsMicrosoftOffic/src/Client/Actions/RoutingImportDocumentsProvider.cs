@@ -158,13 +158,13 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
             {
                 import_documents_settings.AddBrowseSetting("Mailbox", "Mailbox",
                     "Specify the mailbox to download emails from, default is Inbox", ConnectorBrowseButtons.SingleFolder,
-                    ConnectorEditModes.Normal, "inbox");
+                    ConnectorEditModes.None, "inbox");
 
                 // The default is the deleted items folder; per the description, a blank value
                 // deletes the email instead of moving it.
                 import_documents_settings.AddBrowseSetting("MoveToMailbox", "Move to mailbox",
                     "Specify the mailbox to move the email to after processing, or leave blank to delete the email",
-                    ConnectorBrowseButtons.SingleFolder, ConnectorEditModes.Normal, "deleteditems");
+                    ConnectorBrowseButtons.SingleFolder, ConnectorEditModes.None, "deleteditems");
 
                 import_documents_settings.AddListSetting("DownloadAttachmentsFilter", "Download attachments filter",
                     "Select 'Import Types Only' to only download file types this Job can import, otherwise select 'All' to download all file types",
@@ -173,7 +173,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 // Validated as a number; 0 means no limit.
                 import_documents_settings.AddTextSetting("DownloadCountLimit", "Download count limit",
                     "Specify the maximum number of emails to display/download, default is 0 for unlimited",
-                    ConnectorTextBoxValidations.Number, "0");
+                    ConnectorTextBoxValidations.Integer, "0");
 
                 // The choices are the keys of the search filter map, so adding a filter there is
                 // enough to offer it here.

@@ -37,7 +37,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
 
 			public static bool SettingDefinitions(IContext context, ISettings output_settings)
 			{
-				output_settings.AddBrowseSetting(MAILBOX, MAILBOX, "Append email to this mailbox.", ConnectorBrowseButtons.Default, ConnectorEditModes.Default);
+				output_settings.AddBrowseSetting(MAILBOX, MAILBOX, "Append email to this mailbox.", ConnectorBrowseButtons.Default, ConnectorEditModes.None);
 				// Hidden setting that stores where the browse form was placed, so the mailbox
 				// picker reopens at the same position.
 				output_settings.AddTextSetting(BROWSE_MAILBOXES_FORM_POSITION_PROPERTY_ID, "Browse Folders Form - Position", "");

@@ -222,7 +222,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                     "Mailbox",
                     "Specify the mailbox to download emails from, default is Inbox",
                     ConnectorBrowseButtons.DefaultBrowse,
-                    ConnectorEditModes.Normal,
+                    ConnectorEditModes.None,
                     "inbox"
                 );
 
@@ -241,7 +241,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                     "Move to mailbox",
                     "Specify the mailbox to move the email to after processing, or leave blank to delete the email",
                     ConnectorBrowseButtons.DefaultBrowse,
-                    ConnectorEditModes.Normal,
+                    ConnectorEditModes.None,
                     "deleteditems"
                 );
 
@@ -277,7 +277,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                     "DownloadCountLimit",
                     "Download count limit",
                     "Specify the maximum number of emails to display/download, default is 0 for unlimited",
-                    ConnectorTextBoxValidations.IntegerOnly,
+                    ConnectorTextBoxValidations.Integer,
                     "0"
                 );
 

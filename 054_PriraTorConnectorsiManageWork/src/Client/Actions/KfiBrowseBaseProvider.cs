@@ -165,11 +165,11 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions {
                 // by the window, not entered by the operator.
                 kfi_field_settings.AddTextSetting(FORM_POSITION, "Form Position");                
                 kfi_field_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return",
-                                                  ConnectorTextBoxValidations.Numeric, "200");
+                                                  ConnectorTextBoxValidations.Integer, "200");
                 // Locked edit mode means the folder can only be set through the browse button
                 // handled in OnBrowseSetting.
                 kfi_field_settings.AddBrowseSetting(ROOT_FOLDER, "Start at folder", "Select the workspace/folder to start at when browsing for a folder, or to search within when using a lookup query",
-                                                    ConnectorBrowseButtons.Browse, ConnectorEditModes.Locked);
+                                                    ConnectorBrowseButtons.Browse, ConnectorEditModes.ReadOnly);
 
                 kfi_field_settings[FORM_POSITION].Visible = false;
 

@@ -68,7 +68,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                     ConnectorTextBoxValidations.NotNullOrEmpty);
 
                 // ReSharper disable once LocalizableElement
-                kfi_field_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", ConnectorTextBoxValidations.IntegerOnly, "200");
+                kfi_field_settings.AddTextSetting(MAX_RESULTS, "Max Results", "Specify the maximum number of results that search can return", ConnectorTextBoxValidations.Integer, "200");
                 return true;
             }
         }

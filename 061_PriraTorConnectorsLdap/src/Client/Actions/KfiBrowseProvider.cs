@@ -51,14 +51,14 @@ namespace PriraTor.Connectors.Ldap.Client.Actions
 			kfi_field_settings.AddListSetting(
 				SEARCH_SCOPE, 
 				"Scope", 
-				editMode: ConnectorEditModes.DropDownList, 
+				editMode: ConnectorEditModes.ReadOnly, 
 				default_value: "Subtree", 
 				settings: SearchScopeNames.GetNames());
 			kfi_field_settings.AddTextSetting(
 				MAX_ROWS, 
 				"Max Rows",
 				description: "Maximum number of search rows to return",
-				validation: ConnectorTextBoxValidations.Numeric, 
+				validation: ConnectorTextBoxValidations.Integer, 
 				default_value: "1000");
 			kfi_field_settings.AddCheckBoxSetting(
 				SHOW_SEARCH_FORM, 

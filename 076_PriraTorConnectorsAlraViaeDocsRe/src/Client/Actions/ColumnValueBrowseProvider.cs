@@ -35,9 +35,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
         public bool SettingDefinitions(IContext context, ISettings setting_definitions)
         {
             setting_definitions.AddBrowseSetting(PROFILE_FORM, "Profile Form", "The profile form the column belongs to (i.e. DEF_PROF)."
-                , ConnectorBrowseButtons.Suffix, ConnectorEditModes.AllowCustom, "DEF_PROF");
+                , ConnectorBrowseButtons.Suffix, ConnectorEditModes.None, "DEF_PROF");
             setting_definitions.AddBrowseSetting(COLUMN_NAME, "Column Name", "The column to browse (i.e. AUTHOR_ID)."
-                , ConnectorBrowseButtons.Suffix, ConnectorEditModes.AllowCustom, "AUTHOR_ID");
+                , ConnectorBrowseButtons.Suffix, ConnectorEditModes.None, "AUTHOR_ID");
             // The handler subscribes each time definitions are built, so repeated calls on the
             // same settings object would run it more than once per browse.
             setting_definitions.SettingBrowsing += OnBrowseSetting;

@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                 "Display Value Format",
                 "Specify the format to use for the display value returned from the selected item (ie. \"{Id}\")",
                 ConnectorBrowseButtons.Ellipsis,
-                ConnectorEditModes.AllowCustomValue,
+                ConnectorEditModes.None,
                 "{Id}",
                 null,
                 "");
@@ -64,7 +64,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                 "Output Value Format",
                 "Specify the format to use for the output value returned from the selected item (ie. \"{LookupId}\")",
                 ConnectorBrowseButtons.Ellipsis,
-                ConnectorEditModes.AllowCustomValue,
+                ConnectorEditModes.None,
                 "",
                 null,
                 "");

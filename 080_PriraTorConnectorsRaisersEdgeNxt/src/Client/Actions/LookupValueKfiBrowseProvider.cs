@@ -33,7 +33,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
             kfi_field_settings.AddCheckBoxSetting(DISPLAY_AS_LIST_PARAM_ID, "Display As List", "Display items in a drop down list");
             // The display format defaults to "{Id}", so the field shows each record's Id unless
             // configured otherwise.
-            kfi_field_settings.AddBrowseSetting(DISPLAY_VALUE_FORMAT, "Display Value Format", "Specify the format to use for the display value returned from the selected item (ie. \"{Id}\")", ConnectorBrowseButtons.All, ConnectorEditModes.EditableValue, "{Id}");
+            kfi_field_settings.AddBrowseSetting(DISPLAY_VALUE_FORMAT, "Display Value Format", "Specify the format to use for the display value returned from the selected item (ie. \"{Id}\")", ConnectorBrowseButtons.All, ConnectorEditModes.None, "{Id}");
             kfi_field_settings.AddBrowseSetting(HIDDEN_VALUE_FORMAT, "Output Value Format", "Specify the format to use for the output value returned from the selected item (ie. \"{LookupId}\")");
 
             return true;

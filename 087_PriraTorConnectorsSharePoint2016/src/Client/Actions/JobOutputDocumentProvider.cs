@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
         public bool SettingDefinitions(IContext context, ISettings output_settings)
         {
             output_settings.AddCheckBoxSetting(SHOW_PROFILE_FORM, "Show Document Profile Form", "Show a profile form for each document", "Yes", "No", true, "", "");
-            output_settings.AddListSetting(TITLE_SOURCE, "Document Title", "How to fill in the Title field", ConnectorEditModes.ReadWrite, TITLE_SOURCE_FILENAME, TITLE_SOURCES, "", "");
+            output_settings.AddListSetting(TITLE_SOURCE, "Document Title", "How to fill in the Title field", ConnectorEditModes.None, TITLE_SOURCE_FILENAME, TITLE_SOURCES, "", "");
             output_settings.AddBrowseSetting(OUTPUT_FOLDER, "Destination Folder URL", "URL of the destination SharePoint folder, or leave blank to be prompted", ConnectorBrowseButtons.File, ConnectorEditModes.Full_Config, "", "", "");
             // The reuse flag, previous folder and the three form positions are state written back
             // by the action itself, so they are hidden from the settings editor.

@@ -187,7 +187,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 					EMPTY_RESULT_HANDLING,
 					"Empty Result Handling",
 					"Handling to use when Lookup Query returns no results.",
-					ConnectorEditModes.Static,
+					ConnectorEditModes.ReadOnly,
 					RETURN_ERROR,
 					EMPTY_RESULT_HANDLING_OPTIONS,
 					"",

@@ -353,7 +353,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                     display_name: "Search Profile",
                     description: "Select the search profile to use when searching for indexes, or leave blank to use the Search Views setting instead.",
                     browse_button_type: ConnectorBrowseButtons.TextAndButton,
-                    browse_button_mode: ConnectorEditModes.Editable,
+                    browse_button_mode: ConnectorEditModes.None,
                     unselected_value: "",
                     default_value: "",
                     unique_id: "");
@@ -363,7 +363,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                     display_name: "Search Views",
                     description: "Select the views that should be displayed for this field, or leave blank to allow all.",
                     browse_button_type: ConnectorBrowseButtons.TextAndButton,
-                    browse_button_mode: ConnectorEditModes.Editable,
+                    browse_button_mode: ConnectorEditModes.None,
                     unselected_value: "",
                     default_value: "",
                     unique_id: "");

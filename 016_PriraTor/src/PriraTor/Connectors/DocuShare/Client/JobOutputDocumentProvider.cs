@@ -418,19 +418,19 @@ namespace PriraTor.Connectors.DocuShare.Client
 				output_settings.AddTextSetting(CUSTOM_FIELD_TYPE1, "Custom Field 1: Type", "Choose the custom field type", ConnectorTextBoxValidations.None, FIELD_TYPE_STRING);
 				output_settings.AddTextSetting(CUSTOM_FIELD_VALUE1, "Custom Field 1: Default Values", "Enter value or a list of values", ConnectorTextBoxValidations.None);
 				// The "0" default keeps int.Parse in the constructor from seeing an empty value.
-				output_settings.AddTextSetting(CUSTOM_FIELD_MAXLENGTH1, "Custom Field 1: Max Length", "Enter the maximum length of the custom field value here", ConnectorTextBoxValidations.Numeric, "0");
+				output_settings.AddTextSetting(CUSTOM_FIELD_MAXLENGTH1, "Custom Field 1: Max Length", "Enter the maximum length of the custom field value here", ConnectorTextBoxValidations.Integer, "0");
 				output_settings.AddCheckBoxSetting(CUSTOM_FIELD_MANDATORY1, "Custom Field 1: Mandatory", "Check to make this custom field mandatory", "true", "false", false);
 
 				output_settings.AddTextSetting(CUSTOM_FIELD_NAME2, "Custom Field 2: Name", "Enter a custom field name here. Note that field names are case-sensitive.", ConnectorTextBoxValidations.None);
 				output_settings.AddTextSetting(CUSTOM_FIELD_TYPE2, "Custom Field 2: Type", "Choose the custom field type", ConnectorTextBoxValidations.None, FIELD_TYPE_STRING);
 				output_settings.AddTextSetting(CUSTOM_FIELD_VALUE2, "Custom Field 2: Default Value", "Enter value or a list of values", ConnectorTextBoxValidations.None);
-				output_settings.AddTextSetting(CUSTOM_FIELD_MAXLENGTH2, "Custom Field 2: Max Length", "Enter the maximum length of the custom field value here", ConnectorTextBoxValidations.Numeric, "0");
+				output_settings.AddTextSetting(CUSTOM_FIELD_MAXLENGTH2, "Custom Field 2: Max Length", "Enter the maximum length of the custom field value here", ConnectorTextBoxValidations.Integer, "0");
 				output_settings.AddCheckBoxSetting(CUSTOM_FIELD_MANDATORY2, "Custom Field 2: Mandatory", "Check to make this custom field mandatory", "true", "false", false);
 
 				output_settings.AddTextSetting(CUSTOM_FIELD_NAME3, "Custom Field 3: Name", "Enter a custom field name here. Note that field names are case-sensitive.", ConnectorTextBoxValidations.None);
 				output_settings.AddTextSetting(CUSTOM_FIELD_TYPE3, "Custom Field 3: Type", "Choose the custom field type", ConnectorTextBoxValidations.None, FIELD_TYPE_STRING);
 				output_settings.AddTextSetting(CUSTOM_FIELD_VALUE3, "Custom Field 3: Default Values", "Enter value or a list of values", ConnectorTextBoxValidations.None);
-				output_settings.AddTextSetting(CUSTOM_FIELD_MAXLENGTH3, "Custom Field 3: Max Length", "Enter the maximum length of the custom field value here", ConnectorTextBoxValidations.Numeric, "0");
+				output_settings.AddTextSetting(CUSTOM_FIELD_MAXLENGTH3, "Custom Field 3: Max Length", "Enter the maximum length of the custom field value here", ConnectorTextBoxValidations.Integer, "0");
 				output_settings.AddCheckBoxSetting(CUSTOM_FIELD_MANDATORY3, "Custom Field 3: Mandatory", "Check to make this custom field mandatory", "true", "false", false);
 
 				// Hidden

@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client
             // the value and fails when it is empty.
             connection_settings.AddTextSetting( DATABASE_NUMBER, "Database Number",
                 "Enter the number of the database to connect to, this is usually 1.\n\nNote: the sample database is 50.",
-                ConnectorTextBoxValidations.RequireNumbers );
+                ConnectorTextBoxValidations.Integer );
 
             return true;
         }

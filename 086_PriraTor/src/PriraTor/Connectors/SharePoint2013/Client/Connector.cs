@@ -65,7 +65,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client
             connection_settings.AddPasswordSetting(PASSWORD, PASSWORD, "Password on the server (leave blank to use local credentials)");
             connection_settings.AddTextSetting(DOMAIN, DOMAIN, "Domain of the server (leave blank to use local credentials)", ConnectorTextBoxValidations.None);
             connection_settings.AddListSetting(AUTHENTICATION_METHOD, "Authentication Method", "Select the authentication method required for this connection. SharePoint Online Credentials can only be used with SharePoint Online sites that have legacy authentication enabled.",
-                ConnectorEditModes.Default, DEFAULT_AUTHENTICATION, AUTHENTICATION_METHODS);
+                ConnectorEditModes.None, DEFAULT_AUTHENTICATION, AUTHENTICATION_METHODS);
             connection_settings.AddBrowseSetting(AUTHORISATION_TOKEN, "OAuth Sign-In", "Sign-in and store authorisation token. User will be prompted to login again once authorisation expires (except for when running PriraTor Server).", ConnectorBrowseButtons.Button, ConnectorEditModes.ReadOnly, "");
             connection_settings.AddTextSetting(AUTHORISATION_FORM_POSITION, "Authorisation Form Position", "Stores the Authorisation Form size and position", ConnectorTextBoxValidations.None);
 

@@ -345,7 +345,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
 
                 kfi_field_settings.AddBrowseSetting(PARENT_FOLDER, "Parent Collection",
                     "Start At Parent Collection (handle || desc)",
-                    ConnectorBrowseButtons.BrowseButton, ConnectorEditModes.Editable, "", "", "");
+                    ConnectorBrowseButtons.BrowseButton, ConnectorEditModes.None, "", "", "");
 
                 kfi_field_settings.AddListSetting(SEARCH_RETURN_TYPE, "Search type",
                     "Enter the parent collection details in format 'handle || description' (e.g. Collection-10 || Test Folder), or leave blank to default to top level",

@@ -184,7 +184,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
 
                 kfi_field_settings.AddBrowseSetting(LOOKUP_FIELD, "Menu field",
                     "Browse the list of DocuShare object types for fields that are using menus",
-                    ConnectorBrowseButtons.BrowseButton, ConnectorEditModes.Editable, "", "", "");
+                    ConnectorBrowseButtons.BrowseButton, ConnectorEditModes.None, "", "", "");
 
                 // Hidden text setting that only carries the dialog position used by
                 // DialogHelper.ShowDialog.

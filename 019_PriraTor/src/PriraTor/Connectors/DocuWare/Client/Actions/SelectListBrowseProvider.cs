@@ -37,17 +37,17 @@ namespace PriraTor.Connectors.DocuWare.Client.Actions
             kfi_field_settings
                 .AddBrowseSetting(
                     FILE_CABINET, "File Cabinet",
-                    "Select the File Cabinet containing the Field for the required Select List.", ConnectorBrowseButtons.Browse, ConnectorEditModes.Editable, "", "", "");
+                    "Select the File Cabinet containing the Field for the required Select List.", ConnectorBrowseButtons.Browse, ConnectorEditModes.None, "", "", "");
 
             kfi_field_settings
                 .AddBrowseSetting(
                     FILE_CABINET_DIALOG, "File Cabinet Dialog",
-                    "Select the File Cabinet Dialog to be used for retrieving the required Select List.", ConnectorBrowseButtons.Browse, ConnectorEditModes.Editable, "", "", "");
+                    "Select the File Cabinet Dialog to be used for retrieving the required Select List.", ConnectorBrowseButtons.Browse, ConnectorEditModes.None, "", "", "");
 
             kfi_field_settings
                 .AddBrowseSetting(
                     FILE_CABINET_FIELD, "File Cabinet Field",
-                    "Select the File Cabinet Field to be used for retrieving the required Select List.", ConnectorBrowseButtons.Browse, ConnectorEditModes.Editable, "", "", "");
+                    "Select the File Cabinet Field to be used for retrieving the required Select List.", ConnectorBrowseButtons.Browse, ConnectorEditModes.None, "", "", "");
 
             kfi_field_settings
                 .AddCheckBoxSetting(

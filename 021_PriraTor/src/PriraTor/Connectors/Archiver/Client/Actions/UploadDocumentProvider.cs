@@ -75,7 +75,7 @@ namespace PriraTor.Connectors.Archiver.Client.Actions
                 // Measured in MB, stored as uint via ValueAsInt32 with a default of 0.
                 upload_settings.AddTextSetting(MAX_ARCHIVE_SIZE, "Max archive size (MB)",
                     "Limit the maximum size for this archive and disallow uploads that would go over the limit.",
-                    ConnectorTextBoxValidations.Int32v2, "0");
+                    ConnectorTextBoxValidations.Integer, "0");
 
                 upload_settings.AddListSetting(MAX_FILE_COUNT, "Max file count",
                     "Limit the number of files in a single document directory, and create new directories as required.",

@@ -37,9 +37,9 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 		
 		public bool SettingDefinitions(IContext context, ISettings setting_definitions)
 		{
-			setting_definitions.AddBrowseSetting(DEFAULT_FOLDER, "Default Folder", "Select a folder to be shown as the default Output Path when the Output Form is displayed.", ConnectorBrowseButtons.ButtonDots, ConnectorEditModes.AlwaysReadOnly, "", "", "");
+			setting_definitions.AddBrowseSetting(DEFAULT_FOLDER, "Default Folder", "Select a folder to be shown as the default Output Path when the Output Form is displayed.", ConnectorBrowseButtons.ButtonDots, ConnectorEditModes.ReadOnly, "", "", "");
 			setting_definitions.AddCheckBoxSetting(REUSE_LAST_FOLDER, "Reuse Last Folder", "Restore the last folder path.", "true", "false", false, "", "");
-			setting_definitions.AddBrowseSetting(LAST_FOLDER, "Last Folder", "The last folder path.", ConnectorBrowseButtons.ButtonDots, ConnectorEditModes.AlwaysReadOnly, "", "", "");
+			setting_definitions.AddBrowseSetting(LAST_FOLDER, "Last Folder", "The last folder path.", ConnectorBrowseButtons.ButtonDots, ConnectorEditModes.ReadOnly, "", "", "");
 			// window positions
 			setting_definitions.AddTextSetting(OUTPUT_WINDOW_POSITION, "Output Window Position", "", ConnectorTextBoxValidations.None, "", "", "");
 			// Window positions are remembered between runs, not edited by the user, so their

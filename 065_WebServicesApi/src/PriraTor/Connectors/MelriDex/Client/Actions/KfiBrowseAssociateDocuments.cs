@@ -29,7 +29,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 
 		public bool SettingDefinitions(IContext context, ISettings setting_definitions)
 		{
-			setting_definitions.AddBrowseSetting(ROOT_FOLDER, "Root Folder", "Sets the root folder path to navigate for documents to associate.", ConnectorBrowseButtons.ButtonDots, ConnectorEditModes.AlwaysReadOnly, "", "", "");
+			setting_definitions.AddBrowseSetting(ROOT_FOLDER, "Root Folder", "Sets the root folder path to navigate for documents to associate.", ConnectorBrowseButtons.ButtonDots, ConnectorEditModes.ReadOnly, "", "", "");
 			setting_definitions.AddTextSetting(BROWSE_FORM_POSITION, "Browse Form Position", "", ConnectorTextBoxValidations.None, "", "", "");
 			setting_definitions[BROWSE_FORM_POSITION].Visible = false;
 			setting_definitions.SettingBrowsing += OnSettingBrowsing;

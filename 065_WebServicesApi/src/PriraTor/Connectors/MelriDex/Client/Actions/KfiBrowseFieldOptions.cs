@@ -57,7 +57,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
         /// <returns></returns>
         public bool SettingDefinitions(IContext context, ISettings setting_definitions)
         {
-            setting_definitions.AddBrowseSetting(FOLDER_PATH, "Folder Path", "Sets the folder path that the property set belongs to.", ConnectorBrowseButtons.Button, ConnectorEditModes.Editable, "", "", ""); 
+            setting_definitions.AddBrowseSetting(FOLDER_PATH, "Folder Path", "Sets the folder path that the property set belongs to.", ConnectorBrowseButtons.Button, ConnectorEditModes.None, "", "", ""); 
             // Property Set and Lookup Field are read-only. Both are set only through the browse
             // button, and choosing either one also writes the other, so the pair stays consistent.
             setting_definitions.AddBrowseSetting(PROPERTY_SET, "Property Set", "The property set the lookup/combo field belongs to.", ConnectorBrowseButtons.Button, ConnectorEditModes.ReadOnly, "", "", "");
@@ -66,7 +66,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
             setting_definitions.AddCheckBoxSetting(DISPLAY_AS_LIST, "Display As List", "Returns lookup items or document types as a drop down list.", "true", "false", false, "", "");   
             setting_definitions.AddCheckBoxSetting(ALLOW_MULTI_SELECT, "Allow Multiple Selections", "Allow multiple selections when selecting fields", "true", "false", false, "", "");            
             setting_definitions.AddCheckBoxSetting(PREFIX_FIELD_NAMES, "Prefix Field Names", "Prefix field names to values.", "true", "false", false, "", "");
-            setting_definitions.AddTextSetting(LOOKUP_FORM_POSITION, "Lookup Form Position", "", ConnectorTextBoxValidations.NotRequired, "", "", "");
+            setting_definitions.AddTextSetting(LOOKUP_FORM_POSITION, "Lookup Form Position", "", ConnectorTextBoxValidations.None, "", "", "");
             // This holds the saved size and position of the lookup form. It is passed to
             // LookupList_Form and is not for the user to edit.
             setting_definitions[LOOKUP_FORM_POSITION].Visible = false;

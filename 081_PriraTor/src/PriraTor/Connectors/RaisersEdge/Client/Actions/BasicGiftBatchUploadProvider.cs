@@ -110,7 +110,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             upload_settings.AddTextSetting(TEMPLATE_BATCH_NUMBER_PARAM_ID,
                                            "Template Batch Number",
                                            TEMPLATE_BATCH_NUMBER_DESCRIPTION,
-                                           ConnectorTextBoxValidations.Default,
+                                           ConnectorTextBoxValidations.None,
                                            "",
                                            "",
                                            "");
@@ -119,7 +119,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                              "Output Directory",
                                              OUTPUT_DIRECTORY_DESCRIPTION,
                                              ConnectorBrowseButtons.BrowseForFolder,
-                                             ConnectorEditModes.NotReadOnly,
+                                             ConnectorEditModes.None,
                                              OUTPUT_DIRECTORY_DEFAULT,
                                              "",
                                              "");
@@ -127,7 +127,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             upload_settings.AddTextSetting(OUTPUT_SUBFOLDER_PARAM_ID,
                                            "Output Subfolder",
                                            OUTPUT_SUBFOLDER_DESCRIPTION,
-                                           ConnectorTextBoxValidations.Default,
+                                           ConnectorTextBoxValidations.None,
                                            OUTPUT_SUBFOLDER_DEFAULT,
                                            "",
                                            "");

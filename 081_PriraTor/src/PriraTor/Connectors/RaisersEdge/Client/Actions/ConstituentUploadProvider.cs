@@ -721,7 +721,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         {
             // The output directory may be left blank, which turns the document copy off in
             // UploadDocument.
-            upload_settings.AddBrowseSetting(OUTPUT_DIRECTORY_PARAM_ID, "Output Directory", OUTPUT_DIRECTORY_DESCRIPTION, ConnectorBrowseButtons.Folder, ConnectorEditModes.AllowEditing, "", "", "");
+            upload_settings.AddBrowseSetting(OUTPUT_DIRECTORY_PARAM_ID, "Output Directory", OUTPUT_DIRECTORY_DESCRIPTION, ConnectorBrowseButtons.Folder, ConnectorEditModes.None, "", "", "");
             // The default subfolder uses constituent placeholders that are resolved only after the
             // record has been saved.
             upload_settings.AddTextSetting(OUTPUT_SUBFOLDER_PARAM_ID, "Output Subfolder", OUTPUT_SUBFOLDER_DESCRIPTION, ConnectorTextBoxValidations.None, OUTPUT_SUBFOLDER_DEFAULT, "", "");

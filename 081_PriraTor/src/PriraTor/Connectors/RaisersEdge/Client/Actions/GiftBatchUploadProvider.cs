@@ -140,7 +140,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
             upload_settings.AddBrowseSetting(OUTPUT_DIRECTORY_PARAM_ID, "Output Directory",
 				OUTPUT_DIRECTORY_DESCRIPTION, ConnectorBrowseButtons.Browse,
-				ConnectorEditModes.Editable, OUTPUT_DIRECTORY_DEFAULT);
+				ConnectorEditModes.None, OUTPUT_DIRECTORY_DEFAULT);
 
             upload_settings.AddTextSetting(OUTPUT_SUBFOLDER_PARAM_ID, "Output Subfolder",
                 OUTPUT_SUBFOLDER_DESCRIPTION, ConnectorTextBoxValidations.None,

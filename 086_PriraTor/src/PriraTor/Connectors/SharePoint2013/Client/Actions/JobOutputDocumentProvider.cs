@@ -66,7 +66,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
       output_settings.AddCheckBoxSetting(SHOW_PROFILE_FORM, "Show Document Profile Form", "Show a profile form for each document", "Yes", "No", true);
       // The title keeps the full file name only when this value is exactly TITLE_SOURCE_FILENAME.
       // Any other value strips the extension.
-      output_settings.AddListSetting(TITLE_SOURCE, "Document Title", "How to fill in the Title field", ConnectorEditModes.UserPickList, TITLE_SOURCE_FILENAME, TITLE_SOURCES);
+      output_settings.AddListSetting(TITLE_SOURCE, "Document Title", "How to fill in the Title field", ConnectorEditModes.ReadOnly, TITLE_SOURCE_FILENAME, TITLE_SOURCES);
       output_settings.AddBrowseSetting(OUTPUT_FOLDER, "Destination Folder URL", "URL of the destination SharePoint folder, or leave blank to be prompted", ConnectorBrowseButtons.BrowseValues);
       // REUSE_FOLDER and PREVIOUS_FOLDER hold state written back by OutputDocument after the
       // profile form. They are not meant to be edited, so OnInitialiseSettings hides them.
