@@ -117,6 +117,7 @@ namespace ZenviVia {
         Concurrent = 5,
     }
     
+#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// The runtime supplies every extern body here through COM. Each DispId must match the
     /// registered type library, and the order of members must stay as declared, or calls reach the
@@ -260,4 +261,5 @@ namespace ZenviVia {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Unload();
     }
+#endif // ZENVIVIA_COM_SERVER
 }

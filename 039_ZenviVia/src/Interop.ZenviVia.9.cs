@@ -15,6 +15,7 @@ namespace ZenviVia
      System.Reflection.DefaultMemberAttribute("item_index"), 
      System.Runtime.InteropServices.GuidAttribute("F8C33D73-9F3F-49F4-8B5C-ECB7BAE4F87A"), 
      System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     public class OmitZone_CollectionClass : _OmitZone_Collection, OmitZone_Collection, System.Collections.IEnumerable {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), 
          System.Runtime.InteropServices.DispId(1610809354)]
@@ -166,6 +167,7 @@ namespace ZenviVia
          System.Runtime.InteropServices.DispId(1610809369)]
         public virtual extern void Unload();
     }
+#endif // ZENVIVIA_COM_SERVER
     
     /// <summary>
     /// Values are consecutive from 0 to 12; the numbers are what COM and stored settings carry, so
@@ -442,6 +444,7 @@ namespace ZenviVia
      System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FAppObject | System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FPreDeclId), 
      System.Runtime.InteropServices.GuidAttribute("7342D2BD-0054-4ECE-AD74-5347CFC453E6"), 
      System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     public class PublicConstants_ClassClass : _PublicConstants_Class, PublicConstants_Class {
         /// <summary>
         /// Maps an engine value to its display name; IcrEngineFromName maps the other way.
@@ -513,6 +516,7 @@ namespace ZenviVia
          System.Runtime.InteropServices.DispId(1610809379)]
         public virtual extern bool BarcodeTypeIsRealBarcode([System.Runtime.InteropServices.InAttribute()] BarcodeTypeFlags barcode_type);
     }
+#endif // ZENVIVIA_COM_SERVER
     
     /// <summary>
     /// 0 disables removal; the other values choose the fill used in place of punch holes.

@@ -39,6 +39,7 @@ namespace ZenviVia {
         IndexWithZoneExceptions = 2,
     }
 
+#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// ComImport makes this a wrapper for a class implemented outside .NET. Creating or calling it
     /// goes through COM, so a matching class must be registered under the GUID below.
@@ -523,4 +524,5 @@ namespace ZenviVia {
         [System.Runtime.CompilerServices.SpecialName]
         public virtual extern void set_GalvelorSettings([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref VBA.Collection p0);
     }
+#endif // ZENVIVIA_COM_SERVER
 }

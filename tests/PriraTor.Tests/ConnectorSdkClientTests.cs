@@ -22,7 +22,7 @@ namespace PriraTor.Tests
     {
         private static string RepoRoot()
         {
-            var root = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
+            var root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
             if (!string.IsNullOrEmpty(root))
             {
                 return root;

@@ -94,7 +94,7 @@ namespace PriraTor.Tests
 
         static string RepoRoot()
         {
-            var env = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
+            var env = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
             if (!string.IsNullOrEmpty(env)) return env;
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(ConnectorSdkServiceTests).Assembly.Location));
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;

@@ -43,7 +43,7 @@ namespace PriraTor.Tests
             Assert.True(Upload(upload, document, "", fields, parameters));
 
             string csv = File.ReadAllText(Path.Combine(_temp, "out", "Invoices_1.txt"));
-            Assert.Equal("\"Supplier\",\"Amount\"" + Environment.NewLine + "\"Acme, \"\"Ltd\"\"\",\"12.50\"" + Environment.NewLine, csv);
+            Assert.Equal("\"Supplier\",\"Amount\"" + System.Environment.NewLine + "\"Acme, \"\"Ltd\"\"\",\"12.50\"" + System.Environment.NewLine, csv);
             Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(_temp, "out", "Invoices_1.pdf")));
         }
 
@@ -135,7 +135,7 @@ namespace PriraTor.Tests
 
         private static string RootFolder()
         {
-            string root = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
+            string root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
             if (!string.IsNullOrEmpty(root))
                 return root;
             var folder = new DirectoryInfo(Path.GetDirectoryName(typeof(PluginsTests).Assembly.Location));

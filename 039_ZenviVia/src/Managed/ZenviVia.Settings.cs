@@ -329,11 +329,6 @@ namespace ZenviVia
     {
     }
 
-    public partial class License_Class
-    {
-        public bool LicensedForRouting { get; set; }
-    }
-
     public partial class OmitZone_Class : SettingsObject
     {
         public int Bottom { get; set; }
@@ -355,11 +350,6 @@ namespace ZenviVia
         public KFI_Class CurrentKFI { get; set; }
         public Upload_Class CurrentUpload { get; set; }
         public string InitialServiceRoute { get; set; }
-        public UserSettings_Class UserSettings { get; set; }
-    }
-
-    public partial class PublicConstants_Class
-    {
     }
 
     public partial class RouteRule_Class : SettingsObject

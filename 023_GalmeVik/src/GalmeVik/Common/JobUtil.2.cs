@@ -18,6 +18,7 @@ using GalmeVik.PDF;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using PriraTor.Settings.Models.Extensions;
+using GalmeVik.Plugins;
 
 namespace GalmeVik.Common
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using GalmeVik.Interop;
+using GalmeVik.Dialogs;
 
 namespace GalmeVik.Common
 {

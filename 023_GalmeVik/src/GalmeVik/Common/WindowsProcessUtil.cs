@@ -8,6 +8,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Runtime.InteropServices;
 using PriraTor.Models.Exceptions;
+using GalmeVik.Dialogs;
 
 namespace GalmeVik.Common
 {

@@ -10,6 +10,7 @@ using ZenviVia;
 using GalmeVik.Extensions;
 using GalmeVik.Common;
 using PriraTor.Connectors;
+using GalmeVik.Integrations.Connectors;
 
 namespace GalmeVik.Connectors
 {

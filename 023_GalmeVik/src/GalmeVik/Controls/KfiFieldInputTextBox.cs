@@ -7,6 +7,7 @@ namespace GalmeVik.Controls
     using GalmeVik.Common;
     using GalmeVik.Interop;
     using Layout;
+    using GalmeVik.Dialogs;
 
     /// <summary>
     /// Represents a Windows text box control.

@@ -5,6 +5,7 @@ using GalmeVik.Interop;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using GalmeVik.Dialogs;
 
 #endregion
 

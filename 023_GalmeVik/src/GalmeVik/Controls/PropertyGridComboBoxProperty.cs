@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
 using GalmeVik.Common;
+using GalmeVik.DataGridView;
 
 namespace GalmeVik.Controls
 {

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
+using GalmeVik.DataGridView;
 
 namespace GalmeVik.Controls
 {

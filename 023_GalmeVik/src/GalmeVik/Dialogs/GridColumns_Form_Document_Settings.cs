@@ -10,6 +10,7 @@ using GalmeVik.KFI;
 using GalmeVik.Plugins;
 using ZenviVia;
 using PriraTor.LineItems.UI.WinForms;
+using GalmeVik.Integrations.Plugins;
 
 namespace GalmeVik.Dialogs
 {

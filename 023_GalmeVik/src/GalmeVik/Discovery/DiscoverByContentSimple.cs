@@ -7,6 +7,7 @@ using System.Data.Odbc;
 using System.Net.Mail;
 using Drarivan.SmartZoneICRSdk;
 using ZenviVia;
+using GalmeVik.Recognition.Discovery;
 
 namespace GalmeVik.Discovery
 {

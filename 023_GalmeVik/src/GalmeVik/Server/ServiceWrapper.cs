@@ -3,6 +3,7 @@ using GalmeVik.Interop;
 using PriraTor.Models;
 using System;
 using System.Runtime.InteropServices;
+using GalmeVik.Dialogs;
 
 namespace GalmeVik.Server
 {

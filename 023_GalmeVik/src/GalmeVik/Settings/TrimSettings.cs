@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using GalmeVik.Plugins.TRIM;
 using GalmeVik.Common;
+using GalmeVik.Integrations.Plugins;
 
 namespace GalmeVik.Settings
 {

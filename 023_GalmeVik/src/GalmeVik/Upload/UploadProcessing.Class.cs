@@ -14,6 +14,7 @@ using ZenviVia;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using GalmeVik.Integrations.Connectors;
 using GalmeVik.Integrations.Plugins;
+using GalmeVik.Uploads;
 using Upload_Interface = GalmeVik.Upload.Upload_Interface;
 
 namespace GalmeVik.Upload

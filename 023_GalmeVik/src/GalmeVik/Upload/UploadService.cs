@@ -11,6 +11,7 @@ using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Upload;
 using ZenviVia;
+using GalmeVik.Uploads;
 
 namespace GalmeVik.Upload
 {

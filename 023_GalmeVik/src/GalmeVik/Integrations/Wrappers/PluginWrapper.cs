@@ -9,6 +9,7 @@ using GalmeVik.Common;
 using GalmeVik.Integrations.Plugins;
 using GalmeVik.KFI;
 using GalmeVik.Uploads;
+using GalmeVik.Plugins;
 using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Integrations.Wrappers
