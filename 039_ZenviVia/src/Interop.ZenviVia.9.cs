@@ -6,6 +6,7 @@ namespace ZenviVia
     using System.Runtime.InteropServices;
     
     
+#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// Runtime-callable wrapper for a COM collection of omit zones; every member is an InternalCall
     /// extern, so each call is dispatched to the COM object and the method and DispId order must
@@ -15,7 +16,6 @@ namespace ZenviVia
      System.Reflection.DefaultMemberAttribute("item_index"), 
      System.Runtime.InteropServices.GuidAttribute("F8C33D73-9F3F-49F4-8B5C-ECB7BAE4F87A"), 
      System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     public class OmitZone_CollectionClass : _OmitZone_Collection, OmitZone_Collection, System.Collections.IEnumerable {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall), 
          System.Runtime.InteropServices.DispId(1610809354)]
@@ -436,6 +436,7 @@ namespace ZenviVia
         Rotation270 = 3,
     }
     
+#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// Marked as an app object with a predeclared instance and creatable, so COM clients can call
     /// these helpers without creating an instance first.
@@ -444,7 +445,6 @@ namespace ZenviVia
      System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FAppObject | System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FPreDeclId), 
      System.Runtime.InteropServices.GuidAttribute("7342D2BD-0054-4ECE-AD74-5347CFC453E6"), 
      System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     public class PublicConstants_ClassClass : _PublicConstants_Class, PublicConstants_Class {
         /// <summary>
         /// Maps an engine value to its display name; IcrEngineFromName maps the other way.

@@ -16,11 +16,11 @@ namespace PriraTor.Tests
     /// The Integration Services server over HTTP, started as the example host does it
     /// (bin/IntegrationServer.exe) on 127.0.0.1 with its own data folder.
     /// </summary>
-    public sealed class IntegrationServer : IDisposable
+    public sealed class IntegrationServerProcess : IDisposable
     {
         private readonly Process _process;
 
-        public IntegrationServer(string data_folder = null, string connectors_folder = null)
+        public IntegrationServerProcess(string data_folder = null, string connectors_folder = null)
         {
             DataFolder = data_folder ?? Path.Combine(Path.GetTempPath(), "eis-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataFolder);
@@ -75,7 +75,7 @@ namespace PriraTor.Tests
         {
             var root = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
             if (!string.IsNullOrEmpty(root)) return root;
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(IntegrationServer).Assembly.Location));
+            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(IntegrationServerProcess).Assembly.Location));
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;
             return dir?.FullName ?? throw new DirectoryNotFoundException("PriraTor.sln not found");
         }
@@ -107,11 +107,11 @@ namespace PriraTor.Tests
     {
         public class Fixture : IDisposable
         {
-            public IntegrationServer Server { get; } = new IntegrationServer();
+            public IntegrationServerProcess Server { get; } = new IntegrationServerProcess();
             public void Dispose() => Server.Dispose();
         }
 
-        private readonly IntegrationServer _server;
+        private readonly IntegrationServerProcess _server;
 
         public IntegrationServicesTests(Fixture fixture)
         {
@@ -158,9 +158,9 @@ namespace PriraTor.Tests
         {
             // The repository's service connectors need a module licence, and none is loaded: the
             // licence check in the connector loader leaves them out.
-            var connectors = Path.Combine(IntegrationServer.FindRoot(), "bin", "Connectors");
+            var connectors = Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors");
             var ids = _server.Json(HttpMethod.Get, "api/integrations").Select(i => (string)i["id"]).ToList();
-            if (Directory.Exists(Path.Combine(connectors, "Melviria.Service")))
+            if (File.Exists(Path.Combine(connectors, "Melviria", "Melviria.dll")))
             {
                 Assert.Contains("Connector 'Melviria' is not licensed and will be ignored", _server.Log.ToString());
                 Assert.DoesNotContain("Melviria", ids);
@@ -172,13 +172,13 @@ namespace PriraTor.Tests
         public void Connectors_ConfigFileDisablesConnector()
         {
             // Connectors\<Name>\<Name>.dll with its optional <Name>.config, read before the licence check.
-            var built = Path.Combine(IntegrationServer.FindRoot(), "bin", "Connectors", "Melviria.Service", "Melviria.Service.dll");
-            if (!File.Exists(built)) return;
+            var built = Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "Melviria");
+            if (!File.Exists(Path.Combine(built, "Melviria.dll"))) return;
             var connectors = Path.Combine(Path.GetTempPath(), "eis-tests-" + Guid.NewGuid().ToString("N"));
-            var folder = Directory.CreateDirectory(Path.Combine(connectors, "Melviria.Service")).FullName;
-            File.Copy(built, Path.Combine(folder, "Melviria.Service.dll"));
-            File.WriteAllText(Path.Combine(folder, "Melviria.Service.config"), "{\"connectors\":[{\"id\":\"Melviria\",\"enabled\":false}]}");
-            using (var server = new IntegrationServer(connectors_folder: connectors))
+            var folder = Directory.CreateDirectory(Path.Combine(connectors, "Melviria")).FullName;
+            foreach (var file in Directory.GetFiles(built)) File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            File.WriteAllText(Path.Combine(folder, "Melviria.config"), "{\"connectors\":[{\"id\":\"Melviria\",\"enabled\":false}]}");
+            using (var server = new IntegrationServerProcess(connectors_folder: connectors))
             {
                 Assert.Contains("Connector 'Melviria' is disabled and will be ignored", server.Log.ToString());
                 Assert.Empty(server.Json(HttpMethod.Get, "api/integrations"));
@@ -284,12 +284,12 @@ namespace PriraTor.Tests
         {
             var data = Path.Combine(Path.GetTempPath(), "eis-tests-" + Guid.NewGuid().ToString("N"));
             long id;
-            using (var first = new IntegrationServer(data))
+            using (var first = new IntegrationServerProcess(data))
             {
                 id = (long)first.Json(HttpMethod.Post, "api/uploadTasks", TASK)["id"];
             }
             Assert.True(File.Exists(Path.Combine(data, "Integration Services", "Upload Tasks", "uploadtasks.db")));
-            using (var second = new IntegrationServer(data))
+            using (var second = new IntegrationServerProcess(data))
             {
                 var tasks = second.Json(HttpMethod.Get, "api/uploadTasks?include_details=true");
                 var task = tasks.Single(t => (long)t["id"] == id);

@@ -103,7 +103,6 @@ namespace ZenviVia
 
     public partial class JobSettings_Class : SettingsObject
     {
-        public ConnectorSettings ConnectorSettings { get; set; }
         public bool DefaultTitleToFileName { get; set; }
         public bool ForceNewRecordInTRIM { get; set; }
         public int FtpImportConnectTimeout { get; set; }
@@ -168,7 +167,7 @@ namespace ZenviVia
     {
         public string EDRMSIntegrationType { get; set; }
         public KFI_Fields_Collection Fields { get; set; } = new KFI_Fields_Collection();
-        public List<KfiIndexFile> IndexFiles { get; set; }
+        public KfiIndexFiles_Collection IndexFiles { get; set; } = new KfiIndexFiles_Collection();
         public string TRIMDatabaseName { get; set; }
         public KFI_TempPage_Collection TemplatePages { get; set; } = new KFI_TempPage_Collection();
         public TrimSdkBitnesses TrimSdkBitness { get; set; }
@@ -203,17 +202,17 @@ namespace ZenviVia
         public string EnhancementThinnerCustomValues { get; set; }
         public bool GridAutoProcess { get; set; }
         public decimal GridBottomWhitespace { get; set; }
-        public List<string> GridCurrencyReplaceRegexes { get; set; }
-        public List<string> GridDateReplaceRegexes { get; set; }
-        public List<string> GridDecimalReplaceRegexes { get; set; }
+        public string[] GridCurrencyReplaceRegexes { get; set; }
+        public string[] GridDateReplaceRegexes { get; set; }
+        public string[] GridDecimalReplaceRegexes { get; set; }
         public int GridDefaultPromptOutputMap { get; set; }
         public bool GridHighlightHighConfOcr { get; set; }
         public string GridInputDefaultName { get; set; }
-        public List<GridInputDocument> GridInputDocuments { get; set; }
-        public List<string> GridIntegerReplaceRegexes { get; set; }
+        public GridInputDocs_Collection GridInputDocuments { get; set; } = new GridInputDocs_Collection();
+        public string[] GridIntegerReplaceRegexes { get; set; }
         public int GridMaxPageCount { get; set; }
         public int GridMinPageCount { get; set; }
-        public List<GridOutputDocument> GridOutputDocuments { get; set; }
+        public GridOutputDocs_Collection GridOutputDocuments { get; set; } = new GridOutputDocs_Collection();
         public bool GridShowNewMapPrompt { get; set; }
         public int Index { get; set; }
         public string Name { get; set; }

@@ -529,7 +529,7 @@ namespace GalmeVik.AuthorityServer
             // The cache path is set only if the folder exists or can be created; otherwise the
             // manager runs without a local cache.
             var fserr = DirectoryUtil.Create(cache_path);
-            if (fserr == FileSystemResult.OK)
+            if (fserr == FileSystemResult.Success)
             {
                 MireTo.DebugMessage("Server tables cache path is '" + cache_path + "'", MessageSeverity.InfoDetail);
                 table_manager.TableCachePath = cache_path; 

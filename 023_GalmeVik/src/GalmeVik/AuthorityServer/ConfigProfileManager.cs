@@ -178,7 +178,7 @@ namespace GalmeVik.AuthorityServer
                 }
 
                 var result = DirectoryUtil.Create(Path.GetDirectoryName(target_path));
-                if (result == FileSystemResult.Ok)
+                if (result == FileSystemResult.Success)
                 {
                     if (use_http)
                     {
@@ -191,7 +191,7 @@ namespace GalmeVik.AuthorityServer
                                        target_path,
                                        fail_if_exists: false,
                                        preserve_existing: false
-                                   ) == FileSystemResult.Ok;
+                                   ) == FileSystemResult.Success;
                     }
 
                     // success sums up all earlier files, so after one failure later files are no

@@ -4,7 +4,7 @@ namespace GalmeVik.Common
 
     /// <summary>Defines the <see cref="FolderRefreshModes" />.
     /// </summary>
-    internal enum FolderRefreshModes
+    public enum FolderRefreshModes
     {
         /// <summary>Defines the RefreshAll.
         /// </summary>

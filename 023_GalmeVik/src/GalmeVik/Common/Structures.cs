@@ -25,7 +25,7 @@ namespace GalmeVik.Common
         public T Value { get; }
     }
 
-    class ImportFileDetails
+    public class ImportFileDetails
     {
         public int ImportImageFromSource { get; set; }
         public string ImportFilePath { get; set; }

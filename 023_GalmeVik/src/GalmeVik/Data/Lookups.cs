@@ -11,7 +11,7 @@ using System.Text;
 
 namespace GalmeVik.Data;
 
-internal class Lookups : IDisposable
+public class Lookups : IDisposable
 {
     private LookupStore _inUseLookups = new LookupStore();
     private LookupStore _invalidLookups = new LookupStore();

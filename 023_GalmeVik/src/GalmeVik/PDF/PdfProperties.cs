@@ -4,7 +4,7 @@ using GalmeVik.Common;
 
 namespace GalmeVik.PDF;
 
-class PdfProperties
+public class PdfProperties
 {
     public string Title { get; set; } = "";
     public string Author { get; set; } = "";

@@ -710,7 +710,7 @@ namespace GalmeVik.ProcessingInfo
                 return MoveFileToErrorFolder(error_folder_path, source_file, "", file_description, target_name);
             }
 
-            return FileSystemResult.A_OK;
+            return FileSystemResult.Success;
         }
 
         /// <summary>
@@ -742,14 +742,14 @@ namespace GalmeVik.ProcessingInfo
                     }
                     MireTo.DebugMessage("Moving " + file_description + " '" + source_file + "' to '" + target_file_path + "'", MessageSeverity.WarnNormal);
                     FileSystemResult directory_create_result = PriraTor.IO.DirectoryUtil.Create(error_folder_path);
-                    if (directory_create_result != FileSystemResult.A_OK)
+                    if (directory_create_result != FileSystemResult.Success)
                     {
                         return directory_create_result;
                     }
                     // Versioning may change the final name, so target_file_path is reassigned. The
                     // log file must follow the actual moved name.
                     FileSystemResult file_move_result = FileSystemUtil.MoveFileUsingVersioning(source_file, target_file_path, out target_file_path);
-                    if (file_move_result != FileSystemResult.A_OK)
+                    if (file_move_result != FileSystemResult.Success)
                     {
                         return file_move_result;
                     }
@@ -762,7 +762,7 @@ namespace GalmeVik.ProcessingInfo
                     }
                 }
 
-                return FileSystemResult.A_OK;
+                return FileSystemResult.Success;
             }
             catch (Exception ex)
             {

@@ -124,7 +124,7 @@ namespace GalmeVik.ProcessingInfo
         }
     }
 
-    internal class SessionKfi
+    public class SessionKfi
     {
         private List<SessionKfiField> _kfiFields = new List<SessionKfiField>();
 
@@ -173,7 +173,7 @@ namespace GalmeVik.ProcessingInfo
     /// Owns OdbcData and disposes it; the query string and result array are only dropped with the
     /// object.
     /// </summary>
-    internal class SessionKfiField : IDisposable
+    public class SessionKfiField : IDisposable
     {
         private bool _isDisposed;
 

@@ -12,7 +12,7 @@ namespace GalmeVik.Recognition
     /// One recognised character with its position, confidence, font details and the engine that
     /// produced it.
     /// </summary>
-    class RecognitionLetter : ICloneable
+    public class RecognitionLetter : ICloneable
     {
         public RecognitionLetter()
         {
@@ -108,7 +108,7 @@ namespace GalmeVik.Recognition
     /// A word built from letters; text, area, confidence, baseline and average height are derived
     /// from the letters and cached.
     /// </summary>
-    class RecognitionWord : ICloneable
+    public class RecognitionWord : ICloneable
     {
         private List<RecognitionLetter> _letters;
         private string _correctedText;

@@ -4,7 +4,7 @@ namespace GalmeVik.Routing
     /// Callbacks raised while routing: the route starts, then for each document the document
     /// starts, rules start and finish, and the document finishes with its routed count.
     /// </summary>
-    internal interface IRouteEvents
+    public interface IRouteEvents
     {
         void OnStartRoute(string route_name);
         void OnStatusChanged(string status_text);

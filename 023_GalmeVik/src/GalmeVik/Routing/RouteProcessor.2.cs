@@ -334,7 +334,7 @@ namespace GalmeVik.Routing
                         {
                             //move the failed file
                             string failure_directory_path = KfiUtil.ReplacePlaceholders(route.GetBarcodeRouteExceptionsDirectoryOrDefault(context), replace_settings);
-                            if (DirectoryUtil.Create(failure_directory_path) != FileSystemResult.OK)
+                            if (DirectoryUtil.Create(failure_directory_path) != FileSystemResult.Success)
                             {
                                 failure_reason = "Create directory '" + failure_directory_path + "' for barcode exceptions failed";
                                 MireTo.DebugMessage("Splitting Routing Documents by Barcodes failed - " + failure_reason, MessageSeverity.WarnNormal);

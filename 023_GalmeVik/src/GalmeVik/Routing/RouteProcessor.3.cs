@@ -455,7 +455,7 @@ namespace GalmeVik.Routing
             string temp_file_path = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("tif");
             try
             {
-                if (FileSystemUtil.CopyFileOver(file_path, temp_file_path, false, false) != FileSystemResult.Ok)
+                if (FileSystemUtil.CopyFileOver(file_path, temp_file_path, false, false) != FileSystemResult.Success)
                 {
                     return (false, "Copy source file to temporary file failed.");
                 }
@@ -491,7 +491,7 @@ namespace GalmeVik.Routing
                 // unchanged file.
                 if (documentRedactionResult.RedactedSnippetsCount > 0 &&
                     FileSystemUtil.CopyFileOver(temp_file_path, file_path, false, false) !=
-                    FileSystemResult.Ok)
+                    FileSystemResult.Success)
                 {
                     return (false, "Overwrite source file with redacted file failed.");
                 }

@@ -108,7 +108,7 @@ namespace GalmeVik.Routing
 		private static FileSystemResult MoveLargeFile(Route route, string workflow_file_path, string index_file_path, ReplacePlaceholderSettings replace_settings, out bool file_moved)
 		{
 			// Set the file_moved output parameter to indicate whether the file has been moved or not
-			// This is necessary because this method may return PriraTor.IO.FileSystemResult.NoError even if it has not moved any files.
+			// This is necessary because this method may return PriraTor.IO.FileSystemResult.Success even if it has not moved any files.
 			file_moved = false;
 			try
 			{
@@ -168,7 +168,7 @@ namespace GalmeVik.Routing
 						}
 					}
 				}
-				return FileSystemResult.NoError;
+				return FileSystemResult.Success;
 			}
 			catch (Exception error)
 			{
@@ -193,7 +193,7 @@ namespace GalmeVik.Routing
 					if (!Directory.Exists(folder.NonNull()))
 					{
 						MireTo.DebugMessage("Creating route '" + route.Name + "' workflow folder '" + folder + "'", MessageSeverity.InfoDetail);
-						if (DirectoryUtil.Create(folder) != FileSystemResult.NoError)
+						if (DirectoryUtil.Create(folder) != FileSystemResult.Success)
 						{
 							MireTo.DebugMessage("Unable to create workflow folder '" + folder + "' for route '" + route.Name + "'", MessageSeverity.ErrorSevere);
 							return false;

@@ -123,7 +123,7 @@ namespace GalmeVik.Routing
                 if (!System.IO.Directory.Exists(routing_folder))
                 {
                     var create_result = PriraTor.IO.DirectoryUtil.Create(routing_folder);
-                    if (create_result != PriraTor.IO.FileSystemResult.Ok)
+                    if (create_result != PriraTor.IO.FileSystemResult.Success)
                     {
                         MireTo.LogWarningAndShowUser($"Create routing folder '{routing_folder}' failed, aborting process", "", MessageSeverity.WarnNormal);
                         Aborting?.Invoke(this, AbortReason.FatalError);

@@ -158,7 +158,7 @@ namespace GalmeVik.Testing
             {
                 // The destination is treated as a directory, not a file name. It is created only
                 // when createmissingdest allows it and DirectoryUtil.Create reports OK.
-                if (Directory.Exists(destination) || (createMissingDestMode && DirectoryUtil.Create(destination) == FileSystemResult.OK))
+                if (Directory.Exists(destination) || (createMissingDestMode && DirectoryUtil.Create(destination) == FileSystemResult.Success))
                 {
                     MireTo.DebugMessage($"CopyFile: Copying from '{source}' to '{destination}'", MessageSeverity.InfoDetail);
                     // The copy keeps the source file name and overwrites any file of that name

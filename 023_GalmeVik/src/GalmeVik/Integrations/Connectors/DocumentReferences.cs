@@ -19,7 +19,7 @@ namespace GalmeVik.Integrations.Connectors
     /// Named references. Names are compared ignoring case under the current culture, so "Ref" and
     /// "REF" are the same entry.
     /// </summary>
-    internal class DocumentReferences : IDocumentReferenceCollection
+    public class DocumentReferences : IDocumentReferenceCollection
     {
         #region Fields
         private readonly Dictionary<string, DocumentReference> _references;

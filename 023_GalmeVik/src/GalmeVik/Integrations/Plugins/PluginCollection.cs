@@ -16,7 +16,7 @@ namespace GalmeVik.Integrations.Plugins
     /// culture-aware and case-insensitive, and the first match wins if two plugins share an id or
     /// name.
     /// </summary>
-    internal class PluginCollection : IEnumerable<Plugin_Class>
+    public class PluginCollection : IEnumerable<Plugin_Class>
     {
         #region Internal Methods
 

@@ -13,7 +13,7 @@ namespace GalmeVik.Integrations.Plugins
     /// Per-call settings passed to a plugin; only built through Default or Create, so the context
     /// is always set.
     /// </summary>
-    internal class PluginSettingsContext
+    public class PluginSettingsContext
     {
         private ReplacePlaceholderSettings _replaceSettings;
         private AppContext _context;

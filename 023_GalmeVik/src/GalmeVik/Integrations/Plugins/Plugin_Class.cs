@@ -19,7 +19,7 @@ namespace GalmeVik.Integrations.Plugins
     /// interfaces. LoadDetails must succeed before LoadPlugin, since it sets the path, the
     /// connection class name and whether the library is .NET or COM.
     /// </summary>
-    class Plugin_Class
+    public class Plugin_Class
     {
         #region Constructors
 
