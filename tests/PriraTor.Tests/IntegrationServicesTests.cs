@@ -34,7 +34,7 @@ namespace PriraTor.Tests
             var exe = Path.Combine(FindRoot(), "bin", "IntegrationServer.exe");
             var args = $"--address {BaseAddress} --data \"{DataFolder}\" --workers 2";
             if (connectors_folder != null) args += $" --connectors \"{connectors_folder}\"";
-            var mono = Environment.OSVersion.Platform == PlatformID.Unix;
+            var mono = System.Environment.OSVersion.Platform == PlatformID.Unix;
             var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? $"\"{exe}\" {args}" : args)
             {
                 UseShellExecute = false,
@@ -73,7 +73,7 @@ namespace PriraTor.Tests
 
         public static string FindRoot()
         {
-            var root = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
+            var root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
             if (!string.IsNullOrEmpty(root)) return root;
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(IntegrationServerProcess).Assembly.Location));
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;

@@ -77,7 +77,9 @@ namespace ZenviVia
             item.SettingsStore = SettingsStore ?? Owner?.SettingsStore;
             item.SettingsSection = ItemSection(index);
             var parent = item.GetType().GetProperty("Parent");
-            if (parent != null && parent.CanWrite && Owner != null && parent.PropertyType.IsInstanceOfType(Owner))
+            if (parent != null && parent.CanWrite && parent.PropertyType.IsInstanceOfType(this))
+                parent.SetValue(item, this, null);
+            else if (parent != null && parent.CanWrite && Owner != null && parent.PropertyType.IsInstanceOfType(Owner))
                 parent.SetValue(item, Owner, null);
         }
 

@@ -18,6 +18,13 @@ namespace ZenviVia
     {
         private SettingsStore_Class _settingsStore;
 
+        protected SettingsObject()
+        {
+            // Ties each child collection to this object, so its items find their parent at once.
+            foreach (var collection in ChildCollections())
+                collection.SettingsStore = null;
+        }
+
         public SettingsStore_Class SettingsStore
         {
             get => _settingsStore;

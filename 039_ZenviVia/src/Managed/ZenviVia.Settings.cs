@@ -128,7 +128,7 @@ namespace ZenviVia
         public EmailSecurityTypes POP3SecurityType { get; set; }
         public string POP3Server { get; set; }
         public string POP3User { get; set; }
-        public UserSettings_Class Parent { get; set; }
+        public JobsSettings_Collection Parent { get; set; } = new JobsSettings_Collection();
         public bool PluginUseGlobalConnection { get; set; }
         public string PreviousDocumentReference { get; set; }
         public string RecentTRIMRecordAction { get; set; }
@@ -148,6 +148,8 @@ namespace ZenviVia
         public bool TRIMUseOcrFile { get; set; }
         public string TRIMUseValue { get; set; }
         public TrimSdkBitnesses TrimSdkBitness { get; set; }
+        public string CurrentOutputDirectory { get; set; }
+        public string Name { get; set; }
     }
 
     public partial class Job_Button_Class : SettingsObject
@@ -171,6 +173,19 @@ namespace ZenviVia
         public string TRIMDatabaseName { get; set; }
         public KFI_TempPage_Collection TemplatePages { get; set; } = new KFI_TempPage_Collection();
         public TrimSdkBitnesses TrimSdkBitness { get; set; }
+        public bool AutoRerouteExceptions { get; set; }
+        public bool AutoRouteOnPointFailure { get; set; }
+        public ExceptionReasonStates ExceptionReasonState { get; set; }
+        public string[] ExceptionReasons { get; set; }
+        public string[] JobsToRerouteDataExceptions { get; set; }
+        public string[] JobsToRerouteRegoExceptions { get; set; }
+        public int MaxRecentExceptionReasons { get; set; }
+        public bool NoOutputFile { get; set; }
+        public KFI_OMRGroup_Collection OMRGroups { get; set; } = new KFI_OMRGroup_Collection();
+        public bool OutputKFIAsCustomFormat { get; set; }
+        public bool OutputKFIAsCustomXMLFormat { get; set; }
+        public bool OutputKFIAsXML { get; set; }
+        public string[] RecentExceptionReasons { get; set; }
     }
 
     public partial class KFI_Field_Class : SettingsObject
@@ -216,7 +231,7 @@ namespace ZenviVia
         public bool GridShowNewMapPrompt { get; set; }
         public int Index { get; set; }
         public string Name { get; set; }
-        public KFI_Class Parent { get; set; }
+        public KFI_Fields_Collection Parent { get; set; } = new KFI_Fields_Collection();
         public bool PopulateDiscoverySearchStringsUsingODBC { get; set; }
         public int RemoveHLinesMinLength { get; set; }
         public int RemoveVLinesMinLength { get; set; }
@@ -321,7 +336,7 @@ namespace ZenviVia
         public bool UseCustomFormat { get; set; }
         public bool UseCustomName { get; set; }
         public bool XmlExcludeBlankFields { get; set; }
-        public Array XmlFormat { get; set; }
+        public string[] XmlFormat { get; set; }
     }
 
     public partial class KfiIndexFiles_Collection : SettingsCollection<KfiIndexFile_Class>
@@ -390,6 +405,7 @@ namespace ZenviVia
     {
         public string TRIMDatabaseName { get; set; }
         public TrimSdkBitnesses TrimSdkBitness { get; set; }
+        public string SourceFolder { get; set; }
     }
 
     public partial class UserSettings_Class : SettingsObject

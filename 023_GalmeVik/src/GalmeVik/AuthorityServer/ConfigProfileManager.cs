@@ -14,6 +14,7 @@ using GalmeVik.Common;
 
 namespace GalmeVik.AuthorityServer
 {
+    using FileSystemResult = PriraTor.IO.FileSystemResult;
     internal class ConfigProfileManager
     {
         private const string TIMESTAMP_FILENAME = "configupdate.timestamp";

@@ -238,7 +238,7 @@ namespace GalmeVik.Common
                 report.Add("User: " + System.Environment.UserName);
                 report.Add("PriraTor Version: " + ApplicationInstance.ApplicationVersion + " (Build " + build_version + " - " + build_date + ")");
                 report.Add("Operating System: " + WindowsEnvironment.WindowsVersionName);
-                report.Add("Memory (Current Working Set): " + ByteFormatter.FormatValue(System.Environment.WorkingSet, ByteFormats.IEC, "#,##0", "#,##0.0"));
+                report.Add("Memory (Current Working Set): " + ByteFormatter.FormatValue(System.Environment.WorkingSet, ByteFormats.Auto, "#,##0", "#,##0.0"));
                 report.Add("Debug to Screen: " + (debug_to_screen ? "Yes" : "No"));
                 report.Add("Debug to File: " + (debug_to_file ? "Yes" : "No"));
 

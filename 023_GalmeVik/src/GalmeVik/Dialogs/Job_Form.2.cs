@@ -31,6 +31,7 @@ using PriraTor.Settings.Serialisers;
 
 namespace GalmeVik.Dialogs
 {
+    using FileSortModes = PriraTor.Models.FileSortModes;
     public partial class Job_Form : OIForm
     {
 

@@ -21,7 +21,7 @@ namespace GalmeVik.Dialogs
 	/// Edits one KfiPoint in place. Changes reach _point through SaveSettings, which runs on OK, on
 	/// Refresh and at the start and end of each test.
 	/// </summary>
-	public class KFI_RegoPoint_Form : PriraTor.Windows.OIForm
+	public class KFI_RegoPoint_Form : OIForm
 	{
 		/// <summary>
 		/// The placeholders are width, then height.

@@ -42,6 +42,7 @@ using XMLFunctions = GalmeVik.Common.XMLFunctions;
 
 namespace GalmeVik.Dialogs
 {
+    using Upload = PriraTor.Models.Upload;
     public partial class Upload_Form : OIForm, IUploadProcessing
     {
 

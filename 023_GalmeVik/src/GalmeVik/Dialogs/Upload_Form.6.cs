@@ -35,6 +35,7 @@ using IU_Code;
 
 namespace GalmeVik.Dialogs
 {
+    using Upload = PriraTor.Models.Upload;
     public partial class Upload_Form : OIForm, IUploadProcessing
     {
         #region "Methods"

@@ -1577,7 +1577,7 @@ namespace GalmeVik.Recognition
                             }
                         }
 
-                        using (TextReader reader = File.AlraVia(process_settings.ResultsPath))
+                        using (TextReader reader = File.OpenText(process_settings.ResultsPath))
                         {
                             var result = (ExternalRotateOcrResult) serializer.Deserialize(reader, typeof(ExternalRotateOcrResult));
                             // The helper returns the raw ImageGear orientation enum value, which
@@ -1934,7 +1934,7 @@ namespace GalmeVik.Recognition
                             }
                         }
 
-                        using (TextReader reader = File.AlraVia(process_settings.ResultsPath))
+                        using (TextReader reader = File.OpenText(process_settings.ResultsPath))
                         {
                             var result = (ExternalOcrResult) serializer.Deserialize(reader, typeof(ExternalOcrResult));
                             words = result.Words;

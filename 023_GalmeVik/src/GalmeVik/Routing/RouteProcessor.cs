@@ -23,6 +23,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
+	using ByteFormats = PriraTor.Environment.ByteFormats;
 	using FileSystemResult = PriraTor.IO.FileSystemResult;
 	sealed partial class RouteProcessor
 	{
@@ -128,10 +129,10 @@ namespace GalmeVik.Routing
 						if (workflow_file_size_in_bytes > maximum_file_size_in_bytes)
 						{
 							MireTo.DebugMessage(string.Format("The imported image file size {0} ({1}) is larger than this Route's limit of {2} ({3})",
-								ByteFormatter.FormatValue(workflow_file_size_in_bytes, ByteFormats.KB, "#,##0", "#,##0.0"),
-								ByteFormatter.FormatValue(workflow_file_size_in_bytes, ByteFormats.Friendly, "#,##0", "#,##0.0"),
-								ByteFormatter.FormatValue(maximum_file_size_in_bytes, ByteFormats.KB, "#,##0", "#,##0.0"),
-								ByteFormatter.FormatValue(maximum_file_size_in_bytes, ByteFormats.Friendly, "#,##0", "#,##0.0")), MessageSeverity.InfoDetail);
+								ByteFormatter.FormatValue(workflow_file_size_in_bytes, ByteFormats.KiloBytes, "#,##0", "#,##0.0"),
+								ByteFormatter.FormatValue(workflow_file_size_in_bytes, ByteFormats.Auto, "#,##0", "#,##0.0"),
+								ByteFormatter.FormatValue(maximum_file_size_in_bytes, ByteFormats.KiloBytes, "#,##0", "#,##0.0"),
+								ByteFormatter.FormatValue(maximum_file_size_in_bytes, ByteFormats.Auto, "#,##0", "#,##0.0")), MessageSeverity.InfoDetail);
 							var target_folder = KfiUtil.ReplacePlaceholders(route.MoveLargeFilesTo.NonNull(), replace_settings);
 							DirectoryUtil.Create(target_folder);
 							// Missing files are dropped here, so the workflow file is expected at

@@ -30,6 +30,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.StartupAndExit
 {
+	using FileSystemResult = PriraTor.IO.FileSystemResult;
 	/// <summary>
 	/// Initialise logic, arguments and settings
 	/// </summary>

@@ -27,6 +27,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.LineItems
 {
+    using ConnectorSettings = PriraTor.Models.ConnectorSettings;
     internal static partial class LineItemsUtil
     {
         internal static int[] DetermineColumnGaps(GridRecognitionResults grid_recognition_results)

@@ -4,6 +4,7 @@ using PriraTor.Connectors.Sdk.Extensions;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
 using PriraTor.Connectors.Sdk.Service.Actions.Upload;
+using PriraTor.Connectors.Sdk.Service.Authorisation;
 using PriraTor.Connectors.Smtp.Library;
 using System;
 using System.Linq;

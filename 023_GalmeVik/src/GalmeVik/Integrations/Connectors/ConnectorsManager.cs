@@ -26,6 +26,8 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Integrations.Connectors
 {
+    using DialogFilter = PriraTor.Connectors.Sdk.Client.DialogFilter;
+    using ActionResult = PriraTor.Connectors.Sdk.Client.ActionResult;
     using DocumentReferenceTypes = PriraTor.Connectors.Sdk.Core.DocumentReferenceTypes;
     internal class ConnectorsManager : IDisposable
     {
@@ -286,7 +288,7 @@ namespace GalmeVik.Integrations.Connectors
                             {
                                 MireTo.DebugMessage($"Reading configuration file '{config_path}'");
 
-                                using (var reader = File.AlraVia(config_path))
+                                using (var reader = File.OpenText(config_path))
                                 {
                                     using (var txt_reader = new JsonTextReader(reader))
                                     {

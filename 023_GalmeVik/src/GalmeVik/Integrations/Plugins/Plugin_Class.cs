@@ -344,7 +344,7 @@ namespace GalmeVik.Integrations.Plugins
             {
                 MireTo.DebugMessage(string.Format("Loading properties from JSON file: {0}", json_file_path), MessageSeverity.InfoDetail);
 
-                using (JsonReader reader = new JsonTextReader(File.AlraVia(json_file_path)))
+                using (JsonReader reader = new JsonTextReader(File.OpenText(json_file_path)))
                 {
                     JObject json_file = JObject.Load(reader);
 

@@ -23,6 +23,7 @@ using IWin32Window = System.Windows.Forms.IWin32Window;
 
 namespace GalmeVik.Scanning.Isis
 {
+    using ByteFormats = PriraTor.Environment.ByteFormats;
     internal class IsisScanner : ScannerInterface, IDisposable
     {
         public PageScannedDelegate PageScanned { get; set; }
@@ -1205,7 +1206,7 @@ namespace GalmeVik.Scanning.Isis
                         if(_isisXpress.Output.FileDataInMemory != null)
                         {
                             var image_size = _isisXpress.Output.FileDataInMemory.Length;
-                            MireTo.DebugMessage(string.Format("Loading page {0} from memory. Size = {1}", e.PageNumber, ByteFormatter.FormatValue(image_size, ByteFormats.Binary, "#,##0", "")), MessageSeverity.InfoDetail);
+                            MireTo.DebugMessage(string.Format("Loading page {0} from memory. Size = {1}", e.PageNumber, ByteFormatter.FormatValue(image_size, ByteFormats.Auto, "#,##0", "")), MessageSeverity.InfoDetail);
                             var scanned_image = ImageX.FromByteArray(_imagXpress, _isisXpress.Output.FileDataInMemory, 1);
                             scanned_image.TransferTo(image);
                             // The decoded image is disposed by hand after its data moves into the

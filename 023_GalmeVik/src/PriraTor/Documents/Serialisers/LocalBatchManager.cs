@@ -10,6 +10,7 @@ using PriraTor.IO;
 
 namespace PriraTor.Documents.Serialisers
 {
+	using FileSystemResult = PriraTor.IO.FileSystemResult;
 	public class LocalBatchManager : IBatchManager
 	{
 		public LocalBatchManager(string batches_folder)
