@@ -8,7 +8,7 @@ namespace Drarivan.TwainProSdk
 	/// Maps native error numbers from the worker library to specific managed exceptions. Every path
 	/// through HandleError throws, so callers should treat a call as never returning normally.
 	/// </summary>
-	internal class ErrorHandler
+	internal partial class ErrorHandler
 	{
 		/// <summary>
 		/// The private constructor blocks instantiation, since the class is only used through its

@@ -51,7 +51,9 @@ namespace Chilkat
             try
             {
                 _client?.Dispose();
-                _client = new FtpClient(Hostname, Username, Password, Port);
+                _client = new FtpClient(Hostname, Port);
+                if (!string.IsNullOrEmpty(Username))
+                    _client.Credentials = new System.Net.NetworkCredential(Username, Password);
                 _client.Config.EncryptionMode = Ssl ? FtpEncryptionMode.Implicit : AuthTls ? FtpEncryptionMode.Explicit : FtpEncryptionMode.None;
                 _client.Config.ValidateAnyCertificate = true;
                 _client.Config.DataConnectionType = Passive ? FtpDataConnectionType.AutoPassive : FtpDataConnectionType.AutoActive;

@@ -53,7 +53,7 @@ namespace Chilkat
             return Run(() => _client.Authenticate(login, password));
         }
 
-        public bool IsConnected() => _client.IsConnected;
+        public bool IsConnected() => _client != null && _client.IsConnected;
 
         public bool Disconnect()
         {

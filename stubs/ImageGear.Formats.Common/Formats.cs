@@ -104,7 +104,8 @@ namespace ImageGear.Formats
                 if (count > 1)
                     image.SelectActiveFrame(FrameDimension.Page, page_index);
                 var bitmap = new Bitmap(image);
-                bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                    bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution);
                 return new ImGearRasterPage(bitmap);
             }
         }

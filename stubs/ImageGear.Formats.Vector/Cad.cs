@@ -72,10 +72,10 @@ namespace ImageGear.Formats.CAD
         {
             if (!_layouts.Contains(layout_name))
                 throw new ImGearException(ImGearErrorCodes.IG_INVALID_PARAM, "No layout named " + layout_name);
-            ActiveLayout = layout_name;
+            _activeLayout = layout_name;
         }
 
-        public string ActiveLayout { get; private set; }
+        private string _activeLayout;
     }
 
     public class ImGearDXFPage : ImGearDWGPage
@@ -92,10 +92,10 @@ namespace ImageGear.Formats.CAD
         {
             if (view_index < 0 || view_index >= _views.Count)
                 throw new ImGearException(ImGearErrorCodes.IG_INVALID_PARAM, "No view " + view_index);
-            ActiveView = view_index;
+            _activeView = view_index;
         }
 
-        public int ActiveView { get; private set; }
+        private int _activeView;
     }
 
     public class CADPDFSaveOptions

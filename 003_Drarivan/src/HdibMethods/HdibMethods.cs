@@ -16,6 +16,53 @@ namespace Drarivan.HdibMethods
     {
         public delegate TResult ApplyFunc<TArg, TResult>(TArg arg);
 
+        /// <summary>Worker retrieval codes that an SDK object's private ToHdib(method) takes.</summary>
+        public enum ExpectedPrivateToHdibMethods
+        {
+            Copy = 3931
+        }
+
+        /// <summary>Copies the source's image into a PictureBox or an ImageList.</summary>
+        public static void CopyTo(object source, object destination)
+        {
+            Bitmap bitmap;
+            IntPtr hdib = TakeHdib(source);
+            try
+            {
+                bitmap = HdibToBitmap(hdib);
+            }
+            finally
+            {
+                FreeHdib(hdib);
+            }
+            if (destination is System.Windows.Forms.PictureBox)
+                ((System.Windows.Forms.PictureBox)destination).Image = bitmap;
+            else if (destination is System.Windows.Forms.ImageList)
+                ((System.Windows.Forms.ImageList)destination).Images.Add(bitmap);
+            else
+                throw new ArgumentException("Cannot copy an image to an object of type " + (destination == null ? "null" : destination.GetType().FullName), "destination");
+        }
+
+        /// <summary>Moves the source's image to a WPF object; WPF does not run here, so every destination is refused.</summary>
+        public static void TransferTo(object source, object destination)
+        {
+            throw new NotSupportedException("WPF destinations are not available.");
+        }
+
+        private static IntPtr TakeHdib(object source)
+        {
+            MethodInfo privateToHdib = source.GetType().GetMethod("ToHdib", BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { typeof(ExpectedPrivateToHdibMethods) }, null);
+            if (privateToHdib != null)
+                return (IntPtr)privateToHdib.Invoke(source, new object[] { ExpectedPrivateToHdibMethods.Copy });
+            MethodInfo toHdib = source.GetType().GetMethod("ToHdib", new Type[] { typeof(bool) });
+            if (toHdib != null)
+                return (IntPtr)toHdib.Invoke(source, new object[] { false });
+            toHdib = source.GetType().GetMethod("ToHdib", Type.EmptyTypes);
+            if (toHdib == null)
+                throw new ArgumentException("Cannot take a DIB from an object of type " + source.GetType().FullName, "source");
+            return (IntPtr)toHdib.Invoke(source, null);
+        }
+
         public static TResult ApplyTo<TResult>(ApplyFunc<IntPtr, TResult> func, object target)
         {
             if (target == null)
@@ -23,18 +70,7 @@ namespace Drarivan.HdibMethods
             if (target is IntPtr)
                 return func((IntPtr)target);
 
-            IntPtr hdib = IntPtr.Zero;
-            if (target is Bitmap)
-            {
-                hdib = BitmapToHdib((Bitmap)target);
-            }
-            else
-            {
-                MethodInfo toHdib = target.GetType().GetMethod("ToHdib", new Type[] { typeof(bool) });
-                if (toHdib == null)
-                    throw new ArgumentException("Cannot take a DIB from an object of type " + target.GetType().FullName, "target");
-                hdib = (IntPtr)toHdib.Invoke(target, new object[] { false });
-            }
+            IntPtr hdib = target is Bitmap ? BitmapToHdib((Bitmap)target) : TakeHdib(target);
             try
             {
                 return func(hdib);

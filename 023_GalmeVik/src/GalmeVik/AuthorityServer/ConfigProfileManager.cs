@@ -14,7 +14,6 @@ using GalmeVik.Common;
 
 namespace GalmeVik.AuthorityServer
 {
-    using FileSystemResult = PriraTor.IO.FileSystemResult;
     internal class ConfigProfileManager
     {
         private const string TIMESTAMP_FILENAME = "configupdate.timestamp";

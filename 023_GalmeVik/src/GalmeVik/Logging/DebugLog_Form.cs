@@ -185,7 +185,7 @@ namespace GalmeVik.Logging
                 var severity = (MessageSeverity)e.Value;
                 switch (severity)
                 {
-                    case MessageSeverity.InfoDetail:
+                    case MessageSeverity.DevDebug:
                         e.Value = "DEV";
                         e.FormattingApplied = true;
                         break;
@@ -218,7 +218,7 @@ namespace GalmeVik.Logging
                 var severity = (MessageSeverity)Log_DataGridView[_typeColumnIndex, rowIndex].Value;
                 switch (severity)
                 {
-                    case MessageSeverity.InfoDetail:
+                    case MessageSeverity.DevDebug:
                         Log_DataGridView.Rows[rowIndex].DefaultCellStyle = _devDebugCellStyle;
                         break;
                     case MessageSeverity.ErrorSevere:

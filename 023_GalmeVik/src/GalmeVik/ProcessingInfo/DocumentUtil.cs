@@ -13,7 +13,6 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.ProcessingInfo
 {
-    using FileSystemResult = PriraTor.IO.FileSystemResult;
     /// <summary>
     /// Static helpers that build document batches, keep batch and document identifiers in step with
     /// the saved settings, and move or merge output files. Most methods catch and log their own

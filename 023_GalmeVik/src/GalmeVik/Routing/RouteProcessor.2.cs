@@ -22,7 +22,6 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
-    using FileSystemResult = PriraTor.IO.FileSystemResult;
     /// <summary>
     /// The class that routes a tif file here.
     /// </summary>

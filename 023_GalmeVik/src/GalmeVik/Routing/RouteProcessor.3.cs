@@ -21,7 +21,6 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
-    using FileSystemResult = PriraTor.IO.FileSystemResult;
     internal sealed partial class RouteProcessor
     {
         /// <summary>

@@ -23,7 +23,6 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing
 {
-    using FileSystemResult = PriraTor.IO.FileSystemResult;
     using Upload = PriraTor.Models.Upload;
     internal sealed partial class RouteProcessor
     {

@@ -24,7 +24,6 @@ using AppContext = GalmeVik.Common.AppContext;
 namespace GalmeVik.Routing
 {
 	using ByteFormats = PriraTor.Environment.ByteFormats;
-	using FileSystemResult = PriraTor.IO.FileSystemResult;
 	sealed partial class RouteProcessor
 	{
 		private readonly RouteServer _routeService;

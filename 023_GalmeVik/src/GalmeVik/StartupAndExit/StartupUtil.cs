@@ -30,7 +30,6 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.StartupAndExit
 {
-	using FileSystemResult = PriraTor.IO.FileSystemResult;
 	/// <summary>
 	/// Initialise logic, arguments and settings
 	/// </summary>

@@ -18,7 +18,6 @@ using Newtonsoft.Json.Linq;
 
 namespace GalmeVik.Testing
 {
-    using FileSystemResult = PriraTor.IO.FileSystemResult;
     /// <summary>
     /// Closes the form on top of the processor's OpenForms stack after a delay, over two calls. The
     /// first call schedules the close and reports InProgress; the next call reports Completed.
@@ -83,7 +82,6 @@ namespace GalmeVik.Testing
 }
 namespace GalmeVik.Testing
 {
-    using FileSystemResult = PriraTor.IO.FileSystemResult;
     /// <summary>
     /// Copies one file into a folder. The folder can be the current job's input folder or the
     /// current route's input folder, which lets later steps process it.

@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
         {
             try
             {
-                return ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value) ? ActionResult.OkRefresh : ActionResult.Success;
+                return ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value) ? ActionResult.Success : ActionResult.Success;
             }
             catch (Exception ex)
             {
@@ -111,11 +111,11 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
                     }
                     // The same written path is used as name, location and display value of the
                     // reference.
-                    document_references.Add("FILE", $"File path", output_result.Value, output_result.Value, output_result.Value, DocumentReferenceTypes.Other);
+                    document_references.Add("FILE", $"File path", output_result.Value, output_result.Value, output_result.Value, DocumentReferenceTypes.Custom);
                 }
 
-                // OkRefresh only after every selected file was written.
-                return ActionResult.OkRefresh;
+                // Success only after every selected file was written.
+                return ActionResult.Success;
             }
             catch (Exception ex)
             {
@@ -275,7 +275,7 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
                 // The Folder field is registered as required, Name as optional.
                 upload_field_set.AddField(FIELD_NAME_NAME, String.Empty, false, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, default(ValueRequiredTypes), false); //optional
 
-                return ActionResult.OkRefresh;
+                return ActionResult.Success;
             }
         }
     }

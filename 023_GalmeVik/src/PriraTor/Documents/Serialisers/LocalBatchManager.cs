@@ -10,7 +10,6 @@ using PriraTor.IO;
 
 namespace PriraTor.Documents.Serialisers
 {
-	using FileSystemResult = PriraTor.IO.FileSystemResult;
 	public class LocalBatchManager : IBatchManager
 	{
 		public LocalBatchManager(string batches_folder)

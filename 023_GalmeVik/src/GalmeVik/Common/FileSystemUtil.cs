@@ -1,0 +1,450 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Text.RegularExpressions;
+using PriraTor.IO;
+using PriraTor.Models;
+
+namespace GalmeVik.Common
+{
+    /// <summary>
+    /// File and folder helpers of the application. Copy and move "over" replace an existing target;
+    /// failures are logged and reported through the result (PriraTor.IO.FileSystemResult, as
+    /// DirectoryUtil gives) rather than thrown.
+    /// </summary>
+    internal static class FileSystemUtil
+    {
+        private const int MAX_PATH = 260;
+        private const int MAX_DIRECTORY_PATH = 248;
+
+        /// <summary>
+        /// A new unique file path (a GUID name with the given extension) in the application's temp
+        /// folder, which is created when missing. The file itself is not created.
+        /// </summary>
+        internal static string GenerateTempFilePathInApplicationTempFolder(string extension)
+        {
+            return GenerateTempFilePath(ApplicationInstance.TempFolder, extension, "");
+        }
+
+        internal static string GenerateTempFilePath(string folder, string extension, string prefix)
+        {
+            if (string.IsNullOrEmpty(folder))
+            {
+                folder = Path.GetTempPath();
+            }
+            Directory.CreateDirectory(folder);
+            extension = (extension ?? "").TrimStart('.');
+            string name = (prefix ?? "") + Guid.NewGuid().ToString("N");
+            return Path.Combine(folder, extension.Length > 0 ? name + "." + extension : name);
+        }
+
+        /// <summary>
+        /// The path with its extension replaced; the new extension may be given with or without a dot.
+        /// </summary>
+        internal static string ReplaceFileExtension(string file_path, string new_extension)
+        {
+            new_extension = (new_extension ?? "").TrimStart('.');
+            return Path.ChangeExtension(file_path ?? "", new_extension.Length > 0 ? new_extension : null);
+        }
+
+        /// <summary>
+        /// Inserts the text between the file name and its extension: "a\b.tif" + "_bak" gives "a\b_bak.tif".
+        /// </summary>
+        internal static string AppendTextToFilename(string file_path, string text)
+        {
+            file_path = file_path ?? "";
+            string folder = Path.GetDirectoryName(file_path) ?? "";
+            string name = Path.GetFileNameWithoutExtension(file_path) + (text ?? "") + Path.GetExtension(file_path);
+            return folder.Length > 0 ? Path.Combine(folder, name) : name;
+        }
+
+        /// <summary>
+        /// Replaces a timestamp that matches the pattern at the end of the file name, or appends one,
+        /// in the given DateTime format (e.g. "_yyyyMMdd_HHmmss").
+        /// </summary>
+        internal static string AppendOrReplaceTimestampInFilename(string file_path, string timestamp_format, string existing_timestamp_pattern)
+        {
+            file_path = file_path ?? "";
+            string folder = Path.GetDirectoryName(file_path) ?? "";
+            string name = Path.GetFileNameWithoutExtension(file_path);
+            if (!string.IsNullOrEmpty(existing_timestamp_pattern))
+            {
+                name = Regex.Replace(name, existing_timestamp_pattern, "");
+            }
+            name += DateTime.Now.ToString(timestamp_format) + Path.GetExtension(file_path);
+            return folder.Length > 0 ? Path.Combine(folder, name) : name;
+        }
+
+        /// <summary>
+        /// The path itself when nothing exists there; otherwise the first free "name_N.ext", counting
+        /// from the start number (and from 1 when that is below 1).
+        /// </summary>
+        internal static string GenerateVersionedFilePath(string file_path, int start_version = 0)
+        {
+            if (!File.Exists(file_path) && !Directory.Exists(file_path))
+                return file_path;
+            for (int version = Math.Max(1, start_version); ; version++)
+            {
+                string candidate = AppendTextToFilename(file_path, "_" + version);
+                if (!File.Exists(candidate) && !Directory.Exists(candidate))
+                    return candidate;
+            }
+        }
+
+        /// <summary>
+        /// Versions each path so that none exists and none repeats another in the list.
+        /// </summary>
+        internal static List<string> GenerateVersionedFilePaths(IEnumerable<string> file_paths)
+        {
+            var taken = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var result = new List<string>();
+            foreach (string file_path in file_paths)
+            {
+                string candidate = file_path;
+                for (int version = 1; File.Exists(candidate) || Directory.Exists(candidate) || taken.Contains(candidate); version++)
+                {
+                    candidate = AppendTextToFilename(file_path, "_" + version);
+                }
+                taken.Add(candidate);
+                result.Add(candidate);
+            }
+            return result;
+        }
+
+        internal static bool FilenameMatchesWildcard(string file_name, string wildcards, bool ignore_case = true)
+        {
+            return CommonFunctions.TextMatchesWildcard(file_name, wildcards, ignore_case);
+        }
+
+        /// <summary>
+        /// The files of the folder matching the pattern (none when the folder is missing), sorted by name.
+        /// </summary>
+        internal static string[] GetFilesMatchingWildcard(string folder, string wildcard)
+        {
+            if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
+                return new string[0];
+            return Directory.GetFiles(folder, string.IsNullOrEmpty(wildcard) ? "*" : wildcard).OrderBy(f => f, StringComparer.OrdinalIgnoreCase).ToArray();
+        }
+
+        internal static long SafeGetFileSize(string file_path)
+        {
+            try
+            {
+                return File.Exists(file_path) ? new FileInfo(file_path).Length : 0;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugQuietError(ex);
+                return 0;
+            }
+        }
+
+        internal static bool IsPathTooLong(string path)
+        {
+            path = path ?? "";
+            string folder = Path.GetDirectoryName(path) ?? "";
+            return path.Length >= MAX_PATH || folder.Length >= MAX_DIRECTORY_PATH;
+        }
+
+        /// <summary>
+        /// True when the file cannot be opened for exclusive access (another process has it open).
+        /// A missing file is not in use.
+        /// </summary>
+        internal static bool FileIsInUse(string file_path)
+        {
+            if (!File.Exists(file_path))
+                return false;
+            try
+            {
+                using (new FileStream(file_path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    return false;
+                }
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Whether the current user can write to the file (or create it), or to a folder.
+        /// </summary>
+        internal static bool HasWritePermissions(string path)
+        {
+            try
+            {
+                if (Directory.Exists(path))
+                {
+                    string probe = Path.Combine(path, Guid.NewGuid().ToString("N") + ".tmp");
+                    using (File.Create(probe, 1, FileOptions.DeleteOnClose))
+                    {
+                    }
+                    return true;
+                }
+                string folder = Path.GetDirectoryName(path);
+                if (!string.IsNullOrEmpty(folder))
+                {
+                    Directory.CreateDirectory(folder);
+                }
+                bool existed = File.Exists(path);
+                using (new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                {
+                }
+                if (!existed)
+                {
+                    File.Delete(path);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugQuietError(ex);
+                return false;
+            }
+        }
+
+        internal static FileSystemResult FileSystemResultFromException(Exception ex)
+        {
+            if (ex is FileNotFoundException) return FileSystemResult.FileNotFound;
+            if (ex is DirectoryNotFoundException) return FileSystemResult.DirectoryNotFound;
+            if (ex is PathTooLongException) return FileSystemResult.PathTooLong;
+            if (ex is UnauthorizedAccessException) return FileSystemResult.Unauthorised;
+            return FileSystemResult.UnknownError;
+        }
+
+        /// <summary>
+        /// Copies the file, replacing the target. A missing source counts as success when
+        /// ignore_missing_source is set; display_error also shows the failure to the user.
+        /// </summary>
+        internal static FileSystemResult CopyFileOver(string source_path, string target_path, bool display_error = false, bool ignore_missing_source = false)
+        {
+            try
+            {
+                if (!File.Exists(source_path))
+                {
+                    if (ignore_missing_source)
+                        return FileSystemResult.Success;
+                    throw new FileNotFoundException("File '" + source_path + "' does not exist", source_path);
+                }
+                File.Copy(source_path, target_path, true);
+                return FileSystemResult.Success;
+            }
+            catch (Exception ex)
+            {
+                ReportFailure("copy", source_path, target_path, ex, display_error);
+                return FileSystemResultFromException(ex);
+            }
+        }
+
+        internal static bool CopyFileOverDeprecated(string source_path, string target_path, bool display_error = false, bool ignore_missing_source = false)
+        {
+            return CopyFileOver(source_path, target_path, display_error, ignore_missing_source) == FileSystemResult.Success;
+        }
+
+        /// <summary>
+        /// Moves the file, replacing the target. False (logged) when it could not.
+        /// </summary>
+        internal static bool MoveFileOver(string source_path, string target_path)
+        {
+            try
+            {
+                if (!string.Equals(Path.GetFullPath(source_path), Path.GetFullPath(target_path), StringComparison.OrdinalIgnoreCase) && File.Exists(target_path))
+                {
+                    File.Delete(target_path);
+                }
+                File.Move(source_path, target_path);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ReportFailure("move", source_path, target_path, ex, false);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Moves the file once no other process holds it open: the source is opened exclusively first
+        /// (so a file still being written is not moved), then moved over the target.
+        /// </summary>
+        internal static FileSystemResult MoveFileUsingLocking(string source_path, string target_path)
+        {
+            try
+            {
+                using (new FileStream(source_path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                }
+                if (File.Exists(target_path))
+                {
+                    File.Delete(target_path);
+                }
+                File.Move(source_path, target_path);
+                return FileSystemResult.Success;
+            }
+            catch (Exception ex)
+            {
+                ReportFailure("move", source_path, target_path, ex, false);
+                return FileSystemResultFromException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Moves the file to the target, or to a versioned name beside it when the target exists.
+        /// </summary>
+        internal static FileSystemResult MoveFileUsingVersioning(string source_path, string target_path, out string final_target_path)
+        {
+            final_target_path = GenerateVersionedFilePath(target_path);
+            try
+            {
+                File.Move(source_path, final_target_path);
+                return FileSystemResult.Success;
+            }
+            catch (Exception ex)
+            {
+                ReportFailure("move", source_path, final_target_path, ex, false);
+                return FileSystemResultFromException(ex);
+            }
+        }
+
+        /// <summary>
+        /// As above, giving the path the file was moved to ("" when the move failed).
+        /// </summary>
+        internal static string MoveFileUsingVersioning(string source_path, string target_path)
+        {
+            return MoveFileUsingVersioning(source_path, target_path, out string final_target_path) == FileSystemResult.Success ? final_target_path : "";
+        }
+
+        /// <summary>
+        /// Copies the file to the target, or to a versioned name beside it when the target exists,
+        /// and returns the path written ("" when the copy failed).
+        /// </summary>
+        internal static string CopyFileUsingVersioning(string source_path, string target_path, int start_version = 0)
+        {
+            string final_target_path = GenerateVersionedFilePath(target_path, start_version);
+            return CopyFileOver(source_path, final_target_path) == FileSystemResult.Success ? final_target_path : "";
+        }
+
+        /// <summary>
+        /// Tries to delete the file up to the given number of times, waiting between attempts, and
+        /// reports whether it is gone. A missing file is gone.
+        /// </summary>
+        internal static bool DeleteUntilGone(string file_path, int attempts = 3, int max_millis_per_attempt = 100)
+        {
+            for (int attempt = 0; attempt < Math.Max(1, attempts); attempt++)
+            {
+                try
+                {
+                    if (!File.Exists(file_path))
+                        return true;
+                    File.SetAttributes(file_path, FileAttributes.Normal);
+                    File.Delete(file_path);
+                    if (!File.Exists(file_path))
+                        return true;
+                }
+                catch (Exception ex)
+                {
+                    MireTo.DebugQuietError(ex);
+                }
+                Thread.Sleep(Math.Max(0, max_millis_per_attempt));
+            }
+            return !File.Exists(file_path);
+        }
+
+        /// <summary>
+        /// Deletes the file if it exists; a failure is logged at the given severity.
+        /// </summary>
+        internal static bool SafeDeleteFile(string file_path, MessageSeverity failure_severity = MessageSeverity.InfoDetail)
+        {
+            try
+            {
+                if (File.Exists(file_path))
+                {
+                    File.Delete(file_path);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugMessage("Unable to delete '" + file_path + "' - " + ex.Message, failure_severity);
+                return false;
+            }
+        }
+
+        internal static bool AppendToFile(string file_path, string text)
+        {
+            try
+            {
+                File.AppendAllText(file_path, (text ?? "") + Environment.NewLine);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Path.Combine that gives "" instead of throwing on invalid characters.
+        /// </summary>
+        internal static string SafePathCombine(string path1, string path2)
+        {
+            try
+            {
+                return Path.Combine(path1 ?? "", path2 ?? "");
+            }
+            catch (ArgumentException ex)
+            {
+                MireTo.DebugQuietError(ex);
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// The path relative to the folder (e.g. "sub\file.tif"), or the full path when it lies on
+        /// another drive.
+        /// </summary>
+        internal static string GetRelativePath(string path, string relative_to_folder)
+        {
+            string folder = Path.GetFullPath(relative_to_folder ?? "");
+            if (!folder.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                folder += Path.DirectorySeparatorChar;
+            var folder_uri = new Uri(folder);
+            var path_uri = new Uri(Path.GetFullPath(path ?? ""));
+            if (folder_uri.Scheme != path_uri.Scheme)
+                return path;
+            string relative = Uri.UnescapeDataString(folder_uri.MakeRelativeUri(path_uri).ToString());
+            return relative.Replace('/', Path.DirectorySeparatorChar);
+        }
+
+        /// <summary>
+        /// Copies the files of the source folder into the target folder (created when missing),
+        /// replacing files of the same name.
+        /// </summary>
+        internal static void CopyFolderFiles(string source_folder, string target_folder)
+        {
+            if (!Directory.Exists(source_folder))
+                return;
+            Directory.CreateDirectory(target_folder);
+            foreach (string file in Directory.GetFiles(source_folder))
+            {
+                CopyFileOver(file, Path.Combine(target_folder, Path.GetFileName(file)));
+            }
+        }
+
+        private static void ReportFailure(string action, string source_path, string target_path, Exception ex, bool display_error)
+        {
+            string message = string.Format("Unable to {0} '{1}' to '{2}' - {3}", action, source_path, target_path, ex.Message);
+            if (display_error)
+                MireTo.LogWarningAndShowUser(message, ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
+            else
+                MireTo.DebugMessage(message, MessageSeverity.ErrorSevere);
+        }
+    }
+}
