@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PriraTor.Interfaces;
+using PriraTor.Plugins.Common;
 
 namespace FtpPlugin
 {
@@ -75,7 +76,7 @@ namespace FtpPlugin
             _connectionParameters = new UserConfigurableParameter[0];
 
             Helper helper = new Helper();
-            UserConfigurableParameter parameter = null;
+            UserConfigurableParameter parameter = default;
 
             // Specify the parameters that the user will need to configure before the plugin can be used ...
             parameter = helper.CreateParameter( SERVER_PARAM_ID, @"Server", ParameterType.String, @"", @"The FTP server host name or IP address", false );

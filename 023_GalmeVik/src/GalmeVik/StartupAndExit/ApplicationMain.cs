@@ -143,7 +143,7 @@ namespace GalmeVik.StartupAndExit
                 code = null;
                 Context.DebugTarget = DebugTargets.None;
 
-                if (!StartupUtil.InitialiseApplication(ExePath, Context))
+                if (!StartupUtil.InitialiseApplication(ExePath, Context, false))
                 {
                     return 1;
                 }
@@ -169,7 +169,9 @@ namespace GalmeVik.StartupAndExit
                         ApplicationInstance.ApplicationPath,
                         ApplicationInstance.ApplicationName,
                         ExeName,
-                        ApplicationInstance.InstanceNumber);
+                        ApplicationInstance.InstanceNumber,
+                        null,
+                        null);
 
                 Context.License.ApplyLicenseLoadResult(loadLicenseResult);
 

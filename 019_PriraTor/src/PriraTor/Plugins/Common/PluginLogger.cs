@@ -35,6 +35,15 @@ namespace PriraTor.Plugins.Common
             set { _pluginLog = value; }
         }
 
+        /// <summary>
+        /// The same host logger under the name the FTP and Laserfiche plug-ins set it by.
+        /// </summary>
+        internal static ILogging PluginLog
+        {
+            get { return _pluginLog; }
+            set { _pluginLog = value; }
+        }
+
         #region LOGGING_METHODS
 
         /// <summary>
