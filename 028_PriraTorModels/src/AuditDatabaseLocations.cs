@@ -11,6 +11,12 @@ namespace PriraTor.Models
 		ApplicationDataDirectory,
 		CustomDirectory,
 		None,
-
+		// Names that the main application uses for these values.
+		CommonDataFolder = AllUsersDataDirectory,
+		GlobalData = AllUsersDataDirectory,
+		ProfileDataFolder = CurrentUsersDataDirectory,
+		LocalUserData = CurrentUsersDataDirectory,
+		SpecifyFolder = CustomDirectory,
+		Custom = CustomDirectory,
 	}
 }

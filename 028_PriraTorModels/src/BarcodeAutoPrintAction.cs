@@ -9,6 +9,11 @@ namespace PriraTor.Models
 		PrintLabels,
 		PrintCoversheets,
 		PrintFromQuery,
-		PrintToFile
+		PrintToFile,
+		// Names that the main application uses for these values.
+		CreateLabels = PrintLabels,
+		CreateCoversheets = PrintCoversheets,
+		ImportBarcode = PrintFromQuery,
+		CreateImages = PrintToFile,
 	}
 }

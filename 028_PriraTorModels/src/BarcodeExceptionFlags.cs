@@ -13,6 +13,10 @@ namespace PriraTor.Models
 		RouteImportFolderExceptions = 1,
 		RouteImportFileExceptions = 2,
 		RouteScanExceptions = 4,
-		RouteExceptionDocuments = 8
+		RouteExceptionDocuments = 8,
+		// Names that the main application uses for these values.
+		Scanner = RouteScanExceptions,
+		Directory = RouteImportFolderExceptions,
+		MailImport = RouteImportFileExceptions,
 	}
 }

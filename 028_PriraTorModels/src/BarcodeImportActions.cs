@@ -9,6 +9,12 @@ namespace PriraTor.Models
 		PrintBarcodes, 
 		SaveBarcodes, 
 		SaveBarcodeImages, 
-		PrintCoversheets		
+		PrintCoversheets,
+		// Names that the main application uses for these values.
+		Disabled = NoAction,
+		Print = PrintBarcodes,
+		SaveToBarcodeDatabase = SaveBarcodes,
+		SaveAsImage = SaveBarcodeImages,
+		PrintQuickCoversheets = PrintCoversheets,
 	}
 }

@@ -10,6 +10,14 @@ namespace PriraTor.Models
 		NetworkSource,
 		Generate = GeneratedValue,
 		Barcode = 3,
-
+		// Names that the main application uses for these values.
+		Local = GeneratedValue,
+		LocalCounter = GeneratedValue,
+		Incrementing = GeneratedValue,
+		BatchNameIncrementing = GeneratedValue,
+		JOB = GeneratedValue,
+		Server = NetworkSource,
+		ServerCounter = NetworkSource,
+		IDCounter = NetworkSource,
 	}
 }

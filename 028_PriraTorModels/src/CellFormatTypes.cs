@@ -10,6 +10,22 @@ namespace PriraTor.Models
 		IntegerFormat,
 		DecimalFormat,
 		CurrencyFormat,
-		DateFormat
+		DateFormat,
+		// Names that the main application uses for these values.
+		SingleLine = 6,
+		Any = AnyFormat,
+		None = AnyFormat,
+		Undefined = AnyFormat,
+		Text = AnyFormat,
+		Number = IntegerFormat,
+		Integer = IntegerFormat,
+		Whole = IntegerFormat,
+		Currency = CurrencyFormat,
+		Decimal = DecimalFormat,
+		Custom = CustomFormat,
+		RegularExpression = CustomFormat,
+		RegEx = CustomFormat,
+		Date = DateFormat,
+		DateSimple = DateFormat,
 	}
 }

@@ -9,6 +9,16 @@ namespace PriraTor.Models
 		ModnChecksum,
 		LuhnChecksum,
 		AbnChecksum,
-		IrdChecksum
+		IrdChecksum,
+		// Names that the main application uses for these values.
+		Auto = 5,
+		IBM_CRC = 6,
+		Numeric = 7,
+		ThreeOfNine = 8,
+		Ignore = NoChecksum,
+		Modulo = ModnChecksum,
+		Luhn = LuhnChecksum,
+		ABN = AbnChecksum,
+		IRD = IrdChecksum,
 	}
 }

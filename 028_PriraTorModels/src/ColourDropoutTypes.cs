@@ -6,6 +6,13 @@ namespace PriraTor.Models
 	public enum ColourDropoutTypes
 	{
 		ColourDropoutInclusive,
-		ColourDropoutExclusive
+		ColourDropoutExclusive,
+		// Names that the main application uses for these values.
+		PositiveAndNegative = 2,
+		ColoursInRange = ColourDropoutInclusive,
+		ColoursOutsideRange = ColourDropoutExclusive,
+		DropoutExclusiveRecoloriseInclusive = ColourDropoutExclusive,
+		DropoutInclusiveRecoloriseInclusive = ColourDropoutInclusive,
+		Exclude = ColourDropoutExclusive,
 	}
 }

@@ -8,6 +8,20 @@ namespace PriraTor.Models
 		NoValidation,
 		ValueValidation,
 		QueryValidation,
-		LookupValidation
+		LookupValidation,
+		// Names that the main application uses for these values.
+		Total = 4,
+		None = NoValidation,
+		NONE = NoValidation,
+		Calculation = ValueValidation,
+		Database = QueryValidation,
+		Sql = QueryValidation,
+		ODBC = QueryValidation,
+		Odbc = QueryValidation,
+		LookupQuery = LookupValidation,
+		HasRowInDatabase = QueryValidation,
+		HasInDatabase = QueryValidation,
+		IsInList = LookupValidation,
+		Lookup = LookupValidation,
 	}
 }

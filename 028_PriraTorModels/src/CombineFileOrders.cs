@@ -7,6 +7,8 @@ namespace PriraTor.Models
 	{ 
 		CombineInSelectedOrder,
 		CombineInNameOrder,
-		CombineInDateOrder
+		CombineInDateOrder,
+		// Names that the main application uses for these values.
+		Original = CombineInSelectedOrder,
 	}
 }

@@ -13,7 +13,7 @@ namespace PriraTor.Models
 		Local = Custom,
 		LocalJob = Custom,
 		GlobalWorkstation = Global,
-
-
+		// Names that the main application uses for these values.
+		Integration = Global,
 	}
 }

@@ -7,6 +7,13 @@ namespace PriraTor.Models
 	{
 		TextEnd = 0,
 		TextStart = 1,
-		SelectText = 2
+		SelectText = 2,
+		// Names that the main application uses for these values.
+		atEnd = TextEnd,
+		atStart = TextStart,
+		all = SelectText,
+		clTextAtStart = TextStart,
+		clSelectAndExtractText = SelectText,
+		clTextAtEnd = TextEnd,
 	}
 }

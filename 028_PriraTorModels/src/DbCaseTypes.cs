@@ -10,8 +10,12 @@ namespace PriraTor.Models
 		AllLower = 2,
 		EntryToUpper = 3,
 		EntryToLower = 4,
-		Ignore = None,
-		Off = None,
-
+		Ignore = EntryToUpper,
+		Off = EntryToLower,
+		// Names that the main application uses for these values.
+		Upper = AllUpper,
+		Lower = AllLower,
+		UpperOnSearch = EntryToUpper,
+		LowerOnSearch = EntryToLower,
 	}
 }

@@ -12,6 +12,9 @@ namespace PriraTor.Models
 		Disabled = None,
 		Normal = NormalImages,
 		Fax = AccurateFaxImages,
-
+		// Names that the main application uses for these values.
+		FixedLines = 4,
+		Smart = 5,
+		LimitedAngle = 6,
 	}
 }

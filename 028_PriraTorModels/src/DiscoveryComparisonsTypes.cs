@@ -14,6 +14,11 @@ namespace PriraTor.Models
 		ValueContains,
 		ValueContainsAny,
 		ValueInArray,
-		ValueContainsRegex
+		ValueContainsRegex,
+		// Names that the main application uses for these values.
+		NotInList = 10,
+		Exists = ValueIsNotBlank,
+		NotExists = ValueIsBlank,
+		InList = ValueInArray,
 	}
 }

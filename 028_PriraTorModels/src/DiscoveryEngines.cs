@@ -7,6 +7,12 @@ namespace PriraTor.Models
 		/// </summary>
 		Internal,
 		ImageGear,
-		SmartZone
+		SmartZone,
+		// Names that the main application uses for these values.
+		MainOcrEngine = 3,
+		PatternEngine = 4,
+		Rossum = 5,
+		InternalOcr = Internal,
+		SmartZoneOCR = SmartZone,
 	}
 }

@@ -9,6 +9,14 @@ namespace PriraTor.Models
 		DetectionMethod_SeparatorPages,
 		DetectionMethod_FixedPageCount,
 		DetectionMethod_BarcodeDetection,
-		DetectionMethod_FormsRecognition
+		DetectionMethod_FormsRecognition,
+		// Names that the main application uses for these values.
+		EachPage = 5,
+		UseSpecialSeparator = 6,
+		BlackPages = 7,
+		None = DetectionMethod_None,
+		FixedPageCount = DetectionMethod_FixedPageCount,
+		UseSeparatorSheets = DetectionMethod_SeparatorPages,
+		Barcodes = DetectionMethod_BarcodeDetection,
 	}
 }

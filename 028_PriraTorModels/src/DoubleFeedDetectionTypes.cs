@@ -13,6 +13,15 @@ namespace PriraTor.Models
 		BroadCast = 4,
 		OverlapDetect = 5,
 		Off = None,
-
+		// Names that the main application uses for these values.
+		PatchCode = 8,
+		NONE = None,
+		BYULTRASONIC = Ultrasonic,
+		BYLENGTH = Length,
+		BOTH = Both,
+		UltrasonicAndLength = Both,
+		Multifeed = Ultrasonic,
+		OverlengthDocuments = Length,
+		TwainLength = Length,
 	}
 }

@@ -7,6 +7,17 @@ namespace PriraTor.Models
 		/// </summary>
 		AllPages,
 		FirstPages,
-		FollowingPages
+		FollowingPages,
+		// Names that the main application uses for these values.
+		Any = AllPages,
+		All = AllPages,
+		First = FirstPages,
+		FirstPageOnly = FirstPages,
+		FirstN = FirstPages,
+		Up = FirstPages,
+		Subsequent = FollowingPages,
+		FirstAndLastPage = FollowingPages,
+		Down = FollowingPages,
+		Last = FollowingPages,
 	}
 }

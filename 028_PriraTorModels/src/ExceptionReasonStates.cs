@@ -7,6 +7,9 @@ namespace PriraTor.Models
 		/// </summary>
 		ExceptionReasonDisabled,
 		ExceptionReasonAllowed,
-		ExceptionReasonMandatory
+		ExceptionReasonMandatory,
+		// Names that the main application uses for these values.
+		NoExceptions = ExceptionReasonDisabled,
+		UserSelection = ExceptionReasonAllowed,
 	}
 }

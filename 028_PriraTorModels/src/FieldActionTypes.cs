@@ -8,6 +8,15 @@ namespace PriraTor.Models
 		Default,
 		Block,
 		Overwrite,
-		HideAndSkipActionType
+		HideAndSkipActionType,
+		// Names that the main application uses for these values.
+		Process = 4,
+		None = Default,
+		Hide = HideAndSkipActionType,
+		HideAndSkipField = HideAndSkipActionType,
+		Skip = Block,
+		SkipFieldIfConditionSucceeds = Block,
+		Do = Process,
+		ProcessOnlyIfConditionSucceeds = Process,
 	}
 }

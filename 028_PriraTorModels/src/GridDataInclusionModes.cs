@@ -10,6 +10,7 @@ namespace PriraTor.Models
 		IncludeByDefault,
 		Exclude = ExcludeByDefault,
 		Include = IncludeByDefault,
-
+		// Names that the main application uses for these values.
+		Prompt = 3,
 	}
 }

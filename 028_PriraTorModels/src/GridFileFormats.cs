@@ -6,6 +6,10 @@ namespace PriraTor.Models
 		/// CsvFile is 0 and is the default for an unset field.
 		/// </summary>
 		CsvFile,
-		XmlFile
+		XmlFile,
+		// Names that the main application uses for these values.
+		CSV = CsvFile,
+		XML = XmlFile,
+		Xml = XmlFile,
 	}
 }

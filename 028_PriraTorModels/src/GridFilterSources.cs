@@ -7,6 +7,12 @@ namespace PriraTor.Models
 		/// </summary>
 		NoFilter,
 		NameFilter,
-		TagFilter
+		TagFilter,
+		// Names that the main application uses for these values.
+		GridDocumentLibrary = 3,
+		Name = NameFilter,
+		Tag = TagFilter,
+		FilterText = NameFilter,
+		FilterTag = TagFilter,
 	}
 }

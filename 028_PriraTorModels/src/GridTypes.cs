@@ -12,6 +12,23 @@ namespace PriraTor.Models
 		SQL,
 		KfiConnector,
 		AlternativeConnector,
-		XML
+		XML,
+		// Names that the main application uses for these values.
+		ODBC = 9,
+		CLASSIFY = 10,
+		Ignore = 11,
+		QuantityFixedTable = 12,
+		EdrmsXVolume = 13,
+		LDAP = 14,
+		TableWithColumnBlocks = 15,
+		WordAndPattern = 16,
+		DragAndDrop = 17,
+		NONE = None,
+		NotSet = None,
+		OCR = Ocr,
+		Recognition = OcrHeadersOnly,
+		MANUAL = ManualEntry,
+		EDRMS = KfiConnector,
+		CONNECTOR = AlternativeConnector,
 	}
 }

@@ -6,6 +6,9 @@ namespace PriraTor.Models
 		/// NoValidation is 0 and is the default for an unset field.
 		/// </summary>
 		NoValidation,
-		NumericRange
+		NumericRange,
+		// Names that the main application uses for these values.
+		Numeric = NumericRange,
+		None = NoValidation,
 	}
 }

@@ -7,6 +7,13 @@ namespace PriraTor.Models
 		/// </summary>
 		IcrRecognition,
 		OcrRecognition,
-		IcrOcrRecognition
+		IcrOcrRecognition,
+		// Names that the main application uses for these values.
+		Undefined = 3,
+		IcrAndManualData = 4,
+		OcrAndManualData = 5,
+		Icr = IcrRecognition,
+		Ocr = OcrRecognition,
+		IcrAndOcr = IcrOcrRecognition,
 	}
 }

@@ -14,6 +14,24 @@ namespace PriraTor.Models
 		IcrUsaSocialSecurityNumber,
 		IcrUsaTelephoneNumber,
 		IcrTime,
-		IcrUrl
+		IcrUrl,
+		// Names that the main application uses for these values.
+		Numbers = 10,
+		ZipCode = 11,
+		Alpha = 12,
+		Arithmetic = 13,
+		FreeFormWriting = 14,
+		Barcode = 15,
+		Decimal = 16,
+		AlphaRecognition = 17,
+		Currency = IcrCurrencySimple,
+		Amount = IcrCurrencyPlus,
+		Date = IcrDate,
+		Regex = IcrRegularExpression,
+		SNN = IcrUsaSocialSecurityNumber,
+		PhoneNumber = IcrUsaTelephoneNumber,
+		Times = IcrTime,
+		AlphaNumeric = IcrDefault,
+		Numeric = Numbers,
 	}
 }

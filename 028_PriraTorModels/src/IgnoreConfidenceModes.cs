@@ -12,6 +12,7 @@ namespace PriraTor.Models
 		IgnoreOnServer = 0x1,
 		IgnoreOnDesktop = 0x2,
 		Never = None,
-
+		// Names that the main application uses for these values.
+		UseDefaultSettings = 4,
 	}
 }

@@ -7,6 +7,11 @@ namespace PriraTor.Models
 		/// </summary>
 		IgnoreBody,
 		AppendBody,
-		PrependBody
+		PrependBody,
+		// Names that the main application uses for these values.
+		Html = 3,
+		None = IgnoreBody,
+		Append = AppendBody,
+		Prepend = PrependBody,
 	}
 }

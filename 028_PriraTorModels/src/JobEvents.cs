@@ -5,6 +5,15 @@ namespace PriraTor.Models
 		/// <summary>
 		/// None is 0 and is the default for an unset field.
 		/// </summary>
-		None, JobStart, BatchStart
+		None, JobStart, BatchStart,
+		// Names that the main application uses for these values.
+		Always = 3,
+		NewInput = 4,
+		OnManualOpen = 5,
+		DontClear = None,
+		ClearValuesOnBatchStart = BatchStart,
+		ON_NEW_BATCH = BatchStart,
+		ClearValuesOnJobStart = JobStart,
+		JobLaunch = JobStart,
 	}
 }

@@ -7,6 +7,8 @@ namespace PriraTor.Models
 		IndexWithZoneExceptions,
 		ExceptionOnCreation,
 		ExceptionOnSubmit,
-
+		// Names that the main application uses for these values.
+		NoExceptionProcessing = None,
+		ZipAndSendWithIndex = IndexWithZoneExceptions,
 	}
 }

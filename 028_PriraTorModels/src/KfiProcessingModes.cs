@@ -6,6 +6,15 @@ namespace PriraTor.Models
 		/// WizardLayoutMode is 0 and is the default for an unset field.
 		/// </summary>
 		WizardLayoutMode,
-		ListLayoutMode
+		ListLayoutMode,
+		// Names that the main application uses for these values.
+		Edit = 2,
+		Manual = 3,
+		Flexi = 4,
+		List = ListLayoutMode,
+		kfmFormList = ListLayoutMode,
+		KfiList = ListLayoutMode,
+		Wizard = WizardLayoutMode,
+		kfmWizard = WizardLayoutMode,
 	}
 }

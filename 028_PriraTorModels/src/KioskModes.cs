@@ -7,6 +7,11 @@ namespace PriraTor.Models
 		/// </summary>
 		NoKiosk,
 		Traditional,
-		EmbeddedKiosk
+		EmbeddedKiosk,
+		// Names that the main application uses for these values.
+		Off = NoKiosk,
+		KioskModeNone = NoKiosk,
+		Full = Traditional,
+		Simple = EmbeddedKiosk,
 	}
 }

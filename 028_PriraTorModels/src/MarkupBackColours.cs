@@ -6,6 +6,9 @@ namespace PriraTor.Models
 		/// Transparent is 0 and is the default for an unset field.
 		/// </summary>
 		Transparent,
-		White
+		White,
+		// Names that the main application uses for these values.
+		None = Transparent,
+		Solid = White,
 	}
 }

@@ -15,6 +15,8 @@ namespace PriraTor.Models
 		Version = AutoCreateSubVersion,
 		PromptIfExisting = Prompt,
 		OverwriteFile = Overwrite,
-
+		// Names that the main application uses for these values.
+		UseNextVersion = AutoCreateSubVersion,
+		AskForNewName = Prompt,
 	}
 }

@@ -9,6 +9,11 @@ namespace PriraTor.Models
 		NegateAlways,
 		NegateAuto,
 		OutsideZone,
-
+		// Names that the main application uses for these values.
+		Never = None,
+		Yes = NegateAlways,
+		Always = NegateAlways,
+		Automatic = NegateAuto,
+		WhenOCRFails = NegateAuto,
 	}
 }

@@ -8,6 +8,16 @@ namespace PriraTor.Models
 		NoiseFilterMode_None,
 		NoiseFilterMode_Auto,
 		NoiseFilterMode_LonePixel,
-		NoiseFilterMode_MajorityRule
+		NoiseFilterMode_MajorityRule,
+		// Names that the main application uses for these values.
+		None = NoiseFilterMode_None,
+		NONE = NoiseFilterMode_None,
+		FILTER_NONE = NoiseFilterMode_None,
+		AUTO = NoiseFilterMode_Auto,
+		FILTER_AUTO = NoiseFilterMode_Auto,
+		LONGPIXEL = NoiseFilterMode_LonePixel,
+		FILTER_LONEPIXEL = NoiseFilterMode_LonePixel,
+		MAJORITYRULE = NoiseFilterMode_MajorityRule,
+		FILTER_MAJORITYRULE = NoiseFilterMode_MajorityRule,
 	}
 }

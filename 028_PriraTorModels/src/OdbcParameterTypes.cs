@@ -7,6 +7,10 @@ namespace PriraTor.Models
 		/// </summary>
 		TextType,
 		VarCharType,
-		IntegerType
+		IntegerType,
+		// Names that the main application uses for these values.
+		Text = TextType,
+		Varchar = VarCharType,
+		Integer = IntegerType,
 	}
 }

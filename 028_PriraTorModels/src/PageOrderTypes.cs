@@ -8,6 +8,13 @@ namespace PriraTor.Models
 		NoOrderType,
 		ReversePagesType,
 		BookPageType,
-		BackPageOnlyType
+		BackPageOnlyType,
+		// Names that the main application uses for these values.
+		ShiftAnticlockwise = 4,
+		InOrder = NoOrderType,
+		None = NoOrderType,
+		NONE = NoOrderType,
+		ReverseOrder = ReversePagesType,
+		BookletMethod = BookPageType,
 	}
 }

@@ -13,6 +13,14 @@ namespace PriraTor.Models
 		Bitmap = 5,
 		Gif = 6,
 		Png = 7,
-		Jpeg2000 = 8
+		Jpeg2000 = 8,
+		// Names that the main application uses for these values.
+		Bmp = Bitmap,
+		Jpg = Jpeg,
+		Jp2 = Jpeg2000,
+		Tif = Tiff,
+		Pdf = PdfImageOnly,
+		Pdfts = PdfTextSearchable,
+		NotSet = Undefined,
 	}
 }

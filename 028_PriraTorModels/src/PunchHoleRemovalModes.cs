@@ -7,6 +7,17 @@ namespace PriraTor.Models
 		/// </summary>
 		PunchHoleRemovalDisabled,
 		WhiteFill,
-		BackgroundFill
+		BackgroundFill,
+		// Names that the main application uses for these values.
+		OnInStackingArea = 3,
+		OnInImagingArea = 4,
+		None = PunchHoleRemovalDisabled,
+		Disabled = PunchHoleRemovalDisabled,
+		NONE = PunchHoleRemovalDisabled,
+		Off = PunchHoleRemovalDisabled,
+		WHITEFILL = WhiteFill,
+		Fill = WhiteFill,
+		BKGRDFILL = BackgroundFill,
+		Remove = BackgroundFill,
 	}
 }

@@ -6,6 +6,10 @@ namespace PriraTor.Models
 		/// PreferQuality is 0 and is the default for an unset field.
 		/// </summary>
 		PreferQuality,
-		PreferSpeed
+		PreferSpeed,
+		// Names that the main application uses for these values.
+		High = PreferQuality,
+		Accurate = PreferQuality,
+		Fast = PreferSpeed,
 	}
 }

@@ -9,6 +9,17 @@ namespace PriraTor.Models
 		OnImport,
 		OnOutput,
 		WordSearch,
-
+		// Names that the main application uses for these values.
+		ExportToEmail = 4,
+		ExportToPrint = 5,
+		GalvelorRedaction = 6,
+		None = OnUser,
+		Import = OnImport,
+		ImportPage = OnImport,
+		Input = OnImport,
+		AfterScanning = OnImport,
+		Output = OnOutput,
+		OutputDocument = OnOutput,
+		FileOutput = OnOutput,
 	}
 }

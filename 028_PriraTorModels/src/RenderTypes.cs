@@ -13,6 +13,13 @@ namespace PriraTor.Models
 		Image,
 		CadDrawingRenderType,
 		CustomRenderType,
-		ZipRenderType
+		ZipRenderType,
+		// Names that the main application uses for these values.
+		Excel = MicrosoftExcel,
+		Word = MicrosoftWord,
+		PowerPoint = MicrosortPowerPoint,
+		Cad = CadDrawingRenderType,
+		Custom = CustomRenderType,
+		Zip = ZipRenderType,
 	}
 }

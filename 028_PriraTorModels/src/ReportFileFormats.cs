@@ -7,6 +7,10 @@ namespace PriraTor.Models
 		/// </summary>
 		Html,
 		Csv,
-		CsvNoTitles
+		CsvNoTitles,
+		// Names that the main application uses for these values.
+		CSV_multiple_files = 3,
+		HTML = Html,
+		CSV = Csv,
 	}
 }

@@ -7,6 +7,9 @@ namespace PriraTor.Models
 		/// </summary>
 		Display,
 		File,
-		Email
+		Email,
+		// Names that the main application uses for these values.
+		Temporary = Display,
+		Folder = File,
 	}
 }

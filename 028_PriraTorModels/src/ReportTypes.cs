@@ -9,6 +9,12 @@ namespace PriraTor.Models
 		InProgress,
 		Completed,
 		Deleted,
-		Routed
+		Routed,
+		// Names that the main application uses for these values.
+		Outstanding_Work_Report = OutstandingWork,
+		Work_In_Progress_Report = InProgress,
+		Work_Completed_Report = Completed,
+		Work_Deleted_Report = Deleted,
+		Work_Routed_Report = Routed,
 	}
 }

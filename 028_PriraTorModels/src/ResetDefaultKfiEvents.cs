@@ -8,6 +8,8 @@ namespace PriraTor.Models
 		Never,
 		JobStart,
 		BatchStart,
-		DocumentStart
+		DocumentStart,
+		// Names that the main application uses for these values.
+		OnJobSelection = JobStart,
 	}
 }

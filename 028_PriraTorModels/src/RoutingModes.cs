@@ -15,6 +15,20 @@ namespace PriraTor.Models
 		RoutePdfDocumentForOcr,
 		BcrFile,
 		NoRules,
-
+		// Names that the main application uses for these values.
+		RouteOdbcLookup = 10,
+		Separator = 11,
+		BatchFileRouting = 12,
+		ScanningOnlyByBarcode = 13,
+		Text = 14,
+		FormsMatrixBarcode = Template,
+		Zonal = RouteUsingKfi,
+		Key = RouteUsingKfi,
+		RouteKfiAndInterfaceFile = RouteUsingKfi,
+		Barcode = BcrText,
+		Simple = RouteUsingFolders,
+		OCR = RouteUsingOcr,
+		IndexToUpload = RouteUsingUpload,
+		PdfOcr = RoutePdfDocumentForOcr,
 	}
 }

@@ -7,6 +7,13 @@ namespace PriraTor.Models
 		/// </summary>
 		TWAIN,
 		IsisDriver,
-		WiaDriver
+		WiaDriver,
+		// Names that the main application uses for these values.
+		Twain = TWAIN,
+		Default = TWAIN,
+		ISIS = IsisDriver,
+		Isis = IsisDriver,
+		WIA = WiaDriver,
+		Wia = WiaDriver,
 	}
 }

@@ -6,6 +6,9 @@ namespace PriraTor.Models
 		/// OcrFlagsNone is 0 and is the default for an unset field.
 		/// </summary>
 		OcrFlagsNone,
-		ImproveConfOfLowConfChars
+		ImproveConfOfLowConfChars,
+		// Names that the main application uses for these values.
+		FlagForReview = 2,
+		None = OcrFlagsNone,
 	}
 }

@@ -13,6 +13,19 @@ namespace PriraTor.Models
 		DateDataType,
 		CustomDataType,
 		BusinessNumberDataType,
-		CreditCardNumber
+		CreditCardNumber,
+		// Names that the main application uses for these values.
+		None = AnyDataType,
+		Any = AnyDataType,
+		Alphabetic = AlphaDataType,
+		Alpha = AlphaDataType,
+		AlphaNumeric = AlphaNumericDataType,
+		CreditCard = CreditCardNumber,
+		CustomRegex = CustomDataType,
+		Custom = CustomDataType,
+		Currency = CurrencyDataType,
+		Date = DateDataType,
+		Numeric = NumericDataType,
+		BusinessNumber = BusinessNumberDataType,
 	}
 }

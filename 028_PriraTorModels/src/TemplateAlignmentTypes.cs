@@ -7,6 +7,17 @@ namespace PriraTor.Models
 		/// </summary>
 		FixedAlignment,
 		AlignmentByOcr,
-		AlignmentByRegoPoints
+		AlignmentByRegoPoints,
+		// Names that the main application uses for these values.
+		FixedPosition = FixedAlignment,
+		None = FixedAlignment,
+		RegistrationPoints = AlignmentByRegoPoints,
+		BasedOnRegistrationPoints = AlignmentByRegoPoints,
+		RegoPointAligned = AlignmentByRegoPoints,
+		UseRegoPoints = AlignmentByRegoPoints,
+		PageMargins = AlignmentByOcr,
+		UseMargins = PageMargins,
+		UsePageMargins = PageMargins,
+		BasedOnImageBorders = PageMargins,
 	}
 }

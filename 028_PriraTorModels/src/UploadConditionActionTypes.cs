@@ -7,6 +7,9 @@ namespace PriraTor.Models
 		/// </summary>
 		AlwaysRun,
 		RunWhen,
-		SkipWhen
+		SkipWhen,
+		// Names that the main application uses for these values.
+		Always = AlwaysRun,
+		Run = RunWhen,
 	}
 }

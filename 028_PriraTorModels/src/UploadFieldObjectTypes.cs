@@ -7,6 +7,16 @@ namespace PriraTor.Models
 		/// </summary>
 		NoneObjectType,
 		FieldObjectType,
-		FieldSetObjectType
+		FieldSetObjectType,
+		// Names that the main application uses for these values.
+		FieldSetField = 3,
+		UFNode = 4,
+		UFDocument = 5,
+		otNoteBlock = 6,
+		None = NoneObjectType,
+		Field = FieldObjectType,
+		TargetField = FieldObjectType,
+		Set = FieldSetObjectType,
+		FieldSet = FieldSetObjectType,
 	}
 }

@@ -6,6 +6,11 @@ namespace PriraTor.Models
 		/// Default is 0 and is the default for an unset field.
 		/// </summary>
 		Default,
-		TargetField
+		TargetField,
+		// Names that the main application uses for these values.
+		None = Default,
+		ByDefault = Default,
+		AlphaByTargetFieldNumeric = TargetField,
+		ByTargetField = TargetField,
 	}
 }

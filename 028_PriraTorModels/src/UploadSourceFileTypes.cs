@@ -6,6 +6,11 @@ namespace PriraTor.Models
 		/// Csv is 0 and is the default for an unset field.
 		/// </summary>
 		Csv,
-		Xml
+		Xml,
+		// Names that the main application uses for these values.
+		UPIndexFile = Csv,
+		CSV = Csv,
+		UPXmlFile = Xml,
+		STD_Xml = Xml,
 	}
 }

@@ -6,6 +6,8 @@ namespace PriraTor.Models
 		/// File is 0 and is the default for an unset field.
 		/// </summary>
 		File,
-		Folder
+		Folder,
+		// Names that the main application uses for these values.
+		BeforeProcessing = 2,
 	}
 }

@@ -8,6 +8,16 @@ namespace PriraTor.Models
 		LowSensitivity,
 		MediumSensitivity,
 		HighSensitivity,
-		CustomSensitivity
+		CustomSensitivity,
+		// Names that the main application uses for these values.
+		AutoAll = 4,
+		AutoSolid = 5,
+		AutoMulti = 6,
+		AutoFine = 7,
+		Low = LowSensitivity,
+		Medium = MediumSensitivity,
+		High = HighSensitivity,
+		Custom = CustomSensitivity,
+		CUSTOM = CustomSensitivity,
 	}
 }

@@ -7,6 +7,16 @@ namespace PriraTor.Models
 		/// </summary>
 		VelnetoBkgdSmoothingMode_None,
 		VelnetoBkgdSmoothingMode_Basic,
-		VelnetoBkgdSmoothingMode_Advanced
+		VelnetoBkgdSmoothingMode_Advanced,
+		// Names that the main application uses for these values.
+		None = VelnetoBkgdSmoothingMode_None,
+		NONE = VelnetoBkgdSmoothingMode_None,
+		Off = VelnetoBkgdSmoothingMode_None,
+		BkgdSmoothingOff = VelnetoBkgdSmoothingMode_None,
+		Automatic = VelnetoBkgdSmoothingMode_Basic,
+		BkgdSmoothingAuto = VelnetoBkgdSmoothingMode_Basic,
+		Manual = VelnetoBkgdSmoothingMode_Advanced,
+		BkgdSmoothingManual = VelnetoBkgdSmoothingMode_Advanced,
+		Custom = VelnetoBkgdSmoothingMode_Advanced,
 	}
 }

@@ -9,6 +9,11 @@ namespace PriraTor.Models
 		Photo,
 		TextWithGraphics,
 		TextWithPhoto,
-		Text
+		Text,
+		// Names that the main application uses for these values.
+		Ignore = None,
+		Undefined = None,
+		Photograph = Photo,
+		TextPhotograph = TextWithPhoto,
 	}
 }

@@ -19,6 +19,21 @@ namespace PriraTor.Models
 		Elevator750Sheets,
 		Auto,
 		Adf,
-		Flatbed
+		Flatbed,
+		// Names that the main application uses for these values.
+		Back = 14,
+		Front = 15,
+		Top = 16,
+		Bottom = 17,
+		Chute = 18,
+		FilmPack = 19,
+		Transparency = 20,
+		Magazine = 21,
+		Prep = 22,
+		Post = 23,
+		Ignore = None,
+		Automatic = Auto,
+		Platen = Flatbed,
+		Feeder = Adf,
 	}
 }

@@ -8,6 +8,9 @@ namespace PriraTor.Models
 		DirectionNone,
 		HorizontalDirection,
 		VerticalDirection,
-		BothDirections
+		BothDirections,
+		// Names that the main application uses for these values.
+		Horizontal = HorizontalDirection,
+		Vertical = VerticalDirection,
 	}
 }

@@ -7,6 +7,11 @@ namespace PriraTor.Models
 		/// </summary>
 		ForceToAlternativeFileType,
 		PassThroughUnsupportedFiles,
-		PassThroughAllFiles
+		PassThroughAllFiles,
+		// Names that the main application uses for these values.
+		RouteWithoutModification = PassThroughAllFiles,
+		MoveToFolder = PassThroughAllFiles,
+		Copy = PassThroughUnsupportedFiles,
+		HandleLikeSuppliedWhenProcessing = ForceToAlternativeFileType,
 	}
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using PriraTor.Interfaces;
 using PriraTor.PluginUtils.Common;
+using ArrayUtil = PriraTor.PluginUtils.Common.ArrayCode;
 using PriraTor.PluginUtils.Forms;
 using Sage300Library;
 using Sage300Library.Types;

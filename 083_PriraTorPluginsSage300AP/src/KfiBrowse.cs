@@ -7,6 +7,7 @@ using Sage300Library.Forms;
 using Sage300Library.Types;
 using PriraTor.Interfaces;
 using PriraTor.PluginUtils.Common;
+using ArrayUtil = PriraTor.PluginUtils.Common.ArrayCode;
 using PriraTor.PluginUtils.Forms;
 using System.ComponentModel;
 using System.Text.RegularExpressions;

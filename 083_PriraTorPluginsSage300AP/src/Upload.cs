@@ -1,4 +1,5 @@
 using PriraTor.PluginUtils.Common;
+using FileSystemUtil = PriraTor.PluginUtils.Common.FileSystemCode;
 using PriraTor.PluginUtils.Data;
 using PriraTor.Interfaces;
 using Sage300Library.AccountsPayable;

@@ -5,6 +5,7 @@ using System.IO;
 
 using PriraTor.Interfaces;
 using PriraTor.PluginUtils.Common;
+using FileSystemUtil = PriraTor.PluginUtils.Common.FileSystemCode;
 using PriraTor.PluginUtils.Data;
 using Sage300Library.AccountsReceivable;
 using Sage300Library.Types;
@@ -230,10 +231,10 @@ namespace PriraTor.Plugins.Sage300AR
                     // A relative CSV path is resolved against the scanned document's folder, not
                     // the working directory. For example, "lines.csv" beside "C:\scan\inv.pdf"
                     // becomes a path inside "C:\scan".
-                    if (!PriraTor.PluginUtils.Common.FileSystemUtil.IsPathRooted(lineItemsPath))
+                    if (!FileSystemUtil.IsPathRooted(lineItemsPath))
                     {
                         this._connection.Logger.LogInfoDetail("Getting full path for line items CSV '{0}'", lineItemsPath);
-                        lineItemsPath = PriraTor.PluginUtils.Common.FileSystemUtil.GetFullPath(lineItemsPath, Path.GetDirectoryName(document_path));
+                        lineItemsPath = FileSystemUtil.GetFullPath(lineItemsPath, Path.GetDirectoryName(document_path));
                     }
 
                     lineItemsReader = new LineItemsReader(this._connection.Logger);

@@ -8,6 +8,7 @@ using PriraTor.PluginUtils.Common;
 using Sage300Library.AccountsPayable;
 using Sage300Library.AccountsReceivable;
 using Sage300Library.Types;
+using FieldInfo = Sage300Library.Types.FieldInfo;
 
 namespace Sage300Library
 {

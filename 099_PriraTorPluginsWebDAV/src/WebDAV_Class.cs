@@ -283,6 +283,7 @@ namespace PriraTor.Plugins.WebDAV
                 var method = "MKCOL".ToString();
 
                 var response = DoWebRequest(uri, method, null, null);
+                response.Close();
 
                 return true;
             }

@@ -8,6 +8,39 @@ namespace PriraTor.PluginUtils.Common
 	/// </summary>
 	public static class PluginHelper
 	{
+		private const string CHECKED_VALUE = "CheckBox:Checked";
+		private const string UNCHECKED_VALUE = "CheckBox:Unchecked";
+		private static readonly string[] CHECKBOX_OPTIONS = { CHECKED_VALUE, UNCHECKED_VALUE };
+
+		public static UserConfigurableParameter CreateParameter(string parameter_id, string display_name, ParameterType parameter_type = ParameterType.Text,
+			string default_value = "", string tooltip = "", bool change_requires_connection = false)
+		{
+			return new Helper().CreateParameter(parameter_id, display_name, parameter_type, default_value, tooltip, change_requires_connection);
+		}
+
+		public static UserConfigurableParameter CreateLookupParameter(string parameter_id, string display_name, bool change_requires_connection,
+			string default_value, string tooltip, string[] lookup_values)
+		{
+			return new Helper().CreateLookupParameter(parameter_id, display_name, ParameterType.Lookup, default_value, tooltip, ref lookup_values, change_requires_connection);
+		}
+
+		/// <summary>
+		/// A lookup of the two check box values, as PriraTor.Plugins.Common's PluginHelper makes it.
+		/// </summary>
+		public static UserConfigurableParameter CreateCheckBoxParameter(string parameter_id, string display_name, bool default_value, string tooltip,
+			bool change_requires_connection = false)
+		{
+			string[] options = CHECKBOX_OPTIONS;
+			return new Helper().CreateLookupParameter(parameter_id, display_name, ParameterType.Lookup, default_value ? CHECKED_VALUE : UNCHECKED_VALUE,
+				tooltip, ref options, change_requires_connection);
+		}
+
+		/// <summary>Only the checked value reads as true.</summary>
+		public static bool GetCheckBoxParameterValue(UserConfigurableParameter[] parameter_array, string parameter_id)
+		{
+			return GetParameterValue(parameter_array, parameter_id) == CHECKED_VALUE;
+		}
+
 		/// <summary>
 		/// A null array gives an empty parameter, and an unknown id the default (empty) one.
 		/// </summary>

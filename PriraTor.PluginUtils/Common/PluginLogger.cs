@@ -39,6 +39,7 @@ namespace PriraTor.PluginUtils.Common
 			LogWarnSevere("Stacktrace: {0}", ex.StackTrace);
 		}
 
+		public void LogUserErrorMessage(string text, params object[] args) => LogUserErrorMessage(string.Format(text, args));
 		public void LogUserErrorMessage(string text) => _pluginLog?.LogUserErrorMessage(text);
 
 		public void LogMessage(PluginDebugLevel level, string text)

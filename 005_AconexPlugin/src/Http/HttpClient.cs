@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using PriraTor.PluginUtils.Common;
-using PriraTor.PluginUtils.IPlugin;
 using NameValueCollection = System.Collections.Specialized.NameValueCollection;
 
 namespace AconexPlugin.Http

@@ -1,4 +1,5 @@
 using PriraTor.PluginUtils.Common;
+using FormUtil = PriraTor.PluginUtils.Common.FormCode;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;

@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ACCPAC.Advantage;
 using PriraTor.PluginUtils.Common;
+using FormUtil = PriraTor.PluginUtils.Common.FormCode;
 using PriraTor.PluginUtils.Forms;
 using Sage300Library.Controls;
 

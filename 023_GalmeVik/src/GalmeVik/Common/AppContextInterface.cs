@@ -2,6 +2,8 @@ using GalmeVik.Integrations;
 
 namespace GalmeVik.Common
 {
+    using PriraTorSettings_Class = ZenviVia.PriraTorSettings_Class;
+    using JobEvents = PriraTor.Models.JobEvents;
     using System.Runtime.InteropServices;
 
     using GalmeVik.KFI;

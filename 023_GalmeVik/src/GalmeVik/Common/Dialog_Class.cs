@@ -21,6 +21,7 @@ using PriraTor.UI.Wpf.Views;
 
 namespace GalmeVik.Common
 {
+    using POINTAPI = ZenviVia.POINTAPI;
     /// <summary>
     /// COM-visible entry point for the app's dialogs. With ClassInterfaceType.None, callers reach
     /// these members only through Dialog_ClassInterface, so a new method must be declared there

@@ -1,5 +1,6 @@
 namespace GalmeVik.Common
 {
+    using POINTAPI = ZenviVia.POINTAPI;
     using System;
     using System.Runtime.InteropServices;
 

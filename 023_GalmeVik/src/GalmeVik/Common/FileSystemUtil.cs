@@ -43,7 +43,7 @@ namespace GalmeVik.Common
         /// <summary>
         /// The path with its extension replaced; the new extension may be given with or without a dot.
         /// </summary>
-        internal static string ReplaceFileExtension(string file_path, string new_extension)
+        internal static string ReplaceFileExtension(this string file_path, string new_extension)
         {
             new_extension = (new_extension ?? "").TrimStart('.');
             return Path.ChangeExtension(file_path ?? "", new_extension.Length > 0 ? new_extension : null);
@@ -52,7 +52,7 @@ namespace GalmeVik.Common
         /// <summary>
         /// Inserts the text between the file name and its extension: "a\b.tif" + "_bak" gives "a\b_bak.tif".
         /// </summary>
-        internal static string AppendTextToFilename(string file_path, string text)
+        internal static string AppendTextToFilename(this string file_path, string text)
         {
             file_path = file_path ?? "";
             string folder = Path.GetDirectoryName(file_path) ?? "";
@@ -64,7 +64,7 @@ namespace GalmeVik.Common
         /// Replaces a timestamp that matches the pattern at the end of the file name, or appends one,
         /// in the given DateTime format (e.g. "_yyyyMMdd_HHmmss").
         /// </summary>
-        internal static string AppendOrReplaceTimestampInFilename(string file_path, string timestamp_format, string existing_timestamp_pattern)
+        internal static string AppendOrReplaceTimestampInFilename(this string file_path, string timestamp_format, string existing_timestamp_pattern)
         {
             file_path = file_path ?? "";
             string folder = Path.GetDirectoryName(file_path) ?? "";
@@ -220,10 +220,34 @@ namespace GalmeVik.Common
         }
 
         /// <summary>
-        /// Copies the file, replacing the target. A missing source counts as success when
-        /// ignore_missing_source is set; display_error also shows the failure to the user.
+        /// Copies the file over the target. When the target exists: preserve_existing keeps it (and
+        /// counts as success), fail_if_exists refuses the copy; otherwise it is replaced.
         /// </summary>
-        internal static FileSystemResult CopyFileOver(string source_path, string target_path, bool display_error = false, bool ignore_missing_source = false)
+        internal static FileSystemResult CopyFileOver(string source_path, string target_path, bool fail_if_exists = false, bool preserve_existing = false)
+        {
+            if (File.Exists(target_path))
+            {
+                if (preserve_existing)
+                    return FileSystemResult.Success;
+                if (fail_if_exists)
+                {
+                    MireTo.DebugMessage(string.Format("Not copying '{0}' as '{1}' already exists", source_path, target_path), MessageSeverity.WarnNormal);
+                    return FileSystemResult.UnknownError;
+                }
+            }
+            return CopyFile(source_path, target_path, false, false);
+        }
+
+        /// <summary>
+        /// Copies the file, replacing the target. A missing source counts as success when
+        /// ignore_missing_source is set; display_error also shows a failure to the user.
+        /// </summary>
+        internal static bool CopyFileOverDeprecated(string source_path, string target_path, bool display_error = false, bool ignore_missing_source = false)
+        {
+            return CopyFile(source_path, target_path, display_error, ignore_missing_source) == FileSystemResult.Success;
+        }
+
+        private static FileSystemResult CopyFile(string source_path, string target_path, bool display_error, bool ignore_missing_source)
         {
             try
             {
@@ -241,11 +265,6 @@ namespace GalmeVik.Common
                 ReportFailure("copy", source_path, target_path, ex, display_error);
                 return FileSystemResultFromException(ex);
             }
-        }
-
-        internal static bool CopyFileOverDeprecated(string source_path, string target_path, bool display_error = false, bool ignore_missing_source = false)
-        {
-            return CopyFileOver(source_path, target_path, display_error, ignore_missing_source) == FileSystemResult.Success;
         }
 
         /// <summary>

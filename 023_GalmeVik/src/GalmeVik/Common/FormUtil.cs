@@ -10,22 +10,23 @@ namespace GalmeVik.Common
 {
     /// <summary>
     /// WinForms helpers shared by the dialogs: key-press filters for numeric text boxes, combo box
-    /// filling and selection, cursors and showing a dialog over a window handle.
+    /// filling and selection (also called as extensions of the control), cursors and showing a
+    /// dialog over a window handle.
     /// </summary>
     internal static class FormUtil
     {
-        internal static void SetWaitCursor(Control control)
+        internal static void SetWaitCursor(this Control control)
         {
             control.Cursor = Cursors.WaitCursor;
             Application.DoEvents();
         }
 
-        internal static void SetDefaultCursor(Control control)
+        internal static void SetDefaultCursor(this Control control)
         {
             control.Cursor = Cursors.Default;
         }
 
-        internal static void SetTextBoxIfBlank(TextBox text_box, string default_text)
+        internal static void SetTextBoxIfBlank(this TextBox text_box, string default_text)
         {
             if (string.IsNullOrWhiteSpace(text_box.Text))
             {
@@ -70,7 +71,11 @@ namespace GalmeVik.Common
             return parts.Length == 2 && parts.All(p => long.TryParse(p.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out _));
         }
 
-        internal static void FillComboBox(ComboBox combo_box, IEnumerable<string> items, bool clear_existing = true, bool allow_blank_values = true)
+        /// <summary>
+        /// Fills the combo box with the items, after clearing it unless told not to; includeBlankEntry
+        /// puts an empty entry first (e.g. for "none").
+        /// </summary>
+        internal static void FillComboBox(this ComboBox combo_box, IEnumerable<string> items, bool clear_existing = true, bool includeBlankEntry = false)
         {
             combo_box.BeginUpdate();
             try
@@ -79,12 +84,13 @@ namespace GalmeVik.Common
                 {
                     combo_box.Items.Clear();
                 }
+                if (includeBlankEntry)
+                {
+                    combo_box.Items.Add("");
+                }
                 foreach (string item in items ?? Enumerable.Empty<string>())
                 {
-                    if (allow_blank_values || !string.IsNullOrEmpty(item))
-                    {
-                        combo_box.Items.Add(item ?? "");
-                    }
+                    combo_box.Items.Add(item ?? "");
                 }
             }
             finally
@@ -108,7 +114,7 @@ namespace GalmeVik.Common
         /// default_index is selected (no selection for -1 or an index out of range). True when the
         /// text was found.
         /// </summary>
-        internal static bool SafeComboBoxTextSelect(ComboBox combo_box, string text, int default_index = -1)
+        internal static bool SafeComboBoxTextSelect(this ComboBox combo_box, string text, int default_index = -1)
         {
             int index = FindItem(combo_box, text, StringComparison.CurrentCultureIgnoreCase);
             if (index >= 0)
@@ -118,6 +124,14 @@ namespace GalmeVik.Common
             }
             combo_box.SelectedIndex = (default_index >= 0 && default_index < combo_box.Items.Count) ? default_index : -1;
             return false;
+        }
+
+        /// <summary>
+        /// Selects the text, else the default text, else the item at default_index.
+        /// </summary>
+        internal static bool SafeComboBoxTextSelect(this ComboBox combo_box, string text, string default_text, int default_index = 0)
+        {
+            return SafeComboBoxTextSelect_Deprecated(combo_box, text, default_text, default_index);
         }
 
         /// <summary>

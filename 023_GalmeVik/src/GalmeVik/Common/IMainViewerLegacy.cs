@@ -5,6 +5,7 @@ using GalmeVik.Legacy;
 
 namespace GalmeVik.Common
 {
+    using SizeLong = ZenviVia.SizeLong;
     /// <summary>
     /// Sub-interface for legacy methods not relating to form interface.
     /// </summary>

@@ -199,9 +199,9 @@ namespace GalmeVik.Common
             }
         }
 
-        internal static void LogWarningAndShowUser(string error_message, string caption_text = "", MessageSeverity message_severity = MessageSeverity.WarnNormal)
+        internal static void LogWarningAndShowUser(string error_message, string caption_text = "", MessageSeverity MessageSeverity = MessageSeverity.WarnNormal)
         {
-            LogWarningAndShowUserIf(error_message, caption_text, message_severity, true);
+            LogWarningAndShowUserIf(error_message, caption_text, MessageSeverity, true);
         }
 
         /// <summary>

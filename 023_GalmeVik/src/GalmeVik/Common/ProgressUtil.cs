@@ -934,7 +934,7 @@ namespace GalmeVik.Common
             }
         }
 
-        internal static void CompleteProgress(IProgressable progress_interface, string status_text, bool user_cancelled)
+        internal static void CompleteProgress(IProgressable progress_interface, string status_text, bool user_cancelled = false)
         {
             if (progress_interface != null)
             {

@@ -15,6 +15,7 @@ using KfiProcessingModes = PriraTor.Models.KfiProcessingModes;
 
 namespace GalmeVik.Controls
 {
+    using SizeLong = ZenviVia.SizeLong;
 	/// <summary>
 	/// This panel displays each field of a KFI document class.
 	/// </summary> 

@@ -650,7 +650,7 @@ namespace GalmeVik.Controls
             string property_value,
             string default_value,
             PropertyBrowseButtons browse_type,
-            bool is_locked,
+            bool is_locked = false,
             string display_name = "")
         {
             return _propertiesAndCategories.AddBrowsableProperty(property_id,
@@ -674,7 +674,7 @@ namespace GalmeVik.Controls
             string property_value,
             IList<string> lookup_values,
             string default_value,
-            bool is_locked,
+            bool is_locked = false,
             string display_name = "")
         {
             return _propertiesAndCategories.AddLookupProperty(property_id,

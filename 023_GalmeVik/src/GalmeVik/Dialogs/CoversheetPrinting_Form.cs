@@ -422,7 +422,7 @@ namespace GalmeVik.Dialogs
 				// needed.
 				_printer = Drarivan.PrintProSdk.Printer.SelectPrinter(PrintPro_Control);
 				if (_printer == null)
-					MireTo.LogWarningAndShowUser("No printer detected.", severity: MessageSeverity.InfoDetail);
+					MireTo.LogWarningAndShowUser("No printer detected.", MessageSeverity: MessageSeverity.InfoDetail);
 				var default_coversheet = PathUtil.Combine(AppFolderPaths.Pictures(_context), DEFAULT_COVERSHEET_NAME);
 				// The shipped template is copied only when the user copy is absent, so an edited
 				// template is never overwritten.

@@ -384,7 +384,7 @@ namespace GalmeVik.Email
         /// </summary>
         private static MapiFileDesc[] ConvertAttachments(string[] attachment_paths)
         {
-            if (attachment_paths.Length() == 0)
+            if ((attachment_paths?.Length ?? 0) == 0)
                 return null;
 
             try
@@ -424,7 +424,7 @@ namespace GalmeVik.Email
         {
             recipient_addresses = recipient_addresses?.Where(a=>!string.IsNullOrWhiteSpace(a))?.ToArray();
             
-            if (recipient_addresses.Length() == 0)
+            if ((recipient_addresses?.Length ?? 0) == 0)
                 return null;
 
             try
@@ -460,11 +460,11 @@ namespace GalmeVik.Email
         /// </summary>
         private static IntPtr AllocateArray<T>(T[] array)
         {
-            if (array.Length() == 0)
+            if ((array?.Length ?? 0) == 0)
                 return IntPtr.Zero;
 
             int item_size = Marshal.SizeOf(typeof(T));
-            int array_size = array.Length();
+            int array_size = (array?.Length ?? 0);
             IntPtr array_pointer = Marshal.AllocHGlobal(item_size * array_size);
 
             IntPtr item_ptr = array_pointer;
@@ -490,7 +490,7 @@ namespace GalmeVik.Email
                 return;
 
             int item_size = Marshal.SizeOf(typeof(T));
-            int array_size = array.Length();
+            int array_size = (array?.Length ?? 0);
 
             IntPtr item_ptr = array_pointer;
 
@@ -546,9 +546,9 @@ namespace GalmeVik.Email
                     // Allocation is inside this try so the finally below frees whatever was
                     // allocated, even if logon or sending throws.
                     message.recips = AllocateArray(all_recipients);
-                    message.recipCount = (uint)all_recipients.Length();
+                    message.recipCount = (uint)(all_recipients?.Length ?? 0);
                     message.files = AllocateArray(attachments);
-                    message.fileCount = (uint)attachments.Length();
+                    message.fileCount = (uint)(attachments?.Length ?? 0);
 
                     IntPtr session_handle = IntPtr.Zero;
                     MireTo.DebugMessage("Executing MAPILogon", PriraTor.Models.MessageSeverity.InfoDetail);

@@ -623,7 +623,7 @@ namespace GalmeVik.Imaging
         }
 
 
-        internal static ImagXpress CreateImagXpressControl(MessageSeverity log_level)
+        internal static ImagXpress CreateImagXpressControl(MessageSeverity log_level = MessageSeverity.InfoDetail)
         {
             MireTo.DebugMessage("Initialising ImagXpress", log_level);
             ImagXpress image_control = new ImagXpress();

@@ -10,6 +10,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
+    using CaseChanges = PriraTor.Models.CaseChanges;
     /// <summary>
     /// COM-exposed entry point for keyed-field data entry. ClassInterfaceType.None means COM
     /// clients see only KfiProcessorInterface, so members must be added there to be callable. Every

@@ -10,6 +10,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.KFI
 {
+    using CaseChanges = PriraTor.Models.CaseChanges;
     /// <summary>
     /// COM interface of KfiProcessor; its members are the ones that class implements explicitly.
     /// </summary>

@@ -6,6 +6,7 @@ using PriraTor.Settings.Models.Extensions;
 
 namespace GalmeVik.Legacy
 {
+    using EnhanceProfile_Class = ZenviVia.EnhanceProfile_Class;
     /// <summary>
     /// COM interface of EnhanceProfiles_Collection; its members are the ones that class implements explicitly.
     /// </summary>

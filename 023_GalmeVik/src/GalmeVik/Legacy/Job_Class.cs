@@ -5,6 +5,13 @@ using PriraTor.Settings.Models.Extensions;
 
 namespace GalmeVik.Legacy
 {
+    using ScanProfile_Class = ZenviVia.ScanProfile_Class;
+    using ResetDefaultKfiEvents = PriraTor.Models.ResetDefaultKfiEvents;
+    using OdbcLookupTypes = PriraTor.Models.OdbcLookupTypes;
+    using ExtractPdfTextModes = PriraTor.Models.ExtractPdfTextModes;
+    using EnhanceProfile_Class = ZenviVia.EnhanceProfile_Class;
+    using BarcodeTypeFlags = PriraTor.Models.BarcodeTypeFlags;
+    using BarcodeExceptionFlags = PriraTor.Models.BarcodeExceptionFlags;
     /// <summary>
     /// This is a COM-visible adapter over a job model. ClassInterfaceType.None exposes only
     /// Job_ClassInterface to COM clients, so every member is an explicit interface implementation.

@@ -6,6 +6,12 @@ using PriraTor.Settings.Models.Extensions;
 
 namespace GalmeVik.Legacy
 {
+    using ScanProfile_Class = ZenviVia.ScanProfile_Class;
+    using ResetDefaultKfiEvents = PriraTor.Models.ResetDefaultKfiEvents;
+    using ExtractPdfTextModes = PriraTor.Models.ExtractPdfTextModes;
+    using EnhanceProfile_Class = ZenviVia.EnhanceProfile_Class;
+    using BarcodeTypeFlags = PriraTor.Models.BarcodeTypeFlags;
+    using BarcodeExceptionFlags = PriraTor.Models.BarcodeExceptionFlags;
     /// <summary>
     /// COM interface of Job_Class; its members are the ones that class implements explicitly.
     /// </summary>

@@ -6,6 +6,7 @@ using PriraTor.Settings.Models.Extensions;
 
 namespace GalmeVik.Legacy
 {
+    using OdbcLookupTypes = PriraTor.Models.OdbcLookupTypes;
     /// <summary>
     /// COM interface of KfiField_Class; its members are the ones that class implements explicitly.
     /// </summary>

@@ -97,6 +97,20 @@ namespace GalmeVik.ProcessingInfo
             ApplyRotation(Convert.ToDecimal(rotation));
         }
 
+        /// <summary>
+        /// Records the page image being turned anticlockwise by the given degrees (the routing
+        /// realign step), as a negative rotation.
+        /// </summary>
+        internal void RotateLeft(double degrees)
+        {
+            ApplyRotation(-degrees);
+        }
+
+        /// <summary>
+        /// The page's number in its batch, as the routing steps address it.
+        /// </summary>
+        internal int PageNumber => BatchPageNumber;
+
         [JsonIgnore]
         public PriraTorDocument ParentDocument { get; set; }
 

@@ -14,7 +14,7 @@ namespace GalmeVik.ProcessingInfo
 	public interface DocumentUtilInterface
 	{
 		[return: MarshalAs(UnmanagedType.VariantBool)]
-		bool CreateCurrentBatchFromJob(AppContext app_context, Job_Class job_settings, GalmeVik.Legacy.DocumentSources initial_source);
+		bool CreateCurrentBatchFromJob(AppContext app_context, Job_Class job_settings, PriraTor.Models.DocumentSources initial_source);
 		[return: MarshalAs(UnmanagedType.VariantBool)]
 		bool BatchMatchesJobSettings(DocumentBatch document_batch, Job_Class job_settings);
 		[return: MarshalAs(UnmanagedType.VariantBool)]
@@ -27,12 +27,12 @@ namespace GalmeVik.ProcessingInfo
 		/// The batch is passed by reference so a COM caller receives any replaced batch object.
 		/// </summary>
 		void SynchroniseBatchPages(ref DocumentBatch document_batch, int target_page_count);
-		GalmeVik.Legacy.DocumentSources GetBatchSourceType(DocumentBatch document_batch);
+		PriraTor.Models.DocumentSources GetBatchSourceType(DocumentBatch document_batch);
 		SourceDocument GetOriginalDocument(DocumentBatch document_batch);
 		void IncrementBatchIdentifiers(JobOrRoute job_or_route, AppContext app_context);
 		string GetSourceFileName(DocumentBatch document_batch);
 		JobOrRoute JobOrRouteFromJob(Job_Class job_settings);
 		[return: MarshalAs(UnmanagedType.VariantBool)]
-		bool CreateSingleDocumentCurrentBatch(AppContext app_context, GalmeVik.Legacy.DocumentSources initial_source);
+		bool CreateSingleDocumentCurrentBatch(AppContext app_context, PriraTor.Models.DocumentSources initial_source);
 	}
 }

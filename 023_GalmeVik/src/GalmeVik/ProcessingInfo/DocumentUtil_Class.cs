@@ -25,7 +25,7 @@ namespace GalmeVik.ProcessingInfo
         /// Scripting entry points unwrap Job_Class to its Model and hand off to DocumentUtil; a
         /// null job_settings throws here, before the call.
         /// </summary>
-        bool DocumentUtilInterface.CreateCurrentBatchFromJob(Common.AppContext app_context, Job_Class job_settings, Legacy.DocumentSources initial_source)
+        bool DocumentUtilInterface.CreateCurrentBatchFromJob(Common.AppContext app_context, Job_Class job_settings, PriraTor.Models.DocumentSources initial_source)
         {
             return DocumentUtil.CreateCurrentBatch(app_context, job_settings.Model, initial_source);
         }
@@ -51,7 +51,7 @@ namespace GalmeVik.ProcessingInfo
             DocumentUtil.SynchronisePages(ref document_batch, target_page_count);
         }
 
-        Legacy.DocumentSources DocumentUtilInterface.GetBatchSourceType(DocumentBatch document_batch)
+        PriraTor.Models.DocumentSources DocumentUtilInterface.GetBatchSourceType(DocumentBatch document_batch)
         {
             return DocumentUtil.GetBatchSourceType(document_batch);
         }
@@ -76,7 +76,7 @@ namespace GalmeVik.ProcessingInfo
             return new Settings.JobOrRoute(job_settings.Model);
         }
 
-        bool DocumentUtilInterface.CreateSingleDocumentCurrentBatch(Common.AppContext app_context, Legacy.DocumentSources initial_source)
+        bool DocumentUtilInterface.CreateSingleDocumentCurrentBatch(Common.AppContext app_context, PriraTor.Models.DocumentSources initial_source)
         {
             return DocumentUtil.CreateSingleDocumentCurrentBatch(app_context, initial_source);
         }

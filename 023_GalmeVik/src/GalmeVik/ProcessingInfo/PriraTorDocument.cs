@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
-using PriraTor.Primitives.Conversion.Conversions;
 using Newtonsoft.Json;
 
 namespace GalmeVik.ProcessingInfo

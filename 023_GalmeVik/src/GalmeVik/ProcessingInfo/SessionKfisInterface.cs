@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace GalmeVik.ProcessingInfo
 {
+    using JobEvents = PriraTor.Models.JobEvents;
     /// <summary>
     /// Session store of KFI entries; COM clients depend on the member order.
     /// </summary>

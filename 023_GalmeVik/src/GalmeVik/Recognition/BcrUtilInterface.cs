@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace GalmeVik.Recognition
 {
+    using BarcodeTypeFlags = PriraTor.Models.BarcodeTypeFlags;
     /// <summary>
     /// An IUnknown-only COM interface, so method order and each parameter list are part of the
     /// binary contract.

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace GalmeVik.Recognition
 {
+    using BarcodeTypeFlags = PriraTor.Models.BarcodeTypeFlags;
     /// <summary>
     /// An IUnknown-only COM interface holding the batch barcode and the two document barcodes,
     /// along with the type that was found.

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace GalmeVik.Recognition
 {
+    using BarcodeTypeFlags = PriraTor.Models.BarcodeTypeFlags;
     /// <summary>
     /// An IUnknown-only COM interface. Besides the full barcode text it holds two masked texts and
     /// two values, one for each mask.

@@ -4,7 +4,7 @@ namespace GalmeVik.Recognition
     /// Records which engine or path produced each recognised letter. Unknown is 0, the default
     /// value.
     /// </summary>
-    internal enum LetterSource
+    public enum LetterSource
     {
         Unknown,
         ImageGearOcr, 

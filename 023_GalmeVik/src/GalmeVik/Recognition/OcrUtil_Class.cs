@@ -8,6 +8,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Recognition
 {
+    using ExtractPdfTextModes = PriraTor.Models.ExtractPdfTextModes;
     /// <summary>
     /// Provides OCR services using the available OCR engines.
     /// </summary>

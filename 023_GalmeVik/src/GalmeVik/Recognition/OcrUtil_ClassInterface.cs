@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace GalmeVik.Recognition
 {
+    using ExtractPdfTextModes = PriraTor.Models.ExtractPdfTextModes;
     /// <summary>
     /// An IUnknown-only COM interface, so method order is part of the binary contract.
     /// </summary>

@@ -19,6 +19,7 @@ using GalmeVik.Scanning;
 
 namespace GalmeVik.Rendering
 {
+    using Section = PriraTor.Settings.Section;
     /// <summary>
     /// Tiff converter for Email documents
     /// </summary>

@@ -17,6 +17,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Scanning
 {
+    using ScanProfile_Class = ZenviVia.ScanProfile_Class;
     /// <summary>
     /// Exposed to COM with a fixed Guid, so legacy callers reach it only through
     /// ScannerManagerInterface.

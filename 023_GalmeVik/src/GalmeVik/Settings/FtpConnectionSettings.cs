@@ -150,13 +150,13 @@ namespace GalmeVik.Settings
 
         public void EnableProperties(PropertyGrid property_grid, string category_id, bool enabled_value)
         {
-            property_grid.set_PropertyEnabled(SERVER_PROPERTY_ID, enabled_value);
-            property_grid.set_PropertyEnabled(PORT_PROPERTY_ID, enabled_value);
-            property_grid.set_PropertyEnabled(USERNAME_PROPERTY_ID, enabled_value);
-            property_grid.set_PropertyEnabled(PASSWORD_PROPERTY_ID, enabled_value);
-            property_grid.set_PropertyEnabled(SECURITY_TYPE_PROPERTY_ID, enabled_value);
-            property_grid.set_PropertyEnabled(CONNECTION_TYPE_PROPERTY_ID, enabled_value);
-            property_grid.set_PropertyEnabled(CONNECT_TIMEOUT_PROPERTY_ID, enabled_value);
+            property_grid[SERVER_PROPERTY_ID].Enabled = enabled_value;
+            property_grid[PORT_PROPERTY_ID].Enabled = enabled_value;
+            property_grid[USERNAME_PROPERTY_ID].Enabled = enabled_value;
+            property_grid[PASSWORD_PROPERTY_ID].Enabled = enabled_value;
+            property_grid[SECURITY_TYPE_PROPERTY_ID].Enabled = enabled_value;
+            property_grid[CONNECTION_TYPE_PROPERTY_ID].Enabled = enabled_value;
+            property_grid[CONNECT_TIMEOUT_PROPERTY_ID].Enabled = enabled_value;
         }
 
         /// <summary>
@@ -168,13 +168,13 @@ namespace GalmeVik.Settings
             try
             {
                 InitialiseProperties(property_grid, category_id);
-                property_grid.set_PropertyValue(SERVER_PROPERTY_ID, settings_source.FtpImportServer);
-                property_grid.set_PropertyValue(PORT_PROPERTY_ID, settings_source.FtpImportPort.ToString());
-                property_grid.set_PropertyValue(USERNAME_PROPERTY_ID, settings_source.FtpImportUser);
-                property_grid.set_PropertyValue(PASSWORD_PROPERTY_ID, settings_source.FtpImportPassword);
-                property_grid.set_PropertyValue(SECURITY_TYPE_PROPERTY_ID, SecurityTypeToName(settings_source.FtpImportSecurityType));
-                property_grid.set_PropertyValue(CONNECTION_TYPE_PROPERTY_ID, ConnectionTypeToName(settings_source.FtpImportConnectionType));
-                property_grid.set_PropertyValue(CONNECT_TIMEOUT_PROPERTY_ID, settings_source.FtpImportConnectTimeout.ToString());
+                property_grid[SERVER_PROPERTY_ID].Value = settings_source.FtpImportServer;
+                property_grid[PORT_PROPERTY_ID].Value = settings_source.FtpImportPort.ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = settings_source.FtpImportUser;
+                property_grid[PASSWORD_PROPERTY_ID].Value = settings_source.FtpImportPassword;
+                property_grid[SECURITY_TYPE_PROPERTY_ID].Value = SecurityTypeToName(settings_source.FtpImportSecurityType);
+                property_grid[CONNECTION_TYPE_PROPERTY_ID].Value = ConnectionTypeToName(settings_source.FtpImportConnectionType);
+                property_grid[CONNECT_TIMEOUT_PROPERTY_ID].Value = settings_source.FtpImportConnectTimeout.ToString();
                 return true;
             }
             catch (Exception exception)
@@ -198,13 +198,13 @@ namespace GalmeVik.Settings
             {
                 InitialiseProperties(property_grid, category_id);
                 int error_code = 0;
-                property_grid.set_PropertyValue(SERVER_PROPERTY_ID, settings_source.get_FtpImportServer(ref error_code));
-                property_grid.set_PropertyValue(PORT_PROPERTY_ID, settings_source.get_FtpImportPort(ref error_code).ToString());
-                property_grid.set_PropertyValue(USERNAME_PROPERTY_ID, settings_source.get_FtpImportUser(ref error_code));
-                property_grid.set_PropertyValue(PASSWORD_PROPERTY_ID, settings_source.get_FtpImportPassword(ref error_code));
-                property_grid.set_PropertyValue(SECURITY_TYPE_PROPERTY_ID, SecurityTypeToName(settings_source.get_FtpImportSecurityType(ref error_code)));
-                property_grid.set_PropertyValue(CONNECTION_TYPE_PROPERTY_ID, ConnectionTypeToName(settings_source.get_FtpImportConnectionType(ref error_code)));
-                property_grid.set_PropertyValue(CONNECT_TIMEOUT_PROPERTY_ID, settings_source.get_FtpImportConnectTimeout(ref error_code).ToString());
+                property_grid[SERVER_PROPERTY_ID].Value = settings_source.get_FtpImportServer(ref error_code);
+                property_grid[PORT_PROPERTY_ID].Value = settings_source.get_FtpImportPort(ref error_code).ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = settings_source.get_FtpImportUser(ref error_code);
+                property_grid[PASSWORD_PROPERTY_ID].Value = settings_source.get_FtpImportPassword(ref error_code);
+                property_grid[SECURITY_TYPE_PROPERTY_ID].Value = SecurityTypeToName(settings_source.get_FtpImportSecurityType(ref error_code));
+                property_grid[CONNECTION_TYPE_PROPERTY_ID].Value = ConnectionTypeToName(settings_source.get_FtpImportConnectionType(ref error_code));
+                property_grid[CONNECT_TIMEOUT_PROPERTY_ID].Value = settings_source.get_FtpImportConnectTimeout(ref error_code).ToString();
                 return true;
             }
             catch (Exception exception)
@@ -223,18 +223,18 @@ namespace GalmeVik.Settings
             try
             {
                 int error_code = 0;
-                settings_source.set_FtpImportServer(ref error_code, property_grid.get_PropertyValue(SERVER_PROPERTY_ID));
+                settings_source.set_FtpImportServer(ref error_code, property_grid[SERVER_PROPERTY_ID].Value);
                 // A port that does not parse becomes 21, for example "abc" saves as 21. The route
                 // setter takes the port as a string, so it is converted back after forcing it to
                 // an int.
-                settings_source.set_FtpImportPort(ref error_code, CommonFunctions.ForceConvertToInt32(property_grid.get_PropertyValue(PORT_PROPERTY_ID), 21).ToString());
-                settings_source.set_FtpImportUser(ref error_code, property_grid.get_PropertyValue(USERNAME_PROPERTY_ID));
-                settings_source.set_FtpImportPassword(ref error_code, property_grid.get_PropertyValue(PASSWORD_PROPERTY_ID));
-                settings_source.set_FtpImportSecurityType(ref error_code, SecurityTypeFromName(property_grid.get_PropertyValue(SECURITY_TYPE_PROPERTY_ID)));
-                settings_source.set_FtpImportConnectionType(ref error_code, ConnectionTypeFromName(property_grid.get_PropertyValue(CONNECTION_TYPE_PROPERTY_ID)));
+                settings_source.set_FtpImportPort(ref error_code, CommonFunctions.ForceConvertToInt32(property_grid[PORT_PROPERTY_ID].Value, 21).ToString());
+                settings_source.set_FtpImportUser(ref error_code, property_grid[USERNAME_PROPERTY_ID].Value);
+                settings_source.set_FtpImportPassword(ref error_code, property_grid[PASSWORD_PROPERTY_ID].Value);
+                settings_source.set_FtpImportSecurityType(ref error_code, SecurityTypeFromName(property_grid[SECURITY_TYPE_PROPERTY_ID].Value));
+                settings_source.set_FtpImportConnectionType(ref error_code, ConnectionTypeFromName(property_grid[CONNECTION_TYPE_PROPERTY_ID].Value));
                 // A timeout that does not parse becomes 30 seconds. Unlike the port, it is passed
                 // on as an int.
-                settings_source.set_FtpImportConnectTimeout(ref error_code, CommonFunctions.ForceConvertToInt32(property_grid.get_PropertyValue(CONNECT_TIMEOUT_PROPERTY_ID), 30));
+                settings_source.set_FtpImportConnectTimeout(ref error_code, CommonFunctions.ForceConvertToInt32(property_grid[CONNECT_TIMEOUT_PROPERTY_ID].Value, 30));
                 return true;
             }
             catch (Exception exception)
@@ -253,13 +253,13 @@ namespace GalmeVik.Settings
             try
             {
                 InitialiseProperties(property_grid, category_id);
-                property_grid.set_PropertyValue(SERVER_PROPERTY_ID, settings_source.FtpServer);
-                property_grid.set_PropertyValue(PORT_PROPERTY_ID, settings_source.FtpPort.ToString());
-                property_grid.set_PropertyValue(USERNAME_PROPERTY_ID, settings_source.FtpUser);
-                property_grid.set_PropertyValue(PASSWORD_PROPERTY_ID, settings_source.FtpPassword);
-                property_grid.set_PropertyValue(SECURITY_TYPE_PROPERTY_ID, SecurityTypeToName(settings_source.FtpSecurityType));
-                property_grid.set_PropertyValue(CONNECTION_TYPE_PROPERTY_ID, ConnectionTypeToName(settings_source.FtpConnectionType));
-                property_grid.set_PropertyValue(CONNECT_TIMEOUT_PROPERTY_ID, settings_source.FtpConnectTimeout.ToString());
+                property_grid[SERVER_PROPERTY_ID].Value = settings_source.FtpServer;
+                property_grid[PORT_PROPERTY_ID].Value = settings_source.FtpPort.ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = settings_source.FtpUser;
+                property_grid[PASSWORD_PROPERTY_ID].Value = settings_source.FtpPassword;
+                property_grid[SECURITY_TYPE_PROPERTY_ID].Value = SecurityTypeToName(settings_source.FtpSecurityType);
+                property_grid[CONNECTION_TYPE_PROPERTY_ID].Value = ConnectionTypeToName(settings_source.FtpConnectionType);
+                property_grid[CONNECT_TIMEOUT_PROPERTY_ID].Value = settings_source.FtpConnectTimeout.ToString();
                 return true;
             }
             catch (Exception exception)
@@ -283,13 +283,13 @@ namespace GalmeVik.Settings
         {
             return new FTPConnectParameters
             {
-                Server = property_grid.get_PropertyValue(SERVER_PROPERTY_ID),
-                Port = CommonFunctions.ForceConvertToInt32(property_grid.get_PropertyValue(PORT_PROPERTY_ID), 21),
-                Username = property_grid.get_PropertyValue(USERNAME_PROPERTY_ID),
-                Password = property_grid.get_PropertyValue(PASSWORD_PROPERTY_ID),
-                SecurityType = SecurityTypeFromName(property_grid.get_PropertyValue(SECURITY_TYPE_PROPERTY_ID)),
-                ConnectionType = ConnectionTypeFromName(property_grid.get_PropertyValue(CONNECTION_TYPE_PROPERTY_ID)),
-                ConnectTimeout = CommonFunctions.ForceConvertToInt32(property_grid.get_PropertyValue(CONNECT_TIMEOUT_PROPERTY_ID), 30),
+                Server = property_grid[SERVER_PROPERTY_ID].Value,
+                Port = CommonFunctions.ForceConvertToInt32(property_grid[PORT_PROPERTY_ID].Value, 21),
+                Username = property_grid[USERNAME_PROPERTY_ID].Value,
+                Password = property_grid[PASSWORD_PROPERTY_ID].Value,
+                SecurityType = SecurityTypeFromName(property_grid[SECURITY_TYPE_PROPERTY_ID].Value),
+                ConnectionType = ConnectionTypeFromName(property_grid[CONNECTION_TYPE_PROPERTY_ID].Value),
+                ConnectTimeout = CommonFunctions.ForceConvertToInt32(property_grid[CONNECT_TIMEOUT_PROPERTY_ID].Value, 30),
             };
         }
     }

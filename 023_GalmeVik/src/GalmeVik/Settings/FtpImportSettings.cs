@@ -46,9 +46,9 @@ namespace GalmeVik.Settings
                  // Passes true so the checkbox exists before the set_CheckBoxPropertyValue call
                  // below needs it.
                  InitialiseProperties(property_grid, category_id, true);
-                property_grid.set_PropertyValue(FOLDER_PROPERTY_ID, settings_source.FtpImportFolder);
-                property_grid.set_PropertyValue(FILE_LIMIT_PROPERTY_ID, settings_source.FtpImportFileCountLimit.ToString());
-                property_grid.set_CheckBoxPropertyValue(SELECT_FILE_PROPERT_ID, settings_source.SelectFileToImportFromFtp);
+                property_grid[FOLDER_PROPERTY_ID].Value = settings_source.FtpImportFolder;
+                property_grid[FILE_LIMIT_PROPERTY_ID].Value = settings_source.FtpImportFileCountLimit.ToString();
+                property_grid[SELECT_FILE_PROPERT_ID].Checked = settings_source.SelectFileToImportFromFtp;
                 return true;
             }
             catch (Exception exception)
@@ -71,8 +71,8 @@ namespace GalmeVik.Settings
             {
                 InitialiseProperties(property_grid, category_id, false);
                 int error_code = 0;
-                property_grid.set_PropertyValue(FOLDER_PROPERTY_ID, settings_source.get_FtpImportFolder(ref error_code));
-                property_grid.set_PropertyValue(FILE_LIMIT_PROPERTY_ID, settings_source.FtpImportFileCountLimit.ToString());
+                property_grid[FOLDER_PROPERTY_ID].Value = settings_source.get_FtpImportFolder(ref error_code);
+                property_grid[FILE_LIMIT_PROPERTY_ID].Value = settings_source.FtpImportFileCountLimit.ToString();
                 return true;
             }
             catch (Exception exception)

@@ -154,16 +154,16 @@ namespace GalmeVik.Settings
 
             try
             {
-                property_grid[SERVER_PROPERTY_ID] = route_settings.ImapServer;
+                property_grid[SERVER_PROPERTY_ID].Value = route_settings.ImapServer;
                 // The grid holds strings, so the numeric port is written as text and parsed back
                 // when browsing.
-                property_grid[PORT_PROPERTY_ID] = route_settings.ImapPort.ToString();
-                property_grid[USERNAME_PROPERTY_ID] = route_settings.ImapUsername;
-                property_grid[PASSWORD_PROPERTY_ID] = route_settings.ImapPassword;
-                property_grid[SECURITY_PROPERTY_ID] = SecurityTypesConverter.ConvertToName(route_settings.ImapSecurityType);
-                property_grid[MAILBOX_PROPERTY_ID] = route_settings.ImapMailbox;
-                property_grid[SUBFOLDER_PROPERTY_ID] = route_settings.ImapSubfolder;
-                property_grid[MOVE_TO_MAILBOX_PROPERTY_ID] = route_settings.ImapMoveToMailbox;
+                property_grid[PORT_PROPERTY_ID].Value = route_settings.ImapPort.ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = route_settings.ImapUsername;
+                property_grid[PASSWORD_PROPERTY_ID].Value = route_settings.ImapPassword;
+                property_grid[SECURITY_PROPERTY_ID].Value = SecurityTypesConverter.ConvertToName(route_settings.ImapSecurityType);
+                property_grid[MAILBOX_PROPERTY_ID].Value = route_settings.ImapMailbox;
+                property_grid[SUBFOLDER_PROPERTY_ID].Value = route_settings.ImapSubfolder;
+                property_grid[MOVE_TO_MAILBOX_PROPERTY_ID].Value = route_settings.ImapMoveToMailbox;
 
                 function_return_value = true;
             }
@@ -185,14 +185,14 @@ namespace GalmeVik.Settings
 
             try
             {
-                property_grid[SERVER_PROPERTY_ID] = job_settings.ImapServer;
-                property_grid[PORT_PROPERTY_ID] = job_settings.ImapPort.ToString();
-                property_grid[USERNAME_PROPERTY_ID] = job_settings.ImapUsername;
-                property_grid[PASSWORD_PROPERTY_ID] = job_settings.ImapPassword;
-                property_grid[SECURITY_PROPERTY_ID] = SecurityTypesConverter.ConvertToName(job_settings.ImapSecurityType);
-                property_grid[MAILBOX_PROPERTY_ID] = job_settings.ImapMailbox;
-                property_grid[SUBFOLDER_PROPERTY_ID] = job_settings.ImapSubfolder;
-                property_grid[MOVE_TO_MAILBOX_PROPERTY_ID] = job_settings.ImapMoveToMailbox;
+                property_grid[SERVER_PROPERTY_ID].Value = job_settings.ImapServer;
+                property_grid[PORT_PROPERTY_ID].Value = job_settings.ImapPort.ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = job_settings.ImapUsername;
+                property_grid[PASSWORD_PROPERTY_ID].Value = job_settings.ImapPassword;
+                property_grid[SECURITY_PROPERTY_ID].Value = SecurityTypesConverter.ConvertToName(job_settings.ImapSecurityType);
+                property_grid[MAILBOX_PROPERTY_ID].Value = job_settings.ImapMailbox;
+                property_grid[SUBFOLDER_PROPERTY_ID].Value = job_settings.ImapSubfolder;
+                property_grid[MOVE_TO_MAILBOX_PROPERTY_ID].Value = job_settings.ImapMoveToMailbox;
 
                 function_return_value = true;
             }

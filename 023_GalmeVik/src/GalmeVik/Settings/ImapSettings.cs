@@ -92,13 +92,13 @@ namespace GalmeVik.Settings
             bool ok = false;
             try
             {
-                property_grid.set_PropertyValue(SERVER_PROPERTY_ID, route_settings.ImapServer);
-                property_grid.set_PropertyValue(PORT_PROPERTY_ID, route_settings.ImapPort.ToString());
-                property_grid.set_PropertyValue(USERNAME_PROPERTY_ID, route_settings.ImapUsername);
-                property_grid.set_PropertyValue(PASSWORD_PROPERTY_ID, route_settings.ImapPassword);
-                property_grid.set_PropertyValue(SECURITY_PROPERTY_ID, SecurityTypesConverter.ConvertToName(route_settings.ImapSecurityType));
-                property_grid.set_PropertyValue(MAILBOX_PROPERTY_ID, route_settings.ImapMailbox);
-                property_grid.set_PropertyValue(MOVE_TO_MAILBOX_PROPERTY_ID, route_settings.ImapMoveToMailbox);
+                property_grid[SERVER_PROPERTY_ID].Value = route_settings.ImapServer;
+                property_grid[PORT_PROPERTY_ID].Value = route_settings.ImapPort.ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = route_settings.ImapUsername;
+                property_grid[PASSWORD_PROPERTY_ID].Value = route_settings.ImapPassword;
+                property_grid[SECURITY_PROPERTY_ID].Value = SecurityTypesConverter.ConvertToName(route_settings.ImapSecurityType);
+                property_grid[MAILBOX_PROPERTY_ID].Value = route_settings.ImapMailbox;
+                property_grid[MOVE_TO_MAILBOX_PROPERTY_ID].Value = route_settings.ImapMoveToMailbox;
                 ok = true;
             }
             catch (Exception ex)
@@ -113,13 +113,13 @@ namespace GalmeVik.Settings
             bool ok = false;
             try
             {
-                property_grid.set_PropertyValue(SERVER_PROPERTY_ID, job_settings.ImapServer);
-                property_grid.set_PropertyValue(PORT_PROPERTY_ID, job_settings.ImapPort.ToString());
-                property_grid.set_PropertyValue(USERNAME_PROPERTY_ID, job_settings.ImapUsername);
-                property_grid.set_PropertyValue(PASSWORD_PROPERTY_ID, job_settings.ImapPassword);
-                property_grid.set_PropertyValue(SECURITY_PROPERTY_ID, SecurityTypesConverter.ConvertToName(job_settings.ImapSecurityType));
-                property_grid.set_PropertyValue(MAILBOX_PROPERTY_ID, job_settings.ImapMailbox);
-                property_grid.set_PropertyValue(MOVE_TO_MAILBOX_PROPERTY_ID, job_settings.ImapMoveToMailbox);
+                property_grid[SERVER_PROPERTY_ID].Value = job_settings.ImapServer;
+                property_grid[PORT_PROPERTY_ID].Value = job_settings.ImapPort.ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = job_settings.ImapUsername;
+                property_grid[PASSWORD_PROPERTY_ID].Value = job_settings.ImapPassword;
+                property_grid[SECURITY_PROPERTY_ID].Value = SecurityTypesConverter.ConvertToName(job_settings.ImapSecurityType);
+                property_grid[MAILBOX_PROPERTY_ID].Value = job_settings.ImapMailbox;
+                property_grid[MOVE_TO_MAILBOX_PROPERTY_ID].Value = job_settings.ImapMoveToMailbox;
                 ok = true;
             }
             catch (Exception ex)
@@ -140,11 +140,11 @@ namespace GalmeVik.Settings
             {
                 EmailConnectionOptions connection_options = new EmailConnectionOptions
                 {
-                    Server = property_grid.get_PropertyValue(SERVER_PROPERTY_ID),
-                    Port = CommonFunctions.ForceConvertToInt32(property_grid.get_PropertyValue(PORT_PROPERTY_ID), 143),
-                    Username = property_grid.get_PropertyValue(USERNAME_PROPERTY_ID),
-                    Password = property_grid.get_PropertyValue(PASSWORD_PROPERTY_ID),
-                    SecurityType = SecurityTypesConverter.ConvertFromName(property_grid.get_PropertyValue(SECURITY_PROPERTY_ID))
+                    Server = property_grid[SERVER_PROPERTY_ID].Value,
+                    Port = CommonFunctions.ForceConvertToInt32(property_grid[PORT_PROPERTY_ID].Value, 143),
+                    Username = property_grid[USERNAME_PROPERTY_ID].Value,
+                    Password = property_grid[PASSWORD_PROPERTY_ID].Value,
+                    SecurityType = SecurityTypesConverter.ConvertFromName(property_grid[SECURITY_PROPERTY_ID].Value)
                 };
                 switch (property_id)
                 {

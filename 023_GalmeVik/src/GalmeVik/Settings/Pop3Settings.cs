@@ -113,15 +113,15 @@ namespace GalmeVik.Settings
             {
                 // Route settings are read through getter methods. Job settings expose plain
                 // properties. Both land under the same property IDs.
-                property_grid[SERVER_PROPERTY_ID] = route_settings.get_POP3Server();
+                property_grid[SERVER_PROPERTY_ID].Value = route_settings.get_POP3Server();
                 // The port is stored as an integer but the grid holds text, so it is converted
                 // with ToString.
-                property_grid[PORT_PROPERTY_ID] = route_settings.get_POP3Port().ToString();
-                property_grid[USERNAME_PROPERTY_ID] = route_settings.get_POP3Username();
-                property_grid[PASSWORD_PROPERTY_ID] = route_settings.get_POP3Password();
+                property_grid[PORT_PROPERTY_ID].Value = route_settings.get_POP3Port().ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = route_settings.get_POP3Username();
+                property_grid[PASSWORD_PROPERTY_ID].Value = route_settings.get_POP3Password();
                 // The security type is shown by name, not by enum value, so that it matches an
                 // entry in the lookup list.
-                property_grid[SECURITY_PROPERTY_ID] = SecurityTypesConverter.ConvertToName(route_settings.POP3SecurityType);
+                property_grid[SECURITY_PROPERTY_ID].Value = SecurityTypesConverter.ConvertToName(route_settings.POP3SecurityType);
                 success = true;
             }
             catch (Exception ex)
@@ -147,11 +147,11 @@ namespace GalmeVik.Settings
             {
                 // The job settings use POP3User where the route settings use get_POP3Username.
                 // Both fill the same Username property.
-                property_grid[SERVER_PROPERTY_ID] = job_settings.POP3Server;
-                property_grid[PORT_PROPERTY_ID] = job_settings.POP3Port.ToString();
-                property_grid[USERNAME_PROPERTY_ID] = job_settings.POP3User;
-                property_grid[PASSWORD_PROPERTY_ID] = job_settings.POP3Password;
-                property_grid[SECURITY_PROPERTY_ID] = SecurityTypesConverter.ConvertToName(job_settings.POP3SecurityType);
+                property_grid[SERVER_PROPERTY_ID].Value = job_settings.POP3Server;
+                property_grid[PORT_PROPERTY_ID].Value = job_settings.POP3Port.ToString();
+                property_grid[USERNAME_PROPERTY_ID].Value = job_settings.POP3User;
+                property_grid[PASSWORD_PROPERTY_ID].Value = job_settings.POP3Password;
+                property_grid[SECURITY_PROPERTY_ID].Value = SecurityTypesConverter.ConvertToName(job_settings.POP3SecurityType);
                 success = true;
             }
             catch (Exception ex)

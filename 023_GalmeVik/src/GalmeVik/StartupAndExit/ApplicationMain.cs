@@ -98,7 +98,7 @@ namespace GalmeVik.StartupAndExit
                 // This MUST occur after analysing the arguments however it is necessary to allow SetToolsApplicationName to override the
                 // AppID when in tool mode to vary the mutex name with respect to the main application
                 // ReSharper disable once ConvertIfStatementToSwitchStatement
-                if (Context.Startup.Tools.Action != ToolActions.NothingSpecified)
+                if (Context.Startup.Tools.Action != ToolActions.None)
                 {
                     Context.Startup.Mode = ExecutionMode.Tools;
                     // Disambiguate the mutex et cetera from the main application.

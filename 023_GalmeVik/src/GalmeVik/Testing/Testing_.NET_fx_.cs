@@ -253,7 +253,7 @@ namespace GalmeVik.Testing
 
             // The route server is disposed when the using block ends, on both the success path and
             // the failure path.
-            using (RouteServer server = test_step.Container.CreateRouteServer())
+            using (RouteServer server = TestUtil.CreateRouteServer(test_step.Container))
             {
                 var routeProcessor = TestUtil.CreateRouteProcessor(server, test_step.Container);
 

@@ -199,7 +199,7 @@ namespace PriraTor.PluginUtils.Common
 		/// </summary>
 		/// <param name="string_array">The array of strings.</param>
 		/// <returns>The array without null or empty items.</returns>
-		public static string[] RemoveEmptyValues(string[] string_array)
+		public static string[] RemoveEmptyValues(this string[] string_array)
 		{
 			if (string_array == null)
 				return new string[0];

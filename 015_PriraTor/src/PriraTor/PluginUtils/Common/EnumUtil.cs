@@ -101,6 +101,26 @@ namespace PriraTor.PluginUtils.Common
 		}
 
 		/// <summary>
+		/// The same description for a value of any enum type, called as an extension.
+		/// </summary>
+		public static string GetDescription(this Enum value)
+		{
+			var memberInfo = value.GetType().GetMember(value.ToString());
+
+			var description = memberInfo[0].GetCustomAttributes(typeof(DescriptionAttribute), false);
+
+			return description.Length > 0 ? ((DescriptionAttribute)description[0]).Description : value.ToString();
+		}
+
+		/// <summary>
+		/// Returns the descriptions of the specified enum values, in order.
+		/// </summary>
+		public static string[] GetDescriptions<T>(T[] values)
+		{
+			return values?.Select(i => EnumUtil.GetDescription(i)).ToArray();
+		}
+
+		/// <summary>
 		/// Returns a delimiter separated list of descriptions for a specified array of enum values.
 		/// </summary>
 		/// <typeparam name="T"></typeparam>

@@ -10,6 +10,7 @@ using GalmeVik.Uploads;
 
 namespace GalmeVik.IntegrationServices.Mapping
 {
+    using UploadFieldSources = PriraTor.Models.UploadFieldSources;
     internal static class FieldMapper
     {
         #region Implementations

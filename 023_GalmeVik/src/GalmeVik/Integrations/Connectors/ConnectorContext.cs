@@ -41,6 +41,10 @@ namespace GalmeVik.Integrations.Connectors
             : this(connector, context, null, GalmeVik.Common.SimpleNativeWindow.UnsureOwner(), PriraTor.Connectors.Sdk.Client.DialogFilter.None, ApplicationInstance.RunningAsService)
         { }
 
+        public ConnectorContext(Connector connector, AppContext context, ReplacePlaceholderSettings replace_settings, IWin32Window owner)
+            : this(connector, context, replace_settings, owner, PriraTor.Connectors.Sdk.Client.DialogFilter.None, ApplicationInstance.RunningAsService)
+        { }
+
         public ConnectorContext(Connector connector, AppContext context, ReplacePlaceholderSettings replace_settings, IWin32Window owner, DialogFilter dialog_filter, bool is_routing, IProgressManager progress_manager = null, ItemProgress item_progress = null)
         {
             _connector = connector ?? throw new ArgumentNullException(nameof(connector));

@@ -92,6 +92,36 @@ namespace PriraTor.Documents.Serialisers
 			return true;
 		}
 
+		/// <summary>
+		/// Writes the batch's current snapshot (its documents, pages and source files) to Batch.json in
+		/// the batch folder, replacing any earlier save.
+		/// </summary>
+		public bool Save(Batch batch)
+		{
+			if (batch?.Guid == Guid.Empty) throw new ArgumentException("Unable to save Batch as its Id has not been set");
+
+			var batch_folder = this.BuildBatchFolderPath(batch);
+
+			if (DirectoryUtil.Create(batch_folder) != FileSystemResult.Success) return false;
+
+			var snapshot = batch.CurrentSnapshot;
+			var state = new
+			{
+				batch.Guid,
+				snapshot.Revision,
+				snapshot.Description,
+				DateTaken = snapshot.DateTaken.ToString(),
+				snapshot.ViewedPageIndex,
+				snapshot.Documents,
+				snapshot.SourceDocuments,
+				snapshot.SourceIndexFiles,
+			};
+
+			File.WriteAllText(PathUtil.Combine(batch_folder, "Batch.json"), Newtonsoft.Json.JsonConvert.SerializeObject(state, Newtonsoft.Json.Formatting.Indented));
+
+			return true;
+		}
+
 		public string GenerateNextPageTifFilePath(Guid revision_guid)
 		{
 			return GenerateNextPageFilePath(revision_guid, ".tif");

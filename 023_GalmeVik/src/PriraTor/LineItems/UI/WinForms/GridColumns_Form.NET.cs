@@ -264,12 +264,12 @@ namespace PriraTor.LineItems.UI.WinForms
         {
             // remove excess columns
 
-            while (input_document.Columns.Count > local_document_settings.Columns.Length())
+            while (input_document.Columns.Count > (local_document_settings.Columns?.Length ?? 0))
                 input_document.Columns.RemoveAt(input_document.Columns.Count - 1);
 
             // add missing columns
 
-            while (input_document.Columns.Count < local_document_settings.Columns.Length())
+            while (input_document.Columns.Count < (local_document_settings.Columns?.Length ?? 0))
             {
                 // New columns start from the default and are then fully overwritten by the loop
                 // below.
@@ -277,7 +277,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 input_document.Columns.Add(input_column);
             }
 
-            for (var i = 0; i < local_document_settings.Columns.Length(); i++)
+            for (var i = 0; i < (local_document_settings.Columns?.Length ?? 0); i++)
             {
                 var input_column = input_document.Columns[i];
                 input_column.Name = local_document_settings.Columns[i].Name;
@@ -360,18 +360,18 @@ namespace PriraTor.LineItems.UI.WinForms
         {
             // remove excess columns
 
-            while (output_document.Columns.Count > local_document_settings.Columns.Length())
+            while (output_document.Columns.Count > (local_document_settings.Columns?.Length ?? 0))
                 output_document.Columns.RemoveAt(output_document.Columns.Count - 1);
 
             // add missing columns
 
-            while (output_document.Columns.Count < local_document_settings.Columns.Length())
+            while (output_document.Columns.Count < (local_document_settings.Columns?.Length ?? 0))
             {
                 var output_column = GridOutputColumn.Default();
                 output_document.Columns.Add(output_column);
             }
 
-            for (var i = 0; i < local_document_settings.Columns.Length(); i++)
+            for (var i = 0; i < (local_document_settings.Columns?.Length ?? 0); i++)
             {
                 var output_column = output_document.Columns[i];
 

@@ -1,0 +1,70 @@
+using System.Runtime.InteropServices;
+
+namespace GalmeVik.Imaging
+{
+    /// <summary>
+    /// The single image type code of the legacy client (format and compression in one), as
+    /// ImageInfo.LegacyImageType works it out; Unknown (0) when the format is not recognised.
+    /// </summary>
+    [ComVisible(true)]
+    public enum LegacyImageType
+    {
+        Unknown = 0,
+        Rle,
+        Bmp,
+        C4,
+        Cad_Dwf,
+        Cals,
+        Camera_Raw,
+        Dcx,
+        Dib,
+        Epic,
+        Exif,
+        Gif,
+        Ico,
+        Ioca,
+        Jpeg2000,
+        JBig2,
+        Jpeg,
+        JpegLS,
+        JpegXR,
+        LosslessJpeg,
+        Modca,
+        Pbm,
+        Pcx,
+        Pdf_G3_1D,
+        Pdf_G3_2D,
+        Pdf_G4,
+        Pdf_J2K,
+        Pdf_JBig2,
+        Pdf_Jpeg,
+        Pdf,
+        Pgm,
+        Pic,
+        Png,
+        Ppm,
+        Raw,
+        Targa,
+        Tiff_G3,
+        Tiff_G3_2D,
+        Tiff_G4,
+        Tiff_Deflate,
+        Tiff_Lzw,
+        Tiff_Jpeg,
+        Tiff_PackBits,
+        Tiff_Rle,
+        Tiff,
+        WirelessBmp,
+        Wmf,
+        Wsq,
+        Cad_Dwg,
+        Cad_Dxf,
+        Cad_Dxfb,
+        J2K,
+        Jpeg_Cmyk,
+        Pdf_Native,
+        ProgressiveExif,
+        ProgressiveJpeg,
+        Tiff_Cmyk,
+    }
+}
