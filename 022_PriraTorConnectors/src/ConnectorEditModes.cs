@@ -11,6 +11,9 @@ namespace PriraTor.Connectors
         Error = -1,
         UserCancelled = 0,
         UserAccepted = 1,
+        // Names that the main application uses for these values.
+        Ok = UserAccepted,
+        Cancel = UserCancelled,
     }
 
     /// <summary>

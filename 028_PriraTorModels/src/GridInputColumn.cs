@@ -39,5 +39,13 @@ namespace PriraTor.Models
         public string ValueValidationText { get; set; }
         public ColumnValidationTypes ValueValidationType { get; set; }
         public List<decimal> WordLocations { get; set; }
+
+        /// <summary>
+        /// The name shown for the column: its display name, or its name where none is set.
+        /// </summary>
+        public string NameForDisplay(GridInputDocument document)
+        {
+            return string.IsNullOrEmpty(DisplayName) ? Name : DisplayName;
+        }
     }
 }

@@ -85,5 +85,25 @@ namespace PriraTor.Models
         public bool UseLookups { get; set; }
         public string XmlFilePath { get; set; }
         public string XmlXPath { get; set; }
+
+        /// <summary>
+        /// Appends a new column with default settings and returns it.
+        /// </summary>
+        public GridInputColumn AddNewColumn()
+        {
+            var column = GridInputColumn.Default();
+            (Columns ??= new List<GridInputColumn>()).Add(column);
+            return column;
+        }
+
+        /// <summary>
+        /// Overwrites every property of the target with a copy of this document's value.
+        /// </summary>
+        public void CopyPropertiesTo(GridInputDocument target)
+        {
+            var copy = DeepClone();
+            foreach (var property in typeof(GridInputDocument).GetProperties().Where(p => p.CanRead && p.CanWrite))
+                property.SetValue(target, property.GetValue(copy));
+        }
     }
 }

@@ -75,5 +75,9 @@ namespace PriraTor.Models
         public string ValueValidationQuery { get; set; }
         public string ValueValidationText { get; set; }
         public ColumnValidationTypes ValueValidationType { get; set; }
+
+        public bool IgnoresConfidenceOnDesktop() => (IgnoreConfidence & IgnoreConfidenceModes.IgnoreOnDesktop) != 0;
+
+        public bool IgnoresConfidenceOnServer() => (IgnoreConfidence & IgnoreConfidenceModes.IgnoreOnServer) != 0;
     }
 }

@@ -37,5 +37,15 @@ namespace PriraTor.Models
         public string Name { get; set; }
         public List<GridOutputColumn> Columns { get; set; }
         public List<string> XmlOutputFormat { get; set; }
+
+        /// <summary>
+        /// Overwrites every property of the target with a copy of this document's value.
+        /// </summary>
+        public void CopyPropertiesTo(GridOutputDocument target)
+        {
+            var copy = DeepClone();
+            foreach (var property in typeof(GridOutputDocument).GetProperties().Where(p => p.CanRead && p.CanWrite))
+                property.SetValue(target, property.GetValue(copy));
+        }
     }
 }

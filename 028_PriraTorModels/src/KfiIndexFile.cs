@@ -102,6 +102,14 @@ namespace PriraTor.Models
 
         public IndexFileEncoding TextEncoding { get; set; }
 
+        /// <summary>
+        /// The text encoding index files are written in.
+        /// </summary>
+        public System.Text.Encoding GetEncoding()
+        {
+            return TextEncoding == IndexFileEncoding.Utf8 ? System.Text.Encoding.UTF8 : System.Text.Encoding.Default;
+        }
+
         public bool UseCustomFormat { get; set; }
 
         public bool UseCustomName { get; set; }

@@ -1,3 +1,5 @@
+using PriraTor.Settings;
+
 namespace PriraTor.Models
 {
     /// <summary>
@@ -48,5 +50,28 @@ namespace PriraTor.Models
         public bool UseUserSettings { get; set; }
         public bool WarnedQuota85Percent { get; set; }
         public bool WarnedQuota95Percent { get; set; }
+
+        // The Read methods take the value from the "Settings" section of the config file, so it can
+        // be read before the whole settings file is loaded; the value held here is the default.
+        private const string CONFIG_SECTION = "Settings";
+
+        public string ReadAuthorityServerUrl(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(AuthorityServerUrl), AuthorityServerUrl);
+
+        public string ReadAuthorityServerTenantId(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(AuthorityServerTenantId), AuthorityServerTenantId);
+
+        public string ReadLicenseServerUrl(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(LicenseServerUrl), LicenseServerUrl);
+
+        public string ReadLicenseServerTenantId(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(LicenseServerTenantId), LicenseServerTenantId);
+
+        public bool ReadLicensingUsingServer(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(LicensingUsingServer), LicensingUsingServer);
+
+        public bool ReadUseDualRoutingMode(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(UseDualRoutingMode), UseDualRoutingMode);
+
+        public bool ReadHideSplashScreen(IConfigFile config) => config.GetSetting(CONFIG_SECTION, "Hide Splash Screen", UserSettings?.HideSplashScreen ?? false);
+
+        /// <summary>
+        /// The user's email address: the reply address set for sending email.
+        /// </summary>
+        public string UserEmail() => UserSettings?.SmtpReplyAddress;
     }
 }

@@ -110,7 +110,7 @@ namespace XeroPlugin
 
 				// Resolves field placeholders such as <<F1>> in the query before it runs, so the
 				// query sees the scanned value and not the placeholder text.
-				primary_query_str = Connection.Settings.ReplacePlaceholders(primary_query_str, datamatrix: true, placeholders_until_replaced: false, remove_remaining_placeholders: false);
+				primary_query_str = Connection.Settings.ReplacePlaceholders(primary_query_str, replace_field_placeholders: true, remove_remaining_placeholders: false);
 
 				bool result = false;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using PriraTor.Interfaces;
 using PriraTor.PluginUtils.Common;
+using CsvLineData = PriraTor.Plugins.Common.CsvLineData;
 using PriraTor.PluginUtils.Data;
 using PriraTor.PluginUtils.Forms;
 using Xero.Api.Core.Model;

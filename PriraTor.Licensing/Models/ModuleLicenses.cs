@@ -10,6 +10,11 @@ namespace PriraTor.Licensing.Models
     public class ModuleLicense
     {
         public bool Enabled { get; set; }
+
+        /// <summary>
+        /// The module's name, as its enum member is named.
+        /// </summary>
+        public string Name { get; set; }
     }
 
     /// <summary>
@@ -19,6 +24,14 @@ namespace PriraTor.Licensing.Models
     public class ModuleLicenses<TModule> where TModule : struct, Enum
     {
         public Dictionary<TModule, ModuleLicense> Licenses { get; } =
-            Enum.GetValues(typeof(TModule)).Cast<TModule>().Distinct().ToDictionary(m => m, m => new ModuleLicense());
+            Enum.GetValues(typeof(TModule)).Cast<TModule>().Distinct().ToDictionary(m => m, m => new ModuleLicense { Name = m.ToString() });
+    }
+
+    /// <summary>
+    /// The routing modules, with the number of inbound routes the licence allows (0: none).
+    /// </summary>
+    public class RoutingLicenses : ModuleLicenses<RoutingModuleLicenses>
+    {
+        public int InboundLimit { get; set; }
     }
 }

@@ -26,6 +26,30 @@ namespace PriraTor.Licensing.Models
         public bool Upload { get; set; }
     }
 
+    public enum ThroughputQuotaTypes
+    {
+        None,
+        Dates,
+        Pages
+    }
+
+    /// <summary>
+    /// A throughput quota: none, a number of pages, or a period of dates.
+    /// </summary>
+    public class ThroughputLicense
+    {
+        public ThroughputQuotaTypes QuotaType { get; set; }
+        public int Quota { get; set; }
+    }
+
+    /// <summary>
+    /// The number of multi-function devices the licence covers.
+    /// </summary>
+    public class MfdLicense
+    {
+        public int MfdCount { get; set; }
+    }
+
     public class LicenseOptions
     {
         public bool Expires { get; set; }
@@ -54,6 +78,22 @@ namespace PriraTor.Licensing.Models
         public ModuleLicenses<UploadModuleLicenses> Upload { get; } = new ModuleLicenses<UploadModuleLicenses>();
         public ModuleLicenses<BulkImportModuleLicenses> BulkImport { get; } = new ModuleLicenses<BulkImportModuleLicenses>();
         public ModuleLicenses<KfiModuleLicenses> Kfi { get; } = new ModuleLicenses<KfiModuleLicenses>();
-        public ModuleLicenses<RoutingModuleLicenses> Routing { get; } = new ModuleLicenses<RoutingModuleLicenses>();
+        public RoutingLicenses Routing { get; } = new RoutingLicenses();
+
+        /// <summary>
+        /// The number of clients a concurrent licence serves at once.
+        /// </summary>
+        public int ConcurrentLimit { get; set; }
+
+        public ThroughputLicense Throughput { get; } = new ThroughputLicense();
+        public MfdLicense Mfd { get; } = new MfdLicense();
+
+        /// <summary>
+        /// Whole days from today to the expiry date; negative once it has passed.
+        /// </summary>
+        public int DaysRemaining()
+        {
+            return (Expires.Date - DateTime.Today).Days;
+        }
     }
 }

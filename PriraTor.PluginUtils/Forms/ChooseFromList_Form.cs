@@ -103,5 +103,12 @@ namespace PriraTor.PluginUtils.Forms
 		{
 			get { return _listBox.SelectedIndices.Cast<int>().ToArray(); }
 		}
+
+		/// <summary>Selects the first item of this text, clearing the other selections.</summary>
+		protected void SelectItem(string item)
+		{
+			_listBox.ClearSelected();
+			_listBox.SelectedIndex = _listBox.Items.IndexOf(item);
+		}
 	}
 }

@@ -78,8 +78,14 @@ namespace Drarivan.ImagXpressSdk
         public Jp2Type Type { get; set; }
     }
 
+    public class AnnotationSaveOptions
+    {
+        public bool Save { get; set; }
+    }
+
     public class SaveOptions
     {
+        public AnnotationSaveOptions Annotations { get; } = new AnnotationSaveOptions();
         public ImageXFormat Format { get; set; } = ImageXFormat.Unknown;
         public JpegOptions Jpeg { get; } = new JpegOptions();
         public TiffOptions Tiff { get; } = new TiffOptions();

@@ -28,24 +28,6 @@ namespace ZenviVia
 
     }
 
-    public enum ColumnValidationTypes
-    {
-        NoValidation,
-        ValueValidation,
-        QueryValidation,
-        LookupValidation
-    }
-
-    public enum CellFormatTypes
-    { 
-        AnyFormat,
-        CustomFormat,
-        IntegerFormat,
-        DecimalFormat,
-        CurrencyFormat,
-        DateFormat
-    }
-
     public enum IndexFileTypes
     {
         /// <summary>
@@ -55,17 +37,6 @@ namespace ZenviVia
         Xml,
         CSV = Csv,
 
-    }
-
-    public enum CellValueSources
-    { 
-        NoAlternateSource,
-        TextValue,
-        QueryResult,
-        LookupValue,
-        SearchResult,
-        Connector,
-        Plugin
     }
 
     public enum FieldEnhancements

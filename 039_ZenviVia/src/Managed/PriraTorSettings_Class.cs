@@ -17,6 +17,7 @@ namespace ZenviVia
         public PriraTorSettings_Class(SettingsStore_Class settings_store) : this()
         {
             SettingsStore = settings_store;
+            AttachUserSettings();
         }
 
         public UserSettings_Class UserSettings { get; set; } = new UserSettings_Class();

@@ -15,6 +15,7 @@ namespace ZenviVia
         internal string CollectionName { get; set; }
         internal SettingsStore_Class SettingsStore { get; set; }
 
+        internal abstract void AttachItems();
         internal abstract bool LoadItems();
         internal abstract bool SaveItems();
         internal abstract void DeleteItems();
@@ -81,6 +82,12 @@ namespace ZenviVia
                 parent.SetValue(item, this, null);
             else if (parent != null && parent.CanWrite && Owner != null && parent.PropertyType.IsInstanceOfType(Owner))
                 parent.SetValue(item, Owner, null);
+        }
+
+        internal override void AttachItems()
+        {
+            for (int i = 0; i < _items.Count; i++)
+                Attach(_items[i], i);
         }
 
         internal override bool LoadItems()

@@ -10,7 +10,7 @@ namespace ZenviVia
     /// <summary>
     /// What every settings object shares: the store it belongs to, its section there, and Load,
     /// Save, Delete and CopyTo. The values are the object's own public read/write properties of
-    /// plain types (text, numbers, flags, enums, dates, text lists), one key each; its collections
+    /// plain types (text, numbers, flags, enums, dates, lists of text or numbers), one key each; its collections
     /// of child objects are stored in sections of their own named after the parent's section.
     /// References to other objects (Parent, CurrentKFI, …) are not stored.
     /// </summary>
@@ -32,7 +32,10 @@ namespace ZenviVia
             {
                 _settingsStore = value;
                 foreach (var collection in ChildCollections())
+                {
                     collection.SettingsStore = value;
+                    collection.AttachItems();
+                }
             }
         }
 
@@ -112,7 +115,7 @@ namespace ZenviVia
         {
             foreach (var property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (typeof(SettingsCollectionBase).IsAssignableFrom(property.PropertyType) && property.GetIndexParameters().Length == 0 &&
+                if (typeof(SettingsCollectionBase).IsAssignableFrom(property.PropertyType) && property.GetIndexParameters().Length == 0 && property.Name != "Parent" &&
                     property.GetValue(this, null) is SettingsCollectionBase collection)
                 {
                     collection.Owner = this;
@@ -152,7 +155,7 @@ namespace ZenviVia
 
         private static bool IsStoredType(Type type) =>
             type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) ||
-            type == typeof(DateTime) || type == typeof(string[]) || type == typeof(int[]);
+            type == typeof(DateTime) || type == typeof(string[]) || type == typeof(int[]) || type == typeof(Array);
 
         internal static string Format(object value)
         {
@@ -164,6 +167,7 @@ namespace ZenviVia
                 case Enum item: return Convert.ToInt64(item, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                 case string[] list: return string.Join("|", list.Select(Escape));
                 case int[] numbers: return string.Join("|", numbers.Select(n => n.ToString(CultureInfo.InvariantCulture)));
+                case Array items: return string.Join("|", items.Cast<object>().Select(item => Escape(Format(item))));
                 case IFormattable formattable: return formattable.ToString(null, CultureInfo.InvariantCulture);
                 default: return value.ToString();
             }
@@ -178,7 +182,7 @@ namespace ZenviVia
                 else if (type == typeof(bool)) value = bool.Parse(text);
                 else if (type.IsEnum) value = Enum.ToObject(type, long.Parse(text, CultureInfo.InvariantCulture));
                 else if (type == typeof(DateTime)) value = DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
-                else if (type == typeof(string[])) value = text.Length == 0 ? new string[0] : SplitList(text).ToArray();
+                else if (type == typeof(string[]) || type == typeof(Array)) value = text.Length == 0 ? new string[0] : SplitList(text).ToArray();
                 else if (type == typeof(int[])) value = text.Length == 0 ? new int[0] : text.Split('|').Select(n => int.Parse(n, CultureInfo.InvariantCulture)).ToArray();
                 else value = Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
                 return true;

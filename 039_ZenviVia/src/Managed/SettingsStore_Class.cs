@@ -53,18 +53,24 @@ namespace ZenviVia
 
         public void DeleteSection(string section_name) => _config.DeleteSection(section_name);
 
-        public bool TryGetValue(string section_name, string key_name, out string value) =>
-            _config.TryGetStringSetting(section_name, key_name, out value);
+        /// <summary>Values are kept one per line; line breaks in a value are escaped by IniConfig.</summary>
+        public bool TryGetValue(string section_name, string key_name, out string value)
+        {
+            value = _config.SettingExists(section_name, key_name) ? _config.GetMultiLineSetting(section_name, key_name, null) : null;
+            return value != null;
+        }
 
         public string GetValue(string section_name, string key_name, string default_value) =>
-            _config.GetSetting(section_name, key_name, default_value);
+            _config.GetMultiLineSetting(section_name, key_name, default_value);
 
         public void SetValue(string section_name, string key_name, string value)
         {
             if (value == null)
                 _config.RemoveSetting(section_name, key_name);
-            else
+            else if (value.Length == 0)
                 _config.SaveSetting(section_name, key_name, value);
+            else
+                _config.SaveChangedMultiLineSetting(section_name, key_name, null, value);
         }
 
         public void RemoveValue(string section_name, string key_name) => _config.RemoveSetting(section_name, key_name);

@@ -22,15 +22,11 @@ namespace ZenviVia
         public int Width2D { get; set; }
     }
 
-    public partial class EnhanceProfile_Class : SettingsObject
-    {
-    }
-
     public partial class GridInputColumn_Class : SettingsObject
     {
         public string Description { get; set; }
         public string FormatRegex { get; set; }
-        public CellFormatTypes FormatType { get; set; }
+        public PriraTor.Models.CellFormatTypes FormatType { get; set; }
         public string GridBottomPattern { get; set; }
         public string IgnoreRowPattern { get; set; }
         public string Name { get; set; }
@@ -38,7 +34,7 @@ namespace ZenviVia
         public Array ReplaceRegexes { get; set; }
         public bool UseReplaceRegexes { get; set; }
         public string ValueValidationText { get; set; }
-        public ColumnValidationTypes ValueValidationType { get; set; }
+        public PriraTor.Models.ColumnValidationTypes ValueValidationType { get; set; }
         public Array WordLocations { get; set; }
     }
 
@@ -61,12 +57,12 @@ namespace ZenviVia
     public partial class GridOutputColumn_Class : SettingsObject
     {
         public bool AllowMapping { get; set; }
-        public CellValueSources AlternateSource { get; set; }
+        public PriraTor.Models.CellValueSources AlternateSource { get; set; }
         public string AlternativeEdrms { get; set; }
         public string DefaultValue { get; set; }
         public string Description { get; set; }
         public string FormatRegex { get; set; }
-        public CellFormatTypes FormatType { get; set; }
+        public PriraTor.Models.CellFormatTypes FormatType { get; set; }
         public bool Hide { get; set; }
         public string Name { get; set; }
         public string OdbcDSN { get; set; }
@@ -78,7 +74,7 @@ namespace ZenviVia
         public string StaticValue { get; set; }
         public string TotalValidationQuery { get; set; }
         public string TotalValidationText { get; set; }
-        public ColumnValidationTypes TotalValidationType { get; set; }
+        public PriraTor.Models.ColumnValidationTypes TotalValidationType { get; set; }
         public bool UseLookups { get; set; }
         public bool UseReplaceRegexes { get; set; }
         public string ValidationDSN { get; set; }
@@ -86,7 +82,7 @@ namespace ZenviVia
         public string ValidationUser { get; set; }
         public string ValueValidationQuery { get; set; }
         public string ValueValidationText { get; set; }
-        public ColumnValidationTypes ValueValidationType { get; set; }
+        public PriraTor.Models.ColumnValidationTypes ValueValidationType { get; set; }
     }
 
     public partial class GridOutputDocs_Collection : SettingsCollection<GridOutputDocument_Class>
@@ -394,10 +390,6 @@ namespace ZenviVia
     }
 
     public partial class Routing_Collection : SettingsCollection<Route_Class>
-    {
-    }
-
-    public partial class ScanProfile_Class : SettingsObject
     {
     }
 

@@ -14,6 +14,12 @@ namespace PriraTor.AuthorityServer.Contracts.Models
     {
         public string ServerName { get; set; }
 
+        public string ServerDataPath { get; set; }
+
+        public string PoolDataPath { get; set; }
+
+        public string LogFile { get; set; }
+
         public int LicenseServerPort { get; set; }
 
         public string WebServerScheme { get; set; }

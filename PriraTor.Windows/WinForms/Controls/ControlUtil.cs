@@ -15,7 +15,7 @@ namespace PriraTor.Windows.WinForms.Controls
         /// <summary>
         /// Suspends painting (and layout) of the control; calls nest, so each needs a matching <see cref="ResumeDrawing"/>.
         /// </summary>
-        public static void SuspendDrawing(Control control)
+        public static void SuspendDrawing(this Control control)
         {
             if (control == null)
             {
@@ -30,7 +30,7 @@ namespace PriraTor.Windows.WinForms.Controls
             }
         }
 
-        public static void ResumeDrawing(Control control)
+        public static void ResumeDrawing(this Control control)
         {
             if (control == null || !SuspendCounts.TryGetValue(control, out int count))
             {

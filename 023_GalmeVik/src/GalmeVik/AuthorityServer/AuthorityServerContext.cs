@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using PriraTor.Models;
 using PriraTor.AuthorityServer.Contracts;
 using PriraTor.AuthorityServer.Contracts.Models;
-using PriraTor.AuthorityServer.Contracts.Entity;
 using PriraTor.AuthorityServer.Client;
 using PriraTor.IO;
 using GalmeVik.ProcessingInfo;

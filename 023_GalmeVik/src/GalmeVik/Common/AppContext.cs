@@ -1,7 +1,6 @@
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Rendering;
 using GalmeVik.Scanning;
-using PriraTor.AuthorityServer.Client.Extensions;
 using PriraTor.Environment;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;

@@ -10,14 +10,11 @@ using GalmeVik.Logging;
 using GalmeVik.PDF;
 using GalmeVik.Dialogs;
 using GalmeVik.Testing;
-using PriraTor.Models.DataContracts;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Environment.Windows;
-using PriraTor.Windows.Win32.Api;
 using PriraTor.Models;
 using PriraTor.IO;
 using Serilog;
-using PriraTor.Primitives.Interfaces;
 
 namespace GalmeVik.Common
 {

@@ -314,6 +314,31 @@ namespace GalmeVik.Common
         }
 
         /// <summary>
+        /// Moves each file (Source to Target) as MoveFileUsingLocking does. When any source is held
+        /// open by another process nothing is moved and are_locked is set, so the caller can retry.
+        /// </summary>
+        internal static FileSystemResult MoveFilesUsingLocking(List<Mapping<string, string>> file_moves, out bool are_locked)
+        {
+            are_locked = file_moves.Any(file_move => FileIsInUse(file_move.Source));
+            if (are_locked)
+            {
+                return FileSystemResult.UnknownError;
+            }
+
+            foreach (var file_move in file_moves)
+            {
+                var move_result = MoveFileUsingLocking(file_move.Source, file_move.Target);
+                if (move_result != FileSystemResult.Success)
+                {
+                    are_locked = FileIsInUse(file_move.Source);
+                    return move_result;
+                }
+            }
+
+            return FileSystemResult.Success;
+        }
+
+        /// <summary>
         /// Moves the file to the target, or to a versioned name beside it when the target exists.
         /// </summary>
         internal static FileSystemResult MoveFileUsingVersioning(string source_path, string target_path, out string final_target_path)
@@ -454,6 +479,24 @@ namespace GalmeVik.Common
             foreach (string file in Directory.GetFiles(source_folder))
             {
                 CopyFileOver(file, Path.Combine(target_folder, Path.GetFileName(file)));
+            }
+        }
+
+        /// <summary>
+        /// Gives the file the creation time (e.g. a TIFF's DateTime tag, kept when a file is moved
+        /// or output); false, after logging, when it cannot be set.
+        /// </summary>
+        internal static bool SetFileCreationDateTime(string file_path, DateTime creation_time)
+        {
+            try
+            {
+                File.SetCreationTime(file_path, creation_time);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugMessage($"Unable to set the creation time of '{file_path}' - {ex.Message}", MessageSeverity.WarnNormal);
+                return false;
             }
         }
 

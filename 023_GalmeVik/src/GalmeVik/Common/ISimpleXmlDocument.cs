@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 
 
 using System.Runtime.InteropServices;
+using PriraTor.Xml;
 
 namespace GalmeVik.Common
 {

@@ -9,7 +9,6 @@ using PriraTor.Collections.Extensions;
 using PriraTor.IO;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Server.Models;
 using PriraTor.UI.Wpf;
 using PriraTor.UI.Wpf.Presenters;
 using PriraTor.UI.Wpf.Views;

@@ -11,7 +11,6 @@ using GalmeVik.Recognition;
 using GalmeVik.Scanning;
 using PriraTor.Models;
 using PriraTor.IO;
-using PriraTor.Models.Solr;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Dialogs;
 

@@ -8,8 +8,6 @@ using Drarivan.PrintProSdk;
 using Drarivan.SmartZoneICR5.Net;
 using Drarivan.SmartZoneOCR5.Net;
 using PriraTor.AuthorityServer.Client;
-using PriraTor.AuthorityServer.Client.Exceptions;
-using PriraTor.AuthorityServer.Client.Extensions;
 using PriraTor.Connectors.Sdk.Enums;
 using PriraTor.Connectors.Sdk.Models;
 using PriraTor.Connectors.Sdk.Shared;
@@ -18,7 +16,6 @@ using PriraTor.Environment;
 using PriraTor.IO;
 using PriraTor.Settings;
 using PriraTor.Settings.Models.Extensions;
-using PriraTor.Settings.Models.Utilities;
 using PriraTor.Settings.Serialisers;
 using PriraTor.UI.Wpf.Extensions;
 using PriraTor.Xml;
@@ -29,7 +26,6 @@ using GalmeVik.Recognition;
 using PriraTor.Collections;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
-using PriraTor.Server.Web.Models;
 using GalmeVik.Server;
 
 namespace GalmeVik.Common

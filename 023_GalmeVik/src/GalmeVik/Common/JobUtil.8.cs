@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PriraTor.IO;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Primitives.Helpers;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Dialogs;
 using GalmeVik.Imaging;

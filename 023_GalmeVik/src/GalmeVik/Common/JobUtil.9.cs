@@ -24,7 +24,6 @@ using PriraTor.IO;
 using PriraTor.Drawing;
 using PriraTor.Environment;
 using PriraTor.Models;
-using PriraTor.Models.Settings;
 using PriraTor.Server.Web;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;

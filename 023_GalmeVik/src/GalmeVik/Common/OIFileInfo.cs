@@ -24,24 +24,24 @@ namespace GalmeVik.Common
 
         public string Path => _path ?? string.Empty;
 
-        public string Name => Safe(() => System.IO.Path.GetFileName(Path));
+        public string Name => Part(_path, System.IO.Path.GetFileName);
 
-        public string BaseName => Safe(() => System.IO.Path.GetFileNameWithoutExtension(Path));
+        public string BaseName => Part(_path, System.IO.Path.GetFileNameWithoutExtension);
 
-        public string Extension => Safe(() => System.IO.Path.GetExtension(Path));
+        public string Extension => Part(_path, System.IO.Path.GetExtension);
 
-        public string ParentFolder => Safe(() => System.IO.Path.GetDirectoryName(Path));
+        public string ParentFolder => Part(_path, System.IO.Path.GetDirectoryName);
 
-        private string Safe(Func<string> part)
+        private static string Part(string path, Func<string, string> part)
         {
-            if (string.IsNullOrEmpty(_path))
+            if (string.IsNullOrEmpty(path))
             {
                 return string.Empty;
             }
 
             try
             {
-                return part() ?? string.Empty;
+                return part(path) ?? string.Empty;
             }
             catch (ArgumentException)
             {

@@ -1,13 +1,11 @@
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Windows.Input;
-using PriraTor.Windows.Input.Native;
 using GalmeVik.Interop;
 using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.InteropServices;
-using PriraTor.Models.Exceptions;
 using GalmeVik.Dialogs;
 
 namespace GalmeVik.Common

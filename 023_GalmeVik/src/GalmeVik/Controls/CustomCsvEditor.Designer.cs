@@ -20,7 +20,7 @@ namespace GalmeVik.Controls
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomCsvEditor));
 			this.CustomXml_TableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-			this.LineItems_DataGridView = new PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView();
+			this.LineItems_DataGridView = new GalmeVik.DataGridView.DoubleBufferedDataGridView();
 			this.CsvGrid_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.AddColumn_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.InsertColumn_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -35,9 +35,9 @@ namespace GalmeVik.Controls
 			this.ClearRow_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.IncludeExcludeRemainingCells_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.InsertColumns_DropDownButton = new DropDownButton();
-			this.Data_DataGridView = new PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView();
-			this.Footer_DataGridView = new PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView();
-			this.Header_DataGridView = new PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView();
+			this.Data_DataGridView = new GalmeVik.DataGridView.DoubleBufferedDataGridView();
+			this.Footer_DataGridView = new GalmeVik.DataGridView.DoubleBufferedDataGridView();
+			this.Header_DataGridView = new GalmeVik.DataGridView.DoubleBufferedDataGridView();
 			this.Csv_ToolStrip = new System.Windows.Forms.ToolStrip();
 			this.NewCsv_ToolStripDropDownButton = new System.Windows.Forms.ToolStripDropDownButton();
 			this.ImportCsv_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -654,10 +654,10 @@ namespace GalmeVik.Controls
 		private System.Windows.Forms.ToolStripMenuItem ClearAll_MenuItem;
 		private System.Windows.Forms.ToolTip CsvEditor_ToolTip;
 		private System.Windows.Forms.ContextMenuStrip CsvGrid_ContextMenuStrip;
-		private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView Header_DataGridView;
-		private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView Footer_DataGridView;
+		private GalmeVik.DataGridView.DoubleBufferedDataGridView Header_DataGridView;
+		private GalmeVik.DataGridView.DoubleBufferedDataGridView Footer_DataGridView;
 		private System.Windows.Forms.Label Format_Label;
-		private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView Data_DataGridView;
+		private GalmeVik.DataGridView.DoubleBufferedDataGridView Data_DataGridView;
 		private System.Windows.Forms.ToolStripMenuItem ClearRow_MenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem IncludeExcludeRemainingCells_MenuItem;
@@ -696,7 +696,7 @@ namespace GalmeVik.Controls
 		private System.Windows.Forms.ToolStripMenuItem PasteAll_MenuItem;
 		private DropDownButton AddColumn_DropDownButton;
 		private DropDownButton InsertColumns_DropDownButton;
-		private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView LineItems_DataGridView;
+		private GalmeVik.DataGridView.DoubleBufferedDataGridView LineItems_DataGridView;
 		private System.Windows.Forms.ToolStripMenuItem OutputLineItems_MenuItem;
 		private System.Windows.Forms.ToolStripMenuItem AlignLineItemsColumns_MenuItem;
 		private System.Windows.Forms.Timer MatchWidths_Timer;

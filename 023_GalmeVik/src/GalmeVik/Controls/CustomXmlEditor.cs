@@ -12,7 +12,6 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Xml;
-using PriraTor.Xml.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Data;
 using GalmeVik.Dialogs;

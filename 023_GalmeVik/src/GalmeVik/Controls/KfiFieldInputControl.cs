@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Layout;
 using PriraTor.Models;
 using PriraTor.Windows.WinForms.Controls;
-using PriraTor.Windows.WinForms.Extensions;
 using GalmeVik.Common;
 using GalmeVik.KFI.Controls;
 using MireTo = GalmeVik.Common.MireTo;

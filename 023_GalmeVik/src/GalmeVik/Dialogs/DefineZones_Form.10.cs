@@ -7,7 +7,6 @@ using PriraTor.Interfaces;
 using PriraTorCustomClient.Properties;
 using PriraTor.CustomControls;
 using PriraTor.CustomControls.Annotations;
-using PriraTor.Settings.Test.Utility;
 using Serilog;
 using EncodingType = GalmeVik.Controls.EncodingType;
 using Keys = System.Windows.Forms.Keys;

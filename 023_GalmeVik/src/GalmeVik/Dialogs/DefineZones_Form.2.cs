@@ -6,8 +6,6 @@ using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
 using GalmeVik.Common;
 using PriraTor.Models;
-using PriraTor.Server.Api.Contracts.Kfi;
-using PriraTor.Server.Api.Contracts.Model;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;

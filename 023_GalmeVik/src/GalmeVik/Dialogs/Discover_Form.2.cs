@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Drarivan.NotateXpressSdk;
 using PriraTor.Controls;
 using PriraTor.Models;
-using PriraTor.Models.Extensions;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Primitives.Patterns;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;

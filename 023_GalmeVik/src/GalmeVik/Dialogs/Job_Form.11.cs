@@ -8,9 +8,6 @@ using GalmeVik.UI.WinForms;
 using System.Windows.Forms;
 using PriraTor.Models;
 using PriraTor.Settings;
-using PriraTor.Models.Extensions;
-using PriraTor.Models.Validators;
-using PriraTor.Settings.Validators;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace GalmeVik.Dialogs

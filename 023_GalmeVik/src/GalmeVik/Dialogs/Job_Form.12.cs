@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using PriraTor.Collections.Extensions;
 using PriraTor.Interfaces;
 using PriraTor.Models;
-using PriraTor.Models.Extensions;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;

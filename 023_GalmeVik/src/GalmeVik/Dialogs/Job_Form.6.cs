@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PriraTor.Collections.Extensions;
 using PriraTor.Environment;
 using PriraTor.Models;
-using PriraTor.Models.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;

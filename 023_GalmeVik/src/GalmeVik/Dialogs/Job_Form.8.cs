@@ -17,7 +17,6 @@ using PriraTor.Models;
 using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.UI.Models.Controls.FolderScanning;
-using PriraTor.Windows.Controls;
 using IScanner = GalmeVik.Scanning.IScanner;
 using PriraTor.DataMapper;
 

@@ -7,21 +7,9 @@ using GalmeVik.Logging;
 using GalmeVik.Properties;
 using PriraTor.Infrastructure;
 using PriraTor.Models;
-using PriraTor.Models.Actions.Files;
-using PriraTor.Models.Actions.Folders;
-using PriraTor.Models.Actions.Server;
-using PriraTor.Models.EDRMS;
-using PriraTor.Models.Enums;
-using PriraTor.Models.Processing;
 using PriraTor.Plugin.Sdk.Components.Configuration;
-using PriraTor.Server.Api.Types;
 using PriraTor.Settings;
 using PriraTor.Settings.Serialisers.Json;
-using PriraTor.Windows.Classes;
-using PriraTor.Windows.Controls.Filter;
-using PriraTor.Windows.Controls.ModernDialog.WPF;
-using PriraTor.Windows.Controls.ModernDialog.WPF.Dialog;
-using PriraTor.Windows.Utilities;
 using ImageGear.Formats;
 
 #endregion Using Directives

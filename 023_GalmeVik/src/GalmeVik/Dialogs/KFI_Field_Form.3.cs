@@ -15,15 +15,12 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Beltafen.Licensing;
-using PriraTor.Models.Exceptions;
 using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Environment;
 using GalmeVik.Extensions;
 using IFormFeature = Microsoft.AspNetCore.Http.Features.IFormFeature;
 using Rectangle = ImageGear.Drawing.Rectangle;
-using PriraTor.Server.Contracts;
-using PriraTor.Settings.Models.Factories;
 namespace GalmeVik.Dialogs
 {
     /// <summary>

@@ -1,17 +1,9 @@
 using System;
 using System.Windows.Forms;
-using PriraTor.UI.Wpf.Dialogs;
-using PriraTor.UI.Wpf.Widgets;
 using GalmeVik.Common;
 using GalmeVik.Recognition;
-using PriraTor.Server.Web.Models.Configuration;
 using PriraTor.WebServices.Hosting;
 using PriraTor.Models;
-using PriraTor.Models.Enums;
-using PriraTor.Settings.Operations;
-using PriraTor.UI.Wpf.Widgets.ColourControl;
-using PriraTor.UI.Wpf.Widgets.Converters;
-using PriraTor.UI.Wpf.Widgets.LabelPrinterControl;
 using PriraTor.Windows.WinForms.Controls;
 
 namespace GalmeVik.Dialogs

@@ -9,14 +9,8 @@ using PriraTorServiceClient;
 using System.Windows.Forms.VisualStyles;
 using System.Text.RegularExpressions;
 using PriraTor.WebServices.Client.ServiceResponses;
-using PriraTor.Server.Api.Contracts.Common;
-using PriraTor.Server.Api.Contracts.Responses.Roles;
-using static PriraTor.Server.Api.Contracts.Common.ApiConstants;
-using PriraTor.Server.Api.Contracts.Responses.KeyFieldIndexDefinition;
-using PriraTor.Server.Api.Contracts.Responses.Reference;
 using System.Linq;
 using PriraTor.UI.Wpf;
-using PriraTor.Server.Api.Contracts.Requests;
 using GalmeVik.Extensions;
 
 namespace GalmeVik.Dialogs

@@ -7,7 +7,6 @@ using PriraTor.Licensing.Models;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models;
-using PriraTor.Windows.WinForms.Forms;
 using GalmeVik.Common;
 using PriraTor.Windows.WinForms.Controls;
 using GalmeVik.Controls;

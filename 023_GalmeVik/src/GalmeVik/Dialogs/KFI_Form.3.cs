@@ -1,13 +1,10 @@
-using PriraTor.AuthorityServer.Contracts.Dto;
 using PriraTor.Collections.Extensions;
-using PriraTor.Collections.Extensions.Dictionaries;
 using PriraTor.Integrations.Common;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Xml;
-using PriraTor.Xml.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.Integrations;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using PriraTor.Models;
-using PriraTor.UI.Wpf.Dialogs.Common;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.Imaging;

@@ -14,7 +14,6 @@ using PriraTor.Collections.Extensions;
 using PriraTor.IO;
 using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;
-using PriraTor.Models.Extensions;
 using MessageSeverity = PriraTor.Models.MessageSeverity;
 using Enum = System.Enum;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GalmeVik.Controls;
 using GalmeVik.Common;
 using PriraTor.Models;
-using PriraTor.Models.Extensions;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.KFI;

@@ -12,8 +12,6 @@ using GalmeVik.Extensions;
 using GalmeVik.Imaging;
 using GalmeVik.Integrations;
 using GalmeVik.ProcessingInfo;
-using FormField = PriraTor.Models.Field;
-using FormGroup = PriraTor.Models.Group;
 using JobKfi = PriraTor.Models.Kfi;
 using AppContext = GalmeVik.Common.AppContext;
 
@@ -313,7 +311,7 @@ namespace GalmeVik.Dialogs
         private Label ChooseAnEDRMS_Label;
         private ComboBox EDRMS_ComboBox;
         private GroupBox Fields_GroupBox;
-        private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView Fields_DataGridView;
+        private GalmeVik.DataGridView.DoubleBufferedDataGridView Fields_DataGridView;
         private GroupBox FieldGroupsSettings_GroupBox;
         private TableLayoutPanel Groups_TableLayoutPanel;
         private Button EditGroup_Button;

@@ -33,7 +33,7 @@ namespace GalmeVik.Dialogs
             this.LoadCapturedOCRWords_Button = new System.Windows.Forms.Button();
             this.InputText_Label = new System.Windows.Forms.Label();
             this.Input_TextBox = new System.Windows.Forms.TextBox();
-            this.ReplaceRegex_DataGridView = new PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView();
+            this.ReplaceRegex_DataGridView = new GalmeVik.DataGridView.DoubleBufferedDataGridView();
             this.Replace_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.With_Column = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PasteInputRegex_Button = new System.Windows.Forms.Button();
@@ -531,7 +531,7 @@ namespace GalmeVik.Dialogs
         private System.Windows.Forms.Button LoadCapturedOCRWords_Button;
         private System.Windows.Forms.Label InputText_Label;
         private System.Windows.Forms.TextBox Input_TextBox;
-        private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView ReplaceRegex_DataGridView;
+        private GalmeVik.DataGridView.DoubleBufferedDataGridView ReplaceRegex_DataGridView;
         private System.Windows.Forms.Button PasteInputRegex_Button;
         private System.Windows.Forms.Button CopyInputRegex_Button;
         private System.Windows.Forms.Button ClearInputRegex_Button;

@@ -4,7 +4,6 @@ using GalmeVik.Common;
 using GalmeVik.Integrations;
 using GalmeVik.Recognition;
 using GalmeVik.Uploads;
-using PriraTor.AuthorityServer.Contracts.Responses;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
 using PriraTor.WebServices.Hosting.NetFsmWs;
@@ -16,7 +15,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PriraTor.Environment;
 using PriraTor.Primitives.Extensions;
-using Path = PriraTor.Environment.Path;
 
 namespace GalmeVik.Dialogs
 {

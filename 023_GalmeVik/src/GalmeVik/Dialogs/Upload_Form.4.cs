@@ -24,7 +24,6 @@ using ExternalInternalMap = GalmeVik.Uploads.ExternalInternalMap;
 using ICredentialController = GalmeVik.Interfaces.ICredentialController;
 using ICredentials = GalmeVik.Credentials.Interfaces.ICredentials;
 using ISettingsController = GalmeVik.Settings.ISettingsController;
-using Object = PriraTor.Models.Object;
 using MireTo = GalmeVik.Common.MireTo;
 using RecordModes = GalmeVik.RecordModes;
 using SettingsStructs = GalmeVik.Settings.SettingsStructs;

@@ -26,7 +26,7 @@ namespace GalmeVik.Dialogs
 			this.FieldMapping_GroupBox = new System.Windows.Forms.GroupBox();
 			this.FieldMapping_TableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
 			this.FieldNavigation_BreadcrumbsControl = new GalmeVik.Controls.BreadcrumbsControl();
-			this.Field_GridView = new PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView();
+			this.Field_GridView = new GalmeVik.DataGridView.DoubleBufferedDataGridView();
 			this.FieldColumn_ContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.SortByDefault_ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.SortByTargetField_ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

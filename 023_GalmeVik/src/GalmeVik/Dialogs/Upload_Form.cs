@@ -3,10 +3,7 @@ namespace GalmeVik.Dialogs
     using Common;
     using Controls;
     using PriraTor.Models;
-    using PriraTor.UI.Wpf.ServiceHealthMonitors;
-    using PriraTor.Windows.Models.Environment;
     using PriraTor.Windows.WinForms.Controls.DataGridViews;
-    using PriraTor.Windows.WinForms.Extensions;
     using FormFields;
     using Integrations;
     using System;

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using PriraTor.Collections.Extensions;
-using PriraTor.IO.Extensions;
 using PriraTor.Licensing.Models;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;

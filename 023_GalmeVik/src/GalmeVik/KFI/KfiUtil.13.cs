@@ -9,7 +9,6 @@ using GalmeVik.ProcessingInfo;
 using GalmeVik.Settings;
 using System.Collections.Generic;
 using GalmeVik.Recognition;
-using PriraTor.Primitives.Constants;
 using PriraTor.Primitives.Extensions;
 using AppContext = GalmeVik.Common.AppContext;
 

@@ -19,7 +19,6 @@ using GalmeVik.Recognition;
 using Point = System.Drawing.Point;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.IO;
-using PriraTor.Models.Extensions;
 using PriraTor.Primitives.Extensions;
 
 #endregion

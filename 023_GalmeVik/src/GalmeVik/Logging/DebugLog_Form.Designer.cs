@@ -51,7 +51,7 @@ namespace GalmeVik.Logging
             this.Stop_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LogTargets_MenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Update_Timer = new System.Windows.Forms.Timer(this.components);
-            this.Log_DataGridView = new PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView();
+            this.Log_DataGridView = new GalmeVik.DataGridView.DoubleBufferedDataGridView();
             this.Main_StatusStrip.SuspendLayout();
             this.Main_MenuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Log_DataGridView)).BeginInit();
@@ -276,7 +276,7 @@ namespace GalmeVik.Logging
 
         private System.Windows.Forms.StatusStrip Main_StatusStrip;
         private System.Windows.Forms.MenuStrip Main_MenuStrip;
-        private PriraTor.Windows.WinForms.Controls.DataGridViews.DoubleBufferedDataGridView Log_DataGridView;
+        private GalmeVik.DataGridView.DoubleBufferedDataGridView Log_DataGridView;
         private System.Windows.Forms.ToolStripStatusLabel Product_StatusLabel;
         private System.Windows.Forms.ToolStripStatusLabel User_StatusLabel;
         private System.Windows.Forms.ToolStripStatusLabel Start_StatusLabel;

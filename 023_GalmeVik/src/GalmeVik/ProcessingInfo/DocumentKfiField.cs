@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -107,6 +108,17 @@ namespace GalmeVik.ProcessingInfo
 
         public GridResult GridResult { get; set; }
 
+        /// <summary>
+        /// The rows kept from this field's database search; disposed when replaced or cleared.
+        /// </summary>
+        public DataTable QueryResults { get; set; }
+
+        /// <summary>
+        /// The document page this field's zone was found on; 0 while none is recorded, when the
+        /// field's configured page applies.
+        /// </summary>
+        public int ZonePageNumber { get; set; }
+
         #endregion
 
         #region references
@@ -155,6 +167,8 @@ namespace GalmeVik.ProcessingInfo
             LastJoinedOcrWords = string.Empty;
             DiscoveryBrowseWords = null;
             GridResult = null;
+            QueryResults?.Dispose();
+            QueryResults = null;
         }
 
         /// <summary>
@@ -168,6 +182,7 @@ namespace GalmeVik.ProcessingInfo
             ZoneOffsetIsSet = false;
             ZoneOffsetApplied = false;
             ZoneRectangle = Rectangle.Empty;
+            ZonePageNumber = 0;
             ZoneOffsetX = 0;
             ZoneOffsetY = 0;
             ZoneHRResize = 1.0;
@@ -187,6 +202,8 @@ namespace GalmeVik.ProcessingInfo
         {
             DiscoveryBrowseWords = null;
             GridResult = null;
+            QueryResults?.Dispose();
+            QueryResults = null;
             DocumentKfi = null;
         }
     }

@@ -128,7 +128,7 @@ namespace GalmeVik.ProcessingInfo
                     case PriraTorFileType.BMP:
                     case PriraTorFileType.TIFF:
                         _imageTags = new ImageTags();
-                        _imageTags.PopulateFromImage(image_file_path);
+                        _imageTags.PopulateFromImage(image_file_path, 1, true);
                         break;
 
                     case PriraTorFileType.PDF:

@@ -5,7 +5,6 @@ using PriraTor.Models;
 using GalmeVik.Server;
 using GalmeVik.Settings;
 using System.IO;
-using PriraTor.Models.ProcessingInfo;
 using GalmeVik.Common;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;

@@ -133,7 +133,7 @@ namespace GalmeVik.Testing
             }
 
             // Get the Job object for determining the workflow's current input folder
-            Job job = test_step.Container.Context.CurrentJob();
+            Job job = SettingsUtil.CurrentJob(test_step.Container.Context);
 
             // The job is set on the settings so that job-level placeholders inside the input
             // folder paths resolve against the current job.
@@ -143,7 +143,7 @@ namespace GalmeVik.Testing
             // current job and a current route are needed for every copy.
             var jobInputFolder = job.GetDefInputDirectoryOrDefault(test_step.Container.Context).ReplacePlaceholders(replacePlaceholderSettings);
 
-            var routeInputFolder = test_step.Container.Context.CurrentRoute().SourcePath.NonNull().ReplacePlaceholders(replacePlaceholderSettings);
+            var routeInputFolder = SettingsUtil.CurrentRoute(test_step.Container.Context).SourcePath.NonNull().ReplacePlaceholders(replacePlaceholderSettings);
             // Convert ROUTEINPUT and INPUT into actual paths
             if (destination.StartsWith(JOB_INPUT_DIR))
             {
@@ -293,7 +293,7 @@ namespace GalmeVik.Testing
                 // The name is set first and the references are validated after, on the job that
                 // was just found.
                 test_step.Container.Context.Settings.UserSettings.CurrentJobName = job_name;
-                test_step.Container.Context.Settings.UserSettings.ValidateNameReferencesOnJob(job);
+                SettingsUtil.ValidateNameReferencesOnJob(test_step.Container.Context.Settings.UserSettings, job);
                 return (TestStatuses.Completed);
             }
             else
@@ -324,7 +324,7 @@ namespace GalmeVik.Testing
             {
                 MireTo.DebugMessage($"Setting current kfi to '{kfi_name}'");
                 test_step.Container.Context.Settings.UserSettings.CurrentKfiName = kfi_name;
-                test_step.Container.Context.Settings.UserSettings.ValidateNameReferencesOnKfi(kfi);
+                SettingsUtil.ValidateNameReferencesOnKfi(test_step.Container.Context.Settings.UserSettings, kfi);
                 return (TestStatuses.Completed);
             }
             else
@@ -355,7 +355,7 @@ namespace GalmeVik.Testing
             {
                 MireTo.DebugMessage($"Setting current upload to '{upload_name}'");
                 test_step.Container.Context.Settings.UserSettings.CurrentUploadName = upload_name;
-                test_step.Container.Context.Settings.UserSettings.ValidateNameReferencesOnUpload(upload);
+                SettingsUtil.ValidateNameReferencesOnUpload(test_step.Container.Context.Settings.UserSettings, upload);
                 return (TestStatuses.Completed);
             }
             else
@@ -386,7 +386,7 @@ namespace GalmeVik.Testing
             {
                 MireTo.DebugMessage($"Setting current route to '{route_name}'");
                 test_step.Container.Context.Settings.UserSettings.CurrentRoutingName = route_name;
-                test_step.Container.Context.Settings.UserSettings.ValidateNameReferencesOnRoute(route);
+                SettingsUtil.ValidateNameReferencesOnRoute(test_step.Container.Context.Settings.UserSettings, route);
                 return (TestStatuses.Completed);
             }
             else
@@ -414,7 +414,7 @@ namespace GalmeVik.Testing
             {
                 MireTo.DebugMessage($"Setting current report to '{report_name}'");
                 test_step.Container.Context.Settings.UserSettings.CurrentReportName = report_name;
-                test_step.Container.Context.Settings.UserSettings.ValidateNameReferencesOnReport(report);
+                SettingsUtil.ValidateNameReferencesOnReport(test_step.Container.Context.Settings.UserSettings, report);
                 return (TestStatuses.Completed);
             }
             else

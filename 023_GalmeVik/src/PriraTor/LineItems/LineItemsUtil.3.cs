@@ -1,6 +1,5 @@
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Settings.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Recognition;
 using System;

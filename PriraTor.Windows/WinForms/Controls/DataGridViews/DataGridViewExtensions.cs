@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -38,6 +39,28 @@ namespace PriraTor.Windows.WinForms.Controls.DataGridViews
             {
                 grid.Height = autoexpand ? Math.Max(height, needed) : Math.Min(height, needed);
             }
+        }
+
+        /// <summary>
+        /// Makes a cell editable or read-only, greying a read-only cell so it reads as disabled.
+        /// </summary>
+        public static void SetEnabled(this DataGridViewCell cell, bool enabled)
+        {
+            cell.ReadOnly = !enabled;
+            cell.Style.BackColor = enabled ? Color.Empty : SystemColors.Control;
+            cell.Style.ForeColor = enabled ? Color.Empty : SystemColors.GrayText;
+        }
+
+        /// <summary>
+        /// Colours the grid for its Enabled state: the usual colours when enabled, greyed when not.
+        /// Shaped as an event handler so it can also be hooked to EnabledChanged.
+        /// </summary>
+        public static void ApplyEnabledStyle(this DataGridView grid, object sender, EventArgs e)
+        {
+            grid.DefaultCellStyle.BackColor = grid.Enabled ? SystemColors.Window : SystemColors.Control;
+            grid.DefaultCellStyle.ForeColor = grid.Enabled ? SystemColors.ControlText : SystemColors.GrayText;
+            grid.ColumnHeadersDefaultCellStyle.ForeColor = grid.Enabled ? SystemColors.ControlText : SystemColors.ControlDark;
+            grid.BackgroundColor = grid.Enabled ? SystemColors.Window : SystemColors.Control;
         }
     }
 }

@@ -41,7 +41,7 @@ namespace PriraTor.PluginUtils.Common
 		/// </summary>
 		/// <typeparam name="T"></typeparam>
 		/// <param name="description">The description of the enum value.</param>
-		public static T GetValue<T>(string description)
+		public static T GetValue<T>(this string description)
 		{
 			foreach (T value in Enum.GetValues(typeof(T)))
 			{

@@ -9,7 +9,6 @@ using PriraTor.Settings;
 using PriraTor.Interfaces;
 using PriraTor.IO;
 using PriraTor.Models;
-using PriraTor.Models.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;

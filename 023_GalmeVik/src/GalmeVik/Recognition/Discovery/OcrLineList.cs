@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using GalmeVik.Common;
+using PriraTor.Models;
 
 namespace GalmeVik.Recognition.Discovery
 {
@@ -13,6 +15,11 @@ namespace GalmeVik.Recognition.Discovery
     /// </summary>
     public class OcrLineList : List<OcrWordList>
     {
+        private OcrLineList(IEnumerable<OcrWordList> lines)
+            : base(lines)
+        {
+        }
+
         public OcrLineList(IEnumerable<RecognitionWord> words, Size resolution)
             : this(words, resolution, 0d)
         {
@@ -64,6 +71,33 @@ namespace GalmeVik.Recognition.Discovery
         public OcrWordList GetLineByWord(RecognitionWord word)
         {
             return this.FirstOrDefault(line => line.Contains(word));
+        }
+
+        /// <summary>
+        /// The lines as far as they lie in the region: each keeps the words whose area meets it;
+        /// lines with none are left out. The words are the same objects as on this page.
+        /// </summary>
+        public OcrLineList GetLinesByRegion(Rectangle region)
+        {
+            return new OcrLineList(this.Select(line => new OcrWordList(line.Where(word => word.Area.IntersectsWith(region))))
+                                       .Where(line => line.Count > 0));
+        }
+
+        /// <summary>
+        /// A copy with its own lines and copies of the words, so it can be edited (text replaced,
+        /// words merged) without touching this page.
+        /// </summary>
+        public OcrLineList DeepClone()
+        {
+            return new OcrLineList(this.Select(line => new OcrWordList(line.Select(word => (RecognitionWord)word.Clone()))));
+        }
+
+        public void WriteLinesToLog()
+        {
+            for (var line_index = 0; line_index < Count; line_index++)
+            {
+                MireTo.DebugMessage($"Line {line_index + 1}: {this[line_index].Text}", MessageSeverity.InfoDetail);
+            }
         }
     }
 }

@@ -1,7 +1,6 @@
 using Drarivan.TwainProSdk;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Primitives.Models;
 using GalmeVik.Common;
 using GalmeVik.Settings;
 using System;

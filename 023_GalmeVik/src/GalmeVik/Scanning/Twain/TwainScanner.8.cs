@@ -10,8 +10,6 @@ using PriraTor.Drawing;
 using PriraTor.IO;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Windows.Forms;
-using PriraTor.Xml.Serialization.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Imaging;
 

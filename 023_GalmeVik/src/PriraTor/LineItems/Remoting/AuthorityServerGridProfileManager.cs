@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using PriraTor.AuthorityServer.Client;
 using PriraTor.Common;
-using PriraTor.Environment.Sdk.Client;
 using PriraTor.LineItems.Infrastructure;
 using PriraTor.Models;
 using GalmeVik.Common;

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using PriraTor.AuthorityServer.Client;
-using PriraTor.AuthorityServer.Contracts.ContentTypes;
 using PriraTor.AuthorityServer.Contracts.LineItems;
 using PriraTor.Common;
 using PriraTor.LineItems;
 using PriraTor.Models;
 using GalmeVik.Common;
-using PriraTor.Settings.Helpers;
 using Formatting = Newtonsoft.Json.Formatting;
 
 namespace PriraTor.LineItems.Remoting

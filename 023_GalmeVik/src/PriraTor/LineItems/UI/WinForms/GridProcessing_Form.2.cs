@@ -12,17 +12,13 @@ using GalmeVik.Imaging;
 using GalmeVik.Dialogs;
 using PriraTor.Settings.Models;
 using PriraTor.Settings;
-using PriraTor.Settings.OutputMaps;
-using PriraTor.Settings.OutputMaps.Models;
 using PriraTor.Settings.Models.Extensions;
-using PriraTor.Settings.OutputMaps.Models.Extensions;
 using GalmeVik.Recognition;
 using System.Linq.Expressions;
 using GalmeVik;
 using LineItemGrid.WinForms;
 using PriraTor.Settings.Serialisers;
 using PriraTor.LineItems.UI.WinForms;
-using PriraTor.Primitives.Classes;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Clients.WinForms.Controls;
 

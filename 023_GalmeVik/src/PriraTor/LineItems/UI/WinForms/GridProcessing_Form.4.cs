@@ -2,10 +2,7 @@ using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpress;
 using PriraTor.Machines.Wia;
 using PriraTor.Models;
-using PriraTor.Models.Barcodes;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Primitives.Extensions.Math;
-using PriraTor.Primitives.Pair;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 

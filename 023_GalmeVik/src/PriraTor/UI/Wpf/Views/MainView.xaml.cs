@@ -2,7 +2,6 @@ using System.Windows;
 using Drarivan.TwainPro;
 using PriraTor.UI.Wpf.Framework;
 using PriraTor.Windows.Wpf;
-using PriraTor.Windows.Wpf.Extensions;
 using GalmeVik;
 using GalmeVik.Common;
 using GalmeVik.Jobs;
