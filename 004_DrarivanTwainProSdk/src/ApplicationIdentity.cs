@@ -5,7 +5,7 @@ namespace Drarivan.TwainProSdk
 {
     /// <summary>
     /// The application's identity that the TWAIN device presents to the data source (manufacturer, product
-    /// family, product name), kept by the worker; written after Caption, from TwainDevice and the application.
+    /// family, product name, version), kept by the worker; written after Caption, from TwainDevice and the application.
     /// </summary>
     public class ApplicationIdentity : IDisposable
     {
@@ -65,6 +65,24 @@ namespace Drarivan.TwainProSdk
             set
             {
                 int ret = WorkerImports.WorkerSetProductName(twainDeviceId, value);
+                if (ret != 0)
+                    ErrorHandler.HandleError(twainDeviceId, ret);
+            }
+        }
+
+        public string VersionInfo
+        {
+            get
+            {
+                IntPtr value;
+                int ret = WorkerImports.WorkerGetVersionInfo(twainDeviceId, out value);
+                if (ret != 0)
+                    ErrorHandler.HandleError(twainDeviceId, ret);
+                return Marshal.PtrToStringAnsi(value);
+            }
+            set
+            {
+                int ret = WorkerImports.WorkerSetVersionInfo(twainDeviceId, value);
                 if (ret != 0)
                     ErrorHandler.HandleError(twainDeviceId, ret);
             }

@@ -143,8 +143,10 @@ namespace Drarivan.BarcodeXpressSdk
     }
 
     /// <summary>Draws a barcode and hands it back as a packed DIB (free it with ImageX.DisposeHdib).</summary>
-    public class Writer
+    public class Writer : IDisposable
     {
+        public void Dispose() { }
+
         public bool AutoSize { get; set; }
         public BarcodeType BarcodeType { get; set; } = BarcodeType.Code39Barcode;
         public string BarcodeValue { get; set; }

@@ -50,6 +50,11 @@ namespace Drarivan.ImagXpressSdk
         Rotate270 = 3, RotateLeftFlipNone = Rotate270
     }
 
+    public enum RotateFlipType
+    {
+        RotateNoneFlipNone = 0, RotateRightFlipNone = 1, RotateNoneFlipXY = 2, RotateLeftFlipNone = 3
+    }
+
     /// <summary>TIFF field types (the numbers of the TIFF specification).</summary>
     public enum TagTypes
     {
@@ -60,6 +65,6 @@ namespace Drarivan.ImagXpressSdk
     /// <summary>Error numbers the application tests for.</summary>
     public enum ErrorCodes
     {
-        None = 0, ELCDEMO = -1001, ELCDTRL = -1002, MCROPNOTFOUND = -2001, TagNotFound = 1031, BadFile = -3001, BadPage = -3002
+        None = 0, OutOfMemory = -1, FileAccessFailed = -2, ELCDEMO = -1001, ELCDTRL = -1002, MCROPNOTFOUND = -2001, TagNotFound = 1031, BadFile = -3001, BadPage = -3002
     }
 }

@@ -35,6 +35,13 @@ namespace Drarivan.ImagXpressSdk
 
         internal Resolution(SizeF dotsPerInch) { this.dotsPerInch = dotsPerInch; }
 
+        public Resolution(SizeF dimensions, GraphicsUnit units) { this.units = units; Dimensions = dimensions; }
+
+        public Resolution(float x, float y, GraphicsUnit units) : this(new SizeF(x, y), units) { }
+
+        /// <summary>Decimal places kept when the resolution is written to a file.</summary>
+        public int Precision { get; set; }
+
         public GraphicsUnit Units { get { return units; } set { units = value; } }
 
         public SizeF Dimensions
@@ -59,7 +66,7 @@ namespace Drarivan.ImagXpressSdk
         }
     }
 
-    public class JpegOptions
+    public class SaveOptionsJpeg
     {
         public bool Grayscale { get; set; }
         public int Luminance { get; set; } = 20;
@@ -67,13 +74,13 @@ namespace Drarivan.ImagXpressSdk
         public SubSampling SubSampling { get; set; } = SubSampling.Is411;
     }
 
-    public class TiffOptions
+    public class SaveOptionsTiff
     {
         public Compression Compression { get; set; } = Compression.None;
         public bool MultiPage { get; set; }
     }
 
-    public class Jp2Options
+    public class SaveOptionsJp2
     {
         public Jp2Type Type { get; set; }
     }
@@ -87,9 +94,9 @@ namespace Drarivan.ImagXpressSdk
     {
         public AnnotationSaveOptions Annotations { get; } = new AnnotationSaveOptions();
         public ImageXFormat Format { get; set; } = ImageXFormat.Unknown;
-        public JpegOptions Jpeg { get; } = new JpegOptions();
-        public TiffOptions Tiff { get; } = new TiffOptions();
-        public Jp2Options Jp2 { get; } = new Jp2Options();
+        public SaveOptionsJpeg Jpeg { get; } = new SaveOptionsJpeg();
+        public SaveOptionsTiff Tiff { get; } = new SaveOptionsTiff();
+        public SaveOptionsJp2 Jp2 { get; } = new SaveOptionsJp2();
     }
 
     public class LoadOptions
@@ -108,6 +115,12 @@ namespace Drarivan.ImagXpressSdk
         public ImagXpressException(ErrorCodes result, string message) : base(message) { Result = result; }
         public ErrorCodes Result { get; private set; }
         public int Number { get { return (int)Result; } }
+    }
+
+    [Serializable]
+    public class FileWriteException : ImagXpressException
+    {
+        public FileWriteException(string message) : base(ErrorCodes.FileAccessFailed, message) { }
     }
 
     [Serializable]

@@ -20,14 +20,32 @@ namespace Drarivan.ImagXpressSdk
         {
             bitmap = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             resolution = new Resolution(new SizeF(96, 96));
-            Page = 1;
+            page = 1;
             PageCount = 1;
+        }
+
+        /// <summary>A new blank image of the given size and depth filled with the colour.</summary>
+        public ImageX(ImagXpress workspace, int width, int height, int bitsPerPixel, Color fill)
+            : this(workspace, width, height, bitsPerPixel, fill, null, false)
+        {
+        }
+
+        public ImageX(ImagXpress workspace, int width, int height, int bitsPerPixel, Color fill, Resolution resolution, bool undoEnabled)
+        {
+            int[] pixels = new int[Math.Max(1, width) * Math.Max(1, height)];
+            int argb = fill.ToArgb() | unchecked((int)0xFF000000);
+            for (int i = 0; i < pixels.Length; i++) pixels[i] = argb;
+            SizeF dpi = resolution != null ? resolution.DotsPerInch : new SizeF(96, 96);
+            SetBitmap(Pixels.Write(pixels, Math.Max(1, width), Math.Max(1, height), bitsPerPixel == 1 || bitsPerPixel == 8 ? bitsPerPixel : 24, dpi.Width, dpi.Height));
+            page = 1;
+            PageCount = 1;
+            UndoEnabled = undoEnabled;
         }
 
         internal ImageX(Bitmap bitmap, PageInfo info)
         {
             SetBitmap(bitmap);
-            Page = 1;
+            page = 1;
             PageCount = 1;
             if (info != null)
                 data = new ImageXData(info.Format, info.Compression, info.BitsPerPixel, bitmap.Width, bitmap.Height, 0, bitmap.HorizontalResolution, bitmap.VerticalResolution);
@@ -38,15 +56,60 @@ namespace Drarivan.ImagXpressSdk
         /// <summary>Replaces the pixels (the old bitmap is disposed); resolution is taken from the new one.</summary>
         internal void SetBitmap(Bitmap value)
         {
-            if (bitmap != null && !ReferenceEquals(bitmap, value)) bitmap.Dispose();
+            if (bitmap != null && !ReferenceEquals(bitmap, value))
+            {
+                if (UndoEnabled)
+                {
+                    if (undo != null) undo.Dispose();
+                    undo = bitmap;
+                }
+                else
+                {
+                    bitmap.Dispose();
+                }
+            }
             bitmap = value;
             resolution = new Resolution(new SizeF(value.HorizontalResolution, value.VerticalResolution));
+        }
+
+        private Bitmap undo;
+
+        /// <summary>When set, the image keeps its previous pixels each time it changes, so that one Undo can restore them.</summary>
+        public bool UndoEnabled { get; set; }
+
+        public void Undo()
+        {
+            if (undo == null) return;
+            Bitmap previous = undo;
+            undo = null;
+            bool enabled = UndoEnabled;
+            UndoEnabled = false;
+            SetBitmap(previous);
+            UndoEnabled = enabled;
         }
 
         public int Width { get { return bitmap.Width; } }
         public int Height { get { return bitmap.Height; } }
         public int BitsPerPixel { get { return Pixels.BitsPerPixel(bitmap); } }
-        public int Page { get; private set; }
+        private int page;
+
+        /// <summary>The page shown; setting it loads that page of the image's file.</summary>
+        public int Page
+        {
+            get { return page; }
+            set
+            {
+                if (value == page || string.IsNullOrEmpty(Filename)) { page = value; return; }
+                using (ImageX other = FromFile(null, Filename, value))
+                {
+                    SetBitmap(other.bitmap);
+                    other.bitmap = null;
+                    data = other.data;
+                    PageCount = other.PageCount;
+                    page = value;
+                }
+            }
+        }
         public int PageCount { get; private set; }
         public string Filename { get; private set; }
         public ImageXData ImageXData { get { return data; } }
@@ -142,7 +205,7 @@ namespace Drarivan.ImagXpressSdk
             if (options != null)
                 bitmap = ApplyLoadOptions(bitmap, options);
             ImageX image = new ImageX(bitmap, info);
-            image.Page = Math.Max(1, pageNumber);
+            image.page = Math.Max(1, pageNumber);
             image.PageCount = ImageFiles.PageCount(bytes);
             image.data.Size = bytes.LongLength;
             return image;
@@ -340,7 +403,7 @@ namespace Drarivan.ImagXpressSdk
             copy.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
             ImageX image = new ImageX(copy, null);
             image.data = data;
-            image.Page = Page;
+            image.page = page;
             image.PageCount = PageCount;
             image.Filename = Filename;
             image.Tags = Tags;
@@ -352,7 +415,7 @@ namespace Drarivan.ImagXpressSdk
             ImageX copy = Copy();
             destination.SetBitmap(copy.bitmap);
             destination.data = copy.data;
-            destination.Page = copy.Page;
+            destination.page = copy.page;
             destination.PageCount = copy.PageCount;
             destination.Filename = copy.Filename;
             destination.Tags = copy.Tags;
@@ -381,16 +444,27 @@ namespace Drarivan.ImagXpressSdk
             Drarivan.HdibMethods.HdibMethods.FreeHdib(hdib);
         }
 
-        /// <summary>Hands the image to another imaging engine's page; no other engine is present here.</summary>
+        /// <summary>Moves the image into another ImageX (this one is left empty); no other imaging engine's page is present here.</summary>
         public void TransferTo(object destination)
         {
-            throw new NotSupportedException("No other imaging engine is available to receive the image.");
+            ImageX target = destination as ImageX;
+            if (target == null)
+                throw new NotSupportedException("Images can only be transferred to an ImageX here.");
+            target.SetBitmap(bitmap);
+            target.data = data;
+            target.page = page;
+            target.PageCount = PageCount;
+            target.Filename = Filename;
+            target.Tags = Tags;
+            bitmap = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
         }
 
         public void Dispose()
         {
             if (bitmap != null) bitmap.Dispose();
+            if (undo != null) undo.Dispose();
             bitmap = null;
+            undo = null;
         }
     }
 

@@ -54,7 +54,12 @@ namespace Drarivan.ImagXpressSdk
         private AutoResizeType autoResize = AutoResizeType.BestFit;
         private readonly Rubberband rubberband;
 
-        public ImageXView() : this(null) { }
+        public ImageXView() : this((ImagXpress)null) { }
+
+        public ImageXView(System.ComponentModel.IContainer container) : this((ImagXpress)null)
+        {
+            if (container != null) container.Add(this);
+        }
 
         public ImageXView(ImagXpress workspace)
         {

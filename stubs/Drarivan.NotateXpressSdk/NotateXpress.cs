@@ -59,8 +59,10 @@ namespace Drarivan.NotateXpressSdk
     }
 
     /// <summary>Base of the annotations.</summary>
-    public abstract class Element
+    public abstract class Element : IDisposable
     {
+        public virtual void Dispose() { }
+
         public Rectangle BoundingRectangle { get; set; }
         public bool Selected { get; set; }
         public string UserString { get; set; }
@@ -138,6 +140,12 @@ namespace Drarivan.NotateXpressSdk
 
         private Bitmap picture;
 
+        public override void Dispose()
+        {
+            if (picture != null) picture.Dispose();
+            picture = null;
+        }
+
         internal override void Draw(Graphics g)
         {
             Fill(g);
@@ -159,7 +167,23 @@ namespace Drarivan.NotateXpressSdk
         public void RemoveAt(int index) { items.RemoveAt(index); }
         public void Clear() { items.Clear(); }
         public void SelectAll(bool selected) { foreach (Element e in items) e.Selected = selected; }
-        public Element FirstSelected() { return items.FirstOrDefault(e => e.Selected); }
+        public Element FirstSelected()
+        {
+            cursor = items.FindIndex(e => e.Selected);
+            return cursor < 0 ? null : items[cursor];
+        }
+
+        /// <summary>The next selected annotation after the one FirstSelected or NextSelected returned last.</summary>
+        public Element NextSelected()
+        {
+            int next = items.FindIndex(cursor + 1, e => e.Selected);
+            cursor = next < 0 ? items.Count : next;
+            return next < 0 ? null : items[next];
+        }
+
+        public int IndexOf(Element element) { return element == null ? -1 : items.IndexOf(element); }
+
+        private int cursor = -1;
         public void DeleteSelected() { items.RemoveAll(e => e.Selected); }
 
         /// <summary>Moves the selected annotations in front of the others.</summary>
@@ -182,8 +206,10 @@ namespace Drarivan.NotateXpressSdk
         internal IEnumerable<Element> All { get { return items; } }
     }
 
-    public class Layer
+    public class Layer : IDisposable
     {
+        public void Dispose() { }
+
         internal Layers Owner;
 
         public Elements Elements { get; } = new Elements();

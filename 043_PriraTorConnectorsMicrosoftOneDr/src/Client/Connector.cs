@@ -130,7 +130,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                     parent_window = SafeWindowHandle.FromWindow(context.OwnerWindow);
                 }
 
-                context.LogDebugMessage(LogLevel.Debug2, $"Creating session: ClientId='{oauth_client.ClientId}'");
+                context.LogDebugMessage(LogLevel.Debug, $"Creating session: ClientId='{oauth_client.ClientId}'");
 
                 var session = new ClientSession(context, oauth_client, token_store, authorisationProvider, parent_window, settings.FormPosition);
 
@@ -140,7 +140,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                 var result = client.ConnectAsync().GetAwaiter().GetResult();
                 if (result.Success)
                 {
-                    context.LogDebugMessage(LogLevel.Debug2, $"Connection successful");
+                    context.LogDebugMessage(LogLevel.Debug, $"Connection successful");
                     return true;
                 }
 
@@ -199,11 +199,11 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
             // running unattended. Otherwise it lives only in memory for this session.
             if (context.RoutingMode || context.RunningAsService || !string.IsNullOrEmpty(connection_settings[Settings.AUTHORISATION_TOKEN].Value))
             {
-                context.LogDebugMessage(LogLevel.Debug4, $"Creating SettingTokenStore");
+                context.LogDebugMessage(LogLevel.Trace, $"Creating SettingTokenStore");
                 return new SettingTokenStore(context, connection_settings[Settings.AUTHORISATION_TOKEN]);
             }
 
-            context.LogDebugMessage(LogLevel.Debug4, $"Creating MemoryTokenStore");
+            context.LogDebugMessage(LogLevel.Trace, $"Creating MemoryTokenStore");
             return new MemoryTokenStore(context, session_data);
         }
 

@@ -67,16 +67,16 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
             public static bool SettingDefinitions(IContext context, ISettings setting_definitions)
             {
                 setting_definitions.AddListSetting(OAUTH_REGISTRATION, "OAuth Registration", "OAuth Registration for the connection to use. A custom registration is required if a different Redirect Uri is needed.",
-                    ConnectorEditModes.All, INBUILT, OAUTH_REGISTRATIONS);
+                    ConnectorEditModes.None, INBUILT, OAUTH_REGISTRATIONS);
                 setting_definitions.AddTextSetting(CLIENT_ID, "Client ID", "Client ID of the OAuth application registered for OneDrive");
                 setting_definitions.AddPasswordSetting(CLIENT_SECRET, "Client Secret", "Client Secret of the OAuth application registered for OneDrive");
                 // The default is the inbuilt redirect URL, so switching to Custom starts from a
                 // working value.
                 setting_definitions.AddTextSetting(REDIRECT_URI, "Redirect URI", "Redirect URI (localhost only)", ConnectorTextBoxValidations.None, OneDriveConstants.REDIRECT_URL);
                 setting_definitions.AddListSetting(AUTHORISATION_TYPE, "Authorisation Type", "The OAuth authorisation type to use. Use Authorization Code for background tasks (such as Routing) where UI interaction is not possible",
-                    ConnectorEditModes.All, AUTHORIZATION_CODE, AUTHORISATION_TYPES);
+                    ConnectorEditModes.None, AUTHORIZATION_CODE, AUTHORISATION_TYPES);
                 setting_definitions.AddBrowseSetting(AUTHORISATION_TOKEN, "OAuth Sign-In", "Sign-in and store authorisation token. User will be prompted to login again once authorisation expires (except for when running PriraTor Server).",
-                    ConnectorBrowseButtons.Clear);
+                    ConnectorBrowseButtons.CustomBrowseButton);
                 setting_definitions.AddTextSetting(FORM_POSITION, "Authorisation Form Position", "Stores the Authorisation Form size and position");
                 // Hidden because the value is managed by the sign-in form, not edited by the user.
                 setting_definitions[FORM_POSITION].Visible = false;

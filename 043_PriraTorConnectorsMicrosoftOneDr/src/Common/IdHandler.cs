@@ -34,7 +34,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Common
     /// <summary>
     /// Deserialises a combined Id into its constituent Drive and Item Ids.
     /// </summary>
-    public static (string, string) Deserialise(string combined_id)
+    public static (string drive_id, string item_id) Deserialise(string combined_id)
     {
       // Return no Ids if the Combined Id is empty.
       if (string.IsNullOrEmpty(combined_id))

@@ -1,7 +1,7 @@
 namespace PriraTor.Connectors.Microsoft.OneDrive.Library
 {
     using PriraTor.Connectors.Sdk.OAuth;
-    using Microsoft.Graph;
+    using global::Microsoft.Graph;
     using System.Net.Http.Headers;
     using System.Threading.Tasks;
 

@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             // Only a null name falls back to "Drive"; an empty name is kept as it is.
             Name = drive.Name ?? "Drive";
             Tag = BrowseTypes.DRIVE;
-            ContainerType = ContainerTypes.Drive;
+            ContainerType = ContainerTypes.RootContainer;
             Properties = new Dictionary<string, object>
             {
                 { "Owner", drive.CreatedBy?.User?.DisplayName }
@@ -58,7 +58,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             Id = drive.Id;
             Name = drive.Name ?? "Drive";
             Tag = BrowseTypes.DRIVE;
-            ContainerType = ContainerTypes.Drive;
+            ContainerType = ContainerTypes.RootContainer;
             Properties = new Dictionary<string, object>
             {
                 { "Owner", drive.CreatedBy?.User?.DisplayName }
@@ -77,7 +77,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             Id = folder.Id;
             Name = folder.Name;
             Tag = BrowseTypes.FOLDER;
-            ContainerType = ContainerTypes.Folder;
+            ContainerType = ContainerTypes.Container;
             Properties = new Dictionary<string, object>
             {
                 { "Owner", folder.CreatedBy?.User?.DisplayName }

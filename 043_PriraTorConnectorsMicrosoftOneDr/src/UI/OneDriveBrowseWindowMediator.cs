@@ -242,7 +242,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             List<ViewerContextMenuViewModel> items = new List<ViewerContextMenuViewModel>(ViewerContextItems);
 
             // Creating a folder is only offered on containers and sites.
-            if (browse_item.ContainerType == ContainerTypes.Container || browse_item.ContainerType == ContainerTypes.Site)
+            if (browse_item.ContainerType == ContainerTypes.Container || browse_item.ContainerType == ContainerTypes.RootContainer)
             {
                 items.Add(new ViewerContextMenuViewModel
                 {
@@ -344,7 +344,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
         {
             try
             {
-                string obj_name = ((ViewerItemViewModel<object>)item).Name;
+                string obj_name = item.Name;
 
                 // Only an explicit Yes deletes. No and Cancel both return false without touching
                 // anything.
@@ -371,7 +371,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
         {
             try
             {
-                string obj_name = ((ViewerItemViewModel<object>)item).Name;
+                string obj_name = item.Name;
 
                 TextInputWindow textInputWindow = new TextInputWindow();
                 // The dialog starts with the current name filled in. Cancelling returns false and
@@ -410,7 +410,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                 {
                     // Drive and folder contexts are optional. A missing context leaves its id
                     // null, which passes no limit of that kind to the client.
-                    Search search = s.BaseObject;
+                    BrowseSearch search = s.BaseObject;
 
                     search.SearchContexts.TryGetValue(BrowseTypes.DRIVE, out var drive_search_context);
                     search.SearchContexts.TryGetValue(BrowseTypes.FOLDER, out var folder_search_context);

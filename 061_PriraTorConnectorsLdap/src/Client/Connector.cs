@@ -40,27 +40,28 @@ namespace PriraTor.Connectors.Ldap.Client
 			connection_settings.AddTextSetting(
 				HOST, 
 				HOST, 
-				description: "LDAP Host and Port Number (e.g.www.openldap.org:389)",
+				tooltip: "LDAP Host and Port Number (e.g.www.openldap.org:389)",
 				default_value: "www.openldap.org:389");
 			connection_settings.AddTextSetting(
 				BASE_DN, 
 				"Base DN", 
-				description: "LDAP Base DN (e,g ou=People,dc=OPENLDAP,dc=org)",
+				tooltip: "LDAP Base DN (e,g ou=People,dc=OPENLDAP,dc=org)",
 				default_value: "ou=People,dc=OPENLDAP,dc=org");
 			connection_settings.AddListSetting(
 				AUTHENTICATION_TYPE,
 				"Authentication Type",
-				editMode: ConnectorEditModes.ReadOnly, 
+				"",
+				edit_mode: ConnectorEditModes.ReadOnly, 
 				default_value: "Secure", 
-				settings: AuthenticationTypeNames.GetNames());
+				lookup_values: AuthenticationTypeNames.GetNames());
 			connection_settings.AddTextSetting(
 				USERNAME, 
 				USERNAME, 
-				description: "Enter the usename used to log on to the LDAP server. Leave this field blank to login using the current windows domain logon");
+				tooltip: "Enter the usename used to log on to the LDAP server. Leave this field blank to login using the current windows domain logon");
 			connection_settings.AddPasswordSetting(
 				PASSWORD,
 				PASSWORD,
-				description: "Enter the password used to log on to the LDAP server. Leave this field blank to login using the current windows domain logon");
+				tooltip: "Enter the password used to log on to the LDAP server. Leave this field blank to login using the current windows domain logon");
 
 			return true;
 		}

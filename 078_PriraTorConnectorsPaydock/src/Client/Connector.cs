@@ -55,7 +55,7 @@ namespace PriraTor.Connectors.Paydock.Client
                     ENVIRONMENT, 
                     "Paydock Environment", 
                     "The Environment for the Paydock instance",
-                    ConnectorEditModes.Add,
+                    ConnectorEditModes.None,
                     EnvironmentTypes.SANDBOX,
                     EnvironmentTypes.ENVIRONMENTS);
 
@@ -64,18 +64,19 @@ namespace PriraTor.Connectors.Paydock.Client
                     "Gateway Id",
                     "",
                     ConnectorBrowseButtons.None,
-                    ConnectorEditModes.Add);
+                    ConnectorEditModes.None);
 
                 setting_definitions.AddTextSetting(
                     PUBLIC_KEY,
-                    "Public Key");
+                    "Public Key",
+                    "");
 
                 setting_definitions.AddBrowseSetting(
                     SECRET_KEY,
                     "Secret Key",
                     "",
                     ConnectorBrowseButtons.None,
-                    ConnectorEditModes.Add);
+                    ConnectorEditModes.None);
 
                 setting_definitions.AddTextSetting(
                     FORM_POSITION,

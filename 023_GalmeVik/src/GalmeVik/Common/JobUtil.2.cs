@@ -358,7 +358,7 @@ namespace GalmeVik.Common
                         case ConnectorActionResult.Error:
                             all_ok = false;
                             continue;
-                        case ConnectorActionResult.UserCanceled:
+                        case ConnectorActionResult.UserCancelled:
                             user_cancelled = true;
                             all_ok = false;
                             continue;

@@ -9,8 +9,6 @@ using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
-using PriraTor.Settings.Serialisers.Context;
-using PriraTor.Settings.Serialisers.Context.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Connectors;
 using GalmeVik.Controls;

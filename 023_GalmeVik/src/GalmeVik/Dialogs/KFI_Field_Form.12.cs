@@ -1,6 +1,12 @@
 #region Using Directives
 
+using System.Collections.Generic;
 using System.Windows.Forms;
+using GalmeVik.Common;
+using GalmeVik.Integrations;
+using GalmeVik.ProcessingInfo;
+using AppContext = GalmeVik.Common.AppContext;
+using GridProfile = PriraTor.AuthorityServer.Contracts.LineItems.GridProfile;
 using GalmeVik.Controls;
 using GalmeVik.Dialogs;
 using GalmeVik.Logging;
@@ -9,7 +15,6 @@ using PriraTor.Infrastructure;
 using PriraTor.Models;
 using PriraTor.Plugin.Sdk.Components.Configuration;
 using PriraTor.Settings;
-using PriraTor.Settings.Serialisers.Json;
 using ImageGear.Formats;
 
 #endregion Using Directives
@@ -18,6 +23,113 @@ namespace GalmeVik.Dialogs
 {
     public partial class KFI_Field_Form : OIForm
     {
+        #region Private Constants
+
+        private const string BCR_TAB_NAME = "Barcode";
+        private const string DISCOVERY_TAB_NAME = "Discovery";
+        private const string ICR_TAB_NAME = "ICR";
+        private const string MICR_TAB_NAME = "MICR";
+        private const string OCR_TAB_NAME = "OCR";
+        private const string OMR_TAB_NAME = "OMR";
+        private const string LINE_MARK_RECOGNITION_TAB_NAME = "Line Mark Recognition";
+
+        private const string NEGATE_NONE = "None";
+        private const string NEGATE_ALWAYS = "Always";
+        private const string NEGATE_AUTO = "When Recognition Fails";
+        private static readonly string[] NEGATE_OPTIONS = { NEGATE_NONE, NEGATE_ALWAYS, NEGATE_AUTO };
+
+        private const string FIELD_TYPE_GENERAL = "General";
+        private const string FIELD_TYPE_CURRENCY = "Currency";
+        private const string FIELD_TYPE_CURRENCY_PLUS = "Currency +";
+        private const string FIELD_TYPE_DATE = "Date";
+        private const string FIELD_TYPE_TIME = "Time";
+        private const string FIELD_TYPE_EMAIL = "Email";
+        private const string FIELD_TYPE_URL = "URL";
+        private const string FIELD_TYPE_USA_PHONE = "USA Phone";
+        private const string FIELD_TYPE_USA_SSN = "USA SSN";
+        private const string FIELD_TYPE_REGEX = "Regular Expression";
+
+        private const string TEXT_START = "Start of Text";
+        private const string SELECT_TEXT = "Select Text";
+        private const string TEXT_END = "End of Text";
+
+        private const string RULER_TEXT = "Width: {0}  Height: {1}";
+
+        private const string CONNECTION_CATEGORY_ID = "Connection";
+        private const string BROWSE_CATEGORY_ID = "Browse";
+        private const string BROWSE_SETTING_PREFIX = "Browse.";
+        private const string ENABLE_BROWSE = "EnableBrowse";
+        private const string BROWSE_ACTION_TYPE = "BrowseActionType";
+
+        private static readonly string[] NONE_ARRAY = { "None" };
+
+        /// <summary>
+        /// The sources before "None" in the previous-field list, in the order of their stored
+        /// values -22 to -1 (-4 is no longer offered); see ConvertPreviousValueFieldToComboBoxIndex.
+        /// </summary>
+        private static readonly string[] COPY_ZONE_LOCATIONS =
+        {
+            "Pages In Batch", "Unique Daily Doc ID", "Pages In Document", "Image Base Filename + Image Base Number",
+            "Image Base Number", "Image Base Filename", "Prompted Index Filename", "Operator Email Address",
+            "Previous Profiled Record ID", "Unique Doc ID", "Batch Doc ID", "Batch Prefix + Suffix", "Batch Suffix",
+            "Batch Prefix", "Job Name", "Operator Name", "Computer Name", "Foreground Window Title",
+            "Import Path + File Name", "Import Folder/File Name", "Import File Name"
+        };
+
+        /// <summary>In FieldVariableTypes order.</summary>
+        private static readonly string[] VARIABLE_TYPES = { "User", "Job" };
+
+        /// <summary>FieldConditions from Equals on (index + 1).</summary>
+        private static readonly string[] FIELD_CONDITIONS = { "Equals", "Not Equals" };
+
+        /// <summary>Index 0 processes the field, index 1 skips it.</summary>
+        private static readonly string[] FIELD_PROCESS_ACTIONS = { "Process this field if", "Skip this field if" };
+
+        private static readonly GridProfileReference NONE_GRID_PROFILE = new GridProfileReference("(None)", "");
+
+        #endregion
+
+        #region Private Fields
+
+        private AppContext _context;
+        private Kfi _kfi;
+        private DocumentKfi _kfiProcessingInfo;
+        private KfiField CurrentField;
+        private int _currentFieldIndex;
+        private ReplacePlaceholderSettings _replaceSettings;
+        private IProgressManager _progressManager;
+        private bool _isLoading;
+        private SelectedTabBackwardsCompatibility_Enum _currentTab;
+        private RecognitionMode_Enum _recognitionMode;
+
+        private string _primaryIntegration;
+        private IIntegrationWrapper _currentIntegration;
+        private IIntegrationKfiBrowseProvider _browseProvider;
+        private IIntegrationSettings _browseSettings;
+        private IIntegrationSettings _alternativeConnectionSettings;
+
+        private int _zonePageNumber;
+        private string _zoneFileName;
+        private string _zoneLocations;
+        private string _debugImageFilePath;
+        private string _templateImagePath;
+        private bool _usingRuler;
+        private bool _rubberBandActive;
+
+        private BarcodeTypeFlags _barcodeTypes;
+        private DocumentKfiField _lastFieldTestInfo;
+        private string[] _previousNumberedFieldNames;
+        private List<string> _displayListArray = new List<string>();
+        private Placeholders _systemPlaceholders = Placeholders.System;
+        private Placeholders _systemNonOutputPlaceholders = Placeholders.SystemExcludingOutput;
+        private Dictionary<FieldEnhancements, FlowLayoutPanel> _enhancementControls = new Dictionary<FieldEnhancements, FlowLayoutPanel>();
+        private FlowLayoutPanel _currentEnhancementControl;
+        private Control _currentControl;
+        private List<GridProfile> _authorityServerGridProfiles;
+        private GridProfileReference _savedGridProfile;
+
+        #endregion
+
         #region Private Enums
 
         /// <summary>

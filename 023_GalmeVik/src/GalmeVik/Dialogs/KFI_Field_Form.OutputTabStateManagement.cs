@@ -30,11 +30,11 @@ namespace GalmeVik.Dialogs
 
 				// UseAsPartOfPdfProperty is a flag set, and each PDF checkbox tests one bit. For
 				// example, Keywords|Title ticks only the Keyword and Title boxes.
-				AsPartOfPDFKeyword_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & NitroPdfPropertyType.Keywords) == NitroPdfPropertyType.Keywords;
-				AsPartOfPDFBookmarkTitle_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & NitroPdfPropertyType.BookmarkTitle) == NitroPdfPropertyType.BookmarkTitle;
-				AsPartOfPDFAuthor_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & NitroPdfPropertyType.Author) == NitroPdfPropertyType.Author;
-				AsPartOfPDFTitle_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & NitroPdfPropertyType.Title) == NitroPdfPropertyType.Title;
-				AsPartOfPDFSubject_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & NitroPdfPropertyType.Subject) == NitroPdfPropertyType.Subject;
+				AsPartOfPDFKeyword_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & KfiPdfPropertyTargets.Keywords) == KfiPdfPropertyTargets.Keywords;
+				AsPartOfPDFBookmarkTitle_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & KfiPdfPropertyTargets.BookmarkTitle) == KfiPdfPropertyTargets.BookmarkTitle;
+				AsPartOfPDFAuthor_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & KfiPdfPropertyTargets.Author) == KfiPdfPropertyTargets.Author;
+				AsPartOfPDFTitle_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & KfiPdfPropertyTargets.Title) == KfiPdfPropertyTargets.Title;
+				AsPartOfPDFSubject_CheckBox.Checked = (CurrentField.UseAsPartOfPdfProperty & KfiPdfPropertyTargets.Subject) == KfiPdfPropertyTargets.Subject;
 
 				AsMarkupValue_CheckBox.Checked = CurrentField.UseAsMarkup;
 

@@ -75,7 +75,7 @@ namespace GalmeVik.Dialogs
                 // when the result is Error. Any other result that is neither Success nor Error
                 // shows nothing.
                 IntegrationActionResult result = _uploadActionProvider.GetCustomUploadFields(CreateIntegrationContext(), connection_settings, upload_settings, src, root_field, parent_field, custom_fields, out error);
-                if(result == IntegrationActionResult.Success)
+                if(result == IntegrationActionResult.UserAccepted)
                 {
                     if (custom_fields.Count > 0)
                     {

@@ -7,6 +7,7 @@ using GalmeVik.ProcessingInfo;
 using System;
 using GalmeVik.Interop;
 using System.Runtime.InteropServices;
+using System.Collections.Specialized;
 using GalmeVik.Recognition;
 using GalmeVik.Imaging;
 using PriraTor;

@@ -19,7 +19,7 @@ using GalmeVik.Scanning;
 
 namespace GalmeVik.Rendering
 {
-    using Section = PriraTor.Settings.Section;
+    using Section = Aspose.Words.Section;
     /// <summary>
     /// Tiff converter for Email documents
     /// </summary>

@@ -86,7 +86,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
                         // The same item ID is passed for all three value arguments of the
                         // reference, so the document can be traced back to its source item.
-                        document_references.Add("DOCID", "Document ID", selected_item.Id, selected_item.Id, selected_item.Id, DocumentReferenceTypes.Standard);
+                        document_references.Add("DOCID", "Document ID", selected_item.Id, selected_item.Id, selected_item.Id, DocumentReferenceTypes.DocumentId);
 
                         return ActionResult.Success;
                     }
@@ -216,7 +216,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     IMPORT_FOLDER_PARAM_ID,
                     "Import Folder",
                     "Enter the folder on Microsoft OneDrive to import from.",
-                    ConnectorBrowseButtons.ReadOnly,
+                    ConnectorBrowseButtons.CustomBrowseButton,
                     ConnectorEditModes.None,
                     "",
                     "",

@@ -185,7 +185,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     IMPORT_FOLDER_PARAM_ID,
                     "Import Folder",
                     "Enter the folder on Microsoft OneDrive to import from.",
-                    ConnectorBrowseButtons.ReadOnly,
+                    ConnectorBrowseButtons.CustomBrowseButton,
                     ConnectorEditModes.None,
                     "",
                     "",

@@ -4,8 +4,6 @@ using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Extensions;
-using PriraTor.Connectors.Sdk.OAuth.Common;
-using PriraTor.Connectors.Sdk.Utility;
 using PriraTor.Connectors.Sdk.UI.BrowseWindow.Presenters;
 using PriraTor.Connectors.Microsoft.OneDrive.UI;
 using Microsoft.Graph;
@@ -52,7 +50,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         output_settings.AddBrowseSetting(
           OUTPUT_FOLDER_PARAM_ID, 
           "Output Folder", "Enter the target folder on Microsoft OneDrive",
-          ConnectorBrowseButtons.SingleButton, ConnectorEditModes.ReadOnly);
+          ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.ReadOnly);
 
         // Kept only so the browse dialog can restore its position; the user never edits it.
         output_settings[FORM_POSITION].Visible = false;

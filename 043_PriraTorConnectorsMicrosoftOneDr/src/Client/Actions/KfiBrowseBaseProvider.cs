@@ -7,7 +7,6 @@ using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Extensions;
-using PriraTor.Connectors.Sdk.Utility;
 using PriraTor.Connectors.Sdk.UI.BrowseWindow.Presenters;
 using PriraTor.Connectors.Microsoft.OneDrive.UI;
 using Microsoft.Graph;
@@ -46,7 +45,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
         kfi_field_settings.AddBrowseSetting(ROOT_FOLDER,
           "Start at folder", "Select the folder to start at when browsing for a document",
-          ConnectorBrowseButtons.SingleButton, ConnectorEditModes.ReadOnly);
+          ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.ReadOnly);
 
         // The setting must stay defined for the dialog to persist its position, but it is hidden
         // from the user.
@@ -76,9 +75,14 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
       return ActionResult.Success;
     }
 
+    public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
+    {
+      throw new NotSupportedException();
+    }
+
     public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
     {
-      field_type = KfiFieldTypes.Text;
+      field_type = KfiFieldTypes.BrowseDialogOnly;
       return ActionResult.Success;
     }
 

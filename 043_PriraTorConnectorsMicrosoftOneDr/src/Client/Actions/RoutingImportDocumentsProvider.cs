@@ -7,7 +7,6 @@ using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Extensions;
-using PriraTor.Connectors.Sdk.Utility;
 using PriraTor.Connectors.Sdk.UI.BrowseWindow.Presenters;
 using PriraTor.Connectors.Microsoft.OneDrive.UI;
 using Microsoft.Graph;
@@ -56,18 +55,18 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         import_documents_settings.AddBrowseSetting(
           IMPORT_FOLDER_PROPERTY_ID, 
           "Folder", "Enter the folder on Microsoft OneDrive to import from.",
-          ConnectorBrowseButtons.SingleButton, ConnectorEditModes.ReadOnly);
+          ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.ReadOnly);
 
         // NumericOnly entry with default "0", so the loaded limit is normally a whole number.
         import_documents_settings.AddTextSetting(FILE_LIMIT_PROPERTY_ID,
           "File import limit", "Specify the maximum number of files to import per session, or leave as 0 for unlimited.",
-          ConnectorTextBoxValidations.Integer, defaultValue: "0");
+          ConnectorTextBoxValidations.Integer, default_value: "0");
 
         // Stored as the strings "true" and "false"; Load reads it through Checked.
         import_documents_settings.AddCheckBoxSetting(DELETE_ON_DOWNLOAD_PARAM_ID,
           "Delete on Download",
           "Delete the downloaded file from Microsoft OneDrive, after download.",
-          "true", "false", defaultValue: false);
+          "true", "false", checked_by_default: false);
 
         import_documents_settings[FORM_POSITION].Visible = false;
 

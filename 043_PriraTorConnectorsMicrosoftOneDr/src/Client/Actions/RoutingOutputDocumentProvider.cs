@@ -223,14 +223,14 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
             public static bool SettingDefinitions(IContext context, ISettings output_settings)
             {
                 output_settings.AddTextSetting(FORM_POSITION, "Form Position", string.Empty, ConnectorTextBoxValidations.None, string.Empty, string.Empty, string.Empty);
-                output_settings.AddBrowseSetting(OUTPUT_FOLDER_PARAM_ID, "Output Folder", "Enter the target folder on Microsoft OneDrive", ConnectorBrowseButtons.Default, ConnectorEditModes.None, string.Empty, string.Empty, string.Empty);
+                output_settings.AddBrowseSetting(OUTPUT_FOLDER_PARAM_ID, "Output Folder", "Enter the target folder on Microsoft OneDrive", ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None, string.Empty, string.Empty, string.Empty);
 
                 // The default shown in the settings is the display name of CreateNew. Load above
                 // still parses it, so it must match the member name, otherwise it only resolves
                 // through the CreateNew fallback.
                 var default_upload_mode_value = UploadMode.CreateNew.GetDisplayName();
-                output_settings.AddBrowseSetting(FIELD_NAME_UPLOAD_MODE, FIELD_NAME_UPLOAD_MODE, "Enter the Upload Mode", ConnectorBrowseButtons.Default, ConnectorEditModes.None, default_upload_mode_value, string.Empty, string.Empty);
-                output_settings.AddBrowseSetting(FIELD_NAME_PARENT_DOCUMENT, FIELD_NAME_PARENT_DOCUMENT, "Enter the Parent Document for the Replace Upload Mode", ConnectorBrowseButtons.Default, ConnectorEditModes.None, string.Empty, string.Empty, string.Empty);
+                output_settings.AddBrowseSetting(FIELD_NAME_UPLOAD_MODE, FIELD_NAME_UPLOAD_MODE, "Enter the Upload Mode", ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None, default_upload_mode_value, string.Empty, string.Empty);
+                output_settings.AddBrowseSetting(FIELD_NAME_PARENT_DOCUMENT, FIELD_NAME_PARENT_DOCUMENT, "Enter the Parent Document for the Replace Upload Mode", ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None, string.Empty, string.Empty, string.Empty);
 
                 // Form position is an internal value that remembers where the browse dialog sat,
                 // so it is hidden from the user.

@@ -229,7 +229,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                         context.LogDebugMessage(Connectors.Sdk.Core.LogLevel.Info, "Adding document reference: DocumentId=" + one_drive_item.Value.Id);
                         // The same new item id is stored as the reference value and in both other
                         // value slots, under the key "DOCID".
-                        document_references.Add("DOCID", "Document ID", one_drive_item.Value.Id, one_drive_item.Value.Id, one_drive_item.Value.Id, DocumentReferenceTypes.Standard);
+                        document_references.Add("DOCID", "Document ID", one_drive_item.Value.Id, one_drive_item.Value.Id, one_drive_item.Value.Id, DocumentReferenceTypes.DocumentId);
                     }
 
                     if (one_drive_item?.Success == true)
@@ -362,16 +362,16 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                 var default_upload_mode_value = UploadMode.CreateNew.GetDisplayName();
 
                 // Upload Mode
-                upload_field_set.AddField(FIELD_NAME_UPLOAD_MODE, default_upload_mode_value, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
+                upload_field_set.AddField(FIELD_NAME_UPLOAD_MODE, default_upload_mode_value, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
 
                 // Parent Document
-                upload_field_set.AddField(FIELD_NAME_PARENT_DOCUMENT, string.Empty, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
+                upload_field_set.AddField(FIELD_NAME_PARENT_DOCUMENT, string.Empty, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
 
                 // Folder
-                upload_field_set.AddField(FIELD_NAME_FOLDER, string.Empty, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
+                upload_field_set.AddField(FIELD_NAME_FOLDER, string.Empty, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
 
                 // Document Name
-                upload_field_set.AddField(FIELD_NAME_NAME, string.Empty, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, false);
+                upload_field_set.AddField(FIELD_NAME_NAME, string.Empty, true, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, false);
 
                 return ActionResult.Success;
             }

@@ -161,7 +161,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 node_id = node_id ?? "/";
 
                 // setup for the result of the browsing for drive items
-                ClientResult<IList<Microsoft.Graph.DriveItem>> browse_result = null;
+                ClientResult<IList<global::Microsoft.Graph.DriveItem>> browse_result = null;
 
                 // transform node id to drive and item ids
                 var ids = IdHandler.Deserialise(node_id);
@@ -238,7 +238,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
         /// Documents are selectable only when BrowseDocuments is checked and folders only when
         /// BrowseFolders is checked, so one browse can allow either, both or neither.
         /// </summary>
-        private bool DetermineSelect(Settings settings, Microsoft.Graph.DriveItem file)
+        private bool DetermineSelect(Settings settings, global::Microsoft.Graph.DriveItem file)
         {
             if (!OneDriveClient.IsDirectory(file))
             {
@@ -269,7 +269,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
         /// Builds one row of the browse tree. The id packs the parent's drive id with the item id
         /// so a later GetNode, GetChildren, download or upload can reach the same drive.
         /// </summary>
-        private BrowseNode MakeBrowseNode(Microsoft.Graph.DriveItem file, bool can_select=false)
+        private BrowseNode MakeBrowseNode(global::Microsoft.Graph.DriveItem file, bool can_select=false)
         {
             var is_directory = OneDriveClient.IsDirectory(file);
             // Needs ParentReference to be set on every item passed in, or this throws and the

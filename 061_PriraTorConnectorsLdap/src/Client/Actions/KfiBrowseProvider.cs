@@ -37,7 +37,7 @@ namespace PriraTor.Connectors.Ldap.Client.Actions
 
 		public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
 		{
-			field_type = KfiFieldTypes.Multi;
+			field_type = KfiFieldTypes.LongText;
 			return ActionResult.Success;
 		}
 
@@ -46,41 +46,43 @@ namespace PriraTor.Connectors.Ldap.Client.Actions
 			kfi_field_settings.AddTextSetting(
 				SEARCH_FILTER, 
 				"Filter", 
-				description: "LDAP Search Filter (e.g. (&(objectClass=Person)(uid=*)) returns all users, or (&(objectClass=Person)(uid=<<SF>>)) to return users matching 'Search For' criteria)",
+				tooltip: "LDAP Search Filter (e.g. (&(objectClass=Person)(uid=*)) returns all users, or (&(objectClass=Person)(uid=<<SF>>)) to return users matching 'Search For' criteria)",
 				default_value: "(&(objectClass=Person)(uid=*))");
 			kfi_field_settings.AddListSetting(
 				SEARCH_SCOPE, 
 				"Scope", 
-				editMode: ConnectorEditModes.ReadOnly, 
+				"",
+				edit_mode: ConnectorEditModes.ReadOnly, 
 				default_value: "Subtree", 
-				settings: SearchScopeNames.GetNames());
+				lookup_values: SearchScopeNames.GetNames());
 			kfi_field_settings.AddTextSetting(
 				MAX_ROWS, 
 				"Max Rows",
-				description: "Maximum number of search rows to return",
-				validation: ConnectorTextBoxValidations.Integer, 
+				tooltip: "Maximum number of search rows to return",
+				textbox_validation: ConnectorTextBoxValidations.Integer, 
 				default_value: "1000");
 			kfi_field_settings.AddCheckBoxSetting(
 				SHOW_SEARCH_FORM, 
 				"Show Search Form", 
-				description: "Check this to option to show this form when the browse button (F3) is pressed, or leave unchecked to perform the searches without this form.",
-				defaultValue: "true", 
-				unchecked_value: "false");
+				tooltip: "Check this to option to show this form when the browse button (F3) is pressed, or leave unchecked to perform the searches without this form.",
+				checked_value: "true", 
+				unchecked_value: "false",
+				checked_by_default: true);
 			kfi_field_settings.AddTextSetting(DISPLAY_COLUMNS, 
 				"Display Columns", 
-				description: "LDAP results columns to display (e,g, mail,cn,sn)",
+				tooltip: "LDAP results columns to display (e,g, mail,cn,sn)",
 				default_value: "mail,cn,sn");
 			kfi_field_settings.AddTextSetting(
 				RETURN_COLUMNS, 
 				"Return Columns", 
-				description: "LDAP results columns to return (e,g, mail,cn,sn). Columns to be returned must appear in the Display Columns list.",
+				tooltip: "LDAP results columns to return (e,g, mail,cn,sn). Columns to be returned must appear in the Display Columns list.",
 				default_value: "mail");
 			kfi_field_settings.AddTextSetting(
 				COLUMN_DELIMITER, 
 				"Column Delimiter", 
-				description: "Return columns using delimiter character(s) (e.g. ||)",
+				tooltip: "Return columns using delimiter character(s) (e.g. ||)",
 				default_value: "||");
-			kfi_field_settings.Add(SEARCH_FORM_POSITION, "Search Form - Position");
+			kfi_field_settings.AddTextSetting(SEARCH_FORM_POSITION, "Search Form - Position", "");
 			return true;
 		}
 

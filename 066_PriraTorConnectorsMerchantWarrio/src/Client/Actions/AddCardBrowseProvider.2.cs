@@ -133,7 +133,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 			ISettings kfi_field_settings, out KfiFieldTypes field_type)
 		{
 			// The stored value is the card ID, so the field is typed as text.
-			field_type = KfiFieldTypes.Text;
+			field_type = KfiFieldTypes.BrowseDialogOnly;
 			return ActionResult.Success;
 		}
 
@@ -158,7 +158,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
 			(
 				VAULT_TYPE, "Vault",
 				"The vault to add the card to.",
-				ConnectorEditModes.Prompt,
+				ConnectorEditModes.None,
 				LOCAL_VAULT,
 				VAULT_TYPES,
 				"", ""

@@ -1,4 +1,3 @@
-using PriraTor.Connectors.AlraVia.eDocs.Rest.Common;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service;

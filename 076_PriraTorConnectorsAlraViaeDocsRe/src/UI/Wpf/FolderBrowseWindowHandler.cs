@@ -144,6 +144,11 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.Wpf
             return folders?.List?.Select( FromObject ).ToList() ?? new List<IViewerItem>();
         }
 
+        public List<ViewerContextMenuViewModel> GetViewerContextMenu( IViewerItem browse_item )
+        {
+            return new List<ViewerContextMenuViewModel>();
+        }
+
         public List<ViewerContextMenuViewModel> GetViewerItemContextMenu( IViewerItem browse_item )
         {
             var list = new List<ViewerContextMenuViewModel>();

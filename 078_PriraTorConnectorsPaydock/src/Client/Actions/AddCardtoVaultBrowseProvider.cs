@@ -36,7 +36,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.TextField;
+            field_type = KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 

@@ -150,7 +150,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
             /// </summary>
             public static bool SettingDefinitions(IContext context, ISettings setting_definitions)
             {
-                setting_definitions.AddBrowseSetting(GATEWAY_ID, "Gateway Id", "[Optional] The Gateway; this will override the one set in Connection Settings.", ConnectorBrowseButtons.DisplayOnly, ConnectorEditModes.None, "", "", "");
+                setting_definitions.AddBrowseSetting(GATEWAY_ID, "Gateway Id", "[Optional] The Gateway; this will override the one set in Connection Settings.", ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None, "", "", "");
                 setting_definitions.AddTextSetting(CARD_NAME, "Card Name", "[Mandatory] The card name. Must be between 3 and 255 characters in length.", ConnectorTextBoxValidations.None, "", "", "");
                 setting_definitions.AddTextSetting(CARD_NUMBER, "Card Number", "[Mandatory] The card number with no spaces. Must be between 13 and 16 digits in length.", ConnectorTextBoxValidations.None, "", "", "");
                 setting_definitions.AddTextSetting(CARD_CCV, "Card CCV", "[Optional] The card CCV.", ConnectorTextBoxValidations.None, "", "", "");
@@ -184,7 +184,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.TextField;
+            field_type = KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 

@@ -34,7 +34,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.TextField;
+            field_type = KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 
@@ -66,7 +66,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
 
                     // Multi-select is off, so only the first returned index is used. Cancelling
                     // the form returns UserAborted and leaves the field unchanged.
-                    if (context.FormTools.ShowChooseFromListForm("Choose a Gateway", "", names, null, false, out var indices, null, context.OwnerWindow) == ActionResult.Success)
+                    if (context.FormTools.ShowChooseFromListForm("Choose a Gateway", "", names, null, false, out System.Collections.Generic.IEnumerable<int> indices, null, context.OwnerWindow) == ActionResult.Success)
                     {
                         // The field holds only the gateway id; the name shown in the list is not
                         // stored.

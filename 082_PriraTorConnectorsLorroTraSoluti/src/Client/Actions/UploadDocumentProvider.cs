@@ -42,7 +42,7 @@ namespace PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Client.Action
 					return ActionResult.Error;
 
 				// Tags is the only field with a browse picker; every other field name gets
-				// NotSupported.
+				// Failure.
 				if (field_name == Fields.TAGS)
 				{
 					var folder_tags = client.GetFolderTags();
@@ -61,7 +61,7 @@ namespace PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Client.Action
 							.Where(x => x > -1);
 
 						// If the user cancels the list form, the method falls through to
-						// NotSupported and field_value is left unchanged.
+						// Failure and field_value is left unchanged.
 						if (context.FormTools.ShowChooseFromListForm("Choose Upload folder tags", "", tags, checked_items, true, out var item_list, null, context.OwnerWindow) == ActionResult.Success)
 						{
 							var tag_list = item_list.Select(x => tags[x]).ToList();
@@ -80,7 +80,7 @@ namespace PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Client.Action
 					}
 
 				}
-				return ActionResult.NotSupported;
+				return ActionResult.Failure;
 			}
 			catch (Exception ex)
 			{

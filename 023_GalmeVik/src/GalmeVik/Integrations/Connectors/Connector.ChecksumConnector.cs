@@ -180,7 +180,7 @@ namespace GalmeVik.Integrations.Connectors
             {
                 // The modulo defaults to "10" and the weighting mask defaults to empty.
                 setting_definitions.AddTextSetting(MODULO_NUMBER, "Modulo Number", "Enter the Modulo base value (e.g. 10, maximum is 36)", ConnectorTextBoxValidations.Integer, "10", "", "");
-                setting_definitions.AddTextSetting(WEIGHTING_MASK, "Weighting Mask", "Enter the checksum Module Weighting Mask (e.g. 13131313)", ConnectorTextBoxValidations.Numbers, "", "", "");
+                setting_definitions.AddTextSetting(WEIGHTING_MASK, "Weighting Mask", "Enter the checksum Module Weighting Mask (e.g. 13131313)", ConnectorTextBoxValidations.Integer, "", "", "");
                 return true;
             }
 

@@ -43,7 +43,7 @@ namespace GalmeVik.Integrations.Connectors
 
       // When prompts are not allowed, no dialog is shown and the call returns Cancel, the same as
       // a user cancelling.
-      if ((_applicationContext.AcceptableDialogs & AcceptableDialogs.UserPrompts) == 0)
+      if ((_applicationContext.AcceptableDialogs & DialogFilter.UserPrompts) == 0)
       {
         MireTo.DebugMessage(
           "ChooseFromList form cannot be shown, user prompts are not allowed in this context",
@@ -84,7 +84,7 @@ namespace GalmeVik.Integrations.Connectors
     {
       selected_items = null;
 
-      if ((_applicationContext.AcceptableDialogs & AcceptableDialogs.UserPrompts) == 0)
+      if ((_applicationContext.AcceptableDialogs & DialogFilter.UserPrompts) == 0)
       {
         MireTo.DebugMessage(
           "ChooseFromList form cannot be shown, user prompts are not allowed in this context",
@@ -125,7 +125,7 @@ namespace GalmeVik.Integrations.Connectors
     {
       selected_indices = null;
 
-      if ((_applicationContext.AcceptableDialogs & AcceptableDialogs.UserPrompts) == 0)
+      if ((_applicationContext.AcceptableDialogs & DialogFilter.UserPrompts) == 0)
       {
         MireTo.DebugMessage(
           "ChooseFromList form cannot be shown, user prompts are not allowed in this context",
@@ -179,7 +179,7 @@ namespace GalmeVik.Integrations.Connectors
       int cancel_button = -1,
         System.Windows.Forms.IWin32Window owner = null)
     {
-      if ((_applicationContext.AcceptableDialogs & AcceptableDialogs.UserPrompts) == 0)
+      if ((_applicationContext.AcceptableDialogs & DialogFilter.UserPrompts) == 0)
       {
         MireTo.DebugMessage(
           "CustomMessageBox dialog cannot be shown, user prompts are not allowed in this context",
@@ -213,7 +213,7 @@ namespace GalmeVik.Integrations.Connectors
       // Set before the prompt check so a caller that gets Cancel still receives default_value.
       input_value = default_value;
 
-      if ((_applicationContext.AcceptableDialogs & AcceptableDialogs.UserPrompts) == 0)
+      if ((_applicationContext.AcceptableDialogs & DialogFilter.UserPrompts) == 0)
       {
         MireTo.DebugMessage(
           "InputBox dialog cannot be shown, user prompts are not allowed in this context",

@@ -899,7 +899,7 @@ namespace GalmeVik.Integrations.Connectors
                     {
                         case ConnectorActionResult.UserAccepted:
                             if (document_references_out.Count > 0)
-                                document_references_out.FirstItemByType(DocumentReferenceTypes.Audit);
+                                document_references_out.FirstItemByType(DocumentReferenceTypes.DocumentId);
                             break;
 
                         case ConnectorActionResult.Error:
@@ -1002,7 +1002,7 @@ namespace GalmeVik.Integrations.Connectors
                     {
                         case ConnectorActionResult.UserAccepted:
                             if (document_references_out.Count > 0)
-                                document_references_out.FirstItemByType(DocumentReferenceTypes.Audit);
+                                document_references_out.FirstItemByType(DocumentReferenceTypes.DocumentId);
                             break;
 
                         case ConnectorActionResult.Error:
@@ -1101,7 +1101,7 @@ namespace GalmeVik.Integrations.Connectors
                     {
                         case ConnectorActionResult.UserAccepted:
                             if (document_references_out.Count > 0)
-                                document_references_out.FirstItemByType(DocumentReferenceTypes.Audit);
+                                document_references_out.FirstItemByType(DocumentReferenceTypes.DocumentId);
                             break;
 
                         case ConnectorActionResult.Error:
@@ -1206,17 +1206,17 @@ namespace GalmeVik.Integrations.Connectors
         }
 
         /// <summary>
-        /// Audit references map to DocumentId, and Uri references map to DocumentUri. Every other
-        /// type becomes Custom, so that detail is lost on a round trip.
+        /// DocumentId and DocumentUri references keep their type. Every other type becomes Custom,
+        /// so that detail is lost on a round trip.
         /// </summary>
         private static IntegrationDocumentReferenceTypes ConvertToIntegrationDocumentReferenceType(DocumentReferenceTypes reference_type)
         {
             switch (reference_type)
             {
-                case DocumentReferenceTypes.Audit:
+                case DocumentReferenceTypes.DocumentId:
                     return IntegrationDocumentReferenceTypes.DocumentId;
 
-                case DocumentReferenceTypes.Uri:
+                case DocumentReferenceTypes.DocumentUri:
                     return IntegrationDocumentReferenceTypes.DocumentUri;
 
                 default:
@@ -1248,13 +1248,13 @@ namespace GalmeVik.Integrations.Connectors
             switch (reference_type)
             {
                 case IntegrationDocumentReferenceTypes.DocumentId:
-                    return DocumentReferenceTypes.Audit;
+                    return DocumentReferenceTypes.DocumentId;
 
                 case IntegrationDocumentReferenceTypes.DocumentUri:
-                    return DocumentReferenceTypes.Uri;
+                    return DocumentReferenceTypes.DocumentUri;
 
                 default:
-                    return DocumentReferenceTypes.None;
+                    return DocumentReferenceTypes.Custom;
             }
         }
 

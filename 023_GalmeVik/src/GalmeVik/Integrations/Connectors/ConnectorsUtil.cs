@@ -11,7 +11,6 @@ using Settings = GalmeVik.Settings;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Client.Actions.Upload;
-using PriraTor.Connectors.Sdk.Client.Interfaces;
 using ActionResult = PriraTor.Connectors.Sdk.Client.ActionResult;
 
 namespace GalmeVik.Integrations.Connectors {
@@ -20,15 +19,15 @@ namespace GalmeVik.Integrations.Connectors {
 
 		internal static PropertyEditors ConvertSettingEditorEnum(ConnectorSettingEditors setting_editor) {
 			switch (setting_editor) {
-				case ConnectorSettingEditors.CheckBoxPropertyEditor:
+				case ConnectorSettingEditors.Checkbox:
 					return PropertyEditors.CheckBoxPropertyEditor;
-				case ConnectorSettingEditors.ComboBoxPropertyEditor:
+				case ConnectorSettingEditors.Listbox:
 					return PropertyEditors.ComboBoxPropertyEditor;
-				case ConnectorSettingEditors.PasswordPropertyEditor:
+				case ConnectorSettingEditors.Password:
 					return PropertyEditors.PasswordPropertyEditor;
-				case ConnectorSettingEditors.TextBoxPropertyEditor:
+				case ConnectorSettingEditors.Textbox:
 					return PropertyEditors.TextBoxPropertyEditor;
-				case ConnectorSettingEditors.TextWithBrowseButtonPropertyEditor:
+				case ConnectorSettingEditors.TextBoxWithBrowse:
 					return PropertyEditors.TextWithBrowseButtonPropertyEditor;
 				default:
 					return PropertyEditors.UndefinedPropertyEditor;
@@ -37,13 +36,13 @@ namespace GalmeVik.Integrations.Connectors {
 
 		internal static TextBoxValidations ConvertTextBoxValidationEnum(ConnectorTextBoxValidations text_box_validation) {
 			switch (text_box_validation) {
-				case ConnectorTextBoxValidations.DecimalValidation:
+				case ConnectorTextBoxValidations.Decimal:
 					return TextBoxValidations.DecimalValidation;
-				case ConnectorTextBoxValidations.IntegerValidation:
+				case ConnectorTextBoxValidations.Integer:
 					return TextBoxValidations.IntegerValidation;
-				case ConnectorTextBoxValidations.PositiveDecimalValidation:
+				case ConnectorTextBoxValidations.PositiveDecimal:
 					return TextBoxValidations.PositiveDecimalValidation;
-				case ConnectorTextBoxValidations.PositiveIntegerValidation:
+				case ConnectorTextBoxValidations.PositiveInteger:
 					return TextBoxValidations.PositiveIntegerValidation;
 				default:
 					return TextBoxValidations.NoValidation;
@@ -132,7 +131,7 @@ namespace GalmeVik.Integrations.Connectors {
 		/// its existing stored value is read.
 		/// </summary>
 		static bool SettingIsEncrypted(ISetting setting) {
-			return setting.SettingEditor == ConnectorSettingEditors.PasswordPropertyEditor;
+			return setting.SettingEditor == ConnectorSettingEditors.Password;
 		}
 
 		/// <summary>
@@ -140,7 +139,7 @@ namespace GalmeVik.Integrations.Connectors {
 		/// stored as plain text.
 		/// </summary>
 		static bool SettingIsPath(ISetting setting) {
-			return setting.SettingEditor == ConnectorSettingEditors.TextWithBrowseButtonPropertyEditor && (setting.BrowseButtonType == ConnectorBrowseButtons.FolderBrowseButton || setting.BrowseButtonType == ConnectorBrowseButtons.FileBrowseButton);
+			return setting.SettingEditor == ConnectorSettingEditors.TextBoxWithBrowse && (setting.BrowseButtonType == ConnectorBrowseButtons.FolderBrowseButton || setting.BrowseButtonType == ConnectorBrowseButtons.FileBrowseButton);
 		}
 
 		/// <summary>
@@ -229,7 +228,7 @@ namespace GalmeVik.Integrations.Connectors {
 		internal static bool FieldReturnsHiddenData(IKfiBrowse browse_provider, ConnectorContext context, ISettings connection_settings, ISettings field_settings) {
 			try {
 				bool has_hidden;
-				if(browse_provider.FieldReturnsHiddenData(context, connection_settings, field_settings, out has_hidden) == ActionResult.Completed) {
+				if(browse_provider.FieldReturnsHiddenData(context, connection_settings, field_settings, out has_hidden) == ActionResult.Success) {
 					return has_hidden;
 				}
 			} catch(Exception ex) {
@@ -244,7 +243,7 @@ namespace GalmeVik.Integrations.Connectors {
 		internal static FieldBrowseTypes GetFieldBrowseTypes(IKfiBrowse browse_provider, ConnectorContext context, ISettings connection_settings, ISettings field_settings) {
 			try {
 				KfiFieldTypes browse_field_type;
-				if(browse_provider.GetKfiFieldType(context, connection_settings, field_settings, out browse_field_type) == ActionResult.Completed) {
+				if(browse_provider.GetKfiFieldType(context, connection_settings, field_settings, out browse_field_type) == ActionResult.Success) {
 					switch(browse_field_type) {
 						case KfiFieldTypes.BrowseDialogOnly:
 							return FieldBrowseTypes.BrowseDialog;
@@ -269,7 +268,7 @@ namespace GalmeVik.Integrations.Connectors {
 			user_error_message = "";
 			try {
 				var result = browse_provider.ShowBrowseDialog(context, connection_settings, field_settings, display_values, hidden_values);
-				if(result == ActionResult.Failed) {
+				if(result == ActionResult.Failure) {
 					user_error_message = context.GetUserErrorMessage("Validation error", true);
 				}
 				return ConvertActionResult(result);
@@ -284,7 +283,7 @@ namespace GalmeVik.Integrations.Connectors {
 			user_error_message = "";
 			try {
 				var result = browse_provider.GetFieldValues(context, connection_settings, field_settings, display_values, hidden_values);
-				if(result == ActionResult.Failed) {
+				if(result == ActionResult.Failure) {
 					user_error_message = context.GetUserErrorMessage("Get lookup values failed", true);
 				}
 				return ConvertActionResult(result);
@@ -303,7 +302,7 @@ namespace GalmeVik.Integrations.Connectors {
 			values_are_valid = false;
 			try {
 				var result = validation_provider.ValidateValues(context, connection_settings, validation_settings, values_to_validate, validation_errors, out values_are_valid);
-				if(result == ActionResult.Failed) {
+				if(result == ActionResult.Failure) {
 					validation_errors.Add(context.GetUserErrorMessage("Validation error", true));
 				}
 				return ConvertActionResult(result);
@@ -322,9 +321,9 @@ namespace GalmeVik.Integrations.Connectors {
 		/// </summary>
 		internal static ConnectorActionResult ConvertActionResult(ActionResult result) {
 			switch(result) {
-				case ActionResult.Cancelled:
+				case ActionResult.Cancel:
 					return ConnectorActionResult.UserCancelled;
-				case ActionResult.Completed:
+				case ActionResult.Success:
 					return ConnectorActionResult.UserAccepted;
 				default:
 					return ConnectorActionResult.Error;
@@ -356,12 +355,12 @@ namespace GalmeVik.Integrations.Connectors {
 			upload_field.AvailableTypes = upload_target_field.FieldTypes.ToArray();
 			upload_field.StaticLookup = upload_target_field.IsCustomLookup;
 			upload_field.StaticValue = upload_target_field.StaticValueDefault;
-			upload_field.SystemMandatory = upload_target_field.ValueRequiredDefault == ValueRequiredTypes.SystemValueRequired;
+			upload_field.SystemMandatory = upload_target_field.ValueRequiredDefault == ValueRequiredTypes.System;
 			upload_field.SystemMaxLength = upload_target_field.SystemMaxLength;
 			upload_field.SelectedType = upload_target_field.DefaultFieldType;
 			upload_field.UserCustom = upload_target_field.IsUserCustom;
 			upload_field.TemplateName = upload_target_field.TemplateName;
-			upload_field.UserMandatory = upload_target_field.ValueRequiredDefault == ValueRequiredTypes.UserValueRequired;
+			upload_field.UserMandatory = upload_target_field.ValueRequiredDefault == ValueRequiredTypes.Required;
 			upload_field.UserMaxLength = upload_target_field.UserMaxLengthDefault;
 			// A static default means the field is used with source 1 and the static value;
 			// otherwise it starts ignored with source 0 and an empty value.
@@ -389,8 +388,8 @@ namespace GalmeVik.Integrations.Connectors {
 			upload_field.TemplateName = field_set.TemplateName;
 			// AvailableFieldTypes may be null, leaving AvailableTypes null.
 			upload_field.AvailableTypes = field_set.AvailableFieldTypes?.ToArray();
-			upload_field.SystemMandatory = field_set.ValueRequiredDefault == ValueRequiredTypes.SystemValueRequired;
-			upload_field.UserMandatory = field_set.ValueRequiredDefault == ValueRequiredTypes.UserValueRequired;
+			upload_field.SystemMandatory = field_set.ValueRequiredDefault == ValueRequiredTypes.System;
+			upload_field.UserMandatory = field_set.ValueRequiredDefault == ValueRequiredTypes.Required;
 			return upload_field;
 		}
 
@@ -504,8 +503,8 @@ namespace GalmeVik.Integrations.Connectors {
 							DefaultFieldType = source_field.SelectedType,
 							SystemMaxLength = 0,
 							UserMaxLengthDefault = 0,
-							ValueRequired = ValueRequiredTypes.NoValueRequired,
-							ValueRequiredDefault = ValueRequiredTypes.NoValueRequired
+							ValueRequired = ValueRequiredTypes.None,
+							ValueRequiredDefault = ValueRequiredTypes.None
 						}.AsReadOnly();
 						break;
 					case UploadFieldObjectTypes.FieldSetField:
@@ -632,7 +631,7 @@ namespace GalmeVik.Integrations.Connectors {
 						ConvertTextBoxValidationEnum(current_setting.TextBoxValidation),
 						ConvertBrowseButtonEnum(current_setting.BrowseButtonType),
 						current_setting.DisplayName,
-						current_setting.EditMode == ConnectorEditModes.ReadOnlyEditMode,
+						current_setting.EditMode == ConnectorEditModes.ReadOnly,
 						current_setting.Visible,
 						current_setting.Enabled);
 				}

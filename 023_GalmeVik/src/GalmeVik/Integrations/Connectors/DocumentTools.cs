@@ -14,7 +14,7 @@ namespace GalmeVik.Integrations.Connectors
     /// <summary>
     /// Implements the document tools, as defined in the connector SDK.
     /// </summary>
-    class DocumentTools : IDocumentTools
+    class DocumentTools : IDocumentTools, PriraTor.Connectors.Sdk.Service.Tools.IDocumentTools
     {
         private const string PDF_EXTENSION = "pdf";
         private static readonly string[] TIF_EXTENSIONS = new string[] { "tif", "tiff" };
@@ -270,12 +270,12 @@ namespace GalmeVik.Integrations.Connectors
             }
         }
 
-        string PriraTor.Connectors.Sdk.Core.IDocumentToolsBase.MimeTypeToExtension(string mime_type)
+        internal string MimeTypeToExtension(string mime_type)
         {
             return MimeUtil.GetExtension(mime_type);
         }
 
-        string PriraTor.Connectors.Sdk.Core.IDocumentToolsBase.ExtensionToMimeType(string extension)
+        internal string ExtensionToMimeType(string extension)
         {
             return MimeUtil.GetMimeType(extension);
         }

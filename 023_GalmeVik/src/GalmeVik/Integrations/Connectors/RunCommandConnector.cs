@@ -130,11 +130,11 @@ namespace GalmeVik.Integrations.Connectors
                 settings_template.AddBrowseSetting(RUN_COMMAND, 
                     "Run Command", 
                     "The fully qualified path to the application to run (e.g. \"C:\\bin\\MoveFiles.bat\").", 
-                    ConnectorBrowseButtons.Browse, ConnectorEditModes.Default);
+                    ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None);
                 settings_template.AddListSetting(APPLICATION_STATE, 
                     "Application State",
                     "The initial window state for the application.", 
-                    ConnectorEditModes.Locked, SHOW, APPLICATION_STATES);
+                    ConnectorEditModes.ReadOnly, SHOW, APPLICATION_STATES);
 
                 return true;
             }
@@ -192,7 +192,7 @@ namespace GalmeVik.Integrations.Connectors
             {
                 settings_template.SettingBrowsing += OnImportDocumentsSettingBrowse;
 
-                settings_template.AddBrowseSetting(RUN_COMMAND, "Run Command", "Run this command line.", ConnectorBrowseButtons.Browse, ConnectorEditModes.Default);
+                settings_template.AddBrowseSetting(RUN_COMMAND, "Run Command", "Run this command line.", ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None);
 
                 return true;
             }

@@ -91,8 +91,8 @@ namespace GalmeVik.Integrations.Connectors
                     FILE_PATH, 
                     "Image Path", 
                     "Enter the UNC/URL path of the file to display", 
-                    ConnectorBrowseButtons.BrowseFile, 
-                    ConnectorEditModes.Default);
+                    ConnectorBrowseButtons.FileBrowseButton, 
+                    ConnectorEditModes.None);
 
                 kfi_field_settings.AddTextSetting(
                     FORM_TITLE,

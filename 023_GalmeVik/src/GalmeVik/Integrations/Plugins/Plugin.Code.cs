@@ -39,7 +39,7 @@ namespace GalmeVik.Integrations.Plugins
         internal const string CHECKED_VALUE = "CheckBox:Checked";
         internal const string UNCHECKED_VALUE = "CheckBox:Unchecked";
 
-		private static readonly string[] RESERVED_DESTINATION_NAMES =  new string[] { "None", "Append To Files/Create New Files", "Prepend To Files/Create New Files", "Email", "Forms Recognition", "KFI", "ODMA Interface" };
+		internal static readonly string[] RESERVED_DESTINATION_NAMES =  new string[] { "None", "Append To Files/Create New Files", "Prepend To Files/Create New Files", "Email", "Forms Recognition", "KFI", "ODMA Interface" };
 
 		#endregion
 

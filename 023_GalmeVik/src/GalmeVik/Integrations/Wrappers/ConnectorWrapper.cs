@@ -1042,12 +1042,12 @@ namespace GalmeVik.Integrations.Wrappers
                 // System-mandatory outranks user-mandatory: a field flagged as both maps to
                 // Always.
                 if(upload_field.SystemMandatory)
-                    return ValueRequiredTypes.Always;
+                    return ValueRequiredTypes.System;
 
                 if(upload_field.UserMandatory)
-                    return ValueRequiredTypes.User;
+                    return ValueRequiredTypes.Required;
                 
-                return ValueRequiredTypes.Optional;
+                return ValueRequiredTypes.None;
             }
 
             /// <summary>

@@ -92,6 +92,13 @@ namespace GalmeVik.Integrations.Wrappers {
     #region Connection Settings
 
     /// <summary>
+    /// The settings of a new upload's ODBC connection.
+    /// </summary>
+    public IIntegrationSettings DefaultConnectionSettings(IntegrationContext context, bool raise_initialised_event = true) {
+      return LoadConnectionSettings(context, new UploadConnectionSettingsStore(PriraTor.Models.Upload.Default()), raise_initialised_event);
+    }
+
+    /// <summary>
     /// Builds the connection settings from the store; each id is added once, so every Add call here
     /// returns true and the indexers used later find them.
     /// </summary>

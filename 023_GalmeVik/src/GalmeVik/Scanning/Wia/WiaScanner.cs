@@ -482,6 +482,70 @@ namespace GalmeVik.Scanning.Wia
             return retVal;
         }
 
+        /// <summary>
+        /// Sets a WIA property on the current scanner (device) or its first item (image)
+        /// </summary>
+        bool SetPropertyValue(bool is_device_property, WiaPropertyIds property_id, object value)
+        {
+            try
+            {
+                MireTo.DebugMessage($"Setting property '{property_id.ToString()}' = '{value}' on {(is_device_property ? "device" : "item")} properties",
+                    MessageSeverity.InfoDetail);
+
+                WIA.Property wiaProp = is_device_property
+                    ? GetProperty(_scannerDevice.Properties, property_id)
+                    : GetProperty((WIA.Properties)_scannerDevice.Items[1].Properties, property_id);
+
+                if (wiaProp == null)
+                {
+                    MireTo.DebugMessage($"Property '{property_id.ToString()}' is not supported by the scanner", MessageSeverity.WarnNormal);
+                    return false;
+                }
+
+                wiaProp.Value = value is Enum ? Convert.ToInt32(value) : value;
+                return true;
+            }
+            catch (COMException comex)
+            {
+                MireTo.DebugError(comex);
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Sets a ranged WIA property to the given fraction (0-1) of its range
+        /// </summary>
+        bool SetPropertyRangeValue(bool is_device_property, WiaPropertyIds property_id, double range_fraction)
+        {
+            try
+            {
+                WIA.Property wiaProp = is_device_property
+                    ? GetProperty(_scannerDevice.Properties, property_id)
+                    : GetProperty((WIA.Properties)_scannerDevice.Items[1].Properties, property_id);
+
+                if (wiaProp == null)
+                {
+                    MireTo.DebugMessage($"Property '{property_id.ToString()}' is not supported by the scanner", MessageSeverity.WarnNormal);
+                    return false;
+                }
+
+                double fraction = Math.Max(0, Math.Min(1, range_fraction));
+                int value = wiaProp.SubTypeMin + (int)Math.Round((wiaProp.SubTypeMax - wiaProp.SubTypeMin) * fraction);
+                return SetPropertyValue(is_device_property, property_id, value);
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+            }
+
+            return false;
+        }
+
         WIA.Property GetProperty(WIA.Properties properties, WiaPropertyIds property_id)
         {
             foreach (WIA.Property property in properties)
@@ -534,7 +598,8 @@ namespace GalmeVik.Scanning.Wia
 
         void ReleaseComObject(object com_object)
         {
-            if (com_object != null)
+            // FinalReleaseComObject throws for an object that is not a COM wrapper.
+            if (com_object != null && Marshal.IsComObject(com_object))
             {
                 //  I forgot about this method for years and years. It solves all our locked files!!!
                 Marshal.FinalReleaseComObject(com_object);

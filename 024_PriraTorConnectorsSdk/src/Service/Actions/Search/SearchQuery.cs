@@ -17,7 +17,7 @@ namespace PriraTor.Connectors.Sdk.Service.Actions.Search
 
         public string TypeId { get; }
         public LogicalOperators Operator { get; }
-        public IEnumerable<SearchFilter> Filters { get; }
+        public IReadOnlyList<SearchFilter> Filters { get; }
     }
 
     /// <summary>

@@ -1,0 +1,9 @@
+namespace GalmeVik.Integrations
+{
+    internal enum IntegrationActionResult
+    {
+        UserCancelled,
+        UserAccepted,
+        Error
+    }
+}

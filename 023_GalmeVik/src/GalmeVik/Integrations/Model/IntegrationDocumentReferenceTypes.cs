@@ -1,0 +1,9 @@
+namespace GalmeVik.Integrations
+{
+    public enum IntegrationDocumentReferenceTypes
+    {
+        Custom,
+        DocumentId,
+        DocumentUri
+    }
+}

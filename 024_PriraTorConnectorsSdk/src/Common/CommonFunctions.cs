@@ -1,0 +1,24 @@
+namespace PriraTor.Connectors.Sdk.Common
+{
+    /// <summary>
+    /// Helpers that connector views call for display values.
+    /// </summary>
+    public static class CommonFunctions
+    {
+        /// <summary>
+        /// A file size in the largest unit it exceeds: "512 bytes", "12 KB", "3.4 MB", "1.2 GB", "2.0 TB".
+        /// </summary>
+        public static string FormatFileSize(long file_size)
+        {
+            if (file_size > 1099511627776L)
+                return (file_size / 1099511627776.0).ToString("#,##0.0") + " TB";
+            if (file_size > 1073741824L)
+                return (file_size / 1073741824.0).ToString("#,##0.0") + " GB";
+            if (file_size > 1048576L)
+                return (file_size / 1048576.0).ToString("#,##0.0") + " MB";
+            if (file_size > 1024L)
+                return (file_size / 1024L).ToString("#,##0") + " KB";
+            return file_size.ToString("#,##0") + " bytes";
+        }
+    }
+}
