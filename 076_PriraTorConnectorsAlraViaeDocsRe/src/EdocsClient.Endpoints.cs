@@ -137,6 +137,10 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest {
                 ("key", key), ("keyvalue", key_value), ("start", start), ("max", max), ("ascending", ascending), ("descending", descending), ("filter", filter)), null, "200");
         }
 
+        public Task WorkspacesByIdDeleteAsync(string id, string library, CancellationToken cancellationToken) {
+            return SendAsync<object>(HttpMethod.Delete, Url("workspaces/" + Escape(id), library), null, "200", "204");
+        }
+
         public Task<ListResponse<Item>> SearchesEvaluationPostAsync(string library, SearchFormData data, double? start = null, double? max = null, string ascending = null, string descending = null) {
             return SendAsync<ListResponse<Item>>(HttpMethod.Post, Url("searches/evaluation", library,
                 ("start", start), ("max", max), ("ascending", ascending), ("descending", descending)), Json(data), "200");

@@ -47,6 +47,18 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest
 
 		[JsonProperty("total", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
 		public int? Total { get; set; }
+
+		[JsonProperty("max", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+		public int? Max { get; set; }
+
+		[JsonProperty("ascending", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+		public string Ascending { get; set; }
+
+		[JsonProperty("descending", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+		public string Descending { get; set; }
+
+		[JsonProperty("filters", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+		public string Filters { get; set; }
 	}
 
 	/// <summary>

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading.Tasks;
 using PriraTor.Connectors.Sdk.Client;
@@ -18,8 +18,8 @@ namespace PriraTor.Tests
 {
     /// <summary>
     /// Jobs of the web-API connectors in bin/Connectors that can run against a small HTTP listener on 127.0.0.1, the
-    /// connector's address setting pointed at it. The connectors are loaded and driven through the test-side host of
-    /// ConnectorJobsTests (its loading, context, settings, field set and references).
+    /// connector's address setting pointed at it. The connectors are loaded and driven as in ConnectorJobsTests, through its
+    /// test-side host (context, settings, field set definition, field set and references).
     /// </summary>
     public class ConnectorBatchTests : IDisposable
     {
@@ -42,9 +42,7 @@ namespace PriraTor.Tests
                                                         : request.StartsWith("POST /api/documents") ? (201, "") : (404, "")))
             {
                 var context = Host<IContext>("TestContext");
-                var loaded = (ITuple)typeof(ConnectorJobsTests).GetMethod("LoadUploadConnector", BindingFlags.NonPublic | BindingFlags.Static)
-                                                                .Invoke(null, new object[] { "LorroTraPM", context });
-                var (connector, upload, connection, settings, fields) = ((IConnector)loaded[0], (IUploadDocument)loaded[1], (ISettings)loaded[2], (ISettings)loaded[3], (IFieldSet)loaded[4]);
+                var (connector, upload, connection, settings, fields) = LoadUploadConnector("LorroTraPM", "PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Client.Connector", context);
                 connection["ServerUrl"].Value = server.Url;
                 connection["Database"].Value = "Practice";
                 connection["Username"].Value = "scanner";
@@ -59,13 +57,50 @@ namespace PriraTor.Tests
 
                 Assert.Equal(new[] { "POST /api/session", "POST /api/documents" }, server.Received.Select(r => r.Request));
                 Assert.Contains("\"Database\":\"Practice\",\"Username\":\"scanner\",\"Password\":\"secret\"", server.Received[0].Body);
-                var (_, authorization, body) = server.Received[1];
-                Assert.Equal("Bearer t1", authorization);
+                var (_, headers, body) = server.Received[1];
+                Assert.Equal("Bearer t1", headers["Authorization"]);
                 Assert.Contains("100023336956", body);
                 Assert.Contains("Planning", body);
                 Assert.Contains("Rates", body);
                 Assert.Contains("filename=scan.pdf", body);
                 Assert.Contains("%PDF document", body);
+            }
+        }
+
+        [Fact]
+        public void EdocsRest_UploadDocument_ConnectsAndProfilesTheDocumentInThePublicFolder()
+        {
+            using (var server = new HttpServer(request => request.StartsWith("POST /edocsapi/v1.0/connect?library=DOCS") ? (200, "{\"library\":\"DOCS\",\"userid\":\"SCANNER\"}")
+                                                        : request.StartsWith("POST /edocsapi/v1.0/documents?library=DOCS") ? (201, "{\"list\":[{\"id\":\"1234\",\"VERSION_ID\":\"55\"}]}") : (404, "")))
+            {
+                server.ResponseHeaders["X-DM-DST"] = "session-1";
+                var context = Host<IContext>("TestContext");
+                var (connector, upload, connection, settings, fields) = LoadUploadConnector("Alravia.eDocs.REST", "PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Connector", context);
+                connection["ServiceUrl"].Value = server.Url;
+                connection["Library"].Value = "DOCS";
+                connection["UserId"].Value = "SCANNER";
+                connection["Password"].Value = "secret";
+                fields.Fields["DOCNAME"].Value = "Invoice 42";
+                fields.Fields["AUTHOR_ID"].Value = "JSMITH";
+                var document = Path.Combine(_temp, "scan.pdf");
+                File.WriteAllText(document, "%PDF document");
+                var references = Host<IDocumentReferenceCollection>("TestReferences");
+
+                Assert.Equal("AlraVia.eDocs.Rest", connector.Id);
+                Assert.Equal(ActionResult.Success, upload.UploadDocument(context, connection, settings, fields, document, null, references, null));
+
+                Assert.Equal(new[] { "POST /edocsapi/v1.0/connect?library=DOCS", "POST /edocsapi/v1.0/documents?library=DOCS" }, server.Received.Select(r => r.Request));
+                Assert.Contains("\"userid\":\"SCANNER\",\"password\":\"secret\"", server.Received[0].Body);
+                var (_, headers, body) = server.Received[1];
+                // The session of the connect goes with the upload.
+                Assert.Equal("session-1", headers["X-DM-DST"]);
+                Assert.Contains("\"DOCNAME\":\"Invoice 42\"", body);
+                Assert.Contains("\"AUTHOR_ID\":\"JSMITH\"", body);
+                // No parent folder given: the library's public folder.
+                Assert.Contains("\"ref\":{\"type\":\"folders\",\"id\":\"public\",\"lib\":\"DOCS\"}", body);
+                Assert.Contains("filename=scan.pdf", body);
+                Assert.Contains("%PDF document", body);
+                Assert.Equal(new[] { "1234", "55" }, references.Select(r => r.InternalValue));
             }
         }
 
@@ -116,9 +151,31 @@ namespace PriraTor.Tests
             return (string)typeof(ConnectorJobsTests).GetMethod("RepoRoot", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
 
-        private static T Host<T>(string type_name)
+        private static T Host<T>(string type_name, params object[] args)
         {
-            return (T)Activator.CreateInstance(typeof(ConnectorJobsTests).GetNestedType(type_name, BindingFlags.NonPublic), true);
+            return (T)Activator.CreateInstance(typeof(ConnectorJobsTests).GetNestedType(type_name, BindingFlags.NonPublic),
+                                               BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args, null);
+        }
+
+        /// <summary>
+        /// As ConnectorJobsTests.LoadUploadConnector (settings, built-in fields, the first upload action registered), with the
+        /// connector type named: these assemblies also hold WPF windows, which Mono can't load, so GetTypes() fails here.
+        /// </summary>
+        private static (IConnector, IUploadDocument, ISettings, ISettings, IFieldSet) LoadUploadConnector(string name, string connector_type, IContext context)
+        {
+            var assem = Assembly.LoadFrom(Path.Combine(RepoRoot(), "bin", "Connectors", name, name + ".dll"));
+            var connector = (IConnector)Activator.CreateInstance(assem.GetType(connector_type));
+            var actions = new Actions();
+            connector.RegisterActions(context, actions);
+            var upload = (IUploadDocument)actions.Factories[typeof(IUploadDocument)]();
+            var connection_settings = Host<ISettings>("TestSettings");
+            Assert.True(connector.SettingDefinitions(context, connection_settings));
+            var upload_settings = Host<ISettings>("TestSettings");
+            Assert.True(upload.SettingDefinitions(context, upload_settings));
+            var definition = Host<IFieldSetDefinition>("TestFieldSetDefinition");
+            Assert.NotEqual(ActionResult.Failure, upload.GetBuiltinUploadFields(context, connection_settings, upload_settings, definition));
+            var field_names = (List<string>)definition.GetType().GetField("FieldNames").GetValue(definition);
+            return (connector, upload, connection_settings, upload_settings, Host<IFieldSet>("TestFieldSet", field_names));
         }
 
         private class Actions : IConnectorActions
@@ -133,14 +190,15 @@ namespace PriraTor.Tests
         }
 
         /// <summary>
-        /// Answers each request ("METHOD /path?query") with the status and body the test gives, and keeps the request,
-        /// its Authorization header and its body.
+        /// Answers each request ("METHOD /path?query") with the status and body the test gives (and ResponseHeaders), and
+        /// keeps the request, its headers and its body.
         /// </summary>
         private sealed class HttpServer : IDisposable
         {
             private readonly HttpListener _listener = new HttpListener();
             private readonly Func<string, (int Status, string Body)> _answer;
-            public readonly List<(string Request, string Authorization, string Body)> Received = new List<(string, string, string)>();
+            public readonly List<(string Request, NameValueCollection Headers, string Body)> Received = new List<(string, NameValueCollection, string)>();
+            public readonly Dictionary<string, string> ResponseHeaders = new Dictionary<string, string>();
             public string Url { get; }
 
             public HttpServer(Func<string, (int Status, string Body)> answer)
@@ -167,10 +225,12 @@ namespace PriraTor.Tests
                     using (var reader = new StreamReader(http.Request.InputStream, Encoding.UTF8))
                         body = reader.ReadToEnd();
                     var request = http.Request.HttpMethod + " " + http.Request.RawUrl;
-                    lock (Received) Received.Add((request, http.Request.Headers["Authorization"], body));
+                    lock (Received) Received.Add((request, http.Request.Headers, body));
                     var (status, text) = _answer(request);
                     var bytes = Encoding.UTF8.GetBytes(text);
                     http.Response.StatusCode = status;
+                    foreach (var header in ResponseHeaders)
+                        http.Response.AddHeader(header.Key, header.Value);
                     http.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     http.Response.Close();
                 }

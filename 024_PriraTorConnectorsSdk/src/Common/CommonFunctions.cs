@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+
 namespace PriraTor.Connectors.Sdk.Common
 {
     /// <summary>
@@ -19,6 +21,22 @@ namespace PriraTor.Connectors.Sdk.Common
             if (file_size > 1024L)
                 return (file_size / 1024L).ToString("#,##0") + " KB";
             return file_size.ToString("#,##0") + " bytes";
+        }
+
+        /// <summary>
+        /// Whether the text holds a match of the pattern.
+        /// </summary>
+        public static bool StringContainsRegex(string text, string pattern, bool ignore_case)
+        {
+            return Regex.IsMatch(text ?? "", pattern, ignore_case ? RegexOptions.IgnoreCase : RegexOptions.None);
+        }
+
+        /// <summary>
+        /// The text with each match of the pattern replaced (the replacement may name groups: "$3-$2-$1").
+        /// </summary>
+        public static string ReplaceRegEx(string text, string pattern, string replacement, bool ignore_case)
+        {
+            return Regex.Replace(text ?? "", pattern, replacement, ignore_case ? RegexOptions.IgnoreCase : RegexOptions.None);
         }
     }
 }

@@ -135,7 +135,7 @@ namespace GalmeVik.Common
         internal List<string> UserKfiGlobalVariables { get; set; } = new List<string>(new string[51]);
         internal List<string> UserKfiBatchVariables { get; set; } = new List<string>(new string[51]);
 
-        void AppContextInterface.KfiClearReuseVariables(GalmeVik.Legacy.JobEvents clear_context)
+        void AppContextInterface.KfiClearReuseVariables(JobEvents clear_context)
         {
             SessionKfis.ClearReuseVariables(clear_context);
         }

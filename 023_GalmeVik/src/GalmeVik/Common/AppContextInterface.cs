@@ -2,7 +2,7 @@ using GalmeVik.Integrations;
 
 namespace GalmeVik.Common
 {
-    using PriraTorSettings_Class = ZenviVia.PriraTorSettings_Class;
+    using PriraTorSettings_Class = GalmeVik.Legacy.PriraTorSettings_Class;
     using JobEvents = PriraTor.Models.JobEvents;
     using System.Runtime.InteropServices;
 

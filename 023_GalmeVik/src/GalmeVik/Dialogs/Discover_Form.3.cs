@@ -4,7 +4,14 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using GalmeVik.Controls;
+using GalmeVik.KFI;
+using GalmeVik.ProcessingInfo;
+using GalmeVik.Recognition;
+using GalmeVik.Recognition.Discovery;
+using AppContext = GalmeVik.Common.AppContext;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
 using GalmeVik.Common;
@@ -13,6 +20,54 @@ namespace GalmeVik.Dialogs
 {
     public partial class Discover_Form : OIForm
     {
+        // The search type entries of SearchType_ComboBox.
+        private const string NO_SEARCH_TYPE = "None";
+        private const string CONTENT_SIMPLE_SEARCH_TYPE = "Content (Simple)";
+        private const string CONTENT_ADVANCED_SEARCH_TYPE = "Content (Advanced)";
+        private const string SEARCH_TERMS_SEARCH_TYPE = "Search Terms";
+        private const string INVOICE_ITEMS_SEARCH_TYPE = "Invoice Items";
+        private const string WORD_POSITION_SEARCH_TYPE = "Word Position";
+
+        // Sample "must contain" patterns offered by the regex drop-down: letters then digits,
+        // digits with separators, and digits only.
+        private const string INVOICE_NUMBER_REGEX_1 = @"^[A-Za-z]{1,4}[-/]?\d{3,}$";
+        private const string INVOICE_NUMBER_REGEX_2 = @"^\d{2,}[-/]\d{2,}$";
+        private const string INVOICE_NUMBER_REGEX_3 = @"^\d{4,}$";
+
+        private AppContext _context;
+        private Kfi _kfi;
+        private KfiField _currentField;
+        private ReplacePlaceholderSettings _replaceSettings;
+        private DocumentKfiField _kfiProcessingInfo;
+        private IProgressManager _progressManager;
+        private bool _isLoading;
+        private bool _movingItem;
+        private NavbarItem _commonSettingsItem;
+        private NavbarItem _profilesCollectionItem;
+        private NavbarItem _testItem;
+        private List<ValidationTypeItem> _basicValidationTypes;
+        private List<ValidationTypeItem> _businessNumberValidationTypes;
+        private ProfileConditionViewModel _currentProfileConditionViewModel;
+        private Task<FieldRecognitionResult> _fieldRecognitionTask;
+        private Dictionary<string, OcrLineList> _previousOcrText;
+
+        /// <summary>
+        /// Saves the settings page being edited into its profile (or the common settings).
+        /// </summary>
+        private bool SaveChanges()
+        {
+            return SaveCurrentItem();
+        }
+
+        private void OK_Button_Click(object sender, EventArgs e)
+        {
+            if (SaveChanges())
+            {
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+        }
+
         [SuppressMessage("Microsoft.Design", "CA1034:NestedTypesShouldNotBeVisible")]
         private class ValidationTypeItem
         {

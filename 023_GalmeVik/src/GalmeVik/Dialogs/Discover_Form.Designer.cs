@@ -2,6 +2,7 @@ namespace GalmeVik.Dialogs
 {
     partial class Discover_Form
     {
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>Plain layout: the controls the form's code uses, in flow panels (the original designer file is missing).</summary>
         private void InitializeComponent()
@@ -296,6 +297,7 @@ namespace GalmeVik.Dialogs
             this.OK_Button.AutoSize = true;
             this.Cancel_Button.Text = "Cancel";
             this.Cancel_Button.AutoSize = true;
+            this.OK_Button.Click += this.OK_Button_Click;
             this.SearchZoneSize_ComboBox.SelectedIndexChanged += this.SearchZoneSize_ComboBox_SelectedIndexChanged;
             this.SearchTop_NumericUpDown.ValueChanged += this.SearchTop_NumericUpDown_ValueChanged;
             this.SearchBottom_NumericUpDown.ValueChanged += this.SearchBottom_NumericUpDown_ValueChanged;
@@ -333,6 +335,7 @@ namespace GalmeVik.Dialogs
             this.EditValidationRegex_DropDownButton.AddItem(this.InvoiceNumber1_ToolStripMenuItem); this.EditValidationRegex_DropDownButton.AddItem(this.InvoiceNumber2_ToolStripMenuItem); this.EditValidationRegex_DropDownButton.AddItem(this.InvoiceNumber3_ToolStripMenuItem);
             this.OK_Button.Click += this.OK_Button_Click;
             this.Test_ImageXView.ContextMenuStrip = this.Test_ContextMenuStrip;
+            this.Settings_VerticalNavbar.ContextMenuStrip = this.DiscoveryProfile_ContextMenuStrip;
             var _buttons_Flow = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Bottom, FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft, Height = 36 };
             _buttons_Flow.Controls.Add(this.Cancel_Button);
             _buttons_Flow.Controls.Add(this.OK_Button);

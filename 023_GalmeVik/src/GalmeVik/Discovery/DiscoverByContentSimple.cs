@@ -1,5 +1,4 @@
 using System; 
-using ClassExtensions;
 using System.Text.RegularExpressions;
 using GalmeVik.Common;
 using System.Data.Common;

@@ -21,14 +21,11 @@ using GalmeVik.Scanning;
 using GalmeVik.Settings;
 
 using PriraTor;
-using PriraTor.Compatibility;
 using PriraTor.Models;
-using PriraTor.Drawing.Compatibility;
 
 using PriraTor.Drawing;
 using PriraTor.Drawing.Extensions;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Transitional.Drawing.Compatibility;
 using PriraTor.Xml;
 
 using EIO = PriraTor.IO;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using GalmeVik.Common;
 using GalmeVik.Imaging;
+using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using GalmeVik.Routing;
@@ -188,8 +189,7 @@ namespace GalmeVik.PDF
                         if (!pdf.Create(PXCLib40.PdfModes.Mode_Pdf, spec_version))
                             return TiffToPdfResult.Fail();
 
-                        if (imaging_options != null)
-                            pdf.SetCompression(imaging_options, spec_version);
+                        pdf.SetCompression(imaging_options, spec_version);
 
                         pdf.SetTitle(pdf_properties.Title);
                         pdf.SetAuthor(pdf_properties.Author);
@@ -541,7 +541,7 @@ namespace GalmeVik.PDF
 
                     try
                     {
-                        ImageGearOcr.OcrPageUsingImageGear(imagxpress, image_x, image_path, page_number, batch_page, image_gear, ocr_options ?? PriraTorOcrOptions.Default(),
+                        ImageGearOcr.OcrPageUsingImageGear(imagxpress, image_x, image_path, page_number, batch_page, image_gear, ocr_options,
                             extract_pdf_text_mode, ref words, ref action, ref form_result, owner, context, progress_manager);
                     }
                     finally

@@ -1,5 +1,4 @@
 using Drarivan.PdfXpressSdk;
-using ImageGear.ColorFormats;
 using ImageGear.Formats;
 using ZenviVia;
 using GalmeVik.Common;

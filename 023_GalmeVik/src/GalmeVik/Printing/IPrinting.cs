@@ -1,17 +1,7 @@
-using Common_Library.Printing;
 using GalmeVik.Common;
 using GalmeVik.Interop;
 using System;
 using System.Runtime.InteropServices;
-using Common_Library;
-using Common_Library.DataAccess.FileAccess;
-using Common_Library.DataAccess.OleDb;
-using Common_Library.File_Info;
-using Common_Library.OS;
-using Common_Library.Printing.Enums;
-using Common_Library.Printing.ExtensionMethods;
-using Common_Library.Spooling.ExtensionMethods;
-using Common_Library.TypeLibrary;
 using GalmeVik.Imaging;
 using Microsoft.Win32;
 using System.Xml.Serialization;

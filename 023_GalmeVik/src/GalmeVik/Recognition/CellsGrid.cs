@@ -4,7 +4,6 @@ using GalmeVik.Data;
 using ZenviVia;
 using GalmeVik.Common;
 using GalmeVik.ProcessingInfo;
-using Common_Library;
 
 namespace GalmeVik.Recognition
 {

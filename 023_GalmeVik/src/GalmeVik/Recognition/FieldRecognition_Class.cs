@@ -14,6 +14,7 @@ using PriraTor.Documents.Models;
 using PriraTor.Drawing.Extensions;
 using PriraTor.IO;
 using PriraTor.Models;
+using PriraTor.Primitives.Extensions;
 using PriraTor.Xml;
 using GalmeVik.Common;
 using GalmeVik.Imaging;

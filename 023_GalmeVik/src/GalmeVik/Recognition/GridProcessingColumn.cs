@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using ZenviVia;
+using CellFormatTypes = PriraTor.Models.CellFormatTypes;
+using CellValueSources = PriraTor.Models.CellValueSources;
 using GalmeVik.Common;
 using GalmeVik.Extensions;
 

@@ -5,8 +5,6 @@ using GalmeVik.ProcessingInfo;
 using GalmeVik.KFI;
 using System;
 using System.Runtime.InteropServices;
-using Common_Library;
-using Common_Library.Regex;
 using GalmeVik.Interop;
 using RegexBuddyTester;
 

@@ -8,14 +8,6 @@ using System;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Common_Library;
-using Common_Library.DateTime;
-using Common_Library.File_Info;
-using Common_Library.FileOps;
-using Common_Library.Imaging;
-using Common_Library.Imaging.ExtensionMethods;
-using Common_Library.Logging;
-using Common_Library.TypeLibrary;
 using PriraTor;
 
 namespace GalmeVik.Recognition

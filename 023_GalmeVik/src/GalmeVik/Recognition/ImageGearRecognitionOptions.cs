@@ -24,6 +24,11 @@ namespace GalmeVik.Recognition
         public bool PreprocessAutoInvertImage { get; set; }
         public bool SuppressTimeoutError { get; set; }
 
+        /// <summary>
+        /// True when a preprocessing step (binarise, auto-invert) is asked for.
+        /// </summary>
+        internal bool NeedToPreprocess() => PreprocessBinarise || PreprocessAutoInvertImage;
+
         internal static ImageGearRecognitionOptions Create(string character_set_language, ImageGearCharacterSet character_sets,
             ImageGearFillingMethod filling_method, OCRPerformanceTradeoff_Enum performance_tradeoff, string rejection_character)
         {

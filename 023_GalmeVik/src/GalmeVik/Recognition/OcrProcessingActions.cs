@@ -9,6 +9,8 @@ namespace GalmeVik.Recognition
         ContinueProcessing,
         SkipCurrentPage,
         SkipRemainingPages,
-        CancelProcessing
+        CancelProcessing,
+        // Name the OCR loops use for "no action yet".
+        None = ContinueProcessing
     }
 }

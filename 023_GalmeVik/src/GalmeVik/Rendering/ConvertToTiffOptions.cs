@@ -4,6 +4,7 @@ using GalmeVik.Imaging;
 using GalmeVik.PDF;
 using GalmeVik.Scanning;
 using PriraTor.Models;
+using PriraTor.Drawing;
 using PriraTor.Primitives.Extensions;
 
 namespace GalmeVik.Rendering

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using GalmeVik.Interop;
 using PriraTor;
-using Common_Library.Spooling.ExtensionMethods;
 
 namespace GalmeVik.Routing
 {

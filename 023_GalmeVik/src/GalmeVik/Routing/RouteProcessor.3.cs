@@ -7,7 +7,6 @@ using Drarivan.ImagXpressSdk;
 using PriraTor.IO;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Serialisers;
 using GalmeVik.Common;
 using GalmeVik.Email;
 using GalmeVik.Imaging;
@@ -16,7 +15,6 @@ using GalmeVik.PDF;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using GalmeVik.Settings;
-using PathUtil = GalmeVik.Common.PathUtil;
 using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Routing

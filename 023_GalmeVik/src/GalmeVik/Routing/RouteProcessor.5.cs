@@ -17,7 +17,6 @@ using GalmeVik.Recognition;
 using GalmeVik.Settings;
 using GalmeVik.Uploads;
 using KfiUtil = GalmeVik.KFI.KfiUtil;
-using Output = GalmeVik.Conversion.Output;
 using RotateFlipType = Drarivan.ImagXpressSdk.RotateFlipType;
 using AppContext = GalmeVik.Common.AppContext;
 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Drarivan.SmartZoneICR5Net;
 using GalmeVik.Common;
 using GalmeVik.KFI;
 using GalmeVik.ProcessingInfo;

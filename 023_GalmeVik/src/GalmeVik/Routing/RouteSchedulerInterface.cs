@@ -2,7 +2,6 @@ using ZenviVia;
 using GalmeVik.Common;
 using System;
 using System.Runtime.InteropServices;
-using Common_Library;
 
 namespace GalmeVik.Routing
 {

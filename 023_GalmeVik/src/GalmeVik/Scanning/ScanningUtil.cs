@@ -12,6 +12,7 @@ namespace GalmeVik.Scanning
     using Drarivan.ImagXpressSdk;
     using PriraTor.IO;
     using PriraTor.Models;
+    using PriraTor.Drawing;
     using PriraTor.Primitives.Extensions;
     using GalmeVik.Common;
     using GalmeVik.Controls;

@@ -35,9 +35,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
         public bool SettingDefinitions(IContext context, ISettings setting_definitions)
         {
             setting_definitions.AddBrowseSetting(PROFILE_FORM, "Profile Form", "The profile form the column belongs to (i.e. DEF_PROF)."
-                , ConnectorBrowseButtons.Suffix, ConnectorEditModes.None, "DEF_PROF");
+                , ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None, "DEF_PROF");
             setting_definitions.AddBrowseSetting(COLUMN_NAME, "Column Name", "The column to browse (i.e. AUTHOR_ID)."
-                , ConnectorBrowseButtons.Suffix, ConnectorEditModes.None, "AUTHOR_ID");
+                , ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None, "AUTHOR_ID");
             // The handler subscribes each time definitions are built, so repeated calls on the
             // same settings object would run it more than once per browse.
             setting_definitions.SettingBrowsing += OnBrowseSetting;
@@ -87,7 +87,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.AddWithValues;
+            field_type = KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 

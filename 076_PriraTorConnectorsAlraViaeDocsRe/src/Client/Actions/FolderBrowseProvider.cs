@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.AddWithValues;
+            field_type = KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 

@@ -111,9 +111,9 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
 
                         // References hold the document number, name and downloaded version id so
                         // later steps can identify what was imported.
-                        document_references.Add("DocumentId", "Document Number", document_number, document_number, document_number, DocumentReferenceTypes.Id);
-                        document_references.Add("DOCNAME", "Document Name", document_info.DocumentName, document_info.DocumentName, document_info.DocumentName, DocumentReferenceTypes.General);
-                        document_references.Add("VersionId", "Version ID", version_id, version_id, version_id, DocumentReferenceTypes.General);
+                        document_references.Add("DocumentId", "Document Number", document_number, document_number, document_number, DocumentReferenceTypes.DocumentId);
+                        document_references.Add("DOCNAME", "Document Name", document_info.DocumentName, document_info.DocumentName, document_info.DocumentName, DocumentReferenceTypes.Custom);
+                        document_references.Add("VersionId", "Version ID", version_id, version_id, version_id, DocumentReferenceTypes.Custom);
 
                         return ActionResult.Success;
                     }

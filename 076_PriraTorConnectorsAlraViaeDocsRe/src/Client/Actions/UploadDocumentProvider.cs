@@ -69,18 +69,18 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             upload_field_set.AddField(DOCUMENT_NAME, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Required, false);
             // The second argument is the default value. The application id defaults to "ACROBAT"
             // and the profile form to "DEF_PROF".
-            upload_field_set.AddField(APPLICATION_ID, "ACROBAT", true, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(AUTHOR_ID, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(DOCUMENT_TRUSTEES, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(PARENT_DOCUMENT_NUMBER, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(REPLACE_DOCUMENT, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(PARENT_FOLDER_NUMBER, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(PROFILE_FORM, "DEF_PROF", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(STORAGE, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(TYPIST_ID, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(TYPE_ID, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
-            upload_field_set.AddField(VERSION_COMMENT, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, false);
-            upload_field_set.AddField(DOCUMENT_IS_RELATED_TO, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.Optional, true);
+            upload_field_set.AddField(APPLICATION_ID, "ACROBAT", true, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(AUTHOR_ID, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(DOCUMENT_TRUSTEES, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(PARENT_DOCUMENT_NUMBER, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(REPLACE_DOCUMENT, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(PARENT_FOLDER_NUMBER, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(PROFILE_FORM, "DEF_PROF", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(STORAGE, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(TYPIST_ID, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(TYPE_ID, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
+            upload_field_set.AddField(VERSION_COMMENT, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, false);
+            upload_field_set.AddField(DOCUMENT_IS_RELATED_TO, "", false, STRING_ONLY, FIELD_TYPE_STRING, 0, 0, ValueRequiredTypes.None, true);
             // Users can type field names that are not listed here. Such names are treated as
             // profile columns at upload time.
             upload_field_set.AllowArbitraryFieldNameEntry = true;
@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
 
                     // All upload types stay selectable, so the user can change the suggested type
                     // later.
-                    custom_fields.AddField(prop_name, "", false, UPLOAD_FIELD_TYPES, prop_type, 0, 0, ValueRequiredTypes.Optional, true);
+                    custom_fields.AddField(prop_name, "", false, UPLOAD_FIELD_TYPES, prop_type, 0, 0, ValueRequiredTypes.None, true);
                 }
                 return ActionResult.Success;
             }
@@ -473,13 +473,13 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
                     }
                 }
                 document_references.Add("DocumentId", "Document Number", profiled_document_number, profiled_document_number, profiled_document_number,
-                    DocumentReferenceTypes.DOCUMENT_ID);
+                    DocumentReferenceTypes.DocumentId);
                 // The version id is reported only when the server returns it. The document number
                 // is always reported.
                 if (profiled_document.AdditionalProperties.ContainsKey("VERSION_ID"))
                 {
                     string version_id = Convert.ToString(profiled_document.AdditionalProperties["VERSION_ID"]);
-                    document_references.Add("VersionId", "Version ID", version_id, version_id, version_id, DocumentReferenceTypes.NONE);
+                    document_references.Add("VersionId", "Version ID", version_id, version_id, version_id, DocumentReferenceTypes.Custom);
                 }
                 return ActionResult.Success;
             }

@@ -22,7 +22,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.ViewModels
       Id = item.Id.ToString();
       Name = item.DocumentName;
       Tag = BrowseTypes.FOLDER;
-      ContainerType = ContainerTypes.SUBFOLDERS;
+      ContainerType = ContainerTypes.Container;
     }
 
   }

@@ -21,7 +21,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.ViewModels
       Id = item.Id;
       Name = item.Name;
       Tag = BrowseTypes.TAB;
-      ContainerType = ContainerTypes.ROOT_WORKSPACE;
+      ContainerType = ContainerTypes.RootContainer;
     }
 
   }

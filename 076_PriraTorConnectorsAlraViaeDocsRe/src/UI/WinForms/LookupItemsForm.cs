@@ -103,7 +103,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.WinForms
       }
       catch (Exception e)
       {
-        _context?.LogException(Sdk.Core.LogLevel.ERROR, e, false);
+        _context?.LogException(Sdk.Core.LogLevel.Error, e, false);
         return false;
       }
     }
@@ -182,7 +182,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.WinForms
           // The server total, not the page size, so rows past the first page are loaded in
           // CellValueNeeded.
           List_DataGridView.RowCount = list.Set.Total.GetValueOrDefault(0);
-          _context!.LogDebugMessage(Sdk.Core.LogLevel.DEBUG, "Selecting first row");
+          _context!.LogDebugMessage(Sdk.Core.LogLevel.Debug, "Selecting first row");
           List_DataGridView.Rows[0].Selected = true;
           List_DataGridView.Focus();
         }
@@ -191,7 +191,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.WinForms
       }
       catch (Exception ex)
       {
-        _context!.LogException(Sdk.Core.LogLevel.ERROR, ex, false);
+        _context!.LogException(Sdk.Core.LogLevel.Error, ex, false);
       }
 
       // Runs after the catch too, so the cursor is restored after a failure.
@@ -240,17 +240,17 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.WinForms
         // Aligns down to a page boundary: Max 200, row 523 gives start 400. Sort and filter are
         // reused from the first response.
         var start = e.RowIndex - (e.RowIndex % response_set.Max!.Value);
-        _context!.LogDebugMessage(Sdk.Core.LogLevel.INFO, $"Fetching next lookup items page: Start={start} Max={response_set.Max!.Value}");
+        _context!.LogDebugMessage(Sdk.Core.LogLevel.Info, $"Fetching next lookup items page: Start={start} Max={response_set.Max!.Value}");
 
         // The event must set e.Value before returning, so the fetch is waited on synchronously.
-        var page = SearchLookupItemsAsync(start, response_set.Max!.Value, response_set.Ascending, response_set.Descending, response_set.Filters).GetAwaiter().GetResult()!;
-        _lookupResultPages.Add(page);
+        var next_page = SearchLookupItemsAsync(start, response_set.Max!.Value, response_set.Ascending, response_set.Descending, response_set.Filters).GetAwaiter().GetResult()!;
+        _lookupResultPages.Add(next_page);
 
-        TryPopualteCellValueFromPage(page);
+        TryPopualteCellValueFromPage(next_page);
       }
       catch (Exception ex)
       {
-        _context!.LogException(Sdk.Core.LogLevel.ERROR, ex, false);
+        _context!.LogException(Sdk.Core.LogLevel.Error, ex, false);
       }
     }
 

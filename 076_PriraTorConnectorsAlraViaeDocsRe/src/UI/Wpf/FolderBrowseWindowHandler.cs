@@ -93,13 +93,13 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.Wpf
             switch( browse_item )
             {
                 case DocumentItemViewModel item :
-                    return item.BaseObject;
+                    return (Item)item.BaseObject;
 
                 case FolderItemViewModel item :
-                    return item.BaseObject;
+                    return (Item)item.BaseObject;
 
                 case WorkspaceItemViewModel item:
-                    return item.BaseObject;
+                    return (Item)item.BaseObject;
             }
             
             throw new ArgumentException( "Browse item not supported" );

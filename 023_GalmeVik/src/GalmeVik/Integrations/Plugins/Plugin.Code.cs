@@ -263,7 +263,7 @@ namespace GalmeVik.Integrations.Plugins
 		/// <param name="settings_store"></param>
 		/// <param name="current_plugin"></param>
 		/// <returns></returns>
-		internal static UserConfigurableParameter[] GetPluginKFIConnectionParameters(PluginSettings settings_store, Plugin_Class current_plugin)
+		internal static UserConfigurableParameter[] GetPluginKFIConnectionParameters(PriraTor.Models.PluginSettings settings_store, Plugin_Class current_plugin)
 		{
 			return CloneAndFillParameters(current_plugin.ConnectionInterface.ConnectionParameters, settings_store.Properties);
 		}
@@ -308,7 +308,7 @@ namespace GalmeVik.Integrations.Plugins
         /// <param name="settings_store"></param>
         /// <param name="current_plugin"></param>
         /// <returns></returns>
-        internal static UserConfigurableParameter[] GetPluginUploadConnectionParameters(PluginSettings settings_store, Plugin_Class current_plugin)
+        internal static UserConfigurableParameter[] GetPluginUploadConnectionParameters(PriraTor.Models.PluginSettings settings_store, Plugin_Class current_plugin)
 		{
 			return CloneAndFillParameters(current_plugin.ConnectionInterface.ConnectionParameters, settings_store.Properties);
 		}

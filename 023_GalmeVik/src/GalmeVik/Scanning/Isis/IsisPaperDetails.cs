@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using PriraTor.Models;
+using PriraTor.Drawing;
 using PriraTor.Primitives.Extensions;
 
 namespace GalmeVik.Scanning.Isis

@@ -16,7 +16,6 @@ using PriraTor.Models;
 using PriraTor.Collections.Extensions;
 using PriraTor.IO;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Services;
 
 namespace GalmeVik.Scanning.Twain
 {

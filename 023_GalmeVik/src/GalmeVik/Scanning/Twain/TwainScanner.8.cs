@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using Drarivan.TwainProSdk;
-using Drarivan.TwainProSdk.CustomDsData;
 using PriraTor.Collections.Extensions;
 using PriraTor.Drawing;
 using PriraTor.IO;

@@ -10,7 +10,6 @@ using Drarivan.ImagXpressSdk;
 using Drarivan.TwainProSdk;
 using GalmeVik.Common;
 using PriraTor.IO;
-using Drarivan.ImagXpressSdk.CompressionData;
 using PriraTor.Models;
 
 #endregion

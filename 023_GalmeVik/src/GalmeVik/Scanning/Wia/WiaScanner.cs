@@ -1,5 +1,6 @@
 using Drarivan.ImagXpressSdk;
 using PriraTor.Models;
+using PriraTor.Drawing;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.Imaging;

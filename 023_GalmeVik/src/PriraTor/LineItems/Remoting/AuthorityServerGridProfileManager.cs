@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows;
 using PriraTor.AuthorityServer.Client;
-using PriraTor.Common;
 using PriraTor.LineItems.Infrastructure;
 using PriraTor.Models;
 using GalmeVik.Common;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using PriraTor.AuthorityServer.Client;
 using PriraTor.AuthorityServer.Contracts.LineItems;
-using PriraTor.Common;
 using PriraTor.LineItems;
 using PriraTor.Models;
 using GalmeVik.Common;

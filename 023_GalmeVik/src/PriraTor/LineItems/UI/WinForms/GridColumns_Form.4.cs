@@ -8,7 +8,6 @@ using PriraTor.Settings.Models.Extensions;
 using System.Collections.Generic;
 using System.Linq;
 using PriraTor.Collections.Extensions;
-using PriraTor.Common;
 using System.Text.RegularExpressions;
 
 namespace PriraTor.LineItems.UI.WinForms

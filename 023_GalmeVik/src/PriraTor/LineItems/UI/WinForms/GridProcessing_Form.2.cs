@@ -16,11 +16,9 @@ using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Recognition;
 using System.Linq.Expressions;
 using GalmeVik;
-using LineItemGrid.WinForms;
 using PriraTor.Settings.Serialisers;
 using PriraTor.LineItems.UI.WinForms;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Clients.WinForms.Controls;
 
 #pragma warning disable CA1707 // Identifiers should not contain underscores
 #pragma warning disable CS0108 // Hides inherited member

@@ -1,6 +1,4 @@
 using Drarivan.ImagXpressSdk;
-using Drarivan.NotateXpress;
-using PriraTor.Machines.Wia;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;

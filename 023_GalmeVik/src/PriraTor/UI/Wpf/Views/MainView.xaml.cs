@@ -1,5 +1,4 @@
 using System.Windows;
-using Drarivan.TwainPro;
 using PriraTor.UI.Wpf.Framework;
 using PriraTor.Windows.Wpf;
 using GalmeVik;

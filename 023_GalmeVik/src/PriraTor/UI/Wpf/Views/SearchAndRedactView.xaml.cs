@@ -9,7 +9,6 @@ using GalmeVik;
 using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Jobs;
-using UiDesigns;
 using AppContext = GalmeVik.Common.AppContext;
 using Constants = PriraTor.Models.Constants;
 
