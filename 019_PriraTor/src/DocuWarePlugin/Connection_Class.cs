@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using DocuWareConnector;
 using DocuWareLibrary;
+using PriraTor.Connectors.DocuWare.Forms;
 using PriraTor.Interfaces;
 using PriraTor.Plugins.Common;
 using ILogging = PriraTor.Interfaces.ILogging;
@@ -162,13 +163,13 @@ namespace DocuWarePlugin
                             {
                                 case AUTHENTICATION_METHOD_WINDOWS:
                                 {
-                                    connectionParams.AuthMethod = AuthMethods_Enum.windows_authentication;
+                                    connectionParams.AuthMethod = AuthMethods_Enum.WindowsAuthentication;
                                     break;
                                 }
 
                                 case AUTHENTICATION_METHOD_DOCUWARE:
                                 {
-                                    connectionParams.AuthMethod = AuthMethods_Enum.docuware_authentication;
+                                    connectionParams.AuthMethod = AuthMethods_Enum.DocuWareAuthentication;
                                     break;
                                 }
 
@@ -176,7 +177,7 @@ namespace DocuWarePlugin
                                 // no username configured, that brings up the logon prompt.
                                 default:
                                 {
-                                    connectionParams.AuthMethod = AuthMethods_Enum.docuware_authentication;
+                                    connectionParams.AuthMethod = AuthMethods_Enum.DocuWareAuthentication;
                                     break;
                                 }
                             }
@@ -234,7 +235,7 @@ namespace DocuWarePlugin
                         {
                             // Under Windows logon the configured username and password play no
                             // part in deciding reuse.
-                            if ((connectionParams.AuthMethod == AuthMethods_Enum.windows_authentication) 
+                            if ((connectionParams.AuthMethod == AuthMethods_Enum.WindowsAuthentication) 
                                 || ((connectionParams.Username == _connectionInfo.Username)
                                     && (connectionParams.Password == _connectionInfo.Password)))
                             {
@@ -265,7 +266,7 @@ namespace DocuWarePlugin
                         // Under server logon, a blank configured username brings up the prompt.
                         // The credentials typed there replace the configured ones and are what
                         // gets stored on success.
-                        if (connectionParams.AuthMethod == AuthMethods_Enum.docuware_authentication && string.IsNullOrEmpty(connectionParams.Username))
+                        if (connectionParams.AuthMethod == AuthMethods_Enum.DocuWareAuthentication && string.IsNullOrEmpty(connectionParams.Username))
                         {
                             Logon_Dialog dlg = new Logon_Dialog {Username = "", Password = ""};
 

@@ -4,6 +4,7 @@ using DocuWareLibrary;
 using PriraTor.Interfaces;
 using PriraTor.Plugins.Common;
 using PriraTor.Plugins.Forms;
+using DocuWarePlugin.Dialogs;
 using System.Windows.Forms;
 using System.Globalization;
 using System.IO;
@@ -192,13 +193,13 @@ namespace DocuWarePlugin
                                 // created with no selected type.
                                 switch (filecabinetfield.FieldType)
                                 {
-                                    case FieldType_Enum.DATE:
+                                    case FieldType_Enum.DateTime:
                                         fieldType = FIELD_TYPE_DATE;
                                         break;
-                                    case FieldType_Enum.DECIMAL:
+                                    case FieldType_Enum.Int32:
                                         fieldType = FIELD_TYPE_NUMBER;
                                         break;
-                                    case FieldType_Enum.STRING:
+                                    case FieldType_Enum.String:
                                         fieldType = FIELD_TYPE_TEXT;
                                         break;
                                 }

@@ -1,3 +1,4 @@
+using PriraTor.Primitives.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Collections;

@@ -1,11 +1,24 @@
 using System;
 using System.Linq;
-using FENNONO.Common.Util;
 
 namespace GalmeVik.Common
 {
     internal static class ArrayUtil
     {
+        /// <summary>
+        /// The same as ArrayCode.Clean: every entry as a string, with nulls kept as empty
+        /// strings or removed.
+        /// </summary>
+        internal static string[] Clean(Array array, bool remove_nulls = false)
+        {
+            return ArrayCode.Clean(array, remove_nulls);
+        }
+
+        internal static string[] NaturalSortArray(string[] string_array, StringComparison comparison = StringComparison.CurrentCultureIgnoreCase, bool sort_ascending = true)
+        {
+            return ArrayCode.NaturalSortArray(string_array, comparison, sort_ascending);
+        }
+
         /// <summary>
         /// Treats a null array as empty, so callers can loop on Length without a null check.
         /// </summary>

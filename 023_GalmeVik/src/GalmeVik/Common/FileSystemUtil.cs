@@ -508,5 +508,191 @@ namespace GalmeVik.Common
             else
                 MireTo.DebugMessage(message, MessageSeverity.ErrorSevere);
         }
+
+        /// <summary>
+        /// Shortens the file name (keeping its extension, and a trailing timestamp when asked)
+        /// until the path is no longer too long; true when it now fits.
+        /// </summary>
+        internal static bool ShortenLongFilePath(ref string file_path, bool keep_timestamp)
+        {
+            file_path = file_path ?? "";
+            string folder = Path.GetDirectoryName(file_path) ?? "";
+            string extension = Path.GetExtension(file_path);
+            string name = Path.GetFileNameWithoutExtension(file_path);
+            string timestamp = "";
+            if (keep_timestamp)
+            {
+                var match = Regex.Match(name, @"_20\d{6}_[0-2]\d([0-5]\d){2}$");
+                if (match.Success)
+                {
+                    timestamp = match.Value;
+                    name = name.Substring(0, match.Index);
+                }
+            }
+            int allowed = MAX_PATH - 1 - (folder.Length + 1) - extension.Length - timestamp.Length;
+            if (allowed < 1)
+                return false;
+            if (name.Length > allowed)
+                name = name.Substring(0, allowed);
+            file_path = Path.Combine(folder, name + timestamp + extension);
+            return !IsPathTooLong(file_path);
+        }
+
+        /// <summary>
+        /// Copies a file over the target and gives the copy the source's creation and write times.
+        /// </summary>
+        internal static bool CopyFileOverWithTimestampDeprecated(string source_path, string target_path, bool display_error)
+        {
+            if (!CopyFileOverDeprecated(source_path, target_path, display_error))
+                return false;
+            return CopyFileTimes(source_path, target_path);
+        }
+
+        /// <summary>
+        /// Moves a file over the target, keeping its creation and write times.
+        /// </summary>
+        internal static bool MoveFileOverWithTimestamp(string source_path, string target_path)
+        {
+            try
+            {
+                DateTime created = File.GetCreationTime(source_path);
+                DateTime written = File.GetLastWriteTime(source_path);
+                if (!MoveFileOver(source_path, target_path))
+                    return false;
+                File.SetCreationTime(target_path, created);
+                File.SetLastWriteTime(target_path, written);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+                return false;
+            }
+        }
+
+        private static bool CopyFileTimes(string source_path, string target_path)
+        {
+            try
+            {
+                File.SetCreationTime(target_path, File.GetCreationTime(source_path));
+                File.SetLastWriteTime(target_path, File.GetLastWriteTime(source_path));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The text with each character that may not stand in a path replaced by "_".
+        /// </summary>
+        internal static string ReplaceInvalidPathChars(string text)
+        {
+            var invalid = Path.GetInvalidFileNameChars();
+            return new string((text ?? "").Select(c => invalid.Contains(c) ? '_' : c).ToArray());
+        }
+
+        /// <summary>
+        /// ReplaceFileExtension for a path that may have no extension (or be blank).
+        /// </summary>
+        internal static string ReplaceFileExtensionSafe(string file_path, string new_extension)
+        {
+            if (string.IsNullOrEmpty(file_path))
+                return file_path ?? "";
+            return Path.ChangeExtension(file_path, new_extension.TrimStart('.'));
+        }
+
+        /// <summary>
+        /// The root of the first ready removable drive, or "" when there is none.
+        /// </summary>
+        internal static string GetFirstRemovableDrive()
+        {
+            var drive = DriveInfo.GetDrives().FirstOrDefault(d => d.DriveType == DriveType.Removable && d.IsReady);
+            return drive?.RootDirectory.FullName ?? "";
+        }
+
+        internal static DateTime GetFileCreationDateTime(string file_path)
+        {
+            try
+            {
+                return File.GetCreationTime(file_path);
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+                return DateTime.Now;
+            }
+        }
+
+        /// <summary>
+        /// Child when possible_child lies below parent_folder, Equal when it is the folder itself,
+        /// else Different.
+        /// </summary>
+        internal static PathComparisonResults FolderIsChildOf(string parent_folder, string possible_child, StringComparison comparison)
+        {
+            if (string.IsNullOrEmpty(parent_folder) || string.IsNullOrEmpty(possible_child))
+                return PathComparisonResults.Different;
+            string parent = parent_folder.Replace('\\', Path.DirectorySeparatorChar).Replace('/', Path.DirectorySeparatorChar).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string child = possible_child.Replace('\\', Path.DirectorySeparatorChar).Replace('/', Path.DirectorySeparatorChar).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            if (string.Equals(parent, child, comparison))
+                return PathComparisonResults.Equal;
+            return child.StartsWith(parent, comparison) ? PathComparisonResults.Child : PathComparisonResults.Different;
+        }
+
+        /// <summary>
+        /// True for a path inside the 32-bit system folder (SysWOW64) of a 64-bit Windows.
+        /// </summary>
+        internal static bool IsInSYSWOW64Path(string file_path)
+        {
+            string windows = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
+            if (string.IsNullOrEmpty(windows) || string.IsNullOrEmpty(file_path))
+                return false;
+            return FolderIsChildOf(Path.Combine(windows, "SysWOW64"), Path.GetDirectoryName(file_path) ?? "", StringComparison.OrdinalIgnoreCase) != PathComparisonResults.Different;
+        }
+
+        /// <summary>
+        /// The longest leading part of the path that exists as a folder (or file), or "" when no
+        /// part of it exists.
+        /// </summary>
+        internal static string FindExistingPartialPath(string path)
+        {
+            string current = path ?? "";
+            while (!string.IsNullOrEmpty(current))
+            {
+                if (Directory.Exists(current) || File.Exists(current))
+                    return current;
+                current = Path.GetDirectoryName(current);
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// True, naming the first such file, when any of the files is open elsewhere.
+        /// </summary>
+        internal static bool FilesAreInUse(IEnumerable<string> files, out string locked_file)
+        {
+            locked_file = (files ?? Enumerable.Empty<string>()).FirstOrDefault(FileIsInUse);
+            return locked_file != null;
+        }
+
+        /// <summary>
+        /// Whether the drive of the target has room for a copy of the source file.
+        /// </summary>
+        internal static bool EnoughSpaceToCopyFile(string source_path, string target_path)
+        {
+            try
+            {
+                string root = Path.GetPathRoot(Path.GetFullPath(target_path));
+                var drive = new DriveInfo(root);
+                return drive.AvailableFreeSpace > SafeGetFileSize(source_path);
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+                return true;
+            }
+        }
     }
 }

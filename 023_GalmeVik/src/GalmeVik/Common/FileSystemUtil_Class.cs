@@ -46,7 +46,7 @@ namespace GalmeVik.Common
             // the long range.
             return ByteFormatter.FormatValue(
                 Convert.ToInt64(bytes_value)
-                , ByteFormats.Auto
+                , PriraTor.Environment.ByteFormats.Auto
                 , "#,##0"
                 , "#,##0.0");
         }

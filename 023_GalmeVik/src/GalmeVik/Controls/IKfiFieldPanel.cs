@@ -31,7 +31,7 @@ namespace GalmeVik.Controls
 		/// LayoutModeLegacy is read-only for COM, while LayoutMode, which uses a .NET-only type, is
 		/// hidden from COM and also settable.
 		/// </summary>
-		GalmeVik.Legacy.KfiProcessingModes LayoutModeLegacy { get; }
+		PriraTor.Models.KfiProcessingModes LayoutModeLegacy { get; }
 
 		[System.Runtime.InteropServices.ComVisible(false)]
 		PriraTor.Models.KfiProcessingModes LayoutMode { get; set; }
@@ -175,7 +175,7 @@ namespace GalmeVik.Controls
 		/// The proposed size is passed by reference as a legacy size structure so a COM caller can
 		/// supply it without copying a managed type.
 		/// </summary>
-		GalmeVik.Legacy.SizeLong GetPreferredSize(ref GalmeVik.Legacy.SizeLong proposed_size);
+		ZenviVia.SizeLong GetPreferredSize(ref ZenviVia.SizeLong proposed_size);
 
 		void Clear();
 

@@ -1332,7 +1332,7 @@ namespace GalmeVik.Controls
 			}
 		}
 
-		Legacy.KfiProcessingModes IKfiFieldPanel.LayoutModeLegacy => LayoutMode;
+		KfiProcessingModes IKfiFieldPanel.LayoutModeLegacy => LayoutMode;
 
 		bool IKfiFieldPanel.Enabled
 		{

@@ -1,3 +1,4 @@
+using PriraTor.Primitives.Extensions;
 using PriraTor.Models;
 using PriraTor.Primitives;
 using GalmeVik.Common;

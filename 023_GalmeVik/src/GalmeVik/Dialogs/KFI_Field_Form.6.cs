@@ -1,3 +1,4 @@
+using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Scanning;
 using GalmeVik.Extensions;

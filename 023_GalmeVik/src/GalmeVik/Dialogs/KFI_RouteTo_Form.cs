@@ -1,3 +1,4 @@
+using PriraTor.Primitives.Extensions;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

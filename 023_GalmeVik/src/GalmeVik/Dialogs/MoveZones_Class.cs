@@ -25,9 +25,9 @@ namespace GalmeVik.Dialogs
         /// This function calls DefineZones_Form.MoveDataZones function.
         /// </summary>
         //********************************************************************************************
-        public void MoveZone(int down_value, int right_value)
+        public void MoveZones(int down_value, int right_value)
         {
-            _parentForm.MoveDataZones(down_value, right_value);
+            _parentForm.MoveZones(down_value, right_value);
         }
     }
 }

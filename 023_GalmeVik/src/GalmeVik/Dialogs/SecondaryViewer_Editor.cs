@@ -68,6 +68,20 @@ namespace GalmeVik.Dialogs
             UndoChanges();
         }
 
+        /// <summary>
+        /// The secondary viewer edits only the page it shows, so a page set is applied to that
+        /// page.
+        /// </summary>
+        void IEditTools.AdjustBrightnessOfPages(System.Collections.Generic.IEnumerable<int> page_set, short brightness_value)
+        {
+            AdjustBrightnessOfCurrentPage(brightness_value);
+        }
+
+        void IEditTools.AdjustColourOfPages(System.Collections.Generic.IEnumerable<int> page_set, int red_value, int green_value, int blue_value)
+        {
+            AdjustColourOfCurrentPage(red_value, green_value, blue_value);
+        }
+
         void IEditTools.CreateUndoSnapshot(string snapshot_title)
         { }
 

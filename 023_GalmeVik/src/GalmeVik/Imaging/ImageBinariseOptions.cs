@@ -53,5 +53,20 @@ namespace GalmeVik.Imaging
          }
 
         public List<ReplaceColourRangeOptions> ReplaceColourRanges { get; } = new List<ReplaceColourRangeOptions>();
+
+        // A single colour range, set through these three: the first entry of ReplaceColourRanges.
+        public Color ColourStart { get => SingleRange.Range.Start; set => SingleRange.Range.Start = value; }
+        public Color ColourEnd { get => SingleRange.Range.End; set => SingleRange.Range.End = value; }
+        public Color ColourReplace { get => SingleRange.NewColour; set => SingleRange.NewColour = value; }
+
+        private ReplaceColourRangeOptions SingleRange
+        {
+            get
+            {
+                if (ReplaceColourRanges.Count == 0)
+                    ReplaceColourRanges.Add(new ReplaceColourRangeOptions());
+                return ReplaceColourRanges[0];
+            }
+        }
      }
 }

@@ -53,7 +53,7 @@ namespace GalmeVik.IntegrationServices
             var imports = new System.Collections.Generic.List<UploadPluginDetails>();
             foreach (var plugin in _context.Integrations.Plugins.AvailablePlugins)
             {
-                if (((plugin.AvailableInterfaces & GalmeVik.Integrations.Plugins.PluginInterfaceFlags.Upload) != 0))
+                if (((plugin.AvailableInterfaces & GalmeVik.Plugins.PluginInterfaceFlags.Upload) != 0))
                 {
                     try
                     {
@@ -84,7 +84,7 @@ namespace GalmeVik.IntegrationServices
             imports.Version = new Version(plugin.Version);
             imports.AssemblyPath = plugin.DllPath;
             imports.IsExternal = plugin.IsExternal;
-            imports.IsLicensed = plugin.CheckLicense(GalmeVik.Integrations.Plugins.PluginInterfaceFlags.Upload);
+            imports.IsLicensed = plugin.CheckLicense(GalmeVik.Plugins.PluginInterfaceFlags.Upload);
             if (imports.IsLicensed)
             {
                 // Built against a zero window handle, since the service has no UI to own dialogs.

@@ -5,6 +5,8 @@ using PriraTor.Settings.Models.Extensions;
 
 namespace GalmeVik.Legacy
 {
+    using PaperSizes = PriraTor.Models.PaperSizes;
+    using RecognitionTypes = PriraTor.Models.RecognitionTypes;
     using ScanProfile_Class = ZenviVia.ScanProfile_Class;
     using ResetDefaultKfiEvents = PriraTor.Models.ResetDefaultKfiEvents;
     using OdbcLookupTypes = PriraTor.Models.OdbcLookupTypes;

@@ -6,6 +6,8 @@ using PriraTor.Settings.Models.Extensions;
 
 namespace GalmeVik.Legacy
 {
+    using PaperSizes = PriraTor.Models.PaperSizes;
+    using RecognitionTypes = PriraTor.Models.RecognitionTypes;
     using OdbcLookupTypes = PriraTor.Models.OdbcLookupTypes;
     /// <summary>
     /// COM interface of KfiField_Class; its members are the ones that class implements explicitly.

@@ -982,7 +982,7 @@ namespace GalmeVik.Recognition
                 case OcrEngines.Internal_OCR:
                     // The internal engine is limited by total area, compared with the limit
                     // squared. All other engines are limited by each side.
-                    return image_info.GetTotalPixels() > Math.Pow(MAX_OCR_BITONAL_IMAGE_PIXELS, 2);
+                    return ImageUtil.GetTotalPixels(image_info) > Math.Pow(MAX_OCR_BITONAL_IMAGE_PIXELS, 2);
                 default:
                     return image_info.ImageHeight > MAX_OCR_BITONAL_IMAGE_PIXELS ||
                         image_info.ImageWidth > MAX_OCR_BITONAL_IMAGE_PIXELS;
@@ -997,7 +997,7 @@ namespace GalmeVik.Recognition
                 case OcrEngines.Internal_OCR:
                     // A colour image only needs reducing when it exceeds the colour limit. Bitonal
                     // images never do.
-                    return !image_info.IsBitonal && image_info.GetTotalPixels() > Math.Pow(MAX_OCR_COLOUR_IMAGE_PIXELS, 2);
+                    return !image_info.IsBitonal && ImageUtil.GetTotalPixels(image_info) > Math.Pow(MAX_OCR_COLOUR_IMAGE_PIXELS, 2);
                 default:
                     return !image_info.IsBitonal &&
                         (image_info.ImageHeight > MAX_OCR_COLOUR_IMAGE_PIXELS || image_info.ImageWidth > MAX_OCR_COLOUR_IMAGE_PIXELS);
@@ -1011,7 +1011,7 @@ namespace GalmeVik.Recognition
                 case OcrEngines.Internal_OCR:
                     // The same area rule applies for the internal engine, and the per-side rule
                     // for the others, using the colour limit.
-                    return image_info.GetTotalPixels() > Math.Pow(MAX_OCR_COLOUR_IMAGE_PIXELS, 2);
+                    return ImageUtil.GetTotalPixels(image_info) > Math.Pow(MAX_OCR_COLOUR_IMAGE_PIXELS, 2);
                 default:
                     return image_info.ImageHeight > MAX_OCR_COLOUR_IMAGE_PIXELS ||
                         image_info.ImageWidth > MAX_OCR_COLOUR_IMAGE_PIXELS;

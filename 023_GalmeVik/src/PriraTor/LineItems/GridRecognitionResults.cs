@@ -483,6 +483,7 @@ namespace PriraTor.LineItems
                         if (row_i == 0 || !IgnoreOcrData)
                         {
                             cell.Text = CellOcrText(cell);
+                            cell.Words = cell.Contents.Select(i => GridWords[i]).ToList();
                         }
                     }
                 }

@@ -41,7 +41,7 @@ namespace PriraTor.Connectors.Ldap.Service.Actions
 
         public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
         {
-            // Search types are not offered, and the host gets NotSupported.
+            // Search types are not offered, and the host gets an Error status (the SDK has no NotSupported).
             return Task.FromResult(new GetSearchTypesResult(StatusCodes.Error));
         }
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 using PriraTor.Collections.Extensions;
 using PriraTor.IntegrationServices.Contracts.V1.Models;
-using PriraTor.IntegrationServices.Contracts.V1.Requests;
+using PriraTor.IntegrationServices.Contracts.V1.Request;
 
 using GalmeVik.Uploads;
 

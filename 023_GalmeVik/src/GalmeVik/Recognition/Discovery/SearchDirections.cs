@@ -6,6 +6,9 @@ namespace GalmeVik.Recognition.Discovery
     internal enum SearchDirections
     {
         Up,
-        Down
+        Down,
+        // Names the content search uses for the same directions.
+        BottomToTop = Up,
+        TopToBottom = Down
     }
 }

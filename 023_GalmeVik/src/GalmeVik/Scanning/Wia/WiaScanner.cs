@@ -373,7 +373,7 @@ namespace GalmeVik.Scanning.Wia
                     }
 
                     var currentResolution = _saveOptions.LastImageResolution;
-                    ScanningUtil.FixScannedImageResUnits(image, update_metadata: false, ref currentResolution);
+                    ScanningUtil.FixScannedImageResUnits(image, false, ref currentResolution);
                     _saveOptions.LastImageResolution = currentResolution;
 
                     // Kofax recommends adding software tag when the scanned image is TIFF
@@ -383,7 +383,7 @@ namespace GalmeVik.Scanning.Wia
 
                     var imageOptions = ImageUtil.CreateImagXpressTiffSaveOptions(
                         image, _saveOptions.ImageOptions,
-                        preserve_existing_metadata: true, false);
+                        true, false);
 
                     image.Save(_saveFilePath, imageOptions);
 

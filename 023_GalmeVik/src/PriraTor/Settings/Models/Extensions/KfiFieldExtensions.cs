@@ -5,7 +5,6 @@ using PriraTor.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static GalmeVik.Common.OICommon;
 
 namespace PriraTor.Settings.Models.Extensions
 {
