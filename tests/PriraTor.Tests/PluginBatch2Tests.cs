@@ -72,7 +72,7 @@ namespace PriraTor.Tests
 
         private static string RootFolder()
         {
-            string root = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
+            string root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
             if (!string.IsNullOrEmpty(root))
                 return root;
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PluginBatch2Tests).Assembly.Location));

@@ -41,6 +41,14 @@ namespace AuthorityPlugin
             DotNet_610 = 1
         }
 
+        /// <summary>
+        /// What a handler returns to ask the host for a connection first.
+        /// </summary>
+        public enum Result : int
+        {
+            Connect = 2
+        }
+
         private KfiBrowse _kfiHandler; // KFI
         private Helper _pluginHelper = null;
         private UserConfigurableParameter[] _connectionParams = null;

@@ -142,7 +142,7 @@ namespace AuthorityPlugin
                         PluginLogger.LogInfoDetail("Replacing Lookup Query placeholders");
 
                         // Only standard placeholders are replaced before the query is sent.
-                        lookup_query = PluginSettings.ReplacePlaceholders(lookup_query, replace_standard: true, replace_custom: false);
+                        lookup_query = PluginSettings.ReplacePlaceholders(lookup_query, true, false);
 
                         string log_text = string.Format("Executing GetModuleData. LookupQuery='{0}' ReturnField='{1}'", lookup_query, return_field);
                         PluginLogger.LogInfoNormal(log_text);

@@ -776,7 +776,7 @@ namespace GalmeVik.Common {
         /// <summary>
         /// The split point is clamped to the string, so SplitAt("abc", 5) gives "abc" and "".
         /// </summary>
-        internal static string[] SplitAt(string string_value, Int32 split_after_char) {
+        internal static string[] SplitAt(this string string_value, Int32 split_after_char) {
             string[] string_parts;
 
             string_parts = new string[2];

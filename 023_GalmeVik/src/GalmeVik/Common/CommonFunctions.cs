@@ -39,7 +39,7 @@ namespace GalmeVik.Common
             return default_value;
         }
 
-        internal static bool ToBoolean(object value, bool default_value)
+        internal static bool ToBoolean(this object value, bool default_value)
         {
             string text = ObjectToNonNullString(value).Trim();
             if (bool.TryParse(text, out bool result))
@@ -362,7 +362,7 @@ namespace GalmeVik.Common
             }
         }
 
-        internal static string PdfSpecVersionToName(PdfSpecVersions version)
+        internal static string PdfSpecVersionToName(this PdfSpecVersions version)
         {
             return version == PdfSpecVersions.PdfSpecVersion_13 ? "1.3" : "1.4";
         }

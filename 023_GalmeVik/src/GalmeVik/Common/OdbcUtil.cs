@@ -510,7 +510,7 @@ namespace GalmeVik.Common
             return result;
         }
 
-        internal static string ParameterTypeToName(OdbcParameterTypes parameter_type)
+        internal static string ParameterTypeToName(this OdbcParameterTypes parameter_type)
         {
             switch (parameter_type)
             {
@@ -522,7 +522,7 @@ namespace GalmeVik.Common
             }
         }
 
-        internal static OdbcParameterTypes ParameterTypeFromName(string parameter_type)
+        internal static OdbcParameterTypes ParameterTypeFromName(this string parameter_type)
         {
             switch (parameter_type)
             {
@@ -539,7 +539,7 @@ namespace GalmeVik.Common
             return new string[] { PARAM_TYPE_TEXT, PARAM_TYPE_VARCHAR, PARAM_TYPE_INTEGER };
         }
 
-        internal static OdbcType OdbcTypeFromParameterType(OdbcParameterTypes parameter_type)
+        internal static OdbcType OdbcTypeFromParameterType(this OdbcParameterTypes parameter_type)
         {
             switch (parameter_type)
             {

@@ -190,6 +190,39 @@ namespace GalmeVik.Dialogs
 		/// </summary>
 		private Job _currentJob = null;
 
+		/// <summary>
+		/// Values the tabs keep while the form is open: the last scanner and colour mode seen, the
+		/// pages to scan for each scan mode, and the name of the enhancement profile being edited.
+		/// </summary>
+		private string _previousScannerAndMode;
+		private string _previousImageBaseFilename;
+		private int _pagesToScanAppend;
+		private int _pagesToScanInsert;
+		private int _pagesToScanReplace;
+		private int _previousADFPagesToScan = -1;
+		private string _currentEnhancementProfile;
+
+		private static readonly System.Drawing.Color ALERT_MESSAGE_COLOUR = System.Drawing.Color.Red;
+
+		/// <summary>
+		/// A control on the tab changed: the tab's dependent controls are enabled again from the
+		/// current values.
+		/// </summary>
+		private void UpdateProfileTabWhenControlChanged(object sender, EventArgs e)
+		{
+			EnableProfileTabControls(true);
+		}
+
+		private void UpdateOutputTabWhenControlChanged(object sender, EventArgs e)
+		{
+			EnableOutputTabControls(true);
+		}
+
+		private void UpdateOCRTabWhenControlChanged(object sender, EventArgs e)
+		{
+			EnableOCRTabControls(true);
+		}
+
         #endregion
 
         /// <summary>

@@ -7,6 +7,8 @@ using Newtonsoft.Json;
 using Drarivan.NotateXpressSdk;
 using GalmeVik.Common;
 using GalmeVik.Legacy;
+using PriraTorFileType = ZenviVia.PriraTorFileType;
+using CombineFileOrders = ZenviVia.CombineFileOrders;
 using GalmeVik.ProcessingInfo;
 
 namespace GalmeVik.Imaging
@@ -203,10 +205,10 @@ namespace GalmeVik.Imaging
         /// An end_page of -1 is passed on unchanged, together with start_page 1 by default.
         /// </summary>
         bool ImageUtil_ClassInterface.ReOrderPages(string source_file, string target_file,
-            GalmeVik.Legacy.PageOrderTypes new_order, ref DocumentBatch document_batch,
+            ZenviVia.PageOrderTypes new_order, ref DocumentBatch document_batch,
             ProgressManager progress_manager, IntPtr owner_handle, int start_page = 1, int end_page = -1)
         {
-            return ImageUtil.ReOrderPages(source_file, target_file, new_order,
+            return ImageUtil.ReOrderPages(source_file, target_file, (PriraTor.Models.PageOrderTypes)new_order,
                 ref document_batch, progress_manager,
                 SimpleNativeWindow.FromHandle(owner_handle), start_page, end_page);
         }

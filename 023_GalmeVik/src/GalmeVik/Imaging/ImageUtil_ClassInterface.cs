@@ -2,6 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using GalmeVik.Common;
 using GalmeVik.Legacy;
+using PriraTorFileType = ZenviVia.PriraTorFileType;
+using CombineFileOrders = ZenviVia.CombineFileOrders;
+using PageOrderTypes = ZenviVia.PageOrderTypes;
 
 namespace GalmeVik.Imaging
 {

@@ -430,7 +430,7 @@ namespace GalmeVik.KFI
             return primary_index_file.FileType == IndexFileTypes.Xml ? IndexFileType.XML : IndexFileType.CSV;
         }
 
-        internal static IEnumerable<KfiIndexFile> EnabledIndexFiles(Kfi kfi)
+        internal static IEnumerable<KfiIndexFile> EnabledIndexFiles(this Kfi kfi)
         {
             return kfi.IndexFiles.Where(f => f.Enabled);
         }
@@ -640,7 +640,7 @@ namespace GalmeVik.KFI
         /// Always writes the default CSV layout in UTF-8, whatever formats the KFI's index files
         /// use, and creates the target folder first. Returns false after logging on any exception.
         /// </summary>
-        internal static bool OutputExceptionIndexFile(Kfi kfi, string target_document_path, string exception_index_file_path, ReplacePlaceholderSettings replace_settings)
+        internal static bool OutputExceptionIndexFile(this Kfi kfi, string target_document_path, string exception_index_file_path, ReplacePlaceholderSettings replace_settings)
         {
             try
             {

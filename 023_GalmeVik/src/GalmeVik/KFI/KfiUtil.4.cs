@@ -499,7 +499,7 @@ namespace GalmeVik.KFI
             return false;
         }
 
-        internal static bool ZeFileRequired( Kfi kfi, KfiExceptionFiles exception_output )
+        internal static bool ZeFileRequired( this Kfi kfi, KfiExceptionFiles exception_output )
         {
             // A ze file is needed only when some index file is enabled and exceptions are zipped
             // and sent with the index.
@@ -507,7 +507,7 @@ namespace GalmeVik.KFI
                 && exception_output == KfiExceptionFiles.ZipAndSendWithIndex;
         }
 
-        internal static bool KfiExceptionRequiresIndexFile( Kfi kfi, KfiExceptionFiles exception_output )
+        internal static bool KfiExceptionRequiresIndexFile( this Kfi kfi, KfiExceptionFiles exception_output )
         {
             // Any exception mode other than no processing needs an index file, provided one is
             // enabled.
@@ -575,7 +575,7 @@ namespace GalmeVik.KFI
         [SuppressMessage( "Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes",
                           Justification =
                               "Since we want to exit gracefully and don't know what exceptions might occur, a general exception handler is required." )]
-        internal static CustomXmlNode CustomXmlNodeFromKfi( Kfi kfi, bool multi_document_output )
+        internal static CustomXmlNode CustomXmlNodeFromKfi( this Kfi kfi, bool multi_document_output )
         {
             var simple_xml_document = new SimpleXmlDocument { RemoveDefaultNamespace = false };
 
@@ -606,7 +606,7 @@ namespace GalmeVik.KFI
         [SuppressMessage( "Microsoft.Design", "CA1031:DoNotCatchGeneralExceptionTypes",
                           Justification =
                               "Since we want to exit gracefully and don't know what exceptions might occur, a general exception handler is required." )]
-        internal static CustomXmlNode EwaXmlNodeFromKfi( Kfi kfi, bool add_ewa_setting_nodes )
+        internal static CustomXmlNode EwaXmlNodeFromKfi( this Kfi kfi, bool add_ewa_setting_nodes )
         {
             var simple_xml_document = new SimpleXmlDocument { RemoveDefaultNamespace = false };
 

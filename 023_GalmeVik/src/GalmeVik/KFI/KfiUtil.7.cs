@@ -429,12 +429,12 @@ namespace GalmeVik.KFI
             return false;
         }
 
-        internal static IEnumerable<int> GetFileNameFields(Kfi kfi)
+        internal static IEnumerable<int> GetFileNameFields(this Kfi kfi)
         {
             return kfi.Fields.Where(f => f.UseFieldAsFilename).Select(f => f.Index);
         }
 
-        internal static IEnumerable<int> GetExceptionFileNameFields(Kfi kfi)
+        internal static IEnumerable<int> GetExceptionFileNameFields(this Kfi kfi)
         {
             return kfi.Fields.Where(f => f.UseFieldAsExceptionFilename).Select(f => f.Index);
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using Drarivan.ImagXpressSdk;
 using GalmeVik.Common;
 using GalmeVik.Legacy;
+using OcrEngines = ZenviVia.OcrEngines;
 using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Recognition
@@ -131,7 +132,7 @@ namespace GalmeVik.Recognition
 
         bool OcrUtil_ClassInterface.IsOmniPageOcrEngine(OcrEngines ocr_engine)
         {
-            return Ocr.IsOmniPageOcrEngine(ocr_engine);
+            return Ocr.IsOmniPageOcrEngine((PriraTor.Models.OcrEngines)ocr_engine);
         }
 
         PriraTorOcrOptions OcrUtil_ClassInterface.DefaultOcrOptions()

@@ -1,5 +1,6 @@
 using GalmeVik.Common;
 using GalmeVik.Legacy;
+using OcrEngines = ZenviVia.OcrEngines;
 using System.Runtime.InteropServices;
 
 namespace GalmeVik.Recognition

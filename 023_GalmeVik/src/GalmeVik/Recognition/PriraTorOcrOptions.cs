@@ -12,7 +12,7 @@ namespace GalmeVik.Recognition
         [MarshalAs(UnmanagedType.BStr)]
         public string CreatedFrom;
 
-        public GalmeVik.Legacy.OcrEngines OcrEngineLegacy;
+        public ZenviVia.OcrEngines OcrEngineLegacy;
 
         [MarshalAs(UnmanagedType.VariantBool)]
         public bool DiscardQuestionableWords;
@@ -35,7 +35,7 @@ namespace GalmeVik.Recognition
         [MarshalAs(UnmanagedType.I4)]
         public int ConfidenceThreshold;
 
-        public GalmeVik.Legacy.RecognitionPerformanceModes PerformanceLegacy;
+        public ZenviVia.RecognitionPerformanceModes PerformanceLegacy;
 
         [MarshalAs(UnmanagedType.BStr)]
         public string Language;
@@ -56,13 +56,13 @@ namespace GalmeVik.Recognition
         internal PriraTor.Models.OcrEngines OcrEngine
         {
             get { return (PriraTor.Models.OcrEngines)OcrEngineLegacy; }
-            set { OcrEngineLegacy = (GalmeVik.Legacy.OcrEngines)value; }
+            set { OcrEngineLegacy = (ZenviVia.OcrEngines)value; }
         }
 
         internal PriraTor.Models.RecognitionPerformanceModes Performance
         {
             get { return (PriraTor.Models.RecognitionPerformanceModes)PerformanceLegacy; }
-            set { PerformanceLegacy = (GalmeVik.Legacy.RecognitionPerformanceModes)value; }
+            set { PerformanceLegacy = (ZenviVia.RecognitionPerformanceModes)value; }
         }
 
         [ComVisible(false)]

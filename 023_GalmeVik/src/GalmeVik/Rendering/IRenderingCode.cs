@@ -1,5 +1,6 @@
 using GalmeVik.Common;
 using GalmeVik.Legacy;
+using PriraTorFileType = ZenviVia.PriraTorFileType;
 using GalmeVik.ProcessingInfo;
 using System;
 using System.Runtime.InteropServices;

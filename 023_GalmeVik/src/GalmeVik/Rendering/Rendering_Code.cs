@@ -436,7 +436,7 @@ namespace GalmeVik.Rendering
             throw new Exception(UNSUPPORTED_FILE_MESSAGE);
         }
 
-        bool IRenderingCode.ConvertToTifOrMoveToErrorFolder(Common.AppContext app_context, string source_file_path, string target_file_path, ConvertToTiffOptions convert_options, Legacy.PriraTorFileType treat_as_file_type, string originals_folder_path, ref DocumentBatch output_pages, ref bool user_cancelled, ProgressManager progress_manager, IntPtr owner_hwnd, string errors_folder_path = "", bool display_errors = true)
+        bool IRenderingCode.ConvertToTifOrMoveToErrorFolder(Common.AppContext app_context, string source_file_path, string target_file_path, ConvertToTiffOptions convert_options, ZenviVia.PriraTorFileType treat_as_file_type, string originals_folder_path, ref DocumentBatch output_pages, ref bool user_cancelled, ProgressManager progress_manager, IntPtr owner_hwnd, string errors_folder_path = "", bool display_errors = true)
         {
             // The legacy file type is cast by numeric value, so the two enums must keep matching
             // values.

@@ -222,8 +222,8 @@ namespace GalmeVik.Scanning
         /// <returns></returns>
         [return: MarshalAs(UnmanagedType.VariantBool)]
         bool ShowSelectScannerDialog(GalmeVik.Legacy.Job_Class job_settings, 
-                                    GalmeVik.Legacy.ScanProfile_Class scan_profile, 
-                                    GalmeVik.Legacy.ScannerDriverTypes driver_type,
+                                    ZenviVia.ScanProfile_Class scan_profile, 
+                                    ZenviVia.ScannerDriverTypes driver_type,
                                     [MarshalAs(UnmanagedType.VariantBool)] bool read_capabilities, 
                                     IntPtr parent_window_handle,
                                     Common.AppContext context, 

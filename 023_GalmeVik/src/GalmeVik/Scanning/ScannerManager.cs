@@ -166,12 +166,12 @@ namespace GalmeVik.Scanning
         /// <summary>
         /// Selects a scanner via a dialog for the current job
         /// </summary>
-        bool ScannerManagerInterface.ShowSelectScannerDialog(Job_Class job, ScanProfile_Class scan_profile, GalmeVik.Legacy.ScannerDriverTypes driver_type,
+        bool ScannerManagerInterface.ShowSelectScannerDialog(Job_Class job, ScanProfile_Class scan_profile, ZenviVia.ScannerDriverTypes driver_type,
             bool read_capabilities, IntPtr parent_window_handle, AppContext context, ref string scanner_name, ref ScannerDetails scanner_details)
         {
             // COM entry point; it unwraps the legacy job and profile wrappers and turns the raw
             // window handle into an owner window.
-            return ShowSelectScannerDialog(job.Model, scan_profile.Model, driver_type, read_capabilities, SimpleNativeWindow.FromHandle(parent_window_handle),
+            return ShowSelectScannerDialog(job.Model, scan_profile.Model, (ScannerDriverTypes)driver_type, read_capabilities, SimpleNativeWindow.FromHandle(parent_window_handle),
                 context, out scanner_name, out scanner_details);
         }
 
