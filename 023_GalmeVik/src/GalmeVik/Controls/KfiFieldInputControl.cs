@@ -339,6 +339,9 @@ namespace GalmeVik.Controls
         bool IKfiFieldInputControlEx.AcceptsNonListEntries { get; set; }
         Padding IKfiFieldInputControlEx.Margin { get => Margin; set => Margin = value; }
         bool IKfiFieldInputControlEx.Visible { get => Visible; set => Visible = value; }
+
+        /// <summary>Whether the field is set to show, whatever its parents' visibility.</summary>
+        public bool WouldBeVisible() => LayoutUtil.GetVisibleState(this);
         bool IKfiFieldInputControl.Enabled { get => Enabled; set => Enabled = value; }
 
         #endregion Properties

@@ -6,7 +6,6 @@ namespace GalmeVik.Controls
     using System.Windows.Forms.Layout;
     using GalmeVik.Common;
     using GalmeVik.Interop;
-    using Layout;
     using GalmeVik.Dialogs;
 
     /// <summary>

@@ -63,7 +63,7 @@ namespace GalmeVik.Dialogs
 
                     _sourceFieldColumn.Name = SOURCE_FIELD_COLUMN_NAME;
                     _sourceFieldColumn.HeaderText = SOURCE_FIELD_COLUMN_NAME;
-                    _sourceFieldColumn.DataPropertyName = nameof(SourceFieldRow.SourceField);
+                    _sourceFieldColumn.DataPropertyName = nameof(UploadFieldRow.SourceField);
                     _sourceFieldColumn.DataSource = _sourceFieldRows;
                     _sourceFieldColumn.DisplayMember = "DisplayName";
                     _sourceFieldColumn.ValueMember = "Index";
@@ -75,7 +75,7 @@ namespace GalmeVik.Dialogs
 
                     _staticValueColumn.Name = STATIC_VALUE_COLUMN_NAME;
                     _staticValueColumn.HeaderText = STATIC_VALUE_COLUMN_NAME;
-                    _staticValueColumn.DataPropertyName = nameof(SourceFieldRow.FieldValue);
+                    _staticValueColumn.DataPropertyName = nameof(UploadFieldRow.FieldValue);
                     _staticValueColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     _staticValueColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                     _staticValueColumn.MinimumWidth = 60;
@@ -97,7 +97,7 @@ namespace GalmeVik.Dialogs
 
                     _targetFieldColumn.Name = TARGET_FIELD_COLUMN_NAME;
                     _targetFieldColumn.HeaderText = TARGET_FIELD_COLUMN_NAME;
-                    _targetFieldColumn.DataPropertyName = nameof(SourceFieldRow.TargetField);
+                    _targetFieldColumn.DataPropertyName = nameof(UploadFieldRow.TargetField);
                     _targetFieldColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     _targetFieldColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                     _targetFieldColumn.Resizable = DataGridViewTriState.True;
@@ -125,7 +125,7 @@ namespace GalmeVik.Dialogs
 
                     _maximumLengthColumn.Name = MAXIMUM_LENGTH_COLUMN_NAME;
                     _maximumLengthColumn.HeaderText = MAXIMUM_LENGTH_COLUMN_NAME;
-                    _maximumLengthColumn.DataPropertyName = nameof(SourceFieldRow.MaximumLength);
+                    _maximumLengthColumn.DataPropertyName = nameof(UploadFieldRow.MaximumLength);
                     _maximumLengthColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                     _maximumLengthColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
                     _maximumLengthColumn.Resizable = DataGridViewTriState.False;

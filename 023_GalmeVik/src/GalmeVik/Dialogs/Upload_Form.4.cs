@@ -30,6 +30,7 @@ using SettingsStructs = GalmeVik.Settings.SettingsStructs;
 using SettingsUtil = GalmeVik.Settings.SettingsUtil;
 using SourceFieldItem = PriraTorAPILibrary.UploadSourceField;
 using SourceFields = GalmeVik.Uploads.SourceFields;
+using SourceFieldRow = GalmeVik.Common.SourceFieldRow;
 using RingSheetSection = GalmeVik.RingSheetSection;
 using UploadFieldInternal = GalmeVik.Uploads.UploadFieldInternal;
 using UploadFieldRow = GalmeVik.Uploads.UploadFieldRow;

@@ -709,7 +709,7 @@ namespace GalmeVik.KFI
         /// Expands short placeholder codes in a template into readable names. System placeholders
         /// are handled first, then groups and fields numbered from 1, then the barcode codes.
         /// </summary>
-        internal static string ConvertKFIToLongFormat(this string value, Kfi kfi)
+        internal static string ConvertKFIToLongFormat(this string value, Kfi kfi = null)
         {
             if (!string.IsNullOrEmpty(value) && value.Contains("<<"))
             {
@@ -800,7 +800,7 @@ namespace GalmeVik.KFI
         /// then lookups, then groups, then system placeholders, which is the reverse of the
         /// long-format order. Names are matched without regard to case.
         /// </summary>
-        internal static string ConvertKFIToShortFormat(this string value, Kfi kfi)
+        internal static string ConvertKFIToShortFormat(this string value, Kfi kfi = null)
         {
             if (!string.IsNullOrEmpty(value) && value.Contains("<<"))
             {
