@@ -230,7 +230,12 @@ namespace Drarivan.TwainProSdk
         TwcpGroup31DEol = 3,
         TwcpGroup32D = 4,
         TwcpGroup4 = 5,
-        TwcpJpeg = 6
+        TwcpJpeg = 6,
+        /// <summary>
+        /// Later TWAIN-style names; each shares its value with the member above.
+        /// </summary>
+        TWCP_NONE = 0,
+        TWCP_JPEG = 6
     }
 
     public enum AdvancedCapabilityDeviceEvent
@@ -332,7 +337,19 @@ namespace Drarivan.TwainProSdk
         TwftCyan = 5,
         TwftMagenta = 6,
         TwftYellow = 7,
-        TwftBlack = 8
+        TwftBlack = 8,
+        /// <summary>
+        /// Later TWAIN-style names; each shares its value with the Twft member of that colour.
+        /// </summary>
+        ICAP_FILTER_RED = 0,
+        ICAP_FILTER_GREEN = 1,
+        ICAP_FILTER_BLUE = 2,
+        ICAP_FILTER_NONE = 3,
+        ICAP_FILTER_WHITE = 4,
+        ICAP_FILTER_CYAN = 5,
+        ICAP_FILTER_MAGENTA = 6,
+        ICAP_FILTER_YELLOW = 7,
+        ICAP_FILTER_BLACK = 8
     }
 
     public enum AdvancedCapabilityFlash
@@ -535,7 +552,13 @@ namespace Drarivan.TwainProSdk
         TwunMillimeters = 6,
         TwdxNone = 0,
         Twdx1PassDuplex = 1,
-        Twdx2PassDuplex = 2
+        Twdx2PassDuplex = 2,
+        /// <summary>
+        /// Later TWAIN-style names for the Twdx group.
+        /// </summary>
+        TWDX_NONE = 0,
+        TWDX_1PASSDUPLEX = 1,
+        TWDX_2PASSDUPLEX = 2
     }
 
     /// <summary>
@@ -572,7 +595,15 @@ namespace Drarivan.TwainProSdk
         TwccFocusError = 26,
         TwccDocTooLight = 27,
         TwccDocTooDark = 28,
-        TwccNoMedia = 29
+        TwccNoMedia = 29,
+        /// <summary>
+        /// Later names; each shares its value with the Twcc member of that meaning.
+        /// </summary>
+        NoDataSource = 3,
+        SequenceError = 11,
+        PaperJam = 20,
+        PaperDoubleFeed = 21,
+        CheckDeviceOnline = 23
     }
 
     /// <summary>
@@ -584,7 +615,15 @@ namespace Drarivan.TwainProSdk
         None = -1,
         LatestSupportedVersionAvailable = 0,
         Version1 = 1,
-        Version2 = 2
+        Version2 = 2,
+        /// <summary>
+        /// Later names. PreferDSM1 and DataSourceManagerVersion1 share Version1, PreferDSM2 shares
+        /// Version2, and BothPreferDSM2 shares LatestSupportedVersionAvailable.
+        /// </summary>
+        PreferDSM1 = 1,
+        DataSourceManagerVersion1 = 1,
+        PreferDSM2 = 2,
+        BothPreferDSM2 = 0
     }
 
     public enum EncodeModeCompression
@@ -606,7 +645,11 @@ namespace Drarivan.TwainProSdk
     {
         Production = 0,
         Development = 1,
-        Detailed = 2
+        Detailed = 2,
+        /// <summary>
+        /// Later level that logs warnings and errors; the worker keeps it as given.
+        /// </summary>
+        Warning = 3
     }
 
     public enum EvaluationMode
@@ -800,7 +843,12 @@ namespace Drarivan.TwainProSdk
         /// <summary>
         /// This alias shares a value with TworRot270.
         /// </summary>
-        TworLandscape = 3
+        TworLandscape = 3,
+        /// <summary>
+        /// TWAIN names that share a value: Portrait is TworRot0 and Landscape is TworRot270.
+        /// </summary>
+        Portrait = 0,
+        Landscape = 3
     }
 
     /// <summary>
@@ -827,7 +875,17 @@ namespace Drarivan.TwainProSdk
         TwptBW = 0,
         TwptGray = 1,
         TwptRgb = 2,
-        TwptPalette = 3
+        TwptPalette = 3,
+        /// <summary>
+        /// Later names; each shares its value with the Twpt member of that meaning.
+        /// </summary>
+        BW = 0,
+        BlackAndWhite = 0,
+        Gray = 1,
+        GreyScale = 1,
+        RGB = 2,
+        Color = 2,
+        Palette = 3
     }
 
     /// <summary>
@@ -959,7 +1017,14 @@ namespace Drarivan.TwainProSdk
         TwssC9 = 50,
         TwssC10 = 51,
         TwssUSStatement = 52,
-        TwssBusinessCard = 53
+        TwssBusinessCard = 53,
+        /// <summary>
+        /// Later names; each shares its value with the Twss member of that size.
+        /// </summary>
+        None = 0,
+        TWSS_NONE = 0,
+        A4 = 1,
+        A3 = 11
     }
 
     /// <summary>
@@ -987,7 +1052,12 @@ namespace Drarivan.TwainProSdk
     public enum TransferMode
     {
         TwsxNative = 0,
-        TwsxMemory = 2
+        TwsxMemory = 2,
+        /// <summary>
+        /// Later TWAIN-style names; each shares its value with the Twsx member above.
+        /// </summary>
+        TWSX_NATIVE = 0,
+        TWSX_MEMORY = 2
     }
 
     /// <summary>

@@ -11,6 +11,7 @@ using SharePoint.Connectors.SP2007.UserGroup;
 using SharePoint.Connectors.SP2007.Webs;
 using SharePoint.Connectors.SP2007.Workflow;
 using SharePoint.Interfaces;
+using DocumentProperty = SharePoint.Interfaces.DocumentProperty;
 using System.Web;
 
 namespace SharePoint.Connectors.SP2007
@@ -671,12 +672,12 @@ namespace SharePoint.Connectors.SP2007
             return _rpc.GetDocumentMetaInfo(documentUrl);
         }
 
-        public bool Initialise(ConnectionOptions connection_options, PluginSettings settings, PluginLogger logger)
+        public bool Initialise(ConnectionOptions connection_options, PriraTor.Interfaces.ISystemSettings settings, PriraTor.Interfaces.ILogging logger)
         {
             try
             {
-                _settings = settings;
-                _logger = logger;
+                _logger = new PluginLogger(logger);
+                _settings = new PluginSettings(settings, _logger);
                 _serverUrl = connection_options.Host;
                 // Cookies are reset first, so a repeated Initialise without claims authentication
                 // drops cookies from an earlier call.
@@ -1253,7 +1254,7 @@ namespace SharePoint.Connectors.SP2007
 						new_spnode.URL = node.Attributes["Url"].Value;
 						// Derive the server relative url from the full url
                         new_spnode.ServerRelativeURL = new Uri(new_spnode.URL).PathAndQuery; 
-						new_spnode.Type = SPNodeType.Site;
+						new_spnode.Type = SPNodeType.SITE;
 
 						sub_nodes.Add(new_spnode);
 					}
@@ -1301,7 +1302,7 @@ namespace SharePoint.Connectors.SP2007
 
                             new_spnode.ID = attributes["ID"].Value;
                             new_spnode.Name = attributes["Title"].Value;
-                            new_spnode.Type = SPNodeType.Library; 
+                            new_spnode.Type = SPNodeType.LIBRARY; 
                             var lib_path= attributes["DefaultViewUrl"].Value;
 
                             // Removing the default view page turns its URL into the library root,
@@ -1392,10 +1393,10 @@ namespace SharePoint.Connectors.SP2007
 				        switch (file_system_object_type)
 				        {
 				            case "0":
-				                new_node.Type = SPNodeType.File;
+				                new_node.Type = SPNodeType.FILE;
 				                break;
 				            case "1":
-				                new_node.Type = SPNodeType.Folder;
+				                new_node.Type = SPNodeType.FOLDER;
 				                break;
 				        }
 

@@ -55,13 +55,13 @@ namespace Microsoft.Graph
         IHttpProvider HttpProvider { get; }
     }
 
-    public interface IGraphServiceClient : IBaseClient
+    public partial interface IGraphServiceClient : IBaseClient
     {
         UserRequestBuilder Me { get; }
         SitesCollectionRequestBuilder Sites { get; }
     }
 
-    public class GraphServiceClient : IGraphServiceClient
+    public partial class GraphServiceClient : IGraphServiceClient
     {
         private sealed class DefaultHttpProvider : IHttpProvider
         {
@@ -103,7 +103,7 @@ namespace Microsoft.Graph
         protected string Segment(string segment) => RequestUrl + "/" + segment;
     }
 
-    public class UserRequestBuilder : BaseRequestBuilder
+    public partial class UserRequestBuilder : BaseRequestBuilder
     {
         public UserRequestBuilder(string request_url, IBaseClient client) : base(request_url, client) { }
         public DriveRequestBuilder Drive => new DriveRequestBuilder(Segment("drive"), Client);

@@ -8,7 +8,7 @@ using System.Text;
 // API's list endpoints take, and small writers that build $filter and $orderby text.
 namespace PriraTor.Connectors.IxlevanAuthority.OData
 {
-    internal enum SortOrder
+    public enum SortOrder
     {
         None,
         Ascending,

@@ -35,6 +35,11 @@ namespace PriraTor.Connectors.Sdk.Common
             return StringConverter.ConvertToInteger(value);
         }
 
+        public static decimal ConvertToCurrency(this string value)
+        {
+            return StringConverter.ConvertToCurrency(value);
+        }
+
         public static decimal ConvertToDecimal(this string value)
         {
             return StringConverter.ConvertToDecimal(value);

@@ -38,5 +38,27 @@ namespace PriraTor.Connectors.Sdk.Common
         {
             return Regex.Replace(text ?? "", pattern, replacement, ignore_case ? RegexOptions.IgnoreCase : RegexOptions.None);
         }
+
+        /// <summary>
+        /// The value of the object's property; a delimited name ("Value.Length", or with '/' as the
+        /// delimiter) reads nested properties. Null for a null object or a null intermediate value.
+        /// </summary>
+        public static object GetPropertyValue(object input_object, string property_name, char[] delimiters = null)
+        {
+            if (input_object == null)
+                return null;
+
+            delimiters = delimiters ?? new char[] { '.' };
+            string[] parts = property_name.Split(delimiters);
+            string parent_name = parts[0];
+            string child_name = property_name.Substring(parent_name.Length).TrimStart(delimiters);
+
+            object property_value = input_object.GetType().GetProperty(parent_name).GetValue(input_object, null);
+
+            if (property_value != null && !string.IsNullOrEmpty(child_name))
+                return GetPropertyValue(property_value, child_name, delimiters);
+
+            return property_value;
+        }
     }
 }

@@ -303,7 +303,7 @@ namespace PriraTor.Plugins.SharePoint
 
             List<MetadataField> upload_fields = new List<MetadataField>();
 
-            return _connection.SharePoint.UploadDocument(document_path, document_url, document_library.ID, "", comments, upload_fields, null, false, DocumentUploadMethods.METHOD_PROPERTY);
+            return _connection.SharePoint.UploadDocument(document_path, document_url, document_library.ID, "", comments, upload_fields, null, false, DocumentUploadMethods.ReplaceDocument);
         }
 
         /// <summary>
@@ -349,7 +349,7 @@ namespace PriraTor.Plugins.SharePoint
             upload_fields.Add(new MetadataField("Title", document_title));
             SPListBase document_library = _connection.SharePoint.DocumentLibraryFromURL(url.AbsoluteUri);
 
-            upload_success = _connection.SharePoint.UploadDocument(document_path, new_file_url, document_library.ID, "", "", upload_fields, null, false, DocumentUploadMethods.METHOD_PROPERTY);
+            upload_success = _connection.SharePoint.UploadDocument(document_path, new_file_url, document_library.ID, "", "", upload_fields, null, false, DocumentUploadMethods.NewDocument);
 
             if (upload_success)
             {

@@ -396,7 +396,7 @@ namespace PriraTor.Plugins.SharePoint
             string[] workflow_templates = null;
             DocumentPermission[] _temp_document_permissions = null;//Use as a temporary holder for the permissions
             UploadTargetField[] custom_fields = new UploadTargetField[0];
-            DocumentUploadMethods upload_method = DocumentUploadMethods.UploadNewDocument;
+            DocumentUploadMethods upload_method = DocumentUploadMethods.NewDocument;
 
             try
             {
@@ -412,12 +412,12 @@ namespace PriraTor.Plugins.SharePoint
                         {
                             case FIELD_NAME_FOLDER:
                                 destination_url = upload_field.Value;
-                                upload_method = DocumentUploadMethods.UploadNewDocument;
+                                upload_method = DocumentUploadMethods.NewDocument;
                                 break;
 
                             case FIELD_NAME_DOCUMENT_TO_REPLACE:
                                 destination_url = upload_field.Value;
-                                upload_method = DocumentUploadMethods.ReplaceExistingDocument;
+                                upload_method = DocumentUploadMethods.ReplaceDocument;
                                 break;
 
                             case FIELD_NAME_DOCUMENT_SET:
@@ -466,7 +466,7 @@ namespace PriraTor.Plugins.SharePoint
                 }
 
                 //Get the document library ID
-                int document_library_id;
+                string document_library_id;
                 var dest_uri = new Uri(destination_url);
                 // The library is resolved from the destination URL. The uploader needs its ID, and
                 // a URL outside any library ends the upload.

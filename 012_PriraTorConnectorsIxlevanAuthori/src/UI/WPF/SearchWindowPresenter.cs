@@ -92,7 +92,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF
             {
                 case "SelectedItem":
                     // OK is only enabled while an item is selected.
-                    this.ViewModel.OkCommand.RaiseCanExecuteChanged();
+                    (this.ViewModel.OkCommand as IDelegateCommand)?.RaiseCanExecuteChanged();
                     break;
                 case "SelectedSearchField":
                     UpdateSearchOperators(this.ViewModel.SelectedSearchField);
@@ -259,7 +259,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF
             finally
             {
                 // Also runs on the early returns above, so busy is always cleared.
-                this.ViewModel.OkCommand.RaiseCanExecuteChanged();
+                (this.ViewModel.OkCommand as IDelegateCommand)?.RaiseCanExecuteChanged();
                 this.ViewModel.IsBusy = false;
             }
         }

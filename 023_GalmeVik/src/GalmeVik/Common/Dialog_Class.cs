@@ -322,7 +322,7 @@ namespace GalmeVik.Common
         {
             var owner = SimpleNativeWindow.FromHandle(owner_hwnd);
             // There is no null check or exception handling here, unlike most members.
-            return Print_Dialog.ShowDialog(app_context, owner, print_options) == DialogResult.OK;
+            return Print_Dialog.ShowDialog(app_context, owner, ref print_options) == DialogResult.OK;
         }
 
         bool Dialog_ClassInterface.ShowOptionsForm(IntPtr owner_handle, AppContext app_context)

@@ -28,7 +28,7 @@ namespace GalmeVik.Dialogs {
         /// <summary>
         /// Find form: ReplaceRegexPairs stays null.
         /// </summary>
-        public RegexEditOptions(RegexModes mode, string sample_input, bool use_regex_checked, string find_regex, bool search_backwards, LineEndings line_ending) {
+        public RegexEditOptions(RegexModes mode, string sample_input, bool use_regex_checked, string find_regex, bool search_backwards = false, LineEndings line_ending = LineEndings.CRLF) {
             Mode = mode;
             SampleInput = sample_input;
             UseRegexChecked = use_regex_checked;

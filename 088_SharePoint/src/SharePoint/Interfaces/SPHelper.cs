@@ -57,7 +57,7 @@ namespace SharePoint.Interfaces
         /// The ID must match exactly, including case, and the first match wins. On a miss the out
         /// value is a freshly constructed instance, not null.
         /// </summary>
-        public static bool FindParamByName(UserConfigurableParameter[] parameters, string parameter_id, out UserConfigurableParameter returned_parameter)
+        public static bool FindParamByName(this UserConfigurableParameter[] parameters, string parameter_id, out UserConfigurableParameter returned_parameter)
         {
             foreach (var p in parameters)
             {

@@ -79,17 +79,17 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
         {
             // The mode defaults to GST code. This default is written into new field settings as
             // the display string, not as the enum value.
-            kfi_field_settings.AddListSetting( BROWSE_MODE, "Browse Mode", "Select the browse mode to use when F3 is pressed on this field", ConnectorEditModes.UserEditAndImportRuleEdit, SELECT_GST_CODE, BROWSE_MODES, "", "" );
+            kfi_field_settings.AddListSetting( BROWSE_MODE, "Browse Mode", "Select the browse mode to use when F3 is pressed on this field", ConnectorEditModes.None, SELECT_GST_CODE, BROWSE_MODES, "", "" );
 
             kfi_field_settings.AddTextSetting( PRIMARY_QUERY, "Primary Query",
                 "Specify an ODATA filter string to be used to find an object of the specified lookup type. The following query can be used to lookup a supplier by ABN where Field1 contains the ABN number: \"BuyingDetails/ABN eq '<<F1>>'\".", ConnectorTextBoxValidations.None, "", "", "" );
             // The default result type is the first item, so an ambiguous query silently picks one
             // record unless "All Items" is chosen.
-            kfi_field_settings.AddListSetting( PRIMARY_QUERY_RESULT_TYPE, "Query Result Type", "Select return type for search results", ConnectorEditModes.UserEditAndImportRuleEdit,
+            kfi_field_settings.AddListSetting( PRIMARY_QUERY_RESULT_TYPE, "Query Result Type", "Select return type for search results", ConnectorEditModes.None,
                 PrimaryQueryResultTypes.FirstItem.GetDescription(), PRIMARY_QUERY_RESULT_TYPES, "", "" );
-            kfi_field_settings.AddListSetting( PRIMARY_QUERY_FALLBACK_ACTION, "Query Fallback Action", "Select fallback action to use when primary query returns no results", ConnectorEditModes.UserEditAndImportRuleEdit,
+            kfi_field_settings.AddListSetting( PRIMARY_QUERY_FALLBACK_ACTION, "Query Fallback Action", "Select fallback action to use when primary query returns no results", ConnectorEditModes.None,
                 PrimaryQueryFallbackActions.Ignore.GetDescription(), PRIMARY_QUERY_FALLBACK_ACTIONS, "", "" );
-            kfi_field_settings.AddListSetting( EXISTING_VALUE_ACTION, "Existing Value Action", "Select action to use when field already has a value", ConnectorEditModes.UserEditAndImportRuleEdit,
+            kfi_field_settings.AddListSetting( EXISTING_VALUE_ACTION, "Existing Value Action", "Select action to use when field already has a value", ConnectorEditModes.None,
                 ExistingValueActions.KeepExisting.GetDescription(), EXISTING_VALUE_ACTIONS, "", "" );
             kfi_field_settings.AddCheckBoxSetting( DISPLAY_AS_LIST, "Display As List", "Check this option to display search results in a drop down list, or leave unchecked to display in search form (default)", "true", "false", false, "", "" );
 
@@ -142,7 +142,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
         {
             // A checked "Display As List" makes the field a combo box. The same flag also decides
             // whether results skip the search form.
-            field_type = kfi_field_settings[ DISPLAY_AS_LIST ].Checked ? KfiFieldTypes.Combo : KfiFieldTypes.Text;
+            field_type = kfi_field_settings[ DISPLAY_AS_LIST ].Checked ? KfiFieldTypes.BrowseDialogAndSimpleList : KfiFieldTypes.BrowseDialogOnly;
 
             return ActionResult.Success;
         }

@@ -2,6 +2,7 @@ using PriraTor.Connectors.IxlevanAuthority.Library;
 using PriraTor.Connectors.IxlevanAuthority.Utils;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
+using PriraTor.Connectors.Sdk.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -91,7 +92,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.String;
+            field_type = KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 

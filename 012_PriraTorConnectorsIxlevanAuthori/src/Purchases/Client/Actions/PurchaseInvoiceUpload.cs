@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using GalmeVik.Common;
 
 namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
 {
@@ -115,9 +116,9 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
             // Invoice Type defaults to the order-totals form and is the only field, apart from
             // Attach Document, that is required in the builtin set.
             upload_fields.AddField(INVOICE_TYPE, HELD_INVOICE_WITH_PO_TOTALS, true, STRING_TYPES,
-                STRING_TYPE, 0, 0, ValueRequiredTypes.Manual, true);
+                STRING_TYPE, 0, 0, ValueRequiredTypes.None, true);
             upload_fields.AddField(CREDITOR, String.Empty,
-                false, INTEGER_TYPES, INTEGER_TYPE, 0, 0, ValueRequiredTypes.Manual, true);
+                false, INTEGER_TYPES, INTEGER_TYPE, 0, 0, ValueRequiredTypes.None, true);
             upload_fields.AddField(CATEGORY_CODE, String.Empty,
                 false, INTEGER_TYPES, INTEGER_TYPE, 0, 0, ValueRequiredTypes.None, true);
             upload_fields.AddField(SITE_NUMBER, String.Empty,
@@ -148,7 +149,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
             // The line group uses a template so further lines can be added through
             // GetCustomUploadFields. Line[1] is created here so at least one line exists by
             // default.
-            var invoice_lines = upload_fields.AddFieldSet(INVOICE_LINES, FIELD_TYPES, true, ValueRequiredTypes.Template);
+            var invoice_lines = upload_fields.AddFieldSet(INVOICE_LINES, FIELD_TYPES, true, ValueRequiredTypes.None);
 
             // Add invoice line template
 
@@ -170,9 +171,9 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
             // Create default/initial invoice line set
 
             invoice_lines.AddFieldSet(
-                "Line[1]", line_template, ValueRequiredTypes.Template);
+                "Line[1]", line_template, ValueRequiredTypes.None);
 
-            return ActionResult.Continue;
+            return ActionResult.Success;
         }
 
         public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields)
@@ -188,7 +189,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                     // posted.
                     string invoiceLineFieldSetName = $"Line[{current_field_set.Count + 1}]";
                     custom_fields.AddFieldSet(invoiceLineFieldSetName, invoiceLineTempateDefinition, ValueRequiredTypes.None);
-                    return ActionResult.Continue;
+                    return ActionResult.Success;
                 }
                 return ActionResult.Cancel;
             }
@@ -225,10 +226,10 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                             "Invoice Types", "",
                             INVOICE_TYPES, selected_value,
                             out string selected_invoice_type, "",
-                            context.OwnerWindow) == ActionResult.Continue)
+                            context.OwnerWindow) == ActionResult.Success)
                         {
                             field_value = selected_invoice_type;
-                            return ActionResult.Continue;
+                            return ActionResult.Success;
                         }
                         break;
 
@@ -264,7 +265,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                         }, context, null, out CreditorCategorySiteData selected_creditor) == true)
                         {
                             field_value = $"{selected_creditor.CreditorId}";
-                            return ActionResult.Continue;
+                            return ActionResult.Success;
                         }
                         break;
 
@@ -298,7 +299,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                             "Categories", "",
                             category_list, null, false,
                             out IEnumerable<int> category_indexes, "",
-                            context.OwnerWindow) == ActionResult.Continue)
+                            context.OwnerWindow) == ActionResult.Success)
                         {
                             // The chosen index refers to the categories list, which keeps the
                             // order of category_list, so ElementAt returns the matching item. Only
@@ -307,7 +308,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                             // CategoryCode is nullable; .Value throws if the API returned a
                             // category without a code.
                             field_value = selected_category.CategoryCode.Value.ToString();
-                            return ActionResult.Continue;
+                            return ActionResult.Success;
                         }
                         break;
 
@@ -348,12 +349,12 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
 
                         if (context.FormTools.ShowChooseFromListForm(
                             "Payment Sites", "",
-                            creditor_list, null, false, out var site_indexes, "",
-                            context.OwnerWindow) == ActionResult.Continue)
+                            creditor_list, (IEnumerable<int>)null, false, out var site_indexes, "",
+                            context.OwnerWindow) == ActionResult.Success)
                         {
                             var selected_site = creditors.ElementAt(site_indexes.First());
                             field_value = $"{selected_site.SiteNumber}";
-                            return ActionResult.Continue;
+                            return ActionResult.Success;
                         }
 
                         break;
@@ -396,7 +397,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                         }, context, null, out AvailablePurchaseOrderTotalsData selected_order) == true)
                         {
                             field_value = selected_order.OrderId.ToString();
-                            return ActionResult.Continue;
+                            return ActionResult.Success;
                         }
                         break;
 
@@ -418,8 +419,8 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                             status_code => status_code.Description);
                         if (context.FormTools.ShowChooseFromListForm(
                             "Held Invoice Status Codes", "",
-                            held_invoice_status_code_list, null, false, out var status_code_indexes, "",
-                            context.OwnerWindow) == ActionResult.Continue)
+                            held_invoice_status_code_list, (IEnumerable<int>)null, false, out var status_code_indexes, "",
+                            context.OwnerWindow) == ActionResult.Success)
                         {
                             // held_invoice_status_codes is a deferred LINQ query; ElementAt sorts
                             // the response list again, which gives the same order as the list that
@@ -427,7 +428,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                             var selected_code = held_invoice_status_codes.ElementAt(
                                 status_code_indexes.First());
                             field_value = selected_code.Code.ToString();
-                            return ActionResult.Continue;
+                            return ActionResult.Success;
                         }
                         break;
                 }
@@ -579,9 +580,9 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                 // The record id is added as a reference only after the attachment step succeeds or
                 // is skipped. When attaching fails, no reference is recorded even though the
                 // invoice exists.
-                document_references.Add("RecordId", "Record Id", invoiceRecord.Id.ToString(), invoiceRecord.Id.ToString(), invoiceRecord.Id.ToString(), DocumentReferenceTypes.InformationOnly);
+                document_references.Add("RecordId", "Record Id", invoiceRecord.Id.ToString(), invoiceRecord.Id.ToString(), invoiceRecord.Id.ToString(), DocumentReferenceTypes.Custom);
 
-                return ActionResult.Continue;
+                return ActionResult.Success;
             }
             catch (OperationCanceledException ex)
             {

@@ -3,6 +3,7 @@ using PriraTor.Connectors.IxlevanAuthority.OData;
 using PriraTor.Connectors.IxlevanAuthority.Utils;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
+using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Common;
 using System;
 using System.Collections.Generic;

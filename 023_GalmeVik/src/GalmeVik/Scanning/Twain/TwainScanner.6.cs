@@ -105,7 +105,7 @@ namespace GalmeVik.Scanning.Twain
                 {
                     if (IsCapabilitySupported(TwainCapabilities.CAP_AUTOSCAN))
                     {
-                        var capability_container = _twainDevice.GetCapability(TwainCapabilities.CAP_AUTOSCAN);
+                        var capability_container = _twainDevice.GetCapability((int)TwainCapabilities.CAP_AUTOSCAN);
 
                         // CAP_AUTOSCAN is a boolean carried as 1 or 0 in the float-based setter.
                         int autoscan_value = enable_auto_feed ? 1 : 0;
@@ -853,7 +853,7 @@ namespace GalmeVik.Scanning.Twain
                 {
                     // A OneValue reply does not list possible values, so the only way to learn if
                     // a feeder exists is to try enabling it.
-                    if (GetCapabilityValueType(TwainCapabilities.CAP_FEEDERENABLED) == EzTwainCapValueTypeEnum.OneValue)
+                    if (GetCapabilityValueType(TwainCapabilities.CAP_FEEDERENABLED) == CapabilityContainerTypes.OneValue)
                     {
                         // Epson DS-530 driver reports CAP_FEEDERENABLED as OneValue so we must attempt to set it.
 
@@ -954,11 +954,11 @@ namespace GalmeVik.Scanning.Twain
                     {
                         MireTo.DebugMessage($"Resetting {alarm_values.Length} Alarms", MessageSeverity.InfoDetail);
 
-                        var capability_container = new CapabilityContainerArray(TwainCapabilities.CAP_ALARMS);
+                        var capability_container = new CapabilityContainerArray((int)TwainCapabilities.CAP_ALARMS);
 
                         foreach (var str_value in alarm_values)
                         {
-                            var co = new CapabilityContainerOneValueFloat(TwainCapabilities.CAP_ALARMS);
+                            var co = new CapabilityContainerOneValueFloat((int)TwainCapabilities.CAP_ALARMS);
                             co.Value = 0;
                             capability_container.Values.Add(co);
                         }

@@ -708,11 +708,11 @@ namespace GalmeVik.Scanning.Twain
 					}
 					else
 					{
-						var container_array = new CapabilityContainerArray(TwainCapabilities.CAP_DOUBLEFEEDDETECTION);
+						var container_array = new CapabilityContainerArray((int)TwainCapabilities.CAP_DOUBLEFEEDDETECTION);
 
 						foreach (DoubleFeedDetectionTypes value in detection_types)
 						{
-							var container_value = new CapabilityContainerOneValueFloat(TwainCapabilities.CAP_DOUBLEFEEDDETECTION);
+							var container_value = new CapabilityContainerOneValueFloat((int)TwainCapabilities.CAP_DOUBLEFEEDDETECTION);
 							container_value.Value = Convert.ToSingle(value);
 							container_array.Values.Add(container_value);
 						}

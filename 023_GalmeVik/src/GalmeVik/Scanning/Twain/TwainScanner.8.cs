@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using Drarivan.TwainProSdk;
+using Orientation = Drarivan.TwainProSdk.Orientation;
 using PriraTor.Collections.Extensions;
 using PriraTor.Drawing;
 using PriraTor.IO;
@@ -424,7 +425,7 @@ namespace GalmeVik.Scanning.Twain
                             {
                                 // Rotation is reset to upright before the frame is set, as the
                                 // comment above explains for vertical ADF scanners.
-                                if (GetCapabilityValueSingle((int) CAP.ICAP_ROTATION) !=
+                                if (GetCapabilityValueSingle((int) TwainCapabilities.ICAP_ROTATION) !=
                                     (int) Rotation.Upright)
                                 {
                                     SetScannerCapabilityValue(
@@ -670,7 +671,7 @@ namespace GalmeVik.Scanning.Twain
                 {
                     SetVelnetoScannerDocumentType(scan_profile.VelnetoDocumentType);
                     SetVelnetoScannerDoubleFeedDetection(scan_profile);
-                    SetVelnetoScannerHolePunchRemoval(scan_profile.PunchHoleRemovalMode != PunchHoleRemoval.None);
+                    SetVelnetoScannerHolePunchRemoval(scan_profile.PunchHoleRemovalMode != PunchHoleRemovalModes.None);
                     // It's not until this point that we can tell if the i1120 and i1180 scanners have the optional auto colour supported.
                     // Need to redo the colour selection logic on them, above only did a best guess.
                     SetVelnetoScannerAutoColour(use_auto_colour, scan_profile);

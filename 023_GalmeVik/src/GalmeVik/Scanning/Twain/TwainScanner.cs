@@ -97,6 +97,10 @@ namespace GalmeVik.Scanning.Twain {
         }
 
 
+        internal float GetCapabilityValueSingle(TwainCapabilities capability) {
+            return GetCapabilityValueSingle((int)capability);
+        }
+
         internal float GetCapabilityValueSingle(int capability_id) {
             try {
                 // The unboxing cast needs a boxed float. A string, a null or the default boxed int
