@@ -9,14 +9,17 @@ namespace PriraTor.Models
 		FieldObjectType,
 		FieldSetObjectType,
 		// Names that the main application uses for these values.
-		FieldSetField = 3,
 		UFNode = 4,
 		UFDocument = 5,
 		otNoteBlock = 6,
+		// The synthetic node whose children are an upload provider's built-in fields.
+		Root = 7,
 		None = NoneObjectType,
 		Field = FieldObjectType,
 		TargetField = FieldObjectType,
 		Set = FieldSetObjectType,
 		FieldSet = FieldSetObjectType,
+		// Connector field sets are the same field sets the upload code switches on as Set.
+		FieldSetField = FieldSetObjectType,
 	}
 }

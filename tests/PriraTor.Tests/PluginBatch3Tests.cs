@@ -32,14 +32,8 @@ namespace PriraTor.Tests
         {
             using (var server = new SharePointServer())
             {
-                var connection = LoadPlugin("SharePoint");
-                var parameters = connection.ConnectionParameters.ToArray();
-                foreach (var (id, value) in new[] { ("Site", server.Url + "sites/acc/"), ("Connector", "Standard"), ("Username", "ann"), ("Password", "pw") })
-                    parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
-                Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
-
-                string document = Path.Combine(_temp, "scan.pdf");
-                File.WriteAllText(document, "%PDF-1.4");
+                var connection = Connect(server);
+                string document = WriteFile("scan.pdf");
                 var fields = new[] { new UploadTargetField { FieldName = "Folder", Value = "Shared Documents/2024", SelectedType = "String" } };
                 var upload_parameters = connection.UploadHandler.UploadParameters.ToArray();
                 IStatusProvider status = null;
@@ -49,6 +43,39 @@ namespace PriraTor.Tests
                 Assert.Equal("%PDF-1.4", server.Files["sites/acc/Shared Documents/2024/scan.pdf"]);
                 Assert.Contains("checkin document", server.Calls);
             }
+        }
+
+        [Fact]
+        public void SharePointOutputSavesNewDocumentIntoConfiguredFolder()
+        {
+            using (var server = new SharePointServer())
+            {
+                var connection = Connect(server);
+                var parameters = connection.OutputHandler.OutputParameters.ToArray();
+                parameters[Array.FindIndex(parameters, p => p.ID == "Folder")].Value = server.Url + "sites/acc/Shared Documents/Out";
+                parameters[Array.FindIndex(parameters, p => p.ID == "Show Profile Form")].Value = "No";
+
+                Assert.Equal(1, connection.OutputHandler.OutputDocument(WriteFile("letter.pdf"), ref parameters, ""));
+
+                Assert.Equal("%PDF-1.4", server.Files["sites/acc/Shared Documents/Out/letter.pdf"]);
+            }
+        }
+
+        private IConnection Connect(SharePointServer server)
+        {
+            var connection = LoadPlugin("SharePoint");
+            var parameters = connection.ConnectionParameters.ToArray();
+            foreach (var (id, value) in new[] { ("Site", server.Url + "sites/acc/"), ("Connector", "Standard"), ("Username", "ann"), ("Password", "pw") })
+                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+            Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
+            return connection;
+        }
+
+        private string WriteFile(string name)
+        {
+            string path = Path.Combine(_temp, name);
+            File.WriteAllText(path, "%PDF-1.4");
+            return path;
         }
 
         private IConnection LoadPlugin(string name)
@@ -169,11 +196,14 @@ namespace PriraTor.Tests
                                 + Web + "/Shared Documents/Forms/AllItems.aspx\" /></Lists>";
                             break;
                         case "GetListItems":
-                            string query = call.ToString();
-                            var row = Files.Keys.FirstOrDefault(f => query.Contains("/" + f + "<"));
+                            string query = Uri.UnescapeDataString(call.ToString());
+                            var row = Files.Keys.FirstOrDefault(f => query.Contains(f + "<"));
                             result = "<listitems xmlns:rs=\"urn:schemas-microsoft-com:rowset\" xmlns:z=\"#RowsetSchema\"><rs:data ItemCount=\"" + (row == null ? 0 : 1) + "\">"
                                 + (row == null ? "" : "<z:row ows_ID=\"1\" ows_FileRef=\"1;#" + row + "\" ows_FileLeafRef=\"1;#" + row.Split('/').Last() + "\" />")
                                 + "</rs:data></listitems>";
+                            break;
+                        case "CheckOutFile":
+                            result = "true";
                             break;
                         default:
                             result = "<Results><Result ID=\"1,Update\"><ErrorCode>0x00000000</ErrorCode></Result></Results>";

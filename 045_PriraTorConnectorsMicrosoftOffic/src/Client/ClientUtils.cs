@@ -57,7 +57,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
                 return ActionResult.Success;
             }
 
-            return ActionResult.None;
+            return ActionResult.Cancel;
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
                             }
                         }
 
-                        context.LogDebugMessage(LogLevel.Trace, "Total bytes downloaded = " + CommonFunctions.FormatByteValue(total_bytes_downloaded, ByteFormats.Auto));
+                        context.LogDebugMessage(LogLevel.Trace, "Total bytes downloaded = " + CommonFunctions.FormatFileSize(total_bytes_downloaded));
                         context.LogDebugMessage(LogLevel.Trace, $@"Downloaded {total_message_count} emails");
 
                         progress.Complete($@"Download of {total_message_count} emails complete");
@@ -324,7 +324,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
                             }
                         }
 
-                        context.LogDebugMessage(LogLevel.Trace, "Total bytes downloaded = " + CommonFunctions.FormatByteValue(total_bytes_downloaded, ByteFormats.Auto));
+                        context.LogDebugMessage(LogLevel.Trace, "Total bytes downloaded = " + CommonFunctions.FormatFileSize(total_bytes_downloaded));
                         context.LogDebugMessage(LogLevel.Trace, $@"Downloaded {downloaded_message_count} emails");
 
                         progress.Complete($@"Download of {total_message_count} emails complete");

@@ -198,7 +198,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Error, ex, forceExceptionLogging: false);
+                context.LogException(LogLevel.Error, ex, log_inner_exceptions: false);
                 context.LogUserErrorMessage($"CreateClient Ex: {ex.Message}");
             }
 
@@ -402,7 +402,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
             }
             catch (Exception ex)
             {
-                e.Context.LogException(LogLevel.Error, ex, forceExceptionLogging: false);
+                e.Context.LogException(LogLevel.Error, ex, log_inner_exceptions: false);
                 e.Context.LogUserErrorMessage($"OnBrowseSetting Ex: {ex.Message}");
             }
         }
@@ -469,16 +469,16 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
             {
                 // The registration defaults to Inbuilt and the authorisation type to Authorization
                 // Code, so a new connection uses the built-in client with an interactive sign-in.
-                setting_definitions.AddListSetting(OAUTH_REGISTRATION, "OAuth Registration", "OAuth Registration for the connection to use. A custom registration is required if a different Redirect Uri is needed.", ConnectorEditModes.Settings, INBUILT, OAUTH_REGISTRATIONS);
-                setting_definitions.AddListSetting(OAUTH_REGISTRATION_TYPE, "OAuth Registration Type", "OAuth Registration Type is for defining which type of Tenancy is configured for the Azure AD registration.", ConnectorEditModes.Settings, MULTI_TENANT, REGISTRATION_TYPES);
+                setting_definitions.AddListSetting(OAUTH_REGISTRATION, "OAuth Registration", "OAuth Registration for the connection to use. A custom registration is required if a different Redirect Uri is needed.", ConnectorEditModes.ReadOnly, INBUILT, OAUTH_REGISTRATIONS);
+                setting_definitions.AddListSetting(OAUTH_REGISTRATION_TYPE, "OAuth Registration Type", "OAuth Registration Type is for defining which type of Tenancy is configured for the Azure AD registration.", ConnectorEditModes.ReadOnly, MULTI_TENANT, REGISTRATION_TYPES);
 
                 setting_definitions.AddTextSetting(TENANT_ID, "Tenant ID", "Tenant ID of the OAuth application registered for Office 365 Outlook. This is only required for Single Tenant Azure AD registration");
                 setting_definitions.AddTextSetting(CLIENT_ID, "Client ID", "Client ID of the OAuth application registered for Office 365 Outlook");
                 setting_definitions.AddPasswordSetting(CLIENT_SECRET, "Client Secret", "Client Secret of the OAuth application registered for Office 365 Outlook");
-                setting_definitions.AddTextSetting(REDIRECT_URI, "Redirect URI", "Redirect URI (localhost only)", defaultValue: OutlookConstants.REDIRECT_URL);
-                setting_definitions.AddListSetting(AUTHORISATION_TYPE, "Authorisation Type", "The OAuth authorisation type to use. Use Authorization Code for background tasks (such as Routing) where UI interaction is not possible", ConnectorEditModes.Settings, AUTHORIZATION_CODE, AUTHORISATION_TYPES);
-                setting_definitions.AddBrowseSetting(AUTHORISATION_TOKEN, "OAuth Sign-In", "Sign-in and store authorisation token. User will be prompted to login again once authorisation expires (except for when running PriraTor Server).");
-                setting_definitions.AddBrowseSetting(ADMIN_CONSENT, "Admin Consent", "Request admin consent for application.", actions: ConnectorBrowseButtons.Browse, edit_mode: ConnectorEditModes.Settings);
+                setting_definitions.AddTextSetting(REDIRECT_URI, "Redirect URI", "Redirect URI (localhost only)", default_value: OutlookConstants.REDIRECT_URL);
+                setting_definitions.AddListSetting(AUTHORISATION_TYPE, "Authorisation Type", "The OAuth authorisation type to use. Use Authorization Code for background tasks (such as Routing) where UI interaction is not possible", ConnectorEditModes.ReadOnly, AUTHORIZATION_CODE, AUTHORISATION_TYPES);
+                setting_definitions.AddBrowseSetting(AUTHORISATION_TOKEN, "OAuth Sign-In", "Sign-in and store authorisation token. User will be prompted to login again once authorisation expires (except for when running PriraTor Server).", ConnectorBrowseButtons.CustomBrowseButton);
+                setting_definitions.AddBrowseSetting(ADMIN_CONSENT, "Admin Consent", "Request admin consent for application.", browse_button_type: ConnectorBrowseButtons.CustomBrowseButton, edit_mode: ConnectorEditModes.None);
 
                 setting_definitions.AddTextSetting(FORM_POSITION, "Authorisation Form Position", "Stores the Authorisation Form size and position");
                 // The form position is stored as a hidden setting so it persists with the

@@ -115,7 +115,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Common
             var filter_extension_type = DownloadAttachmentTypesConverter
                 .FromName(import_documents_settings[DOWNLOAD_ATTACHMENTS_FILTER_ID].Value);
             // For example "*.jpg" becomes "jpg". A null files_to_import is passed through as null.
-            return filter_extension_type == DownloadAttachmentTypes.AllAttachments
+            return filter_extension_type == DownloadAttachmentTypes.All
                 ? null
                 // format string to remove the extension tag converting *.jpg to jpg to match the source
                 : ArrayUtil.ReplaceAcrossArray(files_to_import?.ToArray(), "*.", "", -1, -1, StringComparison.CurrentCultureIgnoreCase);

@@ -7,9 +7,6 @@ using System.Threading.Tasks;
 
 using PriraTor.Connectors.Microsoft.Office365.Outlook.Common;
 using PriraTor.Connectors.Sdk.Core;
-using PriraTor.Connectors.Sdk.OAuth.Common;
-using PriraTor.Connectors.Sdk.OAuth.OpenId;
-using PriraTor.Connectors.Sdk.OAuth.OpenId.Authenticators;
 
 using Microsoft.Graph;
 
@@ -20,7 +17,6 @@ using MailFolder = Microsoft.Graph.MailFolder;
 using Message = Microsoft.Graph.Message;
 using User = Microsoft.Graph.User;
 
-using AccessToken = PriraTor.Connectors.Sdk.OAuth.Common.AccessToken;
 
 namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
 {
@@ -172,6 +168,6 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
 
         // --- Download stuff ---
 
-        Task<ClientResult<(List<string> output_file_paths, List<string> missing_datatypes)>> ProcessEmailAsync(Message email_message, string output_folder_path, EmailDownloadOptions download_options, string user_id = null, CancellationToken cancellation_token = default);
+        Task<ClientResult<(List<string> output_file_paths, List<string> index_file_paths)>> ProcessEmailAsync(Message email_message, string output_folder_path, EmailDownloadOptions download_options, string user_id = null, CancellationToken cancellation_token = default);
     }
 }

@@ -3,7 +3,6 @@ using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Data;
 using PriraTor.Connectors.Sdk.OAuth;
 using PriraTor.Connectors.Sdk.Service;
-using PriraTor.Connectors.Sdk.Web;
 using Microsoft.Graph;
 using System;
 using System.Collections.Generic;
@@ -26,6 +25,7 @@ using System.Threading;
 using System.Security.Cryptography;
 using System.Globalization;
 using Attachment = Microsoft.Graph.Attachment;
+using IContext = PriraTor.Connectors.Sdk.Client.IContext;
 
 namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
 {
@@ -568,15 +568,15 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
                 {
                     // The wrappers run from the inside out: the Top limit goes first, then the
                     // sentDateTime filter, then the attachment filter. The two outer wrappers
-                    // return plain option lists, so the cast tests below depend on what those
-                    // lists turn into.
-                    request = EmailAttachmentsFilter(download_options, EmailOrderByFilter(download_options, EmailLimitFilter(download_options, user.Messages.Request()
-                        .Expand(OutlookConstants.MESSAGES_ENUMERATE_EXPAND))));
+                    // return plain option lists, each made into the collection's request again.
+                    request = user.Messages.Request(EmailAttachmentsFilter(download_options, user.Messages.Request(EmailOrderByFilter(download_options, EmailLimitFilter(download_options, user.Messages.Request()
+                        .Expand(OutlookConstants.MESSAGES_ENUMERATE_EXPAND))))));
                 }
                 else
                 {
-                    request = EmailAttachmentsFilter(download_options, EmailOrderByFilter(download_options, EmailLimitFilter(download_options, user.MailFolders[folder_id ?? download_options?.Mailbox.Id].Messages.Request()
-                        .Expand(OutlookConstants.MESSAGES_ENUMERATE_EXPAND))));
+                    var folder_messages_builder = user.MailFolders[folder_id ?? download_options?.Mailbox.Id].Messages;
+                    request = folder_messages_builder.Request(EmailAttachmentsFilter(download_options, folder_messages_builder.Request(EmailOrderByFilter(download_options, EmailLimitFilter(download_options, folder_messages_builder.Request()
+                        .Expand(OutlookConstants.MESSAGES_ENUMERATE_EXPAND))))));
                 }
 
                 MessagesCollectionPage messages = null;
@@ -781,7 +781,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
                         target_file = "Email_<<NOW(yyyyMMdd'_'hhmmss)>>";
                     }
 
-                    target_file = EmailPlaceholderReplacer.Replace(target_file, email_message);
+                    target_file = EmailPlaceholderReplacer.Replace(target_file, email_message, "", -1);
                     target_file = _context.ReplacePlaceholders(target_file);
                     target_file = FileSystemUtil.ReplaceInvalidFilenameChars(target_file, "", _context);
 
@@ -939,7 +939,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
                                     // attachments.
                                     bool is_large_file = attachment.ContentBytes.Length > OutlookConstants.LARGE_FILE_SIZE;
 
-                                    File.WriteAllBytes(target_file_path, attachment.ContentBytes);
+                                    System.IO.File.WriteAllBytes(target_file_path, attachment.ContentBytes);
 
                                     if (is_large_file)
                                     {

@@ -1,4 +1,9 @@
 using System;
+using System.Linq;
+using System.Windows.Forms;
+using PriraTor.Collections.Extensions;
+using GalmeVik.Settings;
+using AppContext = GalmeVik.Common.AppContext;
 using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
@@ -168,5 +173,59 @@ namespace GalmeVik.Dialogs
         private void Import_Tab_Enter(object sender, EventArgs e) => EnableImportTabControls(true);
 
         private void Enhance_Tab_Enter(object sender, EventArgs e) => EnableEnhanceTabControls(true);
+
+        /// <summary>Lets only a decimal number be typed into the box.</summary>
+        private void ValidateKeyPressAsDecimal(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        {
+            FormUtil.AllowDecimalsOnly(sender, e, (sender as System.Windows.Forms.Control)?.Text);
+        }
+
+        /// <summary>
+        /// Shows the job settings for the current job (restricted to that job or to the scan tab
+        /// when asked) and hands back the action the user started, the starting page and page
+        /// count for scanning, and the file chosen for import.
+        /// </summary>
+        internal DialogResult ShowDialog(IWin32Window owner, string caption, JobFormRestrictions_Enum restrictions,
+            DocumentAction_Enum document_action, ref Actions action_taken, ref int starting_page, ref int pages_to_scan,
+            bool document_is_loaded, IMainViewer main_viewer, AppContext context, IProgressManager progress_manager,
+            out ImportFileDetails last_file_details)
+        {
+            _mainViewer = main_viewer;
+            _progressManager = progress_manager;
+            _showCurrentJobOnly = restrictions == JobFormRestrictions_Enum.CurrentJobOnly;
+            _showRestrictedScanTabOnly = restrictions == JobFormRestrictions_Enum.ScanTabOnly;
+            _documentAction = document_action;
+            _documentIsLoaded = document_is_loaded;
+            _startingPage = starting_page;
+            Text = caption;
+
+            var result = ShowDialog(context, owner, SetupJobForm, null);
+
+            action_taken = _processingAction;
+            starting_page = (int)StartingPage_UpDown.Value;
+            pages_to_scan = (int)PagesToScan_UpDown.Value;
+            last_file_details = _importFileDetails;
+            return result;
+        }
+
+        /// <summary>Fills the job list, selects the current job and sets the controls for the requested action.</summary>
+        private bool SetupJobForm()
+        {
+            var job = SettingsUtil.CurrentOrDefaultJob(UserSettings);
+            if (job == null)
+                return false;
+
+            _processingEvent = true;
+            JobName_Combo.Items.Clear();
+            JobName_Combo.Items.AddRange(UserSettings.Jobs.Names.NaturalSort(StringComparison.CurrentCultureIgnoreCase).ToArray());
+            JobName_Combo.SelectedItem = job.Name;
+            _processingEvent = false;
+
+            SetInitialTabVisibility();
+            SelectJob(job.Name);
+            SetDocumentActionControls(_documentAction, _documentIsLoaded);
+            EnableTopLevelControls(true);
+            return true;
+        }
     }
 }

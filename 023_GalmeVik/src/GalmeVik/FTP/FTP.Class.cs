@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using Chilkat;
 using GalmeVik.Common;
-using GalmeVik.Upload;
 using ZenviVia;
 
 namespace GalmeVik.FTP

@@ -3,7 +3,6 @@ using System.Linq;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Common;
 using GalmeVik.KFI;
-using GalmeVik.Upload;
 
 namespace GalmeVik.Uploads
 {

@@ -30,7 +30,6 @@ using GalmeVik.Settings;
 using StringExtensions = PriraTor.Primitives.Extensions.StringExtensions;
 using AppContext = GalmeVik.Common.AppContext;
 using PriraTor.IO;
-using GalmeVik.Upload;
 
 namespace GalmeVik.Uploads
 {

@@ -96,7 +96,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 upload_field_set.AvailableFieldTypes = FIELD_TYPES;
                 // The mailbox field is required and filled by browsing, which goes through
                 // BrowseStaticFieldValue.
-                upload_field_set.AddField(MAILBOX, "", true, FIELD_TYPES, STRING_FIELD_TYPE, 0, 0, ValueRequiredTypes.Browse, true);
+                upload_field_set.AddField(MAILBOX, "", true, FIELD_TYPES, STRING_FIELD_TYPE, 0, 0, ValueRequiredTypes.None, true);
                 return ActionResult.Success;
 
 
@@ -180,7 +180,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 if (folderCreateResult?.Success == true)
                 {
                     context.LogDebugMessage(LogLevel.Info, $"Adding document reference: DocumentId={folderCreateResult.Value.Id}");
-                    document_references.Add("DOCID", "Document ID", folderCreateResult.Value.Id, folderCreateResult.Value.Id, folderCreateResult.Value.Id, DocumentReferenceTypes.Literal);
+                    document_references.Add("DOCID", "Document ID", folderCreateResult.Value.Id, folderCreateResult.Value.Id, folderCreateResult.Value.Id, DocumentReferenceTypes.DocumentId);
                     return ActionResult.Success;
                 }
 

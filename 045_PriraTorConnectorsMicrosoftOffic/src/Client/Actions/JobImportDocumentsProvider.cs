@@ -82,7 +82,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                         var subfolderIdList = allSubfolders.Value.Select(x => x.Id).ToList();
                         var subfoldersNameList = allSubfolders.Value.Select(x => x.DisplayName).ToList();
 
-                        if (context.FormTools.ShowChooseFromListForm("Select Subfolder", "", subfoldersNameList, null, false, out var selectedFolderResultIndexList, "", context.OwnerWindow) == ActionResult.Success)
+                        if (context.FormTools.ShowChooseFromListForm("Select Subfolder", "", subfoldersNameList, (IEnumerable<int>)null, false, out var selectedFolderResultIndexList, "", context.OwnerWindow) == ActionResult.Success)
                         {
                             // First() expects the single-select form to return at least one index
                             // on success. An empty list would throw here, and the catch below
@@ -295,7 +295,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 import_settings.AddTextSetting("HtmlTagsToRemove",
                     "HTML tags to remove",
                     "Enter the name of the HTML tags to remove when converting the HTML body to XML (for example, \"img;br;script\")",
-                    _connectorSettingDependedOn: "CreateEmailIndexFile");
+                    parent_id: "CreateEmailIndexFile");
 
                 import_settings.AddCheckBoxSetting("CreateEmlFileFromEmail",
                     "Generate .eml file from email",
@@ -329,7 +329,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                 import_settings.AddTextSetting("SelectEmailsSplitterDistance",
                     "Select Emails Form - Splitter Distance",
                     "",
-                    _defaultValue: "-1");
+                    default_value: "-1");
 
                 import_settings.AddTextSetting("SelectEmailsSortOption",
                    "Select Emails Form - Sort Option",

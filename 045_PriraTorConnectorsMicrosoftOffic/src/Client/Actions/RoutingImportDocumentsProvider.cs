@@ -79,8 +79,8 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                         returned_document_path = result.Documents?.FirstOrDefault();
                         context.LogDebugMessage(LogLevel.Trace, $"Returning path '{returned_document_path}'");
                         return ActionResult.Success;
-                    case ActionResult.Ignore:
-                        return ActionResult.Ignore;
+                    case ActionResult.Cancel:
+                        return ActionResult.Cancel;
                     default:
                         context.LogDebugMessage(LogLevel.Warning, "Download available emails failed");
                         return ActionResult.Failure;
@@ -157,14 +157,14 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
             public static bool SettingDefinitions(IContext context, ISettings import_documents_settings)
             {
                 import_documents_settings.AddBrowseSetting("Mailbox", "Mailbox",
-                    "Specify the mailbox to download emails from, default is Inbox", ConnectorBrowseButtons.SingleFolder,
+                    "Specify the mailbox to download emails from, default is Inbox", ConnectorBrowseButtons.CustomBrowseButton,
                     ConnectorEditModes.None, "inbox");
 
                 // The default is the deleted items folder; per the description, a blank value
                 // deletes the email instead of moving it.
                 import_documents_settings.AddBrowseSetting("MoveToMailbox", "Move to mailbox",
                     "Specify the mailbox to move the email to after processing, or leave blank to delete the email",
-                    ConnectorBrowseButtons.SingleFolder, ConnectorEditModes.None, "deleteditems");
+                    ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.None, "deleteditems");
 
                 import_documents_settings.AddListSetting("DownloadAttachmentsFilter", "Download attachments filter",
                     "Select 'Import Types Only' to only download file types this Job can import, otherwise select 'All' to download all file types",
@@ -215,7 +215,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
                     "false", false);
 
                 import_documents_settings.AddTextSetting(BROWSE_MAILBOXES_FORM_POSITION_PROPERTY_ID,
-                    "Browse Folders Form - Position");
+                    "Browse Folders Form - Position", "");
 
                 // Hidden because it only stores the browse dialog position between uses and is not
                 // meant to be edited.

@@ -89,7 +89,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
             return result;
         }
 
-        public static List<Attachment> ExpandAttachments(IList<Attachment> attachments)
+        public static List<Attachment> ExpandAttachments(this IList<Attachment> attachments)
         {
             var expanded = new List<Attachment>();
 
@@ -108,7 +108,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
         /// which case the attachments inside its multipart/mixed part are returned instead; a
         /// signed attachment with no such part yields an empty list.
         /// </summary>
-        public static List<Attachment> ExpandAttachment(Attachment attachment)
+        public static List<Attachment> ExpandAttachment(this Attachment attachment)
         {
             List<Stream> streams = new List<Stream>();
             List<Attachment> expanded_attachments = new List<Attachment>();

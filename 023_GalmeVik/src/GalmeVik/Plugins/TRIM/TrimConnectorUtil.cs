@@ -6,7 +6,6 @@ using PriraTor.Plugins.HP.TRIM;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.KFI;
-using GalmeVik.Upload;
 using CydaRix;
 using ZenviVia;
 using GalmeVik.Integrations.Plugins;

@@ -508,6 +508,19 @@ namespace GalmeVik.Scanning.Isis
         _4Byte = 50001,
         Gif = 50005,
         Bmp = 50006,
+        // Names the scanner code also uses for these values.
+        None = Uncompressed,
+        JPEG = Jpeg,
+    }
+
+    /// <summary>
+    /// TAG_SCANORIENTATION values: how the driver turns pages as they are scanned.
+    /// </summary>
+    internal enum ScanOrientations
+    {
+        SCANNER_ORIENTATION_PORTRAIT = 0,
+        SCANNER_ORIENTATION_LANDSCAPE = 1,
+        SCAN_2ND_PAGE_45_DEGREE_ROTATION = 2,
     }
 
     internal enum IsisScanTypes

@@ -15,6 +15,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Data;
+using PriraTor.UI.Wpf.Framework;
 
 using PresenterBase = PriraTor.Connectors.Sdk.UI.Shared.Common.Presenters.PresenterBase;
 
@@ -56,7 +57,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
                 // The saved direction is applied only together with a saved column. With no saved
                 // column, only the menu check marks are synced to the current description.
                 var sort_direction = WindowSettings.SortAscending ? ListSortDirection.Ascending : ListSortDirection.Descending;
-                if (WindowSettings.SortOption != SortTypes.NONE)
+                if (WindowSettings.SortOption != SortTypes.None)
                 {
                     VM.CurrentSortDescription = new SortDescription(CustomSortConverter.SortTypetoHeader(WindowSettings.SortOption), sort_direction);
                 }
@@ -662,7 +663,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
 
             // Errors are logged without a stack trace, shown to the user, and then the busy state
             // is cleared.
-            this.Client.LogException(Sdk.Core.LogLevel.Error, ex, includeTrace: false);
+            this.Client.LogException(Sdk.Core.LogLevel.Error, ex, log_inner_exceptions: false);
             MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
 
             SetNormal();
