@@ -603,7 +603,37 @@ namespace Drarivan.TwainProSdk
         SequenceError = 11,
         PaperJam = 20,
         PaperDoubleFeed = 21,
-        CheckDeviceOnline = 23
+        CheckDeviceOnline = 23,
+        /// <summary>
+        /// TWAIN-style names; each shares its value with the Twcc member of that name.
+        /// </summary>
+        TWCC_BADCAP = TwccBadCap,
+        TWCC_BADDEST = TwccBadDest,
+        TWCC_BADPROTOCOL = TwccBadProtocol,
+        TWCC_BADVALUE = TwccBadValue,
+        TWCC_BUMMER = TwccBummer,
+        TWCC_CAPBADOPERATION = TwccCapBadOperation,
+        TWCC_CAPSEQERROR = TwccCapSeqError,
+        TWCC_CAPUNSUPPORTED = TwccCapUnsupported,
+        TWCC_CHECKDEVICEONLINE = TwccCheckDeviceOnline,
+        TWCC_DAMAGEDCORNER = TwccDamagedCorner,
+        TWCC_DENIED = TwccDenied,
+        TWCC_DOCTOODARK = TwccDocTooDark,
+        TWCC_DOCTOOLIGHT = TwccDocTooLight,
+        TWCC_FILEEXISTS = TwccFileExists,
+        TWCC_FILENOTFOUND = TwccFileNotFound,
+        TWCC_FILEWRITEERROR = TwccFileWriteError,
+        TWCC_FOCUSERROR = TwccFocusError,
+        TWCC_INTERLOCK = TwccInterlock,
+        TWCC_LOWMEMORY = TwccLowMemory,
+        TWCC_MAXCONNECTIONS = TwccMaxConnections,
+        TWCC_NODS = TwccNods,
+        TWCC_NOTEMPTY = TwccNotEmpty,
+        TWCC_OPERATIONERROR = TwccOperationError,
+        TWCC_PAPERDOUBLEFEED = TwccPaperDoubleFeed,
+        TWCC_PAPERJAM = TwccPaperJam,
+        TWCC_SEQERROR = TwccSeqError,
+        TWCC_SUCCESS = TwccSuccess
     }
 
     /// <summary>
@@ -744,7 +774,11 @@ namespace Drarivan.TwainProSdk
         TwejPatch3 = 4,
         TwejPatch4 = 5,
         TwejPatch6 = 6,
-        TwejPatchT = 7
+        TwejPatchT = 7,
+        /// <summary>
+        /// TWAIN-style name sharing TweiMagData.
+        /// </summary>
+        TWEI_MAGDATA = 4675
     }
 
     /// <summary>
@@ -906,7 +940,11 @@ namespace Drarivan.TwainProSdk
         TwcpGroup31DEol = 3,
         TwcpGroup32D = 4,
         TwcpGroup4 = 5,
-        TwcpJpeg = 6
+        TwcpJpeg = 6,
+        /// <summary>
+        /// TWAIN-style name sharing TwcpNone.
+        /// </summary>
+        TWCP_NONE = 0
     }
 
     /// <summary>

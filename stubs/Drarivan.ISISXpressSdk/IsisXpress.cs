@@ -31,6 +31,13 @@ namespace Drarivan.ISISXpressSdk
         public int Number { get; private set; }
     }
 
+    /// <summary>Thrown when a scan is cancelled (Scanner.Cancel during ScanBatch).</summary>
+    [Serializable]
+    public class CancelException : ApplicationException
+    {
+        public CancelException(string message) : base(message) { }
+    }
+
     public class ScannerAndModel
     {
         internal ScannerAndModel(string driverName, string scannerModel) { DriverName = driverName; ScannerModel = scannerModel; }
@@ -183,7 +190,7 @@ namespace Drarivan.ISISXpressSdk
                     owner.Output.Deliver(ImageX.FromFile(null, file, p));
                     owner.RaiseScanned(new ScannedEventArgs(pageNumber));
                 }
-                if (cancelled) return;
+                if (cancelled) throw new CancelException("The scan was cancelled.");
             }
             owner.RaiseFeederEmpty(new FeederEmptyEventArgs(pageNumber + 1));
         }

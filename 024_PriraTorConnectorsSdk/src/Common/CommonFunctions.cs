@@ -40,6 +40,25 @@ namespace PriraTor.Connectors.Sdk.Common
         }
 
         /// <summary>
+        /// The path itself when nothing is there yet; otherwise the first free path with the numbered suffix
+        /// (e.g. "_{0}" gives "name_1.ext", "name_2.ext", ...), as the host's CommonFunctions.AddNumericSuffix (045/048 call it).
+        /// </summary>
+        public static string AddNumericSuffix(string path, string suffix_format)
+        {
+            if (!System.IO.File.Exists(path) && !System.IO.Directory.Exists(path))
+                return path;
+            string folder = System.IO.Path.GetDirectoryName(path) ?? "";
+            string name = System.IO.Path.GetFileNameWithoutExtension(path);
+            string extension = System.IO.Path.GetExtension(path);
+            for (int number = 1; ; number++)
+            {
+                string candidate = System.IO.Path.Combine(folder, name + string.Format(suffix_format, number) + extension);
+                if (!System.IO.File.Exists(candidate) && !System.IO.Directory.Exists(candidate))
+                    return candidate;
+            }
+        }
+
+        /// <summary>
         /// The value of the object's property; a delimited name ("Value.Length", or with '/' as the
         /// delimiter) reads nested properties. Null for a null object or a null intermediate value.
         /// </summary>

@@ -70,6 +70,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client
         {
             actions.RegsiterType<IKfiBrowse, DefaultKfiBrowse>(() => new DefaultKfiBrowse(this));
             actions.RegsiterType<IKfiBrowse, ModuleParametersLookup>(() => new ModuleParametersLookup(this));
+            actions.RegsiterType<IValidation, Validation>(() => new Validation(this));
             actions.RegsiterType<IUploadDocument, PurchaseInvoiceUpload>(() => new PurchaseInvoiceUpload(this));
             actions.RegsiterType<ITableQuery, PurchaseOrderLinesTableQuery>(() => new PurchaseOrderLinesTableQuery(this));
         }

@@ -420,6 +420,19 @@ namespace GalmeVik.Common
             }
         }
 
+        /// <summary>
+        /// Deletes the file only when it exists and holds no data.
+        /// </summary>
+        internal static bool DeleteFileIfEmpty(string file_path)
+        {
+            return !File.Exists(file_path) || new FileInfo(file_path).Length > 0 || SafeDeleteFile(file_path);
+        }
+
+        internal static DateTime GetFileModifiedDate(string file_path)
+        {
+            return File.GetLastWriteTime(file_path);
+        }
+
         internal static bool AppendToFile(string file_path, string text)
         {
             try

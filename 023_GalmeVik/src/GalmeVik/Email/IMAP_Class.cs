@@ -27,7 +27,7 @@ namespace GalmeVik.Email
         private const string DEFAULT_MAILBOX = "Inbox";
         private const char SUBFOLDER_DELIMITER = '/';
 
-        private Imap _imapConnection;
+        private Chilkat.Imap _imapConnection;
         private EmailConnectionOptions _connectOptions;
 
         #endregion
@@ -40,7 +40,7 @@ namespace GalmeVik.Email
         /// </summary>
         public void Initialise()
         {
-            _imapConnection = new Imap();
+            _imapConnection = new Chilkat.Imap();
             bool success = false;
 
             // chilkat main unlock
@@ -387,7 +387,7 @@ namespace GalmeVik.Email
                 int current_step = 0;
                 // One step more than the message count so the wheel still has a step to show for
                 // the last email.
-                Progress_Code.InitialiseProgress(progress_status, "Downloading Email(s) ... Please Wait", "", progress_steps);
+                ProgressUtil.InitialiseProgress(progress_status, "Downloading Email(s) ... Please Wait", "", progress_steps);
 
                 // build array to send to the server
                 if (num_emails > 0)
@@ -412,7 +412,7 @@ namespace GalmeVik.Email
                         if (success)
                         {
                             string text = string.Format("Retrieved Email {0} of {1}", index + 1, num_emails);
-                            Progress_Code.IncrementProgress(progress_status, text, ++current_step, progress_steps);
+                            ProgressUtil.IncrementProgress(progress_status, text, ++current_step, progress_steps);
                         }
                     }
 
@@ -420,23 +420,23 @@ namespace GalmeVik.Email
                     if (success)
                     {
                         MireTo.DebugMessage(string.Format("IMAP server downloaded {0} emails", num_emails), MessageSeverity.InfoDetail);
-                        Progress_Code.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", num_emails), false);
+                        ProgressUtil.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", num_emails), false);
                     }
                     else
                     {
                         MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.InfoDetail);
-                        Progress_Code.CompleteProgress(progress_status, "Download emails failed", false);
+                        ProgressUtil.CompleteProgress(progress_status, "Download emails failed", false);
                     }
                 }
                 else
                 {
                     MireTo.DebugMessage("No emails to download", MessageSeverity.InfoDetail);
-                    Progress_Code.CompleteProgress(progress_status, "No emails to download", false);
+                    ProgressUtil.CompleteProgress(progress_status, "No emails to download", false);
                 }
             }
             catch (Exception ex)
             {
-                Progress_Code.CompleteProgress(progress_status, "Download emails failed", false);
+                ProgressUtil.CompleteProgress(progress_status, "Download emails failed", false);
                 error_message = ex.Message;
                 MireTo.DebugError(ex);
                 success = false;
@@ -502,7 +502,7 @@ namespace GalmeVik.Email
                 // local progress
                 int current_step = 0;
                 int progress_steps = 1;
-                Progress_Code.InitialiseProgress(progress_status, "Downloading Email(s) ... Please Wait", "Checking for unread emails", progress_steps);
+                ProgressUtil.InitialiseProgress(progress_status, "Downloading Email(s) ... Please Wait", "Checking for unread emails", progress_steps);
 
                 // obtain set of undeleted emails from the previously selected mailbox i.e. Inbox default, maybe sent, drafts etc.
                 MessageSet set = _imapConnection.Search("UNDELETED", true);
@@ -518,7 +518,7 @@ namespace GalmeVik.Email
                         // calc local progress steps
                         progress_steps = 1 + total_emails; // teller
                         current_step = 1;
-                        Progress_Code.IncrementProgress(progress_status, "Transferring Email", current_step, progress_steps);
+                        ProgressUtil.IncrementProgress(progress_status, "Transferring Email", current_step, progress_steps);
                         
                         EmailBundle bundle = _imapConnection.FetchBundle(set);
                         using (bundle)
@@ -537,7 +537,7 @@ namespace GalmeVik.Email
                                 if (success)
                                 {
                                     string hook = string.Format("Retrieved Email {0} of {1}", i + 1, total_emails);
-                                    Progress_Code.IncrementProgress(progress_status, hook, ++current_step, progress_steps);
+                                    ProgressUtil.IncrementProgress(progress_status, hook, ++current_step, progress_steps);
                                 }
                             }
                         }
@@ -546,25 +546,25 @@ namespace GalmeVik.Email
                         if (success)
                         {
                             MireTo.DebugMessage(string.Format("IMAP server downloaded {0} emails", total_emails), MessageSeverity.InfoDetail);
-                            Progress_Code.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", total_emails), false);
+                            ProgressUtil.CompleteProgress(progress_status, string.Format("Download of {0} emails complete", total_emails), false);
                         }
                         else
                         {
                             MireTo.DebugMessage(string.Format("Download emails failed: {0}", error_message), MessageSeverity.InfoDetail);
-                            Progress_Code.CompleteProgress(progress_status, "Download emails failed", false);
+                            ProgressUtil.CompleteProgress(progress_status, "Download emails failed", false);
                         }
                     }
                     else
                     {
                         MireTo.DebugMessage("No emails found for download", MessageSeverity.InfoDetail);
-                        Progress_Code.CompleteProgress(progress_status, "No emails to download", false);
+                        ProgressUtil.CompleteProgress(progress_status, "No emails to download", false);
                     }
                 }
             }
             catch (Exception ex)
             {
                 // string.Format has no placeholder here, so the 0 argument is ignored.
-                Progress_Code.CompleteProgress(progress_status, string.Format("Download emails failed", 0), false);
+                ProgressUtil.CompleteProgress(progress_status, string.Format("Download emails failed", 0), false);
                 error_message = ex.Message;
                 MireTo.DebugError(ex);
                 success = false;
@@ -724,7 +724,7 @@ namespace GalmeVik.Email
                     // remove matches array
                     Array.ForEach(output_files, delegate(string file)
                     {
-                        FileSystemCode.SafeDeleteFile(file, MessageSeverity.InfoDetail);
+                        FileSystemUtil.SafeDeleteFile(file, PriraTor.Models.MessageSeverity.InfoDetail);
                     });
                 }
             }

@@ -662,7 +662,7 @@ namespace GalmeVik.Email
                 if (!ok && ArrayUtil.Length(exported_files)>0)
                 {
                     MireTo.DebugMessage("Deleting files from failed email download", MessageSeverity.InfoNormal);
-                    Array.ForEach(exported_files, file=> FileSystemUtil.SafeDeleteFile(file, MessageSeverity.InfoDetail));
+                    Array.ForEach(exported_files, file=> FileSystemUtil.SafeDeleteFile(file, PriraTor.Models.MessageSeverity.InfoDetail));
                 }
             }
             return ok;

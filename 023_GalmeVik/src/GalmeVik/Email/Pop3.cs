@@ -432,7 +432,7 @@ namespace GalmeVik.Email
                     // if failed then delete any files/folders
                     Array.ForEach(email_files, delegate(string file)
                     {
-                        FileSystemUtil.SafeDeleteFile(file, MessageSeverity.InfoDetail);
+                        FileSystemUtil.SafeDeleteFile(file, PriraTor.Models.MessageSeverity.InfoDetail);
                     });
                 }
             }

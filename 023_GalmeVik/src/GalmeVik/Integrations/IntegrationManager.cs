@@ -314,21 +314,21 @@ namespace GalmeVik.Integrations
                     }
 
                     property_grid.AddProperty(
-                        property_id: id,
-                        property_category: category,
-                        property_description: setting.Tooltip,
-                        property_value: setting.Value,
-                        property_default_value: setting.DefaultValue,
-                        property_allowed_values: setting.LookupValues?.ToArray() ?? new string[] { },
-                        property_checked_value: setting.CheckedValue,
-                        property_unchecked_value: setting.UncheckedValue,
-                        property_editor: setting.SettingEditor,
-                        property_textbox_validation: setting.TextBoxValidation,
-                        property_browse_button_type: setting.BrowseButtonType,
-                        property_display_name: setting.DisplayName,
-                        property_locked: setting.Locked,
-                        property_visible: setting.Visible,
-                        property_enabled: setting.Enabled);
+                        id,
+                        category,
+                        setting.Tooltip,
+                        setting.Value,
+                        setting.DefaultValue,
+                        setting.LookupValues?.ToArray() ?? new string[] { },
+                        setting.CheckedValue,
+                        setting.UncheckedValue,
+                        setting.SettingEditor,
+                        setting.TextBoxValidation,
+                        setting.BrowseButtonType,
+                        setting.DisplayName,
+                        setting.Locked,
+                        setting.Visible,
+                        setting.Enabled);
                 }
             }
             catch (Exception ex)

@@ -94,7 +94,7 @@ namespace GalmeVik.Integrations {
         return true;
       }
       catch (Exception ex) {
-        ex.DebugError();
+        MireTo.DebugError(ex);
       }
 
       return false;

@@ -53,7 +53,7 @@ namespace GalmeVik.Jobs
         /// <summary>
         /// A null Model counts as assigned, because null is not equal to NotAssigned.
         /// </summary>
-        public bool IsAssigned => (Model?.ButtonType != JobButtonType.NotAssigned);
+        public bool IsAssigned => (Model?.ButtonType != JobButtonTypes.NotAssigned);
 
         public JobButtonsPageButton DeepClone()
         {

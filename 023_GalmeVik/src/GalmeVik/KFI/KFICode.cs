@@ -8,9 +8,6 @@ using GalmeVik.Data;
 using GalmeVik.ProcessingInfo;
 using PriraTor;
 using GalmeVik.Interop;
-using Common_Library;
-using Common_Library.Regex;
-using EzeMail;
 
 namespace GalmeVik.KFI
 {

@@ -3,13 +3,7 @@ using System.Runtime.InteropServices;
 using System.Data.OleDb;
 using PriraTor;
 using GalmeVik.Interop;
-using Common_Library.Printing;
-using Common_Library;
 using Microsoft.Win32;
-using Common_Library.ExtensionMethods;
-using Common_Library.DataAccess.OleDb;
-using Common_Library.Spooling.ExtensionMethods;
-using Common_Library.OS;
 
 namespace GalmeVik.Plugins
 {

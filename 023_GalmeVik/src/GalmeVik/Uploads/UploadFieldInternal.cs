@@ -87,5 +87,8 @@ namespace GalmeVik.Uploads
     {
         public const int eNoUpload = 0;
         public const int eStatic = 1;
+        // The names the Integration Services field mapping uses for the same values.
+        public const int Ignored = eNoUpload;
+        public const int Field = eStatic;
     }
 }

@@ -366,7 +366,7 @@ namespace GalmeVik.Uploads
                 
                 var email_options = SmtpUtil.GetSmtpConnectionOptions(settings_file.UserSettings);
                 var email_message = SmtpUtil.CreateSmtpSendEmailOptions(settings_file.UserSettings,
-                    upload_settings.ErrorEmailAddress, "", "", subject, false, message);
+                    upload_settings.ErrorEmailAddress, "", "", subject, false, message, "");
 
                 string error_message = "";
                 MireTo.DebugMessage("Sending Upload error report", MessageSeverity.InfoDetail);
@@ -559,7 +559,7 @@ namespace GalmeVik.Uploads
                             previous_document_references = replace_settings.Context.DocumentReferences;
                         }
 
-                        if (context.Integrations.IntegrationExistsFiltered(upload_type, IntegrationFilters.SupportsUploadDocument, suppress_exceptions: false))
+                        if (context.Integrations.IntegrationExistsFiltered(upload_type, IntegrationFilters.SupportsUploadDocument, false))
                         {
                             MireTo.DebugMessage($"Getting integration by id: {upload_type}", MessageSeverity.InfoDetail);
 

@@ -24,7 +24,7 @@ namespace PriraTor.Connectors.Sdk.Client.Tools
     /// setting so the host saves it with the other settings. Nothing is shown when the context does
     /// not accept user prompts (service and routing runs).
     /// </summary>
-    public static class DialogHelper
+    public static partial class DialogHelper
     {
         private const string POSITION_STRING_DELIMITER = ";";
 

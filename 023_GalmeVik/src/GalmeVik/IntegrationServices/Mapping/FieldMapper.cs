@@ -10,7 +10,7 @@ using GalmeVik.Uploads;
 
 namespace GalmeVik.IntegrationServices.Mapping
 {
-    using UploadFieldSources = PriraTor.Models.UploadFieldSources;
+    using UploadFieldSources = GalmeVik.Uploads.UploadFieldIndexType;
     internal static class FieldMapper
     {
         #region Implementations

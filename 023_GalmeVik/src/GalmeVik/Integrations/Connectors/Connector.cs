@@ -5,6 +5,7 @@ using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Integrations;
 using PriraTor.IO;
 using GalmeVik.Common;
+using MessageSeverity = PriraTor.Models.MessageSeverity;
 
 namespace GalmeVik.Integrations.Connectors
 {

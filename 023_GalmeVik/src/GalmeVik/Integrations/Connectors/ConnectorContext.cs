@@ -15,7 +15,7 @@ namespace GalmeVik.Integrations.Connectors
     /// collection of user error messages, placeholder replacement and system value lookup. Dispose
     /// releases the progress items.
     /// </summary>
-    internal class ConnectorContext : IContext
+    internal class ConnectorContext : IContext, IDisposable
     {
         private readonly Connector _connector;
         private readonly AppContext _context;

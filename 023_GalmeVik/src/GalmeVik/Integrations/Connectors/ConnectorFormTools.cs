@@ -6,6 +6,7 @@ using PriraTor.Collections.Extensions;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Tools;
 using GalmeVik.Common;
+using MessageSeverity = PriraTor.Models.MessageSeverity;
 using GalmeVik.Dialogs;
 using AppContext = GalmeVik.Common.AppContext;
 

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
+using LogLevel = PriraTor.Connectors.Sdk.Core.LogLevel;
 
 namespace GalmeVik.Integrations.Connectors
 {

@@ -53,11 +53,11 @@ namespace GalmeVik.Integrations
             return clone;
         }
 
-        public void WriteToDebugLog()
+        public void WriteToDebugLog(MessageSeverity severity = MessageSeverity.InfoDetail)
         {
-            MireTo.DebugMessage($"Document references from '{IntegrationName}': {_items.Count}", MessageSeverity.InfoDetail);
+            MireTo.DebugMessage($"Document references from '{IntegrationName}': {_items.Count}", severity);
             foreach (var item in _items)
-                MireTo.DebugMessage($"  {item.Name} ({item.ReferenceType}): internal='{item.InternalValue}' barcode='{item.BarcodeValue}' display='{item.UserDisplayName}: {item.UserDisplayValue}'", MessageSeverity.InfoDetail);
+                MireTo.DebugMessage($"  {item.Name} ({item.ReferenceType}): internal='{item.InternalValue}' barcode='{item.BarcodeValue}' display='{item.UserDisplayName}: {item.UserDisplayValue}'", severity);
         }
     }
 }

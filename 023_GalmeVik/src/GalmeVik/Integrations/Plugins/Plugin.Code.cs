@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AppContext = GalmeVik.Common.AppContext;
+using ConfigHelper = GalmeVik.Settings.ConfigHelper;
 
 #endregion
 

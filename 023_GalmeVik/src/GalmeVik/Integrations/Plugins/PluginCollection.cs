@@ -78,7 +78,7 @@ namespace GalmeVik.Integrations.Plugins
             {
                 bool matches_filter = true;
 
-                if (plugin_filter == PluginFilters.None)
+                if (plugin_filter == PluginFilters.SupportsNone)
                 {
                     matches_filter = (plugin.AvailableInterfaces == PluginInterfaceFlags.None);
                 }

@@ -36,7 +36,7 @@ namespace GalmeVik.Integrations.Plugins
         {
             // The '#' and plugin name prefix lets log lines be traced to the plugin that wrote
             // them.
-            MireTo.DebugMessage($"#{_pluginName}: {log_message}", log_level);
+            MireTo.DebugMessage($"#{_pluginName}: {log_message}", (PriraTor.Models.MessageSeverity)log_level);
         }
 
         /// <summary>

@@ -206,7 +206,7 @@ namespace GalmeVik.Integrations.Wrappers {
         settings_store.OdbcSettings.OdbcRunCommand = source_fields.ConvertToShortUploadFormat(upload_settings[POST_UPLOAD_COMMAND].Value);
         // A name not in the list gives index -1, which is passed on as is to the window state
         // conversion.
-        settings_store.OdbcSettings.OdbcApplicationState = UploadUtil.WindowStateIndexToValue(WINDOW_STATE_NAMES.IndexOf(upload_settings[APPLICATION_STATE].Value, StringComparison.CurrentCultureIgnoreCase, -1));
+        settings_store.OdbcSettings.OdbcApplicationState = UploadUtil.WindowStateIndexToValue(ArrayUtil.IndexOf(WINDOW_STATE_NAMES, upload_settings[APPLICATION_STATE].Value, StringComparison.CurrentCultureIgnoreCase, -1));
       }
 
       public void OnSettingBrowsing(IntegrationContext context, UserSettings user_settings, IIntegrationSettings connection_settings, IIntegrationSettings upload_settings, SourceFields source_fields, string property_id, ref string current_value, ref bool cancel_change) {

@@ -11,6 +11,7 @@ using GalmeVik.KFI;
 using GalmeVik.Uploads;
 using GalmeVik.Plugins;
 using AppContext = GalmeVik.Common.AppContext;
+using ConfigHelper = GalmeVik.Settings.ConfigHelper;
 
 namespace GalmeVik.Integrations.Wrappers
 {

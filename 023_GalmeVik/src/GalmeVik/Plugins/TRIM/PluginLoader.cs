@@ -6,8 +6,6 @@ using GalmeVik.ProcessingInfo;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Common_Library;
-using Common_Library.FileOps;
 using PriraTor;
 using GalmeVik.Integrations.Plugins;
 

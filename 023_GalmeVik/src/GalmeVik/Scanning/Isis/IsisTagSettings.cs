@@ -12,7 +12,7 @@ namespace GalmeVik.Scanning.Isis
     /// tags of its own, so tags become known to this object as they are set: a tag is supported
     /// once it holds a value, and its value list is the values set on it.
     /// </summary>
-    public class IsisTagSettings
+    internal class IsisTagSettings
     {
         private readonly Scanner _scanner;
         private readonly Dictionary<int, object> _values = new Dictionary<int, object>();
@@ -29,7 +29,11 @@ namespace GalmeVik.Scanning.Isis
 
         internal bool IsValueSupported(IsisTags tag, int value) { return ListContains(tag, value); }
 
+        internal bool IsValueSupported(int tag_id, int value) { return ListContains((IsisTags)tag_id, value); }
+
         internal bool ListContains(IsisTags tag, int value) { return GetLongList(tag).Contains(value); }
+
+        internal bool ListContains(IsisTags tag, string value) { return GetStringList(tag).Contains(value); }
 
         internal IsisDataTypes GetDataType(int tag_id)
         {
@@ -58,10 +62,10 @@ namespace GalmeVik.Scanning.Isis
             return _values.TryGetValue((int)tag, out value) ? new List<string> { Convert.ToString(value) } : new List<string>();
         }
 
-        internal List<string> GetStringList(IsisTags tag)
+        internal string[] GetStringList(IsisTags tag)
         {
             object value;
-            return _values.TryGetValue((int)tag, out value) && value is string ? new List<string> { (string)value } : new List<string>();
+            return _values.TryGetValue((int)tag, out value) && value is string ? new[] { (string)value } : new string[0];
         }
 
         internal void SetLong(IsisTags tag, string tag_name, int value) { SetLong((int)tag, tag_name, value); }

@@ -82,7 +82,7 @@ namespace GalmeVik.Integrations.Connectors.Upload
 				// Definition items of any other object type produce nothing and are skipped.
 				switch (item.ObjectType)
 				{
-					case FieldDefinitionObjectTypes.Field:
+					case FieldDefinitionObjectTypes.TargetField:
 						item_object = TargetField.FromDefinition(item as ReadOnlyTargetFieldDefinition);
 						break;
 					case FieldDefinitionObjectTypes.FieldSet:

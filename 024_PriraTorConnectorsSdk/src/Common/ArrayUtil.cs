@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+
+namespace PriraTor.Connectors.Sdk.Common
+{
+    /// <summary>
+    /// Array helpers connectors call as Sdk.Common.ArrayUtil (045/048, and 051, 075, 081, 086, 087, 097 name it too); the
+    /// members 045 calls, with the behaviour of the host's own copies (GalmeVik.Common ArrayUtil/ArrayCode).
+    /// </summary>
+    public static class ArrayUtil
+    {
+        /// <summary>Whether an element equals value under the comparison; false for a null array.</summary>
+        public static bool Contains(string[] array, string value, StringComparison comparison_type)
+        {
+            return array != null && array.Any(item => string.Equals(item, value, comparison_type));
+        }
+
+        /// <summary>
+        /// Each element with every occurrence of find_text replaced (start_at and replace_count are taken but, as in the host's
+        /// copy, not applied); an empty array for null.
+        /// </summary>
+        public static string[] ReplaceAcrossArray(string[] string_array, string find_text, string replace_with, int start_at = -1, int replace_count = -1,
+                                                  StringComparison comparison_type = StringComparison.CurrentCultureIgnoreCase)
+        {
+            if (string_array == null)
+                return new string[] { };
+
+            return string_array.Select(s => s.Replace(find_text, replace_with, comparison_type)).ToArray();
+        }
+
+        /// <summary>
+        /// The comma-separated whole numbers of the text, e.g. "120,80,200"; null for null or empty text or when any
+        /// element is not a number.
+        /// </summary>
+        public static int[] SplitLongArray(string string_of_longs)
+        {
+            if (string.IsNullOrEmpty(string_of_longs))
+                return null;
+
+            var parts = string_of_longs.Split(',');
+            var values = new int[parts.Length];
+            for (int i = 0; i < parts.Length; i++)
+            {
+                if (!int.TryParse(parts[i], out values[i]))
+                    return null;
+            }
+            return values;
+        }
+    }
+}
