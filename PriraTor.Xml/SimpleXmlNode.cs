@@ -84,6 +84,23 @@ namespace PriraTor.Xml
         }
 
         /// <summary>
+        /// As AppendChildNode, in the given namespace; a blank namespace keeps this node's.
+        /// </summary>
+        public SimpleXmlNode AppendChildNode(string node_name, string namespace_uri)
+        {
+            var element = Owner.CreateElement(node_name, string.IsNullOrEmpty(namespace_uri) ? BaseNode.NamespaceURI : namespace_uri);
+            BaseNode.AppendChild(element);
+            return Wrap(element);
+        }
+
+        public SimpleXmlNode AppendChildNodeWithText(string node_name, string node_text, string namespace_uri)
+        {
+            var node = AppendChildNode(node_name, namespace_uri);
+            node.Value = node_text;
+            return node;
+        }
+
+        /// <summary>
         /// Adds a child element holding the text.
         /// </summary>
         public SimpleXmlNode AddElement(string node_name, string node_text = null)
@@ -105,6 +122,25 @@ namespace PriraTor.Xml
                 return false;
             }
             element.SetAttribute(attribute_name, attribute_value);
+            return true;
+        }
+
+        /// <summary>
+        /// As AppendAttribute, in the given namespace; a blank namespace adds a plain attribute.
+        /// </summary>
+        public bool AppendAttribute(string attribute_name, string attribute_value, string namespace_uri)
+        {
+            if (string.IsNullOrEmpty(namespace_uri))
+            {
+                return AppendAttribute(attribute_name, attribute_value);
+            }
+            if (!(BaseNode is XmlElement element))
+            {
+                return false;
+            }
+            var attribute = Owner.CreateAttribute(attribute_name, namespace_uri);
+            attribute.Value = attribute_value;
+            element.SetAttributeNode(attribute);
             return true;
         }
 

@@ -4,7 +4,6 @@ using GalmeVik.Scanning;
 using PriraTor.Environment;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Setup;
 using PriraTor.Threading.Tasks;
 using System;
 using System.Collections.Generic;

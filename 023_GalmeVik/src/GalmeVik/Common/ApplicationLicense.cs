@@ -4,7 +4,6 @@ using PriraTor.Licensing.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PriraTor.MethodResult;
 
 namespace GalmeVik.Common
 {

@@ -1,5 +1,4 @@
 using System;
-using FENNONO.Common.Util;
 using System.IO;
 using System.Reflection;
 using PriraTor.Models;

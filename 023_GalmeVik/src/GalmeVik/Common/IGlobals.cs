@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-using Drarivan.TwainPro8Net;
 
 using ZenviVia;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using GalmeVik;
 using GalmeVik.Common;
-using OutputQueues;
 using ZenviVia;
 
 namespace GalmeVik.Common

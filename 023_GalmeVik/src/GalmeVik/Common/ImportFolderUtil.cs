@@ -8,7 +8,6 @@ using PriraTor.Models;
 using GalmeVik;
 using GalmeVik.Dialogs;
 using GalmeVik.Imaging;
-using PriraTor.Properties;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Primitives.Extensions;
 

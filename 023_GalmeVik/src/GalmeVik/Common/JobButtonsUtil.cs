@@ -21,7 +21,6 @@ using GalmeVik.Recognition;
 using GalmeVik.Settings;
 using GalmeVik.Uploads;
 using NodaTime.Text;
-using ImageGear.Formats.Vector;
 using MessageBox = System.Windows.MessageBox;
 using IWin32Window = System.Windows.Forms.IWin32Window;
 using Microsoft.Win32;

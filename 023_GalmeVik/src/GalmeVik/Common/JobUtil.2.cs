@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PriraTor.IO;
-using PriraTor.Logging;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using GalmeVik.Dialogs;
