@@ -54,5 +54,6 @@ namespace PriraTor.Models
 		ExpandToBotLeft14OfPage = ExpandToBottomLeftQuarterofPage,
 		ExpandToBotRight14OfPage = ExpandToBottomRightQuarterofPage,
 		ExpandToCustomValues = ExpandToCustom,
+		NoDiscoverySearchArea = FixedZone,
 	}
 }

@@ -10,6 +10,11 @@ namespace PriraTor.Models
 		Login,
 		Plain,
 		CRAM_MD5,
-		NTLM
+		NTLM,
+		NONE = None,
+		AUTO = Auto,
+		LOGIN = Login,
+		PLAIN = Plain,
+		AutoSelectBest = Auto,
 	}
 }

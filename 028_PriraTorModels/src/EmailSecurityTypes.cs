@@ -8,6 +8,13 @@ namespace PriraTor.Models
 		StartTLS = 3,
 		TLS1 = ExplicitSsl,
 		SSL = ImplicitSsl,
-
+		NONE = None,
+		Explicit = ExplicitSsl,
+		Implicit = ImplicitSsl,
+		ESTExplicit = ExplicitSsl,
+		ESTImplicit = ImplicitSsl,
+		esNone = None,
+		esExplicitTLSSSL = ExplicitSsl,
+		esImplicitTLSSSL = ImplicitSsl,
 	}
 }

@@ -8,6 +8,11 @@ namespace PriraTor.Models
 		DateAscending,
 		DateDescending,
 		NameAscending,
-		NameDescending
+		NameDescending,
+		Ascending = DateAscending,
+		Date_Ascending = DateAscending,
+		Date_Descending = DateDescending,
+		Name = NameAscending,
+		Name_Descending = NameDescending,
 	}
 }

@@ -12,6 +12,7 @@ namespace PriraTor.Models
 		Bold = 1,
 		Italic = 2,
 		Underline = 4,
-		Strikeout = 8
+		Strikeout = 8,
+		Strikethrough = Strikeout,
 	}
 }

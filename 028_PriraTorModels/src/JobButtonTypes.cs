@@ -59,5 +59,6 @@ namespace PriraTor.Models
 		Url = URLMode,
 		Barcode = BarcodeMode,
 		PrintBarcodes = BarcodeMode,
+		NotAssigned = None,
 	}
 }

@@ -11,6 +11,7 @@ namespace PriraTor.Models
 		Right,
 		Top = 0,
 		Middle = 4,
-		Bottom = 8
+		Bottom = 8,
+		VCentre = Middle,
 	}
 }

@@ -15,6 +15,6 @@ namespace PriraTor.Models
 		NoPropertyTarget = None,
 		Keywords = Keyword,
 		Bookmarks = Bookmark,
-
+		BookmarkTitle = Bookmark,
 	}
 }

@@ -46,5 +46,6 @@ namespace PriraTor.Models
 		Disabled = NONE,
 		SmartZone = SmartZoneOCR,
 		ouSmartZoneOCR = SmartZoneOCR,
+		ABBYY = AbbyySdk,
 	}
 }

@@ -11,5 +11,6 @@ namespace PriraTor.Models
 		High = PreferQuality,
 		Accurate = PreferQuality,
 		Fast = PreferSpeed,
+		Normal = PreferQuality,
 	}
 }

@@ -55,5 +55,7 @@ namespace PriraTor.Models
 		Discover = Discovery,
 		DiscoverLocationAndRecognise = Discovery,
 		ZoneTemplateDiscovery = Discovery,
+		RECOGNITION_TYPE_DISCOVER = Discovery,
+		RECOGNITION_TYPE_ZONE_AS_OMR = OmrField,
 	}
 }

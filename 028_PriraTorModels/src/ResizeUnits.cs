@@ -16,6 +16,7 @@ namespace PriraTor.Models
 		INCHES = Inches,
 		MM = Millimetres,
 		Pixel = Pixels,
-
+		None = Disabled,
+		Percentage = Percent,
 	}
 }

@@ -11,6 +11,8 @@ namespace ZenviVia
     {
         NoSecurity,
         ExplicitSSLTLS,
-        ImplicitSSLTLS
+        ImplicitSSLTLS,
+        None = NoSecurity,
+        esNone = NoSecurity,
     }
 }

@@ -6,6 +6,7 @@ namespace PriraTor.Connectors.Sdk.Core
     public enum MergeActions
     {
         Append = 0,
-        Prepend = 1
+        Prepend = 1,
+        Insert = Prepend
     }
 }

@@ -13,7 +13,11 @@ namespace ZenviVia
         NONE = None,
         EXPLICIT = Explicit,
         IMPLICIT = Implicit,
-
+        ExplicitTLS = Explicit,
+        ImplicitTLS = Implicit,
+        ftpstNone = None,
+        ftpstExplicitSSLTLS = Explicit,
+        ftpstImplicitSSLTLS = Implicit,
     }
 
     public enum FtpConnectionTypes

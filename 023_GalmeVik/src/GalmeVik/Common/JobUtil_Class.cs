@@ -15,6 +15,7 @@ namespace GalmeVik.Common
 {
     using EnhanceProfile_Class = ZenviVia.EnhanceProfile_Class;
     using CombineFileOrders = ZenviVia.CombineFileOrders;
+    using DocumentSources = PriraTor.Models.DocumentSources;
     /// <summary>
     /// The fixed Guid is the identity COM clients are registered against, so changing it breaks
     /// existing callers until they are re-registered. ClassInterfaceType.None means no class

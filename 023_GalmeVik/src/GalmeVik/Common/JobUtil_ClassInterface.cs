@@ -8,6 +8,7 @@ namespace GalmeVik.Common
 {
     using EnhanceProfile_Class = ZenviVia.EnhanceProfile_Class;
     using CombineFileOrders = ZenviVia.CombineFileOrders;
+    using DocumentSources = PriraTor.Models.DocumentSources;
     /// <summary>
     /// COM contract for job handling. Because it derives from IUnknown only, COM clients bind by
     /// vtable order, so members must never be reordered, inserted or removed without issuing a new

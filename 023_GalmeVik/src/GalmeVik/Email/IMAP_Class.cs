@@ -3,6 +3,7 @@ using GalmeVik.Common;
 using GalmeVik.KFI;
 using CydaRix;
 using ZenviVia;
+using EmailSecurityTypes = PriraTor.Models.EmailSecurityTypes;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -4,6 +4,7 @@ using Chilkat;
 using GalmeVik.Common;
 using CydaRix;
 using ZenviVia;
+using EmailSecurityTypes = PriraTor.Models.EmailSecurityTypes;
 
 namespace GalmeVik.Email
 {

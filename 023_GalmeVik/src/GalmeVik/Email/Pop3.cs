@@ -1,6 +1,7 @@
 using System;
 using GalmeVik.Common;
 using ZenviVia;
+using EmailSecurityTypes = PriraTor.Models.EmailSecurityTypes;
 using CydaRix;
 using Chilkat;
 

@@ -14,6 +14,8 @@ namespace GalmeVik.Recognition
         MsExcelFileType = 0x10,
         MsExcelOOXmlFileType = 0x20,
         MsWordFileType = 0x40,
-        MsWordOOXmlFileType = 0x80
+        MsWordOOXmlFileType = 0x80,
+        PDFTextSearchable = PdfText,
+        PDFImageOnly = PdfImage
     }
 }

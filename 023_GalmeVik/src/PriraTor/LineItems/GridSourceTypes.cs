@@ -13,5 +13,6 @@ namespace PriraTor.LineItems
         SQL = 5,
         Connector = 6,
         XML = 7,
+        OCR = Ocr,
     }
 }

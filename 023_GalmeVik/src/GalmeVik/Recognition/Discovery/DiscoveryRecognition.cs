@@ -7,6 +7,7 @@ using PriraTor.Models;
 using GalmeVik.Common;
 using GalmeVik.Data;
 using GalmeVik.KFI;
+using GalmeVik.ProcessingInfo;
 using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Recognition.Discovery
