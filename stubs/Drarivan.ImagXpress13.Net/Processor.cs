@@ -23,6 +23,7 @@ namespace Drarivan.ImagXpressSdk
         public bool EnableArea { get; set; }
 
         public void SetArea(Rectangle value) { area = value; }
+        public void SetArea(RectangleF value) { area = Rectangle.Round(value); }
 
         private ImageX Current
         {

@@ -6,7 +6,6 @@ using GalmeVik.KFI;
 using System;
 using System.Runtime.InteropServices;
 using GalmeVik.Interop;
-using RegexBuddyTester;
 
 namespace GalmeVik.Recognition
 {
