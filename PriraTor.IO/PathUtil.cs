@@ -60,7 +60,7 @@ namespace PriraTor.IO
         /// <summary>
         /// True when the path ends in one of the extensions, given with or without their dot, in any case.
         /// </summary>
-        public static bool FileHasExtension(string path, params string[] extensions)
+        public static bool FileHasExtension(this string path, params string[] extensions)
         {
             var extension = GetExtensionIgnoringInvalidChars(path).TrimStart('.');
             return extension.Length > 0 && (extensions ?? new string[0])

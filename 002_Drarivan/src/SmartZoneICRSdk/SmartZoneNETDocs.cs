@@ -29,6 +29,17 @@ namespace Drarivan.SmartZoneICRSdk
         RegularExpression = 140,
         DataValidationList = 150,
         Unknown = 255,
+        // Later names the application uses. Those with a counterpart above share its value; the
+        // others are new field types.
+        None = GeneralText,
+        CurrencyRecognition = Currency,
+        DateRecognition = Date,
+        AllAlphaRecognition = 160,
+        AlphaNumericRecognition = 170,
+        ArithmeticRecognition = 180,
+        BarcodeRecognition = 190,
+        NumericRecognition = 200,
+        DecimalRecognition = 210,
     }
 
     /// <summary>

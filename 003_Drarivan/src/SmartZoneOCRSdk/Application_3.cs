@@ -577,7 +577,15 @@ namespace Drarivan.SmartZoneOCRSdk
         /// <summary>
         /// 255 stands apart from the other field types and should not be reused for a new member.
         /// </summary>
-        Unknown = 255
+        Unknown = 255,
+        // Later names the application uses. Those with a counterpart above share its value; the
+        // others are new field types.
+        Regex = RegularExpression,
+        Telephone = UnitedStatesPhoneNumber,
+        SSN = SocialSecurityNumber,
+        Any = GeneralText,
+        Numeric = 160,
+        Zipcode = 170,
     }
 
     #endregion

@@ -82,10 +82,10 @@ namespace GalmeVik.Common
         {
             switch (ex.Result)
             {
-                case Result.OutOfMemory:
+                case ErrorCodes.OutOfMemory:
                     OutOfMemoryErrors.Increment();
                     break;
-                case Result.FileAccessFailed:
+                case ErrorCodes.FileAccessFailed:
                     WriteFileErrors.Increment();
                     break;
             }

@@ -1,5 +1,6 @@
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
+using SaveOptions = Drarivan.ImagXpressSdk.SaveOptions;
 using PriraTor.Collections.Extensions;
 using PriraTor.Drawing;
 using PriraTor.IO;

@@ -114,7 +114,7 @@ namespace GalmeVik.Controls
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.VariantBool)]
 		bool SelectExisting(string value_text, 
 							[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.VariantBool)]
-							bool ignore_case);
+							bool ignore_case = true);
 		/// <summary>
 		/// SelectItem takes both default_value and default_index as fallbacks when value_text does
 		/// not match.
@@ -124,7 +124,7 @@ namespace GalmeVik.Controls
 						string default_value, 
 						int default_index,
 						[System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.VariantBool)]
-						bool ignore_case);
+						bool ignore_case = true);
 
 		void ShowDropDown();
 

@@ -9,7 +9,7 @@ namespace GalmeVik.DataGridView
     /// Grid that paints row numbers in its headers, can switch edit mode by click target, and can
     /// grey itself out when disabled.
     /// </summary>
-    class DoubleBufferedDataGridView : System.Windows.Forms.DataGridView
+    class DoubleBufferedDataGridView : PriraTor.Windows.WinForms.Controls.DataGridViews.StyledDataGridView
     {
         DataGridRowHeaderStyles _rowHeaderStyle;
         private DataGridViewEnabledStyle enabledStyle;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using Drarivan.PrintProSdk;
-using PriraTor.ExtensionUtil;
 using PriraTor.IO;
 using GalmeVik.Common;
 using PriraTor.Settings;

@@ -4,11 +4,7 @@ using GalmeVik.Connectors;
 using GalmeVik.Controls;
 using GalmeVik.Properties;
 using PriraTor.Interfaces;
-using PriraTorCustomClient.Properties;
-using PriraTor.CustomControls;
-using PriraTor.CustomControls.Annotations;
 using Serilog;
-using EncodingType = GalmeVik.Controls.EncodingType;
 using Keys = System.Windows.Forms.Keys;
 
 

@@ -1,5 +1,7 @@
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
+using LoadOptions = Drarivan.ImagXpressSdk.LoadOptions;
+using SaveOptions = Drarivan.ImagXpressSdk.SaveOptions;
 using PriraTor.Collections;
 using PriraTor.Collections.Extensions;
 using PriraTor.IO;

@@ -1,10 +1,8 @@
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
 using PriraTor.Drawing.Extensions;
-using PriraTor.Extensions;
 using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;
-using PriraTor.WPF.ViewModels.Models;
 using GalmeVik.Common;
 using GalmeVik.Properties;
 using GalmeVik.Recognition;
@@ -16,7 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using WUCSettings = PriraTor.WPF.UserControls.Models.WUCSettings;
 
 namespace GalmeVik.Dialogs
 {

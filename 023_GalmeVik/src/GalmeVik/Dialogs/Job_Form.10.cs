@@ -507,7 +507,7 @@ namespace GalmeVik.Dialogs {
             }
         }
 
-        private void ImportSettings_VerticalNavbar_AfterSelect(ItemEventArgs e) {
+        private void ImportSettings_VerticalNavbar_AfterSelect(VerticalNavbar.ItemEventArgs e) {
             LoadImportSettingsItem(e.Item);
         }
     }

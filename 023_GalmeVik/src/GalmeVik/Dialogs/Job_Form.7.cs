@@ -3,7 +3,6 @@ using PriraTor.AuthorityServer.Client;
 using PriraTor.AuthorityServer.Contracts;
 using PriraTor.Licensing.Models;
 using PriraTor.WebServices.Hosting;
-using PriraTorServerClient;
 using NodaTime;
 using GalmeVik.Common;
 using GalmeVik.ProcessingInfo;

@@ -11,14 +11,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using PriraTor.Collections.Extensions;
-using PriraTor.Drawing.Graphics;
-using PriraTor.IntegrationServices.Contracts.Models;
 using PriraTor.Models;
 using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
-using PriraTor.UI.Models.Controls.FolderScanning;
-using IScanner = GalmeVik.Scanning.IScanner;
-using PriraTor.DataMapper;
 
 namespace GalmeVik.Dialogs
 {

@@ -16,7 +16,6 @@ using PriraTor.Collections.Extensions;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models.Extensions;
-using PriraTorLite;
 
 namespace GalmeVik.Dialogs
 {

@@ -8,7 +8,6 @@ using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
 using GalmeVik.Printing;
 using GalmeVik.Uploads;
-using Scan.Gui.Extensions;
 
 
 namespace GalmeVik.Dialogs

@@ -4,16 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
-using CommonUtils.Images;
-using CommonUtils.OperatingSystem;
 using PriraTor.Models;
-using PriraTor.Utilities;
 using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Extensions;
 using GalmeVik.Integrations;
 using GalmeVik.Scanning;
-using IntegrationServices.Client;
 
 namespace GalmeVik.Dialogs
 {

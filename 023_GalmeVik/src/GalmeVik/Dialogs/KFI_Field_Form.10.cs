@@ -4,9 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static Utility.CSharpExtensions;
-using static GalmeVik.Dialogs.KFI_Field_FormFuncs;
-using static GalmeVik.Common.ELUtils;
 using DataTable = System.Data.DataTable;
 
 namespace GalmeVik.Dialogs

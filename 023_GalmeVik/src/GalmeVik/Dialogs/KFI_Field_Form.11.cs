@@ -6,11 +6,8 @@ using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using Drarivan.SmartZoneICRSdk;
 
-using PriraTorBarcodeSdk;
 
 
-using PriraTorCoreUI.UtilityClasses;
-using PriraTorCoreUI.WindowsFormsHelper;
 
 #endregion Using Directives
 

@@ -11,9 +11,7 @@ using GalmeVik.Controls;
 using GalmeVik.Dialogs;
 using GalmeVik.Logging;
 using GalmeVik.Properties;
-using PriraTor.Infrastructure;
 using PriraTor.Models;
-using PriraTor.Plugin.Sdk.Components.Configuration;
 using PriraTor.Settings;
 using ImageGear.Formats;
 

@@ -15,13 +15,11 @@ using System.Drawing;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using Beltafen.Licensing;
 using PriraTor.Settings.Models;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Environment;
 using GalmeVik.Extensions;
 using IFormFeature = Microsoft.AspNetCore.Http.Features.IFormFeature;
-using Rectangle = ImageGear.Drawing.Rectangle;
 namespace GalmeVik.Dialogs
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using GalmeVik.Properties;
-using Interface;
 
 namespace GalmeVik.Dialogs
 {

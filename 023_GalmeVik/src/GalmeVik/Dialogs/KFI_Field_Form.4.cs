@@ -11,8 +11,6 @@ using GalmeVik.Recognition;
 using PriraTor.AuthorityServer.Client;
 using PriraTor.AuthorityServer.Contracts;
 using PriraTor.Models;
-using PriraTor.Connectors.Sdk.Models;
-using PriraTor.Connectors.Sdk.Processing;
 using PriraTor.IntegrationServices;
 using PriraTor.IntegrationServices.Contracts;
 using Serilog;

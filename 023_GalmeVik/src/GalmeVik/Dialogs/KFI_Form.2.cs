@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using PriraTor.IntegrationServices.BouncyCastle;
 using PriraTor.Licensing.Models;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models;
+using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using PriraTor.Windows.WinForms.Controls;
 using GalmeVik.Controls;
@@ -15,7 +15,6 @@ using GalmeVik.Extensions;
 using GalmeVik.Integrations;
 using GalmeVik.Routing;
 using GalmeVik.Settings;
-using ExportSettings = GalmeVik.Settings.KFIExporter.ExportSettings;
 using FontStyle = System.Drawing.FontStyle;
 
 

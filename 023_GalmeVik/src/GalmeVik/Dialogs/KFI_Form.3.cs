@@ -1,5 +1,4 @@
 using PriraTor.Collections.Extensions;
-using PriraTor.Integrations.Common;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Settings.Models;

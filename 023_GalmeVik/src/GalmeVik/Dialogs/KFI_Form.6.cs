@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Drarivan.ImagXpressSdk;
 using Drarivan.NotateXpressSdk;
+using LoadOptions = Drarivan.ImagXpressSdk.LoadOptions;
 using GalmeVik.Common;
 using GalmeVik.Extensions;
 using GalmeVik.Integrations;

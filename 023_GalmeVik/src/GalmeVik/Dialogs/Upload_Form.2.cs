@@ -1,6 +1,5 @@
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
-using PriraTor.Properties;
 using PriraTor.Settings.Models.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;
@@ -538,7 +537,7 @@ namespace GalmeVik.Dialogs
 				if(_isValidUploadTarget)
 				{
 					// Set Upload Fields
-					var loaded_fields = LoadUploadFieldSet(upload);
+					var loaded_fields = LoadUploadFieldSet(upload, true);
 
 					SetUploadFields(loaded_fields);
 				}

@@ -1,12 +1,10 @@
 using Aspose.Words;
-using ChilkatDotNet4;
 using GalmeVik.Common;
 using GalmeVik.Integrations;
 using GalmeVik.Recognition;
 using GalmeVik.Uploads;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
-using PriraTor.WebServices.Hosting.NetFsmWs;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -401,7 +399,7 @@ namespace GalmeVik.Dialogs
             if (Field_GridView.Columns.Count > 0)
             {
                 // Stretch the appropriate columns
-                FillColumnWidths();
+                FillColumnWidths(-1);
             }
         }
 

@@ -1,5 +1,4 @@
 using PriraTor.Collections;
-using Common.Serilog.Extensions;
 using PriraTor.Collections.Extensions;
 using PriraTor.Integrations;
 using PriraTor.IntegrationServices;
@@ -17,28 +16,16 @@ using System.Windows.Forms;
 using ApplicationInstance = GalmeVik.Common.ApplicationInstance;
 using ArrayUtil = GalmeVik.Common.ArrayUtil;
 using CommonFunctions = GalmeVik.Common.CommonFunctions;
-using ConditionalParameters = GalmeVik.Scripting.ConditionalParameters;
 using Environment = PriraTor.Environment;
-using ExternalInternalCSVMap = GalmeVik.Uploads.ExternalInternalCSVMap;
-using ExternalInternalMap = GalmeVik.Uploads.ExternalInternalMap;
-using ICredentialController = GalmeVik.Interfaces.ICredentialController;
-using ICredentials = GalmeVik.Credentials.Interfaces.ICredentials;
-using ISettingsController = GalmeVik.Settings.ISettingsController;
 using MireTo = GalmeVik.Common.MireTo;
-using RecordModes = GalmeVik.RecordModes;
-using SettingsStructs = GalmeVik.Settings.SettingsStructs;
 using SettingsUtil = GalmeVik.Settings.SettingsUtil;
-using SourceFieldItem = PriraTorAPILibrary.UploadSourceField;
 using SourceFields = GalmeVik.Uploads.SourceFields;
 using SourceFieldRow = GalmeVik.Common.SourceFieldRow;
-using RingSheetSection = GalmeVik.RingSheetSection;
 using UploadFieldInternal = GalmeVik.Uploads.UploadFieldInternal;
 using UploadFieldRow = GalmeVik.Uploads.UploadFieldRow;
 using UploadFieldRowCollection = GalmeVik.Uploads.UploadFieldRowCollection;
-using UploadFieldSetResult = GalmeVik.Uploads.UploadFieldSetResult;
 using UploadUtil = GalmeVik.Uploads.UploadUtil;
 using WindowsProcessUtil = GalmeVik.Common.WindowsProcessUtil;
-using XMLFunctions = GalmeVik.Common.XMLFunctions;
 
 namespace GalmeVik.Dialogs
 {
@@ -815,7 +802,7 @@ namespace GalmeVik.Dialogs
             }
         }
 
-        public bool SetUploadFields(UploadFieldInternal root_field_set)
+        internal bool SetUploadFields(UploadFieldInternal root_field_set)
         {
             using (new ShowWaitCursor(this))
             {

@@ -358,7 +358,7 @@ namespace GalmeVik.Dialogs
         /// then overlays saved field settings only when asked, so callers can get either the
         /// integration's defaults or the stored mapping.
         /// </summary>
-        private UploadFieldInternal LoadUploadFieldSet(Models.Upload upload, bool apply_field_settings)
+        private UploadFieldInternal LoadUploadFieldSet(PriraTor.Models.Upload upload, bool apply_field_settings)
         {
             var index_file_settings = ExtractConnectionSettingsFromGrid();
             var upload_settings = ExtractUploadSettingsFromGrid();
@@ -460,7 +460,7 @@ namespace GalmeVik.Dialogs
                 // form, not the last persisted ones.
                 this.SaveSettings();
 
-                Models.Upload upload = SettingsUtil.CurrentUpload(_context);
+                PriraTor.Models.Upload upload = SettingsUtil.CurrentUpload(_context);
 
                 try
                 {
@@ -554,7 +554,7 @@ namespace GalmeVik.Dialogs
                         MessageBoxIcon.Question) == DialogResult.Yes)
                     {
 
-                        Models.Upload currentUpload = SettingsUtil.CurrentUpload(_context);
+                        PriraTor.Models.Upload currentUpload = SettingsUtil.CurrentUpload(_context);
                         
                         // Picks the entry just before the deleted one as the new current upload,
                         // or the first entry when deleting index 0, so a selection always remains.
@@ -636,7 +636,7 @@ namespace GalmeVik.Dialogs
         {
             try
             {
-                Models.Upload currentUpload = SettingsUtil.CurrentUpload(_context);
+                PriraTor.Models.Upload currentUpload = SettingsUtil.CurrentUpload(_context);
 
                 string old_name = currentUpload.Name;
 
@@ -678,7 +678,7 @@ namespace GalmeVik.Dialogs
             {
                 // The new profile is either a copy of the current one or the default, cloned under
                 // the new name so it gets its own identity.
-                var new_upload = (copy_existing ? SettingsUtil.CurrentUpload(_context) : Models.Upload.Default()).CloneAsNew(new_name);
+                var new_upload = (copy_existing ? SettingsUtil.CurrentUpload(_context) : PriraTor.Models.Upload.Default()).CloneAsNew(new_name);
 
                 UserSettings.Uploads.Add(new_upload);
                 UserSettings.CurrentUploadName = new_upload.Name;

@@ -13,23 +13,18 @@ using System.Xml.XPath;
 using Drarivan.ScanFixXpressSdk;
 using PriraTor.Collections.Extensions;
 using PriraTor.Models;
-using PriraTor.Services.Core.Core;
-using PriraTor.Streaming;
 using PriraTor.UI.Wpf;
 using PriraTor.UI.Wpf.Framework;
 using PriraTor.UI.Wpf.Presenters;
 using PriraTor.UI.Wpf.Views;
 using PriraTor.Windows;
 using PriraTor.Windows.WinForms.Controls.DataGridViews;
-using PriraTorCore.Types.Extensions;
 using GalmeVik.Common;
 using GalmeVik.Controls;
 using GalmeVik.Integrations;
 using GalmeVik.Properties;
 using GalmeVik.Settings;
 using GalmeVik.Uploads;
-using HG.Validation.Formats;
-using IU_Code;
 
 namespace GalmeVik.Dialogs
 {
@@ -332,7 +327,7 @@ namespace GalmeVik.Dialogs
                 {
                     // Unlike a change of target, a change of action never resets the extra field
                     // settings.
-                    UploadFieldInternal root_field = LoadUploadFieldSet(upload);
+                    UploadFieldInternal root_field = LoadUploadFieldSet(upload, true);
                     SetUploadFields(root_field);
                 }
             }

@@ -4,7 +4,6 @@ namespace GalmeVik.Dialogs
     using Controls;
     using PriraTor.Models;
     using PriraTor.Windows.WinForms.Controls.DataGridViews;
-    using FormFields;
     using Integrations;
     using System;
     using System.Collections.Generic;

@@ -308,7 +308,7 @@ namespace GalmeVik.Imaging
                     }
 
                     MireTo.DebugMessage($"Adding '{tag_text}' {tag_name}");
-                    image.Tags.Add(new ImageXTag((int)tag_number, 0, tag_text, tag_type));
+                    image.Tags.Add(new ImageXTag((int)tag_number, 0, tag_text, (TagTypes)tag_type));
                 }
                 else
                 {

@@ -131,14 +131,14 @@ namespace GalmeVik.KFI
                 {
                     field_control.EditControlVisible = true;
                     field_control.RetainCheckBoxVisible = true;
-                    field_control.BrowseButtonVisible = KfiUtil.FieldSupportsBrowsingCached(kfi_settings, kfi_settings.Fields[field_index], context, replace_settings);
+                    field_control.BrowseButtonVisible = KfiUtil.FieldSupportsBrowsingCached(kfi_settings, kfi_settings.Fields[field_index], context, replace_settings, false);
                     kfi_field_panel.SetFieldVisible(field_index, visible_value);
                 }
                 else
                 {
                     field_control.EditControlVisible = visible_value;
                     field_control.RetainCheckBoxVisible = visible_value;
-                    field_control.BrowseButtonVisible = visible_value && KfiUtil.FieldSupportsBrowsingCached(kfi_settings, kfi_settings.Fields[field_index], context, replace_settings);
+                    field_control.BrowseButtonVisible = visible_value && KfiUtil.FieldSupportsBrowsingCached(kfi_settings, kfi_settings.Fields[field_index], context, replace_settings, false);
                     kfi_field_panel.SetFieldVisible(field_index, true);
                 }
             }
@@ -412,8 +412,8 @@ namespace GalmeVik.KFI
                             if (field.OdbcLookupWasRebuilt == false)
                             {
                                 using (var db_result = KfiUtil.ExecuteFieldOdbcLookupReturningPlaceholders(
-                                    KfiOdbc.CreateFieldOdbcLookupSettings(field, returning_placeholders: true, replace_settings: replace_settings),
-                                    field, fieldInfo.FieldValue(idx).NonNull(), output_file_path: "", context: context, replace_settings: replace_settings))
+                                    KfiOdbc.CreateFieldOdbcLookupSettings(field, replace_placeholders: true, replace_settings: replace_settings),
+                                    field, fieldInfo.FieldValue(idx).NonNull(), odbc_blob_file: "", context: context, replace_settings: replace_settings))
                                 {
                                     if (db_result.RowsAffected > 0)
                                     {
@@ -439,8 +439,8 @@ namespace GalmeVik.KFI
                             // below.
                             default_value = "";
 
-                            using (var db_result = KfiUtil.ExecuteFieldOdbcLookupReturningPlaceholders(KfiOdbc.CreateFieldOdbcLookupSettings(field, returning_placeholders: true, replace_settings: replace_settings),
-                                field, fieldInfo.FieldValue(idx).NonNull(), output_file_path: "", context: context, replace_settings: replace_settings))
+                            using (var db_result = KfiUtil.ExecuteFieldOdbcLookupReturningPlaceholders(KfiOdbc.CreateFieldOdbcLookupSettings(field, replace_placeholders: true, replace_settings: replace_settings),
+                                field, fieldInfo.FieldValue(idx).NonNull(), odbc_blob_file: "", context: context, replace_settings: replace_settings))
                             {
                                 if (db_result.RowsAffected > 0)
                                 {
@@ -1102,7 +1102,7 @@ namespace GalmeVik.KFI
                         if (output_file_path.Length > 0)
                             FileUtil.SafeDelete(output_file_path);
 
-                        using (var db_result = KfiUtil.ExecuteFieldOdbcLookupReturningPlaceholders(KfiOdbc.CreateFieldOdbcLookupSettings(field, returning_placeholders: true, replace_settings: replace_settings),
+                        using (var db_result = KfiUtil.ExecuteFieldOdbcLookupReturningPlaceholders(KfiOdbc.CreateFieldOdbcLookupSettings(field, replace_placeholders: true, replace_settings: replace_settings),
                             field, field_info.FieldValue(field.Index).NonNull(), output_file_path, context, replace_settings))
                         {
                             if (db_result.RowsAffected > 0)
@@ -1163,11 +1163,11 @@ namespace GalmeVik.KFI
                 // Fill combo using DLL function. The result may be a comma seperated list - in this case we will need to
                 // split the result into a string array.
 
-                else if (KfiUtil.FieldSupportsIntegrationBrowse(kfi, field) && KfiUtil.FieldIntegrationUsesList(kfi, field, context, replace_settings))
+                else if (KfiUtil.FieldSupportsIntegrationBrowse(kfi, field) && KfiUtil.FieldIntegrationUsesList(kfi, field, context, replace_settings, false))
                 {
                     if (KfiUtil.BrowsePluginKfiField(kfi, field, field_info, context,
-                        kfi_field_panel, replace_settings, show_message_if_no_items: true, limit_to_field_length: false,
-                        owner: owner))
+                        kfi_field_panel, replace_settings, returns_a_list: true, is_routing: false,
+                        parent_window: owner))
                         ProcessLookupList(kfi, field, field_info, kfi_field_panel, context, replace_settings);
                 }
 

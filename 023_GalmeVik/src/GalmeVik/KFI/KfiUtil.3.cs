@@ -360,7 +360,7 @@ namespace GalmeVik.KFI
 
 				// Line items are only written when some node in the format is set up at the Item
 				// level.
-				var output_line_items = data_node.CombinedChildProcessLevel().HasFlag(XmlProcessLevel.Item);
+				var output_line_items = data_node.CombinedChildProcessLevel(false).HasFlag(XmlProcessLevel.Item);
 
 				for (Int32 f = 0; f < kfi.Fields.Count; f++)
 				{
@@ -498,7 +498,7 @@ namespace GalmeVik.KFI
 			}
 
 			// Branches with no Item-level node below them are pruned so they are not searched.
-			if (!node.CombinedChildProcessLevel().HasFlag(XmlProcessLevel.Item))
+			if (!node.CombinedChildProcessLevel(false).HasFlag(XmlProcessLevel.Item))
 			{
 				return null;
 			}

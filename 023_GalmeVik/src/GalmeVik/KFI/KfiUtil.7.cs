@@ -256,7 +256,7 @@ namespace GalmeVik.KFI
                             // Result columns may be read-only. They are unlocked before the row is
                             // overwritten.
                             column.ReadOnly = false;
-                            var escaped_value = ReplacePlaceholders(ConvertKFIToShortFormat(row[column].ConvertFromColumnValue<string>(), replace_settings.Kfi), escape_settings);
+                            var escaped_value = ReplacePlaceholders(ConvertKFIToShortFormat(DatabaseFunctions.ConvertFromColumnValue<string>(row[column]), replace_settings.Kfi), escape_settings);
                             // A MaxLength of -1 means no limit. A fixed limit is widened when the
                             // filled-in text is longer, so writing the row does not throw.
                             if (column.MaxLength > -1)

@@ -8,6 +8,9 @@ using System.Runtime.InteropServices;
 namespace GalmeVik.Recognition
 {
     using BarcodeTypeFlags = PriraTor.Models.BarcodeTypeFlags;
+    using PaperSizes = PriraTor.Models.PaperSizes;
+    using ChecksumValidationTypes = PriraTor.Models.ChecksumValidationTypes;
+    using DocumentSources = PriraTor.Models.DocumentSources;
     /// <summary>
     /// An IUnknown-only COM interface, so method order and each parameter list are part of the
     /// binary contract.

@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using PriraTor.Models;
 using GalmeVik.Common;
+using GalmeVik.Imaging;
 
 namespace GalmeVik.Recognition
 {
