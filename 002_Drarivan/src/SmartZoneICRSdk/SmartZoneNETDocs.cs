@@ -60,6 +60,8 @@ namespace Drarivan.SmartZoneICRSdk
         Spanish = 9,
         Swedish = 10,
         WesternEuropean = 255,
+        // Later name sharing WesternEuropean.
+        WestEurope = WesternEuropean,
     }
 
     /// <summary>

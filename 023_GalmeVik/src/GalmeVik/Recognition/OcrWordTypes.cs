@@ -7,6 +7,8 @@ namespace GalmeVik.Recognition
     {
         OCR_Word,
         OCR_Line,
-        OCR_Block
+        OCR_Block,
+        // A plain word, with no line or block end after it (the default, shared with OCR_Word).
+        OCR_NONE = OCR_Word
     }
 }
