@@ -31,7 +31,7 @@ namespace PriraTor.Tests
                 : (404, "")))
             {
                 var context = Host<IContext>("TestContext");
-                var assem = Assembly.LoadFrom(Path.Combine(RepoRoot(), "bin", "Connectors", "Ixlevan.Authority.Purchases", "Ixlevan.Authority.Purchases.dll"));
+                var assem = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "Ixlevan.Authority.Purchases", "Ixlevan.Authority.Purchases.dll"));
                 // By name: the assembly also holds WPF windows, which Mono can't load, so GetTypes() fails here.
                 var connector = (IConnector)Activator.CreateInstance(assem.GetType("PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Connector"));
                 var actions = new Actions();
@@ -63,11 +63,6 @@ namespace PriraTor.Tests
         }
 
         #region Test-side host: ConnectorJobsTests' host types, an action registry, and an HTTP listener on 127.0.0.1
-
-        private static string RepoRoot()
-        {
-            return (string)typeof(ConnectorJobsTests).GetMethod("RepoRoot", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
 
         private static T Host<T>(string type_name, params object[] args)
         {

@@ -111,7 +111,7 @@ namespace PriraTor.Tests
             using (var server = new HttpServer(request => (200, "<mwResponse><responseCode>-2</responseCode><responseMessage>Transaction declined</responseMessage></mwResponse>")))
             {
                 var context = Host<IContext>("TestContext");
-                var assem = Assembly.LoadFrom(Path.Combine(RepoRoot(), "bin", "Connectors", "MerchantWarrior", "MerchantWarrior.dll"));
+                var assem = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "MerchantWarrior", "MerchantWarrior.dll"));
                 // By name: the assembly also holds the WPF API key window, which Mono can't load, so GetTypes() fails here.
                 var connector = (IConnector)Activator.CreateInstance(assem.GetType("PriraTor.Connectors.MerchantWarrior.Client.Connector"));
                 var actions = new Actions();
@@ -146,11 +146,6 @@ namespace PriraTor.Tests
 
         #region Test-side host: ConnectorJobsTests' host types, an action registry, and an HTTP listener on 127.0.0.1
 
-        private static string RepoRoot()
-        {
-            return (string)typeof(ConnectorJobsTests).GetMethod("RepoRoot", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
-
         private static T Host<T>(string type_name, params object[] args)
         {
             return (T)Activator.CreateInstance(typeof(ConnectorJobsTests).GetNestedType(type_name, BindingFlags.NonPublic),
@@ -163,7 +158,7 @@ namespace PriraTor.Tests
         /// </summary>
         private static (IConnector, IUploadDocument, ISettings, ISettings, IFieldSet) LoadUploadConnector(string name, string connector_type, IContext context)
         {
-            var assem = Assembly.LoadFrom(Path.Combine(RepoRoot(), "bin", "Connectors", name, name + ".dll"));
+            var assem = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", name, name + ".dll"));
             var connector = (IConnector)Activator.CreateInstance(assem.GetType(connector_type));
             var actions = new Actions();
             connector.RegisterActions(context, actions);

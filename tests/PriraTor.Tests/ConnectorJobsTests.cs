@@ -38,18 +38,6 @@ namespace PriraTor.Tests
             Directory.Delete(_temp, true);
         }
 
-        private static string RepoRoot()
-        {
-            var root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
-            var dir = new DirectoryInfo(string.IsNullOrEmpty(root) ? Path.GetDirectoryName(new Uri(typeof(ConnectorJobsTests).Assembly.CodeBase).LocalPath) : root);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln")))
-            {
-                dir = dir.Parent;
-            }
-
-            return dir?.FullName ?? throw new DirectoryNotFoundException("PriraTor.sln not found above the test assembly");
-        }
-
         private string Write(string name, string text)
         {
             var path = Path.Combine(_temp, name);
@@ -64,7 +52,7 @@ namespace PriraTor.Tests
         private static (IConnector connector, IUploadDocument upload, TestSettings connection_settings, TestSettings upload_settings, TestFieldSet fields)
             LoadUploadConnector(string name, TestContext context)
         {
-            var folder = Path.Combine(RepoRoot(), "bin", "Connectors", name);
+            var folder = Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", name);
             var assem = Assembly.LoadFrom(Path.Combine(folder, Path.GetFileName(folder) + ".dll"));
             var connector = assem.GetTypes()
                                  .Where(type => type.GetInterfaces().Any(i => i.FullName == typeof(IConnector).FullName) && !type.IsAbstract)

@@ -20,30 +20,13 @@ namespace PriraTor.Tests
     /// </summary>
     public class ConnectorSdkClientTests
     {
-        private static string RepoRoot()
-        {
-            var root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
-            if (!string.IsNullOrEmpty(root))
-            {
-                return root;
-            }
-
-            var dir = new DirectoryInfo(Path.GetDirectoryName(new Uri(typeof(ConnectorSdkClientTests).Assembly.CodeBase).LocalPath));
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln")))
-            {
-                dir = dir.Parent;
-            }
-
-            return dir?.FullName ?? throw new DirectoryNotFoundException("PriraTor.sln not found above the test assembly");
-        }
-
         /// <summary>
         /// As ConnectorsManager.LoadAllDetails: Connectors\&lt;Name&gt;\&lt;Name&gt;.dll, types matched on the
         /// interface's full name, abstract ones skipped, one instance each.
         /// </summary>
         private static List<IConnector> LoadConnectors(string name)
         {
-            var folder = Path.Combine(RepoRoot(), "bin", "Connectors", name);
+            var folder = Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", name);
             var assem = Assembly.LoadFrom(Path.Combine(folder, Path.GetFileName(folder) + ".dll"));
             var interface_type = typeof(IConnector);
             return assem.GetTypes()

@@ -92,22 +92,13 @@ namespace PriraTor.Tests
 
         #endregion
 
-        static string RepoRoot()
-        {
-            var env = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
-            if (!string.IsNullOrEmpty(env)) return env;
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(ConnectorSdkServiceTests).Assembly.Location));
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;
-            return dir?.FullName ?? throw new DirectoryNotFoundException("PriraTor.sln not found above the test assembly");
-        }
-
         /// <summary>
         /// As ConnectorsManager.LoadAllDetails: Connectors\&lt;Name&gt;\&lt;Name&gt;.dll, the types whose
         /// interfaces include IConnector, created with Activator and registered.
         /// </summary>
         static (IConnector Connector, HostContext Context, HostActions Actions) LoadConnector()
         {
-            var folder = Path.Combine(RepoRoot(), "bin", "Connectors", "Melviria");
+            var folder = Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "Melviria");
             var assembly = Assembly.LoadFrom(Path.Combine(folder, Path.GetFileName(folder) + ".dll"));
             var type = assembly.GetTypes().Single(t => t.GetInterfaces().Any(i => i.FullName == typeof(IConnector).FullName));
             var connector = (IConnector)Activator.CreateInstance(type);

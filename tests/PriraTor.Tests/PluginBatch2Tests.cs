@@ -61,24 +61,13 @@ namespace PriraTor.Tests
 
         private IConnection LoadPlugin(string name)
         {
-            var assembly = Assembly.LoadFrom(Path.Combine(RootFolder(), "bin", "Plugins", name, name + ".dll"));
+            var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", name, name + ".dll"));
             var type = assembly.GetTypes().First(t => !t.IsAbstract && t.GetInterfaces().Any(i => i.FullName == "PriraTor.Interfaces.IConnection"));
             var connection = (IConnection)assembly.CreateInstance(type.FullName);
             ISystemSettings settings = null;
             ILogging log = _log;
             Assert.True(connection.Initialise(ref settings, ref log));
             return connection;
-        }
-
-        private static string RootFolder()
-        {
-            string root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
-            if (!string.IsNullOrEmpty(root))
-                return root;
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(PluginBatch2Tests).Assembly.Location));
-            while (!File.Exists(Path.Combine(dir.FullName, "PriraTor.sln")))
-                dir = dir.Parent;
-            return dir.FullName;
         }
 
         private class TestLog : ILogging

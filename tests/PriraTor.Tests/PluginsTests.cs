@@ -95,7 +95,7 @@ namespace PriraTor.Tests
         private IConnection LoadPlugin(string name)
         {
             // Plugins\<Name>\<Name>.dll, and the first concrete class whose interface is IConnection.
-            var assembly = Assembly.LoadFrom(Path.Combine(RootFolder(), "bin", "Plugins", name, name + ".dll"));
+            var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", name, name + ".dll"));
             var type = assembly.GetTypes().First(t => !t.IsAbstract &&
                 t.GetInterfaces().Any(i => i.FullName == "PriraTor.Interfaces.IConnection"));
             var connection = (IConnection)assembly.CreateInstance(type.FullName);
@@ -131,17 +131,6 @@ namespace PriraTor.Tests
             string path = Path.Combine(_temp, name);
             File.WriteAllText(path, text);
             return path;
-        }
-
-        private static string RootFolder()
-        {
-            string root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
-            if (!string.IsNullOrEmpty(root))
-                return root;
-            var folder = new DirectoryInfo(Path.GetDirectoryName(typeof(PluginsTests).Assembly.Location));
-            while (!File.Exists(Path.Combine(folder.FullName, "PriraTor.sln")))
-                folder = folder.Parent;
-            return folder.FullName;
         }
 
         /// <summary>
