@@ -38,7 +38,9 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
         {
             try
             {
-                return ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value) ? ActionResult.Success : ActionResult.Success;
+                // A cancelled browse leaves the value as it was; the SDK has one result for both.
+                ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value);
+                return ActionResult.Success;
             }
             catch (Exception ex)
             {
