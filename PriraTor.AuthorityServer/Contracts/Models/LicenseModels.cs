@@ -24,7 +24,7 @@ namespace PriraTor.AuthorityServer.Contracts.Models
 
         public string WebServerScheme { get; set; }
 
-        public int WebServerPort { get; set; }
+        public int? WebServerPort { get; set; }
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using PriraTor.AuthorityServer.Client;
 using GalmeVik.Common;
+using Models = PriraTor.Models;
 
 namespace GalmeVik.AuthorityServer
 {

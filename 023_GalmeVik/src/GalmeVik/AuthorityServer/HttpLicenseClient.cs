@@ -4,6 +4,7 @@ using PriraTor.AuthorityServer.Client;
 using PriraTor.AuthorityServer.Contracts.Models;
 using PriraTor.AuthorityServer.Contracts.Request;
 using GalmeVik.Common;
+using Models = PriraTor.Models;
 using GalmeVik.Extensions;
 
 namespace GalmeVik.AuthorityServer

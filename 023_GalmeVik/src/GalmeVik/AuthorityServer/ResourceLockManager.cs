@@ -4,6 +4,7 @@ using System.Linq;
 using PriraTor.AuthorityServer.Client;
 using PriraTor.AuthorityServer.Contracts.Models;
 using GalmeVik.Common;
+using Models = PriraTor.Models;
 
 namespace GalmeVik.AuthorityServer
 {

@@ -182,7 +182,7 @@ namespace GalmeVik.Common
                 {
                     // Server tables are requested but no server is configured, so lookups fall
                     // back to local tables.
-                    if (this.AuthorityServer.SettingsSource == ServerSettingsSource.Disabled)
+                    if (this.AuthorityServer.SettingsSource == GalmeVik.AuthorityServer.AuthorityServerSettingsSource.None)
                     {
                         MireTo.DebugMessage("Cannot use data tables on Authority Server, no server is configured", MessageSeverity.WarnNormal);
                         Lookups.UseAuthorityServerTables = false;
