@@ -79,6 +79,18 @@ namespace PriraTor.IO
             return string.Equals(Normalise(first), Normalise(second), StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>
+        /// As AreEqual, comparing the expanded paths with the given comparison.
+        /// </summary>
+        public static bool AreEqual(string first, string second, StringComparison comparison)
+        {
+            if (string.IsNullOrEmpty(first) || string.IsNullOrEmpty(second))
+            {
+                return string.IsNullOrEmpty(first) && string.IsNullOrEmpty(second);
+            }
+            return string.Equals(Normalise(first), Normalise(second), comparison);
+        }
+
         private static string Normalise(string path)
         {
             try

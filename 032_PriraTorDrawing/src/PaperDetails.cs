@@ -154,6 +154,16 @@ namespace PriraTor.Drawing
             return (PaperDetails)MemberwiseClone();
         }
 
+        /// <summary>
+        /// A copy of these details turned to landscape (width and length swapped when portrait).
+        /// </summary>
+        public PaperDetails AsLandscape()
+        {
+            PaperDetails landscape = Clone();
+            landscape.Orientation = PageOrientations.Landscape;
+            return landscape;
+        }
+
         public override string ToString()
         {
             string s = (_sizeUnit == PaperSizeUnits.Inch) ? "in" : "mm";

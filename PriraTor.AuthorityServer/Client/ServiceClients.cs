@@ -118,6 +118,16 @@ namespace PriraTor.AuthorityServer.Client
 
         public Task<ApiResult<OutputDocument>> DeleteOutputDocumentAsync(Guid profile_uid, GridDocumentRequest request) => SendAsync<OutputDocument>(System.Net.Http.HttpMethod.Delete, DocumentsPath(profile_uid, "output"), request);
 
+        public Task<ApiResult<IEnumerable<GridProfile>>> GetGridProfilesAsync() => GetAsync<IEnumerable<GridProfile>>(PROFILES_PATH);
+
+        public Task<ApiResult<GridProfile>> CreateGridProfileAsync(GridProfile profile) => PostAsync<GridProfile>(PROFILES_PATH, profile);
+
+        public Task<ApiResult<GridProfile>> UpdateGridProfileAsync(GridProfile profile) => PutAsync<GridProfile>(PROFILES_PATH, profile);
+
+        public Task<ApiResult<GridProfile>> DeleteGridProfileAsync(Guid profile_uid) => SendAsync<GridProfile>(System.Net.Http.HttpMethod.Delete, $"{PROFILES_PATH}/{profile_uid:D}", null);
+
+        private const string PROFILES_PATH = "api/lineitems/profiles";
+
         private static string DocumentsPath(Guid profile_uid, string kind) => $"api/lineitems/profiles/{profile_uid:D}/{kind}";
 
         private static string Query(string name, DateTimeOffset? modified_after)

@@ -338,6 +338,16 @@ namespace PriraTor.Primitives.Extensions
         }
 
         /// <summary>
+        /// Converts a string to a decimal, giving the default value when it is not a number.
+        /// </summary>
+        /// <param name="value">The text to convert; white space around it is ignored.</param>
+        /// <param name="default_value">The value returned when the text can't be converted.</param>
+        public static decimal ForceConvertToDecimal(this string value, decimal default_value = 0)
+        {
+            return decimal.TryParse(value?.Trim(), NumberStyles.Number | NumberStyles.AllowCurrencySymbol, CultureInfo.CurrentCulture, out decimal result) ? result : default_value;
+        }
+
+        /// <summary>
         /// Returns true if the text is a whole number that fits an int.
         /// </summary>
         public static bool isInt32(this string value)

@@ -58,7 +58,7 @@ namespace Drarivan.ImagXpressSdk
     /// <summary>TIFF field types (the numbers of the TIFF specification).</summary>
     public enum TagTypes
     {
-        Byte = 1, Eightbitbyte = Byte, Asciichar = 2, Short = 3, Long = 4, Rational = 5, Signedbyte = 6, Signedshort = 8,
+        Byte = 1, Asciichar = 2, Short = 3, Long = 4, Rational = 5, Signedbyte = 6, Eightbitbyte = 7, Signedshort = 8,
         Signedlong = 9, Signedrational = 10, Float = 11, Double = 12
     }
 

@@ -59,6 +59,14 @@ namespace Drarivan.PrintProSdk
             return printer;
         }
 
+        /// <summary>With show_dialog the print dialog picks the printer (null when cancelled); otherwise the default printer.</summary>
+        public static Printer SelectPrinter(PrintPro printPro, bool show_dialog)
+        {
+            if (!show_dialog) return SelectPrinter(printPro);
+            Printer printer = new Printer(null);
+            return printer.SetupDialog() ? printer : null;
+        }
+
         internal PrinterSettings Settings { get { return settings; } }
 
         public string Name { get { return settings.PrinterName; } }

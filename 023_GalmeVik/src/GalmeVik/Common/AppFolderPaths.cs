@@ -34,5 +34,14 @@ namespace GalmeVik.Common
             else
                 return PathUtil.Combine(context.CommonDataFolder, "Cache", string.Format("~PriraTortmp{0}.tif", file_index));
         }
+
+        /// <summary>
+        /// Indexes passed to TempFilePath for the working files of a page merge.
+        /// </summary>
+        internal static class TempFileTypes
+        {
+            internal const int MergeScannedPages_SourceFile = 101;
+            internal const int MergeScannedPages_ResultFile = 102;
+        }
     }
 }

@@ -753,7 +753,7 @@ namespace GalmeVik.Common {
 
                     // swap the longs if in the wrong order
                     if (values[0] > values[1]) {
-                        CommonFunctions.SwapLong(ref values[0], ref values[1]);
+                        CommonFunctions.Swap(ref values[0], ref values[1]);
                     }
 
                     // create the array list

@@ -863,7 +863,7 @@ namespace GalmeVik.Common
         {
             try
             {
-                if (!DatabaseFunctions.TableExists(audit_database, table_name))
+                if (!DatabaseFunctions.TableExists(audit_database, table_name, display_errors))
                 {
                     MireTo.DebugMessage("Creating " + table_name + " table");
                     var result = DatabaseFunctions.ExecuteNonQuery(audit_database, creation_script);

@@ -575,7 +575,7 @@ namespace GalmeVik.Common
 
                 // The new composite image takes the barcode's DPI, so text measured at this
                 // resolution lines up with the barcode pixels.
-                var resolution = new Resolution(new SizeF(barcode_info.ResolutionX, barcode_info.ResolutionY),
+                var resolution = new Resolution(new SizeF((float)barcode_info.ResolutionX, (float)barcode_info.ResolutionY),
                                                 GraphicsUnit.Inch);
 
                 using (var image_xpress = ImageUtil.CreateImagXpressControl())
@@ -612,7 +612,7 @@ namespace GalmeVik.Common
                         // branded onto it is rendered in black and white.
                         using (var image = new ImageX(image_xpress, image_size.Width, image_size.Height, 1, Color.White, resolution, false))
                         {
-                            using (var notate_xpress = ImageUtil.CreateNotateXpresControl(image_x_view))
+                            using (var notate_xpress = ImageUtil.CreateNotateXpresControl(image_x_view, MessageSeverity.InfoDetail))
                             {
                                 using (var notate_layer = new Layer())
                                 {

@@ -42,24 +42,24 @@ namespace GalmeVik.Common
                     // The modulo text is read as an integer with 11 as the fallback value, and it
                     // is passed on as the check digit length.
                     int check_digit_length = CommonFunctions.ForceConvertToInt32(barcode_settings.ModuloValue, 11);
-                    barcode_value += checksum.GetChecksum(ChecksumValidationTypes.Luhn, barcode_value, check_digit_length, barcode_settings.ModuloWeightingMask);
+                    barcode_value += checksum.GetChecksum(ChecksumValidationTypes.LuhnChecksum, barcode_value, check_digit_length, barcode_settings.ModuloWeightingMask);
                 }
 
                 CreateBarcodeOptions createBarcodeOptions = new CreateBarcodeOptions();
 
-                createBarcodeOptions.BarcodeValue = barcode_value;
-                createBarcodeOptions.BarcodeType = BarcodeUtil.UnsortedStyleIndexToDrarivanBarcodeType(barcode_settings.BarcodeStyle);
-                createBarcodeOptions.BarcodeHeight = barcode_settings.BarcodeHeight;
-                createBarcodeOptions.BarcodeBarSize = barcode_settings.BarcodeBarsize;
-                createBarcodeOptions.BarcodeValueGap = barcode_settings.BarcodeValueGap;
-                createBarcodeOptions.Barcode2DWidth = barcode_settings.Width2D;
-                createBarcodeOptions.Barcode2DColumns = barcode_settings.Columns2D;
-                createBarcodeOptions.Barcode2DRows = barcode_settings.Rows2D;
-                createBarcodeOptions.Barcode2DErrorCorrection = barcode_settings.ErrorCorrection2D;
-                createBarcodeOptions.BarcodeFontSize = barcode_settings.BarcodeTextFontSize;
+                createBarcodeOptions.Value = barcode_value;
+                createBarcodeOptions.Type = BarcodeUtil.UnsortedStyleIndexToDrarivanBarcodeType(barcode_settings.BarcodeStyle);
+                createBarcodeOptions.Height = barcode_settings.BarcodeHeight;
+                createBarcodeOptions.BarSize = barcode_settings.BarcodeBarsize;
+                createBarcodeOptions.ValueGap = barcode_settings.BarcodeValueGap;
+                createBarcodeOptions.Width2D = barcode_settings.Width2D;
+                createBarcodeOptions.Columns2D = barcode_settings.Columns2D;
+                createBarcodeOptions.Rows2D = barcode_settings.Rows2D;
+                createBarcodeOptions.ErrorCorrection2D = barcode_settings.ErrorCorrection2D;
+                createBarcodeOptions.FontSize = barcode_settings.BarcodeTextFontSize;
                 // A literal backslash-n typed into the saved description becomes a real line break
                 // in the header. A null description becomes an empty header.
-                createBarcodeOptions.BarcodeHeader = (barcode_settings.BarcodeDescription ?? "").Replace("\\n", Environment.NewLine); ;
+                createBarcodeOptions.Header = (barcode_settings.BarcodeDescription ?? "").Replace("\\n", Environment.NewLine); ;
 
                 return BarcodeUtil.CreateBarcode(barcodeXpress_Control, createBarcodeOptions, out barcode_hdib, out error_message);
             }

@@ -63,7 +63,7 @@ namespace GalmeVik.Common
                 // The out values come from the form call. When it throws, barcode_annotated and
                 // barcode_image_filepath keep what the caller passed in.
                 if (BarcodePrinting_Form.ShowDialog(app_context, SimpleNativeWindow.FromHandle(owner_handle), replace_settings, out barcode_annotated, out barcode_image_filepath, out point_out) == DialogResult.OK) {
-                    barcode_offset_out = POINTAPI.FromPoint(point_out);
+                    barcode_offset_out = new POINTAPI { X = point_out.X, Y = point_out.Y };
                     return true;
                 }
             }

@@ -18,6 +18,8 @@ namespace GalmeVik.Common
         /// <summary>The ActionReplace</summary>
         ActionReplace = 3,
         /// <summary>The ActionDelete</summary>
-        ActionDelete = 4
+        ActionDelete = 4,
+        MailMergeSwapIn = 5,
+        MailMergeSplit = 6
     }
 }

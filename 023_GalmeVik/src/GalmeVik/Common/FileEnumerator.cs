@@ -8,6 +8,8 @@ using PriraTor.Models;
 
 namespace GalmeVik.Common
 {
+	using FileSortModes = PriraTor.Models.FileSortModes;
+
 	/// <summary>
 	/// Tree of cached folder nodes; each node holds its accepted files and sub-folder nodes, and
 	/// the "current" file is the first file found depth-first, sub-folders before the folder's own

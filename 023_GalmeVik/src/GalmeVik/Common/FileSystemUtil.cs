@@ -64,7 +64,7 @@ namespace GalmeVik.Common
         /// Replaces a timestamp that matches the pattern at the end of the file name, or appends one,
         /// in the given DateTime format (e.g. "_yyyyMMdd_HHmmss").
         /// </summary>
-        internal static string AppendOrReplaceTimestampInFilename(this string file_path, string timestamp_format, string existing_timestamp_pattern)
+        internal static string AppendOrReplaceTimestampInFilename(this string file_path, string timestamp_format = "_yyyyMMdd_HHmmss", string existing_timestamp_pattern = @"_20\d{6}_[0-2]\d([0-5]\d){2}$")
         {
             file_path = file_path ?? "";
             string folder = Path.GetDirectoryName(file_path) ?? "";
@@ -96,7 +96,7 @@ namespace GalmeVik.Common
         /// <summary>
         /// Versions each path so that none exists and none repeats another in the list.
         /// </summary>
-        internal static List<string> GenerateVersionedFilePaths(IEnumerable<string> file_paths)
+        internal static List<string> GenerateVersionedFilePaths(this IEnumerable<string> file_paths)
         {
             var taken = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             var result = new List<string>();
@@ -706,6 +706,159 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
                 return true;
             }
+        }
+
+        /// <summary>
+        /// The full path of the file found first in the application folder, the current folder or
+        /// a folder of the PATH variable; "" when it is found nowhere.
+        /// </summary>
+        internal static string FindFileOnPath(string file_name)
+        {
+            if (string.IsNullOrEmpty(file_name))
+                return "";
+            if (Path.IsPathRooted(file_name))
+                return File.Exists(file_name) ? file_name : "";
+            var folders = new List<string> { AppDomain.CurrentDomain.BaseDirectory, Environment.CurrentDirectory };
+            folders.AddRange((Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator));
+            foreach (var folder in folders.Where((f) => !string.IsNullOrWhiteSpace(f)))
+            {
+                try
+                {
+                    var candidate = Path.Combine(folder.Trim().Trim('"'), file_name);
+                    if (File.Exists(candidate))
+                        return Path.GetFullPath(candidate);
+                }
+                catch (Exception)
+                {
+                    // A malformed PATH entry is skipped.
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Copies the source folder's files and subfolders into the target folder (created when
+        /// missing), replacing files of the same name.
+        /// </summary>
+        internal static void CopyFolder(string source_folder, string target_folder)
+        {
+            if (!Directory.Exists(source_folder))
+                return;
+            CopyFolderFiles(source_folder, target_folder);
+            foreach (string folder in Directory.GetDirectories(source_folder))
+            {
+                CopyFolder(folder, Path.Combine(target_folder, Path.GetFileName(folder)));
+            }
+        }
+
+        /// <summary>
+        /// Expands the given paths to files: a file is taken as given, a folder gives its files
+        /// matching the wildcard (with its subfolders' when include_subfolders is set), and a path
+        /// whose name holds a wildcard gives the matching files of its folder. False when a path
+        /// names nothing or no file results.
+        /// </summary>
+        internal static bool TryExpandPathsToFiles(IEnumerable<string> paths, string wildcard, bool include_subfolders, out List<string> files)
+        {
+            files = new List<string>();
+            try
+            {
+                var option = include_subfolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
+                foreach (var path in paths ?? Enumerable.Empty<string>())
+                {
+                    if (File.Exists(path))
+                    {
+                        files.Add(Path.GetFullPath(path));
+                    }
+                    else if (Directory.Exists(path))
+                    {
+                        files.AddRange(Directory.GetFiles(path, wildcard, option).OrderBy((f) => f, StringComparer.OrdinalIgnoreCase));
+                    }
+                    else if (Path.GetFileName(path).IndexOfAny(new[] { '*', '?' }) >= 0 && Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(path))))
+                    {
+                        files.AddRange(Directory.GetFiles(Path.GetDirectoryName(Path.GetFullPath(path)), Path.GetFileName(path), option).OrderBy((f) => f, StringComparer.OrdinalIgnoreCase));
+                    }
+                    else
+                    {
+                        MireTo.DebugMessage($"Path '{path}' not found", MessageSeverity.ErrorSevere);
+                        return false;
+                    }
+                }
+                return files.Count > 0;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The path itself when no file is there, else the first free "name{leading}n{trailing}.ext",
+        /// counting from starting_version_number (at least 1).
+        /// </summary>
+        internal static string GenerateUniqueFilePath(string target_file_path, string leading_text = " (", string trailing_text = ")", int starting_version_number = 0)
+        {
+            if (!File.Exists(target_file_path))
+                return target_file_path;
+
+            string folder = Path.GetDirectoryName(target_file_path) ?? "";
+            string name = Path.GetFileNameWithoutExtension(target_file_path);
+            string extension = Path.GetExtension(target_file_path);
+            for (int version = Math.Max(starting_version_number, 1); ; version++)
+            {
+                string path = Path.Combine(folder, name + leading_text + version + trailing_text + extension);
+                if (!File.Exists(path))
+                    return path;
+            }
+        }
+
+        /// <summary>
+        /// The files in the order chosen for combining: as selected, by file name, or by last write time.
+        /// </summary>
+        internal static IEnumerable<string> SortSelectedFilesForCombining(IEnumerable<string> file_paths, CombineFileOrders combine_order)
+        {
+            switch (combine_order)
+            {
+                case CombineFileOrders.CombineInNameOrder:
+                    return file_paths.OrderBy(path => Path.GetFileName(path), StringComparer.CurrentCultureIgnoreCase);
+                case CombineFileOrders.CombineInDateOrder:
+                    return file_paths.OrderBy(path => File.GetLastWriteTime(path));
+                default:
+                    return file_paths;
+            }
+        }
+
+        /// <summary>
+        /// The system message of a Win32 error code, with the code.
+        /// </summary>
+        internal static string FormatWin32Error(int error_code)
+        {
+            return $"{new System.ComponentModel.Win32Exception(error_code).Message} ({error_code})";
+        }
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool SetFileInformationByHandle(Microsoft.Win32.SafeHandles.SafeFileHandle hFile, int FileInformationClass, ref byte lpFileInformation, int dwBufferSize);
+
+        /// <summary>
+        /// Marks the stream's file to be deleted when its last handle closes (FileDispositionInfo).
+        /// </summary>
+        internal static bool SetStreamToBeDeletedOnClose(FileStream file_stream)
+        {
+            try
+            {
+                const int FileDispositionInfo = 4;
+                byte delete_file = 1;
+                if (SetFileInformationByHandle(file_stream.SafeFileHandle, FileDispositionInfo, ref delete_file, 1))
+                {
+                    return true;
+                }
+                MireTo.DebugMessage($"Could not set '{file_stream.Name}' to be deleted on close - Error = '{FormatWin32Error(System.Runtime.InteropServices.Marshal.GetLastWin32Error())}'", MessageSeverity.WarnNormal);
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+            }
+            return false;
         }
     }
 }

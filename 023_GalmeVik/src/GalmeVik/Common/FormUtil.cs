@@ -254,6 +254,27 @@ namespace GalmeVik.Common
         }
 
         /// <summary>
+        /// As SetupPriraTorForm, with the icon taken from the named icon resource of this assembly
+        /// when it holds one.
+        /// </summary>
+        internal static void SetupPriraTorForm(Form form, string icon_resource_name, ResourceLoader resource_loader)
+        {
+            SetupPriraTorForm(form, resource_loader);
+            try
+            {
+                using (var stream = typeof(FormUtil).Assembly.GetManifestResourceStream(icon_resource_name ?? ""))
+                {
+                    if (form != null && stream != null)
+                        form.Icon = new Icon(stream);
+                }
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+            }
+        }
+
+        /// <summary>
         /// A resizable form starts at its designed size, but never larger than the working area
         /// of its screen.
         /// </summary>

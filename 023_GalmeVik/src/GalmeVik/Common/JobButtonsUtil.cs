@@ -217,7 +217,7 @@ namespace GalmeVik.Common
 										// current barcode.
 										config.CurrentBarcodeName = name;
 										SettingsUtil.SerialiseAndSaveAppSettings(context);
-										BarcodePrinting_Form.ShowDialog(context, SimpleNativeWindow.FromHandle(main_viewer.Handle), KfiUtil.GetSystemOnlyReplaceSettings(context), name);
+										BarcodePrinting_Form.ShowDialog(context, SimpleNativeWindow.FromHandle(main_viewer.Handle), KfiUtil.GetSystemOnlyReplaceSettings(context), name, "", "", "");
 										success = true;
 									}
 									else

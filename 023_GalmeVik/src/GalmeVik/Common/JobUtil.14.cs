@@ -435,6 +435,19 @@ namespace GalmeVik.Common
         }
 
         /// <summary>
+        /// Lets the user choose the file to import. With select_only the choice is only handed
+        /// back (the Job form imports it once it closes); otherwise it is imported at page 1.
+        /// </summary>
+        internal static bool StartFileImport(DocumentAction_Enum document_action, bool select_only, out ImportFileDetails last_file_details, Job job, Kfi kfi, AppContext context, IMainViewer main_viewer, ILiveFieldInfo field_info, IKfiFieldPanel field_panel, Recognition.OcrUtil_Class ocr_util, IProgressManager progress_manager, IWin32Window owner)
+        {
+            if (!SelectFile(out last_file_details, job, context, main_viewer, owner) || last_file_details == null)
+                return false;
+            if (select_only)
+                return true;
+            return ImportSelectedFile(last_file_details.ImportFilePath, document_action, 1, last_file_details.ImportingFromEdrms, last_file_details.DocumentReferences, last_file_details.FilePaths, last_file_details.InsertSeparators, last_file_details.CombineOrder, job, kfi, context, main_viewer, field_info, field_panel, ocr_util, progress_manager, owner);
+        }
+
+        /// <summary>
         ///     Wrapper for SelectFileToImport to evaluate import attributes from the job.
         /// </summary>
         private static bool SelectFile(out ImportFileDetails last_file_details, Job job, AppContext context , IMainViewer main_viewer, IWin32Window owner)

@@ -591,18 +591,18 @@ namespace GalmeVik.Common
                         // AutoStartProfiling is a flag set, so each source is tested by its own
                         // bit. Scanning does not auto-start when the current scan profile
                         // auto-appends, since more pages are expected.
-                        auto_start = (job.AutoStartProfiling & AutoStartProfiling.Scan) == AutoStartProfiling.Scan;
+                        auto_start = (job.AutoStartProfiling & AutoStartProfilingTypes.Scan) == AutoStartProfilingTypes.Scan;
                         auto_start = auto_start && !job.CurrentScanProfile().AutoAppend;
                         MireTo.DebugMessage("Auto start profiling on scan: " + auto_start, MessageSeverity.InfoDetail);
                         break;
                     case DocumentSources.ImportFile:
-                        auto_start = (job.AutoStartProfiling & AutoStartProfiling.ImportFile) ==
-                                         AutoStartProfiling.ImportFile;
+                        auto_start = (job.AutoStartProfiling & AutoStartProfilingTypes.ImportFile) ==
+                                         AutoStartProfilingTypes.ImportFile;
                         MireTo.DebugMessage("Auto start profiling on import file: " + auto_start, MessageSeverity.InfoDetail);
                         break;
                     case DocumentSources.ImportFolder:
-                        auto_start = (job.AutoStartProfiling & AutoStartProfiling.ImportFolder) ==
-                                         AutoStartProfiling.ImportFolder;
+                        auto_start = (job.AutoStartProfiling & AutoStartProfilingTypes.ImportFolder) ==
+                                         AutoStartProfilingTypes.ImportFolder;
                         MireTo.DebugMessage("Auto start profiling on import folder: " + auto_start, MessageSeverity.InfoDetail);
                         break;
                 }

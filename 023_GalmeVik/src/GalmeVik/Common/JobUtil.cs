@@ -238,7 +238,7 @@ namespace GalmeVik.Common
                 report.Add("User: " + System.Environment.UserName);
                 report.Add("PriraTor Version: " + ApplicationInstance.ApplicationVersion + " (Build " + build_version + " - " + build_date + ")");
                 report.Add("Operating System: " + WindowsEnvironment.WindowsVersionName);
-                report.Add("Memory (Current Working Set): " + ByteFormatter.FormatValue(System.Environment.WorkingSet, ByteFormats.Auto, "#,##0", "#,##0.0"));
+                report.Add("Memory (Current Working Set): " + ByteFormatter.FormatValue(System.Environment.WorkingSet, PriraTor.Environment.ByteFormats.Auto, "#,##0", "#,##0.0"));
                 report.Add("Debug to Screen: " + (debug_to_screen ? "Yes" : "No"));
                 report.Add("Debug to File: " + (debug_to_file ? "Yes" : "No"));
 
@@ -254,7 +254,7 @@ namespace GalmeVik.Common
                 report.Add("Page: " + image_info.PageNumber.ToString());
                 report.Add("Page Count: " + page_count.ToString());
                 report.Add("Source: " + DocumentSourceName(batch_source));
-                report.Add("File size: " + ByteFormatter.FormatValue(image_info.FileSize, ByteFormats.Bytes, "#,##0", "#,##0.0"));
+                report.Add("File size: " + ByteFormatter.FormatValue(image_info.FileSize, PriraTor.Environment.ByteFormats.Bytes, "#,##0", "#,##0.0"));
                 report.Add("BPP: " + image_info.ImageBPP.ToString());
                 report.Add("Height: " + image_info.ImageHeight.ToString() + " pixels");
                 report.Add("Width: " + image_info.ImageWidth.ToString() + " pixels");

@@ -8,6 +8,7 @@ namespace GalmeVik.Common
         Unknown = 0,
         Invalid,
         Valid,
-        ExitApplication
+        ExitApplication,
+        DemoMode
     }
 }

@@ -66,7 +66,7 @@ namespace GalmeVik.Common
         internal static string[] GetJustificationPositionNames(JustificationTypes justification_type)
         {
             var positions = new string[0];
-            if (justification_type == JustificationTypes.Horizontal)
+            if (justification_type == JustificationTypes.HorizontalJustification)
             {
                 ArrayUtil.Append(ref positions, LEFT_JUSTIFY);
                 ArrayUtil.Append(ref positions, CENTER_JUSTIFY);
@@ -84,7 +84,7 @@ namespace GalmeVik.Common
         internal static string JustificationPositionToName(JustificationTypes justification_type, JustificationPositions justification_position)
         {
             string position_name = "";
-            if (justification_type == JustificationTypes.Horizontal)
+            if (justification_type == JustificationTypes.HorizontalJustification)
             {
                 switch (GetHorizontalJustification(justification_position))
                 {
@@ -141,7 +141,7 @@ namespace GalmeVik.Common
         internal static JustificationPositions JustificationPositionFromName(JustificationTypes justification_type, string justification_name)
         {
             JustificationPositions position;
-            if (justification_type == JustificationTypes.Horizontal)
+            if (justification_type == JustificationTypes.HorizontalJustification)
             {
                 switch (justification_name)
                 {
@@ -705,7 +705,7 @@ namespace GalmeVik.Common
                             }
                             else if (paper_size.PaperSize != PaperSizes.Undefined)
                             {
-                                if (paper_size.Orientation != PaperDetails.GetOrientation(image_info.ImageWidth, image_info.ImageHeight))
+                                if (paper_size.Orientation != PriraTor.Drawing.PaperDetails.GetOrientation(image_info.ImageWidth, image_info.ImageHeight))
                                 {
                                     paper_size.SwapDimensions();
                                 }
@@ -1312,7 +1312,7 @@ namespace GalmeVik.Common
                                         // new rectangle there.
                                         while ((redacted_words_available = redacted_words_enumerator.MoveNext()) && redacted_words_enumerator.Current.IsOnSameLineAs(start_redaction_word))
                                         {
-                                            consolidated_redactangle = start_redaction_word.TextArea.Union(redacted_words_enumerator.Current.TextArea);
+                                            consolidated_redactangle = Rectangle.Union(start_redaction_word.TextArea, redacted_words_enumerator.Current.TextArea);
                                         }
 
                                         // Add a redaction for the consolidated rectangle of the redacted words.

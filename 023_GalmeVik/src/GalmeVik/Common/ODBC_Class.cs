@@ -5,6 +5,7 @@ using System.IO;
 using PriraTor;
 using PriraTor.Models;
 using GalmeVik.Data;
+using PriraTor.Primitives.Extensions;
 
 namespace GalmeVik.Common
 {

@@ -128,7 +128,7 @@ namespace GalmeVik.Common
                     odbc_sql = UploadUtil.ReplaceOdbcUploadPlaceholders(odbc_sql, document_path, replace_settings.CloneForOdbc(), last_document_reference?.DocumentId, last_document_reference?.DocumentUri, index_record);
 
                     string[] odbc_sql_statements;
-                    odbc_sql_statements = odbc_sql.SplitExtended(";", false, -1, StringComparison.CurrentCulture, '\'');
+                    odbc_sql_statements = odbc_sql.SplitExtended(";", false, -1, StringComparison.CurrentCulture, '\'').ToArray();
                     odbc_sql_statements = odbc_sql_statements.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => s.Trim()).ToArray();
 
                     if (odbc_sql.Contains(@"<<DOCBLOBDATA>>"))

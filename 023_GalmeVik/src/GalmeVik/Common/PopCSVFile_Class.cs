@@ -249,7 +249,7 @@ namespace GalmeVik.Common
         public bool Pop()
         {
             // The temp file is placed in the same directory as the file being popped.
-            string TempFile = FileSystemCode.GenerateTempFilePath(Directory, "tmp");
+            string TempFile = FileSystemUtil.GenerateTempFilePath(Directory, "tmp", "");
             try
             {
                 // In read-only mode nothing is written and Pop still returns true.

@@ -78,7 +78,7 @@ namespace GalmeVik.Common
       {
         if (_readBuffer == null) return null;
         
-        return GalmeVik.Extensions.StringExtensions.SplitExtended(_readBuffer, _fileDelimiter, true, -1, StringComparison.CurrentCultureIgnoreCase).ToArray();
+        return PriraTor.Primitives.Extensions.StringExtensions.SplitExtended(_readBuffer, _fileDelimiter, true, -1, StringComparison.CurrentCultureIgnoreCase).ToArray();
       }
     }
 

@@ -275,11 +275,11 @@ namespace GalmeVik.Common
                             // A failure or cancellation on any result aborts the whole filter and
                             // discards results already accepted.
                             return RedactionPatternFilterResult.Error(ValidationFailureMessages.FirstOrDefault() ?? "Connector validation failed");
-                        case ActionResult.UserCancelled:
+                        case ActionResult.Cancel:
                             return RedactionPatternFilterResult.Error("User cancelled operation.");
-                        // Only SuccessWithData with IsValid keeps a result; any other action
+                        // Only Success with IsValid keeps a result; any other action
                         // result silently drops it and moves on.
-                        case ActionResult.SuccessWithData:
+                        case ActionResult.Success:
                             if (IsValid)
                             {
                                 MireTo.DebugMessage($"Found valid pattern redaction result '{Result.RedactedText}'", MessageSeverity.InfoNormal);

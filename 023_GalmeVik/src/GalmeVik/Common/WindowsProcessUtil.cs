@@ -276,7 +276,7 @@ namespace GalmeVik.Common
             var item = UnsafeNativeMethods.GetWindowThreadProcessId(window_handle, out var processId);
             // GetWindowThreadProcessId returns 0 for an invalid handle. That case becomes
             // IntPtr.Zero, which ApplicationIsActive treats as not active.
-            return item == 0 ? IntPtr.Zero : processId;
+            return item == 0 ? IntPtr.Zero : (IntPtr)processId;
         }
 
         internal static bool LaunchPath(string path)

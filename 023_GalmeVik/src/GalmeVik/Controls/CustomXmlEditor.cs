@@ -1330,11 +1330,11 @@ namespace GalmeVik.Controls
                     {
                         // The target file is deleted before GetXmlDocument receives its path.
                         PriraTor.IO.FileUtil.SafeDelete(saveFileDialog.FileName);
-                        SimpleXmlDocument xml_document = CustomXmlNode.GetXmlDocument(_fileRoot, saveFileDialog.FileName);
+                        SimpleXmlDocument xml_document = CustomXmlNode.GetXmlDocument(_fileRoot, saveFileDialog.FileName, null, null);
                         // The Document pass runs before the Item pass, on the document built from
                         // _fileRoot.
-                        CustomXmlNode.UpdateCustomXmlDocument(_fileRoot, xml_document, XmlProcessLevel.Document);
-                        CustomXmlNode.UpdateCustomXmlDocument(_fileRoot, xml_document, XmlProcessLevel.Item);
+                        CustomXmlNode.UpdateCustomXmlDocument(_fileRoot, xml_document, XmlProcessLevel.Document, null, null);
+                        CustomXmlNode.UpdateCustomXmlDocument(_fileRoot, xml_document, XmlProcessLevel.Item, null, null);
                         string export_text = xml_document.Text();
 
                         if (leave_placeholders_raw)

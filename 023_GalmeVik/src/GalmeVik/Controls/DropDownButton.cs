@@ -869,8 +869,32 @@ namespace GalmeVik.Controls
         [ThreadStatic]
         private static CustomLayoutEngine _layoutEngine;
         private bool _hasFocus;
+        private bool _editControlReadOnly;
 
         public bool ShowFocusCues { get; set; }
+
+        /// <summary>
+        /// The text each item shows, in list order.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<string> ItemStringValues()
+        {
+            foreach (object item in Items)
+                yield return GetItemText(item);
+        }
+
+        public bool GetEditControlReadOnly() => _editControlReadOnly;
+
+        /// <summary>
+        /// A read-only edit part keeps its text and list but takes no typing.
+        /// </summary>
+        public void SetEditControlReadOnly(bool read_only) => _editControlReadOnly = read_only;
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (_editControlReadOnly)
+                e.Handled = true;
+            base.OnKeyPress(e);
+        }
 
         public new int MaxLength
         {

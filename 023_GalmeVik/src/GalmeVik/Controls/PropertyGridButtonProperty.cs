@@ -1,4 +1,5 @@
 using GalmeVik.Common;
+using GalmeVik.DataGridView;
 
 namespace GalmeVik.Controls
 {

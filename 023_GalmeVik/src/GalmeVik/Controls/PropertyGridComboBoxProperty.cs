@@ -191,7 +191,7 @@ namespace GalmeVik.Controls
 				//Not locked, can user can type in value in combo box editor
 				var tmp_cell = new DataGridViewStandardComboBoxCell
 				{
-					ListItems = ValueList,
+					ListItems = ValueList?.ToArray(),
 					DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox,
 					FlatStyle = FlatStyle.Flat
 				};

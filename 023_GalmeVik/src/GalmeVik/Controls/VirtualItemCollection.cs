@@ -55,7 +55,7 @@ namespace GalmeVik.Controls
             finally
             {
                 _items.Clear();
-                _parent.ResumeLayout(performLayout: true);
+                _parent.ResumeLayout(true);
             }
         }
 

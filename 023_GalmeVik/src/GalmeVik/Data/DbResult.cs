@@ -53,6 +53,18 @@ namespace GalmeVik.Data
             DataTable == null ? Enumerable.Empty<string>() :
             DataTable.Rows.Cast<DataRow>().SelectMany(row => row.ItemArray.Select(value => value == null || value is DBNull ? "" : Convert.ToString(value)));
 
+        /// <summary>
+        /// The table's cells as text, one list per row; DBNull gives "". Null when there is no table.
+        /// </summary>
+        public IEnumerable<IEnumerable<string>> TextResults =>
+            DataTable?.Rows.Cast<DataRow>().Select(row => row.ItemArray.Select(value => value == null || value is DBNull ? "" : Convert.ToString(value)).ToList()).ToList();
+
+        /// <summary>
+        /// The names of the table's columns, in order.
+        /// </summary>
+        public IEnumerable<string> ColumnNames =>
+            DataTable == null ? Enumerable.Empty<string>() : DataTable.Columns.Cast<DataColumn>().Select(column => column.ColumnName);
+
         public void Dispose()
         {
             DataTable?.Dispose();

@@ -152,12 +152,12 @@ namespace GalmeVik.Dialogs
             }
 
             /// <summary>
-            /// Only MaxiCode and PDF417 count as 2D here. Any other style is treated as 1D.
+            /// Only DataMatrix and PDF417 count as 2D here. Any other style is treated as 1D.
             /// </summary>
             private Boolean Using2DBarcode(Barcode target_barcode)
             {
-                return (target_barcode.BarcodeStyle == (int)BarcodeStyles.Bar2d_MaxiCode
-                        || target_barcode.BarcodeStyle == (int)BarcodeStyles.Bar2d_PDF417);
+                return (target_barcode.BarcodeStyle == (int)Common.BarcodeUtil.BarcodeType_Enum.DataMatrix_BarcodeType
+                        || target_barcode.BarcodeStyle == (int)Common.BarcodeUtil.BarcodeType_Enum.PDF417_BarcodeType);
             }
 
             /// <summary>

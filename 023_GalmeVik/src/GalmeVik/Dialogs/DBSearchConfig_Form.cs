@@ -102,7 +102,7 @@ namespace GalmeVik.Dialogs
                                     _replaceSettings,
                                     null,
                                     _context,
-                                    out title,
+                                    ref title,
                                     out var resultsTable );
 
                     // The test only shows results, so the returned table is not kept.

@@ -67,7 +67,18 @@ namespace GalmeVik.Dialogs
 			AdjustGroup_Mode,
 			Modify_Mode,
 			Test_Mode,
-			Duplicate_Mode
+			Duplicate_Mode,
+			Zoom_Mode
+		}
+
+		/// <summary>
+		/// Values of UserSettings.DefineOmrGroupLayoutBy: how new OMR group boxes are laid out.
+		/// </summary>
+		private static class OMRLayouts
+		{
+			internal const int Rows_Columns = 0;
+			internal const int Rows_Only = 1;
+			internal const int Columns_Only = 2;
 		}
 
 		private enum ZoneType

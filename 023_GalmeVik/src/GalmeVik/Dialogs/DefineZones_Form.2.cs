@@ -285,7 +285,7 @@ namespace GalmeVik.Dialogs
 
                 if (current_zone_type != ZoneType.Unknown)
                 {
-                    if (_contextMode == ContextMode_Enum.Normal_Mode)
+                    if (_contextMode == ContextMode_Enum.Default_Mode)
                     {
                         NotateXpress_Control.MenuAddItem(MenuType.Context, AnnotationTool.NoTool, MenuItemType.PropertiesItem, 0, "Properties");
                         NotateXpress_Control.MenuAddItem(MenuType.Context, AnnotationTool.NoTool, MenuItemType.DeleteItem, 0, "Delete");
@@ -418,7 +418,7 @@ namespace GalmeVik.Dialogs
                 // "End" the tooltip immediately, don't fade it out or it'll flash up in the corner.
                 Main_ToolTip.Hide(this);
                 // The same action both starts and stops cloning.
-                _contextMode = _contextMode != ContextMode_Enum.Clone_Mode ? ContextMode_Enum.Clone_Mode : ContextMode_Enum.Normal_Mode;
+                _contextMode = _contextMode != ContextMode_Enum.Clone_Mode ? ContextMode_Enum.Clone_Mode : ContextMode_Enum.Default_Mode;
 
                 if (_contextMode == ContextMode_Enum.Clone_Mode)
                 {
@@ -457,7 +457,7 @@ namespace GalmeVik.Dialogs
                 return;
             }
 
-            _contextMode = _contextMode != ContextMode_Enum.Align_Mode ? ContextMode_Enum.Align_Mode : ContextMode_Enum.Normal_Mode;
+            _contextMode = _contextMode != ContextMode_Enum.Align_Mode ? ContextMode_Enum.Align_Mode : ContextMode_Enum.Default_Mode;
 
             if (_contextMode == ContextMode_Enum.Align_Mode)
             {

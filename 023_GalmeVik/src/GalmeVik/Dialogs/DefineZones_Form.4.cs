@@ -480,7 +480,7 @@ namespace GalmeVik.Dialogs
 				kfi_page.RegistrationPoints.Add(new_rego_point);
 				int new_rego_point_index = kfi_page.RegistrationPoints.Count - 1;
 
-				if (form.ShowDialog(this, _pageNumber, _kfi, kfi_page, new_rego_point, new_rego_point_index, _context, _progressManager, _replaceSettings, _debugImageFilePath, miniURDetails_NewInstance: false, out rego_match_score) == DialogResult.OK)
+				if (form.ShowDialog(this, _pageNumber, _kfi, kfi_page, new_rego_point, new_rego_point_index, _context, _progressManager, _replaceSettings, _debugImageFilePath, false, ref rego_match_score) == DialogResult.OK)
 				{
 					// Add a new Rego Point
 					int new_rego_number = kfi_page.RegistrationPoints.Count;
@@ -673,7 +673,7 @@ namespace GalmeVik.Dialogs
 				}
 				MireTo.DebugMessage("Closed Define OMR Group Zones form", MessageSeverity.WarnNormal);
 
-				UpdateDimensionsLabel("Creating OMR Zones...", Color.Black, clear_width: false);
+				UpdateDimensionsLabel("Creating OMR Zones...", Color.Black);
 
 				if (result == DialogResult.OK)
 				{
@@ -685,7 +685,7 @@ namespace GalmeVik.Dialogs
 			}
 
 			RedrawZones(_currentTemplateMode, true);
-			UpdateDimensionsLabel("", Color.Black, clear_width: true);
+			UpdateDimensionsLabel("", Color.Black);
 		}
 
 		/// <summary>

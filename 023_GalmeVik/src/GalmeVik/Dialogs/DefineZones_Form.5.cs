@@ -69,7 +69,7 @@ namespace GalmeVik.Dialogs
                             // This widens the most recently added field in _kfi.Fields. It relies
                             // on the field just created by CreateOmrFieldAtLocation being the last
                             // entry in the list.
-                            var combined_rect = omrBoxResult.Area.Union(temp_rect);
+                            var combined_rect = Rectangle.Union(omrBoxResult.Area, temp_rect);
                             current_field.Rectangle = combined_rect;
                             temp_rect = combined_rect;
                             continue;

@@ -38,7 +38,7 @@ namespace GalmeVik.Dialogs
 
             // Align, clone and resize clicks apply their action in HandleZoneSelection and do not
             // open the properties panel.
-            if (_contextMode != ContextMode_Enum.None)
+            if (_contextMode != ContextMode_Enum.Default_Mode)
             {
                 return;
             }

@@ -496,8 +496,8 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    bool _copy_field_zones = (selected_only == SelectedZonesForDuplication.AllZones) || (selected_only == SelectedZonesForDuplication.SelectedTypes && duplicate_types == (duplicate_types | DuplicationZoneTypes.DataFields));
-                    bool _copy_group_zones = (selected_only == SelectedZonesForDuplication.AllZones) || (selected_only == SelectedZonesForDuplication.SelectedTypes && duplicate_types == (duplicate_types | DuplicationZoneTypes.OmrGroups));
+                    bool _copy_field_zones = (selected_only == SelectedZonesForDuplication.AllZones) || (selected_only == SelectedZonesForDuplication.SelectedTypes && duplicate_types == (duplicate_types | DuplicationZoneTypes.Fields));
+                    bool _copy_group_zones = (selected_only == SelectedZonesForDuplication.AllZones) || (selected_only == SelectedZonesForDuplication.SelectedTypes && duplicate_types == (duplicate_types | DuplicationZoneTypes.OMRGroups));
                     bool _copy_rego_points = (selected_only == SelectedZonesForDuplication.AllZones) || (selected_only == SelectedZonesForDuplication.SelectedTypes && duplicate_types == (duplicate_types | DuplicationZoneTypes.RegistrationPoints));
                     bool _copy_omit_zones = (selected_only == SelectedZonesForDuplication.AllZones) || (selected_only == SelectedZonesForDuplication.SelectedTypes && duplicate_types == (duplicate_types | DuplicationZoneTypes.OmitZones));
 
@@ -697,7 +697,7 @@ namespace GalmeVik.Dialogs
 
             if (is_group)
             {
-                existing_names = source_kfi.OmrGroups.NonNull().Names(source_kfi);
+                existing_names = source_kfi.OmrGroups.NonNull().Select(group => group.Name);
             }
             else
             {

@@ -518,7 +518,7 @@ namespace GalmeVik.Dialogs
                 ChangeTemplateMode(TemplateModeFromString(ObjectType_ComboBox.Text));
                 SetSelectedToolbarButton(ToolMode_Enum.Select_Mode);
                 // Adding zones is allowed only once a real template mode is chosen.
-                Add_ToolStripButton.Enabled = _currentTemplateMode != TemplateMode_Enum.None_Mode;
+                Add_ToolStripButton.Enabled = _currentTemplateMode != TemplateMode_Enum.All_Mode;
                 UpdateControls();
             }
         }
@@ -893,10 +893,10 @@ namespace GalmeVik.Dialogs
 
                             MireTo.DebugMessage("Setting Element Colour", MessageSeverity.InfoDetail);
                             // Drawing Current Element with specific Fill
-                            if (current.BackStyle != BackStyleConstants.Transparent)
+                            if (current.BackStyle != BackStyle.Transparent)
                             {
                                 Color fillColor;
-                                if (current.BackStyle == BackStyleConstants.Opaque)
+                                if (current.BackStyle == BackStyle.Opaque)
                                 {
                                     fillColor = current.FillColor;
                                 }

@@ -438,7 +438,7 @@ namespace GalmeVik.Dialogs
             // Any context mode other than Select, or any of the listed tool modes, counts as a
             // "special" mode. While in one, only the button that started it stays enabled, so the
             // user can toggle that mode off.
-            Boolean special_mode_in_use = ((_contextMode != ContextMode_Enum.Select_Mode) ||
+            Boolean special_mode_in_use = ((_contextMode != ContextMode_Enum.Default_Mode) ||
                                             (_currentToolMode == ToolMode_Enum.Reorder_Mode) ||
                                             (_currentToolMode == ToolMode_Enum.AdjustGroup_Mode) ||
                                             (_currentToolMode == ToolMode_Enum.AdjustOMR_Mode) ||

@@ -1348,14 +1348,14 @@ namespace GalmeVik.Dialogs
                     _annotationsAvailable = true;
                     _templateImagesAvailable = true;
                     _customSeparatorsAvailable = true;
-                    _jobButtonsAvailable = UserSettings.JobButtons.AreJobButtonsDefined();
+                    _jobButtonsAvailable = JobButtonsUtil.AreJobButtonsDefined(UserSettings.JobButtons);
                 }
                 else
                 {
                     _annotationsAvailable = config_file.SectionExists("Annotations");
                     _templateImagesAvailable = Directory.Exists(System.IO.Path.Combine(ExternalConfigurationFolder, TEMPLATES_FOLDER));
                     _customSeparatorsAvailable = Directory.Exists(System.IO.Path.Combine(ExternalConfigurationFolder, "Separator_Pages"));
-                    _jobButtonsAvailable = _fileItems.JobButtons.AreJobButtonsDefined();
+                    _jobButtonsAvailable = JobButtonsUtil.AreJobButtonsDefined(_fileItems.JobButtons);
                 }
 
                 ExpandSettingsTreeView(Source_TreeView, false);

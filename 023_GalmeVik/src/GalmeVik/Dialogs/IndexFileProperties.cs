@@ -97,6 +97,42 @@ namespace GalmeVik.Dialogs
         }
 
         /// <summary>
+        /// Writes the properties back to a stored index file; Index stays as stored.
+        /// </summary>
+        private static void ApplyToSettings(IndexFileProperties properties, KfiIndexFile_Class index_file)
+        {
+            index_file.Name = properties.Name;
+            index_file.FileType = properties.FileType;
+            index_file.UseCustomFormat = properties.UseCustomFormat;
+            index_file.FileExtension = properties.FileExtentsion;
+            index_file.Enabled = properties.Enabled;
+            index_file.Notes = properties.Notes;
+            index_file.CombinedOutput = properties.CombinedOutput;
+            index_file.UseCustomName = properties.UseCustomName;
+            index_file.CustomName = properties.CustomName;
+            index_file.IgnoreSubFolders = properties.IgnoreSubFolders;
+            index_file.SaveBackup = properties.SaveBackup;
+            index_file.OutputFolder = properties.OutputFolder;
+            index_file.CsvFixedWidth = properties.CsvFixedWidth;
+            index_file.CsvOutputHeader = properties.CsvOutputHeader;
+            index_file.CsvOutputData = properties.CsvOutputData;
+            index_file.CsvOutputFooter = properties.CsvOutputFooter;
+            index_file.CsvHeaderFormat = properties.CsvHeaderFormat;
+            index_file.CsvDataFormat = properties.CsvDataFormat;
+            index_file.CsvFooterFormat = properties.CsvFooterFormat;
+            index_file.CsvSeparator = properties.CsvSeparator;
+            index_file.CsvGroupSeparator = properties.CsvGroupSeparator;
+            index_file.CsvApplyQuotes = properties.CsvApplyQuotes;
+            index_file.CsvLegacyRuntimeFixes = properties.CsvLegacyRuntimeFixes;
+            index_file.CsvUseHeaderAsUploadFieldNames = properties.CsvUseHeaderAsUploadFieldNames;
+            index_file.CsvLinkHeader = properties.CsvLinkHeader;
+            index_file.CsvLinkFooter = properties.CsvLinkFooter;
+            index_file.CsvShowColumns = properties.CsvShowColumns;
+            index_file.XmlFormat = properties.XmlFormat;
+            index_file.XmlExcludeBlankFields = properties.XmlExcludeBlankFields;
+        }
+
+        /// <summary>
         /// One object per stored index file, in the stored order.
         /// </summary>
         public static IEnumerable<IndexFileProperties> ExtractAllFromSettings(KFI_Class kfi)

@@ -36,7 +36,7 @@ namespace GalmeVik.Dialogs
                     // profile's current connector id is passed as well, so that selection can
                     // still appear in the list.
                     var connectors = IntegrationManager.GetIntegrationsComboBoxItems(_context.Integrations,
-                        IntegrationFilters.SupportsImportDocument, profile.ConnectorId);
+                        IntegrationFilters.SupportsImportDocument, profile.ConnectorId, true, false);
 
                     this.ImportSettings_PropertyGrid.AddTextProperty(PROFILE_NAME_PROPERTY_ID, "", PROFILE_NAME_DESCRIPTION,
                         profile.Name, "", TextBoxValidations.NoValidation, "Name");
@@ -51,7 +51,7 @@ namespace GalmeVik.Dialogs
                     // Folder sources filter on bulk import (plural), so the list differs from the
                     // one built for file sources.
                     var connectors = IntegrationManager.GetIntegrationsComboBoxItems(_context.Integrations,
-                        IntegrationFilters.SupportsImportDocuments, profile.ConnectorId);
+                        IntegrationFilters.SupportsImportDocuments, profile.ConnectorId, true, false);
 
                     this.ImportSettings_PropertyGrid.AddTextProperty(PROFILE_NAME_PROPERTY_ID, "", PROFILE_NAME_DESCRIPTION,
                         profile.Name, "", TextBoxValidations.NoValidation, "Name");

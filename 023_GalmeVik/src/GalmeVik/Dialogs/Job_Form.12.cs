@@ -186,7 +186,7 @@ namespace GalmeVik.Dialogs
 							{
 								MireTo.DebugMessage($"Saving search and redact profiles changes to Job");
 								job.RedactWordSearches = search_profiles;
-							}, context: _context, this, RedactTriggers.Input);
+							}, app_context: _context, this, RedactTriggers.Input);
 							break;
 					}
 				}

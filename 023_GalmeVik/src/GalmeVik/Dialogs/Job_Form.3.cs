@@ -82,7 +82,7 @@ namespace GalmeVik.Dialogs
 				_usingDefaultScanner = UserSettings.UseDefaultScanner;
 
 				// Only load these here on initial job load - need to preserve user/form changes made by other handlers after this
-				if (behaviour == LoadScanTab_Enum.FirstLoad)
+				if (behaviour == LoadScanTab_Enum.LoadSettings)
 				{
 					EnableScannerProcessing_CheckBox.Checked = job.EnableScannerProcessing;
 				}

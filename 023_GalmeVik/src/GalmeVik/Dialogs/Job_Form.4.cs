@@ -399,7 +399,7 @@ namespace GalmeVik.Dialogs
                 {
                     UserSettings.CurrentKfiName = KFI_Combo.Text;
 
-                    var kfi = _context.CurrentKfi();
+                    var kfi = SettingsUtil.CurrentKfi(_context);
 
                     SettingsUtil.ValidateNameReferencesOnKfi(UserSettings, kfi);
                 }
@@ -483,7 +483,7 @@ namespace GalmeVik.Dialogs
 
                 // Settings are written to disk only after every field has been copied. The popup
                 // change flag is cleared only after that write.
-                _context.SerialiseAndSaveAppSettings();
+                SettingsUtil.SerialiseAndSaveAppSettings(_context);
                 _popupSettingsHaveChanged = false;
                 return true;
             }

@@ -101,7 +101,7 @@ namespace GalmeVik.Dialogs
                 _integrationOutputDocumentSettings =
                     _outputProvider?.LoadSettings(integrationContext,
                     ActionSettingsStore.ForJobOutput(_currentJob),
-                    isInitializationCall: true
+                    null, raise_initialised_event: true
                     );
 
                 Plugin_PropertyGrid.AddCategory(OUTPUT_DOCUMENT_CATEGORY_ID, _currentIntegration.Name + " output document settings", "");
@@ -118,7 +118,7 @@ namespace GalmeVik.Dialogs
                     _integrationImportDocumentSettings =
                         _importFromEdrmsProvider?.LoadSettings(integrationContext,
                             ActionSettingsStore.ForJobLegacyImport(_currentJob),
-                            isInitializationCall: true
+                            null, raise_initialised_event: true
                         );
 
                     Plugin_PropertyGrid.AddCategory(IMPORT_DOCUMENT_CATEGORY_ID, _currentIntegration.Name + " import document settings", "");
@@ -169,7 +169,7 @@ namespace GalmeVik.Dialogs
                     _outputProvider.SaveSettings(
                         integrationContext,
                         ActionSettingsStore.ForJobOutput(_currentJob),
-                        _integrationOutputDocumentSettings);
+                        _integrationOutputDocumentSettings, null);
                 }
 
                 // Both conditions are checked again because support may be reported differently
@@ -184,7 +184,7 @@ namespace GalmeVik.Dialogs
                     _importFromEdrmsProvider.SaveSettings(
                         integrationContext,
                         ActionSettingsStore.ForJobLegacyImport(_currentJob),
-                        _integrationImportDocumentSettings);
+                        _integrationImportDocumentSettings, null);
                 }
             }
             catch (Exception ex)
@@ -234,7 +234,7 @@ namespace GalmeVik.Dialogs
                         var newIntegrationOutputDocumentSettings = _outputProvider.LoadSettings(
                             integrationContext,
                             ActionSettingsStore.ForJobOutput(_currentJob),
-                            isInitializationCall: true);
+                            null, raise_initialised_event: true);
                         if (IntegrationManager.SettingsHaveChanged(newIntegrationOutputDocumentSettings, _integrationOutputDocumentSettings))
                         {
                             return true;
@@ -251,7 +251,7 @@ namespace GalmeVik.Dialogs
                         var newIntegrationImportDocumentSettings = _importFromEdrmsProvider.LoadSettings(
                             integrationContext,
                             ActionSettingsStore.ForJobLegacyImport(_currentJob),
-                            isInitializationCall: true);
+                            null, raise_initialised_event: true);
                         if ( IntegrationManager.SettingsHaveChanged(newIntegrationImportDocumentSettings, _integrationImportDocumentSettings))
                         {
                             return true;

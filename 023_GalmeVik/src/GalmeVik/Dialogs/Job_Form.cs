@@ -231,9 +231,9 @@ namespace GalmeVik.Dialogs
 
         private bool _hideDetails;
 
-        private DocumentAction_Enum _documentAction = DocumentAction_Enum.Scanning;
+        private DocumentAction_Enum _documentAction = DocumentAction_Enum.ActionNone;
 
-        private Actions _processingAction = Actions.NONE;
+        private Actions _processingAction = Actions.None;
 
         /// <summary>
         /// Pages are numbered from 1, so the first page is the default start.

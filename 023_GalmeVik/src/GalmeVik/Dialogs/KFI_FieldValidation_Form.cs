@@ -200,7 +200,7 @@ namespace GalmeVik.Dialogs
 		void SetupComboBoxes()
 		{
 			// system placeholders
-			_systemNonOutputPlaceholders = Placeholders.System.Items.Where(p => (p.Scope & PlaceholderScope.Settings) == PlaceholderScope.Settings).Select(p => "(" + p.Description + ")").ToArray();
+			_systemNonOutputPlaceholders = Placeholders.System.Items.Where(p => (p.Scope & PlaceholderScopes.PreInput) == PlaceholderScopes.PreInput).Select(p => "(" + p.Description + ")").ToArray();
 			FormUtil.FillComboBox(Zone_ComboBox, _systemNonOutputPlaceholders, true);
 
 			// user defined zones

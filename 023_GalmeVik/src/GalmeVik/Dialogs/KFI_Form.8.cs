@@ -14,7 +14,8 @@ namespace GalmeVik.Dialogs
         {
             None,
             DisableSwitchingKfi,
-            DisableAllSettings
+            DisableAllSettings,
+            NoImageLoad
         }
 
         private enum ExceptionTypes_Enum

@@ -58,7 +58,7 @@ namespace GalmeVik.Dialogs
 				_autoRedirect = auto_redirect;
 				_redirectReason = redirect_reason;
 
-				dialog_Result = ShowDialog(context: context, owner: owner, init_form_proc: SetupForm);
+				dialog_Result = ShowDialog(context: context, owner: owner, pre_show_event: SetupForm);
 
 				if (dialog_Result == DialogResult.OK)
 				{
@@ -118,7 +118,7 @@ namespace GalmeVik.Dialogs
 
 				if (valid_job_names != null && valid_job_names.Any())
 				{
-					Job_ListView.Fill(items: valid_job_names, enable_when_item_selected: true, show_all_columns: false);
+					Job_ListView.Fill(valid_job_names);
 
 					// The only valid job is preselected so that an auto-route can pass CloseForm's
 					// selection check.
@@ -132,7 +132,7 @@ namespace GalmeVik.Dialogs
 					// When no configured target passes the filter, every route-to job in the user
 					// settings is offered instead.
 					valid_job_names = UserSettings.Jobs.RouteToNames().NaturalSort();
-					Job_ListView.Fill(items: valid_job_names, enable_when_item_selected: true, show_all_columns: false);
+					Job_ListView.Fill(valid_job_names);
 				}
                 
 				//Recent Exceptions and Exception Reasons

@@ -46,7 +46,7 @@ namespace GalmeVik.Dialogs
         {
 
             _kfi = kfi;
-            _zoneIndexes = zone_ids.NonNull();
+            _zoneIndexes = zone_ids ?? new List<int>();
             _imagePath = image_file_path;
             _replaceSettings = replace_settings;
 

@@ -376,7 +376,7 @@ namespace GalmeVik.Dialogs
                 string scannerMoniker;
                 ScannerDetails activeScannerDetails;
 
-                if (_context.ScannerManager.ShowSelectScannerDialog(job, job.CurrentScanProfile(), scannerDriverType, useDefaultScanner: true,
+                if (_context.ScannerManager.ShowSelectScannerDialog(job, job.CurrentScanProfile(), scannerDriverType, read_capabilities: true,
                                                                     this, _context,
                                                                     out scannerMoniker, out activeScannerDetails))
                 {

@@ -272,7 +272,7 @@ namespace GalmeVik.Dialogs
                 // Server tables are switched on only when they are requested and an Authority
                 // Server is configured. In every other case the lookups fall back to local tables,
                 // so a stale ServerTablesManager is never left attached.
-                if (_context.Settings.UseAuthorityServerTables && _context.AuthorityServer.SettingsSource != AuthorityServerSettingsSource.Missing)
+                if (_context.Settings.UseAuthorityServerTables && _context.AuthorityServer.SettingsSource != AuthorityServerSettingsSource.None)
                 {
                     _context.Lookups.UseAuthorityServerTables = true;
                     _context.Lookups.ServerTablesManager = _context.AuthorityServer.GetServerTablesManager();
@@ -527,14 +527,14 @@ namespace GalmeVik.Dialogs
 
                 // No separate flag exists. Generation counts as on whenever the identifier source
                 // is anything other than Empty.
-                GenerateBatchIdentifiers_CheckBox.Checked = UserSettings.BatchIdentifierSource != BatchIdentifierSource.Empty;
+                GenerateBatchIdentifiers_CheckBox.Checked = UserSettings.BatchIdentifierSource != BatchIdentifierSources.None;
                 BatchPrefix_TextBox.Text = UserSettings.BatchPrefix.NonNull();
                 IncrementingSuffix_TextBox.Text = UserSettings.IncrementingBatchSuffix.NonNull();
                 DisplayIdentifiersAtBatchStart_CheckBox.Checked = UserSettings.DisplayBatchIdentifiersAtScanBatchStart;
 
                 // The same rule applies to document identifiers: a source other than Empty means
                 // generation is enabled.
-                GenerateDocumentIdentifiers_CheckBox.Checked = UserSettings.DocumentIdentifierSource != DocumentIdentifierSource.Empty;
+                GenerateDocumentIdentifiers_CheckBox.Checked = UserSettings.DocumentIdentifierSource != BatchIdentifierSources.None;
                 IncrementingDocumentIdentifier_TextBox.Text = UserSettings.IncrementingDocumentIdentifier.NonNull();
                 IncrementingDocumentIdentifierForDay_TextBox.Text = UserSettings.IncrementingDocumentIdentifierForDay.NonNull();
 

@@ -10,6 +10,7 @@ using GalmeVik.Common;
 using GalmeVik.Imaging;
 using GalmeVik.Properties;
 using AppContext = GalmeVik.Common.AppContext;
+using Models = PriraTor.Models;
 
 namespace GalmeVik.Dialogs
 {

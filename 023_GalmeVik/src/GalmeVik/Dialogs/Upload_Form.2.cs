@@ -496,7 +496,7 @@ namespace GalmeVik.Dialogs
 					{
 						// The action id is passed by ref, so the provider lookup may replace it
 						// before it is used to load the properties below.
-						_uploadActionProvider = _currentIntegration.UploadProviders.GetActionProviderByName(ref upload_action_id);
+						_uploadActionProvider = IntegrationManager.GetActionProviderByName(_currentIntegration.UploadProviders, ref upload_action_id);
 						
 						_isValidUploadTarget = _uploadActionProvider != null;
 					}

@@ -164,7 +164,7 @@ namespace GalmeVik.Dialogs
 
                 Upload_PropertyGrid.AutoAddMissingCategories = true;
 
-                Upload_PropertyGrid.Properties.AddLookupProperty(UPLOAD_TO_PROPERTY_ID, "", "Select the output type for this upload", supported_upload_to_integrations, "Name", "Value", integration_id, first_integration_id);
+                Upload_PropertyGrid.Properties.AddLookupProperty(UPLOAD_TO_PROPERTY_ID, "", "Select the output type for this upload", supported_upload_to_integrations, "Name", "Value", integration_id, first_integration_id, true);
                 // The action type editor is added even for a single action, so that its value is
                 // still held. Only its visibility changes below.
                 Upload_PropertyGrid.Properties.AddLookupProperty(ACTION_TYPE_PROPERTY_ID, "", "Select the type of upload action to perform", action_type_providers, "Name", "Value", upload_action_id, "", true, "Action Type");
@@ -245,7 +245,7 @@ namespace GalmeVik.Dialogs
                 Upload_PropertyGrid.AddCheckBoxProperty("Log to a single file", LOG_PARAMS_SECTION, "Use a single log file (instead of one log file per index file)", upload.SingleLogFile, true, CHECKED_PROPERTY_TEXT, UNCHECKED_PROPERTY_TEXT);
                 Upload_PropertyGrid.AddBrowsableProperty("Log Folder", LOG_PARAMS_SECTION, "Folder to write Log files to (Leave blank to write log files to the index file's folder)", upload.LogFolder, "", PropertyBrowseButtons.FolderBrowseButton);
                 Upload_PropertyGrid.AddCheckBoxProperty("Email Error Report", LOG_PARAMS_SECTION, "Email a report of any errors that occur during upload", upload.EmailErrorReport, false, CHECKED_PROPERTY_TEXT, UNCHECKED_PROPERTY_TEXT);
-                Upload_PropertyGrid.AddTextProperty("Email Address", LOG_PARAMS_SECTION, "The email address to send the error report to. (SMTP settings are configured via Workstation Options)", upload.ErrorEmailAddress);
+                Upload_PropertyGrid.AddTextProperty("Email Address", LOG_PARAMS_SECTION, "The email address to send the error report to. (SMTP settings are configured via Workstation Options)", upload.ErrorEmailAddress, "");
 
                 // add the mark up parameters options
                 Upload_PropertyGrid.AddCheckBoxProperty(USE_MARKUP_PROPERTY_ID, MARKUP_PARAMS_SECTION, "Enable this to apply a text markup to the upload document before it is uploaded", upload.UseMarkup,

@@ -696,7 +696,7 @@ namespace GalmeVik.Email
                 int emailUID = email_message.GetImapUid();
 
                 // return the input files so we can delete them in the event an error occurs
-                success = Email_Code.ProcessEmail(email_message, output_folder_path, download_options, out output_files);
+                success = EmailUtil.ProcessEmail(email_message, emailUID.ToString(), output_folder_path, download_options, out output_files);
 
                 // On success we need to mark the email as deleted
                 if (success)

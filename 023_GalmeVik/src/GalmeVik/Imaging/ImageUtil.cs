@@ -1495,7 +1495,7 @@ namespace GalmeVik.Imaging
                 large_paper_details.SwapDimensions();
             }
 
-            return (image_width > (large_paper_details.GetPaperWidth() * (decimal)1.05) || image_height > (large_paper_details.GetPaperLength() * (decimal)1.05));
+            return (image_width > (large_paper_details.GetPaperWidth(PaperSizeUnits.Inch) * (decimal)1.05) || image_height > (large_paper_details.GetPaperLength(PaperSizeUnits.Inch) * (decimal)1.05));
         }
 
 
@@ -1976,10 +1976,12 @@ namespace GalmeVik.Imaging
 
                     SecondaryViewer_Form.ShowSecondaryViewer(context: context,
                                                              owner: owner,
-                                                             image_path: tif_path,
+                                                             image_file_path: tif_path,
                                                              page_number: page_number,
                                                              image_hdib: IntPtr.Zero,
-                                                             blob_temp_file: true);
+                                                             read_only: true,
+                                                             alternate_title_text: "",
+                                                             delete_file_on_close: true);
                 }
             }
             catch (Exception cmpres_ex)
@@ -4126,14 +4128,14 @@ namespace GalmeVik.Imaging
                                 var transaction_images = new List<string>();
                                 var destination_document = new SimpleXmlDocument();
                                 SimpleXmlNode newBatchNode = destination_document.CreateDefaultDocumentNode("Batch");
-                                newBatchNode.CopyAttributesFrom(batchNode);
-                                newBatchNode.AppendNodeCopy(transactionNode);
+                                newBatchNode.CopyAttributesFrom(ref batchNode);
+                                newBatchNode.AppendNodeCopy(ref transactionNode);
 
                                 for (var fieldNode = transactionNode.FirstChild; fieldNode != null; fieldNode = fieldNode.NextSibling)
                                 {
                                     for (var itemNode = fieldNode.FirstChild; itemNode != null; itemNode = itemNode.NextSibling)
                                     {
-                                        if (String.Equals(itemNode.NodeName, nameof(ImageField.Image), StringComparison.CurrentCultureIgnoreCase) &&
+                                        if (String.Equals(itemNode.NodeName, "Image", StringComparison.CurrentCultureIgnoreCase) &&
                                             !String.IsNullOrWhiteSpace(itemNode.GetAttributeValue("Filename")))
                                         {
                                             transaction_images.Add(EIO.PathUtil.Combine(source_layer, itemNode.GetAttributeValue("Filename")).Trim());

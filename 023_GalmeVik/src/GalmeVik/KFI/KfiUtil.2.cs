@@ -371,7 +371,7 @@ namespace GalmeVik.KFI
                         }
 
                         var action_id = field.ConnectorBrowseActionId;
-                        var browse_provider = integration_wrapper.KfiBrowseProviders.GetActionProviderByName<IIntegrationKfiBrowseProvider>(ref action_id);
+                        var browse_provider = IntegrationManager.GetActionProviderByName<IIntegrationKfiBrowseProvider>(integration_wrapper.KfiBrowseProviders, ref action_id);
                         if (browse_provider != null)
                         {
                             var action_settings = browse_provider.LoadSettings(int_context, ActionSettingsStore.ForKfiBrowse(field), new BrowseExtensionData(field.Index));

@@ -6,6 +6,7 @@ using GalmeVik.KFI;
 using System;
 using System.Runtime.InteropServices;
 using GalmeVik.Interop;
+using PriraTor.LineItems;
 
 namespace GalmeVik.Recognition
 {
@@ -21,6 +22,6 @@ namespace GalmeVik.Recognition
         /// <summary>
         /// following_page_count lets recognition continue onto later pages after page_number.
         /// </summary>
-        GridRecognitionResult PerformGridRecognition(Int32 parent_form_hwnd, string image_path, Int32 page_number, Int32 following_page_count, PriraTorSettings_Class settings_file, KFI_Field_Class current_field, KfiCodeInterface kfi_interface, ReplacePlaceholderSettings replace_settings, Lookups lookups_cache, IPluginsCode plugins_code);
+        GridResult PerformGridRecognition(Int32 parent_form_hwnd, string image_path, Int32 page_number, Int32 following_page_count, PriraTorSettings_Class settings_file, KFI_Field_Class current_field, KfiCodeInterface kfi_interface, ReplacePlaceholderSettings replace_settings, Lookups lookups_cache, IPluginsCode plugins_code);
     }
 }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using PriraTor.IO;
 using PriraTor.Models;
+using PriraTor.Primitives.Extensions;
 using PriraTor.Settings;
 using GalmeVik.Common;
 using GalmeVik.Data;

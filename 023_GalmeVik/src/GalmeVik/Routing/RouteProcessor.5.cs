@@ -569,7 +569,7 @@ namespace GalmeVik.Routing
                                                 Path.GetFileName(route_document.WorkingFilePath), Path.GetDirectoryName(route_document.OriginalFilePath),
                                                 Path.GetFileName(destination_file), field_exception_path, "", "",
                                                 page_count, fileSize, trxDate, route_document.GetElapsedTimeInSeconds(), 
-                                                ocrResults, "TIF");
+                                                ocrResults, "TIF", 0, 0);
                                         }
                                     }
                                     else

@@ -87,7 +87,7 @@ namespace GalmeVik.Routing
 						var importResult = context.Integrations.Connectors.ImportDocumentsForRoute(context, route_settings, importProfile,
 							fullInputSourceImportFolderPath, replace_settings, owner, out var errorMessage, out var additionalDetails);
 
-						keepGoing = (importResult == Integrations.Connectors.ConnectorActionResult.UserAccepted);
+						keepGoing = (importResult == ConnectorActionResult.UserAccepted);
 
 					}
 				}

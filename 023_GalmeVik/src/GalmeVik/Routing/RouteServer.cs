@@ -15,7 +15,7 @@ namespace GalmeVik.Routing
     /// <summary>
     /// A routing server implementation that can be started and stopped
     /// </summary>
-    internal sealed class RouteServer : IRouteServer
+    internal sealed class RouteServer : IRouteServer, IDisposable
     {
         /// <summary>
         /// Set by Stop() for a user stop. Run reports StopRequested unless the fatal token below is

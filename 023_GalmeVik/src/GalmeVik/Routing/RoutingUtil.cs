@@ -190,7 +190,7 @@ namespace GalmeVik.Routing
         /// passes unless is_mandatory. A mapped drive fails when check_is_mapped_drive is set,
         /// because service mode needs a UNC path. Any exception gives false.
         /// </summary>
-        internal static bool IsPathValid(string path_text, string path_name, bool prompt_user, string prompt_caption, bool is_mandatory, ReplacePlaceholderSettings replace_settings, bool check_is_mapped_drive)
+        internal static bool IsPathValid(string path_text, string path_name, bool prompt_user, string prompt_caption, bool is_mandatory, ReplacePlaceholderSettings replace_settings, bool check_is_mapped_drive = false)
         {
             var ok = true;
 

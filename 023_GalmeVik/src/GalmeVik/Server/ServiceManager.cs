@@ -285,6 +285,37 @@ namespace GalmeVik.Server
         }
 
         /// <summary>
+        /// Install, create, a new carbon service set to start automatically
+        /// </summary>
+        /// <param name="service_name"></param>
+        /// <param name="display_name"></param>
+        /// <param name="description"></param>
+        /// <param name="executable_path"></param>
+        /// <returns></returns>
+        public static bool Install(string service_name, string display_name, string description, string executable_path)
+        {
+            MireTo.DebugMessage("Installing service '" + service_name + "'", MessageSeverity.InfoNormal);
+
+            using (var sm = new ServiceManager(NativeMethods.ServiceManagerRights.Connect | NativeMethods.ServiceManagerRights.CreateService))
+            {
+                if (!sm.HasHandle)
+                    return false;
+
+                using (var service = sm.CreateService(service_name, display_name, executable_path,
+                    NativeMethods.ServiceRights.ChangeConfig | NativeMethods.ServiceRights.QueryStatus | NativeMethods.ServiceRights.Start))
+                {
+                    if (!service.HasHandle)
+                    {
+                        MireTo.DebugMessage("Installing service '" + service_name + "' failed", MessageSeverity.ErrorSevere);
+                        return false;
+                    }
+
+                    return description == null || service.UpdateDescription(description);
+                }
+            }
+        }
+
+        /// <summary>
         /// Gets the current status of the specified service
         /// </summary>
         /// <param name="name"></param>

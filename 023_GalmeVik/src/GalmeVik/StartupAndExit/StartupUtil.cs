@@ -18,6 +18,7 @@ using PriraTor.Primitives.Extensions;
 using PriraTor.Settings;
 using PriraTor.Settings.Models.Extensions;
 using PriraTor.Settings.Serialisers;
+using IniSerialisers = PriraTor.Settings.Serialisers.IniSerialisers;
 using GalmeVik.AuthorityServer;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;

@@ -165,7 +165,7 @@ namespace PriraTor.Controls
         {
             _displayMode = mode;
 
-            if (mode == JobButtonDisplayMode_Enum.Editing)
+            if (mode == JobButtonDisplayMode_Enum.Assign)
             {
                 Enabled = ButtonIsAssigned; //allows context button to work on unassigned buttons
             }

@@ -261,6 +261,9 @@ namespace PriraTor.LineItems
 
         internal int DisplayWidth { get; set; }
 
+        // Basic mode and columns without an input source never take a format type.
+        internal bool CanSetInputFormatType => IsInput && !LineItemsUtil.IsBasicMode(_kfiField);
+
         internal CellFormatTypes InputFormatType
         {
             // A column that is not an input always reports Undefined. A format on the bound input
@@ -436,7 +439,7 @@ namespace PriraTor.LineItems
                 // Cells up to ocr_columns are OCR cells. The static cells after them are KFI cells
                 // in data rows and Undefined in header rows, so the NeedsUpdating setter never
                 // flags those header cells.
-                var type = i >= ocr_columns ? (is_header ? GridCellTypes.Undefined : GridCellTypes.KFI) : GridCellTypes.OCR;
+                var type = i >= ocr_columns ? (is_header ? GridCellTypes.Undefined : GridCellTypes.Static) : GridCellTypes.OCR;
 
                 Cells.Add(new GridProcessingCell(type, computed_value_changed));
             }

@@ -254,12 +254,12 @@ namespace PriraTor.LineItems
             word_map = columns
                 .SelectMany((column, column_index) => column
                     .Select((word, word_index) =>
-                        new HeaderWordMatch(NO_MATCH, NO_MATCH, word.Words.First(), 0))).ToList();
+                        new HeaderWordMatch(word.Words.First(), column_index, word_index, 0))).ToList();
             // Lambdas cannot capture out parameters, so the queries below work through this local,
             // which refers to the same list.
             var word_map_copy = word_map;
             expected_column_words = expected_column_names
-                .SelectMany((column_name, column_name_index) => column_name.Select((word, word_index) =>
+                .SelectMany((column_name, column_name_index) => column_name.Split(' ').Select((word, word_index) =>
                     new ExpectedWordMatch(word.ToString(), column_name_index, word_index))).Where(w => !w.IgnoreMatchLocation)
                 .ToList();
 

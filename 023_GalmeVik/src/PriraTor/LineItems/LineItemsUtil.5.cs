@@ -235,11 +235,26 @@ namespace PriraTor.LineItems
 			}
 		}
 
+		private const int NO_MATCH = -1;
+
 		private class ExpectedWordMatch
 		{
+			public ExpectedWordMatch( string text, int match_column, int match_word_index )
+			{
+				Text = text;
+				MatchColumn = match_column;
+				MatchWordIndex = match_word_index;
+			}
+
 			public string Text
 			{
 				get; set;
+			}
+
+			// Empty words (from repeated spaces in a column name) have no place to match.
+			public bool IgnoreMatchLocation
+			{
+				get { return( string.IsNullOrWhiteSpace( Text ) ); }
 			}
 
 			public int MatchColumn
@@ -258,6 +273,12 @@ namespace PriraTor.LineItems
 		private partial class WordConfidence
 		{
 			public decimal Confidence
+			{
+				get;
+				set;
+			}
+
+			public string Text
 			{
 				get;
 				set;

@@ -322,7 +322,7 @@ namespace PriraTor.LineItems
 
                 // This blocks on the asynchronous query. Cancellation shows up as
                 // OperationCanceledException and is logged as information.
-                var result = connectors_manager.ExecuteTableQueryAsync(connector_id, input_document.ConnectorActionId, connector_settings, input_document.ConnectorSettings, replace_settings, context, owner_window).Result;
+                var result = connectors_manager.ExecuteTableQueryAsync(connector_id, input_document.ConnectorActionId, connector_settings, input_document.ConnectorSettings, replace_settings, context, owner_window, System.Threading.CancellationToken.None).Result;
 
                 if (result.Result == ActionResult.Success && result.Value != null)
                 {

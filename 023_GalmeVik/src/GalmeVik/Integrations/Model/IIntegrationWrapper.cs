@@ -41,5 +41,12 @@ namespace GalmeVik.Integrations
         /// </summary>
         internal static bool GlobalConnectionAvailable(this IIntegrationWrapper integration, UserSettings user_settings) =>
             ConnectorsUtil.GlobalConnectionAvailable(integration.Id, user_settings);
+
+        /// <summary>
+        /// True when the integration has a job import provider, the one a job's legacy import from
+        /// the EDRMS uses.
+        /// </summary>
+        internal static bool SupportsLegacyImportFromEdrms(this IIntegrationWrapper integration) =>
+            System.Linq.Enumerable.Any(integration.JobImportProviders);
     }
 }

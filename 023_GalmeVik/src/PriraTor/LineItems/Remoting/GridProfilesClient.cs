@@ -50,6 +50,8 @@ namespace PriraTor.LineItems.Remoting
 
         public GridProfile Result { get; }
 
+        public string Name => Result?.Name;
+
         public string ErrorMessage { get; }
 
         public GridProfileResult(bool success, GridProfile result, string error_message)

@@ -4,6 +4,9 @@ using System.Windows.Forms;
 
 namespace System.Windows.Forms
 {
+    using Point = System.Drawing.Point;
+    using SystemColors = System.Drawing.SystemColors;
+    using Size = System.Drawing.Size;
     /// <summary>
     /// SplitContainer with support for drawning grab-handles in splitbar
     /// </summary>

@@ -76,7 +76,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 // A new ConnectorSettings instance is filled from the profile's items, so the
                 // dialog does not hold the profile's own object.
                 local_document_settings.ConnectorSettings = new ConnectorSettings();
-                input_document.ConnectorSettings.CopyItemsTo(local_document_settings.ConnectorSettings);
+                input_document.ConnectorSettings.CopyItemsTo(local_document_settings.ConnectorSettings, true);
                 local_document_settings.XmlFilePath = input_document.XmlFilePath;
                 local_document_settings.XmlXPath = input_document.XmlXPath;
                 local_document_settings.FirstPageStats = input_document.FirstPageStats;

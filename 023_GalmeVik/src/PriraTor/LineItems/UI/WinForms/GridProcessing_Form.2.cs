@@ -8,6 +8,7 @@ using Drarivan.NotateXpressSdk;
 using Drarivan.ImagXpressSdk;
 using System.Drawing.Drawing2D;
 using GalmeVik.Common;
+using PriraTor.Models;
 using GalmeVik.Imaging;
 using GalmeVik.Dialogs;
 using PriraTor.Settings.Models;
@@ -300,7 +301,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     valid_rows.Add(grid_table.RecognitionResult.GridDimensions);
                 }
 
-                GridDrawTypes draw_type = grid_table.HasHeader ? GridDrawTypes.AddHeader : GridDrawTypes.ViewOnly;
+                GridDrawTypes draw_type = grid_table.HasHeader ? GridDrawTypes.Full : GridDrawTypes.NoHeader;
 
                 if (_gridAnnotation != null)
                     _gridAnnotation.Update(valid_columns, valid_rows, draw_type);

@@ -154,11 +154,11 @@ namespace PriraTor.LineItems.UI.WinForms
 
         void RefreshSummaryRowVisibility()
         {
-            bool total_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRows.Totals) == GridSummaryRows.Totals);
-            bool check_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRows.ColumnCheck) == GridSummaryRows.ColumnCheck);
-            bool difference_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRows.Difference) == GridSummaryRows.Difference);
+            bool total_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRowFlags.ShowTotals) == GridSummaryRowFlags.ShowTotals);
+            bool check_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRowFlags.Check) == GridSummaryRowFlags.Check);
+            bool difference_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRowFlags.Difference) == GridSummaryRowFlags.Difference);
             //Initial setting on to create.
-            bool output_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRows.Output) == GridSummaryRows.Output) || CreatingNewOutputMapping;
+            bool output_visible = ((_currentField.GridVisibleSummaryRows & GridSummaryRowFlags.OutputTo) == GridSummaryRowFlags.OutputTo) || CreatingNewOutputMapping;
 
             Output_DataGridView.Rows[_totalsRow].Visible = total_visible;
             Output_DataGridView.Rows[_checkRow].Visible = check_visible;

@@ -414,7 +414,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 FinishUpGridEditing();
                 TableCellPosition cell_position = _gridDocument.Current.ConvertDataGridToTablePosition(_mouseCell);
                 _gridDocument.Current.ResetCell(cell_position);
-                RefreshCellValue(cell_position);
+                RefreshCellValue(cell_position, true);
                 RefreshCellStatus(cell_position);
             }
             finally
@@ -440,7 +440,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 _gridDocument.Current.ResetRow(cell_position.RowIndex);
                 foreach (var position in _gridDocument.Current.GetRowCellPositions(cell_position.RowIndex))
                 {
-                    RefreshCellValue(position);
+                    RefreshCellValue(position, true);
                     RefreshCellStatus(position);
                 }
             }
@@ -541,7 +541,7 @@ namespace PriraTor.LineItems.UI.WinForms
             // Toggles the header flag and keeps the grid annotation in step: row lines are drawn
             // only while the table has a header.
             gridProcessingTable.HasHeader = !gridProcessingTable.HasHeader;
-            _gridAnnotation.DrawType = gridProcessingTable.HasHeader ? GridDrawTypes.RowLines : GridDrawTypes.None;
+            _gridAnnotation.DrawType = gridProcessingTable.HasHeader ? GridDrawTypes.Full : GridDrawTypes.None;
             _gridAnnotation.UpdateHeaderRowStyle();
         }
 

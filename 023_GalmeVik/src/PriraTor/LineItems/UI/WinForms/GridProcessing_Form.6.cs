@@ -31,7 +31,7 @@ namespace PriraTor.LineItems.UI.WinForms
             // to be included or excluded.
             Results_DataGridView.Columns[_includeColumnIndex].Visible = _gridDocument != null &&
                 LineItemsUtil.IsDataSource(_gridDocument.SourceType) &&
-                _currentField.GridDataRowsInclusionMode != GridDataRowsInclusionModes.NotAllowed;
+                _currentField.GridDataRowsInclusionMode != GridDataInclusionModes.AlwaysInclude;
 
 
             if (CreatingNewOutputMapping)
@@ -373,7 +373,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 e.CellStyle.SelectionForeColor = Color.Black;
 
                 e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentBackground | DataGridViewPaintParts.ErrorIcon | DataGridViewPaintParts.Focus);
-                LozengePainter.DrawLozenge(e.Graphics, e.CellBounds.Left + LozengePainter.LozengePadding, e.CellBounds.Top + LozengePainter.LozengePadding, e.CellBounds.Width - (2 * LozengePainter.LozengePadding) - 2, e.CellBounds.Height - (2 * LozengePainter.LozengePadding) - 2);
+                LozengePainter.DrawLozenge(e.Graphics, e.CellBounds.Left + PriraTor.Windows.WinForms.LozengePainter.LozengePadding, e.CellBounds.Top + PriraTor.Windows.WinForms.LozengePainter.LozengePadding, e.CellBounds.Width - (2 * PriraTor.Windows.WinForms.LozengePainter.LozengePadding) - 2, e.CellBounds.Height - (2 * PriraTor.Windows.WinForms.LozengePainter.LozengePadding) - 2);
                 e.Paint(e.CellBounds, DataGridViewPaintParts.ContentForeground);
                 e.Handled = true;
             }
@@ -458,7 +458,7 @@ namespace PriraTor.LineItems.UI.WinForms
 
                 if (cell.IsLowConfidence)
                 {
-                    cell.Errors &= ~CellValidationErrors.LowConfidence;
+                    cell.Errors &= ~CellValidationErrors.LowOcrConfidence;
                     RefreshCellStatus(currentPos);
                     cell.OverrideExistingValue(cell.Text, CellValueSourceTypes.UserEntered);
                 }

@@ -282,7 +282,7 @@ namespace PriraTor.Settings.Models.Extensions
         {
             // Each flag is tested alone, so the call is true only when that one bit is set,
             // whatever other bits hold.
-            return (job.DisableFeatures & TaskDisableBits.DisableDelete) == TaskDisableBits.DisableDelete;
+            return (job.DisableFeatures & DisableFeatures_Enum.Delete) == DisableFeatures_Enum.Delete;
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace PriraTor.Settings.Models.Extensions
         /// <returns></returns>
         public static bool DisablePrint(this Job job)
         {
-            return (job.DisableFeatures & TaskDisableBits.DisablePrint) == TaskDisableBits.DisablePrint;
+            return (job.DisableFeatures & DisableFeatures_Enum.Print) == DisableFeatures_Enum.Print;
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace PriraTor.Settings.Models.Extensions
         /// <returns></returns>
         public static bool DisableSave(this Job job)
         {
-            return (job.DisableFeatures & TaskDisableBits.DisableSave) == TaskDisableBits.DisableSave;
+            return (job.DisableFeatures & DisableFeatures_Enum.Save) == DisableFeatures_Enum.Save;
         }
 
         #endregion

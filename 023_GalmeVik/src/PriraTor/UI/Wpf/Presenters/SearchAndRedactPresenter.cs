@@ -5,6 +5,7 @@ using PriraTor.UI.Wpf.ViewModels;
 using GalmeVik.Common;
 using GalmeVik.Integrations.Connectors;
 using System;
+using PriraTor.Collections.Extensions;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

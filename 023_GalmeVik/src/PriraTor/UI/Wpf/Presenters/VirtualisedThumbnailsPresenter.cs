@@ -163,7 +163,7 @@ namespace PriraTor.UI.Wpf.Presenters
                     source_page.PageNumber, load_options))
                 {
                     // Annotations are burned into the thumbnail so they show in the preview.
-                    MarkupUtil.BurnAnnotations( im_x, image, null);
+                    MarkupUtil.BurnAnnotations( im_x, image, null, false);
 
                     var save_options = new SaveOptions { Format = ImageXFormat.Png };
 

@@ -121,7 +121,7 @@ namespace PriraTor.UI.Wpf.Views
                 if (desired_font_sizes.Any())
                 {
                     var new_font_size = desired_font_sizes.Min();
-                    page_buttons.ForEach(job_button => job_button.FontSize = new_font_size);
+                    page_buttons.ToList().ForEach(job_button => job_button.FontSize = new_font_size);
                 }
             }
         }

@@ -52,7 +52,7 @@ namespace PriraTor.UI.Wpf.Views
                 // The smallest size that fits is used for every button, so all menu buttons share
                 // one font size, e.g. fits of 18, 14 and 16 give 14.
                 var new_font_size = desired_font_sizes.Min();
-                menu_buttons.ForEach(menu_button => menu_button.FontSize = new_font_size);
+                menu_buttons.ToList().ForEach(menu_button => menu_button.FontSize = new_font_size);
             }
         }
 
