@@ -8,8 +8,6 @@ using PriraTor.Models;
 
 namespace GalmeVik.Common
 {
-	using FileSortModes = PriraTor.Models.FileSortModes;
-
 	/// <summary>
 	/// Tree of cached folder nodes; each node holds its accepted files and sub-folder nodes, and
 	/// the "current" file is the first file found depth-first, sub-folders before the folder's own
@@ -65,8 +63,8 @@ namespace GalmeVik.Common
 				FilesToDelete = null;
 				FilesToIgnore = null;
 				RefreshMode = FolderRefreshModes.RefreshAll;
-				FileSortMode = FileSortModes.Date_Ascending;
-				FolderSortMode = FileSortModes.Date_Ascending;
+				FileSortMode = PriraTor.Models.FileSortModes.Date_Ascending;
+				FolderSortMode = PriraTor.Models.FileSortModes.Date_Ascending;
 				DeleteEmptySubFolders = false;
 				IgnoreInUseFiles = false;
 				IgnoreSystemHiddenFiles = true;
@@ -94,8 +92,8 @@ namespace GalmeVik.Common
 		public DateTime LastRefresh { get; private set; }
 		public bool IsLoaded => LastRefresh > UnsetDate;
 
-		public FileSortModes FileSortMode { get; set; }
-		public FileSortModes FolderSortMode { get; set; }
+		public PriraTor.Models.FileSortModes FileSortMode { get; set; }
+		public PriraTor.Models.FileSortModes FolderSortMode { get; set; }
 		public FolderRefreshModes RefreshMode { get; set; }
 		public bool AutoRefresh { get; set; }
 		public string FilesToAccept { get; set; }
@@ -494,19 +492,19 @@ namespace GalmeVik.Common
 			{
 				switch (FolderSortMode)
 				{
-					case FileSortModes.Date_Ascending:
+					case PriraTor.Models.FileSortModes.Date_Ascending:
 						_folderNodes = _folderNodes.OrderBy(f => f._folderInfo.CreationTime).ToList();
 						break;
 
-					case FileSortModes.Date_Descending:
+					case PriraTor.Models.FileSortModes.Date_Descending:
 						_folderNodes = _folderNodes.OrderByDescending(f => f._folderInfo.CreationTime).ToList();
 						break;
 
-					case FileSortModes.Name:
+					case PriraTor.Models.FileSortModes.Name:
 						_folderNodes = _folderNodes.OrderBy(f => f.Name, new NaturalComparer()).ToList();
 						break;
 
-					case FileSortModes.Name_Descending:
+					case PriraTor.Models.FileSortModes.Name_Descending:
 						_folderNodes = _folderNodes.OrderByDescending(f => f.Name, new NaturalComparer()).ToList();
 						break;
 				}
@@ -525,19 +523,19 @@ namespace GalmeVik.Common
 			{
 				switch (FileSortMode)
 				{
-					case FileSortModes.Date_Ascending:
+					case PriraTor.Models.FileSortModes.Date_Ascending:
 						_folderFiles = _folderFiles.OrderBy(f => f.CreationTime).ToList();
 						break;
 
-					case FileSortModes.Date_Descending:
+					case PriraTor.Models.FileSortModes.Date_Descending:
 						_folderFiles = _folderFiles.OrderByDescending(f => f.CreationTime).ToList();
 						break;
 
-					case FileSortModes.Name:
+					case PriraTor.Models.FileSortModes.Name:
 						_folderFiles = _folderFiles.OrderBy(f => f.Name, new NaturalComparer()).ToList();
 						break;
 
-					case FileSortModes.Name_Descending:
+					case PriraTor.Models.FileSortModes.Name_Descending:
 						_folderFiles = _folderFiles.OrderByDescending(f => f.Name, new NaturalComparer()).ToList();
 						break;
 				}

@@ -20,7 +20,7 @@ using PriraTor.Models;
 using GalmeVik.Imaging;
 using GalmeVik.ProcessingInfo;
 using GalmeVik.Rendering;
-using Extensions = PriraTor.Settings.Models.Extensions.KfiExtensions;
+using PriraTor.Settings.Models.Extensions;
 using Point = PriraTor.Models.KfiPoint;
 
 namespace GalmeVik.Dialogs
@@ -266,13 +266,13 @@ namespace GalmeVik.Dialogs
 
                             if (KfiUtil.CopyTemplateImage(_context, newKfi, kfiName))
                             {
-                                if (!string.IsNullOrEmpty(Extensions.GetTemplatePath(newKfi, _context)))
+                                if (!string.IsNullOrEmpty(KfiExtensions.GetTemplatePath(newKfi, _context)))
                                 {
                                     // The copied template is named after the new KFI and keeps the
                                     // source file's extension.
-                                    _kfiCopy.TemplatePath = kfiName + Path.GetExtension(Extensions.GetTemplatePath(newKfi, _context));
+                                    _kfiCopy.TemplatePath = kfiName + Path.GetExtension(KfiExtensions.GetTemplatePath(newKfi, _context));
                                     TemplateName_TextBox.Text = Path.Combine(AppFolderPaths.KfiTemplates(_context),
-                                        Extensions.GetTemplatePath(_kfiCopy, _context));
+                                        KfiExtensions.GetTemplatePath(_kfiCopy, _context));
                                     ImagePath_Label.Text = Path.GetFileName(TemplateName_TextBox.Text);
                                 }
                                 
@@ -354,7 +354,7 @@ namespace GalmeVik.Dialogs
                             // The template file follows the KFI name and keeps its extension, for
                             // example "Invoice.tif" becomes "Orders.tif".
                             _kfiCopy.TemplatePath = strName + Path.GetExtension(new_name);
-                            TemplateName_TextBox.Text = Extensions.GetTemplatePath(_kfiCopy, _context);
+                            TemplateName_TextBox.Text = KfiExtensions.GetTemplatePath(_kfiCopy, _context);
                         }
                     }
 
@@ -965,7 +965,7 @@ namespace GalmeVik.Dialogs
 
                                     // Set up a new saveoptions structure to write the current page to file
                                     SaveOptions options =
-                                        ImageUtil.CreateImagXpressTiffSaveOptions(ximg, overrideBitsPerPixel: true);
+                                        ImageUtil.CreateImagXpressTiffSaveOptions(ximg, multipage: false);
 
                                     // Save the current page in the image
                                     ximg.Save(tempFile, options);

@@ -481,7 +481,7 @@ namespace GalmeVik.Dialogs
                                 ImageTagEditor.UpdateCreationDateTiffTag(image, DateTime.Now);
                                 ImageTagEditor.AddSoftwareTiffTag(image, "");
 
-                                var saveOpts = ImageUtil.CreateImagXpressTiffSaveOptions(image);
+                                var saveOpts = ImageUtil.CreateImagXpressTiffSaveOptions(image, false);
                                 image.Save(tempFileName, saveOpts);
 
                                 ImageX.InsertPage(ImagXpress_Control, tempFileName, template_image_file_name, i);

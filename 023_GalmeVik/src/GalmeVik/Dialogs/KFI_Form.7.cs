@@ -4,6 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GalmeVik.Controls;
+using CustomCsvSettings = GalmeVik.Controls.CustomCsvEditor.CustomCsvSettings;
+using AreaSettings = GalmeVik.Controls.CustomCsvEditor.AreaSettings;
 using GalmeVik.Common;
 using PriraTor.Models;
 using PriraTor.Settings.Models.Extensions;

@@ -404,6 +404,39 @@ namespace PriraTor.Settings.Models.Extensions
             }
         }
 
+        // Source field indexes (zero-based, -1 for a static value) and placeholders in the static values.
+        public static void RemapFields(this List<FieldProcessAction> actions, GalmeVik.Settings.PlaceholderReferenceReplacer reference_replacer)
+        {
+            actions?.ForEach(action =>
+            {
+                action.LeftSourceIndex = reference_replacer.ReplaceIndexReference(action.LeftSourceIndex);
+                action.RightSourceIndex = reference_replacer.ReplaceIndexReference(action.RightSourceIndex);
+                action.LeftStaticValue = reference_replacer.ReplacePlaceholderReferences(action.LeftStaticValue);
+                action.RightStaticValue = reference_replacer.ReplacePlaceholderReferences(action.RightStaticValue);
+            });
+        }
+
+        // The group's member fields (zero-based indexes) and its process actions.
+        public static void RemapFields(this KfiOmrGroup group, GalmeVik.Settings.PlaceholderReferenceReplacer reference_replacer)
+        {
+            group.Members = group.Members?.Select(reference_replacer.ReplaceIndexReference).ToList();
+            group.ProcessActions.RemapFields(reference_replacer);
+        }
+
+        // Placeholders in the index files' names, folders and CSV formats.
+        public static void UpdatePlaceholderReferences(this List<KfiIndexFile> index_files, GalmeVik.Settings.PlaceholderReferenceReplacer reference_replacer)
+        {
+            index_files?.ForEach(index_file =>
+            {
+                index_file.CustomName = reference_replacer.ReplacePlaceholderReferences(index_file.CustomName);
+                index_file.OutputFolder = reference_replacer.ReplacePlaceholderReferences(index_file.OutputFolder);
+                index_file.CsvHeaderFormat = reference_replacer.ReplacePlaceholderReferences(index_file.CsvHeaderFormat);
+                index_file.CsvDataFormat = reference_replacer.ReplacePlaceholderReferences(index_file.CsvDataFormat);
+                index_file.CsvLineItemsFormat = reference_replacer.ReplacePlaceholderReferences(index_file.CsvLineItemsFormat);
+                index_file.CsvFooterFormat = reference_replacer.ReplacePlaceholderReferences(index_file.CsvFooterFormat);
+            });
+        }
+
         public static void RemapFieldsInGroups(this Kfi kfi, GalmeVik.Settings.PlaceholderReferenceReplacer reference_replacer)
         {
             kfi.OmrGroups.ForEach(group => group.RemapFields(reference_replacer));

@@ -102,6 +102,16 @@ namespace PriraTor.Settings.Models.Extensions
             return fields.Select(field => field.ExtractFieldReferences()).ToList();
         }
 
+        // Zero-based indexes of the fields named by <<Fn>> placeholders in the text.
+        private static IEnumerable<int> ExtractFieldReferences(this string value)
+            => KfiPlaceholders.ExtractFieldReferences(value);
+
+        // Source fields (zero-based, -1 for a static value) and placeholders in the static values of each action.
+        private static IEnumerable<int> ExtractFieldReferences(this IEnumerable<FieldProcessAction> actions)
+            => actions?.SelectMany(action => new[] { action.LeftSourceIndex, action.RightSourceIndex }
+                .Concat(action.LeftStaticValue.ExtractFieldReferences())
+                .Concat(action.RightStaticValue.ExtractFieldReferences())) ?? Enumerable.Empty<int>();
+
         public static Dictionary<int, int> ExtractFieldReferences(this KfiField field)
         {
             // Stored field numbers are one-based, with 0 meaning none; subtracting 1 makes them
