@@ -633,11 +633,11 @@ namespace GalmeVik.Common
                         {
                             // The displayed page is capped at the last page, because it can point
                             // past the end after trailing pages are removed.
-                            main_viewer.LoadImageFile(context.Viewer.SourceFilePath, Math.Min(current_image_being_displayed, finalpage_number));
+                            main_viewer.LoadImageFile(context.Viewer.SourceFilePath, Math.Min(current_image_being_displayed, finalpage_number), -1, false, false);
                         }
                         else
                         {
-                            main_viewer.ClearForm(false, false);
+                            main_viewer.ClearForm(false, false, false);
                         }
                     }
                 }   // Destroys the imagxpress control
@@ -928,7 +928,7 @@ namespace GalmeVik.Common
                     {
                         if (deleted_pages > 0)
                         {
-                            main_viewer.RefreshImageFile(current_image_being_displayed);
+                            main_viewer.RefreshImageFile(current_image_being_displayed, -1);
                         }
                         else
                         {
@@ -979,7 +979,7 @@ namespace GalmeVik.Common
                         // The else branch is reached when every page was deleted and the run
                         // wasn't cancelled, so the temp file is removed and the viewer is cleared.
                         FileUtil.SafeDelete(AppFolderPaths.TempFilePath(context), null);
-                        main_viewer.ClearForm(false, false);
+                        main_viewer.ClearForm(false, false, false);
                         
                         
                         // enable controls which may be disabled

@@ -484,7 +484,7 @@ namespace GalmeVik.Common
 
                     context.Globals.ClosedByProfile = true;
                     context.Globals.SavedAllAs = context.Globals.SavedAs;
-                    main_viewer.CloseDocument();
+                    main_viewer.CloseDocument(false, false, false);
 
                     file_closed_out = true;
                 }

@@ -190,7 +190,7 @@ namespace GalmeVik.Common
                         // on. It is skipped for delete, redirect and email actions, for forced
                         // originals and for documents with KFI exceptions, because those keep the
                         // file named earlier.
-                        if (GetOcrOutputType(job) != MultiPageOcrPdfMode.Off
+                        if (GetOcrOutputType(job) != OcrOutputTypes.None
                             && job.MultiPage
                             && !force_output_original_file
                             && context.Globals.KfiAction != KfiActions.Delete

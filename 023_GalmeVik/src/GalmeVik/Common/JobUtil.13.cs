@@ -158,10 +158,10 @@ namespace GalmeVik.Common
                         processing_field.ErrorMessage = "";
                         // The message is cleared only on the focused field, and only if it is
                         // visible, all fields are shown, or it is not yet finished.
-                        if (context.Globals.LastKfiIndex == kfi_field.Index && (!KfiUtil.FieldIsHidden(kfi, kfi_field, field_value_provider, replace_settings) || context.DocumentKfi.ShowAllFields || !KfiUtil.FinishedWithField(kfi, kfi_field, field_info, replace_settings, main_viewer.DocumentInterface.CurrentDocumentInputPageCount)))
+                        if (context.Globals.LastKfiIndex == kfi_field.Index && (!KfiUtil.FieldIsHidden(kfi, kfi_field, field_value_provider, replace_settings, FieldProcessAs.ActualState) || context.DocumentKfi.ShowAllFields || !KfiUtil.FinishedWithField(kfi, kfi_field, field_info, replace_settings, main_viewer.DocumentInterface.CurrentDocumentInputPageCount, false, FieldProcessAs.ActualState)))
                         {
                             KfiUserInterfaceUtil.SetFieldMessage(field_panel, context, kfi, kfi_field, "");
-                            if (KfiUtil.FieldIsHidden(kfi, kfi_field, field_value_provider, replace_settings))
+                            if (KfiUtil.FieldIsHidden(kfi, kfi_field, field_value_provider, replace_settings, FieldProcessAs.ActualState))
                             {
                                 // show the data that was validated
                                 KfiUserInterfaceUtil.ShowField(kfi, field_panel, field_info, replace_settings, context, kfi_field.Index);
@@ -199,7 +199,7 @@ namespace GalmeVik.Common
 
                     // if there is a field to output the original to the batch, find out if we should
                     // i.e. inputting or exporting to eDRMS, the file will be uploaded before applying Sending Notice stamp
-                    if (KfiUtil.IgnoreField(kfi, kfi_field, field_value_provider, replace_settings) == false)
+                    if (KfiUtil.IgnoreField(kfi, kfi_field, field_value_provider, replace_settings, FieldProcessAs.ActualState) == false)
                     {
                         if (saved_output_orig_flag == false)
                         {
@@ -401,7 +401,7 @@ namespace GalmeVik.Common
 
                         // LastKfiIndex can point to a field of the newly selected KFI; it is used
                         // here to index that KFI's fields.
-                        if (KfiUtil.FieldIsHidden(kfi, kfi.Fields[context.Globals.LastKfiIndex], field_value_provider, replace_settings) == false || context.DocumentKfi.ShowAllFields)
+                        if (KfiUtil.FieldIsHidden(kfi, kfi.Fields[context.Globals.LastKfiIndex], field_value_provider, replace_settings, FieldProcessAs.ActualState) == false || context.DocumentKfi.ShowAllFields)
                         {
                             KfiUserInterfaceUtil.ShowField(kfi, field_panel, field_info, replace_settings, context, context.Globals.LastKfiIndex);
                         }

@@ -634,10 +634,10 @@ namespace GalmeVik.Common
 
                 switch (save_mode)
                 {
-                    case SaveModes.SaveImageInViewer:
+                    case SaveModes.OverwriteExisting:
                         main_viewer.SaveAnyChanges();
                         return;
-                    case SaveModes.SaveImageOnlyQuery:
+                    case SaveModes.AsNewImage:
                     case SaveModes.NewImageOnAppClose:
                         using (OIFileDialog save_file_dialog = new OIFileDialog(FileDialogTypes.FileSave, false))
                         {
@@ -924,7 +924,7 @@ namespace GalmeVik.Common
                 {
                     // Without the batch interface, the vendor UI is launched only when the open
                     // document closed successfully.
-                    if (main_viewer.CloseDocument(false, false))
+                    if (main_viewer.CloseDocument(false, false, false))
                     {
                         ScanningUtil.LaunchVendorUI(context.Globals.DocumentAction, SettingsUtil.CurrentJob(context), SettingsUtil.CurrentKfi(context), context, main_viewer, field_info, field_panel, ocr_util, progress_manager, owner, 0);
                     }

@@ -128,7 +128,7 @@ namespace GalmeVik.Common
                                 // insert_at_page, matching the batch entries inserted above.
                                 ImageX.InsertPages(imagX, insert_pages_path, 1,
                                                    ImageUtil.GetPageCount(insert_pages_path), source_file_path, insert_at_page);
-                                viewer.LoadImageFile(source_file_path, insert_at_page);
+                                viewer.LoadImageFile(source_file_path, insert_at_page, -1, false, false);
 
                                 context.PageSets.TaggedPages = new_tagged_pages;
                             }
@@ -835,7 +835,7 @@ namespace GalmeVik.Common
                 {
                     // Any status other than NotSet counts as already enhanced. A null page, or an
                     // error, returns false.
-                    if (batch_page.EnhancementsApplied != EnhancementStatus.NotSet)
+                    if (batch_page.EnhancementsApplied != ImageEnhancementTypes.NoEnhancementsApplied)
                     {
                         MireTo.DebugMessage($"Skipping enhancements on page {batch_page.BatchPageNumber} as they have already been applied");
                         return true;

@@ -792,7 +792,7 @@ namespace GalmeVik.Common
         }
 
         var output_option =
-          append_image ? OutputFileMode.AppendToNamedFile : OutputFileMode.PrependToNamedFile;
+          append_image ? OutputFileMode.Append : OutputFileMode.Prepend;
         if (DocumentUtil.OutputToTargetFile(
           job.ProfileFileType, doc1_output_file_path, context.Globals.LastAppendToFileName, output_option,
           true, job.MaintainCreatedDate, false))

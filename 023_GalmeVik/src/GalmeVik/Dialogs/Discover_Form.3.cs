@@ -56,7 +56,9 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private bool SaveChanges()
         {
-            return SaveCurrentItem();
+            if (!SaveCurrentItem()) return false;
+            StoreProfiles();
+            return true;
         }
 
         private void OK_Button_Click(object sender, EventArgs e)

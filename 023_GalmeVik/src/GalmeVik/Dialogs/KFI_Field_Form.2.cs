@@ -757,7 +757,7 @@ namespace GalmeVik.Dialogs
                         TestFill_TextBox.Text = string.Format("{0:#0.00}", recognition_result.FillPercentage);
                         AfterValidation_TextBox.Text = field_recognition_result_after_validation;
                         // disambiguate empty or failed barcode read
-                        if (_recognitionMode == RecognitionMode_Enum.BCR_Mode && recognition_result.BarcodeStyle != BarcodeRecognition.BarcodeStyle.Undefined)
+                        if (_recognitionMode == RecognitionMode_Enum.BCR_Mode && recognition_result.BarcodeStyle != BarcodeTypes.UnknownBarcode)
                         {
                             TestBarcodeType_Label.Text = "Barcode Type = " + recognition_result.BarcodeName;
                         }

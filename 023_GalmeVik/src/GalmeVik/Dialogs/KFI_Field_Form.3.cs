@@ -1,3 +1,4 @@
+using PriraTor.Collections.Extensions;
 using PriraTor.Primitives.Extensions;
 using PriraTor.Models;
 using PriraTor.Primitives;

@@ -147,7 +147,7 @@ namespace GalmeVik.Dialogs
                 SaveGridSettings();
 
                 var gridManger = GridProfileManager.Create(_context, _kfi, CurrentField, true);
-                formGridSettings.ShowDialog(this, _kfi, CurrentField, gridManger, _replaceSettings, _context );
+                formGridSettings.ShowDialog(this, _kfi, CurrentField, gridManger, _replaceSettings, _context, false);
             }
         }
         #endregion

@@ -71,7 +71,7 @@ namespace GalmeVik.Dialogs
 				// Never is shown only through the unticked checkbox, so the combo has no Never
 				// entry. Its index is the enum value minus one, floored at 0. For example, value 2
 				// gives index 1, and Never gives index 0.
-				EnableOutputOriginalFile_CheckBox.Checked = CurrentField.OutputOriginalFileCondition != OutputOriginalFileTypes.Never;
+				EnableOutputOriginalFile_CheckBox.Checked = CurrentField.OutputOriginalFileCondition != FieldConditions.NoCondition;
 				OutputOriginalFileCondition_ComboBox.SelectedIndex = Math.Max(0, (int)CurrentField.OutputOriginalFileCondition - 1);
 				OutputOriginalFileComparisonValue_TextBox.Text = KfiUtil.ConvertKFIToLongFormat(CurrentField.OutputOriginalFileComparisonValue, _kfi);
 				EnableDisableOutputSettings();

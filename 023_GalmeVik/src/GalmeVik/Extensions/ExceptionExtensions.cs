@@ -16,5 +16,14 @@ namespace GalmeVik.Extensions
                 exception = exception.InnerException;
             }
         }
+
+        /// <summary>
+        /// The messages of the exception and its inner exceptions, outermost first, joined by the
+        /// separator: for example "Convert PDF to TIFF failed: file not found".
+        /// </summary>
+        public static string GetExceptionMessages(this Exception exception, string separator)
+        {
+            return string.Join(separator, System.Linq.Enumerable.Select(exception.FlattenInnerExceptions(), inner => inner.Message));
+        }
     }
 }

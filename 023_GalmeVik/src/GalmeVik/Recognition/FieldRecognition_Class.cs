@@ -15,6 +15,7 @@ using PriraTor.Drawing.Extensions;
 using PriraTor.IO;
 using PriraTor.Models;
 using PriraTor.Primitives.Extensions;
+using PriraTor.Settings.Models.Extensions;
 using PriraTor.Xml;
 using GalmeVik.Common;
 using GalmeVik.Imaging;

@@ -10,6 +10,7 @@ namespace GalmeVik.Recognition
     internal enum ImageGearCharacterSet
     {
         Default = 0x00,
+        None = Default,
         Digit = 0x01,
         Uppercase = 0x02,
         Lowercase = 0x04,

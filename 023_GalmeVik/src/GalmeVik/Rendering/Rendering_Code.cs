@@ -9,6 +9,7 @@ using PriraTor.Collections.Extensions;
 using PriraTor.IO;
 using PriraTor.Models;
 using GalmeVik.Common;
+using GalmeVik.Extensions;
 using GalmeVik.Imaging;
 using GalmeVik.ProcessingInfo;
 using System.IO;
@@ -205,7 +206,7 @@ namespace GalmeVik.Rendering
                 }
             }
             else {
-                if (converter_mapping.FileExtensions != null && PathUtil.FileHasExtension(source_file_path, converter_mapping.FileExtensions)) {
+                if (converter_mapping.FileExtensions != null && PathUtil.FileHasExtension(source_file_path, converter_mapping.FileExtensions.ToArray())) {
                     MireTo.DebugMessage("Converter matched using file type extensions", MessageSeverity.InfoDetail);
                     return true;
                 }
@@ -369,7 +370,7 @@ namespace GalmeVik.Rendering
 
                 // Pages are credited to this source document using the page count of this
                 // converted file alone, not of the whole target.
-                document_batch.AppendPages(converted_tiff_number_of_pages, DocumentSources.SourceDocument, source_document);
+                document_batch.AppendPages(converted_tiff_number_of_pages, DocumentSources.SourceDocument, source_document, null);
 
                 // When appending to the same target, they all have to be renamed then appended to the target
                 if (append_mode) {

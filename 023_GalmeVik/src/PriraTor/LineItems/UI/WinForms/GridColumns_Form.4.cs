@@ -76,7 +76,7 @@ namespace PriraTor.LineItems.UI.WinForms
 				{
 					string column_name = _currentInputDocument.Columns[_currentInputColumn].Name;
 					string title = "Edit Value Validation Calculation for " + column_name;
-					List<string> columnNames = GridValidationEdit_Form
+					var columnNames = GridValidationEdit_Form
 						.GetPlaceholderNames(_currentInputDocument.Columns.Select(c => c.Name).ToList(), _kfi, "GI");
 
 					if (validationForm.ShowDialog(_context, this, true, current_value, columnNames, title, true) == DialogResult.OK)

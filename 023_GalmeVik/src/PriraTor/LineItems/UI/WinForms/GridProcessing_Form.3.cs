@@ -654,7 +654,7 @@ namespace PriraTor.LineItems.UI.WinForms
                     response = f.ShowDialog(_context, this, ref _replaceMode, ref _findString, ref _replaceString, ref _matchCase, ref _matchWholeWord, ref _searchUp);
                     FindAndReplace(_findString, _replaceString, _matchCase, _matchWholeWord, _searchUp, response);
                 }
-                while (response != GalmeVik.Dialogs.FindReplaceResults.Cancel && response != GalmeVik.Dialogs.FindReplaceResults.FindAll && response != GalmeVik.Dialogs.FindReplaceResults.ReplaceAll);
+                while (response != GalmeVik.Dialogs.FindReplaceResults.Close && response != GalmeVik.Dialogs.FindReplaceResults.FindAll && response != GalmeVik.Dialogs.FindReplaceResults.ReplaceAll);
             }
         }
 
