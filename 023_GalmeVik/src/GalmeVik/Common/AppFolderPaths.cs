@@ -36,12 +36,15 @@ namespace GalmeVik.Common
         }
 
         /// <summary>
-        /// Indexes passed to TempFilePath for the working files of a page merge.
+        /// Indexes passed to TempFilePath for the working files of a page merge and of a scan.
         /// </summary>
         internal static class TempFileTypes
         {
             internal const int MergeScannedPages_SourceFile = 101;
             internal const int MergeScannedPages_ResultFile = 102;
+            // The current batch TIFF (PriraTortmp.tif) and the scan's partial update of it.
+            internal const int CURRENTBATCHTIFFFILE = 0;
+            internal const int TIFFFORPARTIALUPDATE = 1;
         }
     }
 }

@@ -325,7 +325,7 @@ namespace GalmeVik.Common
                 var all_ok = true;
 
                 var current_index = 0;
-                var repl_settings = KfiUtil.GetJobReplaceSettings(context, job, kfi);
+                var repl_settings = KfiUtil.GetJobReplaceSettings(context, job, kfi, 0);
                 var import_folder_path = KfiUtil.ReplacePlaceholders(job.GetDefInputDirectoryOrDefault(context), repl_settings);
 
                 // The loop ends after the first connector that errors or is cancelled, so later

@@ -578,7 +578,7 @@ namespace GalmeVik.Common
                                         }
 
                                         var save_options = ImageUtil.CreateImagXpressTiffSaveOptions(
-                                            processor.Image, imaging_options, multi_page: true);
+                                            processor.Image, imaging_options, multipage: true);
                                         // Each page is appended as part of a multi-page file, so
                                         // the temp file gets the same page order as the source.
                                         processor.Image.Save(resampled_image_path, save_options);

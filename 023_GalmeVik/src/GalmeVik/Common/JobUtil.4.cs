@@ -19,6 +19,7 @@ using GalmeVik.ProcessingInfo;
 using GalmeVik.Recognition;
 using PriraTor.Collections;
 using PriraTor.Collections.Extensions;
+using PriraTor.Primitives.Extensions;
 using PriraTor.Models;
 using GalmeVik.Server;
 

@@ -645,7 +645,7 @@ namespace GalmeVik.Common
                 && ep.CropBorder == false
                 && ep.EraseBorder == false
                 && ep.RotationMethod == RotationMethods.None
-                && ep.BinariseImage == BinariseImageMethods.None)
+                && ep.BinariseImage == BinariseOption.None)
             {
                 return false;
             }

@@ -328,7 +328,7 @@ namespace GalmeVik.Common
                     //=============================================================================
                     // Re-assign to input dir in case there's a <<SELECT>> function
                     //=============================================================================
-                    Directory.SetCurrentDirectory(job.GetDefInputDirectoryOrDefault(context).ReplacePlaceholders(KfiUtil.GetJobReplaceSettings(context, job, kfi)));
+                    Directory.SetCurrentDirectory(job.GetDefInputDirectoryOrDefault(context).ReplacePlaceholders(KfiUtil.GetJobReplaceSettings(context, job, kfi, 0)));
                 }
                 else
                 {
@@ -418,16 +418,16 @@ namespace GalmeVik.Common
                         switch (context.Integrations.Connectors.ImportFileFromConnector(context, job, import_connector,
                         AppFolderPaths.Cache(context), replace_settings, owner, temp_doc_refs, out file_path, out string progress_result_message))
                         {
-                            case Integrations.Connectors.ConnectorActionResult.UserAccepted:
+                            case ConnectorActionResult.UserAccepted:
                                 context.DocumentReferences = temp_doc_refs;
                                 break;
 
-                            case Integrations.Connectors.ConnectorActionResult.UserCancelled:
+                            case ConnectorActionResult.UserCancelled:
                                 file_path = "";
                                 user_cancelled = true;
                                 break;
 
-                            case Integrations.Connectors.ConnectorActionResult.Error:
+                            case ConnectorActionResult.Error:
                                 file_path = "";
                                 MireTo.LogWarningAndShowUser(progress_result_message, $"Import From {import_from_name} Failed");
                                 break;
@@ -452,8 +452,7 @@ namespace GalmeVik.Common
                         }
                         else if (job.ImportFromEdrms &&
                         context.Integrations.Plugins.PluginIdExistsFiltered(job.IntegrationType,
-                        Integrations.Plugins.PluginFilters.V4PluginsOnly |
-                        Integrations.Plugins.PluginFilters.Licensed))
+                        GalmeVik.Plugins.PluginFilters.SupportsImportDocument))
                         {
                             var name = context.Integrations.Plugins.AvailablePlugins.NameFromId(job.IntegrationType);
                             temp_doc_refs = new GalmeVik.Integrations.IntegrationDocumentReferences();
@@ -747,7 +746,7 @@ namespace GalmeVik.Common
                 //=============================================================================
                 // Save settings
                 //=============================================================================
-                context.SerialiseAndSaveAppSettings();
+                GalmeVik.Settings.SettingsUtil.SerialiseAndSaveAppSettings(context);
 
                 return true;
             }

@@ -234,7 +234,7 @@ namespace GalmeVik.Common
                                             new CustomMessageBox_Dialog.CustomMessageBoxButton("&Cancel", "")
                                         };
 
-                                        choice = (ReleaseChoices)(CustomMessageBox_Dialog.Show(context, owner,
+                                        choice = (ReleaseChoices)(new CustomMessageBox_Dialog().ShowCustomMessageBoxDialog(context, owner,
                                                                        "Do you want to keep this batch to work on later, or release it to another operator, or permanently delete the batch?",
                                                                        buttons, CustomMessageBox_Dialog.CustomMessageBoxIcons.Question, -1, 3, "") + 1);
                                     }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using GalmeVik.Common;
 using AppContext = GalmeVik.Common.AppContext;
 
 namespace GalmeVik.Dialogs
@@ -36,7 +37,7 @@ namespace GalmeVik.Dialogs
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            FormStartPosition = FormStartPositions.CenterParent;
             ClientSize = new Size(420, 150);
 
             var find_label = new Label { Text = "Find what:", Location = new Point(8, 12), AutoSize = true };
@@ -81,8 +82,6 @@ namespace GalmeVik.Dialogs
 
         public FindReplaceResults ShowDialog(AppContext context, IWin32Window owner, ref bool replace_mode, ref string find_string, ref string replace_string, ref bool match_case, ref bool match_whole_word, ref bool search_up)
         {
-            _context = context;
-            _owner = owner;
             _result = FindReplaceResults.Close;
 
             SetReplaceMode(replace_mode);
@@ -92,7 +91,7 @@ namespace GalmeVik.Dialogs
             MatchWholeWord_CheckBox.Checked = match_whole_word;
             SearchUp_CheckBox.Checked = search_up;
 
-            ShowDialog(owner);
+            ShowDialog(context, owner);
 
             // Closing the window any other way than through a step button counts as Close.
             if (_result != FindReplaceResults.Close)

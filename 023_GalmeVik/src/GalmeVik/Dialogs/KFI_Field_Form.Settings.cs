@@ -13,6 +13,27 @@ namespace GalmeVik.Dialogs
 {
     public partial class KFI_Field_Form
     {
+        public KFI_Field_Form()
+        {
+            InitializeComponent();
+            // Each enhancement has its own options panel; the panels' order in the flow panel is
+            // the order the enhancements run in (see SaveEnhancementSettings).
+            _enhancementControls.Add(FieldEnhancements.Binarise, ConvertColourOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Deskew, DeskewOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Despeckle, DespeckleOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.DotMatrix, DotMatrixOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.DynamicThinkenThin, DynamicThickenThinOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Negate, NegateOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.RemoveCombs, CombRemovalOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.RemoveLines, LineRemovalOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Resize, ResizeOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Rotate, RotateOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Shear, ShearOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Smooth, SmoothOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Thicken, ThickenOptions_FlowLayoutPanel);
+            _enhancementControls.Add(FieldEnhancements.Thin, ThinOptions_FlowLayoutPanel);
+        }
+
         /// <summary>
         /// Edits field field_index of kfi. On OK the edited field stands in kfi.Fields; the debug
         /// image path the user chose is handed back, and new_debug_image tells whether it changed.
@@ -52,9 +73,7 @@ namespace GalmeVik.Dialogs
                 CurrentField = _kfi.Fields[_currentFieldIndex];
                 _previousNumberedFieldNames = KfiUtil.GetNumberedFieldNames(_kfi, _currentFieldIndex).ToArray();
                 _barcodeTypes = CurrentField.ZoneBarcodeTypes;
-                Text = string.Format("Field {0} - {1}", _currentFieldIndex + 1, CurrentField.Name);
                 CheckBCRLicense();
-                CheckKFILicense();
                 LoadSettings();
                 SelectTab(_currentTab);
             }
@@ -90,8 +109,8 @@ namespace GalmeVik.Dialogs
                 {
                     SelectFieldDataType(FieldDataType_Enum.AlphaNumeric_DataType);
                 }
-                MinimumLength_TextBox.Text = CurrentField.MinLength.ToString();
-                MaximumLength_TextBox.Text = CurrentField.MaxLength.ToString();
+                DataMinimumLength_TextBox.Text = CurrentField.MinLength.ToString();
+                DataMaximumLength_TextBox.Text = CurrentField.MaxLength.ToString();
                 DataFillZeros_TextBox.Text = CurrentField.FillZeros.ToString();
                 DataDisplayDate_TextBox.Text = CurrentField.DateMask.NonNull();
                 DataOutputDateMask_TextBox.Text = CurrentField.OutputDateMask.NonNull();
@@ -174,6 +193,15 @@ namespace GalmeVik.Dialogs
                 FieldImageCustomFileName_TextBox.Text = CurrentField.ZoneImageCustomFileName.NonNull();
                 FieldImageOutputType_ComboBox.SafeComboBoxTextSelect(CurrentField.ZoneImageOutputType, 0);
                 ViewerCaption_TextBox.Text = CurrentField.ZoneImageViewerCaption.NonNull();
+
+                // The types that need no zone are always offered; SetZoneLocations adds the
+                // zone-based ones once all four coordinates are set, and the licence check then
+                // takes away what the licence does not cover.
+                RecognitionType_ComboBox.Items.Clear();
+                RecognitionType_ComboBox.Items.AddRange(new object[] { "(None)", DISCOVERY_TAB_NAME, MICR_TAB_NAME });
+                _zoneLocations = GetZoneLocations();
+                SetZoneLocations();
+                CheckKFILicense();
             }
             catch (Exception ex)
             {
@@ -326,12 +354,10 @@ namespace GalmeVik.Dialogs
                 CurrentField.IsNumeric = data_type == FieldDataType_Enum.Numeric_DataType;
                 CurrentField.IsDate = data_type == FieldDataType_Enum.Date_DataType;
                 CurrentField.IsGrid = data_type == FieldDataType_Enum.Grid_DataType;
-                FormUtil.SetTextBoxIfBlank(MinimumLength_TextBox, "0");
-                FormUtil.SetTextBoxIfBlank(MaximumLength_TextBox, "0");
-                CurrentField.MinLength = int.Parse(MinimumLength_TextBox.Text);
-                CurrentField.MaxLength = int.Parse(MaximumLength_TextBox.Text);
-                CurrentField.BarcodeMinimumLength = CurrentField.MinLength;
-                CurrentField.BarcodeMaximumLength = CurrentField.MaxLength;
+                CurrentField.MinLength = GalmeVik.Common.CommonFunctions.ForceConvertToInt32(DataMinimumLength_TextBox.Text, 0);
+                CurrentField.MaxLength = GalmeVik.Common.CommonFunctions.ForceConvertToInt32(DataMaximumLength_TextBox.Text, 0);
+                CurrentField.BarcodeMinimumLength = GalmeVik.Common.CommonFunctions.ForceConvertToInt32(MinimumLength_TextBox.Text, 0);
+                CurrentField.BarcodeMaximumLength = GalmeVik.Common.CommonFunctions.ForceConvertToInt32(MaximumLength_TextBox.Text, 0);
                 CurrentField.FillZeros = GalmeVik.Common.CommonFunctions.ForceConvertToInt32(DataFillZeros_TextBox.Text, 0);
                 CurrentField.DateMask = DataDisplayDate_TextBox.Text;
                 CurrentField.OutputDateMask = DataOutputDateMask_TextBox.Text;

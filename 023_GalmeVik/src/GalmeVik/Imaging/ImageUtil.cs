@@ -478,7 +478,7 @@ namespace GalmeVik.Imaging
 
             image_data.Resolution.Units = GraphicsUnit.Inch;
 
-            image_info.FileSize = image_data.Size;
+            image_info.FileSize = (int)image_data.Size;
             image_info.ImageBPP = image_data.BitsPerPixel;
             image_info.ImageFormat = image_data.Format;
             image_info.Compression = image_data.Compression;

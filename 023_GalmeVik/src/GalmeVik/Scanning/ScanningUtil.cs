@@ -1401,7 +1401,7 @@ namespace GalmeVik.Scanning
                     {
                         // The batch TIFF is kept only for append, where the new pages are added to
                         // it.
-                        FileUtil.SafeDelete(AppFolderPaths.TempFilePath(context, FileTypes.CURRENTBATCHTIFFFILE), null);
+                        FileUtil.SafeDelete(AppFolderPaths.TempFilePath(context, AppFolderPaths.TempFileTypes.CURRENTBATCHTIFFFILE), null);
                     }
 
                     // 2.0.8.0 init the job defaults after a batch/job has been processed
@@ -1458,8 +1458,8 @@ namespace GalmeVik.Scanning
                 }
 
                 // legacy tiff format now special - work on temp file in \Temp\SourceFile and then save back to \Temp\TIFF
-                string output_tiff_path = AppFolderPaths.TempFilePath(context, FileTypes.CURRENTBATCHTIFFFILE);
-                string temp_tiff_path_for_partial_update = AppFolderPaths.TempFilePath(context, FileTypes.TIFFFORPARTIALUPDATE);
+                string output_tiff_path = AppFolderPaths.TempFilePath(context, AppFolderPaths.TempFileTypes.CURRENTBATCHTIFFFILE);
+                string temp_tiff_path_for_partial_update = AppFolderPaths.TempFilePath(context, AppFolderPaths.TempFileTypes.TIFFFORPARTIALUPDATE);
                 // Retries the delete up to 20 times, 100 apart, so pages from an earlier session
                 // are not counted again.
                 FileSystemUtil.DeleteUntilGone(temp_tiff_path_for_partial_update, 20, 100);

@@ -105,10 +105,10 @@ namespace GalmeVik.Settings
         {
             switch (connection_type)
             {
-                case FtpConnectionTypes.ftpctActive:
+                case FtpConnectionTypes.Active:
                     return CONNECTION_TYPE_ACTIVE;
 
-                case FtpConnectionTypes.ftpctPassive:
+                case FtpConnectionTypes.Passive:
                     return CONNECTION_TYPE_PASSIVE;
 
                 default:
@@ -121,10 +121,10 @@ namespace GalmeVik.Settings
             switch (connection_type)
             {
                 case CONNECTION_TYPE_ACTIVE:
-                    return FtpConnectionTypes.ftpctActive;
+                    return FtpConnectionTypes.Active;
 
                 case CONNECTION_TYPE_PASSIVE:
-                    return FtpConnectionTypes.ftpctPassive;
+                    return FtpConnectionTypes.Passive;
 
                 default:
                     throw new ArgumentException("Connection type is invalid");

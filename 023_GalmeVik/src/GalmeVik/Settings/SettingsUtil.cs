@@ -17,6 +17,7 @@ using PriraTor.Environment.Windows;
 using PriraTor.IO;
 using Environment = System.Environment;
 using AppContext = GalmeVik.Common.AppContext;
+using IniSerialisers = PriraTor.Settings.Serialisers.IniSerialisers;
 
 namespace GalmeVik.Settings
 {

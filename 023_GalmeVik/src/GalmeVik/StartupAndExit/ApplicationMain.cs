@@ -67,7 +67,7 @@ namespace GalmeVik.StartupAndExit
             try
             {
                 Context.HasConsole = has_console;       // used for non windows forms applications like Install and Uninstall
-                ExePath = Process.GetCurrentProcess().MainModule.FileName;
+                ExePath = Application.ExecutablePath;
                 ExeName = Path.GetFileNameWithoutExtension(ExePath);
                 AppFolder = Path.GetDirectoryName(ExePath);
                 ApplicationInstance.SetApplicationInfo(

@@ -286,7 +286,7 @@ namespace GalmeVik.Scanning.Twain
 						{
 							if (_scannerOverrides.IsVelnetoISeries)
 							{
-								has_half_tones = SetHalftones(current_colour_mode, scan_profile.HalfTones);
+								has_half_tones = SetHalftones((PixelType)current_colour_mode, scan_profile.HalfTones);
 							}
 
 							//  Canon scanners seem to support Threshold in Bitonal mode
@@ -528,7 +528,7 @@ namespace GalmeVik.Scanning.Twain
 
 				//  Must be called after pixel type has been configured because it depends upon know
 				//  which Pixel type when trying to convert Brightness/Contrast to a min-max-step range
-				ReadScannerBTCCapabilities(scan_profile, pixel_type);
+				ReadScannerBTCCapabilities(scan_profile, (ScanColourModes)pixel_type);
 
 				if (pixel_type == PixelType.BW)
 				{

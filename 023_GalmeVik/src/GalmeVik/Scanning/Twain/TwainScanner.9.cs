@@ -217,7 +217,7 @@ namespace GalmeVik.Scanning.Twain
 					// them. They are applied only when there are non-null entries and a target
 					// path.
 					if (scan_profile.UseCustomScannerSettings &&
-						Extensions.ListExtensions.NonNull(scan_profile.TwainIniSettings).Any() &&
+						PriraTor.Collections.Extensions.ListExtensions.NonNull(scan_profile.TwainIniSettings).Any() &&
 						!string.IsNullOrEmpty(scan_profile.TwainIniPath))
 					{
 						SetSettingsViaIniFile(scan_profile, replace_settings);

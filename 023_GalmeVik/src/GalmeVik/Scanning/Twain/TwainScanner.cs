@@ -574,7 +574,7 @@ namespace GalmeVik.Scanning.Twain {
                     capabilities = Enumerable.Range(0, UInt16.MaxValue).ToList();
                 }
                 if (capabilities.Contains(canon_dr_crash_cap_id)
-                    && ScanningUtil.ScannerIsCanonDrSeries(_scannerName)) {
+                    && ScanningUtil.ScannerIsCanonDrSeries(_scannerName, ScannerDriverTypes.TWAIN)) {
                     MireTo.DebugMessage(
                             string.Format("Skipping capability id {0} to prevent crash due to AccessViolationException",
                                 canon_dr_crash_cap_id), MessageSeverity.WarnNormal);

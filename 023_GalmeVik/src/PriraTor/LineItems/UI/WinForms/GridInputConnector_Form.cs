@@ -63,7 +63,7 @@ namespace PriraTor.LineItems.UI.WinForms
             table.SetColumnSpan(buttons, 2);
             Controls.Add(table);
             ClientSize = new Size(560, 460);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             AcceptButton = OK_Button;
             CancelButton = Cancel_Button;
             OK_Button.Click += OK_Button_Click;

@@ -35,7 +35,7 @@ namespace PriraTor.LineItems.UI.WinForms
             Controls.Add(EnableValidation_CheckBox);
             Controls.Add(buttons);
             ClientSize = new Size(640, 360);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             AcceptButton = OK_Button;
             CancelButton = Cancel_Button;
             OK_Button.Click += OK_Button_Click;

@@ -329,7 +329,16 @@ namespace PriraTor.UI.Wpf.Presenters
             return item;
         }
 
-        private static RedactWordSearch ConvertViewModelToRedactWordSearch(SearchAndRedactProfileViewModel view_model)
+        /// <summary>
+        /// The Win32 handle of the presenter's window, created if the window has none yet; zero
+        /// without a view.
+        /// </summary>
+        private IntPtr GetViewHandle()
+        {
+            return this.View != null ? new System.Windows.Interop.WindowInteropHelper(this.View).EnsureHandle() : IntPtr.Zero;
+        }
+
+        internal static RedactWordSearch ConvertViewModelToRedactWordSearch(SearchAndRedactProfileViewModel view_model)
         {
             // Default() supplies values for any fields not copied below.
             var profile = RedactWordSearch.Default();
