@@ -14,7 +14,10 @@ namespace PriraTor
         [STAThread]
         private static int Main(string[] args)
         {
-            return ApplicationMain.Start(args, StartCode("PriraTor", typeof(ApplicationMain).Assembly.GetName().Version.Revision), false);
+            // A Windows GUI program has no console; under Mono on Unix the program always runs from one, so install and
+            // uninstall write their results there instead of showing a message box.
+            var has_console = System.Environment.OSVersion.Platform == PlatformID.Unix;
+            return ApplicationMain.Start(args, StartCode("PriraTor", typeof(ApplicationMain).Assembly.GetName().Version.Revision), has_console);
         }
 
         private static string StartCode(string app, int build)

@@ -51,27 +51,32 @@ namespace PriraTor.Models
         public bool WarnedQuota85Percent { get; set; }
         public bool WarnedQuota95Percent { get; set; }
 
-        // The Read methods take the value from the "Settings" section of the config file, so it can
-        // be read before the whole settings file is loaded; the value held here is the default.
-        private const string CONFIG_SECTION = "Settings";
-
-        public string ReadAuthorityServerUrl(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(AuthorityServerUrl), AuthorityServerUrl);
-
-        public string ReadAuthorityServerTenantId(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(AuthorityServerTenantId), AuthorityServerTenantId);
-
-        public string ReadLicenseServerUrl(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(LicenseServerUrl), LicenseServerUrl);
-
-        public string ReadLicenseServerTenantId(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(LicenseServerTenantId), LicenseServerTenantId);
-
-        public bool ReadLicensingUsingServer(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(LicensingUsingServer), LicensingUsingServer);
-
-        public bool ReadUseDualRoutingMode(IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(UseDualRoutingMode), UseDualRoutingMode);
-
-        public bool ReadHideSplashScreen(IConfigFile config) => config.GetSetting(CONFIG_SECTION, "Hide Splash Screen", UserSettings?.HideSplashScreen ?? false);
-
         /// <summary>
         /// The user's email address: the reply address set for sending email.
         /// </summary>
         public string UserEmail() => UserSettings?.SmtpReplyAddress;
+    }
+
+    /// <summary>
+    /// Reads single values from the "Settings" section of the config file, so they can be read before the whole
+    /// settings file is loaded (start-up reads them while the settings are still null); the settings' value is the default.
+    /// </summary>
+    public static class PriraTorSettingsConfigExtensions
+    {
+        private const string CONFIG_SECTION = "Settings";
+
+        public static string ReadAuthorityServerUrl(this PriraTorSettings settings, IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(PriraTorSettings.AuthorityServerUrl), settings?.AuthorityServerUrl);
+
+        public static string ReadAuthorityServerTenantId(this PriraTorSettings settings, IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(PriraTorSettings.AuthorityServerTenantId), settings?.AuthorityServerTenantId);
+
+        public static string ReadLicenseServerUrl(this PriraTorSettings settings, IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(PriraTorSettings.LicenseServerUrl), settings?.LicenseServerUrl);
+
+        public static string ReadLicenseServerTenantId(this PriraTorSettings settings, IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(PriraTorSettings.LicenseServerTenantId), settings?.LicenseServerTenantId);
+
+        public static bool ReadLicensingUsingServer(this PriraTorSettings settings, IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(PriraTorSettings.LicensingUsingServer), settings?.LicensingUsingServer ?? false);
+
+        public static bool ReadUseDualRoutingMode(this PriraTorSettings settings, IConfigFile config) => config.GetSetting(CONFIG_SECTION, nameof(PriraTorSettings.UseDualRoutingMode), settings?.UseDualRoutingMode ?? false);
+
+        public static bool ReadHideSplashScreen(this PriraTorSettings settings, IConfigFile config) => config.GetSetting(CONFIG_SECTION, "Hide Splash Screen", settings?.UserSettings?.HideSplashScreen ?? false);
     }
 }

@@ -37,18 +37,50 @@ namespace PriraTor.Tests
             }
         }
 
+        private string CommonData => Path.Combine(_home, "common");
+
         [Fact]
-        public void BadArgument_Returns1()
+        public void CommandLine_BadArgumentReturns1_HelpAndVersionReturn0()
         {
-            Assert.Equal(1, Run("-NoSuchArgument").ExitCode);
+            Assert.Equal(1, Run("-Instance x").ExitCode);
+            var help = Run("-help");
+            Assert.Equal(0, help.ExitCode);
+            Assert.Contains("-MergePdfs", help.Output);
+            Assert.Contains("PriraTor 1.0", Run("-version").Output);
         }
 
         [Fact]
         public void ClientRun_HandsOffToTheClientProgram_AndReturnsItsExitCode()
         {
-            var (exitCode, output) = Run("");
-            Assert.Contains("eclient stand-in:", output);
+            var (exitCode, output) = Run("-CommonData \"" + CommonData + "\" -Debug");
+            Assert.Contains("eclient stand-in: -CommonData", output);
             Assert.Equal(0, exitCode);
+        }
+
+        [Fact]
+        public void InstallAndUninstallService_GoThroughTheServiceControlManager()
+        {
+            var install = Run("-InstallService Routing -CommonData \"" + CommonData + "\"");
+            Assert.Equal(0, install.ExitCode);
+            Assert.Contains("Installed", install.Output);
+            Assert.Contains("-Service", File.ReadAllText(Path.Combine(_home, "services")));
+
+            Assert.Equal(0, Run("-UninstallService Routing").ExitCode);
+            Assert.DoesNotContain("PriraTor Server", File.ReadAllText(Path.Combine(_home, "services")));
+            Assert.Equal(1, Run("-InstallService NoSuchType").ExitCode);
+        }
+
+        [Fact]
+        public void ToolsServiceAndDebugServer_StopAtTheLicence_WhenNoLicenceIsInstalled()
+        {
+            var source = Path.Combine(_home, "a.pdf");
+            File.WriteAllText(source, "%PDF-1.4");
+            var target = Path.Combine(_home, "merged.pdf");
+
+            Assert.Equal(1, Run($"-MergePdfs \"{source}\" \"{source}\" -MergeTo \"{target}\" -CommonData \"{CommonData}\"").ExitCode);
+            Assert.False(File.Exists(target));
+            Assert.Equal(1, Run($"-Service Routing -CommonData \"{CommonData}\"").ExitCode);
+            Assert.Equal(1, Run($"-DebugServer -CommonData \"{CommonData}\"").ExitCode);
         }
     }
 }

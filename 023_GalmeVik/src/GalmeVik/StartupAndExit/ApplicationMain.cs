@@ -340,15 +340,7 @@ namespace GalmeVik.StartupAndExit
                         }
                         else if (Context.Prototype.Client)
                         {
-                            //Prototype
-                            System.Windows.Application app = new System.Windows.Application();
-                            var view = new PriraTor.UI.Wpf.Views.MainView();
-
-                            var presenter = new PriraTor.UI.Wpf.Presenters.MainPresenter(Context);
-                            presenter.AttachView(view);
-                            presenter.AttachToViewEvents();
-
-                            app.Run(view);
+                            RunPrototype();
                         }
                     }
                 }
@@ -367,6 +359,20 @@ namespace GalmeVik.StartupAndExit
                 // Runs on every exit from Start, including the early returns and the catch path.
                 MireTo.DisplayFallbackErrors();
             }
+        }
+
+        // The WPF prototype stands in its own method, so that a start without WPF (Mono) never loads it.
+        private static void RunPrototype()
+        {
+            //Prototype
+            System.Windows.Application app = new System.Windows.Application();
+            var view = new PriraTor.UI.Wpf.Views.MainView();
+
+            var presenter = new PriraTor.UI.Wpf.Presenters.MainPresenter(Context);
+            presenter.AttachView(view);
+            presenter.AttachToViewEvents();
+
+            app.Run(view);
         }
 
         private static void ServiceStart()
