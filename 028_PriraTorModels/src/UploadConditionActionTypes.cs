@@ -10,6 +10,5 @@ namespace PriraTor.Models
 		SkipWhen,
 		// Names that the main application uses for these values.
 		Always = AlwaysRun,
-		Run = RunWhen,
 	}
 }

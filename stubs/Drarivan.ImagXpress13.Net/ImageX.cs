@@ -444,12 +444,20 @@ namespace Drarivan.ImagXpressSdk
             Drarivan.HdibMethods.HdibMethods.FreeHdib(hdib);
         }
 
-        /// <summary>Moves the image into another ImageX (this one is left empty); no other imaging engine's page is present here.</summary>
+        /// <summary>Moves the image into another ImageX, or into another toolkit's raster page that holds its pixels in a
+        /// Bitmap property (ImageGear's ImGearRasterPage); this one is left empty.</summary>
         public void TransferTo(object destination)
         {
             ImageX target = destination as ImageX;
             if (target == null)
-                throw new NotSupportedException("Images can only be transferred to an ImageX here.");
+            {
+                System.Reflection.PropertyInfo pixels = destination?.GetType().GetProperty("Bitmap", typeof(Bitmap));
+                if (pixels == null || !pixels.CanWrite)
+                    throw new NotSupportedException("Images can only be transferred to an ImageX or a raster page here.");
+                pixels.SetValue(destination, bitmap);
+                bitmap = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                return;
+            }
             target.SetBitmap(bitmap);
             target.data = data;
             target.page = page;

@@ -1,5 +1,6 @@
 // Stand-in for the vendor imaging SDK's viewer control (ImageXView): a plain WinForms control that paints the ImageX it
-// holds at a zoom factor and scroll position, fits it as AutoResize asks, and keeps a rubber-band rectangle.
+// holds at a zoom factor and scroll position, fits it as AutoResize asks, and keeps a rubber-band rectangle. Its own
+// right-click menu (fit, zoom in/out, actual size) is there for forms that add to or trim it.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -68,6 +69,14 @@ namespace Drarivan.ImagXpressSdk
             DoubleBuffered = true;
             AllowUpdate = true;
             BackColor = SystemColors.AppWorkspace;
+            ContextMenu = new ContextMenu(new[]
+            {
+                new MenuItem("Zoom to Fit", (sender, e) => AutoResize = AutoResizeType.BestFit),
+                new MenuItem("-"),
+                new MenuItem("Zoom In", (sender, e) => ZoomFactor *= 1.25),
+                new MenuItem("Zoom Out", (sender, e) => ZoomFactor /= 1.25),
+                new MenuItem("Actual Size", (sender, e) => ZoomFactor = 1.0),
+            });
         }
 
         public event EventHandler<ZoomFactorChangedEventArgs> ZoomFactorChanged;

@@ -1,11 +1,16 @@
 // Stand-in for the vendor printing SDK (PrintPro, Printer, PrintJob): printers are the ones System.Drawing.Printing
 // knows; a print job collects its pages and sends them to the printer through a PrintDocument when it is finished.
+// Where no such printer is installed, a printer is also a device stand-in that prints to files: each subfolder of the
+// printers folder (named by the environment variable DRARIVAN_PRINTER_FOLDER, or else "DrarivanPrinters" in the
+// temporary folder) is a printer of that name, whose pages are written there as page<N>.png, Letter size at 100 dpi.
 // Licensing takes the unlock calls and unlocks nothing.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -30,7 +35,11 @@ namespace Drarivan.PrintProSdk
         /// <summary>The installed printers, in the order the system lists them.</summary>
         public IList<Printer> Printers
         {
-            get { return PrinterSettings.InstalledPrinters.Cast<string>().Select(n => new Printer(n)).ToList(); }
+            get
+            {
+                return PrinterSettings.InstalledPrinters.Cast<string>().Select(n => new Printer(n))
+                    .Concat(Printer.FileFolders().Select(f => new Printer(null, f))).ToList();
+            }
         }
     }
 
@@ -39,24 +48,47 @@ namespace Drarivan.PrintProSdk
         public void Dispose() { }
 
         private readonly PrinterSettings settings = new PrinterSettings();
+        private readonly string folder;
+        private bool landscape;
 
         internal Printer(string name)
         {
             if (!string.IsNullOrEmpty(name)) settings.PrinterName = name;
         }
 
+        internal Printer(string name, string folder) : this(name)
+        {
+            this.folder = folder;
+        }
+
+        /// <summary>The folders of the printers that print to files.</summary>
+        internal static IEnumerable<string> FileFolders()
+        {
+            string root = Environment.GetEnvironmentVariable("DRARIVAN_PRINTER_FOLDER");
+            if (string.IsNullOrEmpty(root)) root = Path.Combine(Path.GetTempPath(), "DrarivanPrinters");
+            return Directory.Exists(root) ? Directory.GetDirectories(root).OrderBy(d => d, StringComparer.OrdinalIgnoreCase) : Enumerable.Empty<string>();
+        }
+
         public static Printer SelectPrinter(PrintPro printPro)
         {
-            Printer printer = new Printer(null);
-            if (!printer.settings.IsValid) throw new InvalidOperationException("No default printer is installed.");
-            return printer;
+            if (PrinterSettings.InstalledPrinters.Count > 0)
+            {
+                Printer printer = new Printer(null);
+                if (!printer.settings.IsValid) throw new InvalidOperationException("No default printer is installed.");
+                return printer;
+            }
+            string folder = FileFolders().FirstOrDefault();
+            if (folder == null) throw new InvalidOperationException("No default printer is installed.");
+            return new Printer(null, folder);
         }
 
         public static Printer SelectPrinter(PrintPro printPro, string name)
         {
-            Printer printer = new Printer(name);
-            if (!printer.settings.IsValid) throw new InvalidOperationException("Printer not found: " + name);
-            return printer;
+            if (PrinterSettings.InstalledPrinters.Cast<string>().Contains(name, StringComparer.OrdinalIgnoreCase))
+                return new Printer(name);
+            string folder = FileFolders().FirstOrDefault(f => string.Equals(Path.GetFileName(f), name, StringComparison.OrdinalIgnoreCase));
+            if (folder == null) throw new InvalidOperationException("Printer not found: " + name);
+            return new Printer(null, folder);
         }
 
         /// <summary>With show_dialog the print dialog picks the printer (null when cancelled); otherwise the default printer.</summary>
@@ -69,17 +101,24 @@ namespace Drarivan.PrintProSdk
 
         internal PrinterSettings Settings { get { return settings; } }
 
-        public string Name { get { return settings.PrinterName; } }
+        /// <summary>The folder a file printer writes to; null for an installed printer.</summary>
+        internal string Folder { get { return folder; } }
+
+        /// <summary>The page and its margins in hundredths of an inch; a file printer's page is Letter with no margins.</summary>
+        internal Rectangle PageBounds { get { return folder == null ? settings.DefaultPageSettings.Bounds : landscape ? new Rectangle(0, 0, 1100, 850) : new Rectangle(0, 0, 850, 1100); } }
+        internal Margins PageMargins { get { return folder == null ? settings.DefaultPageSettings.Margins : new Margins(0, 0, 0, 0); } }
+
+        public string Name { get { return folder == null ? settings.PrinterName : Path.GetFileName(folder); } }
         public bool Collate { get { return settings.Collate; } set { settings.Collate = value; } }
 
         public Orientation Orientation
         {
-            get { return settings.DefaultPageSettings.Landscape ? Orientation.Landscape : Orientation.Portrait; }
-            set { settings.DefaultPageSettings.Landscape = value == Orientation.Landscape; }
+            get { return (folder == null ? settings.DefaultPageSettings.Landscape : landscape) ? Orientation.Landscape : Orientation.Portrait; }
+            set { if (folder == null) settings.DefaultPageSettings.Landscape = value == Orientation.Landscape; else landscape = value == Orientation.Landscape; }
         }
 
         /// <summary>Paper width in twips (1/1440 inch).</summary>
-        public float PaperWidth { get { return settings.DefaultPageSettings.PaperSize.Width * 14.4f; } }
+        public float PaperWidth { get { return (folder == null ? settings.DefaultPageSettings.PaperSize.Width : 850) * 14.4f; } }
 
         public bool SetupDialog()
         {
@@ -107,8 +146,8 @@ namespace Drarivan.PrintProSdk
 
         public bool UseHardwareMargins { get; set; }
 
-        private Margins Margins { get { return printer.Settings.DefaultPageSettings.Margins; } }
-        private Rectangle Bounds { get { return printer.Settings.DefaultPageSettings.Bounds; } }
+        private Margins Margins { get { return printer.PageMargins; } }
+        private Rectangle Bounds { get { return printer.PageBounds; } }
 
         public float LeftMargin { get { return UseHardwareMargins ? Margins.Left * 14.4f : 0; } }
         public float TopMargin { get { return UseHardwareMargins ? Margins.Top * 14.4f : 0; } }
@@ -149,6 +188,23 @@ namespace Drarivan.PrintProSdk
         {
             if (finished) return;
             finished = true;
+            if (printer.Folder != null)
+            {
+                int number = Directory.GetFiles(printer.Folder, "page*.png").Length;
+                foreach (List<Action<Graphics>> page in pages)
+                    using (Bitmap sheet = new Bitmap(Bounds.Width, Bounds.Height, PixelFormat.Format24bppRgb))
+                    {
+                        sheet.SetResolution(100, 100);
+                        using (Graphics g = Graphics.FromImage(sheet))
+                        {
+                            g.Clear(Color.White);
+                            g.PageUnit = GraphicsUnit.Pixel;
+                            foreach (Action<Graphics> draw in page) draw(g);
+                        }
+                        sheet.Save(Path.Combine(printer.Folder, "page" + (++number) + ".png"), ImageFormat.Png);
+                    }
+                return;
+            }
             using (PrintDocument document = new PrintDocument())
             {
                 document.PrinterSettings = printer.Settings;

@@ -1,12 +1,14 @@
 // Stand-in for the ImageGear .NET recognition (OCR) engine, namespace ImageGear.Recognition. The
 // settings are kept as given; pages are imported from raster pages; the recognition engine itself is
-// not here, so Recognize finds no letters and the output writers report that they are not available.
+// not here: Recognize reads printed text with a small glyph reader (GlyphReader.cs), and the output
+// writers report that they are not available.
 // Blank-page detection is done on the page's pixels.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using ImageGear.Core;
 
 namespace ImageGear.Recognition
@@ -124,10 +126,12 @@ namespace ImageGear.Recognition
 
         public ImGearRecZoneList Zones { get; } = new ImGearRecZoneList();
 
-        /// <summary>Recognition needs the OCR engine, which is not here: no letters are found.</summary>
+        /// <summary>Reads the text of the zones (the whole page when there are none) with the stand-in's glyph reader.</summary>
         public void Recognize()
         {
             _letters.Clear();
+            _letters.AddRange(GlyphReader.Read(Image.Bitmap, Enumerable.Range(0, Zones.Count).Select(i => Zones[i].Rect)
+                .Where(r => r.Width > 0 && r.Height > 0).Select(r => Rectangle.FromLTRB(r.Left, r.Top, r.Right, r.Bottom))));
         }
 
         public ImGearRecLetter[] GetLetters() => _letters.ToArray();
@@ -144,6 +148,8 @@ namespace ImageGear.Recognition
             _bitmap = bitmap;
         }
 
+        internal Bitmap Bitmap => _bitmap;
+
         public int Width => _bitmap.Width;
         public int Height => _bitmap.Height;
         public double XRes => _bitmap.HorizontalResolution;
@@ -153,11 +159,26 @@ namespace ImageGear.Recognition
         /// <summary>Pre-processing (binarisation, deskew…) is done by the engine, which is not here; the image is left as it is.</summary>
         public void Preprocess() { }
 
-        /// <summary>Skew detection is done by the engine, which is not here: no skew and no rotation are reported.</summary>
+        /// <summary>No skew is measured. The orientation is the quarter turn (counter-clockwise) the page's text has taken:
+        /// the one whose undoing lets the glyph reader read the page with the best confidence.</summary>
         public void DetectSkew(out int skew, out ImGearRecOrientationMode orientation)
         {
             skew = 0;
             orientation = ImGearRecOrientationMode.igrecOrientationNone;
+            double best = -1;
+            var turns = new[] { RotateFlipType.RotateNoneFlipNone, RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate180FlipNone, RotateFlipType.Rotate270FlipNone };
+            for (int turn = 0; turn < turns.Length; turn++)
+                using (var turned = new Bitmap(_bitmap))
+                {
+                    turned.RotateFlip(turns[turn]);
+                    var letters = GlyphReader.Read(turned, Enumerable.Empty<Rectangle>()).Where(l => l.Code != ' ').ToList();
+                    double confidence = letters.Count == 0 ? 0 : letters.Average(l => l.Confidence);
+                    if (confidence > best)
+                    {
+                        best = confidence;
+                        orientation = (ImGearRecOrientationMode)turn;
+                    }
+                }
         }
 
         /// <summary>True when fewer than 1 in 2000 pixels are dark (luminance below half).</summary>
@@ -225,7 +246,7 @@ namespace ImageGear.Recognition
         public ImGearRecRecognitionModule RecognitionModule { get; set; } = ImGearRecRecognitionModule.igrecRecModuleDefault;
     }
 
-    /// <summary>One recognised character (none are produced by this stand-in).</summary>
+    /// <summary>One recognised character.</summary>
     public class ImGearRecLetter
     {
         public char Code { get; set; }

@@ -1298,8 +1298,8 @@ namespace GalmeVik.Common
                 // read-error markers, makes the whole call throw.
                 foreach (BarcodeTypeFlags value in Enum.GetValues(typeof(BarcodeTypeFlags)))
                 {
-                    // Skip any flag with a value of none
-                    if (value == BarcodeTypeFlags.None) continue;
+                    // Skip None, and Unknown (0), which every set of flags holds
+                    if (value == BarcodeTypeFlags.None || value == BarcodeTypeFlags.Unknown) continue;
 
                     // Check if the value is included for our current set of flags
                     if ((oi_barcode_types & value) != value) continue;

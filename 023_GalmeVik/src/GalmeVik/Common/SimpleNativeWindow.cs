@@ -37,7 +37,15 @@ namespace GalmeVik.Common
 
         public static SimpleNativeWindow FromActiveWindow()
         {
-            return FromHandle(UnsafeNativeMethods.GetActiveWindow());
+            try
+            {
+                return FromHandle(UnsafeNativeMethods.GetActiveWindow());
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                // No active window to read outside Windows.
+                return null;
+            }
         }
 
         /// <summary>

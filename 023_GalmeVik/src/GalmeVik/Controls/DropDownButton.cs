@@ -639,7 +639,9 @@ namespace GalmeVik.Controls
                 int numSpaces = 0;
                 // Spaces are added until the auto-sized menu is at least as wide as the button.
                 // The last one is then dropped, which leaves the menu just under the button width.
-                while (_dropDownMenu.Width < this.Width)
+                // At most one space per pixel of the button: where trailing spaces are not measured
+                // (Mono) the menu never widens.
+                while (_dropDownMenu.Width < this.Width && numSpaces < this.Width)
                 {
                     numSpaces++;
                     item.Text += " ";

@@ -341,6 +341,11 @@ namespace GalmeVik.Dialogs
 
         #endregion
 
+        public Job_Form()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.IconButton Reload_Button;
 		private System.Windows.Forms.ToolTip Main_ToolTip;

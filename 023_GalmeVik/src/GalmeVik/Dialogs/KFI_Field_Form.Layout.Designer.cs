@@ -3,7 +3,7 @@ namespace GalmeVik.Dialogs
     public partial class KFI_Field_Form
     {
         /// <summary>
-        /// The form's frame: the settings tabs above the button row.
+        /// The form's frame: the settings tabs above the button row, and the buttons' captions and handlers.
         /// </summary>
         private void InitializeComponentPart2()
         {
@@ -20,6 +20,46 @@ namespace GalmeVik.Dialogs
             this.Main_TabControl.Name = "Main_TabControl";
             this.Buttons_FlowLayoutPanel.AutoSize = true;
             this.Buttons_FlowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.OK_Button.AutoSize = true;
+            this.OK_Button.Name = "OK_Button";
+            this.OK_Button.Text = "OK";
+            this.OK_Button.UseVisualStyleBackColor = true;
+            this.OK_Button.Click += new System.EventHandler(this.OK_Button_Click);
+            this.Cancel_Button.AutoSize = true;
+            this.Cancel_Button.Name = "Cancel_Button";
+            this.Cancel_Button.Text = "Cancel";
+            this.Cancel_Button.UseVisualStyleBackColor = true;
+            this.Cancel_Button.Click += new System.EventHandler(this.Cancel_Button_Click);
+            this.Next_Button.AutoSize = true;
+            this.Next_Button.Name = "Next_Button";
+            this.Next_Button.Text = "Next";
+            this.Next_Button.UseVisualStyleBackColor = true;
+            this.Next_Button.Click += new System.EventHandler(this.Next_Button_Click);
+            this.Previous_Button.AutoSize = true;
+            this.Previous_Button.Name = "Previous_Button";
+            this.Previous_Button.Text = "Previous";
+            this.Previous_Button.UseVisualStyleBackColor = true;
+            this.Previous_Button.Click += new System.EventHandler(this.Previous_Button_Click);
+            this.Test_Button.AutoSize = true;
+            this.Test_Button.Name = "Test_Button";
+            this.Test_Button.Text = "Test";
+            this.Test_Button.UseVisualStyleBackColor = true;
+            this.Test_Button.Click += new System.EventHandler(this.Test_Button_Click);
+            this.DefineZone_Button.AutoSize = true;
+            this.DefineZone_Button.Name = "DefineZone_Button";
+            this.DefineZone_Button.Text = "Define Zone";
+            this.DefineZone_Button.UseVisualStyleBackColor = true;
+            this.DefineZone_Button.Click += new System.EventHandler(this.DefineZone_Button_Click);
+            this.LoadDebug_Button.AutoSize = true;
+            this.LoadDebug_Button.Name = "LoadDebug_Button";
+            this.LoadDebug_Button.Text = "Load Debug";
+            this.LoadDebug_Button.UseVisualStyleBackColor = true;
+            this.LoadDebug_Button.Click += new System.EventHandler(this.LoadDebug_Button_Click);
+            this.EditNotes_Button.AutoSize = true;
+            this.EditNotes_Button.Name = "EditNotes_Button";
+            this.EditNotes_Button.Text = "Notes";
+            this.EditNotes_Button.UseVisualStyleBackColor = true;
+            this.EditNotes_Button.Click += new System.EventHandler(this.EditNotes_Button_Click);
             this.Controls.Add(this.Main_TableLayoutPanel);
         }
 

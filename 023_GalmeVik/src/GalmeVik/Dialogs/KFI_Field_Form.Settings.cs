@@ -36,7 +36,8 @@ namespace GalmeVik.Dialogs
 
         /// <summary>
         /// Edits field field_index of kfi. On OK the edited field stands in kfi.Fields; the debug
-        /// image path the user chose is handed back, and new_debug_image tells whether it changed.
+        /// image path the user chose is handed back, and new_debug_image tells whether the field (OK) or the
+        /// debug image changed, so that a caller saves the settings (KfiUtil passes it as fields_updated).
         /// </summary>
         internal DialogResult ShowDialog(IWin32Window owner, bool as_field, Kfi kfi, int field_index, ref string debug_image_file_path,
             ref bool new_debug_image, ReplacePlaceholderSettings replace_settings, AppContext context, DocumentKfi kfi_processing_info,
@@ -56,7 +57,7 @@ namespace GalmeVik.Dialogs
             LoadIndex();
 
             var result = ShowDialog(owner);
-            new_debug_image = _debugImageFilePath != debug_image_file_path;
+            new_debug_image = result == DialogResult.OK || _debugImageFilePath != debug_image_file_path;
             debug_image_file_path = _debugImageFilePath;
             CloseImageControls(true);
             return result;

@@ -250,7 +250,9 @@ namespace GalmeVik.PDF
 
                     var letters = page.Letters.Where(letter => !string.IsNullOrEmpty(letter.Value)).Select(letter =>
                     {
-                        var box = letter.GlyphRectangle;
+                        // The loose box (font ascent to descent, advance width): letters of one line share
+                        // a top and meet, as PdfWord.FromLetters expects of the letters of a word.
+                        var box = letter.GlyphRectangleLoose;
                         return new PdfLetter
                         {
                             Value = letter.Value[0],
@@ -338,23 +340,32 @@ namespace GalmeVik.PDF
             return frame;
         }
 
+        /// <summary>
+        /// Writes the frames as the pages of one TIFF through the imaging toolkit (GDI+ cannot add
+        /// frames to a TIFF everywhere), each at its own resolution.
+        /// </summary>
         private static void SaveMultipageTiff(List<Bitmap> frames, string target_file_path)
         {
-            var codec = ImageCodecInfo.GetImageEncoders().First(encoder => encoder.MimeType == "image/tiff");
-            var parameters = new EncoderParameters(1);
-            parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
+            if (File.Exists(target_file_path))
+                File.Delete(target_file_path);
 
-            var first = frames[0];
-            first.Save(target_file_path, codec, parameters);
-
-            for (int i = 1; i < frames.Count; i++)
+            using (var imagxpress = ImageUtil.CreateImagXpressControl(MessageSeverity.InfoDetail))
             {
-                parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.FrameDimensionPage);
-                first.SaveAdd(frames[i], parameters);
-            }
+                foreach (var frame in frames)
+                {
+                    using (var stream = new MemoryStream())
+                    {
+                        frame.Save(stream, ImageFormat.Png);
+                        stream.Position = 0;
 
-            parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.Flush);
-            first.SaveAdd(parameters);
+                        using (var image = Drarivan.ImagXpressSdk.ImageX.FromStream(imagxpress, stream, 1))
+                        {
+                            image.Resolution = new Drarivan.ImagXpressSdk.Resolution(frame.HorizontalResolution, frame.VerticalResolution, GraphicsUnit.Inch);
+                            image.Save(target_file_path, ImageUtil.CreateImagXpressTiffSaveOptions(image, true));
+                        }
+                    }
+                }
+            }
         }
     }
 }

@@ -161,7 +161,7 @@ namespace GalmeVik.Routing
                 // This runs for every document, renderable or not. A failure here stops routing
                 // but leaves failure_reason untouched, so callers may get false with an empty
                 // reason.
-                if (!context.AuthorityServer.FillIDCounterPlaceholders(context.Settings.UserSettings, route, context.CurrentBatch))
+                if (!context.AuthorityServer.FillIDCounterPlaceholders(context.Settings.UserSettings, route, route_document.BatchInfo))
                 {
                     MireTo.DebugMessage("Route document failed - can't fill document/batch ID counters from Authority server", MessageSeverity.ErrorSevere);
                     successfulProcessing = false;

@@ -15,7 +15,7 @@ namespace GalmeVik.Server
             IsWindowsService = is_windows_service;
 
             // Create a proxy window that will represent this thread
-            if (!(Window is SimpleNativeWindow))
+            if (!(window is SimpleNativeWindow))
                 window = SimpleNativeWindow.FromHandle(window.Handle);
 
             Window = window;     // Store the host window (either a native handle wrapper or a normal window)

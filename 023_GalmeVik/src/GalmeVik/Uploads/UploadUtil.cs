@@ -1002,7 +1002,7 @@ namespace GalmeVik.Uploads
 
         internal static bool ShouldRunUploadOnRecord(Upload upload, IUploadIndexRecord index_record, ReplacePlaceholderSettings replace_settings)
         {
-            if (upload.Condition.ActionType == UploadConditionActionTypes.Run)
+            if (upload.Condition.ActionType == UploadConditionActionTypes.AlwaysRun)
             {
                 return true;
             }

@@ -1260,7 +1260,7 @@ namespace PriraTor.LineItems
         {
             foreach (var column_index in ColumnsRequiredForOutput())
             {
-                if (!(is_headless ? _columnDetails[column_index].OutputColumn.IgnoresConfidenceOnServer() : _columnDetails[column_index].OutputColumn.IgnoresConfidenceOnDesktop()))
+                if (!(is_headless ? _columnDetails[column_index].OutputColumn?.IgnoresConfidenceOnServer() == true : _columnDetails[column_index].OutputColumn?.IgnoresConfidenceOnDesktop() == true))
                 {
                     foreach (var row_index in DataRowIndexes())
                     {

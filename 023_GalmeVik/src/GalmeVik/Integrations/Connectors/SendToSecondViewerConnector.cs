@@ -186,9 +186,9 @@ namespace GalmeVik.Integrations.Connectors
 
             private static bool IsLocalOrUncPath(string path)
             {
-                // Matches two leading backslashes, or one letter followed by a colon. Only the
-                // start of the path is tested.
-                return Regex.IsMatch(path, "^(\\\\\\\\|[a-zA-Z]:)");
+                // Matches two leading backslashes, one letter followed by a colon, or (a rooted
+                // path under Mono) a leading slash. Only the start of the path is tested.
+                return Regex.IsMatch(path, "^(\\\\\\\\|[a-zA-Z]:|/)");
             }
             #endregion
         }

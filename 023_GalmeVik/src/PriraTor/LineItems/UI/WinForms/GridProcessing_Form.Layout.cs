@@ -151,9 +151,7 @@ namespace PriraTor.LineItems.UI.WinForms
             Details_TextBox.ScrollBars = ScrollBars.Vertical;
             Details_TextBox.Size = new Size(360, 120);
             var details_flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true };
-            details_flow.Controls.AddRange(new Control[] { NewName_Label, NewName_TextBox, Description_Label, Description_TextBox, InputDocument_Label, InputDocument_ComboBox, Details_TextBox });
-            foreach (Control c in new Control[] { NewName_TextBox, Description_TextBox, InputDocument_ComboBox })
-                details_flow.SetFlowBreak(c, true);
+            details_flow.Controls.Add(Details_TextBox);
             Details_TabPage.Text = "Details";
             Details_TabPage.Controls.Add(details_flow);
             GridInfo_TabControl.Dock = DockStyle.Fill;
@@ -172,9 +170,15 @@ namespace PriraTor.LineItems.UI.WinForms
             Output_DataGridView.Dock = DockStyle.Fill;
             Output_DataGridView.AllowDrop = true;
             Grid_TableLayoutPanel.Dock = DockStyle.Fill;
-            Grid_TableLayoutPanel.ColumnCount = 1;
-            Grid_TableLayoutPanel.RowCount = 1;
-            Grid_TableLayoutPanel.Controls.Add(Output_DataGridView, 0, 0);
+            // Row 0 holds the input document mapping (SetMappingControlsVisible collapses it by its
+            // row style), row 1 the grid across all columns.
+            Grid_TableLayoutPanel.ColumnCount = 6;
+            Grid_TableLayoutPanel.RowCount = 2;
+            Grid_TableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            Grid_TableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+            Grid_TableLayoutPanel.Controls.AddRange(new Control[] { InputDocument_Label, InputDocument_ComboBox, NewName_Label, NewName_TextBox, Description_Label, Description_TextBox });
+            Grid_TableLayoutPanel.Controls.Add(Output_DataGridView, 0, 1);
+            Grid_TableLayoutPanel.SetColumnSpan(Output_DataGridView, 6);
 
             Horizontal_SplitContainer.Dock = DockStyle.Fill;
             Horizontal_SplitContainer.Orientation = Orientation.Horizontal;
