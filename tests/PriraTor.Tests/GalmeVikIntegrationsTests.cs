@@ -1,44 +1,611 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using GalmeVik.Common;
 using GalmeVik.Integrations;
 using GalmeVik.Integrations.Plugins;
+using GalmeVik.Integrations.Wrappers;
+using GalmeVik.IntegrationServices;
 using GalmeVik.Plugins;
+using GalmeVik.Uploads;
 using Xunit;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// The main application's plug-in host (PluginCollection/Plugin_Class) over the plug-ins the
-    /// build puts in bin/Plugins. Not compiled yet: GalmeVik (023) does not build so far.
+    /// The main application's plug-in host (PluginCollection/Plugin_Class, PluginWrapper, the upload-task
+    /// commands) over the plug-ins the build puts in bin/Plugins. No licence is installed: the host's
+    /// licence gates refuse, and the code behind them is driven directly as far as it goes.
     /// </summary>
-    public class GalmeVikIntegrationsTests
+    public class GalmeVikIntegrationsTests : IDisposable
     {
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "GalmeVikIntegrations_" + Guid.NewGuid().ToString("N"));
+
+        private readonly string _applicationPath = ApplicationInstance.ApplicationPath;
+
+        public GalmeVikIntegrationsTests() => Directory.CreateDirectory(_temp);
+
+        public void Dispose()
+        {
+            // InstalledIntegrations points the application at bin/; an earlier path is put back.
+            if (_applicationPath != null && _applicationPath != ApplicationInstance.ApplicationPath)
+                ApplicationInstance.SetApplicationPath(_applicationPath);
+            try { Directory.Delete(_temp, true); } catch (IOException) { }
+        }
+
         private static string RepoRoot()
         {
-            var root = Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
+            var root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
             if (!string.IsNullOrEmpty(root)) return root;
             var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(GalmeVikIntegrationsTests).Assembly.Location));
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;
             return dir?.FullName ?? throw new InvalidOperationException("PriraTor.sln not found");
         }
 
+        private static string PluginPath(string name) => Path.Combine(RepoRoot(), "bin", "Plugins", name, name + ".dll");
+
+        private static Plugin_Class LoadPlugin(AppContext context, string dll_path)
+        {
+            var plugin = new Plugin_Class(new PluginSettings(context));
+            Assert.True(plugin.LoadDetails(context.License, dll_path, true));
+            Assert.True(plugin.LoadPlugin());
+            return plugin;
+        }
+
+        /// <summary>
+        /// The integration manager over the installed program's plug-ins, found as the start finds them
+        /// (ApplicationInstance.PluginsFolder is bin/Plugins once the application path is bin).
+        /// </summary>
+        private static IntegrationManager InstalledIntegrations(AppContext context)
+        {
+            var bin = Path.Combine(RepoRoot(), "bin");
+            if (!string.Equals(ApplicationInstance.ApplicationPath, bin, StringComparison.Ordinal))
+                ApplicationInstance.SetApplicationPath(bin);
+            var integrations = context.Integrations;
+            Assert.True(integrations.Initialise(context));
+            Assert.True(integrations.Plugins.FindAvailablePlugins(context));
+            integrations.Plugins.RegisterPluginTypes(new PriraTor.Models.UserSettings());
+            integrations.Connectors.LoadAllDetails(context, ApplicationInstance.ConnectorsFolder);
+            return integrations;
+        }
+
         [Fact]
         public void PluginHost_LoadsPluginsFromBinPlugins_SkipsThoseReplacedByConnectors_AndKeepsLicenceInForce()
         {
+            var context = new AppContext();
             var plugins = new PluginCollection();
-            plugins.Initialise(new GalmeVik.Common.AppContext());
+            plugins.Initialise(context);
 
-            Assert.True(plugins.LoadAllDetails(Path.Combine(RepoRoot(), "bin", "Plugins"), false));
+            Assert.True(plugins.LoadAllDetails(Path.Combine(RepoRoot(), "bin", "Plugins"), true));
 
-            // The FTP plug-in is a .NET IConnection with its own folder and dll name.
-            var ftp = plugins.ItemByName("FTP") ?? plugins.FirstOrDefault(p => p.DllPath.EndsWith("FTP.dll", StringComparison.OrdinalIgnoreCase));
-            Assert.NotNull(ftp);
-            Assert.NotEqual(PluginInterfaceFlags.None, ftp.AvailableInterfaces);
             // CSV Creator and the Archiver have connector successors and are not loaded as plug-ins.
             Assert.DoesNotContain(plugins, p => p.DllPath.EndsWith("CSV Creator.dll", StringComparison.OrdinalIgnoreCase));
-            // No licence file: the plug-in loads but is not licensed to upload.
+            Assert.Null(plugins.ItemById("PriraTor Archiver"));
+
+            // The interfaces are known once a plug-in is loaded: the FTP plug-in outputs and uploads.
+            Assert.True(plugins.LoadPlugin("FTP"));
+            var ftp = plugins.ItemByName("ftp");
+            Assert.Equal(PluginInterfaceFlags.Output | PluginInterfaceFlags.Upload, ftp.AvailableInterfaces);
+            Assert.NotNull(ftp.OutputInterface);
+            Assert.NotNull(ftp.UploadInterface);
+
+            // No licence file: the plug-in loads but is licensed for nothing, so no filter offers it.
             Assert.False(ftp.CheckLicense(PluginInterfaceFlags.Upload));
+            Assert.False(ftp.CheckLicense(PluginInterfaceFlags.Output));
+            Assert.Empty(plugins.PluginIdsFiltered(PluginFilters.SupportsUploadDocument));
+            Assert.Contains("FTP", plugins.PluginIdsFiltered(PluginFilters.SupportsAny));
+
+            Assert.True(plugins.UnloadPlugin("FTP"));
+            Assert.False(plugins.IsLoaded("FTP"));
+        }
+
+        [Fact]
+        public void PluginDetails_ConfigRenamesThePlugin_ButAReservedNameOrNoConnectionClassIsRefused()
+        {
+            var context = new AppContext();
+            var folder = Path.Combine(_temp, "CSV Creator");
+            Directory.CreateDirectory(folder);
+            foreach (var file in Directory.GetFiles(Path.GetDirectoryName(PluginPath("CSV Creator"))))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            var dll = Path.Combine(folder, "CSV Creator.dll");
+
+            File.WriteAllText(Path.ChangeExtension(dll, ".config"), "{ \"name\": \"Spreadsheet Out\" }");
+            var renamed = new Plugin_Class(new PluginSettings(context));
+            Assert.True(renamed.LoadDetails(context.License, dll, true));
+            Assert.Equal("Spreadsheet Out", renamed.Name);
+            Assert.Equal("CSV Creator", renamed.Id);
+
+            File.WriteAllText(Path.ChangeExtension(dll, ".config"), "{ \"Name\": \"email\" }");
+            Assert.False(new Plugin_Class(new PluginSettings(context)).LoadDetails(context.License, dll, true));
+
+            // A library with no IConnection class is neither a .NET nor (no COM here) a type-library plug-in.
+            Assert.False(new Plugin_Class(new PluginSettings(context)).LoadDetails(context.License, Path.Combine(folder, "PriraTor.Interfaces.dll"), true));
+        }
+
+        [Fact]
+        public void CsvCreatorPlugin_UploadsADocumentWithItsFields_ThroughTheHostWrapper_WhileTheLicensedRouteRefuses()
+        {
+            var context = new AppContext();
+
+            // A document that this run makes: a one-page TIFF.
+            var document = Path.Combine(_temp, "scan.tif");
+            using (var bitmap = new Bitmap(40, 20))
+            {
+                using (var graphics = Graphics.FromImage(bitmap)) graphics.Clear(Color.White);
+                bitmap.Save(document, ImageFormat.Tiff);
+            }
+
+            var plugin = LoadPlugin(context, PluginPath("CSV Creator"));
+            Assert.Equal(PluginInterfaceFlags.Upload, plugin.AvailableInterfaces);
+
+            // The licensed route: the installed plug-ins offer no upload integration without a licence.
+            var integrations = InstalledIntegrations(context);
+            Assert.Empty(integrations.Plugins.AvailablePlugins.PluginIdsFiltered(PluginFilters.SupportsUploadDocument));
+            Assert.False(plugin.CheckLicense(PluginInterfaceFlags.Upload));
+
+            // Behind the gate: the wrapper's upload provider, as the upload-task command drives it.
+            var integration_context = new IntegrationContext(context, SimpleNativeWindow.FromHandle(IntPtr.Zero), new ReplacePlaceholderSettings(context), true);
+            var wrapper = new PluginWrapper(plugin, context);
+            Assert.Equal(IntegrationFilters.SupportsUploadDocument, wrapper.SupportedInterfaces);
+            var provider = wrapper.UploadProviders.First();
+            var connection_settings = wrapper.DefaultConnectionSettings(integration_context, false);
+            var upload_settings = provider.DefaultSettings(integration_context, true);
+            upload_settings["OutputFolder"].Value = Path.Combine(_temp, "out");
+            upload_settings["CreateHeader"].Value = "CheckBox:Checked";
+            upload_settings["CopyDocument"].Value = "CheckBox:Checked";
+
+            var fields = new UploadFieldInternal { FieldName = "Root", ObjectType = PriraTor.Models.UploadFieldObjectTypes.Root };
+            provider.LoadUploadFields(integration_context, connection_settings, upload_settings, fields);
+            Assert.True(fields.AllowArbitraryFieldNameEntry);
+            Assert.Equal(new[] { "String" }, fields.AvailableTypes);
+            fields.Fields.Add(new UploadFieldInternal { FieldName = "Invoice", Value = "INV-7", UserCustom = true, SourceField = UploadFieldIndexType.Field, SelectedType = "String" });
+            fields.Fields.Add(new UploadFieldInternal { FieldName = "Supplier", Value = "Acme, Ltd", UserCustom = true, SourceField = UploadFieldIndexType.Field, SelectedType = "String" });
+            fields.Fields.Add(new UploadFieldInternal { FieldName = "Skipped", Value = "x", UserCustom = true, SourceField = UploadFieldIndexType.Ignored, SelectedType = "String" });
+
+            var progress_manager = new ProgressManager { Headless = true };
+            using (var progress = progress_manager.Attach(new ItemProgress("Uploading Document", "Uploading document...", 1)))
+            {
+                var replacer = new UploadPlaceholderReplacer(new UploadRowData(new List<PriraTor.Models.UploadField>(), null, integration_context.ReplaceSettings));
+                Assert.True(provider.UploadDocumentForIntegrationServices(integration_context, connection_settings, upload_settings, fields,
+                    document, "", progress, replacer, out var references, out var error), error);
+                Assert.Equal("CSV Creator", references.IntegrationName);
+                Assert.Equal("DOCID", references.Items.Single().Name);
+            }
+
+            var csv = File.ReadAllLines(Path.Combine(_temp, "out", "scan.csv"));
+            Assert.Equal(new[] { "\"Invoice\",\"Supplier\",\"Skipped\"", "\"INV-7\",\"Acme, Ltd\",\"\"" }, csv);
+            Assert.Equal(File.ReadAllBytes(document), File.ReadAllBytes(Path.Combine(_temp, "out", "scan.tif")));
+        }
+
+        [Fact]
+        public void UploadProfile_ReadsTheIndexFile_ButRefusesAnUnlicensedIntegration()
+        {
+            var context = new AppContext();
+            InstalledIntegrations(context);
+            context.Settings = PriraTor.Models.PriraTorSettings.Default();
+            var upload = PriraTor.Models.Upload.Default();
+            upload.Name = "Invoices";
+            upload.EdrmsTab = "FTP";
+            upload.KeepIndexFile = true;
+            context.Settings.UserSettings.Uploads.Add(upload);
+            context.Settings.UserSettings.CurrentUploadName = upload.Name;
+
+            // An index file naming the document (first column) and a field value.
+            File.WriteAllText(Path.Combine(_temp, "scan.pdf"), "%PDF-1.4");
+            var index = Path.Combine(_temp, "index.txt");
+            File.WriteAllText(index, "scan.pdf,INV-7\r\n");
+            var errors = new List<string>();
+            var references = new List<IntegrationDocumentReferences>();
+            string log = null;
+            var progress_manager = new ProgressManager { Headless = true };
+            var processing = new UploadProcessing_Class();
+            using (var progress = progress_manager.Attach(new ItemProgress("Upload", "Uploading...", 100)))
+            {
+                GalmeVik.Uploads.UploadUtil.UploadFiles(upload, new[] { index }, _temp, true, false, false, true, new ReplacePlaceholderSettings(context),
+                    context, _temp, ref log, references, progress_manager, null, progress, processing, errors);
+            }
+
+            Assert.Contains(errors, e => e.Contains("Invalid Upload type or Plugin 'FTP'"));
+            Assert.Empty(references);
+            Assert.True(File.Exists(Path.Combine(_temp, "scan.pdf")));
+        }
+
+        [Fact]
+        public void UploadCondition_AlwaysRunsByDefault_ElseRunsOrSkipsOnTheIndexValue()
+        {
+            var index = Path.Combine(_temp, "index.txt");
+            File.WriteAllText(index, "scan.pdf,INV-7\r\n");
+            var file = new CsvIndexFile(index) { ReadOnly = true };
+            Assert.True(file.OpenFile());
+            var record = file.CurrentRecord;
+            var replace_settings = new ReplacePlaceholderSettings(new AppContext());
+            var upload = PriraTor.Models.Upload.Default();
+            Assert.True(UploadUtil.ShouldRunUploadOnRecord(upload, record, replace_settings));
+
+            upload.Condition.InputValue.ValueSource = PriraTor.Models.UploadFieldSources.CsvMapping;
+            upload.Condition.InputValue.CsvColumnIndex = 1;
+            upload.Condition.ComparisonType = PriraTor.Models.UploadConditionComparisonTypes.StartsWith;
+            upload.Condition.ComparisonValue = "inv-";
+            upload.Condition.ActionType = PriraTor.Models.UploadConditionActionTypes.RunWhen;
+            Assert.True(UploadUtil.ShouldRunUploadOnRecord(upload, record, replace_settings));
+            upload.Condition.ActionType = PriraTor.Models.UploadConditionActionTypes.SkipWhen;
+            Assert.False(UploadUtil.ShouldRunUploadOnRecord(upload, record, replace_settings));
+            upload.Condition.ComparisonValue = "CRN-";
+            Assert.True(UploadUtil.ShouldRunUploadOnRecord(upload, record, replace_settings));
+        }
+
+        [Fact]
+        public void UploadTask_TheFactoryMakesTheUploadCommands_AndAnUnlicensedPluginUploadIsRefused()
+        {
+            var context = new AppContext();
+            var integrations = InstalledIntegrations(context);
+
+            Assert.IsType<UpdatePropertiesCommand>(UploadCommandFactory.Create(context, integrations, GalmeVik.Common.UploadCommands.UpdateProperties));
+            Assert.Null(UploadCommandFactory.Create(context, integrations, GalmeVik.Common.UploadCommands.GetConnectionSettings));
+            var command = UploadCommandFactory.Create(context, integrations, GalmeVik.Common.UploadCommands.UploadDocument);
+            Assert.IsType<UploadDocumentCommand>(command);
+
+            // -UploadTask UploadDocument -UploadIntegration FTP: the input as the service writes it.
+            var document = Path.Combine(_temp, "scan.pdf");
+            File.WriteAllText(document, "%PDF-1.4");
+            var input = Path.Combine(_temp, "input.json");
+            var output = Path.Combine(_temp, "output.json");
+            File.WriteAllText(input, "{ \"ConnectionSettings\": [], \"UploadSettings\": [], \"BuiltinFields\": [], \"CustomFields\": [], \"DocumentPath\": "
+                + Newtonsoft.Json.JsonConvert.ToString(document) + ", \"IndexPath\": \"\" }");
+
+            // The FTP plug-in is installed and uploads, but no licence lets it: the command gets no
+            // integration and writes no output.
+            Assert.Equal(PluginInterfaceFlags.Output | PluginInterfaceFlags.Upload, integrations.Plugins.AvailablePlugins.ItemById("FTP").AvailableInterfaces);
+            Assert.False(integrations.IntegrationExistsFiltered("FTP", IntegrationFilters.SupportsUploadDocument));
+            Assert.False(command.Execute("FTP", input, output));
+            Assert.False(File.Exists(output));
+        }
+
+        [Fact]
+        public void IntegrationServices_HostedOnLoopback_OffersNoUnlicensedUploadPlugin()
+        {
+            var context = new AppContext();
+            InstalledIntegrations(context);
+            var utils = new IntegrationUtils(context);
+
+            // The upload plug-ins the service describes: each installed one, not licensed, so without settings.
+            Assert.False(new IntegrationService(context, null).IsLicensed);
+            var details = utils.GetUploadPlugins().ToList();
+            var ftp = details.Single(d => d.Id == "FTP");
+            Assert.False(ftp.IsLicensed);
+            Assert.Null(ftp.ConnectionSettings);
+            Assert.DoesNotContain(details, d => d.Id == "CSV Creator");
+            Assert.False(((PriraTor.IntegrationServices.Services.ILicenseManager)utils).IsConnectorLicensed("Melviria", PluginPath("FTP")));
+
+            // What IntegrationService.OnRun builds once licensed, hosted on 127.0.0.1 in a domain whose
+            // base folder is the installed program (bin/, where the server's Content lives).
+            var domain = AppDomain.CreateDomain("IntegrationServices", null, new AppDomainSetup { ApplicationBase = Path.Combine(RepoRoot(), "bin") + Path.DirectorySeparatorChar });
+            try
+            {
+                var host = (IntegrationServicesHost)domain.CreateInstanceFromAndUnwrap(typeof(IntegrationServicesHost).Assembly.Location, typeof(IntegrationServicesHost).FullName);
+                var replies = host.Serve(_temp);
+                // Every installed upload plug-in is listed, none licensed; CSV Creator is left to its connector.
+                Assert.StartsWith("OK [", replies[0]);
+                Assert.Contains("{\"id\":\"FTP\",\"displayName\":\"FTP\",\"isLicensed\":false,", replies[0]);
+                Assert.DoesNotContain("\"isLicensed\":true", replies[0]);
+                Assert.DoesNotContain("CSV Creator", replies[0]);
+                Assert.StartsWith("OK {\"serverVersion\":", replies[1]);
+                Assert.Contains("\"supportsUpload\":true", replies[2]);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        /// <summary>
+        /// Runs in its own application domain: loads the installed plug-ins into a fresh AppContext,
+        /// builds the Integration Services context over GalmeVik's IntegrationUtils as
+        /// IntegrationService.OnRun does, starts the web host on a free loopback port and asks it for
+        /// its integrations, its server information and the FTP plug-in's entry.
+        /// </summary>
+        public sealed class IntegrationServicesHost : MarshalByRefObject
+        {
+            public string[] Serve(string data_folder)
+            {
+                ApplicationInstance.SetApplicationPath(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+                var context = new AppContext();
+                context.Integrations.Initialise(context);
+                context.Integrations.Plugins.FindAvailablePlugins(context);
+                context.Integrations.Plugins.RegisterPluginTypes(new PriraTor.Models.UserSettings());
+
+                var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                listener.Start();
+                var address = "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port + "/";
+                listener.Stop();
+                var settings = new PriraTor.IntegrationServices.IntegrationServicesSettings
+                {
+                    ApplicationDataPath = data_folder,
+                    ConnectorsPath = Directory.CreateDirectory(Path.Combine(data_folder, "Connectors")).FullName,
+                    BaseAddress = address,
+                    UploadWorkerThreadCount = 1
+                };
+                var logger = new GalmeVik.WebServices.WebLogger();
+                var service_context = new PriraTor.IntegrationServices.Services.IntegrationServicesContext(logger, new IntegrationUtils(context), new GalmeVik.WebServices.WebFileSystemUtil(), settings);
+                if (!service_context.Load()) return new[] { "Load failed" };
+                var options = new PriraTor.WebServices.Hosting.StartOptions(logger, address);
+                service_context.Configure(options);
+                using (var web_host = new PriraTor.WebServices.Hosting.WebServiceHost(logger))
+                using (var client = new System.Net.Http.HttpClient { BaseAddress = new Uri(address), Timeout = TimeSpan.FromSeconds(30) })
+                {
+                    web_host.Start(options);
+                    client.DefaultRequestHeaders.Add("X-EIS-Api-Version", "1");
+                    string Get(string path)
+                    {
+                        var response = client.GetAsync(path).Result;
+                        return (response.StatusCode + " " + response.Content.ReadAsStringAsync().Result).Trim();
+                    }
+                    var replies = new[] { Get("api/integrations"), Get("api/serverInfo"), Get("api/integrations/FTP") };
+                    web_host.Stop();
+                    return replies;
+                }
+            }
+        }
+
+        [Fact]
+        public void Kfi_ValidatesARecognisedValue_MendingMisreadDigitsAndFlaggingTheChange()
+        {
+            var replace_settings = new ReplacePlaceholderSettings(new AppContext());
+            string Validate(string format, string value, out bool flagged)
+            {
+                var field = PriraTor.Models.KfiField.Default();
+                field.Name = "Amount";
+                field.IsNumeric = true;
+                field.Format = format;
+                var kfi = PriraTor.Models.Kfi.Default();
+                kfi.Fields.Add(field);
+                var document_field = new GalmeVik.ProcessingInfo.DocumentKfi().Fields.Add(0);
+                var result = GalmeVik.KFI.KfiUtil.ValidateRecognitionValue(document_field, kfi, field, value, replace_settings);
+                flagged = document_field.ValidationError;
+                return result;
+            }
+
+            // Letters read for digits are mapped back, and the correction is a validation error.
+            Assert.Equal("1041", Validate("9", "1O4l", out var flagged));
+            Assert.True(flagged);
+            // A currency field takes a lone decimal comma for the point, and flags it.
+            Assert.Equal("12.50", Validate("999.99", "s12,50", out flagged));
+            Assert.True(flagged);
+        }
+
+        [Fact]
+        public void OdbcLookup_WithNoSuchDataSource_ReportsTheDriverManagersError()
+        {
+            // No ODBC driver is installed here: the lookup stops at opening the data source and says why.
+            var lookup = new GalmeVik.KFI.OdbcLookupSettings { DataSourceName = "PriraTorTestsNoSuchDsn", SqlStatement = "SELECT Name FROM Suppliers WHERE Code = '<<Value>>'" };
+            var result = GalmeVik.KFI.KfiUtil.ExecuteFieldOdbcLookup(lookup, PriraTor.Models.KfiField.Default(), "ACME", "", new AppContext());
+
+            Assert.False(result.Succeeded);
+            Assert.StartsWith("Failed to open ODBC database - ", result.ErrorMessage);
+            Assert.True(result.ErrorMessage.Length > "Failed to open ODBC database - ".Length);
+        }
+
+        [Fact]
+        public void Email_SendsThroughSmtp_WithTheDocumentAttached()
+        {
+            var document = Path.Combine(_temp, "scan.pdf");
+            File.WriteAllText(document, "%PDF-1.4");
+            var settings = new PriraTor.Models.PriraTorSettings { UserSettings = new PriraTor.Models.UserSettings { SmtpMaxRetryAttempts = 1, SmtpTimeoutSeconds = 10 } };
+            using (var server = new SmtpServer())
+            {
+                var connect = GalmeVik.Email.SmtpUtil.CreateSmtpConnectOptions("127.0.0.1", server.Port, "scanner@example.test", "", PriraTor.Models.EmailSecurityTypes.None, PriraTor.Models.EmailAuthMethods.None);
+                var send = GalmeVik.Email.SmtpUtil.CreateSmtpSendEmailOptions("Scanner", "", false, "ann@example.test", "", "", "Invoice INV-7", false, "Scanned.", document);
+                string error = null;
+
+                Assert.True(GalmeVik.Email.SmtpUtil.SendEmail(settings, connect, send, false, false, ref error), error);
+
+                Assert.Equal(new[] { "MAIL FROM:<scanner@example.test>", "RCPT TO:<ann@example.test>" }, server.Envelope);
+                Assert.Contains("Subject: Invoice INV-7", server.Data);
+                Assert.Contains("filename=scan.pdf", server.Data);
+                Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("%PDF-1.4")), server.Data);
+            }
+        }
+
+        /// <summary>An SMTP server for one message on 127.0.0.1: EHLO, MAIL, RCPT, DATA.</summary>
+        private sealed class SmtpServer : IDisposable
+        {
+            private readonly System.Net.Sockets.TcpListener _listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            public readonly List<string> Envelope = new List<string>();
+            public string Data = "";
+
+            public int Port => ((System.Net.IPEndPoint)_listener.LocalEndpoint).Port;
+
+            public SmtpServer()
+            {
+                _listener.Start();
+                new System.Threading.Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            private void Serve()
+            {
+                try
+                {
+                    using (var client = _listener.AcceptTcpClient())
+                    using (var stream = client.GetStream())
+                    using (var reader = new StreamReader(stream, System.Text.Encoding.ASCII))
+                    {
+                        var writer = new StreamWriter(stream, System.Text.Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+                        writer.WriteLine("220 localhost ready");
+                        string line;
+                        while ((line = reader.ReadLine()) != null)
+                        {
+                            var verb = line.Split(' ')[0].ToUpperInvariant();
+                            if (verb == "EHLO" || verb == "HELO") writer.WriteLine("250 localhost");
+                            else if (verb == "MAIL" || verb == "RCPT") { Envelope.Add(line.Split(' ')[0] + " " + line.Substring(line.IndexOf(' ') + 1).Split(' ')[0]); writer.WriteLine("250 OK"); }
+                            else if (verb == "DATA")
+                            {
+                                writer.WriteLine("354 End with .");
+                                var data = new System.Text.StringBuilder();
+                                while ((line = reader.ReadLine()) != null && line != ".") data.AppendLine(line);
+                                Data = data.ToString();
+                                writer.WriteLine("250 Queued");
+                            }
+                            else if (verb == "QUIT") { writer.WriteLine("221 Bye"); return; }
+                            else writer.WriteLine("250 OK");
+                        }
+                    }
+                }
+                catch (IOException) { }
+                catch (System.Net.Sockets.SocketException) { }
+            }
+
+            public void Dispose() => _listener.Stop();
+        }
+
+        [Fact]
+        public void OutputJob_RunsThePluginOutputHandler_AndKeepsTheDocumentReference()
+        {
+            var context = new AppContext();
+            var integrations = InstalledIntegrations(context);
+            var document = Path.Combine(_temp, "scan.pdf");
+            File.WriteAllText(document, "%PDF-1.4");
+
+            using (var server = new FtpServer())
+            {
+                // A job whose destination is the FTP plug-in, its settings stored as the job editor stores them.
+                var job = PriraTor.Models.Job.Default();
+                job.IntegrationType = "FTP";
+                var ftp = integrations.Plugins.AvailablePlugins.ItemById("FTP");
+                Assert.True(ftp.IsLoaded || ftp.LoadPlugin());
+                var values = new Dictionary<string, string> { ["server"] = "127.0.0.1", ["port"] = server.Port.ToString(), ["user"] = "scan", ["pass"] = "secret", ["folder"] = "/out" };
+                foreach (var parameter in ftp.ConnectionInterface.ConnectionParameters.Concat(ftp.OutputInterface.OutputParameters).Where(p => values.ContainsKey(p.ID)))
+                    GalmeVik.Settings.ConfigHelper.SetSettingValue(job.PluginSettings.Properties, parameter.ID, parameter.DefaultValue,
+                        Plugins_Code.PluginPropertyIsEncrypted(parameter), Plugins_Code.PluginPropertyIsPath(parameter), values[parameter.ID]);
+                Assert.NotEqual("secret", job.PluginSettings.Properties["pass"]);
+
+                var references = new IntegrationDocumentReferences();
+                var settings_context = PluginSettingsContext.Create(true, IntPtr.Zero, new ReplacePlaceholderSettings(context));
+                var result = Plugins_Code.OutputToPlugin(settings_context, document, context, job, integrations.Plugins, null, references, out var error);
+
+                Assert.True(result == 1, error);
+                Assert.Equal("scan:secret", server.Login);
+                Assert.Equal("%PDF-1.4", server.Files["/out/scan.pdf"]);
+                Assert.Equal("FTP", references.IntegrationName);
+                Assert.Equal("DOCID", references.Items.Single().Name);
+            }
+        }
+
+        [Fact]
+        public void Ftp_UploadsADocument_CreatingTheMissingRemoteFolders()
+        {
+            var document = Path.Combine(_temp, "scan.pdf");
+            File.WriteAllText(document, "%PDF-1.4");
+            using (var server = new FtpServer())
+            using (var ftp = new GalmeVik.FTP.FTP_Class())
+            {
+                ftp.Initialise();
+                var parameters = new GalmeVik.FTP.FTPConnectParameters
+                {
+                    Server = "127.0.0.1", Port = server.Port, Username = "scan", Password = "secret",
+                    SecurityType = ZenviVia.FtpSecurityTypes.None, ConnectionType = ZenviVia.FtpConnectionTypes.Passive, ConnectTimeout = 10
+                };
+                string error = null;
+                Assert.True(ftp.Connect(ref parameters, ref error), error);
+                IProgressable progress = null;
+
+                Assert.True(ftp.UploadFile(document, "in/docs", ref progress, ref error), error);
+
+                Assert.Equal("scan:secret", server.Login);
+                Assert.Equal(new[] { "/in", "/in/docs" }, server.Created);
+                Assert.Equal("%PDF-1.4", server.Files["/in/docs/scan.pdf"]);
+                ftp.Disconnect();
+            }
+        }
+
+        /// <summary>An FTP server in memory for one client on 127.0.0.1: log-in, folders, passive NLST and STOR.</summary>
+        private sealed class FtpServer : IDisposable
+        {
+            public readonly Dictionary<string, string> Files = new Dictionary<string, string>();
+            public readonly List<string> Created = new List<string>();
+            public string Login;
+            private readonly HashSet<string> _folders = new HashSet<string> { "/" };
+            private readonly System.Net.Sockets.TcpListener _listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            private System.Net.Sockets.TcpListener _data;
+            private string _cwd = "/", _user;
+
+            public int Port => ((System.Net.IPEndPoint)_listener.LocalEndpoint).Port;
+
+            public FtpServer()
+            {
+                _listener.Start();
+                new System.Threading.Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            private string Full(string path) => path.StartsWith("/") ? (path.TrimEnd('/') == "" ? "/" : path.TrimEnd('/')) : (_cwd.TrimEnd('/') + "/" + path).TrimEnd('/');
+
+            private void Serve()
+            {
+                try
+                {
+                    using (var client = _listener.AcceptTcpClient())
+                    using (var stream = client.GetStream())
+                    using (var reader = new StreamReader(stream, System.Text.Encoding.ASCII))
+                    {
+                        var writer = new StreamWriter(stream, System.Text.Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+                        writer.WriteLine("220 Ready");
+                        string line;
+                        while ((line = reader.ReadLine()) != null)
+                        {
+                            var command = line.Split(' ')[0].ToUpperInvariant();
+                            var argument = line.Length > command.Length ? line.Substring(command.Length + 1) : "";
+                            switch (command)
+                            {
+                                case "USER": _user = argument; writer.WriteLine("331 Password required"); break;
+                                case "PASS": Login = _user + ":" + argument; writer.WriteLine("230 Logged in"); break;
+                                case "FEAT": writer.WriteLine("211 No features"); break;
+                                case "SYST": writer.WriteLine("215 UNIX Type: L8"); break;
+                                case "PWD": writer.WriteLine("257 \"" + _cwd + "\""); break;
+                                case "CWD":
+                                    var folder = Full(argument);
+                                    if (_folders.Contains(folder)) { _cwd = folder; writer.WriteLine("250 OK"); }
+                                    else writer.WriteLine("550 No such folder");
+                                    break;
+                                case "MKD": _folders.Add(Full(argument)); Created.Add(Full(argument)); writer.WriteLine("257 Created"); break;
+                                case "EPSV": case "PASV":
+                                    _data = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                                    _data.Start();
+                                    var port = ((System.Net.IPEndPoint)_data.LocalEndpoint).Port;
+                                    writer.WriteLine(command == "EPSV" ? "229 Entering Extended Passive Mode (|||" + port + "|)"
+                                        : "227 Entering Passive Mode (127,0,0,1," + port / 256 + "," + port % 256 + ")");
+                                    break;
+                                case "STOR":
+                                    writer.WriteLine("150 Opening data connection");
+                                    using (var data = _data.AcceptTcpClient())
+                                    using (var content = new StreamReader(data.GetStream(), System.Text.Encoding.ASCII))
+                                        Files[Full(argument)] = content.ReadToEnd();
+                                    _data.Stop();
+                                    writer.WriteLine("226 Transfer complete");
+                                    break;
+                                case "NLST":
+                                    writer.WriteLine("150 Opening data connection");
+                                    using (var data = _data.AcceptTcpClient())
+                                    {
+                                        var names = System.Text.Encoding.ASCII.GetBytes(string.Concat(Files.Keys.Where(f => f.StartsWith(Full(argument) + "/")).Select(f => f + "\r\n")));
+                                        data.GetStream().Write(names, 0, names.Length);
+                                    }
+                                    _data.Stop();
+                                    writer.WriteLine("226 Transfer complete");
+                                    break;
+                                case "QUIT": writer.WriteLine("221 Bye"); return;
+                                default: writer.WriteLine(command == "TYPE" || command == "OPTS" || command == "NOOP" ? "200 OK" : "502 Not implemented"); break;
+                            }
+                        }
+                    }
+                }
+                catch (IOException) { }
+                catch (System.Net.Sockets.SocketException) { }
+            }
+
+            public void Dispose() => _listener.Stop();
         }
 
         [Fact]
