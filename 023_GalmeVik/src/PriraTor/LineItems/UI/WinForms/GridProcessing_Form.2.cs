@@ -317,7 +317,7 @@ namespace PriraTor.LineItems.UI.WinForms
                 if (!grid_table.RecognitionResult.IgnoreOcrData)
                 {
                     var output_document_columns = grid_table.ColumnsRequiredForOutput()
-                                                            .Where(i => grid_table.ColumnDetails(new TableColumnIndex(i)).OutputColumn.IgnoresConfidenceOnDesktop())
+                                                            .Where(i => grid_table.ColumnDetails(new TableColumnIndex(i)).OutputColumn?.IgnoresConfidenceOnDesktop() == true)
                                                             .ToArray();
 
                     // These columns are translated into OCR column rectangles, so words that fall

@@ -176,7 +176,9 @@ namespace PriraTor.LineItems.UI.WinForms
             Grid_TableLayoutPanel.RowCount = 2;
             Grid_TableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             Grid_TableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
-            Grid_TableLayoutPanel.Controls.AddRange(new Control[] { InputDocument_Label, InputDocument_ComboBox, NewName_Label, NewName_TextBox, Description_Label, Description_TextBox });
+            var mapping_controls = new Control[] { InputDocument_Label, InputDocument_ComboBox, NewName_Label, NewName_TextBox, Description_Label, Description_TextBox };
+            for (var column = 0; column < mapping_controls.Length; column++)
+                Grid_TableLayoutPanel.Controls.Add(mapping_controls[column], column, 0);
             Grid_TableLayoutPanel.Controls.Add(Output_DataGridView, 0, 1);
             Grid_TableLayoutPanel.SetColumnSpan(Output_DataGridView, 6);
 
