@@ -166,6 +166,29 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void GridRecognitionClass_RecognisesTheClientsLegacyGridFieldByIndex()
+        {
+            // The client calls the COM class with its legacy settings objects; the grid field
+            // auto-processes, so no form is shown.
+            var (tif, pdf) = MakeInvoice();
+            var kfi = Kfi.Default();
+            kfi.Name = "Invoices";
+            kfi.Fields.Add(GridField());
+            var context = new AppContext { Settings = PriraTorSettings.Default() };
+            context.DocumentKfi = new DocumentKfi(kfi, context);
+            context.CurrentBatch = new DocumentBatch();
+            context.CurrentBatch.AppendPage(DocumentSources.FileSource, new SourceDocument(pdf, pdf), null, 1);
+            GalmeVik.Recognition.GridRecognition_ClassInterface grid_recognition = new GalmeVik.Recognition.GridRecognition_Class();
+
+            var result = grid_recognition.PerformGridRecognition(0, tif, 1, 1, new ZenviVia.PriraTorSettings_Class(), new ZenviVia.KFI_Field_Class { Name = "Lines", Index = 0 },
+                                                                 null, new ReplacePlaceholderSettings(context, (Job)null, kfi), null, null);
+
+            Assert.True(result.IsValid);
+            Assert.Same(result, context.DocumentKfi.Fields[0].GridResult);
+            Assert.Equal("2,Widgets,10.00|5,Gadgets,25.50|1,Sprocket,3.25", result.GridTables.OutputText("|", ",", false, false));
+        }
+
+        [Fact]
         public void GridProcessingForm_OperatorSubmitAcceptsTheRecognisedGrid()
         {
             // Without auto processing the program shows the grid processing form; here the operator
