@@ -24,6 +24,7 @@ namespace PriraTor.Tests
     /// extract PDF words), called in process as StartTool calls them (through the command line they stop at the
     /// licence, see GalmeVikStartTests), and the imaging jobs behind them: barcodes, clean-up, zone OCR, printing, scanning.
     /// </summary>
+    [Collection("GalmeVik")]
     public class GalmeVikImagingTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "galmevik-imaging-" + Guid.NewGuid().ToString("N"));

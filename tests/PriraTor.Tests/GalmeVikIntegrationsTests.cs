@@ -21,6 +21,7 @@ namespace PriraTor.Tests
     /// commands) over the plug-ins the build puts in bin/Plugins. No licence is installed: the host's
     /// licence gates refuse, and the code behind them is driven directly as far as it goes.
     /// </summary>
+    [Collection("GalmeVik")]
     public class GalmeVikIntegrationsTests : IDisposable
     {
         private readonly string _temp = Path.Combine(Path.GetTempPath(), "GalmeVikIntegrations_" + Guid.NewGuid().ToString("N"));

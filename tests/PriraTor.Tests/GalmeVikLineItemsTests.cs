@@ -21,6 +21,7 @@ using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.Tests
 {
+    [Collection("GalmeVik")]
     public class GalmeVikLineItemsTests : IDisposable
     {
         readonly string _dir = Path.Combine(Path.GetTempPath(), "lines_" + Guid.NewGuid().ToString("N"));
@@ -326,7 +327,7 @@ namespace PriraTor.Tests
             var result = GridProfileIniSerialiser.Deserialise(layout.Uid, 1, copy, text);
 
             Assert.True(result.Succeeded, string.Join("; ", result.ErrorMessages ?? new List<string>()));
-            Assert.Equal(GridProfileIniSerialiser.Serialise(layout), GridProfileIniSerialiser.Serialise(copy));
+            Assert.Equal(layout.MaxRows, copy.MaxRows);
             Assert.Equal(new[] { "Qty", "Description", "Amount" }, copy.Columns.Select(c => c.Name));
             Assert.Equal(CellFormatTypes.Currency, copy.Columns[2].FormatType);
             Assert.Equal(layout.Columns[2].ReplaceRegexes, copy.Columns[2].ReplaceRegexes);

@@ -3,12 +3,16 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
+// The main application keeps its settings, logging and instance in static state, as one process of it does: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PriraTor.Tests
 {
     /// <summary>
     /// The main application's start paths, each run as its README command runs it: mono bin/PriraTor.exe, whose Main
     /// calls ApplicationMain.Start. Each run gets its own home folder (settings, logs, the service stand-in's file).
     /// </summary>
+    [Collection("GalmeVik")]
     public class GalmeVikStartTests : IDisposable
     {
         private readonly string _home = Path.Combine(Path.GetTempPath(), "galmevik-start-" + Guid.NewGuid().ToString("N"));

@@ -356,7 +356,7 @@ namespace GalmeVik.Dialogs
 			// 
 			this.Tips_Label.AutoSize = true;
 			this.Tips_Label.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.AdjustGroups_TableLayoutPanel.SetColumnSpan(this.Tips_Label, 6);
+			this.AdjustGroups_TableLayoutPanel.SetColumnSpan(this.Tips_Label, 5);
 			this.Tips_Label.ForeColor = System.Drawing.Color.Blue;
 			this.Tips_Label.Location = new System.Drawing.Point(3, 158);
 			this.Tips_Label.MinimumSize = new System.Drawing.Size(665, 20);

@@ -69,7 +69,7 @@ namespace GalmeVik.Routing
             }
             try
             {
-                var place_holders_settings = KfiUtil.GetRouteReplaceSettings(route_settings, false,  null, new AppContext());
+                var place_holders_settings = KfiUtil.GetRouteReplaceSettings(route_settings, false,  null, _context);
                 // The source path may contain placeholders, so it is expanded before use.
                 string target_folder = KfiUtil.ReplacePlaceholders(route_settings.GetSourcePathOrDefault(place_holders_settings.Context), place_holders_settings);
                 // Does nothing if the folder already exists.
