@@ -363,87 +363,7 @@ namespace GalmeVik.Common
 					{
 						if (context.Prototype.JobButtons)
 						{
-							MireTo.DebugMessage("Showing WPF job buttons");
-							try
-							{
-								var view = new JobButtonsView();
-								var presenter = new JobButtonsPresenter(context, progress_manager);
-								presenter.AttachView(view);
-								presenter.AttachToViewEvents();
-
-								var screen_rect = new System.Windows.Rect(
-									client_rect.X,
-									client_rect.Y,
-									client_rect.Width,
-									client_rect.Height
-								);
-								// The saved integer state is cast directly to the WPF enum, so
-								// both Windows Forms and WPF must use the same numbering for
-								// normal, minimised and maximised.
-								var window_state = (System.Windows.WindowState)iWindowState;
-								WindowManager.AttachLoggerKeyBindings(view);
-                                WindowUtil.PositionWindow(
-									view,
-									new WindowHelper(view),
-                                    IntPtr.Zero, // Parent
-									WindowStartPositions.UserApplicationSettings,
-									screen_rect,
-									System.Windows.Rect.Empty,
-									window_state
-								);
-
-                                // The main viewer is hidden while the modal button window is
-                                // shown, and is restored later through ApplyWindowInfo unless the
-                                // result is Abort.
-                                main_viewer.Hide();
-                                bool? ok = view.ShowDialog();
-                                bool return_ok = true;
-                                // Closing without OK gives Abort, which leads to the full close
-                                // further down. OK with no selection is treated as Cancel.
-                                if (ok ==  return_ok)
-                                {
-	                                int? selected_index = presenter.SelectedIndex;
-	                                if (selected_index  != null)
-	                                {
-		                                int? new_index = presenter.SelectedIndex;
-		                                button_index = new_index ?? default(int);
-		                                dialog_result = System.Windows.Forms.DialogResult.OK;
-	                                }
-	                                else
-	                                {
-		                                button_index = 0;
-		                                dialog_result = System.Windows.Forms.DialogResult.Cancel;
-                                    }
-								}
-                                else
-                                {
-                                    dialog_result = System.Windows.Forms.DialogResult.Abort;
-                                }
-
-                                // The window state and bounds are read back so the next time round
-                                // and the saved position use where the user left the window. When
-                                // the window was maximised or minimised, the original rectangle is
-                                // kept instead of the restore bounds.
-                                iWindowState = Convert.ToInt32(view.WindowState);
-                                switch (view.WindowState)
-                                {
-	                                case System.Windows.WindowState.Normal:
-	                                    client_rect = new Rectangle(Convert.ToInt32(view.Left), Convert.ToInt32(view.Top), Convert.ToInt32(view.Width), Convert.ToInt32(view.Height));
-		                                break;
-	                                case System.Windows.WindowState.Maximized:
-	                                case System.Windows.WindowState.Minimized:
-		                                {
-			                                var restore_rect = view.RestoreBounds;
-			                                client_rect = new Rectangle(Convert.ToInt32(screen_rect.Left), Convert.ToInt32(screen_rect.Top), Convert.ToInt32(screen_rect.Width), Convert.ToInt32(screen_rect.Height));
-			                                break;
-		                                }
-                                }
-									
-							}
-							finally
-							{
-								MireTo.DebugMessage("Job buttons closed");
-							}
+							ShowWpfJobButtons(context, main_viewer, progress_manager, ref client_rect, ref iWindowState, ref button_index, ref dialog_result);
 						}
 						else
 						{
@@ -564,6 +484,92 @@ namespace GalmeVik.Common
 			{
 				MireTo.DebugError(x);
 				context.Globals.ShowingJobButtons = false;
+			}
+		}
+
+		// The WPF job buttons stand in their own method, so that the WinForms path never loads WPF (which Mono does not have).
+		private static void ShowWpfJobButtons(AppContext context, IMainViewer main_viewer, IProgressManager progress_manager, ref Rectangle client_rect, ref int iWindowState, ref int button_index, ref System.Windows.Forms.DialogResult dialog_result)
+		{
+			MireTo.DebugMessage("Showing WPF job buttons");
+			try
+			{
+				var view = new JobButtonsView();
+				var presenter = new JobButtonsPresenter(context, progress_manager);
+				presenter.AttachView(view);
+				presenter.AttachToViewEvents();
+
+				var screen_rect = new System.Windows.Rect(
+					client_rect.X,
+					client_rect.Y,
+					client_rect.Width,
+					client_rect.Height
+				);
+				// The saved integer state is cast directly to the WPF enum, so
+				// both Windows Forms and WPF must use the same numbering for
+				// normal, minimised and maximised.
+				var window_state = (System.Windows.WindowState)iWindowState;
+				WindowManager.AttachLoggerKeyBindings(view);
+                                WindowUtil.PositionWindow(
+					view,
+					new WindowHelper(view),
+                                    IntPtr.Zero, // Parent
+					WindowStartPositions.UserApplicationSettings,
+					screen_rect,
+					System.Windows.Rect.Empty,
+					window_state
+				);
+
+                                // The main viewer is hidden while the modal button window is
+                                // shown, and is restored later through ApplyWindowInfo unless the
+                                // result is Abort.
+                                main_viewer.Hide();
+                                bool? ok = view.ShowDialog();
+                                bool return_ok = true;
+                                // Closing without OK gives Abort, which leads to the full close
+                                // further down. OK with no selection is treated as Cancel.
+                                if (ok ==  return_ok)
+                                {
+                                int? selected_index = presenter.SelectedIndex;
+                                if (selected_index  != null)
+                                {
+                                int? new_index = presenter.SelectedIndex;
+                                button_index = new_index ?? default(int);
+                                dialog_result = System.Windows.Forms.DialogResult.OK;
+                                }
+                                else
+                                {
+                                button_index = 0;
+                                dialog_result = System.Windows.Forms.DialogResult.Cancel;
+                                    }
+				}
+                                else
+                                {
+                                    dialog_result = System.Windows.Forms.DialogResult.Abort;
+                                }
+
+                                // The window state and bounds are read back so the next time round
+                                // and the saved position use where the user left the window. When
+                                // the window was maximised or minimised, the original rectangle is
+                                // kept instead of the restore bounds.
+                                iWindowState = Convert.ToInt32(view.WindowState);
+                                switch (view.WindowState)
+                                {
+                                case System.Windows.WindowState.Normal:
+                                    client_rect = new Rectangle(Convert.ToInt32(view.Left), Convert.ToInt32(view.Top), Convert.ToInt32(view.Width), Convert.ToInt32(view.Height));
+                                break;
+                                case System.Windows.WindowState.Maximized:
+                                case System.Windows.WindowState.Minimized:
+                                {
+                                var restore_rect = view.RestoreBounds;
+                                client_rect = new Rectangle(Convert.ToInt32(screen_rect.Left), Convert.ToInt32(screen_rect.Top), Convert.ToInt32(screen_rect.Width), Convert.ToInt32(screen_rect.Height));
+                                break;
+                                }
+                                }
+					
+			}
+			finally
+			{
+				MireTo.DebugMessage("Job buttons closed");
 			}
 		}
 

@@ -344,6 +344,10 @@ namespace GalmeVik.Dialogs
         public Job_Form()
         {
             InitializeComponent();
+
+            // As in Options_Form: each manager wraps its combo with a "(none)" entry.
+            _serverBatchIDCombo = new ComboBoxManager(ServerBatchIDCounter_Combo, "(none)");
+            _serverDocIDCombo = new ComboBoxManager(ServerDocIDCounter_Combo, "(none)");
         }
 
         private System.ComponentModel.IContainer components = null;

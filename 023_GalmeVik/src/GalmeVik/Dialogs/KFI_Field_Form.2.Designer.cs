@@ -25,6 +25,7 @@ namespace GalmeVik.Dialogs
             OutputValue_TableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             OutputValue_TableLayoutPanel.Location = new System.Drawing.Point(3, 17);
             OutputValue_TableLayoutPanel.Name = "OutputValue_TableLayoutPanel";
+            OutputValue_TableLayoutPanel.ColumnCount = 5;
             OutputValue_TableLayoutPanel.RowCount = 6;
             OutputValue_TableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());
             OutputValue_TableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle());

@@ -185,7 +185,7 @@ namespace GalmeVik.Dialogs
 			// 
 			this.flowLayoutPanel1.AutoSize = true;
 			this.flowLayoutPanel1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.ZoneLocation_TableLayoutPanel.SetColumnSpan(this.flowLayoutPanel1, 5);
+			this.ZoneLocation_TableLayoutPanel.SetColumnSpan(this.flowLayoutPanel1, 1);
 			this.flowLayoutPanel1.Controls.Add(this.OverrideZonePage_Label);
 			this.flowLayoutPanel1.Controls.Add(this.OverrideZonePage_TextBox);
 			this.flowLayoutPanel1.Controls.Add(this.SearchToPageNumber_Label);

@@ -53,6 +53,8 @@ namespace GalmeVik.Dialogs
 
             UnlockRuntimes();
             SetupNotateXpressControl();
+            // The lists select the current field's values, so the field is known before they fill.
+            CurrentField = kfi.Fields[field_index];
             FillComboBoxesAndListViews();
             LoadIndex();
 
