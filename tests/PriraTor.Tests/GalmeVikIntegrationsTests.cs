@@ -314,6 +314,9 @@ namespace PriraTor.Tests
             public string[] Serve(string data_folder)
             {
                 ApplicationInstance.SetApplicationPath(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+                // The installed program carries the server's web content folders; a fresh build has none (as the example host makes them).
+                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content", "Integration Services"));
+                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content", "Common"));
                 var context = new AppContext();
                 context.Integrations.Initialise(context);
                 context.Integrations.Plugins.FindAvailablePlugins(context);
