@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
@@ -26,10 +28,14 @@ namespace PriraTor.Tests
     {
         private readonly string _temp = Path.Combine(Path.GetTempPath(), "GalmeVikScreens_" + Guid.NewGuid().ToString("N"));
         private readonly bool _suppressDialogs = ApplicationInstance.SuppressDialogs;
+        private readonly int _buildVersion = PrimaryMetaSettings.CurrentBuildVersion;
 
         public GalmeVikScreensTests()
         {
             Directory.CreateDirectory(_temp);
+            // The build that saved settings are stamped with, as the client's start-up (SetApplicationInfo) sets it; a file
+            // stamped with no build is read back as an old one and upgraded.
+            PrimaryMetaSettings.CurrentBuildVersion = ApplicationInstance.Version.Revision;
             // A refused save shows its warning in the log instead of a message box that would wait for a user.
             ApplicationInstance.SuppressDialogs = true;
         }
@@ -37,6 +43,7 @@ namespace PriraTor.Tests
         public void Dispose()
         {
             ApplicationInstance.SuppressDialogs = _suppressDialogs;
+            PrimaryMetaSettings.CurrentBuildVersion = _buildVersion;
             try { Directory.Delete(_temp, true); } catch (IOException) { }
         }
 
@@ -78,14 +85,39 @@ namespace PriraTor.Tests
             }
         }
 
+        /// <summary>
+        /// The client's main viewer as the screens see it (the client always hands its own to them): an empty viewer with no
+        /// document open, every call answering the default of its type and its interfaces (document, legacy, ...) viewers alike.
+        /// </summary>
+        private sealed class EmptyViewer : RealProxy
+        {
+            private EmptyViewer(Type type) : base(type) { }
+
+            public static T Of<T>() => (T)new EmptyViewer(typeof(T)).GetTransparentProxy();
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage)msg;
+                var type = ((System.Reflection.MethodInfo)call.MethodBase).ReturnType;
+                var value = type.IsInterface ? new EmptyViewer(type).GetTransparentProxy() : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
         private static TControl Find<TControl>(Control form, string name) where TControl : Control => (TControl)form.Controls.Find(name, true).Single();
 
-        [Fact(Skip = "With a settings-only context LoadCurrentJobSettings stops at a null reference (the full client start-up of bin/ClientScreens.exe job loads it), so the scan tab boxes stay empty and Save refuses; not found yet")]
+        [Fact]
         public void JobForm_EditsTheCurrentJob_AndSavesIt()
         {
             var context = NewContext();
+            // The rest of the client's start-up (StartupUtil): the plug-ins and connectors the job's output is chosen from.
+            context.Integrations.Plugins.FindAvailablePlugins(context);
+            context.Integrations.Connectors.LoadAllDetails(context, ApplicationInstance.ConnectorsFolder);
             var job_name = SettingsUtil.CurrentOrDefaultJob(context.Settings.UserSettings).Name;
             Assert.False(context.Settings.UserSettings.Jobs[job_name].ForceQA);
+            // The job's folders as a Windows workstation gives them (the folder check refuses a '/'; MONO_IOMAP maps '\\').
+            string WindowsPath(string folder) => Directory.CreateDirectory(Path.Combine(_temp, folder)).FullName.Replace('/', '\\');
+            context.Settings.UserSettings.Jobs[job_name].DefInputDirectory = WindowsPath("Input");
 
             using (var form = new Job_Form())
             {
@@ -94,11 +126,11 @@ namespace PriraTor.Tests
                 var result = Drive(form, () =>
                 {
                     Find<CheckBox>(form, "ForceQA_CheckBox").Checked = true;
-                    Find<TextBox>(form, "OutputDirectory_Box").Text = Directory.CreateDirectory(Path.Combine(_temp, "Output")).FullName;
+                    Find<TextBox>(form, "OutputDirectory_Box").Text = WindowsPath("Output");
                     Find<Button>(form, "Save_Button").PerformClick();
                     form.Close();
                 }, () => form.ShowDialog(null, "Jobs", JobFormRestrictions_Enum.NoRestriction, DocumentAction_Enum.ActionNone, ref action, ref starting_page, ref pages_to_scan,
-                    false, null, context, new ProgressManager(), out _));
+                    false, EmptyViewer.Of<IMainViewer>(), context, new ProgressManager(), out _));
 
                 Assert.NotEqual(DialogResult.OK, result);
                 Assert.Equal(Job_Form.Actions.None, action);
@@ -106,7 +138,9 @@ namespace PriraTor.Tests
 
             Assert.True(context.Settings.UserSettings.Jobs[job_name].ForceQA);
             Assert.True(File.Exists(ConfigPath));
-            Assert.True(SavedSettings(context).UserSettings.Jobs[job_name].ForceQA);
+            var saved = SavedSettings(context).UserSettings.Jobs[job_name];
+            Assert.True(saved.ForceQA);
+            Assert.Equal(WindowsPath("Output"), saved.DefOutputDirectory);
         }
 
         [Fact]
@@ -135,9 +169,9 @@ namespace PriraTor.Tests
                 Assert.True(fields_updated);
             }
 
-            // The field stands edited in the KFI of the settings, which the caller (KfiUtil.ShowKfiForm) saves when the form
-            // reports the field updated.
-            var saved = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings).Fields.Last();
+            // The caller (KfiUtil.ShowKfiForm) saves the settings when the form reports the field updated.
+            SettingsUtil.SerialiseAndSaveAppSettings(context);
+            var saved = SettingsUtil.CurrentOrDefaultKfi(SavedSettings(context).UserSettings).Fields.Last();
             Assert.Equal("InvoiceNo", saved.Name);
             Assert.True(saved.IsMandatory);
             Assert.Equal(3, saved.MinLength);
@@ -170,7 +204,7 @@ namespace PriraTor.Tests
             }
         }
 
-        [Fact(Skip = "Leaving assign mode does not yet store the edited column title (JobButtons_Form.SaveSettings under Mono, not found yet)")]
+        [Fact]
         public void JobButtonsForm_AssignModeEditsAColumnTitle_AndSavesIt()
         {
             var context = NewContext();
@@ -186,10 +220,11 @@ namespace PriraTor.Tests
                 {
                     var assign = Find<Button>(form, "Assign_Button");
                     assign.PerformClick();
-                    Find<Panel>(form, "Title_Panel").Controls.OfType<TextBox>().First().Text = "Invoices";
+                    // Assign mode brings each title to the front, so the first column's title is the leftmost one, not the first control.
+                    Find<Panel>(form, "Title_Panel").Controls.OfType<TextBox>().OrderBy(t => t.Left).First().Text = "Invoices";
                     assign.PerformClick();
                     form.Close();
-                }, () => form.ShowJobButtons(job_buttons, null, ref rect, ref state, context, null, new ProgressManager()));
+                }, () => form.ShowJobButtons(job_buttons, null, ref rect, ref state, context, EmptyViewer.Of<IMainViewer>(), new ProgressManager()));
 
                 Assert.NotEqual(DialogResult.OK, result);
             }

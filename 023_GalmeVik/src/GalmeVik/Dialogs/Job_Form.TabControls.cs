@@ -219,6 +219,21 @@ namespace GalmeVik.Dialogs
             JobName_Combo.Items.Clear();
             JobName_Combo.Items.AddRange(UserSettings.Jobs.Names.NaturalSort(StringComparison.CurrentCultureIgnoreCase).ToArray());
             JobName_Combo.SelectedItem = job.Name;
+            // The lists the job's settings are selected from (the designer holds no items for them).
+            KFI_Combo.FillComboBox(UserSettings.Kfis.Names.NaturalSort(StringComparison.CurrentCultureIgnoreCase));
+            Upload_Combo.FillComboBox(UploadNames(), true, true);
+            Density_Combo.FillComboBox(ApplicationConstants.SupportedDPIs());
+            PaperSize_Combo.FillComboBox(ApplicationConstants.PAPER_SIZE_OPTIONS);
+            UseColour_Combo.FillComboBox(ApplicationConstants.SCAN_COLOUR_OPTIONS);
+            Rotate_Combo.FillComboBox(new[] { ROTATE_NONE, ROTATE_90, ROTATE_180, ROTATE_270, ROTATE_PORTRAIT_LEFT, ROTATE_PORTRAIT_RIGHT,
+                ROTATE_LANDSCAPE_LEFT, ROTATE_LANDSCAPE_RIGHT, ROTATE_OCR, ROTATE_BCR });
+            // Binarise and page order are selected by index, so their captions follow the enums' order.
+            Binarise_Combo.FillComboBox(new[] { "None", "Auto", "Force" });
+            PageOrder_Combo.FillComboBox(new[] { "In order", "Reverse order", "Booklet", "Back page only", "Shift anticlockwise" });
+            DeskewType_Combo.DisplayMember = "Name";
+            DeskewType_Combo.ValueMember = "Value";
+            DeskewType_Combo.DataSource = new[] { new ValueBackedComboBoxItem<DeskewTypes>(DESKEW_NONE, DeskewTypes.None),
+                new ValueBackedComboBoxItem<DeskewTypes>(DESKEW_NORMAL, DeskewTypes.NormalImages), new ValueBackedComboBoxItem<DeskewTypes>(DESKEW_FAX, DeskewTypes.AccurateFaxImages) };
             _processingEvent = false;
 
             SetInitialTabVisibility();
