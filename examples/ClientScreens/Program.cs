@@ -4,7 +4,7 @@
 // the command line through the COM-visible classes (Dialog_Class, JobUtil_Class, KfiProcessor).
 //
 //   MONO_IOMAP=all mono bin/ClientScreens.exe <screen> [-CommonData <folder>] [other client options]
-//       screen: job | kfi | kfifield | jobbuttons | about | selectpages | inputbox | rubberstamp | zoom
+//       screen: job | kfi | kfifield | jobbuttons | about | selectpages | inputbox | rubberstamp | zoom | import | export | secondaryviewer
 //
 // No licence is installed: the client start-up reports it and goes on, as the client does; the screens behind a licence
 // refuse. The defined-zones and group-settings screens open from the KFI screens (kfi, kfifield) with their buttons.
@@ -28,7 +28,7 @@ namespace ClientScreens
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: ClientScreens <job|kfi|kfifield|jobbuttons|about|selectpages|inputbox|rubberstamp|zoom> [-CommonData <folder>] [other client options]");
+                Console.Error.WriteLine("usage: ClientScreens <job|kfi|kfifield|jobbuttons|about|selectpages|inputbox|rubberstamp|zoom|import|export|secondaryviewer> [-CommonData <folder>] [other client options]");
                 return 2;
             }
 
@@ -109,6 +109,19 @@ namespace ClientScreens
                     break;
                 case "zoom":
                     result = dialogs.InputZoomFormGetZoomFactor(IntPtr.Zero, context, 100);
+                    break;
+                case "import":
+                case "export":
+                    result = dialogs.ShowImportExportForm(IntPtr.Zero, screen == "export", context).ToString();
+                    break;
+                case "secondaryviewer":
+                    var image_path = Path.Combine(Path.GetTempPath(), "ClientScreens.tif");
+                    using (var page = new System.Drawing.Bitmap(850, 1100))
+                    {
+                        using (var graphics = System.Drawing.Graphics.FromImage(page)) graphics.Clear(System.Drawing.Color.White);
+                        page.Save(image_path, System.Drawing.Imaging.ImageFormat.Tiff);
+                    }
+                    result = dialogs.ShowSecondaryViewerForm(context, IntPtr.Zero, image_path, 1, true, "", false).ToString();
                     break;
                 default:
                     Console.Error.WriteLine("unknown screen '" + screen + "'");

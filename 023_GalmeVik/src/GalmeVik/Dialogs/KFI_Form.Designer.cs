@@ -195,10 +195,8 @@ namespace GalmeVik.Dialogs
             this.Main_TabControl.TabPages.Add(this.Output_TapPage);
             this.Main_TabControl.TabPages.Add(this.Viewer_TapPage);
             this.Main_TabControl.TabPages.Add(this.Exceptions_TabPage);
-            var _Output_TablessTabs_Flow = new System.Windows.Forms.FlowLayoutPanel { Dock = System.Windows.Forms.DockStyle.Fill, AutoScroll = true };
-            this.Output_TablessTabs.Controls.Add(_Output_TablessTabs_Flow);
-            _Output_TablessTabs_Flow.Controls.Add(this.Csv_TabPage);
-            _Output_TablessTabs_Flow.Controls.Add(this.Xml_TabPage);
+            this.Output_TablessTabs.TabPages.Add(this.Csv_TabPage);
+            this.Output_TablessTabs.TabPages.Add(this.Xml_TabPage);
             this._addIndexFileMenuItem.Text = "";
             this._deleteIndexFileMenuItem.Text = "";
             this.SelectModifyKFIType_GroupBox.Text = "Select Modify KFIType";
