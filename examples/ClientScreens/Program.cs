@@ -11,7 +11,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using GalmeVik.Common;
 using GalmeVik.Imaging;
@@ -62,7 +61,7 @@ namespace ClientScreens
             instance.SetApplicationInfo("PriraTor", $"{version.Major}.{version.Minor}", $"{version.Build}.{version.Revision}", File.GetCreationTime(typeof(ApplicationInstance).Assembly.Location), false);
 
             // The client's start-up: unlock the core, read its command line, set up the application and load the settings.
-            if (!instance.InitialiseSettingsFile(StartCode("PriraTor", version.Revision), exe_path)
+            if (!instance.InitialiseSettingsFile(PriraTor.StartCode.Make("PriraTor", version.Revision), exe_path)
                 || !instance.ProcessClientCommandLineArguments(context, command_line)
                 || !instance.InitialiseApplication(exe_path, context, progress, false)
                 || !instance.Initialise(1, mutex, context, "eclient.exe", IntPtr.Zero))
@@ -133,17 +132,6 @@ namespace ClientScreens
             instance.UnlockCommonData(context);
             instance.Close();
             return 0;
-        }
-
-        // The start code the core expects, made as the launcher makes it.
-        private static string StartCode(string app, int build)
-        {
-            const int length = 16;
-            var bytes = Enumerable.Range(0, length)
-                .Select(index => (byte)((build + app[index % app.Length] - (length - index) + app[(length - 1 - index) % app.Length]) % 255))
-                .Select(value => value == 0 ? (byte)1 : value)
-                .ToArray();
-            return Encoding.GetEncoding(1252).GetString(bytes);
         }
     }
 
