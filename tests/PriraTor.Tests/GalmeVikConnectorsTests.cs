@@ -45,17 +45,7 @@ namespace PriraTor.Tests
             Directory.Delete(_temp, true);
         }
 
-        private static string ConnectorsFolder()
-        {
-            var root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
-            if (string.IsNullOrEmpty(root))
-            {
-                var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(GalmeVikConnectorsTests).Assembly.Location));
-                while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;
-                root = dir?.FullName ?? throw new InvalidOperationException("PriraTor.sln not found");
-            }
-            return Path.Combine(root, "bin", "Connectors");
-        }
+        private static string ConnectorsFolder() => Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors");
 
         private string Write(string name, string text)
         {

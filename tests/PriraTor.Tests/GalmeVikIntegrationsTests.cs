@@ -38,14 +38,7 @@ namespace PriraTor.Tests
             try { Directory.Delete(_temp, true); } catch (IOException) { }
         }
 
-        private static string RepoRoot()
-        {
-            var root = System.Environment.GetEnvironmentVariable("PRIRATOR_ROOT");
-            if (!string.IsNullOrEmpty(root)) return root;
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(GalmeVikIntegrationsTests).Assembly.Location));
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "PriraTor.sln"))) dir = dir.Parent;
-            return dir?.FullName ?? throw new InvalidOperationException("PriraTor.sln not found");
-        }
+        private static string RepoRoot() => IntegrationServerProcess.FindRoot();
 
         private static string PluginPath(string name) => Path.Combine(RepoRoot(), "bin", "Plugins", name, name + ".dll");
 
