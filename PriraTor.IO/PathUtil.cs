@@ -13,7 +13,7 @@ namespace PriraTor.IO
         private static readonly char[] Separators = { '\\', '/' };
 
         /// <summary>
-        /// Joins the parts with one separator between each; empty parts are skipped and a later part is never taken as rooted.
+        /// Joins the parts with one separator between each (the first part's own, where it is a backslash); empty parts are skipped and a later part is never taken as rooted.
         /// </summary>
         public static string Combine(params string[] parts)
         {
@@ -36,7 +36,8 @@ namespace PriraTor.IO
                 }
                 else
                 {
-                    result.Append(Path.DirectorySeparatorChar).Append(trimmed);
+                    // A path written the Windows way (as the settings hold it) goes on with its own separator.
+                    result.Append(result.ToString().Contains('\\') && !result.ToString().Contains('/') ? '\\' : Path.DirectorySeparatorChar).Append(trimmed);
                 }
             }
             return result.ToString();

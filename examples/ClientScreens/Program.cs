@@ -3,12 +3,17 @@
 // as the client does (settings in the common data folder named on the command line), then opens the screen named on
 // the command line through the COM-visible classes (Dialog_Class, JobUtil_Class, KfiProcessor).
 //
-//   MONO_IOMAP=all mono bin/ClientScreens.exe <screen> [-CommonData <folder>] [other client options]
+//   MONO_IOMAP=all mono bin/ClientScreens.exe <screen> [-Type <box> <text>] [-Press <button>]... [-CommonData <folder>] [other client options]
 //       screen: job | kfi | kfifield | jobbuttons | about | selectpages | inputbox | rubberstamp | zoom | import | export | secondaryviewer
 //
 // No licence is installed: the client start-up reports it and goes on, as the client does; the screens behind a licence
-// refuse. The defined-zones and group-settings screens open from the KFI screens (kfi, kfifield) with their buttons.
+// refuse. The screens that open from another one (copy job, barcode type, define zones, choose from a list, group
+// settings, the ODBC lookup) are reached as a user reaches them: each -Press names a button or menu item that the example
+// presses once the newest window is up (bringing up its tab first), e.g. "job -Press CopyJob_Button"; -Type fills a box
+// first. The KFI field screen opens on the current KFI's first field: give the KFI one (and a template page) first with
+//   kfi -Type TemplateName_TextBox <image> -Press insertANewFieldToolStripMenuItem -Press OK_Button
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,6 +21,7 @@ using GalmeVik.Common;
 using GalmeVik.Imaging;
 using GalmeVik.KFI;
 using GalmeVik.Legacy;
+using PriraTor.Models;
 using AppContext = GalmeVik.Common.AppContext;
 
 namespace ClientScreens
@@ -33,9 +39,18 @@ namespace ClientScreens
 
             var screen = args[0].ToLowerInvariant();
             // The rest of the command line is the client's own (-CommonData <folder>, -Debug, ...); without -CommonData the
-            // settings go to a folder under the temp folder.
-            var command_line = string.Join(" ", args.Skip(1).Select(a => a.Contains(" ") ? "\"" + a + "\"" : a));
-            var common_data = Path.Combine(Path.GetTempPath(), "ClientScreens");
+            // settings go to a folder under the temp folder, written the Windows way (the job screen refuses a folder with a
+            // '/'; MONO_IOMAP=all maps its backslashes).
+            var presses = new Queue<string[]>();
+            var client_args = new List<string>();
+            for (var i = 1; i < args.Length; i++)
+            {
+                if (string.Equals(args[i], "-Press", StringComparison.OrdinalIgnoreCase) && i + 1 < args.Length) presses.Enqueue(new[] { args[++i] });
+                else if (string.Equals(args[i], "-Type", StringComparison.OrdinalIgnoreCase) && i + 2 < args.Length) presses.Enqueue(new[] { args[++i], args[++i] });
+                else client_args.Add(args[i]);
+            }
+            var command_line = string.Join(" ", client_args.Select(a => a.Contains(" ") ? "\"" + a + "\"" : a));
+            var common_data = Path.Combine(Path.GetTempPath(), "ClientScreens").Replace('/', '\\');
             for (var i = 1; i < args.Length - 1; i++)
             {
                 if (string.Equals(args[i], "-CommonData", StringComparison.OrdinalIgnoreCase)) common_data = args[i + 1];
@@ -50,9 +65,42 @@ namespace ClientScreens
             var progress = new ProgressManager();
             using (var mutex = new GalmeVik.PriraTorMutex())
             {
+                PressButtons(presses);
                 return Run(screen, command_line, exe_path, instance, context, progress, mutex);
             }
         }
+
+        /// <summary>
+        /// Presses each named button or menu item in turn (or types into a box) on the newest window that holds it, as a
+        /// user does to open the screens that have no entry of their own. A press that opens a dialog waits in it; the timer
+        /// goes on in the dialog's loop.
+        /// </summary>
+        private static void PressButtons(Queue<string[]> presses)
+        {
+            if (presses.Count == 0) return;
+            var timer = new Timer { Interval = 1500 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                var name = presses.Peek()[0];
+                var control = form?.Controls.Find(name, true).FirstOrDefault();
+                var menu_item = form == null ? null : AllControls(form).Where(c => c.ContextMenuStrip != null).Select(c => c.ContextMenuStrip.Items[name]).FirstOrDefault(item => item != null);
+                if (control == null && menu_item == null) return;
+                var press = presses.Dequeue();
+                if (presses.Count == 0) timer.Stop();
+                for (var parent = control?.Parent; parent != null; parent = parent.Parent)
+                {
+                    if (parent is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
+                }
+                Console.WriteLine((press.Length > 1 ? "typing into " : "pressing ") + name + " on " + form.Name);
+                if (press.Length > 1) control.Text = press[1];
+                else if (control is IButtonControl button) button.PerformClick();
+                else menu_item?.PerformClick();
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
         private static int Run(string screen, string command_line, string exe_path, ApplicationInstanceInterface instance, AppContext context, ProgressManager progress, GalmeVik.PriraTorMutex mutex)
         {
@@ -114,13 +162,7 @@ namespace ClientScreens
                     result = dialogs.ShowImportExportForm(IntPtr.Zero, screen == "export", context).ToString();
                     break;
                 case "secondaryviewer":
-                    var image_path = Path.Combine(Path.GetTempPath(), "ClientScreens.tif");
-                    using (var page = new System.Drawing.Bitmap(850, 1100))
-                    {
-                        using (var graphics = System.Drawing.Graphics.FromImage(page)) graphics.Clear(System.Drawing.Color.White);
-                        page.Save(image_path, System.Drawing.Imaging.ImageFormat.Tiff);
-                    }
-                    result = dialogs.ShowSecondaryViewerForm(context, IntPtr.Zero, image_path, 1, true, "", false).ToString();
+                    result = dialogs.ShowSecondaryViewerForm(context, IntPtr.Zero, BlankPage(Path.Combine(Path.GetTempPath(), "ClientScreens.tif")), 1, true, "", false).ToString();
                     break;
                 default:
                     Console.Error.WriteLine("unknown screen '" + screen + "'");
@@ -132,6 +174,18 @@ namespace ClientScreens
             instance.UnlockCommonData(context);
             instance.Close();
             return 0;
+        }
+
+        /// <summary>A blank page, as a scanned page of a document is given to the screens.</summary>
+        private static string BlankPage(string image_path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(image_path));
+            using (var page = new System.Drawing.Bitmap(850, 1100))
+            {
+                using (var graphics = System.Drawing.Graphics.FromImage(page)) graphics.Clear(System.Drawing.Color.White);
+                page.Save(image_path, System.Drawing.Imaging.ImageFormat.Tiff);
+            }
+            return image_path;
         }
     }
 

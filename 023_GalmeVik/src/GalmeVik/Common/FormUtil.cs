@@ -251,6 +251,22 @@ namespace GalmeVik.Common
                 form.Icon = icon;
             if (form.Owner != null)
                 form.ShowInTaskbar = false;
+            if (Type.GetType("Mono.Runtime") != null)
+                UndockFillingChildrenOfAutoSizeGroupBoxes(form);
+        }
+
+        /// <summary>
+        /// Mono sizes an auto-sized group box from the current bounds of a child that fills it, so the two grow each other on
+        /// every layout pass (a job screen many times the height of the screen). The child keeps its place and sizes itself.
+        /// </summary>
+        private static void UndockFillingChildrenOfAutoSizeGroupBoxes(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (parent is GroupBox && parent.AutoSize && child.AutoSize && child.Dock == DockStyle.Fill)
+                    child.Dock = DockStyle.None;
+                UndockFillingChildrenOfAutoSizeGroupBoxes(child);
+            }
         }
 
         /// <summary>
