@@ -3,15 +3,14 @@
 // as the client does (settings in the common data folder named on the command line), then opens the screen named on
 // the command line through the COM-visible classes (Dialog_Class, JobUtil_Class, KfiProcessor).
 //
-//   MONO_IOMAP=all mono bin/ClientScreens.exe <screen> [-Type <box> <text>] [-Press <button>]... [-CommonData <folder>] [other client options]
+//   MONO_IOMAP=all mono bin/ClientScreens.exe <screen> [-Press <button>]... [-CommonData <folder>] [other client options]
 //       screen: job | kfi | kfifield | jobbuttons | about | selectpages | inputbox | rubberstamp | zoom | import | export | secondaryviewer
 //
 // No licence is installed: the client start-up reports it and goes on, as the client does; the screens behind a licence
 // refuse. The screens that open from another one (copy job, barcode type, define zones, choose from a list, group
-// settings, the ODBC lookup) are reached as a user reaches them: each -Press names a button or menu item that the example
-// presses once the newest window is up (bringing up its tab first), e.g. "job -Press CopyJob_Button"; -Type fills a box
-// first. The KFI field screen opens on the current KFI's first field: give the KFI one (and a template page) first with
-//   kfi -Type TemplateName_TextBox <image> -Press insertANewFieldToolStripMenuItem -Press OK_Button
+// settings, the ODBC lookup) are reached as a user reaches them: each -Press names a button that the example presses once
+// the newest window is up (bringing up its tab first), e.g. "job -Press CopyJob_Button". The KFI field screen opens on the
+// current KFI's first field; a KFI is given fields on the KFI screen.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,12 +40,11 @@ namespace ClientScreens
             // The rest of the command line is the client's own (-CommonData <folder>, -Debug, ...); without -CommonData the
             // settings go to a folder under the temp folder, written the Windows way (the job screen refuses a folder with a
             // '/'; MONO_IOMAP=all maps its backslashes).
-            var presses = new Queue<string[]>();
+            var presses = new Queue<string>();
             var client_args = new List<string>();
             for (var i = 1; i < args.Length; i++)
             {
-                if (string.Equals(args[i], "-Press", StringComparison.OrdinalIgnoreCase) && i + 1 < args.Length) presses.Enqueue(new[] { args[++i] });
-                else if (string.Equals(args[i], "-Type", StringComparison.OrdinalIgnoreCase) && i + 2 < args.Length) presses.Enqueue(new[] { args[++i], args[++i] });
+                if (string.Equals(args[i], "-Press", StringComparison.OrdinalIgnoreCase) && i + 1 < args.Length) presses.Enqueue(args[++i]);
                 else client_args.Add(args[i]);
             }
             var command_line = string.Join(" ", client_args.Select(a => a.Contains(" ") ? "\"" + a + "\"" : a));
@@ -71,36 +69,29 @@ namespace ClientScreens
         }
 
         /// <summary>
-        /// Presses each named button or menu item in turn (or types into a box) on the newest window that holds it, as a
-        /// user does to open the screens that have no entry of their own. A press that opens a dialog waits in it; the timer
-        /// goes on in the dialog's loop.
+        /// Presses each named button in turn on the newest window that holds it, as a user does to open the screens that have
+        /// no entry of their own. A press that opens a dialog waits in it; the timer goes on in the dialog's loop.
         /// </summary>
-        private static void PressButtons(Queue<string[]> presses)
+        private static void PressButtons(Queue<string> buttons)
         {
-            if (presses.Count == 0) return;
+            if (buttons.Count == 0) return;
             var timer = new Timer { Interval = 1500 };
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
-                var name = presses.Peek()[0];
-                var control = form?.Controls.Find(name, true).FirstOrDefault();
-                var menu_item = form == null ? null : AllControls(form).Where(c => c.ContextMenuStrip != null).Select(c => c.ContextMenuStrip.Items[name]).FirstOrDefault(item => item != null);
-                if (control == null && menu_item == null) return;
-                var press = presses.Dequeue();
-                if (presses.Count == 0) timer.Stop();
-                for (var parent = control?.Parent; parent != null; parent = parent.Parent)
+                var button = form?.Controls.Find(buttons.Peek(), true).OfType<IButtonControl>().FirstOrDefault();
+                if (button == null) return;
+                buttons.Dequeue();
+                if (buttons.Count == 0) timer.Stop();
+                for (var parent = ((Control)button).Parent; parent != null; parent = parent.Parent)
                 {
                     if (parent is TabPage page && page.Parent is TabControl tabs) tabs.SelectedTab = page;
                 }
-                Console.WriteLine((press.Length > 1 ? "typing into " : "pressing ") + name + " on " + form.Name);
-                if (press.Length > 1) control.Text = press[1];
-                else if (control is IButtonControl button) button.PerformClick();
-                else menu_item?.PerformClick();
+                Console.WriteLine("pressing " + ((Control)button).Name + " on " + form.Name);
+                button.PerformClick();
             };
             timer.Start();
         }
-
-        private static IEnumerable<Control> AllControls(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
         private static int Run(string screen, string command_line, string exe_path, ApplicationInstanceInterface instance, AppContext context, ProgressManager progress, GalmeVik.PriraTorMutex mutex)
         {

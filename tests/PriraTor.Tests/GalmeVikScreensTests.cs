@@ -123,8 +123,10 @@ namespace PriraTor.Tests
             {
                 var action = Job_Form.Actions.None;
                 int starting_page = 1, pages_to_scan = 1;
+                var shown_height = 0;
                 var result = Drive(form, () =>
                 {
+                    shown_height = form.Height;
                     Find<CheckBox>(form, "ForceQA_CheckBox").Checked = true;
                     Find<TextBox>(form, "OutputDirectory_Box").Text = WindowsPath("Output");
                     Find<Button>(form, "Save_Button").PerformClick();
@@ -134,6 +136,8 @@ namespace PriraTor.Tests
 
                 Assert.NotEqual(DialogResult.OK, result);
                 Assert.Equal(Job_Form.Actions.None, action);
+                // The whole screen, its Save row included, fits on the display (the tests' is 1280x1024).
+                Assert.InRange(shown_height, 1, Screen.PrimaryScreen.Bounds.Height);
             }
 
             Assert.True(context.Settings.UserSettings.Jobs[job_name].ForceQA);
