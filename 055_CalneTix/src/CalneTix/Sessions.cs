@@ -15,7 +15,7 @@ namespace CalneTix
             {
                 // Resolves the COM class by ProgID at run time, so the records system's automation
                 // component must be registered on this machine.
-                _type = Type.GetTypeFromProgID("Pathway.Sessions");   
+                _type = Type.GetType("Pathway.Sessions, Pathway") ?? Type.GetTypeFromProgID("Pathway.Sessions");   
                 _instance = Activator.CreateInstance(_type);
                 
             }

@@ -41,7 +41,7 @@ namespace PaperSaveConnector.Client
             if (!validUrl)
             {
                 // The raw address goes only to the debug log; the user message leaves it out.
-                context.LogDebugMessage(LogLevel.Warn,
+                context.LogDebugMessage(LogLevel.Warning,
                     $"Service URL is invalid: {connection_settings[SERVICE_URL_PARAM_ID].Value}");
                 context.LogUserErrorMessage($"Service URL is invalid");
                 session = null;
@@ -111,7 +111,7 @@ namespace PaperSaveConnector.Client
             {
                 // Close failures are logged as warnings and not rethrown, so Unload still reports
                 // Ok.
-                context.LogException(LogLevel.Warn, e);
+                context.LogException(LogLevel.Warning, e);
             }
         }
 
@@ -126,19 +126,19 @@ namespace PaperSaveConnector.Client
 
         public ActionResult Heartbeat(IContext context)
         {
-            return new ActionResult(Result.Ok);
+            return ActionResult.Success;
         }
 
         public ActionResult Load(IContext context)
         {
-            return new ActionResult(Result.Ok);
+            return ActionResult.Success;
         }
 
         public ActionResult Unload(IContext context)
         {
             // Unloading releases the cached session.
             CloseSession(context);
-            return new ActionResult(Result.Ok);
+            return ActionResult.Success;
         }
     }
 }

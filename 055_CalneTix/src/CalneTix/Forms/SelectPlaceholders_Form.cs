@@ -12,7 +12,7 @@ namespace CalneTix.Forms
     /// This dialog lists the default placeholders plus those already in the query, and lets the
     /// user tick rows and edit their values.
     /// </summary>
-    public class SelectPlaceholders_Form : BaseForm
+    public partial class SelectPlaceholders_Form : BaseForm
     {
         private const string CHECKED_COLUMN = "Checked_Column";
         private const string TRIM_ID_COLUMN = "TrimId_Column";
