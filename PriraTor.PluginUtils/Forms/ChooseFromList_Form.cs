@@ -94,6 +94,8 @@ namespace PriraTor.PluginUtils.Forms
 			get { return _listBox.SelectedItems.Cast<string>().ToArray(); }
 		}
 
+		public string SelectedItem { get { return _listBox.SelectedItem as string; } set { SelectItem(value); } }
+
 		public int SelectedIndex
 		{
 			get { return _listBox.SelectedIndex; }

@@ -50,8 +50,7 @@ namespace ThereforePlugin.Therefore
         /// </summary>
         public Server()
         {
-            var guid = Guid.Parse("53B7FD68-3975-48E6-9447-EB4A6E782238");
-            _server = (TheServer)Activator.CreateInstance(Type.GetTypeFromCLSID(guid));
+            _server = new TheServer();
         }
 
         private string _username;
@@ -111,7 +110,7 @@ namespace ThereforePlugin.Therefore
         public bool SelectDocument(out int document_id, out int stream_no)
         {
             var success = false;
-            var document = (TheDocument)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("59A25A1E-C779-4AF5-B876-EDCB29958356")));
+            var document = new TheDocument();
             document_id = 0;
             stream_no = -1;
             try
@@ -140,7 +139,7 @@ namespace ThereforePlugin.Therefore
         /// </summary>
         public string DownloadDocument(int document_id, int stream_no, string output_folder)
         {
-            var document = (TheDocument)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("59A25A1E-C779-4AF5-B876-EDCB29958356")));
+            var document = new TheDocument();
             Connection.Logger.LogInfoNormal("Retrieving document by id '{0}'", document_id);
             document.Retrieve(document_id, "", _server);
             try
@@ -201,7 +200,7 @@ namespace ThereforePlugin.Therefore
         public Category GetCategory(string category_name)
         {
             Connection.Logger.LogInfoNormal("Getting category by name '{0}'", category_name);
-            var category = (TheCategory)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F135B34D-024C-40ED-B7B4-4ACFF43E51FD")));
+            var category = new TheCategory();
             category.Load(category_name, _server);
             return new Category(_server, category);
         }
@@ -209,7 +208,7 @@ namespace ThereforePlugin.Therefore
         public Category GetCategory(int category_id)
         {
             Connection.Logger.LogInfoNormal("Getting category by id '{0}'", category_id);
-            var category = (TheCategory)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F135B34D-024C-40ED-B7B4-4ACFF43E51FD")));
+            var category = new TheCategory();
             category.Load(category_id, _server);
             return new Category(_server, category);
         }
@@ -241,7 +240,7 @@ namespace ThereforePlugin.Therefore
         public CaseDefinition GetCaseDefinition(int case_definition_no)
         {
             Connection.Logger.LogInfoNormal("Getting case definition by no '{0}'", case_definition_no);
-            var case_definition = (TheCaseDefinition)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("D1E6BE1D-914D-433C-A6BC-675F70D525A3")));
+            var case_definition = new TheCaseDefinition();
             case_definition.Load(case_definition_no, _server);
             return new CaseDefinition(_server, case_definition);
         }
@@ -252,7 +251,7 @@ namespace ThereforePlugin.Therefore
         /// </summary>
         public void CreateDocument(string file_path, string category_name, int category_id, List<CategoryFieldValue> field_values, bool show_profile_form, out int document_id, out bool user_cancelled)
         {
-            var document = (TheDocument)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("59A25A1E-C779-4AF5-B876-EDCB29958356")));
+            var document = new TheDocument();
             var template = "";
 
             document_id = 0;
@@ -462,7 +461,7 @@ namespace ThereforePlugin.Therefore
         /// </summary>
         public void AddVersion(string file_path, int document_id, string comments, out int new_document_id)
         {
-            var document = (TheDocument)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("59A25A1E-C779-4AF5-B876-EDCB29958356")));
+            var document = new TheDocument();
             new_document_id = 0;
             try
             {
