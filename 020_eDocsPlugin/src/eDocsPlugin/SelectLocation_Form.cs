@@ -30,7 +30,7 @@ namespace eDocsPlugin
                 // This must be stored before SetupForm and before the browse button is used,
                 // because both read it.
                 _edocsHandler = edocs_handler;
-                SetupForm(selected_location_name, selected_location_id, selected_profile_form, selected_library);
+                SetupForm(selected_location_name, selected_location_id, selected_library, selected_profile_form);
                 // Blocks until OK or Cancel closes the form. Closing by any other means is treated
                 // like Cancel, so the outputs are cleared below.
                 result = this.ShowDialog();
@@ -39,8 +39,8 @@ namespace eDocsPlugin
                 {
                     selected_location_name = Location_TextBox.Text;
                     selected_location_id = LocationID_TextBox.Text;
-                    selected_library = Form_ComboBox.Text;
-                    selected_profile_form = ProfileType_ComboBox.Text;
+                    selected_library = ProfileType_ComboBox.Text;
+                    selected_profile_form = Form_ComboBox.Text;
                 }
                 else
                 {

@@ -936,7 +936,7 @@ namespace eDocsPlugin.Common
                         {
                             switch (upload_options.UdfTypes[i].ToUpper())
                             {
-                                case "Boolean":
+                                case "BOOLEAN":
                                     if (Convert.ToBoolean(udf_value))
                                     {
                                         udf_value = "1";
@@ -946,7 +946,7 @@ namespace eDocsPlugin.Common
                                         udf_value = "0";
                                     }
                                     break;
-                                case "Date":
+                                case "DATE":
                                     PluginLogger.LogInfoNormal("Date before formatting: ", udf_value);
 
                                     // Dates in dd/mm/yyyy or dd/mm/yy form are reordered to
@@ -1396,7 +1396,7 @@ namespace eDocsPlugin.Common
                                 {
                                     switch (upload_options.UdfTypes[i].ToUpper())
                                     {
-                                        case "Boolean":
+                                        case "BOOLEAN":
                                             if (Convert.ToBoolean(udf_value))
                                             {
                                                 udf_value = "1";
@@ -1406,7 +1406,7 @@ namespace eDocsPlugin.Common
                                                 udf_value = "0";
                                             }
                                             break;
-                                        case "Date":
+                                        case "DATE":
                                             PluginLogger.LogInfoNormal("Date before formatting: {0}", udf_value);
                                             if (CommonFunctions.StringContainsRegex(udf_value, @"^\d{2}/\d{2}/(\d{4}|\d{2})$", true))
                                             {
@@ -1702,7 +1702,7 @@ namespace eDocsPlugin.Common
                         if (quick_retrieve.SelectedDocuments.Count > 0)
                         {
                             PluginLogger.LogInfoNormal("Selecting document profile");
-                            quick_retrieve_profile = quick_retrieve.SelectedDocuments[0];
+                            quick_retrieve_profile = quick_retrieve.SelectedDocuments[1];
                             PluginLogger.LogInfoNormal("Attempting to get document version.");
                             // A null version means the user closed the version chooser. That is
                             // treated as a cancel, not an error.
@@ -2110,7 +2110,7 @@ namespace eDocsPlugin.Common
 
                 library = GetLibrary(using_primary_library);
 
-                for (int i = 1; i < library.Forms.Count; i++)
+                for (int i = 1; i <= library.Forms.Count; i++)
                 {
                     form_name = library.Forms[i].Name;
                     form_type = library.Forms[i].Type;

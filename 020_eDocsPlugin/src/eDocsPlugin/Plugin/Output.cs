@@ -311,7 +311,8 @@ namespace eDocsPlugin.Plugin
                     string eDocsAuthorId = _connection.EDocs.LastUserID;
 
                     // Replace any eDocs placeholders with the relevant eDocs data
-                    docname = EDocsCode.ReplaceEdocsPlaceholders(_connection, authorId, eDocsAuthorId, filename);
+                    docname = EDocsCode.ReplaceEdocsPlaceholders(_connection, docname, eDocsAuthorId, filename);
+                    authorId = EDocsCode.ReplaceEdocsPlaceholders(_connection, authorId, eDocsAuthorId, filename);
                     // The typist ID goes through the same placeholder replacement as the author,
                     // using the connection's last user ID as the author value.
                     typistId = EDocsCode.ReplaceEdocsPlaceholders(_connection, typistId, eDocsAuthorId, filename);
@@ -342,16 +343,16 @@ namespace eDocsPlugin.Plugin
                         {
                             PluginLogger.LogInfoNormal("Setting location to last imported document Id");
                             _lastLocationId = _connection.LastImportDocumentId;
-                            _lastLibraryName = _connection.LastImportDocumentName;
+                            _lastLocationName = _connection.LastImportDocumentName;
                         }
 
                         // All four values are passed by ref, so whatever the user picks becomes
                         // the default for the next prompt.
                         saveResult = _connection.EDocs.ShowSelectLocationForm(ref _lastLocationName, ref _lastLocationId, ref _lastLibraryName, ref _lastProfileForm);
 
-                        // This branch treats -1 from the location form as a completed selection, 0
+                        // This branch treats 1 (OK) from the location form as a completed selection, 0
                         // as the form being closed, and anything else as an error.
-                        if (saveResult == -1)
+                        if (saveResult == 1)
                         {
                             // The library must be switched before saving so that the save goes to
                             // the library the user picked.
@@ -397,10 +398,10 @@ namespace eDocsPlugin.Plugin
                         saveResult = _connection.EDocs.SaveDocumentUsingProfileForm(_connection.EDocsBuild, document_path, hideProfile, string.Empty, docname, profileForm, applicationId, authorId, typeId, typistId, storage, udfNames, udfValues, out documentId);
                     } 
 
-                    // After a -1 result the last import details are cleared, so the next prompt
+                    // After a 1 (OK) result the last import details are cleared, so the next prompt
                     // does not default to this document again. The new document ID is then
                     // published on the connection.
-                    if (saveResult == -1)
+                    if (saveResult == 1)
                     {
                         // Reset last important document ID
                         _connection.LastImportDocumentId = string.Empty;
