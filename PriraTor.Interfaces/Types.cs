@@ -89,6 +89,7 @@ namespace PriraTor.Interfaces
 		Verbose = InfoDetail, Detailed = InfoDetail, Advanced = InfoDetail, Extended = InfoDetail, Full = InfoDetail, Highest = InfoDetail,
 		FieldValue = InfoDetail, TraceLevel2 = InfoDetail, e_Trace = InfoDetail, High = InfoDetail, pdlTraceLevelTwo = InfoDetail,
 		pdlTraceLevelThree = InfoDetail,
+		Detail = InfoDetail, PedanticLineByLine = InfoDetail,
 	}
 
 	/// <summary>
@@ -103,6 +104,8 @@ namespace PriraTor.Interfaces
 	}
 
 	public enum PluginReturnCode { OK = 1, NoAction = 0, NotConnected = 2, Error = -1 }
+
+	public enum PluginCallbackResult { Success = 1, ValueChanged = 1, NoChange = 0, PluginOffline = 2, Fail = -1 }
 
 	public enum KFIReturnValue { OK = 1, Cancel = 0, NotConnected = 2, ERROR = -1 }
 
@@ -123,6 +126,10 @@ namespace PriraTor.Interfaces
 	public enum WorkflowActionResult { NoChange = 0 }
 
 	public enum RecentDocumentPropertyResult { NoChange = 0 }
+
+	public enum IOutput_OutputDocumentResult { Success = 1, Cancelled = 0, Error = -1 }
+
+	public enum IOutput_EditCustomParameter { ValueChanged = 1, None = 0, Error = -1 }
 
 	/// <summary>
 	/// The same results under the names of the older plug-ins, and the upload field types they offer.

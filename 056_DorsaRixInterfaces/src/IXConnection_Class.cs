@@ -52,7 +52,9 @@ namespace DorsaRix.Interfaces
         /// UploadFile returns the new document id; UploadDocument takes the full property object
         /// and returns no id.
         /// </summary>
-        bool UploadFile(string file_path, string document_name, string version_comments, bool allow_version_control, out int document_id);
-        bool UploadDocument(UploadDocumentProperties_Class properties);
+        bool UploadFile(string file_path, string document_name, string version_comments, bool allow_version_control, out int document_id, out string actual_file_name);
+        bool UploadDocument(string document_path, UploadDocumentProperties_Class properties);
+        bool AssociateDocuments(string source_path, Associations.AssociatedDocument[] associated_documents);
+        void Initialise(PriraTor.Interfaces.ILogging plugin_log);
     }
 }

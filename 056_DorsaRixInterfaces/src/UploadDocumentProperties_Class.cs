@@ -19,7 +19,7 @@ namespace DorsaRix.Interfaces
         public string Description;
         public string UpdateInstructions;
         public string Source;
-        public string Lanuage;
+        public string Language;
         public short Importance;
         public int PercentComplete;
         public DateTime? CompletionDate;
@@ -30,5 +30,8 @@ namespace DorsaRix.Interfaces
         public string Comments;
         public PropertySet[] PropertySets;
         public FlowStartProperties_Class Workflow;
+        public PublishingMode Publish;
+        public string ParentDocument;
+        public string DocumentAssociations;
     }
 }

@@ -6,10 +6,6 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="srvSoap", Namespace="http://tempuri.org/")]
     public partial class srv : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

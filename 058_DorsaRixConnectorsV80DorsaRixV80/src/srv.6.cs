@@ -36,9 +36,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnGetPropertySetsOperationCompleted(object arg) {
-            if ((this.GetPropertySetsCompleted != null)) {
+            if ((this.fe != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPropertySetsCompleted(this, new GetPropertySetsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fe(this, new GetPropertySetsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -70,9 +70,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnAddPropertySetRowOperationCompleted(object arg) {
-            if ((this.AddPropertySetRowCompleted != null)) {
+            if ((this.ff != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.AddPropertySetRowCompleted(this, new AddPropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ff(this, new AddPropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -104,9 +104,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdatePropertySetRowOperationCompleted(object arg) {
-            if ((this.UpdatePropertySetRowCompleted != null)) {
+            if ((this.fg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdatePropertySetRowCompleted(this, new UpdatePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fg(this, new UpdatePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,9 +138,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnDeletePropertySetRowOperationCompleted(object arg) {
-            if ((this.DeletePropertySetRowCompleted != null)) {
+            if ((this.fh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeletePropertySetRowCompleted(this, new DeletePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fh(this, new DeletePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -170,9 +170,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnGetOwnerOperationCompleted(object arg) {
-            if ((this.GetOwnerCompleted != null)) {
+            if ((this.fi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetOwnerCompleted(this, new GetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fi(this, new GetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -206,9 +206,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSetOwnerOperationCompleted(object arg) {
-            if ((this.SetOwnerCompleted != null)) {
+            if ((this.fj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SetOwnerCompleted(this, new SetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fj(this, new SetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -238,9 +238,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnGetFolderRulesOperationCompleted(object arg) {
-            if ((this.GetFolderRulesCompleted != null)) {
+            if ((this.fk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetFolderRulesCompleted(this, new GetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fk(this, new GetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSetFolderRulesOperationCompleted(object arg) {
-            if ((this.SetFolderRulesCompleted != null)) {
+            if ((this.fl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SetFolderRulesCompleted(this, new SetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fl(this, new SetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateFolderPropertiesOperationCompleted(object arg) {
-            if ((this.UpdateFolderPropertiesCompleted != null)) {
+            if ((this.fm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateFolderPropertiesCompleted(this, new UpdateFolderPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fm(this, new UpdateFolderPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -348,9 +348,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateDocumentPropertiesOperationCompleted(object arg) {
-            if ((this.UpdateDocumentPropertiesCompleted != null)) {
+            if ((this.fn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateDocumentPropertiesCompleted(this, new UpdateDocumentPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fn(this, new UpdateDocumentPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -392,9 +392,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateDocumentProperties1OperationCompleted(object arg) {
-            if ((this.UpdateDocumentProperties1Completed != null)) {
+            if ((this.fo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateDocumentProperties1Completed(this, new UpdateDocumentProperties1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fo(this, new UpdateDocumentProperties1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -426,9 +426,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateDocumentTypeOperationCompleted(object arg) {
-            if ((this.UpdateDocumentTypeCompleted != null)) {
+            if ((this.fp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateDocumentTypeCompleted(this, new UpdateDocumentTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fp(this, new UpdateDocumentTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -460,9 +460,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSubmitDocumentToFlowOperationCompleted(object arg) {
-            if ((this.SubmitDocumentToFlowCompleted != null)) {
+            if ((this.fq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SubmitDocumentToFlowCompleted(this, new SubmitDocumentToFlowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fq(this, new SubmitDocumentToFlowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -498,9 +498,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSubmitDocumentToFlow1OperationCompleted(object arg) {
-            if ((this.SubmitDocumentToFlow1Completed != null)) {
+            if ((this.fr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SubmitDocumentToFlow1Completed(this, new SubmitDocumentToFlow1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fr(this, new SubmitDocumentToFlow1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -534,9 +534,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSetDocumentCompletionStatusOperationCompleted(object arg) {
-            if ((this.SetDocumentCompletionStatusCompleted != null)) {
+            if ((this.fs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SetDocumentCompletionStatusCompleted(this, new SetDocumentCompletionStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fs(this, new SetDocumentCompletionStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -322,38 +322,38 @@ namespace LaserfichePlugin
                         case SdkRuntime.V92:
                             // GetTypeFromProgID returns null when the ProgID is not registered, so
                             // a missing runtime is detected without creating any COM object.
-                            runtimeExists = (Type.GetTypeFromProgID("DocumentProcessor92.DocumentImporter") != null);
-                            connectorType = typeof(LaserficheConnectorV92);
+                            runtimeExists = (GetTypeFromProgID("DocumentProcessor92.DocumentImporter") != null);
+                            connectorType = Type.GetType("LaserfichePlugin.LaserficheConnectorV92");
                             break;
 
                         case SdkRuntime.V91:
-                            runtimeExists = (Type.GetTypeFromProgID("DocumentProcessor91.DocumentImporter") != null);
-                            connectorType = typeof(LaserficheConnectorV91_Class);
+                            runtimeExists = (GetTypeFromProgID("DocumentProcessor91.DocumentImporter") != null);
+                            connectorType = Type.GetType("LaserfichePlugin.LaserficheConnectorV91_Class");
                             break;
 
                         case SdkRuntime.V90:
-                            runtimeExists = (Type.GetTypeFromProgID("DocumentProcessor90.DocumentImporter") != null);
-                            connectorType = typeof(LaserficheConnectorV90_Class);
+                            runtimeExists = (GetTypeFromProgID("DocumentProcessor90.DocumentImporter") != null);
+                            connectorType = Type.GetType("LaserfichePlugin.LaserficheConnectorV90_Class");
                             break;
 
                         case SdkRuntime.V83:
-                            runtimeExists = (Type.GetTypeFromProgID("DocumentProcessor83.DocumentImporter") != null);
+                            runtimeExists = (GetTypeFromProgID("DocumentProcessor83.DocumentImporter") != null);
                             connectorType = typeof(LaserficheConnectorV83_Class);
                             break;
 
                         case SdkRuntime.V82:
-                            runtimeExists = (Type.GetTypeFromProgID("DocumentProcessor82.DocumentImporter") != null);
-                            connectorType = typeof(LaserficheConnectorV82_Class);
+                            runtimeExists = (GetTypeFromProgID("DocumentProcessor82.DocumentImporter") != null);
+                            connectorType = Type.GetType("LaserfichePlugin.LaserficheConnectorV82_Class");
                             break;
 
                         case SdkRuntime.V81:
-                            runtimeExists = (Type.GetTypeFromProgID("DocumentProcessor81.DocumentImporter") != null);
-                            connectorType = typeof(LaserficheConnectorV81_Class);
+                            runtimeExists = (GetTypeFromProgID("DocumentProcessor81.DocumentImporter") != null);
+                            connectorType = Type.GetType("LaserfichePlugin.LaserficheConnectorV81_Class");
                             break;
 
                         case SdkRuntime.V80:
-                            runtimeExists = (Type.GetTypeFromProgID("DocumentProcessor80.DocumentImporter") != null);
-                            connectorType = typeof(LaserficheConnectorV80_Class);
+                            runtimeExists = (GetTypeFromProgID("DocumentProcessor80.DocumentImporter") != null);
+                            connectorType = Type.GetType("LaserfichePlugin.LaserficheConnectorV80_Class");
                             break;
                     }
                     // A version whose runtime is not registered falls through to the next one in
@@ -408,6 +408,19 @@ namespace LaserfichePlugin
         }
 
         /// <summary>
+        /// The class a COM ProgID names: the .NET class of that name in the assembly named after its
+        /// library beside the plug-in, else the registered COM class; null when neither is there.
+        /// </summary>
+        private static Type GetTypeFromProgID(string prog_id)
+        {
+            var file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Connection_Class).Assembly.Location), prog_id.Split('.')[0] + ".dll");
+            if (System.IO.File.Exists(file))
+                return System.Reflection.Assembly.LoadFrom(file).GetType(prog_id);
+            try { return Type.GetTypeFromProgID(prog_id); }
+            catch (NotImplementedException) { return null; } // no COM (Mono)
+        }
+
+        /// <summary>
         /// Disconnects the active Connection.
         /// </summary>
         public void Disconnect(bool full_disconnect)
@@ -454,7 +467,7 @@ namespace LaserfichePlugin
             // Settings and tools are built here rather than in the constructor because they need
             // the host's system settings.
             PluginSettings = new PluginSettings(system_settings, plugin_log);
-            DocumentTools = new DocumentTools(system_settings);
+            DocumentTools = new PriraTor.PluginUtils.Common.DocumentTools(new PriraTor.PluginUtils.Common.PluginSettings(system_settings, null));
 
             PluginLogger.PluginLog = plugin_log;
 
@@ -556,7 +569,7 @@ namespace LaserfichePlugin
 
         internal PluginSettings PluginSettings { get; private set; }
 
-        internal DocumentTools DocumentTools { get; private set; }
+        internal PriraTor.PluginUtils.Common.DocumentTools DocumentTools { get; private set; }
 
         internal Helper PluginHelper { get; private set; }
 

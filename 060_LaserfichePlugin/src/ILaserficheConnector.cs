@@ -81,8 +81,8 @@ namespace LaserfichePlugin
         /// Append and prepend take DocumentTools because they merge pages into an existing document
         /// instead of replacing it.
         /// </summary>
-        bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message);
-        bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message);
+        bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message);
+        bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message);
 
         bool ExportFile(string document_path, string export_folder, out string returned_document_path, out LFItemObj document_info);
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Linq;
 using System.IO;
 
-using PriraTor.Interfaces.Production;
 
 namespace LaserfichePlugin
 {

@@ -917,7 +917,7 @@ namespace LaserfichePlugin
 			return create_succeeded;
 		}
 
-		public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+		public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
 		{
 			bool append_succeeded = false;
 			LFDocument lf_document = null;
@@ -983,7 +983,7 @@ namespace LaserfichePlugin
 			return append_succeeded;
 		}
 
-		public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+		public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
 		{
 			bool prepend_succeeded = false;
 			LFDocument lf_document = null;

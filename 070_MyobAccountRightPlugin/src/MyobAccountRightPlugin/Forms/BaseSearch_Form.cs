@@ -178,7 +178,7 @@ namespace MyobAccountRightPlugin.Forms
         // MaxResults_NumericUpDown ranges from 1 to 800 and defaults to 200.
         query.Top(max_results);
         query.OrderBy(sort_field, sort_ascending);
-        query.Filter.AddStartsWithClause(field, value, server_supports_toLower);
+        query.Filter.AddStartsWithClause(field, value, !server_supports_toLower);
 
         // The extra filter is ANDed after the starts-with clause and inserted as raw filter text.
         if (!string.IsNullOrEmpty(_additionalSearchFilter))

@@ -183,7 +183,7 @@ namespace MyobAccountRightPlugin.Plugin
                             // Placeholders are resolved per browse. For example,
                             // "BuyingDetails/ABN eq '<<F1>>'" picks up the current Field1 value
                             // each time.
-                            browse_options.PrimaryQuery = PluginSettings.ReplacePlaceholders(param.Value, true);
+                            browse_options.PrimaryQuery = PluginSettings.ReplacePlaceholders(param.Value, true, false);
                             break;
                         case PRIMARY_QUERY_RESULT_TYPE_PARAM_ID:
                             browse_options.ResultType = EnumUtil.GetValue<PrimaryQueryResultTypes>(param.Value);
@@ -195,7 +195,7 @@ namespace MyobAccountRightPlugin.Plugin
                             browse_options.ExistingValueAction = EnumUtil.GetValue<ExistingValueActions>(param.Value);
                             break;
                         case ADDITIONAL_SEARCH_FILTER_PARAM_ID:
-                            browse_options.AdditionSearchFilter = PluginSettings.ReplacePlaceholders(param.Value, true);
+                            browse_options.AdditionSearchFilter = PluginSettings.ReplacePlaceholders(param.Value, true, false);
                             break;
                         case DISPLAY_VALUE_FORMAT_PARAM_ID:
                             browse_options.DisplayValueFormat = param.Value;

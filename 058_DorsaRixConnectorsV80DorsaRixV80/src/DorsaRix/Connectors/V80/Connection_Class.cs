@@ -11,6 +11,13 @@ namespace DorsaRix.Connectors.V80
         private string _authenticationTicket;
         private bool _connected = false;
         private string _lastErrorMessage;
+        private PriraTor.Interfaces.ILogging _pluginLog;
+
+        /// <summary>The host's log, which the plug-in hands on after creating the connector.</summary>
+        public void Initialise(PriraTor.Interfaces.ILogging plugin_log)
+        {
+            _pluginLog = plugin_log;
+        }
         public string LastErrorMessage
         {
             get { return _lastErrorMessage; }
@@ -475,8 +482,9 @@ namespace DorsaRix.Connectors.V80
             var result = GetResponseResult(responseNode, out error_message);
             return result;
         }
-        public bool UploadFile(string file_path, string document_path, string version_comments, bool allow_version_control, out int document_id)
+        public bool UploadFile(string file_path, string document_path, string version_comments, bool allow_version_control, out int document_id, out string actual_file_name)
         {
+            actual_file_name = "";
             var result = true;
             
             var checked_out_date = "";
@@ -599,6 +607,7 @@ namespace DorsaRix.Connectors.V80
 			            {
 				            document_path = System.IO.Path.ChangeExtension(document_path, ".Email");
 			            }
+			            actual_file_name = System.IO.Path.GetFileName(document_path);
 
 			            // A document id from GetDocument, read when the document already existed,
 			            // takes precedence over the id in the upload response.
@@ -623,9 +632,10 @@ namespace DorsaRix.Connectors.V80
         /// The steps stop at the first failure, and its message becomes LastErrorMessage. Updates
         /// already applied stay on the server.
         /// </summary>
-        public bool UploadDocument(Interfaces.UploadDocumentProperties_Class props)
+        public bool UploadDocument(string document_path, Interfaces.UploadDocumentProperties_Class props)
         {
             var result = false;
+            props.UploadPath = document_path;
 
             try
             {
@@ -649,7 +659,7 @@ namespace DorsaRix.Connectors.V80
                         throw new Exception("UpdateDocumentType Error: " + _lastErrorMessage);
                 }
 
-                if (!UpdateDocumentProperties(props.UploadPath, props.DocumentName, props.Description, props.UpdateInstructions, props.Source, props.Lanuage, props.Author))
+                if (!UpdateDocumentProperties(props.UploadPath, props.DocumentName, props.Description, props.UpdateInstructions, props.Source, props.Language, props.Author))
                     throw new Exception("UpdateDocumentProperties Error: " + _lastErrorMessage);
 
                 if (!SetDocumentImportance(props.UploadPath, (short)props.Importance))
@@ -808,6 +818,23 @@ namespace DorsaRix.Connectors.V80
             }
         }
         
+        /// <summary>
+        /// Links each given document to source_path with its association type; the first refusal
+        /// stops the run and its message becomes LastErrorMessage.
+        /// </summary>
+        public bool AssociateDocuments(string source_path, Interfaces.Associations.AssociatedDocument[] associated_documents)
+        {
+            var result = true;
+            foreach (var document in associated_documents)
+            {
+                var responseNode = _ix.AssociateDocument(AuthenticationTicket, source_path, document.AssociatedDocumentPath, (int)document.AssociationType);
+                result = GetResponseResult(responseNode, out _lastErrorMessage);
+                if (!result)
+                    break;
+            }
+            return result;
+        }
+
         public bool AddPropertySetRow(string path, Interfaces.PropertySet property_set_value)
         {
         	var xml = new System.Xml.XmlDocument();
