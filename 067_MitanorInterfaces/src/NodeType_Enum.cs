@@ -47,6 +47,10 @@ namespace Mitanor.Interfaces
         /// An object that implements the definition of keywords in Mitanor
         /// </summary>
         /// <remarks>Keywords are based on Library Vocabulary objects as defined in Mitanor</remarks>
-        Keyword
+        Keyword,
+
+        // Names the plug-in (068) and the connector (069) use for the same kinds, and File.
+        Class = Classification, Part = FolderPart, File = Keyword + 1,
+        classification = Classification, category = Category, container = Container, document = Document, folder = Folder, folder_part = FolderPart, keyword = Keyword
     }
 }

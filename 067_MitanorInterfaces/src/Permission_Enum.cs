@@ -25,6 +25,9 @@ namespace Mitanor.Interfaces
         /// <summary>
         /// The object has full administrative privilege
         /// </summary>
-        Manage
+        Manage,
+
+        // Names the plug-in (068) and the connector (069) use.
+        Write, Delete, Owner, Annotate, Modify, Private
     }
 }

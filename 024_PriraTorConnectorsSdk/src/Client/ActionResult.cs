@@ -9,6 +9,7 @@ namespace PriraTor.Connectors.Sdk.Client
         Success = 0,
         Failure = 1,
         Cancel = 2,
-        Error = 3
+        Error = 3,
+        NA = 4
     }
 }

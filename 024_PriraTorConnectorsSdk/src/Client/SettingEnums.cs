@@ -19,7 +19,8 @@ namespace PriraTor.Connectors.Sdk.Client
         Integer = 1,
         PositiveInteger = 2,
         Decimal = 3,
-        PositiveDecimal = 4
+        PositiveDecimal = 4,
+        NotEmpty = 5
     }
 
     /// <summary>
@@ -31,7 +32,9 @@ namespace PriraTor.Connectors.Sdk.Client
         None = 0,
         FileBrowseButton = 1,
         FolderBrowseButton = 2,
-        CustomBrowseButton = 3
+        CustomBrowseButton = 3,
+        Ellipsis = 4,
+        All = 5
     }
 
     /// <summary>
@@ -41,6 +44,7 @@ namespace PriraTor.Connectors.Sdk.Client
     public enum ConnectorEditModes
     {
         None = 0,
-        ReadOnly = 1
+        ReadOnly = 1,
+        Select = 2
     }
 }

@@ -9,5 +9,7 @@ namespace PriraTor.Connectors.Sdk.Core
         DocumentId = 1,
         DocumentUri = 2,
         Audit = 3,
+        RecordId = 4,
+        SecondaryTemp = 5
     }
 }

@@ -14,6 +14,11 @@ namespace PriraTor.Connectors.Sdk.Core
         Debug = 16,
         Trace = 32,
         Finer = 64,
-        Finest = 128
+        Finest = 128,
+        Debug2 = 256,
+        Debug3 = 512,
+        MethodTrace = 1024,
+        MethodParameters = 2048,
+        DataStructures = 4096
     }
 }

@@ -40,14 +40,14 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
 		/// goes unnoticed.
 		/// </summary>
 		private void OnGetStaticData2OperationCompleted(object arg) {
-			if ((this.GetStaticData2Completed != null)) {
+			if ((this.aq != null)) {
                 // The cast holds because this method is reached only through the delegate that
                 // InvokeAsync calls with an InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, the error, the cancellation flag and the user state are passed on
                 // unchanged. A server fault or transport error lands in Error instead of being
                 // thrown, and in that case Results holds no usable data set.
-                this.GetStaticData2Completed(this, new GetStaticData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aq(this, new GetStaticData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -105,9 +105,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetStaticData3OperationCompleted(object arg) {
-			if ((this.GetStaticData3Completed != null)) {
+			if ((this.ar != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetStaticData3Completed(this, new GetStaticData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ar(this, new GetStaticData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetCategoriesWTResult")]
@@ -137,9 +137,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetCategoriesOperationCompleted(object arg) {
-			if ((this.GetCategoriesCompleted != null)) {
+			if ((this.at != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCategoriesCompleted(this, new GetCategoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.at(this, new GetCategoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -173,9 +173,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetCategories1OperationCompleted(object arg) {
-			if ((this.GetCategories1Completed != null)) {
+			if ((this.au != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetCategories1Completed(this, new GetCategories1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.au(this, new GetCategories1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetKeywordsWTResult")]
@@ -203,9 +203,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywordsOperationCompleted(object arg) {
-			if ((this.GetKeywordsCompleted != null)) {
+			if ((this.av != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetKeywordsCompleted(this, new GetKeywordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.av(this, new GetKeywordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorDMWS/GetKeywords", RequestElementName="GetKeywords", RequestNamespace="http://www.mitanor.com/MitanorDMWS", ResponseElementName="GetKeywordsResponse", ResponseNamespace="http://www.mitanor.com/MitanorDMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -236,9 +236,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywords1OperationCompleted(object arg) {
-			if ((this.GetKeywords1Completed != null)) {
+			if ((this.aw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetKeywords1Completed(this, new GetKeywords1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.aw(this, new GetKeywords1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetSignaturesWTResult")]
@@ -268,9 +268,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetSignaturesOperationCompleted(object arg) {
-			if ((this.GetSignaturesCompleted != null)) {
+			if ((this.ax != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSignaturesCompleted(this, new GetSignaturesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ax(this, new GetSignaturesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorDMWS/GetSignatures", RequestElementName="GetSignatures", RequestNamespace="http://www.mitanor.com/MitanorDMWS", ResponseElementName="GetSignaturesResponse", ResponseNamespace="http://www.mitanor.com/MitanorDMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -302,9 +302,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetSignatures1OperationCompleted(object arg) {
-			if ((this.GetSignatures1Completed != null)) {
+			if ((this.ay != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSignatures1Completed(this, new GetSignatures1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ay(this, new GetSignatures1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetKeywordContextWTResult")]
@@ -332,9 +332,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywordContextOperationCompleted(object arg) {
-			if ((this.GetKeywordContextCompleted != null)) {
+			if ((this.az != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetKeywordContextCompleted(this, new GetKeywordContextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.az(this, new GetKeywordContextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorDMWS/GetKeywordContext", RequestElementName="GetKeywordContext", RequestNamespace="http://www.mitanor.com/MitanorDMWS", ResponseElementName="GetKeywordContextResponse", ResponseNamespace="http://www.mitanor.com/MitanorDMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -364,9 +364,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywordContext1OperationCompleted(object arg) {
-			if ((this.GetKeywordContext1Completed != null)) {
+			if ((this.ba != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetKeywordContext1Completed(this, new GetKeywordContext1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ba(this, new GetKeywordContext1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -399,9 +399,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystemsOperationCompleted(object arg) {
-			if ((this.GetOtherSystemsCompleted != null)) {
+			if ((this.bb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetOtherSystemsCompleted(this, new GetOtherSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bb(this, new GetOtherSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -438,9 +438,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystems1OperationCompleted(object arg) {
-			if ((this.GetOtherSystems1Completed != null)) {
+			if ((this.bc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetOtherSystems1Completed(this, new GetOtherSystems1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bc(this, new GetOtherSystems1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -470,9 +470,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystemOperationCompleted(object arg) {
-			if ((this.GetOtherSystemCompleted != null)) {
+			if ((this.bd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetOtherSystemCompleted(this, new GetOtherSystemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bd(this, new GetOtherSystemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -507,9 +507,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystem1OperationCompleted(object arg) {
-			if ((this.GetOtherSystem1Completed != null)) {
+			if ((this.be != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetOtherSystem1Completed(this, new GetOtherSystem1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.be(this, new GetOtherSystem1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -541,9 +541,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetPlaceHolderAccountsOperationCompleted(object arg) {
-			if ((this.GetPlaceHolderAccountsCompleted != null)) {
+			if ((this.bf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPlaceHolderAccountsCompleted(this, new GetPlaceHolderAccountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bf(this, new GetPlaceHolderAccountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>

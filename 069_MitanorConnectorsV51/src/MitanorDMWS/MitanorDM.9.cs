@@ -31,13 +31,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// event, the result and any Error are discarded and a failed call passes unnoticed.
         /// </summary>
         private void OnGetPlaceHolderAccounts1OperationCompleted(object arg) {
-            if ((this.GetPlaceHolderAccounts1Completed != null)) {
+            if ((this.bg != null)) {
                 // The base class passes InvokeCompletedEventArgs to this callback, which is what
                 // makes the cast hold.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are forwarded unchanged. The handler
                 // uses UserState to tell apart concurrent calls of the same operation.
-                this.GetPlaceHolderAccounts1Completed(this, new GetPlaceHolderAccounts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bg(this, new GetPlaceHolderAccounts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -81,9 +81,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// The token form raises its own event.
         /// </summary>
         private void OnGetPlaceHolderAccountOperationCompleted(object arg) {
-            if ((this.GetPlaceHolderAccountCompleted != null)) {
+            if ((this.bh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPlaceHolderAccountCompleted(this, new GetPlaceHolderAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bh(this, new GetPlaceHolderAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -125,9 +125,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetPlaceHolderAccount1OperationCompleted(object arg) {
-            if ((this.GetPlaceHolderAccount1Completed != null)) {
+            if ((this.bi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPlaceHolderAccount1Completed(this, new GetPlaceHolderAccount1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bi(this, new GetPlaceHolderAccount1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -159,9 +159,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlaveMultipleOperationCompleted(object arg) {
-            if ((this.GetReplicationToSlaveMultipleCompleted != null)) {
+            if ((this.bj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReplicationToSlaveMultipleCompleted(this, new GetReplicationToSlaveMultipleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bj(this, new GetReplicationToSlaveMultipleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -200,9 +200,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlaveMultiple1OperationCompleted(object arg) {
-            if ((this.GetReplicationToSlaveMultiple1Completed != null)) {
+            if ((this.bk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReplicationToSlaveMultiple1Completed(this, new GetReplicationToSlaveMultiple1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bk(this, new GetReplicationToSlaveMultiple1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -231,9 +231,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetParentReplicationInstructionsOperationCompleted(object arg) {
-            if ((this.GetParentReplicationInstructionsCompleted != null)) {
+            if ((this.bl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetParentReplicationInstructionsCompleted(this, new GetParentReplicationInstructionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bl(this, new GetParentReplicationInstructionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
        
@@ -267,9 +267,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetParentReplicationInstructions1OperationCompleted(object arg) {
-            if ((this.GetParentReplicationInstructions1Completed != null)) {
+            if ((this.bm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetParentReplicationInstructions1Completed(this, new GetParentReplicationInstructions1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bm(this, new GetParentReplicationInstructions1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -301,9 +301,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlaveOperationCompleted(object arg) {
-            if ((this.GetReplicationToSlaveCompleted != null)) {
+            if ((this.bn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReplicationToSlaveCompleted(this, new GetReplicationToSlaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bn(this, new GetReplicationToSlaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -342,9 +342,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlave1OperationCompleted(object arg) {
-            if ((this.GetReplicationToSlave1Completed != null)) {
+            if ((this.bo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReplicationToSlave1Completed(this, new GetReplicationToSlave1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bo(this, new GetReplicationToSlave1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -379,9 +379,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlave2OperationCompleted(object arg) {
-            if ((this.GetReplicationToSlave2Completed != null)) {
+            if ((this.bp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReplicationToSlave2Completed(this, new GetReplicationToSlave2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bp(this, new GetReplicationToSlave2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -416,9 +416,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlave3OperationCompleted(object arg) {
-            if ((this.GetReplicationToSlave3Completed != null)) {
+            if ((this.bq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReplicationToSlave3Completed(this, new GetReplicationToSlave3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bq(this, new GetReplicationToSlave3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -455,9 +455,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainerOperationCompleted(object arg) {
-            if ((this.GetTopContainerCompleted != null)) {
+            if ((this.br != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopContainerCompleted(this, new GetTopContainerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.br(this, new GetTopContainerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -489,9 +489,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainer1OperationCompleted(object arg) {
-            if ((this.GetTopContainer1Completed != null)) {
+            if ((this.bs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopContainer1Completed(this, new GetTopContainer1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bs(this, new GetTopContainer1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -529,9 +529,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainer2OperationCompleted(object arg) {
-            if ((this.GetTopContainer2Completed != null)) {
+            if ((this.bt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopContainer2Completed(this, new GetTopContainer2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bt(this, new GetTopContainer2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -565,9 +565,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainer3OperationCompleted(object arg) {
-            if ((this.GetTopContainer3Completed != null)) {
+            if ((this.bu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTopContainer3Completed(this, new GetTopContainer3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bu(this, new GetTopContainer3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

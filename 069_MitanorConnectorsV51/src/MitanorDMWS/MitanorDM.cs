@@ -8,10 +8,6 @@ using System.Web.Services;
 namespace Mitanor.Connectors.V51.MitanorDMWS 
 {
     /// <remarks/>
-    [GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [DebuggerStepThroughAttribute()]
-    [DesignerCategoryAttribute("code")]
-    [WebServiceBindingAttribute(Name="MitanorDMSoap", Namespace="http://www.mitanor.com/MitanorDMWS")]
     public partial class MitanorDM : SoapHttpClientProtocol {
         
         private System.Threading.SendOrPostCallback LoginOperationCompleted;

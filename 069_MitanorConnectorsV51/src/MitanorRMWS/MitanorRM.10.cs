@@ -62,11 +62,11 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         private void OnGetProtectiveMarkingDefList1OperationCompleted(object arg) {
             // If no handler is subscribed, the outcome, including any error, is dropped without
             // notice.
-            if ((this.GetProtectiveMarkingDefList1Completed != null)) {
+            if ((this.si != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are forwarded, not thrown, so a handler must check them
                 // before it reads the result.
-                this.GetProtectiveMarkingDefList1Completed(this, new GetProtectiveMarkingDefList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.si(this, new GetProtectiveMarkingDefList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -109,9 +109,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the result and any error are discarded.
         /// </summary>
         private void OnGetProtectiveMarkingDefList2OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingDefList2Completed != null)) {
+            if ((this.sj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingDefList2Completed(this, new GetProtectiveMarkingDefList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sj(this, new GetProtectiveMarkingDefList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -155,9 +155,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled reach the handler unthrown; with no handler the outcome is lost.
         /// </summary>
         private void OnGetProtectiveMarkingDefList3OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingDefList3Completed != null)) {
+            if ((this.sk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingDefList3Completed(this, new GetProtectiveMarkingDefList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sk(this, new GetProtectiveMarkingDefList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,9 +197,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the outcome, errors included, is dropped.
         /// </summary>
         private void OnGetProtectiveMarkingListOperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingListCompleted != null)) {
+            if ((this.sl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingListCompleted(this, new GetProtectiveMarkingListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sl(this, new GetProtectiveMarkingListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -240,9 +240,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled are forwarded unthrown; with no subscriber they are lost.
         /// </summary>
         private void OnGetProtectiveMarkingList1OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingList1Completed != null)) {
+            if ((this.sm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingList1Completed(this, new GetProtectiveMarkingList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sm(this, new GetProtectiveMarkingList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +279,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingHistoryListOperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingHistoryListCompleted != null)) {
+            if ((this.sn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingHistoryListCompleted(this, new GetProtectiveMarkingHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sn(this, new GetProtectiveMarkingHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the outcome is discarded; errors are not raised here.
         /// </summary>
         private void OnGetProtectiveMarkingHistoryList1OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingHistoryList1Completed != null)) {
+            if ((this.so != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingHistoryList1Completed(this, new GetProtectiveMarkingHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.so(this, new GetProtectiveMarkingHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +360,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingListForObjectsOperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingListForObjectsCompleted != null)) {
+            if ((this.sp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingListForObjectsCompleted(this, new GetProtectiveMarkingListForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sp(this, new GetProtectiveMarkingListForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -403,9 +403,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled reach the handler unthrown; with no handler they are dropped.
         /// </summary>
         private void OnGetProtectiveMarkingListForObjects1OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingListForObjects1Completed != null)) {
+            if ((this.sq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingListForObjects1Completed(this, new GetProtectiveMarkingListForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sq(this, new GetProtectiveMarkingListForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -440,9 +440,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetActivitiesListForObjectOperationCompleted(object arg) {
-            if ((this.GetActivitiesListForObjectCompleted != null)) {
+            if ((this.sr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetActivitiesListForObjectCompleted(this, new GetActivitiesListForObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sr(this, new GetActivitiesListForObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -482,9 +482,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the outcome and any error are lost.
         /// </summary>
         private void OnGetActivitiesListForObject1OperationCompleted(object arg) {
-            if ((this.GetActivitiesListForObject1Completed != null)) {
+            if ((this.ss != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetActivitiesListForObject1Completed(this, new GetActivitiesListForObject1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ss(this, new GetActivitiesListForObject1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +519,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetAccessControlHistoryListOperationCompleted(object arg) {
-            if ((this.GetAccessControlHistoryListCompleted != null)) {
+            if ((this.st != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAccessControlHistoryListCompleted(this, new GetAccessControlHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.st(this, new GetAccessControlHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -561,9 +561,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled are forwarded unthrown; with no handler they are dropped.
         /// </summary>
         private void OnGetAccessControlHistoryList1OperationCompleted(object arg) {
-            if ((this.GetAccessControlHistoryList1Completed != null)) {
+            if ((this.su != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAccessControlHistoryList1Completed(this, new GetAccessControlHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.su(this, new GetAccessControlHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -606,9 +606,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// With no subscriber, the hierarchy result and any error are discarded without notice.
         /// </summary>
         private void OnGetClassificationHierarchyOperationCompleted(object arg) {
-            if ((this.GetClassificationHierarchyCompleted != null)) {
+            if ((this.sv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassificationHierarchyCompleted(this, new GetClassificationHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sv(this, new GetClassificationHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

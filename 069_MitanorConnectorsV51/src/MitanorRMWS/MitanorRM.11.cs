@@ -52,12 +52,12 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// the result and any error are dropped without notice.
         /// </summary>
         private void OnGetClassificationHierarchy1OperationCompleted(object arg) {
-            if ((this.GetClassificationHierarchy1Completed != null)) {
+            if ((this.sw != null)) {
                 // The argument is always the InvokeCompletedEventArgs supplied by InvokeAsync.
                 // Results, Error, Cancelled and UserState are copied into the typed event
                 // arguments unchanged.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassificationHierarchy1Completed(this, new GetClassificationHierarchy1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sw(this, new GetClassificationHierarchy1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -101,9 +101,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassificationHierarchy2OperationCompleted(object arg) {
-            if ((this.GetClassificationHierarchy2Completed != null)) {
+            if ((this.sx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassificationHierarchy2Completed(this, new GetClassificationHierarchy2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sx(this, new GetClassificationHierarchy2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -147,9 +147,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassificationHierarchy3OperationCompleted(object arg) {
-            if ((this.GetClassificationHierarchy3Completed != null)) {
+            if ((this.sy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassificationHierarchy3Completed(this, new GetClassificationHierarchy3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sy(this, new GetClassificationHierarchy3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -190,9 +190,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// When no handler is attached, a failed GetClassContents request raises nothing here.
         /// </summary>
         private void OnGetClassContentsOperationCompleted(object arg) {
-            if ((this.GetClassContentsCompleted != null)) {
+            if ((this.sz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassContentsCompleted(this, new GetClassContentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sz(this, new GetClassContentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -231,9 +231,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassContents1OperationCompleted(object arg) {
-            if ((this.GetClassContents1Completed != null)) {
+            if ((this.ta != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassContents1Completed(this, new GetClassContents1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ta(this, new GetClassContents1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -300,9 +300,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// after the data set.
         /// </summary>
         private void OnGetClassContents2OperationCompleted(object arg) {
-            if ((this.GetClassContents2Completed != null)) {
+            if ((this.tb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassContents2Completed(this, new GetClassContents2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.tb(this, new GetClassContents2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -363,9 +363,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// set, then the class total and the folder total.
         /// </summary>
         private void OnGetClassContents3OperationCompleted(object arg) {
-            if ((this.GetClassContents3Completed != null)) {
+            if ((this.tc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassContents3Completed(this, new GetClassContents3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.tc(this, new GetClassContents3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -399,9 +399,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPropertiesForObjectsOperationCompleted(object arg) {
-            if ((this.GetPropertiesForObjectsCompleted != null)) {
+            if ((this.td != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPropertiesForObjectsCompleted(this, new GetPropertiesForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.td(this, new GetPropertiesForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -436,9 +436,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPropertiesForObjects1OperationCompleted(object arg) {
-            if ((this.GetPropertiesForObjects1Completed != null)) {
+            if ((this.te != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPropertiesForObjects1Completed(this, new GetPropertiesForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.te(this, new GetPropertiesForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -480,9 +480,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a GetClassCompleted subscriber, the result of the request is discarded.
         /// </summary>
         private void OnGetClassOperationCompleted(object arg) {
-            if ((this.GetClassCompleted != null)) {
+            if ((this.tf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassCompleted(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.tf(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
 
         private void OnGetClass1OperationCompleted(object arg) {
-            if ((this.GetClass1Completed != null)) {
+            if ((this.tg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClass1Completed(this, new GetClass1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.tg(this, new GetClass1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -569,9 +569,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// The result of GetClass2 is forwarded only when a handler is attached.
         /// </summary>
         private void OnGetClass2OperationCompleted(object arg) {
-            if ((this.GetClass2Completed != null)) {
+            if ((this.th != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClass2Completed(this, new GetClass2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.th(this, new GetClass2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

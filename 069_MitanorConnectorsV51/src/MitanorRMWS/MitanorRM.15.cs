@@ -7,10 +7,6 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="MitanorRMSoap", Namespace="http://www.mitanor.com/MitanorRMWS")]
     public partial class MitanorRM : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
@@ -44,9 +40,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnExecuteDisposal1OperationCompleted(object arg) {
-            if ((this.ExecuteDisposal1Completed != null)) {
+            if ((this.vk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ExecuteDisposal1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -72,9 +68,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecentFolderListOperationCompleted(object arg) {
-            if ((this.GetRecentFolderListCompleted != null)) {
+            if ((this.vl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRecentFolderListCompleted(this, new GetRecentFolderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vl(this, new GetRecentFolderListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -103,9 +99,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecentFolderList1OperationCompleted(object arg) {
-            if ((this.GetRecentFolderList1Completed != null)) {
+            if ((this.vm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRecentFolderList1Completed(this, new GetRecentFolderList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vm(this, new GetRecentFolderList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -131,9 +127,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecentPartListOperationCompleted(object arg) {
-            if ((this.GetRecentPartListCompleted != null)) {
+            if ((this.vn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRecentPartListCompleted(this, new GetRecentPartListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vn(this, new GetRecentPartListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -162,9 +158,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecentPartList1OperationCompleted(object arg) {
-            if ((this.GetRecentPartList1Completed != null)) {
+            if ((this.vo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRecentPartList1Completed(this, new GetRecentPartList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vo(this, new GetRecentPartList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -193,9 +189,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecentPartList2OperationCompleted(object arg) {
-            if ((this.GetRecentPartList2Completed != null)) {
+            if ((this.vp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRecentPartList2Completed(this, new GetRecentPartList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vp(this, new GetRecentPartList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -226,9 +222,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecentPartList3OperationCompleted(object arg) {
-            if ((this.GetRecentPartList3Completed != null)) {
+            if ((this.vq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRecentPartList3Completed(this, new GetRecentPartList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vq(this, new GetRecentPartList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -256,9 +252,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnSuggestFoldersForDocumentOperationCompleted(object arg) {
-            if ((this.SuggestFoldersForDocumentCompleted != null)) {
+            if ((this.vr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SuggestFoldersForDocumentCompleted(this, new SuggestFoldersForDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vr(this, new SuggestFoldersForDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -289,9 +285,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnSuggestFoldersForDocument1OperationCompleted(object arg) {
-            if ((this.SuggestFoldersForDocument1Completed != null)) {
+            if ((this.vs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SuggestFoldersForDocument1Completed(this, new SuggestFoldersForDocument1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vs(this, new SuggestFoldersForDocument1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -319,9 +315,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnSuggestPartsForDocumentOperationCompleted(object arg) {
-            if ((this.SuggestPartsForDocumentCompleted != null)) {
+            if ((this.vt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SuggestPartsForDocumentCompleted(this, new SuggestPartsForDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.vt(this, new SuggestPartsForDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

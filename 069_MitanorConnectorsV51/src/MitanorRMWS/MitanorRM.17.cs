@@ -3,10 +3,6 @@
 namespace Mitanor.Connectors.V51.MitanorRMWS {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="MitanorRMSoap", Namespace="http://www.mitanor.com/MitanorRMWS")]
     public partial class MitanorRM : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorRMWS/GetHoldListWT", RequestElementName="GetHoldListWT", RequestNamespace="http://www.mitanor.com/MitanorRMWS", ResponseElementName="GetHoldListWTResponse", ResponseNamespace="http://www.mitanor.com/MitanorRMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]

@@ -9,10 +9,6 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="MitanorRMSoap", Namespace="http://www.mitanor.com/MitanorRMWS")]
     public partial class MitanorRM : System.Web.Services.Protocols.SoapHttpClientProtocol {
         private void OnCancelDisposalOperationCompleted(object arg) {
             if ((this.CancelDisposalCompleted != null)) {
@@ -111,9 +107,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnSelectReferenceCodePattern1OperationCompleted(object arg) {
-            if ((this.SelectReferenceCodePattern1Completed != null)) {
+            if ((this.xx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectReferenceCodePattern1Completed(this, new SelectReferenceCodePattern1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.xx(this, new SelectReferenceCodePattern1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -141,9 +137,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGenerateReferenceCodeOperationCompleted(object arg) {
-            if ((this.GenerateReferenceCodeCompleted != null)) {
+            if ((this.xy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GenerateReferenceCodeCompleted(this, new GenerateReferenceCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.xy(this, new GenerateReferenceCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -174,9 +170,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGenerateReferenceCode1OperationCompleted(object arg) {
-            if ((this.GenerateReferenceCode1Completed != null)) {
+            if ((this.xz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GenerateReferenceCode1Completed(this, new GenerateReferenceCode1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.xz(this, new GenerateReferenceCode1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -205,9 +201,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnClearAllReferenceCodesOperationCompleted(object arg) {
-            if ((this.ClearAllReferenceCodesCompleted != null)) {
+            if ((this.ya != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClearAllReferenceCodesCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ya(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -238,9 +234,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnClearAllReferenceCodes1OperationCompleted(object arg) {
-            if ((this.ClearAllReferenceCodes1Completed != null)) {
+            if ((this.yb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ClearAllReferenceCodes1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yb(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -268,9 +264,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetReferenceCodePatternOperationCompleted(object arg) {
-            if ((this.GetReferenceCodePatternCompleted != null)) {
+            if ((this.yc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReferenceCodePatternCompleted(this, new GetReferenceCodePatternCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yc(this, new GetReferenceCodePatternCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -301,9 +297,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetReferenceCodePattern1OperationCompleted(object arg) {
-            if ((this.GetReferenceCodePattern1Completed != null)) {
+            if ((this.yd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetReferenceCodePattern1Completed(this, new GetReferenceCodePattern1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yd(this, new GetReferenceCodePattern1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,9 +327,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetChildReferenceCodePatternOperationCompleted(object arg) {
-            if ((this.GetChildReferenceCodePatternCompleted != null)) {
+            if ((this.ye != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetChildReferenceCodePatternCompleted(this, new GetChildReferenceCodePatternCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ye(this, new GetChildReferenceCodePatternCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -364,9 +360,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetChildReferenceCodePattern1OperationCompleted(object arg) {
-            if ((this.GetChildReferenceCodePattern1Completed != null)) {
+            if ((this.yf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetChildReferenceCodePattern1Completed(this, new GetChildReferenceCodePattern1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yf(this, new GetChildReferenceCodePattern1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,9 +393,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGenerateReferenceCodesForClassHierarchyOperationCompleted(object arg) {
-            if ((this.GenerateReferenceCodesForClassHierarchyCompleted != null)) {
+            if ((this.yg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GenerateReferenceCodesForClassHierarchyCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yg(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -432,9 +428,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGenerateReferenceCodesForClassHierarchy1OperationCompleted(object arg) {
-            if ((this.GenerateReferenceCodesForClassHierarchy1Completed != null)) {
+            if ((this.yh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GenerateReferenceCodesForClassHierarchy1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -464,9 +460,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassificationOperationCompleted(object arg) {
-            if ((this.GetClassificationCompleted != null)) {
+            if ((this.yi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassificationCompleted(this, new GetClassificationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yi(this, new GetClassificationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -499,9 +495,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassification1OperationCompleted(object arg) {
-            if ((this.GetClassification1Completed != null)) {
+            if ((this.yj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassification1Completed(this, new GetClassification1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.yj(this, new GetClassification1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -6,16 +6,12 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="MitanorRMSoap", Namespace="http://www.mitanor.com/MitanorRMWS")]
     public partial class MitanorRM : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         private void OnGetExternalEvent1OperationCompleted(object arg) {
-            if ((this.GetExternalEvent1Completed != null)) {
+            if ((this.qh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetExternalEvent1Completed(this, new GetExternalEvent1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qh(this, new GetExternalEvent1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -42,9 +38,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetExternalEventListOperationCompleted(object arg) {
-            if ((this.GetExternalEventListCompleted != null)) {
+            if ((this.qi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetExternalEventListCompleted(this, new GetExternalEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qi(this, new GetExternalEventListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -74,16 +70,16 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetExternalEventList1OperationCompleted(object arg) {
-            if ((this.GetExternalEventList1Completed != null)) {
+            if ((this.qj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetExternalEventList1Completed(this, new GetExternalEventList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qj(this, new GetExternalEventList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
         private void OnGetEventTypeListOperationCompleted(object arg) {
-            if ((this.GetEventTypeListCompleted != null)) {
+            if ((this.qk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEventTypeListCompleted(this, new GetEventTypeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qk(this, new GetEventTypeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -135,9 +131,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetEventTypeList1OperationCompleted(object arg) {
-            if ((this.GetEventTypeList1Completed != null)) {
+            if ((this.ql != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEventTypeList1Completed(this, new GetEventTypeList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ql(this, new GetEventTypeList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -166,9 +162,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetEventTypeFilteredListOperationCompleted(object arg) {
-            if ((this.GetEventTypeFilteredListCompleted != null)) {
+            if ((this.qm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEventTypeFilteredListCompleted(this, new GetEventTypeFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qm(this, new GetEventTypeFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -200,9 +196,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetEventTypeFilteredList1OperationCompleted(object arg) {
-            if ((this.GetEventTypeFilteredList1Completed != null)) {
+            if ((this.qn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetEventTypeFilteredList1Completed(this, new GetEventTypeFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qn(this, new GetEventTypeFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -235,9 +231,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRetentionPeriodOperationCompleted(object arg) {
-            if ((this.GetRetentionPeriodCompleted != null)) {
+            if ((this.qo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRetentionPeriodCompleted(this, new GetRetentionPeriodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qo(this, new GetRetentionPeriodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,16 +269,16 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRetentionPeriod1OperationCompleted(object arg) {
-            if ((this.GetRetentionPeriod1Completed != null)) {
+            if ((this.qp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRetentionPeriod1Completed(this, new GetRetentionPeriod1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qp(this, new GetRetentionPeriod1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
         private void OnGetRetentionPeriodListOperationCompleted(object arg) {
-            if ((this.GetRetentionPeriodListCompleted != null)) {
+            if ((this.qq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRetentionPeriodListCompleted(this, new GetRetentionPeriodListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qq(this, new GetRetentionPeriodListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -342,9 +338,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRetentionPeriodList1OperationCompleted(object arg) {
-            if ((this.GetRetentionPeriodList1Completed != null)) {
+            if ((this.qr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRetentionPeriodList1Completed(this, new GetRetentionPeriodList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qr(this, new GetRetentionPeriodList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -373,9 +369,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRelocationHistoryOperationCompleted(object arg) {
-            if ((this.GetRelocationHistoryCompleted != null)) {
+            if ((this.qs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRelocationHistoryCompleted(this, new GetRelocationHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qs(this, new GetRelocationHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -407,16 +403,16 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRelocationHistory1OperationCompleted(object arg) {
-            if ((this.GetRelocationHistory1Completed != null)) {
+            if ((this.qt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRelocationHistory1Completed(this, new GetRelocationHistory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qt(this, new GetRelocationHistory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
         private void OnGetRelatedFoldersOperationCompleted(object arg) {
-            if ((this.GetRelatedFoldersCompleted != null)) {
+            if ((this.qu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRelatedFoldersCompleted(this, new GetRelatedFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qu(this, new GetRelatedFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -8,9 +8,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
 
         
         private void OnGetRelatedFolders1OperationCompleted(object arg) {
-            if ((this.GetRelatedFolders1OperationCompleted != null)) {
+            if ((this.qv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetRelatedFolders1OperationCompleted(this, new GetRelatedFolders1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qv(this, new GetRelatedFolders1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -66,11 +66,11 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         private void OnGetDisposalScheduleOperationCompleted(object arg) {
             // When no handler is attached to GetDisposalScheduleCompleted, the result and any
             // error are dropped without notice. Attach the handler before starting the call.
-            if ((this.GetDisposalScheduleCompleted != null)) {
+            if ((this.qw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are handed over unchanged, so an
                 // exception from the service reaches subscribers through Error, not as a throw.
-                this.GetDisposalScheduleCompleted(this, new GetDisposalScheduleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qw(this, new GetDisposalScheduleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -118,9 +118,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalSchedule1OperationCompleted(object arg) {
-            if ((this.GetDisposalSchedule1Completed != null)) {
+            if ((this.qx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalSchedule1Completed(this, new GetDisposalSchedule1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qx(this, new GetDisposalSchedule1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -167,9 +167,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalSchedule2OperationCompleted(object arg) {
-            if ((this.GetDisposalSchedule2Completed != null)) {
+            if ((this.qy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalSchedule2Completed(this, new GetDisposalSchedule2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qy(this, new GetDisposalSchedule2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -213,9 +213,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalSchedule3OperationCompleted(object arg) {
-            if ((this.GetDisposalSchedule3Completed != null)) {
+            if ((this.qz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalSchedule3Completed(this, new GetDisposalSchedule3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.qz(this, new GetDisposalSchedule3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -252,9 +252,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainOperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainCompleted != null)) {
+            if ((this.ra != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainCompleted(this, new GetDisposalScheduleChainCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ra(this, new GetDisposalScheduleChainCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -294,9 +294,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChain1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChain1Completed != null)) {
+            if ((this.rc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChain1Completed(this, new GetDisposalScheduleChain1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rc(this, new GetDisposalScheduleChain1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -329,9 +329,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainListOperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainListCompleted != null)) {
+            if ((this.rd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainListCompleted(this, new GetDisposalScheduleChainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rd(this, new GetDisposalScheduleChainListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -368,9 +368,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainList1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainList1Completed != null)) {
+            if ((this.re != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainList1Completed(this, new GetDisposalScheduleChainList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.re(this, new GetDisposalScheduleChainList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -402,9 +402,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleListOperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleListCompleted != null)) {
+            if ((this.rf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleListCompleted(this, new GetDisposalScheduleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rf(this, new GetDisposalScheduleListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -444,9 +444,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleList1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleList1Completed != null)) {
+            if ((this.rg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleList1Completed(this, new GetDisposalScheduleList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rg(this, new GetDisposalScheduleList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -481,9 +481,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleList2OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleList2Completed != null)) {
+            if ((this.rh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleList2Completed(this, new GetDisposalScheduleList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rh(this, new GetDisposalScheduleList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleList3OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleList3Completed != null)) {
+            if ((this.ri != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleList3Completed(this, new GetDisposalScheduleList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ri(this, new GetDisposalScheduleList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -41,9 +41,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         private void OnGetDisposalScheduleFilteredListOperationCompleted(object arg) {
             // With no subscriber the result, and any error or cancellation, is dropped without
             // notice.
-            if ((this.GetDisposalScheduleFilteredListCompleted != null)) {
+            if ((this.rj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleFilteredListCompleted(this, new GetDisposalScheduleFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rj(this, new GetDisposalScheduleFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -103,9 +103,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// handler is attached.
         /// </summary>
         private void OnGetDisposalScheduleFilteredList1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleFilteredList1Completed != null)) {
+            if ((this.rk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleFilteredList1Completed(this, new GetDisposalScheduleFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rk(this, new GetDisposalScheduleFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -152,9 +152,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleFilteredList2OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleFilteredList2Completed != null)) {
+            if ((this.rl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleFilteredList2Completed(this, new GetDisposalScheduleFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rl(this, new GetDisposalScheduleFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -202,9 +202,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleFilteredList3OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleFilteredList3Completed != null)) {
+            if ((this.rm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleFilteredList3Completed(this, new GetDisposalScheduleFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rm(this, new GetDisposalScheduleFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -239,9 +239,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredListOperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainFilteredListCompleted != null)) {
+            if ((this.rn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainFilteredListCompleted(this, new GetDisposalScheduleChainFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rn(this, new GetDisposalScheduleChainFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -280,9 +280,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredList1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainFilteredList1Completed != null)) {
+            if ((this.ro != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainFilteredList1Completed(this, new GetDisposalScheduleChainFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ro(this, new GetDisposalScheduleChainFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredList2OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainFilteredList2Completed != null)) {
+            if ((this.rp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainFilteredList2Completed(this, new GetDisposalScheduleChainFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rp(this, new GetDisposalScheduleChainFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -365,9 +365,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredList3OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainFilteredList3Completed != null)) {
+            if ((this.rq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainFilteredList3Completed(this, new GetDisposalScheduleChainFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rq(this, new GetDisposalScheduleChainFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -400,9 +400,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainForCategoryOperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainForCategoryCompleted != null)) {
+            if ((this.rr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainForCategoryCompleted(this, new GetDisposalScheduleChainForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rr(this, new GetDisposalScheduleChainForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -438,9 +438,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainForCategory1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleChainForCategory1Completed != null)) {
+            if ((this.rs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleChainForCategory1Completed(this, new GetDisposalScheduleChainForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rs(this, new GetDisposalScheduleChainForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -471,9 +471,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleForCategoryOperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleForCategoryCompleted != null)) {
+            if ((this.rt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleForCategoryCompleted(this, new GetDisposalScheduleForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rt(this, new GetDisposalScheduleForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -515,9 +515,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Cancelled before using the result.
         /// </summary>
         private void OnGetDisposalScheduleForCategory1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleForCategory1Completed != null)) {
+            if ((this.ru != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleForCategory1Completed(this, new GetDisposalScheduleForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ru(this, new GetDisposalScheduleForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -4,10 +4,6 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
     using System.ComponentModel;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="MitanorRMSoap", Namespace="http://www.mitanor.com/MitanorRMWS")]
     public partial class MitanorRM : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public event SuggestPartsForDocument1CompletedEventHandler SuggestPartsForDocument1Completed;
         public event GetUserPrivilegeListCompletedEventHandler GetUserPrivilegeListCompleted;

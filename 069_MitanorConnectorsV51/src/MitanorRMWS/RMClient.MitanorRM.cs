@@ -52,11 +52,11 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// </summary>
         private void OnGetDisposalInstructionListOperationCompleted(object arg) {
             // With no subscriber the result is dropped, and so is any error the call raised.
-            if ((this.GetDisposalInstructionListCompleted != null)) {
+            if ((this.rv != null)) {
                 // InvokeAsync always hands this callback an InvokeCompletedEventArgs, which is why
                 // the cast holds.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalInstructionListCompleted(this, new GetDisposalInstructionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rv(this, new GetDisposalInstructionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -102,9 +102,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// sees these results.
         /// </summary>
         private void OnGetDisposalInstructionList1OperationCompleted(object arg) {
-            if ((this.GetDisposalInstructionList1Completed != null)) {
+            if ((this.rw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalInstructionList1Completed(this, new GetDisposalInstructionList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rw(this, new GetDisposalInstructionList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -137,9 +137,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleHistoryOperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleHistoryCompleted != null)) {
+            if ((this.rx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleHistoryCompleted(this, new GetDisposalScheduleHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rx(this, new GetDisposalScheduleHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -177,9 +177,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleHistory1OperationCompleted(object arg) {
-            if ((this.GetDisposalScheduleHistory1Completed != null)) {
+            if ((this.ry != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDisposalScheduleHistory1Completed(this, new GetDisposalScheduleHistory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ry(this, new GetDisposalScheduleHistory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -218,9 +218,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryOperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingCategoryCompleted != null)) {
+            if ((this.rz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingCategoryCompleted(this, new GetProtectiveMarkingCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.rz(this, new GetProtectiveMarkingCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -262,9 +262,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategory1OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingCategory1Completed != null)) {
+            if ((this.sa != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingCategory1Completed(this, new GetProtectiveMarkingCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sa(this, new GetProtectiveMarkingCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -301,9 +301,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryListOperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingCategoryListCompleted != null)) {
+            if ((this.sb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingCategoryListCompleted(this, new GetProtectiveMarkingCategoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sb(this, new GetProtectiveMarkingCategoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -352,9 +352,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Raises the filter operation's event. Handlers on the plain list event are not called.
         /// </summary>
         private void OnGetProtectiveMarkingCategoryList1OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingCategoryList1Completed != null)) {
+            if ((this.sc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingCategoryList1Completed(this, new GetProtectiveMarkingCategoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sc(this, new GetProtectiveMarkingCategoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,9 +397,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryList2OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingCategoryList2Completed != null)) {
+            if ((this.sd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingCategoryList2Completed(this, new GetProtectiveMarkingCategoryList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sd(this, new GetProtectiveMarkingCategoryList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -441,9 +441,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryList3OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingCategoryList3Completed != null)) {
+            if ((this.se != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingCategoryList3Completed(this, new GetProtectiveMarkingCategoryList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.se(this, new GetProtectiveMarkingCategoryList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -480,9 +480,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingDefOperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingDefCompleted != null)) {
+            if ((this.sf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingDefCompleted(this, new GetProtectiveMarkingDefCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sf(this, new GetProtectiveMarkingDefCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingDef1OperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingDef1Completed != null)) {
+            if ((this.sg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingDef1Completed(this, new GetProtectiveMarkingDef1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sg(this, new GetProtectiveMarkingDef1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -563,9 +563,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// is attached.
         /// </summary>
         private void OnGetProtectiveMarkingDefListOperationCompleted(object arg) {
-            if ((this.GetProtectiveMarkingDefListCompleted != null)) {
+            if ((this.sh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetProtectiveMarkingDefListCompleted(this, new GetProtectiveMarkingDefListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sh(this, new GetProtectiveMarkingDefListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

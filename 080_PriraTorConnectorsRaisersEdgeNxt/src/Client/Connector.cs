@@ -76,7 +76,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client
             // Implicit is the default, but AuthorisationProviderFactory rejects it in routing mode
             // or as a service.
             connection_settings.AddListSetting(AUTHORISATION_TYPE, "Authorisation Type", "The OAuth authorisation type to use, default is Implicit. Only use Authorization Code for background tasks (such as Routing) where UI interaction is not possible", ConnectorEditModes.Select, IMPLICIT, AUTHORISATION_TYPES);
-            connection_settings.AddBrowseSetting(AUTHORISATION_TOKEN, "OAuth Sign-In", "Sign-in and store authorisation token. User will be prompted to login again once authorisation expires (except for when running PriraTor Server).");
+            connection_settings.AddBrowseSetting(AUTHORISATION_TOKEN, "OAuth Sign-In", "Sign-in and store authorisation token. User will be prompted to login again once authorisation expires (except for when running PriraTor Server).", ConnectorBrowseButtons.CustomBrowseButton);
             connection_settings.AddTextSetting(AUTHORISATION_FORM_POSITION, "Authorisation Form Position", "Stores the Authorisation Form size and position");
             // Hidden because it stores window geometry for the login form rather than a value the
             // user edits.

@@ -11,7 +11,13 @@ namespace PriraTor.Connectors.Sdk.Client.Actions
         BrowseDialogOnly = 0,
         SimpleListOnly = 1,
         BrowseDialogAndSimpleList = 2,
-        LongText = 3
+        LongText = 3,
+        Normal = 4,
+        SingleLineTextBox = 5,
+        DropDownList = 6,
+        DrowDownList = 6,
+        ComboBox = 7,
+        Browse = 8
     }
 
     /// <summary>

@@ -13,6 +13,8 @@ using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Client.Actions.Upload;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
+using GalmeVik.Common;
+using EnumUtil = PriraTor.PluginUtils.Common.EnumUtil;
 
 namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 {
@@ -327,7 +329,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                     {
                         case ActionFields.Category:
                             {
-                                var r = context.FormTools.ShowChooseFromListForm("Action Category", "", ActionCategories.All, field_value, out string v, owner_window: context.OwnerWindow);
+                                var r = context.FormTools.ShowChooseFromListForm("Action Category", "", ActionCategories.All, field_value, out string v, owner: context.OwnerWindow);
                                 if (r == ActionResult.Success)
                                     field_value = v;
                                 return r;
@@ -335,7 +337,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                         case ActionFields.Direction:
                             {
-                                var r = context.FormTools.ShowChooseFromListForm("Action Direction", "", ActionDirections.All, field_value, out string v, owner_window: context.OwnerWindow);
+                                var r = context.FormTools.ShowChooseFromListForm("Action Direction", "", ActionDirections.All, field_value, out string v, owner: context.OwnerWindow);
                                 if (r == ActionResult.Success)
                                     field_value = v;
                                 return r;
@@ -360,7 +362,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                                     // below.
                                     var collection = task_context.Result;
 
-                                    var r = context.FormTools.ShowChooseFromListForm("Action Location", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                                    var r = context.FormTools.ShowChooseFromListForm("Action Location", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                                     if (r == ActionResult.Success)
                                         field_value = v;
                                     return r;
@@ -369,7 +371,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                         case ActionFields.Priority:
                             {
-                                var r = context.FormTools.ShowChooseFromListForm("Action Priority", "", ActionPriorities.All, field_value, out string v, owner_window: context.OwnerWindow);
+                                var r = context.FormTools.ShowChooseFromListForm("Action Priority", "", ActionPriorities.All, field_value, out string v, owner: context.OwnerWindow);
                                 if (r == ActionResult.Success)
                                     field_value = v;
                                 return r;
@@ -377,7 +379,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                         case ActionFields.Outcome:
                             {
-                                var r = context.FormTools.ShowChooseFromListForm("Action Outcome", "", ActionOutcomes.All, field_value, out string v, owner_window: context.OwnerWindow);
+                                var r = context.FormTools.ShowChooseFromListForm("Action Outcome", "", ActionOutcomes.All, field_value, out string v, owner: context.OwnerWindow);
                                 if (r == ActionResult.Success)
                                     field_value = v;
                                 return r;
@@ -396,7 +398,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                                     var collection = task_context.Result;
 
-                                    var r = context.FormTools.ShowChooseFromListForm("Action Status Type", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                                    var r = context.FormTools.ShowChooseFromListForm("Action Status Type", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                                     if (r == ActionResult.Success)
                                         field_value = v;
                                     return r;
@@ -416,7 +418,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                                     var collection = task_context.Result;
 
-                                    var r = context.FormTools.ShowChooseFromListForm("Action Type", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                                    var r = context.FormTools.ShowChooseFromListForm("Action Type", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                                     if (r == ActionResult.Success)
                                         field_value = v;
                                     return r;
@@ -442,7 +444,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                             var collection = task_context.Result;
 
-                            var r = context.FormTools.ShowChooseFromListForm("Address Type", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                            var r = context.FormTools.ShowChooseFromListForm("Address Type", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                             if (r == ActionResult.Success)
                                 field_value = v;
                             return r;
@@ -466,7 +468,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                             var collection = task_context.Result;
 
-                            var r = context.FormTools.ShowChooseFromListForm("Alias Type", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                            var r = context.FormTools.ShowChooseFromListForm("Alias Type", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                             if (r == ActionResult.Success)
                                 field_value = v;
                             return r;
@@ -495,7 +497,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                                 var collection = task_context.Result;
 
-                                var r = context.FormTools.ShowChooseFromListForm("Custom Field Category", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                                var r = context.FormTools.ShowChooseFromListForm("Custom Field Category", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                                 if (r == ActionResult.Success)
                                     field_value = v;
                                 return r;
@@ -511,7 +513,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                                 var collection = task_context.Result;
 
-                                var r = context.FormTools.ShowChooseFromListForm("Custom Field Category", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                                var r = context.FormTools.ShowChooseFromListForm("Custom Field Category", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                                 if (r == ActionResult.Success)
                                     field_value = v;
                                 return r;
@@ -536,7 +538,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                             var collection = task_context.Result;
 
-                            var r = context.FormTools.ShowChooseFromListForm("Email Address Type", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                            var r = context.FormTools.ShowChooseFromListForm("Email Address Type", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                             if (r == ActionResult.Success)
                                 field_value = v;
                             return r;
@@ -560,7 +562,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                             var collection = task_context.Result;
 
-                            var r = context.FormTools.ShowChooseFromListForm("Note Type", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                            var r = context.FormTools.ShowChooseFromListForm("Note Type", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                             if (r == ActionResult.Success)
                                 field_value = v;
                             return r;
@@ -584,7 +586,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                             var collection = task_context.Result;
 
-                            var r = context.FormTools.ShowChooseFromListForm("Phone Type", "", collection.Value, field_value, out string v, owner_window: context.OwnerWindow);
+                            var r = context.FormTools.ShowChooseFromListForm("Phone Type", "", collection.Value, field_value, out string v, owner: context.OwnerWindow);
                             if (r == ActionResult.Success)
                                 field_value = v;
                             return r;
@@ -597,7 +599,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
                     if (field_name == AttachmentFields.Type)
                     {
-                        var r = context.FormTools.ShowChooseFromListForm("Attachment Type", "", AttachmentTypes.ALL, field_value, out string v, owner_window: context.OwnerWindow);
+                        var r = context.FormTools.ShowChooseFromListForm("Attachment Type", "", AttachmentTypes.ALL, field_value, out string v, owner: context.OwnerWindow);
                         if (r == ActionResult.Success)
                         {
                             field_value = v;

@@ -11,7 +11,10 @@ using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Fundraising.Models;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Gift;
+using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Fundraising;
+using GalmeVik.Common;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Gift.Models;
+using CustomField = PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Gift.Models.CustomField;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Shared.Models;
 using PriraTor.Connectors.RaisersEdgeNxt.Client.Windows;
 

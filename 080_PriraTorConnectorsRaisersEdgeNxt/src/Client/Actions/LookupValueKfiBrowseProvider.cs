@@ -30,11 +30,11 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
         public bool SettingDefinitions(IContext context, ISettings kfi_field_settings)
         {
             kfi_field_settings.AddTextSetting(LOOKUP_QUERY_PARAM_ID, "Lookup Query", "Enter the lookup query that should be used to find the target item", ConnectorTextBoxValidations.NotEmpty);
-            kfi_field_settings.AddCheckBoxSetting(DISPLAY_AS_LIST_PARAM_ID, "Display As List", "Display items in a drop down list");
+            kfi_field_settings.AddCheckBoxSetting(DISPLAY_AS_LIST_PARAM_ID, "Display As List", "Display items in a drop down list", "true", "false", false);
             // The display format defaults to "{Id}", so the field shows each record's Id unless
             // configured otherwise.
             kfi_field_settings.AddBrowseSetting(DISPLAY_VALUE_FORMAT, "Display Value Format", "Specify the format to use for the display value returned from the selected item (ie. \"{Id}\")", ConnectorBrowseButtons.All, ConnectorEditModes.None, "{Id}");
-            kfi_field_settings.AddBrowseSetting(HIDDEN_VALUE_FORMAT, "Output Value Format", "Specify the format to use for the output value returned from the selected item (ie. \"{LookupId}\")");
+            kfi_field_settings.AddBrowseSetting(HIDDEN_VALUE_FORMAT, "Output Value Format", "Specify the format to use for the output value returned from the selected item (ie. \"{LookupId}\")", ConnectorBrowseButtons.None);
 
             return true;
         }

@@ -38,7 +38,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
                 // The token passed both to Task.Run and to the client call lets a cancelled search
                 // stop before it starts and while it runs. A new client is created per page and
                 // disposed once the page is returned.
-                return await Task.Run(() => constituent_client.ConstituentSearchAsync(search_text, false, sortings: null, limit: limit, offset: offset, cancellationToken: cancellation_token), cancellation_token).ConfigureAwait(false);
+                return await Task.Run(() => constituent_client.ConstituentSearchAsync(search_text, false, limit: limit, offset: offset, cancellationToken: cancellation_token), cancellation_token).ConfigureAwait(false);
             }
         }
 

@@ -9,7 +9,7 @@ using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using Newtonsoft.Json;
-using ExtensionMethods = PriraTor.Connectors.Sdk.Common.ExtensionMethods;
+using ExtensionMethods = PriraTor.Connectors.Sdk.Common.CommonExtensions;
 
 namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
 {

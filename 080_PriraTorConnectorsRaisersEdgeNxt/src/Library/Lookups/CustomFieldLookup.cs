@@ -7,7 +7,7 @@ using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent.Models;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
-using ExtensionMethods = PriraTor.Connectors.Sdk.Common.ExtensionMethods;
+using ExtensionMethods = PriraTor.Connectors.Sdk.Common.CommonExtensions;
 
 namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
 {

@@ -1,7 +1,6 @@
 using PriraTor.Connectors.RaisersEdgeNxt.Library.Managers;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Virtualisation;
-using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituents;
 
 
 namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups

@@ -1,6 +1,7 @@
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent.Models;
 using PriraTor.Connectors.Sdk.Client;
+using PriraTor.Connectors.Sdk.Core;
 using System;
 using System.Collections.Generic;
 using ConstituentAddress = PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent.Models.Address;

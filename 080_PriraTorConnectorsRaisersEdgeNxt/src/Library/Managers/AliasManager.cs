@@ -3,6 +3,7 @@ using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent.Models;
 using System;
 using System.Collections.Generic;
 using PriraTor.Connectors.Sdk.Client;
+using PriraTor.Connectors.Sdk.Core;
 
 namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 {

@@ -2,6 +2,7 @@ using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent.Models;
 using System.Collections.Generic;
 using PriraTor.Connectors.Sdk.Client;
+using PriraTor.Connectors.Sdk.Core;
 
 namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 {

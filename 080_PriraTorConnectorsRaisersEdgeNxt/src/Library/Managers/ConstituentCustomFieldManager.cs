@@ -2,6 +2,7 @@ using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent;
 using PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent.Models;
 using System.Collections.Generic;
 using PriraTor.Connectors.Sdk.Client;
+using PriraTor.Connectors.Sdk.Core;
 
 namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 {
@@ -60,7 +61,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
         {
             // No parent id is set before the create call, so it must come from the operation's
             // field values if the API needs one.
-            var custom_field = new CustomField();
+            var custom_field = new CustomField { ParentId = _constituentId };
             UpdateFields(custom_field, operation.FieldValues);
 
             Context.LogDebugMessage("Adding custom field");

@@ -129,8 +129,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                         async (offset, limit) =>
                             await client.ConstituentSearchAsync(
                                 searchText: lookup_id,
-                                isFastAssist: true,
-                                searchType: "lookup_id", // restricts the search to lookup id field only
+                                search_field: "lookup_id", // restricts the search to lookup id field only
                                 limit: limit,
                                 offset: offset),
                         200);
@@ -198,7 +197,6 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
                 async (offset, limit) =>
                 await client.ConstituentSearchAsync(
                     searchText: search_name,
-                    isFastAssist: true,
                     limit: limit,
                     offset: offset),
                 200);
@@ -219,7 +217,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             var constituents = new VirtualCollection<Constituent>(
                 async (offset, limit) =>
                 await client.ConstituentlistAsync(
-                    ids: constituent_ids,
+                    constituentId: constituent_ids,
                     limit: limit,
                     offset: offset),
                 200);
@@ -283,7 +281,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
             if (operation.Addresses.Any())
             {
-                var address_manager = new AddressManager(Context, client, item.Id, constituent_address, is_preferred: false);
+                var address_manager = new AddressManager(Context, client, item.Id, constituent_address, is_preferred_address: false);
                 address_manager.ExecuteAll(operation.Addresses);
             }
 
@@ -291,7 +289,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
             // last.
             if (operation.PreferredAddress != null)
             {
-                var address_manager = new AddressManager(Context, client, item.Id, constituent_address, is_preferred: true);
+                var address_manager = new AddressManager(Context, client, item.Id, constituent_address, is_preferred_address: true);
                 address_manager.Execute(operation.PreferredAddress);
             }
 

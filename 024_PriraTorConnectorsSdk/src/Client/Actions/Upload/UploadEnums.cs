@@ -18,6 +18,9 @@ namespace PriraTor.Connectors.Sdk.Client.Actions.Upload
     {
         None,
         Required,
-        System
+        System,
+        Optional,
+        Optional_Default,
+        Disabled
     }
 }

@@ -674,7 +674,7 @@ namespace PriraTor.Plugins.Mitanor.Connectors.V51
                 else
                 {
                     AccessControl_Struct[] perms = null;
-                    if (GetObjectAclPermissions((uint)parent_info.Id, parent_info.Type, out perms))
+                    if (GetObjectAclPermissions((uint)parent_info.Id, dmObjectType.CONTAINER, out perms))
                     {
                         if ((perms != null) && (perms.Length > 0))
                         {
