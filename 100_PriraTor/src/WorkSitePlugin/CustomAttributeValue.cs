@@ -1,6 +1,5 @@
 using System;
 
-using iManDMODefinitions;
 
 using PriraTor.Plugins.Common;
 

@@ -17,7 +17,8 @@ namespace WorkSitePlugin
       PublicSearchFolder,
       WorkspaceByName,
       WorkspaceByDescription,
-      WorkspaceByCustomProperty
+      WorkspaceByCustomProperty,
+      DatabaseSpecified
    }
 
    public enum SaveAsOption

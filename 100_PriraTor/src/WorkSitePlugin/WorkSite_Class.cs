@@ -11,7 +11,7 @@ using LanbeTor;
 
 namespace WorkSitePlugin
 {
-    class WorkSite_Class
+    partial class WorkSite_Class
     {
         private const int imProfileFrozen = 111;
         private const string DEFAULT_DOCUMENT_CLASS = "DOC";
@@ -1883,15 +1883,15 @@ namespace WorkSitePlugin
             
             //User ACLs         Syntax: USER1||RIGHT||USER2||RIGHT
             if (string.IsNullOrEmpty(security.UserACLs) == false)
-                this.SetDocumentSecurityUserACL(document, "");
+                this.SetDocumentSecurityUserACL(document, security.UserACLs);
 
             //Group ACLs        Syntax: GROUP1||RIGHT||GROUP2||RIGHT
             if (string.IsNullOrEmpty(security.GroupACLs) == false)
-                this.SetDocumentSecurityGroupACL(document, "");
+                this.SetDocumentSecurityGroupACL(document, security.GroupACLs);
 
             //Visibilty         Syntax: PRIVATE, PUBLIC or VIEW
             if (string.IsNullOrEmpty(security.DefaultVisibility) == false)
-                this.SetDocumentSecurityDefaultVisibility(document, "");
+                this.SetDocumentSecurityDefaultVisibility(document, security.DefaultVisibility);
 
             // Only true is applied. False leaves whatever value is already on the document,
             // including one copied from the folder.
