@@ -105,6 +105,10 @@ namespace PriraTor.Interfaces
 
 	public enum PluginReturnCode { OK = 1, NoAction = 0, NotConnected = 2, Error = -1 }
 
+	public enum ReturnCode { Successful = 1, SuccessOneOutputValue = 1, BrowseUsesOwnDialog = 1, Failed = 0, NoConnection = 2, UnableToReturnNewDocument = -1 }
+
+	public enum ErrorCode { NoError = 1, BrowseFieldCancelled = 0, EditParameterCancelled = 0, PluginNotConnected = 2, ErrorGettingExportFieldList = -1 }
+
 	public enum PluginCallbackResult { Success = 1, ValueChanged = 1, NoChange = 0, PluginOffline = 2, Fail = -1 }
 
 	public enum KFIReturnValue { OK = 1, Cancel = 0, NotConnected = 2, ERROR = -1 }
@@ -142,7 +146,7 @@ namespace PriraTor.Interfaces
 		public const int LAUNCH_CONNECT_FORM = 2, KFI_BROWSE_CONNECTION_ERROR = 2, UPLOAD_BROWSE_CONNECTION_ERROR = 2,
 			UPLOAD_CUSTOM_FIELDS_CONNECTION_ERROR = 2, OUTPUT_CONNECTION_ERROR = 2, IMPORT_CONNECTION_ERROR = 2;
 		public const int OPERATION_FAILED = -1, IMPORT_ERROR = -1;
-		public const string UPLOAD_FIELD_TYPE_TEXT = "Text", UPLOAD_FIELD_TYPE_INTEGER = "Integer", UPLOAD_FIELD_TYPE_DOUBLE = "Double",
+		public const string UPLOAD_FIELD_TYPE_TEXT = "Text", UPLOAD_FIELD_TYPE_INTEGER = "Int", UPLOAD_FIELD_TYPE_DOUBLE = "Double",
 			UPLOAD_FIELD_TYPE_BOOLEAN = "Boolean", UPLOAD_FIELD_TYPE_DATETIME = "DateTime";
 	}
 

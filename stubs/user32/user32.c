@@ -1,10 +1,16 @@
-/* Stand-in for the user32.dll window function that the plug-in helpers' Win32 class calls and Mono has
-   none of (Linux): GetForegroundWindow. No window here is a Win32 window, so there is no foreground
-   window to report and it answers NULL, as Windows does when no window is in the foreground.
+/* Stand-in for the user32.dll window functions that the plug-in helpers call and Mono has none of
+   (Linux): GetForegroundWindow and SendMessage. No window here is a Win32 window: there is no foreground
+   window to report (NULL, as Windows answers when no window is in the foreground), and a message sent
+   to a window handle (the helpers' suspend/resume of drawing) is not handled (0).
    Built with gcc into libuser32.dll.so, the name Mono probes for "user32.dll" beside the calling assembly. */
 #include <stddef.h>
 
 void *GetForegroundWindow(void)
 {
     return NULL;
+}
+
+int SendMessage(void *window, unsigned int message, int w_param, int l_param)
+{
+    return 0;
 }

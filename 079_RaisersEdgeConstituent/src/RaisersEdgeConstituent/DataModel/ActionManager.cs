@@ -9,6 +9,7 @@ using PriraTor.PluginUtils.Common;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
     /// <summary>
     /// Builds and applies one action for a donor, together with the attributes and notes nested
     /// under it; deleting an action is rejected at run time.

@@ -5,11 +5,12 @@ using System.Linq;
 using DRAVOLIN;
 using RaisersEdgePlugin;
 using RaisersEdgePlugin.RaisersEdge;
-using PriraTor.PluginUtils.Header;
 using PriraTor.PluginUtils.Common;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
+    using StringConverter = PriraTor.PluginUtils.Common.StringConverter;
     /// <summary>
     /// Builds one address's instruction from captured fields and applies it to a constituent's
     /// address list, along with any nested attribute and phone instructions it owns.

@@ -5,11 +5,11 @@ using System.Linq;
 using DRAVOLIN;
 using RaisersEdgePlugin;
 using RaisersEdgePlugin.RaisersEdge;
-using PriraTor.PluginUtils.Header;
 using PriraTor.PluginUtils.Common;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
     /// <summary>
     /// Applies one phone instruction to a single address's phone list, with the same find, create,
     /// update and delete rules as addresses.

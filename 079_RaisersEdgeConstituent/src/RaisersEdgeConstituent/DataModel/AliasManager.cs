@@ -9,6 +9,7 @@ using PriraTor.PluginUtils.Common;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
     /// <summary>
     /// Finds, adds, updates or deletes one alternate name of a donor; no nested fields are allowed.
     /// </summary>

@@ -9,6 +9,7 @@ using PriraTor.PluginUtils.Common;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
     /// <summary>
     /// Finds, adds, updates or deletes one appeal record of a donor; the appeal must have no nested
     /// fields.

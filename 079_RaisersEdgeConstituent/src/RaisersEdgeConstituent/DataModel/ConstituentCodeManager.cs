@@ -8,6 +8,7 @@ using RaisersEdgePlugin.RaisersEdge;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
     internal class ConstituentCodeManager : ManagerBase<ConstituentCodeFields>
     {
         private ConstituentCodeManager(RESession session, int key_number) : base(session, key_number)

@@ -7,6 +7,7 @@ using RaisersEdgePlugin.RaisersEdge;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
 	class ConstituentManager : ManagerBase<ConstituentFields>
 	{
 		private readonly List<AliasManager> _aliases;
@@ -19,7 +20,7 @@ namespace RaisersEdgeConstituent.DataModel
 
 		private AddressManager _preferredAddress;
 
-		private ConstituentManager(RESession session) : base(session)
+		private ConstituentManager(RESession session) : base(session, 0)
 		{
 			_aliases = new List<AliasManager>();
 			_actions = new List<ActionManager>();

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace RaisersEdgeConstituent.DataModel {
+    using Plugin = RaisersEdgePlugin.Plugin;
 	/// <summary>
 	/// Holds one record's captured field values, split into manager settings (action, search
 	/// fields) and values keyed by the ObjectFields enum.

@@ -10,6 +10,7 @@ using RaisersEdgePlugin.RaisersEdge;
 
 namespace RaisersEdgeConstituent.DataModel
 {
+    using Plugin = RaisersEdgePlugin.Plugin;
     internal class NoteManager : ManagerBase<NoteFields>
     {
         private NoteManager(RESession session, int key_number)

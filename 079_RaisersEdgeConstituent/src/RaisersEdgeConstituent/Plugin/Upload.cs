@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using RaisersEdgePlugin;
 using PriraTor.Interfaces;
 using PriraTor.PluginUtils;
-using PriraTor.PluginUtils.TextFields;
 using PriraTor.PluginUtils.Common;
 
 namespace RaisersEdgeConstituent.Plugin
@@ -304,7 +303,7 @@ namespace RaisersEdgeConstituent.Plugin
 
                 // Only this one field name opens the search form. For any other name, result stays
                 // 0 and field_value is left untouched.
-                if (field_name == EnumUtil.GetDescription<DataModel.ConstituentFields>(DataModel.ConstituentFields.ConstituentId))
+                if (field_name == GenerateFieldName("Constituent", DataModel.ConstituentFields.ConstituentId))
                 {
                     using (RaisersEdgePlugin.RaisersEdge.SearchForm search = new RaisersEdgePlugin.RaisersEdge.SearchForm(_connection.Server))
                     {

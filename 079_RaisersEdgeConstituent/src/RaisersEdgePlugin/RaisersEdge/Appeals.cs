@@ -37,7 +37,7 @@ namespace RaisersEdgePlugin.RaisersEdge
 
                 appeals = new CAppeals();
                 // The tvfAll filter loads every appeal.
-                appeals.Init(session.SessionContext, TopViewFilter_Appeal.tvfAll, false);
+                appeals.Init(session.SessionContext, TopViewFilter_Appeal.tvf_Appeal_All, false);
 
                 Connection.Logger.LogInfoDetail("Sorting items by Appeal ID ascending");
                 // The sort is set before enumeration below, so the wrapped list comes out in

@@ -461,6 +461,15 @@ namespace RaisersEdgePlugin.RaisersEdge
 			return action;
 		}
 
+		public bool ShowForm()
+		{
+			using( var form = new ConstituentForm( _session ) )
+			{
+				var constituent = this;
+				return form.ShowForm( ref constituent );
+			}
+		}
+
 		public void Save()
 		{
 			Plugin.Connection.Logger.LogInfoNormal( "Validating CRecord" );

@@ -29,6 +29,13 @@ namespace RaisersEdgePlugin.RaisersEdge
             _constituentForm.Init(_session.SessionContext);
         }
 
+        /// <summary>Shows RE's constituent form for the record; true when the user saved it.</summary>
+        internal bool ShowForm(ref Constituent constituent)
+        {
+            _constituentForm.ConstituentObject = constituent.DataObject;
+            return _constituentForm.ShowForm(true);
+        }
+
         public void Dispose()
         {
             if (!_isDisposed)

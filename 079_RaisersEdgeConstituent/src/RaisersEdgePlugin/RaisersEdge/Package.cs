@@ -1,5 +1,4 @@
 using System;
-using stdole;
 using DRAVOLIN;
 
 namespace RaisersEdgePlugin.RaisersEdge {

@@ -17,7 +17,7 @@ namespace RaisersEdgePlugin.RaisersEdge {
 			Plugin.Connection.Logger.LogInfoNormal("Initialising REServices");
 			// The REServices COM class is created late-bound from its CLSID, so the Raiser's Edge
 			// API must be registered on the machine or this throws.
-			_services = (DRAVOLIN.REServices)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("FB5E91DB-51B9-11D3-BD81-00E0290E1347")));
+			_services = new DRAVOLIN.REServices();
 			// Services must be initialised with the session context before it can create service
 			// objects.
 			_services.Init(_session.SessionContext);

@@ -305,7 +305,7 @@ namespace PriraTor.Plugins.VelviNixECM
                         var field_info = new ViewFieldInfo();
                         field_info.Caption = field.Caption;
                         field_info.FieldName = field.FieldName;
-                        field_info.FieldType = field.FieldType;
+                        field_info.FieldType = (FieldTypes)field.FieldType;
                         fields.Add(field_info);
                     }
                     else

@@ -112,7 +112,7 @@ namespace PriraTor.Plugins.VelviNixECM
                 CurrentSettings = new EcmSettingsFile();
 			    this.SettingsFilePath = file_path;
 
-                this.Connection.Logger.LogInfoNormal("Showing GetDocumentSchema_Form");
+                Connection.Logger.LogInfoNormal("Showing GetDocumentSchema_Form");
 
 				var dlg_result = this.ShowDialog();
 				if (dlg_result == DialogResult.OK)
@@ -123,7 +123,7 @@ namespace PriraTor.Plugins.VelviNixECM
 			}
 			catch (Exception ex)
 			{
-				this.Connection.Logger.LogException(ex);
+				Connection.Logger.LogException(ex);
 			}
 
 			return form_ok;
@@ -144,7 +144,7 @@ namespace PriraTor.Plugins.VelviNixECM
             }
             catch (Exception ex)
             {
-                this.Connection.Logger.LogException(ex);
+                Connection.Logger.LogException(ex);
                 MessageBox.Show(this, ex.Message, "Load file failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -157,7 +157,7 @@ namespace PriraTor.Plugins.VelviNixECM
         {
             try
             {
-                this.Connection.Logger.LogInfoNormal("Loading ODBC settings");
+                Connection.Logger.LogInfoNormal("Loading ODBC settings");
                 DSN_TextBox.Text = PluginSettings.CurrentJob.LastDocumentSchemaDataSourceName;
                 Username_TextBox.Text = PluginSettings.CurrentJob.LastDocumentSchemaUsername;
                 Password_TextBox.Text = PluginSettings.CurrentJob.LastDocumentSchemaPassword;
@@ -168,7 +168,7 @@ namespace PriraTor.Plugins.VelviNixECM
             }
             catch (Exception ex)
             {
-                this.Connection.Logger.LogException(ex);
+                Connection.Logger.LogException(ex);
             }
         }
 
@@ -180,7 +180,7 @@ namespace PriraTor.Plugins.VelviNixECM
             }
             catch (Exception ex)
             {
-                this.Connection.Logger.LogException(ex);
+                Connection.Logger.LogException(ex);
                 MessageBox.Show(this, ex.Message, "Save file failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -189,7 +189,7 @@ namespace PriraTor.Plugins.VelviNixECM
 		{
             try
             {
-                this.Connection.Logger.LogInfoNormal("Saving ODBC settings");
+                Connection.Logger.LogInfoNormal("Saving ODBC settings");
                 PluginSettings.CurrentJob.LastDocumentSchemaDataSourceName = DSN_TextBox.Text;
                 PluginSettings.CurrentJob.LastDocumentSchemaUsername = Username_TextBox.Text;
                 PluginSettings.CurrentJob.LastDocumentSchemaPassword = Password_TextBox.Text;
@@ -197,7 +197,7 @@ namespace PriraTor.Plugins.VelviNixECM
             }
             catch (Exception ex)
             {
-                this.Connection.Logger.LogException(ex);
+                Connection.Logger.LogException(ex);
             }
 		}
         #endregion
@@ -371,7 +371,7 @@ namespace PriraTor.Plugins.VelviNixECM
 			catch (Exception ex)
 			{
                 MessageBox.Show(this, ex.Message, "Update document fields failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.Connection.Logger.LogException(ex);
+                Connection.Logger.LogException(ex);
             }
         }
 
@@ -394,7 +394,7 @@ namespace PriraTor.Plugins.VelviNixECM
             catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message, "Update note templates failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.Connection.Logger.LogException(ex);
+                Connection.Logger.LogException(ex);
             }
         }
 

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using PriraTor.PluginUtils.Common;
 using PriraTor.Plugins.VelviNixECM.Controls;
+using PriraTor.Connectors.VelviNix.Ecm.UI.Controls;
 using PriraTor.Plugins.VelviNixECM.RenbeVia;
 
 namespace PriraTor.Plugins.VelviNixECM

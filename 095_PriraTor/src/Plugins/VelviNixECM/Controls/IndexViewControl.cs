@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PriraTor.Plugins.VelviNixECM.Connection;
+using static PriraTor.Plugins.VelviNixECM.Connection;
 using PriraTor.PluginUtils.Common;
 
 namespace PriraTor.Plugins.VelviNixECM.Controls
@@ -211,7 +211,7 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
                         top_level_node.Collapse(true);
                 }
 
-                tree_view.AlternateTreeViewBackgroundColour();
+                FormCode.AlternateTreeViewBackgroundColour(tree_view);
 
                 // The first root is selected so that SelectedItem has a value straight after
                 // populating.

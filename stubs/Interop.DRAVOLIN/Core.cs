@@ -1,0 +1,236 @@
+// Stand-in for the Raiser's Edge 7 API (the DRAVOLIN COM server behind Interop.DRAVOLIN): the session
+// (REAPI), the data objects and their child collections, kept in a local XML database. The database
+// is the file "RE7Database<N>.xml" in the current directory, N being the database number that REAPI.Init
+// is given; it holds the API serial number it is licensed to, its users, and its records.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace DRAVOLIN
+{
+	public interface IBBSessionContext { int CurrentUserID { get; set; } }
+	public interface IBBDisposable { void CloseDown(); }
+	public interface IBBDataObject { void Validate(); }
+	public interface IBBMetaField
+	{
+		int Count { get; }
+		string this[int lFieldConstant] { get; }
+		bool get_ReadOnly(int lFieldConstant);
+	}
+
+	/// <summary>An open database: the XML file and the user logged in to it.</summary>
+	public class SessionContext : IBBSessionContext
+	{
+		internal readonly string Path;
+		internal readonly XDocument Document;
+		public int CurrentUserID { get; set; }
+
+		internal SessionContext(string path)
+		{
+			Path = path;
+			Document = XDocument.Load(path);
+		}
+
+		internal static SessionContext Of(IBBSessionContext context)
+		{
+			return context as SessionContext ?? throw new InvalidOperationException("The object has not been initialised with an open session");
+		}
+
+		/// <summary>The table element of a top-level object type, created when missing.</summary>
+		internal XElement Table(string name)
+		{
+			var table = Document.Root.Element(name);
+			if (table == null) Document.Root.Add(table = new XElement(name));
+			return table;
+		}
+
+		internal int NextId()
+		{
+			int id = (int?)Document.Root.Attribute("NextId") ?? 1;
+			Document.Root.SetAttributeValue("NextId", id + 1);
+			return id;
+		}
+
+		internal void Commit() => Document.Save(Path);
+	}
+
+	/// <summary>
+	/// One record of the database: its fields by number (as the API's field enum numbers them) and its child
+	/// collections by name. Field values are kept as text, as the API returns them.
+	/// </summary>
+	public abstract class DataObject : IBBDataObject, IBBMetaField, IBBDisposable
+	{
+		internal SessionContext Context;
+		internal readonly Dictionary<int, string> Values = new Dictionary<int, string>();
+		internal readonly Dictionary<string, DataCollection> Children = new Dictionary<string, DataCollection>();
+		internal DataObject Parent;
+		internal bool Deleted;
+
+		/// <summary>The field enum of this object type.</summary>
+		protected abstract Type FieldEnum { get; }
+		/// <summary>The field that holds the record's system ID.</summary>
+		protected abstract int IdField { get; }
+		/// <summary>Top-level objects are saved to this table; child objects are saved with their parent.</summary>
+		internal virtual string TableName => null;
+
+		public void Init(IBBSessionContext oSessionContext) => Context = SessionContext.Of(oSessionContext);
+		public void Init(ref IBBSessionContext oSessionContext) => Init(oSessionContext);
+		public void CloseDown() { }
+
+		internal object GetField(int field) => Values.TryGetValue(field, out var value) ? value : "";
+
+		internal void SetField(int field, object value)
+		{
+			if (field == IdField) throw new InvalidOperationException(this[field] + " is read-only");
+			Values[field] = ToText(value);
+		}
+
+		internal static string ToText(object value)
+		{
+			switch (value)
+			{
+				case null: return "";
+				case bool flag: return flag ? "-1" : "0";
+				case DateTime date: return date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+				case Enum number: return Convert.ToInt32(number).ToString(CultureInfo.InvariantCulture);
+				case IConvertible convertible: return convertible.ToString(CultureInfo.InvariantCulture);
+				default: return value.ToString();
+			}
+		}
+
+		internal T Child<T>(string name) where T : DataCollection, new()
+		{
+			if (!Children.TryGetValue(name, out var collection))
+				Children[name] = collection = new T { Owner = this, Name = name };
+			return (T)collection;
+		}
+
+		public int Count => Enum.GetValues(FieldEnum).Cast<int>().Max();
+		string IBBMetaField.this[int lFieldConstant] => this[lFieldConstant];
+		internal string this[int field] => Enum.GetName(FieldEnum, field) ?? field.ToString(CultureInfo.InvariantCulture);
+		public bool get_ReadOnly(int lFieldConstant) => lFieldConstant == IdField || !Enum.IsDefined(FieldEnum, lFieldConstant);
+
+		public virtual void Validate()
+		{
+			if (Context == null && Root.Context == null) throw new InvalidOperationException("The object has not been initialised");
+		}
+
+		private DataObject Root => Parent == null ? this : Parent.Root;
+
+		/// <summary>Writes the top-level record this object belongs to into the database file.</summary>
+		public void Save()
+		{
+			var root = Root;
+			root.Validate();
+			var context = root.Context;
+			if (root.TableName == null) throw new InvalidOperationException("This object is saved with its parent record");
+			var table = context.Table(root.TableName);
+			root.AssignIds(context);
+			table.Elements().FirstOrDefault(e => (string)e.Attribute("Id") == root.Values[root.IdField])?.Remove();
+			table.Add(root.ToXml());
+			context.Commit();
+		}
+
+		public void Delete()
+		{
+			var table = Context.Table(TableName);
+			table.Elements().FirstOrDefault(e => (string)e.Attribute("Id") == (string)GetField(IdField))?.Remove();
+			Context.Commit();
+		}
+
+		private void AssignIds(SessionContext context)
+		{
+			if (string.IsNullOrEmpty((string)GetField(IdField))) Values[IdField] = context.NextId().ToString(CultureInfo.InvariantCulture);
+			foreach (var collection in Children.Values)
+				foreach (var item in collection.Items) item.AssignIds(context);
+		}
+
+		internal XElement ToXml()
+		{
+			return new XElement(GetType().Name, new XAttribute("Id", GetField(IdField)),
+				Values.OrderBy(v => v.Key).Select(v => new XElement("Field", new XAttribute("Number", v.Key), new XAttribute("Name", this[v.Key]), v.Value)),
+				Children.Values.Select(c => new XElement("Collection", new XAttribute("Name", c.Name), c.Items.Select(i => i.ToXml()))));
+		}
+
+		/// <summary>Fills this object from its stored element, creating the child objects its collections hold.</summary>
+		internal void FromXml(XElement element)
+		{
+			Values.Clear();
+			Children.Clear();
+			foreach (var field in element.Elements("Field")) Values[(int)field.Attribute("Number")] = field.Value;
+			foreach (var collection in element.Elements("Collection"))
+			{
+				var target = CollectionFor((string)collection.Attribute("Name"));
+				foreach (var item in collection.Elements()) target.AddLoaded(item);
+			}
+		}
+
+		/// <summary>The named child collection of this object type.</summary>
+		internal virtual DataCollection CollectionFor(string name) => throw new InvalidDataException("Unknown collection " + name);
+
+		/// <summary>Loads the top-level record whose field has this value (ignoring case).</summary>
+		internal void LoadWhere(int field, string value)
+		{
+			var element = Context.Table(TableName).Elements().FirstOrDefault(e => e.Elements("Field")
+				.Any(f => (int)f.Attribute("Number") == field && string.Equals(f.Value, value, StringComparison.OrdinalIgnoreCase)));
+			if (element == null) throw new ArgumentException(string.Format("No {0} record has {1} = '{2}'", TableName, this[field], value));
+			FromXml(element);
+		}
+
+		/// <summary>All stored records of a top-level type.</summary>
+		internal static IEnumerable<T> LoadAll<T>(SessionContext context) where T : DataObject, new()
+		{
+			var table = new T().TableName;
+			foreach (var element in context.Table(table).Elements())
+			{
+				var item = new T { Context = context };
+				item.FromXml(element);
+				yield return item;
+			}
+		}
+	}
+
+	/// <summary>A child collection of a record (addresses, phones, attributes...), 1-based as in the API.</summary>
+	public abstract class DataCollection : IEnumerable
+	{
+		internal DataObject Owner;
+		internal string Name;
+		internal readonly List<DataObject> Items = new List<DataObject>();
+
+		protected abstract DataObject Create();
+
+		internal DataObject AddItem()
+		{
+			var item = Create();
+			item.Parent = Owner;
+			Items.Add(item);
+			return item;
+		}
+
+		internal void AddLoaded(XElement element) => AddItem().FromXml(element);
+
+		public int Count() => Items.Count;
+
+		internal DataObject ItemAt(object vIndex)
+		{
+			if (vIndex is DataObject item) return item;
+			return Items[Convert.ToInt32(vIndex, CultureInfo.InvariantCulture) - 1];
+		}
+
+		internal void RemoveItem(object vItemOrIndex) => Items.Remove(ItemAt(vItemOrIndex));
+
+		public IEnumerator GetEnumerator() => Items.ToList().GetEnumerator();
+	}
+
+	public class DataCollection<T> : DataCollection where T : DataObject, new()
+	{
+		protected override DataObject Create() => new T();
+		public T Add() => (T)AddItem();
+		public T Item(object vIndex) => (T)ItemAt(vIndex);
+		public void Remove(object vItemOrIndex) => RemoveItem(vItemOrIndex);
+	}
+}

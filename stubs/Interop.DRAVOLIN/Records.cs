@@ -1,0 +1,148 @@
+// Stand-in for the Raiser's Edge 7 API (DRAVOLIN): the record types and collections the plug-in uses,
+// each a DataObject over its field enum, kept in the local XML database (see Core.cs).
+using System;
+using System.Linq;
+
+namespace DRAVOLIN
+{
+	public class CRecord : DataObject
+	{
+		protected override Type FieldEnum => typeof(ERECORDSFields);
+		protected override int IdField => (int)ERECORDSFields.RECORDS_fld_ID;
+		internal override string TableName => "Records";
+		public dynamic this[ERECORDSFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+		/// <summary>The unique fields are numbered as the record fields they name.</summary>
+		public void LoadByField(bbRECORDUniqueFields lField, object vValue) => LoadWhere((int)lField, ToText(vValue));
+		/// <summary>The preferred address: the address flagged preferred, else a new one added as preferred.</summary>
+		public CConstitAddress PreferredAddress
+		{
+			get
+			{
+				var preferred = Addresses.Items.Cast<CConstitAddress>().FirstOrDefault(a => (string)a[ECONSTIT_ADDRESSFields.CONSTIT_ADDRESS_fld_PREFERRED] == "-1");
+				if (preferred == null)
+				{
+					preferred = Addresses.Add();
+					preferred.Values[(int)ECONSTIT_ADDRESSFields.CONSTIT_ADDRESS_fld_PREFERRED] = "-1";
+				}
+				return preferred;
+			}
+		}
+		public CConstitAddresses Addresses => Child<CConstitAddresses>("Addresses");
+		public CConstituentCodes ConstituentCodes => Child<CConstituentCodes>("ConstituentCodes");
+		public CConstituentSolicitCodes SolicitCodes => Child<CConstituentSolicitCodes>("SolicitCodes");
+		public CConstituentActions Actions => Child<CConstituentActions>("Actions");
+		public CAliases Aliases => Child<CAliases>("Aliases");
+		public CConstitAppeals Appeals => Child<CConstitAppeals>("Appeals");
+		public IBBAttributesAPI Attributes => Child<IBBAttributesAPI>("Attributes");
+		public IBBNotepadsAPI Notepads => Child<IBBNotepadsAPI>("Notepads");
+		internal override DataCollection CollectionFor(string name)
+		{
+			switch (name)
+			{
+				case "Addresses": return Addresses;
+				case "ConstituentCodes": return ConstituentCodes;
+				case "SolicitCodes": return SolicitCodes;
+				case "Actions": return Actions;
+				case "Aliases": return Aliases;
+				case "Appeals": return Appeals;
+				case "Attributes": return Attributes;
+				case "Notepads": return Notepads;
+				default: return base.CollectionFor(name);
+			}
+		}
+	}
+
+	public class CConstitAddress : DataObject
+	{
+		protected override Type FieldEnum => typeof(ECONSTIT_ADDRESSFields);
+		protected override int IdField => (int)ECONSTIT_ADDRESSFields.CONSTIT_ADDRESS_fld_ID;
+		public dynamic this[ECONSTIT_ADDRESSFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+		public CConstitAddressPhones Phones => Child<CConstitAddressPhones>("Phones");
+		public IBBAttributesAPI Attributes => Child<IBBAttributesAPI>("Attributes");
+		internal override DataCollection CollectionFor(string name) => name == "Phones" ? Phones : name == "Attributes" ? (DataCollection)Attributes : base.CollectionFor(name);
+	}
+
+	public class CConstitAddresses : DataCollection<CConstitAddress>
+	{
+		public void Remove(object vConstitAddressOrKey, bool bBreakAllLinks = false) => RemoveItem(vConstitAddressOrKey);
+	}
+
+	public class CConstitAddressPhone : DataObject
+	{
+		protected override Type FieldEnum => typeof(ECONSTIT_ADDRESS_PHONEFields);
+		protected override int IdField => (int)ECONSTIT_ADDRESS_PHONEFields.CONSTIT_ADDRESS_PHONE_fld_ID;
+		public dynamic this[ECONSTIT_ADDRESS_PHONEFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+	}
+
+	public class CConstitAddressPhones : DataCollection<CConstitAddressPhone> { }
+
+	public class IBBAttribute : DataObject
+	{
+		protected override Type FieldEnum => typeof(EattributeFields);
+		protected override int IdField => (int)EattributeFields.Attribute_fld_ATTRIBUTES_ID;
+		public dynamic this[EattributeFields cmp] { get => GetField((int)cmp); set => SetField((int)cmp, value); }
+	}
+
+	public class IBBAttributesAPI : DataCollection<IBBAttribute> { }
+
+	public class IBBNotepad : DataObject
+	{
+		protected override Type FieldEnum => typeof(ENotepadFields);
+		protected override int IdField => (int)ENotepadFields.NOTEPAD_fld_Id;
+		public dynamic this[ENotepadFields cmp] { get => GetField((int)cmp); set => SetField((int)cmp, value); }
+	}
+
+	public class IBBNotepadsAPI : DataCollection<IBBNotepad> { }
+
+	public class CConstituentCode : DataObject
+	{
+		protected override Type FieldEnum => typeof(ECONSTITUENT_CODEFields);
+		protected override int IdField => (int)ECONSTITUENT_CODEFields.CONSTITUENT_CODE_fld_ID;
+		public dynamic this[ECONSTITUENT_CODEFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+	}
+
+	public class CConstituentCodes : DataCollection<CConstituentCode> { }
+
+	public class CConstituentSolicitCode : DataObject
+	{
+		protected override Type FieldEnum => typeof(ECONSTITUENT_SOLICITCODESFields);
+		protected override int IdField => (int)ECONSTITUENT_SOLICITCODESFields.CONSTITUENT_SOLICITCODES_fld_ID;
+		public dynamic this[ECONSTITUENT_SOLICITCODESFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+	}
+
+	public class CConstituentSolicitCodes : DataCollection<CConstituentSolicitCode> { }
+
+	public class CAlias : DataObject
+	{
+		protected override Type FieldEnum => typeof(ECONSTITUENTFields);
+		protected override int IdField => (int)ECONSTITUENTFields.ALIAS_fld_ID;
+		public dynamic this[ECONSTITUENTFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+	}
+
+	public class CAliases : DataCollection<CAlias> { }
+
+	public class CConstitAppeal : DataObject
+	{
+		protected override Type FieldEnum => typeof(ECONSTITUENT_APPEALSFields);
+		protected override int IdField => (int)ECONSTITUENT_APPEALSFields.CONSTITUENT_APPEALS_fld_ID;
+		public dynamic this[ECONSTITUENT_APPEALSFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+	}
+
+	public class CConstitAppeals : DataCollection<CConstitAppeal> { }
+
+	/// <summary>An action; saved on its own (with its constituent's record ID), as the API does.</summary>
+	public interface IBBAction2 { IBBNotepadsAPI Notepads { get; } }
+
+	public class CAction : DataObject, IBBAction2
+	{
+		protected override Type FieldEnum => typeof(EACTIONFields);
+		protected override int IdField => (int)EACTIONFields.ACTION_fld_ID;
+		internal override string TableName => "Actions";
+		public dynamic this[EACTIONFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+		public IBBAttributesAPI Attributes => Child<IBBAttributesAPI>("Attributes");
+		public IBBNotepadsAPI Notepads => Child<IBBNotepadsAPI>("Notepads");
+		internal override DataCollection CollectionFor(string name) => name == "Notepads" ? Notepads : name == "Attributes" ? (DataCollection)Attributes : base.CollectionFor(name);
+	}
+
+	public class CConstituentActions : DataCollection<CAction> { }
+}

@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Alfresco.Server;
+using PriraTor.Interfaces;
+using Xunit;
+
+namespace PriraTor.Tests
+{
+    /// <summary>
+    /// Drives both Alfresco plug-ins as the host loads them: the CMIS 1.0 one (bin/Plugins/AlfrescoPlugin) against
+    /// the in-memory CMIS stand-in, and the older one (bin/Plugins/PriraTor.Plugins.Alfresco, with its 3.4 web-services
+    /// connector Alfresco.Connectors.V34) against the 3.4 API stand-in; each test starts its server on 127.0.0.1,
+    /// and dialogs are played through their own controls.
+    /// </summary>
+    public class AlfrescoTests : IDisposable
+    {
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "AlfrescoTests_" + Guid.NewGuid().ToString("N"));
+        private readonly TestLog _log = new TestLog();
+        private readonly CmisServer _server = new CmisServer("admin", "secret");
+        private readonly RepositoryWebServicesServer _api = new RepositoryWebServicesServer("admin", "secret");
+        private Exception _driveError;
+
+        public AlfrescoTests() => Directory.CreateDirectory(_temp);
+
+        public void Dispose()
+        {
+            _server.Dispose();
+            _api.Dispose();
+            Directory.Delete(_temp, true);
+        }
+
+        [Fact]
+        public void UploadCreatesDocumentWithAspectPropertyThenChecksInNewVersion()
+        {
+            var invoices = _server.AddFolder(_server.Root, "Invoices");
+            var connection = Connect("secret");
+            var fields = Fields(("Parent Folder", invoices.Id, "String"), ("Name", "inv-1.pdf", "String"), ("Title", "Invoice 1", "String"),
+                ("Aspects", "P:cm:author || P:cm:countable", "String"));
+            var parameters = new UserConfigurableParameter[0];
+            IStatusProvider status = null;
+            UploadTargetField[] custom = null;
+            Assert.Equal(1, connection.UploadHandler.GetCustomUploadFields(ref fields, ref parameters, ref custom));
+            custom[Array.FindIndex(custom, f => f.FieldName == "cm:author")].Value = "Ann";
+            custom[Array.FindIndex(custom, f => f.FieldName == "cm:counter")].Value = "7";
+            fields = fields.Concat(custom).ToArray();
+
+            Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf", "%PDF-1"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+            var created = _server.ChildrenOf(invoices).Single();
+            Assert.Equal(("inv-1.pdf", "%PDF-1", "Ann", "7", "Invoice 1"), (created.Name, Encoding.UTF8.GetString(created.Content), created.Properties["cm:author"].Values[0],
+                created.Properties["cm:counter"].Values[0], created.Properties["cm:title"].Values[0]));
+
+            fields = Fields(("Parent Document", created.Id, "String"), ("Comment", "rescanned", "String"));
+            Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan2.pdf", "%PDF-2"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+            var latest = _server.ChildrenOf(invoices).Single();
+            Assert.Equal(("2.0", "%PDF-2", "rescanned", false), (latest.VersionLabel, Encoding.UTF8.GetString(latest.Content), latest.CheckinComment, latest.IsWorkingCopy));
+            string id = null;
+            connection.RecentDocumentProperty(1, ref id);
+            Assert.Equal(latest.Id, id);
+        }
+
+        [Fact]
+        public void UploadWithWrongPasswordFailsAndReportsIt()
+        {
+            var connection = Connect("wrong");
+            var fields = Fields(("Parent Folder", _server.Root.Id, "String"), ("Name", "a.pdf", "String"));
+            var parameters = new UserConfigurableParameter[0];
+            IStatusProvider status = null;
+
+            Assert.False(connection.UploadHandler.UploadDocument(WriteFile("a.pdf", "x"), "", ref fields, ref parameters, ref status));
+            Assert.Contains(_log.UserErrors, e => e.Contains("could not be authenticated"));
+            Assert.Empty(_server.ChildrenOf(_server.Root));
+        }
+
+        [Fact]
+        public void ImportChecksOutChosenDocumentIntoImportFolder()
+        {
+            var folder = _server.AddFolder(_server.Root, "Inbox");
+            var document = _server.AddDocument(folder, "letter.pdf", "application/pdf", Encoding.UTF8.GetBytes("%PDF-letter"));
+            var connection = Connect("secret");
+            string path = null;
+            int result = -1;
+
+            OnStaThread(() =>
+            {
+                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Company Home", "Inbox", "letter.pdf"));
+                var parameters = new UserConfigurableParameter[0];
+                result = connection.ImportHandler.ImportDocument(_temp, ref parameters, ref path);
+            });
+
+            Assert.Equal(Constants.IMPORT_OK, result);
+            Assert.Equal("%PDF-letter", File.ReadAllText(Path.Combine(_temp, "letter.pdf")));
+            Assert.NotNull(document.CheckedOutId);
+        }
+
+        [Fact]
+        public void OutputSavesDocumentIntoChosenFolder()
+        {
+            var folder = _server.AddFolder(_server.Root, "Out");
+            var connection = Connect("secret");
+            int result = -1;
+
+            OnStaThread(() =>
+            {
+                WhenShown("SaveDocument_Form", form =>
+                {
+                    Find<TextBox>(form, "Title_TextBox").Text = "Letter";
+                    Choose(form, "Folders_TreeView", "Company Home", "Out");
+                });
+                var parameters = new UserConfigurableParameter[0];
+                result = connection.OutputHandler.OutputDocument(WriteFile("out.pdf", "%PDF-out"), ref parameters, "");
+            });
+
+            Assert.Equal(Constants.OUTPUT_OK, result);
+            var saved = _server.ChildrenOf(folder).Single();
+            Assert.Equal(("out.pdf", "%PDF-out", "Letter"), (saved.Name, Encoding.UTF8.GetString(saved.Content), saved.Properties["cm:title"].Values[0]));
+            string id = null;
+            connection.RecentDocumentProperty(1, ref id);
+            Assert.Equal(saved.Id, id);
+        }
+
+        [Fact]
+        public void KfiBrowseReturnsChosenFolderId()
+        {
+            var folder = _server.AddFolder(_server.AddFolder(_server.Root, "Clients"), "Acme");
+            var connection = Connect("secret");
+            var values = new string[1];
+            int result = -1;
+
+            OnStaThread(() =>
+            {
+                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Company Home", "Clients", "Acme"));
+                var parameters = connection.KFIHandler.FieldBrowseParameters.ToArray();
+                string[] hidden = null;
+                result = connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden);
+            });
+
+            Assert.Equal(Constants.KFI_BROWSE_OK, result);
+            Assert.Equal(folder.Id, values[0]);
+            connection.Disconnect(true);
+        }
+
+        [Fact]
+        public void OlderPluginConnectFailsOnWrongPassword()
+        {
+            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "wrong", expect_connected: false);
+            string[] values = new string[1], hidden = null;
+            var parameters = connection.KFIHandler.FieldBrowseParameters.ToArray();
+
+            Assert.Equal(2, connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden));
+            Assert.Equal(new[] { "startSession" }, _api.Calls);
+        }
+
+        [Fact]
+        public void OlderPluginUploadCreatesDocumentWithAspectThenChecksInNewVersion()
+        {
+            var folder = _api.AddFolder(_api.CompanyHome, "Invoices");
+            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
+            const string CM = RepositoryWebServicesServer.CM;
+            var fields = Fields(("Parent Folder", folder.Uuid, "String"), ("Name", "inv-1.pdf", "String"), ("Title", "Invoice 1", "String"),
+                ("Aspects", CM + "author", "String"), (CM + "author", "Ann", "Text"));
+            var parameters = new UserConfigurableParameter[0];
+            IStatusProvider status = null;
+
+            Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf", "%PDF-1"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+            var created = _api.ChildrenOf(folder).Single();
+            Assert.Equal(("inv-1.pdf", "%PDF-1", "Ann", "Invoice 1"), (created.Name, Encoding.UTF8.GetString(created.Content), created.Properties[CM + "author"], created.Properties[CM + "title"]));
+
+            fields = Fields(("Parent Document", created.Uuid, "String"), ("Comment", "rescanned", "String"));
+            Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan2.pdf", "%PDF-2"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+            Assert.Equal(("1.1", "%PDF-2", "rescanned", null), (created.VersionLabel, Encoding.UTF8.GetString(created.Content), created.VersionComment, created.LockOwner));
+            Assert.Single(_api.ChildrenOf(folder));
+        }
+
+        [Fact]
+        public void OlderPluginImportDownloadsChosenDocument()
+        {
+            _api.AddDocument(_api.AddFolder(_api.CompanyHome, "Inbox"), "letter.pdf", Encoding.UTF8.GetBytes("%PDF-letter"));
+            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
+            string path = null;
+            int result = -1;
+
+            OnStaThread(() =>
+            {
+                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Inbox", "letter.pdf"));
+                var parameters = new UserConfigurableParameter[0];
+                result = connection.ImportHandler.ImportDocument(_temp, ref parameters, ref path);
+            });
+
+            Assert.Equal(1, result);
+            Assert.Equal("%PDF-letter", File.ReadAllText(Path.Combine(_temp, "letter.pdf")));
+        }
+
+        [Fact]
+        public void OlderPluginOutputSavesDocumentIntoChosenFolder()
+        {
+            var folder = _api.AddFolder(_api.CompanyHome, "Out");
+            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
+            int result = -1;
+
+            OnStaThread(() =>
+            {
+                WhenShown("SaveDocument_Form", form =>
+                {
+                    Find<TextBox>(form, "Title_TextBox").Text = "Letter";
+                    Choose(form, "Folders_TreeView", "Out");
+                });
+                var parameters = new UserConfigurableParameter[0];
+                result = connection.OutputHandler.OutputDocument(WriteFile("out.pdf", "%PDF-out"), ref parameters, "");
+            });
+
+            Assert.Equal(1, result);
+            var saved = _api.ChildrenOf(folder).Single();
+            Assert.Equal(("out.pdf", "%PDF-out", "Letter"), (saved.Name, Encoding.UTF8.GetString(saved.Content), saved.Properties[RepositoryWebServicesServer.CM + "title"]));
+            string id = null;
+            connection.RecentDocumentProperty(1, ref id);
+            Assert.Equal(saved.Uuid, id);
+        }
+
+        [Fact]
+        public void OlderPluginKfiBrowseReturnsChosenFolderId()
+        {
+            var folder = _api.AddFolder(_api.AddFolder(_api.CompanyHome, "Clients"), "Acme");
+            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
+            var values = new string[1];
+            int result = -1;
+
+            OnStaThread(() =>
+            {
+                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Clients", "Acme"));
+                var parameters = connection.KFIHandler.FieldBrowseParameters.ToArray();
+                string[] hidden = null;
+                result = connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden);
+            });
+
+            Assert.Equal(1, result);
+            Assert.Equal(folder.Uuid, values[0]);
+        }
+
+        private IConnection Connect(string password) => Connect("AlfrescoPlugin", _server.Url, password);
+
+        private IConnection Connect(string plugin, string url, string password, bool expect_connected = true)
+        {
+            var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", plugin, plugin + ".dll"));
+            var type = assembly.GetTypes().First(t => !t.IsAbstract && t.GetInterfaces().Any(i => i.FullName == "PriraTor.Interfaces.IConnection"));
+            var connection = (IConnection)assembly.CreateInstance(type.FullName);
+            ISystemSettings settings = null;
+            ILogging log = _log;
+            Assert.True(connection.Initialise(ref settings, ref log));
+            var parameters = connection.ConnectionParameters.ToArray();
+            foreach (var (id, value) in new[] { ("ServerURL", url), ("Username", "admin"), ("Password", password) })
+                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+            Assert.True(connection.Connect(ref parameters) == expect_connected, string.Join("; ", _log.UserErrors));
+            return connection;
+        }
+
+        private static UploadTargetField[] Fields(params (string Name, string Value, string Type)[] fields) =>
+            fields.Select(f => new UploadTargetField { FieldName = f.Name, Value = f.Value, SelectedType = f.Type }).ToArray();
+
+        private string WriteFile(string name, string text)
+        {
+            string path = Path.Combine(_temp, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        /// <summary>Opens the tree along the given names, selects the last one and presses OK.</summary>
+        private static void Choose(Form form, string tree_name, params string[] names)
+        {
+            var tree = Find<TreeView>(form, tree_name);
+            TreeNodeCollection nodes = tree.Nodes;
+            TreeNode node = null;
+            foreach (string name in names)
+            {
+                node = nodes.Cast<TreeNode>().Single(n => n.Text == name);
+                node.Expand();
+                nodes = node.Nodes;
+            }
+            tree.SelectedNode = node;
+            Find<Button>(form, "OK_Button").PerformClick();
+        }
+
+        private void OnStaThread(Action body)
+        {
+            Exception error = null;
+            var thread = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000), "the plug-in's dialog did not close: " + string.Join(" | ", _log.UserErrors));
+            if (error != null || _driveError != null) throw new Exception("test body failed: " + string.Join(" | ", _log.UserErrors), _driveError ?? error);
+        }
+
+        /// <summary>Once the plug-in's form is shown, plays the user on it; a failure cancels the form.</summary>
+        private void WhenShown(string form_type_name, Action<Form> user)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == form_type_name);
+                if (form == null) return;
+                timer.Dispose();
+                try { user(form); }
+                catch (Exception ex) { _driveError = ex; form.DialogResult = DialogResult.Abort; }
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        private class TestLog : ILogging
+        {
+            public readonly List<string> UserErrors = new List<string>();
+            public void LogPluginMessage(string log_message, PluginDebugLevel log_level) { }
+            public void LogUserErrorMessage(string error_message) { lock (UserErrors) UserErrors.Add(error_message); }
+        }
+    }
+}
