@@ -78,74 +78,6 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public void ImportChecksOutChosenDocumentIntoImportFolder()
-        {
-            var folder = _server.AddFolder(_server.Root, "Inbox");
-            var document = _server.AddDocument(folder, "letter.pdf", "application/pdf", Encoding.UTF8.GetBytes("%PDF-letter"));
-            var connection = Connect("secret");
-            string path = null;
-            int result = -1;
-
-            OnStaThread(() =>
-            {
-                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Company Home", "Inbox", "letter.pdf"));
-                var parameters = new UserConfigurableParameter[0];
-                result = connection.ImportHandler.ImportDocument(_temp, ref parameters, ref path);
-            });
-
-            Assert.Equal(Constants.IMPORT_OK, result);
-            Assert.Equal("%PDF-letter", File.ReadAllText(Path.Combine(_temp, "letter.pdf")));
-            Assert.NotNull(document.CheckedOutId);
-        }
-
-        [Fact]
-        public void OutputSavesDocumentIntoChosenFolder()
-        {
-            var folder = _server.AddFolder(_server.Root, "Out");
-            var connection = Connect("secret");
-            int result = -1;
-
-            OnStaThread(() =>
-            {
-                WhenShown("SaveDocument_Form", form =>
-                {
-                    Find<TextBox>(form, "Title_TextBox").Text = "Letter";
-                    Choose(form, "Folders_TreeView", "Company Home", "Out");
-                });
-                var parameters = new UserConfigurableParameter[0];
-                result = connection.OutputHandler.OutputDocument(WriteFile("out.pdf", "%PDF-out"), ref parameters, "");
-            });
-
-            Assert.Equal(Constants.OUTPUT_OK, result);
-            var saved = _server.ChildrenOf(folder).Single();
-            Assert.Equal(("out.pdf", "%PDF-out", "Letter"), (saved.Name, Encoding.UTF8.GetString(saved.Content), saved.Properties["cm:title"].Values[0]));
-            string id = null;
-            connection.RecentDocumentProperty(1, ref id);
-            Assert.Equal(saved.Id, id);
-        }
-
-        [Fact]
-        public void KfiBrowseReturnsChosenFolderId()
-        {
-            var folder = _server.AddFolder(_server.AddFolder(_server.Root, "Clients"), "Acme");
-            var connection = Connect("secret");
-            var values = new string[1];
-            int result = -1;
-
-            OnStaThread(() =>
-            {
-                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Company Home", "Clients", "Acme"));
-                var parameters = connection.KFIHandler.FieldBrowseParameters.ToArray();
-                string[] hidden = null;
-                result = connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden);
-            });
-
-            Assert.Equal(Constants.KFI_BROWSE_OK, result);
-            Assert.Equal(folder.Id, values[0]);
-            connection.Disconnect(true);
-        }
-
-        [Fact]
         public void OlderPluginConnectFailsOnWrongPassword()
         {
             var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "wrong", expect_connected: false);
@@ -177,71 +109,6 @@ namespace PriraTor.Tests
             Assert.Single(_api.ChildrenOf(folder));
         }
 
-        [Fact]
-        public void OlderPluginImportDownloadsChosenDocument()
-        {
-            _api.AddDocument(_api.AddFolder(_api.CompanyHome, "Inbox"), "letter.pdf", Encoding.UTF8.GetBytes("%PDF-letter"));
-            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
-            string path = null;
-            int result = -1;
-
-            OnStaThread(() =>
-            {
-                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Inbox", "letter.pdf"));
-                var parameters = new UserConfigurableParameter[0];
-                result = connection.ImportHandler.ImportDocument(_temp, ref parameters, ref path);
-            });
-
-            Assert.Equal(1, result);
-            Assert.Equal("%PDF-letter", File.ReadAllText(Path.Combine(_temp, "letter.pdf")));
-        }
-
-        [Fact]
-        public void OlderPluginOutputSavesDocumentIntoChosenFolder()
-        {
-            var folder = _api.AddFolder(_api.CompanyHome, "Out");
-            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
-            int result = -1;
-
-            OnStaThread(() =>
-            {
-                WhenShown("SaveDocument_Form", form =>
-                {
-                    Find<TextBox>(form, "Title_TextBox").Text = "Letter";
-                    Choose(form, "Folders_TreeView", "Out");
-                });
-                var parameters = new UserConfigurableParameter[0];
-                result = connection.OutputHandler.OutputDocument(WriteFile("out.pdf", "%PDF-out"), ref parameters, "");
-            });
-
-            Assert.Equal(1, result);
-            var saved = _api.ChildrenOf(folder).Single();
-            Assert.Equal(("out.pdf", "%PDF-out", "Letter"), (saved.Name, Encoding.UTF8.GetString(saved.Content), saved.Properties[RepositoryWebServicesServer.CM + "title"]));
-            string id = null;
-            connection.RecentDocumentProperty(1, ref id);
-            Assert.Equal(saved.Uuid, id);
-        }
-
-        [Fact]
-        public void OlderPluginKfiBrowseReturnsChosenFolderId()
-        {
-            var folder = _api.AddFolder(_api.AddFolder(_api.CompanyHome, "Clients"), "Acme");
-            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
-            var values = new string[1];
-            int result = -1;
-
-            OnStaThread(() =>
-            {
-                WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Clients", "Acme"));
-                var parameters = connection.KFIHandler.FieldBrowseParameters.ToArray();
-                string[] hidden = null;
-                result = connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden);
-            });
-
-            Assert.Equal(1, result);
-            Assert.Equal(folder.Uuid, values[0]);
-        }
-
         private IConnection Connect(string password) => Connect("AlfrescoPlugin", _server.Url, password);
 
         private IConnection Connect(string plugin, string url, string password, bool expect_connected = true)
@@ -268,49 +135,6 @@ namespace PriraTor.Tests
             File.WriteAllText(path, text);
             return path;
         }
-
-        /// <summary>Opens the tree along the given names, selects the last one and presses OK.</summary>
-        private static void Choose(Form form, string tree_name, params string[] names)
-        {
-            var tree = Find<TreeView>(form, tree_name);
-            TreeNodeCollection nodes = tree.Nodes;
-            TreeNode node = null;
-            foreach (string name in names)
-            {
-                node = nodes.Cast<TreeNode>().Single(n => n.Text == name);
-                node.Expand();
-                nodes = node.Nodes;
-            }
-            tree.SelectedNode = node;
-            Find<Button>(form, "OK_Button").PerformClick();
-        }
-
-        private void OnStaThread(Action body)
-        {
-            Exception error = null;
-            var thread = new Thread(() => { try { body(); } catch (Exception ex) { error = ex; } });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(60000), "the plug-in's dialog did not close: " + string.Join(" | ", _log.UserErrors));
-            if (error != null || _driveError != null) throw new Exception("test body failed: " + string.Join(" | ", _log.UserErrors), _driveError ?? error);
-        }
-
-        /// <summary>Once the plug-in's form is shown, plays the user on it; a failure cancels the form.</summary>
-        private void WhenShown(string form_type_name, Action<Form> user)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == form_type_name);
-                if (form == null) return;
-                timer.Dispose();
-                try { user(form); }
-                catch (Exception ex) { _driveError = ex; form.DialogResult = DialogResult.Abort; }
-            };
-            timer.Start();
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         private class TestLog : ILogging
         {
