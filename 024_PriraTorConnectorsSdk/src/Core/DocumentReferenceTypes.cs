@@ -10,6 +10,7 @@ namespace PriraTor.Connectors.Sdk.Core
         DocumentUri = 2,
         Audit = 3,
         RecordId = 4,
-        SecondaryTemp = 5
+        SecondaryTemp = 5,
+        Text = 6
     }
 }

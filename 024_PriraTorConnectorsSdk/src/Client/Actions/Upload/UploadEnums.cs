@@ -21,6 +21,7 @@ namespace PriraTor.Connectors.Sdk.Client.Actions.Upload
         System,
         Optional,
         Optional_Default,
-        Disabled
+        Disabled,
+        Default = None
     }
 }
