@@ -34,9 +34,6 @@ namespace PriraTor.Connectors.Sdk.Client
         FolderBrowseButton = 2,
         CustomBrowseButton = 3,
         Ellipsis = 4,
-        BrowseFolder = FolderBrowseButton,
-        Button = CustomBrowseButton,
-        ButtonDots = Ellipsis,
         All = 5
     }
 

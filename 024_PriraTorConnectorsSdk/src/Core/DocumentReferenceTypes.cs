@@ -10,7 +10,6 @@ namespace PriraTor.Connectors.Sdk.Core
         DocumentUri = 2,
         Audit = 3,
         RecordId = 4,
-        SecondaryTemp = 5,
-        Text = 6
+        SecondaryTemp = 5
     }
 }

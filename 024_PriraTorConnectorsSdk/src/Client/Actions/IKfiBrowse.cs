@@ -17,12 +17,7 @@ namespace PriraTor.Connectors.Sdk.Client.Actions
         DropDownList = 6,
         DrowDownList = 6,
         ComboBox = 7,
-        Browse = 8,
-        Ascii = Normal,
-        String = Normal,
-        TextFull = LongText,
-        FullText = LongText,
-        ListBoxDropdown = DropDownList
+        Browse = 8
     }
 
     /// <summary>

@@ -21,7 +21,6 @@ namespace PriraTor.Connectors.Sdk.Client.Actions.Upload
         System,
         Optional,
         Optional_Default,
-        Disabled,
-        Default = None
+        Disabled
     }
 }

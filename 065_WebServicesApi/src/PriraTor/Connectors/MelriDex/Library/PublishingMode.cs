@@ -7,11 +7,6 @@ namespace PriraTor.Connectors.MelriDex.Library
     {
         Default,
         Published,
-        Unpublished,
-        Publish = Published,
-        PublishDocument = Published,
-        DoNotPublish = Unpublished,
-        NoPublishing = Unpublished,
-        Draft = Unpublished
+        Unpublished
     }
 }
