@@ -37,7 +37,8 @@ namespace PriraTor.IO
                 else
                 {
                     // A path written the Windows way (as the settings hold it) goes on with its own separator.
-                    result.Append(result.ToString().Contains('\\') && !result.ToString().Contains('/') ? '\\' : Path.DirectorySeparatorChar).Append(trimmed);
+                    var joined = result.ToString();
+                    result.Append(joined.Contains('\\') && !joined.Contains('/') ? '\\' : Path.DirectorySeparatorChar).Append(trimmed);
                 }
             }
             return result.ToString();
