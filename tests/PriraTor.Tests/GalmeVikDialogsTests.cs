@@ -20,7 +20,7 @@ namespace PriraTor.Tests
     /// once shown, under Xvfb. Each test gets a common data folder with its own PriraTor.cfg.
     /// </summary>
     [Collection("GalmeVik")]
-    public class GalmeVikDialogsTests : IDisposable
+    public class GalmeVikDialogsTests : IDisposable, IClassFixture<GalmeVikDialogsTests.UiThreadEnd>
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "galmevik-dialogs-" + Guid.NewGuid().ToString("N"));
         private readonly AppContext _context;
@@ -46,17 +46,20 @@ namespace PriraTor.Tests
         /// One UI thread with a message loop for all these tests, kept alive between them so that callbacks posted
         /// to it (BackgroundWorker results, BeginInvoke) still arrive.
         /// </summary>
+        private static Thread _uiThread;
+        private static volatile bool _uiThreadEnding;
         private static readonly Lazy<Control> UiThread = new Lazy<Control>(() =>
         {
             Control control = null;
             using (var ready = new ManualResetEventSlim())
             {
-                var thread = new Thread(() =>
+                var thread = _uiThread = new Thread(() =>
                 {
-                    control = new Control();
-                    control.CreateControl();
-                    ready.Set();
-                    Application.Run();
+                    // Set even when there is no display, so the tests fail instead of waiting here.
+                    try { control = new Control(); control.CreateControl(); }
+                    finally { ready.Set(); }
+                    // Not Application.Run: Mono posts ExitThread's quit message to the thread that first used Windows Forms.
+                    while (!_uiThreadEnding) { Application.DoEvents(); Thread.Sleep(10); }
                 }) { IsBackground = true };
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
@@ -64,6 +67,20 @@ namespace PriraTor.Tests
             }
             return control;
         });
+
+        /// <summary>
+        /// Ends the UI thread once this class's tests are done. Mono's X11 driver loses events when two threads read
+        /// them at once, so a message loop left running would hang the next test that shows a window on its own thread.
+        /// </summary>
+        public sealed class UiThreadEnd : IDisposable
+        {
+            public void Dispose()
+            {
+                if (!UiThread.IsValueCreated) return;
+                _uiThreadEnding = true;
+                _uiThread.Join(30000);
+            }
+        }
 
         /// <summary>
         /// Posts to the UI thread above. Mono's WindowsFormsSynchronizationContext posts to the thread that first used it,
