@@ -42,18 +42,19 @@ namespace PriraTor.Tests
 
         private static Dialog_ClassInterface Dialogs => new Dialog_Class();
 
+        private static Thread _uiThread;
+        private static volatile bool _uiThreadEnding;
+
         /// <summary>
         /// One UI thread with a message loop for all these tests, kept alive between them so that callbacks posted
         /// to it (BackgroundWorker results, BeginInvoke) still arrive.
         /// </summary>
-        private static Thread _uiThread;
-        private static volatile bool _uiThreadEnding;
         private static readonly Lazy<Control> UiThread = new Lazy<Control>(() =>
         {
             Control control = null;
             using (var ready = new ManualResetEventSlim())
             {
-                var thread = _uiThread = new Thread(() =>
+                _uiThread = new Thread(() =>
                 {
                     // Set even when there is no display, so the tests fail instead of waiting here.
                     try { control = new Control(); control.CreateControl(); }
@@ -61,8 +62,8 @@ namespace PriraTor.Tests
                     // Not Application.Run: Mono posts ExitThread's quit message to the thread that first used Windows Forms.
                     while (!_uiThreadEnding) { Application.DoEvents(); Thread.Sleep(10); }
                 }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
+                _uiThread.SetApartmentState(ApartmentState.STA);
+                _uiThread.Start();
                 ready.Wait();
             }
             return control;
