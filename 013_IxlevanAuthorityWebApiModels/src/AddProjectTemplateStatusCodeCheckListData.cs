@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// Body for adding a checklist to a status code. The type and usage code are required, and the
     /// order is optional.

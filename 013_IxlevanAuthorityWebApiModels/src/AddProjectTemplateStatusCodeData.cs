@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// Body for adding a status code to a template. It has no row version or id, since the record
     /// does not exist yet.

@@ -1,10 +1,10 @@
-using System = global::System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class ApiResponseListOfInfringementStatusHistoryData
     {

@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// List response envelope for template security roles. Every field is optional and is dropped
     /// from the JSON when null.

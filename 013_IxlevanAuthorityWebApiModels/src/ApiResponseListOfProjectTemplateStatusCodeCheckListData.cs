@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// List response envelope for status-code checklists. Every field is optional and is dropped
     /// from the JSON when null, so a reader must allow for any of them to be missing.

@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// List response envelope for template status codes. Every field is optional, and null fields
     /// are left out when written, so a reader must expect any of them to be missing.

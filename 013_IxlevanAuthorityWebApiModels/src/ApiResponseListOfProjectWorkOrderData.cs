@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     #pragma warning disable 1591
     /// <summary>
     /// This action authorization response schema is used for all POST, PUT, PATCH, and DELETE method responses, as well as GET responses against a single record (after a resource request has been processed).  This schema is returned by the API in addition to the processing results as an extended part of the API header or body response.  For single record responses, it complements the result by indicating the return of a model rather than a collection, and gives the user context when even when the request fails.  For collections, this schema represents only the header action authorization response schema is used for all POST, PUT, PATCH, and DELETE method responses, as well as GET responses against a single record (after a resource request has been processed).  This schema is returned by the API in addition to the processing results as an extended part of the API header or body response.  For single record responses, it complements the result by indicating the return of a model rather than a collection, and gives the user context when even when the request fails.  For collections, this schema represents only the header.

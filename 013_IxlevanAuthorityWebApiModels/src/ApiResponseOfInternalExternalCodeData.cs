@@ -1,8 +1,8 @@
-using System = global::System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 namespace Ixlevan.Authority.WebApi.Models
 {    
+    using System = global::System;
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public partial class ApiResponseOfInternalExternalCodeData 
     {

@@ -1,6 +1,6 @@
 using Ixlevan.Authority.WebApi;
-using System = global::System;
 namespace Ixlevan.Authority.WebApi.Models {
+    using System = global::System;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]

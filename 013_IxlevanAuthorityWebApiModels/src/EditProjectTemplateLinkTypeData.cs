@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// Body of an edit request for a link type. All four fields are required, so deserializing
     /// throws if any is missing or null, and serializing throws if either string is null.

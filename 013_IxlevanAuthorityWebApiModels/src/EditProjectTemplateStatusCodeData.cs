@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// Body for editing a status code on a template. It has the same fields as the add request,
     /// plus the required row version.

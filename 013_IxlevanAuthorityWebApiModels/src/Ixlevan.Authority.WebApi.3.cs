@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// Generated contract, so hand edits are lost if it is regenerated from the schema. Change the
     /// schema instead.
@@ -54,6 +54,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class ApiResponseListOfRequisitionTypeData 
     {
@@ -122,6 +123,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// Most flags here are strings rather than bools, so their exact values are whatever the
     /// service sends. Code should compare them as strings and not assume "true" or "false".
@@ -214,6 +216,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class SubscribeRequest 
     {
@@ -259,6 +262,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class UnsubscribeRequest 
     {
@@ -285,6 +289,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// This type combines filter fields with the same four OData paging options that
     /// ODataRequestBase types use. Because the JSON keys are identical, a body written by either
@@ -339,6 +344,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class ApiResponseListOfAttachmentTypeData 
     {
@@ -385,6 +391,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// This has the same four query keys as ODataRequestBaseOfRequisitionTypeData, so one JSON body
     /// binds to either type.
@@ -418,6 +425,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// This has the same envelope shape as the other list responses. Only the element type of
     /// Result differs.
@@ -464,6 +472,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// Id is nullable, so a record that has not been saved yet can be written without an "id" key.
     /// </summary>
@@ -581,6 +590,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// This has the same shape and JSON keys as AttachmentTypeRequest, so the same JSON body
     /// deserializes into either type.
@@ -626,6 +636,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class ApiResponseOfSmartFormMetadata 
     {
@@ -673,6 +684,7 @@ namespace Ixlevan.Authority.WebApi.Models
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class SmartFormMetadata 
     {

@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     #pragma warning disable 1591
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class PlantData 

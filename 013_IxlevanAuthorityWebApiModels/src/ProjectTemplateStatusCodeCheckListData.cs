@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// A status-code checklist as the server returns it. All fields are nullable so that partial
     /// records still deserialize.

@@ -1,7 +1,7 @@
-using System = global::System;
 
 namespace Ixlevan.Authority.WebApi.Models
 {
+    using System = global::System;
     /// <summary>
     /// A template status code as the server returns it. Every field is nullable, so a partial
     /// record still deserializes.

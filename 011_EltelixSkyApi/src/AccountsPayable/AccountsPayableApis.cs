@@ -1,7 +1,6 @@
-using System = global::System;
-
 namespace Eltelix.SkyApi.AccountsPayable
 {
+    using System = global::System;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "10.3.1.0 (Newtonsoft.Json v12.0.0.0)")]
     public class VendorFilters 
     {

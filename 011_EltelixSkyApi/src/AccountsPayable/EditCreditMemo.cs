@@ -2,6 +2,7 @@ using System = global::System;
 
 namespace Eltelix.SkyApi.AccountsPayable
 {
+    using Distribution = Eltelix.SkyApi.GeneralLedger.Distribution;
     /// <summary>
     /// A set of values you can use to update an existing credit memo. You must provide the entire set of data on an update. This means providing any existing data that you want to save along with the new and updated values. Any data that you do not supply is removed.
     /// </summary>

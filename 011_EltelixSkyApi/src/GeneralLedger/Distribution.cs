@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using Eltelix.SkyApi.AccountsPayable;
 
 namespace Eltelix.SkyApi.GeneralLedger
 {

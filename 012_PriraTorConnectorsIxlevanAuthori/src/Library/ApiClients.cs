@@ -11,11 +11,15 @@ using Newtonsoft.Json;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.OAuth;
+using Ixlevan.Authority.WebApi;
+using Ixlevan.Authority.WebApi.Models;
 
 // Written from its callers (Connector.CreateApiClient and the actions): the connection configuration,
-// the session that signs in once and keeps the token, and the Authority REST API clients
-// (AccountsPayable, AccountsPayableOcr) whose operations the actions call. Each call is a real HTTP
-// request to the configured API base URL; login is AuthorityUtil.LoginAsync (api/v2/authority/login).
+// the session that signs in once and keeps the token (the ISession that the Web API's HttpClientBase
+// takes), and the Authority REST API clients (AccountsPayable, AccountsPayableOcr) on HttpClientBase,
+// with the operations the actions call, named as IAccountsPayable(Ocr)Client names them. Each call is
+// a real HTTP request to the configured API base URL; login is AuthorityUtil.LoginAsync
+// (api/v2/authority/login).
 namespace PriraTor.Connectors.IxlevanAuthority.Library
 {
     internal enum AuthenticationTypes
@@ -59,7 +63,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
         public override int GetHashCode() => (ApiBaseUrl ?? string.Empty).GetHashCode() ^ AuthenticationType.GetHashCode();
     }
 
-    internal class Session
+    internal class Session : Ixlevan.Authority.WebApi.ISession
     {
         private string _accessToken;
         private DateTime _expiresUtc;
@@ -67,7 +71,11 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
         public IContext Context { get; set; }
         public ClientConfiguration Client { get; set; }
 
-        public async Task<string> GetAccessTokenAsync(CancellationToken cancellation_token)
+        public Uri ApiBaseUrl => new Uri(Client.ApiBaseUrl.EndsWith("/") ? Client.ApiBaseUrl : Client.ApiBaseUrl + "/");
+
+        public Action<string> LogMessageCallback => message => Context?.LogDebugMessage(LogLevel.Debug, message);
+
+        public async Task<string> GetAccessToken(CancellationToken cancellation_token)
         {
             if (_accessToken != null && DateTime.UtcNow < _expiresUtc)
                 return _accessToken;
@@ -79,15 +87,13 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
                         var oauth_client = new OAuthClient { ClientId = Client.OAuth.ClientId, RedirectUri = new Uri(Client.OAuth.RedirectUrl) };
                         var provider = AuthorizationProviderFactory.Create(GrantTypes.Implicit, new AuthorizationServer(new Uri(Client.OAuth.AuthorizationUrl), null));
                         var token = await OAuthUtil.ShowLoginWindowAndGetAccessTokenAsync(Context, oauth_client, provider, null, null).ConfigureAwait(false);
-                        if (token == null)
-                            throw new InvalidOperationException("OAuth sign-in was cancelled.");
                         _accessToken = token.AccessToken;
-                        _expiresUtc = DateTime.UtcNow.AddMinutes(50);
+                        _expiresUtc = token.ExpiresAt ?? DateTime.UtcNow.AddMinutes(50);
                         break;
                     }
                 default:
                     {
-                        var response = await AuthorityUtil.LoginAsync(Client.ApiBaseUrl, new LoginRequest { UserName = Client.Login.Username, Password = Client.Login.Password }, cancellation_token).ConfigureAwait(false);
+                        var response = await AuthorityUtil.LoginAsync(ApiBaseUrl.ToString(), new LoginRequest { UserName = Client.Login.Username, Password = Client.Login.Password }, cancellation_token).ConfigureAwait(false);
                         if (response?.Result?.AccessToken == null)
                             throw new InvalidOperationException("Login failed: " + string.Join("; ", response?.Errors ?? new List<string>()));
                         _accessToken = response.Result.AccessToken;
@@ -121,28 +127,15 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
         }
     }
 
-    /// <summary>Base of the API clients: a bearer-token HttpClient on the configured base URL.</summary>
-    internal class HttpClientBase
+    /// <summary>The calls that the Authority API clients share: a request on the session's bearer-token HttpClient
+    /// (HttpClientBase), its JSON answer read, and SwaggerException on any other status than success.</summary>
+    internal static class ApiRequest
     {
-        protected readonly ApiConfiguration _configuration;
-
-        public HttpClientBase(ApiConfiguration configuration)
+        public static async Task<T> SendAsync<T>(HttpClient http_client, HttpMethod method, string relative_url, HttpContent content, CancellationToken cancellation_token)
         {
-            _configuration = configuration;
-        }
-
-        protected async Task<T> SendAsync<T>(HttpMethod method, string relative_url, HttpContent content, CancellationToken cancellation_token)
-        {
-            var access_token = await _configuration.Session.GetAccessTokenAsync(cancellation_token).ConfigureAwait(false);
-            var base_url = _configuration.Client.ApiBaseUrl.EndsWith("/") ? _configuration.Client.ApiBaseUrl : _configuration.Client.ApiBaseUrl + "/";
-
-            using (var http_client = new HttpClient { BaseAddress = new Uri(base_url) })
             using (var request = new HttpRequestMessage(method, new Uri(relative_url, UriKind.Relative)) { Content = content })
             {
-                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", access_token);
                 request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                _configuration.Session.Context?.LogDebugMessage(LogLevel.Debug, $"{method} '{relative_url}'");
-
                 using (var response = await http_client.SendAsync(request, cancellation_token).ConfigureAwait(false))
                 {
                     var response_data = response.Content == null ? null : await response.Content.ReadAsStringAsync().ConfigureAwait(false);
@@ -156,14 +149,8 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
             }
         }
 
-        protected Task<T> GetAsync<T>(string relative_url, CancellationToken cancellation_token)
-            => SendAsync<T>(HttpMethod.Get, relative_url, null, cancellation_token);
-
-        protected Task<T> PostJsonAsync<T>(string relative_url, object body, CancellationToken cancellation_token)
-            => SendAsync<T>(HttpMethod.Post, relative_url, new StringContent(JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json"), cancellation_token);
-
         /// <summary>The OData query options of a list endpoint, e.g. "?$filter=...&amp;$top=10".</summary>
-        protected static string ODataQueryString(string filter, string orderby, int? top, int? skip)
+        public static string ODataQueryString(string filter, string orderby, int? top, int? skip)
         {
             var parts = new List<string>();
             if (filter != null) parts.Add("$filter=" + Uri.EscapeDataString(filter));
@@ -176,7 +163,13 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
 
     internal class AccountsPayableClient : HttpClientBase
     {
-        public AccountsPayableClient(ApiConfiguration configuration) : base(configuration) { }
+        public AccountsPayableClient(ApiConfiguration configuration) : base(configuration.Session) { }
+
+        async Task<T> GetAsync<T>(string relative_url, CancellationToken cancellation_token)
+        {
+            using (var http_client = await CreateHttpClientAsync(cancellation_token).ConfigureAwait(false))
+                return await ApiRequest.SendAsync<T>(http_client, HttpMethod.Get, relative_url, null, cancellation_token).ConfigureAwait(false);
+        }
 
         public Task<ApiResponseListOfCategoryData> GetCategoriesAsync(int creditor_id, CancellationToken cancellation_token = default)
             => GetAsync<ApiResponseListOfCategoryData>($"api/v2/accountspayable/creditors/{creditor_id}/categories", cancellation_token);
@@ -189,31 +182,46 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
     {
         private const string ROOT = "api/v2/accountspayableocr/";
 
-        public AccountsPayableOcrClient(ApiConfiguration configuration) : base(configuration) { }
+        public AccountsPayableOcrClient(ApiConfiguration configuration) : base(configuration.Session) { }
 
-        public async Task<object> AttachmentUploadAsync(long held_invoice_id, FileParameter file_upload, string filename, string description = null, CancellationToken cancellation_token = default)
+        async Task<T> SendAsync<T>(HttpMethod method, string relative_url, HttpContent content, CancellationToken cancellation_token)
+        {
+            using (var http_client = await CreateHttpClientAsync(cancellation_token).ConfigureAwait(false))
+                return await ApiRequest.SendAsync<T>(http_client, method, relative_url, content, cancellation_token).ConfigureAwait(false);
+        }
+
+        Task<T> GetAsync<T>(string relative_url, CancellationToken cancellation_token)
+            => SendAsync<T>(HttpMethod.Get, relative_url, null, cancellation_token);
+
+        Task<T> PostJsonAsync<T>(string relative_url, object body, CancellationToken cancellation_token)
+            => SendAsync<T>(HttpMethod.Post, relative_url, new StringContent(JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json"), cancellation_token);
+
+        static string ListUrl(string endpoint, string filter, string orderby, int? top, int? skip)
+            => ROOT + endpoint + ApiRequest.ODataQueryString(filter, orderby, top, skip);
+
+        public Task<object> AttachmentUploadAsync(long held_invoice_id, FileParameter file_upload, string filename, string description = null, CancellationToken cancellation_token = default)
         {
             var content = new MultipartFormDataContent();
             var file_content = new StreamContent(file_upload.Data);
-            file_content.Headers.ContentType = MediaTypeHeaderValue.Parse(file_upload.ContentType ?? "application/octet-stream");
+            file_content.Headers.ContentType = MediaTypeHeaderValue.Parse("application/octet-stream");
             content.Add(file_content, "fileUpload", file_upload.FileName ?? filename);
             content.Add(new StringContent(filename ?? string.Empty), "filename");
             if (description != null)
                 content.Add(new StringContent(description), "description");
-            return await SendAsync<object>(HttpMethod.Post, $"{ROOT}heldinvoices/{held_invoice_id}/attachments", content, cancellation_token).ConfigureAwait(false);
+            return SendAsync<object>(HttpMethod.Post, $"{ROOT}heldinvoices/{held_invoice_id}/attachments", content, cancellation_token);
         }
 
-        public Task<ApiResponseList<AvailablePurchaseOrderData>> GetAvailablePurchaseOrdersAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
-            => GetAsync<ApiResponseList<AvailablePurchaseOrderData>>(ROOT + "availablepurchaseorders" + ODataQueryString(filter, orderby, top, skip), cancellation_token);
+        public Task<ApiResponseListOfAvailablePurchaseOrderData> GetAvailablePurchaseOrdersAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
+            => GetAsync<ApiResponseListOfAvailablePurchaseOrderData>(ListUrl("availablepurchaseorders", filter, orderby, top, skip), cancellation_token);
 
         public Task<ApiResponseListOfAvailablePurchaseOrderTotalsData> GetAvailablePurchaseOrdersTotalsAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
-            => GetAsync<ApiResponseListOfAvailablePurchaseOrderTotalsData>(ROOT + "availablepurchaseorderstotals" + ODataQueryString(filter, orderby, top, skip), cancellation_token);
+            => GetAsync<ApiResponseListOfAvailablePurchaseOrderTotalsData>(ListUrl("availablepurchaseorderstotals", filter, orderby, top, skip), cancellation_token);
 
         public Task<ApiResponseListOfCreditorCategorySiteData> GetCreditorCategorySitesAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
-            => GetAsync<ApiResponseListOfCreditorCategorySiteData>(ROOT + "creditorcategorysites" + ODataQueryString(filter, orderby, top, skip), cancellation_token);
+            => GetAsync<ApiResponseListOfCreditorCategorySiteData>(ListUrl("creditorcategorysites", filter, orderby, top, skip), cancellation_token);
 
-        public Task<ApiResponseList<GstCodeData>> GetGstCodesAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
-            => GetAsync<ApiResponseList<GstCodeData>>(ROOT + "gstcodes" + ODataQueryString(filter, orderby, top, skip), cancellation_token);
+        public Task<ApiResponseListOfGstCodeData> GetGstCodesAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
+            => GetAsync<ApiResponseListOfGstCodeData>(ListUrl("gstcodes", filter, orderby, top, skip), cancellation_token);
 
         public Task<ApiResponseListOfHeldInvoiceStatusCodeData> GetHeldInvoiceStatusTypeCodesAsync(CancellationToken cancellation_token = default)
             => GetAsync<ApiResponseListOfHeldInvoiceStatusCodeData>(ROOT + "heldinvoicestatuscodes", cancellation_token);
@@ -227,33 +235,13 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
         public Task<ApiResponseOfRecordIdResponse> PostHeldInvoiceWithOrderTotalsAsync(HeldInvoiceBatchDataOrderTotalsPost held_invoice, CancellationToken cancellation_token = default)
             => PostJsonAsync<ApiResponseOfRecordIdResponse>(ROOT + "heldinvoices/ordertotals", held_invoice, cancellation_token);
 
-        public Task<ApiResponseList<InvoiceData>> GetInvoicesAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
-            => GetAsync<ApiResponseList<InvoiceData>>(ROOT + "invoices" + ODataQueryString(filter, orderby, top, skip), cancellation_token);
+        public Task<ApiResponseListOfInvoiceData> GetInvoicesAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
+            => GetAsync<ApiResponseListOfInvoiceData>(ListUrl("invoices", filter, orderby, top, skip), cancellation_token);
 
-        public Task<ApiResponse<AccountsPayableOcrModuleParametersData>> GetModuleParametersAsync(CancellationToken cancellation_token = default)
-            => GetAsync<ApiResponse<AccountsPayableOcrModuleParametersData>>(ROOT + "moduleparameters", cancellation_token);
+        public Task<ApiResponseOfAccountsPayableOcrModuleParametersData> GetModuleParametersAsync(CancellationToken cancellation_token = default)
+            => GetAsync<ApiResponseOfAccountsPayableOcrModuleParametersData>(ROOT + "moduleparameters", cancellation_token);
 
-        public Task<ApiResponseList<RequisitionerData>> GetRequisitionersAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
-            => GetAsync<ApiResponseList<RequisitionerData>>(ROOT + "requisitioners" + ODataQueryString(filter, orderby, top, skip), cancellation_token);
-    }
-
-    /// <summary>A list response: result, counts, status, errors (the shape of ApiResponse&lt;T&gt;).</summary>
-    internal class ApiResponseList<T>
-    {
-        [JsonProperty("result", NullValueHandling = NullValueHandling.Ignore)]
-        public List<T> Result { get; set; }
-
-        [JsonProperty("resultCount", NullValueHandling = NullValueHandling.Ignore)]
-        public int? ResultCount { get; set; }
-
-        [JsonProperty("totalCount", NullValueHandling = NullValueHandling.Ignore)]
-        public int? TotalCount { get; set; }
-
-        [JsonProperty("status", NullValueHandling = NullValueHandling.Ignore)]
-        [JsonConverter(typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
-        public ApiResponseStatus? Status { get; set; }
-
-        [JsonProperty("errors", NullValueHandling = NullValueHandling.Ignore)]
-        public List<string> Errors { get; set; }
+        public Task<ApiResponseListOfRequisitionerData> GetRequisitionersAsync(string filter = null, string orderby = null, int? top = null, int? skip = null, CancellationToken cancellation_token = default)
+            => GetAsync<ApiResponseListOfRequisitionerData>(ListUrl("requisitioners", filter, orderby, top, skip), cancellation_token);
     }
 }

@@ -1,3 +1,4 @@
+using Ixlevan.Authority.WebApi;
 using PriraTor.Connectors.IxlevanAuthority.Library;
 using PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions;
 using PriraTor.Connectors.Sdk.Client;
