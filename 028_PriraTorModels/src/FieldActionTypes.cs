@@ -7,10 +7,11 @@ namespace PriraTor.Models
 		/// </summary>
 		Default,
 		Block,
-		Overwrite,
+		ProcessActionType,
 		HideAndSkipActionType,
 		// Names that the main application uses for these values.
-		Process = 4,
+		Overwrite = ProcessActionType,
+		Process = ProcessActionType,
 		None = Default,
 		Hide = HideAndSkipActionType,
 		HideAndSkipField = HideAndSkipActionType,

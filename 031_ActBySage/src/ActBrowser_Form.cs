@@ -112,7 +112,7 @@ namespace ActBySage
 					{
 						companyList_ = ParentClass.GetCompanyList(refresh_list);
 						// Loop through all the entities in the list and set values
-						for (i = 0; Act_DataGrid.Rows.Count <= maxRows && i <= companyList_.Count - 1; i++)
+						for (i = 1; Act_DataGrid.Rows.Count <= maxRows && i <= companyList_.Count - 1; i++)
 						{
 							// Entries with a null name are skipped, so a matching test never runs
 							// ToLower on null.
@@ -141,7 +141,7 @@ namespace ActBySage
 						}
 						try
 						{
-							for (i = 0; Act_DataGrid.Rows.Count <= maxRows && i <= contactList_.Count - 1; i++)
+							for (i = 1; Act_DataGrid.Rows.Count <= maxRows && i <= contactList_.Count - 1; i++)
 							{
 								ParentClass.PluginLog.LogPluginMessage("Contact Iteration # " + Conversions.ToString(i), PriraTor.Interfaces.PluginDebugLevel.pdlTraceLevelThree);
 								// Add a row and set the values
@@ -220,7 +220,7 @@ namespace ActBySage
 				case "group":
 					{
 						groupList_ = ParentClass.GetGroupList(refresh_list);
-						for (i = 0; Act_DataGrid.Rows.Count <= maxRows && i <= groupList_.Count - 1; i++)
+						for (i = 1; Act_DataGrid.Rows.Count <= maxRows && i <= groupList_.Count - 1; i++)
 						{
 							if (Operators.CompareString(groupList_[i].Name, null, false) != 0)
 							{

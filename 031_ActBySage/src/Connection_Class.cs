@@ -123,7 +123,7 @@ namespace ActBySage
 
                 // When a session is reused, connected is true and LogOn is not attempted. flag is
                 // already true from the reuse branch.
-                if (flag3 && !connected && ActConnector.LogOn(newCredentials.Username, newCredentials.Password, newCredentials.Host, newCredentials.Database))
+                if (flag3 && !connected & ActConnector.LogOn(newCredentials.Username, newCredentials.Password, newCredentials.Host, newCredentials.Database))
                 {
                     pluginLog_.LogPluginMessage("Successfully connected to database " + newCredentials.Database, PluginDebugLevel.Verbose);
                     flag = true;

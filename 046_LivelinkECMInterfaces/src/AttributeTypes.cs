@@ -23,5 +23,18 @@ namespace LivelinkECM.Interfaces
         StringPopup = 10,
         User = 14,
 
+        // The names that the plug-in (074) uses for the same codes.
+        String = StringField,
+        Text = StringField,
+        NVarChar = StringField,
+        MultiLineString = StringMulti,
+        MultilineText = StringMulti,
+        NVarCharMultiLine = StringMulti,
+        PopupString = StringPopup,
+        TextPopup = StringPopup,
+        NVarCharPopup = StringPopup,
+        PopupInteger = IntegerPopup,
+        PopupDate = DatePopup,
+        PopupReal = RealPopup,
     }
 }

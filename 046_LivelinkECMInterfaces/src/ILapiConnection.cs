@@ -34,15 +34,9 @@ namespace LivelinkECM.Interfaces
         void Disconnect();
 
         /// <summary>
-        /// Connect, ConnectSso and ConnectOtds are alternative ways to sign in.
+        /// use_sso signs in with the Windows identity instead of username and password.
         /// </summary>
-        bool Connect(string server, string username, string password);
-
-        bool ConnectSso(string server);
-
-        bool ConnectOtds(string server, string username, string password, string otds_service_url);
-
-        bool ImpersonateUser(string impersonate_user);
+        bool Connect(string server, uint port, string username, string password, bool use_sso);
 
         bool IsConnected();
 
@@ -55,7 +49,7 @@ namespace LivelinkECM.Interfaces
 
         bool CreateCompoundDocument(int volume_id, int parent_id, string document_name, CategoryValue[] category_values, ref int out_document_id);
 
-        bool CreateFolder(NodeInfo parent_node, string folder_name, CategoryValue[] category_values, ref int out_folder_id);
+        bool CreateFolder(NodeInfo parent_node, string folder_name, string icon_path, CategoryValue[] category_values, ref int out_folder_id);
 
         /// <summary>
         /// is_major_version applies only to documents that use advanced versioning.

@@ -67,7 +67,23 @@ namespace LivelinkECM.Interfaces
         CompoundDocument = 136,
         Document = 144,
         Project = 202,
-        TransactionBinder = 31066
+        TransactionBinder = 31066,
+
+        // The names that the plug-in (074) uses for the same codes.
+        FolderType = Folder,
+        ProjectType = Project,
+        DocumentType = Document,
+        DocumentNode = Document,
+        CompoundDocumentNode = CompoundDocument,
+        AliasNode = Shortcut,
+        GenericWorkflowType = WorkflowMap,
+        Workflow = WorkflowMap,
+        CategoryWorkspace = Category,
+        CategoryWorkspaceRMCategory = CategoryFolder,
+
+        // Browse filters of the plug-in, never a node's own subtype: any node, any container node.
+        GenericNode = -2,
+        ContainerNode = -3
     }
 
     public enum DisplayTypes

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ComImport()]
     public class COrganization2Class : COrganization2, _COrganization2, IBBTopSaveLog, IBBDataObject, IBBTopObject, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBMetaField, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBRelationshipAddresses, IBBProgressReporter
     {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Placeholder for a vtable slot with no usable signature; it keeps the later methods at

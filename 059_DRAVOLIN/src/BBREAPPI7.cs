@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CCampaignMilestoneClass : _CCampaignMilestone, CCampaignMilestone, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBUIConfirmed
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// PreserveSig means a failure HRESULT from this slot is not turned into a .NET exception.
 		/// The restricted flag hides it from type-library browsers. The DispIds from here on run

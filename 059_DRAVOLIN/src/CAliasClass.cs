@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, Guid("EBF9B66F-5C66-11D2-BCE8-00E0290E133D"), ClassInterface(ClassInterfaceType.None)]
     public class CAliasClass : _CAlias, CAlias, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These restricted placeholders hold vtable slots with DispIds 0x60020000 to 0x6002000e.
         /// Removing or reordering them shifts every later method onto the wrong slot. PreserveSig

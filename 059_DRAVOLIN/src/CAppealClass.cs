@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, Guid("72427F95-33B0-11D2-BCA2-00E0290E1347"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2)]
     public class CAppealClass : _CAppeal, CAppeal, IBBDataObject, IBBSpecificRule, IBBDeletionRule, IBBMetaField, IBBTopObject, IBBUIConfirmed, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBAppeal
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing42 carry consecutive DispIds, 0x60020000 to 0x60020023, with
         /// TypeLibFunc 1, the restricted flag. Keep their order and DispIds as they are, because

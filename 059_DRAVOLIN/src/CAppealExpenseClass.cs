@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ComImport, Guid("72427F8A-33B0-11D2-BCA2-00E0290E1347"), ClassInterface(ClassInterfaceType.None)]
     public class CAppealExpenseClass : _CAppealExpense, CAppealExpense, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The restricted Missing7 to Missing24 members keep their slots and DispIds in order, so
         /// each later member stays at the position the COM object expects. Removing or reordering

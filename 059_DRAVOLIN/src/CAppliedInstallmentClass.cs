@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("EFE45319-4B9B-11D4-80B5-00B0D0119B1C")]
     public class CAppliedInstallmentClass : _CAppliedInstallment, CAppliedInstallment, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These restricted placeholders fill vtable slots 0x60020000 onward and carry no behavior;
         /// removing or reordering them shifts every later slot and makes calls land on the wrong

@@ -16,6 +16,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("b2a42d1d-b610-4f29-81b0-96c04d0a4d87")]
     public class CAssignedSolicitor2Class : _CAssignedSolicitor2, CAssignedSolicitor2, DRAVOLIN.IBBTopLockable, DRAVOLIN.IBBPermissionInfo, DRAVOLIN.IObjectSafety, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBTopSaveLog, DRAVOLIN.IBBTopObject, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBUIConfirmed {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Members Missing7 through Missing48 carry consecutive DispIds, from 1610743808 up to

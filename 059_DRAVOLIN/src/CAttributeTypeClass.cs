@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[ClassInterface(ClassInterfaceType.None)]
 	public class CAttributeTypeClass : _CAttributeType, CAttributeType, IBBDeletionRule, IBBMetaField, IBBDataObject, IBBSpecificRule, IBBUIConfirmed
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Restricted vtable placeholders; they exist only to keep later slots at their native
 		/// offsets, so removing or reordering any of them shifts every following method onto the

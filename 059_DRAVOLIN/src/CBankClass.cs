@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
     public class CBankClass : _CBank, CBank, IObjectSafety, IBBPermissionInfo, IBBDataObject, IBBUIConfirmed, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBTopObject, IBBTopLockable, IBBFieldDefer, IBBBankEx {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The Missing members hold vtable slots that the type library marks restricted. They keep

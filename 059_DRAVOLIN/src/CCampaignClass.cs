@@ -17,6 +17,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CCampaignClass : _CCampaign, CCampaign, IBBDataObject, IBBSpecificRule, IBBDeletionRule, IBBMetaField, IBBTopObject, IBBUIConfirmed, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBCampaign
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The Missing7 to Missing42 slots are restricted members with consecutive DispIds. The
         /// DispIds must stay as they are, because late-bound callers dispatch by these numbers.

@@ -12,6 +12,7 @@ namespace DRAVOLIN
 	[ComImport,Guid("EF9231D6-1FB0-44B7-98D7-F91B6FE63D48"),ClassInterface(ClassInterfaceType.None)]
 	public class CCampaignGivingLevelClass : _CCampaignGivingLevel, CCampaignGivingLevel, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBUIConfirmed
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The MissingN placeholders hold vtable slots with consecutive DispIds from 1610743808.
 		/// They must stay in this order and count, or every later member would bind to the wrong

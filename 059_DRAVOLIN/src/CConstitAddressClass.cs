@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CConstitAddressClass : DRAVOLIN._CConstitAddress, CConstitAddress, IBBUIConfirmed, IBBSpecificRule, IBBDeletionRule, IBBConstitAddress, IBBDataObject, IBBMetaField, IBBPermissionInfo
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The members Missing7 through Missing36 fill consecutive dispatch ids from 1610743808 to
         /// 1610743837, one apart. They keep the later members at their expected slots. Removing or

@@ -15,6 +15,7 @@ namespace DRAVOLIN
   [ComImport]
   public class CConstitAppealClass : _CConstitAppeal, CConstitAppeal, IBBUIConfirmed, IBBDataObject, IBBPermissionInfo, IBBMetaField, IBBSpecificRule, IBBDeletionRule
   {
+        extern int IBBMetaField.Count { get; }
     /// <summary>
     /// These placeholders hold vtable slots in the inherited interface, from dispatch id 0x60020000
     /// up to 0x60020017. Removing or reordering one would shift every later slot, so calls would

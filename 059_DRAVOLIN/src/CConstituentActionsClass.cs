@@ -107,6 +107,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C9197AFF-5EFC-11D2-BCEB-00E0290E133D")]
     public class CConstituentCodeClass : _CConstituentCode, CConstituentCode, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Same vtable placeholders as on the actions collection; their count and order must match
         /// the native interface exactly, or later members such as Validate and the field accessors

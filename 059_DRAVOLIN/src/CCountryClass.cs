@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("69904E02-69F4-11D2-BCDD-00E0290E1347"), ClassInterface(ClassInterfaceType.None)]
     public class CCountryClass : _CCountry, CCountry, IBBUIConfirmed, IObjectSafety, IBBMetaField, IBBDeletionRule, IBBDataObject, IBBTopObject, IBBSpecificRule, IBBCountry
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Every MissingN member in this run is restricted (TypeLibFunc 1) and marked PreserveSig,
         /// so any HRESULT it returns is not turned into an exception. Their DispIds run without a

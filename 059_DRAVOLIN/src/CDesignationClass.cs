@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[ClassInterface((short) 0), Guid("EC09DD4E-98A4-4612-B324-CAE766831384"), ComImport()]
 	public class CDesignationClass : _CDesignation, CDesignation, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The Missing7 to Missing21 placeholders fill the vtable slots from dispid 0x60010000 to
 		/// 0x6001000E. That keeps every later member at its COM slot. Deleting or reordering any of

@@ -9,6 +9,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CEFTGenerateParamsCardTypeClass : _CEFTGenerateParamsCardType, CEFTGenerateParamsCardType, IBBMetaField, IBBSpecificRule, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		// Methods:
 
 		// Void Missing7()

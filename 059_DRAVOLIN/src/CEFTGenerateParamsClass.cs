@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CEFTGenerateParamsClass : _CEFTGenerateParams, CEFTGenerateParams, IBBTopObject, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBStaticDataServer, IObjectSafety
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing30 carry DispIds 1610743808 to 1610743831 with no gaps: 24
         /// placeholders, since 1610743831 - 1610743808 = 23. PreserveSig stops the runtime from

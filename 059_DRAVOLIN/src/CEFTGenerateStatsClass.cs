@@ -12,6 +12,7 @@ namespace DRAVOLIN
   [ClassInterface(ClassInterfaceType.None)]
   public class CEFTGenerateStatsClass : CEFTGenerateStats, _CEFTGenerateStats, IBBMetaField, IBBDataObject
   {
+        extern int IBBMetaField.Count { get; }
     // Methods
 
     /// <summary>

@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, Guid("44445343-4D14-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
     public class CEFTSOItemClass : _CEFTSOItem, CEFTSOItem, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These six restricted slots keep their place in the vtable. Declaration order fixes the
         /// slot positions, so removing or reordering any member here shifts every later method onto

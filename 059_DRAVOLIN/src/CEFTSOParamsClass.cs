@@ -13,6 +13,9 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.Guid("4444534A-4D14-11D4-80B5-00B0D0119B1C")]
     public class CEFTSOParamsClass : _CEFTSOParams, CEFTSOParams, IBBMetaField, IBBUIConfirmed, IBBTopObject, IBBSpecificRule, IBBDataObject, IBBDeletionRule, IBBStaticDataServer, IObjectSafety, IBBEFTSOParams
     {
+        extern int IBBMetaField.Count { get; }
+        extern object IBBDataObject.get_Fields(int lFieldConstant);
+        extern void IBBDataObject.set_Fields(int lFieldConstant, object __MIDL_0329);
         /// <summary>
         /// Placeholder vtable slots. PreserveSig with InternalCall keeps each entry in its
         /// position, so the DispIds that follow stay aligned with the COM interface layout.

@@ -10,6 +10,7 @@ namespace DRAVOLIN
     [ClassInterface((short)0)]
     public class CEFTXmitCCReportInfoClass : _CEFTXmitCCReportInfo, CEFTXmitCCReportInfo, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots fill the vtable up to the first real member; keep their count and
         /// order unchanged.

@@ -11,6 +11,7 @@ namespace DRAVOLIN
 	[Guid("707EC464-C1CB-11D2-BD17-00E0290E1347"), ClassInterface(ClassInterfaceType.None), ComImport]
 	public class CEducationClass : _CEducation, CEducation, IBBMetaField, IBBRelationships, IBBUIConfirmed, IBBPermissionInfo, IBBSpecificRule, IBBDataObject, IBBDeletionRule
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// These restricted placeholders keep the DispId sequence aligned with the type library.
 		/// With PreserveSig and no return value, any failure HRESULT is discarded.

@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CEducationMinorClass : _CEducationMinor, CEducationMinor, IBBSpecificRule, IBBMetaField, IBBDeletionRule, IBBUIConfirmed, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
 
         /// <summary>
         /// Restricted placeholder slots 7 through 24. They keep each later member at its native

@@ -22,15 +22,15 @@ public class CEmailHandlerClass : _CEmailHandler, CEmailHandler, IBBEmailHandler
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743808)]
-    public virtual extern void Missing7();
+    public virtual extern void Reserved7();
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743809)]
-    public virtual extern void Missing8();
+    public virtual extern void Reserved8();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743810)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing9();
+    public virtual extern void Reserved9();
     /// <summary>
     /// Init receives the session context that later calls depend on. It is paired with CloseDown,
     /// which releases that session.

@@ -14,6 +14,7 @@ using System.Runtime.InteropServices;
 [ComImport]
 public class CEnvelopeSummaryItemClass : _CEnvelopeSummaryItem, CEnvelopeSummaryItem, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule
 {
+        extern int IBBMetaField.Count { get; }
     /// <summary>
     /// Restricted placeholders from 1610743808 to 1610743822 hold fifteen vtable slots. Every
     /// member declared after them depends on that count.
@@ -21,63 +22,63 @@ public class CEnvelopeSummaryItemClass : _CEnvelopeSummaryItem, CEnvelopeSummary
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743808)]
-    public virtual extern void Missing7();
+    public virtual extern void Reserved7();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743809)]
-    public virtual extern void Missing8();
+    public virtual extern void Reserved8();
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743810)]
-    public virtual extern void Missing9();
+    public virtual extern void Reserved9();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743811)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing10();
+    public virtual extern void Reserved10();
     [DispId(1610743812)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing11();
+    public virtual extern void Reserved11();
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743813)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-    public virtual extern void Missing12();
+    public virtual extern void Reserved12();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743814)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing13();
+    public virtual extern void Reserved13();
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743815)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-    public virtual extern void Missing14();
+    public virtual extern void Reserved14();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743816)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing15();
+    public virtual extern void Reserved15();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743817)]
-    public virtual extern void Missing16();
+    public virtual extern void Reserved16();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743818)]
-    public virtual extern void Missing17();
+    public virtual extern void Reserved17();
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743819)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-    public virtual extern void Missing18();
+    public virtual extern void Reserved18();
     [DispId(1610743820)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing19();
+    public virtual extern void Reserved19();
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743821)]
-    public virtual extern void Missing20();
+    public virtual extern void Reserved20();
     [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
     [DispId(1610743822)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing21();
+    public virtual extern void Reserved21();
     /// <summary>
     /// Field metadata getters are keyed by an integer field constant. Reuse the value
     /// FieldNumberFromName returns rather than hard-coding numbers.

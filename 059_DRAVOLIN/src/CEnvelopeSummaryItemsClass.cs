@@ -19,32 +19,32 @@ namespace DRAVOLIN {
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1610743808)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		public virtual extern void Missing7();
+		public virtual extern void Reserved7();
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1610743809)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		public virtual extern void Missing8();
+		public virtual extern void Reserved8();
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1610743810)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		public virtual extern void Missing9();
+		public virtual extern void Reserved9();
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1610743811)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		public virtual extern void Missing10();
+		public virtual extern void Reserved10();
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1610743812)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		public virtual extern void Missing11();
+		public virtual extern void Reserved11();
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[DispId(1610743813)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-		public virtual extern void Missing12();
+		public virtual extern void Reserved12();
 
 		/// <summary>
 		/// Without PreserveSig, a failing HRESULT from any of these calls is thrown as a

@@ -14,6 +14,7 @@ namespace DRAVOLIN {
     [Guid("911c2c36-bf8e-11d2-bd4b-00e02907e1e5")]
     [ComImport()]
     public class CEventAwardClass : _CEventAward, DRAVOLIN.CEventAward, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBPermissionInfo {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// TypeLibFunc value 1 marks this slot as restricted, hiding it from late-bound callers.

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [Guid("B9F83ECE-8F70-11D2-BD1D-00E02907E1E5"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class CEventClassClass : _CEventClass, CEventClass, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         // Methods
         [DispId(0x60020000), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern void Missing7();

@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ComImport, Guid("B9F83EDC-8F70-11D2-BD1D-00E02907E1E5"), ClassInterface(ClassInterfaceType.None)]
     public class CEventExpenseClass : _CEventExpense, CEventExpense, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBDataObject, IBBPermissionInfo
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The restricted placeholders occupy vtable slots in sequence; their count and order must
         /// stay as they are or every later method binds to the wrong entry.

@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[global::System.Runtime.InteropServices.Guid("B9F83EF2-8F70-11D2-BD1D-00E02907E1E5")]
 	public class CEventSeatClass : _CEventSeat, CEventSeat, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBDataObject, IBBPermissionInfo
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The MissingN entries fill vtable slots the type library does not describe. They must
 		/// remain in order and in number, because each real method after them is reached by its

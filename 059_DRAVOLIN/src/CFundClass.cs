@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CFundClass : _CFund, CFund, IBBDataObject, IBBSpecificRule, IBBDeletionRule, IBBMetaField, IBBTopObject, IBBUIConfirmed, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBFund {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// These restricted members carry consecutive DispIds starting at 0x60020000, and the run

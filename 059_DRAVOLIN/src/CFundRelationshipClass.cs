@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CFundRelationshipClass : _CFundRelationship, CFundRelationship, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBTopSaveLog, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBTopObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
 
         /// <summary>
         /// The Missing7 to Missing48 slots are restricted placeholders that keep later members at

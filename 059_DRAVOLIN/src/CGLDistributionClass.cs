@@ -15,6 +15,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CGLDistributionClass : _CGLDistribution, CGLDistribution, IBBMetaField, IBBTopObject, IBBUIConfirmed, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IObjectSafety
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// These restricted placeholders fill interface slots that have no usable members. Keep
 		/// their number, order and DispIds, because COM calls through the interface by slot

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterface((short)0)]
     public class CGLDistributionDetailClass : DRAVOLIN._CGLDistributionDetail, DRAVOLIN.CGLDistributionDetail, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBGLDistributionDetail
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots that keep vtable positions aligned with the type library; removing or
         /// reordering them shifts every later method to the wrong slot. TypeLibFunc(1) marks them

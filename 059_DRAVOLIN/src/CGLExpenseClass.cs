@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CGLExpenseClass : _CGLExpense, CGLExpense, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots keep later vtable offsets aligned with the native interface.
         /// </summary>

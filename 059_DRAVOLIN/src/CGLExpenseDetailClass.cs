@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     [Guid("DD885C23-C26B-404B-B19C-5F5541D22C94")]
     [ComImport()]
     public class CGLExpenseDetailClass : _CGLExpenseDetail, CGLExpenseDetail, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         //
         // _CGLExpenseDetail

@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CGiftAidDQDetailClass : _CGiftAidDQDetail, CGiftAidDQDetail, IBBDataObject, IBBMetaField
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// bNonModal defaults to false, so the view is modal unless the caller asks otherwise.
 		/// </summary>

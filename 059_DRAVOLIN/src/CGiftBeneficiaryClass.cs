@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("B2BBB465-ADB7-42B7-AFC5-3791B15CEA99")]
     public class CGiftBeneficiaryClass : _CGiftBeneficiary, CGiftBeneficiary, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Count();

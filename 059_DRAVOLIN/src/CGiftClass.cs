@@ -14,7 +14,8 @@ namespace DRAVOLIN {
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("DRAVOLIN.__CGift\0\0")]
 	[ComImport]
-	public class CGiftClass : _CGift, CGift, __CGift_Event, IBBMetaField, IBBTopObject, IBBUIConfirmed, IBBSpecificRule, IBBDeletionRule, _IBBWriteOff, _IBBMatchingGift, _IBBAdjustment, _IBBGLReversal, IBBFieldDefer, IBBPermissionInfo, IObjectSafety, IBBTopLockable, IBBDataObject, IBBTopObject2, IBBGift2, IBBTopSaveLog, IBBTransactorBypass, IBBAdjustment2, IBBAmendment, IBBChildLoadBehavior, IBBObjectListener {
+	public class CGiftClass : _CGift, CGift, IBBMetaField, IBBTopObject, IBBUIConfirmed, IBBSpecificRule, IBBDeletionRule, _IBBWriteOff, _IBBMatchingGift, _IBBAdjustment, _IBBGLReversal, IBBFieldDefer, IBBPermissionInfo, IObjectSafety, IBBTopLockable, IBBDataObject, IBBTopObject2, IBBGift2, IBBTopSaveLog, IBBTransactorBypass, IBBAdjustment2, IBBAmendment, IBBChildLoadBehavior, IBBObjectListener {
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// These restricted, PreserveSig entries fill consecutive slots 0x60020000 to 0x6002003B
 		/// ahead of the callable members. Their count and order must stay as they are, or every

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [ComImport, Guid("EFE45270-4B9B-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
     public class CGiftFundClass : _CGiftFund, CGiftFund, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The Missing7 to Missing12 placeholders hold vtable slots that aren't usable from .NET
         /// (TypeLibFunc 1 marks them restricted). They must stay in place so that later members

@@ -14,6 +14,7 @@ namespace DRAVOLIN {
     [Guid("EC7E01FD-D7A9-46DB-A4BE-9EFFF6A8A0B4")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CGiftHistoryFieldsClass : _CGiftHistoryFields, CGiftHistoryFields, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Restricted placeholder slots keep the dispatch IDs and vtable positions of the following

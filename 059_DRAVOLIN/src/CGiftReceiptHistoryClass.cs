@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CGiftReceiptHistoryClass : _CGiftReceiptHistory, CGiftReceiptHistory, IBBMetaField, IBBDataObject, IBBUIConfirmed, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
 
         /// <summary>
         /// Missing7 to Missing18 hold the restricted slots at dispatch IDs 0x60020000 to

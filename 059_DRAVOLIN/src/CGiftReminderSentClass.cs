@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None), Guid("EFE4524B-4B9B-11D4-80B5-00B0D0119B1C"), ComImport]
     public class CGiftReminderSentClass : _CGiftReminderSent, CGiftReminderSent, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         // Methods
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x60020000)]

@@ -16,6 +16,7 @@ namespace DRAVOLIN
     [ComImport()]
     public class CGiftTributeClass : object, CGiftTribute, _CGiftTribute, IBBSpecificRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Fifteen placeholder slots, Missing7 through Missing21, fill the vtable ahead of the real

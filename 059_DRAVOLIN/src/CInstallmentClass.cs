@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("0E8DB0DA-7586-11D2-BCE8-00E0290E1347")]
     public class CInstallmentClass : _CInstallment, CInstallment, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots that hold vtable positions; removing or reordering them shifts every
         /// later method onto the wrong native entry.

@@ -15,6 +15,7 @@ namespace DRAVOLIN
 	[Guid("EFE4522A-4B9B-11D4-80B5-00B0D0119B1C")]
 	public class CInstallmentHistoryClass : _CInstallmentHistory, CInstallmentHistory, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Missing7 to Missing18 only reserve vtable slots so later members land at the offsets the
 		/// component expects; removing or reordering any of them shifts every following call onto

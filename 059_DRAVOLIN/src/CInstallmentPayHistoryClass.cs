@@ -13,6 +13,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CInstallmentPayHistoryClass : _CInstallmentPayHistory, CInstallmentPayHistory, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// PreserveSig means the raw result of the call is not turned into an exception. These
 		/// restricted slots keep the vtable layout, so removing or reordering them shifts every

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CJobSkillClass : CJobSkill, _CJobSkill, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted placeholders Missing7 to Missing18 fill vtable slots that are not exposed;
         /// removing or reordering them shifts every later method onto the wrong slot. PreserveSig

@@ -11,6 +11,7 @@ namespace DRAVOLIN {
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("EFE45257-4B9B-11D4-80B5-00B0D0119B1C")]
     public class CMemRenewalScheduleClass : _CMemRenewalSchedule, CMemRenewalSchedule, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Twelve restricted placeholders, DispIds 0x60020000 to 0x6002000b, keep the vtable
         /// aligned. Their count and order must not change.

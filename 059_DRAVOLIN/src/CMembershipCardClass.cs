@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CMembershipCardClass : _CMembershipCard, CMembershipCard, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBStaticDataServer, IBBObjectListener
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Members through Missing24 are restricted (TypeLibFunc 1) with DispIds 0x60020000 to
         /// 0x60020011 in unbroken sequence. PreserveSig keeps a failing HRESULT from becoming an

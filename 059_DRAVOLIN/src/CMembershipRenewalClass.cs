@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ComImport, Guid("2E6496E6-4B9C-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
     public class CMembershipRenewalClass : DRAVOLIN._CMembershipRenewal, DRAVOLIN.CMembershipRenewal, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted slot with PreserveSig, so a failing HRESULT is not turned into an exception.
         /// </summary>

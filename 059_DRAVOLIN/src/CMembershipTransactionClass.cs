@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ComImport, ComSourceInterfaces("DRAVOLIN.__CMembershipTransaction\0\0"), ClassInterface((short) 0), Guid("2E64970D-4B9C-11D4-80B5-00B0D0119B1C")]
     public class CMembershipTransactionClass : _CMembershipTransaction, CMembershipTransaction, __CMembershipTransaction_Event, IBBDataObject, IBBUIConfirmed, IBBSpecificRule, IBBDeletionRule, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted placeholder slots that preserve vtable order up to the first real member.
         /// They must not be removed or reordered.

@@ -13,7 +13,7 @@ namespace DRAVOLIN
   [ClassInterface(ClassInterfaceType.None)]
   [ComSourceInterfaces("DRAVOLIN.__CNotepadForm\0\0")]
   [ComImport]
-  public class CNotepadFormClass : _CNotepadForm, CNotepadForm, __CNotepadForm_Event, IObjectSafety, IBBSaveNewDelSecurity, IBBParentSaveClient
+  public class CNotepadFormClass : _CNotepadForm, CNotepadForm, IObjectSafety, IBBSaveNewDelSecurity, IBBParentSaveClient
   {
     /// <summary>
     /// Restricted placeholders that hold the inherited vtable slots. Never call them.

@@ -16,6 +16,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class COrganizationClass : _COrganization, COrganization, IBBRelationships, IBBObjectListener, IBBUIConfirmed, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBPermissionInfo, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The DispId values from here through Missing39 run one after another and must match the
 		/// type library, because late-bound callers find members by DispId. Renumbering or

@@ -12,6 +12,7 @@ namespace DRAVOLIN
 	[ClassInterfaceAttribute(ClassInterfaceType.None)]
 	public class COtherGiftClass : _COtherGift,COtherGift,IBBSpecificRule,IBBDeletionRule,IBBMetaField,IBBUIConfirmed,IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The MissingN slots keep the vtable layout of the COM interface, so each later member's
 		/// slot lines up with the native one. Removing or reordering them makes calls land in the

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("DRAVOLIN.__CParticipant\0\0"), Guid("B9F83EF7-8F70-11D2-BD1D-00E02907E1E5"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CParticipantClass : _CParticipant, CParticipant, __CParticipant_Event, IBBFieldDefer, IBBTopLockable, IObjectSafety, IBBUIConfirmed, IBBPermissionInfo, IBBDataObject, IBBMetaField, IBBTopObject, IBBSpecificRule, IBBDeletionRule, IBBSupportsGlobalChange, IBBParticipantSeating, IBBChildLoadBehavior, IBBParticipantOverride, IBBWeakObj
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Must run before Load, Save or field access; the session context is passed by reference
         /// and may be replaced by the callee.

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None), Guid("911C2C1D-BF8E-11D2-BD4B-00E02907E1E5")]
     public class CParticipantFeeClass : _CParticipantFee, CParticipantFee, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted placeholder slots with consecutive DispIds 0x60020000 to 0x60020011.
         /// PreserveSig means a failing HRESULT is not turned into an exception here, so a call

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CParticipantPledgeClass : _CParticipantPledge, CParticipantPledge, IBBLinkedGift, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBDeletionRule, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
 
         /// <summary>
         /// Restricted vtable placeholders that keep slot positions aligned with the interface

@@ -7,6 +7,7 @@ namespace DRAVOLIN {
     /// </summary>
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate), System.Runtime.InteropServices.Guid("2C32052A-C577-4544-949C-8579C58CE45C")]
     public class CPayoutClass : _CPayout, DRAVOLIN.CPayout, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBTopSaveLog, DRAVOLIN.IBBTopObject, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBPermissionInfo, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBStaticDataServer, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBTopLockable, DRAVOLIN.IBBFieldDefer, DRAVOLIN.IObjectSafety {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing51 take consecutive dispatch IDs from 0x60020000 upward. The 1
         /// in TypeLibFunc is FRestricted, so scripting clients do not see them. PreserveSig on a

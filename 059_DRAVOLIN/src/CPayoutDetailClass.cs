@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CPayoutDetailClass : _CPayoutDetail, CPayoutDetail, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The MissingN placeholders occupy vtable slots that the type library marks restricted.
         /// They must stay in place and in order, because removing one shifts every later method

@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C57DCA40-76C6-11D3-BE3C-00E0290E133D")]
     public class CPhilanthropyClass : _CPhilanthropy, CPhilanthropy, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing21 keep consecutive DispIds from 0x60020000 to 0x6002000e so
         /// that later members stay in their slots. Deleting any of them would shift every following

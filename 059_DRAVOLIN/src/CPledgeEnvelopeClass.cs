@@ -16,6 +16,7 @@ namespace DRAVOLIN {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     public class CPledgeEnvelopeClass : DRAVOLIN._CPledgeEnvelope, CPledgeEnvelope, IBBDeletionRule, IBBTopSaveLog, IBBTopLockable, IBBFieldDefer, IBBDataObject, IBBMetaField, IBBTopObject, IBBPermissionInfo, IObjectSafety, IBBUIConfirmed, IBBSpecificRule {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The entries Missing7 to Missing51 take consecutive DispIds starting at 1610743808.

@@ -8,6 +8,7 @@ namespace DRAVOLIN
 	[ComImport, Guid("EFE45241-4B9B-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
 	public class CPledgePayHistoryClass : _CPledgePayHistory, CPledgePayHistory, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The Missing7 through Missing18 slots are placeholders that keep the vtable layout
 		/// matching the COM interface, so later members land at the right offsets; removing or

@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CProposalClass : _CProposal, CProposal, IBBUIConfirmed, IBBPermissionInfo, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBProposal, IBBTopObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The Missing7 to Missing27 members are restricted entries that the type library keeps out
         /// of view. Their DispIds run in one unbroken sequence from 1610743808 to 1610743828, and

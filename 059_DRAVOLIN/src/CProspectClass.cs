@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CProspectClass : _CProspect, CProspect, IBBUIConfirmed, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IObjectSafety, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The restricted placeholders Missing7 to Missing27 take the consecutive DispIds
         /// 1610743808 to 1610743828. PreserveSig means a failing HRESULT from them comes back

@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [Guid("F085B627-68EF-11D2-BCDB-00E0290E1347")]
     public class CQueryObjectClass : _CQueryObject, CQueryObject, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBTopObject, IObjectSafety
     {
+        extern int IBBMetaField.Count { get; }
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030034)]
         public virtual extern void CloseDown();

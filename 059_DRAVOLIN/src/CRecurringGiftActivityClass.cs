@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CRecurringGiftActivityClass : _CRecurringGiftActivity, CRecurringGiftActivity, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots with TypeLibFunc 1 (restricted) keep the vtable offsets of the
         /// following members aligned; removing or reordering any of them shifts every later call

@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[Guid("E33AE359-A850-498B-9B3A-D47175318027")]
 	public class CRelationship2Class : _CRelationship2, CRelationship2, IBBMetaField, IBBStaticDataServer, IObjectSafety, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBObjectListener
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// These restricted placeholders fill vtable slots in order, so that the later members line
 		/// up with the server's layout; removing or reordering any of them moves every method after

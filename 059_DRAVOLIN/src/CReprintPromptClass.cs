@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, Guid("27D50EAA-D493-11D5-A70C-00B0D029A7D3"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class CReprintPromptClass : _CReprintPrompt, CReprintPrompt, IBBUIConfirmed, IBBMetaField, IBBDataObject, IObjectSafety, IBBSpecificRule, IBBStaticDataServer
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots holding vtable positions 0x60020000 onward; the hidden flag keeps them
         /// out of browsing. Removing one shifts every later member onto the wrong native slot.

@@ -9,6 +9,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.GuidAttribute("44445346-4D14-11D4-80B5-00B0D0119B1C")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CSOReportInfoClass : DRAVOLIN._CSOReportInfo, DRAVOLIN.CSOReportInfo, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Reserved slots that keep the native vtable layout; PreserveSig with no body means

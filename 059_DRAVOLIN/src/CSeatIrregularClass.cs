@@ -12,6 +12,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CSeatIrregularClass : _CSeatIrregular, CSeatIrregular, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBDataObject, IBBPermissionInfo
 	{
+        extern int IBBMetaField.Count { get; }
 		#region CSeatIrregular Members
 
 		/// <summary>

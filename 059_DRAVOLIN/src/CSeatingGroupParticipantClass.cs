@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [Guid("BDC98065-462E-43A1-ADFA-94DB9F79FC86"), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class CSeatingGroupParticipantClass : _CSeatingGroupParticipant, CSeatingGroupParticipant, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Sixteen restricted placeholders, Missing7 to Missing24, with DispIds in sequence from
         /// 1610743808. They hold vtable positions, so their count and order must stay as declared.

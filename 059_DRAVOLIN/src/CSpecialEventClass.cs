@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None), Guid("376BF906-74E4-11D2-BD02-00E02907E1E5")]
     public class CSpecialEventClass : _CSpecialEvent, CSpecialEvent, IBBDataObject, IBBUIConfirmed, IBBSpecificRule, IBBDeletionRule, IBBMetaField, IBBTopObject, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBSpecialEvent, IBBEventQuickCounts
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The Missing members hold vtable slots and are never meant to be called. TypeLibFunc
         /// value 1 marks them restricted, and PreserveSig means a failing HRESULT is not turned

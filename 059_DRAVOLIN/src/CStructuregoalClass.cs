@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
     public class CStructuregoalClass : global::DRAVOLIN._CStructuregoal, global::DRAVOLIN.CStructuregoal, global::DRAVOLIN.IBBTopObject, global::DRAVOLIN.IBBTopLockable, global::DRAVOLIN.IBBMetaField, global::DRAVOLIN.IBBDeletionRule, global::DRAVOLIN.IBBUIConfirmed, global::DRAVOLIN.IBBSpecificRule, global::DRAVOLIN.IBBPermissionInfo, global::DRAVOLIN.IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// These placeholder slots keep later members at their vtable positions. Removing or

@@ -26,6 +26,7 @@ namespace DRAVOLIN
        IObjectSafety,
        IBBPermissionInfo
     {
+        extern int IBBMetaField.Count { get; }
        /// <summary>
        /// Missing7 through Missing42 hold DispIds 1610743808 to 1610743843 in order, one step
        /// apart. For a ComImport class, the order of extern members must match the order the COM

@@ -15,6 +15,7 @@ namespace DRAVOLIN
     public class CTransactionGiftClass : _CTransactionGift, CTransactionGift, IBBDataObject, IBBUIConfirmed
         , IBBSpecificRule, IBBDeletionRule, IBBLinkedGift, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted PreserveSig slots with consecutive DispIds. They hold the vtable layout, so
         /// removing or reordering them would misalign every member that follows.

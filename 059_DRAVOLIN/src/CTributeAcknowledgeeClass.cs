@@ -16,6 +16,7 @@ namespace DRAVOLIN
     public class CTributeAcknowledgeeClass : _CTributeAcknowledgee, CTributeAcknowledgee,
         IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The Missing placeholders hold vtable slots so that later members keep their dispatch
         /// positions. TypeLibFunc(1) marks them restricted, and PreserveSig stops any HRESULT

@@ -14,6 +14,22 @@ namespace DRAVOLIN {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("6390CC17-2C7C-4E75-B805-4D56EA636CB9")]
     public class CUWAccountStructureClass : _CUWAccountStructure, CUWAccountStructure, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule {
+        extern int IBBMetaField.Count { get; }
+        public virtual extern void Missing7();
+        public virtual extern void Missing8();
+        public virtual extern void Missing9();
+        public virtual extern void Missing10();
+        public virtual extern void Missing11();
+        public virtual extern void Missing12();
+        public virtual extern void Missing13();
+        public virtual extern void Missing14();
+        public virtual extern void Missing15();
+        public virtual extern void Missing16();
+        public virtual extern void Missing17();
+        public virtual extern void Missing18();
+        public virtual extern void Missing19();
+        public virtual extern void Missing20();
+        public virtual extern void Missing21();
         
         /// <summary>
         /// The field value comes back as a VARIANT, so the caller gets a boxed object and must cast

@@ -13,6 +13,12 @@ namespace DRAVOLIN {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("3F852F0A-67DC-4FC8-B5B8-CD57E9BCD2E1")]
     public class CUWAccountStructuresClass : _CUWAccountStructures, CUWAccountStructures, IBBUICollection, IBBUIConfirmed, IEnumerable {
+        public virtual extern void Missing7();
+        public virtual extern void Missing8();
+        public virtual extern void Missing9();
+        public virtual extern void Missing10();
+        public virtual extern void Missing11();
+        public virtual extern void Missing12();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809351)]

@@ -13,6 +13,9 @@ namespace DRAVOLIN {
     [Guid("7AB3E3F8-E765-4311-B81C-BABD6E210DED")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CUWAccountSummaryFormClass : _CUWAccountSummaryForm, CUWAccountSummaryForm, IObjectSafety {
+        public virtual extern void Missing7();
+        public virtual extern void Missing8();
+        public virtual extern void Missing9();
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809344)]

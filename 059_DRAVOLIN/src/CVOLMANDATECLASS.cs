@@ -13,6 +13,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CVolMandateClass : _CVolMandate, CVolMandate, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		
 		/// <summary>
 		/// Placeholder vtable slots: they keep later members at the dispatch offsets the COM

@@ -12,6 +12,12 @@ namespace DRAVOLIN
     [Guid("8396E917-4D15-11D4-80B5-00B0D0119B1C"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
     public class CViewGLDistributionFormClass : _CViewGLDistributionForm, CViewGLDistributionForm, IObjectSafety
     {
+        extern IBBDataObject _CViewGLDistributionForm.get_GiftObject();
+        extern void _CViewGLDistributionForm.set_GiftObject([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref IBBDataObject __MIDL_3975);
+        extern bool _CViewGLDistributionForm.get_ForSoldStock();
+        extern void _CViewGLDistributionForm.set_ForSoldStock([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool __MIDL_3978);
+        extern bool _CViewGLDistributionForm.get_UsePrevious();
+        extern void _CViewGLDistributionForm.set_UsePrevious([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref bool __MIDL_3980);
         /// <summary>
         /// Hidden placeholder slots that hold vtable positions; they are not meant to be called,
         /// and removing them misaligns every later method.

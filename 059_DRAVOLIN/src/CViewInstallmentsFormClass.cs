@@ -12,6 +12,8 @@ namespace DRAVOLIN
     [ClassInterface((short) 0), Guid("8396E8D9-4D15-11D4-80B5-00B0D0119B1C"), TypeLibType((short) 2), ComImport]
     public class CViewInstallmentsFormClass : _CViewInstallmentsForm, CViewInstallmentsForm, IObjectSafety
     {
+        extern IBBDataObject _CViewInstallmentsForm.get_GiftObject();
+        extern void _CViewInstallmentsForm.set_GiftObject([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref IBBDataObject __MIDL_3934);
         /// <summary>
         /// Vtable placeholders; keep them in place so the real members resolve to the right slots.
         /// </summary>

@@ -12,6 +12,10 @@ namespace DRAVOLIN
     [Guid("58B69CB6-4D16-11D4-80B5-00B0D0119B1C"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
     public class CViewLinkedGiftsClass : _CViewLinkedGifts, CViewLinkedGifts, IObjectSafety, IBBUIForm
     {
+        extern IBBDataObject _CViewLinkedGifts.get_Proposal();
+        extern void _CViewLinkedGifts.set_Proposal([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref IBBDataObject __MIDL_4393);
+        extern IBBDataObject IBBUIForm.get_DataObject();
+        extern void IBBUIForm.set_DataObject([In] [Out] [MarshalAs(UnmanagedType.Interface)] ref IBBDataObject dataObject);
         /// <summary>
         /// Six hidden placeholder slots instead of three; their count fixes the offsets of every
         /// following member.

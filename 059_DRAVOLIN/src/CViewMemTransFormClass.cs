@@ -11,6 +11,8 @@ namespace DRAVOLIN
     [Guid("8396E912-4D15-11D4-80B5-00B0D0119B1C"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
     public class CViewMemTransFormClass : _CViewMemTransForm, CViewMemTransForm, IObjectSafety
     {
+        extern object _CViewMemTransForm.get_Membership();
+        extern void _CViewMemTransForm.set_Membership([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] ref object __MIDL_3972);
         /// <summary>
         /// Hidden vtable placeholders; removing them shifts every later slot.
         /// </summary>

@@ -12,6 +12,8 @@ namespace DRAVOLIN
     [Guid("8396E92A-4D15-11D4-80B5-00B0D0119B1C"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
     public class CViewRGActivityFormClass : _CViewRGActivityForm, CViewRGActivityForm, IObjectSafety
     {
+        extern IBBDataObject _CViewRGActivityForm.get_RecurringGift();
+        extern void _CViewRGActivityForm.set_RecurringGift([System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref IBBDataObject __MIDL_3987);
         /// <summary>
         /// Placeholder slots that keep the real members at their COM vtable offsets.
         /// </summary>

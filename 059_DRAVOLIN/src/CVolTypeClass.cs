@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CVolTypeClass : _CVolType, CVolType, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These placeholder slots fill vtable positions in declaration order; removing or
         /// reordering any of them shifts every later method onto the wrong COM slot. The DispIds

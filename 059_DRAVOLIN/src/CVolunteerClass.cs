@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[Guid("196DCA03-4B9C-11D4-80B5-00B0D0119B1C")]
 	public class CVolunteerClass : _CVolunteer, CVolunteer, IBBUIConfirmed, IObjectSafety, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Restricted placeholders that hold slots 1610743808 to 1610743828, one per line. Deleting
 		/// or reordering them shifts the slot of every later member, and calls would then reach the

@@ -266,6 +266,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CWorkInstallmentClass : _CWorkInstallment, CWorkInstallment, IBBMetaField, IBBSpecificRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// PreserveSig means these placeholders return the raw HRESULT without turning a failure
         /// into an exception.

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute((short)0)]
     public class CEventMenuItemClass : DRAVOLIN._CEventMenuItem, DRAVOLIN.CEventMenuItem, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBPermissionInfo
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These placeholder slots, Missing7 through Missing24, fill vtable positions with DispIds
         /// 1610743808 to 1610743825, eighteen in a row. They keep every later member at the slot

@@ -102,6 +102,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CFinancialInfoClass : _CFinancialInfo, CFinancialInfo, IBBUIConfirmed, IBBPermissionInfo, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Twenty-one placeholder slots (Missing7 through Missing27) hold vtable positions before
 		/// Validate; the count and order must not change or every later call lands on the wrong

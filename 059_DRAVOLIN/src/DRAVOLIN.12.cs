@@ -32,6 +32,7 @@ namespace DRAVOLIN
 	[ComImport, Guid("EFE4527A-4B9B-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
 	public class CGiftPackageClass : _CGiftPackage, CGiftPackage, IBBMetaField, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// These placeholder slots hold vtable positions so that later members keep the dispatch
 		/// offsets the COM class expects. Removing or reordering them would shift every following

@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [ComImport, Guid("0E8DB0D2-7586-11D2-BCE8-00E0290E1347"), ClassInterface(ClassInterfaceType.None)]
     public class CGiftSplitClass : _CGiftSplit, CGiftSplit, IBBSpecificRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These members are marked restricted in the type library and use PreserveSig, so a
         /// failure code from them is not turned into an exception. They take no arguments and

@@ -186,7 +186,7 @@ namespace DRAVOLIN
     /// person-to-person class, with its own source interface.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("DRAVOLIN.__CIndToOrgForm\0\0"), Guid("07CC4FAE-4D15-11D4-80B5-00B0D0119B1C"), ComImport]
-    public class CIndToOrgFormClass : _CIndToOrgForm, CIndToOrgForm, __CIndToOrgForm_Event, IObjectSafety
+    public class CIndToOrgFormClass : _CIndToOrgForm, CIndToOrgForm, IObjectSafety
     {
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc(TypeLibFuncFlags.FRestricted)]

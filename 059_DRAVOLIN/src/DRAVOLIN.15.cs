@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[ComImport, Guid("196DCA08-4B9C-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
 	public class CJobAssignmentClass : _CJobAssignment, CJobAssignment, IBBSpecificRule, IBBMetaField, IBBDeletionRule, IBBUIConfirmed, IBBPermissionInfo, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// TypeLibFunc 1 marks this entry restricted. PreserveSig means no HRESULT is turned into
 		/// an exception. The DispIds in this run go up by one from 1610743808 through 1610743825,

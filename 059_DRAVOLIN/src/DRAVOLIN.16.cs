@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     [Guid("196DC9BF-4B9C-11D4-80B5-00B0D0119B1C")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CJobInterestClass : _CJobInterest, CJobInterest, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The MissingN members hold vtable slots that have no usable signature; they must stay in

@@ -12,6 +12,7 @@ namespace DRAVOLIN {
     [Guid("EFE45266-4B9B-11D4-80B5-00B0D0119B1C")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CMGDisplayInfoClass : _CMGDisplayInfo, CMGDisplayInfo, IBBMetaField, IBBSpecificRule, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing15 are restricted placeholders that keep later members at the
         /// right vtable offsets. PreserveSig stops HRESULT translation; removing or reordering them

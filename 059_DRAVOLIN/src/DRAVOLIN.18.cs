@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace DRAVOLIN
 {
+#if !DRAVOLIN_STANDIN
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("C9197B19-5EFC-11D2-BCEB-00E0290E133D")]
     [ComImport]
@@ -252,6 +253,7 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Terminate();
     }
+#endif
 
     /// <summary>
     /// Filter object for record queries. Each Apply call takes an operator plus one or two values;

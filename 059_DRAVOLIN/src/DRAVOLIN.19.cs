@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CSolicitorGoalClass : _CSolicitorGoal, CSolicitorGoal, IBBDataObject, IBBMetaField, IBBDeletionRule, IBBSpecificRule, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted placeholder with PreserveSig and no HRESULT check. Its only job is to occupy
         /// dispatch slot 0x60020000 so the members after it keep their vtable offsets. Removing or

@@ -5,11 +5,13 @@ namespace DRAVOLIN {
     using System.Runtime.Versioning;
     #pragma warning disable 1591
 
+#if REPEATED_DECLARATION
     [ComImport()]
     [TypeLibType(((short)216))]
     [Guid("05958681-9B4B-11D4-A80A-00B0D029A71F")]
     public interface __CIndToOrgForm {
     }
+#endif
 
     /// <summary>
     /// Outgoing interface that the form calls back on. Each event is found by its DispId, so these
@@ -39,20 +41,23 @@ namespace DRAVOLIN {
     /// None of the five form events carries arguments. A handler learns only that the action took
     /// place.
     /// </summary>
-    public delegate void __CIndToOrgForm_AddCreatedConstituentEventHandler();
+    public delegate void __CIndToOrgForm_AddCreatedConstituentEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref IBBTopObject oRecord);
 
-    public delegate void __CIndToOrgForm_RemoveCreatedConstituentEventHandler();
+    public delegate void __CIndToOrgForm_RemoveCreatedConstituentEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref IBBTopObject oRecord);
 
-    public delegate void __CIndToOrgForm_AddDeletedConstituentEventHandler();
+    public delegate void __CIndToOrgForm_AddDeletedConstituentEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref IBBTopObject oRecord);
 
-    public delegate void __CIndToOrgForm_RemoveDeletedConstituentEventHandler();
+    public delegate void __CIndToOrgForm_RemoveDeletedConstituentEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref IBBTopObject oRecord);
 
+#if REPEATED_DECLARATION
     public delegate void __CIndToOrgForm_RelationFormSavedEventHandler();
+#endif
 
     /// <summary>
     /// COM class created by its Guid. Because it implements CIndToOrgForm_Event, handlers can be
     /// attached directly on a CIndToOrgForm variable.
     /// </summary>
+#if REPEATED_DECLARATION
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(((short)2))]
@@ -76,6 +81,7 @@ namespace DRAVOLIN {
     [Guid("0595868D-9B4B-11D4-A80A-00B0D029A71F")]
     public interface __CRecord {
     }
+#endif
 
     [ComImport()]
     [TypeLibType(((short)18))]
@@ -95,11 +101,9 @@ namespace DRAVOLIN {
     /// is set by the COM side.
     /// </summary>
     public delegate void __CRecord_UpdateSpouseNameEventHandler(
-                [In, MarshalAs(UnmanagedType.BStr)] string sSalutation, 
-                [In, MarshalAs(UnmanagedType.BStr)] string sRelationship, 
-                [In, MarshalAs(UnmanagedType.I4)] int nChange);
+                [In, MarshalAs(UnmanagedType.BStr)] string sName);
 
-    public delegate void __CRecord_ShowFinancialInfoEventHandler();
+    public delegate void __CRecord_ShowFinancialInfoEventHandler([In, Out, MarshalAs(UnmanagedType.Interface)] ref IBBDataObject oFinInfo, [In, Out] ref bool bCanceled);
 
     /// <summary>
     /// bShowMessage is marshalled as one byte (I1) rather than the default four-byte BOOL, and any
@@ -107,13 +111,15 @@ namespace DRAVOLIN {
     /// side passes.
     /// </summary>
     public delegate void __CRecord_ShowConvertMessageEventHandler(
-                [In, MarshalAs(UnmanagedType.I1)] bool bShowMessage);
+                [In, MarshalAs(UnmanagedType.BStr)] string sMsg, [In, Out] ref bool bOKToProceed);
 
+#if REPEATED_DECLARATION
     [ComImport()]
     [TypeLibType(((short)216))]
     [Guid("05958695-9B4B-11D4-A80A-00B0D029A71F")]
     public interface __CAddNewRelationForm {
     }
+#endif
 
     [ComImport()]
     [TypeLibType(((short)18))]
@@ -126,6 +132,7 @@ namespace DRAVOLIN {
     /// <summary>
     /// The single argument is a BSTR and may arrive as a null string.
     /// </summary>
+#if REPEATED_DECLARATION
     public delegate void __CAddNewRelationForm_UpdateSpouseInfoEventHandler(
                 [In, MarshalAs(UnmanagedType.BStr)] string sSpouse_name_id);
 
@@ -139,6 +146,7 @@ namespace DRAVOLIN {
     [Guid("05958696-9B4B-11D4-A80A-00B0D029A71F")]
     public class CAddNewRelationForm : __CAddNewRelationForm, CAddNewRelationForm_Event {
     }
+#endif
 
     /// <summary>
     /// ComEventInterface links this interface to its provider. Attaching a handler here makes the

@@ -7,6 +7,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.ClassInterface((short)0)]
     [System.Runtime.InteropServices.Guid("4E45A867-4B9C-11D4-80B5-00B0D0119B1C")]
     public class CSummaryClass : _CSummary, CSummary, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBMetaField {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These placeholders keep the vtable slot order the COM interface expects; removing or
         /// reordering any of them shifts every later method onto the wrong slot. PreserveSig means
@@ -280,6 +281,7 @@ namespace DRAVOLIN {
     /// Wraps the COM collection of entries in one code table; DefaultMember "Item" and IEnumerable
     /// let managed code index it and use foreach on it.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("EBBC3F0F-33AF-11D2-BCA2-00E0290E1347")]
     [System.Runtime.InteropServices.ClassInterface((short)0)]
@@ -362,4 +364,5 @@ namespace DRAVOLIN {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetInterfaceSafetyOptions([System.Runtime.InteropServices.In] int riid, [System.Runtime.InteropServices.In] int dwOptionsSetMask, [System.Runtime.InteropServices.In] int dwEnabledOptions);
     }
+#endif
 }

@@ -13,6 +13,7 @@ namespace DRAVOLIN
 	[global::System.Runtime.InteropServices.ClassInterface(ClassInterfaceType.None)]
 	public class CTaxDeclarationClass : _CTaxDeclaration, CTaxDeclaration, IBBDeletionRule, IBBDataObject, IBBMetaField, IBBSpecificRule
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Placeholder slots. TypeLibFunc(1) marks them restricted, and PreserveSig stops HRESULT
 		/// translation. Keep them in place and in order. Their DispIds run consecutively from
@@ -22,77 +23,77 @@ namespace DRAVOLIN
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
 		[global::System.Runtime.InteropServices.DispId(1610743808)]
-		public extern virtual void Missing7();
+		public extern virtual void Reserved7();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743809)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing8();
+		public extern virtual void Reserved8();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743810)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing9();
+		public extern virtual void Reserved9();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743811)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing10();
+		public extern virtual void Reserved10();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743812)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing11();
+		public extern virtual void Reserved11();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743813)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing12();
+		public extern virtual void Reserved12();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743814)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing13();
+		public extern virtual void Reserved13();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743815)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing14();
+		public extern virtual void Reserved14();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
 		[global::System.Runtime.InteropServices.DispId(1610743816)]
-		public extern virtual void Missing15();
+		public extern virtual void Reserved15();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
 		[global::System.Runtime.InteropServices.DispId(1610743817)]
-		public extern virtual void Missing16();
+		public extern virtual void Reserved16();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743818)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing17();
+		public extern virtual void Reserved17();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743819)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing18();
+		public extern virtual void Reserved18();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743820)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing19();
+		public extern virtual void Reserved19();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.DispId(1610743821)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
-		public extern virtual void Missing20();
+		public extern virtual void Reserved20();
 
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
 		[global::System.Runtime.InteropServices.DispId(1610743822)]
-		public extern virtual void Missing21();
+		public extern virtual void Reserved21();
 
 		/// <summary>
 		/// Number of rules this object exposes through IBBSpecificRule. Valid rule numbers for
@@ -350,17 +351,17 @@ namespace DRAVOLIN
 		[global::System.Runtime.InteropServices.DispId(1610743808)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-		public extern virtual void Missing7();
+		public extern virtual void Reserved7();
 
 		[global::System.Runtime.InteropServices.DispId(1610743809)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-		public extern virtual void Missing8();
+		public extern virtual void Reserved8();
 
 		[global::System.Runtime.InteropServices.DispId(1610743810)]
 		[global::System.Runtime.InteropServices.TypeLibFunc(1)]
 		[global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-		public extern virtual void Missing9();
+		public extern virtual void Reserved9();
 
 		/// <summary>
 		/// Number of declarations in the collection.

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [ComImport, Guid("541CF42D-98EC-470E-B377-A1238D6C1260"), ClassInterface(ClassInterfaceType.None)]
     public class CUWAgencyClass : _CUWAgency, CUWAgency, IBBMetaField, IBBUIConfirmed, IBBDeletionRule, IObjectSafety, IBBDataObject, IBBSpecificRule, IBBUWAgency2
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These placeholder slots keep the vtable layout: each extern method binds to the COM slot
         /// by declaration order, so removing or reordering them shifts every later method onto the

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, Guid( "196DC9E8-4B9C-11D4-80B5-00B0D0119B1C" ), ClassInterface( ClassInterfaceType.None )]
     public class CVolChecklistItemClass : _CVolChecklistItem, CVolChecklistItem, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
 
         // Methods
 

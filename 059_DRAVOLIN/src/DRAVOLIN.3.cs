@@ -192,6 +192,7 @@ namespace DRAVOLIN
 	/// COM collection wrapper for bank records. It supports indexing, enumeration with foreach, and
 	/// cursor-style paging through the IBBDataObjectCursor methods.
 	/// </summary>
+#if !DRAVOLIN_STANDIN
 	[System.Runtime.InteropServices.TypeLibType((short)0x2)]
 	[System.Runtime.InteropServices.Guid("9D86951A-4B9B-11D4-80B5-00B0D0119B1C")]
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -287,6 +288,7 @@ set; }
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void RequestException([In] int lFieldConstant);
 	}
+#endif
 	#endregion
 
   #region CBatchAPI
@@ -294,6 +296,7 @@ set; }
 	/// COM wrapper for the gift batch API. Each batch operation below is called on the object
 	/// created from this class.
 	/// </summary>
+#if !DRAVOLIN_STANDIN
 	[System.Runtime.InteropServices.TypeLibType((short)0x2)]
 	[System.Runtime.InteropServices.Guid("CC0E086E-0889-451B-915A-584C084DDE36")]
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -337,5 +340,6 @@ set; }
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     public virtual extern void CommitBatch([Optional, In, MarshalAs(UnmanagedType.IDispatch)] object oPostOptions, [Optional, In, DefaultParameterValue(false)] bool bShowOptionsForm, [Optional, In, MarshalAs(UnmanagedType.IDispatch)] object oFormToCenterOn, [In] bool bShowProgressUI = true, [In] bool bValidateOnly = false);
 	}
+#endif
 	#endregion
 }

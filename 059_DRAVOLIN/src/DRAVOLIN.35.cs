@@ -204,6 +204,7 @@ namespace DRAVOLIN {
                     [In(), Optional(), System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string sCustomWhereClause);
     }
     
+#if !DRAVOLIN_STANDIN
     [Guid("AF1E3C63-5942-11D2-BC67-00E0290E133B")]
     [ComImport()]
     [TypeLibType(4288)]
@@ -224,7 +225,9 @@ namespace DRAVOLIN {
             set;
         }
     }
+#endif
     
+#if !DRAVOLIN_STANDIN
     [Guid("349AF8B1-E6ED-11D2-BD31-00E0290E1347")]
     [ComImport()]
     [TypeLibType(4288)]
@@ -284,6 +287,7 @@ namespace DRAVOLIN {
             get;
         }
     }
+#endif
     
     [Guid("6C136166-66EA-4A8A-8324-513F1E0E5287")]
     [ComImport()]

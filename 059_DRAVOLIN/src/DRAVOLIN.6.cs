@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [ComImport, Guid("EBBC3F0B-33AF-11D2-BCA2-00E0290E1347"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class CCodeTableClass : _CCodeTable, CCodeTable, IBBDataObject, IBBTopObject, IObjectSafety, IBBMetaField, IBBDeletionRule, IBBSpecificRule, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These restricted, PreserveSig placeholders only hold the vtable slots that come before
         /// the real methods, in order. Removing, reordering or adding any of them shifts every

@@ -161,6 +161,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class cSectionTableClass : _cSectionTable, cSectionTable, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing24 are restricted, parameterless and use PreserveSig, so any
         /// HRESULT they return is not turned into an exception. Their DispIds run in sequence from

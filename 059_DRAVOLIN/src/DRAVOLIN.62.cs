@@ -16,6 +16,7 @@ namespace DRAVOLIN
     [ComImport]
     public class cTableSeatClass : _cTableSeat, cTableSeat, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 to Missing24 are placeholder slots with TypeLibFunc 1 (restricted); they exist
         /// only to keep the vtable layout aligned with the interface, so none may be removed,

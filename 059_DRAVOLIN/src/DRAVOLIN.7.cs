@@ -15,6 +15,7 @@ namespace DRAVOLIN
 	[Guid("44445316-4D14-11D4-80B5-00B0D0119B1C")]
 	public class CEFTGenerateDupItemClass : _CEFTGenerateDupItem, CEFTGenerateDupItem, IBBMetaField, IBBDataObject, IBBStaticDataServer
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// PreserveSig, parameterless, restricted member at DispId 1610743808. It fills the
 		/// interface slot so that members with later dispatch ids stay mapped to the same COM

@@ -62,6 +62,7 @@ namespace DRAVOLIN {
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("4444530B-4D14-11D4-80B5-00B0D0119B1C")]
     public class CEFTGenerateReportInfoClass : _CEFTGenerateReportInfo, CEFTGenerateReportInfo, IBBMetaField, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         // Methods
         [DispId(0x60020000), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void Missing7();

@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("C9197B17-5EFC-11D2-BCEB-00E0290E133D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("DRAVOLIN.__CRecord\0\0")]
     public class CRecordClass : _CRecord, CRecord, __CRecord_Event, IBBUIConfirmed, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBFieldDefer, IBBMetaField, IObjectSafety, IBBTopLockable, IBBTopObject, IBBPermissionInfo, IBBTopObject2, IBBTopSaveLog, IBBRecord2, IBBObjectListener, IBBUWRecord, IBBClassRecord, IBBProgressReporter, IBBChildLoadBehavior, IBBWeakObj
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// PreserveSig on a void method means a failing HRESULT from the native side is discarded
         /// and no exception is raised. The restricted members from here through 0x6002002c use

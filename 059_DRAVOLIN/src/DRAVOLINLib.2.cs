@@ -12,11 +12,13 @@ namespace DRAVOLIN
     /// through the listed interfaces and no class interface is generated. Calls cross into the
     /// component through the runtime, so this class holds no managed state.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [Guid("453E45A8-7D66-11D2-BCEF-00E0290E1347")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class CConstituentSolicitCodeClass : _CConstituentSolicitCode, CConstituentSolicitCode, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         // Methods
         [DispId(1610743808)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 1)]
@@ -214,11 +216,13 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
         public virtual extern bool get_ValidForObjectState([In, MarshalAs(UnmanagedType.I4)] int lFieldConstant);
     }
+#endif
 
     /// <summary>
     /// COM collection wrapper for a constituent's solicit-code records. It implements IEnumerable,
     /// so foreach works over it directly.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [ClassInterface((short) 0)]
     [ComImport, Guid("453E45AD-7D66-11D2-BCEF-00E0290E1347")]
     public class CConstituentSolicitCodesClass : _CConstituentSolicitCodes, CConstituentSolicitCodes, IBBUICollection, IBBUIConfirmed, IEnumerable
@@ -301,6 +305,7 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
         extern IEnumerator IBBUICollection.GetEnumerator();
     }
+#endif
 
     /// <summary>
     /// FCanCreate lets managed code construct this form directly with new, unlike the record

@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [Guid("196DC9CE-4B9C-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class CVolSkillClass : _CVolSkill, CVolSkill, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Count();
         /// <summary>

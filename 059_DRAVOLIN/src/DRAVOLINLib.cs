@@ -91,6 +91,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None), Guid("F171177C-4B9D-11D4-80B5-00B0D0119B1C"), ComImport]
     public class CActionRemindeeClass : _CActionRemindee, CActionRemindee, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Fifteen hidden vtable placeholders, `Missing7` to `Missing21`. Their count and order fix
         /// the slot of every method below.

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, Guid("7F6448DB-8AF5-11D2-BC74-00E0290E1343"), ClassInterface((short) 0)]
     public class CJobMedDetailClass : _CJobMedDetail, CJobMedDetail, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots that keep vtable order. Each DispId and its position must stay put,
         /// because COM binds interface methods by slot, and removing or reordering these shifts

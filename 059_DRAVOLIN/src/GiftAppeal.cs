@@ -12,6 +12,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.GuidAttribute("EFE45275-4B9B-11D4-80B5-00B0D0119B1C")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CGiftAppealClass : _CGiftAppeal, CGiftAppeal, IBBMetaField, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Missing7 to Missing12 are kept because the listed interfaces declare them, and the class
@@ -218,6 +219,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.GuidAttribute("EFE4520B-4B9B-11D4-80B5-00B0D0119B1C")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CGiftAppealPromptClass : _CGiftAppealPrompt, CGiftAppealPrompt, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Missing7 to Missing18 are restricted, PreserveSig slots required by the listed

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace DRAVOLIN
 {
+#if REPEATED_DECLARATION
     /// <summary>
     /// Card type item interface made only of restricted placeholder slots, so no members are
     /// reachable through it from .NET.
@@ -51,6 +52,7 @@ namespace DRAVOLIN
         [DispId(1610743816)]
         void Missing15();
     }
+#endif
 
     /// <summary>
     /// Card type collection; Add returns a new item, and Remove takes either the item or its key as

@@ -10,6 +10,7 @@ namespace DRAVOLIN {
     [ComImport()]
     public class CGiftParticipantClass : _CGiftParticipant, CGiftParticipant, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// PreserveSig stops the runtime from turning a failing HRESULT from this slot into an
         /// exception, so a call here returns normally whatever the COM object reports. The DispId

@@ -191,6 +191,7 @@ namespace DRAVOLIN
     }
 
 
+#if !DRAVOLIN_STANDIN
     [ComImport, TypeLibType(2), ClassInterface(ClassInterfaceType.None), Guid("72427FA7-33B0-11D2-BCA2-00E0290E1347")]
     public class CAppealsClass : _CAppeals, CAppeals, IBBUICollection, IBBDataObjectCursor, IObjectSafety, System.Collections.IEnumerable
     {
@@ -282,4 +283,5 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetInterfaceSafetyOptions([In] int riid, [In] int dwOptionsSetMask, [In] int dwEnabledOptions);
     }
+#endif
 }

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, Guid("9D8694CD-4B9B-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
     public class CAssignedSolicitorClass : _CAssignedSolicitor, CAssignedSolicitor, IBBMetaField, IBBRelationships, IBBUIConfirmed, IBBPermissionInfo, IBBSpecificRule, IBBDataObject, IBBDeletionRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder vtable slots, numbered in DispId sequence through Missing33. They keep every
         /// later member at its interface offset, so they must stay in this order and count. They

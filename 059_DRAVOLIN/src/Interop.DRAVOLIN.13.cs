@@ -8,11 +8,13 @@ namespace DRAVOLIN
     /// ClassInterfaceType.None means no class interface is generated, so clients reach it only
     /// through the interfaces it lists.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("A3464CDD-C74E-11D2-9017-00C04F6489AF")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CBatchFieldClass : DRAVOLIN._CBatchField, CBatchField, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IObjectSafety
     {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Restricted placeholder. Missing7 through Missing24 keep the member list aligned with the
@@ -351,11 +353,13 @@ namespace DRAVOLIN
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetInterfaceSafetyOptions([System.Runtime.InteropServices.InAttribute()] int riid, [System.Runtime.InteropServices.InAttribute()] int dwOptionsSetMask, [System.Runtime.InteropServices.InAttribute()] int dwEnabledOptions);
     }
+#endif
     
     /// <summary>
     /// Wrapper for the batch-field collection COM class. It implements IEnumerable, so foreach
     /// works over it.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.Guid("A3464CE2-C74E-11D2-9017-00C04F6489AF")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -436,6 +440,7 @@ namespace DRAVOLIN
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         extern System.Collections.IEnumerator DRAVOLIN.IBBUICollection.GetEnumerator();
     }
+#endif
     
     /// <summary>
     /// Creatable COM dialog class (FCanCreate). Call Init before ShowForm. CloseDown is a separate,

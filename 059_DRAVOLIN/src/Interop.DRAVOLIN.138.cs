@@ -74,6 +74,7 @@ namespace DRAVOLIN
         void Missing27();
     }
 
+#if REPEATED_DECLARATION
     [ComImport, TypeLibType(4304), Guid("EFE45323-4B9B-11D4-80B5-00B0D0119B1C")]
     public interface _CWorkInstallment
     {
@@ -222,6 +223,7 @@ namespace DRAVOLIN
         [DispId(0x60030003), MethodImpl(MethodImplOptions.InternalCall)]
         void ShowForm([In, Optional, DefaultParameterValue(false)] bool bModal, [In, Out, Optional, MarshalAs(UnmanagedType.IDispatch)] ref object oFormToCenterOn);
     }
+#endif
 
         [ComImport, TypeLibType(4304), Guid("EFE452E5-4B9B-11D4-80B5-00B0D0119B1C")]
     public interface _IBBAdjustment

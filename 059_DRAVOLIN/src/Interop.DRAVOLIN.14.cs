@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CChronologyItemClass : DRAVOLIN._CChronologyItem, DRAVOLIN.CChronologyItem, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBDeletionRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 to Missing18 are restricted placeholders whose dispatch IDs run in sequence
         /// from 0x60010000. Their order keeps the later members in the positions the COM side

@@ -150,6 +150,7 @@ namespace DRAVOLIN {
     [Guid("1AB931C1-75B5-4212-92BC-A1AB8A28562F")]
     [ClassInterface(ClassInterfaceType.None)]
     public class cEventSeatGroupClass : _cEventSeatGroup, cEventSeatGroup, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Restricted placeholders keep the vtable layout. This class reserves more of them than

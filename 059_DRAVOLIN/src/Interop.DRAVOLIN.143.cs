@@ -10,6 +10,7 @@ namespace DRAVOLIN
 	[global::System.Runtime.InteropServices.Guid("C7986CE2-8738-4684-86AC-4208D6DFD28A")]
 	public class cEventSectionClass : _cEventSection, cEventSection, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Restricted in the type library, and PreserveSig keeps a failure HRESULT from turning
 		/// into an exception. A call here therefore never signals an error to managed code. The

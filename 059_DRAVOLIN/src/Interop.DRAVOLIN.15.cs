@@ -29,6 +29,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CClosedPeriodParamsClass : _CClosedPeriodParams, CClosedPeriodParams, IBBTopObject, IBBMetaField, IBBDataObject, IObjectSafety
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots that fill dispatch IDs 1610743808 through 1610743822 in the COM
         /// vtable. They must stay in this order and count, because each later extern member is

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [ClassInterface((short) 0), Guid("31E0FC58-644A-11D2-BCF0-00E0290E133D"), ComImport]
     public class CConstitAddressPhoneClass : _CConstitAddressPhone, CConstitAddressPhone, IBBPhone, IBBMetaField, IBBDeletionRule, IBBSpecificRule, IBBUIConfirmed, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 to Missing24 only reserve vtable slots with DispIds 0x60020000 to 0x60020011,
         /// so later members keep their positions. TypeLibFunc value 1 marks them restricted. Keep

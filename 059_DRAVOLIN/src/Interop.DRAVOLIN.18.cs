@@ -241,6 +241,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CConstitSegmentationClass : _CConstitSegmentation, CConstitSegmentation, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slot. It keeps the IBBMetaField and IBBDataObject members at their fixed
         /// offsets.

@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [Guid("BB4FED1F-8087-11D2-BCF0-00E0290E1347")]
     public class CConstituentSalutationClass : _CConstituentSalutation, CConstituentSalutation, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// PreserveSig means a failing HRESULT from these slots is not turned into an exception.
         /// TypeLibFunc 0x1 marks them restricted, so scripting clients do not see them.

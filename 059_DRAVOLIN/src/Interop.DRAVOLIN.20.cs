@@ -14,6 +14,7 @@ namespace DRAVOLIN {
     [ComImport()]
     [Guid("C9197AFB-5EFC-11D2-BCEB-00E0290E133D")]
     public class CCreditCardClass : _CCreditCard, CCreditCard, IBBDataObject, IBBSpecificRule, IBBMetaField, IBBDeletionRule, IBBUIConfirmed, IBBPermissionInfo {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing24 fill consecutive vtable slots. Members of a ComImport type
         /// bind by declaration order, so removing, reordering or inserting any of them moves every

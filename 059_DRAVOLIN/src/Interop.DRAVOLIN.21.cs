@@ -11,6 +11,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.GuidAttribute("4444532E-4D14-11D4-80B5-00B0D0119B1C")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     public class CEFTXmitParamsClass : _CEFTXmitParams, CEFTXmitParams, IBBMetaField, IBBUIConfirmed, IBBTopObject, IBBSpecificRule, IBBDataObject, IBBDeletionRule, IBBStaticDataServer, IObjectSafety, IBBXmitDDReport {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 to Missing33 fill consecutive interface slots. Their DispIds run one apart,
         /// from 1610743808 (0x60020000) up to 0x60020019 for Missing33. Deleting or reordering one

@@ -95,6 +95,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("4444532B-4D14-11D4-80B5-00B0D0119B1C")]
     public class CEFTXmitStatsClass : _CEFTXmitStats, CEFTXmitStats, IBBMetaField, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// These six placeholders hold vtable slots 0x60000000 through 0x60000005 for restricted

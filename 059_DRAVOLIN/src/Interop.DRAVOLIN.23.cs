@@ -16,6 +16,7 @@ namespace DRAVOLIN
   [ComImport]
   public class CEducation2Class : _CEducation2, CEducation2, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBDataObject, IBBTopSaveLog, IBBTopObject, IBBMetaField, IBBDeletionRule, IBBSpecificRule, IBBUIConfirmed
   {
+        extern int IBBMetaField.Count { get; }
     /// <summary>
     /// Restricted placeholders Missing7 through Missing48 reserve consecutive vtable slots (DispIds
     /// 1610743808 upward, one per slot) so the later public methods keep their native positions.

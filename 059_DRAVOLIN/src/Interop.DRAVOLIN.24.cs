@@ -107,6 +107,7 @@ namespace DRAVOLIN {
 	/// </summary>
 	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("AB54DA14-C51F-11D2-BD19-00E0290E1347")]
 	public class CEducationMajorClass : _CEducationMajor, CEducationMajor, IBBSpecificRule, IBBMetaField, IBBDeletionRule, IBBUIConfirmed, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Restricted placeholders that hold positions for the members after them. Keep the count
 		/// and order unchanged.

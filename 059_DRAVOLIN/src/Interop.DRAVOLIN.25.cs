@@ -136,92 +136,92 @@ namespace DRAVOLIN
         [DispId(1610743808)]
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing7();
+        public virtual extern void Reserved7();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
         [DispId(1610743809)]
-        public virtual extern void Missing8();
+        public virtual extern void Reserved8();
 
         [DispId(1610743810)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing9();
+        public virtual extern void Reserved9();
 
         [TypeLibFunc((short)1)]
         [DispId(1610743811)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing10();
+        public virtual extern void Reserved10();
 
         [DispId(1610743812)]
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing11();
+        public virtual extern void Reserved11();
 
         [DispId(1610743813)]
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing12();
+        public virtual extern void Reserved12();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743814)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing13();
+        public virtual extern void Reserved13();
 
         [TypeLibFunc((short)1)]
         [DispId(1610743815)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing14();
+        public virtual extern void Reserved14();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743816)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing15();
+        public virtual extern void Reserved15();
 
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743817)]
-        public virtual extern void Missing16();
+        public virtual extern void Reserved16();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743818)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing17();
+        public virtual extern void Reserved17();
 
         [DispId(1610743819)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing18();
+        public virtual extern void Reserved18();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743820)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing19();
+        public virtual extern void Reserved19();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743821)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing20();
+        public virtual extern void Reserved20();
 
         [DispId(1610743822)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing21();
+        public virtual extern void Reserved21();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
         [DispId(1610743823)]
-        public virtual extern void Missing22();
+        public virtual extern void Reserved22();
 
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743824)]
-        public virtual extern void Missing23();
+        public virtual extern void Reserved23();
 
         [DispId(1610743825)]
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing24();
+        public virtual extern void Reserved24();
 
         /// <summary>
         /// This is the default member (DispId 0), and the index is passed as a VARIANT.
@@ -326,47 +326,47 @@ namespace DRAVOLIN
         [DispId(1610743808)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing7();
+        public virtual extern void Reserved7();
 
         [DispId(1610743809)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing8();
+        public virtual extern void Reserved8();
 
         [DispId(1610743810)]
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing9();
+        public virtual extern void Reserved9();
 
         [DispId(1610743811)]
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing10();
+        public virtual extern void Reserved10();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743812)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing11();
+        public virtual extern void Reserved11();
 
         [DispId(1610743813)]
         [TypeLibFunc((short)1)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern void Missing12();
+        public virtual extern void Reserved12();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [DispId(1610743814)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing13();
+        public virtual extern void Reserved13();
 
         [DispId(1610743815)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
-        public virtual extern void Missing14();
+        public virtual extern void Reserved14();
 
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [TypeLibFunc((short)1)]
         [DispId(1610743816)]
-        public virtual extern void Missing15();
+        public virtual extern void Reserved15();
 
         /// <summary>
         /// The three transaction calls are separate COM methods; this side does not track which

@@ -64,6 +64,7 @@ namespace DRAVOLIN {
 	[ClassInterface(ClassInterfaceType.None)] 
 	public class CEventPriceClass : _CEventPrice, CEventPrice, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBDataObject, IBBPermissionInfo
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Missing7 to Missing24 are restricted placeholders with consecutive DispIds. They only
 		/// occupy the vtable slots ahead of Validate. Removing any of them shifts every later

@@ -15,6 +15,7 @@ namespace DRAVOLIN {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class CFinancial2Class : _CFinancial2, CFinancial2, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBDataObject, IBBTopSaveLog, IBBTopObject, IBBMetaField, IBBDeletionRule, IBBSpecificRule, IBBUIConfirmed {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These placeholders carry TypeLibFunc value 1, which is FRestricted. They keep
         /// PreserveSig with a void return, so a failing HRESULT from any of them is discarded

@@ -11,6 +11,7 @@ namespace DRAVOLIN
 	[global::System.Runtime.InteropServices.ClassInterface((short)0)]
 	public class CFinancialClass : _CFinancial, CFinancial, IBBMetaField, IBBRelationships, IBBUIConfirmed, IBBPermissionInfo, IBBSpecificRule, IBBDataObject, IBBDeletionRule
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// PreserveSig together with InternalCall means a failing HRESULT from these slots is not
 		/// turned into an exception. A call into one of these placeholders fails silently, so keep

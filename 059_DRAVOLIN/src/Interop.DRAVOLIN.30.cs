@@ -8,6 +8,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.Guid("D60E9662-4B9B-11D4-80B5-00B0D0119B1C")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CFundDistributionClass : _CFundDistribution, CFundDistribution, IBBUIConfirmed, IBBDataObject, IBBSpecificRule, IBBDeletionRule, IBBMetaField {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots for members of the first interface that are not callable from .NET.
         /// They exist only to hold vtable positions, so the real methods that follow land on the

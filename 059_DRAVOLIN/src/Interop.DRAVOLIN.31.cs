@@ -137,6 +137,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CFundProjectClass : _CFundProject, CFundProject, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// CFundProjectClass reserves fifteen unnamed slots, Missing7 through Missing21, with
         /// DispIds 1610743808 to 1610743822. They must stay in order ahead of the named members to

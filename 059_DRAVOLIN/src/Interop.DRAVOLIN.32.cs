@@ -192,6 +192,7 @@ namespace DRAVOLIN
     /// Unlike CFundRelationshipsClass, this class does not implement IBBFieldDefer or
     /// IBBSortableDataObjectCursor, so deferral and sorting are not available on the fund list.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("72427FA3-33B0-11D2-BCA2-00E0290E1347")]
     public class CFundsClass : _CFunds, CFunds, IBBUICollection, IBBDataObjectCursor, IObjectSafety, IEnumerable
     {
@@ -266,4 +267,5 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetInterfaceSafetyOptions([In] int riid, [In] int dwOptionsSetMask, [In] int dwEnabledOptions);
     }
+#endif
 }

@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ComImport, Guid("EFE4526B-4B9B-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
     public class CGiftCampaignClass : _CGiftCampaign, CGiftCampaign, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots keep the COM vtable layout; each declaration's position matters, so
         /// these must not be removed or reordered.

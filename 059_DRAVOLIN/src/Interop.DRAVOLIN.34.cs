@@ -18,6 +18,7 @@ namespace DRAVOLIN
     [Guid("9D8694EB-4B9B-11D4-80B5-00B0D0119B1C")]
     public class CGiftDeleteParamsClass : _CGiftDeleteParams, CGiftDeleteParams, IBBDataObject, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These restricted placeholders occupy vtable slots so that the later members land at the
         /// right offsets. Removing one, reordering them or changing the DispIds would shift every
@@ -253,6 +254,7 @@ namespace DRAVOLIN
     [Guid("EE3E069A-E87C-4E11-A290-328252720B4E")]
     public class CGiftDesignationClass : _CGiftDesignation, CGiftDesignation, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Fifteen placeholders (Missing7 to Missing21) keep the following members at the right
         /// vtable offsets; this is more than the delete-parameters class has, so the two blocks

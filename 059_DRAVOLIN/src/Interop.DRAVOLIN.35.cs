@@ -10,6 +10,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CGiftGLDistAccountClass : DRAVOLIN._CGiftGLDistAccount, DRAVOLIN.CGiftGLDistAccount, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBGiftGLDistAccount
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots Missing7 to Missing18 hold vtable positions with consecutive dispatch
         /// ids; every member declared after them depends on this count and order, so removing or

@@ -15,6 +15,7 @@ namespace DRAVOLIN
 	[ComImport]
 	public class CGiftGLDistributionClass : _CGiftGLDistribution, CGiftGLDistribution, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// CloseDown is hidden and restricted in the type library but is still exposed here. It is
 		/// a teardown call on the COM object.

@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [Guid("EFE45252-4B9B-11D4-80B5-00B0D0119B1C")]
     public class CGiftProposalClass : _CGiftProposal, CGiftProposal, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// PreserveSig stops the runtime turning a failing HRESULT from these members into an
         /// exception. The consecutive DispIds starting at 1610743808 must stay as the type library

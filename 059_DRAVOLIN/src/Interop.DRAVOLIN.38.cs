@@ -19,6 +19,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CGiftProposalCoreClass : _CGiftProposalCore, CGiftProposalCore, IBBMetaField, IBBSpecificRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The MissingN members carry PreserveSig, so a failing HRESULT is not turned into an

@@ -15,6 +15,7 @@ namespace DRAVOLIN
 	[ComImport()]
 	public class CGiftRelationshipClass : _CGiftRelationship, CGiftRelationship, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule
 	{
+        extern int IBBMetaField.Count { get; }
 		
 		/// <summary>
 		/// Placeholder for a vtable slot; the method order in a ComImport class must follow the

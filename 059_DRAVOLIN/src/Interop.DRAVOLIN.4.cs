@@ -17,6 +17,7 @@ namespace DRAVOLIN
     [ComImport, Guid("6469F7B0-E12F-11D2-9067-00C04F6B0ADA"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class CActionClass : _CAction, CAction, IBBTopObject, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed, IBBTopLockable, IBBPermissionInfo, IObjectSafety, IBBAction2
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// PreserveSig stops the runtime from turning a failing HRESULT into an exception. These
         /// members also return void, so a failure code from any of these restricted slots is

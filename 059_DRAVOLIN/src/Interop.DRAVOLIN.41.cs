@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CGivingHierarchyClass : _CGivingHierarchy, CGivingHierarchy, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Placeholder slot. TypeLibFuncFlags value 1 is FRestricted, so scripting clients can't
@@ -21,103 +22,103 @@ namespace DRAVOLIN
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010000))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing7();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010001))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing8();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010002))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing9();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010003))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing10();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010004))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing11();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010005))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing12();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010006))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing13();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010007))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing14();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010008))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing15();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010009))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing16();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x6001000a))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing17();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x6001000b))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing18();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x6001000c))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing19();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x6001000d))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing20();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x6001000e))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing21();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x6001000f))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing22();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010010))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing23();
         
         /// <summary>
@@ -127,7 +128,7 @@ namespace DRAVOLIN
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010011))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing24();
         
         /// <summary>
@@ -467,37 +468,37 @@ namespace DRAVOLIN
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010000))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing7();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010001))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing8();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010002))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing9();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010003))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing10();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010004))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing11();
         
         [global::System.Runtime.InteropServices.DispIdAttribute(unchecked((int)0x60010005))]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((global::System.Runtime.InteropServices.TypeLibFuncFlags)(1)))]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType=global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
-        [global::System.Runtime.CompilerServices.PreserveSigAttribute()]
+        [global::System.Runtime.InteropServices.PreserveSigAttribute()]
         public virtual extern void Missing12();
         
         /// <summary>

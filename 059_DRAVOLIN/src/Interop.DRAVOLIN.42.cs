@@ -15,6 +15,7 @@ namespace DRAVOLIN {
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("1E18AD02-BC6A-46BC-BB7A-D0A0082FB2D3")]
     public class CIndividual2Class : _CIndividual2, CIndividual2, IBBDeletionRule, IBBUIConfirmed, DRAVOLIN.IBBMetaField, IBBTopLockable, DRAVOLIN.IBBPermissionInfo, IObjectSafety, IBBTopSaveLog, IBBObjectListener, DRAVOLIN.IBBTopObject, DRAVOLIN.IBBDataObject, DRAVOLIN.IBBSpecificRule, IBBRelationshipAddresses, DRAVOLIN.IBBProgressReporter {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// From here through Missing54 the slots carry consecutive DispIds starting at 1610743808.
         /// TypeLibFunc value 1 marks each one as restricted. Keep their order and DispIds as they

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, Guid("D1FF3266-B531-11D2-BD0B-00E0290E1347"), ClassInterface(ClassInterfaceType.None)]
     public class CIndividualClass : _CIndividual, CIndividual, IBBRelationships, IBBObjectListener, IBBUIConfirmed, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBPermissionInfo, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// PreserveSig keeps the raw COM return code, so a failing HRESULT here is not turned into
         /// an exception. These restricted entries take DispIds 0x60020000 through 0x60020020 in one

@@ -10,6 +10,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None)]
     public class CInstallmentPaymentClass : _CInstallmentPayment, CInstallmentPayment, _IBBInstallmentWriteoff, IBBSpecificRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots that are hidden from browsers by TypeLibFunc(1) and marked
         /// PreserveSig. They exist only to keep the vtable layout aligned with the COM interface,

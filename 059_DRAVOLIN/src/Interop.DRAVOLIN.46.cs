@@ -70,6 +70,7 @@ namespace DRAVOLIN
 	[ClassInterface(ClassInterfaceType.None)]
 	public class CJobChecklistItemClass : _CJobChecklistItem, CJobChecklistItem, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Twelve restricted placeholder slots precede the field-metadata members. Their count and
 		/// order fix the vtable offsets of everything after them, so the run must stay intact.

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("B024B7DC-83E3-11D2-BC73-00E0290E1343")]
     public class CJobClass : _CJob, CJob, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBFieldDefer, DRAVOLIN.IBBTopObject, DRAVOLIN.IBBTopLockable, DRAVOLIN.IBBPermissionInfo, DRAVOLIN.IObjectSafety, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// This slot is restricted in the type library, so late-bound clients do not see it.

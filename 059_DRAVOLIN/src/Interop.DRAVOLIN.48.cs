@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("7F6448D6-8AF5-11D2-BC74-00E0290E1343")]
     public class CJobCourseClass : _CJobCourse, CJobCourse, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots that keep the vtable layout matching the COM interface; PreserveSig
         /// stops the runtime turning an HRESULT into an exception. Removing or reordering them

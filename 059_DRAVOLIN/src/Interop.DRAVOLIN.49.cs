@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [ComImport, Guid("2E6496FE-4B9C-11D4-80B5-00B0D0119B1C"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class CMemCatClass : _CMemCat, CMemCat, IBBSpecificRule, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBDeletionRule, IBBStaticDataServer, IObjectSafety, IBBTopObject, IBBFieldDefer, IBBMemCat2
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 to Missing33 fill the restricted dispatch IDs 0x60020000 to 0x6002001a. They
         /// are declared with no parameters and no return value, so they carry no usable contract

@@ -450,7 +450,7 @@ namespace DRAVOLIN
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComImportAttribute()]
     [ComSourceInterfacesAttribute("DRAVOLIN.__CAddNewRelationForm\0\0")]
-    public class CAddNewRelationFormClass : _CAddNewRelationForm, CAddNewRelationForm, __CAddNewRelationForm_Event {
+    public class CAddNewRelationFormClass : _CAddNewRelationForm, CAddNewRelationForm {
         
         /// <summary>
         /// Both arguments are passed by reference in both directions, so callers must hold them in

@@ -101,6 +101,7 @@ namespace DRAVOLIN
 	[ClassInterface(ClassInterfaceType.None)]
 	public class CMemSubCatClass : _CMemSubCat, CMemSubCat, IBBDeletionRule, IBBUIConfirmed, IBBSpecificRule, IBBDataObject, IBBMetaField
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// Restricted placeholder slots run from Missing7 through Missing21, one per consecutive
 		/// DispId. Removing or reordering any of them shifts the vtable offset of every member

@@ -16,6 +16,7 @@ namespace DRAVOLIN
     [TypeLibType((short)2)]
     public class CMembershipClass : _CMembership, CMembership, __CMembership_Event, IBBPermissionInfo, IObjectSafety, IBBDataObject, IBBUIConfirmed, IBBTopLockable, IBBTopObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBFieldDefer
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The members from here through line 169 take up interface slots in declaration order.
         /// Their DispIds run upward from 0x60020000 one by one. Reordering, removing or inserting

@@ -11,7 +11,7 @@ namespace DRAVOLIN
     /// through __COrgToIndForm_Event.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("07CC4FB1-4D15-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("DRAVOLIN.__COrgToIndForm\0\0")]
-    public class COrgToIndFormClass : _COrgToIndForm, COrgToIndForm, __COrgToIndForm_Event, IObjectSafety
+    public class COrgToIndFormClass : _COrgToIndForm, COrgToIndForm, IObjectSafety
     {
         /// <summary>
         /// The Missing7 to Missing9 slots are restricted and use PreserveSig. They only keep the

@@ -7,9 +7,11 @@ namespace DRAVOLIN
     /// <summary>
     ///This class implements CPackageClass.
     ///</summary>
+#if !DRAVOLIN_STANDIN
     [ComImport(), ClassInterface(ClassInterfaceType.None), Guid("72427F90-33B0-11D2-BCA2-00E0290E1347")]
     public class CPackageClass : _CPackage, CPackage, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted placeholder that keeps this method at its vtable slot so the members after it
         /// line up with the interface layout. Removing or reordering any MissingN entry shifts
@@ -216,9 +218,11 @@ namespace DRAVOLIN
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern bool Valid([In] int lRuleNumber);
     }
+#endif
     /// <summary>
     ///This class implements CPackagesClass.
     ///</summary>
+#if !DRAVOLIN_STANDIN
     [ComImport(), ClassInterface(ClassInterfaceType.None), Guid("72427F93-33B0-11D2-BCA2-00E0290E1347")]
     public class CPackagesClass : _CPackages, CPackages, IBBUICollection, IBBUIConfirmed, IEnumerable
     {
@@ -296,6 +300,7 @@ namespace DRAVOLIN
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         extern IEnumerator IBBUICollection.GetEnumerator();
     }
+#endif
     /// <summary>
     ///This class implements CPartJobsClass.
     ///</summary>

@@ -17,6 +17,7 @@ namespace DRAVOLIN
     [ComImport]
     public class CParticipantDonationClass : _CParticipantDonation, CParticipantDonation, IBBLinkedGift, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing30 hold vtable slots with dispatch IDs 0x60020000 to 0x60020017,
         /// one per slot in sequence. COM binds by slot position, so removing, reordering or adding

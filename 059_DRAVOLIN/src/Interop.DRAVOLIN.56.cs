@@ -12,6 +12,7 @@ namespace DRAVOLIN {
     [GuidAttribute("7E56F8C8-BC05-11D4-A6DA-00C04F231007")]
     [ComImport()]
     public class CParticipantGiftClass : _CParticipantGift, CParticipantGift, IBBUIConfirmed, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBLinkedGift {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// These placeholders keep the vtable slots in step with the native type library, because a

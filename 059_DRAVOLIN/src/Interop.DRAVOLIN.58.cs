@@ -11,6 +11,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("911C2C2A-BF8E-11D2-BD4B-00E02907E1E5")]
     public class CParticipantMenuItemClass : DRAVOLIN._CParticipantMenuItem, DRAVOLIN.CParticipantMenuItem, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// These Missing slots only hold vtable positions. The order and count of every member here

@@ -11,6 +11,7 @@ namespace DRAVOLIN
 	[Guid("6BDBA951-A44E-4F53-B2E9-3CEE6BB36528"), ComImport, ClassInterface(ClassInterfaceType.None)]
 	public class CPledgeCardClass : _CPledgeCard, CPledgeCard, IBBUIConfirmed, IBBSpecificRule, IBBDataObject, IBBMetaField
 	{
+        extern int IBBMetaField.Count { get; }
 		// Methods
 		[DispId(0x60020000), TypeLibFunc((short) 1), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		public virtual extern void Missing7();

@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.Guid("C57DCA66-76C6-11D3-BE3C-00E0290E133D")]
     public class CRatingClass : DRAVOLIN._CRating, DRAVOLIN.CRating, DRAVOLIN.IBBUIConfirmed, DRAVOLIN.IBBPermissionInfo, DRAVOLIN.IBBMetaField, DRAVOLIN.IBBSpecificRule, DRAVOLIN.IBBDeletionRule, DRAVOLIN.IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// TypeLibFunc(1) is FRestricted, so Automation clients do not list these members.
         /// PreserveSig combined with a void return means a failing HRESULT is dropped rather than

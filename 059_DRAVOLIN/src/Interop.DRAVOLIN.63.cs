@@ -14,6 +14,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.GuidAttribute("D6AE31BD-BD25-11D2-BD12-00E0290E1347")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CRelationshipClass : _CRelationship, CRelationship, IBBRelationships, IBBMetaField, IBBUIConfirmed, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The restricted Missing7 to Missing24 stubs hold vtable slots with dispatch IDs

@@ -157,6 +157,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class CSplitTaxClaimClass : _CSplitTaxClaim, CSplitTaxClaim, IBBDataObject, IBBMetaField {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Vtable placeholders; removing or reordering them shifts every later method onto the

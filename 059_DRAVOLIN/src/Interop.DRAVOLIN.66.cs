@@ -159,10 +159,12 @@ namespace DRAVOLIN {
     /// Same activation rules as CTeamsClass: the CLSID must be registered, and all calls are routed
     /// through the listed interfaces.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [ComImport()]
     [Guid("1CED8613-4D14-11D4-80B5-00B0D0119B1C")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CTempRecordClass : _CTempRecord, CTempRecord, IObjectSafety, IBBDataObject, IBBMetaField, IBBTempRecord {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// As in CTeamsClass: PreserveSig with a void return discards the HRESULT, and the
@@ -496,4 +498,5 @@ namespace DRAVOLIN {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool get_ValidForObjectState([In()] int lFieldConstant);
     }
+#endif
 }

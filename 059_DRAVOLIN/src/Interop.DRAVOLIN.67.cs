@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("F171178D-4B9D-11D4-80B5-00B0D0119B1C")]
     public class CTrackActionClass : _CTrackAction, CTrackAction, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBTrackAction, IBBTopObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Placeholder slots keep the vtable layout aligned with the type library; TypeLibFunc 1
         /// marks them restricted, and removing or reordering them shifts every later method onto

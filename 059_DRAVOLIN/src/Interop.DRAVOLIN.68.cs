@@ -17,6 +17,7 @@ namespace DRAVOLIN
 [ClassInterface(ClassInterfaceType.None)]
 public class CTrackActionRemindeeClass : _CTrackActionRemindee, CTrackActionRemindee, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule
 {
+        extern int IBBMetaField.Count { get; }
     /// <summary>
     /// Placeholder slots for vtable entries the type library hides (TypeLibFunc 1 marks them
     /// hidden); they keep later members at the right vtable offsets, so they must stay in place and

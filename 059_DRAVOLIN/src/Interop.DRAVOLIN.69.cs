@@ -10,6 +10,7 @@ namespace DRAVOLIN {
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class CTrackActionSolicitorClass : _CTrackActionSolicitor, CTrackActionSolicitor, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Placeholder slots with dispatch IDs 0x60030000 onward. TypeLibFunc 1 marks them

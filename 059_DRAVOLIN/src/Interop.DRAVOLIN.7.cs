@@ -10,6 +10,7 @@ namespace DRAVOLIN
 	[ComImport, Guid("C9197B03-5EFC-11D2-BCEB-00E0290E133D"), ClassInterface(ClassInterfaceType.None)]
 	public class CAddressLinkClass : _CAddressLink, CAddressLink, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// These restricted slots use PreserveSig, so any failure code is not turned into an
 		/// exception. They keep their declared place in the dispatch numbering.

@@ -14,6 +14,7 @@ namespace DRAVOLIN
 	[ComImport()]
 	public class CTributeClass : _CTribute, CTribute, IBBSpecificRule, IBBMetaField, IBBDeletionRule, IBBUIConfirmed, IBBDataObject, IBBPermissionInfo, IBBObjectListener
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The MissingN slots hold vtable positions on the COM interface; their order and DispIds
 		/// must stay as declared, because removing or reordering one shifts every later method onto

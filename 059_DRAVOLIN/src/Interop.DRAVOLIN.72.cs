@@ -1,4 +1,3 @@
-[assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
 
 namespace DRAVOLIN
 {

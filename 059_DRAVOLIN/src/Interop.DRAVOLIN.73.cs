@@ -13,6 +13,7 @@ namespace DRAVOLIN
     [Guid("67AD4BB8-4AE8-4707-97B4-1F0B4B8038B8")]
     public class CUWAccountClass : _CUWAccount, CUWAccount, IBBMetaField, IBBUIConfirmed, IBBDeletionRule, IObjectSafety, IBBDataObject, IBBSpecificRule
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These entries are flagged restricted in the type library, and PreserveSig keeps any
         /// failure HRESULT from being turned into an exception. Each DispId is fixed by the

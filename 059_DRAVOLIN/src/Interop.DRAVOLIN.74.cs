@@ -11,6 +11,7 @@ namespace DRAVOLIN {
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("B2F03EBA-F659-4D02-AF1D-C2308C9E74AA")]
 	public class CUWAgencyEligibilityClass : _CUWAgencyEligibility, CUWAgencyEligibility, IBBUIConfirmed, IBBMetaField, IBBDataObject, IBBSpecificRule {
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// PreserveSig stops the runtime from turning a failing HRESULT into an exception on these
 		/// restricted slots. FRestricted keeps them hidden from late-bound and scripting clients.

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     [ComImport, Guid("196DC9EE-4B9C-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
     public class CVolAvailabilityItemClass : _CVolAvailabilityItem, CVolAvailabilityItem, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBPermissionInfo, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The MissingN placeholders keep the interface's vtable slots in order; removing or
         /// reordering them shifts every later member onto the wrong slot. TypeLibFunc value 1 marks

@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class CVolAwardClass : _CVolAward, CVolAward, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBPermissionInfo, IBBMetaField {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The Missing placeholders hold vtable slots the type library marks as hidden or
         /// restricted. Removing or reordering them shifts every later slot, so later calls would

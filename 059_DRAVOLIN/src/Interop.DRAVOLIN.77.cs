@@ -15,6 +15,7 @@ namespace DRAVOLIN
     [ComImport, Guid("196DC9D3-4B9C-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
     public class CVolCourseClass : _CVolCourse, CVolCourse, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBPermissionInfo, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(1), DispId(0x60020000)]
         public virtual extern void Missing7();

@@ -12,6 +12,7 @@ namespace DRAVOLIN
     [Guid("196DC9DE-4B9C-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class CVolSpecialNeedClass : _CVolSpecialNeed, CVolSpecialNeed, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// These Missing placeholders hold vtable slots, with TypeLibFunc 1 marking them
         /// restricted; each slot must stay in its place and order, or every later method binds to

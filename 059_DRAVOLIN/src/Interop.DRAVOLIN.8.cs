@@ -121,6 +121,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("EFE4531E-4B9B-11D4-80B5-00B0D0119B1C")]
     public class CAdjustmentPaymentClass : _CAdjustmentPayment, CAdjustmentPayment, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         [TypeLibFunc(1), DispId(0x60020000), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Missing7();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(1), DispId(0x60020001)]

@@ -67,6 +67,7 @@ namespace DRAVOLIN
 			get;
 		}
 	}
+#if !DRAVOLIN_STANDIN
 	[TypeLibType(4288)]
 	[Guid("5397A637-35D5-11D2-BCA4-00E0290E1347")]
 	[ComImport]
@@ -114,6 +115,7 @@ namespace DRAVOLIN
 			get;
 		}
 	}
+#endif
 	[TypeLibType(4288)]
 	[Guid("09995AD5-117D-48A6-BD1C-FDF74D129946")]
 	[ComImport]
@@ -127,6 +129,7 @@ namespace DRAVOLIN
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetAttributesInUse([In][Out] [MarshalAs(UnmanagedType.Interface)] ref IBBAttributesAPI oAttributesInUse);
 	}
+#if !DRAVOLIN_STANDIN
 	[TypeLibType(4288)]
 	[Guid("B0AF9271-E6E5-11D2-BD31-00E0290E1347")]
 	[ComImport]
@@ -213,6 +216,7 @@ namespace DRAVOLIN
 			set;
 		}
 	}
+#endif
 	[TypeLibType(4288)]
 	[Guid("61255AC4-1612-43EF-9E76-B42010ED11CE")]
 	[ComImport]

@@ -163,6 +163,7 @@ namespace DRAVOLIN
     [Guid("3F2F6129-F81D-4C5C-9CBC-44B6E0EE7B73")]
     public class CAgencySummaryClass : _CAgencySummary, CAgencySummary, IBBStaticDataServer, IBBDataObject, IBBMetaField
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The agency summary reserves nine placeholder slots, numbered in sequence, ahead of its
         /// real members; all nine must stay for the slot layout to line up.

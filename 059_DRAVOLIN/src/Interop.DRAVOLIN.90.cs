@@ -620,7 +620,7 @@ namespace DRAVOLIN
         [return: MarshalAs(UnmanagedType.BStr)]
         string ImageForSystemFavorite(
             [In] ELinkActions lAction,
-            [In] bbDataObjConstants lDataObj = DRAVOLIN.bbDataObjConstants.bbDataObj_Nothing,
+            [In] bbDataObjConstants lDataObj = 0,
             [In] int lAlt = 0,
             [In, MarshalAs(UnmanagedType.BStr)] string sLinkAction = ""
         );

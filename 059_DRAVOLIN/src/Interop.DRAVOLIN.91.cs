@@ -19,25 +19,25 @@ namespace DRAVOLIN
         /// an absent argument.
         /// </summary>
         [DispId(0x60030000), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessTo([In] ESecuritySectorTypes AccessType, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessTo([In] ESecuritySectorTypes AccessType, [In] int UserID = 0);
 
 
         [DispId(0x60030010), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToAdminUtil([In] ESecurityAccessAdminUtil AccessType = ESecurityAccessAdminUtil.SecurityAdminUtil_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToAdminUtil([In] ESecurityAccessAdminUtil AccessType = ESecurityAccessAdminUtil.SecurityAdminUtil_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030011)]
-        bool AccessToConfiguration([In] ESecurityAccessConfiguration AccessType = ESecurityAccessConfiguration.SecurityConfiguration_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToConfiguration([In] ESecurityAccessConfiguration AccessType = ESecurityAccessConfiguration.SecurityConfiguration_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
 
         [DispId(0x60030012), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToCodeTables([In, Optional, DefaultParameterValue(0)] int CodeTableID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToCodeTables([In, Optional, DefaultParameterValue(0)] int CodeTableID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
 
         [DispId(0x60030001), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToRecords([In] ESecurityAccessRecord AccessType = ESecurityAccessRecord.SecurityRecord_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToRecords([In] ESecurityAccessRecord AccessType = ESecurityAccessRecord.SecurityRecord_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030002)]
-        bool AccessToReports([In, Optional, DefaultParameterValue(0)] int CategoryID, [In, Optional, DefaultParameterValue(0)] int ReportID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToReports([In, Optional, DefaultParameterValue(0)] int CategoryID, [In, Optional, DefaultParameterValue(0)] int ReportID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace DRAVOLIN
         /// server methods and must not be treated as aliases.
         /// </summary>
         [DispId(0x60030018), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool HasSuperVisorRights([In, Optional, DefaultParameterValue(0)] int UserID);
+        bool HasSuperVisorRights([In] int UserID = 0);
 
         /// <summary>
         /// Included defaults to false through DefaultParameterValue; callers relying on the default
@@ -70,69 +70,69 @@ namespace DRAVOLIN
         bool HasFeatureAccessRestrictions([In] ESecurityFeatureTypes FeatureType, [In, Optional, DefaultParameterValue(0)] int UserID, [In, Optional, DefaultParameterValue(false)] bool Included);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003001a)]
-        bool IsSupervisor([In, Optional, DefaultParameterValue(0)] int UserID);
+        bool IsSupervisor([In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003001b)]
-        bool CanChangePassword([In, Optional, DefaultParameterValue(0)] int UserID);
+        bool CanChangePassword([In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003001c)]
-        bool CanChangeUserOptions([In, Optional, DefaultParameterValue(0)] int UserID);
+        bool CanChangeUserOptions([In] int UserID = 0);
 
         [DispId(0x60030003), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToConstituent([In] ESecurityAccessConstituent AccessType = ESecurityAccessConstituent.SecurityConstituent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToConstituent([In] ESecurityAccessConstituent AccessType = ESecurityAccessConstituent.SecurityConstituent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030004), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToGift([In] ESecurityAccessGift AccessType = ESecurityAccessGift.SecurityGift_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToGift([In] ESecurityAccessGift AccessType = ESecurityAccessGift.SecurityGift_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030005), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToActionConstituent([In] ESecurityAccessActionConstituent AccessType = ESecurityAccessActionConstituent.SecurityActionConstituent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToActionConstituent([In] ESecurityAccessActionConstituent AccessType = ESecurityAccessActionConstituent.SecurityActionConstituent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030006)]
-        bool AccessToJob([In] ESecurityAccessJob AccessType = ESecurityAccessJob.SecurityJob_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToJob([In] ESecurityAccessJob AccessType = ESecurityAccessJob.SecurityJob_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030007), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToMembership([In] ESecurityAccessMembership AccessType = ESecurityAccessMembership.SecurityMembership_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToMembership([In] ESecurityAccessMembership AccessType = ESecurityAccessMembership.SecurityMembership_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030008), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToCampaign([In] ESecurityAccessCampaign AccessType = ESecurityAccessCampaign.SecurityCampaign_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToCampaign([In] ESecurityAccessCampaign AccessType = ESecurityAccessCampaign.SecurityCampaign_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030009), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToFund([In] ESecurityAccessFund AccessType = ESecurityAccessFund.SecurityFund_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToFund([In] ESecurityAccessFund AccessType = ESecurityAccessFund.SecurityFund_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x6003000a), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToAppeal([In] ESecurityAccessAppeal AccessType = ESecurityAccessAppeal.SecurityAppeal_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToAppeal([In] ESecurityAccessAppeal AccessType = ESecurityAccessAppeal.SecurityAppeal_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x6003000b), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToEvent([In] ESecurityAccessEvent AccessType = ESecurityAccessEvent.SecurityEvent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToEvent([In] ESecurityAccessEvent AccessType = ESecurityAccessEvent.SecurityEvent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x6003000c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToActionEvent([In] ESecurityAccessActionEvent AccessType = ESecurityAccessActionEvent.SecurityActionEvent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToActionEvent([In] ESecurityAccessActionEvent AccessType = ESecurityAccessActionEvent.SecurityActionEvent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003000d)]
-        bool AccessToJobEvent([In] ESecurityAccessJobEvent AccessType = ESecurityAccessJobEvent.SecurityJobEvent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToJobEvent([In] ESecurityAccessJobEvent AccessType = ESecurityAccessJobEvent.SecurityJobEvent_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003000e)]
-        bool AccessToMail([In, Optional, DefaultParameterValue(0)] int CategoryID, [In, Optional, DefaultParameterValue(0)] int ReportID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToMail([In, Optional, DefaultParameterValue(0)] int CategoryID, [In, Optional, DefaultParameterValue(0)] int ReportID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003000f)]
-        bool AccessToBatch([In] ESecurityAccessBatch AccessType = ESecurityAccessBatch.SecurityBatch_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToBatch([In] ESecurityAccessBatch AccessType = ESecurityAccessBatch.SecurityBatch_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         /// <summary>
         /// FundID has no default, unlike most IDs here, so the compiler forces every caller to pass
         /// it.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030013)]
-        bool AccessToGiftByFund([In] int FundID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToGiftByFund([In] int FundID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         /// <summary>
         /// TableEntriesID is required here and in the other table-entry checks, while UserID stays
         /// optional.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030014)]
-        bool AccessToConstituencies([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToConstituencies([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030015), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToNotepadTypes([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToNotepadTypes([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         /// <summary>
         /// The only check without a UserID parameter and without SpecificAccess; lFieldNumber
@@ -147,13 +147,13 @@ namespace DRAVOLIN
         /// omitting it asks a narrower question.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003001e)]
-        ESecurityIncExcAccess ConstituencyAccess([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_VIEW, [In, Optional, DefaultParameterValue(0)] int UserID);
+        ESecurityIncExcAccess ConstituencyAccess([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_VIEW, [In] int UserID = 0);
 
         [DispId(0x6003001f), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToParticipant([In] ESecurityAccessParticipant AccessType = ESecurityAccessParticipant.SecurityParticipant_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToParticipant([In] ESecurityAccessParticipant AccessType = ESecurityAccessParticipant.SecurityParticipant_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030020), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToActionAppeal([In] ESecurityAccessActionAppeal AccessType = ESecurityAccessActionAppeal.SecurityActionAppeal_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToActionAppeal([In] ESecurityAccessActionAppeal AccessType = ESecurityAccessActionAppeal.SecurityActionAppeal_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         /// <summary>
         /// default(ESecuritySectorTypes) is the enum member whose value is 0, whichever name that
@@ -163,57 +163,57 @@ namespace DRAVOLIN
         void Refresh([In] ESecuritySectorTypes AccessType = default(ESecuritySectorTypes));
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030022)]
-        bool AccessToNetSolutions([In] ESecurityAccessNetSolutions AccessType = ESecurityAccessNetSolutions.Security_NetSolutions_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToNetSolutions([In] ESecurityAccessNetSolutions AccessType = ESecurityAccessNetSolutions.Security_NetSolutions_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030023), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToProposalByPurpose([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToProposalByPurpose([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030024), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToPlannedGift([In] ESecurityAccessPlannedGift AccessType = ESecurityAccessPlannedGift.SecurityPlannedGift_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToPlannedGift([In] ESecurityAccessPlannedGift AccessType = ESecurityAccessPlannedGift.SecurityPlannedGift_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [DispId(0x60030025), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToWorkplaceGiving([In] ESecurityAccessWorkplaceGiving AccessType = ESecurityAccessWorkplaceGiving.SecurityWorkplaceGiving_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToWorkplaceGiving([In] ESecurityAccessWorkplaceGiving AccessType = ESecurityAccessWorkplaceGiving.SecurityWorkplaceGiving_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         /// <summary>
         /// TypeLibFunc 0x40 is the hidden flag, so this member is kept out of type browsers but
         /// still occupies its vtable slot and must stay in place.
         /// </summary>
         [DispId(0x60030026), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToCreditCards([In] ESecurityAccessCreditCards AccessType = ESecurityAccessCreditCards.SecurityCreditCard_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToCreditCards([In] ESecurityAccessCreditCards AccessType = ESecurityAccessCreditCards.SecurityCreditCard_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x60030027), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToPersonalInformation([In] ESecurityAccessPersonalInformation AccessType = ESecurityAccessPersonalInformation.SecurityPersonalInformation_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToPersonalInformation([In] ESecurityAccessPersonalInformation AccessType = ESecurityAccessPersonalInformation.SecurityPersonalInformation_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x60030028), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToCounterPointIntegration([In] ESecurityAccessCounterPointIntegration AccessType = ESecurityAccessCounterPointIntegration.SecurityCounterPointIntegration_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToCounterPointIntegration([In] ESecurityAccessCounterPointIntegration AccessType = ESecurityAccessCounterPointIntegration.SecurityCounterPointIntegration_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030029)]
-        bool AccessToAMProIntegration([In] ESecurityAccessAMProIntegration AccessType = ESecurityAccessAMProIntegration.SecurityAMProIntegration_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToAMProIntegration([In] ESecurityAccessAMProIntegration AccessType = ESecurityAccessAMProIntegration.SecurityAMProIntegration_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         /// <summary>
         /// DispIds from here on are written in upper-case hex; the values still continue the
         /// sequence after 0x60030029.
         /// </summary>
         [DispId(0x6003002A), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToActionTypes([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToActionTypes([In] int TableEntriesID, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x6003002B), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToNetCommunity([In] ESecurityAccessNetCommunity AccessType = ESecurityAccessNetCommunity.SecurityAccessNetCommunity_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToNetCommunity([In] ESecurityAccessNetCommunity AccessType = ESecurityAccessNetCommunity.SecurityAccessNetCommunity_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x6003002C), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToDashboards([In] ESecurityAccessEIS AccessType = ESecurityAccessEIS.Security_EIS_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToDashboards([In] ESecurityAccessEIS AccessType = ESecurityAccessEIS.Security_EIS_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x6003002D), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToMatchFinder([In] ESecurityAccessMatchFinder AccessType = ESecurityAccessMatchFinder.Security_MF_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToMatchFinder([In] ESecurityAccessMatchFinder AccessType = ESecurityAccessMatchFinder.Security_MF_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x6003002E), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToSMSTextMessaging([In] ESecurityAccessSMSTextMessaging AccessType = ESecurityAccessSMSTextMessaging.Security_SMS_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToSMSTextMessaging([In] ESecurityAccessSMSTextMessaging AccessType = ESecurityAccessSMSTextMessaging.Security_SMS_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x6003002F), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToSphere([In] ESecurityAccessSphere AccessType = ESecurityAccessSphere.SecurityAccessSphere_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToSphere([In] ESecurityAccessSphere AccessType = ESecurityAccessSphere.SecurityAccessSphere_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
         
         [DispId(0x60030030), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        bool AccessToLuminateOnline([In] ESecurityAccessLuminateOnline AccessType = ESecurityAccessLuminateOnline.SecurityAccessLuminateOnline_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In, Optional, DefaultParameterValue(0)] int UserID);
+        bool AccessToLuminateOnline([In] ESecurityAccessLuminateOnline AccessType = ESecurityAccessLuminateOnline.SecurityAccessLuminateOnline_Main, [In] ESecuritySpecificAccess SpecificAccess = ESecuritySpecificAccess.SpecificAccess_ALL, [In] int UserID = 0);
     }
 
 

@@ -319,6 +319,7 @@ namespace DRAVOLIN
     /// The Missing slots below play the same placeholder role as in REApplicationMTClass and must
     /// stay in place.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [Guid("0C1FBCA5-3961-11D3-BD75-00E0290E1347"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("DRAVOLIN.__REAPI\0\0"), TypeLibType((short) 2), ComImport]
     public class REAPIClass : REAPI, _REAPI, __REAPI_Event, IObjectSafety, IBBDisposable
     {
@@ -352,6 +353,7 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CloseDown();
     }
+#endif
 
     /// <summary>
     /// These values also start at 0 and are positional, so append new paths only at the end.

@@ -12,6 +12,7 @@ namespace DRAVOLIN {
     [ComImport()]
     [Guid("0E8DB0C7-7586-11D2-BCE8-00E0290E1347")]
     public class CGiftSoftCreditClass : _CGiftSoftCredit, CGiftSoftCredit, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The MissingN slots fill vtable positions the type library hides (TypeLibFunc 1 marks

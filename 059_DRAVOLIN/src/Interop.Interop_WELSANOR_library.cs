@@ -57,6 +57,7 @@ namespace DRAVOLIN
 	[ComImport, Guid("D1DA8222-3DBE-4CD1-9E56-6E5EB4282993"), ClassInterface((short) 0)]
 	public class CGiftAssetClass : _CGiftAsset, CGiftAsset, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// These placeholder slots only reserve vtable positions, and their count must match the
 		/// COM interface so that QuickView and later members land on the right entries.

@@ -11,6 +11,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CVolMedDetailClass : _CVolMedDetail, CVolMedDetail, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The restricted Missing7 to Missing18 stubs hold the vtable slots of DispIds 1610743808

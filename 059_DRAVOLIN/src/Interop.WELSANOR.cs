@@ -6,6 +6,7 @@ namespace DRAVOLIN
     /// the GUID must match the registered class. ClassInterfaceType.None leaves no class interface
     /// of its own, so every call goes through one of the listed interfaces.
     /// </summary>
+#if !DRAVOLIN_STANDIN
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("1CED8615-4D14-11D4-80B5-00B0D0119B1C")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
@@ -133,6 +134,7 @@ namespace DRAVOLIN
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         extern System.Collections.IEnumerator DRAVOLIN.IBBUICollection.GetEnumerator();
     }
+#endif
 
     /// <summary>
     /// Runtime-callable wrapper for the native timesheet object. It carries several rule, metadata,
@@ -145,6 +147,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CTimeSheetClass : _CTimeSheet, CTimeSheet, IBBSpecificRule, IBBMetaField, IBBDeletionRule, IBBUIConfirmed, IBBPermissionInfo, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Restricted placeholders covering dispatch IDs 0x60020000 through 0x60020011. Their count
         /// and order must stay matched to the interface's slots, so do not remove or reorder them.

@@ -22,19 +22,19 @@ namespace DRAVOLIN
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [PreserveSig]
     [DispId(1610743808)]
-    public virtual extern void Missing7();
+    public virtual extern void Reserved7();
     
     [PreserveSig]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1610743809)]
-    public virtual extern void Missing8();
+    public virtual extern void Reserved8();
     
     [DispId(1610743810)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
-    public virtual extern void Missing9();
+    public virtual extern void Reserved9();
     
     /// <summary>
     /// Getter and setter share DispId 1745027072, so COM treats them as one GiftObject property.
@@ -94,37 +94,37 @@ namespace DRAVOLIN
     [PreserveSig]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void Missing7();
+    public virtual extern void Reserved7();
     
     [DispId(1610743809)]
     [PreserveSig]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall)]
-    public virtual extern void Missing8();
+    public virtual extern void Reserved8();
     
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [PreserveSig]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1610743810)]
-    public virtual extern void Missing9();
+    public virtual extern void Reserved9();
     
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743811)]
-    public virtual extern void Missing10();
+    public virtual extern void Reserved10();
     
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(1610743812)]
-    public virtual extern void Missing11();
+    public virtual extern void Reserved11();
     
     [DispId(1610743813)]
     [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [PreserveSig]
-    public virtual extern void Missing12();
+    public virtual extern void Reserved12();
     
     /// <summary>
     /// Init takes the session context by reference; call it before ShowForm or AddEntry.

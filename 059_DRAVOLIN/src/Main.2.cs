@@ -9,6 +9,7 @@ namespace DRAVOLIN
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImport]
     public class CGiftGLDistAcctProjectClass : _CGiftGLDistAcctProject, CGiftGLDistAcctProject, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// The Missing placeholders occupy vtable slots the type library marks hidden (TypeLibFunc
         /// 1), keeping the real members after them at the right offsets; they must stay, in this

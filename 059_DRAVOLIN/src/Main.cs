@@ -124,6 +124,7 @@ namespace DRAVOLIN
 	[ComImport, Guid("F1711777-4B9D-11D4-80B5-00B0D0119B1C"), ClassInterface(ClassInterfaceType.None)]
 	public class CActionSolicitorClass : _CActionSolicitor, CActionSolicitor, IBBUIConfirmed, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBDeletionRule
 	{
+        extern int IBBMetaField.Count { get; }
 		/// <summary>
 		/// The same slot rule applies here: these placeholders keep the vtable offsets of the real
 		/// members below, so their count and order must stay exactly as declared.

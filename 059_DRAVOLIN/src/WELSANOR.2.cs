@@ -92,6 +92,7 @@ namespace DRAVOLIN
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("EFE4525A-4B9B-11D4-80B5-00B0D0119B1C")]
     public class CGiftMemTransactionClass : _CGiftMemTransaction, CGiftMemTransaction, IBBMetaField, IBBSpecificRule, IBBDataObject, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// Missing7 through Missing18 are placeholder vtable slots; their count and order must stay
         /// as declared so later methods bind to the right slots.

@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     [Guid("7F6448E0-8AF5-11D2-BC74-00E0290E1343")]
     [ClassInterface(ClassInterfaceType.None)]
     public class CJobSpecialNeedClass : _CJobSpecialNeed, CJobSpecialNeed, IBBMetaField, IBBSpecificRule, IBBDeletionRule, IBBDataObject {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// Restricted placeholder slots Missing7 to Missing18 hold vtable positions; removing or

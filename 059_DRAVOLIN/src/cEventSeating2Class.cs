@@ -13,6 +13,7 @@ namespace DRAVOLIN {
     public class cEventSeating2Class : _cEventSeating2, cEventSeating2, IBBTopSaveLog, IBBMetaField, 
         IBBSpecificRule, IBBDeletionRule, IBBTopObject, IBBUIConfirmed, IBBTopLockable, IBBPermissionInfo, 
         IObjectSafety, IBBDataObject, IBBEventSeating2Ex {
+        extern int IBBMetaField.Count { get; }
         
         /// <summary>
         /// The restricted, parameterless methods from here on hold the first dispatch slots of the

@@ -120,6 +120,7 @@ namespace DRAVOLIN
       [ComImport, Guid("C3BEEBBD-7D67-11D2-BCEF-00E0290E1347"), ClassInterface(ClassInterfaceType.None)]
       public class CGLInterfundEntryClass : _CGLInterfundEntry, CGLInterfundEntry, IBBSpecificRule, IBBDeletionRule, IBBDataObject, IBBUIConfirmed, IBBMetaField
       {
+        extern int IBBMetaField.Count { get; }
                   /// <summary>
                   /// Placeholder vtable slots; they must stay in this exact count and order so that
                   /// the methods after them bind to the right native entries.

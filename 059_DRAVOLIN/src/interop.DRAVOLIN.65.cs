@@ -158,6 +158,7 @@ namespace DRAVOLIN
     [ComImport, Guid("CF9C5B21-6F95-4BDD-BEBD-80AB7900A4D6"), ClassInterface(ClassInterfaceType.None)]
     public class CStructuretreeClass : _CStructuretree, CStructuretree, IBBDataObject, IBBMetaField, IBBSpecificRule, IBBUIConfirmed
     {
+        extern int IBBMetaField.Count { get; }
         [PreserveSig, TypeLibFunc((short) 1), DispId(0x60020000)]
         public virtual extern void Missing7();
 

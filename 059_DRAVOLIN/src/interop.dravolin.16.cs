@@ -125,6 +125,7 @@ namespace DRAVOLIN
     [Guid("5ACD1A03-55F4-4E9E-A4B2-655556C47C9F"), ComImport]
     public class CConstitAckLetterSentClass : _CConstitAckLetterSent, CConstitAckLetterSent, IBBMetaField, IBBDataObject
     {
+        extern int IBBMetaField.Count { get; }
         /// <summary>
         /// TypeLibFunc(1) marks this slot restricted, and PreserveSig keeps its HRESULT from
         /// becoming an exception. The six Missing entries occupy dispatch ids 1610743808 through

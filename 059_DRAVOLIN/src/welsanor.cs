@@ -18,6 +18,7 @@ namespace DRAVOLIN;
 public class CCategoryRenewalClass : _CCategoryRenewal, CCategoryRenewal, IBBDeletionRule, IBBUIConfirmed,
     IBBSpecificRule, IBBDataObject, IBBMetaField
 {
+        extern int IBBMetaField.Count { get; }
     /// <summary>
     /// Placeholder vtable slots. PreserveSig with no return value means any failure code from them
     /// is dropped. They exist only so that later members keep their positions, so none can be

@@ -12,7 +12,7 @@ namespace PriraTor.Plugins.LivelinkECM
     {
         internal int CategoryID;
         internal int CategoryVersion;
-        internal AttributeType_Enum Type;
+        internal AttributeTypes Type;
         internal string Name;
         internal string SetName;
         internal int RowIndex;

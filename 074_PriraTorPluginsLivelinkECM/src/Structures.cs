@@ -1,8 +1,8 @@
 using System;
-using Interfaces = LivelinkECM.Interfaces;
 
 namespace PriraTor.Plugins.LivelinkECM
 {
+    using Interfaces = global::LivelinkECM.Interfaces;
     // Data version indicator for records managment
     internal enum RecordsManagmentVersions
     {
@@ -30,7 +30,7 @@ namespace PriraTor.Plugins.LivelinkECM
     internal enum ContainerType_Enum
     {
         Folder,
-        CompoundDocument
+        Compound
     }
 
     // Attribute link information

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using PriraTor.Connectors.Sdk.Client;
-using PriraTor.Connectors.Sdk.Client.Connector;
 using PriraTor.Connectors.VelviNix.Ecm.Library;
 using PriraTor.Connectors.VelviNix.Ecm.Settings;
 using IContext = PriraTor.Connectors.Sdk.Client.IContext;

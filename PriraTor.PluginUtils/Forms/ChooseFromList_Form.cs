@@ -106,6 +106,27 @@ namespace PriraTor.PluginUtils.Forms
 			get { return _listBox.SelectedIndices.Cast<int>().ToArray(); }
 		}
 
+		/// <summary>
+		/// Shows the list titled with the field's name; chosen_indexes selects items on entry and holds the picks' positions
+		/// in items on OK.
+		/// </summary>
+		public DialogResult ShowDialog(string title, string field_name, ref string[] items, bool allow_multiple_selections, string description, ref int[] chosen_indexes)
+		{
+			Items = items;
+			FieldName = field_name;
+			if (!string.IsNullOrEmpty(title))
+				Title = title;
+			FieldDescription = description;
+			AllowMultipleSelections = allow_multiple_selections;
+			foreach (var index in chosen_indexes ?? new int[0])
+				if (index >= 0 && index < _listBox.Items.Count)
+					_listBox.SetSelected(index, true);
+			var result = ShowDialog();
+			if (result == DialogResult.OK)
+				chosen_indexes = SelectedIndices;
+			return result;
+		}
+
 		/// <summary>Selects the first item of this text, clearing the other selections.</summary>
 		protected void SelectItem(string item)
 		{

@@ -32,7 +32,7 @@ namespace Act.Framework
 
         public void LogOn(string userName, string password, string host, string databaseName)
         {
-            if (IsLoggedOn) throw new InvalidOperationException("Already logged on to a database.");
+            // A logon on a live session (the plug-in logs on again when it reuses one) replaces it.
             var database = LocalDatabase.Open(host, databaseName);
             var user = database.Users.FirstOrDefault(u => string.Equals(u.UserLogOn, userName, StringComparison.OrdinalIgnoreCase));
             if (user == null || user.Password != (password ?? ""))

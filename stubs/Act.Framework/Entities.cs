@@ -1,5 +1,7 @@
 // Stand-in for the CRM's .NET SDK (Act.Framework): companies, contacts and groups, their managers
 // (field descriptors, all records or those with given IDs, sorted) and the read-only lists they return.
+// A list holds its records from index 1: index 0 is an empty head entry (no ID, no name), as the plug-in's
+// browser reads entries 1 to Count - 1.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -17,7 +19,7 @@ namespace Act.Framework.Companies
 
     public class CompanyList : ReadOnlyCollection<Company>
     {
-        internal CompanyList(IList<Company> companies) : base(companies) { }
+        internal CompanyList(IList<Company> companies) : base(new[] { new Company() }.Concat(companies).ToList()) { }
     }
 
     public class CompanyManager
@@ -50,7 +52,7 @@ namespace Act.Framework.Contacts
 
     public class ContactList : ReadOnlyCollection<Contact>
     {
-        internal ContactList(IList<Contact> contacts) : base(contacts) { }
+        internal ContactList(IList<Contact> contacts) : base(new[] { new Contact() }.Concat(contacts).ToList()) { }
     }
 
     public class ContactManager
@@ -83,7 +85,7 @@ namespace Act.Framework.Groups
 
     public class GroupList : ReadOnlyCollection<Group>
     {
-        internal GroupList(IList<Group> groups) : base(groups) { }
+        internal GroupList(IList<Group> groups) : base(new[] { new Group() }.Concat(groups).ToList()) { }
     }
 
     public class GroupManager

@@ -41,9 +41,9 @@ namespace Act.Framework.Histories
                 EndTime = endTime,
                 Regarding = regarding ?? "",
                 Details = details ?? "",
-                ContactIDs = contacts?.Select(c => c.ID).ToList() ?? new List<Guid>(),
-                GroupIDs = groups?.Select(g => g.ID).ToList() ?? new List<Guid>(),
-                CompanyIDs = companies?.Select(c => c.ID).ToList() ?? new List<Guid>(),
+                ContactIDs = contacts?.Skip(1).Select(c => c.ID).ToList() ?? new List<Guid>(),
+                GroupIDs = groups?.Skip(1).Select(g => g.ID).ToList() ?? new List<Guid>(),
+                CompanyIDs = companies?.Skip(1).Select(c => c.ID).ToList() ?? new List<Guid>(),
             };
             if (record.ContactIDs.Count + record.GroupIDs.Count + record.CompanyIDs.Count == 0)
                 throw new ArgumentException("A history must be associated with at least one contact, group or company.");

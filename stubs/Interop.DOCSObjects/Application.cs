@@ -27,7 +27,29 @@ namespace DOCSObjects
         }
     }
 
-    public class Application
+    /// <summary>
+    /// The error-information and older application interfaces that 020's IApplication5 derives from;
+    /// nothing calls through them, and IApplication5 repeats (new) the members that the plug-in calls.
+    /// </summary>
+    public interface IOMErrInfo { }
+    public interface IApplication : IOMErrInfo { }
+    public interface IApplication2 : IApplication { }
+    public interface IApplication3 : IApplication2 { }
+    public interface IApplication4 : IApplication3 { }
+
+    /// <summary>
+    /// Takes the place of the NoPIA marker on the embedded copy's types (020's DOCSObjects.cs), which are
+    /// declared here as this assembly's own types (a type that carries the real marker is taken for an
+    /// embedded copy of a type in another interop assembly, and its users cannot see it).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Interface | AttributeTargets.Enum | AttributeTargets.Struct | AttributeTargets.Delegate, Inherited = false)]
+    internal sealed class TypeIdentifierAttribute : Attribute
+    {
+        public TypeIdentifierAttribute() { }
+        public TypeIdentifierAttribute(string scope, string identifier) { }
+    }
+
+    public class Application : IApplication5
     {
         public int ErrCode { get; private set; }
         public string ErrText { get; private set; } = "";
@@ -188,12 +210,6 @@ namespace DOCSObjects
         public int Type => (int?)_form.Attribute("Type") ?? 1;
     }
 
-    public interface IProject
-    {
-        string Name { get; set; }
-        int DocNumber { get; }
-    }
-
     internal class Project : IProject
     {
         internal Project(int doc_number, string name) { DocNumber = doc_number; Name = name; }
@@ -210,29 +226,9 @@ namespace DOCSObjects
 
         public void Add(IProject project)
         {
-            if (!Items.Any(p => p.DocNumber == project.DocNumber)) Items.Add(project);
+            if (!Items.Any(p => ((Project)p).DocNumber == ((Project)project).DocNumber)) Items.Add(project);
         }
 
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
-    }
-
-    public enum ColumnTypes
-    {
-        CT_VARCHAR = 0,
-        CT_DATE = 1,
-        CT_TIME = 2,
-        CT_INTEGER = 4,
-        CT_DATETIME = 8,
-        CT_MULTIVALUE = 128,
-    }
-
-    public enum FormsResults
-    {
-        FR_CANCELLED = 0,
-        FR_OK = 1,
-        FR_DATACHANGED = 2,
-        FR_CLOSED = 4,
-        FR_APPLY_TO_ALL = 8,
-        FR_IMPORT_LINKS = 16,
     }
 }

@@ -12,27 +12,6 @@ using EDocsStandIn;
 
 namespace DOCSObjects
 {
-    public interface IProfile
-    {
-        int ErrCode { get; }
-        string ErrText { get; }
-        string Name { get; }
-        int DocNumber { get; }
-        IVersions Versions { get; }
-        IVersion CurrentVersion { get; }
-        Columns Columns { get; }
-        string FormName { get; }
-        TrusteeCollection Trustees { get; }
-        Projects ParentProjects { get; }
-        short SelectForEdit(short sFlags);
-        void ReleaseDoc();
-        bool Save(short sFlags);
-        short ShowProfile(short sFlags);
-        IVersion ShowVersionChooserForm(short sFlags, string bstrCaption = null);
-        short ShowAccessForm(bool bAllowEdits);
-        IVersion CreateVersionFromFile(short sFlags, string bstrPath, object vAuthor = null, object vTypist = null, object vLabel = null, object vComments = null);
-    }
-
     internal class Profile : IProfile
     {
         internal readonly string Library;
@@ -117,7 +96,7 @@ namespace DOCSObjects
                     return Fail(false, string.Format("'{0}' is not a valid {1}", value, (string)column.Attribute("Name")));
             }
             Data.Elements("Parent").Remove();
-            Data.Add(ParentProjects.Items.Select(p => new XElement("Parent", p.DocNumber)));
+            Data.Add(ParentProjects.Items.Select(p => new XElement("Parent", ((Project)p).DocNumber)));
             if (_trustees != null) _trustees.WriteTo(Data);
             if (DocNumber == 0)
             {
@@ -238,15 +217,6 @@ namespace DOCSObjects
         public IEnumerator GetEnumerator() => Definitions.Select(d => (IColumn)new Column(_profile, d)).GetEnumerator();
     }
 
-    public interface IColumn
-    {
-        string Name { get; }
-        short Type { get; }
-        object Value { get; set; }
-        bool ReadOnly { get; }
-        IBCCoreCtx DoLookup(int lParentWindow, short sMode);
-    }
-
     internal class Column : IColumn
     {
         private readonly Profile _profile;
@@ -285,11 +255,6 @@ namespace DOCSObjects
             context.Values[Name] = Dialogs.Choose("Lookup - " + Name, values, ref index) ? values[index] : "";
             return context;
         }
-    }
-
-    public interface IBCCoreCtx
-    {
-        dynamic GetVariantParam(string bstrKey);
     }
 
     internal class BCCoreCtx : IBCCoreCtx

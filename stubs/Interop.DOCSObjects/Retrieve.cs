@@ -82,12 +82,6 @@ namespace DOCSObjects
         public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
-    public interface IDocProfiles : IEnumerable
-    {
-        IProfile this[object vIndex] { get; }
-        int Count { get; }
-    }
-
     /// <summary>A list of profiles, 1-based.</summary>
     public class DocProfiles : IDocProfiles
     {

@@ -16,12 +16,14 @@ using System.Xml.Linq;
 
 namespace LUILib
 {
-    public enum AppSessionFlags { AppSessionDefaults = 0, ReturnCurrentSessionOnly = 1, PromptIfNotLoggedOn = 2, ForceSessionToUrlValues = 4, LogoutAndReleaseSession = 8 }
-    public enum AppProperties { Version = 1 }
-    [Flags] public enum QueryFlags { Defaults = 0, ViewFilter = 1, DontUseViewGroupings = 2 }
-    [Flags] public enum SaveFlags { Defaults = 0, RecordingIDNotValid = 1 }
-    [Flags] public enum DownloadFlags { Defaults = 0, Unzip = 1, InhibitUI = 2, CheckExists = 4 }
-    public enum DASFieldType { FieldShort = 0, FieldLong = 1, FieldText = 2, FieldDate = 3, FieldBoolean = 4, FieldFloat = 5, FieldDouble = 6, FieldCurrency = 7, FieldBlob = 8, Group = 9, Multi = 10 }
+    public enum AppSessionFlags { AppSessionDefaults = 0, ReturnCurrentSessionOnly = 1, PromptIfNotLoggedOn = 2, ForceSessionToUrlValues = 4, LogoutAndReleaseSession = 8,
+        // The type library's own names, as the newer connector (097) writes them.
+        flagDefaults = AppSessionDefaults, flagCurrent = ReturnCurrentSessionOnly, flagPrompt = PromptIfNotLoggedOn, flagUseDefaults = ForceSessionToUrlValues, flagDisconnect = LogoutAndReleaseSession }
+    public enum AppProperties { Version = 1, PropVersion = Version }
+    [Flags] public enum QueryFlags { Defaults = 0, ViewFilter = 1, DontUseViewGroupings = 2, flagDefaults = Defaults, flagHelp = ViewFilter, flagDistinct = 4 }
+    [Flags] public enum SaveFlags { Defaults = 0, RecordingIDNotValid = 1, flagForceMetadataInc = 2 }
+    [Flags] public enum DownloadFlags { Defaults = 0, Unzip = 1, InhibitUI = 2, CheckExists = 4, flagForceWrite = 8, flagSecured = 16, flagOriginal = 32 }
+    public enum DASFieldType { FieldShort = 0, FieldLong = 1, FieldText = 2, FieldDate = 3, FieldBoolean = 4, FieldFloat = 5, FieldDouble = 6, FieldCurrency = 7, FieldBlob = 8, Group = 9, Multi = 10, fieldRecordArray = Group, fieldByte = 11 }
 
     public class DASServer
     {
@@ -157,7 +159,7 @@ namespace LUILib
             }
         }
 
-        public void DWInitialise(DWDocuments documents, int limit)
+        public void DWInitialise(DWDocuments documents, int limit = -1)
         {
             documents.Session = this;
             documents.Items = new List<DWDocument>();
@@ -197,7 +199,7 @@ namespace LUILib
         }
     }
 
-    public class DASFieldDef
+    public class DASFieldDef : IDASFieldDef
     {
         internal DASFieldDef(XElement e)
         {
@@ -213,15 +215,23 @@ namespace LUILib
         public string ShortName { get; }
         public DASFieldType FieldType { get; }
         internal bool IsDisplay { get; }
+        /// <summary>The field's place (1-based) in its view's definition.</summary>
+        public int DisplayOrder { get; internal set; }
         public DASRecordDef Definition => new DASRecordDef(new List<DASFieldDef>());
+        IDASRecordDef IDASFieldDef.Definition => Definition;
     }
 
-    public class DASRecordDef
+    public class DASRecordDef : IDASRecordDef
     {
         private readonly List<DASFieldDef> _fields;
-        internal DASRecordDef(List<DASFieldDef> fields) { _fields = fields; }
+        internal DASRecordDef(List<DASFieldDef> fields)
+        {
+            _fields = fields;
+            for (int i = 0; i < fields.Count; i++) fields[i].DisplayOrder = i + 1;
+        }
         public int Count => _fields.Count;
         public DASFieldDef this[int index] => _fields[index - 1];
+        IDASFieldDef IDASRecordDef.this[int index] => this[index];
     }
 
     public class DASField
@@ -282,7 +292,7 @@ namespace LUILib
         public string get_FieldValueString(string name) => System.Convert.ToString(get_Field(name).Value, CultureInfo.InvariantCulture) ?? "";
     }
 
-    public class DASRecords : IEnumerable
+    public class DASRecords : IDASDataset
     {
         private readonly List<DASRecord> _items;
         internal DASRecords(List<DASRecord> items) { _items = items; }
@@ -402,7 +412,7 @@ namespace LUILib
             Owner.Dirty = true;
         }
 
-        public void Update(SaveFlags flags, int timeout)
+        public void Update(SaveFlags flags = SaveFlags.Defaults, int timeout = -1)
         {
             var dirty = Items.Where(d => d.Dirty).ToList();
             if (dirty.Count > 0)
@@ -619,7 +629,7 @@ namespace LUILib
             Dirty = true;
         }
 
-        public void LockDocument(SaveFlags flags)
+        public void LockDocument(SaveFlags flags = SaveFlags.Defaults)
         {
             Session.Send("POST", "lock?doc=" + DocID, new byte[0]);
             IsLocked = true;
@@ -645,5 +655,28 @@ namespace LUILib
     {
         internal static XElement GetXmlPost(this DASSession session, string path) =>
             XElement.Parse(Encoding.UTF8.GetString(session.Send("POST", path, new byte[0])));
+    }
+
+    // The type library's interfaces of the field definition, record definition and dataset classes, as the newer
+    // connector (097) names them.
+    public interface IDASFieldDef
+    {
+        string FieldName { get; }
+        string Caption { get; }
+        string ShortName { get; }
+        DASFieldType FieldType { get; }
+        IDASRecordDef Definition { get; }
+    }
+
+    public interface IDASRecordDef
+    {
+        int Count { get; }
+        IDASFieldDef this[int index] { get; }
+    }
+
+    public interface IDASDataset : IEnumerable
+    {
+        int Count { get; }
+        DASRecord this[int index] { get; }
     }
 }

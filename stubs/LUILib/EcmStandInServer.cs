@@ -71,7 +71,7 @@ namespace LUILib.StandIn
         internal List<EcmPage> CheckoutSnapshot;
     }
 
-    public class EcmStandInServer : IDisposable
+    public partial class EcmStandInServer : IDisposable
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly Thread _thread;
@@ -139,6 +139,11 @@ namespace LUILib.StandIn
 
         private byte[] Handle(HttpListenerRequest req)
         {
+            string cmis_path = req.Url.AbsolutePath.Substring(new Uri(Url).AbsolutePath.Length).Trim('/');
+            if (cmis_path.StartsWith("Api/CMIS/"))
+            {
+                using (var body = new MemoryStream()) { req.InputStream.CopyTo(body); return HandleCmis(req, cmis_path, body.ToArray()); }
+            }
             int user_id = Authenticate(req);
             string path = req.Url.AbsolutePath.Substring(new Uri(Url).AbsolutePath.Length).Trim('/');
             var q = req.QueryString;

@@ -3,7 +3,8 @@
 // connector's fund look-up and gift upload use, plus the file store a document's upload request points at.
 // The connector's hosts are fixed, so the service is reached the way any HTTP client reaches a host through the
 // process's web proxy: the listener on 127.0.0.1 is that proxy, answers CONNECT for the two hosts with TLS under a
-// throw-away certificate, and serves the requests inside on records kept in memory.
+// throw-away certificate, and serves the requests inside on records kept in memory. A JSON body may start with
+// the byte-order mark that the connector writes.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -215,7 +216,7 @@ namespace SkyApi.Server
             }
             if (route == "POST /gift/v1/gifts")
             {
-                var gift = JObject.Parse(Encoding.UTF8.GetString(request.Body));
+                var gift = JObject.Parse(Encoding.UTF8.GetString(request.Body).TrimStart('\uFEFF'));
                 if (!Constituents.ContainsKey((string)gift["constituent_id"] ?? ""))
                     return Error(400, "constituent_id does not identify a constituent");
                 var splits = (gift["gift_splits"] as JArray ?? new JArray()).Cast<JObject>().ToList();
@@ -240,7 +241,7 @@ namespace SkyApi.Server
             }
             if (route == "POST /gift/v1/gifts/attachments" || route == "POST /gift/v1/gifts/customfields")
             {
-                var item = JObject.Parse(Encoding.UTF8.GetString(request.Body));
+                var item = JObject.Parse(Encoding.UTF8.GetString(request.Body).TrimStart('\uFEFF'));
                 if (!Gifts.ContainsKey((string)item["parent_id"] ?? ""))
                     return Error(400, "parent_id does not identify a gift");
                 if (route.EndsWith("attachments") && (string)item["type"] == "Physical" &&

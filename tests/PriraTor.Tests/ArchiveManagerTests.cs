@@ -80,6 +80,20 @@ namespace PriraTor.Tests
             return form;
         }
 
+        /// <summary>Answers the next message box that the form shows on this thread.</summary>
+        private static void Answer(DialogResult answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is Main_Form));
+                if (box == null) return;
+                timer.Dispose();
+                box.DialogResult = answer;
+            };
+            timer.Start();
+        }
+
         [Fact]
         public void Open_ParsesCommandLineAndOpensArchiveForWriting()
         {
@@ -122,6 +136,19 @@ namespace PriraTor.Tests
             Assert.Contains(messages, m => m.EndsWith("FAULTY DOCUMENT: 'Documents0001/2.pdf' in record ID 2: File is zero bytes"));
             Assert.Contains(messages, m => m.EndsWith("INVALID FIELD: 'Vendor' in record ID 3 is not a valid field name for this archive"));
             Assert.Contains(messages, m => m.EndsWith("MISSING FIELD: Record ID 3 is missing a required field"));
+        }
+
+        [Fact]
+        public void Open_FaultyArchiveShowsTheLogInsteadOfTheRecords()
+        {
+            File.WriteAllText(Path.Combine(_archive, "store.xml"), File.ReadAllText(Path.Combine(_archive, "store.xml"))
+                .Replace("<Supplier>Cogs Inc</Supplier>", ""));
+            using (var form = LoadForm())
+            {
+                Assert.Equal(1, Field<TabControl>(form, "TabContainer").SelectedIndex);
+                Assert.False(Field<Button>(form, "Export_Button").Enabled);
+                Assert.Contains(Log(Field<MemoryLogger>(form, "_real_log")), m => m.EndsWith("MISSING FIELD: Record ID 3 is missing a required field"));
+            }
         }
 
         [Fact]
@@ -197,6 +224,28 @@ namespace PriraTor.Tests
             Assert.True(File.Exists(Path.Combine(deleted, "2.txt")));
             Assert.False(File.Exists(Path.Combine(_archive, "Documents0001", "2.pdf")));
             Assert.Equal(new[] { 1, 3 }, store.Records().Select(r => r.Index).ToArray());
+        }
+
+        [Fact]
+        public void Delete_FromTheGridDropsTheBoundRecord_AndTheRestExports()
+        {
+            using (var form = LoadForm())
+            {
+                var grid = Field<DataGridView>(form, "Results_Grid");
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                Answer(DialogResult.Yes);
+                Call(form, "DeleteRows");
+                Assert.Equal(2, ((DataView)grid.DataSource).Count);
+                Assert.Equal("2 records displayed.", Field<Label>(form, "ResultCount_Box").Text);
+                var shown = (IEnumerable<int>)Call(form, "DisplayedResultIDs");
+                Assert.Equal(new[] { 1, 3 }, shown.ToArray());
+
+                var store = Field<ArchiveStore>(form, "_archive");
+                ArchiveStore exported;
+                Assert.True(store.CreateEmptyCopyAt(Path.Combine(_root, "Export"), out exported));
+                Assert.True(store.CopyRecordsTo(exported, shown, s => { }));
+            }
         }
 
         [Fact]

@@ -170,7 +170,7 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public void Lookup_BadInput_ReturnsErrorWithMessage()
+        public void Lookup_BadInput_ReturnsItsMessage_ABadUnlockCodeAsInformation()
         {
             var (_, context, actions) = LoadConnector();
 
@@ -179,7 +179,7 @@ namespace PriraTor.Tests
             Assert.Contains("not a valid number", not_a_number.Errors.Single());
 
             var bad_unlock_code = Lookup(actions, context, "EncryptPatient", "12", "x1");
-            Assert.Equal(StatusCodes.Error, bad_unlock_code.Status);
+            Assert.Equal(StatusCodes.Information, bad_unlock_code.Status);
             Assert.Equal("Unlock Code is not a valid number", bad_unlock_code.Errors.Single());
         }
 

@@ -147,6 +147,38 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ShowSettings_APasswordEditModeSettingIsMaskedInThePropertyGrid()
+        {
+            // By name: the MerchantWarrior assembly also holds a WPF window, which Mono can't load.
+            var assembly = Assembly.LoadFrom(Path.Combine(ConnectorsFolder(), "MerchantWarrior", "MerchantWarrior.dll"));
+            var connector = (IConnector)Activator.CreateInstance(assembly.GetType("PriraTor.Connectors.MerchantWarrior.Client.Connector"));
+            var settings = new HostConnectorSettings();
+            Assert.True(connector.SettingDefinitions(null, settings));
+            settings["ApiKey"].Value = "key-cipher";
+
+            using (var form = new Form())
+            {
+                var grid = new GalmeVik.Controls.PropertyGrid { Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                form.Show();
+                ConnectorsUtil.LoadSettingsIntoPropertyGrid(grid, settings);
+                var key = (GalmeVik.Controls.PropertyGridTextBoxProperty)grid["ApiKey"];
+                Assert.False(((GalmeVik.Controls.PropertyGridTextBoxProperty)grid["ServiceAddress"]).Masked);
+
+                // The key's cell, as the grid builds it: a browse cell that shows its value masked.
+                DataGridViewCell cell = new DataGridViewTextBoxCell();
+                key.ApplyValuesToCell(ref cell);
+                var view = new DataGridView();
+                view.Columns.Add("Value", "Value");
+                view.Rows.Add();
+                view[0, 0] = cell;
+                cell.Value = key.Value;
+                Assert.Equal("**********", cell.FormattedValue);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void KfiBrowse_LdapSearchFormOpensAndIsCancelled_DirectSearchRefusesTheSearchForPlaceholder()
         {
             var ldap = _manager.ItemById("LDAP");

@@ -89,7 +89,7 @@ namespace PriraTor.Tests
                     if (square)
                         graphics.FillRectangle(Brushes.Black, 20, 20, 40, 40);
                     if (text != null)
-                        using (var font = new Font(FontFamily.GenericSansSerif, 40, GraphicsUnit.Pixel))
+                        using (var font = new Font("DejaVu Sans", 40, GraphicsUnit.Pixel))
                             graphics.DrawString(text, font, Brushes.Black, 20, square ? 80 : 20);
                 }
                 bitmap.Save(path, format);

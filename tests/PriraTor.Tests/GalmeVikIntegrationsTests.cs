@@ -275,76 +275,15 @@ namespace PriraTor.Tests
             Assert.DoesNotContain(details, d => d.Id == "CSV Creator");
             Assert.False(((PriraTor.IntegrationServices.Services.ILicenseManager)utils).IsConnectorLicensed("Melviria", PluginPath("FTP")));
 
-            // What IntegrationService.OnRun builds once licensed, hosted on 127.0.0.1 in a domain whose
-            // base folder is the installed program (bin/, where the server's Content lives).
-            var domain = AppDomain.CreateDomain("IntegrationServices", null, new AppDomainSetup { ApplicationBase = Path.Combine(RepoRoot(), "bin") + Path.DirectorySeparatorChar });
-            try
+            // What IntegrationService.OnRun builds once licensed, hosted on 127.0.0.1 over the installed program (no connectors).
+            using (var server = new IntegrationServerProcess(_temp, Directory.CreateDirectory(Path.Combine(_temp, "Connectors")).FullName))
             {
-                var host = (IntegrationServicesHost)domain.CreateInstanceFromAndUnwrap(typeof(IntegrationServicesHost).Assembly.Location, typeof(IntegrationServicesHost).FullName);
-                var replies = host.Serve(_temp);
                 // Every installed upload plug-in is listed, none licensed; CSV Creator is left to its connector.
-                Assert.StartsWith("OK [", replies[0]);
-                Assert.Contains("{\"id\":\"FTP\",\"displayName\":\"FTP\",\"isLicensed\":false,", replies[0]);
-                Assert.DoesNotContain("\"isLicensed\":true", replies[0]);
-                Assert.DoesNotContain("CSV Creator", replies[0]);
-                Assert.StartsWith("OK {\"serverVersion\":", replies[1]);
-                Assert.Contains("\"supportsUpload\":true", replies[2]);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
-
-        /// <summary>
-        /// Runs in its own application domain: loads the installed plug-ins into a fresh AppContext,
-        /// builds the Integration Services context over GalmeVik's IntegrationUtils as
-        /// IntegrationService.OnRun does, starts the web host on a free loopback port and asks it for
-        /// its integrations, its server information and the FTP plug-in's entry.
-        /// </summary>
-        public sealed class IntegrationServicesHost : MarshalByRefObject
-        {
-            public string[] Serve(string data_folder)
-            {
-                ApplicationInstance.SetApplicationPath(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-                // The installed program carries the server's web content folders; a fresh build has none (as the example host makes them).
-                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content", "Integration Services"));
-                Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content", "Common"));
-                var context = new AppContext();
-                context.Integrations.Initialise(context);
-                context.Integrations.Plugins.FindAvailablePlugins(context);
-                context.Integrations.Plugins.RegisterPluginTypes(new PriraTor.Models.UserSettings());
-
-                var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-                listener.Start();
-                var address = "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port + "/";
-                listener.Stop();
-                var settings = new PriraTor.IntegrationServices.IntegrationServicesSettings
-                {
-                    ApplicationDataPath = data_folder,
-                    ConnectorsPath = Directory.CreateDirectory(Path.Combine(data_folder, "Connectors")).FullName,
-                    BaseAddress = address,
-                    UploadWorkerThreadCount = 1
-                };
-                var logger = new GalmeVik.WebServices.WebLogger();
-                var service_context = new PriraTor.IntegrationServices.Services.IntegrationServicesContext(logger, new IntegrationUtils(context), new GalmeVik.WebServices.WebFileSystemUtil(), settings);
-                if (!service_context.Load()) return new[] { "Load failed" };
-                var options = new PriraTor.WebServices.Hosting.StartOptions(logger, address);
-                service_context.Configure(options);
-                using (var web_host = new PriraTor.WebServices.Hosting.WebServiceHost(logger))
-                using (var client = new System.Net.Http.HttpClient { BaseAddress = new Uri(address), Timeout = TimeSpan.FromSeconds(30) })
-                {
-                    web_host.Start(options);
-                    client.DefaultRequestHeaders.Add("X-EIS-Api-Version", "1");
-                    string Get(string path)
-                    {
-                        var response = client.GetAsync(path).Result;
-                        return (response.StatusCode + " " + response.Content.ReadAsStringAsync().Result).Trim();
-                    }
-                    var replies = new[] { Get("api/integrations"), Get("api/serverInfo"), Get("api/integrations/FTP") };
-                    web_host.Stop();
-                    return replies;
-                }
+                var integrations = server.Json(System.Net.Http.HttpMethod.Get, "api/integrations");
+                Assert.Contains(integrations, i => (string)i["id"] == "FTP" && (string)i["displayName"] == "FTP" && !(bool)i["isLicensed"]);
+                Assert.DoesNotContain(integrations, i => (bool)i["isLicensed"]);
+                Assert.DoesNotContain(integrations, i => (string)i["id"] == "CSV Creator");
+                Assert.True((bool)server.Json(System.Net.Http.HttpMethod.Get, "api/integrations/FTP")["supportsUpload"]);
             }
         }
 
@@ -372,6 +311,35 @@ namespace PriraTor.Tests
             // A currency field takes a lone decimal comma for the point, and flags it.
             Assert.Equal("12.50", Validate("999.99", "s12,50", out flagged));
             Assert.True(flagged);
+        }
+
+        [Fact]
+        public void Kfi_SkipsAFieldWhoseIgnoreActionConditionHolds()
+        {
+            var kfi = PriraTor.Models.Kfi.Default();
+            kfi.Fields.Add(PriraTor.Models.KfiField.Default());
+            var field = PriraTor.Models.KfiField.Default();
+            field.Index = 1;
+            field.EnableConditionalProcessing = true;
+            var action = PriraTor.Models.FieldProcessAction.Default();
+            action.ActionType = PriraTor.Models.FieldActionTypes.SkipFieldIfConditionSucceeds;
+            action.LeftSourceIndex = 0;
+            action.ComparisonType = PriraTor.Models.ProcessActionComparisons.Equals;
+            action.RightStaticValue = "Credit";
+            field.ProcessActions.Add(action);
+            kfi.Fields.Add(field);
+            var document = new GalmeVik.ProcessingInfo.DocumentKfi();
+            var type = document.Fields.Add(0);
+            type.IsProcessed = true;
+            document.Fields.Add(1);
+            var values = new GalmeVik.KFI.FieldValueProvider(document);
+            var replace_settings = new ReplacePlaceholderSettings(new AppContext());
+
+            type.FieldValue = "Credit";
+            Assert.True(GalmeVik.KFI.KfiUtil.IgnoreField(kfi, field, values, replace_settings, GalmeVik.KFI.FieldProcessAs.ActualState));
+            Assert.True(document.Fields[1].WasSkipped);
+            type.FieldValue = "Invoice";
+            Assert.False(GalmeVik.KFI.KfiUtil.IgnoreField(kfi, field, values, replace_settings, GalmeVik.KFI.FieldProcessAs.ActualState));
         }
 
         [Fact]

@@ -3,9 +3,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
+using Drarivan.NotateXpressSdk;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.Settings;
@@ -148,6 +150,58 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void JobForm_ShowsTheScanProfilesChoices_AndTheImportSettings()
+        {
+            var context = NewContext();
+            var profile = PriraTor.Settings.Models.Extensions.JobExtensions.CurrentScanProfile(SettingsUtil.CurrentOrDefaultJob(context.Settings.UserSettings));
+            using (var form = new Job_Form())
+            {
+                var action = Job_Form.Actions.None;
+                int starting_page = 1, pages_to_scan = 1;
+                string[] shown = null, names = null;
+                Drive(form, () =>
+                {
+                    // Closing compares these with the job's profile to decide whether to ask to save it.
+                    shown = new[] { "ISISScannerSpeed_Combo", "HalfTones_Combo", "Dropout_Combo" }.Select(c => Find<ComboBox>(form, c).Text).ToArray();
+                    var tabs = Find<TabControl>(form, "Job_Tabs");
+                    tabs.SelectedTab = tabs.TabPages["Import_Tab"];
+                    var grid = Find<DataGridView>(Find<GalmeVik.Controls.PropertyGrid>(form, "ImportSettings_PropertyGrid"), "Property_GridView");
+                    DBGA = string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value as string)) + " handle=" + grid.IsHandleCreated;
+                    Application.DoEvents();
+                    System.IO.File.AppendAllText("/tmp/h34/dbga.txt", DBGA + "\n");
+                    names = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value as string).ToArray();
+                    form.Close();
+                }, () => form.ShowDialog(null, "Jobs", JobFormRestrictions_Enum.NoRestriction, DocumentAction_Enum.ActionNone, ref action, ref starting_page, ref pages_to_scan,
+                    false, EmptyViewer.Of<IMainViewer>(), context, new ProgressManager(), out _));
+
+                Assert.Equal(new[] { profile.IsisScannerSpeed.ToString(), profile.HalfTones, profile.Dropout }, shown);
+                Assert.True(names.Contains("Import folder"), DBGA + " after: " + string.Join("|", names));
+            }
+        }
+        static string DBGA;
+
+        [Fact]
+        public void Splash_ClosesWhileAScreenIsOpen()
+        {
+            var splash = new Splash_Form();
+            splash.SetupForm("");
+            var manager = new SplashFormManager(splash);
+            for (var i = 0; i < 100 && !splash.Visible; i++) System.Threading.Thread.Sleep(100);
+            // The end of the client's start-up; the client then opens its screens.
+            manager.CloseForm();
+            using (var screen = new Form())
+            {
+                Drive(screen, () =>
+                {
+                    var wait = new Timer { Interval = 100 };
+                    wait.Tick += (s, e) => { if (!splash.IsDisposed) return; wait.Dispose(); screen.Close(); };
+                    wait.Start();
+                }, () => screen.ShowDialog());
+            }
+            Assert.True(splash.IsDisposed);
+        }
+
+        [Fact]
         public void KfiFieldForm_EditsAFieldAndItsValidation_AndReportsItForSaving()
         {
             var context = NewContext();
@@ -182,10 +236,9 @@ namespace PriraTor.Tests
             Assert.Equal(8, saved.MaxLength);
         }
 
-        [Fact]
-        public void DefineZonesForm_ReturnsTheZonesOnTheImage()
+        /// <summary>A blank letter-size page image, as a template page to draw zones on.</summary>
+        private string BlankPage()
         {
-            var context = NewContext();
             var image_path = Path.Combine(_temp, "page.png");
             using (var bitmap = new Bitmap(850, 1100))
             {
@@ -193,6 +246,14 @@ namespace PriraTor.Tests
                 using (var g = Graphics.FromImage(bitmap)) g.Clear(Color.White);
                 bitmap.Save(image_path, ImageFormat.Png);
             }
+            return image_path;
+        }
+
+        [Fact]
+        public void DefineZonesForm_ReturnsTheZonesOnTheImage()
+        {
+            var context = NewContext();
+            var image_path = BlankPage();
 
             using (var form = new DefineZones_Form())
             {
@@ -206,6 +267,52 @@ namespace PriraTor.Tests
                 Assert.Equal(1, page);
                 Assert.StartsWith("10,20,110,60,", zones);
             }
+        }
+
+        [Fact]
+        public void DefineZonesForm_AGroupZoneOfOneRowOfThreeColumns_MakesThreeBoxesSideBySide()
+        {
+            var context = NewContext();
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings);
+            // The OMR box values the user's settings give new boxes (a fresh configuration sets no miss or N/A value).
+            context.Settings.UserSettings.DefaultOmrBoxMissValue = "0";
+            context.Settings.UserSettings.DefaultOmrNAValue = "";
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+            using (var form = new DefineZones_Form())
+            using (var answer = new Timer { Interval = 100 })
+            {
+                // The group zone screen asks for the layout: one row, three columns, boxes placed by hand.
+                answer.Tick += (s, e) =>
+                {
+                    var layout = Application.OpenForms.OfType<DefineOMRGroupZones_Form>().FirstOrDefault();
+                    if (layout == null) return;
+                    answer.Stop();
+                    T Field<T>(string name) => (T)typeof(DefineOMRGroupZones_Form).GetField(name, flags).GetValue(layout);
+                    Field<NumericUpDown>("Rows_NumericUpDown").Value = 1;
+                    Field<NumericUpDown>("Columns_NumericUpDown").Value = 3;
+                    Field<CheckBox>("AutoDetect_CheckBox").Checked = false;
+                    ((Button)layout.AcceptButton).PerformClick();
+                };
+                var page = 1;
+                var zones = "";
+                Drive(form, () =>
+                {
+                    // Group mode is behind the OMR licence (none is installed): a zone drawn in it is configured as the
+                    // form configures it once the rectangle is on the layer.
+                    var layer = (Layer)typeof(DefineZones_Form).GetProperty("CurrentLayer", flags).GetValue(form);
+                    layer.Elements.Add(new RectangleTool { BoundingRectangle = new Rectangle(100, 100, 300, 50) });
+                    answer.Start();
+                    typeof(DefineZones_Form).GetMethod("ConfigureNewGroupZone", flags).Invoke(form, new object[] { layer.Elements.Count - 1 });
+                    form.Close();
+                }, () => form.ShowDialog(null, TemplateConfigurationTypes.KFI_Type, true, kfi, null, ref page, BlankPage(), ref zones, "", context,
+                    new ReplacePlaceholderSettings(context), null, new ProgressManager()));
+            }
+
+            var boxes = kfi.Fields.Where(f => f.RecognitionType == RecognitionTypes.Omr).Select(f => f.Rectangle).ToList();
+            Assert.Equal(3, boxes.Count);
+            Assert.Single(boxes.Select(b => b.Top).Distinct());
+            Assert.Equal(3, boxes.Select(b => b.Left).Distinct().Count());
         }
 
         [Fact]

@@ -50,7 +50,9 @@ namespace PriraTor.Tests
             var help = Run("-help");
             Assert.Equal(0, help.ExitCode);
             Assert.Contains("-MergePdfs", help.Output);
-            Assert.Contains("PriraTor 1.0", Run("-version").Output);
+            // The launcher carries the product's version, the one the core (GalmeVik.dll) has.
+            var core = FileVersionInfo.GetVersionInfo(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "GalmeVik.dll")).FileVersion;
+            Assert.Contains("PriraTor " + core, Run("-version").Output);
         }
 
         [Fact]
@@ -84,6 +86,7 @@ namespace PriraTor.Tests
             Assert.Equal(1, Run($"-MergePdfs \"{source}\" \"{source}\" -MergeTo \"{target}\" -CommonData \"{CommonData}\"").ExitCode);
             Assert.False(File.Exists(target));
             Assert.Equal(1, Run($"-Service Routing -CommonData \"{CommonData}\"").ExitCode);
+            Assert.Equal(1, Run($"-Service Integration -CommonData \"{CommonData}\"").ExitCode);
             Assert.Equal(1, Run($"-DebugServer -CommonData \"{CommonData}\"").ExitCode);
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -13,12 +12,17 @@ using Xunit;
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// The Integration Services server over HTTP, started as the example host does it
-    /// (bin/IntegrationServer.exe) on 127.0.0.1 with its own data folder.
+    /// The Integration Services server over HTTP on 127.0.0.1 with its own data folder, hosted as the main application's
+    /// IntegrationService hosts it once its licence check has passed: 023's IntegrationUtils (the connector licence gate)
+    /// over an application context with the installed plug-ins, IntegrationServicesContext and a WebServiceHost. No
+    /// licence is installed, so the service itself stops at that check (GalmeVikStartTests).
     /// </summary>
-    public sealed class IntegrationServerProcess : IDisposable
+    public sealed class IntegrationServerProcess : IDisposable, PriraTor.WebServices.Core.IWebLogger
     {
-        private readonly Process _process;
+        private readonly StringBuilder _log = new StringBuilder();
+        private readonly GalmeVik.WebServices.WebLogger _logger = new GalmeVik.WebServices.WebLogger();
+        private PriraTor.IntegrationServices.Services.IntegrationServicesContext _context;
+        private PriraTor.WebServices.Hosting.WebServiceHost _webHost;
 
         public IntegrationServerProcess(string data_folder = null, string connectors_folder = null)
         {
@@ -31,45 +35,62 @@ namespace PriraTor.Tests
             listener.Stop();
             BaseAddress = $"http://127.0.0.1:{port}/";
 
-            var exe = Path.Combine(FindRoot(), "bin", "IntegrationServer.exe");
-            var args = $"--address {BaseAddress} --data \"{DataFolder}\" --workers 2";
-            if (connectors_folder != null) args += $" --connectors \"{connectors_folder}\"";
-            var mono = System.Environment.OSVersion.Platform == PlatformID.Unix;
-            var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? $"\"{exe}\" {args}" : args)
+            // The application as installed in bin/ finds its plug-ins and connectors there; the path is put back once the
+            // server has loaded them.
+            var application_path = GalmeVik.Common.ApplicationInstance.ApplicationPath;
+            GalmeVik.Common.ApplicationInstance.SetApplicationPath(Path.Combine(FindRoot(), "bin"));
+            Exception failure = null;
+            // Started on a thread of its own, as the service starts it (IntegrationService.OnRun), clear of what earlier tests
+            // left on the test thread (an ambient transaction scope, for one).
+            var start = new Thread(() =>
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            };
-            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+                try
+                {
+                    var context = new GalmeVik.Common.AppContext();
+                    context.Integrations.Initialise(context);
+                    context.Integrations.Plugins.FindAvailablePlugins(context);
+                    context.Integrations.Plugins.RegisterPluginTypes(new PriraTor.Models.UserSettings());
 
-            var started = new ManualResetEventSlim();
-            var log = new StringBuilder();
-            _process = new Process { StartInfo = info };
-            _process.OutputDataReceived += (s, e) =>
-            {
-                lock (log) log.AppendLine(e.Data);
-                if (e.Data != null && e.Data.StartsWith("Integration Services listening")) started.Set();
-            };
-            _process.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
-            _process.Start();
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
-            if (!started.Wait(TimeSpan.FromSeconds(90)))
+                    // The server's web content folders, beside the running program (a fresh build has none).
+                    Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content", "Integration Services"));
+                    Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Content", "Common"));
+                    var settings = new PriraTor.IntegrationServices.IntegrationServicesSettings
+                    {
+                        ApplicationDataPath = DataFolder,
+                        ConnectorsPath = connectors_folder ?? GalmeVik.Common.ApplicationInstance.ConnectorsFolder,
+                        BaseAddress = BaseAddress,
+                        UploadWorkerThreadCount = 2
+                    };
+                    _context = new PriraTor.IntegrationServices.Services.IntegrationServicesContext(this, new GalmeVik.IntegrationServices.IntegrationUtils(context), new GalmeVik.WebServices.WebFileSystemUtil(), settings);
+                    if (!_context.Load()) throw new InvalidOperationException("Failed to load integration services:\n" + Log);
+                    var options = new PriraTor.WebServices.Hosting.StartOptions(this, BaseAddress);
+                    _context.Configure(options);
+                    _webHost = new PriraTor.WebServices.Hosting.WebServiceHost(this);
+                    _webHost.Start(options);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            });
+            start.Start();
+            start.Join();
+            if (application_path != null) GalmeVik.Common.ApplicationInstance.SetApplicationPath(application_path);
+            if (failure != null)
             {
                 Dispose();
-                throw new Exception("Server did not start:\n" + log);
+                throw new InvalidOperationException("The server did not start:\n" + Log, failure);
             }
 
             Client = new HttpClient { BaseAddress = new Uri(BaseAddress), Timeout = TimeSpan.FromSeconds(60) };
             Client.DefaultRequestHeaders.Add("X-EIS-Api-Version", "1");
-            Log = log;
         }
 
         public string DataFolder { get; }
         public string BaseAddress { get; }
         public HttpClient Client { get; }
-        public StringBuilder Log { get; }
+        /// <summary>What the server has logged so far.</summary>
+        public string Log { get { lock (_log) return _log.ToString(); } }
 
         public static string FindRoot()
         {
@@ -98,8 +119,21 @@ namespace PriraTor.Tests
         public void Dispose()
         {
             Client?.Dispose();
-            try { if (!_process.HasExited) { _process.Kill(); _process.WaitForExit(10000); } } catch (InvalidOperationException) { }
-            _process.Dispose();
+            _webHost?.Dispose();
+            _context?.Dispose();
+        }
+
+        /// <summary>The server's messages go to the application's log (WebLogger) and are kept for the tests.</summary>
+        public void LogMessage(PriraTor.WebServices.Core.LogLevels log_level, string message)
+        {
+            lock (_log) _log.AppendLine(message);
+            _logger.LogMessage(log_level, message);
+        }
+
+        public void LogException(PriraTor.WebServices.Core.LogLevels log_level, Exception ex)
+        {
+            lock (_log) _log.AppendLine(ex.ToString());
+            _logger.LogException(log_level, ex);
         }
     }
 
@@ -162,7 +196,7 @@ namespace PriraTor.Tests
             var ids = _server.Json(HttpMethod.Get, "api/integrations").Select(i => (string)i["id"]).ToList();
             if (File.Exists(Path.Combine(connectors, "Melviria", "Melviria.dll")))
             {
-                Assert.Contains("Connector 'Melviria' is not licensed and will be ignored", _server.Log.ToString());
+                Assert.Contains("Connector 'Melviria' is not licensed and will be ignored", _server.Log);
                 Assert.DoesNotContain("Melviria", ids);
             }
             Assert.Equal(HttpStatusCode.NotFound, _server.Send(HttpMethod.Get, "api/integrations/Melviria").StatusCode);
@@ -180,8 +214,9 @@ namespace PriraTor.Tests
             File.WriteAllText(Path.Combine(folder, "Melviria.config"), "{\"connectors\":[{\"id\":\"Melviria\",\"enabled\":false}]}");
             using (var server = new IntegrationServerProcess(connectors_folder: connectors))
             {
-                Assert.Contains("Connector 'Melviria' is disabled and will be ignored", server.Log.ToString());
-                Assert.Empty(server.Json(HttpMethod.Get, "api/integrations"));
+                Assert.Contains("Connector 'Melviria' is disabled and will be ignored", server.Log);
+                // No connector is loaded; the installed upload plug-ins are listed, unlicensed.
+                Assert.DoesNotContain(server.Json(HttpMethod.Get, "api/integrations"), i => (bool)i["isLicensed"]);
             }
         }
 

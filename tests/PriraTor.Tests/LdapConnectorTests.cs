@@ -246,7 +246,8 @@ namespace PriraTor.Tests
         {
             using (var server = Server())
             {
-                Assert.Equal("LDAP", (string)server.Json(HttpMethod.Get, "api/integrations").Single()["id"]);
+                // The one connector loaded (the installed upload plug-ins are listed beside it, unlicensed).
+                Assert.Equal("LDAP", (string)server.Json(HttpMethod.Get, "api/integrations").Single(i => (bool)i["isLicensed"])["id"]);
                 var settings = "[{\"id\":\"SearchFilter\",\"value\":\"" + FILTER + "\"},{\"id\":\"ReturnColumns\",\"value\":\"uid\"}]";
 
                 var types = server.Json(HttpMethod.Post, "api/integrations/LDAP/search/searchTypes",

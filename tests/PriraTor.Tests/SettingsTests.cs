@@ -97,6 +97,24 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void BarcodeTypesAboveBit31AreSavedAndReadBack()
+        {
+            var settings = NewSettings();
+            var types = BarcodeTypeFlags.Qr | BarcodeTypeFlags.MaxiCode;
+            var job = settings.UserSettings.Jobs["Invoices"];
+            job.BarcodeTypes = job.Barcode2Types = job.BatchHeaderBarcodeTypes = types;
+            settings.UserSettings.Routes["_Default"].BarcodeTypes = types;
+            settings.UserSettings.Kfis["Supplier"].Fields[0].ZoneBarcodeTypes = types;
+
+            var (loaded, _) = Load(Save(settings, new IniConfig(), "PriraTor.cfg"));
+
+            var loaded_job = loaded.UserSettings.Jobs["Invoices"];
+            Assert.Equal(new[] { types, types, types }, new[] { loaded_job.BarcodeTypes, loaded_job.Barcode2Types, loaded_job.BatchHeaderBarcodeTypes });
+            Assert.Equal(types, loaded.UserSettings.Routes["_Default"].BarcodeTypes);
+            Assert.Equal(types, loaded.UserSettings.Kfis["Supplier"].Fields[0].ZoneBarcodeTypes);
+        }
+
+        [Fact]
         public void ChangedSettingsAreSavedAndRemovedItemsLeaveTheFile()
         {
             var path = Save(NewSettings(), new IniConfig(), "PriraTor.cfg");
@@ -234,6 +252,21 @@ namespace PriraTor.Tests
             Assert.Same(copy.Single(), copy["One"]);
             Assert.Null(jobs["One"].Notes);
             Assert.True(copy.Remove(copy["One"]));
+        }
+
+        [Fact]
+        public void AProcessFieldActionIsStoredAsTheFirstProductsTwoAndReadBackAsProcess()
+        {
+            var settings = NewSettings();
+            var action = FieldProcessAction.Default();
+            action.ActionType = FieldActionTypes.Process;
+            settings.UserSettings.Kfis["Supplier"].Fields[0].ProcessActions.Add(action);
+
+            var path = Save(settings, new IniConfig(), "PriraTor.cfg");
+
+            Assert.Contains(File.ReadAllLines(path), line => line.StartsWith("ActionType") && line.EndsWith("=2"));
+            var (loaded, _) = Load(path);
+            Assert.Equal(FieldActionTypes.ProcessActionType, loaded.UserSettings.Kfis["Supplier"].Fields[0].ProcessActions.Single().ActionType);
         }
     }
 }

@@ -426,24 +426,35 @@ namespace PriraTor.Archiver
             if (_archive_index.CheckUniqueFieldNames())
                 CommonFunctions.DebugMessage(_log, "All fields have unique names.", CydaRix.MessageSeverity.InfoDetail);
             else
+            {
                 CommonFunctions.DebugMessage(_log, "ERROR: Duplicate names found in archive index.", CydaRix.MessageSeverity.WarnSevere);
+                structure_ok = false;
+            }
 
             // unique field ID's
             if (_archive_index.CheckUniqueFieldIDs())
                 CommonFunctions.DebugMessage(_log, "All fields have unique ID's.", CydaRix.MessageSeverity.InfoDetail);
             else
+            {
                 CommonFunctions.DebugMessage(_log, "ERROR: Some fields have duplicate ID.", CydaRix.MessageSeverity.WarnSevere);
+                structure_ok = false;
+            }
 
             // unique record ID's
             if (_archive_index.CheckUniqueRecordIDs())
                 CommonFunctions.DebugMessage(_log, "All records have unique ID's.", CydaRix.MessageSeverity.InfoDetail);
             else
+            {
                 CommonFunctions.DebugMessage(_log, "ERROR: Some records have duplicate ID.", CydaRix.MessageSeverity.WarnSevere);
+                structure_ok = false;
+            }
 
             
             // structure
             if (_archive_index.CheckRecords())
                 CommonFunctions.DebugMessage(_log, "All records and documents are well-formed.", CydaRix.MessageSeverity.InfoDetail);
+            else
+                structure_ok = false;
 
             return structure_ok;
         }

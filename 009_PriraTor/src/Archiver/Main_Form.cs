@@ -1235,12 +1235,13 @@ namespace PriraTor.Archiver
                 foreach (DataGridViewRow row in selection)
                 {
                     // The path and ID are read before the row is removed, and the document and
-                    // record are deleted from the archive before the grid row goes.
+                    // record are deleted from the archive before the bound record row goes (the
+                    // grid follows its DataView).
                     string doc = row.Cells["prirator_archiver_path"].Value.ToString();
                     string id = row.Cells["prirator_archiver_index"].Value.ToString();
                     this._archive.DeleteDocument(doc);
                     this._archive.DeleteRecord(int.Parse(id));
-                    Results_Grid.Rows.Remove(row);
+                    ((DataRowView)row.DataBoundItem).Delete();
                     CommonFunctions.DebugMessage(this._log, String.Format("Deleted row with ID {0}, file '{1}'", id, doc), CydaRix.MessageSeverity.InfoNormal);
                 }
                 this.UpdateResultCount();

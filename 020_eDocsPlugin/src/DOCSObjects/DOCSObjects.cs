@@ -104,7 +104,7 @@ namespace DOCSObjects {
         
         [DispId(5)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        object GetVariantParam([In(), MarshalAs(UnmanagedType.BStr)] string bstrKey);
+        dynamic GetVariantParam([In(), MarshalAs(UnmanagedType.BStr)] string bstrKey);
     }
     
     [ComImport()]

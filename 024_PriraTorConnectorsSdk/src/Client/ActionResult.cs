@@ -10,6 +10,14 @@ namespace PriraTor.Connectors.Sdk.Client
         Failure = 1,
         Cancel = 2,
         Error = 3,
-        NA = 4
+        NA = 4,
+        // The action did not complete and may succeed if run again (021).
+        TryAgain = 5,
+        // The host has one result for a completed action: Ok, and OkRefresh (done, show the new
+        // values), are Success.
+        Ok = Success,
+        OkRefresh = Success,
+        // 097
+        OK = Success
     }
 }

@@ -11,7 +11,7 @@ namespace PriraTor.Connectors.Sdk.Client
     /// </summary>
     public interface ISettings : ISettingCollectionBase<ISetting>
     {
-        bool AddBrowseSetting(string id, string display_name, string tooltip, ConnectorBrowseButtons browse_button_type,
+        bool AddBrowseSetting(string id, string display_name, string tooltip, ConnectorBrowseButtons browse_button_type = ConnectorBrowseButtons.CustomBrowseButton,
                               ConnectorEditModes edit_mode = ConnectorEditModes.None, string default_value = "", string parent_id = "", string category = "");
 
         bool AddCheckBoxSetting(string id, string display_name, string tooltip, string checked_value, string unchecked_value,
@@ -22,7 +22,7 @@ namespace PriraTor.Connectors.Sdk.Client
 
         bool AddPasswordSetting(string id, string display_name, string tooltip, string default_value = "", string parent_id = "", string category = "");
 
-        bool AddTextSetting(string id, string display_name, string tooltip, ConnectorTextBoxValidations textbox_validation = ConnectorTextBoxValidations.None,
+        bool AddTextSetting(string id, string display_name = "", string tooltip = "", ConnectorTextBoxValidations textbox_validation = ConnectorTextBoxValidations.None,
                             string default_value = "", string parent_id = "", string category = "");
 
         /// <summary>Raised when the host opens the settings for editing.</summary>

@@ -20,7 +20,8 @@ namespace PriraTor.Connectors.Sdk.Client
         PositiveInteger = 2,
         Decimal = 3,
         PositiveDecimal = 4,
-        NotEmpty = 5
+        NotEmpty = 5,
+        NotNullOrEmpty = NotEmpty
     }
 
     /// <summary>
@@ -34,17 +35,45 @@ namespace PriraTor.Connectors.Sdk.Client
         FolderBrowseButton = 2,
         CustomBrowseButton = 3,
         Ellipsis = 4,
-        All = 5
+        BrowseFolder = FolderBrowseButton,
+        Folder = FolderBrowseButton,
+        Button = CustomBrowseButton,
+        ButtonDots = Ellipsis,
+        All = 5,
+        NONE = None,
+        /// <summary>A button that clears the value; the host raises SettingBrowsing for it.</summary>
+        Clear = 6,
+        /// <summary>The connector's own browse button; the host raises SettingBrowsing for it.</summary>
+        Browse = CustomBrowseButton,
+        Enabled = CustomBrowseButton,
+        // 016: the connector's own browse or lookup button (it handles SettingBrowsing).
+        BrowseButton = CustomBrowseButton,
+        Default = CustomBrowseButton,
+        Lookup = CustomBrowseButton,
+        // 097: the connector's own button only, or beside the text.
+        CustomOnly = CustomBrowseButton,
+        BrowseButtonOnly = CustomBrowseButton,
+        TextAndButton = CustomBrowseButton
     }
 
     /// <summary>
     /// None lets the user type the value; ReadOnly only lets it be picked (from the list or by the
-    /// browse button).
+    /// browse button); PASSWORD shows the value masked; ShowButton is editable and shows the button.
     /// </summary>
     public enum ConnectorEditModes
     {
         None = 0,
         ReadOnly = 1,
-        Select = 2
+        Select = 2,
+        PASSWORD = 3,
+        ShowButton = 4,
+        /// <summary>Editable, as None.</summary>
+        Create = None,
+        // 097: a list the user may type into (add or edit), and one picked from what is listed.
+        AddEdit = None,
+        AddEditDelete = None,
+        AnyAvailable = None,
+        SupportReadOnly = ReadOnly,
+        SelectExisting = ReadOnly
     }
 }

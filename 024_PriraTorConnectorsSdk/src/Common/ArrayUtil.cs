@@ -46,5 +46,32 @@ namespace PriraTor.Connectors.Sdk.Common
             }
             return values;
         }
+
+        /// <summary>The array's length; 0 for a null array (016).</summary>
+        public static int Length(Array array)
+        {
+            return array == null ? 0 : array.Length;
+        }
+
+        /// <summary>Each element trimmed; an empty array for null (016).</summary>
+        public static string[] Trim(this string[] string_array)
+        {
+            return string_array == null ? new string[0] : string_array.Select(s => s?.Trim()).ToArray();
+        }
+
+        /// <summary>The elements that are neither null nor empty; an empty array for null (016).</summary>
+        public static string[] RemoveEmptyValues(this string[] string_array)
+        {
+            return string_array == null ? new string[0] : string_array.Where(s => !string.IsNullOrEmpty(s)).ToArray();
+        }
+
+        // 097: ordinal containment, a copy, two arrays joined, and an element appended in place.
+        public static bool Contains(string[] array, string value) => Contains(array, value, StringComparison.Ordinal);
+
+        public static T[] Clone<T>(T[] array) => array == null ? null : (T[])array.Clone();
+
+        public static T[] Combine<T>(T[] first, T[] second) => (first ?? new T[0]).Concat(second ?? new T[0]).ToArray();
+
+        public static void Append<T>(ref T[] array, T item) => array = Combine(array, new[] { item });
     }
 }

@@ -54,5 +54,8 @@ namespace PriraTor.Connectors.Sdk.Common
         {
             return StringConverter.ConvertToBoolean(value);
         }
+
+        /// <summary>097: a list, or an empty one for null.</summary>
+        public static IList<T> NonNull<T>(this IList<T> items) => items ?? new List<T>();
     }
 }

@@ -79,5 +79,20 @@ namespace PriraTor.Connectors.Sdk.Common
 
             return property_value;
         }
+
+        /// <summary>097: compares two dotted version numbers (missing parts count as 0); negative when first is older.</summary>
+        public static int CompareVersions(string first, string second)
+        {
+            int[] Parts(string version) => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select((version ?? "").Split('.'), p => int.TryParse(p, out var n) ? n : 0));
+            var a = Parts(first);
+            var b = Parts(second);
+            for (int i = 0; i < System.Math.Max(a.Length, b.Length); i++)
+            {
+                int diff = (i < a.Length ? a[i] : 0).CompareTo(i < b.Length ? b[i] : 0);
+                if (diff != 0)
+                    return diff;
+            }
+            return 0;
+        }
     }
 }

@@ -48,5 +48,41 @@ namespace PriraTor.Connectors.Sdk.Common
             }
             return false;
         }
+
+        /// <summary>
+        /// Splits text at each delimiter that the escape character does not precede; the escape character makes the
+        /// next character literal, so "a~/b/c" with '/' and '~' gives "a/b" and "c" (065).
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<string> SplitStringWithEscaping(this string text, char delimiter, char escape)
+        {
+            var parts = new System.Collections.Generic.List<string>();
+            var part = new StringBuilder();
+            for (int i = 0; i < (text ?? "").Length; i++)
+            {
+                char c = text[i];
+                if (c == escape && i + 1 < text.Length)
+                    part.Append(text[++i]);
+                else if (c == delimiter)
+                {
+                    parts.Add(part.ToString());
+                    part.Clear();
+                }
+                else
+                    part.Append(c);
+            }
+            parts.Add(part.ToString());
+            return parts;
+        }
+
+        /// <summary>
+        /// Sizes each column of the list view to fit its header and contents (065).
+        /// </summary>
+        public static void FillColumns(this System.Windows.Forms.ListView list_view)
+        {
+            foreach (System.Windows.Forms.ColumnHeader column in list_view.Columns)
+            {
+                column.Width = -2;
+            }
+        }
     }
 }

@@ -127,10 +127,86 @@ namespace PriraTor.Connectors.Sdk.Common
             }
         }
 
+        /// <summary>
+        /// The shell's icon for a file of this name or extension (016's tree of documents); null where the shell has none
+        /// (off Windows there is no shell to ask).
+        /// </summary>
+        public static System.Drawing.Icon GetSystemIcon(string path_name, bool large_icon)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                return null;
+            }
+
+            var info = new SHFILEINFO();
+            // SHGFI_ICON | SHGFI_USEFILEATTRIBUTES, with SHGFI_SMALLICON unless large: the file need not exist.
+            uint flags = 0x100 | 0x10 | (large_icon ? 0u : 0x1u);
+            SHGetFileInfo(path_name, 0x80, ref info, (uint)Marshal.SizeOf(info), flags);
+            if (info.hIcon == IntPtr.Zero)
+            {
+                return null;
+            }
+
+            try
+            {
+                using (var icon = System.Drawing.Icon.FromHandle(info.hIcon))
+                {
+                    return (System.Drawing.Icon)icon.Clone();
+                }
+            }
+            finally
+            {
+                DestroyIcon(info.hIcon);
+            }
+        }
+
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+        private struct SHFILEINFO
+        {
+            public IntPtr hIcon;
+            public int iIcon;
+            public uint dwAttributes;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+            public string szDisplayName;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+            public string szTypeName;
+        }
+
+        [DllImport("shell32.dll", CharSet = CharSet.Auto)]
+        private static extern IntPtr SHGetFileInfo(string path, uint file_attributes, ref SHFILEINFO info, uint info_size, uint flags);
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr icon);
+
         [DllImport("user32.dll")]
         private static extern IntPtr SendMessage(IntPtr window_handle, int message, IntPtr w_param, IntPtr l_param);
 
         [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
         private static extern bool NativeSetForegroundWindow(IntPtr window_handle);
+
+        // 097: list and tree rows shaded alternately, and list columns sized to their contents and headers.
+        public static void AlternateListViewBackgroundColour(ListView list_view)
+        {
+            for (int i = 0; i < list_view.Items.Count; i++)
+                list_view.Items[i].BackColor = i % 2 == 0 ? list_view.BackColor : System.Drawing.SystemColors.ControlLight;
+        }
+
+        public static void ResizeListViewColumns(ListView list_view)
+        {
+            foreach (ColumnHeader column in list_view.Columns)
+            {
+                column.AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
+                int content_width = column.Width;
+                column.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
+                column.Width = Math.Max(content_width, column.Width);
+            }
+        }
+
+        public static void AlternateTreeViewBackgroundColour(TreeView tree_view)
+        {
+            int row = 0;
+            for (var node = tree_view.Nodes.Count > 0 ? tree_view.Nodes[0] : null; node != null; node = node.NextVisibleNode)
+                node.BackColor = row++ % 2 == 0 ? tree_view.BackColor : System.Drawing.SystemColors.ControlLight;
+        }
     }
 }

@@ -10,6 +10,19 @@ namespace PriraTor.Connectors.Sdk.Core
         DocumentUri = 2,
         Audit = 3,
         RecordId = 4,
-        SecondaryTemp = 5
+        SecondaryTemp = 5,
+        Text = 6,
+        String = Text,
+        // A document id that the client shows in its modal document viewer (021).
+        ShowInDocumentViewerModal = 7,
+        // The id the target system assigned to an uploaded document, and an imported document's id there.
+        Assigned = 8,
+        ExternalApplicationReferenceNumber = 9,
+        // 016: the document's id in the target system.
+        Id = DocumentId,
+        Primary = DocumentId,
+        // 097: the uploaded document's unique id, and further ids that it can be searched by.
+        UniqueAndCreate = DocumentId,
+        Searchable = Custom
     }
 }

@@ -1,14 +1,14 @@
 namespace PriraTor.Connectors.Sdk.Core
 {
     /// <summary>
-    /// Every level except None is a distinct power of two, from Fatal, the most severe, to Finest,
-    /// the most detailed.
+    /// Every level except None is a distinct power of two. The first levels keep the numbers of the
+    /// SDK's first levels (2 is a severe warning); Error and VerboseErrors are their own levels.
     /// </summary>
     public enum LogLevel
     {
         None = 0,
         Fatal = 1,
-        Error = 2,
+        WarnSevere = 2,
         Warning = 4,
         Info = 8,
         Debug = 16,
@@ -19,6 +19,8 @@ namespace PriraTor.Connectors.Sdk.Core
         Debug3 = 512,
         MethodTrace = 1024,
         MethodParameters = 2048,
-        DataStructures = 4096
+        DataStructures = 4096,
+        Error = 8192,
+        VerboseErrors = 16384
     }
 }

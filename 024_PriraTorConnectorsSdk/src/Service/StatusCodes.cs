@@ -10,6 +10,7 @@ namespace PriraTor.Connectors.Sdk.Service
         /// <summary>
         /// Has no explicit number, so it takes the next value, 5.
         /// </summary>
-        Error
+        Error,
+        Information = 6
     }
 }

@@ -73,7 +73,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2RouteExceptionsDirectory), _defaultJob.Barcode2RouteExceptionsDirectory, job.Barcode2RouteExceptionsDirectory);
 			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2ScanDistance), _defaultJob.Barcode2ScanDistance, job.Barcode2ScanDistance);
 			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2StartsWith), _defaultJob.Barcode2StartsWith, job.Barcode2StartsWith);
-			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2Types), (int)_defaultJob.Barcode2Types, (int)job.Barcode2Types);
+			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2Types), (long)_defaultJob.Barcode2Types, (long)job.Barcode2Types);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeDisplayExceptionMessages), _defaultJob.BarcodeDisplayExceptionMessages, job.BarcodeDisplayExceptionMessages);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeEmailExceptionAddresses), _defaultJob.BarcodeEmailExceptionAddresses, job.BarcodeEmailExceptionAddresses);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeEmailExceptionMessages), _defaultJob.BarcodeEmailExceptionMessages, job.BarcodeEmailExceptionMessages);
@@ -94,7 +94,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeRouteExceptionsDirectory), _defaultJob.BarcodeRouteExceptionsDirectory, job.BarcodeRouteExceptionsDirectory);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeScanDistance), _defaultJob.BarcodeScanDistance, job.BarcodeScanDistance);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeStartsWith), _defaultJob.BarcodeStartsWith, job.BarcodeStartsWith);
-			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeTypes), (int)_defaultJob.BarcodeTypes, (int)job.BarcodeTypes);
+			config.SaveChangedSetting(jobSectionName, nameof(job.BarcodeTypes), (long)_defaultJob.BarcodeTypes, (long)job.BarcodeTypes);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeDisplayExceptionMessages), _defaultJob.BatchHeaderBarcodeDisplayExceptionMessages, job.BatchHeaderBarcodeDisplayExceptionMessages);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeEmailExceptionAddresses), _defaultJob.BatchHeaderBarcodeEmailExceptionAddresses, job.BatchHeaderBarcodeEmailExceptionAddresses);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeEmailExceptionMessages), _defaultJob.BatchHeaderBarcodeEmailExceptionMessages, job.BatchHeaderBarcodeEmailExceptionMessages);
@@ -113,7 +113,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeRouteExceptionsDirectory), _defaultJob.BatchHeaderBarcodeRouteExceptionsDirectory, job.BatchHeaderBarcodeRouteExceptionsDirectory);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeScanDistance), _defaultJob.BatchHeaderBarcodeScanDistance, job.BatchHeaderBarcodeScanDistance);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeStartsWith), _defaultJob.BatchHeaderBarcodeStartsWith, job.BatchHeaderBarcodeStartsWith);
-			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeTypes), (int)_defaultJob.BatchHeaderBarcodeTypes, (int)job.BatchHeaderBarcodeTypes);
+			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderBarcodeTypes), (long)_defaultJob.BatchHeaderBarcodeTypes, (long)job.BatchHeaderBarcodeTypes);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderCreateBarcodeCSVOutput), _defaultJob.BatchHeaderCreateBarcodeCSVOutput, job.BatchHeaderCreateBarcodeCSVOutput);
 			config.SaveChangedSetting(jobSectionName, nameof(job.BatchHeaderLastBarcodeValue), _defaultJob.BatchHeaderLastBarcodeValue, job.BatchHeaderLastBarcodeValue);
 			// The key spells "ID" while the property spells "Id". The literal keeps the key

@@ -79,7 +79,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             job.Barcode2StartsWith = config.GetSetting(sectionName, "Barcode2StartsWith", _defaultJob.Barcode2StartsWith);
             // Flag enums are stored as the combined integer, so several barcode types can be set
             // in one value.
-            job.Barcode2Types = (BarcodeTypeFlags)config.GetSetting(sectionName, "Barcode2Types", (int)_defaultJob.Barcode2Types);
+            job.Barcode2Types = (BarcodeTypeFlags)config.GetSetting(sectionName, "Barcode2Types", (long)_defaultJob.Barcode2Types);
             job.BarcodeDisplayExceptionMessages = config.GetSetting(sectionName, "BarcodeDisplayExceptionMessages", _defaultJob.BarcodeDisplayExceptionMessages);
             job.BarcodeEmailExceptionAddresses = config.GetSetting(sectionName, "BarcodeEmailExceptionAddresses", _defaultJob.BarcodeEmailExceptionAddresses);
             job.BarcodeEmailExceptionMessages = config.GetSetting(sectionName, "BarcodeEmailExceptionMessages", _defaultJob.BarcodeEmailExceptionMessages);
@@ -100,7 +100,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             job.BarcodeRouteExceptionsDirectory = config.GetSetting(sectionName, "BarcodeRouteExceptionsDirectory", _defaultJob.BarcodeRouteExceptionsDirectory);
             job.BarcodeScanDistance = config.GetSetting(sectionName, "BarcodeScanDistance", _defaultJob.BarcodeScanDistance);
             job.BarcodeStartsWith = config.GetSetting(sectionName, "BarcodeStartsWith", _defaultJob.BarcodeStartsWith);
-            job.BarcodeTypes = (BarcodeTypeFlags)config.GetSetting(sectionName, "BarcodeTypes", (int)_defaultJob.BarcodeTypes);
+            job.BarcodeTypes = (BarcodeTypeFlags)config.GetSetting(sectionName, "BarcodeTypes", (long)_defaultJob.BarcodeTypes);
             job.BatchHeaderBarcodeDisplayExceptionMessages = config.GetSetting(sectionName, "BatchHeaderBarcodeDisplayExceptionMessages", _defaultJob.BatchHeaderBarcodeDisplayExceptionMessages);
             job.BatchHeaderBarcodeEmailExceptionAddresses = config.GetSetting(sectionName, "BatchHeaderBarcodeEmailExceptionAddresses", _defaultJob.BatchHeaderBarcodeEmailExceptionAddresses);
             job.BatchHeaderBarcodeEmailExceptionMessages = config.GetSetting(sectionName, "BatchHeaderBarcodeEmailExceptionMessages", _defaultJob.BatchHeaderBarcodeEmailExceptionMessages);
@@ -119,7 +119,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             job.BatchHeaderBarcodeRouteExceptionsDirectory = config.GetSetting(sectionName, "BatchHeaderBarcodeRouteExceptionsDirectory", _defaultJob.BatchHeaderBarcodeRouteExceptionsDirectory);
             job.BatchHeaderBarcodeScanDistance = config.GetSetting(sectionName, "BatchHeaderBarcodeScanDistance", _defaultJob.BatchHeaderBarcodeScanDistance);
             job.BatchHeaderBarcodeStartsWith = config.GetSetting(sectionName, "BatchHeaderBarcodeStartsWith", _defaultJob.BatchHeaderBarcodeStartsWith);
-            job.BatchHeaderBarcodeTypes = (BarcodeTypeFlags)config.GetSetting(sectionName, "BatchHeaderBarcodeTypes", (int)_defaultJob.BatchHeaderBarcodeTypes);
+            job.BatchHeaderBarcodeTypes = (BarcodeTypeFlags)config.GetSetting(sectionName, "BatchHeaderBarcodeTypes", (long)_defaultJob.BatchHeaderBarcodeTypes);
             job.BatchHeaderCreateBarcodeCSVOutput = config.GetSetting(sectionName, "BatchHeaderCreateBarcodeCSVOutput", _defaultJob.BatchHeaderCreateBarcodeCSVOutput);
             job.BatchHeaderLastBarcodeValue = config.GetSetting(sectionName, "BatchHeaderLastBarcodeValue", _defaultJob.BatchHeaderLastBarcodeValue);
             // The key is spelled "BatchHeaderLastBatchDocID", unlike the property name. The keys

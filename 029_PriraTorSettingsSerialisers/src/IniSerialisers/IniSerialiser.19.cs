@@ -407,7 +407,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             config.SaveChangedSetting(field_section_name, nameof(field.WriteVariableType) + index_text, (int)_defaultKfiField.WriteVariableType, (int)field.WriteVariableType);
             config.SaveChangedSetting(field_section_name, "IndexZoneAnchorLeft" + index_text, _defaultKfiField.ZoneAnchorLeft, field.ZoneAnchorLeft);
             config.SaveChangedSetting(field_section_name, "IndexZoneAnchorTop" + index_text, _defaultKfiField.ZoneAnchorTop, field.ZoneAnchorTop);
-            config.SaveChangedSetting(field_section_name, nameof(field.ZoneBarcodeTypes) + index_text, (int)_defaultKfiField.ZoneBarcodeTypes, (int)field.ZoneBarcodeTypes);
+            config.SaveChangedSetting(field_section_name, nameof(field.ZoneBarcodeTypes) + index_text, (long)_defaultKfiField.ZoneBarcodeTypes, (long)field.ZoneBarcodeTypes);
             config.SaveChangedSetting(field_section_name, "IndexZoneBottom" + index_text, _defaultKfiField.ZoneBottom, field.ZoneBottom);
             config.SaveChangedSetting(field_section_name, "IndexZoneCoordinates" + index_text, _defaultKfiField.ZoneCoordinates, field.ZoneCoordinates);
             config.SaveChangedSetting(field_section_name, "IndexZoneDespecklePixels" + index_text, _defaultKfiField.ZoneDespecklePixels, field.ZoneDespecklePixels);

@@ -412,7 +412,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             field.WriteVariableType = (FieldVariableTypes)config.GetSetting(section, "WriteVariableType" + spIndex, (int)_defaultKfiField.WriteVariableType);
             field.ZoneAnchorLeft = config.GetSetting(section, "IndexZoneAnchorLeft" + spIndex, _defaultKfiField.ZoneAnchorLeft);
             field.ZoneAnchorTop = config.GetSetting(section, "IndexZoneAnchorTop" + spIndex, _defaultKfiField.ZoneAnchorTop);
-            field.ZoneBarcodeTypes = (BarcodeTypeFlags)config.GetSetting(section, "ZoneBarcodeTypes" + spIndex, (int)_defaultKfiField.ZoneBarcodeTypes);
+            field.ZoneBarcodeTypes = (BarcodeTypeFlags)config.GetSetting(section, "ZoneBarcodeTypes" + spIndex, (long)_defaultKfiField.ZoneBarcodeTypes);
             field.ZoneCoordinates = config.GetSetting(section, "IndexZoneCoordinates" + spIndex, _defaultKfiField.ZoneCoordinates);
             field.ZoneDespecklePixels = config.GetSetting(section, "IndexZoneDespecklePixels" + spIndex, _defaultKfiField.ZoneDespecklePixels);
             field.ZoneImageBorderOffset = config.GetSetting(section, "ZoneImageBorderOffset" + spIndex, _defaultKfiField.ZoneImageBorderOffset);

@@ -330,7 +330,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             config.SaveChangedSetting(section_name, $"BarcodeStartsWith{index_key}", _defaultKfiPoint.BarcodeStartsWith, kfi_point.BarcodeStartsWith);
             // Enum settings are stored as integers, so their numeric values must stay stable
             // across builds.
-            config.SaveChangedSetting(section_name, $"BarcodeTypes{index_key}", (int)_defaultKfiPoint.BarcodeTypes, (int)kfi_point.BarcodeTypes);
+            config.SaveChangedSetting(section_name, $"BarcodeTypes{index_key}", (long)_defaultKfiPoint.BarcodeTypes, (long)kfi_point.BarcodeTypes);
             config.SaveChangedSetting(section_name, $"Bottom{index_key}", _defaultKfiPoint.Bottom, kfi_point.Bottom);
             config.SaveChangedSetting(section_name, $"ColourBlueEnd{index_key}", _defaultKfiPoint.ColourBlueEnd, kfi_point.ColourBlueEnd);
             config.SaveChangedSetting(section_name, $"ColourBlueReplace{index_key}", _defaultKfiPoint.ColourBlueReplace, kfi_point.ColourBlueReplace);

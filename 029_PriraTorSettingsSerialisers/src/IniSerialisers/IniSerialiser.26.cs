@@ -41,7 +41,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             kfi_point.BarcodeStartsWith = config.GetSetting(section_name, "BarcodeStartsWith" + index_str, _defaultKfiPoint.BarcodeStartsWith);
             // Enum values are stored as their integer form and cast back on load. Reordering or
             // renumbering the enum members changes what existing files mean.
-            kfi_point.BarcodeTypes = (BarcodeTypeFlags)config.GetSetting(section_name, "BarcodeTypes" + index_str, (int)_defaultKfiPoint.BarcodeTypes);
+            kfi_point.BarcodeTypes = (BarcodeTypeFlags)config.GetSetting(section_name, "BarcodeTypes" + index_str, (long)_defaultKfiPoint.BarcodeTypes);
             kfi_point.ColourBlueEnd = config.GetSetting(section_name, "ColourBlueEnd" + index_str, _defaultKfiPoint.ColourBlueEnd);
             kfi_point.ColourBlueReplace = config.GetSetting(section_name, "ColourBlueReplace" + index_str, _defaultKfiPoint.ColourBlueReplace);
             kfi_point.ColourBlueStart = config.GetSetting(section_name, "ColourBlueStart" + index_str, _defaultKfiPoint.ColourBlueStart);

@@ -48,7 +48,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.SaveChangedSetting(routeSectionName, "BarcodeStartsWith", _defaultRoute.BarcodeStartsWith, route.BarcodeStartsWith);
 			// Enum values are cast to int on both sides, so the file holds the numeric value.
 			// Reordering or renumbering the enum members changes what existing files load as.
-			config.SaveChangedSetting(routeSectionName, "BarcodeTypes", (int)_defaultRoute.BarcodeTypes, (int)route.BarcodeTypes);
+			config.SaveChangedSetting(routeSectionName, "BarcodeTypes", (long)_defaultRoute.BarcodeTypes, (long)route.BarcodeTypes);
 			config.SaveChangedSetting(routeSectionName, "BatchHeaderLastBatchDocID", _defaultRoute.BatchHeaderLastBatchDocID, route.BatchHeaderLastBatchDocID);
 			config.SaveChangedSetting(routeSectionName, "BatchHeaderStartBatchDocIDAt", _defaultRoute.BatchHeaderStartBatchDocIDAt, route.BatchHeaderStartBatchDocIDAt);
 			config.SaveChangedSetting(routeSectionName, "BatchIdentifierSource", (int)_defaultRoute.BatchIdentifierSource, (int)route.BatchIdentifierSource);

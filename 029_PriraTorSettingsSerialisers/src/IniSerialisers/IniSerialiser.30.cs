@@ -57,7 +57,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             // Flags and enums are stored as their integer value, so the default is cast to int and
             // the read value is cast back. Any integer, including combinations that match no named
             // value, is accepted as it is.
-            route.BarcodeTypes = (BarcodeTypeFlags)config.GetSetting(section_name, "BarcodeTypes", (int)_defaultRoute.BarcodeTypes);
+            route.BarcodeTypes = (BarcodeTypeFlags)config.GetSetting(section_name, "BarcodeTypes", (long)_defaultRoute.BarcodeTypes);
             route.BatchHeaderLastBatchDocID = config.GetSetting(section_name, "BatchHeaderLastBatchDocID", _defaultRoute.BatchHeaderLastBatchDocID);
             route.BatchHeaderStartBatchDocIDAt = config.GetSetting(section_name, "BatchHeaderStartBatchDocIDAt", _defaultRoute.BatchHeaderStartBatchDocIDAt);
             route.BatchIdentifierSource = (BatchIdentifierSources)config.GetSetting(section_name, "BatchIdentifierSource", (int)_defaultRoute.BatchIdentifierSource);

@@ -130,7 +130,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                     parent_window = SafeWindowHandle.FromWindow(context.OwnerWindow);
                 }
 
-                context.LogDebugMessage(LogLevel.Debug, $"Creating session: ClientId='{oauth_client.ClientId}'");
+                context.LogDebugMessage(LogLevel.Debug2, $"Creating session: ClientId='{oauth_client.ClientId}'");
 
                 var session = new ClientSession(context, oauth_client, token_store, authorisationProvider, parent_window, settings.FormPosition);
 
@@ -140,7 +140,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                 var result = client.ConnectAsync().GetAwaiter().GetResult();
                 if (result.Success)
                 {
-                    context.LogDebugMessage(LogLevel.Debug, $"Connection successful");
+                    context.LogDebugMessage(LogLevel.Debug2, $"Connection successful");
                     return true;
                 }
 

@@ -76,7 +76,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                 setting_definitions.AddListSetting(AUTHORISATION_TYPE, "Authorisation Type", "The OAuth authorisation type to use. Use Authorization Code for background tasks (such as Routing) where UI interaction is not possible",
                     ConnectorEditModes.None, AUTHORIZATION_CODE, AUTHORISATION_TYPES);
                 setting_definitions.AddBrowseSetting(AUTHORISATION_TOKEN, "OAuth Sign-In", "Sign-in and store authorisation token. User will be prompted to login again once authorisation expires (except for when running PriraTor Server).",
-                    ConnectorBrowseButtons.CustomBrowseButton);
+                    ConnectorBrowseButtons.Clear);
                 setting_definitions.AddTextSetting(FORM_POSITION, "Authorisation Form Position", "Stores the Authorisation Form size and position");
                 // Hidden because the value is managed by the sign-in form, not edited by the user.
                 setting_definitions[FORM_POSITION].Visible = false;

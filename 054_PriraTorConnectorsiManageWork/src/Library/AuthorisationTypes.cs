@@ -24,7 +24,7 @@ namespace PriraTor.Connectors.iManageWork.Library
         {
             switch (authorisation_type)
             {
-                case AUTHORIZATION_CODE: return GrantTypes.AuthorisationCode;
+                case AUTHORIZATION_CODE: return GrantTypes.AuthorizationCode;
                 case IMPLICIT: return GrantTypes.Implicit;
                 default: throw new System.Exception("Authorisation Type '" + authorisation_type + "' is not valid");
             }

@@ -1,6 +1,7 @@
 using PriraTor.Connectors.iManageWork.Library.Models;
 using PriraTor.Connectors.iManageWork.Library.QueryParams;
 using PriraTor.Connectors.Sdk.Core;
+using PriraTor.Connectors.Sdk.QueryParams;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace PriraTor.Connectors.iManageWork.Library
 {
-    public class RestClientV2 : BaseRestClient
+    public class RestClientV2 : BaseRestClient, IRestClient
     {
         public string CustomerId { get; private set; }
         public string LibraryId { get; private set; }

@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.iManageWork.Service
         {
         }
 
-        public FolderItemMoniker(FolderItemTypes type, string object_id)
+        public FolderItemMoniker(FolderItemTypes type, string object_id = null)
         {
             Type = type;
             ObjectId = object_id;

@@ -11,7 +11,6 @@ using PriraTor.Connectors.Sdk.Client.Tools;
 using PriraTor.Connectors.Sdk.UI.BrowseWindow.Presenters;
 using PriraTor.Connectors.Sdk.UI.BrowseWindow.ViewModels;
 using PriraTor.Connectors.Sdk.UI.Shared.Common;
-using PriraTor.UI.Wpf.Helpers;
 
 
 namespace PriraTor.Connectors.iManageWork.UI
@@ -47,7 +46,7 @@ namespace PriraTor.Connectors.iManageWork.UI
         /// <typeparam name="TReturnType">The type of the return value. Specified for convenience as a simple cast is done on the returned item.</typeparam>
         /// <param name="browse_window_presenter">The browse window presenter.</param>
         /// <param name="context">The connector context.</param>
-        public static TReturnType ShowBrowseWindow<TBrowseWindowPresenter, TReturnType>(TBrowseWindowPresenter browse_window_presenter, IContext context, ISetting position) where TBrowseWindowPresenter : BrowseWindowPresenter where TReturnType : class
+        public static TReturnType ShowBrowseWindow<TBrowseWindowPresenter, TReturnType>(TBrowseWindowPresenter browse_window_presenter, IContext context, ISetting position = null) where TBrowseWindowPresenter : BrowseWindowPresenter where TReturnType : class
         {
             // Local converters unwrap shortcuts so callers get the target object; anything that is
             // neither the object nor its shortcut maps to null.

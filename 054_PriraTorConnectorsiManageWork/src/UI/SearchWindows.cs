@@ -1,6 +1,5 @@
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk;
-using PriraTor.Connectors.Sdk.UI.Shared.BrowseWindow;
 using PriraTor.Connectors.iManageWork.Library;
 using PriraTor.Connectors.iManageWork.Library.Models;
 using PriraTor.Connectors.iManageWork.Library.QueryParams;

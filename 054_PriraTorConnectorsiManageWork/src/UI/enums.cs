@@ -16,7 +16,11 @@ namespace PriraTor.Connectors.iManageWork.UI
         /// <summary>
         /// Gets the option to replace the original document during the save operation.
         /// </summary>
-        ReplaceOriginal = 1
+        ReplaceOriginal = 1,
+        /// <summary>
+        /// Gets the option to overwrite the latest version, which replaces the original.
+        /// </summary>
+        OverwriteLatest = ReplaceOriginal
     }
     /// <summary>
     /// CustomAttribute is fixed at zero; the members after it take 1, 2 and 3 in order, so

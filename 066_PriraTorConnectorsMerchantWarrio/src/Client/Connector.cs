@@ -43,7 +43,7 @@ namespace PriraTor.Connectors.MerchantWarrior.Client
         {
             setting_definitions.AddTextSetting(SERVICE_ADDRESS, "Service Address", "", ConnectorTextBoxValidations.None, "https://api.merchantwarrior.com/");
             setting_definitions.AddTextSetting(MERCHANT_UUID, "Merchant UUID", "");
-            setting_definitions.AddBrowseSetting(API_KEY, "API Key", "", ConnectorBrowseButtons.None, ConnectorEditModes.None);
+            setting_definitions.AddBrowseSetting(API_KEY, "API Key", "", ConnectorBrowseButtons.NONE, ConnectorEditModes.PASSWORD);
             setting_definitions.SettingBrowsing += OnSettingBrowsing;
 
             return true;

@@ -91,6 +91,8 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Import
                         stream.Dispose();
                         throw;
                     }
+                    stream.Dispose();
+                    document_stream.Dispose();
                 }
                 catch
                 {

@@ -20,6 +20,8 @@ using PriraTor.Connectors.ObjectiveWebTalk.WebTalk.UpdateMetadata;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service.Actions.Search;
+using ItemsChoiceType = PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.ItemsChoiceType;
+using ItemChoiceType = PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.ItemChoiceType;
 
 namespace PriraTor.Connectors.ObjectiveWebTalk.Library
 {
@@ -157,7 +159,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                 var cond = new metadataCondition();
                 // The query-wide And/Or operator is repeated on every condition, so filters cannot
                 // mix operators within one search.
-                cond.logicalOperator = (query.Operator == LogicalOperators.And) ? logicalOperatorType.And : logicalOperatorType.Or;
+                cond.logicalOperator = (query.Operator == LogicalOperators.And) ? logicalOperatorType.and : logicalOperatorType.or;
                 cond.field = filter.FieldId;
                 cond.value = filter.Value;
 

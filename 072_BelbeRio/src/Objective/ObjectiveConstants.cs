@@ -35,6 +35,9 @@ namespace BelbeRio.Objective
         internal const string CATALOGUEIDPREFIX               = "c";
         internal const string DOCUMENTIDPREFIX                = "A";
 
+        internal const int    Attr_Text_Size_32               = 32;
+        internal const int    Attr_Text_Size_255              = 255;
+
         internal const string APPLICATION_NAME                = "PriraTor";
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace BelbeRio.Objective
         {
             var buffer_size = 256;
             StringBuilder keywordBuffer = new StringBuilder(new string('\0', buffer_size));
-            var rc = ObjectiveAPIGetKeywords(object_id, keywordBuffer, keywordBuffer.Capacity) + 1;
+            var rc = ObjectiveAPIGetKeywords(object_id, keywordBuffer, keywordBuffer.Capacity);
 
             if (rc > 0)
             {

@@ -2718,7 +2718,7 @@ namespace BelbeRio.Objective
         {
             bool bReturn = true;
 
-            String[] ids = new string[0];
+            String[] ids = keyword_id_path.NonNull().Split('/');
 
             int i = 0;
             try

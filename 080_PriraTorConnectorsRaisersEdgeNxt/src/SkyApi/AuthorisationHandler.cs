@@ -37,7 +37,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.SkyApi
             // sent through this handler twice.
             request.Headers.Add("Authorization", $"bearer {token}");
 
-            _context.LogDebugMessage(LogLevel.Debug, $"{request.Method} {request.RequestUri}");
+            _context.LogDebugMessage(LogLevel.Debug2, $"{request.Method} {request.RequestUri}");
 
             return await base.SendAsync(request, cancellationToken);
         }

@@ -70,7 +70,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.SkyApi
         {
             var encoding = System.Text.Encoding.UTF8;
             using (var stream = new MemoryStream()) {
-                using (var writer = new StreamWriter(stream, new System.Text.UTF8Encoding(false))) {
+                using (var writer = new StreamWriter(stream, encoding)) {
                     _serialiser.Serialize(writer, request);
                     writer.Flush();
                     return new StringContent(encoding.GetString(stream.ToArray()), encoding, "application/json");

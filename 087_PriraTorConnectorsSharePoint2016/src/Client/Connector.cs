@@ -155,7 +155,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
             }
             else if (context.RoutingMode || context.RunningAsService || !string.IsNullOrEmpty(authorisation_token.Value))
             {
-                context.LogDebugMessage(LogLevel.Debug, "Creating SettingTokenStore");
+                context.LogDebugMessage(LogLevel.Debug2, "Creating SettingTokenStore");
 
                 // If we are in routing mode, the setting should have the updated access token for sub-connectors
                 // If we are running as a service, also store the setting (the service instance doesn't have a session)
@@ -164,7 +164,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client
             }
             else
             {
-                context.LogDebugMessage(LogLevel.Debug, "Creating MemoryTokenStore");
+                context.LogDebugMessage(LogLevel.Debug2, "Creating MemoryTokenStore");
 
                 return new MemoryTokenStore(context, session_data);
             }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using PriraTor.Connectors.Sdk.Client;
-using PriraTor.Connectors.Sdk.Core.Xml;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Common
 {

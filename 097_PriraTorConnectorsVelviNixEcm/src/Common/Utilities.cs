@@ -16,6 +16,7 @@ using PriraTor.Connectors.VelviNix.Ecm.Settings;
 
 using System.Diagnostics;
 using System.Reflection;
+using MemberInfo = PriraTor.Connectors.VelviNix.Ecm.Library.Models.MemberInfo;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Common
 {

@@ -1,6 +1,3 @@
-using PriraTor.Connectors.Sdk.Common.Exceptions;
-using PriraTor.Connectors.Sdk.Common.Models;
-using PriraTor.Connectors.Sdk.Contracts.Indexes;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.VelviNix.Ecm.Library.Models;
 using PriraTor.Connectors.VelviNix.Ecm.Settings;

@@ -1,4 +1,3 @@
-using PriraTor.Connectors.Sdk.Common.Data;
 using PriraTor.Connectors.Sdk.Core;
 using System;
 

@@ -44,7 +44,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client
         public bool SettingDefinitions(IContext context, ISettings connection_settings)
         {
             connection_settings.AddTextSetting(API_BASE_URL, "API Base URL", "The Ixlevan Authority 6.11 (or higher) API base URL.", ConnectorTextBoxValidations.None, "http://apiserver.example:32302/", string.Empty, string.Empty);
-            connection_settings.AddListSetting(AUTHENTICATION_TYPE, "Authentication Type", "The type of authentication to use, default is Login.", ConnectorEditModes.ReadOnly, LOGIN, AUTHENTICATION_TYPES, string.Empty, string.Empty);
+            connection_settings.AddListSetting(AUTHENTICATION_TYPE, "Authentication Type", "The type of authentication to use, default is Login.", ConnectorEditModes.Select, LOGIN, AUTHENTICATION_TYPES, string.Empty, string.Empty);
             connection_settings.AddTextSetting(USERNAME, USERNAME, "The login username. Leave blank to show a login prompt.", ConnectorTextBoxValidations.None, string.Empty, string.Empty, string.Empty);
             connection_settings.AddPasswordSetting(PASSWORD, PASSWORD, "The login password.", string.Empty, string.Empty, string.Empty);
             connection_settings.AddTextSetting(CLIENT_ID, "Client ID", "The OAuth Client ID. For example, prirator_client.", ConnectorTextBoxValidations.None, string.Empty, string.Empty, string.Empty);

@@ -1,5 +1,8 @@
+using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using PriraTor.Models;
+using RegexBuddy;
 
 namespace GalmeVik.Common
 {
@@ -35,6 +38,69 @@ namespace GalmeVik.Common
 
             MessageBox.Show("Regex Buddy was not found on this PC.");
             return false;        
+        }
+
+        private static object _regexBuddy;
+
+        /// <summary>
+        /// RegexBuddy 3 and later: the test string is passed and the result comes back through a
+        /// registered callback object. False where its COM class cannot be made.
+        /// </summary>
+        private static bool ShowInRegexBuddyV3(string caption, string regex, string test_string, uint handle)
+        {
+            try
+            {
+                RegexBuddyIntf3 regex_buddy = new RegexBuddyIntf3Class();
+                regex_buddy.RegisterCallback(new RegexBuddyCallback());
+                regex_buddy.IndicateApp(caption, handle);
+                regex_buddy.SetTestString(test_string ?? "");
+                regex_buddy.InitRegex(regex ?? "", 0);
+                SetForegroundWindow(regex_buddy.GetWindowHandle());
+                _regexBuddy = regex_buddy;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugMessage("RegexBuddy 3 could not be started: " + ex.Message, MessageSeverity.InfoDetail);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Older RegexBuddy: no test string; the result comes back through its FinishRegex event.
+        /// </summary>
+        private static bool ShowInRegexBuddy(string caption, string regex, string test_string, uint handle)
+        {
+            try
+            {
+                RegexBuddyIntf regex_buddy = new RegexBuddyIntfClass();
+                regex_buddy.FinishRegex += FinishRegex;
+                regex_buddy.IndicateApp(caption, handle);
+                regex_buddy.InitRegex(regex ?? "", 0);
+                SetForegroundWindow(regex_buddy.GetWindowHandle());
+                _regexBuddy = regex_buddy;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugMessage("RegexBuddy could not be started: " + ex.Message, MessageSeverity.InfoDetail);
+                return false;
+            }
+        }
+
+        /// <summary>The callback object that RegexBuddy 3 calls.</summary>
+        [ComVisible(true)]
+        [ClassInterface(ClassInterfaceType.None)]
+        public class RegexBuddyCallback : IRegexBuddyIntfCallBack
+        {
+            public void FinishRegex(string Regex, uint StringType)
+            {
+                RegexBuddyUtil.FinishRegex(Regex, StringType);
+            }
+
+            public void FinishAction(object Action)
+            {
+            }
         }
 
         private static void FinishRegex(string Regex, uint StringType)

@@ -77,7 +77,8 @@ namespace GalmeVik.Controls
             this.Property_GridView.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.Property_GridView_EditingControlShowing);
             this.Property_GridView.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.Property_GridView_RowEnter);
             this.Property_GridView.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.Property_GridView_RowLeave);
-            this.Property_GridView.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.Property_GridView_RowsAdded);
+            // Each binding (Mono's DataGridView raises no RowsAdded for bound rows and binds again when its handle is made).
+            this.Property_GridView.DataBindingComplete += (sender, e) => this.Property_GridView_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(0, this.Property_GridView.RowCount));
             this.Property_GridView.Scroll += new System.Windows.Forms.ScrollEventHandler(this.Property_GridView_Scroll);
             this.Property_GridView.Paint += new System.Windows.Forms.PaintEventHandler(this.Property_GridView_Paint);
             this.Property_GridView.KeyDown += new KeyEventHandler(Property_GridView_KeyDown);
@@ -1617,6 +1618,13 @@ namespace GalmeVik.Controls
         internal void ReDrawExpandIconsInternal()
         {
             ReDrawExpandIcons();
+        }
+
+        /// <summary>Fills the row of a property added to the bound list.</summary>
+        internal void ApplyAddedRowInternal(int row_index)
+        {
+            if (row_index < Property_GridView.RowCount)
+                Property_GridView_RowsAdded(Property_GridView, new DataGridViewRowsAddedEventArgs(row_index, 1));
         }
 
         internal void RedrawPropertyInternal(int property_index)

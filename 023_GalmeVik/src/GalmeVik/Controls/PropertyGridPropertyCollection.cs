@@ -347,6 +347,7 @@ namespace GalmeVik.Controls
 				property.PropertyGrid = PropertyGrid;
 
 				_propertiesAndCategories.Insert(index, property);
+				PropertyGrid?.ApplyAddedRowInternal(index);
 
 				// Redraws the parent only if it had no children before this one.
 				if (parent_was_parent)

@@ -21,6 +21,11 @@ namespace GalmeVik.Controls
 		public PropertyBrowseButtons BrowseButtonType { get; }
 
 		/// <summary>
+		/// A browse cell shows and edits its text masked.
+		/// </summary>
+		internal bool Masked { get; set; }
+
+		/// <summary>
 		/// Replaces the cell by editor type. For a browse cell, Locked means the text can only
 		/// change through the browse button, and the handler is chosen by BrowseButtonType. Any
 		/// other editor leaves the cell unchanged.
@@ -32,6 +37,7 @@ namespace GalmeVik.Controls
 				var new_cell = new DataGridViewBrowseCell();
 				cell = new_cell;
 				new_cell.AllowBrowsingOnly = Locked;
+				new_cell.PasswordChar = Masked ? '*' : '\0';
 				if (BrowseButtonType == PropertyBrowseButtons.FileBrowseButton)
 				{
 					new_cell.BrowseHandler += BrowseFile;

@@ -678,9 +678,9 @@ namespace GalmeVik.Dialogs
 				if (result == DialogResult.OK)
 				{
 					if (auto_detect_boundaries)
-						AutoCreateOMRGroupsAtLocation(new_group_bounds, group_rows, group_columns);
+						AutoCreateOMRGroupsAtLocation(new_group_bounds, group_columns, group_rows);
 					else
-						ManualCreateOMRGroupsAtLocation(new_group_bounds, group_rows, group_columns);
+						ManualCreateOMRGroupsAtLocation(new_group_bounds, group_columns, group_rows);
 				}
 			}
 

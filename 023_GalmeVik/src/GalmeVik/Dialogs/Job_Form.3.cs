@@ -330,8 +330,9 @@ namespace GalmeVik.Dialogs
 					if (!string.IsNullOrEmpty(currentHalftone) && currentHalftone != "(None)")
 					{
 						HalfTones_Combo.Items.Add(currentHalftone);
-						HalfTones_Combo.SelectedItem = currentHalftone;
 					}
+					// "(None)" is selected too, so an unchanged profile reads back unchanged.
+					HalfTones_Combo.SelectedItem = currentHalftone;
 				}
 
 				if (ArrayUtil.Contains(ApplicationConstants.DROPOUT_OPTIONS, StringExtensions.NonNull(currentScanProfile.Dropout)))

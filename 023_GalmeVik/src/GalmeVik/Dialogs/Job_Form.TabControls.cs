@@ -225,6 +225,9 @@ namespace GalmeVik.Dialogs
             Density_Combo.FillComboBox(ApplicationConstants.SupportedDPIs());
             PaperSize_Combo.FillComboBox(ApplicationConstants.PAPER_SIZE_OPTIONS);
             UseColour_Combo.FillComboBox(ApplicationConstants.SCAN_COLOUR_OPTIONS);
+            Dropout_Combo.FillComboBox(ApplicationConstants.DROPOUT_OPTIONS);
+            // The ISIS scanner speed (TAG_SCANNINGSPEED) that the profile holds; 1 is the profile's default.
+            ISISScannerSpeed_Combo.FillComboBox(Enumerable.Range(1, 10).Select(speed => speed.ToString()));
             Rotate_Combo.FillComboBox(new[] { ROTATE_NONE, ROTATE_90, ROTATE_180, ROTATE_270, ROTATE_PORTRAIT_LEFT, ROTATE_PORTRAIT_RIGHT,
                 ROTATE_LANDSCAPE_LEFT, ROTATE_LANDSCAPE_RIGHT, ROTATE_OCR, ROTATE_BCR });
             // Binarise and page order are selected by index, so their captions follow the enums' order.

@@ -49,7 +49,9 @@ namespace GalmeVik.Dialogs
             if (_closeTimer == null)
             {
                 _closeTimer = new Timer();
-                _closeTimer.Tick += (s, e) => { _closeTimer.Stop(); Close(); };
+                // A modal dialog shown meanwhile on the main thread disables the other open forms (under Mono this one too,
+                // on its own thread), and a disabled form ignores Close.
+                _closeTimer.Tick += (s, e) => { _closeTimer.Stop(); Enabled = true; Close(); };
             }
             _closeTimer.Stop();
             _closeTimer.Interval = Math.Max(1, interval_ms);

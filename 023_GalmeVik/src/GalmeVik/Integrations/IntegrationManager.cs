@@ -329,6 +329,8 @@ namespace GalmeVik.Integrations
                         setting.Locked,
                         setting.Visible,
                         setting.Enabled);
+                    if (setting.Masked)
+                        GalmeVik.Integrations.Connectors.ConnectorsUtil.MaskProperty(property_grid, id);
                 }
             }
             catch (Exception ex)

@@ -17,6 +17,7 @@ namespace GalmeVik.Integrations
         public string DisplayName { get; set; }
         public bool Enabled { get; set; }
         public bool Locked { get; set; }
+        public bool Masked { get; set; }
         public string Id { get; set; }
         public IEnumerable<string> LookupValues { get; set; }
         public string ParentId { get; set; }

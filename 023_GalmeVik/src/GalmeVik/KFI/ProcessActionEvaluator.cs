@@ -54,6 +54,8 @@ namespace GalmeVik.KFI
                     return process_action.ActionType != FieldActionTypes.None;
                 case FieldProcessActionTypes.HideField:
                     return process_action.ActionType == FieldActionTypes.Hide;
+                case FieldProcessActionTypes.IgnoreField:
+                    return process_action.ActionType == FieldActionTypes.Skip || process_action.ActionType == FieldActionTypes.Do;
                 default:
                     return false;
             }

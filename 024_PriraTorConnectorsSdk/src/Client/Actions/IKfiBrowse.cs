@@ -17,7 +17,22 @@ namespace PriraTor.Connectors.Sdk.Client.Actions
         DropDownList = 6,
         DrowDownList = 6,
         ComboBox = 7,
-        Browse = 8
+        Browse = 8,
+        Ascii = Normal,
+        String = Normal,
+        TextFull = LongText,
+        FullText = LongText,
+        ListBoxDropdown = DropDownList,
+        AddWithValues = 9,
+        // Filled by the connector's browse (a search or a metadata pick), as BrowseDialogOnly.
+        MagicSearch = BrowseDialogOnly,
+        Classification = BrowseDialogOnly,
+        // 016: a pick from the connector's menu dialog, and a list that the connector fills.
+        Menu = BrowseDialogOnly,
+        Dropdown = SimpleListOnly,
+        // 097: a one-line text box the connector browses into.
+        SingleLineText = SingleLineTextBox,
+        ShortText = SingleLineTextBox
     }
 
     /// <summary>

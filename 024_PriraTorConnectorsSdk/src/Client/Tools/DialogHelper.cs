@@ -15,7 +15,8 @@ namespace PriraTor.Connectors.Sdk.Client.Tools
     {
         Manual = 0,
         CenterScreen = 1,
-        CenterOwner = 2
+        CenterOwner = 2,
+        CenterParent = CenterOwner
     }
 
     /// <summary>
@@ -63,6 +64,25 @@ namespace PriraTor.Connectors.Sdk.Client.Tools
                 position_setting.Value = FormatPosition(form.Left, form.Top, form.Width, form.Height);
             }
 
+            return result;
+        }
+
+        public static DialogResult ShowDialog(this IContext context, Form form, IWin32Window owner, WindowStartupLocation startup_location) => ShowDialog(context, form, null, owner, startup_location);
+
+        /// <summary>
+        /// With a size to start from (051, 065): default_bounds applies when no position is saved yet. Both callers
+        /// pass null for the last two, so func_after_show's shape is unknown; it runs after the dialog closes.
+        /// </summary>
+        public static DialogResult ShowDialog(this IContext context, Form form, ISetting position_setting, IWin32Window owner,
+                                              WindowStartupLocation startup_location, System.Drawing.Rectangle default_bounds,
+                                              Func<bool> func_before_show, Action func_after_show)
+        {
+            if (!default_bounds.IsEmpty && !ParsePosition(position_setting?.Value).HasValue)
+            {
+                form.Size = default_bounds.Size;
+            }
+            var result = ShowDialog(context, form, position_setting, owner, startup_location, func_before_show);
+            func_after_show?.Invoke();
             return result;
         }
 

@@ -21,6 +21,11 @@ namespace PriraTor.Connectors.Sdk.Client.Tools
             Enabled = enabled;
         }
 
+        // 097: a button with only its text, enabled.
+        public CustomMessageBoxButton(string text) : this(text, "", true)
+        {
+        }
+
         public string Text { get; }
         public string Tooltip { get; }
         public bool Enabled { get; }

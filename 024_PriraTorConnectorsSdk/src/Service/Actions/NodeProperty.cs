@@ -5,6 +5,10 @@ namespace PriraTor.Connectors.Sdk.Service.Actions
     /// </summary>
     public class NodeProperty
     {
+        public NodeProperty()
+        {
+        }
+
         public NodeProperty(string id, string display_name, NodePropertyTypes type)
         {
             Id = id;

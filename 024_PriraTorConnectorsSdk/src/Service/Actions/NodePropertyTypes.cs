@@ -8,12 +8,14 @@ namespace PriraTor.Connectors.Sdk.Service.Actions
         Boolean = 0,
         Date = 1,
         DateTime = 2,
-        Integer = 3,
+        Number = 3,
+        Integer = Number,
         String = 4,
         Float = 5,
         TaxonomyNode = 6,
         TaxonomyEndNode = 7,
         DocumentContent = 8,
         DocumentPages = 9,
+        Hidden = 10,
     }
 }

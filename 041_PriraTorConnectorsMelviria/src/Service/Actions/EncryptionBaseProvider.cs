@@ -43,7 +43,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
                 if (String.IsNullOrWhiteSpace(settings.PatientId))
                 {
                     context.LogDebugMessage(LogLevel.Warning, "Patient ID is required to perform this operation");
-                    return new LookupValuesResult(StatusCodes.Error, "Patient ID is required to perform this operation");
+                    return new LookupValuesResult(StatusCodes.Information, "Patient ID is required to perform this operation");
                 }
 
                 int? seed = null;
@@ -57,7 +57,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
                     catch
                     {
                         context.LogDebugMessage(LogLevel.Warning, "Unlock Code is not a valid number");
-                        return new LookupValuesResult(StatusCodes.Error, "Unlock Code is not a valid number");
+                        return new LookupValuesResult(StatusCodes.Information, "Unlock Code is not a valid number");
                     }
                 }
 
@@ -67,7 +67,7 @@ namespace PriraTor.Connectors.Melviria.Service.Actions
             {
                 context.LogException(LogLevel.Error, ex);
 
-                return new LookupValuesResult(StatusCodes.Error, ex.Message);
+                return new LookupValuesResult(StatusCodes.Information, ex.Message);
             }
         }
 

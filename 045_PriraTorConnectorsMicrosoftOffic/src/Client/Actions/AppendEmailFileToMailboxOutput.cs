@@ -70,7 +70,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client.Actions
             {
                 // The browse button is the only way to fill this setting, and OnBrowseSetting
                 // stores the picked mailbox as a serialised moniker that Load reads back.
-                output_settings.AddBrowseSetting(MAILBOX, MAILBOX, "Append email to this mailbox.", ConnectorBrowseButtons.CustomBrowseButton, ConnectorEditModes.ReadOnly, "", "", "");
+                output_settings.AddBrowseSetting(MAILBOX, MAILBOX, "Append email to this mailbox.", ConnectorBrowseButtons.None, ConnectorEditModes.ShowButton, "", "", "");
 
                 output_settings.AddTextSetting(BROWSE_MAILBOXES_FORM_POSITION_PROPERTY_ID, "Browse Folders Form - Position", "", ConnectorTextBoxValidations.None, "", "", "");
                 // Hidden because it only remembers where the browse dialog was last placed, not

@@ -38,9 +38,7 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
         {
             try
             {
-                // A cancelled browse leaves the value as it was; the SDK has one result for both.
-                ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value);
-                return ActionResult.Success;
+                return ClientUtils.BrowseFolders(context.OwnerWindow, ref field_value) ? ActionResult.OkRefresh : ActionResult.Ok;
             }
             catch (Exception ex)
             {
@@ -116,8 +114,8 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
                     document_references.Add("FILE", $"File path", output_result.Value, output_result.Value, output_result.Value, DocumentReferenceTypes.Custom);
                 }
 
-                // Success only after every selected file was written.
-                return ActionResult.Success;
+                // OkRefresh only after every selected file was written.
+                return ActionResult.OkRefresh;
             }
             catch (Exception ex)
             {
@@ -277,7 +275,7 @@ namespace PriraTor.Connectors.FileSystem.Client.Actions
                 // The Folder field is registered as required, Name as optional.
                 upload_field_set.AddField(FIELD_NAME_NAME, String.Empty, false, FIELD_TYPES, FIELD_TYPE_STRING, 0, 0, default(ValueRequiredTypes), false); //optional
 
-                return ActionResult.Success;
+                return ActionResult.OkRefresh;
             }
         }
     }

@@ -90,7 +90,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                         new NodeProperty("Name", "Name", NodePropertyTypes.String),
                         new NodeProperty("EmailAddress", "Email Address", NodePropertyTypes.String),
                         new NodeProperty("IdNumber", "ID Number", NodePropertyTypes.String),
-                        new NodeProperty("Uri", "URI", NodePropertyTypes.String)
+                        new NodeProperty("Uri", "URI", NodePropertyTypes.Hidden)
                     });
                     // Each Location becomes a non-container leaf node keyed by its Uri, so a
                     // selected result refers back to the record by Uri rather than by name. The

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using PriraTor.Connectors.iManageWork.Library;
 using PriraTor.Connectors.iManageWork.Library.Models;
-using PriraTor.Connectors.iManageWork.Library.Mapping;
 using PriraTor.Connectors.iManageWork.UI;
 
 using PriraTor.Connectors.Sdk.Client;
@@ -12,7 +11,6 @@ using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Extensions;
 using PriraTor.Connectors.Sdk.UI;
 using PriraTor.Connectors.Sdk.UI.BrowseWindow.Presenters;
-using PriraTor.Connectors.Sdk.UI.Common;
 using PriraTor.Connectors.Sdk.UI.Shared.Common;
 
 namespace PriraTor.Connectors.iManageWork.Client.Actions {
@@ -53,6 +51,14 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions {
             returns_hidden_data = false;
             return ActionResult.Success;
         }
+        /// <summary>
+        /// These fields are filled by the browse dialog only; they offer no list of values.
+        /// </summary>
+        public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
+        {
+            throw new NotSupportedException();
+        }
+
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
             field_type = KfiFieldTypes.String;

@@ -1,5 +1,4 @@
 using PriraTor.Connectors.iManageWork.Library;
-using PriraTor.Connectors.iManageWork.Library.Mapping;
 using PriraTor.Connectors.iManageWork.Library.Models;
 using PriraTor.Connectors.iManageWork.UI;
 using PriraTor.Connectors.Sdk.Client;
@@ -7,7 +6,6 @@ using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Extensions;
 using PriraTor.Connectors.Sdk.UI.BrowseWindow.Presenters;
-using PriraTor.Connectors.Sdk.UI.Common;
 using PriraTor.Connectors.Sdk.UI.Shared.Common;
 using PriraTor.Connectors.Sdk.UI;
 using System.Collections.Generic;

@@ -43,6 +43,14 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
             return ActionResult.Success;
         }
 
+        /// <summary>
+        /// These fields are filled by the browse dialog only; they offer no list of values.
+        /// </summary>
+        public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
+        {
+            throw new NotSupportedException();
+        }
+
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
             field_type = KfiFieldTypes.Classification;

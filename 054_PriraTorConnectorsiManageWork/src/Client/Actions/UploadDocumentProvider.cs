@@ -758,7 +758,7 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
                     if (String.Equals(folder_data.Name, current_folder_name, StringComparison.CurrentCultureIgnoreCase))
                     {
                         // only permit folder, stick the other folder types - as-is, do not allow them to be used for uploads
-                        if (folder_data.FolderType.HasValue && (folder_data.FolderType.Value == Library.Models.FolderType.Folder || folder_data.FolderType == Library.Models.FolderType.Tab))
+                        if (folder_data.FolderType.HasValue && (folder_data.FolderType.Value == Library.Models.FolderType.Regular || folder_data.FolderType == Library.Models.FolderType.Tab))
                         {
                             context.LogDebugMessage(LogLevel.Trace, $"Found target folder: Id='{folder_data.Id}', Type='{folder_data.FolderType}'");
                             // Setting the id ends the inner loop.

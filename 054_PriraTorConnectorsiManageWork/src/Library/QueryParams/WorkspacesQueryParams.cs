@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using PriraTor.Connectors.Sdk.QueryParams;
 using System;
 using System.Collections.Generic;
 using System.Linq;

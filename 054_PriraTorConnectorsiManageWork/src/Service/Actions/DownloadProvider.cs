@@ -7,6 +7,7 @@ using PriraTor.Connectors.iManageWork.Library;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
+using Download = PriraTor.Connectors.Sdk.Service.Actions.Download;
 using PriraTor.Connectors.Sdk.Service.Authorisation;
 using PriraTor.Connectors.Sdk.Common;
 

@@ -5,6 +5,7 @@ using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Extensions;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
+using Lookup = PriraTor.Connectors.Sdk.Service.Actions.Lookup;
 using PriraTor.Connectors.Sdk.Service.Authorisation;
 using System;
 using System.Linq;

@@ -1,7 +1,7 @@
 using PriraTor.Connectors.iManageWork.Library;
 using PriraTor.Connectors.iManageWork.Library.QueryParams;
 using PriraTor.Connectors.Sdk.Common;
-using PriraTor.Connectors.Sdk.Common.Settings;
+using PriraTor.Connectors.Sdk.Extensions;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
@@ -108,7 +108,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 string client_message;
                 // The client is created before the attribute number is checked. A connection or
                 // authorisation failure is therefore reported ahead of a missing number.
-                StatusCodes status_code = _connector.CreateClient(context, connection_settings, client_authorisation, out client, out client_message, maxResults: settings.MaxResults);
+                StatusCodes status_code = _connector.CreateClient(context, connection_settings, client_authorisation, out client, out client_message, max_results: settings.MaxResults);
                 if (status_code != StatusCodes.Success)
                 {
                     return new SearchNodesResult(status_code, client_message);

@@ -2,7 +2,7 @@ using PriraTor.Connectors.iManageWork.Library;
 using PriraTor.Connectors.iManageWork.Library.Models;
 using PriraTor.Connectors.iManageWork.Library.QueryParams;
 using PriraTor.Connectors.Sdk.Common;
-using PriraTor.Connectors.Sdk.Common.Settings;
+using PriraTor.Connectors.Sdk.Extensions;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
@@ -101,7 +101,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 string client_message;
                 // Any failure from CreateClient is returned as-is, together with its message,
                 // before a request is built.
-                StatusCodes status_code = _connector.CreateClient(context, connection_settings, client_authorisation, out client, out client_message, maxResults: settings.MaxResults);
+                StatusCodes status_code = _connector.CreateClient(context, connection_settings, client_authorisation, out client, out client_message, max_results: settings.MaxResults);
                 if (status_code != StatusCodes.Success)
                 {
                     return new SearchNodesResult(status_code, client_message);

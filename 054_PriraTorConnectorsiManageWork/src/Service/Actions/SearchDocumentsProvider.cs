@@ -30,6 +30,20 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
         #endregion
         #region Methods
 
+        /// <summary>
+        /// One search type whose fields are those SearchNodesAsync maps to profile fields
+        /// (GetProfileSearchField); each operator becomes a wildcard (ApplyOperators).
+        /// </summary>
+        public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
+        {
+            var search_type = new SearchType("Documents", "Documents");
+            search_type.Fields.Add(new SearchField("Name", "Name", new[] { FilterOperators.Equals, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Contains }));
+            search_type.Fields.Add(new SearchField("CustomProperty1", "Custom Property 1", new[] { FilterOperators.Equals, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Contains }));
+            search_type.Fields.Add(new SearchField("CustomProperty2", "Custom Property 2", new[] { FilterOperators.Equals, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Contains }));
+            search_type.Fields.Add(new SearchField("DocNumber", "Document Number", new[] { FilterOperators.Equals }));
+            return Task.FromResult(new GetSearchTypesResult(StatusCodes.Success, new[] { search_type }));
+        }
+
         public async Task<SearchNodesResult> SearchNodesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, SearchQuery search_query, string parent_id, CancellationToken cancellation_token)
         {
             try

@@ -7,6 +7,7 @@
     using PriraTor.Connectors.iManageWork.Library.Models;
     using PriraTor.Connectors.iManageWork.Library.QueryParams;
     using PriraTor.Connectors.Sdk.Common;
+    using PriraTor.Connectors.Sdk.Core;
     using PriraTor.Connectors.Sdk.Service;
     using PriraTor.Connectors.Sdk.Service.Actions;
     using PriraTor.Connectors.Sdk.Service.Actions.Search;
@@ -26,6 +27,20 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
         }
 
         //Required by ISearch interface.
+        /// <summary>
+        /// One search type whose fields are those SearchNodesAsync maps to profile fields
+        /// (GetProfileSearchField); each operator becomes a wildcard (ApplyOperators).
+        /// </summary>
+        public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
+        {
+            var search_type = new SearchType("Folders", "Folders");
+            search_type.Fields.Add(new SearchField("Name", "Name", new[] { FilterOperators.Equals, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Contains }));
+            search_type.Fields.Add(new SearchField("Description", "Description", new[] { FilterOperators.Equals, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Contains }));
+            search_type.Fields.Add(new SearchField("CustomProperty1", "Custom Property 1", new[] { FilterOperators.Equals, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Contains }));
+            search_type.Fields.Add(new SearchField("CustomProperty2", "Custom Property 2", new[] { FilterOperators.Equals, FilterOperators.StartsWith, FilterOperators.EndsWith, FilterOperators.Contains }));
+            return Task.FromResult(new GetSearchTypesResult(StatusCodes.Success, new[] { search_type }));
+        }
+
         public async Task<SearchNodesResult> SearchNodesAsync(
             IContext context,
             ISettings connection_settings,

@@ -7,6 +7,7 @@ using PriraTor.Connectors.iManageWork.Library;
 using PriraTor.Connectors.iManageWork.Library.Models;
 using PriraTor.Connectors.iManageWork.Library.QueryParams;
 using PriraTor.Connectors.Sdk.Common;
+using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
 using PriraTor.Connectors.Sdk.Service.Actions.Search;

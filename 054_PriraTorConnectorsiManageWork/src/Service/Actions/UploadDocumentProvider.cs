@@ -1008,7 +1008,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                         //
                         switch (sub_folder.FolderType)
                         {
-                            case Models.FolderType.SearchFolder:
+                            case Models.FolderType.Search:
                             case Models.FolderType.Tab:
                                 context.LogDebugMessage(LogLevel.Info, $"Found target folder: Id='{sub_folder.Id}', Type='{sub_folder.FolderType}'");
                                 return_folder_id = sub_folder.Id;

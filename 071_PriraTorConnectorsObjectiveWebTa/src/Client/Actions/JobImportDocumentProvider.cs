@@ -69,7 +69,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                     
                     // The same attribute list is passed for both attribute arguments, and the
                     // result's name is the only object type the dialog offers.
-                    var query = objectiveClient.InspectObject(BaseObjectTypeIds.DOCUMENT, required_attrs, required_attrs, required_behaviours);
+                    var query = objectiveClient.InspectObject(BaseObjectTypeIds.DOCUMENT, required_attrs, required_attrs, required_behaviours, sections: null, depth: 0);
                     string[] objectTypeNames = { query.Name };
                     ISetting search_form_position_setting = import_document_settings[SEARCH_FORM_POSITION];
                     if (search_form.ShowDialog(context, search_form_position_setting, objectTypeNames, query.Name, objectiveClient, false, out IEnumerable<ObjectInfo> returned_document_info) == DialogResult.OK)
@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                         context.LogDebugMessage(LogLevel.Trace, $"Getting version info for document '{document_id}'");
                         // The document is inspected again so the version label and file size used
                         // for the download come from the server, not from the search results.
-                        ObjectInfo document_info = objectiveClient.InspectDocument(document_id);
+                        ObjectInfo document_info = objectiveClient.InspectDocument(document_id, get_version_info: true, get_metadata: false);
                         VersionInfo version = document_info.Version;
 
                         System.IO.FileStream document_stream;
@@ -139,9 +139,9 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                                             // Only the document id is added as an Index reference;
                                             // the version id and number use the default reference
                                             // type.
-                                            document_references.Add("DocumentId", "Document Id", document_info.Id, document_info.Id, "", DocumentReferenceTypes.Index);
-                                            document_references.Add("VersionId", "Version Id", document_info.Version.Id, document_info.Version.Id);
-                                            document_references.Add("VersionNumber", "VersionNumber", document_info.Version.Number, document_info.Version.Number);
+                                            document_references.Add("DocumentId", "Document Id", document_info.Id, document_info.Id, "", DocumentReferenceTypes.DocumentId);
+                                            document_references.Add("VersionId", "Version Id", document_info.Version.Id, document_info.Version.Id, "");
+                                            document_references.Add("VersionNumber", "VersionNumber", document_info.Version.Number, document_info.Version.Number, "");
 
 
                                             return ActionResult.Success;

@@ -7,14 +7,14 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library.Wcf
     /// Client for the openstream service; requests carry the session header added by the base
     /// class.
     /// </summary>
-    internal class OpenStreamWcfClient : WcfClientBase<openstreamPortTypeClient, openstreamPortType, openstreamRequest, sendResponse>
+    internal class OpenStreamWcfClient : WcfClientBase<openstreamPortTypeClient, openstreamPortType, openstreamRequest, sendResponseType>
     {
         public OpenStreamWcfClient(ObjectiveSession session)
             : base(session, "services/openstream")
         {
         }
 
-        protected override Task<sendResponse> OnSendAsync(openstreamRequest request)
+        protected override Task<sendResponseType> OnSendAsync(openstreamRequest request)
         {
 			return _client.sendAsync(request);
         }

@@ -9,10 +9,10 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession {
         //CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:createsessionPortType:sendRequest", ReplyAction="urn:objective.com:createsessionPortType:sendResponse")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendRequest request);
+        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendRequest1 request);
         
         // CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:createsessionPortType:sendRequest", ReplyAction="urn:objective.com:createsessionPortType:sendResponse")]
-        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendRequest request);
+        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateSession.sendRequest1 request);
     }
 }

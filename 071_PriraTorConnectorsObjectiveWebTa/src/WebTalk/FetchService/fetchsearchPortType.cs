@@ -14,6 +14,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.FetchService {
         
         // CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:fetchsearchPortType:sendRequest", ReplyAction="urn:objective.com:fetchsearchPortType:sendResponse")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.FetchService.sendResponse> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.FetchService.sendRequest request);
     }
 }

@@ -9,10 +9,11 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream {
         //CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:openstreamPortType:sendRequest", ReplyAction="urn:objective.com:openstreamPortType:sendResponse")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendRequest request);
+        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendRequest1 request);
         
         // CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:openstreamPortType:sendRequest", ReplyAction="urn:objective.com:openstreamPortType:sendResponse")]
-        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendRequest request);
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.OpenStream.sendRequest1 request);
     }
 }

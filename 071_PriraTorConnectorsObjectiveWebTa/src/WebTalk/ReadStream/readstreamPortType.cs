@@ -13,6 +13,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.ReadStream {
         
         // CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:readstreamPortType:sendRequest", ReplyAction="urn:objective.com:readstreamPortType:sendResponse")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.ReadStream.sendResponse> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.ReadStream.sendRequest request);
     }
 }

@@ -9,10 +9,11 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search {
         //CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:searchPortType:sendRequest", ReplyAction="urn:objective.com:searchPortType:sendResponse")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendRequest request);
+        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendRequest1 request);
         
         // CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:searchPortType:sendRequest", ReplyAction="urn:objective.com:searchPortType:sendResponse")]
-        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendRequest request);
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.Search.sendRequest1 request);
     }
 }

@@ -646,7 +646,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.UpdateMetadata {
         // ReSharper disable once InconsistentNaming
         System.Threading.Tasks.Task<sendResponse> updatemetadataPortType.sendAsync(sendRequest request)
         {
-            return base.Channel.sendAsync(request);
+            return System.Threading.Tasks.Task.FromResult(base.Channel.send(request)); // Mono's WCF client gives no task for a Task-based operation.
         }
 
         public System.Threading.Tasks.Task<sendResponse> sendAsync(CoordinationContext CoordinationContext, updatemetadataRequest updatemetadataRequest)

@@ -8,6 +8,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.UpdateMetadata {
         PriraTor.Connectors.ObjectiveWebTalk.WebTalk.UpdateMetadata.sendResponse send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.UpdateMetadata.sendRequest request);
 
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:updatemetadataPortType:sendRequest", ReplyAction="urn:objective.com:updatemetadataPortType:sendResponse")]
+        [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.UpdateMetadata.sendResponse> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.UpdateMetadata.sendRequest request);
     }
 }

@@ -1,7 +1,7 @@
-using Interfaces = LivelinkECM.Interfaces;
 
 namespace PriraTor.Plugins.LivelinkECM.Forms.CustomControls
 {
+    using Interfaces = global::LivelinkECM.Interfaces;
     public interface IAttributeInputControl
     {
         /// <summary>

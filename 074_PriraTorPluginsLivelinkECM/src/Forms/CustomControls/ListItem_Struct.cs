@@ -5,13 +5,13 @@ namespace PriraTor.Plugins.LivelinkECM.Forms.CustomControls
     /// <summary>
     /// Pairs a display text with an arbitrary value for list controls.
     /// </summary>
-    public class ListItem_Struct
+    public class ListItem
     {
         
         private Object _value;
         private string _text;
 
-        public ListItem_Struct(Object value, string text)
+        public ListItem(Object value, string text)
         {
             _value = value;
             _text = text;

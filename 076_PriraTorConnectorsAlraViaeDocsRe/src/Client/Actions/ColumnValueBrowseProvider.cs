@@ -87,7 +87,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.BrowseDialogOnly;
+            field_type = KfiFieldTypes.AddWithValues;
             return ActionResult.Success;
         }
 

@@ -61,7 +61,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
         {
             // No parent id is set before the create call, so it must come from the operation's
             // field values if the API needs one.
-            var custom_field = new CustomField { ParentId = _constituentId };
+            var custom_field = new CustomField();
             UpdateFields(custom_field, operation.FieldValues);
 
             Context.LogDebugMessage("Adding custom field");

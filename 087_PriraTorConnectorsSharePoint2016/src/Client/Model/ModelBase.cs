@@ -51,7 +51,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Model
         /// </summary>
         internal void AddFieldValue(ObjectFields object_field, string field_name, string text_value, object parsed_value)
         {
-            _logger.LogDebugMessage(LogLevel.Debug, $"Added object field: SourceField='{field_name}'; Value='{text_value}'");
+            _logger.LogDebugMessage(LogLevel.Debug2, $"Added object field: SourceField='{field_name}'; Value='{text_value}'");
             this._fieldValues.Add(object_field, parsed_value);
             this._rawFieldValues.Add(object_field, text_value);
         }

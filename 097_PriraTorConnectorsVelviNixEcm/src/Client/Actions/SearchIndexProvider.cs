@@ -49,7 +49,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
         {
             try
             {
-                if (!_connector.CreateClient(context, connection_settings, require_login: true, out IEcmClient client))
+                if (!_connector.CreateClient(context, connection_settings, true, out IEcmClient client))
                 {
                     return ActionResult.Error;
                 }
@@ -157,7 +157,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
         /// </summary>
         private static void OnBrowseSearchViewsSetting(BaseConnector connector, IContext context, ISettings connection_settings, string current_value, ref string new_value, ref bool cancel)
         {
-            if (!connector.CreateClient(context, connection_settings, require_login: true, out IEcmClient client))
+            if (!connector.CreateClient(context, connection_settings, true, out IEcmClient client))
             {
                 // Don't bother if not logged in
                 cancel = true;
@@ -190,7 +190,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
         /// </summary>
         private static void OnBrowseSearchProfileSetting(BaseConnector connector, IContext context, ISettings connection_settings, string current_value, ref string new_value, ref bool cancel)
         {
-            if (!connector.CreateClient(context, connection_settings, require_login: true, out IEcmClient client))
+            if (!connector.CreateClient(context, connection_settings, true, out IEcmClient client))
             {
                 // Don't bother if not logged in
                 cancel = true;
@@ -281,7 +281,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
         {
             // Expected string should look like "SearchViewName|ReturnField"
             string[] sections = formatted_string.Split('|');
-            var view_profile = new ViewSearchSettings(name: sections[0], enabled: true, visible: true);
+            var view_profile = new ViewSearchSettings(sections[0], true, true);
 
             if (sections.Length > 1)
             {

@@ -255,10 +255,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                             else if (IsCreateTaskUploadField(field))
                             {
                                 logger.LogDebugMessage(LogLevel.Debug, "Extracting tasks from field: " + field.Name);
-                                var createTaskOpt = Utilities.GetCreateTaskOptionsFromString(fieldValue);
-                                if (createTaskOpt != null && createTaskOpt.Any())
+                                var fieldTaskOpts = Utilities.GetCreateTaskOptionsFromString(fieldValue);
+                                if (fieldTaskOpts != null && fieldTaskOpts.Any())
                                 {
-                                    createTasks.AddRange(createTaskOpt);      
+                                    createTasks.AddRange(fieldTaskOpts);      
                                 }
                             }
                             else

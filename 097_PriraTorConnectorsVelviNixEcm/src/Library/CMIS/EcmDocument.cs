@@ -12,7 +12,7 @@ using System.Xml.Linq;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 {
-	internal class EcmDocument
+	internal partial class EcmDocument
 	{
 		private readonly ILogger _logger;
 		private readonly ISession _session;

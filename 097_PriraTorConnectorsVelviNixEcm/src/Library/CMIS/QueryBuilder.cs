@@ -20,7 +20,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
         /// <summary>
         /// Throws if Conditions is empty. Any index queries after the first are ignored.
         /// </summary>
-        internal static string ToQueryString(SearchQuery search_query, bool is_document_search)
+        internal static string ToQueryString(this SearchQuery search_query, bool is_document_search)
         {
             // Only the first index query is used
             var index = search_query.Conditions.First();
@@ -33,7 +33,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
             // fields add no restriction. This sequence is lazy and is enumerated again by Count
             // below.
             var conditions = query.Conditions.Select(condition => AnySearchConditionToString(condition, is_document_search)).Where(condition_string => !string.IsNullOrEmpty(condition_string));
-            var query_string = string.Join(query.LogicalOperator == SearchConditions.LogicalOperators.AND ? " AND " : " OR ", conditions);
+            var query_string = string.Join(query.LogicalOperator == LogicalOperators.And ? " AND " : " OR ", conditions);
             // A single condition is left unbracketed. For metadata searches it is already wrapped
             // in brackets together with its level test.
             if (conditions.Count() > 1)
@@ -79,7 +79,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
             {
                 return "";
             }
-            string join_text = group.LogicalOperator == SearchConditions.LogicalOperators.AND ? " AND " : " OR ";
+            string join_text = group.LogicalOperator == LogicalOperators.And ? " AND " : " OR ";
             return "(" + string.Join(join_text, conditions) + ")";
         }
 

@@ -376,7 +376,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.DAS
                             Caption = field_definition.Caption,
                             FieldName = field_definition.FieldName,
                             QueryName = field_definition.ShortName,
-                            FieldType = field_definition.FieldType
+                            FieldType = (FieldTypes)field_definition.FieldType
                         };
 
                         fields.Add(field);

@@ -49,3 +49,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.Models
 		public IList<IndexSearchQuery> Conditions { get; } = new List<IndexSearchQuery>();
 	}
 }
+
+namespace PriraTor.Connectors.VelviNix.Ecm.Library.Models
+{
+	/// <summary>
+	/// A search condition or a bracketed group of them.
+	/// </summary>
+	public interface ISearchCondition
+	{
+	}
+}

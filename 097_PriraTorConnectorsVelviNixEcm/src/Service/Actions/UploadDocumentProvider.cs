@@ -22,7 +22,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
     /// Action entry point. It supplies the upload settings and both field lists, then creates a new
     /// document or a revision and any follow-up tasks on it.
     /// </summary>
-    [ActionDescriptor(name: "UploadDocument", label: "Upload Document", Description = "Upload a document.")]
+    [ActionDescriptor("UploadDocument", "Upload Document", Description = "Upload a document.")]
     class UploadDocumentProvider : IUpload
     {
         private readonly CmisConnector _connector;
@@ -540,8 +540,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
                                 logger.LogDebugMessage(LogLevel.Trace, "Extracting tasks from field: " + @field.Name);
 
                                 // Convert the string to useful objects...
-                                var task_options = Utilities.GetCreateTaskOptionsFromString(value);
-                                if (task_options != null && task_options.Any()) create_tasks.AddRange(task_options);
+                                var field_task_options = Utilities.GetCreateTaskOptionsFromString(value);
+                                if (field_task_options != null && field_task_options.Any()) create_tasks.AddRange(field_task_options);
                             }
                             else
                             {

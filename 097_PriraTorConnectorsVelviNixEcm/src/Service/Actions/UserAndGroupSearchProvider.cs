@@ -10,6 +10,7 @@ using PriraTor.Connectors.Sdk.Service.Actions;
 using PriraTor.Connectors.Sdk.Service.Actions.Search;
 using PriraTor.Connectors.VelviNix.Ecm.Library;
 using PriraTor.Connectors.VelviNix.Ecm.Library.Models;
+using SearchQuery = PriraTor.Connectors.Sdk.Service.Actions.Search.SearchQuery;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
 {

@@ -9,7 +9,8 @@ namespace PriraTor.Windows.WinForms.Controls.DataGridViews
     /// <summary>
     /// A text cell with a browse ("...") button at its right. Clicking the button raises <see cref="BrowseHandler"/> with the
     /// cell's text; unless the handler cancels, the text it returns becomes the cell's value. With
-    /// <see cref="AllowBrowsingOnly"/> the text can't be typed, only browsed for.
+    /// <see cref="AllowBrowsingOnly"/> the text can't be typed, only browsed for. A <see cref="PasswordChar"/> other than
+    /// '\0' shows and edits the text masked.
     /// </summary>
     public class DataGridViewBrowseCell : DataGridViewTextBoxCell
     {
@@ -20,6 +21,8 @@ namespace PriraTor.Windows.WinForms.Controls.DataGridViews
         public bool AllowBrowsingOnly { get; set; }
 
         public bool Enabled { get; set; } = true;
+
+        public char PasswordChar { get; set; }
 
         public override bool ReadOnly
         {
@@ -32,7 +35,36 @@ namespace PriraTor.Windows.WinForms.Controls.DataGridViews
             var clone = (DataGridViewBrowseCell)base.Clone();
             clone.AllowBrowsingOnly = AllowBrowsingOnly;
             clone.Enabled = Enabled;
+            clone.PasswordChar = PasswordChar;
             return clone;
+        }
+
+        protected override object GetFormattedValue(object value, int row_index, ref DataGridViewCellStyle cell_style,
+            System.ComponentModel.TypeConverter value_type_converter, System.ComponentModel.TypeConverter formatted_value_type_converter,
+            DataGridViewDataErrorContexts context)
+        {
+            var formatted = base.GetFormattedValue(value, row_index, ref cell_style, value_type_converter, formatted_value_type_converter, context);
+            return PasswordChar != '\0' && formatted is string text ? new string(PasswordChar, text.Length) : formatted;
+        }
+
+        public override void InitializeEditingControl(int row_index, object initial_formatted_value, DataGridViewCellStyle cell_style)
+        {
+            base.InitializeEditingControl(row_index, initial_formatted_value, cell_style);
+            // The shared editing TextBox edits the real text, masked, and is unmasked again on detach.
+            if (PasswordChar != '\0' && DataGridView?.EditingControl is TextBox text_box)
+            {
+                text_box.Text = Value?.ToString() ?? "";
+                text_box.PasswordChar = PasswordChar;
+            }
+        }
+
+        public override void DetachEditingControl()
+        {
+            if (PasswordChar != '\0' && DataGridView?.EditingControl is TextBox text_box)
+            {
+                text_box.PasswordChar = '\0';
+            }
+            base.DetachEditingControl();
         }
 
         private Rectangle ButtonBounds(Rectangle cell_bounds)

@@ -634,11 +634,24 @@ namespace GalmeVik.Integrations.Connectors {
 						current_setting.EditMode == ConnectorEditModes.ReadOnly,
 						current_setting.Visible,
 						current_setting.Enabled);
+					if(current_setting.EditMode == ConnectorEditModes.PASSWORD) {
+						MaskProperty(property_grid, setting_id);
+					}
 				}
 			} catch(Exception ex) {
 				MireTo.DebugError(ex);
 			} finally {
 				property_grid.ResumeLayout();
+			}
+		}
+
+		/// <summary>
+		/// A setting in PASSWORD edit mode keeps its editor (and browse button) but shows its value masked.
+		/// </summary>
+		internal static void MaskProperty(PropertyGrid property_grid, string property_id) {
+			if(property_grid[property_id] is PropertyGridTextBoxProperty property) {
+				property.Masked = true;
+				property_grid.ApplyPropertyValues(property);
 			}
 		}
 

@@ -14,6 +14,8 @@ namespace GalmeVik.Integrations
         string DisplayName { get; }
         string Tooltip { get; }
         bool Locked { get; }
+        /// <summary>The value is shown masked (a connector setting in PASSWORD edit mode).</summary>
+        bool Masked { get; }
         PropertyEditors SettingEditor { get; }
         PropertyBrowseButtons BrowseButtonType { get; }
         TextBoxValidations TextBoxValidation { get; }

@@ -1107,6 +1107,8 @@ namespace GalmeVik.Integrations.Wrappers
             /// </summary>
             public bool Locked => _connectorSetting.EditMode == ConnectorEditModes.ReadOnly;
 
+            public bool Masked => _connectorSetting.EditMode == ConnectorEditModes.PASSWORD;
+
             public PropertyEditors SettingEditor => ConnectorsUtil.ConvertSettingEditorEnum(_connectorSetting.SettingEditor);
 
             public PropertyBrowseButtons BrowseButtonType => ConnectorsUtil.ConvertBrowseButtonEnum(_connectorSetting.BrowseButtonType);

@@ -21,6 +21,13 @@ namespace PriraTor.Connectors.Sdk.Client.Actions.Upload
         System,
         Optional,
         Optional_Default,
-        Disabled
+        Disabled,
+        Default = None,
+        // 016: required by the target system, required of the user when the field is empty, never required.
+        Always = System,
+        WhenEmpty = Required,
+        Never = None,
+        // 097
+        NotRequired = None
     }
 }

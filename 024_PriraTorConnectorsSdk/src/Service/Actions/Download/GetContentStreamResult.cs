@@ -13,6 +13,10 @@ namespace PriraTor.Connectors.Sdk.Service.Actions.Download
         {
         }
 
+        public GetContentStreamResult(StatusCodes status) : base(status)
+        {
+        }
+
         public GetContentStreamResult(StatusCodes status, string error) : base(status, error)
         {
         }

@@ -29,7 +29,7 @@ namespace PriraTor.Connectors.Sdk.UI.BrowseWindow.Presenters
         private readonly Stack<IViewerItem> _forward = new Stack<IViewerItem>();
         private BrowseWindowView _view;
 
-        public BrowseWindowPresenter(IBrowseWindowBaseMediator mediator, string root_folder_id)
+        public BrowseWindowPresenter(IBrowseWindowBaseMediator mediator, string root_folder_id = null)
         {
             _mediator = mediator ?? throw new ArgumentNullException(nameof(mediator));
             _rootFolderId = root_folder_id;

@@ -13,7 +13,9 @@ namespace PriraTor.Connectors.Sdk.UI.BrowseWindow.ViewModels
     {
         None = 0,
         Container = 1,
-        RootContainer = 2
+        RootContainer = 2,
+        FOLDER = Container,
+        OTHER = RootContainer
     }
 
     /// <summary>

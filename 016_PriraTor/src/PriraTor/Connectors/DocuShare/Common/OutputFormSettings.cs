@@ -1,9 +1,9 @@
 using System.Configuration;
 using System.Windows.Forms;
 using PriraTor.Connectors.DocuShare.Library;
-using Client = PriraTor.Connectors.Sdk.Client;
 
 namespace PriraTor.Connectors.DocuShare.Common {
+	using Client = PriraTor.Connectors.Sdk.Client;
 	/// <summary>
 	/// Typed wrapper over the action's settings store, keyed by the constant names below. The keys
 	/// used here must match those registered in SettingDefinitions, or the indexer lookups fail for

@@ -50,11 +50,11 @@ namespace PriraTor.Connectors.DocuShare.Library
             if (parameters == null)
                 throw new ArgumentNullException("parameters");
 
-            // The client is kept only when Connect reports CONNECTED. Any other status disposes it
+            // The client is kept only when Connect reports Success. Any other status disposes it
             // and carries the status out in the exception.
             var webClient = new WebClient(context);
             var status = webClient.Connect(parameters);
-            if (status == ConnectStatus.CONNECTED)
+            if (status == ConnectStatus.Success)
                 return new PooledConnection(context, pool, webClient, parameters);
 
             webClient.Dispose();

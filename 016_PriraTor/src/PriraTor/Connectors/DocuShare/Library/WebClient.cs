@@ -1077,9 +1077,8 @@ namespace PriraTor.Connectors.DocuShare.Library
 
                 using (HttpWebResponse response = HttpRequest("POST", $"PROPPATCH/{file_handle}", null, update_request))
                 {
-                    // HttpStatusCode in .NET Framework has no named member for 207, so ToString
-                    // yields "207" and the check compares against the multi-status code as text.
-                    if (response.StatusCode.ToString() != "207")
+                    // The multi-status code is compared as a number (Mono's HttpStatusCode names 207).
+                    if ((int)response.StatusCode != 207)
                     {
                         throw new ApiException(response.StatusCode, "Failed to update properties");
                     }
@@ -1107,7 +1106,7 @@ namespace PriraTor.Connectors.DocuShare.Library
 
                 using (HttpWebResponse response = HttpRequest("POST", $"PROPPATCH/{version_handle}", null, update_request))
                 {
-                    if (response.StatusCode.ToString() != "207")
+                    if ((int)response.StatusCode != 207)
                     {
                         throw new ApiException(response.StatusCode, "Failed to update version comments");
                     }
@@ -1138,7 +1137,7 @@ namespace PriraTor.Connectors.DocuShare.Library
             {
                 using (HttpWebResponse response = HttpRequest("POST", "PROPFIND/Server", headers, request))
                 {
-                    if (response.StatusCode.ToString() == "207")
+                    if ((int)response.StatusCode == 207)
                     {
                         using (var sr = new StreamReader(response.GetResponseStream()))
                         {
@@ -1271,7 +1270,7 @@ namespace PriraTor.Connectors.DocuShare.Library
 
                 using (HttpWebResponse response = HttpRequest("POST", action, headers, request))
                 {
-                    if (response.StatusCode.ToString() == "207")
+                    if ((int)response.StatusCode == 207)
                     {
                         using (var sr = new StreamReader(response.GetResponseStream()))
                         {
@@ -1330,7 +1329,7 @@ namespace PriraTor.Connectors.DocuShare.Library
 
                 using (HttpWebResponse response = HttpRequest("POST", action, headers, request))
                 {
-                    if (response.StatusCode.ToString() == "207")
+                    if ((int)response.StatusCode == 207)
                     {
                         using (var sr = new StreamReader(response.GetResponseStream()))
                         {

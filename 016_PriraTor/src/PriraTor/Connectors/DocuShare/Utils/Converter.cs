@@ -10,7 +10,7 @@ namespace PriraTor.Connectors.DocuShare.Utils
         /// </summary>
         public const string TRUE_REGEX_PATTERNS = @"^\s*(1|[Tt]rue|[Oo]n)\s*$";
 
-        public static bool TestForTrue(string input)
+        public static bool TestForTrue(this string input)
         {
             // Test for true
             if (Regex.Match(input ?? "", TRUE_REGEX_PATTERNS).Success)

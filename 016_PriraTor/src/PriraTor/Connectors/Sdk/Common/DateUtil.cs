@@ -4,7 +4,7 @@ namespace PriraTor.Connectors.Sdk.Common
 {
     public static class DateUtil
     {
-        public static String FormatDateTimeIso8601(String date_string)
+        public static String FormatDateTimeIso8601(this String date_string)
         {
             try
             {                                

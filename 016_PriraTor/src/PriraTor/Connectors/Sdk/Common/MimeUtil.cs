@@ -46,7 +46,7 @@ namespace PriraTor.Connectors.Sdk.Common
             return null;
         }
 
-        public static String GetMimeTypeFromExtension(String extension)
+        public static String GetMimeTypeFromExtension(this String extension)
         {
             if (!String.IsNullOrEmpty(extension))
             {

@@ -4,6 +4,7 @@ using PriraTor.Connectors.DocuWare.Library.Models;
 using PriraTor.Connectors.Sdk.Core;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -313,8 +314,7 @@ namespace PriraTor.Connectors.DocuWare.Library
                         // wanted.
                         select_list_filter.Limit = recent_items_only ? 5 : 0;
 
-                        // The values are typed as strings here, so the casts below rely on runtime
-                        // types that differ from this declaration.
+                        // The values come as text, so date and number values are converted from it below.
                         List<string> select_list = dialog.PostToSelectListRelationForSelectListResult(select_list_filter).Value;
 
                         LogMessage(LogLevel.Debug, string.Format("No of select list items found = {0}", select_list.Count));
@@ -324,15 +324,15 @@ namespace PriraTor.Connectors.DocuWare.Library
                             string value_str = "";
                             object value = select_list[i];
 
-                            // Any failed cast below jumps to the catch block and empties the whole
-                            // list.
+                            // A value that does not convert jumps to the catch block and empties the
+                            // whole list.
                             if (field.DWFieldType == global::DocuWare.Platform.ServerClient.DWFieldType.Date)                       // Using this because it appears to be more reliable than the Keywords type (Note: Keywords = Date)
                             {
-                                value_str = ((DateTime)value).ToShortDateString();
+                                value_str = Convert.ToDateTime(value, CultureInfo.InvariantCulture).ToShortDateString();
                             }
                             else if (field.DWFieldType == global::DocuWare.Platform.ServerClient.DWFieldType.Numeric)
                             {
-                                value_str = ((int)value).ToString();
+                                value_str = Convert.ToInt32(value, CultureInfo.InvariantCulture).ToString();
 
                                 // Inserts a decimal point Precision digits from the right. With
                                 // value 12345 and Precision 2, "12345" becomes "123.45". A value

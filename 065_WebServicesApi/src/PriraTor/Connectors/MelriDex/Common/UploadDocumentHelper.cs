@@ -190,5 +190,19 @@ namespace PriraTor.Connectors.MelriDex.Common
                 return ClientResult.Error(document_result.ErrorMessage);
             }
         }
+
+        /// <summary>UploadNewDocument as the service half names its arguments, with its context as the logger.</summary>
+        public static Task<ClientResult> UploadNewDocument(Sdk.Service.IContext context, ServiceClient session, string document_path, string folder_path,
+            UploadDocumentProperties properties, bool allow_version_control, IDocumentReferenceCollection document_references)
+        {
+            return UploadNewDocument((ILogger)context, session, document_path, folder_path, properties, allow_version_control, document_references);
+        }
+
+        /// <summary>UploadNewVersion as the service half names its arguments, with its context as the logger.</summary>
+        public static Task<ClientResult> UploadNewVersion(Sdk.Service.IContext context, ServiceClient session, string document_path, DocumentInfo replaced_document,
+            UploadDocumentProperties properties, IDocumentReferenceCollection document_references)
+        {
+            return UploadNewVersion((ILogger)context, session, document_path, replaced_document, properties, document_references);
+        }
     }
 }

@@ -76,4 +76,13 @@ namespace PriraTor.Connectors.MelriDex.Library
                     && (property_set_version == 0 || property_set.Version == property_set_version));
         }
     }
+
+    /// <summary>AddPropertySetField as the service half names its arguments.</summary>
+    internal static class FieldValuesBuilderNamedArguments
+    {
+        internal static void AddPropertySetField(this FieldValuesBuilder builder, string propertySetName, int propertySetVersion, string fieldName, string fieldValue)
+        {
+            builder.AddPropertySetField(propertySetName, propertySetVersion, fieldName, fieldValue);
+        }
+    }
 }

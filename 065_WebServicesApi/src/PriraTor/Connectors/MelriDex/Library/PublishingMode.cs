@@ -7,6 +7,11 @@ namespace PriraTor.Connectors.MelriDex.Library
     {
         Default,
         Published,
-        Unpublished
+        Unpublished,
+        Publish = Published,
+        PublishDocument = Published,
+        DoNotPublish = Unpublished,
+        NoPublishing = Unpublished,
+        Draft = Unpublished
     }
 }

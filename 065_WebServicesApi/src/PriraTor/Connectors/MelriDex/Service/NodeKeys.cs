@@ -45,6 +45,18 @@ namespace PriraTor.Connectors.MelriDex.Service
             this.Path = path;
         }
 
+        /// <summary>A node with no path: the virtual tabs and the server root.</summary>
+        public NodeKeys(NodeTypes type)
+            : this(type, null)
+        {
+        }
+
+        /// <summary>Keys for a node of the library's kind (document, domain or folder), as search results name them.</summary>
+        public NodeKeys(Library.NodeTypes type, string path)
+            : this((NodeTypes)Enum.Parse(typeof(NodeTypes), type.ToString()), path)
+        {
+        }
+
 
         /// <summary>
         /// Both parts are escaped so '&amp;' or '=' in a path cannot break the pair split. For

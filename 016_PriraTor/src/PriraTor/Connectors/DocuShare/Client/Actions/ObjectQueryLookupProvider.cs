@@ -58,6 +58,14 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
             return ActionResult.Success;
         }
 
+        /// <summary>
+        /// The dropdown's one computed entry, as ShowBrowseDialog works it out (it shows no dialog).
+        /// </summary>
+        public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
+        {
+            return ShowBrowseDialog(context, connection_settings, kfi_field_settings, display_values, hidden_values);
+        }
+
         public ActionResult ShowBrowseDialog(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
         {
             var settings = new Settings(kfi_field_settings);

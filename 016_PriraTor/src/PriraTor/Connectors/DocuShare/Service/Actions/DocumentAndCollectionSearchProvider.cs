@@ -83,6 +83,18 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
             return Settings.SettingDefinitions(context, search_settings);
         }
 
+        /// <summary>
+        /// The search types are the Search Type setting's names (SearchTypeFromName reads a query's TypeId), each with the
+        /// fields whose ids SearchNodesAsync maps to a DocuShare search, with the operators it turns into wildcards.
+        /// </summary>
+        public Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
+        {
+            var operators = new[] { FilterOperators.Equals, FilterOperators.Contains, FilterOperators.StartsWith, FilterOperators.EndsWith };
+            var fields = new[] { ("displayname", "Title"), ("document", "File Name"), ("content", "Content"), ("keywords", "Keywords"), ("getcontenttype", "File Type"),
+                                 ("entityowner", "Owner"), ("creationdate", "Created"), ("getlastmodified", "Modified") };
+            return Task.FromResult(new GetSearchTypesResult(Settings.SEARCH_TYPES.Select(type => new SearchType(type, type, fields.Select(f => new SearchField(f.Item1, f.Item2, operators))))));
+        }
+
         public Task<SearchNodesResult> SearchNodesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, SearchQuery search_query, string parent_id, CancellationToken cancellation_token)
         {
             // This turns a filter operator into wildcard syntax. For example, Contains with "inv"

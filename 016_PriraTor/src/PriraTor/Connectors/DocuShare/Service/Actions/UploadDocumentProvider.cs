@@ -5,6 +5,8 @@ using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
 using PriraTor.Connectors.Sdk.Service.Actions.Upload;
+using Authorisation = PriraTor.Connectors.Sdk.Service.Authorisation;
+using PriraTor.Connectors.Sdk.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -88,6 +88,35 @@ namespace PriraTor.Connectors.DocuWare.Client.Actions
         }
 
         /// <summary>
+        /// The values of the field's select list for the combo box (GetKfiFieldType), as ShowBrowseDialog reads them
+        /// without the chooser.
+        /// </summary>
+        public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
+        {
+            try
+            {
+                using (RestClient docuware_client = _connector.CreateClient(context, connection_settings))
+                {
+                    display_values.Clear();
+                    display_values.AddRange(docuware_client.GetFileCabinetDialogFieldSelectList(kfi_field_settings[FILE_CABINET].Value, kfi_field_settings[FILE_CABINET_DIALOG].Value,
+                                                                                                kfi_field_settings[FILE_CABINET_FIELD].Value, kfi_field_settings[RECENT_ITEMS_ONLY].Checked));
+                    return ActionResult.Success;
+                }
+            }
+            catch (OperationCanceledException)
+            {
+                return ActionResult.Failure;
+            }
+            catch (System.Exception ex)
+            {
+                context.LogException(LogLevel.Error, ex);
+                context.LogUserErrorMessage("GetFieldValues Ex: " + ex.Message);
+
+                return ActionResult.Error;
+            }
+        }
+
+        /// <summary>
         /// Opens a new connection for every call, and the using block disposes it on every exit
         /// path, including the returns inside it.
         /// </summary>

@@ -5,7 +5,9 @@ namespace PriraTor.Connectors.DocuWare.Library.Models
     public enum AuthMethods : int
     {
         DocuWareAuthentication = 0,
-        WindowsAuthentication = 1
+        WindowsAuthentication = 1,
+        // The library's name for the DocuWare (user and password) logon.
+        StandardAuthentication = DocuWareAuthentication
     }
 
     /// <summary>
@@ -31,7 +33,11 @@ namespace PriraTor.Connectors.DocuWare.Library.Models
         NotEmpty = 6,
         Read = 8,
         Search = 10,
-        Write = 12
+        Write = 12,
+        // The library's names for the rights it sets on every field (2 | 4 | 8 = 14).
+        Edit = 2,
+        Unknow4 = 4,
+        Unknown8 = 8
     }
 
     /// <summary>

@@ -11,6 +11,7 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
     using PriraTor.Connectors.Sdk.Common;
     using PriraTor.Connectors.Sdk.Core;
     using PriraTor.Connectors.Sdk.Service;
+    using PriraTor.Connectors.Sdk.Service.Actions;
     using PriraTor.Connectors.Sdk.Service.Actions.Upload;
     using PriraTor.Connectors.Sdk.Service.Authorisation;
 

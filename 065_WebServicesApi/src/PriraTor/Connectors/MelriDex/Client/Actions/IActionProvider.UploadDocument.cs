@@ -6,6 +6,7 @@ using PriraTor.Connectors.MelriDex.Library;
 using PriraTor.Connectors.MelriDex.UI.Forms;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions.Upload;
+using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 

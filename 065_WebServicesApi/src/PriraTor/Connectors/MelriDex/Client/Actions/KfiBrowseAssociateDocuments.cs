@@ -95,6 +95,11 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 			return ActionResult.Success;
 		}
 
+		public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
+		{
+			throw new NotSupportedException();
+		}
+
 		public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
 		{
 			field_type = KfiFieldTypes.Ascii;

@@ -71,8 +71,8 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 
 					if (!result2.Success)
 					{
-						context.LogDebugMessage(LogLevel.Warning, $"Get document types failed. {result2}");
-						context.LogUserErrorMessage($"Get document types failed. {result2}");
+						context.LogDebugMessage(LogLevel.Warning, $"Get document types failed. {result2.ErrorMessage}");
+						context.LogUserErrorMessage($"Get document types failed. {result2.ErrorMessage}");
 						return ActionResult.Failure;
 					}
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using PriraTor.Connectors.MelriDex.Library;
-using PriraTor.Connectors.MelriDex.Tools;
 using PriraTor.Connectors.MelriDex.UI.Forms;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;

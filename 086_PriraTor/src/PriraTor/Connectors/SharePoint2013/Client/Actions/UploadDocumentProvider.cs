@@ -582,7 +582,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                         context.LogUserErrorMessage($"Could not find a document library containing folder '{document_url}'");
                         return ActionResult.Failure;
                     }
-                    context.LogDebugMessage(LogLevel.Error, string.Format("Document library ID is '{0}'", destination_library.Id));
+                    context.LogDebugMessage(LogLevel.VerboseErrors, string.Format("Document library ID is '{0}'", destination_library.Id));
                     string final_document_folder_path;
                     bool destination_is_a_file, document_metadata_only;
                     SPFile destination_file_info;
@@ -664,7 +664,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                                 return ActionResult.Failure;
                             }
                             document_url = SPHelper.UrlJoin(final_document_folder_path, document_name);
-                            context.LogDebugMessage(LogLevel.Error, "Using document url '" + document_url + "'");
+                            context.LogDebugMessage(LogLevel.VerboseErrors, "Using document url '" + document_url + "'");
                         }
 
                         // This check uses the final document URL. Under AbortUpload, an existing
@@ -814,7 +814,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                 // the workflows after it.
                 if (String.IsNullOrEmpty(workflow_name))
                 {
-                    context.LogDebugMessage(LogLevel.Error, "Skipping workflow, no name was supplied");
+                    context.LogDebugMessage(LogLevel.VerboseErrors, "Skipping workflow, no name was supplied");
                     return true;
                 }
 
@@ -867,7 +867,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                 if (is2010Workflow)
                 {
                     var failure_reason = "";
-                    context.LogDebugMessage(LogLevel.Error, "Attempting start SP 2010 workflow: " + workflow_name);
+                    context.LogDebugMessage(LogLevel.VerboseErrors, "Attempting start SP 2010 workflow: " + workflow_name);
                     if (!connection.StartSP2010Workflow(document_info, workflowAssociationType, workflow_name, content_type, parameters, out failure_reason))
                     {
                         context.LogUserErrorMessage("Start 2010 workflow '" + workflow_name + "' failed.\n\nError = " + failure_reason);
@@ -877,7 +877,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                 else
                 {
                     var failure_reason = "";
-                    context.LogDebugMessage(LogLevel.Error, "Attempting start SP 2013 workflow: " + workflow_name);
+                    context.LogDebugMessage(LogLevel.VerboseErrors, "Attempting start SP 2013 workflow: " + workflow_name);
                     if (!connection.StartSP2013Workflow(document_info, workflowAssociationType, workflow_name, content_type, parameters, out failure_reason))
                     {
                         context.LogUserErrorMessage("Start 2013 workflow '" + workflow_name + "' failed.\n\nError = " + failure_reason);
@@ -920,7 +920,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             field_name = field_name.Replace(DOCUMENT_SET_FIELD_PREFIX, "");
                         }
                         var field_value = FormatUploadFieldValue(upload_field);
-                        context.LogDebugMessage(LogLevel.Error, "Adding metadata field: Name='" + field_name + "'; FormattedValue='" + field_value + "'");
+                        context.LogDebugMessage(LogLevel.VerboseErrors, "Adding metadata field: Name='" + field_name + "'; FormattedValue='" + field_value + "'");
                         formatted_fields.Add(new MetadataField(field_name, upload_field.SelectedType, field_value));
                     }
                     catch (Exception ex)
