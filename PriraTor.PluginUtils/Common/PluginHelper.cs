@@ -63,5 +63,18 @@ namespace PriraTor.PluginUtils.Common
 		{
 			return GetFieldByName(field_array, field_name).Value;
 		}
+
+		public static bool IsFieldIgnored(UploadTargetField[] field_array, string field_name)
+		{
+			return GetFieldByName(field_array, field_name).isIgnored;
+		}
+
+		/// <summary>The calling plug-in's folder (this helper is built into a shared assembly).</summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static string GetCurrentPluginDirectory()
+		{
+			var uri = new System.UriBuilder(System.Reflection.Assembly.GetCallingAssembly().CodeBase);
+			return System.IO.Path.GetDirectoryName(System.Uri.UnescapeDataString(uri.Path));
+		}
 	}
 }

@@ -12,22 +12,41 @@ using System.Xml.Linq;
 
 namespace DRAVOLIN
 {
-	public interface IBBSessionContext { int CurrentUserID { get; set; } }
-	public interface IBBDisposable { void CloseDown(); }
-	public interface IBBDataObject { void Validate(); }
-	public interface IBBMetaField
-	{
-		int Count { get; }
-		string this[int lFieldConstant] { get; }
-		bool get_ReadOnly(int lFieldConstant);
-	}
-
 	/// <summary>An open database: the XML file and the user logged in to it.</summary>
 	public class SessionContext : IBBSessionContext
 	{
 		internal readonly string Path;
 		internal readonly XDocument Document;
 		public int CurrentUserID { get; set; }
+		public void CloseDown() { }
+		public void Validate() { }
+		// The rest of the session's interface is not used by the callers of this stand-in.
+		IBBErrorObject IBBSessionContext.ErrorObject => throw new NotSupportedException();
+		BBModuleNumber IBBSessionContext.ModuleNumber { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		string IBBSessionContext.IniFile { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		object IBBSessionContext.MainForm { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		string IBBSessionContext.RegRoot { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		string IBBSessionContext.MsgBoxCaption { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		bbInstalledCountries IBBSessionContext.InstalledCountry { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		IBBTransactor IBBSessionContext.Transactor => throw new NotSupportedException();
+		IBBUIDispatcher IBBSessionContext.UIDispatcher => throw new NotSupportedException();
+		void IBBSessionContext.set_VBAObject(ref IBBVBAObject value) => throw new NotSupportedException();
+		IBBVBAObject IBBSessionContext.get_VBAObject() => throw new NotSupportedException();
+		void IBBSessionContext.SetSuperData(string sLickKey, object oSuperData) => throw new NotSupportedException();
+		object IBBSessionContext.this[string sLicKey] => throw new NotSupportedException();
+		void IBBSessionContext.SetSuperDataGL(string sLickKey, object oSuperData) => throw new NotSupportedException();
+		object IBBSessionContext.get_SuperDataGL(string sLicKey) => throw new NotSupportedException();
+		IBBObjectCooler IBBSessionContext.ObjectCooler => throw new NotSupportedException();
+		IBBObjectDispatcher IBBSessionContext.ObjectDispatcher => throw new NotSupportedException();
+		IBBStandardCollection IBBSessionContext.GlobalObjects => throw new NotSupportedException();
+		IBBPrinterInfo IBBSessionContext.PrinterInfo => throw new NotSupportedException();
+		IBBSecurityAccess IBBSessionContext.Security => throw new NotSupportedException();
+		IBBLockInfo IBBSessionContext.get_LockInfo(string sLicKey) => throw new NotSupportedException();
+		int IBBSessionContext.Reserved_1 => throw new NotSupportedException();
+		int IBBSessionContext.get_VersionInfo(BBVersionInfo lInfoID) => throw new NotSupportedException();
+		void IBBSessionContext.set_VBAObject2(ref IBBVBAObject2 value) => throw new NotSupportedException();
+		IBBVBAObject2 IBBSessionContext.get_VBAObject2() => throw new NotSupportedException();
+		IBBCodeCache IBBSessionContext.CodeCache => throw new NotSupportedException();
 
 		internal SessionContext(string path)
 		{
@@ -110,9 +129,42 @@ namespace DRAVOLIN
 		}
 
 		public int Count => Enum.GetValues(FieldEnum).Cast<int>().Max();
-		string IBBMetaField.this[int lFieldConstant] => this[lFieldConstant];
+		public string get_Name(int lFieldConstant) => this[lFieldConstant];
 		internal string this[int field] => Enum.GetName(FieldEnum, field) ?? field.ToString(CultureInfo.InvariantCulture);
 		public bool get_ReadOnly(int lFieldConstant) => lFieldConstant == IdField || !Enum.IsDefined(FieldEnum, lFieldConstant);
+		public object get_Fields(int lFieldConstant) => GetField(lFieldConstant);
+		public void set_Fields(int lFieldConstant, object value) => SetField(lFieldConstant, value);
+		public int FieldNumberFromName(string sName) => Enum.GetNames(FieldEnum).Contains(sName) ? (int)Enum.Parse(FieldEnum, sName) : 0;
+		// The rest of the data object's and field descriptions' interfaces is not used by the callers of this stand-in.
+		void IBBDataObject.QuickView(bool bNonModal) => throw new NotSupportedException();
+		void IBBDataObject.ValidateField(int lFieldConstant) => throw new NotSupportedException();
+		void IBBDataObject.BeginFieldsTransaction() => throw new NotSupportedException();
+		void IBBDataObject.CommitFieldsTransaction() => throw new NotSupportedException();
+		void IBBDataObject.RollbackFieldsTransaction() => throw new NotSupportedException();
+		object IBBMetaField.get_DefaultValue(int lFieldConstant) => throw new NotSupportedException();
+		bool IBBMetaField.get_FieldIsForeignKey(int lFieldConstant) => throw new NotSupportedException();
+		EFormatDescriptors IBBMetaField.get_FormatDescriptor(int lFieldConstant) => throw new NotSupportedException();
+		int IBBMetaField.get_MaxFieldLength(int lFieldConstant) => throw new NotSupportedException();
+		int IBBMetaField.get_SpecialFieldNumber(EBBSpecialFields SpecialField) => throw new NotSupportedException();
+		int IBBMetaField.get_TableNumber(int lFieldConstant) => throw new NotSupportedException();
+		bool IBBMetaField.get_Required(int lFieldConstant) => throw new NotSupportedException();
+		bool IBBMetaField.get_UpdateIfNotDirty(int lFieldConstant) => throw new NotSupportedException();
+		int IBBMetaField.get_StaticTableNumber(int lFieldConstant) => throw new NotSupportedException();
+		bool IBBMetaField.get_UserRequired(int lFieldConstant) => throw new NotSupportedException();
+		void IBBMetaField.set_UserRequired(int lFieldConstant, bool value) => throw new NotSupportedException();
+		bool IBBMetaField.get_UserHidden(int lFieldConstant) => throw new NotSupportedException();
+		void IBBMetaField.set_UserHidden(int lFieldConstant, bool value) => throw new NotSupportedException();
+		bool IBBMetaField.get_UserLookup(int lFieldConstant) => throw new NotSupportedException();
+		void IBBMetaField.set_UserLookup(int lFieldConstant, bool value) => throw new NotSupportedException();
+		string IBBMetaField.get_DisplayText(int lFieldConstant) => throw new NotSupportedException();
+		void IBBMetaField.set_DisplayText(int lFieldConstant, string value) => throw new NotSupportedException();
+		int IBBMetaField.get_UserTableNumber(int lFieldConstant) => throw new NotSupportedException();
+		bool IBBMetaField.get_UserCanEdit(int lFieldConstant) => throw new NotSupportedException();
+		int IBBMetaField.get_MinNumericValue(int lFieldConstant) => throw new NotSupportedException();
+		int IBBMetaField.get_MaxNumericValue(int lFieldConstant) => throw new NotSupportedException();
+		bool IBBMetaField.get_UserCanEditProperty(int lFieldConstant, EBBFieldProperties eFieldProperty) => throw new NotSupportedException();
+		bool IBBMetaField.get_ValidForSystem(int lFieldConstant) => throw new NotSupportedException();
+		bool IBBMetaField.get_ValidForObjectState(int lFieldConstant) => throw new NotSupportedException();
 
 		public virtual void Validate()
 		{

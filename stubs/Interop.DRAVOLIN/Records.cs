@@ -10,7 +10,9 @@ namespace DRAVOLIN
 		protected override Type FieldEnum => typeof(ERECORDSFields);
 		protected override int IdField => (int)ERECORDSFields.RECORDS_fld_ID;
 		internal override string TableName => "Records";
-		public dynamic this[ERECORDSFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+		public dynamic this[ERECORDSFields lFieldConstant] { get => lFieldConstant == ERECORDSFields.RECORDS_fld_KEY_INDICATOR ? KeyIndicator : GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+		/// <summary>The key indicator is read as its enum, as the API gives it; a record without one is an individual.</summary>
+		private bbKeyIndicator KeyIndicator => int.TryParse((string)GetField((int)ERECORDSFields.RECORDS_fld_KEY_INDICATOR), out var number) ? (bbKeyIndicator)number : bbKeyIndicator.bbki_INDIVIDUAL;
 		/// <summary>The unique fields are numbered as the record fields they name.</summary>
 		public void LoadByField(bbRECORDUniqueFields lField, object vValue) => LoadWhere((int)lField, ToText(vValue));
 		/// <summary>The preferred address: the address flagged preferred, else a new one added as preferred.</summary>

@@ -201,20 +201,6 @@ namespace DRAVOLIN
 		}
 	}
 
-	public interface IBBRecordFinder
-	{
-		bool Search(string sDataEntryName);
-		void Init(IBBSessionContext oSC);
-		void CloseDown();
-		string ConstituentID { get; }
-		bool PromptIfNoMatch { get; set; }
-		bool AllowAddNew { get; set; }
-		bbSearchScreenOption SelectedOption { get; }
-		bool IncludeNonConstituent { set; }
-		bool ForceSearchForEmptyString { get; set; }
-		bool ForceSearchForSingleRecord { set; }
-	}
-
 	/// <summary>Finds the constituent whose name (first and last, or organisation) or constituent ID is the text searched for.</summary>
 	public class RecordFinder : IBBRecordFinder
 	{
@@ -229,6 +215,21 @@ namespace DRAVOLIN
 		public bool IncludeNonConstituent { set => _includeNonConstituent = value; }
 		public bool ForceSearchForEmptyString { get; set; }
 		public bool ForceSearchForSingleRecord { set { } }
+		public void Init(ref IBBSessionContext oSC) => Init(oSC);
+		// The rest of the record finder's interface is not used by the callers of this stand-in.
+		RecordFinderLimits IBBRecordFinder.LimitFlags { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		int IBBRecordFinder.RecordId => throw new NotSupportedException();
+		string IBBRecordFinder.RecordName => throw new NotSupportedException();
+		bbDataEntryFormatType IBBRecordFinder.DataEntryFormatType { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+		string IBBRecordFinder.DataEntryName => throw new NotSupportedException();
+		bbKeyIndicator IBBRecordFinder.RecordKeyIndicator => throw new NotSupportedException();
+		void IBBRecordFinder.ExcludeIDsADD(int lID) => throw new NotSupportedException();
+		void IBBRecordFinder.ExcludeIDsClear() => throw new NotSupportedException();
+		bool IBBRecordFinder.NoUI { set => throw new NotSupportedException(); }
+		bool IBBRecordFinder.DuplicatesFound => throw new NotSupportedException();
+		string IBBRecordFinder.LastName => throw new NotSupportedException();
+		string IBBRecordFinder.FirstName => throw new NotSupportedException();
+		bool IBBRecordFinder.LeaveInactiveConstituent { set => throw new NotSupportedException(); }
 
 		public bool Search(string sDataEntryName)
 		{

@@ -166,19 +166,15 @@ namespace PriraTor.Tests
                     var tabs = Find<TabControl>(form, "Job_Tabs");
                     tabs.SelectedTab = tabs.TabPages["Import_Tab"];
                     var grid = Find<DataGridView>(Find<GalmeVik.Controls.PropertyGrid>(form, "ImportSettings_PropertyGrid"), "Property_GridView");
-                    DBGA = string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value as string)) + " handle=" + grid.IsHandleCreated;
-                    Application.DoEvents();
-                    System.IO.File.AppendAllText("/tmp/h34/dbga.txt", DBGA + "\n");
                     names = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value as string).ToArray();
                     form.Close();
                 }, () => form.ShowDialog(null, "Jobs", JobFormRestrictions_Enum.NoRestriction, DocumentAction_Enum.ActionNone, ref action, ref starting_page, ref pages_to_scan,
                     false, EmptyViewer.Of<IMainViewer>(), context, new ProgressManager(), out _));
 
                 Assert.Equal(new[] { profile.IsisScannerSpeed.ToString(), profile.HalfTones, profile.Dropout }, shown);
-                Assert.True(names.Contains("Import folder"), DBGA + " after: " + string.Join("|", names));
+                Assert.Contains("Import folder", names);
             }
         }
-        static string DBGA;
 
         [Fact]
         public void Splash_ClosesWhileAScreenIsOpen()

@@ -196,7 +196,7 @@ namespace RaisersEdgePlugin.RaisersEdge
 		public void SetConstituentField( ERECORDSFields field, object value )
 		{
 			// The metadata name is looked up only so the log shows the field by name.
-			string constituent_field_name = ( ( IBBMetaField )_dataObject )[ ( int )field ];
+			string constituent_field_name = ( ( IBBMetaField )_dataObject ).get_Name( ( int )field );
 			Plugin.Connection.Logger.LogInfoNormal(
 					"Setting constituent field: Name='{0}'; Value='{1}'",
 					constituent_field_name,
@@ -211,7 +211,7 @@ namespace RaisersEdgePlugin.RaisersEdge
 
 		public void SetAddressField( CConstitAddress address, ECONSTIT_ADDRESSFields field, object value )
 		{
-			string fieldName = ( ( IBBMetaField )address )[ ( int )field ];
+			string fieldName = ( ( IBBMetaField )address ).get_Name( ( int )field );
 			Plugin.Connection.Logger.LogInfoNormal( "Setting address field: Name='{0}'; Value='{1}'", fieldName, value );
 			address[ field ] = value;
 		}
@@ -384,7 +384,7 @@ namespace RaisersEdgePlugin.RaisersEdge
 					object metaFieldValue = source_address[( ECONSTIT_ADDRESSFields )i];
 					Plugin.Connection.Logger.LogInfoNormal(
 							"Copying address field: Name='{0}'; Value='{1}'",
-							metaFields[i],
+							metaFields.get_Name( i ),
 							metaFieldValue );
 					target_address[( ECONSTIT_ADDRESSFields )i] = metaFieldValue;
 				}
@@ -412,7 +412,7 @@ namespace RaisersEdgePlugin.RaisersEdge
 					object metaFieldValue = source_phone[( ECONSTIT_ADDRESS_PHONEFields )i];
 					Plugin.Connection.Logger.LogInfoNormal(
 							"Copying phone field: Name='{0}'; Value='{1}'",
-							metaFields[i],
+							metaFields.get_Name( i ),
 							metaFieldValue );
 					target_phone[( ECONSTIT_ADDRESS_PHONEFields )i] = metaFieldValue;
 				}
@@ -439,7 +439,7 @@ namespace RaisersEdgePlugin.RaisersEdge
 					object metaFieldValue = source_attribute[( EattributeFields )i];
 					Plugin.Connection.Logger.LogInfoNormal(
 							"Copying attribute field: Name='{0}'; Value='{1}'",
-							metaFields[i],
+							metaFields.get_Name( i ),
 							metaFieldValue );
 					target_attribute[( EattributeFields )i] = metaFieldValue;
 				}

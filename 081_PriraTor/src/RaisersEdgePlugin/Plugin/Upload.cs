@@ -1003,7 +1003,7 @@ namespace RaisersEdgePlugin.Plugin
 
                     //# Find first matching constituent
 
-                    foreach (var matching_constituent in matching_constituents)
+                    foreach (Constituent matching_constituent in matching_constituents)
                     {
                         // A name match alone is never enough: the postcode or the email must also
                         // match, ignoring case. Blank or ignored values never confirm a match. The
