@@ -56,7 +56,7 @@ namespace LUILib.StandIn
                 return this;
             }
 
-            public object this[string id] => Properties.FirstOrDefault(p => p.Id == id).Value;
+            public object this[string id] => Properties.FirstOrDefault(p => string.Equals(p.Id, id, StringComparison.OrdinalIgnoreCase)).Value;
         }
 
         private byte[] HandleCmis(HttpListenerRequest req, string path, byte[] input)
@@ -325,8 +325,8 @@ namespace LUILib.StandIn
                     .Add("cmis:description", "String", record.Description).Add("cmis:indexNumber", "Integer", number).Add("cmis:levelNumber", "Integer", level);
                 for (int i = 0; i < 6; i++)
                     entry.Add("cmis:indexLevelEntryId" + (i + 1), "Integer", ids[i] == "x" ? null : (object)int.Parse(ids[i], CultureInfo.InvariantCulture));
-                foreach (var f in view.Fields)
-                    entry.Add("cmis:" + f.Name, "String", record.Values.TryGetValue(f.Name, out var v) ? v : null);
+                for (int i = 0; i < view.Fields.Count; i++)
+                    entry.Add(UserProperty(view.Fields[i], i + 1), "String", record.Values.TryGetValue(view.Fields[i].Name, out var v) ? v : null);
                 yield return entry;
                 foreach (var child in record.Children)
                     foreach (var e in Walk(view, number, child, ids, level + 1))
@@ -334,6 +334,17 @@ namespace LUILib.StandIn
             }
             return Views.SelectMany((v, i) => v.Records.SelectMany(r => Walk(v, i + 1, r, Enumerable.Repeat("x", 6).ToArray(), 1)));
         }
+
+        /// <summary>A view field's numbered user property on index entries, by its type: cmis:userText1, cmis:userInteger2, ...</summary>
+        private static string UserProperty(EcmField field, int number) =>
+            (field.Type == DASFieldType.FieldDate ? "cmis:userDate" : field.Type == DASFieldType.FieldLong || field.Type == DASFieldType.FieldShort ? "cmis:userInteger" : "cmis:userText") + number;
+
+        /// <summary>The field details of every view: name, caption, shown or not, number and type code (4 integer, 8 date, 10 text).</summary>
+        private IEnumerable<CmisObject> FieldDetails() => Views.SelectMany((v, i) => v.Fields.Select((f, j) =>
+            new CmisObject("fielddetail-" + (i + 1) + "-" + (j + 1), "cmis:item", "t1fielddetailtype", f.Name)
+                .Add("cmis:defaultCaption", "String", f.Caption).Add("cmis:display", "Boolean", f.Display).Add("cmis:indexNumber", "Integer", i + 1)
+                .Add("cmis:userFieldNumber", "Integer", j + 1).Add("cmis:levelNumber", "Integer", 1)
+                .Add("cmis:fieldType", "Integer", UserProperty(f, j + 1).StartsWith("cmis:userDate") ? 8 : UserProperty(f, j + 1).StartsWith("cmis:userInteger") ? 4 : 10)));
 
         private IEnumerable<CmisObject> Query(string statement)
         {
@@ -345,6 +356,7 @@ namespace LUILib.StandIn
                 case "t1foldertype": objects = Documents.GroupBy(d => d.DocSetID).Select(g => SetObject(g.OrderByDescending(d => d.Version).First())).ToList(); break;
                 case "t1indexentrytype": objects = IndexEntries().ToList(); break;
                 case "t1documenttype": objects = Documents.Select(DocumentObject).ToList(); break;
+                case "t1fielddetailtype": objects = FieldDetails().ToList(); break;
                 default: throw new EcmError(400, "Cannot query type '" + match.Groups[1].Value + "'");
             }
             var where = match.Groups[2].Value.Trim();

@@ -123,6 +123,23 @@ namespace PriraTor.Tests
             Assert.Equal("%PDF scan", System.Text.Encoding.ASCII.GetString(doc.Pages.Single().Content));
         }
 
+        [Fact]
+        public void KfiObjectLookup_ReturnsTheFoundIndexsField_NoResultIsAnErrorWhenAskedFor()
+        {
+            var (connector, application_context, connection) = Client("Das");
+            var (lookup, settings) = Action<IKfiBrowse>(connector, application_context, "ObjectLookup");
+            settings["LookupQuery"].Value = "clients/name/eq/Acme";
+            settings["ReturnField"].Value = "Client {name}";
+            var display_values = new List<string>();
+
+            Assert.True(ActionResult.Success == lookup.ShowBrowseDialog(application_context, connection, settings, display_values, new List<string>()), application_context.GetUserErrorMessage(""));
+            Assert.Equal("Client Acme", display_values.Single());
+
+            settings["LookupQuery"].Value = "clients/name/eq/Nobody";
+            settings["EmptyResultHandling"].Value = "Return Error";
+            Assert.Equal(ActionResult.Failure, lookup.ShowBrowseDialog(application_context, connection, settings, display_values, new List<string>()));
+        }
+
         #region The service half, as Integration Services calls it
 
         private readonly ServiceContext _service_context = new ServiceContext();
@@ -201,7 +218,33 @@ namespace PriraTor.Tests
             var result = await search.SearchNodesAsync(_service_context, connection, null, settings, query, null, CancellationToken.None);
 
             Assert.True(Service.StatusCodes.Success == result.Status, string.Join("\n", _service_context.Log));
+            Assert.True(result.Nodes != null, string.Join("\n", _service_context.Log));
             Assert.Equal(node_id, result.Nodes.Single().Id);
+        }
+
+        [Fact]
+        public async Task ServiceUpload_CreatesTheDocumentInItsClassWithContentAndReferences()
+        {
+            var (upload, connection, settings) = ServiceProvider<Service.Actions.IUpload>("UploadDocumentProvider");
+            var server027 = typeof(PriraTor.IntegrationServices.IntegrationServicesSettings).Assembly;
+            // As the server's upload job: built-in fields into its field set definition, a field set from it, then the upload.
+            var definition = (Service.Actions.Upload.IFieldSetDefinition)Activator.CreateInstance(server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSetDefinition"),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { "Root", false }, null);
+            Assert.Equal(Service.StatusCodes.Success, (await upload.GetBuiltinUploadFieldsAsync(_service_context, connection, null, settings, definition, CancellationToken.None)).Status);
+            var read_only = definition.GetType().GetMethod("AsReadOnly", Type.EmptyTypes).Invoke(definition, null);
+            var fields = (Service.Actions.Upload.IFieldSet)server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSet").GetMethod("FromDefinition").Invoke(null, new[] { read_only });
+            fields.BuiltinFields["Precis"].Value = "Invoice 18";
+            fields.BuiltinFields["Class Name"].Value = "Invoice -obj$ID 3";
+            fields.BuiltinFields["Document Indexes"].Value = "Acme -obj$ID 12-x-x-x-x-x-1";
+            var references = (IDocumentReferenceCollection)Activator.CreateInstance(server027.GetType("PriraTor.IntegrationServices.Connectors.DocumentReferences"), true);
+
+            var result = await upload.UploadDocumentAsync(_service_context, connection, null, settings, fields, Write("in.pdf", "%PDF service"), null, references, CancellationToken.None);
+
+            Assert.True(Service.StatusCodes.Success == result.Status, string.Join("\n", _service_context.Log));
+            var doc = _server.Documents.Single();
+            Assert.Equal(("Invoice 18", 3, "indexentry-12-x-x-x-x-x-1"), (doc.Precis, doc.ClassID, doc.Indexes.Single()));
+            Assert.Equal("%PDF service", System.Text.Encoding.ASCII.GetString(doc.Pages.Single().Content));
+            Assert.Contains(references, r => r.InternalValue == doc.DocID.ToString());
         }
 
         private sealed class ServiceContext : Service.IContext
