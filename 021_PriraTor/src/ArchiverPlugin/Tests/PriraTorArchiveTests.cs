@@ -4,7 +4,7 @@ using System.IO;
 namespace ArchiverPlugin.Tests
 {
     /// <summary>
-    /// The tests use fixed folders on C:\Temp and touch the real disk.
+    /// The tests use folders in the test's own output folder and touch the real disk.
     /// </summary>
     [TestFixture]
     public class PriraTorArchiveTests
@@ -34,7 +34,8 @@ namespace ArchiverPlugin.Tests
         [Test]
         public void IsExistingArchiveYes()
         {
-            // Passes only if this folder already holds an archive. Setup does not create it.
+            // Passes only if this folder already holds an archive (it ships beside the tests).
+            // Setup does not create it.
             Assert.True(Archiver.PriraTorArchive.IsExistingArchive(_isAnArchivePath));
         }
 
@@ -47,8 +48,8 @@ namespace ArchiverPlugin.Tests
         /// <summary>
         /// Setup deletes this folder recursively, so it must never point at real data.
         /// </summary>
-        private string _archivePath = "C:\\Temp\\NUnitArchiveTests";
-        private string _isAnArchivePath = "C:\\Temp\\NUnitArchiveDoesExist";
-        private string _notAnArchivePath = "C:\\Temp\\NUnitArchiveDoesntExist";
+        private string _archivePath = Path.Combine(TestContext.CurrentContext.TestDirectory, "NUnitArchiveTests");
+        private string _isAnArchivePath = Path.Combine(TestContext.CurrentContext.TestDirectory, "NUnitArchiveDoesExist");
+        private string _notAnArchivePath = Path.Combine(TestContext.CurrentContext.TestDirectory, "NUnitArchiveDoesntExist");
     }
 }
