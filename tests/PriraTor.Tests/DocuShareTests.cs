@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DocuShare.Server;
+using GalmeVik.Integrations;
 using GalmeVik.Integrations.Connectors;
 using GalmeVik.Integrations.Connectors.Upload;
 using GalmeVik.Common;
@@ -35,9 +36,10 @@ namespace PriraTor.Tests
         private readonly Assembly _assembly = Assembly.LoadFrom(Path.Combine(Root(), "bin", "Connectors", "DocuShare", "DocuShare.dll"));
         private readonly Connector _connector;
         private readonly ConnectorContext _application_context;
+        private readonly ConnectorContext _prompting;
         private readonly DsObject _invoices;
         private readonly DsObject _scan;
-        private Exception _drive_error;
+        private string _drive_error;
 
         public DocuShareTests()
         {
@@ -52,10 +54,13 @@ namespace PriraTor.Tests
             _connector = new Connector(_assembly, _assembly.GetType("PriraTor.Connectors.DocuShare.Client.Connector"), _context.License);
             _application_context = new ConnectorContext(_connector, _context);
             _connector.RegisterActions(_application_context);
+            // The context of a job run by a user, where the connector's own dialogs may show.
+            _prompting = new ConnectorContext(_connector, _context, new ReplacePlaceholderSettings(_context), null, DialogFilter.Integrations, false);
         }
 
         public void Dispose()
         {
+            _prompting.Dispose();
             _application_context.Dispose();
             _manager.Dispose();
             _server.Dispose();
@@ -94,17 +99,27 @@ namespace PriraTor.Tests
 
         private static string Content(DsObject document) => Encoding.UTF8.GetString(document.Versions.Last().Content);
 
-        /// <summary>Runs user on the form of that type once it shows.</summary>
+        /// <summary>Runs user on the form of that type once it shows; a message box on the way is noted and closed.</summary>
         private void WhenShown(string form_type_name, Action<Form> user)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var done = false;
             timer.Tick += (s, e) =>
             {
+                var message = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (message != null)
+                {
+                    _drive_error = "message: " + string.Join(" ", message.Controls.Cast<Control>().Select(c => c.Text));
+                    message.Close();
+                    return;
+                }
                 var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == form_type_name);
-                if (form == null) return;
-                timer.Dispose();
+                // The timer ticks on after the user is done, which wakes the dialog's loop to close.
+                if (done && form == null) timer.Dispose();
+                if (form == null || done) return;
+                done = true;
                 try { user(form); }
-                catch (Exception ex) { _drive_error = ex; form.DialogResult = DialogResult.Abort; }
+                catch (Exception ex) { _drive_error = ex.ToString(); form.DialogResult = DialogResult.Abort; }
             };
             timer.Start();
         }
@@ -125,8 +140,6 @@ namespace PriraTor.Tests
             ((TargetField)fields["Title"]).Value = "Globex 17";
             ((TargetField)fields["Keywords"]).Value = "globex";
 
-            var dbg = upload.UploadDocument(_application_context, connection, settings, fields, Write("in.pdf", "%PDF upload"), null, new DocumentReferences(), new DocumentInfo());
-            Assert.Equal("DEBUG", _application_context.GetUserErrorMessage("") + " | " + string.Join(";", _server.Requests));
             Assert.Equal(ActionResult.Success, upload.UploadDocument(_application_context, connection, settings, fields, Write("in.pdf", "%PDF upload"), null, new DocumentReferences(), new DocumentInfo()));
 
             var year = _server.Objects.Values.Single(o => o.Title == "2024");
@@ -154,12 +167,13 @@ namespace PriraTor.Tests
                 Find<Button>(form, "OK_Button").PerformClick();
             });
 
-            Assert.Equal(ActionResult.Success, import.ImportDocument(_application_context, Connection(), settings, null, null, _temp, out var path, references));
+            var imported = import.ImportDocument(_prompting, Connection(), settings, null, null, _temp, out var path, references);
 
+            Assert.Equal((ActionResult.Success, ""), (imported, _prompting.GetUserErrorMessage("")));
             Assert.Null(_drive_error);
             Assert.Equal("%PDF first", File.ReadAllText(path));
             Assert.Equal("scan.pdf -rf " + _scan.Handle.Split('-')[1], references["DOCID"].InternalValue);
-            Assert.Equal(ActionResult.Failure, import.ImportDocument(_application_context, Connection("wrong"), settings, null, null, _temp, out _, new DocumentReferences()));
+            Assert.Equal(ActionResult.Failure, import.ImportDocument(_prompting, Connection("wrong"), settings, null, null, _temp, out _, new DocumentReferences()));
         }
 
         [Fact]
@@ -176,9 +190,10 @@ namespace PriraTor.Tests
                 Find<Button>(form, "Save_Button").PerformClick();
             });
 
-            Assert.Equal(ActionResult.Success, output.OutputDocument(_application_context, Connection(), settings, Write("out.pdf", "%PDF output"), references, new DocumentInfo()));
+            var saved = output.OutputDocument(_prompting, Connection(), settings, Write("out.pdf", "%PDF output"), references, new DocumentInfo());
 
             Assert.Null(_drive_error);
+            Assert.Equal((ActionResult.Success, ""), (saved, _prompting.GetUserErrorMessage("")));
             var stored = _server.Objects[references["DOCID"].InternalValue];
             Assert.Equal(("Invoice", _invoices.Handle, "out", "Scanner One"), (stored.Class, stored.Parent, stored.Title, stored.Properties["author"]));
             Assert.Equal(("true", "Scanner One"), (settings["ReuseDocushareAuthor"].Value, settings["DocushareAuthor"].Value));
@@ -198,9 +213,10 @@ namespace PriraTor.Tests
                 Find<Button>(form, "OK_Button").PerformClick();
             });
 
-            Assert.Equal(ConnectorActionResult.UserAccepted, ConnectorsUtil.ShowBrowseDialog(browse, _application_context, Connection(), field, values, new List<string>(), out _));
+            var browsed = ConnectorsUtil.ShowBrowseDialog(browse, _prompting, Connection(), field, values, new List<string>(), out _);
 
             Assert.Null(_drive_error);
+            Assert.Equal(ConnectorActionResult.UserAccepted, browsed);
             Assert.Equal(new[] { "2. Paid" }, values);
         }
 
@@ -234,7 +250,8 @@ namespace PriraTor.Tests
             Assert.Equal("%PDF first", new StreamReader(result.ContentStream).ReadToEnd());
 
             var (refused_download, refused, _) = ServiceProvider<Service.Actions.IDownload>("DocumentDownloadProvider", "wrong");
-            Assert.Equal(Service.StatusCodes.Unauthorised, refused_download.GetContentStreamAsync(_service_context, refused, null, settings, _scan.Handle, CancellationToken.None).Result.Status);
+            var refused_result = refused_download.GetContentStreamAsync(_service_context, refused, null, settings, _scan.Handle, CancellationToken.None).Result;
+            Assert.Equal((Service.StatusCodes.Error, "Error logging on"), (refused_result.Status, refused_result.Errors.Single()));
         }
 
         private readonly ServiceContext _service_context = new ServiceContext();

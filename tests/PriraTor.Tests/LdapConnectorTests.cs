@@ -41,6 +41,9 @@ namespace PriraTor.Tests
             {
                 if (!File.Exists("/usr/sbin/slapd") || !File.Exists("/usr/bin/ldapadd"))
                     throw new InvalidOperationException("OpenLDAP is not installed: apt-get install slapd ldap-utils");
+                // Mono's LDAP client aborts its reader thread on disconnect, which under Mono's hybrid suspend can crash the test host.
+                if (Type.GetType("Mono.Runtime") != null && System.Environment.GetEnvironmentVariable("MONO_THREADS_SUSPEND") != "preemptive")
+                    throw new InvalidOperationException("Run the tests with MONO_THREADS_SUSPEND=preemptive");
                 Directory.CreateDirectory(Path.Combine(_folder, "db"));
                 File.WriteAllText(Path.Combine(_folder, "slapd.conf"), string.Join("\n",
                     "include /etc/ldap/schema/core.schema", "include /etc/ldap/schema/cosine.schema", "include /etc/ldap/schema/inetorgperson.schema",

@@ -41,7 +41,11 @@ namespace PriraTor.Connectors.DocuShare.UI.Forms
 			_ok.Enabled = false;
 
 			_tree.BeforeExpand += (s, e) => LoadChildren(e.Node);
-			_tree.AfterSelect += (s, e) => _ok.Enabled = CanChoose(SelectedNode?.NodeInfo);
+			_tree.AfterSelect += (s, e) =>
+			{
+				SelectedItem = SelectedNode?.NodeInfo;
+				_ok.Enabled = CanChoose(SelectedItem);
+			};
 			_create.Click += (s, e) => CreateCollection();
 
 			var root = new DSItemInfo
@@ -56,7 +60,8 @@ namespace PriraTor.Connectors.DocuShare.UI.Forms
 			root_node.Expand();
 		}
 
-		public DSItemInfo SelectedItem => SelectedNode?.NodeInfo;
+		/// <summary>The item last selected (kept, as the tree forgets its selection once the form closes).</summary>
+		public DSItemInfo SelectedItem { get; private set; }
 
 		private DSTreeNode SelectedNode => _tree.SelectedNode as DSTreeNode;
 
