@@ -6,7 +6,7 @@ using PriraTor.Connectors.Sdk.Core;
 namespace PriraTor.Connectors.Sdk.Client
 {
     /// <summary>
-    /// The setting definitions, references, dialogs and logging as 097 writes them, with its argument names (name,
+    /// The setting definitions, references, dialogs and logging as 097 (and 016's browse setting) writes them, with its argument names (name,
     /// description, validation, unique_id, owner_window, ...): each passes them on to the host's member.
     /// </summary>
     public static class SettingsNamedArguments
@@ -27,6 +27,12 @@ namespace PriraTor.Connectors.Sdk.Client
                                             ConnectorEditModes browse_button_mode, string unselected_value, string default_value, string unique_id)
         {
             return settings.AddBrowseSetting(name, display_name, description, browse_button_type, browse_button_mode, default_value);
+        }
+
+        /// <summary>A browse setting whose button is given by name as "options" (016).</summary>
+        public static bool AddBrowseSetting(this ISettings settings, string id, string display_name, string tooltip, ConnectorBrowseButtons options)
+        {
+            return settings.AddBrowseSetting(id, display_name, tooltip, browse_button_type: options);
         }
 
         public static bool AddCheckBoxSetting(this ISettings settings, string name, string display_name, string description, string enabled_value,
