@@ -18,5 +18,10 @@ namespace LaserfichePlugin
         public LinkValue_Struct[] Links;
         public bool ImportAsElectronicFile;
         public bool OcrPages;
+        /// <summary>
+        /// The revised date the 8.2 connector writes to the document; null (an empty string form) for none.
+        /// Nothing in the plug-in sets it.
+        /// </summary>
+        public System.DateTime? DateValue;
     }
 }

@@ -812,7 +812,7 @@ namespace LaserfichePlugin
         /// one, the new file's pages are appended directly. The temp copy is deleted in finally,
         /// whether the call succeeds or fails.
         /// </summary>
-        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool return_value = false;
             LFDocument document = null;
@@ -874,7 +874,7 @@ namespace LaserfichePlugin
         /// Mirrors AppendDocument, but the merge puts the new pages first and page import inserts
         /// them at index 1.
         /// </summary>
-        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool return_value = false;
             LFDocument document = null;
@@ -1059,6 +1059,67 @@ namespace LaserfichePlugin
         }
 
         #region ILaserficheConnector Members
+
+        /// <summary>
+        /// Logs on to the repository as the other versions' connectors do: a session with the same
+        /// server, database, user, password and SSL flag is reused, any other is terminated first.
+        /// </summary>
+        public bool Connect(string server_name, string database_name, string user_name, string password, bool use_ssl, out string error_message)
+        {
+            error_message = "";
+            if (_connection != null && !string.IsNullOrEmpty(_lastServer))
+            {
+                if (string.Equals(_lastServer, server_name, StringComparison.CurrentCultureIgnoreCase)
+                    && string.Equals(_lastDatabase, database_name, StringComparison.CurrentCultureIgnoreCase)
+                    && string.Equals(_lastUsername, user_name, StringComparison.CurrentCultureIgnoreCase)
+                    && _lastPassword == password && _usingSsl == use_ssl)
+                {
+                    PluginLogger.LogInfoNormal("Using existing session with Laserfiche server.");
+                    return true;
+                }
+                PluginLogger.LogInfoNormal("The logon credentials have changed. Terminating the current session.");
+                Disconnect();
+            }
+
+            ILFApplication application;
+            try {
+                PluginLogger.LogInfoNormal("Initialising LFApplication");
+                application = new LFApplicationClass();
+            }
+            catch (Exception e) {
+                PluginLogger.LogException(e);
+                error_message = PluginHelper.FormatException(string.Format("Initialise Laserfiche {0} SDK runtime failed.", SDK_VERSION), e);
+                return false;
+            }
+
+            try {
+                PluginLogger.LogInfoNormal(string.Format("Getting server by name '{0}'", server_name));
+                ILFServer server = use_ssl ? application.GetSSLServerByName(server_name) : application.GetServerByName(server_name);
+                PluginLogger.LogInfoNormal(string.Format("Getting database by name '{0}'", database_name));
+                _database = server.GetDatabaseByName(database_name);
+
+                _connection = new LFConnectionClass();
+                _connection.Shared = true;
+                _connection.UserName = user_name;
+                _connection.Password = password;
+                _connection.ApplicationName = "PriraTor";
+                _connection.Secure = use_ssl;
+                PluginLogger.LogInfoNormal("Connecting to Laserfiche. Logon = " + user_name);
+                _connection.Create(_database);
+
+                _lastServer = server_name;
+                _lastDatabase = database_name;
+                _lastUsername = user_name;
+                _lastPassword = password;
+                _usingSsl = use_ssl;
+                return true;
+            }
+            catch (Exception e) {
+                PluginLogger.LogException(e);
+                error_message = PluginHelper.FormatException(string.Format("Login to Laserfiche {0} failed.", SDK_VERSION), e);
+                return false;
+            }
+        }
 
         /// <summary>
         /// Clears the cached credentials and OCR engine even when Terminate is skipped, and any

@@ -863,7 +863,7 @@ namespace LaserfichePlugin
             return rtn;
         }
 
-        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool rtn = false;
 
@@ -925,7 +925,7 @@ namespace LaserfichePlugin
             return rtn;
         }
 
-        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool rtn = false;
 

@@ -890,7 +890,7 @@ namespace LaserfichePlugin
             return bResult;
         }
 
-        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options,DocumentTools document_tools,  out LFItemObj document_info, out string error_message)
+        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options,PriraTor.PluginUtils.Common.DocumentTools document_tools,  out LFItemObj document_info, out string error_message)
         {
 
             bool bResult = false;
@@ -956,7 +956,7 @@ namespace LaserfichePlugin
             return bResult;
         }
   
-        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options,DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options,PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool bResult = false;
             LFDocument objDoc = null;

@@ -993,7 +993,7 @@ namespace LaserfichePlugin
 		/// <summary>
 		/// Append the file to an existing document.
 		/// </summary>
-        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool success = false;
             LFDocument document = null;
@@ -1056,7 +1056,7 @@ namespace LaserfichePlugin
 		/// <summary>
 		/// Prepend the file to an existing document.
 		/// </summary>
-        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool success = false;
             LFDocument document = null;

@@ -915,7 +915,7 @@ namespace LaserfichePlugin
         /// temp, merged on disk with the new file by DocumentTools, and then imported again. Image
         /// documents get the new pages appended in place.
         /// </summary>
-        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool AppendDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool return_value = false;
             LFDocument document = null;
@@ -977,7 +977,7 @@ namespace LaserfichePlugin
         /// <summary>
         /// Prepend works the same way as Append, except that image pages go in before page 1.
         /// </summary>
-        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, DocumentTools document_tools, out LFItemObj document_info, out string error_message)
+        public bool PrependDocument(int document_id, string document_path, CreateDocumentOptions create_options, PriraTor.PluginUtils.Common.DocumentTools document_tools, out LFItemObj document_info, out string error_message)
         {
             bool return_value = false;
             LFDocument document = null;

@@ -2,21 +2,51 @@
 // pages of an image file into a repository document), DocumentExporter (a document's electronic
 // file or its marked pages out to a file) and OCREngine. The documents are those of the LFSO83Lib
 // stand-in; page images are split and joined with System.Drawing.
+// The other SDK versions' stand-ins (stubs/DocumentProcessorNN) build this source with SDKnn, in their
+// namespace, and with VERSION_NAMES, where their own file names the enums and adds that version's coclasses.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+#if SDK80
+using LFSO80Lib;
+#elif SDK81
+using LFSO81Lib;
+#elif SDK82
+using LFSO82Lib;
+#elif SDK90
+using LFSO90Lib;
+#elif SDK91
+using LFSO91Lib;
+#else
 using LFSO83Lib;
+#endif
 
+#if SDK80
+namespace DocumentProcessor80
+#elif SDK81
+namespace DocumentProcessor81
+#elif SDK82
+namespace DocumentProcessor82
+#elif SDK90
+namespace DocumentProcessor90
+#elif SDK91
+namespace DocumentProcessor91
+#else
 namespace DocumentProcessor83
+#endif
 {
+    // Each version's type library names these its own way, in this order: adding to the end (the
+    // default) or at PageIndex; the electronic file (the default) or a multi-page TIFF.
+#if !VERSION_NAMES
     public enum Import_Page_Action { ADD_PAGES_TO_END, ADD_PAGES_AT_PAGE_INDEX }
 
     public enum Document_Format { FORMAT_LFELEC, FORMAT_TIFF_MULTI }
+#endif
 
-    public class DocumentImporterClass
+    public partial class DocumentImporterClass
     {
         /// <summary>The LFDocument to import into.</summary>
         public object Document { get; set; }
@@ -48,13 +78,15 @@ namespace DocumentProcessor83
                     stored.Add(name);
                 }
             }
-            int index = PageAction == Import_Page_Action.ADD_PAGES_AT_PAGE_INDEX ? Math.Max(PageIndex, 1) - 1 : int.MaxValue;
+            int index = PageAction != default(Import_Page_Action) ? Math.Max(PageIndex, 1) - 1 : int.MaxValue;
             document.InsertPages(index, stored);
         }
     }
 
+#if !VERSION_NAMES
     /// <summary>The class that ProgID DocumentProcessor83.DocumentImporter names.</summary>
     public class DocumentImporter : DocumentImporterClass { }
+#endif
 
     public class DocumentExporter
     {
@@ -71,7 +103,7 @@ namespace DocumentProcessor83
         public void ExportToFile(string file_path)
         {
             if (_pages == null) throw new InvalidOperationException("No source pages added");
-            if (Format == Document_Format.FORMAT_LFELEC)
+            if (Format == default(Document_Format))
             {
                 var file = _pages.Document.ElectFile;
                 if (file.IsEmpty) throw new InvalidOperationException("The document has no electronic file");

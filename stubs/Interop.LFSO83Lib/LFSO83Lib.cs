@@ -2,6 +2,8 @@
 // database and connection objects, entries (folders, documents), their pages, electronic file,
 // field data, tags, links and version control, and the template, tag, link type and volume lists.
 // Only the members the Laserfiche plug-in calls; the data lives in a Repository folder.
+// The other SDK versions' stand-ins (stubs/Interop.LFSOnnLib) build this source with SDKnn, in their namespace,
+// and with VERSION_NAMES, where their own file names the enums and adds what that version's type library has.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,8 +12,21 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
+#if SDK80
+namespace LFSO80Lib
+#elif SDK81
+namespace LFSO81Lib
+#elif SDK82
+namespace LFSO82Lib
+#elif SDK90
+namespace LFSO90Lib
+#elif SDK91
+namespace LFSO91Lib
+#else
 namespace LFSO83Lib
+#endif
 {
+#if !VERSION_NAMES
     public enum Entry_Type { ENTRY_TYPE_FOLDER, ENTRY_TYPE_DOCUMENT, ENTRY_TYPE_SHORTCUT, ENTRY_TYPE_SERIES }
 
     public enum Field_Type
@@ -21,6 +36,7 @@ namespace LFSO83Lib
     }
 
     public enum Lock_Type { SHARED_LOCK }
+#endif
 
     public interface ILFApplication
     {
@@ -36,8 +52,10 @@ namespace LFSO83Lib
     /// <summary>A server is a local folder, named by the plug-in's Server setting.</summary>
     public class LFApplication : ILFApplication
     {
-        public ILFServer GetServerByName(string server_name) => new LFServer(server_name, false);
-        public ILFServer GetSSLServerByName(string server_name) => new LFServer(server_name, true);
+        public LFServer GetServerByName(string server_name) => new LFServer(server_name, false);
+        public LFServer GetSSLServerByName(string server_name) => new LFServer(server_name, true);
+        ILFServer ILFApplication.GetServerByName(string server_name) => GetServerByName(server_name);
+        ILFServer ILFApplication.GetSSLServerByName(string server_name) => GetSSLServerByName(server_name);
     }
 
     public class LFServer : ILFServer
@@ -167,7 +185,7 @@ namespace LFSO83Lib
             ?? throw new InvalidOperationException(kind + " '" + name + "' not found");
     }
 
-    public class LFCollection : IEnumerable, IDisposable
+    public partial class LFCollection : IEnumerable, IDisposable
     {
         private readonly List<object> _items;
         internal LFCollection(IEnumerable<object> items) { _items = items.ToList(); }
@@ -200,8 +218,8 @@ namespace LFSO83Lib
         /// <summary>Locked when another user holds a lock on the entry.</summary>
         public bool IsLocked => !string.IsNullOrEmpty((string)Bound.Attribute("LockedBy"));
         public string FullPath => Database.Repository.FullPath(Bound);
-        public Entry_Type EntryType =>
-            (Entry_Type)Enum.Parse(typeof(Entry_Type), "ENTRY_TYPE_" + Bound.Name.LocalName.ToUpperInvariant());
+        /// <summary>The enum lists the entry kinds in Repository's order (folder, document, shortcut, series).</summary>
+        public Entry_Type EntryType => (Entry_Type)Array.IndexOf(Repository.ENTRY_ELEMENTS, Bound.Name.LocalName);
 
         public void LockObject(Lock_Type lock_type)
         {
@@ -417,7 +435,7 @@ namespace LFSO83Lib
         public bool IsEmpty => !File.Exists(_file) || new FileInfo(_file).Length == 0;
     }
 
-    public class LFFieldData
+    public partial class LFFieldData
     {
         private readonly LFDocument _document;
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -521,25 +539,41 @@ namespace LFSO83Lib
         public string Name { get; }
     }
 
-    public interface ILFTemplate
+    public partial interface ILFTemplate
     {
         string Name { get; }
         int Count { get; }
         /// <summary>1-based; an ILFTemplateField.</summary>
+#if SDK80 || SDK81
+        object get_Item(int index);
+#else
         object this[int index] { get; }
+#endif
+#if SDK80
+        ILFTemplateField get_ItemByName(string name);
+#else
         object get_ItemByName(string name);
+#endif
     }
 
-    public class LFTemplate : ILFTemplate
+    public partial class LFTemplate : ILFTemplate
     {
         private readonly XElement _element;
         internal LFTemplate(XElement element) { _element = element; }
 
         public string Name => (string)_element.Attribute("Name");
         public int Count => _element.Elements("Field").Count();
+#if SDK80 || SDK81
+        public object get_Item(int index) => new LFTemplateField(_element.Elements("Field").ElementAt(index - 1));
+#else
         public object this[int index] => new LFTemplateField(_element.Elements("Field").ElementAt(index - 1));
+#endif
 
+#if SDK80
+        public ILFTemplateField get_ItemByName(string name) =>
+#else
         public object get_ItemByName(string name) =>
+#endif
             new LFTemplateField(_element.Elements("Field").FirstOrDefault(f => string.Equals((string)f.Attribute("Name"), name, StringComparison.OrdinalIgnoreCase))
                 ?? throw new InvalidOperationException("Field '" + name + "' is not in template '" + Name + "'"));
     }
@@ -566,7 +600,10 @@ namespace LFSO83Lib
         internal LFTemplateField(XElement element) { _element = element; }
 
         public string Name => (string)_element.Attribute("Name");
-        public Field_Type Type => (Field_Type)Enum.Parse(typeof(Field_Type), "FIELD_TYPE_" + ((string)_element.Attribute("Type") ?? "String").ToUpperInvariant());
+        private static readonly string[] TYPES = { "String", "Long", "Number", "Date", "Time", "DateTime", "List", "Short", "Data", "Unknown" };
+
+        /// <summary>The enum lists the field types in the order of TYPES.</summary>
+        public Field_Type Type => (Field_Type)Array.FindIndex(TYPES, t => string.Equals(t, (string)_element.Attribute("Type") ?? "String", StringComparison.OrdinalIgnoreCase));
         public int Size => (int?)_element.Attribute("Size") ?? 0;
         public bool Required => (bool?)_element.Attribute("Required") == true;
         public string Regex => (string)_element.Attribute("Regex") ?? "";

@@ -6,12 +6,24 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
+#if SDK80
+namespace LFSO80Lib
+#elif SDK81
+namespace LFSO81Lib
+#elif SDK82
+namespace LFSO82Lib
+#elif SDK90
+namespace LFSO90Lib
+#elif SDK91
+namespace LFSO91Lib
+#else
 namespace LFSO83Lib
+#endif
 {
     internal class Repository
     {
         internal const string FILE_NAME = "repository.xml";
-        private static readonly string[] ENTRY_ELEMENTS = { "Folder", "Document", "Shortcut", "Series" };
+        internal static readonly string[] ENTRY_ELEMENTS = { "Folder", "Document", "Shortcut", "Series" };
 
         private readonly string _file;
 

@@ -76,6 +76,42 @@ namespace PriraTor.Tests
             Assert.Equal((string)document.Attribute("Id"), id);
         }
 
+        [Theory]
+        [InlineData("8.0")]
+        [InlineData("8.1")]
+        [InlineData("8.2")]
+        [InlineData("9.0")]
+        [InlineData("9.1")]
+        public void UploadRunsThroughConnectorOfChosenSdkVersion(string version)
+        {
+            // The version's DocumentProcessor runtime (stand-in) is installed beside the plug-in for this test only.
+            string number = version.Replace(".", ""), runtime = Path.Combine(PluginFolder, "DocumentProcessor" + number + ".dll");
+            File.Copy(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", Path.GetFileName(runtime)), runtime, true);
+            try
+            {
+                var connection = LoadPlugin();
+                var parameters = ConnectionParameters(connection, "pw");
+                Set(parameters, ("SdkVersion", version));
+                Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
+                Assert.Equal("LaserficheConnectorV" + number + "_Class", ConnectorName(connection));
+                var fields = UploadFields(connection, ("Parent Folder/Document", "\\Invoices"), ("Template", "Invoice"), ("Tags", "Confidential"))
+                    .Concat(new[] { Custom("InvNo", "INV-8", "String") }).ToArray();
+                var upload = connection.UploadHandler.UploadParameters;
+                IStatusProvider status = null;
+
+                Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf", "%PDF-1.4 scan"), "", ref fields, ref upload, ref status), string.Join("; ", _log.UserErrors));
+
+                var document = Entry("Invoices", "scan");
+                Assert.Equal("INV-8", document.Element("Field").Element("Value").Value);
+                Assert.Equal("Confidential", (string)document.Element("Tag").Attribute("Name"));
+                Assert.True(File.Exists(Path.Combine(_repository, "volumes", "DEFAULT", (string)document.Attribute("Id"), "electronic.pdf")));
+            }
+            finally
+            {
+                File.Delete(runtime);
+            }
+        }
+
         [Fact]
         public void UploadRefusesFieldValueFailingTemplateConstraint()
         {
@@ -157,12 +193,18 @@ namespace PriraTor.Tests
             var connection = LoadPlugin();
             var parameters = ConnectionParameters(connection, "pw");
             Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
+            Assert.Equal("LaserficheConnectorV83_Class", ConnectorName(connection)); // Auto Detect finds only the 8.3 runtime
             return connection;
         }
 
+        private static string ConnectorName(IConnection connection) =>
+            connection.GetType().GetProperty("LaserficheConnector").GetValue(connection).GetType().Name;
+
+        private static string PluginFolder => Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", "LaserfichePlugin");
+
         private IConnection LoadPlugin()
         {
-            var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", "LaserfichePlugin", "LaserfichePlugin.dll"));
+            var assembly = Assembly.LoadFrom(Path.Combine(PluginFolder, "LaserfichePlugin.dll"));
             var type = assembly.GetTypes().First(t => !t.IsAbstract && t.GetInterfaces().Any(i => i.FullName == "PriraTor.Interfaces.IConnection"));
             var connection = (IConnection)Activator.CreateInstance(type, true);
             ISystemSettings settings = null;

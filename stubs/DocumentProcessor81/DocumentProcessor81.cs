@@ -1,0 +1,25 @@
+// Stand-in for what the DocumentProcessor 8.1 type library names otherwise than 8.3: its enum members
+// (in the 8.3 stand-in's order), DocumentImporter as the interface of DocumentImporterClass, and the
+// DocumentExporterClass and OCREngineClass coclasses. The rest is the 8.3 stand-in's source.
+namespace DocumentProcessor81
+{
+    public enum Import_Page_Action { RF_REPLACE, RF_INSERTAT }
+
+    public enum Document_Format { RF_ELECTRONIC, RF_TIFF }
+
+    /// <summary>The interface that ProgID DocumentProcessor81.DocumentImporter names.</summary>
+    public interface DocumentImporter
+    {
+        object Document { get; set; }
+        Import_Page_Action PageAction { get; set; }
+        int PageIndex { get; set; }
+        void ImportElectronicFile(string file_path);
+        void ImportImagesFromFile(string file_path);
+    }
+
+    public partial class DocumentImporterClass : DocumentImporter { }
+
+    public class DocumentExporterClass : DocumentExporter { }
+
+    public class OCREngineClass : OCREngine { }
+}
