@@ -21,3 +21,30 @@ namespace PriraTor.PluginUtils.Common
 		DocumentIdGroup = 2
 	}
 }
+
+namespace PriraTor.PluginUtils.Common
+{
+	/// <summary>
+	/// The int results of IOutput.EditCustomParameter, as the host reads them (PluginActionResultHelper: 1 accepted,
+	/// 0 cancelled, 2 connect first; anything else failed).
+	/// </summary>
+	public enum RightClickEditResult
+	{
+		EDIT_FAILURE = -1,
+		NOTHING_SELECTED = 0,
+		EDIT_MADE = 1,
+		NOT_CONNECTED = 2
+	}
+
+	/// <summary>
+	/// The int results of IOutput.OutputDocument, as the host reads them (1 accepted, 0 cancelled, 2 connect first,
+	/// below 0 failed).
+	/// </summary>
+	public enum OutputResults
+	{
+		FAILURE = -1,
+		CANCEL = 0,
+		SUCCESS = 1,
+		NOT_CONNECTED = 2
+	}
+}

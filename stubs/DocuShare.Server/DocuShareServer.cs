@@ -2,7 +2,7 @@
 // /dscgi/ds.py/: LOGIN (a session cookie for a user's name and password), PROPFIND (an object's properties, a collection's
 // children with Depth 1, the class schemas), SEARCH (and/or trees of eq/contains conditions with * wildcards, in a scope),
 // MKCOL (a new collection), APPLYUPLOAD (a new document from a multipart form, or a new version of a document), PROPPATCH
-// (an object's or version's properties) and GET (a document's current content). It is an HTTP listener on 127.0.0.1 keeping
+// (an object's or version's properties) and GET (a document's current content; also /dsweb/Get/). It is an HTTP listener on 127.0.0.1 keeping
 // users, class schemas, collections and documents with their versions in memory.
 using System;
 using System.Collections.Generic;
@@ -106,6 +106,9 @@ namespace DocuShare.Server
             var request = http.Request;
             // The clients join the server address and the interface's path with a doubled '/'.
             var path = request.Url.AbsolutePath.TrimStart('/');
+            // The plug-in fetches a document's content from /dsweb/Get/<handle>, which answers as GET does.
+            if (path.StartsWith("dsweb/Get/"))
+                path = "dscgi/ds.py/GET/" + path.Substring("dsweb/Get/".Length);
             if (!path.StartsWith("dscgi/ds.py/"))
             {
                 Write(http.Response, 404, "text/plain", new byte[0]);

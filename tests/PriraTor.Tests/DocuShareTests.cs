@@ -11,6 +11,9 @@ using GalmeVik.Integrations;
 using GalmeVik.Integrations.Connectors;
 using GalmeVik.Integrations.Connectors.Upload;
 using GalmeVik.Common;
+using GalmeVik.Integrations.Plugins;
+using GalmeVik.Plugins;
+using GalmeVik.Uploads;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Core;
@@ -21,8 +24,9 @@ using Service = PriraTor.Connectors.Sdk.Service;
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// The DocuShare connector (bin/Connectors/DocuShare/DocuShare.dll) against the stand-in DocuShare server on 127.0.0.1, reached
-    /// through the connection's Server setting. No licence is installed, so the main application's host refuses the client half;
+    /// The DocuShare connector (bin/Connectors/DocuShare/DocuShare.dll) and the legacy DocuShare plug-in (bin/Plugins/DocuShare) against
+    /// the stand-in DocuShare server on 127.0.0.1, reached through the connection's Server setting. The plug-in runs through the main
+    /// application's plug-in host (PluginManager, Plugin_Class and the host's job calls), its licence gates refusing. No licence is installed, so the main application's host refuses the client half;
     /// its jobs run behind that gate through the host's own Connector, ConnectorContext and field sets, its forms driven as a user
     /// drives them. The service half runs in process as Integration Services calls it.
     /// </summary>
@@ -40,6 +44,7 @@ namespace PriraTor.Tests
         private readonly DsObject _invoices;
         private readonly DsObject _scan;
         private string _drive_error;
+        private readonly string _application_path = ApplicationInstance.ApplicationPath;
 
         public DocuShareTests()
         {
@@ -64,6 +69,8 @@ namespace PriraTor.Tests
             _application_context.Dispose();
             _manager.Dispose();
             _server.Dispose();
+            if (_application_path != null && _application_path != ApplicationInstance.ApplicationPath)
+                ApplicationInstance.SetApplicationPath(_application_path);
             Directory.Delete(_temp, true);
         }
 
@@ -220,12 +227,173 @@ namespace PriraTor.Tests
             Assert.Equal(new[] { "2. Paid" }, values);
         }
 
+        #region The legacy plug-in, as the main application's plug-in host runs it
+
+        private PluginManager _plugins;
+
+        /// <summary>The plug-in as the host finds it in bin/Plugins and loads it; no licence lets it run a job.</summary>
+        private Plugin_Class Plugin()
+        {
+            var bin = Path.Combine(Root(), "bin");
+            if (ApplicationInstance.ApplicationPath != bin)
+                ApplicationInstance.SetApplicationPath(bin);
+            _plugins = new PluginManager();
+            Assert.True(_plugins.FindAvailablePlugins(_context));
+            var plugin = _plugins.AvailablePlugins.ItemById("DocuShare");
+            Assert.True(plugin.LoadPlugin());
+            Assert.False(plugin.CheckLicense(PluginInterfaceFlags.Output) || plugin.CheckLicense(PluginInterfaceFlags.KFI) || plugin.CheckLicense(PluginInterfaceFlags.Upload));
+            return plugin;
+        }
+
+        private PriraTor.Interfaces.UserConfigurableParameter[] Parameters(PriraTor.Interfaces.UserConfigurableParameter[] declared, params (string id, string value)[] values)
+        {
+            var parameters = Plugins_Code.CloneParametersWithDefaultValues(declared);
+            foreach (var (id, value) in values)
+                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+            return parameters;
+        }
+
+        private PriraTor.Interfaces.UserConfigurableParameter[] PluginConnection(Plugin_Class plugin, string password = "secret") =>
+            Parameters(plugin.ConnectionInterface.ConnectionParameters, ("Server", _server.Url), ("Username", "scanner"), ("Password", password));
+
+        /// <summary>A job whose integration is the plug-in, its settings stored as the job editor stores them.</summary>
+        private PriraTor.Models.Job PluginJob(Plugin_Class plugin, params (string id, string value)[] output_values)
+        {
+            var job = PriraTor.Models.Job.Default();
+            job.IntegrationType = "DocuShare";
+            foreach (var parameter in PluginConnection(plugin).Concat(Parameters(plugin.OutputInterface.OutputParameters, output_values)))
+                GalmeVik.Settings.ConfigHelper.SetSettingValue(job.PluginSettings.Properties, parameter.ID, parameter.DefaultValue,
+                    Plugins_Code.PluginPropertyIsEncrypted(parameter), Plugins_Code.PluginPropertyIsPath(parameter), parameter.Value);
+            return job;
+        }
+
+        private PluginSettingsContext HostContext() => PluginSettingsContext.Create(false, IntPtr.Zero, new ReplacePlaceholderSettings(_context));
+
+        [Fact]
+        public void PluginConnect_LogsOnAtTheServerSetting_ARefusedLogonIsReported()
+        {
+            var plugin = Plugin();
+            Assert.Equal(PluginInterfaceFlags.Import | PluginInterfaceFlags.Output | PluginInterfaceFlags.KFI | PluginInterfaceFlags.Upload, plugin.AvailableInterfaces);
+
+            var refused = PluginConnection(plugin, "wrong");
+            Assert.False(plugin.ConnectionInterface.Connect(ref refused));
+            Assert.Contains("Connector to DocuShare failed", plugin.LogHandler.GetFormattedMessage(" ", true));
+
+            var connection = PluginConnection(plugin);
+            Assert.True(plugin.ConnectionInterface.Connect(ref connection));
+            Assert.Contains("LOGIN Server", _server.Requests);
+        }
+
+        [Fact]
+        public void PluginImport_DownloadsTheDocumentPickedInTheBrowser_AndKeepsItsReference()
+        {
+            var plugin = Plugin();
+            var references = new IntegrationDocumentReferences();
+            WhenShown("BrowseCollections_Form", form =>
+            {
+                var tree = Find<TreeView>(form, "Collections_TreeView");
+                var invoices = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Invoices");
+                invoices.Expand();
+                tree.SelectedNode = invoices.Nodes.Cast<TreeNode>().Single(n => n.Text == "scan.pdf");
+                Find<Button>(form, "OK_Button").PerformClick();
+            });
+
+            var imported = Plugins_Code.ImportFromPlugin(HostContext(), _temp, _context, PluginJob(plugin), _plugins, references, out var path, out var error);
+
+            Assert.Null(_drive_error);
+            Assert.True(imported == 1, error);
+            Assert.Equal("%PDF first", File.ReadAllText(Path.Combine(_temp, path)));
+            Assert.Equal("scan.pdf -rf " + _scan.Handle, references.Items.Single().InternalValue);
+        }
+
+        [Fact]
+        public void PluginKfiBrowse_FindsTheCollectionBySearch_ShownUnderItsParent_AndReturnsItsHandleString()
+        {
+            var plugin = Plugin();
+            var field = Plugins_Code.CloneParametersWithDefaultValues(plugin.KfiInterface.FieldBrowseParameters);
+            WhenShown("BrowseCollections_Form", form =>
+            {
+                Find<TextBox>(form, "Search_TextBox").Text = "voic";
+                Find<Button>(form, "Search_Button").PerformClick();
+                var tree = Find<TreeView>(form, "Collections_TreeView");
+                var parent = tree.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("DocuShare", parent.Text);
+                tree.SelectedNode = parent.Nodes.Cast<TreeNode>().Single(n => n.Text == "Invoices");
+                Find<Button>(form, "OK_Button").PerformClick();
+            });
+            var values = new[] { "" };
+            string[] hidden = null;
+
+            var browsed = Plugins_Code.BrowsePluginKfiField(plugin, 0, PluginConnection(plugin), field, HostContext(), ref values, ref hidden, out var error);
+
+            Assert.Null(_drive_error);
+            Assert.True(browsed == PluginActionResult.UserAccepted, error);
+            Assert.Equal("Invoices -cf " + _invoices.Handle.Split('-')[1], values.Single());
+        }
+
+        [Fact]
+        public void PluginOutput_SavesADocumentOfTheJobsTypeInTheCollectionTyped_WithTheFormsValues()
+        {
+            var plugin = Plugin();
+            var job = PluginJob(plugin, ("ObjectType", "Invoice"), ("DefaultCollection", "Invoices -cf " + _invoices.Handle.Split('-')[1]));
+            var references = new IntegrationDocumentReferences();
+            WhenShown("OutputDocument_Form", form =>
+            {
+                Find<TextBox>(form, "Author_TextBox").Text = "Scanner One";
+                Find<Button>(form, "Save_Button").PerformClick();
+            });
+
+            var output = Plugins_Code.OutputToPlugin(HostContext(), Write("out.pdf", "%PDF output"), _context, job, _plugins, null, references, out var error);
+
+            Assert.Null(_drive_error);
+            Assert.True(output == 1, error);
+            var stored = _server.Objects[references.Items.Single().InternalValue];
+            Assert.Equal(("Invoice", _invoices.Handle, "out", "Scanner One"), (stored.Class, stored.Parent, stored.Title, stored.Properties["author"]));
+            Assert.StartsWith("%PDF output", Content(stored));
+        }
+
+        [Fact]
+        public void PluginUpload_CreatesTheMissingCollectionsOfThePath_AndTheDocumentWithItsProperties_ANewTopLevelIsRefused()
+        {
+            var plugin = Plugin();
+            PriraTor.Interfaces.UploadTargetField[] fields = null;
+            plugin.UploadInterface.GetBuiltinUploadFields(ref fields);
+            fields = fields.ToArray();
+            void Set(string name, string value) => fields[Array.FindIndex(fields, f => f.FieldName == name)].Value = value;
+            Set("DocuShare Folder/File", "\\Invoices\\ 2024 \\");
+            Set("Title", "Globex 17");
+            Set("Keywords", "globex");
+            Set("Comment", "scanned");
+            bool Upload(out IntegrationDocumentReferences references, out string error)
+            {
+                using (var progress = new ProgressManager { Headless = true }.Attach(new ItemProgress("Upload", "Uploading...", 1)))
+                    return Plugins_Code.UploadDocument(plugin, HostContext(), Write("in.pdf", "%PDF upload"), "", PluginConnection(plugin), new PriraTor.Interfaces.UserConfigurableParameter[0],
+                        fields, null, progress, new UploadPlaceholderReplacer(new UploadRowData(new List<PriraTor.Models.UploadField>(), null, new ReplacePlaceholderSettings(_context))), out references, out error);
+            }
+
+            Assert.True(Upload(out var uploaded, out var upload_error), upload_error);
+
+            var year = _server.Objects.Values.Single(o => o.Title == "2024");
+            Assert.Equal((_invoices.Handle, true), (year.Parent, year.IsCollection));
+            var stored = _server.Objects.Values.Single(o => o.Parent == year.Handle);
+            // The comment is set afterwards on the new document, a patch answered by 207 Multi-Status.
+            Assert.Equal(("Globex 17", "globex", "scanned"), (stored.Title, stored.Properties["keywords"], stored.Properties["revision_comments"]));
+            Assert.StartsWith("%PDF upload", Content(stored));
+            Assert.Equal(stored.Handle, uploaded.Items.Single().InternalValue);
+
+            Set("DocuShare Folder/File", "\\Archive\\2024");
+            Assert.False(Upload(out _, out var refused));
+            Assert.Contains("Root collection in upload path doesn't exist!", refused);
+        }
+
+        #endregion
+
         #region The service half, as Integration Services calls it
 
         private (T, Service.ISettings, Service.ISettings) ServiceProvider<T>(string provider_name, string password = "secret") where T : class, Service.IActionProvider
         {
             var server027 = typeof(PriraTor.IntegrationServices.IntegrationServicesSettings).Assembly;
-            var connector = (Service.IConnector)Activator.CreateInstance(_assembly.GetType("PriraTor.Connectors.DocuShare.Service.Connector"), true);
+            var connector = _service_connector = (Service.IConnector)Activator.CreateInstance(_assembly.GetType("PriraTor.Connectors.DocuShare.Service.Connector"), true);
             var actions = new ServiceActions();
             connector.RegisterActions(_service_context, actions);
             var provider = (T)actions.Factories[provider_name]();
@@ -254,7 +422,85 @@ namespace PriraTor.Tests
             Assert.Equal((Service.StatusCodes.Error, "Error logging on"), (refused_result.Status, refused_result.Errors.Single()));
         }
 
+        [Fact]
+        public void ServiceBrowse_TheServersCollectionsThenACollectionsDocuments_SelectableAsTheSettingsSay()
+        {
+            var (browse, connection, settings) = ServiceProvider<Service.Actions.IBrowse>("DocumentAndCollectionBrowseProvider");
+
+            var top = browse.GetChildrenAsync(_service_context, connection, null, settings, "Server", CancellationToken.None).Result;
+            var invoices = top.Children.Single(n => n.Id == _invoices.Handle);
+            Assert.Equal((Service.StatusCodes.Success, "Invoices", false), (top.Status, invoices.Name, invoices.CanSelect));
+            var documents = browse.GetChildrenAsync(_service_context, connection, null, settings, _invoices.Handle, CancellationToken.None).Result;
+            Assert.Equal(new[] { ("scan.pdf", _scan.Handle, true) }, documents.Children.Select(n => (n.Name, n.Id, n.CanSelect)));
+
+            // A document has no children to browse.
+            Assert.Equal(Service.StatusCodes.Error, browse.GetChildrenAsync(_service_context, connection, null, settings, _scan.Handle, CancellationToken.None).Result.Status);
+        }
+
+        [Fact]
+        public void ServiceLookup_TheMenuItemsOfTheClassProperty_AnObjectTypeIsRequired()
+        {
+            var (lookup, connection, settings) = ServiceProvider<Service.Actions.ILookup>("PropertyMenuItemLookupProvider");
+            settings["ObjectProperty"].Value = "Status";
+            Assert.Equal(Service.StatusCodes.Error, lookup.LookupValuesAsync(_service_context, connection, null, settings, CancellationToken.None).Result.Status);
+
+            settings["ObjectType"].Value = "Invoice";
+            var result = lookup.LookupValuesAsync(_service_context, connection, null, settings, CancellationToken.None).Result;
+
+            Assert.Equal(Service.StatusCodes.Success, result.Status);
+            Assert.Equal(new[] { ("Open", "1"), ("Paid", "2") }, result.Values.Select(v => (v.Name, v.Value)));
+        }
+
+        [Fact]
+        public void ServiceSearch_FindsTheDocumentsWhoseTitleContainsTheValue()
+        {
+            _server.AddDocument(_invoices.Handle, "letter.pdf", "application/pdf", Encoding.UTF8.GetBytes("%PDF letter"));
+            var (search, connection, settings) = ServiceProvider<Service.Actions.ISearch>("DocumentAndCollectionSearchProvider");
+            var query = new Service.Actions.Search.SearchQuery("Document", Service.Actions.Search.LogicalOperators.And,
+                new[] { new Service.Actions.Search.SearchFilter("displayname", Service.Actions.Search.FilterOperators.Contains, "sca") });
+
+            var result = search.SearchNodesAsync(_service_context, connection, null, settings, query, null, CancellationToken.None).Result;
+
+            Assert.Equal(Service.StatusCodes.Success, result.Status);
+            Assert.Equal(new[] { (_scan.Handle, "scan.pdf", _invoices.Handle) }, result.Nodes.Select(n => (n.Id, n.Name, n.Properties["ParentHandle"])));
+        }
+
+        [Fact]
+        public void ServiceUpload_CreatesTheMissingCollectionsOfThePathAndTheDocument()
+        {
+            var (upload, connection, settings) = ServiceProvider<Service.Actions.IUpload>("UploadDocumentProvider");
+            var server027 = typeof(PriraTor.IntegrationServices.IntegrationServicesSettings).Assembly;
+            var definition = (Service.Actions.Upload.IFieldSetDefinition)Activator.CreateInstance(server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSetDefinition"),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { "Root", false }, null);
+            Assert.Equal(Service.StatusCodes.Success, upload.GetBuiltinUploadFieldsAsync(_service_context, connection, null, settings, definition, CancellationToken.None).Result.Status);
+            var read_only = definition.GetType().GetMethod("AsReadOnly", Type.EmptyTypes).Invoke(definition, null);
+            var fields = (Service.Actions.Upload.IFieldSet)server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSet").GetMethod("FromDefinition").Invoke(null, new[] { read_only });
+            fields.Fields["DocuShare Folder/File"].Value = "\\Invoices\\2025";
+            fields.Fields["Title"].Value = "Initech 3";
+            var references = (IDocumentReferenceCollection)Activator.CreateInstance(server027.GetType("PriraTor.IntegrationServices.Connectors.DocumentReferences"), true);
+
+            var result = upload.UploadDocumentAsync(_service_context, connection, null, settings, fields, Write("svc.pdf", "%PDF service"), null, references, CancellationToken.None).Result;
+
+            Assert.Equal(Service.StatusCodes.Success, result.Status);
+            var year = _server.Objects.Values.Single(o => o.Title == "2025");
+            var stored = _server.Objects.Values.Single(o => o.Parent == year.Handle);
+            Assert.Equal((_invoices.Handle, "Initech 3"), (year.Parent, stored.Title));
+            Assert.StartsWith("%PDF service", Content(stored));
+        }
+
+        [Fact]
+        public void ServiceCheckUserAuth_LogsOnWithTheSettings_ARefusedLogonFails()
+        {
+            var (_, connection, _) = ServiceProvider<Service.Actions.IDownload>("DocumentDownloadProvider");
+            var none = new Service.Authorisation.ClientAuthorisation { Type = Service.Authorisation.InteractiveAuthorisationTypes.None };
+            Assert.Equal(Service.StatusCodes.Success, _service_connector.CheckUserAuth(_service_context, connection, none).Status);
+
+            connection["Password"].Value = "wrong";
+            Assert.Equal(Service.StatusCodes.Unauthorised, _service_connector.CheckUserAuth(_service_context, connection, none).Status);
+        }
+
         private readonly ServiceContext _service_context = new ServiceContext();
+        private Service.IConnector _service_connector;
 
         private sealed class ServiceContext : Service.IContext
         {

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using PriraTor.PluginUtils.Common;
+using PriraTor.Connectors.Sdk.Common;
 
 namespace DocuSharePlugin
 {
@@ -28,7 +29,7 @@ namespace DocuSharePlugin
                     // reused by later nodes. If no icon is found, the generic file image is used.
                     if (!tree_view.ImageList.Images.ContainsKey(image_ext))
                     {
-                        var icon = FormCode.GetSystemIcon(image_ext);
+                        var icon = FormCode.GetSystemIcon(image_ext, false);
                         if (icon != null)
                         {
                             tree_view.ImageList.Images.Add(image_ext, icon);

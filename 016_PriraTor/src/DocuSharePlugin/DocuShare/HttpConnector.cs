@@ -394,6 +394,7 @@ namespace DocuSharePlugin.DocuShare {
                                             Title = property.DisplayName,
                                             Type = property.Handle.DSReference.HandleType,
                                             Handle = property.Handle.DSReference.Handle,
+                                            HandleNum = property.Handle.DSReference.HandleNumber,
                                             IsCollection = property.IsCollection,
                                             IsLocked = property.IsLocked,
                                             MimeType = property.ContentType
@@ -412,7 +413,7 @@ namespace DocuSharePlugin.DocuShare {
                         UpdateAuthToken(webResponse);
 
                         results = result_items.ToArray();
-                        return webResponse.StatusCode.ToString() == HTTP_RESONSE_MULTI_STATUS;
+                        return ((int)webResponse.StatusCode).ToString() == HTTP_RESONSE_MULTI_STATUS;
                     }
                 }
             } catch(Exception ex) {
@@ -858,10 +859,9 @@ namespace DocuSharePlugin.DocuShare {
                 }
 
                 using(HttpWebResponse webResponse = (HttpWebResponse)web_request.GetResponse()) {
-                    // HttpStatusCode in this framework has no named member for 207, so ToString()
-                    // yields the number "207". That is what HTTP_RESONSE_MULTI_STATUS is compared
-                    // against.
-                    if(webResponse.StatusCode.ToString() == HTTP_RESONSE_MULTI_STATUS) {
+                    // The status is compared as a number: HttpStatusCode may name 207 (Mono's does,
+                    // "MultiStatus"), so its ToString() need not give "207".
+                    if(((int)webResponse.StatusCode).ToString() == HTTP_RESONSE_MULTI_STATUS) {
                         UpdateAuthToken(webResponse);
                         return true;
                     } else {
@@ -900,7 +900,7 @@ namespace DocuSharePlugin.DocuShare {
                 }
 
                 using(HttpWebResponse webResponse = (HttpWebResponse)web_request.GetResponse()) {
-                    if(webResponse.StatusCode.ToString() == HTTP_RESONSE_MULTI_STATUS) {
+                    if(((int)webResponse.StatusCode).ToString() == HTTP_RESONSE_MULTI_STATUS) {
                         UpdateAuthToken(webResponse);
                         return true;
                     } else {
@@ -936,7 +936,7 @@ namespace DocuSharePlugin.DocuShare {
             }
 
             using(HttpWebResponse webResponse = (HttpWebResponse)web_request.GetResponse()) {
-                if(webResponse.StatusCode.ToString() == HTTP_RESONSE_MULTI_STATUS) {
+                if(((int)webResponse.StatusCode).ToString() == HTTP_RESONSE_MULTI_STATUS) {
 
                     using(StreamReader reader = new StreamReader(webResponse.GetResponseStream())) {
                         var multi_response = DeserializeObject<MultiStatusResponse>(reader);
@@ -1003,7 +1003,7 @@ namespace DocuSharePlugin.DocuShare {
                 }
 
                 using(HttpWebResponse webResponse = (HttpWebResponse)web_request.GetResponse()) {
-                    if(webResponse.StatusCode.ToString() == HTTP_RESONSE_MULTI_STATUS) {
+                    if(((int)webResponse.StatusCode).ToString() == HTTP_RESONSE_MULTI_STATUS) {
                         using(StreamReader reader = new StreamReader(webResponse.GetResponseStream())) {
                             var multi_response = DeserializeObject<MultiStatusResponse>(reader);
                             item_info_array = GetItemInfoFromMultistatusResponse(multi_response, handle, exclude_parent);

@@ -372,7 +372,8 @@ namespace PriraTor.Connectors.DocuShare.Library
                 }
                 else if (search_target == SearchTarget.Document)
                 {
-                    top_op.Children.Add(new SearchCondition("eq", "entitytype", "Document"));
+                    // A document is of the Document class or of a custom class: one OR group.
+                    or_op.Children.Add(new SearchCondition("eq", "entitytype", "Document"));
                     List<string> document_types = GetCustomClassNames();
                     foreach (var document_type in document_types)
                     {
