@@ -134,5 +134,19 @@ namespace PriraTor.PluginUtils.Common
 		/// Service mode is the host's "RoutingMode" flag.
 		/// </summary>
 		public bool IsServiceMode() => GetBooleanSetting(SettingStores.SystemGlobal, "RoutingMode", false);
+
+		/// <summary>
+		/// The host's "IsValidationMode" flag: a KFI browse is checking a field's value, so no dialog may show.
+		/// </summary>
+		public bool IsValidationMode => GetBooleanSetting(SettingStores.SystemGlobal, "IsValidationMode", false);
+
+		/// <summary>
+		/// The message the host reports when a validation fails (the host's "ValidationErrorMessage").
+		/// </summary>
+		public string ValidationErrorMessage
+		{
+			get { return GetStringSetting(SettingStores.SystemGlobal, "ValidationErrorMessage", ""); }
+			set { SetStringSetting(SettingStores.SystemGlobal, "ValidationErrorMessage", value); }
+		}
 	}
 }
