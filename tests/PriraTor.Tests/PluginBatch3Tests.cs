@@ -61,6 +61,96 @@ namespace PriraTor.Tests
             }
         }
 
+        [Fact]
+        public void SharePointAdvancedUploadCreatesFolderSetsContentTypeMetadataPermissionsAndStartsWorkflow()
+        {
+            using (var server = SharePoint2010Server())
+            {
+                var connection = Connect(server.Url + "sites/acc/", "Advanced");
+                var fields = new[]
+                {
+                    new UploadTargetField { FieldName = "Folder", Value = "Shared Documents/2024/May", SelectedType = "String" },
+                    new UploadTargetField { FieldName = "ContentType", Value = "Invoice", SelectedType = "String" },
+                    new UploadTargetField { FieldName = "Supplier", Value = "Acme", SelectedType = "Text" },
+                    new UploadTargetField { FieldName = "Document ACL", Value = "Approvers||Read", SelectedType = "String" },
+                    new UploadTargetField { FieldName = "RunWorkflow", Value = "Approval", SelectedType = "String" },
+                };
+                var upload_parameters = connection.UploadHandler.UploadParameters.ToArray();
+                IStatusProvider status = null;
+
+                Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf"), "", ref fields, ref upload_parameters, ref status), string.Join("; ", _log.UserErrors));
+
+                var item = server.FindItem("/sites/acc/Shared Documents/2024/May/scan.pdf");
+                Assert.Equal("%PDF-1.4", item.Content);
+                Assert.Equal("0x010100A1", item.ContentTypeId);
+                Assert.Equal("Acme", item.Values["Supplier"]);
+                Assert.Equal("Approvers=Read", string.Join(";", item.Permissions.Select(p => p.Key + "=" + string.Join(",", p.Value))));
+                Assert.Null(item.CheckedOutBy);
+                Assert.True(server.FindItem("/sites/acc/Shared Documents/2024").IsFolder);
+                Assert.Equal(new[] { "Approval|/sites/acc/Shared Documents/2024/May/scan.pdf|" }, server.StartedWorkflows);
+            }
+        }
+
+        [Fact]
+        public void SharePointAdvancedOutputAddsNewVersionOfExistingDocument()
+        {
+            using (var server = SharePoint2010Server())
+            {
+                var library = server.Webs[0].Lists[0];
+                library.AddFolder("Out");
+                library.AddItem(library.RootFolder + "/Out/letter.pdf", false).Versions.Add(new byte[] { 1 });
+                var connection = Connect(server.Url + "sites/acc/", "Advanced");
+                var parameters = connection.OutputHandler.OutputParameters.ToArray();
+                parameters[Array.FindIndex(parameters, p => p.ID == "Folder")].Value = server.Url + "sites/acc/Shared Documents/Out";
+                parameters[Array.FindIndex(parameters, p => p.ID == "Show Profile Form")].Value = "No";
+
+                Assert.Equal(1, connection.OutputHandler.OutputDocument(WriteFile("letter.pdf"), ref parameters, ""));
+
+                var item = server.FindItem("/sites/acc/Shared Documents/Out/letter.pdf");
+                Assert.Equal(2, item.Versions.Count);
+                Assert.Equal("%PDF-1.4", item.Content);
+                Assert.Null(item.CheckedOutBy);
+            }
+        }
+
+        [Fact]
+        public void SharePointAdvancedConnectIsRefusedWithWrongPassword()
+        {
+            using (var server = SharePoint2010Server())
+            {
+                var connection = LoadPlugin("SharePoint");
+                var parameters = connection.ConnectionParameters.ToArray();
+                foreach (var (id, value) in new[] { ("Site", server.Url + "sites/acc/"), ("Connector", "Advanced"), ("Username", "ann"), ("Password", "wrong") })
+                    parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+
+                Assert.False(connection.Connect(ref parameters));
+                Assert.Contains("Could not connect to SharePoint server. Check credentials or server connection.", _log.UserErrors);
+            }
+        }
+
+        /// <summary>A SharePoint 2010 site /sites/acc with a "Shared Documents" library, an "Invoice" content type with a Supplier column, and an Approvers group.</summary>
+        private static SharePointStandIn.SharePointServer SharePoint2010Server()
+        {
+            var server = new SharePointStandIn.SharePointServer(14);
+            var ann = server.AddUser("ann", "pw", "Ann");
+            server.AddGroup("Approvers", ann);
+            var library = server.AddWeb("/sites/acc", "Accounts").AddLibrary("Shared Documents");
+            library.AddField(new SharePointStandIn.SPField("Supplier", "Text"));
+            library.AddContentType("0x010100A1", "Invoice", "Supplier");
+            library.Workflows.Add(new SharePointStandIn.SPWorkflow { Name = "Approval" });
+            return server;
+        }
+
+        private IConnection Connect(string site, string connector)
+        {
+            var connection = LoadPlugin("SharePoint");
+            var parameters = connection.ConnectionParameters.ToArray();
+            foreach (var (id, value) in new[] { ("Site", site), ("Connector", connector), ("Username", "ann"), ("Password", "pw") })
+                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+            Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
+            return connection;
+        }
+
         private IConnection Connect(SharePointServer server)
         {
             var connection = LoadPlugin("SharePoint");

@@ -339,7 +339,7 @@ namespace PriraTor.Plugins.SharePoint
         {
             // Only these names are resolved from the plug-in's own folder; any other request falls
             // through and returns null so other resolvers or the default probing can handle it.
-            string[] referenced_assemblies = new string[] { "SharePoint.Taxonomy", "SharePoint.ClaimsAuthentication", "SharePoint Interfaces" };
+            string[] referenced_assemblies = new string[] { "SharePoint.Taxonomy", "SharePoint.ClaimsAuthentication", "SharePoint Interfaces", "Microsoft.SharePoint.Client" };
             int comma_index = args.Name.IndexOf(",");
             // Keeps only the simple name before the first comma, so "SharePoint.Taxonomy,
             // Version=..., Culture=..." matches the list entry "SharePoint.Taxonomy"; a name with

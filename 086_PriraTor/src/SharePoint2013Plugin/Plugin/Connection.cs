@@ -10,7 +10,7 @@ namespace SharePoint2013Plugin.Plugin
 	/// exposes the upload, lookup, output and import handlers, which each hold a reference back to
 	/// this connection.
 	/// </summary>
-	public class Connection : IConnection
+	public class Connection : IConnection, IDisposable
 	{
 		private const string SITE_PARAM = "Site";
 		private const string USERNAME_PARAM = "Username";

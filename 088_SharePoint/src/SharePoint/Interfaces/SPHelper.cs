@@ -162,6 +162,12 @@ namespace SharePoint.Interfaces
             return (credentials);
         }
 
+        /// <summary>SharePoint_Library's (089) form of the call: the credentials, logging to the current PluginLogger.</summary>
+        public static NetworkCredential CreateNetworkCredential(ConnectionOptions connection_options)
+        {
+            return CreateNetworkCredential(connection_options, PluginLogger.Instance);
+        }
+
         public static string GetUploadFieldValue(UploadTargetField[] upload_fields, string field_name)
         {
             foreach (var f in upload_fields)

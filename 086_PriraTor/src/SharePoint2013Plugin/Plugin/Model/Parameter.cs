@@ -1,5 +1,4 @@
 using PriraTor.Plugins.Common;
-using SharePoint2013Plugin.Plugin.Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;

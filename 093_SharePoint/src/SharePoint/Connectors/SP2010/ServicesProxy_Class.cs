@@ -6,7 +6,6 @@ using System.Net;
 using Microsoft.SharePoint.Client;
 using PriraTor.Interfaces;
 using PriraTor.Plugins.Common;
-using SharePoint.Connectors.SP2010.ListsWebs;
 using SharePoint.Interfaces;
 
 namespace SharePoint.Connectors.SP2010
@@ -335,10 +334,10 @@ namespace SharePoint.Connectors.SP2010
             
             SPFileBase documentInfo = this.Interface.GetDocumentInfo(library_id, destination_uri);
             bool documentExists = (documentInfo != null);
-            // With RemovePreviousDocument the existing file is deleted first, so the upload takes
+            // With ReplaceDocument the existing file is deleted first, so the upload takes
             // the new-document path with metadata and permissions. If the delete fails, nothing is
             // uploaded.
-            if (documentExists && upload_method == DocumentUploadMethods.RemovePreviousDocument)
+            if (documentExists && upload_method == DocumentUploadMethods.ReplaceDocument)
             {
                 if (this.Interface.DeleteDocument(library_id, destination_uri))
                 {
