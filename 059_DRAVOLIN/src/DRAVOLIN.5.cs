@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace DRAVOLIN
 {
+#if !DRAVOLIN_STANDIN
     /// <summary>
     /// COM-imported coclass for the campaign collection. Its members are runtime-implemented and
     /// every call goes through COM interop, so the attributes and signatures here must keep
@@ -166,6 +167,7 @@ namespace DRAVOLIN
         extern IEnumerator IBBCampaigns.GetEnumerator();
         extern bbSortOrders IBBCampaigns.SortOrder { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
     }
+#endif
 
     /// <summary>
     /// COM-imported coclass that builds form captions for donor records.

@@ -84,6 +84,7 @@ namespace DRAVOLIN
         public virtual extern bool MoveFollowUpInfo([In, Out, MarshalAs(UnmanagedType.Interface)] ref IBBDataObject oSource, [In, Out, MarshalAs(UnmanagedType.Interface)] ref IBBDataObject oTarget);
     }
 
+#if !DRAVOLIN_STANDIN
     /// <summary>
     /// COM import of the reminder-recipient coclass. It is both a data object and a carrier of
     /// field metadata and rules. As with the form, the GUID must match the registered class.
@@ -207,4 +208,5 @@ namespace DRAVOLIN
         /// </summary>
         public virtual extern bool Valid([In] int lRuleNumber);
     }
+#endif
 }

@@ -14,6 +14,7 @@ namespace DRAVOLIN
     using System.Security.Permissions;
     using System.Windows.Forms;
     
+#if !DRAVOLIN_STANDIN
     /// <summary>
     /// The GUID is the COM class id the runtime uses to bind to the registered component, so it
     /// must stay exactly as registered. With ClassInterfaceType.None, callers work through the
@@ -89,6 +90,7 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))] [TypeLibFunc((short) 0x40)]
         extern IEnumerator IBBUICollection.GetEnumerator();
     }
+#endif
     
     /// <summary>
     /// Same COM shape as the tribute collection, but its members are _IBBWriteOff objects, and it
@@ -151,6 +153,7 @@ namespace DRAVOLIN
         extern IEnumerator IBBUICollection.GetEnumerator();
     }
     
+#if !DRAVOLIN_STANDIN
     /// <summary>
     /// Unlike the tribute and write-off collections, this class carries FCanCreate, so it can be
     /// created directly with new.
@@ -256,4 +259,5 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IBBStandardCollection BuildViewNodes([In] EConstitGiftViewModes lViewMode);
     }
+#endif
 }

@@ -289,6 +289,7 @@ namespace DRAVOLIN
         extern IEnumerator IBBUICollection.GetEnumerator();
     }
 
+#if !DRAVOLIN_STANDIN
     [Guid("9D8694F6-4B9B-11D4-80B5-00B0D0119B1C")]
     [System.Runtime.InteropServices.ComImport]
     [ClassInterface(ClassInterfaceType.None)]
@@ -411,4 +412,5 @@ namespace DRAVOLIN
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         extern IEnumerator IBBUICollection.GetEnumerator();
     }
+#endif
 }

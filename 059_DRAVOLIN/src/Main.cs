@@ -7,6 +7,7 @@ namespace DRAVOLIN
 {
 	#region CActionRemindees
 
+#if !DRAVOLIN_STANDIN
 	/// <summary>
 	/// Coclass wrapper for the list of reminder recipients on an action; the class has no members
 	/// of its own, so every call goes through the implemented interfaces to the COM object.
@@ -112,6 +113,7 @@ namespace DRAVOLIN
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		extern IEnumerator IBBUICollection.GetEnumerator();
 	}
+#endif
 
 	#endregion CActionRemindees
 

@@ -1,5 +1,6 @@
 // Stand-in for the Raiser's Edge 7 API (DRAVOLIN): gift batches (their header fields, field layout and
-// gift records) and the constituent form, kept in the local XML database (see Core.cs).
+// gift records with their splits, soft credits and tributes) and the constituent form, kept in the local XML database
+// (see Core.cs).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,7 +32,31 @@ namespace DRAVOLIN
 	{
 		protected override Type FieldEnum => typeof(EBatchFieldFields);
 		protected override int IdField => (int)EBatchFieldFields.BatchField_fld_BatchFieldId;
-		public dynamic this[EBatchFieldFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+		public dynamic this[EBatchFieldFields lFieldConstant]
+		{
+			get
+			{
+				var value = (string)GetField((int)lFieldConstant);
+				if (value != "") return value;
+				if (lFieldConstant == EBatchFieldFields.BatchField_fld_Hidden) return "0";
+				return lFieldConstant == EBatchFieldFields.BatchField_fld_FieldName ? NameFromDatabase() : value;
+			}
+			set => SetField((int)lFieldConstant, value);
+		}
+
+		/// <summary>
+		/// The API names a batch field by its meta object and field number: here, the name that a stored batch field of the
+		/// same meta object, field number and object ID carries.
+		/// </summary>
+		private string NameFromDatabase()
+		{
+			var context = Parent?.Context;
+			if (context == null) return "";
+			int[] keys = { (int)EBatchFieldFields.BatchField_fld_MetaObjectId, (int)EBatchFieldFields.BatchField_fld_FieldNumber, (int)EBatchFieldFields.BatchField_fld_ObjectID };
+			var named = LoadAll<CBatchAPI>(context).SelectMany(b => ((CBatchFields)b.BatchFields).Items).FirstOrDefault(f =>
+				(string)f.GetField((int)EBatchFieldFields.BatchField_fld_FieldName) != "" && keys.All(k => (string)f.GetField(k) == (string)GetField(k)));
+			return named == null ? "" : (string)named.GetField((int)EBatchFieldFields.BatchField_fld_FieldName);
+		}
 	}
 
 	public class CBatchFields : DataCollection<CBatchField> { }
@@ -43,7 +68,9 @@ namespace DRAVOLIN
 		protected override int IdField => 0;
 		public dynamic this[int lFieldNumber] { get => GetField(lFieldNumber); set => SetField(lFieldNumber, value); }
 		public CGiftSplits GiftSplits => Child<CGiftSplits>("GiftSplits");
-		internal override DataCollection CollectionFor(string name) => name == "GiftSplits" ? GiftSplits : base.CollectionFor(name);
+		public CGiftSoftCredits SoftCredits => Child<CGiftSoftCredits>("SoftCredits");
+		public CGiftTributes Tributes => Child<CGiftTributes>("Tributes");
+		internal override DataCollection CollectionFor(string name) => name == "GiftSplits" ? GiftSplits : name == "SoftCredits" ? SoftCredits : name == "Tributes" ? (DataCollection)Tributes : base.CollectionFor(name);
 	}
 
 	/// <summary>The gift records of a batch; Save writes the batch they belong to.</summary>
@@ -61,6 +88,24 @@ namespace DRAVOLIN
 
 	public class CGiftSplits : DataCollection<CGiftSplit> { }
 
+	public class CGiftSoftCredit : DataObject
+	{
+		protected override Type FieldEnum => typeof(EGiftSoftCreditFields);
+		protected override int IdField => (int)EGiftSoftCreditFields.GIFTSOFTCREDIT_fld_GiftSoftCreditId;
+		public dynamic this[EGiftSoftCreditFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+	}
+
+	public class CGiftSoftCredits : DataCollection<CGiftSoftCredit> { }
+
+	public class CGiftTribute : DataObject
+	{
+		protected override Type FieldEnum => typeof(EGiftTributeFields);
+		protected override int IdField => (int)EGiftTributeFields.GIFTTRIBUTE_fld_Id;
+		public dynamic this[EGiftTributeFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+	}
+
+	public class CGiftTributes : DataCollection<CGiftTribute> { }
+
 	/// <summary>The constituent form: a dialog editing the constituent ID and names of a record; OK saves it.</summary>
 	public class CConstituentForm : IBBDisposable
 	{
@@ -68,6 +113,8 @@ namespace DRAVOLIN
 		public IBBDataObject ConstituentObject { get; set; }
 		public void Init(IBBSessionContext oSC) => _context = SessionContext.Of(oSC);
 		public void CloseDown() { }
+
+		public bool ShowFormOKCancel(ref object oFormToCenterOn) => ShowForm(true);
 
 		public bool ShowForm(bool bModal)
 		{

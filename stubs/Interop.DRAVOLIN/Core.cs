@@ -99,8 +99,11 @@ namespace DRAVOLIN
 		public void Init(IBBSessionContext oSessionContext) => Context = SessionContext.Of(oSessionContext);
 		public void Init(ref IBBSessionContext oSessionContext) => Init(oSessionContext);
 		public void CloseDown() { }
+		/// <summary>Loads the top-level record with this system ID.</summary>
+		public void Load(int lID, bool bReadOnly = false) => LoadWhere(IdField, lID.ToString(CultureInfo.InvariantCulture));
 
-		internal object GetField(int field) => Values.TryGetValue(field, out var value) ? value : "";
+		/// <summary>A field's text; the system ID of a record not saved yet reads -1, as the API gives it.</summary>
+		internal object GetField(int field) => Values.TryGetValue(field, out var value) ? value : field == IdField ? "-1" : "";
 
 		internal void SetField(int field, object value)
 		{
@@ -196,7 +199,7 @@ namespace DRAVOLIN
 
 		private void AssignIds(SessionContext context)
 		{
-			if (string.IsNullOrEmpty((string)GetField(IdField))) Values[IdField] = context.NextId().ToString(CultureInfo.InvariantCulture);
+			if (!Values.TryGetValue(IdField, out var id) || string.IsNullOrEmpty(id)) Values[IdField] = context.NextId().ToString(CultureInfo.InvariantCulture);
 			foreach (var collection in Children.Values)
 				foreach (var item in collection.Items) item.AssignIds(context);
 		}
@@ -233,6 +236,15 @@ namespace DRAVOLIN
 			FromXml(element);
 		}
 
+		/// <summary>The stored records of a top-level type whose field has this value (none for an empty value).</summary>
+		internal DataCollection<T> Linked<T>(int field, string value) where T : DataObject, new()
+		{
+			var linked = new DataCollection<T>();
+			if (!string.IsNullOrEmpty(value))
+				linked.Items.AddRange(LoadAll<T>(Root.Context ?? Context).Where(r => string.Equals((string)r.GetField(field), value, StringComparison.OrdinalIgnoreCase)));
+			return linked;
+		}
+
 		/// <summary>All stored records of a top-level type.</summary>
 		internal static IEnumerable<T> LoadAll<T>(SessionContext context) where T : DataObject, new()
 		{
@@ -247,7 +259,7 @@ namespace DRAVOLIN
 	}
 
 	/// <summary>A child collection of a record (addresses, phones, attributes...), 1-based as in the API.</summary>
-	public abstract class DataCollection : IEnumerable
+	public abstract class DataCollection : IBBUICollection
 	{
 		internal DataObject Owner;
 		internal string Name;

@@ -17,6 +17,16 @@ namespace DRAVOLIN
 		/// <summary>The unique fields are numbered as the appeal fields they name.</summary>
 		public void LoadByField(bbAppealUniqueFields lField, object vValue) => LoadWhere((int)lField, ToText(vValue));
 		public CPackages Packages => Child<CPackages>("Packages");
+		/// <summary>The funds whose default appeal is this appeal (by its ID or its description).</summary>
+		public DataCollection<CFund> Funds
+		{
+			get
+			{
+				var funds = Linked<CFund>((int)EfundFields.Fund_fld_DEFAULT_APPEAL, (string)GetField((int)EAPPEALFields.Appeal_fld_Appeal_ID));
+				funds.Items.AddRange(Linked<CFund>((int)EfundFields.Fund_fld_DEFAULT_APPEAL, (string)GetField((int)EAPPEALFields.Appeal_fld_DESCRIPTION)).Items);
+				return funds;
+			}
+		}
 		internal override DataCollection CollectionFor(string name) => name == "Packages" ? Packages : base.CollectionFor(name);
 	}
 
@@ -79,6 +89,16 @@ namespace DRAVOLIN
 		public dynamic this[EfundFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
 		/// <summary>The fields, read as Fields[field] (the indexer's own name in the type library).</summary>
 		public CFund Fields => this;
+		/// <summary>The fund's default appeal (named by its ID or its description).</summary>
+		public DataCollection<CAppeal> Appeals
+		{
+			get
+			{
+				var appeals = Linked<CAppeal>((int)EAPPEALFields.Appeal_fld_Appeal_ID, (string)GetField((int)EfundFields.Fund_fld_DEFAULT_APPEAL));
+				appeals.Items.AddRange(Linked<CAppeal>((int)EAPPEALFields.Appeal_fld_DESCRIPTION, (string)GetField((int)EfundFields.Fund_fld_DEFAULT_APPEAL)).Items);
+				return appeals;
+			}
+		}
 		public void LoadByField(bbFUNDUniqueFields lField, object vValue) => LoadWhere((int)lField, ToText(vValue));
 	}
 

@@ -10,6 +10,8 @@ namespace DRAVOLIN
 		protected override Type FieldEnum => typeof(ERECORDSFields);
 		protected override int IdField => (int)ERECORDSFields.RECORDS_fld_ID;
 		internal override string TableName => "Records";
+		/// <summary>Every record has a preferred address: a new record starts with an empty one (a loaded record has its own).</summary>
+		public CRecord() => _ = PreferredAddress;
 		public dynamic this[ERECORDSFields lFieldConstant] { get => lFieldConstant == ERECORDSFields.RECORDS_fld_KEY_INDICATOR ? KeyIndicator : GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
 		/// <summary>The key indicator is read as its enum, as the API gives it; a record without one is an individual.</summary>
 		private bbKeyIndicator KeyIndicator => int.TryParse((string)GetField((int)ERECORDSFields.RECORDS_fld_KEY_INDICATOR), out var number) ? (bbKeyIndicator)number : bbKeyIndicator.bbki_INDIVIDUAL;
@@ -37,10 +39,33 @@ namespace DRAVOLIN
 		public CConstitAppeals Appeals => Child<CConstitAppeals>("Appeals");
 		public IBBAttributesAPI Attributes => Child<IBBAttributesAPI>("Attributes");
 		public IBBNotepadsAPI Notepads => Child<IBBNotepadsAPI>("Notepads");
+		public CGifts Gifts => Child<CGifts>("Gifts");
+		public CTributes Tributes => Child<CTributes>("Tributes");
+		public CRelations Relations => new CRelations { Record = this };
+		/// <summary>A field read by its element name (as the vendor's .NET data objects name them, e.g. CON_FIRST_NAME).</summary>
+		public object this[string sElementName] => GetField((int)ElementFields[sElementName]);
+		private static readonly System.Collections.Generic.Dictionary<string, ERECORDSFields> ElementFields = new System.Collections.Generic.Dictionary<string, ERECORDSFields>(StringComparer.OrdinalIgnoreCase)
+		{
+			["CON_ANNOTATION"] = ERECORDSFields.RECORDS_fld_ANNOTATION_TEXT, ["CON_DIS_NAME"] = ERECORDSFields.RECORDS_fld_FULL_NAME,
+			["CON_FIRST_NAME"] = ERECORDSFields.RECORDS_fld_FIRST_NAME, ["CON_MID_NAME"] = ERECORDSFields.RECORDS_fld_MIDDLE_NAME,
+			["CON_LAST_NAME"] = ERECORDSFields.RECORDS_fld_LAST_NAME, ["CON_ALPHA_NAME"] = ERECORDSFields.RECORDS_fld_SORT_NAME,
+			["CON_MAIDEN_NAME"] = ERECORDSFields.RECORDS_fld_MAIDEN_NAME, ["CON_NICKNAME"] = ERECORDSFields.RECORDS_fld_NICKNAME,
+			["CON_GENDER"] = ERECORDSFields.RECORDS_fld_GENDER, ["CON_DATE_OF_BIRTH"] = ERECORDSFields.RECORDS_fld_BIRTH_DATE,
+			["CON_MARITAL_STATUS"] = ERECORDSFields.RECORDS_fld_MARITAL_STATUS, ["CON_BIRTHPLACE"] = ERECORDSFields.RECORDS_fld_BIRTHPLACE,
+			["CON_RELIGION_ID"] = ERECORDSFields.RECORDS_fld_RELIGION, ["CON_ETHNICITY"] = ERECORDSFields.RECORDS_fld_ETHNICITY,
+			["CON_TARGET"] = ERECORDSFields.RECORDS_fld_TARGET, ["CON_INCOME"] = ERECORDSFields.RECORDS_fld_INCOME,
+			["CON_RECEIPT_TYPE"] = ERECORDSFields.RECORDS_fld_RECEIPT_TYPE, ["CON_TITLE_1"] = ERECORDSFields.RECORDS_fld_TITLE_1,
+			["CON_TITLE_2"] = ERECORDSFields.RECORDS_fld_TITLE_2, ["CON_SUFFIX_1"] = ERECORDSFields.RECORDS_fld_SUFFIX_1,
+			["CON_SUFFIX_2"] = ERECORDSFields.RECORDS_fld_SUFFIX_2, ["CON_DECEASED"] = ERECORDSFields.RECORDS_fld_DECEASED,
+			["CON_DATE_OF_DEATH"] = ERECORDSFields.RECORDS_fld_DECEASED_DATE, ["CON_NO_VALID_ADDRESSES"] = ERECORDSFields.RECORDS_fld_NO_VALID_ADDRESSES,
+		};
 		internal override DataCollection CollectionFor(string name)
 		{
 			switch (name)
 			{
+				case "Gifts": return Gifts;
+				case "Tributes": return Tributes;
+				case "AssignedSolicitors": return Relations.AssignedSolicitors();
 				case "Addresses": return Addresses;
 				case "ConstituentCodes": return ConstituentCodes;
 				case "SolicitCodes": return SolicitCodes;
@@ -58,7 +83,12 @@ namespace DRAVOLIN
 	{
 		protected override Type FieldEnum => typeof(ECONSTIT_ADDRESSFields);
 		protected override int IdField => (int)ECONSTIT_ADDRESSFields.CONSTIT_ADDRESS_fld_ID;
-		public dynamic this[ECONSTIT_ADDRESSFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
+		/// <summary>The preferred flag reads as not preferred ("0") until it is set, as the API gives a new address.</summary>
+		public dynamic this[ECONSTIT_ADDRESSFields lFieldConstant]
+		{
+			get => lFieldConstant == ECONSTIT_ADDRESSFields.CONSTIT_ADDRESS_fld_PREFERRED && (string)GetField((int)lFieldConstant) == "" ? "0" : GetField((int)lFieldConstant);
+			set => SetField((int)lFieldConstant, value);
+		}
 		public CConstitAddressPhones Phones => Child<CConstitAddressPhones>("Phones");
 		public IBBAttributesAPI Attributes => Child<IBBAttributesAPI>("Attributes");
 		internal override DataCollection CollectionFor(string name) => name == "Phones" ? Phones : name == "Attributes" ? (DataCollection)Attributes : base.CollectionFor(name);
@@ -143,7 +173,8 @@ namespace DRAVOLIN
 		public dynamic this[EACTIONFields lFieldConstant] { get => GetField((int)lFieldConstant); set => SetField((int)lFieldConstant, value); }
 		public IBBAttributesAPI Attributes => Child<IBBAttributesAPI>("Attributes");
 		public IBBNotepadsAPI Notepads => Child<IBBNotepadsAPI>("Notepads");
-		internal override DataCollection CollectionFor(string name) => name == "Notepads" ? Notepads : name == "Attributes" ? (DataCollection)Attributes : base.CollectionFor(name);
+		public CActionRemindees Remindees => Child<CActionRemindees>("Remindees");
+		internal override DataCollection CollectionFor(string name) => name == "Notepads" ? Notepads : name == "Attributes" ? (DataCollection)Attributes : name == "Remindees" ? Remindees : base.CollectionFor(name);
 	}
 
 	public class CConstituentActions : DataCollection<CAction> { }

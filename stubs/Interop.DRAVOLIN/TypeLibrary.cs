@@ -11,8 +11,6 @@ namespace DRAVOLIN
 	public interface CIndToOrgForm : _CIndToOrgForm { }
 	public interface CAccountSummaryParamsForm : _CAccountSummaryParamsForm { }
 	public interface CActionForm : _CActionForm { }
-	public interface CActionRemindee : _CActionRemindee { }
-	public interface CActionRemindees : _CActionRemindees { }
 	public interface CActionSolicitor : _CActionSolicitor { }
 	public interface CActionSolicitors : _CActionSolicitors { }
 	public interface CActions : _CActions { }
@@ -50,9 +48,7 @@ namespace DRAVOLIN
 	public interface CApplyToPledgeForm : _CApplyToPledgeForm { }
 	public interface CAssignSolicitor2Form : _CAssignSolicitor2Form { }
 	public interface CAssignSolicitorForm : _CAssignSolicitorForm { }
-	public interface CAssignedSolicitor : _CAssignedSolicitor { }
 	public interface CAssignedSolicitor2 : _CAssignedSolicitor2 { }
-	public interface CAssignedSolicitors : _CAssignedSolicitors { }
 	public interface CAssignedSolicitors2 : _CAssignedSolicitors2 { }
 	public interface CAssignmentForm : _CAssignmentForm { }
 	public interface CAttributeType : _CAttributeType { }
@@ -73,7 +69,6 @@ namespace DRAVOLIN
 	public interface CCampaignGivingLevels : _CCampaignGivingLevels { }
 	public interface CCampaignMilestone : _CCampaignMilestone { }
 	public interface CCampaignMilestones : _CCampaignMilestones { }
-	public interface CCampaigns : _CCampaigns { }
 	public interface CCategoryLookupForm : _CCategoryLookupForm { }
 	public interface CCategoryRenewal : _CCategoryRenewal { }
 	public interface CCategoryRenewals : _CCategoryRenewals { }
@@ -198,7 +193,6 @@ namespace DRAVOLIN
 	public interface CGLInterfundEntry : _CGLInterfundEntry { }
 	public interface CGLReversalForm : _CGLReversalForm { }
 	public interface CGLReversalListForm : _CGLReversalListForm { }
-	public interface CGift : _CGift { }
 	public interface CGiftAdjustments : _CGiftAdjustments { }
 	public interface CGiftAidDQDetails : _CGiftAidDQDetails { }
 	public interface CGiftAmendments : _CGiftAmendments { }
@@ -252,15 +246,10 @@ namespace DRAVOLIN
 	public interface CGiftRelationships : _CGiftRelationships { }
 	public interface CGiftReminderSent : _CGiftReminderSent { }
 	public interface CGiftReminderSents : _CGiftReminderSents { }
-	public interface CGiftSoftCredit : _CGiftSoftCredit { }
-	public interface CGiftSoftCredits : _CGiftSoftCredits { }
-	public interface CGiftTribute : _CGiftTribute { }
 	public interface CGiftTributeAcknowledgee : _CGiftTributeAcknowledgee { }
 	public interface CGiftTributeAcknowledgees : _CGiftTributeAcknowledgees { }
 	public interface CGiftTributeForm : _CGiftTributeForm { }
-	public interface CGiftTributes : _CGiftTributes { }
 	public interface CGiftWriteOffs : _CGiftWriteOffs { }
-	public interface CGifts : _CGifts { }
 	public interface CGiftsFilter : _CGiftsFilter { }
 	public interface CGivingHierarchies : _CGivingHierarchies { }
 	public interface CGivingHierarchy : _CGivingHierarchy { }
@@ -378,7 +367,6 @@ namespace DRAVOLIN
 	public interface CPledgeEnvelopes : _CPledgeEnvelopes { }
 	public interface CPledgePayHistories : _CPledgePayHistories { }
 	public interface CPledgePayHistory : _CPledgePayHistory { }
-	public interface CPledgePayer : _CPledgePayer { }
 	public interface CPostOptions : _CPostOptions { }
 	public interface CPreviousPaymentDetailsForm : _CPreviousPaymentDetailsForm { }
 	public interface CPriceBenefitsForm : _CPriceBenefitsForm { }
@@ -400,7 +388,6 @@ namespace DRAVOLIN
 	public interface CRelationMoveServerHelper : _CRelationMoveServerHelper { }
 	public interface CRelationSearchForm : _CRelationSearchForm { }
 	public interface CRelationSearchForm2 : _CRelationSearchForm2 { }
-	public interface CRelations : _CRelations { }
 	public interface CRelationship : _CRelationship { }
 	public interface CRelationship2 : _CRelationship2 { }
 	public interface CRelationships2 : _CRelationships2 { }
@@ -466,12 +453,10 @@ namespace DRAVOLIN
 	public interface CTransactionCodesForm : _CTransactionCodesForm { }
 	public interface CTransactionGift : _CTransactionGift { }
 	public interface CTransactionGifts : _CTransactionGifts { }
-	public interface CTribute : _CTribute { }
 	public interface CTributeAcknowledgee : _CTributeAcknowledgee { }
 	public interface CTributeAcknowledgees : _CTributeAcknowledgees { }
 	public interface CTributeForm : _CTributeForm { }
 	public interface CTributeGifts : _CTributeGifts { }
-	public interface CTributes : _CTributes { }
 	public interface CUWAccount : _CUWAccount { }
 	public interface CUWAccountStructure : _CUWAccountStructure { }
 	public interface CUWAccountStructures : _CUWAccountStructures { }

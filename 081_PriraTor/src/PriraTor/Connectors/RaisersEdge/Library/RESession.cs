@@ -1,10 +1,10 @@
 using System;
+using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DRAVOLIN;
-using Eltelix.PIA.RE7.BatchData;
 using PriraTor.Connectors.RaisersEdge.Library.Types;
 using PriraTor.Connectors.RaisersEdge.Library.Utilities;
 using PriraTor.Connectors.RaisersEdge.Library.Wrappers;

@@ -1,7 +1,10 @@
 using System;
+using AttributeFields = PriraTor.Connectors.RaisersEdge.Library.Managers.AttributeFields;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using EnumUtil = PriraTor.PluginUtils.Common.EnumUtil;
+using NaturalComparer = GalmeVik.Common.NaturalComparer;
 using System.Windows.Forms;
 
 using PriraTor.Connectors.RaisersEdge.Common;
@@ -149,7 +152,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 			_constituentFieldBuilder = new ObjectFieldsBuilder<ConstituentFields>("Constituent");
 			// The constituent ID is the only field required to be non-empty. It is flagged for
 			// custom lookup, which is served by BrowseStaticFieldValue.
-			_constituentFieldBuilder.AddField("ID", ConstituentFields.ConstituentId, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.NotEmpty, true);
+			_constituentFieldBuilder.AddField("ID", ConstituentFields.ConstituentId, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.Required, true);
 			_constituentFieldBuilder.AddField("First Name", ConstituentFields.FirstName, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.None, false);
 			_constituentFieldBuilder.AddField("Middle Name", ConstituentFields.MiddleName, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.None, false);
 			_constituentFieldBuilder.AddField("Last Name", ConstituentFields.LastName, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.None, false);
@@ -293,8 +296,8 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					return ActionResult.Failure;
 
 				// Only the constituent ID field has a browse action; other fields report
-				// ControlNotUsed so the host falls back to its default handling.
-				if (field_name == ConstituentFields.ConstituentId.GetDescription())
+				// NA so the host falls back to its default handling.
+				if (field_name == EnumUtil.GetDescription(ConstituentFields.ConstituentId))
 				{
 					using (var searchForm = new SearchForm(context, re_session))
 					{
@@ -321,7 +324,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					}
 				}
 
-				return ActionResult.ControlNotUsed;
+				return ActionResult.NA;
 			}
 			catch (Exception ex)
 			{
@@ -341,13 +344,13 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					var builder = new UploadFieldsBuilder(this, appender);
 
 					// Fields are added to custom_fields by the builder while the dialog is open,
-					// so a cancelled dialog returns ControlNotUsed even if the builder was already
+					// so a cancelled dialog returns NA even if the builder was already
 					// used.
 					if (dialog.ShowDialog(builder) == DialogResult.OK)
 						return ActionResult.Success;
 				}
 
-				return ActionResult.ControlNotUsed;
+				return ActionResult.NA;
 			}
 			catch (Exception ex)
 			{
@@ -501,13 +504,13 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					constituent.Id.ToString(),
 					constituent.Id.ToString(),
 					constituent.Id.ToString(),
-					DocumentReferenceTypes.Value);
+					DocumentReferenceTypes.Text);
 
 				document_references.Add("ConstituentId", "Constituent ID",
 					constituent.ConstituentId,
 					constituent.ConstituentId,
 					constituent.ConstituentId,
-					DocumentReferenceTypes.SearchKey);
+					DocumentReferenceTypes.Searchable);
 
 				#endregion
 

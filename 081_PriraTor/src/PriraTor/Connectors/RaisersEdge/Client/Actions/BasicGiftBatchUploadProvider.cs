@@ -10,6 +10,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
     using System.Windows.Forms;
 
     using PriraTor.Connectors.RaisersEdge.Common;
+    using CsvLineData = PriraTor.Plugins.Common.CsvLineData;
     using PriraTor.Connectors.RaisersEdge.Library;
     using PriraTor.Connectors.RaisersEdge.Library.Types;
     using PriraTor.Connectors.RaisersEdge.Library.Utilities;
@@ -118,7 +119,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             upload_settings.AddBrowseSetting(OUTPUT_DIRECTORY_PARAM_ID,
                                              "Output Directory",
                                              OUTPUT_DIRECTORY_DESCRIPTION,
-                                             ConnectorBrowseButtons.BrowseForFolder,
+                                             ConnectorBrowseButtons.BrowseFolder,
                                              ConnectorEditModes.None,
                                              OUTPUT_DIRECTORY_DEFAULT,
                                              "",
@@ -158,7 +159,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.FailIfBlank);
+                                      ValueRequiredTypes.System);
 
             upload_field_set.AddField(BATCH_INCLUDED_FOR_DEPOSIT_FIELD_NAME,
                                       "N",
@@ -167,7 +168,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       BOOLEAN_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       false);
 
             //Default Gift Fields
@@ -178,7 +179,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.FailIfBlank);
+                                      ValueRequiredTypes.System);
 
             upload_field_set.AddField(BANK_CODE_FIELD_NAME,
                                       "",
@@ -187,7 +188,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(ACCOUNT_NUMBER_FIELD_NAME,
                                       "",
@@ -196,7 +197,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);           
+                                      ValueRequiredTypes.Optional);           
 
             upload_field_set.AddField(ACCOUNT_NAME_FIELD_NAME,
                                       "",
@@ -205,7 +206,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(EXPIRY_FIELD_NAME,
                                       "",
@@ -214,7 +215,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(CHEQUE_COUNTRY_CODE,
                                       "",
@@ -223,7 +224,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(CHEQUE_MICR_FIELD_NAME,
                                       "",
@@ -232,7 +233,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(GIFT_BARCODE_FIELD_NAME,
                                       "",
@@ -241,7 +242,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(CHECK_FOR_OUTSTANDING_RECURRING_GIFTS,
                                       "",
@@ -250,7 +251,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       BOOLEAN_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
 
             //Gift Split Fields.
@@ -261,7 +262,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       CURRENCY_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(SPLIT_APPEAL_FIELD_NAME,
                                       "",
@@ -270,7 +271,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
             upload_field_set.AddField(SPLIT_CAMPAIGN_FIELD_NAME,
@@ -280,7 +281,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
             upload_field_set.AddField(SPLIT_FUND_FIELD_NAME,
@@ -290,7 +291,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
             upload_field_set.AddField(SPLIT_PACKAGE_FIELD_NAME,
@@ -300,7 +301,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
 
@@ -311,7 +312,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
             upload_field_set.AddField(NEWCONSTITUENT_FIRSTNAME_FIELD_NAME,
@@ -321,7 +322,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_LASTNAME_FIELD_NAME,
                                       "",
@@ -330,7 +331,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_PRIMARYADDRESSEEID_FIELD_NAME,
                                       "",
@@ -339,7 +340,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       INTEGER_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_PRIMARYSALUTATIONID_FIELD_NAME,
                                       "",
@@ -348,7 +349,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       INTEGER_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_TITLE1_FIELD_NAME,
                                       "",
@@ -357,7 +358,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_TITLE2_FIELD_NAME,
                                       "",
@@ -366,7 +367,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_SUFFIX1_FIELD_NAME,
                                       "",
@@ -375,7 +376,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_SUFFIX2_FIELD_NAME,
                                       "",
@@ -384,7 +385,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_EMAIL_FIELD_NAME,
                                       "",
@@ -393,7 +394,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_STREET_FIELD_NAME,
                                       "",
@@ -402,7 +403,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_CITY_FIELD_NAME,
                                       "",
@@ -411,7 +412,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_POSTCODE_FIELD_NAME,
                                       "",
@@ -420,7 +421,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_STATE_FIELD_NAME,
                                       "",
@@ -429,7 +430,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_COUNTRY_FIELD_NAME,
                                       "",
@@ -438,7 +439,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_NOVALIDADDRESS_FIELD_NAME,
                                       "",
@@ -447,7 +448,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       BOOLEAN_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_DATECREATED_FIELD_NAME,
                                       "",
@@ -456,7 +457,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       DATE_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             upload_field_set.AddField(NEWCONSTITUENT_INITIALCONTACT_FIELD_NAME,
                                       "",
@@ -465,7 +466,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       DATE_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed);
+                                      ValueRequiredTypes.Optional);
 
             return ActionResult.Success;
         }
@@ -549,7 +550,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                                STRING_FIELD_TYPE,
                                                0,
                                                255,
-                                               ValueRequiredTypes.Allowed,
+                                               ValueRequiredTypes.Optional,
                                                false);
 
                     }
@@ -593,7 +594,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       CURRENCY_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       false);
 
                     TryAddCustomField(context, custom_fields, string.Format("Split{0}:Appeal", split_index), "", false,
@@ -601,7 +602,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
                     TryAddCustomField(context, custom_fields, string.Format("Split{0}:Campaign", split_index), "", false,
@@ -609,7 +610,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
                     TryAddCustomField(context, custom_fields, string.Format("Split{0}:Fund", split_index), "", false,
@@ -617,7 +618,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
                     TryAddCustomField(context, custom_fields, string.Format("Split{0}:Package", split_index), "", false,
@@ -625,7 +626,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                       STRING_FIELD_TYPE,
                                       0,
                                       255,
-                                      ValueRequiredTypes.Allowed,
+                                      ValueRequiredTypes.Optional,
                                       true);
 
                 }
@@ -988,14 +989,14 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                             constituent.Id.ToString(),
                                             constituent.Id.ToString(),
                                             constituent.Id.ToString(),
-                                            DocumentReferenceTypes.AlphaNumeric);
+                                            DocumentReferenceTypes.Text);
 
                     document_references.Add("ConstituentId",
                                             "Constituent ID",
                                             constituent.ConstituentId,
                                             constituent.ConstituentId,
                                             constituent.ConstituentId,
-                                            DocumentReferenceTypes.ComplexLookup);
+                                            DocumentReferenceTypes.Custom);
                 }
                 else
                 {
@@ -1019,14 +1020,14 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                                 constituent.Id.ToString(),
                                                 constituent.Id.ToString(),
                                                 constituent.Id.ToString(),
-                                                DocumentReferenceTypes.AlphaNumeric);
+                                                DocumentReferenceTypes.Text);
 
                         document_references.Add("ConstituentId",
                                                 "Constituent ID",
                                                 constituent.ConstituentId,
                                                 constituent.ConstituentId,
                                                 constituent.ConstituentId,
-                                                DocumentReferenceTypes.ComplexLookup);
+                                                DocumentReferenceTypes.Custom);
 
                         // Copying the file happens only after a successful batch add, and never in
                         // bypass mode.

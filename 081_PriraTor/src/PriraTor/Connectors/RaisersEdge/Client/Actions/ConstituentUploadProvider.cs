@@ -7,8 +7,11 @@ using PriraTor.Connectors.Sdk.Client.Actions.Upload;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using System;
+using AttributeFields = PriraTor.Connectors.RaisersEdge.Library.Managers.AttributeFields;
 using System.Collections.Generic;
 using System.Linq;
+using EnumUtil = PriraTor.PluginUtils.Common.EnumUtil;
+using NaturalComparer = GalmeVik.Common.NaturalComparer;
 
 namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 {
@@ -630,7 +633,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             _constituentFieldBuilder = new ObjectFieldsBuilder<ConstituentFields>("Constituent");
             // Constituent ID is the only required field and the only custom lookup, which is what
             // makes BrowseStaticFieldValue offer the search form for it.
-            _constituentFieldBuilder.AddField("Constituent ID", ConstituentFields.ConstituentId, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.RequiredCanChange, true);
+            _constituentFieldBuilder.AddField("Constituent ID", ConstituentFields.ConstituentId, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.Required, true);
             _constituentFieldBuilder.AddField("First Name", ConstituentFields.FirstName, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.NotRequired, false);
             _constituentFieldBuilder.AddField("Middle Name", ConstituentFields.MiddleName, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.NotRequired, false);
             _constituentFieldBuilder.AddField("Last Name", ConstituentFields.LastName, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.NotRequired, false);
@@ -773,7 +776,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             var preferred_address_fields = upload_field_set.AddFieldSet(PREFERRED_ADDRESS_FIELD, COMMON_FIELD_TYPES, true, ValueRequiredTypes.NotRequired);
             builder.AppendPreferredAddressFields(preferred_address_fields);
 
-            return ActionResult.SubmitRequest;
+            return ActionResult.Success;
         }
 
         public ActionResult BrowseStaticFieldValue(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, string field_name, ref string field_value)
@@ -797,13 +800,13 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                             Constituent constituent = null;
                             try
                             {
-                                // If the user cancels, the method falls through to NotHandled, and
+                                // If the user cancels, the method falls through to NA, and
                                 // field_value is left unchanged.
                                 if (search_form.SelectConstituent(true, out constituent))
                                 {
                                     context.LogDebugMessage(LogLevel.Info, "Selected Constituent ID = {0}", constituent.ConstituentId);
                                     field_value = constituent.ConstituentId;
-                                    return ActionResult.SubmitRequest;
+                                    return ActionResult.Success;
                                 }
                             }
                             finally
@@ -820,7 +823,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                     }
                 }
                 //
-                return ActionResult.NotHandled;
+                return ActionResult.NA;
             }
             catch (Exception ex)
             {
@@ -833,7 +836,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         public ActionResult GetCustomUploadFields(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet current_field_set, ICustomFields custom_fields)
         {
             // No custom fields implemented
-            return ActionResult.NotHandled;
+            return ActionResult.NA;
         }
 
         public ActionResult UploadDocument(IContext context, ISettings connection_settings, ISettings upload_settings, IFieldSet upload_field_set, string document_path, string index_file_path, IDocumentReferenceCollection document_references, IDocumentInfo document_info)
@@ -955,8 +958,8 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 //
                 // Add document references
                 //
-                document_references.Add("RecordId", "Record ID", constituent.Id.ToString(), constituent.Id.ToString(), constituent.Id.ToString(), DocumentReferenceTypes.Default);
-                document_references.Add("ConstituentId", "Constituent ID", constituent.ConstituentId, constituent.ConstituentId, constituent.ConstituentId, DocumentReferenceTypes.Metadata);
+                document_references.Add("RecordId", "Record ID", constituent.Id.ToString(), constituent.Id.ToString(), constituent.Id.ToString(), DocumentReferenceTypes.Custom);
+                document_references.Add("ConstituentId", "Constituent ID", constituent.ConstituentId, constituent.ConstituentId, constituent.ConstituentId, DocumentReferenceTypes.Custom);
                 //
                 // Copy document to output directory
                 //  
@@ -992,7 +995,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                     // constituent has already been saved.
                     System.IO.File.Copy(document_path, doc_path, false);
                 }
-                return ActionResult.SubmitRequest;
+                return ActionResult.Success;
             }
             catch (Exception ex)
             {

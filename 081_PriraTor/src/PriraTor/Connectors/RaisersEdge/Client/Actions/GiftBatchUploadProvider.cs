@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using NaturalComparer = GalmeVik.Common.NaturalComparer;
 using System.Reflection;
 
 namespace PriraTor.Connectors.RaisersEdge.Client.Actions
@@ -148,7 +149,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
             // The checkbox stores "true" or "false". UploadDocument reads it through Checked.
             upload_settings.AddCheckBoxSetting(BYPASS_GIFT_UPLOAD_PARAM_ID, "Bypass Gift Upload", 
-                BYPASS_GIFT_UPLOAD_DESCRIPTION, "true", "false");
+                BYPASS_GIFT_UPLOAD_DESCRIPTION, "true", "false", false);
 
             return true;
         }
@@ -176,9 +177,9 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             #region Gift Splits fields
             // Gift Splits, Soft Credits, Solicitors and Tributes are repeatable sets. Each
             // instance is made from the template added to it.
-            var gift_splits_field_set = upload_field_set.AddFieldSet(HeaderFields.GIFT_SPLITS, COMMON_FIELD_TYPES, true);
+            var gift_splits_field_set = upload_field_set.AddFieldSet(HeaderFields.GIFT_SPLITS, COMMON_FIELD_TYPES, true, ValueRequiredTypes.None);
 
-			var gift_split_template = gift_splits_field_set.Templates.AddFieldSet(TemplateNames.GIFT_SPLIT, COMMON_FIELD_TYPES, false);
+			var gift_split_template = gift_splits_field_set.Templates.AddFieldSet(TemplateNames.GIFT_SPLIT, COMMON_FIELD_TYPES, false, ValueRequiredTypes.None);
 			gift_split_template.AddField(SplitFields.AMOUNT, "", false, CURRENCY_ONLY_FIELD_TYPES, CURRENCY_FIELD_TYPE);
 			gift_split_template.AddField(SplitFields.APPEAL, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.Optional, true);
 			gift_split_template.AddField(SplitFields.CAMPAIGN, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.Optional, true);
@@ -187,11 +188,11 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
 			// One split instance is created up front. Further ones are named "Gift Split N", and
 			// ParseGiftSplits sorts them by that name.
-			gift_splits_field_set.AddFieldSet($"{TemplateNames.GIFT_SPLIT} 1", gift_split_template);
+			gift_splits_field_set.AddFieldSet($"{TemplateNames.GIFT_SPLIT} 1", gift_split_template, ValueRequiredTypes.None);
 			#endregion
 
             #region Constituent fields
-            var constituent_field_set = upload_field_set.AddFieldSet(HeaderFields.NEW_CONSTITUENT, COMMON_FIELD_TYPES, false);
+            var constituent_field_set = upload_field_set.AddFieldSet(HeaderFields.NEW_CONSTITUENT, COMMON_FIELD_TYPES, false, ValueRequiredTypes.None);
 
 			constituent_field_set.AddField(ConstituentFields.ID, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 255, ValueRequiredTypes.Optional, true);
 			constituent_field_set.AddField(ConstituentFields.FIRST_NAME, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE);
@@ -214,9 +215,9 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             #endregion
 
             #region Soft Credits fields
-            var soft_credits_field_set = upload_field_set.AddFieldSet(HeaderFields.SOFT_CREDITS, COMMON_FIELD_TYPES, true);
+            var soft_credits_field_set = upload_field_set.AddFieldSet(HeaderFields.SOFT_CREDITS, COMMON_FIELD_TYPES, true, ValueRequiredTypes.None);
 
-            var soft_credit_template = soft_credits_field_set.Templates.AddFieldSet(TemplateNames.SOFT_CREDIT, COMMON_FIELD_TYPES, false);
+            var soft_credit_template = soft_credits_field_set.Templates.AddFieldSet(TemplateNames.SOFT_CREDIT, COMMON_FIELD_TYPES, false, ValueRequiredTypes.None);
             // These templates use the field names that SoftCreditFromFields,
             // SolicitorCreditFromFields and TributeFromFields switch on, so renaming one breaks
             // the mapping.
@@ -225,17 +226,17 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             #endregion
 
             #region Solicitors fields
-            var solicitors_field_set = upload_field_set.AddFieldSet(HeaderFields.SOLICITORS, COMMON_FIELD_TYPES, true);
+            var solicitors_field_set = upload_field_set.AddFieldSet(HeaderFields.SOLICITORS, COMMON_FIELD_TYPES, true, ValueRequiredTypes.None);
 
-            var solicitor_template = solicitors_field_set.Templates.AddFieldSet(TemplateNames.SOLICITOR, COMMON_FIELD_TYPES, false);
+            var solicitor_template = solicitors_field_set.Templates.AddFieldSet(TemplateNames.SOLICITOR, COMMON_FIELD_TYPES, false, ValueRequiredTypes.None);
             solicitor_template.AddField(SolicitorFields.SOLICITOR_ID, "", false, INTEGER_ONLY_FIELD_TYPES, INTEGER_FIELD_TYPE, 0, 0, ValueRequiredTypes.Required);
             solicitor_template.AddField(SolicitorFields.AMOUNT, "", false, CURRENCY_ONLY_FIELD_TYPES, CURRENCY_FIELD_TYPE, 0, 0, ValueRequiredTypes.Required);
             #endregion
 
             #region Tributes fields
-            var tributes_field_set = upload_field_set.AddFieldSet(HeaderFields.TRIBUTES, COMMON_FIELD_TYPES, true);
+            var tributes_field_set = upload_field_set.AddFieldSet(HeaderFields.TRIBUTES, COMMON_FIELD_TYPES, true, ValueRequiredTypes.None);
 
-            var tribute_template = tributes_field_set.Templates.AddFieldSet(TemplateNames.TRIBUTE, COMMON_FIELD_TYPES, false);
+            var tribute_template = tributes_field_set.Templates.AddFieldSet(TemplateNames.TRIBUTE, COMMON_FIELD_TYPES, false, ValueRequiredTypes.None);
             tribute_template.AddField(TributeFields.ACKNOWLEDGE, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 0);
             tribute_template.AddField(TributeFields.TRIBUTE_ID, "", false, INTEGER_ONLY_FIELD_TYPES, INTEGER_FIELD_TYPE, 0, 0, ValueRequiredTypes.Required);
             tribute_template.AddField(TributeFields.TRIBUTE_TYPE, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 0);
@@ -249,12 +250,12 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 		{
 			try
 			{
-                // Custom fields are offered only at the root field set. Nested sets return None.
+                // Custom fields are offered only at the root field set. Nested sets return NA.
                 if (current_field_set.Root == current_field_set)
                 {
                     return GetCustomUploadFieldsFromTemplateBatch(context, connection_settings, upload_settings, current_field_set, custom_fields);
                 }
-                return ActionResult.None;
+                return ActionResult.NA;
             }
 			catch (Exception e)
 			{
@@ -459,7 +460,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					}
 				}
 
-				return ActionResult.None;
+				return ActionResult.NA;
 			}
 			catch (Exception e)
 			{
@@ -647,7 +648,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 				// document references to the constituent are recorded.
 				if (bypass_gift_upload)
 				{
-					document_references.Add("RecordId", "Record ID", constituent.Id.ToString(), constituent.Id.ToString(), constituent.Id.ToString(), DocumentReferenceTypes.Metadata);
+					document_references.Add("RecordId", "Record ID", constituent.Id.ToString(), constituent.Id.ToString(), constituent.Id.ToString(), DocumentReferenceTypes.Custom);
 					document_references.Add("ConstituentId", "Constituent ID", constituent.ConstituentId, constituent.ConstituentId, constituent.ConstituentId);
 				}
 				else
@@ -704,7 +705,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					// add fails.
 					if (session.AddGiftBatch(context, batch_number, template_batch_number, included_for_deposit, constituent, financial, fields, splits, soft_credits, solicitor_credits, tributes, check_for_outstanding_recurring_gifts, ref reference_data_statuses))
 					{
-						document_references.Add("RecordId", "Record ID", constituent.Id.ToString(), constituent.Id.ToString(), constituent.Id.ToString(), DocumentReferenceTypes.Metadata);
+						document_references.Add("RecordId", "Record ID", constituent.Id.ToString(), constituent.Id.ToString(), constituent.Id.ToString(), DocumentReferenceTypes.Custom);
 						document_references.Add("ConstituentId", "Constituent ID", constituent.ConstituentId, constituent.ConstituentId, constituent.ConstituentId);
 
 						var output_directory = upload_settings[OUTPUT_DIRECTORY_PARAM_ID].Value;

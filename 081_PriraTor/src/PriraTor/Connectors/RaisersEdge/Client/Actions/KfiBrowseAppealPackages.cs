@@ -56,7 +56,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings,
             ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = kfi_field_settings[DISPLAY_AS_LIST].Checked ? KfiFieldTypes.Combo : KfiFieldTypes.Text;
+            field_type = kfi_field_settings[DISPLAY_AS_LIST].Checked ? KfiFieldTypes.BrowseDialogAndSimpleList : KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 

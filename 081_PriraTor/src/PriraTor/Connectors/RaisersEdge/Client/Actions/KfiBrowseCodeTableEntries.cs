@@ -63,9 +63,9 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
             kfi_field_settings.AddCheckBoxSetting(USE_SHORT_NAME, "Use Short Name", "Use short name for code table entries", "true", "false", false);
             // The setting key is also used as the label, so changing the key text changes what
             // users see and breaks fields already saved under the old key.
-            kfi_field_settings.AddCheckBoxSetting(ACTIVE_ONLY, ACTIVE_ONLY, "Only return active table entries.", "true", "false", defaultChecked: true);
-            kfi_field_settings.AddTextSetting(DISPLAY_VALUE_FORMAT, "Display Value Format", "Specify the format to use for the display value returned from the selected item (ie. \"{NAME}\")", defaultValue: "{Name}", validation: ConnectorTextBoxValidations.None);
-            kfi_field_settings.AddTextSetting(HIDDEN_VALUE_FORMAT, "Output Value Format", "Specify the format to use for the output value returned from the selected item (ie. \"{ID}\")", defaultValue: "{Id}", validation: ConnectorTextBoxValidations.None);
+            kfi_field_settings.AddCheckBoxSetting(ACTIVE_ONLY, ACTIVE_ONLY, "Only return active table entries.", "true", "false", checked_by_default: true);
+            kfi_field_settings.AddTextSetting(DISPLAY_VALUE_FORMAT, "Display Value Format", "Specify the format to use for the display value returned from the selected item (ie. \"{NAME}\")", default_value: "{Name}", validation: ConnectorTextBoxValidations.None);
+            kfi_field_settings.AddTextSetting(HIDDEN_VALUE_FORMAT, "Output Value Format", "Specify the format to use for the output value returned from the selected item (ie. \"{ID}\")", default_value: "{Id}", validation: ConnectorTextBoxValidations.None);
             return true;
         }
 
@@ -78,7 +78,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         }
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.STypeQueryComboClearButton;
+            field_type = KfiFieldTypes.SimpleListOnly;
             return ActionResult.Success;
         }
         public ActionResult GetFieldValues(IContext context, ISettings connection_settings, ISettings kfi_field_settings, List<string> display_values, List<string> hidden_values)
@@ -132,7 +132,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         }
         private IEnumerable<LookupResult> GetTableEntries(Core.ILogger logger, Library.RESession session, ECodeTableNumbers table_number, bool use_short_name, bool active_only, string display_value_format, string hidden_value_format)
         {
-            logger.LogDebugMessage(Core.LogLevel.Detail, $"Getting code table data entries: TableNumber={table_number}");
+            logger.LogDebugMessage(Core.LogLevel.Finer, $"Getting code table data entries: TableNumber={table_number}");
 
             // The array is indexed [field, entry]: dimension 0 selects the field (0 = ID, 1 =
             // name) and dimension 1 selects the entry, so the entry count comes from the second
@@ -151,7 +151,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                 return Enumerable.Range(0, columns).Select(row_index => FormatLookupResult(table_data, row_index, display_value_format, hidden_value_format)).ToList();
             }
 
-            logger.LogDebugMessage(Core.LogLevel.Detail, "No table entries found");
+            logger.LogDebugMessage(Core.LogLevel.Finer, "No table entries found");
 
             // When the API returns no array, an empty sequence is returned, and GetFieldValues
             // then succeeds with empty lists.

@@ -5,6 +5,7 @@ using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using System;
+using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
@@ -44,7 +45,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
 		public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
 		{
-			field_type = KfiFieldTypes.MultiLineText;
+			field_type = KfiFieldTypes.LongText;
 			return ActionResult.Success;
 		}
 
@@ -133,6 +134,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					return constituent.ConstituentId;
 
 				case "RECORDID":
+				case "RECORD ID":
 					return constituent.Id.ToString();
 
 				case "FULL NAME":

@@ -52,7 +52,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         {
             // Display As List checked gives a combo filled by GetFieldValues; unchecked gives a
             // text field whose values come from ShowBrowseDialog.
-            field_type = kfi_field_settings[DISPLAY_AS_LIST].Checked ? KfiFieldTypes.Combo : KfiFieldTypes.Text;
+            field_type = kfi_field_settings[DISPLAY_AS_LIST].Checked ? KfiFieldTypes.BrowseDialogAndSimpleList : KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 

@@ -52,7 +52,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         {
             // A checked "Display As List" shows the results as a radio-button list; otherwise the
             // field is a text box.
-            field_type = kfi_field_settings[ DISPLAY_AS_LIST_PARAM_ID ].Checked ? KfiFieldTypes.RadioButton : KfiFieldTypes.TextBox;
+            field_type = kfi_field_settings[ DISPLAY_AS_LIST_PARAM_ID ].Checked ? KfiFieldTypes.SimpleListOnly : KfiFieldTypes.BrowseDialogOnly;
             return ActionResult.Success;
         }
 
@@ -115,7 +115,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 
             // The raw query is split on '/' with '~' as the escape character, so a literal slash
             // is written "~/"; placeholders are replaced again in each part after splitting.
-            LookupQuery query = new LookupQuery( CommonFunctions.SplitStringWithEscaping( lookupQuery, '/', '~' ).Select( part => context.ReplacePlaceholders( part ) ), 1, displayValueFormat, outputValueFormat );
+            LookupQuery query = new LookupQuery( lookupQuery.SplitStringWithEscaping( '/', '~' ).Select( part => context.ReplacePlaceholders( part ) ), 1, displayValueFormat, outputValueFormat );
 
             var results = new LookupManager( context, session ).Execute( query );
 

@@ -4,6 +4,7 @@ using PriraTor.Connectors.Sdk.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using NaturalComparer = GalmeVik.Common.NaturalComparer;
 
 namespace PriraTor.Connectors.RaisersEdge.Client.Extensions
 {

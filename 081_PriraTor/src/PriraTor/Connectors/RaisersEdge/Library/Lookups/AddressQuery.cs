@@ -1,4 +1,5 @@
 using System;
+using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;

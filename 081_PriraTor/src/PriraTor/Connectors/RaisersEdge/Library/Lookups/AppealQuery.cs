@@ -217,7 +217,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
                         {
                             // The field value is read through IBBDataObject with an integer index.
                             // A value that is not a string becomes null and so never matches.
-                            var value = ((DRAVOLIN.IBBDataObject) appeal)[(int) field] as string;
+                            var value = ((DRAVOLIN.IBBDataObject) appeal).get_Fields((int) field) as string;
                             if (string.Equals(value, comparison.Value, StringComparison.CurrentCultureIgnoreCase))
                             {
                                 // Only the first appeal that matches is used; any later duplicates

@@ -115,7 +115,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
                 }
 
                 _applicationContext.LogDebugMessage(
-                    Sdk.Core.LogLevel.Verbose, $"Attribute value '{attributeValue}' not matched");
+                    Sdk.Core.LogLevel.Trace, $"Attribute value '{attributeValue}' not matched");
 
                 return Enumerable.Empty<LookupResult>();
             }

@@ -1,11 +1,11 @@
 namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 {
 	using System;
+	using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Text.RegularExpressions;
 	using BBWrapper = Eltelix.PIA.DataAccess.DataObjects;
-	using Elements = PriraTor.Connectors.RaisersEdge.Library.Interfaces.Elements;
 	using PriraTor.Connectors.RaisersEdge.Library.Utilities;
 	using PriraTor.Connectors.RaisersEdge.Library.Wrappers;
 	using PriraTor.Connectors.Sdk.Client;
@@ -268,9 +268,9 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 					case ConstituentQuery.SubQueries.Attribute:
 						return new AttributeQuery(_applicationContext, _session).Execute(constituent.Attributes, query);
 					case ConstituentQuery.SubQueries.Appeal:
-						return new ConstituentAppealQuery(_applicationContext, _session).Execute(constituent.Appeals.UICollectionToList(), query);
+						return new ConstituentAppealQuery(_applicationContext, _session).Execute(constituent.Appeals.UICollectionToList<DRAVOLIN.CConstitAppeal>(), query);
 					case ConstituentQuery.SubQueries.Codes:
-						return new ConstituentCodesQuery(_applicationContext, _session).Execute(constituent.ConstituentCodes.UICollectionToList(), query);
+						return new ConstituentCodesQuery(_applicationContext, _session).Execute(constituent.ConstituentCodes.UICollectionToList<DRAVOLIN.CConstituentCode>(), query);
 					case ConstituentQuery.SubQueries.PreferredAddress:
 						return new AddressQuery(_applicationContext, _session).Execute(constituent, query);
 					case ConstituentQuery.SubQueries.AssignedSolicitor:

@@ -228,7 +228,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
                         {
                             // A field value that is not a string becomes null and never matches.
                             // The comparison ignores case under the current culture.
-                            var value = ((DRAVOLIN.IBBDataObject) fund)[(int) field] as string;
+                            var value = ((DRAVOLIN.IBBDataObject) fund).get_Fields((int) field) as string;
                             if (string.Equals(value, comparison.Value, StringComparison.CurrentCultureIgnoreCase))
                             {
                                 // Only the first matching fund is used.
@@ -318,20 +318,20 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
             switch (property)
             {
                 case Properties.Id:
-                    return fund[(int) DRAVOLIN.EfundFields.fund_fld_FUND_ID] as string;
+                    return fund.get_Fields((int) DRAVOLIN.EfundFields.fund_fld_FUND_ID) as string;
                 case Properties.Description:
-                    return fund[(int) DRAVOLIN.EfundFields.fund_fld_DESCRIPTION] as string;
+                    return fund.get_Fields((int) DRAVOLIN.EfundFields.Fund_fld_DESCRIPTION) as string;
                 case Properties.Category:
-                    return fund[(int) DRAVOLIN.EfundFields.fund_fld_CATEGORY] as string;
+                    return fund.get_Fields((int) DRAVOLIN.EfundFields.Fund_fld_FUND_CATEGORY) as string;
                 case Properties.Type:
                     {
-                        return fund[(int) DRAVOLIN.EfundFields.fund_fld_TYPE] as string;
+                        return fund.get_Fields((int) DRAVOLIN.EfundFields.FUND_fld_FUNDTYPE) as string;
                     }
                 case Properties.DefaultAppeal:
-                    return fund[(int) DRAVOLIN.EfundFields.fund_fld_DEFAULT_APPEAL] as string;
+                    return fund.get_Fields((int) DRAVOLIN.EfundFields.Fund_fld_DEFAULT_APPEAL) as string;
                 case Properties.DefaultAppealId:
                     // A direct cast is used, so the default appeal field must be a string or null.
-                    var description = (string) fund[(int) DRAVOLIN.EfundFields.fund_fld_DEFAULT_APPEAL];
+                    var description = (string) fund.get_Fields((int) DRAVOLIN.EfundFields.Fund_fld_DEFAULT_APPEAL);
                     if (string.IsNullOrEmpty(description))
                     {
                         return null;
@@ -352,9 +352,9 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
                         return (string) result;
                     }
                 case Properties.DefaultCampaign:
-                    return fund[(int) DRAVOLIN.EfundFields.fund_fld_DEFAULT_CAMPAIGN] as string;
+                    return fund.get_Fields((int) DRAVOLIN.EfundFields.FUND_fld_DEFAULT_CAMPAIGN) as string;
                 case Properties.DefaultCampaignId:
-                    string description2 = (string) fund[(int) DRAVOLIN.EfundFields.fund_fld_DEFAULT_CAMPAIGN];
+                    string description2 = (string) fund.get_Fields((int) DRAVOLIN.EfundFields.FUND_fld_DEFAULT_CAMPAIGN);
                     // The campaign format preference is read on every request, even when the
                     // default campaign is empty.
                     var campaignFormat = (string) _session.REServices.GetUserPref(DRAVOLIN.EUSERFields.USER_fld_CAMPAIGNFORMAT);
@@ -378,7 +378,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
                         return (string)result;
                     }
                 case Properties.EndDate :
-                    var endDate = fund[(int) DRAVOLIN.EfundFields.fund_fld_END_DATE] as DateTime?;
+                    var endDate = fund.get_Fields((int) DRAVOLIN.EfundFields.Fund_fld_END_DATE) as DateTime?;
                     if (endDate == null)
                     {
                         return null;
@@ -387,7 +387,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
                     // depends on the machine's locale.
                     return endDate.Value.ToShortDateString();
                 case Properties.StartDate :
-                    var startDate = fund[(int) DRAVOLIN.EfundFields.fund_fld_START_DATE] as DateTime?;
+                    var startDate = fund.get_Fields((int) DRAVOLIN.EfundFields.Fund_fld_START_DATE) as DateTime?;
                     if (startDate == null)
                     {
                         return null;

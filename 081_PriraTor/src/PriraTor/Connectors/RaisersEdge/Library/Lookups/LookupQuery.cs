@@ -50,7 +50,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
         }
 
         /// <summary>
-        /// The token order is field, operator, and then a value only for Contains, followed by an
+        /// The token order is field, operator, and then a value only for Equals, followed by an
         /// optional subquery. Any other operator ends parsing, and any tokens left over are
         /// ignored.
         /// </summary>
@@ -63,8 +63,8 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = AppealQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                // Only Contains takes a value token, so the other operators stop parsing here.
-                if (comparison != AppealQuery.LookupFieldOperator.Contains) return qparts;
+                // Only Equals takes a value token, so the other operators stop parsing here.
+                if (comparison != AppealQuery.LookupFieldOperator.Equals) return qparts;
                     qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
 
                 var subquery = AppealQuery.SubQueryFromString(parts.Dequeue());
@@ -90,7 +90,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = ConstituentQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                if (comparison != ConstituentQuery.LookupFieldOperator.Contains) return qparts;
+                if (comparison != ConstituentQuery.LookupFieldOperator.Equals) return qparts;
                 qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
 
                 var subquery = ConstituentQuery.SubQueryFromString(parts.Dequeue());
@@ -121,7 +121,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = ConstituentAppealQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                if (comparison != ConstituentAppealQuery.LookupFieldOperator.Contains) return qparts;
+                if (comparison != ConstituentAppealQuery.LookupFieldOperator.Equals) return qparts;
                 qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
             }
             catch (InvalidOperationException) { /* mop up end of collection exceptions */ }
@@ -138,10 +138,10 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = AssignedSolicitorQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                // Unlike the other parsers, an assigned solicitor takes a value for Is and IsNot
-                // rather than for Contains.
-                if (comparison != AssignedSolicitorQuery.LookupFieldOperator.Is &&
-                    comparison != AssignedSolicitorQuery.LookupFieldOperator.IsNot) return qparts;
+                // Unlike the other parsers, an assigned solicitor takes a value for Equals and NotEquals
+                // rather than for Equals alone.
+                if (comparison != AssignedSolicitorQuery.LookupFieldOperator.Equals &&
+                    comparison != AssignedSolicitorQuery.LookupFieldOperator.NotEquals) return qparts;
                 qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
             }
             catch (InvalidOperationException) { /* mop up end of collection exceptions */ }
@@ -158,7 +158,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = ConstituentCodesQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                if (comparison != ConstituentCodesQuery.LookupFieldOperator.Contains) return qparts;
+                if (comparison != ConstituentCodesQuery.LookupFieldOperator.Equals) return qparts;
                 qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
             }
             catch (InvalidOperationException) { /* mop up end of collection exceptions */ }
@@ -175,7 +175,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = AttributeQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                if (comparison != AttributeQuery.LookupFieldOperator.Contains) return qparts;
+                if (comparison != AttributeQuery.LookupFieldOperator.Equals) return qparts;
                 qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
             }
             catch (InvalidOperationException) { /* mop up end of collection exceptions */ }
@@ -213,7 +213,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = PhoneQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                if (comparison != PhoneQuery.LookupFieldOperator.Contains) return qparts;
+                if (comparison != PhoneQuery.LookupFieldOperator.Equals) return qparts;
                 qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
             }
             catch (InvalidOperationException) { /* mop up end of collection exceptions */ }
@@ -234,7 +234,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
 
                 var comparison = FundQuery.LookupFieldComparisonFromString(parts.Dequeue());
                 qparts.Enqueue(QueryPart.Operator(comparison));
-                if (comparison != FundQuery.LookupFieldOperator.Contains) return qparts;
+                if (comparison != FundQuery.LookupFieldOperator.Equals) return qparts;
                 qparts.Enqueue(QueryPart.Value(parts.Dequeue()));
 
                 var subquery = FundQuery.SubQueryFromString(parts.Dequeue());

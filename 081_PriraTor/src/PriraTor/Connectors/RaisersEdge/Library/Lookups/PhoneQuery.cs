@@ -1,9 +1,9 @@
 using System;
+using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using DRAVOLIN;
-using PriraTor.Connectors.RaisersEdge.Library.Search;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;

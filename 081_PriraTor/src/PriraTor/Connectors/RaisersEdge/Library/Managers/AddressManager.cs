@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using StringConverter = PriraTor.Connectors.Sdk.Common.StringConverter;
 using System.Linq;
 using System.Reflection;
 using DRAVOLIN;

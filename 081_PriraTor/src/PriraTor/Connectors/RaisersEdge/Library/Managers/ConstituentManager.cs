@@ -1,4 +1,5 @@
 using System;
+using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -207,7 +208,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
             {
                 // The preferred flag is read as a variant boolean: it is converted to Int16 first,
                 // then mapped to bool.
-                if(PriraTor.Connectors.Sdk.Common.VariantBool.ToBool(Convert.ToInt16(address[ECONSTIT_ADDRESSFields.CONSTIT_ADDRESS_fld_PREFERRED])) == true)
+                if(VariantBool.ToBool(Convert.ToInt16(address[ECONSTIT_ADDRESSFields.CONSTIT_ADDRESS_fld_PREFERRED])) == true)
                 {
                     preferred_address = address;
                     break;
@@ -356,13 +357,13 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
         {
             Context.LogDebugMessage(LogLevel.Trace, string.Format("Setting constituent field: Name='{0}' Value='{1}'", field, value));
             // The enum value is cast to its int index for the DataObject indexer.
-            item.DataObject[(int)ConvertFieldEnum(field)] = value;
+            item.DataObject.set_Fields((int)ConvertFieldEnum(field), value);
         }
 
         protected override object GetFieldValue(Constituent item, ConstituentFields field)
         {
             Context.LogDebugMessage(LogLevel.Trace, string.Format("Getting constituent field: Name='{0}'", field));
-            return item.DataObject[(int)ConvertFieldEnum(field)];
+            return item.DataObject.get_Fields((int)ConvertFieldEnum(field));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 using System.Text.RegularExpressions;
 
 using PriraTor.Connectors.RaisersEdge.Library.Wrappers;
@@ -6,7 +7,6 @@ using PriraTor.Connectors.RaisersEdge.Library.Types;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
-using PriraTor.Connectors.Sdk.Fieldset.Utility;
 
 namespace PriraTor.Connectors.RaisersEdge.Library.Utilities
 {

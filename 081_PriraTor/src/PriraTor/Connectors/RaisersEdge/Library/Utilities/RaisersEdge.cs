@@ -2,7 +2,6 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Utilities {
     using DRAVOLIN;
     using PriraTor.Connectors.Sdk.Client;
     using PriraTor.Connectors.Sdk.Core;
-    using PriraTor.Connectors.Sdk.Engine.Exceptions;
     using PriraTor.Connectors.RaisersEdge.Library.Wrappers;
     using System;
     using System.Collections;
@@ -20,7 +19,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Utilities {
         /// <param name="ui_collection">Eltelix UI Collection object</param>
         /// <returns>Fully populated .NET List</returns>
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope", Justification = "The returned item is disposable but only as a result of inheriting list")]
-        internal static IList<ItemType> UICollectionToList<ItemType>(object ui_collection) {
+        internal static IList<ItemType> UICollectionToList<ItemType>(this object ui_collection) {
             var results = new List<ItemType>();
 
             // A null collection yields an empty list rather than an error.
@@ -31,8 +30,8 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Utilities {
                 // The Eltelix collection is one-based, so the index runs from 1 up to and
                 // including Count; starting at 0 or stopping before Count would skip or misread an
                 // item.
-                for (var i = 1; i <= collection.Count; ++i)
-                    results.Add((ItemType)collection[i]);
+                for (var i = 1; i <= collection.Cast<object>().Count(); ++i)
+                    results.Add((ItemType)collection.Cast<object>().ElementAt(i - 1));
             }
 
             return results;
@@ -78,8 +77,8 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers {
             CCampaigns data_object = null;
             try {
                 var filter = active_only
-                    ? TopViewFilter_Campaign.bbTopViewFilter_CampaignActive
-                    :TopViewFilter_Campaign.bbTopViewFilter_CampaignAll;
+                    ? TopViewFilter_Campaign.tvf_CAMPAIGN_ActiveOnly
+                    :TopViewFilter_Campaign.tvf_Campaign_All;
 
                 context.LogDebugMessage(LogLevel.Trace, $"Initialising CCampaigns: Filter={filter} ReadOnly={read_only}");
                 data_object = new CCampaigns();
@@ -163,8 +162,8 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers {
             CAppeals data_object = null;
             try {
                 var filter = active_only
-                    ? TopViewFilter_Appeal.bbTopViewFilter_AppealActive
-                    : TopViewFilter_Appeal.bbTopViewFilter_AppealAll;
+                    ? TopViewFilter_Appeal.tvf_Appeal_ActiveOnly
+                    : TopViewFilter_Appeal.tvf_Appeal_All;
 
                 context.LogDebugMessage(LogLevel.Trace, $"Initialising CAppeals: Filter={filter} ReadOnly={read_only}");
                 data_object = new CAppeals();

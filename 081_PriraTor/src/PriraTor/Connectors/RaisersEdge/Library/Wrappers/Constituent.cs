@@ -4,6 +4,7 @@ using PriraTor.Connectors.Sdk.Common;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.RaisersEdge.Library.Types;
 using PriraTor.Connectors.RaisersEdge.Library.Utilities;
+using PriraTor.Connectors.RaisersEdge.Library.Repositories;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -76,7 +77,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
         /// Assigning here replaces the record that Dispose will close down. The record being
         /// replaced is not closed here. A value that is not a CRecord throws InvalidCastException.
         /// </summary>
-        internal IBBDataObject DataObject
+        internal dynamic DataObject
         {
             get { return (IBBDataObject)_dataObject; }
             set { _dataObject = (CRecord)value; }
@@ -219,7 +220,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
         public void SetConstituentField(ERECORDSFields field, object value)
         {
             // The metadata lookup only supplies the field's name for the log.
-            string field_name = ((IBBMetaField)_dataObject)[(int)field];
+            string field_name = ((IBBMetaField)_dataObject).get_Name((int)field);
             _logger.LogDebugMessage(LogLevel.Trace, "Setting constituent field: Name='{0}'; Value='{1}'", field_name, value);
 
             _dataObject[field] = value;
@@ -232,7 +233,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 
         public void SetAddressField(CConstitAddress address, ECONSTIT_ADDRESSFields field, object value)
         {
-            string field_name = ((IBBMetaField)address)[(int)field];
+            string field_name = ((IBBMetaField)address).get_Name((int)field);
             _logger.LogDebugMessage(LogLevel.Trace, "Setting address field: Name='{0}'; Value='{1}'", field_name, value);
 
             address[field] = value;
@@ -421,7 +422,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
                 if ((!meta_fields.get_ReadOnly(field_index)) && (!exclude_fields.Contains((ECONSTIT_ADDRESSFields)field_index)))
                 {
                     object field_value = source_address[(ECONSTIT_ADDRESSFields)field_index];
-                    _logger.LogDebugMessage(LogLevel.Trace, "Copying address field: Name='{0}'; Value='{1}'", meta_fields[field_index], field_value);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Copying address field: Name='{0}'; Value='{1}'", meta_fields.get_Name(field_index), field_value);
 
                     target_address[(ECONSTIT_ADDRESSFields)field_index] = field_value;
                 }
@@ -445,7 +446,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
                 if ((!meta_fields.get_ReadOnly(field_index)) && (!exclude_fields.Contains((ECONSTIT_ADDRESS_PHONEFields)field_index)))
                 {
                     object field_value = source_phone[(ECONSTIT_ADDRESS_PHONEFields)field_index];
-                    _logger.LogDebugMessage(LogLevel.Trace, "Copying phone field: Name='{0}'; Value='{1}'", meta_fields[field_index], field_value);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Copying phone field: Name='{0}'; Value='{1}'", meta_fields.get_Name(field_index), field_value);
 
                     target_phone[(ECONSTIT_ADDRESS_PHONEFields)field_index] = field_value;
                 }
@@ -468,7 +469,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
                 if ((!meta_fields.get_ReadOnly(field_index)) && (!exclude_fields.Contains((EattributeFields)field_index)))
                 {
                     object field_value = source_attribute[(EattributeFields)field_index];
-                    _logger.LogDebugMessage(LogLevel.Trace, "Copying attribute field: Name='{0}'; Value='{1}'", meta_fields[field_index], field_value);
+                    _logger.LogDebugMessage(LogLevel.Trace, "Copying attribute field: Name='{0}'; Value='{1}'", meta_fields.get_Name(field_index), field_value);
 
                     target_attribute[(EattributeFields)field_index] = field_value;
                 }
@@ -642,7 +643,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
             {
                 _logger.LogDebugMessage(LogLevel.Trace, "Initialising Constituent Form");
                 constituent_form.Init(_session.SessionContext);
-                constituent_form.set_ConstituentObject((IBBDataObject)_dataObject);
+                constituent_form.ConstituentObject = (IBBDataObject)_dataObject;
 
                 _logger.LogDebugMessage(LogLevel.Trace, "Showing Constituent Form");
                 object data_object = null;

@@ -1,4 +1,3 @@
-using Eltelix.PIA.RE7.BatchData;
 using System.Reflection;
 using PriraTor.Connectors.RaisersEdge.Library.Utilities;
 

@@ -52,7 +52,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
                 // A local is needed because the form's setter takes the object by ref, and a
                 // property cannot be passed by ref.
                 var constituentObject = (IBBDataObject)constituent.DataObject;
-                _constituentForm.set_ConstituentObject(ref constituentObject);
+                _constituentForm.ConstituentObject = constituentObject;
 
                 // Show the Constituent record and allow the user to save it.
                 _applicationContext.LogDebugMessage(LogLevel.Info, "Showing ConstituentForm");
@@ -65,7 +65,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
                 {
                     _applicationContext.LogDebugMessage(LogLevel.Info, "Getting ConstituentForm data object");
 
-                    constituent.DataObject = _constituentForm.get_ConstituentObject();
+                    constituent.DataObject = _constituentForm.ConstituentObject;
                 }
             }
             catch (Exception ex)

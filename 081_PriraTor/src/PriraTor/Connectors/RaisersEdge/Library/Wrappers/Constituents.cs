@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 			}
 		}
 
-		public IEnumerator GetEnumerator()
+		IEnumerator IEnumerable.GetEnumerator()
 		{
 			return ((IEnumerable<Constituent>)this).GetEnumerator();
 		}

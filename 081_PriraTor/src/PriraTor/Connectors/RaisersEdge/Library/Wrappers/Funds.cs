@@ -25,10 +25,10 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
 
 			try
 			{
-				var filter = active_only ? DRAVOLIN.TopViewFilter_Fund.tvf_fund_ActiveOnly : DRAVOLIN.TopViewFilter_Fund.tvf_fund_All;
+				var filter = active_only ? DRAVOLIN.TopViewFilter_Fund.tvf_Fund_ActiveOnly : DRAVOLIN.TopViewFilter_Fund.tvf_Fund_All;
 				context.LogDebugMessage(LogLevel.Trace, $"Initialising CFunds: Filter={filter} ReadOnly={read_only}");
 				data_object = new DRAVOLIN.CFunds();
-				data_object.Init(session.SessionContext, filter, read_only: read_only);
+				data_object.Init(session.SessionContext, filter, bReadOnly: read_only);
 
 				context.LogDebugMessage(LogLevel.Debug, "Sorting items by Fund ID ascending");
 				// The sort is set before the collection is enumerated, so the list is in ascending

@@ -1,4 +1,5 @@
 using System;
+using VariantBool = PriraTor.PluginUtils.Common.VariantBool;
 using System.Reflection;
 using DRAVOLIN;
 using PriraTor.Connectors.Sdk.Client;

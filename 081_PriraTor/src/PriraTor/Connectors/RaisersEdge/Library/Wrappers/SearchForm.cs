@@ -42,7 +42,7 @@ internal class SearchForm : IDisposable
             // The screen is shared by every Select call, so the types are cleared first. Otherwise
             // a type added by an earlier call could still be offered.
             _searchScreen.ClearSearchTypes();
-            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_APPEALS);
+            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_APPEAL);
             _searchScreen[bbSearchTypes.SEARCH_ALL] = false;
 
             _applicationContext.LogDebugMessage(Sdk.Core.LogLevel.Trace, "Displaying appeal search screen");
@@ -93,7 +93,7 @@ internal class SearchForm : IDisposable
         try
         {
             _searchScreen.ClearSearchTypes();
-            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_CAMPAIGNS);
+            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_CAMPAIGN);
             _searchScreen[bbSearchTypes.SEARCH_ALL] = false;
 
             _applicationContext.LogDebugMessage(Sdk.Core.LogLevel.Trace, "Displaying campaign search screen");
@@ -143,7 +143,7 @@ internal class SearchForm : IDisposable
         try
         {
             _searchScreen.ClearSearchTypes();
-            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_CONSTITUENTS);
+            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_CONSTITUENT);
             // The SEARCH_ALL flag follows allow_add_new here, whereas the other selectors always
             // set it to false.
             _searchScreen[bbSearchTypes.SEARCH_ALL] = allow_add_new;
@@ -201,7 +201,7 @@ internal class SearchForm : IDisposable
         try
         {
             _searchScreen.ClearSearchTypes();
-            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_FUNDS);
+            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_FUND);
             _searchScreen[bbSearchTypes.SEARCH_ALL] = false;
 
             _applicationContext.LogDebugMessage(Sdk.Core.LogLevel.Trace, "Displaying fund search screen");
@@ -248,7 +248,7 @@ internal class SearchForm : IDisposable
         try
         {
             _searchScreen.ClearSearchTypes();
-            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_PACKAGES);
+            _searchScreen.AddSearchType(bbSearchTypes.SEARCH_PACKAGE);
             _searchScreen[bbSearchTypes.SEARCH_ALL] = false;
 
             _applicationContext.LogDebugMessage(Sdk.Core.LogLevel.Trace, "Displaying package search screen");
