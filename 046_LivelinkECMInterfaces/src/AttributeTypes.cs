@@ -36,5 +36,12 @@ namespace LivelinkECM.Interfaces
         PopupInteger = IntegerPopup,
         PopupDate = DatePopup,
         PopupReal = RealPopup,
+
+        // The names that the 10.5 web-services back end (064) uses for the same codes.
+        MultiLine = StringMulti,
+        EnumString = StringPopup,
+        EnumInteger = IntegerPopup,
+        EnumReal = RealPopup,
+        EnumDate = DatePopup,
     }
 }

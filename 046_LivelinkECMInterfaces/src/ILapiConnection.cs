@@ -10,7 +10,8 @@ namespace LivelinkECM.Interfaces
         Name = 0,
         FirstName = 1,
         LastName = 2,
-        MailAddress = 3
+        MailAddress = 3,
+        Email = MailAddress
     }
 
     /// <summary>
@@ -20,7 +21,8 @@ namespace LivelinkECM.Interfaces
     {
         Category = 133,
         Enterprise = 141,
-        Personal = 142
+        Personal = 142,
+        Categories = Category
     }
 
     /// <summary>

@@ -47,6 +47,9 @@ namespace LivelinkECM.Interfaces
 
         public bool PermDelete { get; set; }
 
+        /// <summary>The node's icon file; the web-services back ends leave it empty.</summary>
+        public string Gif { get; set; }
+
         public override String ToString()
         {
             return this.Name;
@@ -80,6 +83,12 @@ namespace LivelinkECM.Interfaces
         Workflow = WorkflowMap,
         CategoryWorkspace = Category,
         CategoryWorkspaceRMCategory = CategoryFolder,
+
+        // The names that the 10.5 web-services back end (064) uses for the same codes.
+        Compound = CompoundDocument,
+        Alias = Shortcut,
+        CategoryType = Category,
+        TransactionalBinder = TransactionBinder,
 
         // Browse filters of the plug-in, never a node's own subtype: any node, any container node.
         GenericNode = -2,

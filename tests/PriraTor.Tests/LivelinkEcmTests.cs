@@ -3,20 +3,246 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ContentServer.WebServices;
+using GalmeVik.Integrations.Plugins;
+using GalmeVik.Plugins;
 using PriraTor.Interfaces;
 using Xunit;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// Drives the LivelinkECM plug-in in bin/Plugins through PriraTor.Interfaces as the host's Plugin_Class
-    /// does. Its loader (LivelinkProxy) loads the back end for the chosen server version from its own
-    /// folder; the 9.7 LAPI back end (062) is not built, so that version's connect takes the loader's
-    /// failure branch.
+    /// The LivelinkECM plug-in in bin/Plugins. Its loader (LivelinkProxy) loads the back end for the chosen
+    /// server version from its own folder: the jobs run through the host's Plugin_Class and the 10.5
+    /// web-services back end (064) against the Content Server stand-in on 127.0.0.1; the 9.7 LAPI back end
+    /// (062) is not built, so that version's connect takes the loader's failure branch. The dialogs are
+    /// played on an STA thread without the forms' synchronization context, which Mono's WCF client
+    /// would wait on.
     /// </summary>
-    public class LivelinkEcmTests
+    [Collection("GalmeVik")]
+    public class LivelinkEcmTests : IDisposable
     {
         private readonly TestLog _log = new TestLog();
+        private readonly ContentServerHost _server = new ContentServerHost();
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "LivelinkEcmTests_" + Guid.NewGuid().ToString("N"));
+        private readonly ContentServerHost.Node _invoices, _scan;
+
+        public LivelinkEcmTests()
+        {
+            Directory.CreateDirectory(_temp);
+            _server.Members.Add(new ContentServerHost.Member { Id = 2001, Name = "Accounts", IsGroup = true });
+            _server.Members.Add(new ContentServerHost.Member { Id = 1000, Name = "ann", Password = "pw", FirstName = "Ann", LastName = "Lee", DepartmentGroupId = 2001 });
+            var enterprise = _server.AddRoot("EnterpriseWS", "Enterprise");
+            _server.AddRoot("PersonalWS", "Personal");
+            _invoices = _server.AddNode(enterprise.Id, "Invoices", "Folder");
+            _scan = _server.AddNode(_invoices.Id, "scan", "Document");
+            _scan.Versions.Add(new ContentServerHost.Version { FileName = "scan.pdf", Content = new byte[] { 0x25, 0x50, 0x44, 0x46, 0xE2, 0x0D, 0x0A, 0x00 } });
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+            Directory.Delete(_temp, true);
+        }
+
+        /// <summary>Connects the plug-in, loaded by the host's Plugin_Class, to the stand-in through the 10.5 back end.</summary>
+        private Plugin_Class HostConnect(string password, out bool connected)
+        {
+            var context = new AppContext();
+            var plugin = new Plugin_Class(new PluginSettings(context));
+            Assert.True(plugin.LoadDetails(context.License, PluginDll(), true));
+            Assert.True(plugin.LoadPlugin());
+            var connection = plugin.ConnectionInterface;
+            var parameters = connection.ConnectionParameters.ToArray();
+            foreach (var (id, value) in new[] { ("Host", _server.Url), ("Username", "ann"), ("Password", password), ("ServerVersion", "V10.5") })
+                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+            connected = connection.Connect(ref parameters);
+            return plugin;
+        }
+
+        private Plugin_Class HostConnect()
+        {
+            var plugin = HostConnect("pw", out bool connected);
+            Assert.True(connected);
+            return plugin;
+        }
+
+        [Fact]
+        public void LivelinkEcmConnectLogsOnThroughThe105WebServicesBackEnd()
+        {
+            HostConnect("pw", out bool connected);
+
+            Assert.True(connected);
+            Assert.Equal(new[] { "AuthenticateUser", "GetSessionExpirationDate", "GetAuthenticatedUser" }, _server.Calls);
+
+            HostConnect("wrong", out connected);
+            Assert.False(connected);
+        }
+
+        [Fact]
+        public void LivelinkEcmImportFetchesTheDocumentPickedInTheBrowseForm()
+        {
+            var plugin = HostConnect();
+            var parameters = plugin.ImportInterface.ImportParameters.ToArray();
+            string path = "";
+            int result = 0;
+
+            OnStaThread(() =>
+            {
+                WhenShown("BrowseFolders_Form", form => PickNode(form, "Enterprise", "Invoices", "scan"));
+                result = plugin.ImportInterface.ImportDocument(_temp, ref parameters, ref path);
+            });
+
+            Assert.True(result == 1, Errors(plugin));
+            Assert.Equal(Path.Combine(_temp, "scan.pdf"), path);
+            Assert.Equal(_scan.Versions[0].Content, File.ReadAllBytes(path));
+            string reference = null;
+            plugin.ConnectionInterface.RecentDocumentProperty(1, ref reference);
+            Assert.Equal(_scan.Id.ToString(), reference);
+        }
+
+        [Fact]
+        public void LivelinkEcmUploadCreatesTheDocumentInAMissingSubFolderThenAddsAVersion()
+        {
+            var plugin = HostConnect();
+            string file = Path.Combine(_temp, "page.tif");
+            File.WriteAllBytes(file, new byte[] { 0x49, 0x49, 0x2A, 0x00, 0xFF, 0x0A });
+            var fields = new[] { ("Title", "Invoice 7"), ("Document/Folder", _invoices.Id + "||-" + _invoices.Id), ("SubFolder1", "2026") };
+
+            Assert.True(Upload(plugin, file, fields), Errors(plugin));
+
+            var folder = _server.Nodes.Single(n => n.Name == "2026");
+            Assert.Equal(("Folder", _invoices.Id), (folder.Type, folder.ParentId));
+            var document = _server.Nodes.Single(n => n.Name == "Invoice 7");
+            Assert.Equal(folder.Id, document.ParentId);
+            Assert.Equal(File.ReadAllBytes(file), document.Versions.Single().Content);
+
+            // The same name again: refused, unless existing documents are updated with a new version.
+            Assert.False(Upload(plugin, file, fields));
+            Assert.True(Upload(plugin, file, fields, ("UpdateExistingDocuments", "Enabled")));
+            Assert.Equal(2, document.Versions.Count);
+            Assert.Single(_server.Nodes, n => n.Name == "Invoice 7");
+        }
+
+        [Fact]
+        public void LivelinkEcmOutputSavesANewVersionOfTheLastImportedDocument()
+        {
+            var plugin = HostConnect();
+            var parameters = plugin.OutputInterface.OutputParameters.ToArray();
+            string file = Path.Combine(_temp, "scan-signed.pdf");
+            File.WriteAllBytes(file, new byte[] { 0x25, 0x50, 0x44, 0x46, 0x2D, 0x31 });
+            int result = 0;
+
+            OnStaThread(() =>
+            {
+                WhenShown("Output_Form", form => ((Button)form.Controls["Create_Button"]).PerformClick());
+                result = plugin.OutputInterface.OutputDocument(file, ref parameters, _scan.Id.ToString());
+            });
+
+            Assert.True(result == 1, Errors(plugin));
+            Assert.Equal(File.ReadAllBytes(file), _scan.Versions.Last().Content);
+            Assert.Equal(2, _scan.Versions.Count);
+        }
+
+        [Fact]
+        public void LivelinkEcmKfiBrowseReturnsTheFolderPickedAndItsNodeId()
+        {
+            var plugin = HostConnect();
+            var parameters = plugin.KfiInterface.FieldBrowseParameters.ToArray();
+            parameters[Array.FindIndex(parameters, p => p.ID == "Browse")].Value = "Enterprise Workspace";
+            parameters[Array.FindIndex(parameters, p => p.ID == "Select")].Value = "Folder Only";
+            string[] values = new string[1], hidden = new string[1];
+            int result = 0;
+
+            OnStaThread(() =>
+            {
+                WhenShown("BrowseFolders_Form", form => PickNode(form, "Enterprise", "Invoices"));
+                result = plugin.KfiInterface.BrowseField(ref parameters, ref values, ref hidden);
+            });
+
+            Assert.True(result == 1, Errors(plugin));
+            Assert.Equal("Invoices", values[0]);
+            Assert.Equal(_invoices.Id + "||-" + _invoices.Id, hidden[0]);
+        }
+
+        private static string Errors(Plugin_Class plugin) => string.Join("; ", plugin.LogHandler?.UserErrorMessages ?? new string[0]);
+
+        private bool Upload(Plugin_Class plugin, string file, (string name, string value)[] fields, params (string id, string value)[] options)
+        {
+            var upload_fields = fields.Select(f => new UploadTargetField { FieldName = f.name, Value = f.value, SelectedType = "String" }).ToArray();
+            var parameters = plugin.UploadInterface.UploadParameters.ToArray();
+            foreach (var (id, value) in options)
+                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+            IStatusProvider status = new Status();
+            return plugin.UploadInterface.UploadDocument(file, "", ref upload_fields, ref parameters, ref status);
+        }
+
+        /// <summary>Expands the tree of the browse form along the names given, selects the last and presses OK.</summary>
+        private static void PickNode(Form form, params string[] names)
+        {
+            var tree = (TreeView)form.Controls.Find("Nodes_TreeView", true).Single();
+            TreeNodeCollection level = tree.Nodes;
+            TreeNode node = null;
+            foreach (string name in names)
+            {
+                node = level.Cast<TreeNode>().Single(n => n.Text == name);
+                node.Expand();
+                level = node.Nodes;
+            }
+            tree.SelectedNode = node;
+            ((Button)form.Controls.Find("OK_Button", true).Single()).PerformClick();
+        }
+
+        private Exception _driveError;
+
+        private void OnStaThread(Action body)
+        {
+            Exception error = null;
+            // Mono's WCF client completes a call through the thread's synchronization context; the
+            // forms' one would wait on the very thread that waits for the call.
+            var thread = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                try { body(); } catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000), "the plug-in's dialog did not close; calls: " + string.Join(",", _server.Calls));
+            if (error != null || _driveError != null) throw new Exception("test body failed: " + (_driveError ?? error), _driveError ?? error);
+        }
+
+        /// <summary>Once the named form is shown, plays the user on it (on its own thread); a failure aborts the form.</summary>
+        private void WhenShown(string form_name, Action<Form> user)
+        {
+            var watcher = new Thread(() =>
+            {
+                Form form = null;
+                for (int i = 0; i < 300 && form == null; i++)
+                {
+                    Thread.Sleep(100);
+                    form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Name == form_name && f.IsHandleCreated);
+                }
+                if (form == null) return;
+                form.BeginInvoke((Action)(() =>
+                {
+                    try { user(form); }
+                    catch (Exception ex) { _driveError = ex; form.DialogResult = DialogResult.Abort; }
+                }));
+            }) { IsBackground = true };
+            watcher.Start();
+        }
+
+        private class Status : IStatusProvider
+        {
+            public int ProgessIncrements { get; set; }
+            public int ProgressPosition { get; set; }
+            public string StatusMessage { get; private set; }
+            public void IncrementStatus(string status_message) { ProgressPosition++; StatusMessage = status_message; }
+            public void SetStatus(string status_message, int progress_position = 0) { StatusMessage = status_message; ProgressPosition = progress_position; }
+        }
 
         [Fact]
         public void LivelinkEcmConnectReportsTheVersionsConnectorThatCannotBeLoaded()
@@ -64,11 +290,16 @@ namespace PriraTor.Tests
 
         private static UserConfigurableParameter Parameter(UserConfigurableParameter[] parameters, string id) => parameters.Single(p => p.ID == id);
 
-        private IConnection LoadPlugin()
+        private static string PluginDll()
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(root, "bin", "Plugins"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            var assembly = Assembly.LoadFrom(Path.Combine(root, "bin", "Plugins", "PriraTor.Plugins.LivelinkECM", "PriraTor.Plugins.LivelinkECM.dll"));
+            return Path.Combine(root, "bin", "Plugins", "PriraTor.Plugins.LivelinkECM", "PriraTor.Plugins.LivelinkECM.dll");
+        }
+
+        private IConnection LoadPlugin()
+        {
+            var assembly = Assembly.LoadFrom(PluginDll());
             var type = assembly.GetTypes().First(t => !t.IsAbstract && t.GetInterfaces().Any(i => i.FullName == "PriraTor.Interfaces.IConnection"));
             var connection = (IConnection)assembly.CreateInstance(type.FullName);
             ISystemSettings settings = null;

@@ -18,6 +18,15 @@ namespace PriraTor.Connectors.Sdk.Client
         Ok = Success,
         OkRefresh = Success,
         // 097
-        OK = Success
+        OK = Success,
+        // 051: the browse set the field's new value
+        UpdateField = Success,
+        // 075: the user cancelled (the logon prompt), so the action did nothing.
+        NotHandled = Cancel,
+        // 086, 087: done, failed, nothing to do for this document, and a browse that set no value.
+        ActionResult_OK = Success,
+        ActionResult_Error = Error,
+        ActionResult_Skip = NA,
+        OkButNoData = Cancel
     }
 }

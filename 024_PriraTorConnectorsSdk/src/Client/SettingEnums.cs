@@ -53,7 +53,14 @@ namespace PriraTor.Connectors.Sdk.Client
         // 097: the connector's own button only, or beside the text.
         CustomOnly = CustomBrowseButton,
         BrowseButtonOnly = CustomBrowseButton,
-        TextAndButton = CustomBrowseButton
+        TextAndButton = CustomBrowseButton,
+        // 051: the connector's own button beside the text, or its own pick list
+        Text = CustomBrowseButton,
+        Grid = CustomBrowseButton,
+        // 075: the connector's own button that assists the entry.
+        Assisted = CustomBrowseButton,
+        // 086, 087: the connector's own button that browses the site for the value.
+        BrowseValues = CustomBrowseButton
     }
 
     /// <summary>
@@ -74,6 +81,17 @@ namespace PriraTor.Connectors.Sdk.Client
         AddEditDelete = None,
         AnyAvailable = None,
         SupportReadOnly = ReadOnly,
-        SelectExisting = ReadOnly
+        SelectExisting = ReadOnly,
+        // 051: picked from the list; a browse button, typed or scanned text; a drop-down list
+        View = ReadOnly,
+        Browse = ShowButton,
+        Scan = None,
+        DropDown = Select,
+        // 075: typed by the user, or only picked from the list.
+        Manual = None,
+        SelectOnly = ReadOnly,
+        // 086, 087: editable at any time, or only while the setting is first made.
+        Always = None,
+        OnlyChangedOnCreation = None
     }
 }

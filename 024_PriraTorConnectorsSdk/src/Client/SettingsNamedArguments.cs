@@ -55,4 +55,54 @@ namespace PriraTor.Connectors.Sdk.Client
             return form_tools.ShowChooseFromListForm(form_caption, frame_caption, available_items, preselected_indices, allow_multiselect, out selected_indices, list_tooltip, owner_window);
         }
     }
+
+    /// <summary>
+    /// The setting definitions and upload fields as 075 writes them, with its argument names (caption, help_text,
+    /// designer_default, validation_mask, initial_state, read_only, ...): each passes them on to the host's member.
+    /// </summary>
+    public static class SettingsCaptionArguments
+    {
+        public static bool AddTextSetting(this ISettings settings, string name, string caption, string help_text, ConnectorTextBoxValidations validation_mask,
+                                          string validation_expression, string validation_title, string validation_message)
+        {
+            return settings.AddTextSetting(name, caption, help_text, validation_mask);
+        }
+
+        public static bool AddBrowseSetting(this ISettings settings, string name, string caption, string help_text, string designer_default,
+                                            ConnectorBrowseButtons buttons, ConnectorEditModes edit_modes)
+        {
+            return settings.AddBrowseSetting(name, caption, help_text, buttons, edit_modes, designer_default);
+        }
+
+        public static bool AddCheckBoxSetting(this ISettings settings, string name, string caption, string help_text, string checked_value,
+                                              string unchecked_value, bool initial_state, string designer_default, string display_value)
+        {
+            return settings.AddCheckBoxSetting(name, caption, help_text, checked_value, unchecked_value, initial_state);
+        }
+
+        /// <summary>A check box given by caption alone: "true" and "false", unchecked at first, as the service half defines the same settings.</summary>
+        public static bool AddCheckBoxSetting(this ISettings settings, string name, string caption, string help_text)
+        {
+            return settings.AddCheckBoxSetting(name, caption, help_text, "true", "false", false);
+        }
+
+        /// <summary>
+        /// size is the user's starting maximum length and max_size the store's; the host's field has no read-only flag,
+        /// so a read-only field is one filled by the connector's own lookup.
+        /// </summary>
+        public static Actions.Upload.ITargetFieldDefinition AddField(this Actions.Upload.IFieldSetDefinition field_set, string name, string static_value_default,
+            bool default_to_static_value, IEnumerable<string> field_types, string selected_type, int size = 0, int max_size = 0,
+            Actions.Upload.ValueRequiredTypes value_required = Actions.Upload.ValueRequiredTypes.None, bool read_only = false)
+        {
+            return field_set.AddField(name, static_value_default, default_to_static_value, field_types, selected_type, max_size, size, value_required);
+        }
+
+        /// <summary>A category attribute's field: a read-only field takes its value as given; allow_multiple_field marks a field with a list of values to look up.</summary>
+        public static Actions.Upload.ITargetFieldDefinition AddField(this Actions.Upload.ICustomFields custom_fields, string field_name, string field_value, bool read_only,
+            IEnumerable<string> available_field_types, string selected_field_type, int size, int max_size, Actions.Upload.ValueRequiredTypes value_required,
+            bool allow_multiple_field)
+        {
+            return custom_fields.AddField(field_name, field_value, read_only, available_field_types, selected_field_type, max_size, size, value_required, allow_multiple_field);
+        }
+    }
 }

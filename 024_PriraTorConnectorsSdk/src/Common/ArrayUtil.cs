@@ -73,5 +73,48 @@ namespace PriraTor.Connectors.Sdk.Common
         public static T[] Combine<T>(T[] first, T[] second) => (first ?? new T[0]).Concat(second ?? new T[0]).ToArray();
 
         public static void Append<T>(ref T[] array, T item) => array = Combine(array, new[] { item });
+
+        // 051: a delimited list as the host splits and joins it (GalmeVik.Common ArrayCode).
+        /// <summary>
+        /// Splits at the delimiter, except inside double quotes, into at most limit parts (-1: no limit); remove_quotes
+        /// drops the quotes around a part and un-doubles the quotes inside it.
+        /// </summary>
+        public static string[] SplitExtended(this string input_string, string delimiter, bool remove_quotes = true, int limit = -1, StringComparison comparison = StringComparison.CurrentCultureIgnoreCase)
+        {
+            var parts = new System.Collections.Generic.List<string>();
+            if (string.IsNullOrEmpty(input_string))
+                return parts.ToArray();
+            var part = new System.Text.StringBuilder();
+            var in_quotes = false;
+            for (var i = 0; i < input_string.Length; i++)
+            {
+                if (input_string[i] == '"')
+                    in_quotes = !in_quotes;
+                if (!in_quotes && (limit < 0 || parts.Count + 1 < limit) && string.Compare(input_string, i, delimiter, 0, delimiter.Length, comparison) == 0)
+                {
+                    parts.Add(part.ToString());
+                    part.Clear();
+                    i += delimiter.Length - 1;
+                    continue;
+                }
+                part.Append(input_string[i]);
+            }
+            parts.Add(part.ToString());
+            return remove_quotes ? parts.Select(p => p.Length > 1 && p.StartsWith("\"") && p.EndsWith("\"") ? p.Substring(1, p.Length - 2).Replace("\"\"", "\"") : p).ToArray() : parts.ToArray();
+        }
+
+        /// <summary>Each value in quotes, its own quotes doubled; values as they are when quote is empty.</summary>
+        public static string[] QuoteValues(this System.Collections.Generic.IEnumerable<string> values, string quote = "\"")
+        {
+            if (values == null)
+                return new string[0];
+            return string.IsNullOrEmpty(quote) ? values.ToArray() : values.Select(s => quote + s.Replace(quote, quote + quote) + quote).ToArray();
+        }
+
+        /// <summary>The elements at the given indexes (a list box's selected indices), in that order (086, 087).</summary>
+        public static T[] GetItemsAtIndexes<T>(this T[] array, System.Collections.IEnumerable indexes)
+        {
+            return indexes.Cast<int>().Select(index => array[index]).ToArray();
+        }
     }
 }

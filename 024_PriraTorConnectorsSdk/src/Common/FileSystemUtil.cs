@@ -109,6 +109,12 @@ namespace PriraTor.Connectors.Sdk.Common
             return string.Equals(Path.GetExtension(file_path).TrimStart('.'), extension.TrimStart('.'), StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>Whether the file has one of the extensions (051).</summary>
+        public static bool FileHasExtension(string file_path, string[] extensions)
+        {
+            return extensions != null && extensions.Any(extension => FileHasExtension(file_path, extension));
+        }
+
         /// <summary>
         /// Replaces each character that a file name may not hold with replacement.
         /// </summary>

@@ -11,13 +11,13 @@ namespace PriraTor.Connectors.Sdk.Common
     {
         private const int WM_SETREDRAW = 0x000B;
 
-        public static void SetWaitCursor(Control control)
+        public static void SetWaitCursor(this Control control)
         {
             control.Cursor = Cursors.WaitCursor;
             Application.DoEvents();
         }
 
-        public static void SetDefaultCursor(Control control)
+        public static void SetDefaultCursor(this Control control)
         {
             control.Cursor = Cursors.Default;
         }
@@ -75,6 +75,12 @@ namespace PriraTor.Connectors.Sdk.Common
             }
 
             return NativeSetForegroundWindow(window_handle);
+        }
+
+        /// <summary>Brings another process's window (e.g. the records manager's host window) to the front (051).</summary>
+        public static void ForceWindowIntoForeground(IntPtr window_handle)
+        {
+            SetForegroundWindow(window_handle);
         }
 
         /// <summary>

@@ -23,6 +23,17 @@ namespace PriraTor.Connectors.Sdk.Core
         Primary = DocumentId,
         // 097: the uploaded document's unique id, and further ids that it can be searched by.
         UniqueAndCreate = DocumentId,
-        Searchable = Custom
+        Searchable = Custom,
+        // 051: the record number (shown as a barcode) and the record URI (shown as a QR code)
+        Barcode = DocumentId,
+        HpOrUrl = DocumentId,
+        QRCode = DocumentUri,
+        // 075: the document's id, and a further value of the reference.
+        Document = DocumentId,
+        None = Custom,
+        // 086, 087: an imported or output document's URL, the uploaded document, and its folder or document set.
+        IMPORT = DocumentUri,
+        Main = DocumentId,
+        Out = Custom
     }
 }

@@ -53,4 +53,28 @@ namespace PriraTor.Connectors.Sdk.Service
             logger.LogException(log_level, exception);
         }
     }
+
+    /// <summary>
+    /// The service settings as 075 writes them, with its argument names (caption, information, isChecked, validation):
+    /// each passes them on to the server's member.
+    /// </summary>
+    public static class SettingsCaptionArguments
+    {
+        public static bool AddCheckBoxSetting(this ISettings settings, string id, string caption, string information, string checked_value, string unchecked_value, bool isChecked)
+        {
+            return settings.AddCheckBoxSetting(id, caption, information, checked_value, unchecked_value, isChecked);
+        }
+
+        public static bool AddTextSetting(this ISettings settings, string id, string caption, string information, TextBoxValidations validation, string default_value)
+        {
+            return settings.AddTextSetting(id, caption, information, validation, default_value);
+        }
+    }
+
+    /// <summary>The values that 075's service check boxes store when checked and unchecked.</summary>
+    public static class CheckedValues
+    {
+        public const string @true = "true";
+        public const string @false = "false";
+    }
 }

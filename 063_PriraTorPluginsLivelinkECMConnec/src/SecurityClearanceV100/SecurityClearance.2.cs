@@ -3,7 +3,6 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.SecurityClearanceV
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System.ServiceModel;
-    using OTAuthentication = PriraTor.Plugins.LivelinkECM.Connectors.WebServices.ECMAuthenticationV1000.OTAuthentication;
     
 
     /// <remarks/>

@@ -234,7 +234,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV105
             GetAuthenticatedUserRequest inValue = new GetAuthenticatedUserRequest();
             inValue.OTAuthentication = OTAuthentication;
             GetAuthenticatedUserResponse retVal = ((MemberService)(this)).GetAuthenticatedUser(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetAuthenticatedUserResult;
         }
 
@@ -283,7 +283,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV105
             inValue.OTAuthentication = OTAuthentication;
             inValue.memberID = memberID;
             GetMemberByIdResponse retVal = ((MemberService)(this)).GetMemberById(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetMemberByIdResult;
         }
 
@@ -346,7 +346,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV105
             inValue.OTAuthentication = OTAuthentication;
             inValue.pageHandle = pageHandle;
             GetSearchResultsResponse retVal = ((MemberService)(this)).GetSearchResults(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetSearchResultsResult;
         }
 
@@ -411,7 +411,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV105
             inValue.OTAuthentication = OTAuthentication;
             inValue.groupID = groupID;
             ListMembersResponse retVal = ((MemberService)(this)).ListMembers(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.ListMembersResult;
         }
 
@@ -475,7 +475,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV105
             inValue.OTAuthentication = OTAuthentication;
             inValue.options = options;
             SearchForMembersResponse retVal = ((MemberService)(this)).SearchForMembers(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.SearchForMembersResult;
         }
 

@@ -8,24 +8,6 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.RecordsManagementV
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="RMGetClassProvider", WrapperNamespace="urn:RecMan.service.livelink.alravia.com", IsWrapped=true)]
-    internal class RMGetClassProviderRequest {
-        
-        [System.ServiceModel.MessageHeaderAttribute(Namespace="urn:api.ecm.alravia.com")]
-        public OTAuthentication OTAuthentication;
-        
-        public RMGetClassProviderRequest() {
-        }
-        
-        public RMGetClassProviderRequest(OTAuthentication OTAuthentication) {
-            this.OTAuthentication = OTAuthentication;
-        }
-    }
-    
-    /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(WrapperName="RMGetClassProviderResponse", WrapperNamespace="urn:RecMan.service.livelink.alravia.com", IsWrapped=true)]
     internal class RMGetClassProviderResponse {
         

@@ -172,7 +172,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.SecurityClearanceV
         inValue.OTAuthentication = OTAuthentication;
         inValue.userID = userID;
         GetUserSecResponse retVal = ((RMSecManagement)(this)).GetUserSec(inValue);
-        OTAuthentication = retVal.OTAuthentication;
+        OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
         return retVal.GetUserSecResult;
     }
     
@@ -186,7 +186,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.SecurityClearanceV
         inValue.OTAuthentication = OTAuthentication;
         inValue.userID = userID;
         GetUserSuppMarksResponse retVal = ((RMSecManagement)(this)).GetUserSuppMarks(inValue);
-        OTAuthentication = retVal.OTAuthentication;
+        OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
         return retVal.GetUserSuppMarksResult;
     }
     
@@ -214,7 +214,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.SecurityClearanceV
         inValue.nodeID = nodeID;
         inValue.secInfo = secInfo;
         SetItemSecResponse retVal = ((RMSecManagement)(this)).SetItemSec(inValue);
-        OTAuthentication = retVal.OTAuthentication;
+        OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
         return retVal.SetItemSecResult;
     }
     
@@ -229,7 +229,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.SecurityClearanceV
         inValue.nodeID = nodeID;
         inValue.suppMarks = suppMarks;
         SetItemSuppMarksResponse retVal = ((RMSecManagement)(this)).SetItemSuppMarks(inValue);
-        OTAuthentication = retVal.OTAuthentication;
+        OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
         return retVal.SetItemSuppMarksResult;
     }
     

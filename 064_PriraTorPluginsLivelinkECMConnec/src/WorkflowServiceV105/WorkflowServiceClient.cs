@@ -99,7 +99,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.WorkflowServiceV10
             inValue.attachments = attachments;
             inValue.memberRoleIDs = memberRoleIDs;
             CreateProcessResponse retVal = ((WorkflowService)(this)).CreateProcess(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.CreateProcessResult;
         }
         
@@ -181,7 +181,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.WorkflowServiceV10
             inValue.OTAuthentication = OTAuthentication;
             inValue.objectID = objectID;
             GetProcessDefinitionResponse retVal = ((WorkflowService)(this)).GetProcessDefinition(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetProcessDefinitionResult;
         }
         

@@ -28,6 +28,7 @@ namespace PriraTor.Plugins.LivelinkECM.Forms
         private readonly Button Cancel_Button = new Button { Name = "Cancel_Button", Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
         private Connection _connection;
         private BrowseSettings _settings;
+        private NodeInfo _selectedNode;
 
         internal BrowseFolders_Form(PluginSettings settings, PluginLogger logger) : base(settings, logger)
         {
@@ -41,12 +42,18 @@ namespace PriraTor.Plugins.LivelinkECM.Forms
             AcceptButton = OK_Button;
             CancelButton = Cancel_Button;
             Nodes_TreeView.BeforeExpand += (s, e) => LoadChildren(e.Node);
-            Nodes_TreeView.AfterSelect += (s, e) => OK_Button.Enabled = SelectedNode != null && IsSelectable(SelectedNode);
+            // The picked node is kept when it is selected: once the dialog has closed, the tree no
+            // longer reports its selection.
+            Nodes_TreeView.AfterSelect += (s, e) =>
+            {
+                _selectedNode = e.Node == null ? null : e.Node.Tag as NodeInfo;
+                OK_Button.Enabled = _selectedNode != null && IsSelectable(_selectedNode);
+            };
         }
 
         internal NodeInfo SelectedNode
         {
-            get { return Nodes_TreeView.SelectedNode == null ? null : Nodes_TreeView.SelectedNode.Tag as NodeInfo; }
+            get { return _selectedNode; }
         }
 
         internal DialogResult ShowForm(Connection connection, BrowseSettings settings, SettingStores settings_store)

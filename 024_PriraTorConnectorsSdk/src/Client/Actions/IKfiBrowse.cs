@@ -32,7 +32,18 @@ namespace PriraTor.Connectors.Sdk.Client.Actions
         Dropdown = SimpleListOnly,
         // 097: a one-line text box the connector browses into.
         SingleLineText = SingleLineTextBox,
-        ShortText = SingleLineTextBox
+        ShortText = SingleLineTextBox,
+        // 051: a field the user types into or browses into, on one line or several
+        InputField = Normal,
+        TextField = Normal,
+        SingleLine = SingleLineTextBox,
+        MultiLineBrowseField = LongText,
+        // 075: a value picked in the connector's browse dialog (shown as text, one selection).
+        Display = BrowseDialogOnly,
+        SingleSelect = BrowseDialogOnly,
+        Text = BrowseDialogOnly,
+        // 086, 087: a value picked in the connector's browse dialogs.
+        SelectionField = BrowseDialogOnly
     }
 
     /// <summary>

@@ -28,6 +28,13 @@ namespace PriraTor.Connectors.Sdk.Client.Actions.Upload
         WhenEmpty = Required,
         Never = None,
         // 097
-        NotRequired = None
+        NotRequired = None,
+        // 051: asked of the user when empty
+        Preferred = Required,
+        // 075: required by the target system
+        AlwaysRequired = System,
+        // 086, 087: a field that may stay empty, and one that must have a value.
+        MayHaveValue = None,
+        MustHaveValue = Required
     }
 }

@@ -21,6 +21,11 @@ namespace PriraTor.Connectors.Sdk.Service.Actions.Search
         {
         }
 
+        /// <summary>Types named by their ids alone, each with no fields of its own (086).</summary>
+        public GetSearchTypesResult(IEnumerable<string> search_type_ids) : this(StatusCodes.Success, search_type_ids?.Select(id => new SearchType(id, id)))
+        {
+        }
+
         public GetSearchTypesResult(StatusCodes status, IEnumerable<SearchType> search_types) : base(status)
         {
             SearchTypes = search_types?.ToList();

@@ -41,7 +41,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library
         /// <param name="category_values">Indexing values.</param>
         /// <param name="inherit_categories">True to use extra code for categories.</param>
         /// <returns>An object representing the creation result.</returns>
-        Task<ClientResult<long>> CreateDocumentAsync(long volume_id, long parent_id, string name, FileInfo file_info, List<CategoryValue> category_values, string description, bool use_advanced_versioning, bool inherit_categories);
+        Task<ClientResult<long>> CreateDocumentAsync(long volume_id, long parent_id, string name, FileInfo file_info, List<CategoryValue> category_values, string description, bool use_advanced_versioning, bool inherit_categories = false);
 
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library
         /// Check in a document with attached document 
         /// </summary>
         /// <param name="inherit_categories">True to use extra code for categories.</param>
-        Task<ClientResult> AddVersionAsync(NodeInfo document, FileInfo file_info, List<CategoryValue> category_values, string description, bool is_major_version, bool inherit_categories);
+        Task<ClientResult> AddVersionAsync(NodeInfo document, FileInfo file_info, List<CategoryValue> category_values, string description, bool is_major_version, bool inherit_categories = false);
 
         
         /// <summary>
@@ -131,7 +131,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library
         /// <summary>
         /// Retrieves the definition for the specified category
         /// </summary>
-        Task<ClientResult<CategoryInfo>> GetCategoryAsync(long volume_id, long category_id, long category_version);
+        Task<ClientResult<CategoryInfo>> GetCategoryAsync(long volume_id, long category_id, long category_version = 0);
 
         /// <summary>
         /// Updates the specified node with the supplied nickname

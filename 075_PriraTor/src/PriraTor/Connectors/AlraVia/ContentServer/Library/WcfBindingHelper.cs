@@ -8,7 +8,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library
         /// Chooses the security mode from the scheme: Transport for https, TransportCredentialOnly
         /// so Windows credentials can go over plain http, and None otherwise.
         /// </summary>
-        public static BasicHttpBinding CreateBasicHttpBinding(bool https, bool use_windows_auth, bool use_mtom_encoding)
+        public static BasicHttpBinding CreateBasicHttpBinding(bool https, bool use_windows_auth, bool use_mtom_encoding = false)
         {
             BasicHttpBinding binding;
 

@@ -117,7 +117,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service
         /// pool and signs it in if needed. Validation and sign-in failures are returned as a status
         /// rather than thrown.
         /// </summary>
-        internal async Task<(StatusCodes status_code, IPooledConnection connection, string status_message)> CreateClientAsync(ILogger logger, ISettings connection_settings)
+        internal async Task<(StatusCodes StatusCode, IPooledConnection Connection, string Message)> CreateClientAsync(ILogger logger, ISettings connection_settings)
         {
             IPooledConnection connection = null;
             try

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using PriraTor.Connectors.AlraVia.ContentServer.UI.WinForms;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
+using PriraTor.Connectors.Sdk.Core;
 
 namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
 {

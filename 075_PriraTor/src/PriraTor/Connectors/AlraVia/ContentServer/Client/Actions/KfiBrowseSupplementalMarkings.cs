@@ -4,6 +4,7 @@ using System.Linq;
 using PriraTor.Connectors.AlraVia.ContentServer.UI.WinForms;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
+using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Common;
 
 namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions

@@ -2,6 +2,7 @@ using PriraTor.Connectors.AlraVia.ContentServer.Library.Models;
 using PriraTor.Connectors.AlraVia.ContentServer.UI.WinForms;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
+using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Client.Tools;
 using System;
 using System.Collections.Generic;

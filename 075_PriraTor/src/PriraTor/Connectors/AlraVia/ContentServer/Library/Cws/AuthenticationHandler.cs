@@ -3,8 +3,8 @@ using System.Threading.Tasks;
 using System.ServiceModel;
 using PriraTor.Connectors.AlraVia.ContentServer.Library.Models;
 using PriraTor.Connectors.Sdk.Core;
-using PriraTor.Connectors.AlraVia.ContentServer.Library.Cws.WebServices.Cws.Authentication;
-using OtdsAuthentication = PriraTor.Connectors.AlraVia.ContentServer.Library.Cws.WebServices.Otds.Authentication.OTAuthentication;
+using WebServices.Cws.Authentication;
+using OtdsAuthentication = WebServices.Otds.Authentication.OTAuthentication;
 
 namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
 {

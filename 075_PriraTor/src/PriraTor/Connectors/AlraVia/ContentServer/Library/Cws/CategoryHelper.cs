@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using PriraTor.Connectors.AlraVia.ContentServer.Library.Models;
-using PriraTor.Connectors.AlraVia.ContentServer.Library.Cws.WebServices.Cws.DocumentManagement;
+using WebServices.Cws.DocumentManagement;
 
 namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
 {

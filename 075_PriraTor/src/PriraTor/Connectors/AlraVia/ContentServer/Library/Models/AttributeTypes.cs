@@ -21,6 +21,15 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Models
         User = 14,
         RealPopup = 20,
         Set = -18,
-        Unknown = -9999
+        // A category attribute of category type: it carries no value of its own.
+        GenericCategory = -9998,
+        Unknown = -9999,
+        // The names the web-service client gives the plain and the valid-values (popup) types.
+        String = StringField,
+        StringEnum = StringPopup,
+        Double = Real,
+        DoubleEnum = RealPopup,
+        IntegerEnum = IntegerPopup,
+        DateEnum = DatePopup
     }
 }

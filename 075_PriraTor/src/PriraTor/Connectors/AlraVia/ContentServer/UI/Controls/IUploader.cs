@@ -9,7 +9,9 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
     {
         None,
         AddDocument,
-        AddVersion
+        AddVersion,
+        ShowAdvancedVersioning,
+        Hide
     }
 
     /// <summary>
