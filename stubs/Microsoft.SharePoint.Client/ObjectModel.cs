@@ -266,6 +266,7 @@ namespace Microsoft.SharePoint.Client
         public bool Hidden { get { return GetBool("Hidden"); } }
         public string SchemaXml { get { return Get("SchemaXml"); } }
         public FieldCollection Fields { get { return Child<FieldCollection>("Fields"); } }
+        public Workflow.WorkflowAssociationCollection WorkflowAssociations { get { return Child<Workflow.WorkflowAssociationCollection>("WorkflowAssociations"); } }
     }
 
     public class ContentTypeCollection : ClientObjectCollection<ContentType>

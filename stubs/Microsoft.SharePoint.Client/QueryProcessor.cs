@@ -184,6 +184,8 @@ namespace SharePointStandIn
                     break;
                 case ContentType type:
                     if (name == "Fields") return new Collection { Path = PathOf(type) + "/Fields", Items = type.Value.Fields.Select(f => new Field { Value = f, Owner = PathOf(type) + "/Fields" }).ToList() };
+                    // The stand-in associates workflows with lists only, so a content type has none.
+                    if (name == "WorkflowAssociations") return new Collection { Path = PathOf(type) + "/WorkflowAssociations", Items = new List<object>() };
                     break;
                 case SPGroup group:
                     if (name == "Users") return new Collection { Path = PathOf(group) + "/Users", Items = group.Members.ToList() };

@@ -22,7 +22,7 @@ namespace PriraTor.Connectors.SharePoint2013.Forms
         /// <summary>
         /// Settings used when initialising the Form
         /// </summary>
-        public class FormSettings
+        public partial class FormSettings
         {
             /// <summary>
             /// Default Constructor
@@ -132,7 +132,7 @@ namespace PriraTor.Connectors.SharePoint2013.Forms
             // SetupForm is passed to the helper, which applies the title, the navigator setup and
             // the search button state.
             return Tools.ShowDialog(_context, this, _formSettings.PositionSetting, owner,
-                WindowStartupLocation.CenterOwner, setup_function: SetupForm);
+                WindowStartupLocation.CenterOwner, func_before_show: SetupForm);
         }
 
         #endregion

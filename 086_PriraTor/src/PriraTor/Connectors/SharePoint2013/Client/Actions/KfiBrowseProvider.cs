@@ -256,7 +256,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                                     string site_url = connection.WebUrlFromPageUrl(column_lookup_data.FolderURL).SiteUrl;
                                     // A person column offers everyone on the column's site: groups
                                     // are shown and no group filter is given.
-                                    ActionResult result = BrowseCode.BrowsePeopleAndGroups(context, connection, primary_form_position_setting, site_url, show_tabs: true, true, /* ignore_group: */ null, out string display_user, out string hidden_user);
+                                    ActionResult result = BrowseCode.BrowsePeopleAndGroups(context, connection, primary_form_position_setting, site_url, include_users: true, true, /* ignore_group: */ null, out string display_user, out string hidden_user);
                                     if (result == ActionResult.Success)
                                     {
                                         display_values.Add(display_user);
@@ -337,7 +337,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             string ignore_group = kfi_field_settings[USER_GROUP].Value.NonNull();
                             // Expand placeholders in the ignore group (to allow for dynamic behaviour e.g. using a KMP metadata value)
                             ignore_group = context.ReplacePlaceholders(ignore_group);
-                            ActionResult result = BrowseCode.BrowsePeopleAndGroups(context, connection, primary_form_position_setting, site_url_person, show_tabs: true, show_groups, ignore_group, out string display_user, out string hidden_user);
+                            ActionResult result = BrowseCode.BrowsePeopleAndGroups(context, connection, primary_form_position_setting, site_url_person, include_users: true, show_groups, ignore_group, out string display_user, out string hidden_user);
                             if (result == ActionResult.Success)
                             {
                                 display_values.Add(display_user);

@@ -1029,7 +1029,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             foreach (var workflow_field_group in grouped_field_values)
             {
                 //takes the workflow number out of a key such as "Workflow[1]"
-                var workflow_number = workflow_field_group.Key.NumberFromKey();
+                var workflow_number = FieldValueUtility.NumberFromKey(workflow_field_group.Key);
                 workflows.Add(Client.Model.Workflow.Parse(workflow_number, workflow_field_group.ToList(), logger));
             }
             return workflows;

@@ -6,7 +6,6 @@ using PriraTor.Connectors.Sdk.Service.Actions.Search;
 using PriraTor.Connectors.Sdk.Service.Authorisation;
 using PriraTor.Connectors.SharePoint2013.Library;
 using PriraTor.Connectors.SharePoint2013.Library.Search;
-using PriraTor.Connectors.SharePoint2013.Service.Settings;
 using System;
 using System.Collections.Generic;
 using System.Linq;
