@@ -49,7 +49,6 @@ namespace NortaNia
     [CoClass(typeof(PickOneDateDlgClass))]
     [Guid("2AFA38C9-345F-4F4D-95A0-4BF0CBC65970")]
     [ComImport()]
-    [ComSourceInterfaces("NortaNia._IPickOneDateDlgEvents\0\0")]
     public interface _IPickOneDateDlgEvents_Event : _IPickOneDateDlgEvents
     {
     }
@@ -115,7 +114,6 @@ namespace NortaNia
     [CoClass(typeof(PickTwoDatesDlgClass))]
     [Guid("265A2DB3-567D-42CB-9C5A-4101FAAC856A")]
     [ComImport()]
-    [ComSourceInterfaces("NortaNia._IPickTwoDatesDlgEvents\0\0")]
     public interface _IPickTwoDatesDlgEvents_Event : _IPickTwoDatesDlgEvents
     {
     }
@@ -133,6 +131,7 @@ namespace NortaNia
         public virtual extern void Show([In()] int ParentWindow);
     }
     
+#if NORTANIA_OTHER_COPY
     /// <summary>
     /// Outgoing event interface for the commands. The DispIds 15 to 17 are the contract with the
     /// client, so they must not be renumbered. They overlap the ICommand DispIds on purpose, since
@@ -163,6 +162,7 @@ namespace NortaNia
         [DispId(17)]
         void OnInitDialog([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
     }
+#endif
     
     /// <summary>
     /// Event view of _ICommandEvents that both command classes expose through ComSourceInterfaces.
@@ -170,8 +170,7 @@ namespace NortaNia
     /// </summary>
     [Guid("1EF350C3-9045-11D6-9B24-002181CDAD1C")]
     [ComImport()]
-    [ComSourceInterfaces("NortaNia._ICommandEvents\0\0")]
-    public interface _ICommandEvents_Event : _ICommandEvents
+    public interface _ICommandEvents_Event
     {
     }
     

@@ -128,6 +128,7 @@ public interface IImportCmdExtraEventSink
 }
 
 
+#if NORTANIA_COM_SERVER
 /// <summary>
 /// Runtime-callable wrapper for a COM class that can be created directly. ClassInterfaceType.None
 /// means no class interface is generated, so callers reach members through the listed interfaces.
@@ -342,6 +343,7 @@ public class IManBrowseCmdClass : IManBrowseCmd, _ICommandEvents_Event, LanbeTor
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void OnInitDialog([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
 }
+#endif
 
 
 /// <summary>

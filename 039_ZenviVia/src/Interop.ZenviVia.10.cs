@@ -3,7 +3,6 @@ namespace ZenviVia {
     using System;
     
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// The primary coclass for the RouteRules_Collection interface.
     /// </summary>
@@ -12,9 +11,7 @@ namespace ZenviVia {
     [System.Runtime.InteropServices.GuidAttribute("1A890D6F-995C-47BE-BFE1-E22E3F9F7621")]
     public interface RouteRules_Collection : _RouteRules_Collection {
     }
-#endif // ZENVIVIA_COM_SERVER
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// RouteRules_Collection co-class
     /// </summary>
@@ -180,7 +177,6 @@ namespace ZenviVia {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Unload();
     }
-#endif // ZENVIVIA_COM_SERVER
 
     /// <summary>
     /// The numeric values of this enum cross the COM boundary, so they must stay 0, 1 and 2 as the

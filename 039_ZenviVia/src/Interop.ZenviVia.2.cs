@@ -4,7 +4,6 @@ namespace ZenviVia
 
 #pragma warning disable 1591
 
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// Creating this class with new activates the COM object registered under this GUID. If that
     /// class is not registered for the process's bitness, creation throws a COMException, so this
@@ -425,7 +424,6 @@ namespace ZenviVia
             set;
         }
     }
-#endif // ZENVIVIA_COM_SERVER
 
     /// <summary>
     /// The enum GUIDs and the int underlying type tie these enums to the type library. Changing

@@ -472,7 +472,6 @@ namespace ZenviVia {
     ExifTag_GpsDifferential             = 99030,
   }
 
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
   /// <summary>
   /// This is a COM coclass import. ComImport means the runtime creates the object through COM using
   /// this Guid, and it never runs a managed constructor. ClassInterface set to 0 (None) means no
@@ -564,7 +563,6 @@ namespace ZenviVia {
     [DispId(1745027072)]
     public extern virtual void set_RawData([In, Out] ref Array rdata);
   }
-#endif // ZENVIVIA_COM_SERVER
 
   /// <summary>
   /// As with ExifTags, only the numeric values cross the COM boundary. Zero is the default for an

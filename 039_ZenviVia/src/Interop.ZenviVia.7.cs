@@ -117,7 +117,7 @@ namespace ZenviVia {
         Concurrent = 5,
     }
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
+#if ZENVIVIA_COM_SERVER // the managed KfiIndexFiles_Collection stands in its place; see the project file
     /// <summary>
     /// The runtime supplies every extern body here through COM. Each DispId must match the
     /// registered type library, and the order of members must stay as declared, or calls reach the

@@ -6,7 +6,7 @@ namespace ZenviVia
     using System.Runtime.InteropServices;
     
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
+#if ZENVIVIA_COM_SERVER // the managed OmitZone_Collection stands in its place; see the project file
     /// <summary>
     /// Runtime-callable wrapper for a COM collection of omit zones; every member is an InternalCall
     /// extern, so each call is dispatched to the COM object and the method and DispId order must
@@ -436,7 +436,6 @@ namespace ZenviVia
         Rotation270 = 3,
     }
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// Marked as an app object with a predeclared instance and creatable, so COM clients can call
     /// these helpers without creating an instance first.
@@ -516,7 +515,6 @@ namespace ZenviVia
          System.Runtime.InteropServices.DispId(1610809379)]
         public virtual extern bool BarcodeTypeIsRealBarcode([System.Runtime.InteropServices.InAttribute()] BarcodeTypeFlags barcode_type);
     }
-#endif // ZENVIVIA_COM_SERVER
     
     /// <summary>
     /// 0 disables removal; the other values choose the fill used in place of punch holes.

@@ -85,7 +85,6 @@ namespace ZenviVia {
         Scan = 4,
     }
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// COM-imported coclass: every member is implemented by the registered COM server, so the CLR
     /// routes each call through the interfaces listed here. Member order, DispIds and signatures
@@ -237,5 +236,4 @@ namespace ZenviVia {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Unload();
     }
-#endif // ZENVIVIA_COM_SERVER
 }

@@ -39,7 +39,7 @@ namespace ZenviVia {
         IndexWithZoneExceptions = 2,
     }
 
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
+#if ZENVIVIA_COM_SERVER // the managed KfiIndexFile_Class stands in its place; see the project file
     /// <summary>
     /// ComImport makes this a wrapper for a class implemented outside .NET. Creating or calling it
     /// goes through COM, so a matching class must be registered under the GUID below.

@@ -3,7 +3,6 @@ namespace ZenviVia {
     using System;
     
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     /// <summary>
     /// Every member is extern with InternalCall, so the runtime routes each call to the COM object
     /// named by this GUID. Nothing runs in managed code, so a signature change here must still
@@ -195,7 +194,6 @@ namespace ZenviVia {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Unload();
     }
-#endif // ZENVIVIA_COM_SERVER
     
     /// <summary>
     /// These values cross the COM boundary as plain integers. Renumbering them changes their
@@ -211,7 +209,6 @@ namespace ZenviVia {
         WiaDriver = 2,
     }
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("A0388636-62BC-4932-B553-6497081A6E0D")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(11)]
@@ -231,9 +228,7 @@ namespace ZenviVia {
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string PaperSizeToName([System.Runtime.InteropServices.InAttribute()] PaperSizes paper_size);
     }
-#endif // ZENVIVIA_COM_SERVER
     
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("B7750A8C-4389-4A53-978E-BCAE9827F938")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(11)]
@@ -342,7 +337,6 @@ namespace ZenviVia {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int GetWindowClientHeightinPixels([System.Runtime.InteropServices.InAttribute()] int hWnd);
     }
-#endif // ZENVIVIA_COM_SERVER
     
     /// <summary>
     /// These values are plain integers shared with the component. Keep each one unchanged, since

@@ -50,7 +50,6 @@ namespace ZenviVia
 		RightOfImageView
 	}
 
-#if ZENVIVIA_COM_SERVER // describes the COM server only; see the project file
 	/// <summary>
 	/// Declared with ComImport, so the member bodies are supplied by the registered COM object and
 	/// the extern members have no managed implementation.
@@ -80,7 +79,6 @@ namespace ZenviVia
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string GetSpecialFolderPath([In] CSIDL_VALUES system_folder);
 	}
-#endif // ZENVIVIA_COM_SERVER
 
 	[TypeLibType(2)]
 	[Guid("C9635E31-18B5-44E7-8CB1-5B48DB25A1EE")]

@@ -340,9 +340,9 @@ namespace ZenviVia
         /// bits instead of comparing the whole value for equality.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6803001c)]
-        ZenviVia.BarcodeTypeFlags get_BarcodeTypes();
+        BarcodeTypeFlags get_BarcodeTypes();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6803001c)]
-        void set_BarcodeTypes([In, Out] ref ZenviVia.BarcodeTypeFlags value);
+        void set_BarcodeTypes([In, Out] ref BarcodeTypeFlags value);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6803001b)]
         bool get_UseBarcodeMask();

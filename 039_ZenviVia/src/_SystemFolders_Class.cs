@@ -9,18 +9,8 @@ namespace ZenviVia {
     public interface _SystemFolders_Class {
         
         [global::System.Runtime.InteropServices.DispIdAttribute(1745027076)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.CompilerServices.SpecialName()]
-        bool get_ReturnNonExistantPaths();
-
-        /// <summary>
-        /// The getter and setter share one DispId because they are the two halves of the same
-        /// property; the setter takes its value by reference.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispIdAttribute(1745027076)]
-        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [global::System.Runtime.CompilerServices.SpecialName()]
-        void set_ReturnNonExistantPaths([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OutAttribute()] ref bool p0);
+        bool ReturnNonExistantPaths { get; set; }
 
         /// <summary>
         /// Returns the path as a BSTR, marshalled to a managed string.

@@ -113,10 +113,7 @@ namespace LanbeTor
 		/// property, Clip; giving them different ids would call the wrong member.
 		/// </summary>
 		[DispId(2)]
-		void set_Clip([In] [MarshalAs(UnmanagedType.Struct)] ref object retval);
-		[return: MarshalAs(UnmanagedType.Struct)]
-		[DispId(2)]
-		object get_Clip();
+		object Clip { [param: In] [param: MarshalAs(UnmanagedType.Struct)] set; [return: MarshalAs(UnmanagedType.Struct)] get; }
 
 		/// <summary>
 		/// Create takes the parent window handle and Destroy releases the dialog, so pair each

@@ -60,7 +60,7 @@ namespace PriraTor.Plugins.HP.TRIM
 				{
 					// Yes - update and return the import file path
 					document_path = _importFilePath;
-					result = false;
+					result = true;
 				}
 				else
 				{

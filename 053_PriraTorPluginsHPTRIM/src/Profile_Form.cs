@@ -490,7 +490,7 @@ namespace PriraTor.Plugins.HP.TRIM
                     // This starts as Cancelled so that every branch that stops early falls through
                     // to re-showing the form without an error box. Examples are a cancelled
                     // record-type prompt and a blank rendition description.
-                    ActionResult action_result = ActionResult.Cancelled;
+                    ActionResult action_result = ActionResult.Cancel;
                     string result_msg = "";
 
                     CreateRecordOptions create_options;
@@ -509,7 +509,7 @@ namespace PriraTor.Plugins.HP.TRIM
                     {
                         case OutputMethod_Enum.NewRecord:
                             //create a new Trim Record
-                            create_options = SettingsCode.GetCreateRecordOptions(_jobSettings, 0, RelationshipType.NONE, _galvelorOcrPerformed, _galvelorOcrText);
+                            create_options = SettingsCode.GetCreateRecordOptions(_jobSettings, 0, RelationshipType.None, _galvelorOcrPerformed, _galvelorOcrText);
                             if (String.IsNullOrEmpty(create_options.RecordType))
                             {
                                 //if we dont have a record type, prompt the user for a record type to use
@@ -529,7 +529,7 @@ namespace PriraTor.Plugins.HP.TRIM
                                 {
                                     _debugLog.LogPluginMessage("User cancelled browse record types", PluginDebugLevel.Minimal);
                                     ok_to_continue = false;
-                                    action_result = ActionResult.Cancelled;
+                                    action_result = ActionResult.Cancel;
                                 }
                             }
                             if (ok_to_continue)
@@ -550,7 +550,7 @@ namespace PriraTor.Plugins.HP.TRIM
                         // NewRecord gets URI 0 with NONE. Keep the three branches in step.
                         case OutputMethod_Enum.RedactionOf:
                             //create a new Trim Record
-                            create_options = SettingsCode.GetCreateRecordOptions(_jobSettings, selected_record_info.Uri, RelationshipType.NONE, _galvelorOcrPerformed, _galvelorOcrText);
+                            create_options = SettingsCode.GetCreateRecordOptions(_jobSettings, selected_record_info.Uri, RelationshipType.None, _galvelorOcrPerformed, _galvelorOcrText);
                             if (String.IsNullOrEmpty(create_options.RecordType))
                             {
                                 //if we dont have a record type, prompt the user for a record type to use
@@ -568,7 +568,7 @@ namespace PriraTor.Plugins.HP.TRIM
                                 {
                                     _debugLog.LogPluginMessage("User cancelled browse record types", PluginDebugLevel.Minimal);
                                     ok_to_continue = false;
-                                    action_result = ActionResult.Cancelled;
+                                    action_result = ActionResult.Cancel;
                                 }
                             }
                             if (ok_to_continue)
@@ -582,7 +582,7 @@ namespace PriraTor.Plugins.HP.TRIM
                             break;
                         case OutputMethod_Enum.RelateTo:
                             //create a new Trim Record
-                            create_options = SettingsCode.GetCreateRecordOptions(_jobSettings, selected_record_info.Uri, RelationshipType.RELATEDTO, _galvelorOcrPerformed, _galvelorOcrText);
+                            create_options = SettingsCode.GetCreateRecordOptions(_jobSettings, selected_record_info.Uri, RelationshipType.RelatedTo, _galvelorOcrPerformed, _galvelorOcrText);
                             if (String.IsNullOrEmpty(create_options.RecordType))
                             {
                                 //if we dont have a record type, prompt the user for a record type to use
@@ -600,7 +600,7 @@ namespace PriraTor.Plugins.HP.TRIM
                                 {
                                     _debugLog.LogPluginMessage("User cancelled browse record types", PluginDebugLevel.Minimal);
                                     ok_to_continue = false;
-                                    action_result = ActionResult.Cancelled;
+                                    action_result = ActionResult.Cancel;
                                 }
                             }
                             if (ok_to_continue)
@@ -624,7 +624,7 @@ namespace PriraTor.Plugins.HP.TRIM
                             {
                                 _debugLog.LogPluginMessage("User did not enter a valid rendition name", PluginDebugLevel.Minimal);
                                 ok_to_continue = false;
-                                action_result = ActionResult.Cancelled;
+                                action_result = ActionResult.Cancel;
                             }
                             if (ok_to_continue)
                             {
@@ -638,7 +638,7 @@ namespace PriraTor.Plugins.HP.TRIM
                                 else
                                 {
                                     TrimConnector.ProcessTrimProxyLogMessages(_debugLog, _trimProxy);
-                                    action_result = ActionResult.Failure;
+                                    action_result = ActionResult.Error;
                                     ok_to_continue = false;
                                 }
                             }
@@ -660,7 +660,7 @@ namespace PriraTor.Plugins.HP.TRIM
                             {
                                 TrimConnector.ProcessTrimProxyLogMessages(_debugLog, _trimProxy);
                                 ok_to_continue = false;
-                                action_result = ActionResult.Failure;
+                                action_result = ActionResult.Error;
                             }
 
                             break;
@@ -679,7 +679,7 @@ namespace PriraTor.Plugins.HP.TRIM
                             {
                                 TrimConnector.ProcessTrimProxyLogMessages(_debugLog, _trimProxy);
                                 ok_to_continue = false;
-                                action_result = ActionResult.Failure;
+                                action_result = ActionResult.Error;
                             }
 
                             break;
@@ -706,7 +706,7 @@ namespace PriraTor.Plugins.HP.TRIM
                         this.Show(NativeWindow.FromHandle(_parentHandle));
                         this.BringToFront();
 
-                        if (action_result == ActionResult.Failure)
+                        if (action_result == ActionResult.Error)
                         {
                             _debugLog.LogPluginMessage("Output method failed - " + result_msg, PluginDebugLevel.Critical);
                             MessageBox.Show(result_msg, "Output document failed", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -426,27 +426,27 @@ namespace PriraTor.Plugins.HP.TRIM
 					{
 						switch (msg.LogLevel)
 						{
-						    case LogLevel.Advanced:
+						    case LogLevel.WarnNormal:
 						        debug_log.LogPluginMessage(msg.LogMessage, PluginDebugLevel.Advanced); //4
 						        break;
-						    case LogLevel.Field:
+						    case LogLevel.InfoDetail:
 						        debug_log.LogPluginMessage(msg.LogMessage, PluginDebugLevel.FieldValue); //16
 						        break;
-						    case LogLevel.Debug:
+						    case LogLevel.InfoNormal:
 						        debug_log.LogPluginMessage(msg.LogMessage, PluginDebugLevel.Debug); //8
 						        break;
-						    case LogLevel.Default:
+						    case LogLevel.TodoItem:
 						        // -1 is outside the named debug levels. It is passed through as a
 						        // cast value.
 						        debug_log.LogPluginMessage(msg.LogMessage, (PluginDebugLevel) (-1)); //-1
 						        break;
-						    case LogLevel.Error:
+						    case LogLevel.UserError:
 						        debug_log.LogUserErrorMessage(msg.LogMessage);
 						        break;
-						    case LogLevel.Minimal:
+						    case LogLevel.WarnSevere:
 						        debug_log.LogPluginMessage(msg.LogMessage, PluginDebugLevel.Minimal); //1
 						        break;
-						    case LogLevel.Trace:
+						    case LogLevel.ErrorSevere:
 						        debug_log.LogPluginMessage(msg.LogMessage, PluginDebugLevel.Error); //2
 						        break;
 						}
@@ -531,9 +531,9 @@ namespace PriraTor.Plugins.HP.TRIM
 					RecordInfo r = null;
 					string error_message = "";
 					bool process_result = true;
-					ActionResult action_result = ActionResult.ActionCancel;
+					ActionResult action_result = ActionResult.Cancel;
 
-					CreateRecordOptions cro = SettingsCode.GetCreateRecordOptions(job_settings, 0, RelationshipType.rtNone, galvelor_ocr_performed, galvelor_ocr_text);
+					CreateRecordOptions cro = SettingsCode.GetCreateRecordOptions(job_settings, 0, RelationshipType.None, galvelor_ocr_performed, galvelor_ocr_text);
 
 					// An empty record type is asked from the user. Cancelling leaves action_result
 					// at ActionCancel, so no record is created.
@@ -550,7 +550,7 @@ namespace PriraTor.Plugins.HP.TRIM
 						{
 							_debugLog.LogPluginMessage("User cancelled browse record types", PluginDebugLevel.Advanced);
 
-							action_result = ActionResult.ActionCancel;
+							action_result = ActionResult.Cancel;
 							process_result = false;
 						}
 					}
@@ -569,18 +569,18 @@ namespace PriraTor.Plugins.HP.TRIM
 
 					switch (action_result)
 					{
-						case ActionResult.ActionFail:
+						case ActionResult.Error:
                             _debugLog.LogPluginMessage("Create record failed - " + error_message, PluginDebugLevel.Error);
                             System.Windows.Forms.MessageBox.Show("Create record failed - " + error_message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							result = false;
 							break;
 
-						case ActionResult.ActionCancel:
+						case ActionResult.Cancel:
 							_debugLog.LogPluginMessage("Create record cancelled", PluginDebugLevel.Debug);
 							result = false;
 							break;
 
-						case ActionResult.ActionOK:
+						case ActionResult.Success:
 							_debugLog.LogPluginMessage("Create record completed", PluginDebugLevel.Debug);
 							// r is read only for ActionOK.
 							_lastRecordId = r.Number;
@@ -2133,38 +2133,38 @@ namespace PriraTor.Plugins.HP.TRIM
 					string field_type = "String";
 					switch (userfield.FieldType)
 					{
-						case UserFieldTypes.ufString:
+						case UserFieldTypes.String:
 							field_type = "String";
 							break;
 						
-                        case UserFieldTypes.ufInteger:
+                        case UserFieldTypes.Number:
 							field_type = "Integer";
 							break;
 						
-                        case UserFieldTypes.ufBoolean:
+                        case UserFieldTypes.Boolean:
 							field_type = "Boolean";
 							break;
 						
-                        case UserFieldTypes.ufDate:
+                        case UserFieldTypes.Date:
 							field_type = "Date";
 							break;
 						
-                        case UserFieldTypes.ufDateTime:
+                        case UserFieldTypes.DateTime:
 							field_type = "Date/Time";
 							break;
 						
-                        case UserFieldTypes.ufDecimal:
+                        case UserFieldTypes.Decimal:
 							field_type = "Decimal";
 							break;
 						
-                        case UserFieldTypes.ufText:
+                        case UserFieldTypes.Text:
 							field_type = "Text";
 							break;
 						
-                        case UserFieldTypes.ufCurrency:
+                        case UserFieldTypes.Currency:
 							field_type = "Currency";
 							break;
-                        case UserFieldTypes.ufLocation:
+                        case UserFieldTypes.Object:
                             field_type = "Location";
                             break;
 					}

@@ -136,8 +136,8 @@ namespace ZenviVia
         public string TRIMDatabaseName { get; set; }
         public string TRIMDefaultRecordType { get; set; }
         public string TRIMInField { get; set; }
-        public bool TRIMInheritSDFValues { get; set; }
-        public bool TRIMInheritUDFValues { get; set; }
+        public string TRIMInheritSDFValues { get; set; }
+        public string TRIMInheritUDFValues { get; set; }
         public bool TRIMMakeRecord { get; set; }
         public string TRIMNotesAttribute { get; set; }
         public string TRIMNotesFieldMessage { get; set; }

@@ -5,7 +5,6 @@ using System.Linq;
 using PriraTor.Connectors.HPRecordsManager.Common;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
-using PriraTor.Connectors.Sdk.Client.SettingTypes;
 
 namespace PriraTor.Connectors.HPRecordsManager.Client
 {

@@ -163,7 +163,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
         {
             // Auto is resolved once and stored back in ConnectionParameters, so pool matching
             // afterwards compares against the concrete bitness that was chosen.
-            if (sdk_bitness == SdkBitnesses.Auto)
+            if (sdk_bitness == SdkBitnesses.AutoDetect)
             {
                 sdk_bitness = (this.Use64bitAPI(context)) ? SdkBitnesses.Force64Bit : SdkBitnesses.Force32Bit;
                 ConnectionParameters = new ConnectionParameters(ConnectionParameters.DatabaseId, ConnectionParameters.ImpersonateLogin, sdk_bitness);

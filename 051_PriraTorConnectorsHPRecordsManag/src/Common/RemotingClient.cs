@@ -6,7 +6,7 @@ using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
 using PriraTor.Connectors.HPRecordsManager.Library;
-using PriraTor.Connectors.HPRecordsManager.Library.Remoting;
+using PriraTor.Plugins.HP.TRIM.Remoting;
 using PriraTor.Connectors.Sdk.Core;
 
 namespace PriraTor.Connectors.HPRecordsManager.Common

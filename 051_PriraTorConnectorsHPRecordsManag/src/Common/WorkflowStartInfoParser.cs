@@ -4,6 +4,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
     using PriraTor.Connectors.HPRecordsManager.Library;
     using PriraTor.Connectors.Sdk.Client;
     using PriraTor.Connectors.Sdk.Core;
+    using LogLevel = PriraTor.Connectors.Sdk.Core.LogLevel;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -575,7 +575,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
                         case OutputMethods.RelateTo:
 
                             create_record_options = GetCreateRecordOptions(_formSettings, parent_info.Uri,
-                                RelationshipType.Related, _galvelorOcrPerformed, _galvelorOcrText);
+                                RelationshipType.RelatedTo, _galvelorOcrPerformed, _galvelorOcrText);
 
                             if (string.IsNullOrEmpty(create_record_options.RecordType))
                             {
@@ -644,7 +644,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
                                 else
                                 {
                                     //failure sensitive, so return to form
-                                    create_result = TrimActionResult.Failure;
+                                    create_result = TrimActionResult.Error;
                                     continue_with_method = false;
                                 }
                             }
@@ -671,7 +671,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
                             {
                                 //failure sensitive, so return to form
                                 continue_with_method = false;
-                                create_result = TrimActionResult.Failure;
+                                create_result = TrimActionResult.Error;
                             }
 
                             break;
@@ -694,7 +694,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
                             {
                                 //failure sensitive, so return to form
                                 continue_with_method = false;
-                                create_result = TrimActionResult.Failure;
+                                create_result = TrimActionResult.Error;
                             }
 
                             break;
@@ -724,7 +724,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
 
                         // Only Failure shows the client's error text. Cancel just returns to the
                         // form.
-                        if (create_result == TrimActionResult.Failure)
+                        if (create_result == TrimActionResult.Error)
                         {
                             _context.LogDebugMessage(LogLevel.Error, "Output method failed - " + error_message);
                             MessageBox.Show(error_message, "Output document failed", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -1,6 +1,5 @@
 using System;
 using PriraTor.Connectors.HPRecordsManager.Common;
-using LogLevel = PriraTor.Connectors.Sdk.Core.LogLevel;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
 using PriraTor.Connectors.Sdk.Service.Authorisation;

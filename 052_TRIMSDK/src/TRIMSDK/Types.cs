@@ -10,7 +10,7 @@ namespace TRIMSDK
     /// property's get and set share one DispId.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeIdentifier()]
+    [TypeIdentifier()]
     [System.Runtime.InteropServices.Guid("8A35457A-6BCB-11D3-B273-00A0C9FC3DC0")]
     public interface IActionDef
     {
@@ -71,7 +71,7 @@ namespace TRIMSDK
     }
 
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeIdentifier()]
+    [TypeIdentifier()]
     [System.Runtime.InteropServices.Guid("8A354575-6BCB-11D3-B273-00A0C9FC3DC0")]
     public interface IClassification
     {
@@ -107,7 +107,7 @@ namespace TRIMSDK
 
 
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeIdentifier()]
+    [TypeIdentifier()]
     [System.Runtime.InteropServices.Guid("8A3546D5-6BCB-11D3-B273-00A0C9FC3DC0")]
     public interface IClassifications
     {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using PriraTor.Connectors.HPRecordsManager.Common;
 using PriraTor.Connectors.HPRecordsManager.Forms;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;

@@ -109,11 +109,11 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     context.LogDebugMessage(LogLevel.Info, $"CreateRecord returned code: {createRecordResult}");
                     switch (createRecordResult)
                     {
-                        case TrimActionResult.Failed:
+                        case TrimActionResult.Error:
                             context.LogDebugMessage(LogLevel.Warning, $"Create record failed - {reason}");
                             context.LogUserErrorMessage("Create record failed - " + reason);
                             return ActionResult.Failure;
-                        case TrimActionResult.Canceled:
+                        case TrimActionResult.Cancel:
                             context.LogDebugMessage(LogLevel.Info, $"Create record cancelled");
                             return ActionResult.Cancel;
                         case TrimActionResult.Success:

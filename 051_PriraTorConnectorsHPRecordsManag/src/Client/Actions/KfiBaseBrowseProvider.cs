@@ -17,7 +17,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
     /// Shared base for browse-style fields. A subclass fills in DoLookup and/or DoBrowse; this
     /// class owns getting and releasing the connection around them.
     /// </summary>
-    internal abstract class KfiBaseBrowseProvider {
+    internal abstract class KfiBaseBrowseProvider : IKfiBrowse {
         internal readonly Connector _connector;
 
         public abstract bool SettingDefinitions(IContext context, ISettings kfi_field_settings);

@@ -210,7 +210,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 				if (string.Equals(object_type, "LOCATION", StringComparison.CurrentCultureIgnoreCase) &&
 					string.Equals(filter.Field, "URI", StringComparison.CurrentCultureIgnoreCase))
 				{
-					var URI = Library.CommonFunctions.GetUriFromLocationString(filter.Value);
+					var URI = CommonFunctions.GetUriFromLocationString(filter.Value);
 					filter.Value = URI.ToString();
 				}
 

@@ -137,7 +137,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             break;
                         case "Record Type":
                             ProxyUtil.ForceWindowIntoForeground(connection.ClientProxy);
-                            sNewValue = clientProxy.BrowseRecordTypes(RecordTypeFilters.NONE, context.OwnerWindow.Handle)?.Name;
+                            sNewValue = clientProxy.BrowseRecordTypes(RecordTypeFilters.None, context.OwnerWindow.Handle)?.Name;
                             break;
                         case "Retention Schedule":
                         case "Container New Retention Schedule":
@@ -266,7 +266,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 ShowInactiveLocations = true,
                 ShowInternalLocations = true,
                 ShowExternalLocations = true,
-                InitialSelection = LocationSelections.DEFAULT
+                InitialSelection = LocationSelections.Default
             };
         }
 
@@ -545,7 +545,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             case UserFieldTypes.String:
                                 fieldType = "String";
                                 break;
-                            case UserFieldTypes.Integer:
+                            case UserFieldTypes.Number:
                                 fieldType = "Integer";
                                 break;
                             case UserFieldTypes.Boolean:
@@ -559,11 +559,11 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 break;
                             case UserFieldTypes.Decimal: fieldType = "Decimal";
                                 break;
-                            case UserFieldTypes.ShortText: fieldType = "Text";
+                            case UserFieldTypes.Text: fieldType = "Text";
                                 break;
                             case UserFieldTypes.Currency: fieldType = "Currency";
                                 break;
-                            case UserFieldTypes.Location:
+                            case UserFieldTypes.Object:
                                 fieldType = "Location";
                                 break;
                         }
@@ -1091,7 +1091,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                     try
                     {
                         //Show filter dialog
-                        var recordTypeInfo = client_proxy.BrowseRecordTypes(RecordTypeFilters.CONTAINER, e.Context.OwnerWindow.Handle);
+                        var recordTypeInfo = client_proxy.BrowseRecordTypes(RecordTypeFilters.Container, e.Context.OwnerWindow.Handle);
                         if (recordTypeInfo != null)
                         {
                             e.NewValue = recordTypeInfo.Name;
@@ -1407,7 +1407,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 createOptions.RecordType = recordType;
                                 createOptions.RecordNotesOptions = new ApplyRecordNotesOptions();
                                 var errorMessage = "";
-                                if (client_proxy.CreateRecord(context.OwnerWindow.Handle, "", createOptions, false, ref errorMessage, out var record) == TrimActionResult.Successful)
+                                if (client_proxy.CreateRecord(context.OwnerWindow.Handle, "", createOptions, false, ref errorMessage, out var record) == TrimActionResult.Success)
                                 {
                                     ProxyUtil.ProcessLogMessages(context, client_proxy);
                                     recordNumber = record.Number;

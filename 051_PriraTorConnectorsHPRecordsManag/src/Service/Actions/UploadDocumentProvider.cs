@@ -15,7 +15,7 @@ using System.Threading.Tasks;
 
 namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
 {
-    [ActionDescriptor(actionName: "UploadDocument", displayName: "Upload Document", Description = "Upload a new record or revision.")]
+    [ActionDescriptor(id: "UploadDocument", name: "Upload Document", Description = "Upload a new record or revision.")]
     internal class UploadDocumentProvider : IUpload
     {
         const string CONTAINER_RECORD_TYPE = "ContainerRecordTypeName";
@@ -199,31 +199,31 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                         string strTYPE = "String";
                         switch( fieldInfo.FieldType )
                         {
-                            case UserFieldTypes.Text:
+                            case UserFieldTypes.String:
                                 strTYPE = "String";
                                 break;
                             case UserFieldTypes.Number:
                                 strTYPE = "Integer";
                                 break;
-                            case UserFieldTypes.YesNo:
+                            case UserFieldTypes.Boolean:
                                 strTYPE = "Boolean";
                                 break;
                             case UserFieldTypes.Date:
                                 strTYPE = "Date";
                                 break;
-                            case UserFieldTypes.Date_Time:
+                            case UserFieldTypes.DateTime:
                                 strTYPE = "Date/Time";
                                 break;
                             case UserFieldTypes.Decimal:
                                 strTYPE = "Decimal";
                                 break;
-                            case UserFieldTypes.Notes:
+                            case UserFieldTypes.Text:
                                 strTYPE = "Text";
                                 break;
                             case UserFieldTypes.Currency:
                                 strTYPE = "Currency";
                                 break;
-                            case UserFieldTypes.Location:
+                            case UserFieldTypes.Object:
                                 strTYPE = "Location";
                                 break;
                         }
@@ -1045,7 +1045,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                                     IRecordInfo OutputInfo;
                                     // The record is created first and its custom fields are set
                                     // afterwards, by the number the system assigned to it.
-                                    if ( client_proxy.CreateRecord( IntPtr.Zero, "", new_record, false, ref strError, out OutputInfo ) == TrimActionResult.OK )
+                                    if ( client_proxy.CreateRecord( IntPtr.Zero, "", new_record, false, ref strError, out OutputInfo ) == TrimActionResult.Success )
                                     {
                                         ProxyUtil.ProcessLogMessages( context, client_proxy );
 

@@ -6,9 +6,10 @@ using PriraTor.Plugins.HP.TRIM;
 using GalmeVik.Common;
 using GalmeVik.Dialogs;
 using GalmeVik.KFI;
-using CydaRix;
+using PriraTor.Models;
 using ZenviVia;
 using GalmeVik.Integrations.Plugins;
+using GalmeVik.Uploads;
 using TrimSdkBitnesses = PriraTor.Plugins.HP.TRIM.TrimSdkBitnesses;
 
 namespace GalmeVik.Plugins.TRIM
@@ -24,6 +25,31 @@ namespace GalmeVik.Plugins.TRIM
     public class TrimConnectorUtil : TrimConnectorInterface, IDisposable
     {
         private const string INTEGRATION_DISPLAY_NAME = "HP Records Manager";
+
+        /// <summary>
+        /// The browse modes a KFI field's TRIMBrowseButtonType holds, as the settings pages name
+        /// them: the connector's browse types, with None meaning the field's own (file) browse.
+        /// </summary>
+        internal enum trim_browse_modes
+        {
+            BROWSE_MODE_FROM_FILE = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.None,
+            BROWSE_MODE_RECORDS = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.Records,
+            BROWSE_MODE_CONTAINERS = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.Containers,
+            BROWSE_MODE_RECORD_TYPES = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.RecordTypes,
+            BROWSE_MODE_CLASSIFICATIONS = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.Classifications,
+            BROWSE_MODE_LOCATIONS = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.Locations,
+            BROWSE_MODE_LOOKUP_SET = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.LookupSet,
+            BROWSE_MODE_SECURITY_CAVEATS = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.SecurityCaveats,
+            BROWSE_MODE_SECURITY_LEVELS = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.SecurityLevels,
+            BROWSE_MODE_RECORD_ACTIONS = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.RecordActions,
+            BROWSE_MODE_CONTAINERS_BY_CLASSIFICATION = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.ContainersByClassification,
+            BROWSE_MODE_WORKFLOW_TEMPLATES = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.WorkflowTemplates,
+            BROWSE_MODE_RETENTION_SCHEDULES = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.RetentionSchedules,
+            BROWSE_MODE_CONTAINERS_BY_QUERY = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.ContainersByQuery,
+            BROWSE_MODE_CONTAINER_RECORD_UI = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.ContainerRecordUI,
+            BROWSE_MODE_EXECUTE_QUERY = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.ExecuteObjectQuery,
+            BROWSE_MODE_RECORDS_BY_QUERY = PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.RecordsByQuery
+        }
 
         private PriraTorSettings_Class _settingsFile;
         private KfiCodeInterface _kfiCodeInterface;
@@ -146,13 +172,13 @@ namespace GalmeVik.Plugins.TRIM
             {
                 if (_trimConnector != null)
                 {
-                    if (_trimConnector.IsConnected(TrimSdkBitnesses.Bitness32bit))
+                    if (_trimConnector.IsConnected(TrimSdkBitnesses.Force32Bit))
                     {
                         MireTo.DebugMessage("Disconnecting database " + _trimConnector.CurrentDatabaseID + " (32-bit)", MessageSeverity.InfoDetail);
 
                         _trimConnector.Disconnect();
                     }
-                    else if (_trimConnector.IsConnected(TrimSdkBitnesses.Bitness64bit))
+                    else if (_trimConnector.IsConnected(TrimSdkBitnesses.Force64Bit))
                     {
                         MireTo.DebugMessage("Disconnecting database " + _trimConnector.CurrentDatabaseID + " (64-bit)", MessageSeverity.InfoDetail);
 
@@ -188,9 +214,9 @@ namespace GalmeVik.Plugins.TRIM
         private TrimSdkBitnesses GetSdkBitnessForJob(JobSettings_Class job_settings)
         {
             if (!string.IsNullOrEmpty(job_settings.TRIMDatabaseName))
-                return job_settings.TrimSdkBitness;
+                return (TrimSdkBitnesses)job_settings.TrimSdkBitness;
 
-            return _settingsFile.UserSettings.TrimSdkBitness;
+            return (TrimSdkBitnesses)_settingsFile.UserSettings.TrimSdkBitness;
         }
 
         /// <summary>
@@ -208,9 +234,9 @@ namespace GalmeVik.Plugins.TRIM
         private TrimSdkBitnesses GetSdkBitnessForKfi(KFI_Class kfi_settings)
         {
             if (!string.IsNullOrEmpty(kfi_settings.TRIMDatabaseName))
-                return kfi_settings.TrimSdkBitness;
+                return (TrimSdkBitnesses)kfi_settings.TrimSdkBitness;
 
-            return _settingsFile.UserSettings.TrimSdkBitness;
+            return (TrimSdkBitnesses)_settingsFile.UserSettings.TrimSdkBitness;
         }
 
         /// <summary>
@@ -227,9 +253,9 @@ namespace GalmeVik.Plugins.TRIM
         private TrimSdkBitnesses GetSdkBitnessForUpload(Upload_Class upload_settings)
         {
             if (!string.IsNullOrEmpty(upload_settings.TRIMDatabaseName))
-                return upload_settings.TrimSdkBitness;
+                return (TrimSdkBitnesses)upload_settings.TrimSdkBitness;
 
-            return _settingsFile.UserSettings.TrimSdkBitness;
+            return (TrimSdkBitnesses)_settingsFile.UserSettings.TrimSdkBitness;
         }
 
         #region Interface methods
@@ -384,7 +410,7 @@ namespace GalmeVik.Plugins.TRIM
                 {
                     string selectedName = "";
                     string selectedFolder = "";
-                    if (choose_from_list_form.ShowChooseFromListForm(_settingsFile, "Choose TRIM Database", "Select TRIM Database", ref databaseNames, "", "TRIM Databases", ref selectedName, parent_window_handle, ApplicationInstance.ApplicationName) == DialogResult.OK)
+                    if (choose_from_list_form.ShowChooseFromListForm(new GalmeVik.Common.AppContext(), "Choose TRIM Database", "Select TRIM Database", databaseNames, "", "TRIM Databases", out selectedName, NativeWindow.FromHandle(new IntPtr(parent_window_handle)), ApplicationInstance.ApplicationName) == DialogResult.OK)
                     {
                         // Names and folders are parallel arrays, so the folder is found at the
                         // position of the chosen name in the name list.
@@ -788,11 +814,11 @@ namespace GalmeVik.Plugins.TRIM
             //Update uploadFields[] with current file data
             for (int i = 0; i < ArrayUtil.Length(uploadFields); i++)
             {
-                FieldSettings_Type uploadField = upload_row_data.GetFieldByName(uploadFields[i].FieldName);
+                PriraTor.Models.UploadField uploadField = upload_row_data.GetFieldByName(uploadFields[i].FieldName);
 
                 // Built-in fields with no matching row field keep the values the connector gave
                 // them.
-                if (!UploadRowData.FieldIsNull(uploadField))
+                if (uploadField != null)
                 {
                     uploadFields[i].Value = upload_row_data.GetFieldValue(uploadField);
                     uploadFields[i].isIgnored = UploadRowData.FieldIsIgnored(uploadField);
@@ -807,14 +833,14 @@ namespace GalmeVik.Plugins.TRIM
             MireTo.DebugMessage("Loading custom upload fields", MessageSeverity.InfoDetail);
 
             //Get any custom fields uploadData[]
-            for (int i = 0; i < ArrayUtil.Length(upload_row_data.Fields); i++)
+            for (int i = 0; i < upload_row_data.Fields.Count; i++)
             {
                 //Add to uploadFields[] any upload fields that are not default (built-in)
                 if (UploadRowData.FieldIsCustom(upload_row_data.Fields[i]))
                 {
-                    FieldSettings_Type uploadField = upload_row_data.Fields[i];
+                    PriraTor.Models.UploadField uploadField = upload_row_data.Fields[i];
 
-                    PriraTor.Interfaces.UploadTargetField uploadFieldInterface = Common.Plugins_Code.FieldSettingsToUploadTargetField(uploadField, uploadFieldTypes);
+                    PriraTor.Interfaces.UploadTargetField uploadFieldInterface = Plugins_Code.FieldSettingsToUploadTargetField(uploadField, uploadFieldTypes);
 
                     uploadFieldInterface.Value = upload_row_data.GetFieldValue(uploadField);
                     uploadFieldInterface.isIgnored = UploadRowData.FieldIsIgnored(uploadField);
@@ -854,6 +880,88 @@ namespace GalmeVik.Plugins.TRIM
                 MireTo.DebugError(error);
             }
             #pragma warning restore 0168
+        }
+    }
+
+    /// <summary>
+    /// The properties of the connector's most recent document that GetDocumentReference reads
+    /// (the connector's RecentDocumentProperty ids).
+    /// </summary>
+    internal enum PluginDocumentRefProperties
+    {
+        PDRP_UserDisplayValue = 1,
+        PDRP_UserDisplayName = 2,
+        PDRP_DocumentId = 3,
+        PDRP_BarcodeValue = 4,
+        PDRP_DocumentUri = 5
+    }
+
+    /// <summary>
+    /// The host's services that the records manager connector asks for (ILegacyPluginCode): the
+    /// client's placeholder replacement, appending pages to a TIF or PDF, and its forms' positions,
+    /// kept in the settings file (section "FormPositions\&lt;form&gt;").
+    /// </summary>
+    internal class LegacyPluginUtil : ILegacyPluginCode
+    {
+        private const string FORM_POSITIONS_SECTION = "FormPositions\\";
+
+        private readonly PriraTorSettings_Class _settingsFile;
+        private readonly KfiCodeInterface _kfiCodeInterface;
+
+        internal LegacyPluginUtil(PriraTorSettings_Class settings_file, KfiCodeInterface kfi_code_interface)
+        {
+            _settingsFile = settings_file;
+            _kfiCodeInterface = kfi_code_interface;
+        }
+
+        public string ReplaceSystemPlaceholders(string input_value)
+        {
+            return _kfiCodeInterface.ReplacePlaceholders(input_value, _kfiCodeInterface.GetUnsureContextReplaceSettings());
+        }
+
+        /// <summary>Only TIF and PDF files take pages; the pages of source_file go before or after target_file's.</summary>
+        public bool AppendPagesToFile(string source_file, string target_file, bool prepend_pages, ref string error_message)
+        {
+            string extension = System.IO.Path.GetExtension(target_file).ToUpperInvariant();
+            bool appended;
+            if (extension == ".TIF" || extension == ".TIFF")
+                appended = GalmeVik.Imaging.ImageUtil.AppendToTif(source_file, target_file, prepend_pages, true);
+            else if (extension == ".PDF")
+                appended = GalmeVik.PDF.TrackerProPdf.AppendToPdf(source_file, target_file, prepend_pages, true);
+            else
+            {
+                error_message = "Only TIF and PDF files can take pages";
+                return false;
+            }
+            if (!appended)
+                error_message = string.Format("Unable to {0} the pages of {1} to {2}", prepend_pages ? "prepend" : "append", source_file, target_file);
+            return appended;
+        }
+
+        public void LoadFormPosition(string form_name, ref FormPositionSettings form_position)
+        {
+            SettingsStore_Class store = _settingsFile.SettingsStore;
+            if (store == null || !store.SectionExists(FORM_POSITIONS_SECTION + form_name))
+                return;
+            string section = FORM_POSITIONS_SECTION + form_name;
+            form_position.WindowState = int.Parse(store.GetValue(section, "WindowState", form_position.WindowState.ToString()));
+            form_position.FormLeft = int.Parse(store.GetValue(section, "Left", form_position.FormLeft.ToString()));
+            form_position.FormTop = int.Parse(store.GetValue(section, "Top", form_position.FormTop.ToString()));
+            form_position.FormWidth = int.Parse(store.GetValue(section, "Width", form_position.FormWidth.ToString()));
+            form_position.FormHeight = int.Parse(store.GetValue(section, "Height", form_position.FormHeight.ToString()));
+        }
+
+        public void SaveFormPosition(string form_name, ref FormPositionSettings form_position)
+        {
+            SettingsStore_Class store = _settingsFile.SettingsStore;
+            if (store == null)
+                return;
+            string section = FORM_POSITIONS_SECTION + form_name;
+            store.SetValue(section, "WindowState", form_position.WindowState.ToString());
+            store.SetValue(section, "Left", form_position.FormLeft.ToString());
+            store.SetValue(section, "Top", form_position.FormTop.ToString());
+            store.SetValue(section, "Width", form_position.FormWidth.ToString());
+            store.SetValue(section, "Height", form_position.FormHeight.ToString());
         }
     }
 }

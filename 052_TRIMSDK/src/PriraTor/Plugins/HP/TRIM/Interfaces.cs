@@ -546,7 +546,9 @@ namespace PriraTor.Plugins.HP.TRIM
         [EnumMember]
         RedactionOf = 0,
         [EnumMember]
-        RelatedTo
+        RelatedTo,
+        [EnumMember]
+        None
     }
 
 

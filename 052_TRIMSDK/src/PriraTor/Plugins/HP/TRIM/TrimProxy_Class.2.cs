@@ -211,7 +211,7 @@ namespace PriraTor.Plugins.HP.TRIM
 
                 // The input document is a COM object created from its CLSID rather than through
                 // the interop type; each upload creates its own instance.
-                TRIMSDK.InputDocument inputDoc = (TRIMSDK.InputDocument)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("8A35454E-6BCB-11D3-B273-00A0C9FC3DC0")));
+                TRIMSDK.InputDocument inputDoc = new TRIMSDK.InputDocument();
                 
                 //**Get record
                 TRIMSDK.Record record = _database.GetRecord(record_uri);
@@ -495,7 +495,7 @@ namespace PriraTor.Plugins.HP.TRIM
                 {
                     if (attach_document_to_record)
                     {
-                        TRIMSDK.InputDocument inputDoc = (TRIMSDK.InputDocument)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("8A35454E-6BCB-11D3-B273-00A0C9FC3DC0")));
+                        TRIMSDK.InputDocument inputDoc = new TRIMSDK.InputDocument();
                         inputDoc.SetAsFile(document_path);
                         // Only SetAsFile's outcome is checked here; the result of SetDocument
                         // itself is ignored.

@@ -1,4 +1,3 @@
-using PriraTor.Plugins.Core.common;
 using Microsoft.Win32;
 using System;
 using System.Collections.Concurrent;

@@ -1,7 +1,3 @@
-using PriraTor.Common.CommonFunctions;
-using PriraTor.Common.CommonUtils;
-using PriraTor.Common.Interfaces;
-using PriraTor.Common.Process;
 using System;
 using System.Globalization;
 using System.IO;

@@ -297,7 +297,8 @@ namespace PriraTor.Plugins.HP.TRIM
             bool ret_value = false;
 
             // Any value starting with T, Y or 1, case-insensitive, is true; anything else,
-            // including an empty string, is false. A null value would throw.
+            // including an empty string or an unset (null) field, is false.
+            field_value = field_value ?? "";
             ret_value = ret_value || field_value.StartsWith("T", StringComparison.CurrentCultureIgnoreCase);
             ret_value = ret_value || field_value.StartsWith("Y", StringComparison.CurrentCultureIgnoreCase);
             ret_value = ret_value || field_value.StartsWith("1", StringComparison.CurrentCultureIgnoreCase);

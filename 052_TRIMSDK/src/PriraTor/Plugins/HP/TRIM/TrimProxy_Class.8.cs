@@ -265,7 +265,7 @@ namespace PriraTor.Plugins.HP.TRIM
             // comparison; both ignore case under the current culture.
             if (match_type.Equals("Contains", StringComparison.CurrentCultureIgnoreCase) == true)
             {
-                return Common.CommonFunctions.Contains(search_text, search_string, StringComparison.CurrentCultureIgnoreCase);
+                return CommonFunctions.Contains(search_text, search_string, StringComparison.CurrentCultureIgnoreCase);
             }
             else
             {

@@ -49,13 +49,6 @@ namespace PriraTor.Plugins.HP.TRIM
         #endregion
 
         #region interface ITrimProxy
-        // ------------------------------------------------------------------
-        // IsConnected
-        // ------------------------------------------------------------------
-        public bool IsConnected
-        {
-            get;
-        }
 
         // ------------------------------------------------------------------
         // bool GetDatabases(

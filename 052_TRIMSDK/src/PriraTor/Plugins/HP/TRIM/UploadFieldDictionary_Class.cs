@@ -7,7 +7,7 @@ namespace PriraTor.Plugins.HP.TRIM
     /// 
     /// </summary>
     [DataContract]
-    public class UploadFieldDictionary_Class : Common.IUploadFieldDictionary
+    public class UploadFieldDictionary_Class : IUploadFieldDictionary
     {
         /// <summary>
         /// 
