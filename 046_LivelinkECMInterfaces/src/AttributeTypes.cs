@@ -43,5 +43,19 @@ namespace LivelinkECM.Interfaces
         EnumInteger = IntegerPopup,
         EnumReal = RealPopup,
         EnumDate = DatePopup,
+
+        // The names that the 10.0 web-services back end (063) uses for the same codes.
+        ATTRIBUTE_TYPE_SET = Set,
+        ATTRIBUTE_TYPE_STRING = StringField,
+        ATTRIBUTE_TYPE_STRING_COMBO = StringPopup,
+        ATTRIBUTE_TYPE_USER_COMBO = User,
+        ATTRIBUTE_TYPE_INT = Integer,
+        ATTRIBUTE_TYPE_INT_COMBO = IntegerPopup,
+        ATTRIBUTE_TYPE_REAL = Real,
+        ATTRIBUTE_TYPE_REAL_COMBO = RealPopup,
+        ATTRIBUTE_TYPE_DATE = Date,
+        ATTRIBUTE_TYPE_DATE_COMBO = DatePopup,
+        ATTRIBUTE_TYPE_BOOLEAN = Boolean,
+        ATTRIBUTE_TYPE_MULTILINE = StringMulti,
     }
 }

@@ -22,7 +22,12 @@ namespace LivelinkECM.Interfaces
         Category = 133,
         Enterprise = 141,
         Personal = 142,
-        Categories = Category
+        Categories = Category,
+
+        // The names that the 10.0 web-services back end (063) uses for the same workspaces.
+        ENTERPRISEWS = Enterprise,
+        PERSONALWS = Personal,
+        CATEGORIESWS = Category
     }
 
     /// <summary>

@@ -90,6 +90,18 @@ namespace LivelinkECM.Interfaces
         CategoryType = Category,
         TransactionalBinder = TransactionBinder,
 
+        // The names that the 10.0 web-services back end (063) uses for the same codes.
+        INVALID = Unknown,
+        RM_MAIN = Folder,
+        RM_DOCUMENT = Document,
+        RM_CLASS = CompoundDocument,
+        RM_ALIAS = Shortcut,
+        RM_CODEDEF = Category,
+        RM_CODELIST = CategoryFolder,
+        RM_TYPEDEF = WorkflowMap,
+        RM_JOB = Project,
+        RM_TRANS = TransactionBinder,
+
         // Browse filters of the plug-in, never a node's own subtype: any node, any container node.
         GenericNode = -2,
         ContainerNode = -3

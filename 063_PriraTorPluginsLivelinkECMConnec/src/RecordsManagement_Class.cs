@@ -20,7 +20,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
 
         private string _lastErrorMessage;
 
-        public void Initialise(SessionInfo_Class session, bool use_sso)
+        public void Initialise(global::LivelinkECM.Interfaces.Classes.IConnectorLogger logger, SessionInfo session, bool use_sso)
         {
             // Trimming the trailing slash keeps the service path below from being joined with a
             // doubled slash.
@@ -44,7 +44,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             _otAuthentication.AuthenticationToken = session.AuthenticationToken;
         }
 
-        public Classification_Class GetClassification(int class_id)
+        public ClassificationInfo GetClassification(int class_id)
         {
             // Service faults are not caught here, so they reach the caller instead of being stored
             // for GetErrorMessage.
@@ -52,9 +52,9 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             return ConvertClassInfo(rm_info);
         }
 
-        private Classification_Class ConvertClassInfo(RMClassDefInfo class_info)
+        private ClassificationInfo ConvertClassInfo(RMClassDefInfo class_info)
         {
-            var c = new Classification_Class();
+            var c = new ClassificationInfo();
             c.FileNumber = class_info.FileNumber;
             // Reading .Value throws when the service leaves Selectable unset, and a null
             // class_info throws as well.
@@ -65,21 +65,21 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             return c;
         }
 
-        public Classification_Class GetClassificationRoot()
+        public ClassificationInfo GetClassificationRoot()
         {
             var rm_info = _recordsManagementHandler.RMGetClassificationRoot(ref _otAuthentication);
             return ConvertClassInfo(rm_info);
         }
 
-        public Classification_Class[] GetClassificationChildren(int class_id)
+        public ClassificationInfo[] GetClassificationChildren(int class_id)
         {
-            Classification_Class[] children = null;
+            ClassificationInfo[] children = null;
             var soap_children = _recordsManagementHandler.RMGetClassificationChildren(ref _otAuthentication, class_id);
             
             // A null reply yields null rather than an empty array, so callers must check for null.
             if (soap_children != null)
             {
-                children = new Classification_Class[soap_children.Length];
+                children = new ClassificationInfo[soap_children.Length];
                 for (int i = 0; i < soap_children.Length; i++)
                 {
                     var soap_child = soap_children[i];
@@ -91,15 +91,15 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
         }
 
 // Classify the current document with the given classification code, with any other RM details passed in
-        public bool Classify(int node_id, int class_id, DateTime? record_date, string status_code, DateTime? status_date)
+        public bool Classify(int node_id, int class_id, ClassifyInfo additional_info)
         {
             bool result;
             try
             {
                 var additional            = new RMAdditionalInfo();
-                additional.DocDate        = record_date;
-                additional.Status         = status_code;
-                additional.StatusDate     = status_date;
+                additional.DocDate        = additional_info.DocDate;
+                additional.Status         = additional_info.Status;
+                additional.StatusDate     = additional_info.StatusDate;
 
                 // An empty array is sent for the trailing argument, so nothing extra is included
                 // beyond the additional info.

@@ -20,7 +20,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
 
         private string _lastErrorMessage;
 
-        public void Initialise(global::LivelinkECM.Interfaces.SessionInfo_Class session, bool use_sso)
+        public void Initialise(global::LivelinkECM.Interfaces.Classes.IConnectorLogger logger, global::LivelinkECM.Interfaces.SessionInfo session, bool use_sso)
         {
             // Trimming the trailing slash keeps the service path below from being joined with a
             // doubled slash.
@@ -81,19 +81,19 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             return result;
         }
 
-        public global::LivelinkECM.Interfaces.SecurityLevel_Class[] GetUserSecurityLevels(int user_id)
+        public global::LivelinkECM.Interfaces.SecurityLevelInfo[] GetUserSecurityLevels(int user_id)
         {
-            global::LivelinkECM.Interfaces.SecurityLevel_Class[] levels = null;
+            global::LivelinkECM.Interfaces.SecurityLevelInfo[] levels = null;
             // Unlike the setters, this does not catch service faults, so exceptions reach the
             // caller and _lastErrorMessage is not updated.
             var soap_levels = _securityClearanceHandler.GetUserSec(ref _otAuthentication, user_id);
             // A null reply yields null rather than an empty array, so callers must check for null.
             if (soap_levels != null)
             {
-                levels = new global::LivelinkECM.Interfaces.SecurityLevel_Class[soap_levels.Length];
+                levels = new global::LivelinkECM.Interfaces.SecurityLevelInfo[soap_levels.Length];
                 for(int i = 0; i < soap_levels.Length; i++)
                 {
-                    levels[i]       = new global::LivelinkECM.Interfaces.SecurityLevel_Class();
+                    levels[i]       = new global::LivelinkECM.Interfaces.SecurityLevelInfo();
                     levels[i].Level = soap_levels[i].Level;
                     levels[i].Name  = soap_levels[i].Name;
                 }
@@ -102,16 +102,16 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             return levels;
         }
 
-        public global::LivelinkECM.Interfaces.SuppMarking_Class[] GetUserSupplementalMarkings(int user_id)
+        public global::LivelinkECM.Interfaces.SuppMarkingInfo[] GetUserSupplementalMarkings(int user_id)
         {
-            global::LivelinkECM.Interfaces.SuppMarking_Class[] supp_marks = null;
+            global::LivelinkECM.Interfaces.SuppMarkingInfo[] supp_marks = null;
             var soap_supp_marks = _securityClearanceHandler.GetUserSuppMarks(ref _otAuthentication, user_id);
             if (soap_supp_marks != null)
             {
-                supp_marks = new global::LivelinkECM.Interfaces.SuppMarking_Class[soap_supp_marks.Length];
+                supp_marks = new global::LivelinkECM.Interfaces.SuppMarkingInfo[soap_supp_marks.Length];
                 for (int i = 0; i < soap_supp_marks.Length; i++)
                 {
-                    supp_marks[i] = new global::LivelinkECM.Interfaces.SuppMarking_Class();
+                    supp_marks[i] = new global::LivelinkECM.Interfaces.SuppMarkingInfo();
                     supp_marks[i].Description = soap_supp_marks[i].Description;
                     supp_marks[i].SuppMark    = soap_supp_marks[i].SuppMark;
                 }

@@ -17,7 +17,8 @@ namespace PriraTor.Tests
     /// <summary>
     /// The LivelinkECM plug-in in bin/Plugins. Its loader (LivelinkProxy) loads the back end for the chosen
     /// server version from its own folder: the jobs run through the host's Plugin_Class and the 10.5
-    /// web-services back end (064) against the Content Server stand-in on 127.0.0.1; the 9.7 LAPI back end
+    /// web-services back end (064) (connect and upload also through the 10.0 one, 063) against the Content
+    /// Server stand-in on 127.0.0.1; the 9.7 LAPI back end
     /// (062) is not built, so that version's connect takes the loader's failure branch. The dialogs are
     /// played on an STA thread without the forms' synchronization context, which Mono's WCF client
     /// would wait on.
@@ -48,8 +49,8 @@ namespace PriraTor.Tests
             Directory.Delete(_temp, true);
         }
 
-        /// <summary>Connects the plug-in, loaded by the host's Plugin_Class, to the stand-in through the 10.5 back end.</summary>
-        private Plugin_Class HostConnect(string password, out bool connected)
+        /// <summary>Connects the plug-in, loaded by the host's Plugin_Class, to the stand-in through the version's back end.</summary>
+        private Plugin_Class HostConnect(string password, out bool connected, string version = "V10.5")
         {
             var context = new AppContext();
             var plugin = new Plugin_Class(new PluginSettings(context));
@@ -57,7 +58,7 @@ namespace PriraTor.Tests
             Assert.True(plugin.LoadPlugin());
             var connection = plugin.ConnectionInterface;
             var parameters = connection.ConnectionParameters.ToArray();
-            foreach (var (id, value) in new[] { ("Host", _server.Url), ("Username", "ann"), ("Password", password), ("ServerVersion", "V10.5") })
+            foreach (var (id, value) in new[] { ("Host", _server.Url), ("Username", "ann"), ("Password", password), ("ServerVersion", version) })
                 parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
             connected = connection.Connect(ref parameters);
             return plugin;
@@ -80,6 +81,19 @@ namespace PriraTor.Tests
 
             HostConnect("wrong", out connected);
             Assert.False(connected);
+        }
+
+        [Fact]
+        public void LivelinkEcmConnectAndUploadRunThroughThe100WebServicesBackEnd()
+        {
+            var plugin = HostConnect("pw", out bool connected, "V10.0");
+            Assert.True(connected, Errors(plugin));
+            string file = Path.Combine(_temp, "page.tif");
+            File.WriteAllBytes(file, new byte[] { 0x49, 0x49, 0x2A, 0x00, 0xFF, 0x0A });
+
+            Assert.True(Upload(plugin, file, new[] { ("Title", "Invoice 8"), ("Document/Folder", _invoices.Id + "||-" + _invoices.Id) }), Errors(plugin));
+
+            Assert.Equal(File.ReadAllBytes(file), _server.Nodes.Single(n => n.Name == "Invoice 8" && n.ParentId == _invoices.Id).Versions.Single().Content);
         }
 
         [Fact]

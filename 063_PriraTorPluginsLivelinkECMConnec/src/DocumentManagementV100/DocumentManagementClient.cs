@@ -87,7 +87,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.ID = ID;
             inValue.versionNum = versionNum;
             GetVersionContentsContextResponse retVal = ((DocumentManagement)(this)).GetVersionContentsContext(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetVersionContentsContextResult;
         }
 
@@ -105,7 +105,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.ID = ID;
             inValue.metadata = metadata;
             AddVersionContextResponse retVal = ((DocumentManagement)(this)).AddVersionContext(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.AddVersionContextResult;
         }
 
@@ -123,7 +123,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.ID = ID;
             inValue.metadata = metadata;
             AddMajorVersionContextResponse retVal = ((DocumentManagement)(this)).AddMajorVersionContext(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.AddMajorVersionContextResult;
         }
 
@@ -145,7 +145,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.parentID = parentID;
             inValue.partialData = partialData;
             ListNodesResponse retVal = ((DocumentManagement)(this)).ListNodes(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.ListNodesResult;
         }
 
@@ -170,7 +170,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.OTAuthentication = OTAuthentication;
             inValue.ID = ID;
             DeleteNodeResponse retVal = ((DocumentManagement)(this)).DeleteNode(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
         }
 
         MoveNodeResponse DocumentManagement.MoveNode(MoveNodeRequest request) {
@@ -265,7 +265,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.comment = comment;
             inValue.metadata = metadata;
             CreateFolderResponse retVal = ((DocumentManagement)(this)).CreateFolder(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.CreateFolderResult;
         }
 
@@ -286,7 +286,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.advancedVersionControl = advancedVersionControl;
             inValue.metadata = metadata;
             CreateDocumentContextResponse retVal = ((DocumentManagement)(this)).CreateDocumentContext(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.CreateDocumentContextResult;
         }
 
@@ -316,7 +316,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.parentID = parentID;
             inValue.nodeType = nodeType;
             GetNodeTemplateResponse retVal = ((DocumentManagement)(this)).GetNodeTemplate(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetNodeTemplateResult;
         }
 
@@ -333,7 +333,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.OTAuthentication = OTAuthentication;
             inValue.node = node;
             CreateNodeResponse retVal = ((DocumentManagement)(this)).CreateNode(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.CreateNodeResult;
         }
 
@@ -354,7 +354,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.OTAuthentication = OTAuthentication;
             inValue.ID = ID;
             GetNodeResponse retVal = ((DocumentManagement)(this)).GetNode(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetNodeResult;
         }
 
@@ -371,7 +371,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.OTAuthentication = OTAuthentication;
             inValue.rootType = rootType;
             GetRootNodeResponse retVal = ((DocumentManagement)(this)).GetRootNode(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetRootNodeResult;
         }
 
@@ -389,7 +389,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.parentID = parentID;
             inValue.name = name;
             GetNodeByNameResponse retVal = ((DocumentManagement)(this)).GetNodeByName(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetNodeByNameResult;
         }
 
@@ -415,7 +415,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.type = type;
             inValue.key = key;
             GetAttributeGroupTemplateResponse retVal = ((DocumentManagement)(this)).GetAttributeGroupTemplate(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetAttributeGroupTemplateResult;
         }
 
@@ -432,7 +432,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.OTAuthentication = OTAuthentication;
             inValue.categoryID = categoryID;
             GetCategoryDefinitionResponse retVal = ((DocumentManagement)(this)).GetCategoryDefinition(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetCategoryDefinitionResult;
         }
 
@@ -477,7 +477,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.DocumentManagement
             inValue.OTAuthentication = OTAuthentication;
             inValue.node = node;
             UpdateNodeResponse retVal = ((DocumentManagement)(this)).UpdateNode(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
         }
 
         UpdateCategoryResponse DocumentManagement.UpdateCategory(UpdateCategoryRequest request) {

@@ -199,7 +199,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100 
             PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.GetAuthenticatedUserRequest inValue = new PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.GetAuthenticatedUserRequest();
             inValue.OTAuthentication = OTAuthentication;
             PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.GetAuthenticatedUserResponse retVal = ((PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.MemberService)(this)).GetAuthenticatedUser(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetAuthenticatedUserResult;
         }
         
@@ -227,7 +227,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100 
             inValue.OTAuthentication = OTAuthentication;
             inValue.memberID = memberID;
             PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.GetMemberByIdResponse retVal = ((PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.MemberService)(this)).GetMemberById(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetMemberByIdResult;
         }
         
@@ -296,7 +296,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100 
             inValue.OTAuthentication = OTAuthentication;
             inValue.pageHandle = pageHandle;
             PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.GetSearchResultsResponse retVal = ((PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.MemberService)(this)).GetSearchResults(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.GetSearchResultsResult;
         }
         
@@ -324,7 +324,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100 
             inValue.OTAuthentication = OTAuthentication;
             inValue.groupID = groupID;
             PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.ListMembersResponse retVal = ((PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.MemberService)(this)).ListMembers(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.ListMembersResult;
         }
         
@@ -380,7 +380,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100 
             inValue.OTAuthentication = OTAuthentication;
             inValue.options = options;
             PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.SearchForMembersResponse retVal = ((PriraTor.Plugins.LivelinkECM.Connectors.WebServices.MemberServiceV100.MemberService)(this)).SearchForMembers(inValue);
-            OTAuthentication = retVal.OTAuthentication;
+            OTAuthentication = retVal.OTAuthentication ?? OTAuthentication;
             return retVal.SearchForMembersResult;
         }
         
