@@ -27,7 +27,7 @@ using StatusCodes = PriraTor.Connectors.Sdk.Service.StatusCodes;
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// The SharePoint 2013 connector (086) from bin/Connectors/SharePoint 2013 against the SharePoint stand-in server
+    /// The SharePoint 2013 connector (086) from bin/Connectors/SharePoint 2013, and where it differs its 2016 version (087), against the SharePoint stand-in server
     /// (stubs/Microsoft.SharePoint.Client) on 127.0.0.1, reached through the connector's site URL setting with a user and
     /// password. The client half goes through the main application's host (Connector, ConnectorContext, its settings and
     /// field sets); no licence is installed, so the host refuses it and its jobs run behind that gate as the other connector
@@ -41,7 +41,7 @@ namespace PriraTor.Tests
         private readonly SharePointServer _server = new SharePointServer(15);
         private readonly AppContext _context = new AppContext();
         private readonly ConnectorsManager _manager = new ConnectorsManager();
-        private readonly Assembly _assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "SharePoint 2013", "SharePoint 2013.dll"));
+        private readonly Assembly _assembly = ConnectorAssembly("2013");
         private readonly SPList _library;
         private readonly SPItem _scan;
         private readonly string _site;
@@ -68,11 +68,18 @@ namespace PriraTor.Tests
             Directory.Delete(_temp, true);
         }
 
+        /// <summary>The connector of that version as the hosts load it: Connectors\SharePoint {version}\SharePoint {version}.dll.</summary>
+        private static Assembly ConnectorAssembly(string version)
+        {
+            return Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "SharePoint " + version, "SharePoint " + version + ".dll"));
+        }
+
         #region Client half through the main application's host
 
-        private Connector ClientConnector()
+        private Connector ClientConnector(string version = "2013")
         {
-            var connector = new Connector(_assembly, _assembly.GetType("PriraTor.Connectors.SharePoint2013.Client.Connector"), _context.License);
+            var assembly = ConnectorAssembly(version);
+            var connector = new Connector(assembly, assembly.GetType($"PriraTor.Connectors.SharePoint{version}.Client.Connector"), _context.License);
             using (var application_context = new ConnectorContext(connector, _context))
                 connector.RegisterActions(application_context);
             return connector;
@@ -121,6 +128,35 @@ namespace PriraTor.Tests
                 Assert.Equal("%PDF invoice", _server.FindItem("/sites/acc/Shared Documents/2025/invoice.pdf").Content);
                 Assert.True(_server.FindItem("/sites/acc/Shared Documents/2025").IsFolder);
                 Assert.Equal(_site + "/Shared Documents/2025/invoice.pdf", references.ItemByName("DOCID").InternalValue);
+            }
+        }
+
+        [Fact]
+        public void UploadDocument2016_TheManagerSkipsTheUnlicensedConnector_DocumentGoesIntoTheFolder()
+        {
+            Assert.True(_manager.LoadAllDetails(_context, Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors")));
+            Assert.False(_manager.ContainsId("Microsoft.SharePoint.2016"));
+            var connector = ClientConnector("2016");
+            Assert.Equal("Microsoft.SharePoint.2016", connector.Id);
+            Assert.False(connector.CheckLicense(ConnectorFilters.SupportsUploadDocument));
+
+            using (var application_context = new ConnectorContext(connector, _context))
+            {
+                var (upload, settings) = Action<IUploadDocument>(connector, application_context);
+                var connection = Connection(connector, application_context);
+                var definition = new FieldSetDefinition("Root", false);
+                Assert.Equal(ActionResult.Success, upload.GetBuiltinUploadFields(application_context, connection, settings, definition));
+                var fields = FieldSet.FromDefinition(definition.AsReadOnly());
+                ((TargetField)fields["Folder"]).Value = _site + "/Shared Documents/2024";
+                var document = Path.Combine(_temp, "invoice.pdf");
+                File.WriteAllText(document, "%PDF invoice");
+                var references = new DocumentReferences();
+
+                Assert.Equal(ActionResult.Success, upload.UploadDocument(application_context, connection, settings, fields, document, null, references, new DocumentInfo()));
+
+                Assert.Equal("", application_context.GetUserErrorMessage(""));
+                Assert.Equal("%PDF invoice", _server.FindItem("/sites/acc/Shared Documents/2024/invoice.pdf").Content);
+                Assert.Equal(_site + "/Shared Documents/2024/invoice.pdf", references.ItemByName("DOCID").InternalValue);
             }
         }
 
@@ -180,9 +216,9 @@ namespace PriraTor.Tests
         }
 
         /// <summary>The provider of that class name the service connector registers, with the server's settings defined by the connector.</summary>
-        private (T, ServiceSettings, ServiceSettings) Provider<T>(string provider_name, string password = "pw") where T : class
+        private (T, ServiceSettings, ServiceSettings) Provider<T>(string provider_name, string password = "pw", string version = "2013") where T : class
         {
-            var connector = (PriraTor.Connectors.Sdk.Service.IConnector)Activator.CreateInstance(_assembly.GetType("PriraTor.Connectors.SharePoint2013.Service.Connector"), true);
+            var connector = (PriraTor.Connectors.Sdk.Service.IConnector)Activator.CreateInstance(ConnectorAssembly(version).GetType($"PriraTor.Connectors.SharePoint{version}.Service.Connector"), true);
             var actions = new ServiceActions();
             connector.RegisterActions(_serviceContext, actions);
             var provider = (T)actions.Factories[provider_name]();
@@ -265,10 +301,12 @@ namespace PriraTor.Tests
             Assert.Equal(new[] { "Approvers", "Ann Archer", "Bob Baker" }, all.Nodes.Select(n => n.Name));
         }
 
-        [Fact]
-        public async Task ServiceUpload_IntoTheFolder_ThenANewVersionOfTheSameName()
+        [Theory]
+        [InlineData("2013")]
+        [InlineData("2016")]
+        public async Task ServiceUpload_IntoTheFolder_ThenANewVersionOfTheSameName(string version)
         {
-            var (upload, connection, settings) = Provider<PriraTor.Connectors.Sdk.Service.Actions.IUpload>("UploadDocumentProvider");
+            var (upload, connection, settings) = Provider<PriraTor.Connectors.Sdk.Service.Actions.IUpload>("UploadDocumentProvider", version: version);
             var definition = (PriraTor.Connectors.Sdk.Service.Actions.Upload.IFieldSetDefinition)Server027("Connectors.Upload.FieldSetDefinition", "Root", false);
             Assert.Equal(StatusCodes.Success, (await upload.GetBuiltinUploadFieldsAsync(_serviceContext, connection, new ClientAuthorisation(), settings, definition, CancellationToken.None)).Status);
             var read_only = definition.GetType().GetMethod("AsReadOnly", Type.EmptyTypes).Invoke(definition, null);

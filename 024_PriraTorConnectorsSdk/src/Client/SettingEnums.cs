@@ -59,8 +59,10 @@ namespace PriraTor.Connectors.Sdk.Client
         Grid = CustomBrowseButton,
         // 075: the connector's own button that assists the entry.
         Assisted = CustomBrowseButton,
-        // 086, 087: the connector's own button that browses the site for the value.
-        BrowseValues = CustomBrowseButton
+        // 086: the connector's own button that browses the site for the value.
+        BrowseValues = CustomBrowseButton,
+        // 087: the connector's own button that browses the site for the value.
+        File = CustomBrowseButton
     }
 
     /// <summary>
@@ -90,8 +92,13 @@ namespace PriraTor.Connectors.Sdk.Client
         // 075: typed by the user, or only picked from the list.
         Manual = None,
         SelectOnly = ReadOnly,
-        // 086, 087: editable at any time, or only while the setting is first made.
+        // 086: editable at any time, or only while the setting is first made.
         Always = None,
-        OnlyChangedOnCreation = None
+        OnlyChangedOnCreation = None,
+        // 087: editable at any time (Full_Config, Display, Existing), or only while the setting is first made.
+        Full_Config = None,
+        Display = None,
+        Existing = None,
+        Required = None
     }
 }

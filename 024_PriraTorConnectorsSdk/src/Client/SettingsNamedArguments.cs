@@ -57,6 +57,24 @@ namespace PriraTor.Connectors.Sdk.Client
     }
 
     /// <summary>
+    /// The setting definitions as 087 writes them: a list setting given defaultValue and items by name, and a browse setting
+    /// (the connector's own button) given its edit mode alone: each passes them on to the host's member.
+    /// </summary>
+    public static class SettingsEditModeArguments
+    {
+        public static bool AddListSetting(this ISettings settings, string id, string display_name, string tooltip, ConnectorEditModes edit_mode,
+                                          string defaultValue, IEnumerable<string> items)
+        {
+            return settings.AddListSetting(id, display_name, tooltip, edit_mode, defaultValue, items);
+        }
+
+        public static bool AddBrowseSetting(this ISettings settings, string id, string display_name, string tooltip, ConnectorEditModes edit_mode)
+        {
+            return settings.AddBrowseSetting(id, display_name, tooltip, edit_mode: edit_mode);
+        }
+    }
+
+    /// <summary>
     /// The setting definitions and upload fields as 075 writes them, with its argument names (caption, help_text,
     /// designer_default, validation_mask, initial_state, read_only, ...): each passes them on to the host's member.
     /// </summary>

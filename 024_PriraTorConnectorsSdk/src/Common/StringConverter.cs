@@ -51,6 +51,12 @@ namespace PriraTor.Connectors.Sdk.Common
             }
         }
 
+        /// <summary>ForceConvertToInteger with 0 for any text it refuses (087).</summary>
+        public static int ForceConvertToInteger(string input_string)
+        {
+            return ForceConvertToInteger(input_string, 0);
+        }
+
         public static decimal ConvertToDecimal(string input_string)
         {
             if (!decimal.TryParse(input_string, NumberStyles.Number, CultureInfo.CurrentCulture.NumberFormat, out var output))

@@ -31,9 +31,13 @@ namespace PriraTor.Connectors.Sdk.Core
         // 075: the document's id, and a further value of the reference.
         Document = DocumentId,
         None = Custom,
-        // 086, 087: an imported or output document's URL, the uploaded document, and its folder or document set.
+        // 086: an imported or output document's URL, the uploaded document, and its folder or document set.
         IMPORT = DocumentUri,
         Main = DocumentId,
-        Out = Custom
+        Out = Custom,
+        // 087: an imported or output document's URL, the uploaded document, and its folder or document set.
+        Content = DocumentUri,
+        URL = DocumentId,
+        Link = Custom
     }
 }

@@ -74,7 +74,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             // "Folders" is added only for "Files and Folders". With the "Folders" setting, only
             // "Files" is listed here, even though SearchNodesAsync still accepts a "Folders"
             // query.
-            if (search_types_setting.ValueAsEnum == FILES_AND_FOLDERS)
+            if (search_types_setting.Value == FILES_AND_FOLDERS)
             {
                 search_types.Add(new SearchType(FOLDERS));
             }

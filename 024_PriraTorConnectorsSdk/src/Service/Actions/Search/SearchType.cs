@@ -15,6 +15,11 @@ namespace PriraTor.Connectors.Sdk.Service.Actions.Search
             Fields = fields?.ToList() ?? new List<SearchField>();
         }
 
+        /// <summary>A search type named by its id (087).</summary>
+        public SearchType(string id) : this(id, id)
+        {
+        }
+
         public string Id { get; }
         public string Name { get; }
         public List<SearchField> Fields { get; }

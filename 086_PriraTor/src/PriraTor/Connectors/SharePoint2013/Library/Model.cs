@@ -77,7 +77,14 @@ namespace PriraTor.Connectors.SharePoint2013.Library
         ReplaceDocument,
         Add = NewDocument,
         CheckIn = NewDocument,
-        OverwriteDuplicates = ReplaceDocument
+        OverwriteDuplicates = ReplaceDocument,
+#if SHAREPOINT2016
+        // The 2016 connector's names: a new document or version (Normal, Auto, SaveAs), or a replacement.
+        Normal = NewDocument,
+        Auto = NewDocument,
+        SaveAs = NewDocument,
+        OverwriteExisting = ReplaceDocument
+#endif
     }
 
     /// <summary>The sign-in the connection uses; each half of each connector version names them its own way.</summary>
