@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using GalmeVik.Common;
 using GalmeVik.Integrations;
 using GalmeVik.Integrations.Connectors;
@@ -31,7 +32,7 @@ namespace PriraTor.Tests
     /// (stubs/Microsoft.SharePoint.Client) on 127.0.0.1, reached through the connector's site URL setting with a user and
     /// password. The client half goes through the main application's host (Connector, ConnectorContext, its settings and
     /// field sets); no licence is installed, so the host refuses it and its jobs run behind that gate as the other connector
-    /// tests run theirs; its import picks the document in a window (the folder browser), which no test drives. Integration Services refuses the service half the same way, so
+    /// tests run theirs; the import and the KFI browse pick in the folder browser, which the tests drive as a user would. Integration Services refuses the service half the same way, so
     /// its providers run in process as the server's controllers call them, with the server's own settings and field sets.
     /// </summary>
     [Collection("GalmeVik")]
@@ -200,6 +201,91 @@ namespace PriraTor.Tests
                 Assert.NotEqual(ActionResult.Success, upload.UploadDocument(application_context, connection, settings, fields, document, null, new DocumentReferences(), new DocumentInfo()));
                 Assert.Contains("is not available", application_context.GetUserErrorMessage(""));
                 Assert.Null(_server.FindItem("/sites/acc/Shared Documents/2024/invoice.pdf"));
+            }
+        }
+
+        /// <summary>The context of a job run by a user, where the connector's own windows may show.</summary>
+        private ConnectorContext Prompting(Connector connector) =>
+            new ConnectorContext(connector, _context, new ReplacePlaceholderSettings(_context), null, DialogFilter.Integrations, false);
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>
+        /// Runs the job on a thread of its own; once the folder browser lists the entry of that name, selects it and presses OK
+        /// (from a timer on the browser's thread). A failure to pick is thrown after the job.
+        /// </summary>
+        private void PickInBrowser(string name, Action job)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                // The browser reads the site on this thread while the dialog waits; a call that completes through the forms'
+                // synchronization context would post to the very thread that waits for it.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                var done = false;
+                timer.Tick += (s, e) =>
+                {
+                    // An error the job shows the user is closed here; its message is asserted with the job's result.
+                    Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
+                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "BrowseFolders_Form");
+                    // The timer ticks on after the pick, which wakes the dialog's loop to close.
+                    if (form == null || done) return;
+                    var list = Field<ListView>(Field<Control>(form, "SPNavigator"), "SP_ListView");
+                    var index = Enumerable.Range(0, list.VirtualListSize).Where(i => list.Items[i].Text == name).DefaultIfEmpty(-1).First();
+                    if (index < 0) return;
+                    done = true;
+                    try { list.SelectedIndices.Add(index); Field<Button>(form, "OK_Button").PerformClick(); }
+                    catch (Exception ex) { error = ex; form.DialogResult = DialogResult.Abort; }
+                };
+                timer.Start();
+                try { job(); } catch (Exception ex) { error = ex; }
+                timer.Dispose();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000), "the folder browser did not close");
+            if (error != null) throw new Exception("picking in the folder browser failed", error);
+        }
+
+        [Fact]
+        public void ImportDocument_DownloadsTheDocumentPickedInTheBrowser_WithItsUrl()
+        {
+            var connector = ClientConnector();
+            using (var application_context = Prompting(connector))
+            {
+                var (import, settings) = Action<IJobImportDocument>(connector, application_context);
+                settings["ImportFolder"].Value = _site + "/Shared Documents/2024";
+                var connection = Connection(connector, application_context);
+                var references = new DocumentReferences();
+                var result = ActionResult.Failure;
+                string path = null;
+
+                PickInBrowser("scan.pdf", () => result = import.ImportDocument(application_context, connection, settings, null, null, _temp, out path, references));
+
+                Assert.Equal((ActionResult.Success, ""), (result, application_context.GetUserErrorMessage("")));
+                Assert.Equal("%PDF first", File.ReadAllText(path));
+                Assert.Equal(_site + "/Shared Documents/2024/scan.pdf", references.ItemByName("DOCURL").InternalValue);
+            }
+        }
+
+        [Fact]
+        public void KfiBrowse_TheFolderPickedUnderTheRootFolderRelativeToTheSite()
+        {
+            var connector = ClientConnector();
+            using (var application_context = Prompting(connector))
+            {
+                var (browse, field) = Action<IKfiBrowse>(connector, application_context);
+                field["RootFolder"].Value = "Shared Documents";
+                var connection = Connection(connector, application_context);
+                var values = new List<string>();
+                var browsed = ConnectorActionResult.Error;
+
+                PickInBrowser("Archive", () => browsed = ConnectorsUtil.ShowBrowseDialog(browse, application_context, connection, field, values, new List<string>(), out _));
+
+                Assert.Equal(ConnectorActionResult.UserAccepted, browsed);
+                Assert.Equal(new[] { _site + "/Shared Documents/Archive" }, values);
             }
         }
 
