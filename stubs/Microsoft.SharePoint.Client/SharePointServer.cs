@@ -114,6 +114,9 @@ namespace SharePointStandIn
                 var identity = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
                 string login = identity == null ? null : identity.Name.Substring(identity.Name.IndexOf('\\') + 1);
                 SPUser user = identity == null ? null : Users.FirstOrDefault(u => string.Equals(u.Login, login, StringComparison.OrdinalIgnoreCase) && u.Password == identity.Password);
+                byte[] body;
+                // The request's body is read before any answer, a refusal too: a body left unread stalls the kept-alive connection.
+                using (var ms = new MemoryStream()) { context.Request.InputStream.CopyTo(ms); body = ms.ToArray(); }
                 if (user == null)
                 {
                     response.StatusCode = 401;
@@ -121,8 +124,6 @@ namespace SharePointStandIn
                     response.Close();
                     return;
                 }
-                byte[] body;
-                using (var ms = new MemoryStream()) { context.Request.InputStream.CopyTo(ms); body = ms.ToArray(); }
                 string path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
                 byte[] reply;
                 string type = "text/xml; charset=utf-8";
