@@ -8,6 +8,7 @@ using PriraTor.Connectors.Sdk.Service.Authorisation;
 using System.Collections.Generic;
 using System.Linq;
 using System;
+using NaturalComparer = GalmeVik.Common.NaturalComparer;
 using System.Threading.Tasks;
 using System.Threading;
 
