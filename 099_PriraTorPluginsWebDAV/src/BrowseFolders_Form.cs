@@ -17,6 +17,7 @@ namespace PriraTor.Plugins.WebDAV
         private readonly TreeView _tree = new TreeView();
         private readonly Button _okButton = new Button();
         private readonly Button _newFolderButton = new Button();
+        private NodeInfo_Class _selectedItem;
 
         /// <param name="folders_only">True to choose a collection, false to choose a file.</param>
         /// <param name="allow_new_folder">True to offer a button that creates a collection under the selected one.</param>
@@ -73,7 +74,7 @@ namespace PriraTor.Plugins.WebDAV
 
         internal NodeInfo_Class SelectedItem
         {
-            get { return (_tree.SelectedNode as WebdavTreeNode)?.Info; }
+            get { return _selectedItem; }
         }
 
         private WebdavTreeNode AddNode(TreeNodeCollection nodes, NodeInfo_Class info)
@@ -109,7 +110,10 @@ namespace PriraTor.Plugins.WebDAV
 
         private void Tree_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            var info = SelectedItem;
+            // The choice is kept when it is made: once the window has closed, the tree no longer
+            // reports its selection.
+            _selectedItem = (e.Node as WebdavTreeNode)?.Info;
+            var info = _selectedItem;
             _okButton.Enabled = info != null && info.IsCollection == _foldersOnly;
             _newFolderButton.Enabled = info != null && info.IsCollection;
         }

@@ -389,6 +389,7 @@ namespace PriraTor.Plugins.WebDAV
                 //Perform the upload
                 var bContent = File.ReadAllBytes(local_file_path);
                 WebResponse response = DoWebRequest(uri, "PUT", null, bContent);
+                response.Close();
 
                 //We now want to go and set some properties on to the document
                 UpdateDocumentProperties(uri, props);
