@@ -174,7 +174,7 @@ namespace DRAVOLIN
 			if (Context == null && Root.Context == null) throw new InvalidOperationException("The object has not been initialised");
 		}
 
-		private DataObject Root => Parent == null ? this : Parent.Root;
+		internal DataObject Root => Parent == null ? this : Parent.Root;
 
 		/// <summary>Writes the top-level record this object belongs to into the database file.</summary>
 		public void Save()

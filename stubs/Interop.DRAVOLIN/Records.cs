@@ -112,7 +112,17 @@ namespace DRAVOLIN
 	{
 		protected override Type FieldEnum => typeof(EattributeFields);
 		protected override int IdField => (int)EattributeFields.Attribute_fld_ATTRIBUTES_ID;
-		public dynamic this[EattributeFields cmp] { get => GetField((int)cmp); set => SetField((int)cmp, value); }
+		public dynamic this[EattributeFields cmp] { get => GetField((int)cmp); set => SetField((int)cmp, cmp == EattributeFields.Attribute_fld_ATTRIBUTETYPES_ID ? AttributeTypeId(value) : value); }
+
+		/// <summary>The category is kept as its attribute type's ID; the API also takes the type's description.</summary>
+		private object AttributeTypeId(object value)
+		{
+			string text = ToText(value);
+			if (text == "" || int.TryParse(text, out _)) return value;
+			var type = Root.Context?.Table("AttributeTypes").Elements("AttributeType")
+				.FirstOrDefault(t => string.Equals((string)t.Attribute("Description"), text, StringComparison.OrdinalIgnoreCase));
+			return (string)type?.Attribute("Id") ?? throw new ArgumentException("'" + text + "' is not an attribute category");
+		}
 	}
 
 	public class IBBAttributesAPI : DataCollection<IBBAttribute> { }

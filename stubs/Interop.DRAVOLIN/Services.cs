@@ -14,7 +14,7 @@ namespace DRAVOLIN
 	/// <summary>
 	/// The API session. Init opens database N (RE7Database&lt;N&gt;.xml in the current directory), checks that
 	/// the API serial number is the one the database is licensed to, and logs the user in; a blank user
-	/// name logs in with the Windows account name, as the API's own prompt would default to.
+	/// name is refused (the API's own sign-in prompt is not part of this stand-in).
 	/// </summary>
 	public class REAPI : IBBDisposable
 	{
@@ -29,9 +29,8 @@ namespace DRAVOLIN
 			var context = new SessionContext(path);
 			if (!string.Equals((string)context.Document.Root.Attribute("SerialNumber"), sSerialNumber, StringComparison.OrdinalIgnoreCase))
 				return Fail("The API serial number is not valid for this database");
-			string user = string.IsNullOrEmpty(sUserName) ? Environment.UserName : sUserName;
-			var account = context.Table("Users").Elements("User").FirstOrDefault(u => string.Equals((string)u.Attribute("Name"), user, StringComparison.OrdinalIgnoreCase));
-			if (account == null || (!string.IsNullOrEmpty(sUserName) && (string)account.Attribute("Password") != sPassword))
+			var account = context.Table("Users").Elements("User").FirstOrDefault(u => string.Equals((string)u.Attribute("Name"), sUserName, StringComparison.OrdinalIgnoreCase));
+			if (account == null || string.IsNullOrEmpty(sUserName) || (string)account.Attribute("Password") != sPassword)
 				return Fail("Invalid user name or password");
 			context.CurrentUserID = (int)account.Attribute("Id");
 			SessionContext = context;

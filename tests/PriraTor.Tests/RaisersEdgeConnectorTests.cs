@@ -52,6 +52,7 @@ namespace PriraTor.Tests
                         Element("CPackage", 8, (1, "MAIL"), (4, "Mail Out"), (8, "8"), (14, "0"))))),
                 new XElement("Campaigns", Element("CCampaign", 4, (1, "CAP"), (7, "4")), Element("CCampaign", 5, (1, "OLD"), (7, "5"), (15, "-1"))),
                 new XElement("Funds", Element("CFund", 6, (2, "Spring Appeal"), (4, "General Fund"), (6, "GEN"), (9, "6"))),
+                new XElement("AttributeTypes", new XElement("AttributeType", new XAttribute("Id", 30), new XAttribute("Description", "Interests"), new XAttribute("RecordType", 1))),
                 new XElement("CodeTables", new XElement("Table", new XAttribute("Number", 43), new XElement("Entry", new XAttribute("Id", 20), "Donor"),
                     new XElement("Entry", new XAttribute("Id", 21), new XAttribute("Active", "0"), "Former Donor"))),
                 new XElement("Batches", Element("CBatchAPI", 9, (1, "9"), (2, "TEMPLATE")).AddTo(new XElement("Collection", new XAttribute("Name", "BatchFields"),
@@ -308,6 +309,9 @@ namespace PriraTor.Tests
             Set(fields, "Constituent:Last Name", "King");
             Set(fields, "Alias[1]:Object Action", "Create");
             Set(fields, "Alias[1]:Alias", "A. A. Lovelace");
+            Set(fields, "Attribute[1]:Object Action", "Create");
+            Set(fields, "Attribute[1]:Category", "Interests");
+            Set(fields, "Attribute[1]:Description", "Sailing");
             var references = new DocumentReferences();
 
             Assert.True(ActionResult.Success == upload.UploadDocument(_application, Connection(), upload_settings, fields, Path.Combine(_temp, "none.pdf"), null, references, new DocumentInfo()), _application.GetUserErrorMessage(""));
@@ -315,6 +319,16 @@ namespace PriraTor.Tests
             var record = Records().Single(r => Field(r, 5) == "C100");
             Assert.Equal("King", Field(record, 22));
             Assert.Equal("A. A. Lovelace", Field(Collection(record, "Aliases").Single(), 3));
+
+            // The category is stored as its attribute type's ID, and an update finds the attribute by its category.
+            foreach (var alias_field in new[] { "Alias[1]:Object Action", "Alias[1]:Alias" })
+                ((TargetField)fields.Fields[alias_field]).IsIgnored = true;
+            Set(fields, "Attribute[1]:Object Action", "Update");
+            Set(fields, "Attribute[1]:Search Fields", "Category");
+            Set(fields, "Attribute[1]:Description", "Rowing");
+            Assert.True(ActionResult.Success == upload.UploadDocument(_application, Connection(), upload_settings, fields, Path.Combine(_temp, "none.pdf"), null, new DocumentReferences(), new DocumentInfo()), _application.GetUserErrorMessage(""));
+            var attribute = Collection(Records().Single(r => Field(r, 5) == "C100"), "Attributes").Single();
+            Assert.Equal(("30", "Rowing"), (Field(attribute, 2), Field(attribute, 3)));
         }
 
         private (IUploadDocument, ISettings, FieldSet) Upload(string action_id, Action<FieldSetDefinition> user_sets = null)
