@@ -109,6 +109,15 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void TheBuildsConnectorsAndPluginsAreTheVendors_SoTheirOwnLicenceCaseApplies_AStandInIsNot()
+        {
+            Assert.True(_manager.ItemById("LDAP").CreatedByOI);
+            var plugins = Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins");
+            Assert.True(PriraTor.Integrations.IntegrationLicenseUtil.IsDevelopedByFenbeVo(Path.Combine(plugins, "CSV Creator", "CSV Creator.dll")));
+            Assert.False(PriraTor.Integrations.IntegrationLicenseUtil.IsDevelopedByFenbeVo(Path.Combine(plugins, "SharePoint 2013", "Microsoft.SharePoint.Client.dll")));
+        }
+
+        [Fact]
         public void ShowSettings_LdapConnectionSettingsInThePropertyGrid_EditedSavedAndReloaded()
         {
             var ldap = _manager.ItemById("LDAP");
