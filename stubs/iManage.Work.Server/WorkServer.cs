@@ -285,6 +285,14 @@ namespace iManage.Work.Server
                     return store.Folders.FirstOrDefault(f => Equal(parts[1], f["id"])) is JObject found_folder ? Data(found_folder) : NotFound("Folder");
                 case "GET folders/{}/path":
                     return store.Folders.FirstOrDefault(f => Equal(parts[1], f["id"])) is JObject path_folder ? List(new[] { path_folder }) : NotFound("Folder");
+                case "GET folders/{}/operations":
+                    {
+                        // The user may add to a container it owns or one whose default security is public.
+                        if (!(store.Find(parts[1]) is JObject container))
+                            return NotFound("Folder");
+                        var allowed = string.Equals(user, (string)container["owner"], StringComparison.OrdinalIgnoreCase) || ((string)container["default_security"] ?? "public") == "public";
+                        return Data(new JObject { ["add_content"] = allowed, ["add_folders"] = allowed });
+                    }
                 case "GET folders/{}/children":
                     {
                         var folders = query["exclude_docs"] == "true" || query["include_folders"] != "false" ? store.Folders.Where(f => Equal(parts[1], f["parent_id"])) : Enumerable.Empty<JObject>();
@@ -359,7 +367,7 @@ namespace iManage.Work.Server
         }
 
         private static bool IsKeyword(string part) => part == "subclasses" || part == "children" || part == "search" || part == "documents" || part == "versions"
-                                                     || part == "file" || part == "download" || part == "security" || part == "folders" || part == "subfolders" || part == "path" || part == "me";
+                                                     || part == "file" || part == "download" || part == "security" || part == "folders" || part == "subfolders" || part == "path" || part == "me" || part == "operations";
 
         private static IEnumerable<JObject> Customs(Library store, string custom, System.Collections.Specialized.NameValueCollection query)
         {

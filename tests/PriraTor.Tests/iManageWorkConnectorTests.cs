@@ -183,6 +183,15 @@ namespace PriraTor.Tests
                 Assert.Equal("%PDF signed", Encoding.ASCII.GetString(_server[LIBRARY].Contents[(string)uploaded["id"]]));
                 Assert.Equal((string)uploaded["id"], references.ItemByName("DOCID").InternalValue);
 
+                // With Create Missing Folders, a Sub Folder the folder lacks is made where the user may add folders.
+                upload_settings["CreateMissingFolders"].Checked = true;
+                ((TargetField)fields["Sub Folder"]).Value = "2024\\Leases";
+                Assert.True(ActionResult.Success == upload.UploadDocument(application_context, connection, upload_settings, fields, document, null, references, new DocumentInfo()), application_context.GetUserErrorMessage(""));
+                var leases = _server[LIBRARY].Folders.Single(f => (string)f["name"] == "Leases");
+                Assert.Equal("2024", (string)_server[LIBRARY].Folders.Single(f => (string)f["id"] == (string)leases["parent_id"])["name"]);
+                Assert.Equal((string)leases["id"], (string)_server[LIBRARY].Documents.Last()["folders"][0]);
+                ((TargetField)fields["Sub Folder"]).Value = "";
+
                 // A folder the server does not hold fails the upload with its message.
                 ((TargetField)fields["Folder"]).Value = LIBRARY + "!999";
                 Assert.Equal(ActionResult.Error, upload.UploadDocument(application_context, connection, upload_settings, fields, document, null, references, new DocumentInfo()));
