@@ -157,7 +157,7 @@ namespace DocuShare.Server
             {
                 case "PROPFIND":
                     var find = XElement.Load(new MemoryStream(body.ToArray()));
-                    if (find.Descendants("schemata").Any())
+                    if (find.Descendants("classschema").Any())
                     {
                         var schemata = new XElement("schemata", Classes.Select(c => c.ToXml()));
                         MultiStatus(response, new[] { Response(target.Handle, new XElement("prop", schemata)) });

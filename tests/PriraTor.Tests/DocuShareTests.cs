@@ -207,6 +207,23 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void OutputDocument_AutoSave_SavesInTheDefaultCollectionGivenAsNameCfNumber()
+        {
+            var (output, settings) = Action<IJobOutputDocument>("OutputDocument");
+            settings["DefaultCollection"].Value = "Invoices -cf " + _invoices.Handle.Split('-')[1];
+            settings["AutoSaveDocument"].Value = "true";
+            var references = new DocumentReferences();
+            // The window saves and closes by itself; were it left open, it is closed here.
+            WhenShown("OutputDocument_Form", form => form.Close());
+
+            var saved = output.OutputDocument(_prompting, Connection(), settings, Write("auto.pdf", "%PDF auto"), references, new DocumentInfo());
+
+            Assert.Null(_drive_error);
+            Assert.Equal(ActionResult.Success, saved);
+            Assert.Equal(_invoices.Handle, _server.Objects[references["DOCID"].InternalValue].Parent);
+        }
+
+        [Fact]
         public void KfiBrowse_MenuItemsOfTheClassPropertyNumberedByPosition()
         {
             var (browse, field) = Action<IKfiBrowse>("PropertyMenuItem");
@@ -360,7 +377,7 @@ namespace PriraTor.Tests
             plugin.UploadInterface.GetBuiltinUploadFields(ref fields);
             fields = fields.ToArray();
             void Set(string name, string value) => fields[Array.FindIndex(fields, f => f.FieldName == name)].Value = value;
-            Set("DocuShare Folder/File", "\\Invoices\\ 2024 \\");
+            Set("DocuShare Folder/File", "\\Invoices\\ 2024 \\March");
             Set("Title", "Globex 17");
             Set("Keywords", "globex");
             Set("Comment", "scanned");
@@ -373,9 +390,11 @@ namespace PriraTor.Tests
 
             Assert.True(Upload(out var uploaded, out var upload_error), upload_error);
 
+            // Two collections made, one under the other.
             var year = _server.Objects.Values.Single(o => o.Title == "2024");
-            Assert.Equal((_invoices.Handle, true), (year.Parent, year.IsCollection));
-            var stored = _server.Objects.Values.Single(o => o.Parent == year.Handle);
+            var month = _server.Objects.Values.Single(o => o.Title == "March");
+            Assert.Equal((_invoices.Handle, year.Handle, true), (year.Parent, month.Parent, month.IsCollection));
+            var stored = _server.Objects.Values.Single(o => o.Parent == month.Handle);
             // The comment is set afterwards on the new document, a patch answered by 207 Multi-Status.
             Assert.Equal(("Globex 17", "globex", "scanned"), (stored.Title, stored.Properties["keywords"], stored.Properties["revision_comments"]));
             Assert.StartsWith("%PDF upload", Content(stored));
@@ -435,6 +454,20 @@ namespace PriraTor.Tests
 
             // A document has no children to browse.
             Assert.Equal(Service.StatusCodes.Error, browse.GetChildrenAsync(_service_context, connection, null, settings, _scan.Handle, CancellationToken.None).Result.Status);
+        }
+
+        [Fact]
+        public void ServiceGetNode_ACollectionAndADocumentByTheirHandles()
+        {
+            var (browse, connection, settings) = ServiceProvider<Service.Actions.IBrowse>("DocumentAndCollectionBrowseProvider");
+            (Service.StatusCodes, string, string, bool) Node(string handle)
+            {
+                var result = browse.GetNodeAsync(_service_context, connection, null, settings, handle, CancellationToken.None).Result;
+                return (result.Status, result.Node?.Id, result.Node?.Name, result.Node?.IsContainer == true);
+            }
+
+            Assert.Equal((Service.StatusCodes.Success, _invoices.Handle, "Invoices", true), Node(_invoices.Handle));
+            Assert.Equal((Service.StatusCodes.Success, _scan.Handle, "scan.pdf", false), Node(_scan.Handle));
         }
 
         [Fact]

@@ -505,12 +505,13 @@ namespace DocuSharePlugin.DocuShare {
                 dataStream.Write(login_request_bytes, 0, login_request_bytes.Length);
                 dataStream.Close();
 
-                HttpWebResponse webResponse = (HttpWebResponse)web_request.GetResponse();
-                if(webResponse.StatusCode == HttpStatusCode.Created) {
-                    handle = web_request.GetResponse().Headers["DocuShare-handle"];
-                    UpdateAuthToken(webResponse);
+                using(HttpWebResponse webResponse = (HttpWebResponse)web_request.GetResponse()) {
+                    if(webResponse.StatusCode == HttpStatusCode.Created) {
+                        handle = webResponse.Headers["DocuShare-handle"];
+                        UpdateAuthToken(webResponse);
 
-                    status = true;
+                        status = true;
+                    }
                 }
 
                 return status;

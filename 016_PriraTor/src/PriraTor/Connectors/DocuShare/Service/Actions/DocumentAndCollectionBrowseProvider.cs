@@ -115,7 +115,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 					switch (obj.Type)
 					{
 						case "Collection":
-							var colRes = dsClient.GetCollectionProperties(obj.TypeId);
+							var colRes = dsClient.GetCollectionProperties(node_id);
 							var col = colRes.Value;
 							op = colRes;
 							node = MakeBrowseNode(col, settings.BrowseCollections);
@@ -123,7 +123,7 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 							break;
 						case "Document":
 						case "File":
-							var docRes = dsClient.GetDocumentProperties(obj.TypeId);
+							var docRes = dsClient.GetDocumentProperties(node_id);
 							var doc = docRes.Value;
 							op = docRes;
 							node = MakeBrowseNode(doc, settings.BrowseDocuments);

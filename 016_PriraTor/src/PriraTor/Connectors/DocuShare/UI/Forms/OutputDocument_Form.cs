@@ -138,7 +138,7 @@ namespace PriraTor.Connectors.DocuShare.UI.Forms
 			};
 			var result = _save_as_new_version
 				? Client.ReplaceFile(_tools, PreviousDocumentHandle(), _document_path, create_options)
-				: Client.CreateFile(_fields[0].Text.Text.Trim(), _document_path, _options.ObjectType, create_options);
+				: Client.CreateFile(CollectionHandle(), _document_path, _options.ObjectType, create_options);
 			if (!result.Success)
 			{
 				MessageBox.Show(this, result.ErrorMessage, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -148,6 +148,15 @@ namespace PriraTor.Connectors.DocuShare.UI.Forms
 			DocumentPath = _save_as_new_version ? PreviousDocumentHandle() : result.Value;
 			RememberValues();
 			DialogResult = DialogResult.OK;
+		}
+
+		/// <summary>
+		/// The collection's handle: "Name -cf number", as the Default Collection setting gives it, is "Collection-number"; a handle such as "Collection-12" stays.
+		/// </summary>
+		private string CollectionHandle()
+		{
+			var number = Regex.Match(_fields[0].Text.Text, @"-cf\s+(\d+)\s*$");
+			return number.Success ? "Collection-" + number.Groups[1].Value : _fields[0].Text.Text.Trim();
 		}
 
 		/// <summary>
