@@ -360,7 +360,7 @@ namespace PriraTor.Tests
             var document = Path.Combine(_temp, "scan.pdf");
             File.WriteAllText(document, "%PDF-1.4");
             var settings = new PriraTor.Models.PriraTorSettings { UserSettings = new PriraTor.Models.UserSettings { SmtpMaxRetryAttempts = 1, SmtpTimeoutSeconds = 10 } };
-            using (var server = new SmtpServer())
+            using (var server = PythonServerProcess.Smtp())
             {
                 var connect = GalmeVik.Email.SmtpUtil.CreateSmtpConnectOptions("127.0.0.1", server.Port, "scanner@example.test", "", PriraTor.Models.EmailSecurityTypes.None, PriraTor.Models.EmailAuthMethods.None);
                 var send = GalmeVik.Email.SmtpUtil.CreateSmtpSendEmailOptions("Scanner", "", false, "ann@example.test", "", "", "Invoice INV-7", false, "Scanned.", document);
@@ -368,62 +368,13 @@ namespace PriraTor.Tests
 
                 Assert.True(GalmeVik.Email.SmtpUtil.SendEmail(settings, connect, send, false, false, ref error), error);
 
-                Assert.Equal(new[] { "MAIL FROM:<scanner@example.test>", "RCPT TO:<ann@example.test>" }, server.Envelope);
-                Assert.Contains("Subject: Invoice INV-7", server.Data);
-                Assert.Contains("filename=scan.pdf", server.Data);
-                Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("%PDF-1.4")), server.Data);
+                var message = File.ReadAllText(Directory.GetFiles(Path.Combine(server.Folder, "mail", "new")).Single());
+                Assert.Contains("X-MailFrom: scanner@example.test", message);
+                Assert.Contains("X-RcptTo: ann@example.test", message);
+                Assert.Contains("Subject: Invoice INV-7", message);
+                Assert.Contains("filename=scan.pdf", message);
+                Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("%PDF-1.4")), message);
             }
-        }
-
-        /// <summary>An SMTP server for one message on 127.0.0.1: EHLO, MAIL, RCPT, DATA.</summary>
-        private sealed class SmtpServer : IDisposable
-        {
-            private readonly System.Net.Sockets.TcpListener _listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            public readonly List<string> Envelope = new List<string>();
-            public string Data = "";
-
-            public int Port => ((System.Net.IPEndPoint)_listener.LocalEndpoint).Port;
-
-            public SmtpServer()
-            {
-                _listener.Start();
-                new System.Threading.Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            private void Serve()
-            {
-                try
-                {
-                    using (var client = _listener.AcceptTcpClient())
-                    using (var stream = client.GetStream())
-                    using (var reader = new StreamReader(stream, System.Text.Encoding.ASCII))
-                    {
-                        var writer = new StreamWriter(stream, System.Text.Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
-                        writer.WriteLine("220 localhost ready");
-                        string line;
-                        while ((line = reader.ReadLine()) != null)
-                        {
-                            var verb = line.Split(' ')[0].ToUpperInvariant();
-                            if (verb == "EHLO" || verb == "HELO") writer.WriteLine("250 localhost");
-                            else if (verb == "MAIL" || verb == "RCPT") { Envelope.Add(line.Split(' ')[0] + " " + line.Substring(line.IndexOf(' ') + 1).Split(' ')[0]); writer.WriteLine("250 OK"); }
-                            else if (verb == "DATA")
-                            {
-                                writer.WriteLine("354 End with .");
-                                var data = new System.Text.StringBuilder();
-                                while ((line = reader.ReadLine()) != null && line != ".") data.AppendLine(line);
-                                Data = data.ToString();
-                                writer.WriteLine("250 Queued");
-                            }
-                            else if (verb == "QUIT") { writer.WriteLine("221 Bye"); return; }
-                            else writer.WriteLine("250 OK");
-                        }
-                    }
-                }
-                catch (IOException) { }
-                catch (System.Net.Sockets.SocketException) { }
-            }
-
-            public void Dispose() => _listener.Stop();
         }
 
         [Fact]
@@ -434,7 +385,7 @@ namespace PriraTor.Tests
             var document = Path.Combine(_temp, "scan.pdf");
             File.WriteAllText(document, "%PDF-1.4");
 
-            using (var server = new FtpServer())
+            using (var server = PythonServerProcess.Ftp("scan", "secret"))
             {
                 // A job whose destination is the FTP plug-in, its settings stored as the job editor stores them.
                 var job = PriraTor.Models.Job.Default();
@@ -452,8 +403,7 @@ namespace PriraTor.Tests
                 var result = Plugins_Code.OutputToPlugin(settings_context, document, context, job, integrations.Plugins, null, references, out var error);
 
                 Assert.True(result == 1, error);
-                Assert.Equal("scan:secret", server.Login);
-                Assert.Equal("%PDF-1.4", server.Files["/out/scan.pdf"]);
+                Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(server.Folder, "out", "scan.pdf")));
                 Assert.Equal("FTP", references.IntegrationName);
                 Assert.Equal("DOCID", references.Items.Single().Name);
             }
@@ -464,7 +414,7 @@ namespace PriraTor.Tests
         {
             var document = Path.Combine(_temp, "scan.pdf");
             File.WriteAllText(document, "%PDF-1.4");
-            using (var server = new FtpServer())
+            using (var server = PythonServerProcess.Ftp("scan", "secret"))
             using (var ftp = new GalmeVik.FTP.FTP_Class())
             {
                 ftp.Initialise();
@@ -479,98 +429,9 @@ namespace PriraTor.Tests
 
                 Assert.True(ftp.UploadFile(document, "in/docs", ref progress, ref error), error);
 
-                Assert.Equal("scan:secret", server.Login);
-                Assert.Equal(new[] { "/in", "/in/docs" }, server.Created);
-                Assert.Equal("%PDF-1.4", server.Files["/in/docs/scan.pdf"]);
+                Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(server.Folder, "in", "docs", "scan.pdf")));
                 ftp.Disconnect();
             }
-        }
-
-        /// <summary>An FTP server in memory for one client on 127.0.0.1: log-in, folders, passive NLST and STOR.</summary>
-        private sealed class FtpServer : IDisposable
-        {
-            public readonly Dictionary<string, string> Files = new Dictionary<string, string>();
-            public readonly List<string> Created = new List<string>();
-            public string Login;
-            private readonly HashSet<string> _folders = new HashSet<string> { "/" };
-            private readonly System.Net.Sockets.TcpListener _listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            private System.Net.Sockets.TcpListener _data;
-            private string _cwd = "/", _user;
-
-            public int Port => ((System.Net.IPEndPoint)_listener.LocalEndpoint).Port;
-
-            public FtpServer()
-            {
-                _listener.Start();
-                new System.Threading.Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            private string Full(string path) => path.StartsWith("/") ? (path.TrimEnd('/') == "" ? "/" : path.TrimEnd('/')) : (_cwd.TrimEnd('/') + "/" + path).TrimEnd('/');
-
-            private void Serve()
-            {
-                try
-                {
-                    using (var client = _listener.AcceptTcpClient())
-                    using (var stream = client.GetStream())
-                    using (var reader = new StreamReader(stream, System.Text.Encoding.ASCII))
-                    {
-                        var writer = new StreamWriter(stream, System.Text.Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
-                        writer.WriteLine("220 Ready");
-                        string line;
-                        while ((line = reader.ReadLine()) != null)
-                        {
-                            var command = line.Split(' ')[0].ToUpperInvariant();
-                            var argument = line.Length > command.Length ? line.Substring(command.Length + 1) : "";
-                            switch (command)
-                            {
-                                case "USER": _user = argument; writer.WriteLine("331 Password required"); break;
-                                case "PASS": Login = _user + ":" + argument; writer.WriteLine("230 Logged in"); break;
-                                case "FEAT": writer.WriteLine("211 No features"); break;
-                                case "SYST": writer.WriteLine("215 UNIX Type: L8"); break;
-                                case "PWD": writer.WriteLine("257 \"" + _cwd + "\""); break;
-                                case "CWD":
-                                    var folder = Full(argument);
-                                    if (_folders.Contains(folder)) { _cwd = folder; writer.WriteLine("250 OK"); }
-                                    else writer.WriteLine("550 No such folder");
-                                    break;
-                                case "MKD": _folders.Add(Full(argument)); Created.Add(Full(argument)); writer.WriteLine("257 Created"); break;
-                                case "EPSV": case "PASV":
-                                    _data = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-                                    _data.Start();
-                                    var port = ((System.Net.IPEndPoint)_data.LocalEndpoint).Port;
-                                    writer.WriteLine(command == "EPSV" ? "229 Entering Extended Passive Mode (|||" + port + "|)"
-                                        : "227 Entering Passive Mode (127,0,0,1," + port / 256 + "," + port % 256 + ")");
-                                    break;
-                                case "STOR":
-                                    writer.WriteLine("150 Opening data connection");
-                                    using (var data = _data.AcceptTcpClient())
-                                    using (var content = new StreamReader(data.GetStream(), System.Text.Encoding.ASCII))
-                                        Files[Full(argument)] = content.ReadToEnd();
-                                    _data.Stop();
-                                    writer.WriteLine("226 Transfer complete");
-                                    break;
-                                case "NLST":
-                                    writer.WriteLine("150 Opening data connection");
-                                    using (var data = _data.AcceptTcpClient())
-                                    {
-                                        var names = System.Text.Encoding.ASCII.GetBytes(string.Concat(Files.Keys.Where(f => f.StartsWith(Full(argument) + "/")).Select(f => f + "\r\n")));
-                                        data.GetStream().Write(names, 0, names.Length);
-                                    }
-                                    _data.Stop();
-                                    writer.WriteLine("226 Transfer complete");
-                                    break;
-                                case "QUIT": writer.WriteLine("221 Bye"); return;
-                                default: writer.WriteLine(command == "TYPE" || command == "OPTS" || command == "NOOP" ? "200 OK" : "502 Not implemented"); break;
-                            }
-                        }
-                    }
-                }
-                catch (IOException) { }
-                catch (System.Net.Sockets.SocketException) { }
-            }
-
-            public void Dispose() => _listener.Stop();
         }
 
         [Fact]
