@@ -18,8 +18,8 @@ namespace PriraTor.Tests
 {
     /// <summary>
     /// The Objective WebTalk connector (071) as the hosts load it from bin/Connectors/Objective WebTalk: its service half
-    /// (browse, search, download) and its client half (bulk import by search), against the WebTalk stand-in on 127.0.0.1
-    /// that the connector reaches through its own Server URL setting.
+    /// (browse, search, download) and its client half (bulk import by search, job import through its search window),
+    /// against the WebTalk stand-in on 127.0.0.1 that the connector reaches through its own Server URL setting.
     /// </summary>
     [Collection("Process web proxy")]
     public class ObjectiveConnectorTests : IDisposable
@@ -100,30 +100,81 @@ namespace PriraTor.Tests
         [Fact]
         public void BulkImport_ImportsTheDocumentsAMetadataQueryFindsAndUpdatesTheirCatalogueFields()
         {
-            var client = (Client.IConnector)Activator.CreateInstance(_assembly.GetType("PriraTor.Connectors.ObjectiveWebTalk.Client.Connector"));
-            var actions = new ClientActions();
-            client.RegisterActions(new ClientContext(), actions);
-            var import = (Client.Actions.IJobImportDocuments)actions.Factories[typeof(Client.Actions.IJobImportDocuments)]();
-            var connection = new ClientSettings();
-            var settings = new ClientSettings();
-            var context = new ClientContext();
-            Assert.True(client.SettingDefinitions(context, connection));
-            Assert.True(import.SettingDefinitions(context, settings));
-            Connect(connection);
+            var (import, connection, settings, context) = ClientProvider<Client.Actions.IJobImportDocuments>();
             settings["MetadataQuery"].Value = "\"tStatus\" \"is exactly\" \"OCR Required\"";
             settings["UpdateCatalogueField"].Value = "cA1:tStatus:OCR in Progress";
             var target = Directory.CreateDirectory(Path.Combine(_temp, "job")).FullName;
 
-            Assert.Equal(Client.ActionResult.Success, client.Load(context));
             var result = import.ImportDocuments(context, connection, settings, null, null, target, out _, null);
 
             Assert.Equal(Client.ActionResult.Success, result);
+            Assert.Empty(context.UserErrors);
             // Each document is named by its id and version id, with its metadata beside it.
             var name = Path.Combine(target, _invoice.Id + "_v" + _invoice.Versions[0].Id);
             Assert.Equal(_invoice.Versions[0].Content, File.ReadAllBytes(name + ".pdf"));
             Assert.Contains("OCR in Progress", File.ReadAllText(name + ".xml"));
             Assert.Equal(2, Directory.GetFiles(target).Length);
             Assert.Equal("OCR in Progress", _invoice.Fields["cA1/tStatus"]);
+        }
+
+        [Fact]
+        public void BulkImport_WithAWrongPasswordReportsTheFailedSignIn()
+        {
+            var (import, connection, settings, context) = ClientProvider<Client.Actions.IJobImportDocuments>();
+            connection["Password"].Value = "wrong";
+            settings["MetadataQuery"].Value = "\"tStatus\" \"is exactly\" \"OCR Required\"";
+
+            Assert.Equal(Client.ActionResult.Error, import.ImportDocuments(context, connection, settings, null, null, _temp, out _, null));
+            Assert.StartsWith("Get or create session failed - ", context.UserErrors.Single());
+        }
+
+        [Fact]
+        public void JobImport_SearchWindowFindsADocumentByNameAndImportsIt()
+        {
+            _server.Add(null, "Document", "objectType", "dotdA9", id: "dotdA9");
+            var (import, connection, settings, context) = ClientProvider<Client.Actions.IJobImportDocument>();
+            var references = new GalmeVik.Integrations.Connectors.DocumentReferences();
+            var result = Client.ActionResult.Failure;
+            string path = null;
+            var thread = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "Search_Form");
+                    if (form == null) return;
+                    timer.Dispose();
+                    form.Controls.OfType<TextBox>().Single().Text = "INV-42";
+                    form.Controls.OfType<Button>().Single(b => b.Text == "Search").PerformClick();
+                    foreach (ListViewItem item in form.Controls.OfType<ListView>().Single().Items) item.Selected = true;
+                    form.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                result = import.ImportDocument(context, connection, settings, null, null, Directory.CreateDirectory(Path.Combine(_temp, "job")).FullName, out path, references);
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+
+            Assert.Equal(Client.ActionResult.Success, result);
+            Assert.Equal(_invoice.Versions[0].Content, File.ReadAllBytes(path));
+            Assert.Equal(_invoice.Id, references["DocumentId"].InternalValue);
+        }
+
+        private (T, ClientSettings, ClientSettings, ClientContext) ClientProvider<T>() where T : Client.Actions.IActionProvider
+        {
+            var client = (Client.IConnector)Activator.CreateInstance(_assembly.GetType("PriraTor.Connectors.ObjectiveWebTalk.Client.Connector"));
+            var actions = new ClientActions();
+            var context = new ClientContext();
+            client.RegisterActions(context, actions);
+            var provider = (T)actions.Factories[typeof(T)]();
+            var connection = new ClientSettings();
+            var settings = new ClientSettings();
+            Assert.True(client.SettingDefinitions(context, connection));
+            Assert.True(provider.SettingDefinitions(context, settings));
+            Connect(connection);
+            Assert.Equal(Client.ActionResult.Success, client.Load(context));
+            return (provider, connection, settings, context);
         }
 
         private void Connect(IEnumerable<ISettingBase> connection)
@@ -243,7 +294,8 @@ namespace PriraTor.Tests
         {
             public void LogDebugMessage(LogLevel log_level, string log_message, params object[] args) { }
             public void LogException(LogLevel log_level, Exception exception, bool log_inner_exceptions = false) { }
-            public void LogUserErrorMessage(string error_message, params object[] args) => throw new Exception(error_message);
+            public readonly List<string> UserErrors = new List<string>();
+            public void LogUserErrorMessage(string error_message, params object[] args) => UserErrors.Add(error_message);
             public string ReplacePlaceholders(string input_text) => input_text;
             public string ReplacePlaceholders(string input_text, Client.ReplacePlaceholderOptions options) => input_text;
             public Client.ActionResult SystemValue(string value_name, ref string system_value) => Client.ActionResult.Failure;

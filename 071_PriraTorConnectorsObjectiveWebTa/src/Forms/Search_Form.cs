@@ -71,13 +71,15 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Forms
         private void Search()
         {
             var request = new searchRequest { searchInput = new searchRequestSearchInput { searchInfo = new searchRequestSearchInputSearchInfo() } };
-            request.searchInput.searchInfo.objectTypes = new[] { Convert.ToString(_objectType.SelectedItem) };
+            var type_name = Convert.ToString(_objectType.SelectedItem);
             request.searchInput.searchInfo.textQuery = _query.Text;
             request.searchInput.searchInfo.numResults = MAX_RESULTS;
             request.searchInput.searchInfo.numResultsSpecified = true;
 
             var items = Task.Run(async () =>
             {
+                // The server takes a type's id (or class name), not the display name the list shows.
+                request.searchInput.searchInfo.objectTypes = _client.GetObjectTypes().Where(t => t.DisplayName == type_name).Select(t => t.ObjectId).Distinct().ToArray();
                 var search_result = await _client.SearchObjectsAsync(request).ConfigureAwait(false);
                 if (search_result.numberOfResults <= 0)
                 {

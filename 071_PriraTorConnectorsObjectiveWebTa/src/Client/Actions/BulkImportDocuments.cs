@@ -49,7 +49,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
             try
             {
                 var result = _connector.GetOrCreateSession(context, connection_settings, out var session, out var error_message);
-                if (result == ActionResult.Error)
+                if (result == ActionResult.Failure)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Get or create session failed");
                     context.LogUserErrorMessage("Get or create session failed - " + error_message);
@@ -195,7 +195,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
             var result = _connector.GetOrCreateSession(e.Context, e.ConnectionSettings, out var session, out var error_message);
             if (result != ActionResult.Success)
             {
-                if (result == ActionResult.Error)
+                if (result == ActionResult.Failure)
                 {
                     e.Context.LogDebugMessage(LogLevel.Error, "Get or create session failed");
                     e.Context.LogUserErrorMessage("Get or create session failed - " + error_message);
