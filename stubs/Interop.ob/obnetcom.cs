@@ -1,21 +1,17 @@
-// Stand-in for ob.obnetcom, the TelmeVel COM application object (type library "ob"). Only the member
-// the TelmeVel plug-in calls: set_user, which sets the user the later API calls run as.
+// Stand-in for ob.obnetcom, the TelmeVel COM application object (type library "ob"), written from the TelmeVel
+// plug-in's calls. Only the member the plug-in calls: set_user, which signs the user in against the users of the
+// stand-in's store (Store.cs); the later record calls run as that user.
 namespace ob
 {
     public class obnetcom
     {
-        public string User { get; private set; }
-
         /// <summary>
-        /// Sets the current TelmeVel user; false when no user name is given.
+        /// Sets the current TelmeVel user; false for an unknown user or a wrong password.
         /// </summary>
         public bool set_user(string username, string password)
         {
-            if (string.IsNullOrEmpty(username))
-                return false;
-
-            User = username;
-            return true;
+            Store.User = Store.CheckUser(username, password) ? username : null;
+            return Store.User != null;
         }
     }
 }

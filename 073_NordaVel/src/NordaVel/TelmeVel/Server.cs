@@ -95,12 +95,13 @@ namespace NordaVel.TelmeVel
 
 
         /// <summary>
-        /// Creates an object based on the COM ProgID.
+        /// Creates an object based on the COM ProgID: the class of that name in the TelmeVel interop assembly,
+        /// else the registered COM class.
         /// </summary>
         public static object CreateObject(string program_id)
         {
             PluginLogger.LogInfoDetail("Getting type from Program ID: {0}", program_id);
-            var com_type = Type.GetTypeFromProgID(program_id, true);
+            var com_type = typeof(obnetcom).Assembly.GetType(program_id) ?? Type.GetTypeFromProgID(program_id, true);
 
             PluginLogger.LogInfoDetail("Creating instance of found type");
             return Activator.CreateInstance(com_type);

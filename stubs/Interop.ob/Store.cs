@@ -1,0 +1,59 @@
+// Stand-in for the TelmeVel database behind its COM server, written from the TelmeVel plug-in's calls: a local
+// folder named by the TELMEVEL_STANDIN_STORE environment variable, holding
+//   users.txt                   one "user<TAB>password" line per user allowed to sign in
+//   clients.txt                 one client id per line (the clients records may be filed under)
+//   records/<id>/record.xml     a filed record: its fields and the user who filed it
+//   records/<id>/<file>         the record's document, copied in
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+
+namespace ob
+{
+    internal static class Store
+    {
+        internal const string FolderVariable = "TELMEVEL_STANDIN_STORE";
+
+        /// <summary>The user set_user signed in (the COM server keeps one per process); null when none is.</summary>
+        internal static string User;
+
+        internal static string Folder
+        {
+            get
+            {
+                string folder = Environment.GetEnvironmentVariable(FolderVariable);
+                if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
+                    throw new COMException(string.Format("The TelmeVel database is not reachable (store folder '{0}')", folder));
+                return folder;
+            }
+        }
+
+        internal static bool CheckUser(string username, string password)
+        {
+            return !string.IsNullOrEmpty(username) && Lines("users.txt").Any(line => line == username + "\t" + (password ?? ""));
+        }
+
+        internal static bool ClientExists(string client_id)
+        {
+            return Lines("clients.txt").Contains((client_id ?? "").Trim());
+        }
+
+        /// <summary>A new, empty record folder; its id is one past the highest filed so far.</summary>
+        internal static string NewRecordFolder(out int record_id)
+        {
+            string records = Path.Combine(Folder, "records");
+            Directory.CreateDirectory(records);
+            int id;
+            record_id = Directory.GetDirectories(records).Select(d => int.TryParse(Path.GetFileName(d), out id) ? id : 0)
+                .DefaultIfEmpty(0).Max() + 1;
+            return Directory.CreateDirectory(Path.Combine(records, record_id.ToString())).FullName;
+        }
+
+        private static string[] Lines(string file)
+        {
+            string path = Path.Combine(Folder, file);
+            return File.Exists(path) ? File.ReadAllLines(path) : new string[0];
+        }
+    }
+}
