@@ -1,26 +1,33 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading.Tasks;
+using System.Threading;
+using System.Windows.Forms;
+using eDocs.Rest.Server;
+using GalmeVik.Common;
+using GalmeVik.Integrations;
+using GalmeVik.Integrations.Connectors;
+using LorroTra.Server;
+using MerchantWarrior.Server;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
 using PriraTor.Connectors.Sdk.Client.Actions.Upload;
 using PriraTor.Connectors.Sdk.Core;
 using Xunit;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// Jobs of the web-API connectors in bin/Connectors that can run against a small HTTP listener on 127.0.0.1, the
-    /// connector's address setting pointed at it. The connectors are loaded and driven as in ConnectorJobsTests, through its
-    /// test-side host (context, settings, field set definition, field set and references).
+    /// Jobs of the web-API connectors in bin/Connectors against their services' stand-ins on 127.0.0.1 (stubs/LorroTra.Server,
+    /// stubs/eDocs.Rest.Server, stubs/MerchantWarrior.Server), the connector's address setting pointed at it. The connectors
+    /// are loaded and driven as in ConnectorJobsTests, through its test-side host (context, settings, field set definition,
+    /// field set and references); a job that opens the connector's own window runs through the main application's host.
     /// </summary>
+    [Collection("GalmeVik")]
     public class ConnectorBatchTests : IDisposable
     {
         private readonly string _temp = Path.Combine(Path.GetTempPath(), "ConnectorBatchTests-" + Guid.NewGuid().ToString("N"));
@@ -36,11 +43,14 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public void LorroTra_UploadDocument_SignsInAndPostsTheDocumentWithItsUprnAndTags()
+        public void LorroTra_UploadDocument_SignsInAndStoresTheDocumentWithItsUprnAndTags()
         {
-            using (var server = new HttpServer(request => request.StartsWith("POST /api/session") ? (200, "{\"token\":\"t1\"}")
-                                                        : request.StartsWith("POST /api/documents") ? (201, "") : (404, "")))
+            using (var server = new LorroTraServer())
             {
+                var practice = server.AddDatabase("Practice");
+                practice.Users["scanner"] = "secret";
+                practice.Properties.Add("100023336956");
+                practice.Tags.AddRange(new[] { "Planning", "Rates", "Waste" });
                 var context = Host<IContext>("TestContext");
                 var (connector, upload, connection, settings, fields) = LoadUploadConnector("LorroTraPM", "PriraTor.Connectors.LorroTraSolutions.PracticeManagement.Client.Connector", context);
                 connection["ServerUrl"].Value = server.Url;
@@ -55,25 +65,17 @@ namespace PriraTor.Tests
                 Assert.Equal("DorlaLor", connector.Id);
                 Assert.Equal(ActionResult.Success, upload.UploadDocument(context, connection, settings, fields, document, null, Host<IDocumentReferenceCollection>("TestReferences"), null));
 
-                Assert.Equal(new[] { "POST /api/session", "POST /api/documents" }, server.Received.Select(r => r.Request));
-                Assert.Contains("\"Database\":\"Practice\",\"Username\":\"scanner\",\"Password\":\"secret\"", server.Received[0].Body);
-                var (_, headers, body) = server.Received[1];
-                Assert.Equal("Bearer t1", headers["Authorization"]);
-                Assert.Contains("100023336956", body);
-                Assert.Contains("Planning", body);
-                Assert.Contains("Rates", body);
-                Assert.Contains("filename=scan.pdf", body);
-                Assert.Contains("%PDF document", body);
+                var stored = practice.Documents.Single();
+                Assert.Equal(("100023336956", "scan.pdf", "%PDF document", "scanner"), (stored.Uprn, stored.FileName, Encoding.UTF8.GetString(stored.Content), stored.UploadedBy));
+                Assert.Equal(new[] { "Planning", "Rates" }, stored.Tags);
             }
         }
 
         [Fact]
         public void EdocsRest_UploadDocument_ConnectsAndProfilesTheDocumentInThePublicFolder()
         {
-            using (var server = new HttpServer(request => request.StartsWith("POST /edocsapi/v1.0/connect?library=DOCS") ? (200, "{\"library\":\"DOCS\",\"userid\":\"SCANNER\"}")
-                                                        : request.StartsWith("POST /edocsapi/v1.0/documents?library=DOCS") ? (201, "{\"list\":[{\"id\":\"1234\",\"VERSION_ID\":\"55\"}]}") : (404, "")))
+            using (var server = ConnectorHttpJobsTests.EdocsLibrary())
             {
-                server.ResponseHeaders["X-DM-DST"] = "session-1";
                 var context = Host<IContext>("TestContext");
                 var (connector, upload, connection, settings, fields) = LoadUploadConnector("Alravia.eDocs.REST", "PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Connector", context);
                 connection["ServiceUrl"].Value = server.Url;
@@ -89,27 +91,88 @@ namespace PriraTor.Tests
                 Assert.Equal("AlraVia.eDocs.Rest", connector.Id);
                 Assert.Equal(ActionResult.Success, upload.UploadDocument(context, connection, settings, fields, document, null, references, null));
 
-                Assert.Equal(new[] { "POST /edocsapi/v1.0/connect?library=DOCS", "POST /edocsapi/v1.0/documents?library=DOCS" }, server.Received.Select(r => r.Request));
-                Assert.Contains("\"userid\":\"SCANNER\",\"password\":\"secret\"", server.Received[0].Body);
-                var (_, headers, body) = server.Received[1];
-                // The session of the connect goes with the upload.
-                Assert.Equal("session-1", headers["X-DM-DST"]);
-                Assert.Contains("\"DOCNAME\":\"Invoice 42\"", body);
-                Assert.Contains("\"AUTHOR_ID\":\"JSMITH\"", body);
-                // No parent folder given: the library's public folder.
-                Assert.Contains("\"ref\":{\"type\":\"folders\",\"id\":\"public\",\"lib\":\"DOCS\"}", body);
-                Assert.Contains("filename=scan.pdf", body);
-                Assert.Contains("%PDF document", body);
-                Assert.Equal(new[] { "1234", "55" }, references.Select(r => r.InternalValue));
+                // No parent folder given: the library's public folder; no form given: the library's default form.
+                var stored = server.Documents.Values.Single();
+                Assert.Equal(("Invoice 42", "JSMITH", "DEF_PROF", "public"), ((string)stored.Profile["DOCNAME"], (string)stored.Profile["AUTHOR_ID"], (string)stored.Profile["FORM"], stored.Folder));
+                Assert.Equal(("scan.pdf", "%PDF document"), (stored.Versions.Single().FileName, Encoding.UTF8.GetString(stored.Versions[0].Content)));
+                Assert.Equal(new[] { stored.Id, stored.Versions[0].Id }, references.Select(r => r.InternalValue));
             }
+        }
+
+        [Fact]
+        public void EdocsRest_KfiColumnValueBrowse_ThePersonPickedInTheProfileColumnsLookup()
+        {
+            using (var server = ConnectorHttpJobsTests.EdocsLibrary())
+            using (var manager = new ConnectorsManager())
+            {
+                var app = new AppContext();
+                manager.Initialise(app);
+                var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "Alravia.eDocs.REST", "Alravia.eDocs.REST.dll"));
+                var connector = new Connector(assembly, assembly.GetType("PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Connector"), app.License);
+                // A job run by a user, where the connector's own windows may show.
+                using (var application = new ConnectorContext(connector, app, new ReplacePlaceholderSettings(app), null, DialogFilter.Integrations, false))
+                {
+                    connector.RegisterActions(application);
+                    var connection = manager.InitialiseConnectionSettings(connector, application);
+                    connection["ServiceUrl"].Value = server.Url;
+                    connection["Library"].Value = "DOCS";
+                    connection["UserId"].Value = "SCANNER";
+                    connection["Password"].Value = "secret";
+                    var id = "BrowseColumnValues";
+                    var browse = connector.Actions.GetActionDescriptorByIdAllowingDefault<IKfiBrowse>(ref id).CreateInstance<IKfiBrowse>();
+                    var field = manager.InitialiseActionSettings(connector, browse, application);
+                    var values = new List<string>();
+                    var browsed = ConnectorActionResult.Error;
+
+                    PickInLookup("John Smith", () => browsed = ConnectorsUtil.ShowBrowseDialog(browse, application, connection, field, values, new List<string>(), out _));
+
+                    Assert.Equal((ConnectorActionResult.UserAccepted, ""), (browsed, application.GetUserErrorMessage("")));
+                    Assert.Equal(new[] { "JSMITH" }, values);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs the job on a thread of its own; once the lookup window lists a row with that value, selects it and presses OK
+        /// (from a timer on the window's thread). A failure to pick is thrown after the job.
+        /// </summary>
+        private static void PickInLookup(string value, Action job)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                var done = false;
+                timer.Tick += (s, e) =>
+                {
+                    // An error the job shows the user is closed here; its message is asserted with the job's result.
+                    Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
+                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "LookupItemsForm");
+                    if (form == null || done) return;
+                    var grid = (DataGridView)form.GetType().GetField("List_DataGridView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, value)));
+                    if (row == null) return;
+                    done = true;
+                    try { grid.CurrentCell = row.Cells[0]; ((Button)form.GetType().GetField("OK_Button", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick(); }
+                    catch (Exception ex) { error = ex; form.DialogResult = DialogResult.Abort; }
+                };
+                timer.Start();
+                try { job(); } catch (Exception ex) { error = ex; }
+                timer.Dispose();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000), "the lookup window did not close");
+            if (error != null) throw new Exception("picking in the lookup window failed", error);
         }
 
         [Fact]
         public void MerchantWarrior_AddCard_SendsTheCardToTheTokenServiceAndReportsItsRefusal()
         {
-            // A billing service: the listener declines, as an unpaid merchant account would be.
-            using (var server = new HttpServer(request => (200, "<mwResponse><responseCode>-2</responseCode><responseMessage>Transaction declined</responseMessage></mwResponse>")))
+            // A billing service: the stand-in declines every card, as an unpaid merchant account would be.
+            using (var server = new MerchantWarriorServer())
             {
+                server.AddMerchant("mw-uuid", "api-key");
                 var context = Host<IContext>("TestContext");
                 var assem = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "MerchantWarrior", "MerchantWarrior.dll"));
                 // By name: the assembly also holds the WPF API key window, which Mono can't load, so GetTypes() fails here.
@@ -133,18 +196,16 @@ namespace PriraTor.Tests
 
                 Assert.Equal(ActionResult.Failure, browse.ShowBrowseDialog(context, connection, field, display_values, new List<string>()));
 
-                var request = server.Received.Single().Request;
-                Assert.StartsWith("POST /token/?", request);
-                foreach (var parameter in new[] { "merchantUUID=mw-uuid", "apiKey=api-key", "method=addCard", "cardName=J%20Citizen", "cardNumber=4111111111111111",
-                                                  "cardExpiryMonth=08", "cardExpiryYear=27", "cardGlobal=0" })
-                    Assert.Contains(parameter, request.Split('?')[1].Split('&'));
+                var (method, path, parameters) = server.Requests.Single();
+                Assert.Equal(("POST", "/token/", "addCard"), (method, path, parameters["method"]));
+                Assert.Equal(new[] { "J Citizen", "4111111111111111", "08", "27", "0" }, new[] { "cardName", "cardNumber", "cardExpiryMonth", "cardExpiryYear", "cardGlobal" }.Select(p => parameters[p]));
                 Assert.Empty(display_values);
                 var user_errors = (List<string>)context.GetType().GetField("UserErrors").GetValue(context);
                 Assert.Equal("Add card failed - Transaction declined [-2].", user_errors.Single());
             }
         }
 
-        #region Test-side host: ConnectorJobsTests' host types, an action registry, and an HTTP listener on 127.0.0.1
+        #region Test-side host: ConnectorJobsTests' host types and an action registry
 
         private static T Host<T>(string type_name, params object[] args)
         {
@@ -182,56 +243,6 @@ namespace PriraTor.Tests
                 if (!Factories.ContainsKey(typeof(TAction)))
                     Factories.Add(typeof(TAction), provider_factory);
             }
-        }
-
-        /// <summary>
-        /// Answers each request ("METHOD /path?query") with the status and body the test gives (and ResponseHeaders), and
-        /// keeps the request, its headers and its body.
-        /// </summary>
-        private sealed class HttpServer : IDisposable
-        {
-            private readonly HttpListener _listener = new HttpListener();
-            private readonly Func<string, (int Status, string Body)> _answer;
-            public readonly List<(string Request, NameValueCollection Headers, string Body)> Received = new List<(string, NameValueCollection, string)>();
-            public readonly Dictionary<string, string> ResponseHeaders = new Dictionary<string, string>();
-            public string Url { get; }
-
-            public HttpServer(Func<string, (int Status, string Body)> answer)
-            {
-                var port = new TcpListener(IPAddress.Loopback, 0);
-                port.Start();
-                Url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-                port.Stop();
-                _answer = answer;
-                _listener.Prefixes.Add(Url);
-                _listener.Start();
-                Task.Run(Serve);
-            }
-
-            private async Task Serve()
-            {
-                while (true)
-                {
-                    HttpListenerContext http;
-                    try { http = await _listener.GetContextAsync(); }
-                    catch (Exception) { return; }
-
-                    string body;
-                    using (var reader = new StreamReader(http.Request.InputStream, Encoding.UTF8))
-                        body = reader.ReadToEnd();
-                    var request = http.Request.HttpMethod + " " + http.Request.RawUrl;
-                    lock (Received) Received.Add((request, http.Request.Headers, body));
-                    var (status, text) = _answer(request);
-                    var bytes = Encoding.UTF8.GetBytes(text);
-                    http.Response.StatusCode = status;
-                    foreach (var header in ResponseHeaders)
-                        http.Response.AddHeader(header.Key, header.Value);
-                    http.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    http.Response.Close();
-                }
-            }
-
-            public void Dispose() => _listener.Close();
         }
 
         #endregion

@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using eDocs.Rest.Server;
 using Newtonsoft.Json.Linq;
+using OAuth2.Server;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.Service;
 using PriraTor.Connectors.Sdk.Service.Actions;
@@ -26,8 +26,8 @@ namespace PriraTor.Tests
     /// connector. The licence gate of the Integration Services server lets only the LDAP connector through without a licence (its
     /// id is exempt), and LDAP browses, downloads and uploads nothing; every connector that does (eDocs REST, OneDrive, SMTP, ...)
     /// is refused at load. So the HTTP tests go through LDAP, and the eDocs REST service half runs in process as the server's
-    /// controllers and upload job call it, with the server's own settings, field sets and references, against a stand-in eDocs
-    /// REST service on 127.0.0.1.
+    /// controllers and upload job call it, with the server's own settings, field sets and references, against the eDocs REST
+    /// stand-in (stubs/eDocs.Rest.Server) on 127.0.0.1.
     /// </summary>
     public class ConnectorHttpJobsTests : IClassFixture<ConnectorHttpJobsTests.LdapServer>
     {
@@ -77,24 +77,26 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public void OAuthAccessToken_OverHttp_PostsTheCodeToTheTokenEndpoint()
+        public void OAuthAccessToken_OverHttp_TradesTheSignInsCodeForTokensOnce()
         {
-            using (var token_server = new HttpServer(request => (200, "{\"access_token\":\"at-1\",\"expires_in\":3600,\"refresh_token\":\"rt-1\",\"token_type\":\"Bearer\"}")))
+            using (var token_server = new TokenServer())
             {
-                var token = _server.Json(HttpMethod.Post, "api/integrations/LDAP/connection/getOAuthAccessToken", new JObject
+                token_server.AddClient("client-1", "secret-1", "http://127.0.0.1/callback");
+                var request = new JObject
                 {
-                    ["tokenEndpointUri"] = token_server.Url + "oauth/token", ["code"] = "code-1", ["clientId"] = "client-1",
+                    ["tokenEndpointUri"] = token_server.Url + "token", ["code"] = token_server.IssueCode("client-1", "files.read"), ["clientId"] = "client-1",
                     ["clientSecret"] = "secret-1", ["redirectUri"] = "http://127.0.0.1/callback", ["scope"] = "files.read"
-                }.ToString());
+                }.ToString();
+
+                var token = _server.Json(HttpMethod.Post, "api/integrations/LDAP/connection/getOAuthAccessToken", request);
 
                 Assert.True((bool)token["success"]);
-                Assert.Equal("at-1", (string)token["accessToken"]);
+                Assert.Equal(("client-1", "files.read"), token_server.AccessTokens[(string)token["accessToken"]]);
                 Assert.Equal(3600, (int)token["expiresIn"]);
-                Assert.Equal("rt-1", (string)token["refreshToken"]);
-                var (request, _, body) = token_server.Received.Single();
-                Assert.Equal("POST /oauth/token", request);
-                foreach (var pair in new[] { "grant_type=authorization_code", "code=code-1", "client_id=client-1", "client_secret=secret-1", "scope=files.read" })
-                    Assert.Contains(pair, body.Split('&'));
+                Assert.False(string.IsNullOrEmpty((string)token["refreshToken"]));
+                // A code is good for one trade: the token endpoint's refusal comes back as its OAuth error.
+                var again = _server.Json(HttpMethod.Post, "api/integrations/LDAP/connection/getOAuthAccessToken", request);
+                Assert.Equal((false, "invalid_grant"), ((bool)again["success"], (string)again["error"]));
             }
         }
 
@@ -131,15 +133,27 @@ namespace PriraTor.Tests
 
         #region In process: the eDocs REST service half as the server calls it
 
-        private const string CONNECT = "POST /edocsapi/v1.0/connect?library=DOCS";
+        /// <summary>
+        /// The library DOCS on the eDOCS REST stand-in: the user SCANNER; the profile form DEF_PROF, whose AUTHOR_ID column
+        /// is looked up in the PEOPLE table.
+        /// </summary>
+        internal static EdocsRestServer EdocsLibrary()
+        {
+            var server = new EdocsRestServer("DOCS");
+            server.AddUser("SCANNER", "secret");
+            server.AddForm("DEF_PROF", new { name = "DOCNAME", prompt = "Document Name" }, new { name = "AUTHOR_ID", prompt = "Author", lookup = "PEOPLE" });
+            server.AddLookup("PEOPLE", ("AUTHOR_ID", "Author", true), ("FULL_NAME", "Full Name", true)).Add("AJONES", "Ann Jones").Add("JSMITH", "John Smith");
+            return server;
+        }
 
         [Fact]
         public async Task EdocsService_Browse_RootNodeThenFolderChildren()
         {
-            using (var edocs = EdocsServer(request => request.StartsWith("GET /edocsapi/v1.0/folders/public?library=DOCS")
-                ? (200, "{\"list\":[{\"id\":\"11\",\"DOCNAME\":\"Contracts\",\"type\":\"folders\",\"AUTHOR_ID\":\"JSMITH\"},{\"id\":\"12\",\"DOCNAME\":\"memo\",\"type\":\"documents\"}]}")
-                : (404, "")))
+            using (var edocs = EdocsLibrary())
             {
+                var contracts = edocs.AddFolder("Contracts", author: "JSMITH");
+                edocs.AddFolder("Leases", (string)contracts["id"]);
+                edocs.AddDocument("memo", "public", "JSMITH", "memo.pdf", Encoding.UTF8.GetBytes("%PDF memo"));
                 var (browse, connection, settings) = Provider<IBrowse>("FolderBrowseProvider", edocs.Url);
 
                 var root = await browse.GetNodeAsync(_context, connection, new ClientAuthorisation(), settings, "", CancellationToken.None);
@@ -149,26 +163,20 @@ namespace PriraTor.Tests
                 var children = await browse.GetChildrenAsync(_context, connection, new ClientAuthorisation(), settings, "public", CancellationToken.None);
                 Assert.Equal(StatusCodes.Success, children.Status);
                 var folder = children.Children.Single();
-                Assert.Equal(("11", "Contracts", "public", "JSMITH"), (folder.Id, folder.Name, folder.ParentId, folder.Properties["AUTHOR_ID"]));
-                Assert.Equal("GET /edocsapi/v1.0/folders/public?library=DOCS&start=0&max=250&ascending=DOCNAME&filter=ITEM_TYPE%3DF%2CW", edocs.Received.Last().Request);
-                Assert.Equal("session-1", edocs.Received.Last().Headers["X-DM-DST"]);
+                Assert.Equal(((string)contracts["id"], "Contracts", "public", "JSMITH"), (folder.Id, folder.Name, folder.ParentId, folder.Properties["AUTHOR_ID"]));
             }
         }
 
         [Fact]
         public async Task EdocsService_Download_LatestVersionThenLocksIt()
         {
-            using (var edocs = EdocsServer(request =>
-                request.StartsWith("GET /edocsapi/v1.0/documents/77/profile") ? (200, "{\"id\":\"77\",\"DOCNAME\":\"Invoice\",\"STATUS\":\"0\"}")
-                : request.StartsWith("GET /edocsapi/v1.0/documents/77/versions?") ? (200, "{\"list\":[{\"version\":\"2\",\"VERSION_ID\":\"502\",\"VERSION_LABEL\":\"2\",\"FILE_EXTENSION\":\"pdf\"}," +
-                                                                                          "{\"version\":\"1\",\"VERSION_ID\":\"501\",\"VERSION_LABEL\":\"1\",\"FILE_EXTENSION\":\"pdf\"}]}")
-                : request.StartsWith("GET /edocsapi/v1.0/documents/77/versions/502?") ? (200, "%PDF version 2")
-                : request.StartsWith("PUT /edocsapi/v1.0/documents/77/profile") ? (200, "") : (404, "")))
+            using (var edocs = EdocsLibrary())
             {
+                var invoice = edocs.AddDocument("Invoice", "public", "JSMITH", "invoice.pdf", Encoding.UTF8.GetBytes("%PDF version 1"), Encoding.UTF8.GetBytes("%PDF version 2"));
                 var (download, connection, settings) = Provider<IDownload>("DownloadDocumentProvider", edocs.Url);
                 settings["Checkout"].Checked = true;
 
-                var result = await download.GetContentStreamAsync(_context, connection, new ClientAuthorisation(), settings, "77", CancellationToken.None);
+                var result = await download.GetContentStreamAsync(_context, connection, new ClientAuthorisation(), settings, invoice.Id, CancellationToken.None);
 
                 Assert.Equal(StatusCodes.Success, result.Status);
                 using (var stream = result.ContentStream)
@@ -178,19 +186,16 @@ namespace PriraTor.Tests
                     stream.Position = 0; // as the server's download cache reads it
                     Assert.Equal("%PDF version 2", new StreamReader(stream).ReadToEnd());
                 }
-                var (request, _, body) = edocs.Received.Last();
-                Assert.Equal("PUT /edocsapi/v1.0/documents/77/profile?library=DOCS", request);
-                Assert.Contains("%LOCK", body);
-                Assert.Contains("502", body);
+                Assert.Equal(("SCANNER", "3"), (invoice.LockedBy, (string)invoice.Profile["STATUS"]));
             }
         }
 
         [Fact]
         public async Task EdocsService_Upload_DefaultFieldsThenANewVersionOfTheParentDocument()
         {
-            using (var edocs = EdocsServer(request => request.StartsWith("POST /edocsapi/v1.0/documents/77/versions/0?library=DOCS")
-                ? (201, "{\"list\":[{\"id\":\"77\",\"VERSION_ID\":\"503\"}]}") : (404, "")))
+            using (var edocs = EdocsLibrary())
             {
+                var invoice = edocs.AddDocument("Invoice", "public", "JSMITH", "invoice.pdf", Encoding.UTF8.GetBytes("%PDF first"));
                 var (upload, connection, settings) = Provider<IUpload>("UploadDocumentProvider", edocs.Url);
                 // As the server's upload job: built-in fields into its field set definition, a field set from it, then the upload.
                 var definition = (IFieldSetDefinition)Server("Connectors.Upload.FieldSetDefinition", "Root", false);
@@ -200,7 +205,7 @@ namespace PriraTor.Tests
                 var fields = (IFieldSet)_server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSet").GetMethod("FromDefinition").Invoke(null, new[] { read_only });
                 Assert.Equal("ACROBAT", fields.BuiltinFields["APP_ID"].Value);
                 fields.BuiltinFields["DOCNAME"].Value = "Invoice 42";
-                fields.BuiltinFields["Parent Document Number"].Value = "77";
+                fields.BuiltinFields["Parent Document Number"].Value = invoice.Id;
                 fields.BuiltinFields["VERSION_COMMENT"].Value = "rescanned";
                 var document = Path.Combine(Path.GetTempPath(), "http-jobs-" + Guid.NewGuid().ToString("N") + ".pdf");
                 File.WriteAllText(document, "%PDF scan");
@@ -209,11 +214,9 @@ namespace PriraTor.Tests
                 var result = await upload.UploadDocumentAsync(_context, connection, new ClientAuthorisation(), settings, fields, document, null, references, CancellationToken.None);
 
                 Assert.Equal(StatusCodes.Success, result.Status);
-                var (_, _, body) = edocs.Received.Last();
-                Assert.Contains("\"DOCNAME\":\"Invoice 42\"", body);
-                Assert.Contains("rescanned", body);
-                Assert.Contains("%PDF scan", body);
-                Assert.Equal(new[] { "77", "503" }, references.Select(r => r.InternalValue));
+                var version = invoice.Versions.Last();
+                Assert.Equal((2, "Invoice 42", "rescanned", "%PDF scan"), (version.Number, (string)version.Profile["DOCNAME"], version.Comment, Encoding.UTF8.GetString(version.Content)));
+                Assert.Equal(new[] { invoice.Id, version.Id }, references.Select(r => r.InternalValue));
                 File.Delete(document);
             }
         }
@@ -227,7 +230,7 @@ namespace PriraTor.Tests
         {
             // Every client connector here that imports a job document picks it in a window, and the outputs talk to
             // fixed cloud hosts: the import is driven up to its sign-in, which the stand-in refuses.
-            using (var edocs = new HttpServer(request => (401, "{\"message\":\"Invalid credentials\"}")))
+            using (var edocs = EdocsLibrary())
             {
                 var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Connectors", "Alravia.eDocs.REST", "Alravia.eDocs.REST.dll"));
                 var context = ClientHost<PriraTor.Connectors.Sdk.Client.IContext>("TestContext");
@@ -249,7 +252,7 @@ namespace PriraTor.Tests
                 Assert.Equal(PriraTor.Connectors.Sdk.Client.ActionResult.Failure, result);
                 Assert.Null(path);
                 Assert.Empty(references);
-                Assert.Equal(CONNECT, edocs.Received.Single().Request);
+                Assert.Equal("POST /edocsapi/v1.0/connect?library=DOCS", edocs.Requests.Single());
             }
         }
 
@@ -260,7 +263,7 @@ namespace PriraTor.Tests
 
         #endregion
 
-        #region Test-side host: the server's own settings and field types, a context, an action registry, a stand-in eDocs REST service
+        #region Test-side host: the server's own settings and field types, a context, an action registry
 
         private readonly Assembly _server027 = typeof(PriraTor.IntegrationServices.IntegrationServicesSettings).Assembly;
         private readonly Context _context = new Context();
@@ -293,13 +296,6 @@ namespace PriraTor.Tests
             return (provider, connection, settings);
         }
 
-        private static HttpServer EdocsServer(Func<string, (int, string)> answer)
-        {
-            var server = new HttpServer(request => request.StartsWith(CONNECT) ? (200, "{\"library\":\"DOCS\",\"userid\":\"SCANNER\"}") : answer(request));
-            server.ResponseHeaders["X-DM-DST"] = "session-1";
-            return server;
-        }
-
         private sealed class Logger : IWebLogger
         {
             public void LogMessage(LogLevels log_level, string message) { }
@@ -321,56 +317,6 @@ namespace PriraTor.Tests
             {
                 Factories[typeof(TProvider).Name] = factory;
             }
-        }
-
-        /// <summary>
-        /// Answers each request ("METHOD /path?query") with the status and body the test gives (and ResponseHeaders), and
-        /// keeps the request, its headers and its body.
-        /// </summary>
-        private sealed class HttpServer : IDisposable
-        {
-            private readonly HttpListener _listener = new HttpListener();
-            private readonly Func<string, (int Status, string Body)> _answer;
-            public readonly List<(string Request, NameValueCollection Headers, string Body)> Received = new List<(string, NameValueCollection, string)>();
-            public readonly Dictionary<string, string> ResponseHeaders = new Dictionary<string, string>();
-            public string Url { get; }
-
-            public HttpServer(Func<string, (int Status, string Body)> answer)
-            {
-                var port = new TcpListener(IPAddress.Loopback, 0);
-                port.Start();
-                Url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
-                port.Stop();
-                _answer = answer;
-                _listener.Prefixes.Add(Url);
-                _listener.Start();
-                Task.Run(Serve);
-            }
-
-            private async Task Serve()
-            {
-                while (true)
-                {
-                    HttpListenerContext http;
-                    try { http = await _listener.GetContextAsync(); }
-                    catch (Exception) { return; }
-
-                    string body;
-                    using (var reader = new StreamReader(http.Request.InputStream, Encoding.UTF8))
-                        body = reader.ReadToEnd();
-                    var request = http.Request.HttpMethod + " " + http.Request.RawUrl;
-                    lock (Received) Received.Add((request, http.Request.Headers, body));
-                    var (status, text) = _answer(request);
-                    var bytes = Encoding.UTF8.GetBytes(text);
-                    http.Response.StatusCode = status;
-                    foreach (var header in ResponseHeaders)
-                        http.Response.AddHeader(header.Key, header.Value);
-                    http.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    http.Response.Close();
-                }
-            }
-
-            public void Dispose() => _listener.Close();
         }
 
         #endregion
