@@ -114,10 +114,8 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
             /// </summary>
             public Paydock_dotnet_sdk.Models.CustomerRequest CreateCustomer(string other_gateway = null)
             {
-                // The field's gateway is set from placeholder replacement in Load, so an empty
-                // field value would win over other_gateway here, and the check below would throw
-                // instead of falling back.
-                var gateway = this.GatewayId ?? other_gateway;
+                // An empty field gateway (an unset setting reads as "") falls back to other_gateway.
+                var gateway = string.IsNullOrEmpty(this.GatewayId) ? other_gateway : this.GatewayId;
                 if (string.IsNullOrEmpty(gateway ))
                     throw new ArgumentNullException("gateway");
 

@@ -1006,8 +1006,8 @@ namespace GalmeVik.Integrations.Plugins
 						if (current_plugin.ConnectionInterface.Connect(ref connection_parameters))
 						{
 							// The previous document ID lets the plugin act on an existing
-							// document; when there are no previous references it passes null.
-							string previous_document_id = previous_document_references?.DocumentId;
+							// document; when there is none the plugins take an empty string.
+							string previous_document_id = previous_document_references?.DocumentId ?? "";
 
 							UserConfigurableParameter[] output_parameters = GetPluginJobOutputParameters(job_settings, current_plugin);
 
