@@ -3,7 +3,9 @@
 // request builders, their requests (GetAsync, AddAsync, UpdateAsync, DeleteAsync, PutAsync, PostAsync, Filter,
 // Expand), ChunkedUploadProvider and ServiceException, as the OneDrive connector (043) calls them.
 // Every request is a real HTTP call to the Graph REST API at the client's base URL; a failed call throws
-// ServiceException with the HTTP status.
+// ServiceException with the HTTP status. A client made without a base URL calls https://graph.microsoft.com/v1.0,
+// or the address the environment variable MICROSOFT_GRAPH_URL holds when it is set (e.g. the
+// http://127.0.0.1:<port>/v1.0 of stubs/Microsoft.Graph.Server).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -74,7 +76,7 @@ namespace Microsoft.Graph
         public IHttpProvider HttpProvider { get; }
 
         public GraphServiceClient(IAuthenticationProvider authentication_provider, IHttpProvider http_provider = null)
-            : this("https://graph.microsoft.com/v1.0", authentication_provider, http_provider)
+            : this(Environment.GetEnvironmentVariable("MICROSOFT_GRAPH_URL") ?? "https://graph.microsoft.com/v1.0", authentication_provider, http_provider)
         {
         }
 

@@ -1,6 +1,8 @@
 // Stand-in for the Xero API SDK's core client (Xero.Api.Core.XeroCoreApi and its endpoints): each
 // endpoint reads ("GET", with the where clause and page the caller set) and creates ("PUT") its
-// records as JSON under <base URI>/api.xro/2.0/, every request signed by the authenticator.
+// records as JSON under <base URI>/api.xro/2.0/, every request signed by the authenticator. The environment
+// variable XERO_API_URL, when set, is the API's address in place of the caller's base URI (e.g. the
+// http://127.0.0.1:<port> of stubs/Xero.Api.Server).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +35,8 @@ namespace Xero.Api.Core
 
         public XeroCoreApi(string base_uri, ICertificateAuthenticator authenticator, IConsumer consumer, IUser user, DefaultMapper read_mapper, DefaultMapper write_mapper)
         {
-            _baseUri = base_uri.TrimEnd('/') + "/api.xro/2.0/";
+            string url = Environment.GetEnvironmentVariable("XERO_API_URL");
+            _baseUri = (string.IsNullOrEmpty(url) ? base_uri : url).TrimEnd('/') + "/api.xro/2.0/";
             _authenticator = authenticator;
             _consumer = consumer;
             _user = user;

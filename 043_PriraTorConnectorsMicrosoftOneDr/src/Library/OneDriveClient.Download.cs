@@ -54,8 +54,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
         }
 
         /// <summary>
-        /// The ids of the folder's files whose names match the download wildcards (all files when none are given), up to
-        /// file_count_limit (0 for no limit), and of the other files that match the delete wildcards.
+        /// The ids of the folder's files whose names match the download wildcards (joined by '|', as the import actions join
+        /// them; all files when none are given), up to file_count_limit (0 for no limit), and of the other files that match
+        /// the delete wildcards.
         /// </summary>
         private bool GetDownloadFilenames(string folder_id, string drive_id, string download_matching_wildcards, string delete_matching_wildcards,
                                           int file_count_limit, out List<string> file_names, out List<string> delete_file_ids)
@@ -90,7 +91,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
         private static bool NameMatchesWildcards(string name, string wildcards)
         {
             return !string.IsNullOrEmpty(wildcards) &&
-                   wildcards.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                   wildcards.Split(new[] { '|', ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                             .Select(w => w.Trim())
                             .Any(w => Regex.IsMatch(name, "^" + Regex.Escape(w).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase)
                                       || (w.EndsWith(".*") && Regex.IsMatch(name, "^" + Regex.Escape(w.Substring(0, w.Length - 2)).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase)));

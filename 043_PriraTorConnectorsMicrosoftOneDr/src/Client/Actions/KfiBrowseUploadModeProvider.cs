@@ -42,7 +42,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
         public ActionResult GetKfiFieldType(IContext context, ISettings connection_settings, ISettings kfi_field_settings, out KfiFieldTypes field_type)
         {
-            field_type = KfiFieldTypes.SimpleListOnly;
+            field_type = KfiFieldTypes.BrowseDialogOnly;
 
             return ActionResult.Success;
         }

@@ -85,8 +85,8 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                     return new GetContentStreamResult(StatusCodes.NotFound, download_result.ErrorMessage);
                 }
 
-                // the file name should be returned
-                var file_name = download_result.Value;
+                // the client returns the downloaded file's path; its name is the document's
+                var file_name = Path.GetFileName(download_result.Value);
 
                 // open up a stream on the file
                 var file = Path.Combine(temp_path, file_name);

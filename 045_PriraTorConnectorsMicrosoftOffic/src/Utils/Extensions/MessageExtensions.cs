@@ -41,19 +41,23 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
 
             var attachments = new MessageAttachmentsCollectionPage();
 
-            // Each attachment is serialised to bytes here, but the resulting FileAttachment is
-            // never added to the collection.
+            // Each attachment's decoded content (an attached message as it is) becomes a
+            // FileAttachment under its file name.
             foreach (var attachment in eml.Attachments)
             {
                 using (var ms = new MemoryStream())
                 {
-                    attachment.WriteTo(ms);
+                    if (attachment is MimePart part)
+                        part.Content.DecodeTo(ms);
+                    else
+                        attachment.WriteTo(ms);
 
                     var fileAttachment = new FileAttachment
                     {
                         ContentBytes = ms.ToArray(),
-                        Name = attachment.ContentId
+                        Name = attachment.ContentDisposition?.FileName ?? attachment.ContentType.Name
                     };
+                    attachments.Add(fileAttachment);
                 }
             }
 
@@ -72,7 +76,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
                     EmailAddress = new EmailAddress { Address = x.Address, Name = x.Name }
                 }),
 
-                From = new Recipient { EmailAddress = new EmailAddress { Address = eml?.Sender?.Address, Name = eml?.Sender?.Name } },
+                From = new Recipient { EmailAddress = new EmailAddress { Address = eml?.From?.Mailboxes.FirstOrDefault()?.Address, Name = eml?.From?.Mailboxes.FirstOrDefault()?.Name } },
                 Subject = eml?.Subject,
                 SentDateTime = eml?.Date,
                 InternetMessageId = eml?.MessageId,
