@@ -152,9 +152,8 @@ namespace PriraTor.Plugins.CyleDex
          if (_connection.DVProxy.GetStoreFields(store_name, out names_out, out types_out))
          {
             _connection.PluginLogger.LogInfoNormal(string.Format("Getting custom upload fields for Store '{0}'", store_name));
-            // The loop stops at Length - 1, so the server's last returned field is never added;
             // types_out is indexed in step with names_out.
-            for (int i = 0; i < names_out.Length - 1; ++i)
+            for (int i = 0; i < names_out.Length; ++i)
             {
                if (types_out[i] != FIELD_TYPE_OUTLINE_NUMBER)
                {

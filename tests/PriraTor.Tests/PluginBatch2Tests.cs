@@ -2,20 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
-using System.Xml.Linq;
 using PriraTor.Interfaces;
 using Xunit;
 
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// Drives plug-ins of the second batch in bin/Plugins through PriraTor.Interfaces against small
-    /// servers on 127.0.0.1 that the tests start.
+    /// Drives plug-ins of the second batch in bin/Plugins through PriraTor.Interfaces against the CyleDex
+    /// stand-in (stubs/CyleDex.Server), which the tests start on 127.0.0.1.
     /// </summary>
     public class PluginBatch2Tests : IDisposable
     {
@@ -29,8 +25,12 @@ namespace PriraTor.Tests
         [Fact]
         public void CyleDexUploadWritesFileToStoreAndCreatesRecord()
         {
-            using (var server = new CyleDexServer())
+            using (var server = new CyleDex.Server.CyleDexServer())
             {
+                server.AddUser("ann", "pw");
+                var store = server.AddArchive("Invoices");
+                store.Fields["Amount"] = CyleDex.Server.CyleDexServer.Decimal;
+                store.Fields["Paid"] = CyleDex.Server.CyleDexServer.Boolean;
                 var connection = LoadPlugin("PriraTor.Plugins.CyleDex");
                 var parameters = connection.ConnectionParameters.ToArray();
                 parameters[Array.FindIndex(parameters, p => p.ID == "Site URL")].Value = server.Url + "axis2/services/WSEngine";
@@ -40,22 +40,24 @@ namespace PriraTor.Tests
 
                 string document = Path.Combine(_temp, "scan.pdf");
                 File.WriteAllText(document, "%PDF-1.4");
-                var fields = new[]
-                {
-                    new UploadTargetField { FieldName = "Store Name", Value = "invoices", SelectedType = "Text" },
-                    new UploadTargetField { FieldName = "Amount", Value = "12.50", SelectedType = "Decimal" },
-                };
+                UploadTargetField[] fields = null, custom = null;
                 var upload_parameters = new UserConfigurableParameter[0];
+                connection.UploadHandler.GetBuiltinUploadFields(ref fields);
+                fields[Array.FindIndex(fields, f => f.FieldName == "Store Name")].Value = "invoices";
+                Assert.Equal(1, connection.UploadHandler.GetCustomUploadFields(ref fields, ref upload_parameters, ref custom));
+                Assert.Equal(new[] { "Amount:Decimal", "Paid:Boolean" }, custom.Select(f => f.FieldName + ":" + f.SelectedType));
+                (custom[0].Value, custom[1].Value) = ("12.50", "true");
+                fields = fields.Concat(custom).ToArray();
                 IStatusProvider status = new TestStatus();
                 Assert.True(connection.UploadHandler.UploadDocument(document, "", ref fields, ref upload_parameters, ref status), string.Join("; ", _log.UserErrors));
 
-                Assert.Equal(new[] { "login", "listArchives", "createFile", "openFile", "writeFile", "closeFile", "createRecordFromStrings" }, server.Calls);
-                Assert.Equal("ann:pw", server.Login);
-                Assert.Equal("%PDF-1.4", server.Written);
-                Assert.Equal("5|Amount=12.50|77", server.Record);
+                var record = server.Records.Values.Single();
+                var file = server.Files[record.FileId];
+                Assert.Equal((store.Id, "ann", "12.50", "True"), (record.ArchiveId, record.CreatedBy, record.Fields["Amount"], record.Fields["Paid"]));
+                Assert.Equal(("scan.pdf", false, "%PDF-1.4"), (file.Name, file.IsOpen, Encoding.ASCII.GetString(file.Content.ToArray())));
                 string record_id = null;
                 connection.RecentDocumentProperty(1, ref record_id);
-                Assert.Equal("91", record_id);
+                Assert.Equal(record.Id.ToString(), record_id);
             }
         }
 
@@ -84,60 +86,6 @@ namespace PriraTor.Tests
             public string StatusMessage { get; private set; }
             public void IncrementStatus(string status_message) => StatusMessage = status_message;
             public void SetStatus(string status_message, int progress_position = 0) => StatusMessage = status_message;
-        }
-
-        /// <summary>A CyleDex WSEngine SOAP service in memory: one store "invoices" (id 5).</summary>
-        private class CyleDexServer : IDisposable
-        {
-            public readonly string Url;
-            public readonly List<string> Calls = new List<string>();
-            public string Login, Written = "", Record;
-            private readonly HttpListener _listener = new HttpListener();
-            private static readonly XNamespace Ns = "http://ws.cyledex";
-
-            public CyleDexServer()
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-                probe.Stop();
-                _listener.Prefixes.Add(Url);
-                _listener.Start();
-                new Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            private void Serve()
-            {
-                while (_listener.IsListening)
-                {
-                    HttpListenerContext context;
-                    try { context = _listener.GetContext(); } catch { return; }
-                    XElement call = XDocument.Load(context.Request.InputStream).Descendants().First(e => e.Name.Namespace == Ns);
-                    string name = call.Name.LocalName;
-                    string Arg(string arg) => call.Element(Ns + arg)?.Value;
-                    Calls.Add(name);
-                    object result = null;
-                    switch (name)
-                    {
-                        case "login": Login = Arg("username") + ":" + Arg("password"); result = new XElement(Ns + "return", new XElement(Ns + "id", 1), new XElement(Ns + "name", "ann")); break;
-                        case "listArchives": result = new XElement(Ns + "return", new XElement(Ns + "id", 5), new XElement(Ns + "name", "Invoices")); break;
-                        case "createFile": result = new XElement(Ns + "return", 77); break;
-                        case "writeFile": Written += Encoding.ASCII.GetString(Convert.FromBase64String(Arg("data"))); break;
-                        case "createRecordFromStrings":
-                            Record = Arg("archiveId") + "|" + string.Join("|", call.Elements(Ns + "data").Select(d => d.Element(Ns + "key").Value + "=" + d.Element(Ns + "value").Value)) + "|" + Arg("fileId");
-                            result = new XElement(Ns + "return", 91);
-                            break;
-                    }
-                    XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
-                    var response = new XElement(soap + "Envelope", new XElement(soap + "Body", new XElement(Ns + (name + "Response"), result)));
-                    byte[] body = Encoding.UTF8.GetBytes(response.ToString(SaveOptions.DisableFormatting));
-                    context.Response.ContentType = "text/xml; charset=utf-8";
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-            }
-
-            public void Dispose() => _listener.Close();
         }
     }
 }
