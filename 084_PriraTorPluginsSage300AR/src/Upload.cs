@@ -716,6 +716,10 @@ namespace PriraTor.Plugins.Sage300AR
                             item.PrintComment = StringConverter.ConvertToBoolean(value);
                             break;
 
+                        case LineFields.Quantity:
+                            item.Quantity = StringConverter.ConvertToDecimal(value);
+                            break;
+
                         case LineFields.RetainageAmount:
                             item.RetainageAmount = StringConverter.ConvertToCurrency(value);
                             break;

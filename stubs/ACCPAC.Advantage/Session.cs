@@ -1,9 +1,10 @@
 // Stand-in for ACCPAC.Advantage.Session, Organization and the session's error list (the Sage 300 .NET API):
-// a session over the in-process company store (Store.cs). Opening a company signs in to it in the store;
-// a remote server is not reached (RemoteConnect only records the host).
+// a session over the company databases of the stand-in's store (Store.cs). Opening a company signs the user
+// in against the store's users; a remote server is not reached (RemoteConnect only records the host).
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 namespace ACCPAC.Advantage
 {
@@ -68,16 +69,16 @@ namespace ACCPAC.Advantage
             _isInitialised = true;
         }
 
-        /// <summary>Signs the user in to the company; the company's first sign-in sets the user's password.</summary>
+        /// <summary>Signs the user in to the company; an unknown company, user or password is refused.</summary>
         public void Open(string user_id, string password, string company_id, DateTime session_date, int flags)
         {
             if (!_isInitialised)
                 throw Fail("Session is not initialised", "SESSION");
             var company = Store.GetCompany(company_id);
-            string known;
-            if (company.Users.TryGetValue(user_id.ToUpperInvariant(), out known) && known != password)
-                throw Fail(string.Format("Invalid password for user {0}", user_id), "SIGNON");
-            company.Users[user_id.ToUpperInvariant()] = password;
+            if (company == null)
+                throw Fail(string.Format("Company {0} does not exist", company_id), "SIGNON");
+            if (!Store.CheckUser(user_id, password))
+                throw Fail(string.Format("Invalid user ID or password for user {0}", user_id), "SIGNON");
             _company = company;
         }
 
@@ -118,7 +119,9 @@ namespace ACCPAC.Advantage
         {
             if (_company == null)
                 throw _session.Fail("Database link is closed", "DBLINK");
-            return new View(_session, this, _company.GetTable(view_id), view_id);
+            if (!Regex.IsMatch(view_id ?? "", @"^[A-Za-z]{2}\d{4}$"))
+                throw _session.Fail(string.Format("View {0} does not exist", view_id), "VIEW");
+            return new View(_session, this, _company, view_id.ToUpperInvariant());
         }
 
         public void Dispose() { }

@@ -1,6 +1,8 @@
 // Stand-in for DocuWareConnector.DocuWareProxy, the DocuWare proxy that the DocuWare plug-in creates
 // (the real one drives the vendor's DocuWare.Gapi.dll). The "server" is a local folder, named by the
-// connection's ServerName; each sub-folder is a file cabinet:
+// connection's ServerName, holding the users who may log on and one sub-folder per file cabinet:
+//   users.txt                      one user a line: Name|Password (DocuWare logon checks both; Windows
+//                                  logon only that the given user name is listed)
 //   <cabinet>\fields.txt           one field a line: DatabaseName|Name|String/DateTime/Int32|Length
 //   <cabinet>\dialogs\<dialog>.txt the DatabaseNames of the fields that dialog shows, one a line
 //   <cabinet>\lists\<field>.txt    optional select list of a field (DatabaseName or Name), one value a line
@@ -29,6 +31,17 @@ namespace DocuWareConnector
             if (string.IsNullOrEmpty(connection_info.ServerName) || !Directory.Exists(connection_info.ServerName))
             {
                 Log("DocuWare server not found: " + connection_info.ServerName, PluginDebugLevel.WarnNormal);
+                return false;
+            }
+
+            string users = Path.Combine(connection_info.ServerName, "users.txt");
+            bool windows = connection_info.AuthMethod == AuthMethods_Enum.WindowsAuthentication;
+            if (string.IsNullOrEmpty(connection_info.Username) || !File.Exists(users) || !File.ReadAllLines(users)
+                    .Select(l => l.Split(new[] { '|' }, 2))
+                    .Any(u => string.Equals(u[0].Trim(), connection_info.Username, StringComparison.OrdinalIgnoreCase)
+                              && (windows || (u.Length > 1 ? u[1] : "") == (connection_info.Password ?? ""))))
+            {
+                Log("Logon refused for user " + connection_info.Username, PluginDebugLevel.WarnNormal);
                 return false;
             }
 

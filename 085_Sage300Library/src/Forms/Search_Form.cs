@@ -59,14 +59,14 @@ namespace Sage300Library.Forms
 
         /// <summary>
         /// Shows the given results, or, when there are none, the view's records that match the
-        /// filter suffix (all records when it is empty).
+        /// filter suffix (all records when it is empty); without display fields, all the view's fields.
         /// </summary>
         public DialogResult ShowForm(SessionManager session, string title, string view_id, string[] display_fields, string[] search_fields,
             SearchResultSet search_results, out SearchResult selected_item, string search_filter_suffix = "")
         {
             selected_item = null;
             Text = title;
-            _displayFields = display_fields ?? new string[0];
+            _displayFields = (display_fields ?? new string[0]).Length > 0 ? display_fields : session.GetViewFields(view_id).Select(field => field.Name).ToArray();
             _searchFields = (search_fields ?? new string[0]).Length > 0 ? search_fields : _displayFields;
             _results = search_results ?? session.SearchView(view_id, (search_filter_suffix ?? "").Trim(), _displayFields.Union(_searchFields), 0);
 
