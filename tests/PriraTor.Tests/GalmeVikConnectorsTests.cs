@@ -21,9 +21,9 @@ namespace PriraTor.Tests
     /// <summary>
     /// The main application's connector host (ConnectorsManager, Connector, ConnectorContext, ConnectorsUtil, the Upload field
     /// sets) over the connectors the build puts in bin/Connectors and its built-in connectors. No licence is installed: the host
-    /// refuses every connector from the folder except LDAP (its id is exempt, for KFI), so settings and KFI browse go through
-    /// LDAP, import and output through the built-ins, and the refused FileSystem connector is shown refused and its upload then
-    /// driven as far as its code goes through the host's own context and field sets.
+    /// loads no connector from the folder but LDAP (its id is exempt, for KFI); the rest are unlicensed, except FileSystem, a
+    /// generic module the licence allows but which is off the allow-list. So settings and KFI browse go through LDAP, import and
+    /// output through the built-ins, and FileSystem's upload through the host's own context and field sets.
     /// </summary>
     [Collection("GalmeVik")]
     public class GalmeVikConnectorsTests : IDisposable
@@ -78,7 +78,7 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public void LoadConnectors_BuiltInsAndExemptLdapLoad_UnlicensedFileSystemRefused()
+        public void LoadConnectors_BuiltInsAndExemptLdapLoad_UnlicensedOrUnlistedRefused()
         {
             Assert.True(new[] { "RunCommand", "PrintDocument", "SendToSecondViewer", "Checksum", "LDAP" }.All(_manager.ContainsId));
             var ldap = _manager.ItemById("ldap");
@@ -88,13 +88,13 @@ namespace PriraTor.Tests
             using (var application_context = new ConnectorContext(ldap, _context))
                 Assert.True(_manager.LoadConnector("LDAP", application_context));
             Assert.True(ldap.IsLoaded);
-            // The rest of the folder is on the allow-list but not licensed; FileSystem is not even on the list.
+            // The rest of the folder is on the allow-list but not licensed; FileSystem (licensed as generic) is not on the list.
             Assert.False(_manager.ContainsId("SMTP"));
             Assert.False(_manager.ContainsId("FileSystem"));
         }
 
         [Fact]
-        public void PrototypeConnectors_PassTheAllowList_ButTheLicenceStillRefusesFileSystem()
+        public void PrototypeConnectors_PassTheAllowList_SoTheGenericFileSystemLoads_ButTheLicenceStillRefusesSmtp()
         {
             var context = new AppContext();
             context.Prototype.Connectors = true;
@@ -102,10 +102,9 @@ namespace PriraTor.Tests
             {
                 manager.Initialise(context);
                 Assert.True(manager.LoadAllDetails(context, ConnectorsFolder()));
-                Assert.False(manager.ContainsId("FileSystem"));
+                Assert.True(manager.ContainsId("FileSystem"));
+                Assert.False(manager.ContainsId("SMTP"));
             }
-
-            Assert.False(FileSystemConnector(context).IsLicensed);
         }
 
         [Fact]
@@ -213,10 +212,10 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public void UploadDocument_FileSystemRefusedByTheHost_ItsUploadThroughTheHostContextWritesTheDocument()
+        public void UploadDocument_FileSystemLicensedAsGeneric_ItsUploadThroughTheHostContextWritesTheDocument()
         {
             var file_system = FileSystemConnector(_context);
-            Assert.False(file_system.CheckLicense(ConnectorFilters.SupportsUploadDocument));
+            Assert.True(file_system.CheckLicense(ConnectorFilters.SupportsUploadDocument));
 
             using (var application_context = new ConnectorContext(file_system, _context))
             {

@@ -19,7 +19,7 @@ namespace PriraTor.Tests
     /// <summary>
     /// The main application's plug-in host (PluginCollection/Plugin_Class, PluginWrapper, the upload-task
     /// commands) over the plug-ins the build puts in bin/Plugins. No licence is installed: the host's
-    /// licence gates refuse, and the code behind them is driven directly as far as it goes.
+    /// licence gates refuse all but the generic FTP plug-in, and the code behind them is driven directly as far as it goes.
     /// </summary>
     [Collection("GalmeVik")]
     public class GalmeVikIntegrationsTests : IDisposable
@@ -80,21 +80,21 @@ namespace PriraTor.Tests
             Assert.DoesNotContain(plugins, p => p.DllPath.EndsWith("CSV Creator.dll", StringComparison.OrdinalIgnoreCase));
             Assert.Null(plugins.ItemById("PriraTor Archiver"));
 
-            // The interfaces are known once a plug-in is loaded: the FTP plug-in outputs and uploads.
-            Assert.True(plugins.LoadPlugin("FTP"));
-            var ftp = plugins.ItemByName("ftp");
-            Assert.Equal(PluginInterfaceFlags.Output | PluginInterfaceFlags.Upload, ftp.AvailableInterfaces);
-            Assert.NotNull(ftp.OutputInterface);
-            Assert.NotNull(ftp.UploadInterface);
+            // The interfaces are known once a plug-in is loaded: the WebDAV plug-in imports, reads fields, outputs and uploads.
+            Assert.True(plugins.LoadPlugin("WebDAV"));
+            var webdav = plugins.ItemByName("webdav");
+            Assert.Equal(PluginInterfaceFlags.Import | PluginInterfaceFlags.KFI | PluginInterfaceFlags.Output | PluginInterfaceFlags.Upload, webdav.AvailableInterfaces);
+            Assert.NotNull(webdav.OutputInterface);
+            Assert.NotNull(webdav.UploadInterface);
 
             // No licence file: the plug-in loads but is licensed for nothing, so no filter offers it.
-            Assert.False(ftp.CheckLicense(PluginInterfaceFlags.Upload));
-            Assert.False(ftp.CheckLicense(PluginInterfaceFlags.Output));
+            Assert.False(webdav.CheckLicense(PluginInterfaceFlags.Upload));
+            Assert.False(webdav.CheckLicense(PluginInterfaceFlags.Output));
             Assert.Empty(plugins.PluginIdsFiltered(PluginFilters.SupportsUploadDocument));
-            Assert.Contains("FTP", plugins.PluginIdsFiltered(PluginFilters.SupportsAny));
+            Assert.Contains("WebDAV", plugins.PluginIdsFiltered(PluginFilters.SupportsAny));
 
-            Assert.True(plugins.UnloadPlugin("FTP"));
-            Assert.False(plugins.IsLoaded("FTP"));
+            Assert.True(plugins.UnloadPlugin("WebDAV"));
+            Assert.False(plugins.IsLoaded("WebDAV"));
         }
 
         [Fact]
@@ -136,9 +136,9 @@ namespace PriraTor.Tests
             var plugin = LoadPlugin(context, PluginPath("CSV Creator"));
             Assert.Equal(PluginInterfaceFlags.Upload, plugin.AvailableInterfaces);
 
-            // The licensed route: the installed plug-ins offer no upload integration without a licence.
+            // The licensed route: without a licence the installed plug-ins offer only the generic FTP for upload.
             var integrations = InstalledIntegrations(context);
-            Assert.Empty(integrations.Plugins.AvailablePlugins.PluginIdsFiltered(PluginFilters.SupportsUploadDocument));
+            Assert.Equal(new[] { "FTP" }, integrations.Plugins.AvailablePlugins.PluginIdsFiltered(PluginFilters.SupportsUploadDocument));
             Assert.False(plugin.CheckLicense(PluginInterfaceFlags.Upload));
 
             // Behind the gate: the wrapper's upload provider, as the upload-task command drives it.
@@ -183,7 +183,7 @@ namespace PriraTor.Tests
             context.Settings = PriraTor.Models.PriraTorSettings.Default();
             var upload = PriraTor.Models.Upload.Default();
             upload.Name = "Invoices";
-            upload.EdrmsTab = "FTP";
+            upload.EdrmsTab = "WebDAV";
             upload.KeepIndexFile = true;
             context.Settings.UserSettings.Uploads.Add(upload);
             context.Settings.UserSettings.CurrentUploadName = upload.Name;
@@ -203,7 +203,7 @@ namespace PriraTor.Tests
                     context, _temp, ref log, references, progress_manager, null, progress, processing, errors);
             }
 
-            Assert.Contains(errors, e => e.Contains("Invalid Upload type or Plugin 'FTP'"));
+            Assert.Contains(errors, e => e.Contains("Invalid Upload type or Plugin 'WebDAV'"));
             Assert.Empty(references);
             Assert.True(File.Exists(Path.Combine(_temp, "scan.pdf")));
         }
@@ -243,7 +243,7 @@ namespace PriraTor.Tests
             var command = UploadCommandFactory.Create(context, integrations, GalmeVik.Common.UploadCommands.UploadDocument);
             Assert.IsType<UploadDocumentCommand>(command);
 
-            // -UploadTask UploadDocument -UploadIntegration FTP: the input as the service writes it.
+            // -UploadTask UploadDocument -UploadIntegration WebDAV: the input as the service writes it.
             var document = Path.Combine(_temp, "scan.pdf");
             File.WriteAllText(document, "%PDF-1.4");
             var input = Path.Combine(_temp, "input.json");
@@ -251,11 +251,11 @@ namespace PriraTor.Tests
             File.WriteAllText(input, "{ \"ConnectionSettings\": [], \"UploadSettings\": [], \"BuiltinFields\": [], \"CustomFields\": [], \"DocumentPath\": "
                 + Newtonsoft.Json.JsonConvert.ToString(document) + ", \"IndexPath\": \"\" }");
 
-            // The FTP plug-in is installed and uploads, but no licence lets it: the command gets no
+            // The WebDAV plug-in is installed and uploads, but no licence lets it: the command gets no
             // integration and writes no output.
-            Assert.Equal(PluginInterfaceFlags.Output | PluginInterfaceFlags.Upload, integrations.Plugins.AvailablePlugins.ItemById("FTP").AvailableInterfaces);
-            Assert.False(integrations.IntegrationExistsFiltered("FTP", IntegrationFilters.SupportsUploadDocument));
-            Assert.False(command.Execute("FTP", input, output));
+            Assert.True(integrations.Plugins.AvailablePlugins.ItemById("WebDAV").AvailableInterfaces.HasFlag(PluginInterfaceFlags.Upload));
+            Assert.False(integrations.IntegrationExistsFiltered("WebDAV", IntegrationFilters.SupportsUploadDocument));
+            Assert.False(command.Execute("WebDAV", input, output));
             Assert.False(File.Exists(output));
         }
 
@@ -266,24 +266,26 @@ namespace PriraTor.Tests
             InstalledIntegrations(context);
             var utils = new IntegrationUtils(context);
 
-            // The upload plug-ins the service describes: each installed one, not licensed, so without settings.
+            // The upload plug-ins the service describes: each installed one, not licensed, so without settings;
+            // the generic FTP, licensed, with its settings.
             Assert.False(new IntegrationService(context, null).IsLicensed);
             var details = utils.GetUploadPlugins().ToList();
-            var ftp = details.Single(d => d.Id == "FTP");
-            Assert.False(ftp.IsLicensed);
-            Assert.Null(ftp.ConnectionSettings);
+            var webdav = details.Single(d => d.Id == "WebDAV");
+            Assert.False(webdav.IsLicensed);
+            Assert.Null(webdav.ConnectionSettings);
+            Assert.NotNull(details.Single(d => d.Id == "FTP" && d.IsLicensed).ConnectionSettings);
             Assert.DoesNotContain(details, d => d.Id == "CSV Creator");
-            Assert.False(((PriraTor.IntegrationServices.Services.ILicenseManager)utils).IsConnectorLicensed("Melviria", PluginPath("FTP")));
+            Assert.False(((PriraTor.IntegrationServices.Services.ILicenseManager)utils).IsConnectorLicensed("Melviria", PluginPath("WebDAV")));
 
             // What IntegrationService.OnRun builds once licensed, hosted on 127.0.0.1 over the installed program (no connectors).
             using (var server = new IntegrationServerProcess(_temp, Directory.CreateDirectory(Path.Combine(_temp, "Connectors")).FullName))
             {
-                // Every installed upload plug-in is listed, none licensed; CSV Creator is left to its connector.
+                // Every installed upload plug-in is listed, none licensed but the generic FTP; CSV Creator is left to its connector.
                 var integrations = server.Json(System.Net.Http.HttpMethod.Get, "api/integrations");
-                Assert.Contains(integrations, i => (string)i["id"] == "FTP" && (string)i["displayName"] == "FTP" && !(bool)i["isLicensed"]);
-                Assert.DoesNotContain(integrations, i => (bool)i["isLicensed"]);
+                Assert.Contains(integrations, i => (string)i["id"] == "WebDAV" && (string)i["displayName"] == "WebDAV" && !(bool)i["isLicensed"]);
+                Assert.Equal(new[] { "FTP" }, integrations.Where(i => (bool)i["isLicensed"]).Select(i => (string)i["id"]));
                 Assert.DoesNotContain(integrations, i => (string)i["id"] == "CSV Creator");
-                Assert.True((bool)server.Json(System.Net.Http.HttpMethod.Get, "api/integrations/FTP")["supportsUpload"]);
+                Assert.True((bool)server.Json(System.Net.Http.HttpMethod.Get, "api/integrations/WebDAV")["supportsUpload"]);
             }
         }
 

@@ -215,8 +215,8 @@ namespace PriraTor.Tests
             using (var server = new IntegrationServerProcess(connectors_folder: connectors))
             {
                 Assert.Contains("Connector 'Melviria' is disabled and will be ignored", server.Log);
-                // No connector is loaded; the installed upload plug-ins are listed, unlicensed.
-                Assert.DoesNotContain(server.Json(HttpMethod.Get, "api/integrations"), i => (bool)i["isLicensed"]);
+                // No connector is loaded; of the installed upload plug-ins listed, only the generic FTP is licensed.
+                Assert.Equal(new[] { "FTP" }, server.Json(HttpMethod.Get, "api/integrations").Where(i => (bool)i["isLicensed"]).Select(i => (string)i["id"]));
             }
         }
 

@@ -249,8 +249,8 @@ namespace PriraTor.Tests
         {
             using (var server = Server())
             {
-                // The one connector loaded (the installed upload plug-ins are listed beside it, unlicensed).
-                Assert.Equal("LDAP", (string)server.Json(HttpMethod.Get, "api/integrations").Single(i => (bool)i["isLicensed"])["id"]);
+                // The one connector loaded, licensed beside the generic FTP plug-in (the other installed upload plug-ins are listed unlicensed).
+                Assert.Equal(new[] { "FTP", "LDAP" }, server.Json(HttpMethod.Get, "api/integrations").Where(i => (bool)i["isLicensed"]).Select(i => (string)i["id"]).OrderBy(id => id));
                 var settings = "[{\"id\":\"SearchFilter\",\"value\":\"" + FILTER + "\"},{\"id\":\"ReturnColumns\",\"value\":\"uid\"}]";
 
                 var types = server.Json(HttpMethod.Post, "api/integrations/LDAP/search/searchTypes",
