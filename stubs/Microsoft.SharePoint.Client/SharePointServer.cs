@@ -2,7 +2,8 @@
 // 127.0.0.1 with Basic sign-in, keeping webs, document libraries, folders, documents with versions and
 // metadata, check-out, content types, columns, managed-metadata terms, users, groups, permissions and
 // workflows in memory. It answers the client object model's queries (_vti_bin/client.svc/ProcessQuery and
-// WebUrlFromPageUrl), file GET/PUT by URL, and the legacy workflow service (_vti_bin/workflow.asmx).
+// WebUrlFromPageUrl), file GET/PUT by URL, and the legacy workflow service (_vti_bin/workflow.asmx); the
+// SharePoint 2007 web services (FrontPage RPC and lists.asmx) answer from the same site (WebServices2007.cs).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,7 +16,7 @@ using System.Xml.Linq;
 
 namespace SharePointStandIn
 {
-    public class SharePointServer : IDisposable
+    public partial class SharePointServer : IDisposable
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly object _lock = new object();
@@ -38,7 +39,8 @@ namespace SharePointStandIn
             probe.Start();
             Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
             probe.Stop();
-            _listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
+            // Basic sign-in is read in Answer, not by the listener: Mono's listener refuses an unsigned request itself and can
+            // then lose the GetContext that waits meanwhile, so the next requests hang until the client's timeout.
             _listener.Prefixes.Add(Url);
             _listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
@@ -111,9 +113,11 @@ namespace SharePointStandIn
             var response = context.Response;
             try
             {
-                var identity = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
-                string login = identity == null ? null : identity.Name.Substring(identity.Name.IndexOf('\\') + 1);
-                SPUser user = identity == null ? null : Users.FirstOrDefault(u => string.Equals(u.Login, login, StringComparison.OrdinalIgnoreCase) && u.Password == identity.Password);
+                string authorization = context.Request.Headers["Authorization"] ?? "";
+                string[] pair = authorization.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase)
+                    ? Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6).Trim())).Split(new[] { ':' }, 2) : null;
+                string login = pair == null ? null : pair[0].Substring(pair[0].IndexOf('\\') + 1);
+                SPUser user = pair == null || pair.Length < 2 ? null : Users.FirstOrDefault(u => string.Equals(u.Login, login, StringComparison.OrdinalIgnoreCase) && u.Password == pair[1]);
                 byte[] body;
                 // The request's body is read before any answer, a refusal too: a body left unread stalls the kept-alive connection.
                 using (var ms = new MemoryStream()) { context.Request.InputStream.CopyTo(ms); body = ms.ToArray(); }
@@ -142,6 +146,17 @@ namespace SharePointStandIn
                     }
                     else if (path.EndsWith("/_vti_bin/workflow.asmx", StringComparison.OrdinalIgnoreCase))
                         reply = Encoding.UTF8.GetBytes(WorkflowService(XDocument.Parse(Encoding.UTF8.GetString(body))));
+                    else if (path.EndsWith("/_vti_bin/shtml.dll/_vti_rpc", StringComparison.OrdinalIgnoreCase) || path.EndsWith("/_vti_bin/_vti_aut/author.dll", StringComparison.OrdinalIgnoreCase))
+                    {
+                        reply = Encoding.UTF8.GetBytes(FrontPageRpc(path.Substring(0, vti), body, user));
+                        type = "application/x-vermeer-rpc";
+                    }
+                    else if (path.EndsWith("/_vti_bin/lists.asmx", StringComparison.OrdinalIgnoreCase))
+                    {
+                        reply = Encoding.UTF8.GetBytes(ListsService(WebAt(path.Substring(0, vti)) ?? throw new ArgumentException("No web at " + path),
+                            XDocument.Parse(Encoding.UTF8.GetString(body)), user, out bool fault));
+                        if (fault) response.StatusCode = 500;
+                    }
                     else if (context.Request.HttpMethod == "PUT")
                     {
                         PutFile(path, body, context.Request.Headers["Overwrite"] != "F", user);

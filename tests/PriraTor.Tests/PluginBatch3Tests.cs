@@ -2,21 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Text.RegularExpressions;
-using System.Threading;
-using System.Xml.Linq;
 using PriraTor.Interfaces;
+using SharePointStandIn;
 using Xunit;
 
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// Drives the SharePoint plug-in in bin/Plugins (with its "Standard" web-services connector) through
-    /// PriraTor.Interfaces against a small SharePoint 2007 server on 127.0.0.1 that the test starts.
+    /// Drives the SharePoint plug-in in bin/Plugins (with its "Standard" web-services connector for SharePoint 2007 and its
+    /// "Advanced" one for 2010) through PriraTor.Interfaces against the SharePoint stand-in server
+    /// (stubs/Microsoft.SharePoint.Client) on 127.0.0.1.
     /// </summary>
     public class PluginBatch3Tests : IDisposable
     {
@@ -30,41 +27,62 @@ namespace PriraTor.Tests
         [Fact]
         public void SharePointUploadPutsDocumentIntoLibraryFolderAndChecksItIn()
         {
-            using (var server = new SharePointServer())
+            using (var server = Site(12))
             {
-                var connection = Connect(server);
-                string document = WriteFile("scan.pdf");
+                var connection = Connect(server.Url + "sites/acc/", "Standard");
                 var fields = new[] { new UploadTargetField { FieldName = "Folder", Value = "Shared Documents/2024", SelectedType = "String" } };
                 var upload_parameters = connection.UploadHandler.UploadParameters.ToArray();
                 IStatusProvider status = null;
 
-                Assert.True(connection.UploadHandler.UploadDocument(document, "", ref fields, ref upload_parameters, ref status), string.Join("; ", _log.UserErrors));
+                Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf"), "", ref fields, ref upload_parameters, ref status), string.Join("; ", _log.UserErrors));
 
-                Assert.Equal("%PDF-1.4", server.Files["sites/acc/Shared Documents/2024/scan.pdf"]);
-                Assert.Contains("checkin document", server.Calls);
+                var item = server.FindItem("/sites/acc/Shared Documents/2024/scan.pdf");
+                Assert.Equal("%PDF-1.4", item.Content);
+                Assert.Equal((null, 1), (item.CheckedOutBy, item.CheckInComments.Count));
+            }
+        }
+
+        [Fact]
+        public void SharePointUploadOfNewVersionIsRefusedWhileAnotherUserHasTheDocumentCheckedOut()
+        {
+            using (var server = Site(12))
+            {
+                var library = server.Webs[0].Lists[0];
+                var scan = library.AddItem(library.RootFolder + "/scan.pdf", false);
+                scan.Versions.Add(Encoding.UTF8.GetBytes("first"));
+                scan.CheckedOutBy = server.AddUser("bob", "pw2", "Bob");
+                var connection = Connect(server.Url + "sites/acc/", "Standard");
+                var fields = new[] { new UploadTargetField { FieldName = "Folder", Value = "Shared Documents", SelectedType = "String" } };
+                var upload_parameters = connection.UploadHandler.UploadParameters.ToArray();
+                IStatusProvider status = null;
+
+                Assert.False(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf"), "", ref fields, ref upload_parameters, ref status));
+
+                Assert.Contains(_log.UserErrors, e => e.StartsWith("Unable to upload file"));
+                Assert.Equal(("first", "bob"), (scan.Content, scan.CheckedOutBy.Login));
             }
         }
 
         [Fact]
         public void SharePointOutputSavesNewDocumentIntoConfiguredFolder()
         {
-            using (var server = new SharePointServer())
+            using (var server = Site(12))
             {
-                var connection = Connect(server);
+                var connection = Connect(server.Url + "sites/acc/", "Standard");
                 var parameters = connection.OutputHandler.OutputParameters.ToArray();
                 parameters[Array.FindIndex(parameters, p => p.ID == "Folder")].Value = server.Url + "sites/acc/Shared Documents/Out";
                 parameters[Array.FindIndex(parameters, p => p.ID == "Show Profile Form")].Value = "No";
 
                 Assert.Equal(1, connection.OutputHandler.OutputDocument(WriteFile("letter.pdf"), ref parameters, ""));
 
-                Assert.Equal("%PDF-1.4", server.Files["sites/acc/Shared Documents/Out/letter.pdf"]);
+                Assert.Equal("%PDF-1.4", server.FindItem("/sites/acc/Shared Documents/Out/letter.pdf").Content);
             }
         }
 
         [Fact]
         public void SharePointAdvancedUploadCreatesFolderSetsContentTypeMetadataPermissionsAndStartsWorkflow()
         {
-            using (var server = SharePoint2010Server())
+            using (var server = Site(14))
             {
                 var connection = Connect(server.Url + "sites/acc/", "Advanced");
                 var fields = new[]
@@ -94,7 +112,7 @@ namespace PriraTor.Tests
         [Fact]
         public void SharePointAdvancedOutputAddsNewVersionOfExistingDocument()
         {
-            using (var server = SharePoint2010Server())
+            using (var server = Site(14))
             {
                 var library = server.Webs[0].Lists[0];
                 library.AddFolder("Out");
@@ -116,7 +134,7 @@ namespace PriraTor.Tests
         [Fact]
         public void SharePointAdvancedConnectIsRefusedWithWrongPassword()
         {
-            using (var server = SharePoint2010Server())
+            using (var server = Site(14))
             {
                 var connection = LoadPlugin("SharePoint");
                 var parameters = connection.ConnectionParameters.ToArray();
@@ -128,16 +146,16 @@ namespace PriraTor.Tests
             }
         }
 
-        /// <summary>A SharePoint 2010 site /sites/acc with a "Shared Documents" library, an "Invoice" content type with a Supplier column, and an Approvers group.</summary>
-        private static SharePointStandIn.SharePointServer SharePoint2010Server()
+        /// <summary>A SharePoint site (12: 2007, 14: 2010) /sites/acc with a "Shared Documents" library, an "Invoice" content type with a Supplier column, and an Approvers group.</summary>
+        private static SharePointServer Site(int version)
         {
-            var server = new SharePointStandIn.SharePointServer(14);
+            var server = new SharePointServer(version);
             var ann = server.AddUser("ann", "pw", "Ann");
             server.AddGroup("Approvers", ann);
             var library = server.AddWeb("/sites/acc", "Accounts").AddLibrary("Shared Documents");
-            library.AddField(new SharePointStandIn.SPField("Supplier", "Text"));
+            library.AddField(new SPField("Supplier", "Text"));
             library.AddContentType("0x010100A1", "Invoice", "Supplier");
-            library.Workflows.Add(new SharePointStandIn.SPWorkflow { Name = "Approval" });
+            library.Workflows.Add(new SPWorkflow { Name = "Approval" });
             return server;
         }
 
@@ -146,16 +164,6 @@ namespace PriraTor.Tests
             var connection = LoadPlugin("SharePoint");
             var parameters = connection.ConnectionParameters.ToArray();
             foreach (var (id, value) in new[] { ("Site", site), ("Connector", connector), ("Username", "ann"), ("Password", "pw") })
-                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
-            Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
-            return connection;
-        }
-
-        private IConnection Connect(SharePointServer server)
-        {
-            var connection = LoadPlugin("SharePoint");
-            var parameters = connection.ConnectionParameters.ToArray();
-            foreach (var (id, value) in new[] { ("Site", server.Url + "sites/acc/"), ("Connector", "Standard"), ("Username", "ann"), ("Password", "pw") })
                 parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
             Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
             return connection;
@@ -184,118 +192,6 @@ namespace PriraTor.Tests
             public readonly List<string> UserErrors = new List<string>();
             public void LogPluginMessage(string log_message, PluginDebugLevel log_level) { }
             public void LogUserErrorMessage(string error_message) => UserErrors.Add(error_message);
-        }
-
-        /// <summary>
-        /// A SharePoint 2007 web at /sites/acc/ in memory, with one document library "Shared Documents":
-        /// FrontPage RPC (url to web url, getDocsMetaInfo, create url-directories, put document, checkin
-        /// document) and the Lists service (GetListCollection, GetListItems, UpdateListItems).
-        /// </summary>
-        private class SharePointServer : IDisposable
-        {
-            public readonly string Url;
-            public readonly List<string> Calls = new List<string>();
-            public readonly Dictionary<string, string> Files = new Dictionary<string, string>();
-            private readonly HashSet<string> _folders = new HashSet<string> { "sites/acc/Shared Documents" };
-            private readonly HttpListener _listener = new HttpListener();
-            private const string Web = "/sites/acc";
-
-            public SharePointServer()
-            {
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-                probe.Stop();
-                _listener.Prefixes.Add(Url);
-                _listener.Start();
-                new Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            public void Dispose() => _listener.Close();
-
-            private void Serve()
-            {
-                while (_listener.IsListening)
-                {
-                    HttpListenerContext context;
-                    try { context = _listener.GetContext(); } catch { return; }
-                    string reply;
-                    try { reply = Answer(context.Request); }
-                    catch (Exception ex) { reply = ex.ToString(); context.Response.StatusCode = 500; }
-                    byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                    context.Response.ContentType = reply.StartsWith("<?xml") ? "text/xml; charset=utf-8" : "text/html";
-                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    context.Response.Close();
-                }
-            }
-
-            private string Answer(HttpListenerRequest request)
-            {
-                byte[] body;
-                using (var ms = new MemoryStream()) { request.InputStream.CopyTo(ms); body = ms.ToArray(); }
-                string text = Encoding.UTF8.GetString(body);
-                string path = request.Url.AbsolutePath;
-                if (path.EndsWith("/_vti_rpc") || path.EndsWith("/author.dll"))
-                {
-                    int newline = text.IndexOf('\n');
-                    string call = newline < 0 ? text : text.Substring(0, newline);
-                    var form = call.Split('&').Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p.Length > 1 ? p[1].Replace('+', ' ') : ""));
-                    string method = form["method"].Split(':')[0];
-                    Calls.Add(method);
-                    switch (method)
-                    {
-                        case "url to web url":
-                            return Rpc(method, "<p>webUrl=" + Web + "\n<p>fileUrl=" + form["url"].Substring(Math.Min(form["url"].Length, Web.Length)).TrimStart('/') + "\n");
-                        case "getDocsMetaInfo":
-                            string name = "sites/acc/" + form["url_list"].Trim('[', ']');
-                            return Rpc(method, _folders.Contains(name) ? "<ul>\n<li>url=" + form["url_list"].Trim('[', ']') + "\n</ul>\n"
-                                : Files.ContainsKey(name) ? "<ul>\n<li>document_name=" + form["url_list"].Trim('[', ']') + "\n</ul>\n" : "");
-                        case "create url-directories":
-                            foreach (Match m in Regex.Matches(form["urldirs"], @"url=([^;\]]+)"))
-                                _folders.Add("sites/acc/" + m.Groups[1].Value);
-                            return Rpc(method, "");
-                        case "put document":
-                            string document = Regex.Match(form["document"], @"document_name=([^;\]]+)").Groups[1].Value;
-                            Files["sites/acc/" + document] = text.Substring(newline + 1);
-                            return Rpc(method, "");
-                        default:
-                            return Rpc(method, "");
-                    }
-                }
-                if (path.EndsWith("/lists.asmx"))
-                {
-                    var envelope = XDocument.Parse(text);
-                    var call = envelope.Root.Descendants().First(e => e.Parent.Name.LocalName == "Body");
-                    Calls.Add(call.Name.LocalName);
-                    string result = "";
-                    switch (call.Name.LocalName)
-                    {
-                        case "GetListCollection":
-                            result = "<Lists><List ID=\"{11111111-1111-1111-1111-111111111111}\" Title=\"Shared Documents\" ServerTemplate=\"101\" DefaultViewUrl=\""
-                                + Web + "/Shared Documents/Forms/AllItems.aspx\" /></Lists>";
-                            break;
-                        case "GetListItems":
-                            string query = Uri.UnescapeDataString(call.ToString());
-                            var row = Files.Keys.FirstOrDefault(f => query.Contains(f + "<"));
-                            result = "<listitems xmlns:rs=\"urn:schemas-microsoft-com:rowset\" xmlns:z=\"#RowsetSchema\"><rs:data ItemCount=\"" + (row == null ? 0 : 1) + "\">"
-                                + (row == null ? "" : "<z:row ows_ID=\"1\" ows_FileRef=\"1;#" + row + "\" ows_FileLeafRef=\"1;#" + row.Split('/').Last() + "\" />")
-                                + "</rs:data></listitems>";
-                            break;
-                        case "CheckOutFile":
-                            result = "true";
-                            break;
-                        default:
-                            result = "<Results><Result ID=\"1,Update\"><ErrorCode>0x00000000</ErrorCode></Result></Results>";
-                            break;
-                    }
-                    return "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-                        + call.Name.LocalName + "Response xmlns=\"http://schemas.microsoft.com/sharepoint/soap/\"><" + call.Name.LocalName + "Result>"
-                        + result + "</" + call.Name.LocalName + "Result></" + call.Name.LocalName + "Response></soap:Body></soap:Envelope>";
-                }
-                throw new InvalidOperationException("unexpected request " + request.HttpMethod + " " + path);
-            }
-
-            private static string Rpc(string method, string rest) => "<html><head><title>vermeer RPC packet</title></head>\n<body>\n<p>method=" + method + ":12.0.0.4518\n" + rest + "</body>\n</html>\n";
         }
     }
 }

@@ -183,6 +183,24 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void OutputDocument2016_NoFolderAndNoWindowAllowed_CancelsAndStoresNothing()
+        {
+            var connector = ClientConnector("2016");
+            using (var application_context = new ConnectorContext(connector, _context))
+            {
+                var (output, settings) = Action<IJobOutputDocument>(connector, application_context);
+                settings["Show Profile Form"].Value = "No";
+                var document = Path.Combine(_temp, "minutes.pdf");
+                File.WriteAllText(document, "%PDF minutes");
+
+                var result = output.OutputDocument(application_context, Connection(connector, application_context), settings, document, new DocumentReferences(), new DocumentInfo());
+
+                Assert.Equal((ActionResult.Cancel, ""), (result, application_context.GetUserErrorMessage("")));
+                Assert.DoesNotContain(_library.Items, i => i.Name == "minutes.pdf");
+            }
+        }
+
+        [Fact]
         public void OAuthSignIn_TheSignInServiceIsNotReached_SoNoConnectionIsMade()
         {
             var connector = ClientConnector();
@@ -249,10 +267,12 @@ namespace PriraTor.Tests
             if (error != null) throw new Exception("picking in the folder browser failed", error);
         }
 
-        [Fact]
-        public void ImportDocument_DownloadsTheDocumentPickedInTheBrowser_WithItsUrl()
+        [Theory]
+        [InlineData("2013")]
+        [InlineData("2016")]
+        public void ImportDocument_DownloadsTheDocumentPickedInTheBrowser_WithItsUrl(string version)
         {
-            var connector = ClientConnector();
+            var connector = ClientConnector(version);
             using (var application_context = Prompting(connector))
             {
                 var (import, settings) = Action<IJobImportDocument>(connector, application_context);
@@ -270,10 +290,12 @@ namespace PriraTor.Tests
             }
         }
 
-        [Fact]
-        public void KfiBrowse_TheFolderPickedUnderTheRootFolderRelativeToTheSite()
+        [Theory]
+        [InlineData("2013")]
+        [InlineData("2016")]
+        public void KfiBrowse_TheFolderPickedUnderTheRootFolderRelativeToTheSite(string version)
         {
-            var connector = ClientConnector();
+            var connector = ClientConnector(version);
             using (var application_context = Prompting(connector))
             {
                 var (browse, field) = Action<IKfiBrowse>(connector, application_context);
@@ -351,6 +373,21 @@ namespace PriraTor.Tests
             using (var stream = result.ContentStream)
                 Assert.Equal("%PDF second", new StreamReader(stream).ReadToEnd());
             Assert.Equal("scan.pdf", result.FileName);
+        }
+
+        [Fact]
+        public void ServiceDownload_SeveralClientsAtOnce_EachGetsTheDocument()
+        {
+            var downloads = Enumerable.Range(0, 8).Select(_ => Task.Run(async () =>
+            {
+                var (download, connection, settings) = Provider<IDownload>("DocumentDownloadProvider");
+                var result = await download.GetContentStreamAsync(_serviceContext, connection, new ClientAuthorisation(), settings, _site + "/Shared Documents/2024/scan.pdf", CancellationToken.None);
+                using (var stream = result.ContentStream)
+                    return new StreamReader(stream).ReadToEnd();
+            })).ToArray();
+
+            Assert.True(Task.WaitAll(downloads, 60000), "a download hung");
+            Assert.All(downloads, d => Assert.Equal("%PDF first", d.Result));
         }
 
         [Fact]
