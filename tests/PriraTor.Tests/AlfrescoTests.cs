@@ -7,8 +7,13 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Alfresco.Server;
+using GalmeVik.Common;
+using GalmeVik.Integrations;
+using GalmeVik.Integrations.Plugins;
+using GalmeVik.Plugins;
 using PriraTor.Interfaces;
 using Xunit;
+using AppContext = GalmeVik.Common.AppContext;
 
 namespace PriraTor.Tests
 {
@@ -16,15 +21,19 @@ namespace PriraTor.Tests
     /// Drives both Alfresco plug-ins as the host loads them: the CMIS 1.0 one (bin/Plugins/AlfrescoPlugin) against
     /// the in-memory CMIS stand-in, and the older one (bin/Plugins/PriraTor.Plugins.Alfresco, with its 3.4 web-services
     /// connector Alfresco.Connectors.V34) against the 3.4 API stand-in; each test starts its server on 127.0.0.1,
-    /// and dialogs are played through their own controls.
+    /// and dialogs are played through their own controls. The CMIS plug-in's import, output and KFI browse run
+    /// through the host's plug-in loader and job calls (PluginManager, Plugins_Code), each job connecting anew.
     /// </summary>
+    [Collection("GalmeVik")]
     public class AlfrescoTests : IDisposable
     {
         private readonly string _temp = Path.Combine(Path.GetTempPath(), "AlfrescoTests_" + Guid.NewGuid().ToString("N"));
         private readonly TestLog _log = new TestLog();
         private readonly CmisServer _server = new CmisServer("admin", "secret");
         private readonly RepositoryWebServicesServer _api = new RepositoryWebServicesServer("admin", "secret");
-        private Exception _driveError;
+        private readonly AppContext _context = new AppContext();
+        private PluginManager _plugins;
+        private string _driveError;
 
         public AlfrescoTests() => Directory.CreateDirectory(_temp);
 
@@ -78,6 +87,55 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ImportChecksOutTheDocumentPickedInTheBrowseWindow()
+        {
+            var document = _server.AddDocument(_server.AddFolder(_server.Root, "Inbox"), "letter.pdf", "application/pdf", Encoding.UTF8.GetBytes("%PDF-letter"));
+            var plugin = HostPlugin();
+            WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Company Home", "Inbox", "letter.pdf"));
+
+            var result = Plugins_Code.ImportFromPlugin(HostContext(), _temp, _context, HostJob(plugin), _plugins, new IntegrationDocumentReferences(), out var path, out var error);
+
+            Assert.True(result == 1 && _driveError == null, error + _driveError);
+            Assert.Equal("%PDF-letter", File.ReadAllText(path));
+            Assert.NotNull(document.CheckedOutId);
+        }
+
+        [Fact]
+        public void OutputSavesTheDocumentIntoTheFolderPickedInTheSaveWindow()
+        {
+            var folder = _server.AddFolder(_server.Root, "Out");
+            var plugin = HostPlugin();
+            WhenShown("SaveDocument_Form", form =>
+            {
+                Find<TextBox>(form, "Title_TextBox").Text = "Letter";
+                Choose(form, "Folders_TreeView", "Company Home", "Out");
+            });
+            var references = new IntegrationDocumentReferences();
+
+            var result = Plugins_Code.OutputToPlugin(HostContext(), WriteFile("out.pdf", "%PDF-out"), _context, HostJob(plugin), _plugins, null, references, out var error);
+
+            Assert.True(result == 1 && _driveError == null, error + _driveError);
+            var saved = _server.ChildrenOf(folder).Single();
+            Assert.Equal(("out.pdf", "%PDF-out", "Letter", saved.Id), (saved.Name, Encoding.UTF8.GetString(saved.Content), saved.Properties["cm:title"].Values[0], references.Items.Single().InternalValue));
+        }
+
+        [Fact]
+        public void KfiBrowseReturnsTheFolderPickedInTheBrowseWindow()
+        {
+            var folder = _server.AddFolder(_server.AddFolder(_server.Root, "Clients"), "Acme");
+            var plugin = HostPlugin();
+            WhenShown("BrowseFolders_Form", form => Choose(form, "Items_TreeView", "Company Home", "Clients", "Acme"));
+            var values = new string[1];
+            string[] hidden = null;
+
+            var result = Plugins_Code.BrowsePluginKfiField(plugin, 0, HostConnection(plugin), Plugins_Code.CloneParametersWithDefaultValues(plugin.KfiInterface.FieldBrowseParameters),
+                HostContext(), ref values, ref hidden, out var error);
+
+            Assert.True(result == PluginActionResult.UserAccepted && _driveError == null, error + _driveError);
+            Assert.Equal(folder.Id, values[0]);
+        }
+
+        [Fact]
         public void OlderPluginConnectFailsOnWrongPassword()
         {
             var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "wrong", expect_connected: false);
@@ -125,6 +183,77 @@ namespace PriraTor.Tests
             Assert.True(connection.Connect(ref parameters) == expect_connected, string.Join("; ", _log.UserErrors));
             return connection;
         }
+
+        /// <summary>The CMIS plug-in as the host finds it in bin/Plugins and loads it.</summary>
+        private Plugin_Class HostPlugin()
+        {
+            var bin = Path.Combine(IntegrationServerProcess.FindRoot(), "bin");
+            if (ApplicationInstance.ApplicationPath != bin)
+                ApplicationInstance.SetApplicationPath(bin);
+            _plugins = new PluginManager();
+            Assert.True(_plugins.FindAvailablePlugins(_context));
+            var plugin = _plugins.AvailablePlugins.ItemById("AlfrescoPlugin");
+            Assert.True(plugin.IsLoaded || plugin.LoadPlugin());
+            return plugin;
+        }
+
+        private UserConfigurableParameter[] HostConnection(Plugin_Class plugin)
+        {
+            var parameters = Plugins_Code.CloneParametersWithDefaultValues(plugin.ConnectionInterface.ConnectionParameters);
+            foreach (var (id, value) in new[] { ("ServerURL", _server.Url), ("Username", "admin"), ("Password", "secret") })
+                parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
+            return parameters;
+        }
+
+        /// <summary>A job whose integration is the plug-in, its connection stored as the job editor stores it.</summary>
+        private PriraTor.Models.Job HostJob(Plugin_Class plugin)
+        {
+            var job = PriraTor.Models.Job.Default();
+            job.IntegrationType = plugin.Id;
+            foreach (var parameter in HostConnection(plugin))
+                GalmeVik.Settings.ConfigHelper.SetSettingValue(job.PluginSettings.Properties, parameter.ID, parameter.DefaultValue,
+                    Plugins_Code.PluginPropertyIsEncrypted(parameter), Plugins_Code.PluginPropertyIsPath(parameter), parameter.Value);
+            return job;
+        }
+
+        private PluginSettingsContext HostContext() => PluginSettingsContext.Create(false, IntPtr.Zero, new ReplacePlaceholderSettings(_context));
+
+        /// <summary>Opens the tree along the given names, selects the last one and presses OK.</summary>
+        private static void Choose(Form form, string tree_name, params string[] names)
+        {
+            var tree = Find<TreeView>(form, tree_name);
+            TreeNodeCollection nodes = tree.Nodes;
+            TreeNode node = null;
+            foreach (string name in names)
+            {
+                node = nodes.Cast<TreeNode>().Single(n => n.Text == name);
+                node.Expand();
+                nodes = node.Nodes;
+            }
+            tree.SelectedNode = node;
+            Find<Button>(form, "OK_Button").PerformClick();
+        }
+
+        /// <summary>Plays the user on the form of that type once it shows (on the window's own loop); a failure cancels the form.</summary>
+        private void WhenShown(string form_type_name, Action<Form> user)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            int ticks_after = -1;
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == form_type_name);
+                // The timer ticks on after the user is done, which wakes the window's loop to close; a window still open 10 s on is closed and noted.
+                if (ticks_after >= 0 && form == null) timer.Dispose();
+                if (ticks_after >= 0 && form != null && ++ticks_after == 100) { _driveError = "the window stayed open after OK"; form.Close(); }
+                if (form == null || ticks_after >= 0) return;
+                ticks_after = 0;
+                try { user(form); }
+                catch (Exception ex) { _driveError = ex.ToString(); form.DialogResult = DialogResult.Abort; }
+            };
+            timer.Start();
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         private static UploadTargetField[] Fields(params (string Name, string Value, string Type)[] fields) =>
             fields.Select(f => new UploadTargetField { FieldName = f.Name, Value = f.Value, SelectedType = f.Type }).ToArray();

@@ -24,7 +24,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         createDocumentResponse ObjectServicePort.createDocument(createDocumentRequest request) {
-            return base.Channel.createDocument(request);
+            return ServiceCall.Run(() => base.Channel.createDocument(request));
         }
         
         public string createDocument(string repositoryId, cmisPropertiesType properties, string folderId, cmisContentStreamType contentStream, 
@@ -143,7 +143,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         getObjectResponse ObjectServicePort.getObject(getObjectRequest request) {
-            return base.Channel.getObject(request);
+            return ServiceCall.Run(() => base.Channel.getObject(request));
         }
         
         public cmisObjectType getObject(string repositoryId, string objectId, string filter, System.Nullable<bool> includeAllowableActions, 
@@ -220,7 +220,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         getContentStreamResponse ObjectServicePort.getContentStream(getContentStreamRequest request) {
-            return base.Channel.getContentStream(request);
+            return ServiceCall.Run(() => base.Channel.getContentStream(request));
         }
         
         public cmisContentStreamType getContentStream(string repositoryId, string objectId, string streamId, string offset, 

@@ -12,7 +12,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         getRepositoriesResponse RepositoryServicePort.getRepositories(getRepositoriesRequest request) {
-            return base.Channel.getRepositories(request);
+            return ServiceCall.Run(() => base.Channel.getRepositories(request));
         }
         
         public cmisRepositoryEntryType[] getRepositories(cmisExtensionType extension) {
@@ -24,7 +24,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         getRepositoryInfoResponse RepositoryServicePort.getRepositoryInfo(getRepositoryInfoRequest request) {
-            return base.Channel.getRepositoryInfo(request);
+            return ServiceCall.Run(() => base.Channel.getRepositoryInfo(request));
         }
         
         public cmisRepositoryInfoType getRepositoryInfo(string repositoryId, cmisExtensionType extension) {
@@ -37,7 +37,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         getTypeDescendantsResponse RepositoryServicePort.getTypeDescendants(getTypeDescendantsRequest request) {
-            return base.Channel.getTypeDescendants(request);
+            return ServiceCall.Run(() => base.Channel.getTypeDescendants(request));
         }
         
         public cmisTypeContainer[] getTypeDescendants(string repositoryId, string typeId, string depth, System.Nullable<bool> includePropertyDefinitions, cmisExtensionType extension) {
@@ -62,7 +62,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         getChildrenResponse NavigationServicePort.getChildren(getChildrenRequest request) {
-            return base.Channel.getChildren(request);
+            return ServiceCall.Run(() => base.Channel.getChildren(request));
         }
         
         public cmisObjectInFolderListType getChildren(string repositoryId, string folderId, string filter, string orderBy, System.Nullable<bool> includeAllowableActions, System.Nullable<enumIncludeRelationships> includeRelationships, string renditionFilter, System.Nullable<bool> includePathSegment, string maxItems, string skipCount, cmisExtensionType extension) {
@@ -93,7 +93,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         checkOutResponse VersioningServicePort.checkOut(checkOutRequest request) {
-            return base.Channel.checkOut(request);
+            return ServiceCall.Run(() => base.Channel.checkOut(request));
         }
         
         public bool checkOut(string repositoryId, ref string objectId, ref cmisExtensionType extension) {
@@ -109,7 +109,7 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         checkInResponse VersioningServicePort.checkIn(checkInRequest request) {
-            return base.Channel.checkIn(request);
+            return ServiceCall.Run(() => base.Channel.checkIn(request));
         }
         
         public void checkIn(string repositoryId, ref string objectId, System.Nullable<bool> major, cmisPropertiesType properties, cmisContentStreamType contentStream, string checkinComment, string[] policies, cmisAccessControlListType addACEs, cmisAccessControlListType removeACEs, ref cmisExtensionType extension) {
@@ -141,6 +141,25 @@ namespace AlfrescoPlugin.CMISWebServices10 {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         queryResponse DiscoveryServicePort.query(queryRequest request) {
             return base.Channel.query(request);
+        }
+    }
+
+    /// <summary>
+    /// Runs a service call without the calling thread's synchronization context: Mono's HTTP client posts the
+    /// rest of a request to that context, and a window's thread, blocked waiting for the reply, never runs it,
+    /// so the call stalled until it timed out (the plug-in's windows make their calls on that thread).
+    /// </summary>
+    internal static class ServiceCall {
+        
+        internal static T Run<T>(System.Func<T> call) {
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return call();
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
