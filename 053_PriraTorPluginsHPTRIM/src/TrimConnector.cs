@@ -1201,12 +1201,12 @@ namespace PriraTor.Plugins.HP.TRIM
         }
 
         /// <summary>
-        /// Hands out the connector's own built-in field array rather than a copy, so changes made
-        /// through upload_fields affect later calls. Always returns 1.
+        /// Hands out a copy of the connector's built-in field array, so each upload starts from
+        /// the built-in defaults. Always returns 1.
         /// </summary>
         public int GetBuiltinUploadFields(ref UploadTargetField[] upload_fields)
         {
-            upload_fields = _uploadFields;
+            upload_fields = (UploadTargetField[])_uploadFields.Clone();
             return 1;
         }
 

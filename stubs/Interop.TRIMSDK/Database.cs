@@ -145,12 +145,16 @@ namespace TRIMSDK
         public LookupSet GetLookupSet(object LookForValue) => LookupSet.From(this, Find("LookupSet", LookForValue));
         public LookupSets MakeLookupSets() => new LookupSets(this);
 
-        /// <summary>A record is found by its Uri (a number), or by its record number or long number.</summary>
+        /// <summary>
+        /// A record is found by its Uri (a number), or by its record number or long number; none found
+        /// leaves the database's error text naming what was looked for.
+        /// </summary>
         public Record GetRecord(object LookForValue)
         {
             XElement found = Find("Record", LookForValue, "Number");
             if (found == null && LookForValue is string)
                 found = Find("Record", LookForValue, "LongNumber");
+            ErrorMessage = found == null ? LookForValue + " (no such record)" : "";
             return Record.From(this, found);
         }
 

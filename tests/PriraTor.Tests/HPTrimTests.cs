@@ -140,25 +140,33 @@ namespace PriraTor.Tests
         [Fact]
         public void Upload_AnIndexRowBecomesARecordInItsContainer()
         {
-            string document = WriteFile("scan.pdf", "%PDF-1.4 scan");
-            string index = WriteFile("index.txt", "scan.pdf,Scan One,F26/7,Document\r\n");
-            var file = new CsvIndexFile(index) { ReadOnly = true };
-            Assert.True(file.OpenFile());
-            var fields = new List<UploadField>
-            {
-                new UploadField { FieldName = "Title", FieldType = "String", ValueSource = UploadFieldSources.CsvIndexFile, CsvColumnIndex = 1 },
-                new UploadField { FieldName = "Record Type", FieldType = "String", ValueSource = UploadFieldSources.CsvIndexFile, CsvColumnIndex = 3 },
-                new UploadField { FieldName = "Container", FieldType = "String", ValueSource = UploadFieldSources.CsvIndexFile, CsvColumnIndex = 2 },
-            };
-            var row = new UploadRowData(fields, file.CurrentRecord, new ReplacePlaceholderSettings(new GalmeVik.Common.AppContext()));
-            var upload = new Upload_Class { TRIMDatabaseName = "45", TrimSdkBitness = ZenviVia.TrimSdkBitnesses.Force32Bit };
-
-            Assert.True(_trim.UploadDocument(document, upload, row, out PluginDocumentReference reference, out string error), error);
+            Assert.True(Upload("Scan One,F26/7,Document", out PluginDocumentReference reference, out string error, "Title", "Container", "Record Type"), error);
 
             XElement record = Records().Single(r => (string)r.Attribute("Number") == reference.DocumentId);
             Assert.Equal("Scan One", (string)record.Attribute("Title"));
             Assert.Equal("7", (string)record.Attribute("Container"));
             Assert.Equal("%PDF-1.4 scan", StoredDocument(record));
+        }
+
+        [Fact]
+        public void Upload_EachUploadStartsFromTheBuiltinFields_SoARevisionKeepsTheRecordsTitle()
+        {
+            Assert.True(Upload("Scan One,F26/7", out _, out string error, "Title", "Container"), error);
+
+            // The next upload maps only Record: a new revision of D26/8, none of the previous upload's values.
+            Assert.True(Upload("D26/8", out PluginDocumentReference reference, out error, "Record"), error);
+
+            Assert.Equal("D26/8", reference.DocumentId);
+            Assert.Equal("Invoice 100", (string)Records().Single(r => (string)r.Attribute("Number") == "D26/8").Attribute("Title"));
+        }
+
+        [Fact]
+        public void Upload_IntoAContainerThatIsNotThere_FailsNamingIt()
+        {
+            Assert.False(Upload("Scan One,F26/99", out _, out string error, "Title", "Container"));
+
+            Assert.Contains("Get container F26/99 (no such record) failed", error);
+            Assert.Equal(2, Records().Count());
         }
 
         [Fact]
@@ -203,6 +211,18 @@ namespace PriraTor.Tests
             field.GalvelorSettings.SaveArraySetting("TrimQueryResultFormat", ref value);
 
             Assert.Equal(expected, _trim.BrowseKfiField(0, field, "kept"));
+        }
+
+        /// <summary>Uploads scan.pdf with one index row: its values after the file name go to the fields named, in turn.</summary>
+        private bool Upload(string values, out PluginDocumentReference reference, out string error, params string[] fields)
+        {
+            string document = WriteFile("scan.pdf", "%PDF-1.4 scan");
+            var file = new CsvIndexFile(WriteFile("index.txt", "scan.pdf," + values + "\r\n")) { ReadOnly = true };
+            Assert.True(file.OpenFile());
+            var mapped = fields.Select((name, i) => new UploadField { FieldName = name, FieldType = "String", ValueSource = UploadFieldSources.CsvIndexFile, CsvColumnIndex = i + 1 }).ToList();
+            var row = new UploadRowData(mapped, file.CurrentRecord, new ReplacePlaceholderSettings(new GalmeVik.Common.AppContext()));
+            var upload = new Upload_Class { TRIMDatabaseName = "45", TrimSdkBitness = ZenviVia.TrimSdkBitnesses.Force32Bit };
+            return _trim.UploadDocument(document, upload, row, out reference, out error);
         }
 
         private KFI_Field_Class Field(PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes browse_type)
