@@ -24,7 +24,8 @@ namespace PriraTor.Tests
     /// <summary>
     /// The MelriDex connector (065) as the host loads it from bin/Connectors/MelriDex/MelriDex.dll and drives it
     /// through the client SDK, against the stand-in srv.asmx (stubs/MelriDex.Server) on 127.0.0.1, reached through
-    /// the connector's Host setting. The service half (Integration Services) is refused by 027's connector wrapper
+    /// the connector's Host setting; the job import goes through the main application's host (Connector, ConnectorContext, its
+    /// settings) and picks in the connector's folder window as a user would. The service half (Integration Services) is refused by 027's connector wrapper
     /// (no licence), so its providers run in process as the server's controllers call them, with 027's own settings,
     /// field sets and references.
     /// </summary>
@@ -133,6 +134,61 @@ namespace PriraTor.Tests
             Assert.Equal("Scanner", stored.Properties["Author"]);
             Assert.True(stored.Published);
             Assert.Equal("Acme", stored.PropertySets["INVOICE"]["Supplier"]);
+        }
+
+        [Fact]
+        public void JobImport_ThroughTheHost_OpensTheFolderWindow_AndDownloadsTheDocumentPickedThere()
+        {
+            Store(@"\Finance\Invoices", "INV-1.pdf").Content = System.Text.Encoding.UTF8.GetBytes("%PDF one");
+            var app = new GalmeVik.Common.AppContext();
+            var connector = new GalmeVik.Integrations.Connectors.Connector(_assembly, _assembly.GetType("PriraTor.Connectors.MelriDex.Client.MelriDexConnector"), app.License);
+            using (var manager = new GalmeVik.Integrations.Connectors.ConnectorsManager())
+            using (var job = new GalmeVik.Integrations.Connectors.ConnectorContext(connector, app, new GalmeVik.Common.ReplacePlaceholderSettings(app), null, DialogFilter.Integrations, false))
+            {
+                manager.Initialise(app);
+                connector.RegisterActions(job);
+                var connection = manager.InitialiseConnectionSettings(connector, job);
+                (connection["Host"].Value, connection["Username"].Value, connection["Password"].Value) = (_server.BaseUrl.ToString(), "scanner", "secret");
+                var action_id = "";
+                var import = connector.Actions.GetActionDescriptorByIdAllowingDefault<IJobImportDocument>(ref action_id).CreateInstance<IJobImportDocument>();
+                var settings = manager.InitialiseActionSettings(connector, import, job);
+                settings["RootFolder"].Value = @"\Finance\Invoices";
+
+                // On a thread of its own, with a synchronization context of that thread (Mono's forms context posts to the thread
+                // that first made one, which an earlier test may have left), the user picks the document in the folder window once
+                // it is listed under the root folder, and presses OK; an error shown instead is closed (the job's messages are
+                // asserted), and so is the window after 10 s.
+                var result = ActionResult.Failure;
+                string path = null;
+                var thread = new Thread(() =>
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    SynchronizationContext.SetSynchronizationContext(new ThreadContext());
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    var ticks = 0;
+                    timer.Tick += (sender, e) =>
+                    {
+                        Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
+                        var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "ChooseFolder_Form");
+                        var tree = (TreeView)form?.GetType().GetField("TreeView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        var document = tree?.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).FirstOrDefault(n => n.Text == "INV-1.pdf");
+                        if (document == null && ++ticks < 100) return;
+                        timer.Stop();
+                        if (document == null) { form?.Close(); return; }
+                        tree.SelectedNode = document;
+                        ((Button)form.GetType().GetField("OK_Button", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                    };
+                    timer.Start();
+                    result = import.ImportDocument(job, connection, settings, new[] { "*.pdf" }, null, _temp, out path, new GalmeVik.Integrations.Connectors.DocumentReferences());
+                    timer.Dispose();
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                Assert.True(thread.Join(30000), "the folder window did not close");
+
+                Assert.Equal((ActionResult.Success, ""), (result, job.GetUserErrorMessage("")));
+                Assert.Equal("%PDF one", File.ReadAllText(path));
+            }
         }
 
         #region The service half, as Integration Services calls it
@@ -303,6 +359,15 @@ namespace PriraTor.Tests
         }
 
         #endregion
+
+        /// <summary>Runs what is posted to it on the thread that made it, between that thread's window messages.</summary>
+        private sealed class ThreadContext : SynchronizationContext
+        {
+            private readonly Control _control = new Control();
+            public ThreadContext() => _control.CreateControl();
+            public override void Post(SendOrPostCallback d, object state) => _control.BeginInvoke(d, state);
+            public override void Send(SendOrPostCallback d, object state) => _control.Invoke(d, state);
+        }
 
         private class TestActions : IConnectorActions
         {
