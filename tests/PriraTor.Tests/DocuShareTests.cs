@@ -44,6 +44,7 @@ namespace PriraTor.Tests
         private readonly DsObject _invoices;
         private readonly DsObject _scan;
         private string _drive_error;
+        private System.Windows.Forms.Timer _drive_timer;
         private readonly string _application_path = ApplicationInstance.ApplicationPath;
 
         public DocuShareTests()
@@ -65,6 +66,7 @@ namespace PriraTor.Tests
 
         public void Dispose()
         {
+            _drive_timer?.Dispose();
             _prompting.Dispose();
             _application_context.Dispose();
             _manager.Dispose();
@@ -109,7 +111,8 @@ namespace PriraTor.Tests
         /// <summary>Runs user on the form of that type once it shows; a message box on the way is noted and closed.</summary>
         private void WhenShown(string form_type_name, Action<Form> user)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            // Disposed with the test too: a window that closes by itself before a tick leaves the timer running on this thread.
+            var timer = _drive_timer = new System.Windows.Forms.Timer { Interval = 100 };
             var done = false;
             timer.Tick += (s, e) =>
             {
