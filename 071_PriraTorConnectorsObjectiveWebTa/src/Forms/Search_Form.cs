@@ -23,6 +23,8 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Forms
         private readonly TextBox _query = new TextBox { Left = 90, Top = 42, Width = 300 };
         private readonly ListView _results = new ListView { Left = 12, Top = 74, Width = 460, Height = 220, View = View.Details, FullRowSelect = true, HideSelection = false };
         private ObjectiveClient _client;
+        // The server's object types, read at the first search and kept for the dialog's later searches.
+        private List<ObjectTypeInfo> _objectTypes;
 
         public Search_Form()
         {
@@ -79,7 +81,8 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Forms
             var items = Task.Run(async () =>
             {
                 // The server takes a type's id (or class name), not the display name the list shows.
-                request.searchInput.searchInfo.objectTypes = _client.GetObjectTypes().Where(t => t.DisplayName == type_name).Select(t => t.ObjectId).Distinct().ToArray();
+                _objectTypes = _objectTypes ?? _client.GetObjectTypes().ToList();
+                request.searchInput.searchInfo.objectTypes = _objectTypes.Where(t => t.DisplayName == type_name).Select(t => t.ObjectId).Distinct().ToArray();
                 var search_result = await _client.SearchObjectsAsync(request).ConfigureAwait(false);
                 if (search_result.numberOfResults <= 0)
                 {
