@@ -157,7 +157,8 @@ namespace PriraTor.Tests
                 }
             }
 
-            private const string Driver = "/usr/lib/x86_64-linux-gnu/odbc/virtodbc_r.so";
+            // Debian installs the driver in the machine's own multiarch folder (x86_64-linux-gnu, aarch64-linux-gnu, ...).
+            private static readonly string Driver = Directory.GetDirectories("/usr/lib").Select(d => Path.Combine(d, "odbc", "virtodbc_r.so")).FirstOrDefault(File.Exists) ?? "virtodbc_r.so";
 
             private OdbcConnection Open()
             {
