@@ -7,6 +7,7 @@ using System.Net.Http.Headers;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using AuthorityServer.Server;
 using GalmeVik.AuthorityServer;
 using GalmeVik.Common;
 using GalmeVik.ProcessingInfo;
@@ -165,28 +166,6 @@ namespace PriraTor.Tests
             Assert.False(license.HasLicense);
         }
 
-        /// <summary>Answers the given number of requests on 127.0.0.1 as the authority server would, then stops.</summary>
-        private static Task Serve(string base_address, int requests, Func<string, string, string> answer)
-        {
-            var listener = new HttpListener();
-            listener.Prefixes.Add(base_address);
-            listener.Start();
-            return Task.Run(() =>
-            {
-                using (listener)
-                {
-                    for (var i = 0; i < requests; i++)
-                    {
-                        var request = listener.GetContext();
-                        var reply = Encoding.UTF8.GetBytes(answer(request.Request.Url.AbsolutePath, new StreamReader(request.Request.InputStream).ReadToEnd()));
-                        request.Response.ContentType = "application/json";
-                        request.Response.OutputStream.Write(reply, 0, reply.Length);
-                        request.Response.Close();
-                    }
-                }
-            });
-        }
-
         /// <summary>The hidden form puts a WinForms synchronisation context on the test thread, which runs no message loop, so calls are waited for here.</summary>
         private static T Sync<T>(Task<T> task) => task.GetAwaiter().GetResult();
 
@@ -243,72 +222,71 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public async Task ConfigProfiles_CopyTheServerFilesIntoCommonData_ButNoneFromOutsideIt()
+        public void ConfigProfiles_CopyTheServerFilesIntoCommonData_ButNoneFromOutsideIt()
         {
             var common = Folder("common");
             var share = Folder("share");
             Directory.CreateDirectory(Path.Combine(share, "Common", "Lookups"));
             File.WriteAllText(Path.Combine(share, "Common", "Lookups", "depts.csv"), "Sales,Accounts");
-            var base_address = $"http://127.0.0.1:{FreePort()}/";
+            File.WriteAllText(Path.Combine(share, "escape.txt"), "outside");
             var manager = new ConfigProfileManager();
 
-            // The authority server's answer to the update request: the profile's changed files.
-            var served = Serve(base_address, 1, (path, body) => path == "/api/configprofiles/updates" && body.Contains("Common")
-                ? "[{\"ProfileName\":\"Common\",\"Files\":[\"Common/Lookups/depts.csv\",\"Common/../../escape.txt\"]}]" : "[]");
-            string[] profiles = null;
-            Assert.True(manager.UpdateWorkstation(common, new AuthorityServerEndpointOptions(base_address, ""), share, false, ref profiles));
-            await served;
+            // The server lists each profile's changed files from its share folder; "Common/.." is the share itself, so
+            // its files ("Common/../escape.txt") would land outside common data.
+            using (var server = new AuthorityApiServer(share))
+            {
+                string[] profiles = { "Common", "Common/.." };
+                Assert.True(manager.UpdateWorkstation(common, new AuthorityServerEndpointOptions(server.Url, ""), share, false, ref profiles));
+            }
 
             Assert.Equal("Sales,Accounts", File.ReadAllText(Path.Combine(common, "Lookups", "depts.csv")));
-            Assert.False(File.Exists(Path.Combine(_home, "..", "escape.txt")));
+            Assert.False(File.Exists(Path.Combine(_home, "escape.txt")));
             Assert.False(manager.NeedsReload);
             Assert.True(ConfigProfileManager.ReadLastConfigUpdate(common) > DateTimeOffset.UtcNow.AddMinutes(-5));
         }
 
         [Fact]
-        public async Task ResourceLocks_AreClaimedAndReleasedThroughTheServer_AndAFailedClaimComesBackUnlocked()
+        public void ResourceLocks_AreClaimedAndReleasedThroughTheServer_AndAFailedClaimComesBackUnlocked()
         {
-            var base_address = $"http://127.0.0.1:{FreePort()}/";
-            using (var unreachable = new ResourceLockManager(new AuthorityServerEndpointOptions(base_address, "").ToClientOptions(2)))
+            using (var unreachable = new ResourceLockManager(new AuthorityServerEndpointOptions($"http://127.0.0.1:{FreePort()}/", "").ToClientOptions(2)))
             {
                 var refused = unreachable.Lock("Batch", "42", "ann", "pc1", 60);
                 Assert.False(refused.Locked);
                 Assert.False(unreachable.Release(refused));
             }
 
-            var served = Serve(base_address, 2, (path, body) => path == "/api/locks/lock" ? body.Replace("\"Locked\":false", "\"Locked\":true") : "");
-            using (var manager = new ResourceLockManager(new AuthorityServerEndpointOptions(base_address, "").ToClientOptions(5)))
+            using (var server = new AuthorityApiServer())
+            using (var manager = new ResourceLockManager(new AuthorityServerEndpointOptions(server.Url, "").ToClientOptions(5)))
             {
                 var claimed = manager.Lock("Batch", "42", "ann", "pc1", 60);
                 Assert.True(claimed.Locked);
                 Assert.Equal("42", claimed.LockData.ID);
+                // Another holder is refused while ann holds the lock.
+                Assert.False(manager.Lock("Batch", "42", "bob", "pc2", 60).Locked);
                 Assert.True(manager.Release(claimed));
                 Assert.False(claimed.Locked);
-                // An unlocked claim is not sent again.
+                // An unlocked claim is not sent again; the released lock is free for the other holder.
                 Assert.False(manager.Release(claimed));
+                Assert.True(manager.Lock("Batch", "42", "bob", "pc2", 60).Locked);
             }
-            await served;
         }
 
         [Fact]
-        public async Task Throughput_ADocumentTheServerDidNotCountIsSentAgainWithTheNext()
+        public void Throughput_ADocumentTheServerDidNotCountIsSentAgainWithTheNext()
         {
-            var base_address = $"http://127.0.0.1:{FreePort()}/";
-            var throughput = new ThroughputContext { CounterName = "counter1", Quota = 100, ServerEndpoint = new AuthorityServerEndpointOptions(base_address, "") };
+            // No server answers yet: a.pdf is not counted.
+            var throughput = new ThroughputContext { CounterName = "counter1", Quota = 100, ServerEndpoint = new AuthorityServerEndpointOptions($"http://127.0.0.1:{FreePort()}/", "") };
             throughput.AddDocument("a.pdf", 2);
 
-            var sent = "";
-            var served = Serve(base_address, 1, (path, body) =>
+            using (var server = new AuthorityApiServer())
             {
-                sent = body;
-                return path == "/api/throughput/counter1/increment" ? "{\"CounterName\":\"counter1\",\"Count\":7,\"Quota\":100}" : "";
-            });
-            throughput.AddDocument("b.pdf", 3);
-            await served;
+                var counter = server.AddCounter("counter1", 100, page_mode: true);
+                throughput.ServerEndpoint = new AuthorityServerEndpointOptions(server.Url, "");
+                throughput.AddDocument("b.pdf", 3);
 
-            Assert.Contains("a.pdf", sent);
-            Assert.Contains("b.pdf", sent);
-            Assert.Equal(7, throughput.CurrentCount);
+                Assert.Equal(new[] { "a.pdf", "b.pdf" }, counter.Documents.Select(d => d.Filename));
+                Assert.Equal(5, throughput.CurrentCount);
+            }
         }
 
         [Fact]
