@@ -3,11 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
@@ -123,7 +120,7 @@ namespace PriraTor.Tests
         [Fact]
         public void Smtp_UploadDocument_SendsTheDocumentAsAnEmail()
         {
-            using (var server = new SmtpListener())
+            using (var server = PythonServerProcess.Smtp())
             {
                 var context = new TestContext();
                 var (connector, upload, connection, settings, fields) = LoadUploadConnector("SMTP", context);
@@ -142,17 +139,17 @@ namespace PriraTor.Tests
                 Assert.Equal("SMTP", connector.Id);
                 Assert.Equal(ActionResult.Success, upload.UploadDocument(context, connection, settings, fields, document, null, new TestReferences(), null));
 
-                var mail = server.Received.Single();
-                Assert.Equal(new[] { "<ap@example.test>", "<boss@example.test>" }, mail.Recipients);
-                Assert.Contains("Subject: Invoice 42", mail.Data);
+                var mail = File.ReadAllText(Directory.GetFiles(Path.Combine(server.Folder, "mail", "new")).Single());
+                Assert.Contains("\nX-RcptTo: ap@example.test, boss@example.test\n", mail);
+                Assert.Contains("Subject: Invoice 42", mail);
                 // An HTML body wins over the plain one: sent wrapped in a Courier New font, with itself as the text part.
-                Assert.Contains("Courier New", mail.Data);
-                Assert.Contains("<b>invoice</b>", mail.Data);
-                Assert.DoesNotContain("Plain text body", mail.Data);
-                Assert.Contains("scanner@example.test", mail.Data);
-                Assert.Contains("scan.pdf", mail.Data);
-                Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF document")), mail.Data);
-                Assert.Contains("notes.txt", mail.Data);
+                Assert.Contains("Courier New", mail);
+                Assert.Contains("<b>invoice</b>", mail);
+                Assert.DoesNotContain("Plain text body", mail);
+                Assert.Contains("scanner@example.test", mail);
+                Assert.Contains("scan.pdf", mail);
+                Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF document")), mail);
+                Assert.Contains("notes.txt", mail);
                 Assert.Equal("Email sent successfully", context.Progress.Last());
             }
         }
@@ -163,12 +160,12 @@ namespace PriraTor.Tests
             var context = new TestContext();
             var (_, upload, connection, settings, fields) = LoadUploadConnector("SMTP", context);
             var document = Write("scan.pdf", "%PDF document");
-            using (var server = new SmtpListener())
+            using (var server = PythonServerProcess.Smtp())
             {
                 connection["Server"].Value = "127.0.0.1";
                 connection["Port"].Value = server.Port.ToString();
                 Assert.Equal(ActionResult.Success, upload.UploadDocument(context, connection, settings, fields, document, null, new TestReferences(), null));
-                Assert.Empty(server.Received);
+                Assert.Empty(Directory.GetFiles(Path.Combine(server.Folder, "mail", "new")));
             }
 
             fields["To"].Value = "ap@example.test";
@@ -177,58 +174,6 @@ namespace PriraTor.Tests
         }
 
         #region Test-side host: the parts of 023's ConnectorActions, ConnectorContext, ConnectorSettings, field sets and references the connectors call
-
-        /// <summary>
-        /// A one-message-at-a-time SMTP server on 127.0.0.1 (no authentication, no TLS) that keeps what it receives.
-        /// </summary>
-        private sealed class SmtpListener : IDisposable
-        {
-            private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
-            public readonly List<(List<string> Recipients, string Data)> Received = new List<(List<string>, string)>();
-            public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
-
-            public SmtpListener()
-            {
-                _listener.Start();
-                Task.Run(Serve);
-            }
-
-            private async Task Serve()
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = await _listener.AcceptTcpClientAsync(); }
-                    catch (Exception) { return; }
-
-                    using (client)
-                    using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
-                    using (var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
-                    {
-                        var recipients = new List<string>();
-                        writer.WriteLine("220 127.0.0.1 ready");
-                        string line;
-                        while ((line = reader.ReadLine()) != null)
-                        {
-                            var command = line.Split(' ')[0].ToUpperInvariant();
-                            if (command == "QUIT") { writer.WriteLine("221 bye"); break; }
-                            if (command == "RCPT") recipients.Add(line.Substring(line.IndexOf(':') + 1).Trim());
-                            if (command == "DATA")
-                            {
-                                writer.WriteLine("354 go ahead");
-                                var data = new StringBuilder();
-                                while ((line = reader.ReadLine()) != null && line != ".") data.AppendLine(line);
-                                lock (Received) Received.Add((recipients, data.ToString()));
-                                recipients = new List<string>();
-                            }
-                            writer.WriteLine(command == "EHLO" || command == "HELO" ? "250 127.0.0.1" : "250 ok");
-                        }
-                    }
-                }
-            }
-
-            public void Dispose() => _listener.Stop();
-        }
 
         private class TestActions : IConnectorActions
         {

@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading.Tasks;
 using System.Reflection;
 using System.Threading;
@@ -207,51 +204,31 @@ namespace PriraTor.Tests
         [Fact]
         public async Task OAuthClientSession_RefreshesExpiredTokenAtTokenEndpointAndSavesIt()
         {
-            // A local token endpoint (127.0.0.1, free port) answering the refresh_token grant.
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/token/");
-            listener.Start();
-            string posted = null;
-            var server = Task.Run(() =>
+            using (var server = new OAuth2.Server.TokenServer())
             {
-                var request_context = listener.GetContext();
-                using (var reader = new StreamReader(request_context.Request.InputStream)) posted = reader.ReadToEnd();
-                var body = Encoding.UTF8.GetBytes("{\"access_token\":\"new-token\",\"token_type\":\"Bearer\",\"expires_in\":3600,\"tenant_id\":\"t1\"}");
-                request_context.Response.ContentType = "application/json";
-                request_context.Response.OutputStream.Write(body, 0, body.Length);
-                request_context.Response.Close();
-            });
-
-            try
-            {
-                var setting = new HostSetting { Id = "AuthorisationToken" };
-                var store = new SettingTokenStore(null, setting);
-                store.SaveToken(new Token { AccessToken = "old-token", RefreshToken = "refresh-1", ExpiresAt = DateTime.UtcNow.AddMinutes(-5) });
-
+                server.AddClient("app", "secret", "http://127.0.0.1/", "t1");
                 var client = new OAuthClient { ClientId = "app", ClientSecret = "secret", RedirectUri = new Uri("http://127.0.0.1/"), Scope = new[] { "files" } };
                 var provider = AuthorizationProviderFactory.Create(GrantTypes.AuthorizationCode,
-                    new AuthorizationServer(new Uri("http://127.0.0.1:" + port + "/authorize/"), new Uri("http://127.0.0.1:" + port + "/token/")));
+                    new AuthorizationServer(new Uri(server.Url + "authorize"), new Uri(server.Url + "token")));
+                // A sign-in's code traded once for tokens; the access token has since expired.
+                var first = await provider.GetTokenFromRedirectAsync(client, new Uri("http://127.0.0.1/?code=" + server.IssueCode("app", "files")), null, CancellationToken.None);
+                first.ExpiresAt = DateTime.UtcNow.AddMinutes(-5);
+                var setting = new HostSetting { Id = "AuthorisationToken" };
+                var store = new SettingTokenStore(null, setting);
+                store.SaveToken(first);
                 var session = new ClientSession(new HostContext(), client, store, provider, null, null);
 
-                Assert.Equal("new-token", await session.GetTokenAsync());
-                await server;
-                Assert.Contains("grant_type=refresh_token", posted);
-                Assert.Contains("refresh_token=refresh-1", posted);
+                // The code is spent, so the endpoint issues a new token only for the refresh grant with the refresh token it issued.
+                var token = await session.GetTokenAsync();
+                Assert.NotEqual(first.AccessToken, token);
+                Assert.Equal(("app", "files"), server.AccessTokens[token]);
 
-                // The new token is in the setting, keeps the refresh token and the extra property.
+                // The new token is in the setting, keeps the refresh token (not sent again) and the extra property.
                 var saved = TokenSerializer.Deserialize(setting.Value);
-                Assert.Equal("new-token", saved.AccessToken);
-                Assert.Equal("refresh-1", saved.RefreshToken);
+                Assert.Equal(token, saved.AccessToken);
+                Assert.Equal(first.RefreshToken, saved.RefreshToken);
                 Assert.Equal("t1", saved.AdditionalProperties["tenant_id"]);
                 Assert.True(saved.ExpiresAt > DateTime.UtcNow.AddMinutes(50));
-            }
-            finally
-            {
-                listener.Close();
             }
         }
     }
