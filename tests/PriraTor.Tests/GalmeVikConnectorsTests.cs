@@ -409,6 +409,76 @@ namespace PriraTor.Tests
             }
         }
 
+        /// <summary>
+        /// A job's output and import in the context ConnectorsManager builds for a job's calls (OutputToConnector, ImportFileFromConnector:
+        /// the four-argument form with the job's owner), against DocuShare and its stand-in server: the user saves in the output window and
+        /// picks that document in the import window. The licence keeps DocuShare out of the manager's list, so it is built from its folder
+        /// as DocuShareTests do. A route's context still refuses the window.
+        /// </summary>
+        [Fact]
+        public void JobOutputAndImport_InTheManagersJobContext_TheConnectorsWindowsOpen_ARouteRefusesThem()
+        {
+            var assembly = Assembly.LoadFrom(Path.Combine(ConnectorsFolder(), "DocuShare", "DocuShare.dll"));
+            var docushare = new Connector(assembly, assembly.GetType("PriraTor.Connectors.DocuShare.Client.Connector"), _context.License);
+            using (var server = new DocuShare.Server.DocuShareServer())
+            using (var job = new ConnectorContext(docushare, _context, new ReplacePlaceholderSettings(_context), SimpleNativeWindow.FromHandle(IntPtr.Zero)))
+            using (var route = new ConnectorContext(docushare, _context, new ReplacePlaceholderSettings(_context), null, DialogFilter.None, true))
+            {
+                server.AddUser("scanner", "secret");
+                var invoices = server.AddCollection("Server", "Invoices");
+                docushare.RegisterActions(job);
+                var connection = _manager.InitialiseConnectionSettings(docushare, job);
+                (connection["Server"].Value, connection["Username"].Value, connection["Password"].Value) = (server.Url, "scanner", "secret");
+                T Create<T>() where T : class, IActionProvider { var id = ""; return docushare.Actions.GetActionDescriptorByIdAllowingDefault<T>(ref id).CreateInstance<T>(); }
+                var output = Create<IJobOutputDocument>();
+                var import = Create<IJobImportDocument>();
+                // The user saves in the output window's collection and picks that document in the import window; a message box
+                // is noted and closed, as is a window still open a tick after the user was done with it.
+                string message = null;
+                var handled = new HashSet<Form>();
+                var user = new Timer { Interval = 100 };
+                user.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible);
+                    if (form == null) return;
+                    if (!handled.Add(form) || form.GetType().Name.Contains("MessageBox"))
+                    {
+                        message = message ?? string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
+                        form.Close();
+                        return;
+                    }
+                    Control Find(string name) => form.Controls.Find(name, true).SingleOrDefault();
+                    if (Find("Collection_TextBox") is TextBox collection)
+                    {
+                        collection.Text = invoices.Handle;
+                        ((Button)Find("Save_Button")).PerformClick();
+                    }
+                    else if (Find("Collections_TreeView") is TreeView tree)
+                    {
+                        var folder = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Invoices");
+                        folder.Expand();
+                        tree.SelectedNode = folder.Nodes.Cast<TreeNode>().Single(n => n.Text == "out");
+                        ((Button)Find("OK_Button")).PerformClick();
+                    }
+                };
+                user.Start();
+                var references = new DocumentReferences();
+                var output_settings = _manager.InitialiseActionSettings(docushare, output, job);
+                var saved = output.OutputDocument(job, connection, output_settings, Write("out.pdf", "%PDF job"), references, new DocumentInfo());
+                string path = null;
+                var imported = saved != ActionResult.Success ? ActionResult.Failure
+                    : import.ImportDocument(job, connection, _manager.InitialiseActionSettings(docushare, import, job), null, null, Directory.CreateDirectory(Path.Combine(_temp, "in")).FullName, out path, new DocumentReferences());
+                var routed = output.OutputDocument(route, connection, output_settings, Write("route.pdf", "%PDF"), new DocumentReferences(), new DocumentInfo());
+                user.Dispose();
+
+                Assert.Equal((ActionResult.Success, ActionResult.Success, "", (string)null), (saved, imported, job.GetUserErrorMessage(""), message));
+                var stored = server.Objects[references["DOCID"].InternalValue];
+                Assert.Equal((invoices.Handle, "out"), (stored.Parent, stored.Title));
+                Assert.Equal(stored.Versions.Last().Content, File.ReadAllBytes(path));
+                Assert.Equal(ActionResult.Cancel, routed);
+            }
+        }
+
         [Fact]
         public void DocumentTools_MergeTiffsOfOneFormatOnly_TempFilesInTheApplicationTempFolder()
         {

@@ -42,7 +42,7 @@ namespace GalmeVik.Integrations.Connectors
         { }
 
         public ConnectorContext(Connector connector, AppContext context, ReplacePlaceholderSettings replace_settings, IWin32Window owner)
-            : this(connector, context, replace_settings, owner, PriraTor.Connectors.Sdk.Client.DialogFilter.None, ApplicationInstance.RunningAsService)
+            : this(connector, context, replace_settings, owner, PriraTor.Connectors.Sdk.Client.DialogFilter.Integrations, ApplicationInstance.RunningAsService)
         { }
 
         public ConnectorContext(Connector connector, AppContext context, ReplacePlaceholderSettings replace_settings, IWin32Window owner, DialogFilter dialog_filter, bool is_routing, IProgressManager progress_manager = null, ItemProgress item_progress = null)
