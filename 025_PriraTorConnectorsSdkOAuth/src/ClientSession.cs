@@ -1,5 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
+using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.OAuth.SSO;
 
@@ -7,7 +8,8 @@ namespace PriraTor.Connectors.Sdk.OAuth
 {
     /// <summary>
     /// Session of an interactive client: refreshes with the refresh token when there is one, and
-    /// otherwise signs the user in again through the login window; new tokens go to the store.
+    /// otherwise signs the user in again through the login window (where the host accepts no dialogs
+    /// it fails with the sign-in error instead); new tokens go to the store.
     /// </summary>
     public class ClientSession : SessionBase
     {
@@ -54,6 +56,11 @@ namespace PriraTor.Connectors.Sdk.OAuth
                 {
                     throw new System.Exception("OAuth token request failed: " + (new_token?.ErrorDescription ?? new_token?.ErrorCode));
                 }
+            }
+
+            if (new_token == null && _context is IContext host && host.AcceptableDialogs == DialogFilter.None)
+            {
+                throw new System.Exception("OAuth Sign-In must be performed in the connection settings panel before this connector can be used in a background service.");
             }
 
             if (new_token == null)

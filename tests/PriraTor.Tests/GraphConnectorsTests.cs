@@ -157,6 +157,27 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void OneDriveRouteUpload_ARefusedToken_EndsInTheSignInErrorRatherThanAWindow()
+        {
+            var (connector, _, connection) = OneDrive();
+            connection["AuthorisationToken"].Value = TokenSerializer.Serialize(new Token { AccessToken = "token-revoked", TokenType = "Bearer", ExpiresAt = DateTime.UtcNow.AddHours(1) });
+            // The context a route's upload gets (UploadUtil, ConnectorWrapper): routing, so no dialogs.
+            var route = new ConnectorContext(connector, _context, new ReplacePlaceholderSettings(_context), null, DialogFilter.Integrations, true);
+            _contexts.Add(route);
+            var (upload, settings) = Action<IUploadDocument>(connector, route, "UploadDocument");
+            var definition = new FieldSetDefinition("Root", false);
+            Assert.Equal(ActionResult.Success, upload.GetBuiltinUploadFields(route, connection, settings, definition));
+            var fields = FieldSet.FromDefinition(definition.AsReadOnly());
+            ((TargetField)fields["Folder"]).Value = _ann.DriveId + " | " + _server.AddItem("ann", null, "Routed").Id;
+
+            var run = Task.Run(() => upload.UploadDocument(route, connection, settings, fields, Write("routed.pdf", "%PDF"), null, new DocumentReferences(), new DocumentInfo()));
+
+            Assert.True(run.Wait(TimeSpan.FromSeconds(60)), "the route waits on a sign-in window");
+            Assert.Equal(ActionResult.Error, run.Result);
+            Assert.Contains("OAuth Sign-In must be performed in the connection settings panel", route.GetUserErrorMessage(""));
+        }
+
+        [Fact]
         public void OneDriveJobImport_DownloadsTheFilesOfEachOfTheJobsTypes_AndDeletesThemFromTheFolder()
         {
             var (connector, context, connection) = OneDrive();
