@@ -154,41 +154,68 @@ namespace PriraTor.Tests
                 var settings = manager.InitialiseActionSettings(connector, import, job);
                 settings["RootFolder"].Value = @"\Finance\Invoices";
 
-                // On a thread of its own, with a synchronization context of that thread (Mono's forms context posts to the thread
-                // that first made one, which an earlier test may have left), the user picks the document in the folder window once
-                // it is listed under the root folder, and presses OK; an error shown instead is closed (the job's messages are
-                // asserted), and so is the window after 10 s.
                 var result = ActionResult.Failure;
                 string path = null;
-                var thread = new Thread(() =>
-                {
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
-                    SynchronizationContext.SetSynchronizationContext(new ThreadContext());
-                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                    var ticks = 0;
-                    timer.Tick += (sender, e) =>
-                    {
-                        Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
-                        var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "ChooseFolder_Form");
-                        var tree = (TreeView)form?.GetType().GetField("TreeView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                        var document = tree?.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).FirstOrDefault(n => n.Text == "INV-1.pdf");
-                        if (document == null && ++ticks < 100) return;
-                        timer.Stop();
-                        if (document == null) { form?.Close(); return; }
-                        tree.SelectedNode = document;
-                        ((Button)form.GetType().GetField("OK_Button", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
-                    };
-                    timer.Start();
-                    result = import.ImportDocument(job, connection, settings, new[] { "*.pdf" }, null, _temp, out path, new GalmeVik.Integrations.Connectors.DocumentReferences());
-                    timer.Dispose();
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                Assert.True(thread.Join(30000), "the folder window did not close");
+                InFolderWindow("INV-1.pdf", () => result = import.ImportDocument(job, connection, settings, new[] { "*.pdf" }, null, _temp, out path, new GalmeVik.Integrations.Connectors.DocumentReferences()));
 
                 Assert.Equal((ActionResult.Success, ""), (result, job.GetUserErrorMessage("")));
                 Assert.Equal("%PDF one", File.ReadAllText(path));
             }
+        }
+
+        /// <summary>
+        /// Runs job on a thread of its own, with a synchronization context of that thread (Mono's forms context posts to the thread
+        /// that first made one, which an earlier test may have left); the user picks the node named pick in the connector's folder
+        /// window once it is listed (at the top or one level down), and presses OK; an error shown instead is closed (the caller
+        /// asserts the messages), and so is the window after 10 s.
+        /// </summary>
+        private static void InFolderWindow(string pick, Action job)
+        {
+            var thread = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new ThreadContext());
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                var ticks = 0;
+                timer.Tick += (sender, e) =>
+                {
+                    Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
+                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "ChooseFolder_Form");
+                    var tree = (TreeView)form?.GetType().GetField("TreeView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var node = tree?.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Prepend(n)).FirstOrDefault(n => n.Text == pick);
+                    if (node == null && ++ticks < 100) return;
+                    timer.Stop();
+                    if (node == null) { form?.Close(); return; }
+                    tree.SelectedNode = node;
+                    ((Button)form.GetType().GetField("OK_Button", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                };
+                timer.Start();
+                job();
+                timer.Dispose();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000), "the folder window did not close");
+        }
+
+        [Fact]
+        public void AssociateDocuments_RootFolderButton_InTheHostsSettingsGrid_OpensTheFolderWindow_AndKeepsThePick()
+        {
+            _server.Libraries["Legal"] = new List<string>();
+            var app = new GalmeVik.Common.AppContext();
+            var connector = new GalmeVik.Integrations.Connectors.Connector(_assembly, _assembly.GetType("PriraTor.Connectors.MelriDex.Client.MelriDexConnector"), app.License);
+            using (var loader = new GalmeVik.Integrations.Connectors.ConnectorContext(connector, app))
+                connector.RegisterActions(loader);
+            // As the KFI field window's grid calls the host when the action's Root Folder button (ButtonDots) is pressed.
+            var host = new GalmeVik.Integrations.IntegrationContext(app, null, new GalmeVik.Common.ReplacePlaceholderSettings(app));
+            var wrapper = new GalmeVik.Integrations.Wrappers.ConnectorWrapper(connector, app);
+            var connection = wrapper.DefaultConnectionSettings(host);
+            (connection["Host"].Value, connection["Username"].Value, connection["Password"].Value) = (_server.BaseUrl.ToString(), "scanner", "secret");
+            var browse = wrapper.KfiBrowseProviders.Single(p => p.Id == "AssociateDocuments");
+            var settings = browse.DefaultSettings(host);
+            var (value, cancel) = ("", false);
+            InFolderWindow("Legal", () => browse.OnSettingBrowsing(host, null, connection, settings, new GalmeVik.Integrations.BrowseExtensionData(0), "RootFolder", ref value, ref cancel));
+            Assert.Equal((@"\Legal", false), (value, cancel));
         }
 
         #region The service half, as Integration Services calls it

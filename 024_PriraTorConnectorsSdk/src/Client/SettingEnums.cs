@@ -34,15 +34,15 @@ namespace PriraTor.Connectors.Sdk.Client
         FileBrowseButton = 1,
         FolderBrowseButton = 2,
         CustomBrowseButton = 3,
-        Ellipsis = 4,
+        Ellipsis = CustomBrowseButton,
         BrowseFolder = FolderBrowseButton,
         Folder = FolderBrowseButton,
         Button = CustomBrowseButton,
         ButtonDots = Ellipsis,
         All = 5,
         NONE = None,
-        /// <summary>A button that clears the value; the host raises SettingBrowsing for it.</summary>
-        Clear = 6,
+        /// <summary>The connector's own button; the host raises SettingBrowsing for it.</summary>
+        Clear = CustomBrowseButton,
         /// <summary>The connector's own browse button; the host raises SettingBrowsing for it.</summary>
         Browse = CustomBrowseButton,
         Enabled = CustomBrowseButton,
