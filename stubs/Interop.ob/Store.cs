@@ -2,12 +2,14 @@
 // folder named by the TELMEVEL_STANDIN_STORE environment variable, holding
 //   users.txt                   one "user<TAB>password" line per user allowed to sign in
 //   clients.txt                 one client id per line (the clients records may be filed under)
+//   clients/<id>.xml            an added client's fields and the user who added it
 //   records/<id>/record.xml     a filed record: its fields and the user who filed it
 //   records/<id>/<file>         the record's document, copied in
 using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Xml.Linq;
 
 namespace ob
 {
@@ -37,6 +39,25 @@ namespace ob
         internal static bool ClientExists(string client_id)
         {
             return Lines("clients.txt").Contains((client_id ?? "").Trim());
+        }
+
+        /// <summary>Files a new client's fields and lists its id, one past the highest listed so far; answers that id.</summary>
+        internal static int AddClient(XElement client)
+        {
+            int id;
+            int client_id = Lines("clients.txt").Select(line => int.TryParse(line, out id) ? id : 0).DefaultIfEmpty(0).Max() + 1;
+            client.Save(Path.Combine(Directory.CreateDirectory(Path.Combine(Folder, "clients")).FullName, client_id + ".xml"));
+            File.WriteAllLines(Path.Combine(Folder, "clients.txt"), Lines("clients.txt").Concat(new[] { client_id.ToString() }));
+            return client_id;
+        }
+
+        /// <summary>A listed client's fields (none for a client listed without them); null for an unknown client.</summary>
+        internal static XElement FindClient(string client_id)
+        {
+            if (!ClientExists(client_id))
+                return null;
+            string path = Path.Combine(Folder, "clients", client_id.Trim() + ".xml");
+            return File.Exists(path) ? XElement.Load(path) : new XElement("Client");
         }
 
         /// <summary>A new, empty record folder; its id is one past the highest filed so far.</summary>

@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using PriraTor.Interfaces;
 using Xunit;
@@ -88,6 +89,47 @@ namespace PriraTor.Tests
 
                 Assert.Equal(new[] { "2" }, values);
             }
+        }
+
+        [Fact]
+        public void AddClientFromFindClientFilesTheClientAndTheKfiFieldGetsItsId()
+        {
+            using (var server = new VirtuosoServer())
+            {
+                server.Execute("CREATE TABLE custo (custo_id INTEGER, Company VARCHAR(50))");
+                var connection = Connect(("Username", "ann"), ("Password", "pw"), ("OdbcDataSource", server.Dsn),
+                    ("OdbcUsername", VirtuosoServer.User), ("OdbcPassword", VirtuosoServer.Password));
+                var parameters = Parameters(connection.KFIHandler.FieldBrowseParameters, ("BrowseMode", "Client"), ("PrimaryQuery", ""));
+                string[] values = null, hidden = null;
+
+                using (WhenShown("AddClient_Form", form =>
+                       {
+                           form.Controls.Find("Company_TextBox", true)[0].Text = "Acme";
+                           ((Button)form.Controls.Find("Save_Button", true)[0]).PerformClick();
+                       }))
+                using (WhenShown("FindClient_Form", form => form.Controls.OfType<Button>().First(b => b.Text == "Add Client...").PerformClick()))
+                using (WhenShown("", form => Application.OpenForms.OfType<Form>().Reverse().ToList().ForEach(f => f.Close()), 30000))
+                    Assert.Equal(1, connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden));
+
+                Assert.Equal(new[] { "8" }, values);
+                var client = XDocument.Load(Path.Combine(_store, "clients", "8.xml")).Root;
+                Assert.Equal("ann|Acme", (string)client.Attribute("User") + "|" + (string)client.Element("cclientcompany"));
+            }
+        }
+
+        /// <summary>Acts on a window, found by its type name ("" for any), once it is shown (from a UI timer).</summary>
+        private static System.Windows.Forms.Timer WhenShown(string form_type_name, Action<Form> act, int interval = 100)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = interval };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Visible && (form_type_name == "" || f.GetType().Name == form_type_name));
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+            return timer;
         }
 
         private IConnection Connect(params (string id, string value)[] values)
