@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Threading;
 using LivelinkECM.Interfaces;
 
 namespace PriraTor.Plugins.LivelinkECM
@@ -127,17 +130,17 @@ namespace PriraTor.Plugins.LivelinkECM
                     if (type.GetInterface(typeof(ILapiConnection).Name) != null)
                     {
                         _connection.Logger.LogInfoDetail("Creating instance of interface ILapiConnection in type: " + type.Name);
-                        _livelinkConnectionHandler = (ILapiConnection)Activator.CreateInstance(type);
+                        _livelinkConnectionHandler = ServiceCallProxy.Wrap<ILapiConnection>(Activator.CreateInstance(type));
                     }
                     if (type.GetInterface(typeof(IRecordsManagement).Name) != null)
                     {
                         _connection.Logger.LogInfoDetail("Creating instance of interface IRecordsManagement in type: " + type.Name);
-                        _recordsManagementHandler = (IRecordsManagement)Activator.CreateInstance(type);
+                        _recordsManagementHandler = ServiceCallProxy.Wrap<IRecordsManagement>(Activator.CreateInstance(type));
                     }
                     if (type.GetInterface(typeof(ISecurityClearance).Name) != null)
                     {
                         _connection.Logger.LogInfoDetail("Creating instance of interface ISecurityClearance in type: " + type.Name);
-                        _securityClearanceHandler = (ISecurityClearance)Activator.CreateInstance(type);
+                        _securityClearanceHandler = ServiceCallProxy.Wrap<ISecurityClearance>(Activator.CreateInstance(type));
                     }
                 }
 
@@ -194,6 +197,46 @@ namespace PriraTor.Plugins.LivelinkECM
 
                 if (parts.Length > 1)
                     int.TryParse(parts[1], out node_volume_id);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Runs the connector's calls without the calling thread's synchronization context: Mono's HTTP client posts
+    /// the rest of a web-service request to that context, and a window's thread, blocked waiting for the reply,
+    /// never runs it, so import, output and KFI browse (whose windows call the connector on that thread) stalled.
+    /// </summary>
+    internal class ServiceCallProxy : RealProxy
+    {
+        object _handler;
+
+        ServiceCallProxy(Type type, object handler) : base(type)
+        {
+            _handler = handler;
+        }
+
+        internal static T Wrap<T>(object handler)
+        {
+            return (T)new ServiceCallProxy(typeof(T), handler).GetTransparentProxy();
+        }
+
+        public override IMessage Invoke(IMessage msg)
+        {
+            IMethodCallMessage call = (IMethodCallMessage)msg;
+            object[] args = call.Args;
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return new ReturnMessage(call.MethodBase.Invoke(_handler, args), args, args.Length, call.LogicalCallContext, call);
+            }
+            catch (TargetInvocationException ex)
+            {
+                return new ReturnMessage(ex.InnerException, call);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
     }

@@ -19,9 +19,9 @@ namespace PriraTor.Tests
     /// server version from its own folder: the jobs run through the host's Plugin_Class and the 10.5
     /// web-services back end (064) (connect and upload also through the 10.0 one, 063) against the Content
     /// Server stand-in on 127.0.0.1; the 9.7 LAPI back end
-    /// (062) is not built, so that version's connect takes the loader's failure branch. The dialogs are
-    /// played on an STA thread without the forms' synchronization context, which Mono's WCF client
-    /// would wait on.
+    /// (062) is not built, so that version's connect takes the loader's failure branch. The window-driven
+    /// jobs run as the main application runs them, on STA threads with the forms' synchronization context,
+    /// and their dialogs are played on those threads.
     /// </summary>
     [Collection("GalmeVik")]
     public class LivelinkEcmTests : IDisposable
@@ -99,22 +99,13 @@ namespace PriraTor.Tests
         [Fact]
         public void LivelinkEcmImportFetchesTheDocumentPickedInTheBrowseForm()
         {
-            var plugin = HostConnect();
-            var parameters = plugin.ImportInterface.ImportParameters.ToArray();
-            string path = "";
-            int result = 0;
+            var job = ImportJob(_temp);
 
-            OnStaThread(() =>
-            {
-                WhenShown("BrowseFolders_Form", form => PickNode(form, "Enterprise", "Invoices", "scan"));
-                result = plugin.ImportInterface.ImportDocument(_temp, ref parameters, ref path);
-            });
-
-            Assert.True(result == 1, Errors(plugin));
-            Assert.Equal(Path.Combine(_temp, "scan.pdf"), path);
-            Assert.Equal(_scan.Versions[0].Content, File.ReadAllBytes(path));
+            Assert.True(OnStaThread(job) == 1, Errors(job.Plugin));
+            Assert.Equal(Path.Combine(_temp, "scan.pdf"), job.Path);
+            Assert.Equal(_scan.Versions[0].Content, File.ReadAllBytes(job.Path));
             string reference = null;
-            plugin.ConnectionInterface.RecentDocumentProperty(1, ref reference);
+            job.Plugin.ConnectionInterface.RecentDocumentProperty(1, ref reference);
             Assert.Equal(_scan.Id.ToString(), reference);
         }
 
@@ -144,42 +135,96 @@ namespace PriraTor.Tests
         [Fact]
         public void LivelinkEcmOutputSavesANewVersionOfTheLastImportedDocument()
         {
-            var plugin = HostConnect();
-            var parameters = plugin.OutputInterface.OutputParameters.ToArray();
-            string file = Path.Combine(_temp, "scan-signed.pdf");
-            File.WriteAllBytes(file, new byte[] { 0x25, 0x50, 0x44, 0x46, 0x2D, 0x31 });
-            int result = 0;
+            var job = OutputJob();
 
-            OnStaThread(() =>
-            {
-                WhenShown("Output_Form", form => ((Button)form.Controls["Create_Button"]).PerformClick());
-                result = plugin.OutputInterface.OutputDocument(file, ref parameters, _scan.Id.ToString());
-            });
-
-            Assert.True(result == 1, Errors(plugin));
-            Assert.Equal(File.ReadAllBytes(file), _scan.Versions.Last().Content);
+            Assert.True(OnStaThread(job) == 1, Errors(job.Plugin));
+            Assert.Equal(File.ReadAllBytes(job.Path), _scan.Versions.Last().Content);
             Assert.Equal(2, _scan.Versions.Count);
         }
 
         [Fact]
         public void LivelinkEcmKfiBrowseReturnsTheFolderPickedAndItsNodeId()
         {
-            var plugin = HostConnect();
-            var parameters = plugin.KfiInterface.FieldBrowseParameters.ToArray();
+            var job = BrowseJob();
+
+            Assert.True(OnStaThread(job) == 1, Errors(job.Plugin));
+            Assert.Equal(("Invoices", _invoices.Id + "||-" + _invoices.Id), (job.Values[0], job.Hidden[0]));
+        }
+
+        [Fact]
+        public void LivelinkEcmImportOutputAndKfiBrowseFinishFromWindowThreadsUnderLoad()
+        {
+            // Uploads run at once on other threads; the window jobs one at a time (Mono's forms stall modal windows on several threads at once).
+            bool busy = true;
+            string file = Path.Combine(_temp, "load.tif");
+            File.WriteAllBytes(file, new byte[1 << 16]);
+            int uploads = 0, failed = 0;
+            var uploaders = Enumerable.Range(0, 4).Select(n => HostConnect()).ToArray().Select(plugin => new Thread(() =>
+            {
+                while (Volatile.Read(ref busy))
+                    Interlocked.Increment(ref Upload(plugin, file, new[] { ("Title", Guid.NewGuid().ToString("N")), ("Document/Folder", _invoices.Id + "||-" + _invoices.Id) }) ? ref uploads : ref failed);
+            }) { IsBackground = true }).ToArray();
+            foreach (var thread in uploaders) thread.Start();
+            try
+            {
+                foreach (var job in Enumerable.Range(0, 15).Select(i => i % 3 == 0 ? ImportJob(Directory.CreateDirectory(Path.Combine(_temp, "i" + i)).FullName) : i % 3 == 1 ? OutputJob() : BrowseJob()))
+                    Assert.True(OnStaThread(job) == 1, Errors(job.Plugin));
+            }
+            finally
+            {
+                Volatile.Write(ref busy, false);
+                foreach (var thread in uploaders) thread.Join();
+            }
+            Assert.Equal((6, 0), (_scan.Versions.Count, failed));
+            Assert.True(uploads > 0);
+        }
+
+        /// <summary>A window-driven job of a connected plug-in: Run plays its window and answers the job's result.</summary>
+        private class Job
+        {
+            public Plugin_Class Plugin;
+            public Func<int> Run;
+            public string Path = "";
+            public string[] Values = new string[1], Hidden = new string[1];
+        }
+
+        private Job ImportJob(string folder)
+        {
+            var job = new Job { Plugin = HostConnect() };
+            var parameters = job.Plugin.ImportInterface.ImportParameters.ToArray();
+            job.Run = () =>
+            {
+                WhenShown("BrowseFolders_Form", form => PickNode(form, "Enterprise", "Invoices", "scan"));
+                return job.Plugin.ImportInterface.ImportDocument(folder, ref parameters, ref job.Path);
+            };
+            return job;
+        }
+
+        private Job OutputJob()
+        {
+            var job = new Job { Plugin = HostConnect(), Path = Path.Combine(_temp, Guid.NewGuid().ToString("N") + ".pdf") };
+            var parameters = job.Plugin.OutputInterface.OutputParameters.ToArray();
+            File.WriteAllBytes(job.Path, new byte[] { 0x25, 0x50, 0x44, 0x46, 0x2D, 0x31 });
+            job.Run = () =>
+            {
+                WhenShown("Output_Form", form => ((Button)form.Controls["Create_Button"]).PerformClick());
+                return job.Plugin.OutputInterface.OutputDocument(job.Path, ref parameters, _scan.Id.ToString());
+            };
+            return job;
+        }
+
+        private Job BrowseJob()
+        {
+            var job = new Job { Plugin = HostConnect() };
+            var parameters = job.Plugin.KfiInterface.FieldBrowseParameters.ToArray();
             parameters[Array.FindIndex(parameters, p => p.ID == "Browse")].Value = "Enterprise Workspace";
             parameters[Array.FindIndex(parameters, p => p.ID == "Select")].Value = "Folder Only";
-            string[] values = new string[1], hidden = new string[1];
-            int result = 0;
-
-            OnStaThread(() =>
+            job.Run = () =>
             {
                 WhenShown("BrowseFolders_Form", form => PickNode(form, "Enterprise", "Invoices"));
-                result = plugin.KfiInterface.BrowseField(ref parameters, ref values, ref hidden);
-            });
-
-            Assert.True(result == 1, Errors(plugin));
-            Assert.Equal("Invoices", values[0]);
-            Assert.Equal(_invoices.Id + "||-" + _invoices.Id, hidden[0]);
+                return job.Plugin.KfiInterface.BrowseField(ref parameters, ref job.Values, ref job.Hidden);
+            };
+            return job;
         }
 
         private static string Errors(Plugin_Class plugin) => string.Join("; ", plugin.LogHandler?.UserErrorMessages ?? new string[0]);
@@ -212,20 +257,21 @@ namespace PriraTor.Tests
 
         private Exception _driveError;
 
-        private void OnStaThread(Action body)
+        /// <summary>Runs the job on an STA thread with the forms' synchronization context, as on the main application's window thread; answers its result.</summary>
+        private int OnStaThread(Job job)
         {
+            int result = 0;
             Exception error = null;
-            // Mono's WCF client completes a call through the thread's synchronization context; the
-            // forms' one would wait on the very thread that waits for the call.
             var thread = new Thread(() =>
             {
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                try { body(); } catch (Exception ex) { error = ex; }
-            });
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try { result = job.Run(); } catch (Exception ex) { error = ex; }
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(60000), "the plug-in's dialog did not close; calls: " + string.Join(",", _server.Calls));
+            Assert.True(thread.Join(60000), "the job did not finish in 60 s");
             if (error != null || _driveError != null) throw new Exception("test body failed: " + (_driveError ?? error), _driveError ?? error);
+            return result;
         }
 
         /// <summary>Once the named form is shown, plays the user on it (on its own thread); a failure aborts the form.</summary>
