@@ -86,6 +86,9 @@ namespace PaperSave
             var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             _host.AddServiceEndpoint(typeof(IApplicationService), binding, "");
+            // No help page: Mono serves it over a WSHttpBinding whose transaction flow leaves a completed ambient
+            // TransactionScope on the (pool) thread that opened the host, breaking later SQLite opens there.
+            _host.Description.Behaviors.Find<System.ServiceModel.Description.ServiceDebugBehavior>().HttpHelpPageEnabled = false;
             _host.Open();
         }
 
