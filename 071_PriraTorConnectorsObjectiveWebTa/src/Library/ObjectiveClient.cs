@@ -93,7 +93,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                 var session_header = MessageHeader.CreateHeader("WebTalk-Session-Id", "", _session.SessionId);
                 OperationContext.Current.OutgoingMessageHeaders.Add(session_header);
 
-                var inspect_result = inspect_client.send(coordination_context, inspect_request);
+                var inspect_result = HttpUtil.WithoutSynchronizationContext(() => inspect_client.send(coordination_context, inspect_request));
 
                 // An empty or missing object list means the id did not resolve; only the first
                 // returned object is used as the result.

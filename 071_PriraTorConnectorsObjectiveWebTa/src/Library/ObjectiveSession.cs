@@ -57,7 +57,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
             var client = HttpUtil.CreateBasicHttpClient<createsessionPortTypeClient, createsessionPortType>(server_url, "services/createsession", credentials, credential_type);
 
 			var request = new createsessionRequest();
-			var response = client.send(request);
+			var response = HttpUtil.WithoutSynchronizationContext(() => client.send(request));
 
 			context.LogDebugMessage(LogLevel.Debug, $"SessionId={response.idSession}, UserId={response.idUser}");
 
@@ -81,7 +81,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                 var header_session_id = MessageHeader.CreateHeader("WebTalk-Session-Id", "", session.SessionId);
                 OperationContext.Current.OutgoingMessageHeaders.Add(header_session_id);
 
-                client.send(new destroysessionRequest { });
+                HttpUtil.WithoutSynchronizationContext(() => client.send(new destroysessionRequest { }));
             }
         }
 	}

@@ -99,5 +99,23 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Utils
             binding.SendTimeout = send_receive_timeout;
             binding.CloseTimeout = open_close_timeout;
         }
+
+        /// <summary>
+        /// Runs a service call without the calling thread's synchronization context: Mono's HTTP client posts the rest of
+        /// a request to that context, and a window's thread, blocked waiting for the reply, never runs it.
+        /// </summary>
+        internal static T WithoutSynchronizationContext<T>(Func<T> call)
+        {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
     }
 }
