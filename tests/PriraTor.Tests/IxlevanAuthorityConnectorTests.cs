@@ -193,6 +193,43 @@ namespace PriraTor.Tests
             Assert.Single(_server.HeldInvoices);
         }
 
+        /// <summary>
+        /// A route's upload with OAuth sign-in and no token, as UploadUtil hands it to the host's ConnectorWrapper: the routing
+        /// context accepts no dialogs, so the upload ends with the connectors' sign-in error rather than waiting on a sign-in window.
+        /// </summary>
+        [Fact]
+        public void RouteUpload_OAuthWithoutAToken_EndsInTheSignInErrorRatherThanAWindow()
+        {
+            var upload = PriraTor.Models.Upload.Default();
+            var route = new GalmeVik.Integrations.IntegrationContext(_context, null, new ReplacePlaceholderSettings(_context), true);
+            var wrapper = new GalmeVik.Integrations.Wrappers.ConnectorWrapper(_connector, _context);
+            var connection_store = new GalmeVik.Integrations.UploadConnectionSettingsStore(upload);
+            var connection = wrapper.LoadConnectionSettings(route, connection_store, false);
+            (connection["ApiBaseUrl"].Value, connection["AuthenticationType"].Value, connection["ClientId"].Value) = (_server.Url, "OAuth", "prirator_client");
+            (connection["AuthorisationUrl"].Value, connection["RedirectUrl"].Value) = (_server.Url + "core/connect/authorize", "http://localhost:5000/");
+            wrapper.SaveConnectionSettings(route, connection_store, connection);
+            var provider = wrapper.UploadProviders.Single();
+            var upload_store = GalmeVik.Integrations.ActionSettingsStore.ForUpload(upload);
+            var upload_settings = provider.LoadSettings(route, upload_store, null);
+            var fields = new GalmeVik.Uploads.UploadFieldInternal { FieldName = "Root", ObjectType = PriraTor.Models.UploadFieldObjectTypes.Set, Fields = new List<GalmeVik.Uploads.UploadFieldInternal>() };
+            provider.LoadUploadFields(route, connection, upload_settings, fields);
+            var values = new Dictionary<string, string> { ["Purchase Order Id"] = "9001", ["Invoice Number"] = "INV-R1", ["Invoice Description"] = "Paper", ["Invoice Value"] = "110.00", ["GST Value"] = "10.00" };
+            foreach (var field in fields.Fields)
+                field.Value = values.TryGetValue(field.FieldName, out var value) ? value : field.StaticValue;
+            var document = Path.Combine(_temp, "routed.pdf");
+            File.WriteAllText(document, "%PDF routed");
+            var replacer = new GalmeVik.Uploads.UploadPlaceholderReplacer(new GalmeVik.Uploads.UploadRowData(new List<PriraTor.Models.UploadField>(), null, route.ReplaceSettings));
+            string error = null;
+
+            var run = System.Threading.Tasks.Task.Run(() => provider.UploadDocument(route, connection_store, connection, upload_store, upload_settings, fields,
+                document, "", null, route.ReplaceSettings, replacer, null, _context, null, out _, out error));
+
+            Assert.True(run.Wait(TimeSpan.FromSeconds(30)), "the route waits on a sign-in window");
+            Assert.False(run.Result);
+            Assert.Contains("OAuth Sign-In must be performed in the connection settings panel", error);
+            Assert.Empty(_server.Requests);
+        }
+
         [Fact]
         public async System.Threading.Tasks.Task TableQuery_PurchaseOrderLinesOfTheCreditorsOrders_InTheirReturnColumns()
         {
