@@ -114,8 +114,9 @@ namespace MelriDex.Server
             }
             var call = request.Root.Element(SOAP + "Body").Elements().First();
             var operation = call.Name.LocalName;
-            // Paths are kept with backslashes; a client that joined a path with '/' is read the same way.
-            var args = call.Elements().ToDictionary(e => e.Name.LocalName, e => e.Name.LocalName.EndsWith("Path") ? e.Value.Replace('/', '\\') : e.Value);
+            // Paths are kept with backslashes from the root ("\Library\Folder"); a client that joined a path with '/', or
+            // sent a tree path without its leading backslash ("Library\Folder"), is read the same way.
+            var args = call.Elements().ToDictionary(e => e.Name.LocalName, e => e.Name.LocalName.EndsWith("Path") ? @"\" + e.Value.Replace('/', '\\').TrimStart('\\') : e.Value);
             lock (this)
             {
                 // An XML result is sent as the one element inside the Result element; a byte[] result as base64 text.

@@ -165,24 +165,34 @@ namespace PriraTor.Tests
 
         /// <summary>
         /// Runs job on a thread of its own, with a synchronization context of that thread (Mono's forms context posts to the thread
-        /// that first made one, which an earlier test may have left); the user picks the node named pick in the connector's folder
-        /// window once it is listed (at the top or one level down), and presses OK; an error shown instead is closed (the caller
-        /// asserts the messages), and so is the window after 10 s.
+        /// that first made one, which an earlier test may have left); in the connector's folder window the user double-clicks each
+        /// node named in open in turn, once it is listed, then picks the node named pick once it is listed (at any level), and
+        /// presses OK; an error shown instead is closed (the caller asserts the messages), and so is the window after 10 s.
         /// </summary>
-        private static void InFolderWindow(string pick, Action job)
+        private static void InFolderWindow(string pick, Action job, params string[] open)
         {
             var thread = new Thread(() =>
             {
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 SynchronizationContext.SetSynchronizationContext(new ThreadContext());
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                var ticks = 0;
+                var (ticks, opened) = (0, 0);
+                IEnumerable<TreeNode> Listed(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => Listed(n.Nodes).Prepend(n));
                 timer.Tick += (sender, e) =>
                 {
                     Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
                     var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "ChooseFolder_Form");
                     var tree = (TreeView)form?.GetType().GetField("TreeView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    var node = tree?.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().Prepend(n)).FirstOrDefault(n => n.Text == pick);
+                    var name = opened < open.Length ? open[opened] : pick;
+                    var node = form != null && form.Enabled ? Listed(tree.Nodes).FirstOrDefault(n => n.Text == name) : null;
+                    if (node != null && opened < open.Length)
+                    {
+                        // The window lists a node's children when it is double-clicked (TreeView.NodeMouseDoubleClick).
+                        opened++;
+                        typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                                        .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+                        return;
+                    }
                     if (node == null && ++ticks < 100) return;
                     timer.Stop();
                     if (node == null) { form?.Close(); return; }
@@ -216,6 +226,27 @@ namespace PriraTor.Tests
             var (value, cancel) = ("", false);
             InFolderWindow("Legal", () => browse.OnSettingBrowsing(host, null, connection, settings, new GalmeVik.Integrations.BrowseExtensionData(0), "RootFolder", ref value, ref cancel));
             Assert.Equal((@"\Legal", false), (value, cancel));
+        }
+
+        [Fact]
+        public void AssociateDocuments_RootFolderButton_WithoutARootFolder_OpensALibraryThenAFolder_AndKeepsThePickTwoLevelsDown()
+        {
+            _server.Libraries["Legal"] = new List<string>();
+            _server.Folders.Add(@"\Legal\Contracts");
+            _server.Folders.Add(@"\Legal\Contracts\Signed 2027");
+            var app = new GalmeVik.Common.AppContext();
+            var connector = new GalmeVik.Integrations.Connectors.Connector(_assembly, _assembly.GetType("PriraTor.Connectors.MelriDex.Client.MelriDexConnector"), app.License);
+            using (var loader = new GalmeVik.Integrations.Connectors.ConnectorContext(connector, app))
+                connector.RegisterActions(loader);
+            var host = new GalmeVik.Integrations.IntegrationContext(app, null, new GalmeVik.Common.ReplacePlaceholderSettings(app));
+            var wrapper = new GalmeVik.Integrations.Wrappers.ConnectorWrapper(connector, app);
+            var connection = wrapper.DefaultConnectionSettings(host);
+            (connection["Host"].Value, connection["Username"].Value, connection["Password"].Value) = (_server.BaseUrl.ToString(), "scanner", "secret");
+            var browse = wrapper.KfiBrowseProviders.Single(p => p.Id == "AssociateDocuments");
+            var settings = browse.DefaultSettings(host);
+            var (value, cancel) = ("", false);
+            InFolderWindow("Signed 2027", () => browse.OnSettingBrowsing(host, null, connection, settings, new GalmeVik.Integrations.BrowseExtensionData(0), "RootFolder", ref value, ref cancel), "Legal", "Contracts");
+            Assert.Equal((@"\Legal\Contracts\Signed 2027", false), (value, cancel));
         }
 
         #region The service half, as Integration Services calls it
