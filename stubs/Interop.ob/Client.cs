@@ -1,7 +1,7 @@
 // Stand-in for the TelmeVel COM server's client classes (ProgIDs obnet.clientoleobject and
 // obnet.aclientdatareturnobj), written from the TelmeVel plug-in's calls: client_add files a new client with its
-// fields in the stand-in's store (Store.cs) as the signed-in user, client_findlocal finds a filed client; only the
-// fields the plug-in reads and writes.
+// fields in the stand-in's store (Store.cs) as the signed-in user, and in the custo table of the database the store
+// names, client_findlocal finds a filed client; only the fields the plug-in reads and writes.
 using System;
 using System.IO;
 using System.Linq;
@@ -68,7 +68,7 @@ namespace obnet
                 return Store.AddClient(new XElement("Client", new XAttribute("User", Store.User), new XElement("dclientdate", data.dclientdate),
                     aclientdatareturnobj.TextFields.Select(field => new XElement(field.Name, field.GetValue(data)))));
             }
-            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is System.Data.Odbc.OdbcException)
             {
                 return -3;
             }

@@ -19,7 +19,8 @@ namespace PriraTor.Tests
     /// Drives the TelmeVel plug-in in bin/Plugins/TelmeVel through PriraTor.Interfaces: its upload files records
     /// through the Interop.ob stand-in, whose store folder each test makes (TELMEVEL_STANDIN_STORE); its KFI
     /// browse reads the clients over unixODBC from a Virtuoso server (Debian's virtuoso-opensource-7-bin and
-    /// libvirtodbc0), whose SQL takes the plug-in's SELECT TOP.
+    /// libvirtodbc0), whose SQL takes the plug-in's SELECT TOP; where the store's odbc.txt names that server, the
+    /// stand-in's client_add also puts the new client into its custo table.
     /// </summary>
     public class TelmeVelPluginTests : IDisposable
     {
@@ -114,6 +115,34 @@ namespace PriraTor.Tests
                 Assert.Equal(new[] { "8" }, values);
                 var client = XDocument.Load(Path.Combine(_store, "clients", "8.xml")).Root;
                 Assert.Equal("ann|Acme", (string)client.Attribute("User") + "|" + (string)client.Element("cclientcompany"));
+            }
+        }
+
+        [Fact]
+        public void ClientAddedFromFindClientIsFoundByItsIdInFindClient()
+        {
+            using (var server = new VirtuosoServer())
+            {
+                server.Execute("CREATE TABLE custo (custo_id INTEGER, Company VARCHAR(50))");
+                File.WriteAllText(Path.Combine(_store, "odbc.txt"), $"DSN={server.Dsn};UID={VirtuosoServer.User};PWD={VirtuosoServer.Password};");
+                var connection = Connect(("Username", "ann"), ("Password", "pw"), ("OdbcDataSource", server.Dsn),
+                    ("OdbcUsername", VirtuosoServer.User), ("OdbcPassword", VirtuosoServer.Password));
+                var parameters = Parameters(connection.KFIHandler.FieldBrowseParameters, ("BrowseMode", "Client"), ("PrimaryQuery", ""));
+                string[] added = null, found = null, hidden = null;
+                using (WhenShown("AddClient_Form", form =>
+                       {
+                           form.Controls.Find("Company_TextBox", true)[0].Text = "Acme";
+                           ((Button)form.Controls.Find("Save_Button", true)[0]).PerformClick();
+                       }))
+                using (WhenShown("FindClient_Form", form => form.Controls.OfType<Button>().First(b => b.Text == "Add Client...").PerformClick()))
+                    Assert.Equal(1, connection.KFIHandler.BrowseField(ref parameters, ref added, ref hidden));
+                parameters = Parameters(connection.KFIHandler.FieldBrowseParameters, ("BrowseMode", "Client"),
+                    ("PrimaryQuery", "WHERE custo.custo_id = " + added[0]), ("AutoClose", "CheckBox:Checked"));
+
+                using (WhenShown("", form => Application.OpenForms.OfType<Form>().Reverse().ToList().ForEach(f => f.Close()), 5000))
+                    Assert.Equal(1, connection.KFIHandler.BrowseField(ref parameters, ref found, ref hidden));
+
+                Assert.Equal(new[] { "8" }, found);
             }
         }
 
