@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Core;
 using PriraTor.Connectors.Sdk.OAuth.SSO;
 
@@ -58,13 +57,9 @@ namespace PriraTor.Connectors.Sdk.OAuth
                 }
             }
 
-            if (new_token == null && _context is IContext host && host.AcceptableDialogs == DialogFilter.None)
-            {
-                throw new System.Exception("OAuth Sign-In must be performed in the connection settings panel before this connector can be used in a background service.");
-            }
-
             if (new_token == null)
             {
+                OAuthUtil.ThrowIfSignInWindowRefused(_context);
                 new_token = await OAuthUtil.ShowLoginWindowAndGetAccessTokenAsync(_context, Client, _authorizationProvider, _ownerWindow, _formPosition).ConfigureAwait(false);
             }
 

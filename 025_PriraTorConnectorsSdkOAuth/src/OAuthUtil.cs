@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Core;
 
 namespace PriraTor.Connectors.Sdk.OAuth
@@ -48,6 +49,18 @@ namespace PriraTor.Connectors.Sdk.OAuth
             }
             context?.LogDebugMessage(LogLevel.Debug, "OAuth sign-in succeeded");
             return token;
+        }
+
+        /// <summary>
+        /// Throws the connectors' background sign-in error where the host accepts no dialogs (a route or service run),
+        /// for a session that would otherwise open the sign-in window to get a token.
+        /// </summary>
+        public static void ThrowIfSignInWindowRefused(IContextBase context)
+        {
+            if (context is IContext host && host.AcceptableDialogs == DialogFilter.None)
+            {
+                throw new Exception("OAuth Sign-In must be performed in the connection settings panel before this connector can be used in a background service.");
+            }
         }
 
         /// <summary>

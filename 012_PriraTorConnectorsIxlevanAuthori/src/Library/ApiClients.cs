@@ -86,8 +86,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.Library
                     {
                         var oauth_client = new OAuthClient { ClientId = Client.OAuth.ClientId, RedirectUri = new Uri(Client.OAuth.RedirectUrl) };
                         var provider = AuthorizationProviderFactory.Create(GrantTypes.Implicit, new AuthorizationServer(new Uri(Client.OAuth.AuthorizationUrl), null));
-                        if (Context?.AcceptableDialogs == DialogFilter.None)
-                            throw new Exception("OAuth Sign-In must be performed in the connection settings panel before this connector can be used in a background service.");
+                        OAuthUtil.ThrowIfSignInWindowRefused(Context);
                         var token = await OAuthUtil.ShowLoginWindowAndGetAccessTokenAsync(Context, oauth_client, provider, null, null).ConfigureAwait(false);
                         _accessToken = token.AccessToken;
                         _expiresUtc = token.ExpiresAt ?? DateTime.UtcNow.AddMinutes(50);
