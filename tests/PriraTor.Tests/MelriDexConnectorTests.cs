@@ -212,20 +212,7 @@ namespace PriraTor.Tests
         public void AssociateDocuments_RootFolderButton_InTheHostsSettingsGrid_OpensTheFolderWindow_AndKeepsThePick()
         {
             _server.Libraries["Legal"] = new List<string>();
-            var app = new GalmeVik.Common.AppContext();
-            var connector = new GalmeVik.Integrations.Connectors.Connector(_assembly, _assembly.GetType("PriraTor.Connectors.MelriDex.Client.MelriDexConnector"), app.License);
-            using (var loader = new GalmeVik.Integrations.Connectors.ConnectorContext(connector, app))
-                connector.RegisterActions(loader);
-            // As the KFI field window's grid calls the host when the action's Root Folder button (ButtonDots) is pressed.
-            var host = new GalmeVik.Integrations.IntegrationContext(app, null, new GalmeVik.Common.ReplacePlaceholderSettings(app));
-            var wrapper = new GalmeVik.Integrations.Wrappers.ConnectorWrapper(connector, app);
-            var connection = wrapper.DefaultConnectionSettings(host);
-            (connection["Host"].Value, connection["Username"].Value, connection["Password"].Value) = (_server.BaseUrl.ToString(), "scanner", "secret");
-            var browse = wrapper.KfiBrowseProviders.Single(p => p.Id == "AssociateDocuments");
-            var settings = browse.DefaultSettings(host);
-            var (value, cancel) = ("", false);
-            InFolderWindow("Legal", () => browse.OnSettingBrowsing(host, null, connection, settings, new GalmeVik.Integrations.BrowseExtensionData(0), "RootFolder", ref value, ref cancel));
-            Assert.Equal((@"\Legal", false), (value, cancel));
+            Assert.Equal((@"\Legal", false), BrowseRootFolder("Legal"));
         }
 
         [Fact]
@@ -234,6 +221,15 @@ namespace PriraTor.Tests
             _server.Libraries["Legal"] = new List<string>();
             _server.Folders.Add(@"\Legal\Contracts");
             _server.Folders.Add(@"\Legal\Contracts\Signed 2027");
+            Assert.Equal((@"\Legal\Contracts\Signed 2027", false), BrowseRootFolder("Signed 2027", "Legal", "Contracts"));
+        }
+
+        /// <summary>
+        /// Presses Associate Documents' Root Folder button (ButtonDots) as the KFI field window's grid calls the host, and in
+        /// the folder window opens the nodes named in open and picks the one named pick (InFolderWindow); the value and cancel.
+        /// </summary>
+        private (string, bool) BrowseRootFolder(string pick, params string[] open)
+        {
             var app = new GalmeVik.Common.AppContext();
             var connector = new GalmeVik.Integrations.Connectors.Connector(_assembly, _assembly.GetType("PriraTor.Connectors.MelriDex.Client.MelriDexConnector"), app.License);
             using (var loader = new GalmeVik.Integrations.Connectors.ConnectorContext(connector, app))
@@ -245,8 +241,8 @@ namespace PriraTor.Tests
             var browse = wrapper.KfiBrowseProviders.Single(p => p.Id == "AssociateDocuments");
             var settings = browse.DefaultSettings(host);
             var (value, cancel) = ("", false);
-            InFolderWindow("Signed 2027", () => browse.OnSettingBrowsing(host, null, connection, settings, new GalmeVik.Integrations.BrowseExtensionData(0), "RootFolder", ref value, ref cancel), "Legal", "Contracts");
-            Assert.Equal((@"\Legal\Contracts\Signed 2027", false), (value, cancel));
+            InFolderWindow(pick, () => browse.OnSettingBrowsing(host, null, connection, settings, new GalmeVik.Integrations.BrowseExtensionData(0), "RootFolder", ref value, ref cancel), open);
+            return (value, cancel);
         }
 
         #region The service half, as Integration Services calls it

@@ -93,11 +93,12 @@ namespace PriraTor.Tests
         }
 
         [Fact]
-        public void AddClientFromFindClientFilesTheClientAndTheKfiFieldGetsItsId()
+        public void AddClientFromFindClientFilesTheClientAndTheKfiFieldGetsItsId_AndFindClientFindsItByItsId()
         {
             using (var server = new VirtuosoServer())
             {
                 server.Execute("CREATE TABLE custo (custo_id INTEGER, Company VARCHAR(50))");
+                File.WriteAllText(Path.Combine(_store, "odbc.txt"), $"DSN={server.Dsn};UID={VirtuosoServer.User};PWD={VirtuosoServer.Password};");
                 var connection = Connect(("Username", "ann"), ("Password", "pw"), ("OdbcDataSource", server.Dsn),
                     ("OdbcUsername", VirtuosoServer.User), ("OdbcPassword", VirtuosoServer.Password));
                 var parameters = Parameters(connection.KFIHandler.FieldBrowseParameters, ("BrowseMode", "Client"), ("PrimaryQuery", ""));
@@ -115,29 +116,9 @@ namespace PriraTor.Tests
                 Assert.Equal(new[] { "8" }, values);
                 var client = XDocument.Load(Path.Combine(_store, "clients", "8.xml")).Root;
                 Assert.Equal("ann|Acme", (string)client.Attribute("User") + "|" + (string)client.Element("cclientcompany"));
-            }
-        }
-
-        [Fact]
-        public void ClientAddedFromFindClientIsFoundByItsIdInFindClient()
-        {
-            using (var server = new VirtuosoServer())
-            {
-                server.Execute("CREATE TABLE custo (custo_id INTEGER, Company VARCHAR(50))");
-                File.WriteAllText(Path.Combine(_store, "odbc.txt"), $"DSN={server.Dsn};UID={VirtuosoServer.User};PWD={VirtuosoServer.Password};");
-                var connection = Connect(("Username", "ann"), ("Password", "pw"), ("OdbcDataSource", server.Dsn),
-                    ("OdbcUsername", VirtuosoServer.User), ("OdbcPassword", VirtuosoServer.Password));
-                var parameters = Parameters(connection.KFIHandler.FieldBrowseParameters, ("BrowseMode", "Client"), ("PrimaryQuery", ""));
-                string[] added = null, found = null, hidden = null;
-                using (WhenShown("AddClient_Form", form =>
-                       {
-                           form.Controls.Find("Company_TextBox", true)[0].Text = "Acme";
-                           ((Button)form.Controls.Find("Save_Button", true)[0]).PerformClick();
-                       }))
-                using (WhenShown("FindClient_Form", form => form.Controls.OfType<Button>().First(b => b.Text == "Add Client...").PerformClick()))
-                    Assert.Equal(1, connection.KFIHandler.BrowseField(ref parameters, ref added, ref hidden));
                 parameters = Parameters(connection.KFIHandler.FieldBrowseParameters, ("BrowseMode", "Client"),
-                    ("PrimaryQuery", "WHERE custo.custo_id = " + added[0]), ("AutoClose", "CheckBox:Checked"));
+                    ("PrimaryQuery", "WHERE custo.custo_id = " + values[0]), ("AutoClose", "CheckBox:Checked"));
+                string[] found = null;
 
                 using (WhenShown("", form => Application.OpenForms.OfType<Form>().Reverse().ToList().ForEach(f => f.Close()), 5000))
                     Assert.Equal(1, connection.KFIHandler.BrowseField(ref parameters, ref found, ref hidden));
