@@ -216,7 +216,16 @@ namespace Drarivan.Loader.Net
                     if( !File.Exists( sbSystemPath.ToString() ) &&
                         !m_bInitialized )
                     {
-                        LoadWorkerDllFromAssemblyResource( strWorkerDllName, strGUID, strResourceName );
+                        try
+                        {
+                            LoadWorkerDllFromAssemblyResource( strWorkerDllName, strGUID, strResourceName );
+                        }
+                        catch
+                        {
+                            // A failed load does not keep its reference, so a later call retries.
+                            m_iRefCount--;
+                            throw;
+                        }
 
                         // Registers the process-exit cleanup only after a successful load, so the
                         // handle and path it receives are never empty.
@@ -245,7 +254,10 @@ namespace Drarivan.Loader.Net
             bool bLastRef = false;
 
             // Decrement ref counter
-            Interlocked.Decrement( ref m_iRefCount );
+            lock(typeof(WorkerLoader))
+            {
+                m_iRefCount--;
+            }
 
             return bLastRef;
         }
@@ -280,7 +292,7 @@ namespace Drarivan.Loader.Net
                     strResourceName = pCurrentlyExecutingAssembly.GetName().Name;
                 }
 
-                string strExtractionDll = strWorkerDllName.ToUpper( CultureInfo.CurrentCulture );
+                string strExtractionDll = strWorkerDllName.ToUpper( CultureInfo.InvariantCulture );
                 strExtractionDll = Path.ChangeExtension( strExtractionDll, ".ssm" );
 
                 strResourceName = strResourceName + "." + strExtractionDll;
@@ -516,6 +528,12 @@ namespace Drarivan.Loader.Net
                     }
                     catch( IOException )
                     {
+                        if( tempWorkerFileStream != null )
+                        {
+                            tempWorkerFileStream.Close();
+                            tempWorkerFileStream = null;
+                            try { File.Delete( m_strWorkerLibNameAndPath ); } catch( IOException ) {}
+                        }
                         Thread.Sleep(iMinTimeSlice);
                         continue;
                     }
