@@ -239,6 +239,7 @@ namespace Drarivan.SmartZoneOCRSdk
 
             // Get the text
             m_NumberResults = 0;
+            m_Strings.Clear();
 
             for(int i = 0; i < result; i++)
             {
