@@ -650,7 +650,7 @@ namespace Drarivan.SmartZoneOCRSdk
                     // characters GetOnString sends.
                     string character = IndexToChar(i).ToString();
                     bool contained;
-                    WorkerImports.WorkerCharacterSetIsContained(smartZoneId, character, out contained);
+                    ret = WorkerImports.WorkerCharacterSetIsContained(smartZoneId, character, out contained);
                     if (ret != 0)
                         ErrorHandler.HandleError(ret);
                     if (contained)
