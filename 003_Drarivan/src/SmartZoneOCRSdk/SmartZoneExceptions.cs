@@ -110,9 +110,10 @@ namespace Drarivan.SmartZoneOCRSdk
 	}
 
 	/// <summary>
-	/// This class and InvalidFieldTypeException carry no [Serializable] attribute, unlike the other
+	/// This class and InvalidFieldTypeException carry the [Serializable] attribute, like the other
 	/// derived exceptions.
 	/// </summary>
+	[Serializable]
 	public sealed class InvalidStateException : SmartZoneOCRException
 	{
 		public InvalidStateException() : base() {}
@@ -135,6 +136,7 @@ namespace Drarivan.SmartZoneOCRSdk
         }
 	}
 
+	[Serializable]
 	public sealed class InvalidFieldTypeException : SmartZoneOCRException
 	{
 		public InvalidFieldTypeException() : base() {}
@@ -412,9 +414,9 @@ namespace Drarivan.SmartZoneOCRSdk
                     
 				// AkSmartZoneOCR Errors
 				case 8006:
-					// The single-string overload treats this text as the parameter name, not as
-					// the message.
-					throw new ArgumentOutOfRangeException("A call was made where one of the arguments has a value that was out of the allowable range.");
+					// An empty parameter name is passed so that this text is used as the
+					// message.
+					throw new ArgumentOutOfRangeException("", "A call was made where one of the arguments has a value that was out of the allowable range.");
 			
 				case 8007:
 					throw new InvalidStateException(errorNumber, "Invalid State is encountered");
