@@ -487,6 +487,17 @@ namespace Drarivan.SmartZoneOCRSdk
                     continue;
                 }
 			
+                finally
+                {
+                    if (fs != null)
+                    {
+                        fs.Close();
+                    }
+                    if (fsw != null)
+                    {
+                        fsw.Close();
+                    }
+                }
                 // fsw is set only on the path that creates the file; a file found and verified
                 // already exited the loop through break.
                 if (fsw != null)
@@ -674,6 +685,7 @@ namespace Drarivan.SmartZoneOCRSdk
                     // at once; the handle is kept in m_LockFile until TocrLoaderTerminate.
                     m_LockFile = File.Open(sbFileLock.ToString(), FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite);
                     // stay locked until termination
+                    break;
                 }
                 catch (IOException)
                 {
