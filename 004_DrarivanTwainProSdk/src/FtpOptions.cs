@@ -74,7 +74,7 @@ namespace Drarivan.TwainProSdk
     #region Internal functions
     internal void FillData()
     {
-      Uri proxyUriInfo = _proxySettings.Address;  
+      Uri proxyUriInfo = _proxySettings != null ? _proxySettings.Address : null;  
       
       if (proxyUriInfo != null)
       {
