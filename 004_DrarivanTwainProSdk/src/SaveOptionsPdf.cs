@@ -42,7 +42,7 @@ namespace Drarivan.TwainProSdk
     /// <summary>	
     /// Gets or sets the compression type employed for saving a PDF file.
     /// </summary>	
-    [DefaultValue(PdfCompression.NoCompression)]
+    [DefaultValue(PdfCompression.Default)]
     [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     [Description("Gets or sets the compression type employed for saving a PDF file.")]
     public PdfCompression Compression 
