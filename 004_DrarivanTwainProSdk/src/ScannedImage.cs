@@ -363,7 +363,7 @@ namespace Drarivan.TwainProSdk
             int bytes = 0;
             int bytesToWrite = 64000;
             IntPtr buffer = IntPtr.Zero;
-            int bufferAddress = 0;
+            long bufferAddress = 0;
             int bufferSize = 0;
             int bytesLeft = 0;
             byte[] tempBytes;
@@ -371,6 +371,8 @@ namespace Drarivan.TwainProSdk
             // If the lock fails, nothing is written. The block is still passed to
             // WorkerUnlockAndFreeBuffer below.
             int status = WorkerImports.WorkerLockBuffer(hGlobal, out buffer, out bufferSize);
+            try
+            {
             if (status == TwainProConstants.TWPRC_SUCCESS)
             {
                 tempBytes = new byte[64000];
@@ -394,7 +396,7 @@ namespace Drarivan.TwainProSdk
                     bytes += bytesToWrite;
 
                     //Increment the stream
-                    bufferAddress = buffer.ToInt32() + bytesToWrite;
+                    bufferAddress = buffer.ToInt64() + bytesToWrite;
                     buffer = new IntPtr(bufferAddress);
 
                     //Decrement the size
@@ -411,9 +413,12 @@ namespace Drarivan.TwainProSdk
                 }
 
             }
-
+            }
+            finally
+            {
             // The block is freed after writing, so hGlobal must not be used again by the caller.
             WorkerImports.WorkerUnlockAndFreeBuffer(hGlobal);
+            }
 		}
         #endregion
 
@@ -1285,8 +1290,8 @@ namespace Drarivan.TwainProSdk
             {
                 if (!bSupported)
                 {
-                    // This path returns without calling SetOriginalCapValues, so the worker is
-                    // left holding the extended info capability.
+                    // The original capability values are restored before the error is thrown.
+                    SetOriginalCapValues(origCapability, origCapAdvanced);
                     ErrorHandler.HandleError(twainDeviceId, 7040);
                     return null;
                 }
