@@ -60,6 +60,16 @@ namespace Drarivan.TwainProSdk
         NOTIFYPROC notifyProcCallback = null;
 
         /// <summary>
+        /// Font handle returned for WM_GETFONT and the Caption font it was created from. It is
+        /// created again only when that font changes, and deleted in Dispose.
+        /// </summary>
+        private IntPtr fontHandle = IntPtr.Zero;
+        private Font fontHandleFont = null;
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
+        /// <summary>
         /// Creates a new TwainPro TWAIN Device.
         /// </summary>
         /// <param name="workspace">A TWAIN Workspace in which to create the TWAIN Device.</param>
@@ -1230,7 +1240,7 @@ namespace Drarivan.TwainProSdk
                     // An array whose first item is a string is not sent, matching the rule for
                     // string enumerations. The method returns without reporting an error and
                     // without calling WorkerSetCapOut.
-                    if (containerArray.Values[0] is CapabilityContainerOneValueString)
+                    if (containerArray.Values.Count > 0 && containerArray.Values[0] is CapabilityContainerOneValueString)
                         return;
                     errorCode = WorkerSetCapTypeOut(twainDeviceId, (int)CapabilityType.Array);
                     if (errorCode != (int)ReturnCode.ResultOk)
@@ -1575,7 +1585,17 @@ namespace Drarivan.TwainProSdk
                 // created from Caption.Font, which is why Caption must stay alive until the worker
                 // handle is destroyed.
                 case WM_GETFONT:
-                    return this.Caption.Font.ToHfont().ToInt32();
+                    {
+                        Font font = this.Caption.Font;
+                        if (fontHandle == IntPtr.Zero || !ReferenceEquals(font, fontHandleFont))
+                        {
+                            if (fontHandle != IntPtr.Zero)
+                                DeleteObject(fontHandle);
+                            fontHandle = font.ToHfont();
+                            fontHandleFont = font;
+                        }
+                        return fontHandle.ToInt32();
+                    }
 
                 default:
                     return 0;
@@ -1602,8 +1622,8 @@ namespace Drarivan.TwainProSdk
         /// the Dispose() method or from from the Finalize method.</param>
         private void Dispose(bool disposing)
         {
-            this.Caption.Dispose(); //IMPORTANT! Must be disposed before twain device since it references the font handle WM_GETFONT
-            this.myAppId.Dispose();
+            this.Caption?.Dispose(); //IMPORTANT! Must be disposed before twain device since it references the font handle WM_GETFONT
+            this.myAppId?.Dispose();
 
             // The handle is cleared after WorkerDestroyTwainPro, so a later call here does not
             // destroy it a second time.
@@ -1617,6 +1637,12 @@ namespace Drarivan.TwainProSdk
                     ErrorHandler.HandleError(twainDeviceId, errorCode);
                 }
                 twainDeviceId = IntPtr.Zero;
+            }
+            if (fontHandle != IntPtr.Zero)
+            {
+                DeleteObject(fontHandle);
+                fontHandle = IntPtr.Zero;
+                fontHandleFont = null;
             }
         }
         #endregion
