@@ -70,6 +70,19 @@ namespace Drarivan.TwainProSdk
 		/// </param>
 		protected TwainProException(SerializationInfo info, StreamingContext context) : base (info, context)  
 		{
+			foreach (SerializationEntry entry in info)
+			{
+				if (entry.Name == "ErrorNumber")
+				{
+					this.errorNumber = (int)entry.Value;
+				}
+			}
+		}
+
+		public override void GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			base.GetObjectData(info, context);
+			info.AddValue("ErrorNumber", this.errorNumber);
 		}
 	}	
 }
