@@ -487,10 +487,11 @@ namespace Drarivan.TwainProSdk {
             // state.
             lock (typeof(WorkerImports))
             {
-                // A fresh loader is assigned on every call, including calls where the library is
-                // already loaded. UnloadWorkerDll terminates whichever instance this field holds
+                // A fresh loader is assigned only when the library is not loaded yet.
+                // UnloadWorkerDll terminates whichever instance this field holds
                 // at that time.
-                workerLoader = new Drarivan.Loader.Net.WorkerLoader();
+                if (!workerDllLoaded)
+                    workerLoader = new Drarivan.Loader.Net.WorkerLoader();
                 try
                 {
                     // Repeated calls after a successful load skip the initialize step, so loading
