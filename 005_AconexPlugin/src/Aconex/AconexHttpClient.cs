@@ -86,7 +86,7 @@ namespace AconexPlugin.Aconex
 			// The text writer, the XML writer and the base64 stream all write into one memory
 			// stream, so each must be flushed before the next one writes.
 			using (var memory_stream = new MemoryStream())
-			using (var writer = new StreamWriter(memory_stream, Encoding.UTF8))
+			using (var writer = new StreamWriter(memory_stream, new UTF8Encoding(false)))
 			using (var base64_transform = new CryptoStream(memory_stream, new ToBase64Transform(), CryptoStreamMode.Write))
 			{
 				writer.WriteLine("--{0}", boundary);
