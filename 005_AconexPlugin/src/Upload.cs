@@ -156,10 +156,9 @@ namespace AconexPlugin
             }
 
             RegisterSchema schema = _connection.HttpClient.GetRegisterSchema(project_id);
-            // Identifier match here is case-sensitive, unlike the case-insensitive matches used at
-            // upload time.
+            // Identifier match here is case-insensitive, like the matches used at upload time.
             SchemaFieldBase field = schema.EntityCreationSchemaFields
-                .FirstOrDefault(i => string.Equals(i.Identifier, field_name, StringComparison.CurrentCulture));
+                .FirstOrDefault(i => string.Equals(i.Identifier, field_name, StringComparison.CurrentCultureIgnoreCase));
 
             if (field == null)
             {
