@@ -139,37 +139,37 @@ namespace AlfrescoPlugin.Alfresco
             {
                 if (_repositoryService != null)
                 {
-                    _repositoryService.Close();
+                    CloseClient(_repositoryService);
                     _repositoryService = null;
                 }
 
                 if (_navigationService != null)
                 {
-                    _navigationService.Close();
+                    CloseClient(_navigationService);
                     _navigationService = null;
                 }
 
                 if (_objectService != null)
                 {
-                    _objectService.Close();
+                    CloseClient(_objectService);
                     _objectService = null;
                 }
 
                 if (_versioningService != null)
                 {
-                    _versioningService.Close();
+                    CloseClient(_versioningService);
                     _versioningService = null;
                 }
 
                 if (_policyService != null)
                 {
-                    _policyService.Close();
+                    CloseClient(_policyService);
                     _policyService = null;
                 }
 
                 if (_discoveryService != null)
                 {
-                    _discoveryService.Close();
+                    CloseClient(_discoveryService);
                     _discoveryService = null;
                 }
             }
@@ -383,7 +383,7 @@ namespace AlfrescoPlugin.Alfresco
             try
             {
                 cmisContentStreamType contentStream = new cmisContentStreamType();
-                contentStream.filename = file_path;
+                contentStream.filename = Path.GetFileName(file_path);
                 contentStream.mimeType = GetMimeTypeFromExtension(file_path);
                 contentStream.stream = File.ReadAllBytes(file_path);
                 contentStream.length = contentStream.stream.Length.ToString();
@@ -575,15 +575,33 @@ namespace AlfrescoPlugin.Alfresco
             };
         }
 
+        private static void CloseClient(ICommunicationObject client)
+        {
+            try
+            {
+                client.Close();
+            }
+            catch (CommunicationException)
+            {
+                client.Abort();
+            }
+            catch (TimeoutException)
+            {
+                client.Abort();
+            }
+        }
+
         private static string GetMimeTypeFromExtension(string file_name)
         {
             var mime_type = "application/unknown";
             var extension = Path.GetExtension(file_name).ToLower();
 
-            var regkey = Registry.ClassesRoot.OpenSubKey(extension);
-            if (regkey != null && regkey.GetValue("Content Type") != null)
+            using (var regkey = Registry.ClassesRoot.OpenSubKey(extension))
             {
-                mime_type = regkey.GetValue("Content Type").ToString();
+                if (regkey != null && regkey.GetValue("Content Type") != null)
+                {
+                    mime_type = regkey.GetValue("Content Type").ToString();
+                }
             }
 
             return mime_type;
