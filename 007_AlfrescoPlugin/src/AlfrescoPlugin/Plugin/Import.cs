@@ -34,8 +34,7 @@ namespace AlfrescoPlugin.Plugin
 
             try
             {
-                // The browse form is disposed by the using block here, unlike the other handlers
-                // that open the same form.
+                // The browse form is disposed by the using block here.
                 using (Forms.BrowseFolders_Form browseForm = new Forms.BrowseFolders_Form(
                     _connection.PluginLogger,
                     _connection.AlfrescoProxy,
@@ -111,7 +110,18 @@ namespace AlfrescoPlugin.Plugin
 
             key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"MIME\Database\Content Type\" + mime_type, false);
 
-            object value = key != null ? key.GetValue("Extension", null) : null;
+            object value = null;
+            if (key != null)
+            {
+                try
+                {
+                    value = key.GetValue("Extension", null);
+                }
+                finally
+                {
+                    key.Close();
+                }
+            }
 
             String retVal = value != null ? value.ToString() : String.Empty;
 
