@@ -74,21 +74,22 @@ namespace AlfrescoPlugin.Plugin
             {
                 case BROWSE_MODE_FOLDERS:
                     {
-                        Forms.BrowseFolders_Form browseForm =
+                        using (Forms.BrowseFolders_Form browseForm =
                             new Forms.BrowseFolders_Form(
                                 _connection.PluginLogger,
                                 _connection.AlfrescoProxy,
                                 true,
-                                true);
-
-                        DialogResult dr = browseForm.ShowDialog();
-
-                        if (dr == System.Windows.Forms.DialogResult.OK)
+                                true))
                         {
-                            // Assumes the host passes values_out with at least one slot; only the
-                            // object id is returned, and hidden values stay untouched.
-                            values_out[0] = browseForm.SelectedItem.ObjectId;
-                            retVal = Constants.KFI_BROWSE_OK;
+                            DialogResult dr = browseForm.ShowDialog();
+
+                            if (dr == System.Windows.Forms.DialogResult.OK)
+                            {
+                                // Assumes the host passes values_out with at least one slot; only the
+                                // object id is returned, and hidden values stay untouched.
+                                values_out[0] = browseForm.SelectedItem.ObjectId;
+                                retVal = Constants.KFI_BROWSE_OK;
+                            }
                         }
 
                         break;
