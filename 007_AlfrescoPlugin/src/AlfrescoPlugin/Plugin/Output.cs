@@ -54,6 +54,8 @@ namespace AlfrescoPlugin.Plugin
                 retVal = Constants.OUTPUT_OK;
             }
 
+            saveDocumentForm.Dispose();
+
             return retVal;
         }
 
