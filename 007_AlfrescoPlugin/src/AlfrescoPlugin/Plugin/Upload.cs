@@ -124,6 +124,7 @@ namespace AlfrescoPlugin.Plugin
                             retVal = PriraTor.Interfaces.Constants.UPLOAD_BROWSE_OK;
                         }
 
+                        f.Dispose();
                         break;
                     }
                 case FIELD_NAME_PARENT_FOLDER:
@@ -140,6 +141,7 @@ namespace AlfrescoPlugin.Plugin
                             retVal = PriraTor.Interfaces.Constants.UPLOAD_BROWSE_OK;
                         }
 
+                        f.Dispose();
                         break;
                     }
                 case FIELD_NAME_PARENT_DOCUMENT:
@@ -156,6 +158,7 @@ namespace AlfrescoPlugin.Plugin
                             retVal = PriraTor.Interfaces.Constants.UPLOAD_BROWSE_OK;
                         }
 
+                        f.Dispose();
                         break;
                     }
 
@@ -182,6 +185,7 @@ namespace AlfrescoPlugin.Plugin
                             retVal = PriraTor.Interfaces.Constants.UPLOAD_BROWSE_OK;
                         }
 
+                        f.Dispose();
                         break;
                     }
             }
