@@ -45,37 +45,38 @@ namespace PriraTor.Plugins.Alfresco
             int ret = (int)ReturnCode.Failed;
 
             // show the user a dialog to allow them to select a file to import (just use the Browse Form as it supports file browsing as well
-            BrowseFolders_Form formDoc = new BrowseFolders_Form(this._connection.PluginLogger, this._connection.AlfrescoProxy, false, true);
-
-            DialogResult res = formDoc.ShowDialog();
-            if (res == DialogResult.OK)
+            using (BrowseFolders_Form formDoc = new BrowseFolders_Form(this._connection.PluginLogger, this._connection.AlfrescoProxy, false, true))
             {
-                // get the selected item
-                NodeInfo_Class selectedDocument = formDoc.SelectedItem;
-                // we also want to record the parent as this is where we will import to (since we can't overwrite an existing document, only a new version of it)
-                NodeInfo_Class parentLocation = formDoc.ParentItem;
+                DialogResult res = formDoc.ShowDialog();
+                if (res == DialogResult.OK)
+                {
+                    // get the selected item
+                    NodeInfo_Class selectedDocument = formDoc.SelectedItem;
+                    // we also want to record the parent as this is where we will import to (since we can't overwrite an existing document, only a new version of it)
+                    NodeInfo_Class parentLocation = formDoc.ParentItem;
 
-                // record this document (need to combine the import folder with the document name)
-                string documentPath = Path.Combine(import_folder, selectedDocument.Name);
-                if (!IsInsideFolder(import_folder, documentPath))
-                {
-                    this._connection.PluginLogger.LogPluginMessage("ImportDocument: document name does not resolve to a file in the import folder: " + selectedDocument.Name, PluginDebugLevel.Minimal);
-                    this._connection.PluginLogger.LogUserErrorMessage("Unable to import document! The document name is not a valid file name.");
-                    return (int)ReturnCode.UnableToReturnNewDocument;
-                }
-                returned_document_path = documentPath;
-                // go ahead & checkout this document
-                bool checkedOut = this._connection.AlfrescoProxy.CheckoutDocument(selectedDocument, parentLocation, returned_document_path);
-                if (checkedOut)
-                {
-                    this._connection.PluginLogger.LogPluginMessage("Successfully checked out document", PluginDebugLevel.Extended);
-                    ret = (int)ReturnCode.Successful;
-                }
-                else
-                {
-                    this._connection.PluginLogger.LogPluginMessage("ImportDocument: " + this._connection.AlfrescoProxy.LastErrorMessage, PluginDebugLevel.Minimal);
-                    this._connection.PluginLogger.LogUserErrorMessage("Unable to import document! " + this._connection.AlfrescoProxy.LastErrorMessage);
-                    ret = (int)ReturnCode.UnableToReturnNewDocument;
+                    // record this document (need to combine the import folder with the document name)
+                    string documentPath = Path.Combine(import_folder, selectedDocument.Name);
+                    if (!IsInsideFolder(import_folder, documentPath))
+                    {
+                        this._connection.PluginLogger.LogPluginMessage("ImportDocument: document name does not resolve to a file in the import folder: " + selectedDocument.Name, PluginDebugLevel.Minimal);
+                        this._connection.PluginLogger.LogUserErrorMessage("Unable to import document! The document name is not a valid file name.");
+                        return (int)ReturnCode.UnableToReturnNewDocument;
+                    }
+                    returned_document_path = documentPath;
+                    // go ahead & checkout this document
+                    bool checkedOut = this._connection.AlfrescoProxy.CheckoutDocument(selectedDocument, parentLocation, returned_document_path);
+                    if (checkedOut)
+                    {
+                        this._connection.PluginLogger.LogPluginMessage("Successfully checked out document", PluginDebugLevel.Extended);
+                        ret = (int)ReturnCode.Successful;
+                    }
+                    else
+                    {
+                        this._connection.PluginLogger.LogPluginMessage("ImportDocument: " + this._connection.AlfrescoProxy.LastErrorMessage, PluginDebugLevel.Minimal);
+                        this._connection.PluginLogger.LogUserErrorMessage("Unable to import document! " + this._connection.AlfrescoProxy.LastErrorMessage);
+                        ret = (int)ReturnCode.UnableToReturnNewDocument;
+                    }
                 }
             }
             return ret;
