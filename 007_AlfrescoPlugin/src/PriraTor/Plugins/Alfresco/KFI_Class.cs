@@ -65,12 +65,14 @@ namespace PriraTor.Plugins.Alfresco
             {
                 case BROWSE_MODE_FOLDERS:
                     // show a dialog to browse for folders
-                    BrowseFolders_Form browseForm = new BrowseFolders_Form(this._connection.PluginLogger, this._connection.AlfrescoProxy, true, true);
-                    DialogResult res = browseForm.ShowDialog();
-                    if (res == DialogResult.OK)
+                    using (BrowseFolders_Form browseForm = new BrowseFolders_Form(this._connection.PluginLogger, this._connection.AlfrescoProxy, true, true))
                     {
-                        values_out[0] = browseForm.SelectedItem.ID;
-                        ret = (int)ReturnCode.SuccessOneOutputValue;
+                        DialogResult res = browseForm.ShowDialog();
+                        if (res == DialogResult.OK)
+                        {
+                            values_out[0] = browseForm.SelectedItem.ID;
+                            ret = (int)ReturnCode.SuccessOneOutputValue;
+                        }
                     }
                     break;
             }
