@@ -38,14 +38,16 @@ namespace PriraTor.Plugins.Alfresco
             int ret = (int)ReturnCode.Failed;
 
             // use the Form to get the user to select the destination & save the document
-            SaveDocument_Form saveDocumentDlg = new SaveDocument_Form(this._connection.PluginLogger, this._connection.AlfrescoProxy, document_path);
-            DialogResult res = saveDocumentDlg.ShowDialog();
-            if (res == DialogResult.OK)
+            using (SaveDocument_Form saveDocumentDlg = new SaveDocument_Form(this._connection.PluginLogger, this._connection.AlfrescoProxy, document_path))
             {
-                // record the UUID of the newly saved document for possible use in the MDF
-                this._connection.PluginLogger.LogPluginMessage("Completed upload document using SaveDocument_Form", PluginDebugLevel.Extended);
-                this._connection.LastSavedDocumentID = saveDocumentDlg.SavedDocumentID;
-                ret = (int)ReturnCode.Successful;
+                DialogResult res = saveDocumentDlg.ShowDialog();
+                if (res == DialogResult.OK)
+                {
+                    // record the UUID of the newly saved document for possible use in the MDF
+                    this._connection.PluginLogger.LogPluginMessage("Completed upload document using SaveDocument_Form", PluginDebugLevel.Extended);
+                    this._connection.LastSavedDocumentID = saveDocumentDlg.SavedDocumentID;
+                    ret = (int)ReturnCode.Successful;
+                }
             }
             return ret;
         }
