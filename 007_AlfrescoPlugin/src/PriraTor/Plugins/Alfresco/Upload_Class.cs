@@ -103,6 +103,7 @@ namespace PriraTor.Plugins.Alfresco
                         field_value = browse_form.SelectedItem.ID;
                         return_code = (int)ErrorCode.NoError;
                     }
+                    browse_form.Dispose();
                     break;
 
                 case FIELD_NAME_PARENT_FOLDER:
@@ -112,6 +113,7 @@ namespace PriraTor.Plugins.Alfresco
                         field_value = browse_form2.SelectedItem.ID;
                         return_code = (int)ErrorCode.NoError;
                     }
+                    browse_form2.Dispose();
                     break;
                 case FIELD_NAME_PARENT_DOCUMENT:
                     BrowseFolders_Form browse_form3 = new BrowseFolders_Form(_connection.PluginLogger, _connection.AlfrescoProxy, false, true);
@@ -120,6 +122,7 @@ namespace PriraTor.Plugins.Alfresco
                         field_value = browse_form3.SelectedItem.ID;
                         return_code = (int)ErrorCode.NoError;
                     }
+                    browse_form3.Dispose();
                     break;
 
                 case FIELD_NAME_ASPECTS:
@@ -139,6 +142,7 @@ namespace PriraTor.Plugins.Alfresco
                         field_value = string.Join( " || ", names ) ;
                         return_code = (int)ErrorCode.NoError;
                     }
+                    browse_aspect.Dispose();
                     break;
             }
  
@@ -368,8 +372,7 @@ namespace PriraTor.Plugins.Alfresco
                         // The mode only restricts which node types are accepted:
                         // ParentDocumentOrFolder passes both checks, ParentFolder rejects
                         // documents and ParentDocument rejects folders. Any other node type
-                        // matches no case, so success keeps the true from the lookup and the
-                        // method returns true without uploading.
+                        // is rejected and the method returns false.
                         switch (parentNodeInfo.Type)
                         {
                             case "folder":
@@ -412,11 +415,15 @@ namespace PriraTor.Plugins.Alfresco
                                 _connection.PluginLogger.LogPluginMessage("CheckinDocument success = " + success.ToString(), PluginDebugLevel.Debug);
                                 _connection.LastSavedDocumentID = newDocumentID;
                                 break;
+                            default:
+                                _connection.PluginLogger.LogPluginMessage("The specified parent node is of an invalid type for this upload: " + parentNodeInfo.Type, PluginDebugLevel.Error);
+                                _connection.PluginLogger.LogUserErrorMessage("This upload is unable to upload to parent type '" + parentNodeInfo.Type + "'!" + _connection.AlfrescoProxy.LastErrorMessage);
+                                return false;
                         }
 					}
 				}
 
-				// Reached only after an upload or check-in call, or for an unmatched node type;
+				// Reached only after an upload or check-in call;
 				// every earlier failure has already returned false with its own message.
 				if ( !success )
 				{
