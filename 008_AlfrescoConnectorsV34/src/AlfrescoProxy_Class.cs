@@ -265,9 +265,11 @@ namespace Alfresco.Connectors.V34
             // Path.GetExtension keeps the leading dot, for example ".PDF" becomes ".pdf", which
             // matches the registry key names.
             string extension = Path.GetExtension(file_name).ToLower();
-            Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension);
-            if (regKey != null && regKey.GetValue("Content Type") != null)
-                mimeType = regKey.GetValue("Content Type").ToString();
+            using (Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(extension))
+            {
+                if (regKey != null && regKey.GetValue("Content Type") != null)
+                    mimeType = regKey.GetValue("Content Type").ToString();
+            }
             return mimeType;
         }
 
