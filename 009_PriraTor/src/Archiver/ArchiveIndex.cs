@@ -383,11 +383,10 @@ namespace PriraTor.Archiver
                 string id = node.Attributes[ID_ATTRIBUTE].Value;
                 // Record fields are the child nodes of the record element, so whitespace or
                 // comment nodes, if kept, would be counted and checked as fields. The capacity of
-                // Count - 1 is only a hint; a record with no children makes it -1, which throws
-                // ArgumentOutOfRangeException.
+                // Count - 1 is only a hint and is never allowed below zero.
                 XmlNodeList record_field_nodes = node.ChildNodes;
                 // index fields through id, so that we can track duplicates
-                List<string> fields = new List<string>(record_field_nodes.Count - 1);
+                List<string> fields = new List<string>(Math.Max(record_field_nodes.Count - 1, 0));
                 // loop though record fields
                 foreach (XmlNode field_node in record_field_nodes)
                 {
