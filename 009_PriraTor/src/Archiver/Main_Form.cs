@@ -980,8 +980,8 @@ namespace PriraTor.Archiver
             {
                 // Only the date part of each picker is used, written as a short date string. Rows
                 // whose date column is DBNull never satisfy the range.
-                filters.Add(string.Format("( {0} >= '{1}' AND {0} <= '{2}' )", "prirator_archiver_date_search_column",
-                    this.DateFrom_Picker.Value.ToShortDateString(), this.DateUntil_Picker.Value.ToShortDateString()));
+                filters.Add(string.Format("( {0} >= '{1}' AND {0} < '{2}' )", "prirator_archiver_date_search_column",
+                    this.DateFrom_Picker.Value.ToShortDateString(), this.DateUntil_Picker.Value.Date.AddDays(1).ToShortDateString()));
             }
 
             // When a date field is chosen but no filter was built, the empty expression clears the
@@ -1037,6 +1037,11 @@ namespace PriraTor.Archiver
 
                 Cursor prev_cursor = Cursor.Current;
                 Cursor.Current = Cursors.WaitCursor;
+                if (this._archive != null)
+                {
+                    this._archive.Revert();
+                    this._archive.CleanUp();
+                }
                 this._archive = new ArchiveStore(archive_path, false);
                 this._archive.Log = this._log;
                 if (this._archive.Open(read_only))
@@ -1268,7 +1273,7 @@ namespace PriraTor.Archiver
                     {
                         // The whole text is reassigned. The selection is then reset so the box
                         // does not scroll to the end.
-                        this.Log_Box.Text += string.Join("\r\n", new_messages);
+                        this.Log_Box.Text += (this.Log_Box.Text.Length > 0 ? "\r\n" : "") + string.Join("\r\n", new_messages);
                         Log_Box.SelectionStart = 0;
                         Log_Box.SelectionLength = 0;
                     }
@@ -1329,7 +1334,8 @@ namespace PriraTor.Archiver
 
         private void Results_Grid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            this.DeleteRows();
+            if (!this._archive.ReadOnly)
+                this.DeleteRows();
             // Always cancelled. DeleteRows has already asked for confirmation and removed the rows
             // after deleting them from the archive, so letting the grid delete as well would
             // remove a row with no archive deletion.
@@ -1366,6 +1372,7 @@ namespace PriraTor.Archiver
             ComboBox cb = (ComboBox) sender;
             bool valid_item = cb.SelectedIndex > 0;
             string xml_field_name = valid_item ? this.GetXMLFieldName(cb.Text) : "";
+            this._date_search_field_is_valid = false;
             if (valid_item && xml_field_name != "")
             {
                 Cursor prev = Cursor.Current;
@@ -1383,7 +1390,7 @@ namespace PriraTor.Archiver
                 latest = new DateTime(1800, 1, 1);
                 foreach (System.Data.DataRow row in search_tbl.Rows)
                 {
-                    if (CommonFunctions.ParseDateTime((string)row[xml_field_name], out dt))
+                    if (!row.IsNull(xml_field_name) && CommonFunctions.ParseDateTime((string)row[xml_field_name], out dt))
                     {
                         row["prirator_archiver_date_search_column"] = dt;
                         if (dt < earliest)
