@@ -185,10 +185,10 @@ namespace AuthorityPlugin
         {
             if (!String.IsNullOrEmpty(input_string))
             {
-                // CRLF pairs are replaced first so each pair becomes one space; "a\r\n\r\nb"
-                // becomes "a b".
-                input_string = System.Text.RegularExpressions.Regex.Replace(input_string, @"(\r\n)+", " ");
-                input_string = System.Text.RegularExpressions.Regex.Replace(input_string, @"(\r|\n)+", " ");
+                // CRLF pairs are replaced first so each run of pairs becomes one replace_with; with a
+                // space, "a\r\n\r\nb" becomes "a b".
+                input_string = System.Text.RegularExpressions.Regex.Replace(input_string, @"(\r\n)+", replace_with.Replace("$", "$$"));
+                input_string = System.Text.RegularExpressions.Regex.Replace(input_string, @"(\r|\n)+", replace_with.Replace("$", "$$"));
             }
 
             return input_string;
