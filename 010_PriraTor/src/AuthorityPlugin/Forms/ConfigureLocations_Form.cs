@@ -168,7 +168,7 @@ namespace AuthorityPlugin.Forms
 		/// <summary>
 		/// Builds the same delimited format from every NARContact element: first the id pair, then
 		/// TITLE mapped to the bracketed location name field, then each FieldMappings child. A
-		/// wrong extension, a missing file or a parse error is logged and gives "".
+		/// wrong extension, a missing file or a parse error is logged and gives null.
 		/// </summary>
 		private static string GetLocationsStringFromXMLConfig(string xml_config_path)
 		{
@@ -216,7 +216,8 @@ namespace AuthorityPlugin.Forms
 						// Each pair is written with a trailing " ||| ". Trimming removes the final
 						// one, so the later split yields no empty segment that would fail the
 						// two-part check.
-						result = result.TrimEnd('|', ' ');
+						if (result.EndsWith(FIELDS_DELIMITER))
+							result = result.Substring(0, result.Length - FIELDS_DELIMITER.Length);
 						PluginLogger.LogInfoNormal("NAR String: {0}", result);
 					}
 					else
@@ -233,7 +234,7 @@ namespace AuthorityPlugin.Forms
 			catch (Exception ex)
 			{
 				PluginLogger.LogException(ex);
-				return "";
+				return null;
 			}
 		}
 
@@ -288,7 +289,11 @@ namespace AuthorityPlugin.Forms
 		/// </summary>
 		private void SelectXmlConfigFile()
 		{
-			LoadLocationsToGrid(GetLocationsStringFromXMLConfig(_xmlConfigPath));
+			var xml_locations_string = GetLocationsStringFromXMLConfig(_xmlConfigPath);
+			if (xml_locations_string != null)
+			{
+				LoadLocationsToGrid(xml_locations_string);
+			}
 		}
 
 		private void ImportConfigSettings_Button_Click(object sender, EventArgs e)
