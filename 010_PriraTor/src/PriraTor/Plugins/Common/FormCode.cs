@@ -89,7 +89,7 @@ namespace PriraTor.Plugins.Common
         internal static bool IsFormLocationVisible(Point location)
         {
             // Only the top-left corner is tested, so a form may still lie mostly off-screen.
-            Rectangle r = new Rectangle(location, new Size(0, 0));
+            Rectangle r = new Rectangle(location, new Size(1, 1));
             foreach (Screen s in Screen.AllScreens)
             {
                 if (s.WorkingArea.IntersectsWith(r)) return true;
@@ -167,7 +167,12 @@ namespace PriraTor.Plugins.Common
                     // A DropDownList cannot show free text, so it falls back to default_index
                     // instead.
                     if (target_combobox.DropDownStyle == ComboBoxStyle.DropDownList || default_index != 0) index = default_index;
-                    else target_combobox.Text = text_value;
+                    else
+                    {
+                        target_combobox.SelectedIndex = -1;
+                        target_combobox.Text = text_value;
+                        return result_ok;
+                    }
                 }
                 else index = ArrayCode.IndexOf(items, default_text);
             }
