@@ -30,16 +30,16 @@ namespace PriraTor.Plugins.Forms
             MessageText_Label.Text = text;
 
             //buttons
-            if (buttons.Length > 0) { Custom1_Button.Text = buttons[0]; Custom1_Button.Visible = true; }
-            if (buttons.Length > 1) { Custom2_Button.Text = buttons[1]; Custom2_Button.Visible = true; }
-            if (buttons.Length > 2) { Custom3_Button.Text = buttons[2]; Custom3_Button.Visible = true; }
-            if (buttons.Length > 3) { Custom4_Button.Text = buttons[3]; Custom4_Button.Visible = true; }
+            if (buttons.Length > 0) { Custom1_Button.Text = buttons[0]; Custom1_Button.Visible = true; } else Custom1_Button.Visible = false;
+            if (buttons.Length > 1) { Custom2_Button.Text = buttons[1]; Custom2_Button.Visible = true; } else Custom2_Button.Visible = false;
+            if (buttons.Length > 2) { Custom3_Button.Text = buttons[2]; Custom3_Button.Visible = true; } else Custom3_Button.Visible = false;
+            if (buttons.Length > 3) { Custom4_Button.Text = buttons[3]; Custom4_Button.Visible = true; } else Custom4_Button.Visible = false;
 
             // This is reset before showing, so closing from the title bar returns -1 rather than
             // an earlier choice.
             _selectedIndex = -1;
 
-            var parent_window = NativeWindow.FromHandle(parent_hwnd);
+            var parent_window = NativeWindow.FromHandle(parent_hwnd) ?? (IWin32Window)new WindowWrapper(parent_hwnd);
             ShowDialog(parent_window);
 
             return _selectedIndex;
@@ -76,6 +76,12 @@ namespace PriraTor.Plugins.Forms
             Close();
         }
         private int _selectedIndex;
+
+        private class WindowWrapper : IWin32Window
+        {
+            public WindowWrapper(IntPtr handle) { Handle = handle; }
+            public IntPtr Handle { get; private set; }
+        }
 
         /// <summary>
         /// Disposes resources used by this form.
