@@ -524,8 +524,14 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                 }
 
                 // Only the result of the post is read here; a response whose Result or Id is null
-                // throws below and is reported through the general exception handler.
-                RecordIdResponse invoiceRecord = oneResult.Result;
+                // is reported as a failed post before anything is attached.
+                RecordIdResponse invoiceRecord = oneResult?.Result;
+                if (invoiceRecord?.Id == null)
+                {
+                    context.LogDebugMessage(LogLevel.Warning, $"Post invoice failed - {oneResult?.Errors?.FirstOrDefault()}");
+                    context.LogUserErrorMessage($"Post invoice failed - {oneResult?.Errors?.FirstOrDefault()}");
+                    return ActionResult.Error;
+                }
 
                 // The Attach Document field defaults to "Yes", so the file is attached unless the
                 // user turns this off.
