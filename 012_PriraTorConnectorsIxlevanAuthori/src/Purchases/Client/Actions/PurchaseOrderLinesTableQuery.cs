@@ -73,10 +73,10 @@ namespace PriraTor.Connectors.IxlevanAuthority.Purchases.Client.Actions
                     null,
                     e.Context.OwnerWindow) == ActionResult.Success)
                 {
-                    // Entries are "|"-separated, so a separator is added only when existing text
-                    // does not already end in one. Without it the first new entry would merge into
-                    // the last old one and fail parsing.
-                    if(!string.IsNullOrEmpty(e.NewValue) && !e.NewValue.EndsWith("|"))
+                    // Entries are "|"-separated, so a separator is added only when columns were
+                    // chosen and existing text does not already end in one. Without it the first
+                    // new entry would merge into the last old one and fail parsing.
+                    if(selected != null && selected.Any() && !string.IsNullOrEmpty(e.NewValue) && !e.NewValue.EndsWith("|"))
                     {
                         e.NewValue += "|";
                     }
