@@ -15,21 +15,21 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF.Controls
                 "Minimum",
                 typeof(decimal),
                 typeof(NumericUpDown),
-                new PropertyMetadata(DefaultMinimumValue));
+                new PropertyMetadata(DefaultMinimumValue, OnRangeChanged));
 
         private static readonly DependencyProperty MaximumValueProperty =
             DependencyProperty.Register(
                 "Maximum",
                 typeof(decimal),
                 typeof(NumericUpDown),
-                new PropertyMetadata(DefaultMaximumValue));
+                new PropertyMetadata(DefaultMaximumValue, OnRangeChanged));
 
         private static readonly DependencyProperty DecimalPlacesProperty =
             DependencyProperty.Register(
                 "DecimalPlaces",
                 typeof(int),
                 typeof(NumericUpDown),
-                new PropertyMetadata(DefaultDecimalPlaces));
+                new PropertyMetadata(DefaultDecimalPlaces, OnRangeChanged));
 
         private static readonly DependencyProperty ChangeProperty =
             DependencyProperty.Register(
@@ -81,10 +81,8 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF.Controls
         /// <summary>
         /// Initializes the <see cref="NumericUpDown"/> class.
         /// </summary>
-        public NumericUpDown()
+        static NumericUpDown()
         {
-            InitializeComponent();
-
             IncrementCommand = new RoutedCommand("IncrementCommand", typeof(NumericUpDown));
             DecrementCommand = new RoutedCommand("DecrementCommand", typeof(NumericUpDown));
 
@@ -112,6 +110,16 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF.Controls
             CommandManager.RegisterClassInputBinding(
                 typeof(NumericUpDown),
                 new InputBinding(DecrementCommand, new KeyGesture(Key.Left)));
+        }
+
+        public NumericUpDown()
+        {
+            InitializeComponent();
+        }
+
+        private static void OnRangeChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
+        {
+            obj.CoerceValue(ValueProperty);
         }
 
         /// <summary>
