@@ -140,13 +140,13 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF.Controls
 
         private void DisplayMembersCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            if (sender is SortableDataGrid sortable_data_grid)
+            if (sender is ObservableCollection<DisplayMember> display_members && this is SortableDataGrid sortable_data_grid)
             {
                 if (e.Action == NotifyCollectionChangedAction.Reset)
                 {
                     sortable_data_grid.Columns.Clear();
 
-                    foreach (DisplayMember display_member in e.NewItems)
+                    foreach (DisplayMember display_member in display_members)
                     {
                         sortable_data_grid.Columns.Add(ConvertColumn(display_member));
                     }
@@ -166,7 +166,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF.Controls
                 {
                     foreach (DisplayMember display_member in e.OldItems)
                     {
-                        sortable_data_grid.Columns.Remove(ConvertColumn(display_member));
+                        sortable_data_grid.Columns.RemoveAt(e.OldStartingIndex);
                     }
                 }
                 else if (e.Action == NotifyCollectionChangedAction.Replace)
