@@ -54,23 +54,23 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF.Controls
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
         {
             // Decimal is tried first, so any text that decimal can parse comes back as a decimal.
-            // Parsing uses the thread's current culture. Text that no parser accepts, and
+            // Parsing uses the invariant culture, matching Convert. Text that no parser accepts, and
             // non-string values, are returned as they are.
             if (value is string num)
             {
-                if (decimal.TryParse(num, out var res))
+                if (decimal.TryParse(num, NumberStyles.Number, CultureInfo.InvariantCulture, out var res))
                 {
                     return new object[] { res };
                 }
-                if (int.TryParse(num, out var integer))
+                if (int.TryParse(num, NumberStyles.Integer, CultureInfo.InvariantCulture, out var integer))
                 {
                     return new object[] { integer };
                 }
-                if (float.TryParse(num, out var single))
+                if (float.TryParse(num, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var single))
                 {
                     return new object[] { single };
                 }
-                if (double.TryParse(num, out var dub))
+                if (double.TryParse(num, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var dub))
                 {
                     return new object[] { dub };
                 }
