@@ -24,25 +24,25 @@ namespace Ixlevan.Authority.WebApi.Models
         /// <summary>
         /// OData Filter
         /// </summary>
-        [Newtonsoft.Json.JsonProperty("$filter", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("$filter", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string Filter { get; set; }
     
         /// <summary>
         /// OData OrderBy
         /// </summary>
-        [Newtonsoft.Json.JsonProperty("$orderby", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("$orderby", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string Orderby { get; set; }
     
         /// <summary>
         /// OData Take
         /// </summary>
-        [Newtonsoft.Json.JsonProperty("$top", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("$top", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? Top { get; set; }
     
         /// <summary>
         /// OData Skip
         /// </summary>
-        [Newtonsoft.Json.JsonProperty("$skip", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("$skip", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? Skip { get; set; }
 
         public string ToJson() 
