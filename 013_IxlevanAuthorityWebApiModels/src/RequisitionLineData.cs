@@ -69,7 +69,7 @@ namespace Ixlevan.Authority.WebApi.Models
         public int? TransportInstructions { get; set; }
         [JsonProperty("specialInstructions", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
         public int? SpecialInstructions { get; set; }
-        [JsonProperty("printValue", Required = Required.AllowNull, NullValueHandling = NullValueHandling.Ignore)]
+        [JsonProperty("printValue", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
         public string PrintValue { get; set; }
         [JsonProperty("dateRequired", Required = Required.DisallowNull, NullValueHandling = NullValueHandling.Ignore)]
         public DateTime? DateRequired { get; set; }
