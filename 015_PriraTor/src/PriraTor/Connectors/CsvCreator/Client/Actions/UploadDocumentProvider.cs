@@ -166,7 +166,10 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 						// overwrites any file of that name; the document ID then points at the
 						// copy, not the CSV.
 						text = Path.ChangeExtension(text, Path.GetExtension(document_path));
-						CopyDocument(context, document_path, text, settings.UseTmpExtensionDuringTransfer);
+						if (!string.Equals(Path.GetFullPath(text), Path.GetFullPath(document_path), StringComparison.OrdinalIgnoreCase))
+						{
+							CopyDocument(context, document_path, text, settings.UseTmpExtensionDuringTransfer);
+						}
 					}
 					((ILogger)context).LogDebugMessage((LogLevel)8, "Create successful");
 					flag = true;
