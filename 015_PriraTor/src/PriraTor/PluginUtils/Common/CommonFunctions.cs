@@ -43,9 +43,10 @@ namespace PriraTor.PluginUtils.Common
 
 			// Use reflection to find the property on the object.
 			Type type = input_object.GetType();
-			// An unknown property name gives null here, and the GetValue call after it then
-			// throws.
+			// An unknown property name gives null here, so null is returned.
 			PropertyInfo property_info = type.GetProperty(parent_name);
+			if (property_info == null)
+				return null;
 
 			// Get the value of the parent property.
 			object property_value = property_info.GetValue(input_object, null);
