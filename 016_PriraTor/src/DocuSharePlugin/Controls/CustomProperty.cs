@@ -301,16 +301,14 @@ namespace DocuSharePlugin.Controls
                         // Math.Round on a decimal rounds halves to even by default. For example,
                         // 12.345 becomes 12.34 and 12.355 becomes 12.36.
                         cur = Math.Round(cur, 2);
-                        Input_ComboBox.Text = cur.ToString();
+                        Input_ComboBox.Text = cur.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                     }
                     break;
                 case PropertyTypes.Float:
-                    float flt = 0.00F;
-                    if(float.TryParse(value, out flt))
+                    decimal flt = 0.00M;
+                    if(decimal.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, null, out flt))
                     {
-                        // Converting to float can change the digits shown. For example,
-                        // "0.1000000001" is shown as "0.1".
-                        Input_ComboBox.Text = flt.ToString();
+                        Input_ComboBox.Text = flt.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     }
                     break;
                 case PropertyTypes.Integer:
@@ -489,7 +487,7 @@ namespace DocuSharePlugin.Controls
                     keep = Regex.IsMatch(e.KeyChar.ToString(), INTEGER_KEYS_REGEX);
                     break;
             }
-            if (!keep)
+            if (!keep && !char.IsControl(e.KeyChar))
             {
                 //stop the event propagating
                 e.Handled = true;
