@@ -998,7 +998,7 @@ namespace DocuSharePlugin.DocuShare
 
                 itemEnum.reset();
 
-                Array system_base_types = Enum.GetValues(typeof(DSObjectTypes));
+                Array system_base_types = Enum.GetValues(typeof(DSObjectTypes)).Cast<object>().Select(v => Convert.ToInt32(v)).ToArray();
 
                 while (itemEnum.NextPos != 0)
                 {
