@@ -10,12 +10,12 @@ namespace DocuSharePlugin.DocuShare.Schema
         public string Exclusive { get; set; }
 
         /// <summary>
-        /// True only when the exclusive element has non-empty text. An empty element reads as
-        /// false.
+        /// True when the exclusive element is present, including when it is empty. A missing
+        /// element reads as false.
         /// </summary>
         public bool IsExclusive
         {
-            get { return Exclusive != null && Exclusive.Count() > 0; }
+            get { return Exclusive != null; }
         }
     }
 }
