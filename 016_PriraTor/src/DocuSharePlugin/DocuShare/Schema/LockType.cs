@@ -10,11 +10,11 @@ namespace DocuSharePlugin.DocuShare.Schema
         public string Write { get; set; }
 
         /// <summary>
-        /// True only when the write element has text. An empty element gives false.
+        /// True when the write element is present. An empty element also gives true.
         /// </summary>
         public bool IsWriteLock
         {
-            get { return Write != null && Write.Count() > 0; }
+            get { return Write != null; }
         }
     }
 }
