@@ -348,8 +348,8 @@ namespace DocuSharePlugin
 	    private static string BuildObjectHandle(string object_type, int handle_num)
 	    {
             // The server names the base type "File", while the plug-in shows "Document". The match
-            // ignores case and also hits a longer name that contains "document".
-            object_type = Regex.Replace(object_type, "DOCUMENT", "File", RegexOptions.IgnoreCase);
+            // ignores case and is anchored, so only a type name that is exactly "document" is replaced.
+            object_type = Regex.Replace(object_type, "^DOCUMENT$", "File", RegexOptions.IgnoreCase);
 	        return string.Format("{0}-{1}", object_type, handle_num);
 	    }
 
@@ -547,9 +547,12 @@ namespace DocuSharePlugin
 		            throw new Exception("Invalid DocuShare Folder/File argument syntax");
 		        }
 
-                // This line is reached even when the server call returned false, in which case the
-                // handle is whatever that call left behind.
-                _connection.LastDocumentHandle = new_object_handle;
+                // The handle is stored only when the server call succeeded, so a failed upload
+                // leaves it cleared.
+                if (success)
+                {
+                    _connection.LastDocumentHandle = new_object_handle;
+                }
 
             }
             catch (Exception ex)
