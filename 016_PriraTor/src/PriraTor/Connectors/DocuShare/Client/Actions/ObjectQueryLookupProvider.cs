@@ -87,6 +87,8 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                 .Select(x => ConvertProfileSearchFilterToSearchParameter(object_type, x))
                 .NonNull().ToList();
 
+            try
+            {
             switch (object_type.ToLowerInvariant())
             {
                 case "document":
@@ -140,6 +142,13 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                     context.LogDebugMessage(LogLevel.Error, $"Object type '{object_type}' is not supported");
                     context.LogUserErrorMessage($"Object type '{object_type}' is not supported");
                     return ActionResult.Failure;
+            }
+            }
+            catch (System.ArgumentException ex)
+            {
+                context.LogDebugMessage(LogLevel.Error, ex.Message);
+                context.LogUserErrorMessage(ex.Message);
+                return ActionResult.Failure;
             }
         }
 
@@ -493,7 +502,7 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
             public Settings(ISettings action_settings)
             {
                 var root_collection = action_settings[ROOT_COLLECTION].Value;
-                var parts = new[] { "", root_collection };
+                var parts = new[] { root_collection, "" };
 
                 // A value with no "||" is read as a bare handle with an empty name, so hand-typed
                 // handles still work.
@@ -503,8 +512,8 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
                 }
 
                 // Text after a second "||" is ignored, because only the first two parts are read.
-                RootCollectionName = parts?[0].Trim();
-                RootCollectionHandle = parts?[1].Trim();
+                RootCollectionName = parts?[1].Trim();
+                RootCollectionHandle = parts?[0].Trim();
 
                 LookupQuery = action_settings[LOOKUP_QUERY].Value;
                 ReturnFormat = action_settings[RETURN_FORMAT].Value;
