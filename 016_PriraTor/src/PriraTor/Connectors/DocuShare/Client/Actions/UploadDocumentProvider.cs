@@ -597,8 +597,8 @@ namespace PriraTor.Connectors.DocuShare.Client.Actions
         private static string BuildObjectHandle(string object_type, int handle_num)
         {
             // The server names the "Document" object type "File". The match ignores case and is
-            // not anchored, so any type name containing "document" has that part replaced too.
-            object_type = Regex.Replace(object_type, "DOCUMENT", "File", RegexOptions.IgnoreCase);
+            // anchored, so only a type name that is exactly "document" is replaced.
+            object_type = Regex.Replace(object_type, "^DOCUMENT$", "File", RegexOptions.IgnoreCase);
             return string.Format("{0}-{1}", object_type, handle_num);
         }
 
