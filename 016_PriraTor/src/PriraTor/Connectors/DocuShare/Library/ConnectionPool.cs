@@ -365,6 +365,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                             // ignored
                         }
                     }
+                    _sync.Dispose();
                 }
             }
         }
