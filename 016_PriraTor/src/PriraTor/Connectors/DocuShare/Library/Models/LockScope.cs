@@ -10,12 +10,12 @@ namespace PriraTor.Connectors.DocuShare.Library.Models
         public string Exclusive { get; set; }
 
         /// <summary>
-        /// True only when the exclusive element carries text; an empty element reads as not
+        /// True when the exclusive element is present; an empty element reads as
         /// exclusive.
         /// </summary>
         public bool IsExclusive
         {
-            get { return Exclusive != null && Exclusive.Count() > 0; }
+            get { return Exclusive != null; }
         }
     }
 }
