@@ -10,11 +10,11 @@ namespace PriraTor.Connectors.DocuShare.Library.Models
         public string Write { get; set; }
 
         /// <summary>
-        /// True only when the write element has text, so an empty write element reads as false.
+        /// True when the write element is present, including when it is an empty element.
         /// </summary>
         public bool IsWriteLock
         {
-            get { return Write != null && Write.Count() > 0; }
+            get { return Write != null; }
         }
     }
 }
