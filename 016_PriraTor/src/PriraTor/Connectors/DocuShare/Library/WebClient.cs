@@ -838,11 +838,15 @@ namespace PriraTor.Connectors.DocuShare.Library
         /// </summary>
         private string AmendFileInternal(IDocumentToolsBase tools, AmendAction amend_type, string file_handle, string file_path, CreateDocumentOptions create_options)
         {
-            string download_folder = Path.GetTempPath();
-            string file_name = DownloadFileInternal(file_handle, download_folder);
-            string download_file_path = Path.Combine(download_folder, file_name);
+            // A folder of its own under the temp folder, so two amends of files with the same
+            // name do not collide.
+            string download_folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(download_folder);
+            string download_file_path = null;
             try
             {
+                string file_name = DownloadFileInternal(file_handle, download_folder);
+                download_file_path = Path.Combine(download_folder, file_name);
                 if (amend_type == AmendAction.Append)
                 {
                     // The downloaded file is passed as the target of the merge, and that file is
@@ -896,6 +900,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     LogMessage(LogLevel.Debug, "Deleting download file at " + download_file_path);
                     File.Delete(download_file_path);
                 }
+                Directory.Delete(download_folder, true);
             }
         }
 
@@ -1026,8 +1031,8 @@ namespace PriraTor.Connectors.DocuShare.Library
 
         /// <summary>
         /// Sends a PROPPATCH containing only the non-empty standard fields and all custom
-        /// properties. Custom property values are sent as stored, not as the value returned by the
-        /// formatting call.
+        /// properties. Custom property values are replaced by the value returned by the formatting
+        /// call before they are sent.
         /// </summary>
         private void UpdateProperties(string file_handle, CreateDocumentOptions update_options)
         {
@@ -1070,7 +1075,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                 {
                     foreach (var custom_property in update_options.CustomProperties)
                     {
-                        FormatCustomPropertyValue(custom_property);
+                        custom_property.PropertyValue = FormatCustomPropertyValue(custom_property);
                         LogMessage(LogLevel.Debug, "Settings property '" + custom_property.PropertyName + "' = '" + custom_property.PropertyValue + "'");
                         update_request.CustomProperties.Add(custom_property);
                     }
@@ -1575,6 +1580,7 @@ namespace PriraTor.Connectors.DocuShare.Library
         {
             RegistryKey info_key = Registry.ClassesRoot.OpenSubKey("MIME\\Database\\Content Type\\" + mime_type, false);
             object extension = info_key?.GetValue("Extension", null);
+            info_key?.Dispose();
             if (extension == null)
             {
                 return string.Empty;
