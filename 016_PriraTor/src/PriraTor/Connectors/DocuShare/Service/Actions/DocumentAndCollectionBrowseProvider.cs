@@ -88,9 +88,9 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 
 				BrowseNode node = null;
 				var properties = new List<NodeProperty>();
-				// An empty id stands for the server itself, so a synthetic root node is returned
-				// before any lookup; it cannot be selected and always reports children.
-				if (String.IsNullOrEmpty(node_id))
+				// An empty id or the server handle stands for the server itself, so a synthetic root
+				// node is returned before any lookup; it cannot be selected and always reports children.
+				if (String.IsNullOrEmpty(node_id) || node_id == Settings.SERVER_HANDLE)
 				{
 					context.LogDebugMessage(LogLevel.Info, "Using Server as root node");
 					node = new BrowseNode
@@ -255,8 +255,8 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 		}
 
 		/// <summary>
-		/// Every item from a child listing is marked as a container with children, whatever its
-		/// type, so the tree always offers to expand it.
+		/// Only collections from a child listing are marked as containers with children, so the
+		/// tree offers to expand them and not documents.
 		/// </summary>
 		private BrowseNode MakeBrowseNode(DSItemInfo item, bool can_select = false)
 		{
@@ -265,8 +265,8 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 				Id = item.Handle,
 				Name = item.Title,
 				CanSelect = can_select,
-				IsContainer = true,
-				HasChildren = true,
+				IsContainer = item.Type == "Collection",
+				HasChildren = item.Type == "Collection",
 				Properties = new Dictionary<string, string>
 				{
 					{"Id", item.Handle},
