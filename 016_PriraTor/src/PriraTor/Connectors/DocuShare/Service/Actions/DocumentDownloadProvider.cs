@@ -39,8 +39,9 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 			try
 			{
 				// DocuShare seems to use this stange DOCUMENT:{id}.{num} format with File being 
-				// synonymous with Document in the DocuShare Web UI and URL links.
-				node_id = Regex.Replace(node_id, "DOCUMENT", "File", RegexOptions.IgnoreCase);
+				// synonymous with Document in the DocuShare Web UI and URL links. Only a leading
+				// "Document" type is replaced, so a custom type name containing it stays as it is.
+				node_id = Regex.Replace(node_id, "^DOCUMENT\\b", "File", RegexOptions.IgnoreCase);
 
 				// Create the DS Object
 				var result = _connector.CreateConnection(context, connection_settings, out conn);
@@ -63,22 +64,27 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 
 				FileStream fs = null;
 
-				// The file lands in the shared temp folder under the name the server returns, so
-				// two downloads of files with the same name write to the same path.
-				string path = Path.GetTempPath();
+				// The file lands in a folder of its own under the temp folder, under the name the
+				// server returns, so two downloads of files with the same name do not collide; it
+				// then moves to a unique name in the temp folder and its own folder goes.
+				string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(path);
 				var res = dsClient.DownloadFile(node_id, path);
 				if (!res.Success)
 				{
+					Directory.Delete(path, true);
 					return Task.FromResult(new GetContentStreamResult(StatusCodes.Error, res.ErrorMessage));
 				}
 				var fileName = res.Value;
-				string fullFilePath = Path.Combine(path, fileName);
+				string fullFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Path.GetExtension(fileName));
+				File.Move(Path.Combine(path, fileName), fullFilePath);
+				Directory.Delete(path);
 				context.LogDebugMessage(LogLevel.Trace, "Downloaded file from DocuShare: " + node_id);
 				context.LogDebugMessage(LogLevel.Trace, "Opening file stream with DeleteOnClose option '" + fullFilePath + "'");
 				// DeleteOnClose makes the temp file vanish when the caller disposes the returned
-				// stream; FileShare.Read still lets other readers open it meanwhile. OpenOrCreate
-				// means a missing file yields an empty stream rather than an exception.
-				fs = new FileStream(fullFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read, 4096, FileOptions.DeleteOnClose);
+				// stream; FileShare.Read still lets other readers open it meanwhile. Open
+				// means a missing file raises an exception rather than yielding an empty stream.
+				fs = new FileStream(fullFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read, 4096, FileOptions.DeleteOnClose);
 
 				return Task.FromResult(new GetContentStreamResult
 					{
