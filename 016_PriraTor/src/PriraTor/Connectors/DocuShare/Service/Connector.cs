@@ -124,7 +124,9 @@ namespace PriraTor.Connectors.DocuShare.Service
 			if (client_authorisation.Type == InteractiveAuthorisationTypes.None)
 			{
 				IPooledConnection pooled_connection;
-				return new ActionResult(CreateConnection(context, connection_settings, out pooled_connection));
+				StatusCodes status = CreateConnection(context, connection_settings, out pooled_connection);
+				pooled_connection?.Dispose();	// Release connection back into the pool
+				return new ActionResult(status);
 			}
 
 			context.LogDebugMessage(LogLevel.Warning, "Interactive authorisation is not supported");
