@@ -288,16 +288,16 @@ namespace PriraTor.Connectors.DocuShare.UI.Controls
 						if (decimal.TryParse(value, out number))
 						{
 							number = Math.Round(number, 2);
-							Input_ComboBox.Text = number.ToString();
+							Input_ComboBox.Text = number.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
 						}
 					}
 					break;
 				case PropertyTypes.Float:
 					{
-						float number = 0.0F;
-						if (float.TryParse(value, out number))
+						decimal number = 0.0M;
+						if (decimal.TryParse(value, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, null, out number))
 						{
-							Input_ComboBox.Text = number.ToString();
+							Input_ComboBox.Text = number.ToString(System.Globalization.CultureInfo.InvariantCulture);
 						}
 					}
 					break;
@@ -482,7 +482,7 @@ namespace PriraTor.Connectors.DocuShare.UI.Controls
 			}
 
 			// Marking the event handled drops the character.
-			if (!allow_key_press)
+			if (!allow_key_press && !char.IsControl(e.KeyChar))
 			{
 				e.Handled = true;
 			}
