@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.Sdk.Common
                 // ".pdf".
                 extension = "." + extension.TrimStart(new char[] { '.' });
 
-                var regKey = Registry.ClassesRoot.OpenSubKey(extension);
+                using (var regKey = Registry.ClassesRoot.OpenSubKey(extension))
                 if (regKey != null)
                 {
                     var mimeType = regKey.GetValue("Content Type");
