@@ -101,7 +101,7 @@ namespace PriraTor.PluginUtils.Common {
 			//@"1:projects" False with this method, true with Path.IsPathRooted()
 			//@"cd:projects" False with this method, true with Path.IsPathRooted()
 
-			return Regex.IsMatch(path, @"^([a-zA-Z]:|\\\\)");
+			return Regex.IsMatch(path, @"^([a-zA-Z]:[\\/]|\\\\)");
 		}
 	}
 }
