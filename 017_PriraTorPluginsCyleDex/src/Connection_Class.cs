@@ -177,6 +177,8 @@ namespace PriraTor.Plugins.CyleDex
                     {
                         error = true;
                     }
+
+                    credentials_form.Dispose();
                 }
 
                 if (!error)
