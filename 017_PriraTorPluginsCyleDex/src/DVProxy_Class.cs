@@ -75,6 +75,7 @@ namespace PriraTor.Plugins.CyleDex
             try
             {
                 _dvEngine.Url = site_url;
+                _dvStores = null;
                 // Ensure cookies are available to manage session
                 _dvEngine.CookieContainer = new CookieContainer();                
                 _dvUser = _dvEngine.login(user_name,password);
@@ -101,6 +102,11 @@ namespace PriraTor.Plugins.CyleDex
             {
                 // Errors are logged and reported to the user, and the method returns false instead
                 // of throwing.
+                _connected   = false;
+                _dvUser      = null;
+                _lastUserName = "";
+                _lastPassword = "";
+                _lastSiteUrl  = "";
                 _logger.LogWarnNormal(ex.Message);
                 _logger.LogUserErrorMessage(ex.Message);
                 result = false;
@@ -197,6 +203,8 @@ namespace PriraTor.Plugins.CyleDex
             bool result     = false;
             DArchive dv_store  = GetStore(store_name);
             document_id = 0;
+            FileStream fs_in = null;
+            bool server_file_open = false;
             try
             {
                 if (dv_store == null)
@@ -204,7 +212,7 @@ namespace PriraTor.Plugins.CyleDex
                     throw (new Exception(string.Format("Unable to find Store with name '{0}'", store_name)));
                 }
 
-                FileStream fs_in        = File.OpenRead(file_path);
+                fs_in                   = File.OpenRead(file_path);
                 FileInfo   fi           = new FileInfo(file_path);
                 string mimeType         = FileUtil.LookupMimeTypeInRegistry(file_path);
 
@@ -216,6 +224,7 @@ namespace PriraTor.Plugins.CyleDex
                 // The file must be opened on the server before any writeFile call and closed after
                 // the last one.
                 _dvEngine.openFile(document_id, 11);
+                server_file_open = true;
 
                 // 2 << 15 is 65536, so each writeFile call sends at most 64 KB; a 150,000 byte
                 // file goes as 65536, 65536 and 18928.
@@ -251,6 +260,7 @@ namespace PriraTor.Plugins.CyleDex
                     }
                 }
                 _dvEngine.closeFile(document_id);
+                server_file_open = false;
                 fs_in.Close();
                 result = true;
             }
@@ -258,6 +268,21 @@ namespace PriraTor.Plugins.CyleDex
             {
                 _logger.LogWarnNormal(ex.Message);
                 _logger.LogUserErrorMessage(ex.Message);
+                if (fs_in != null)
+                {
+                    fs_in.Close();
+                }
+                if (server_file_open)
+                {
+                    try
+                    {
+                        _dvEngine.closeFile(document_id);
+                    }
+                    catch (Exception close_ex)
+                    {
+                        _logger.LogWarnNormal(close_ex.Message);
+                    }
+                }
                 result = false;
             }
             return result;
