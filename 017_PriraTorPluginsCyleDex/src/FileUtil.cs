@@ -26,6 +26,7 @@ namespace PriraTor.Plugins.CyleDex
                 localMimeType = localRegistryKey.GetValue("Content Type").ToString();
             }
 
+            if (localRegistryKey != null) localRegistryKey.Dispose();
             return localMimeType;
         }
     }
