@@ -297,10 +297,8 @@ namespace DocuWarePlugin
                                     case FIELD_TYPE_NUMBER:
                                         try
                                         {
-                                            // remove '.' and ','s so we don't get a int conversion error from people who add "." or "," to the value
-                                            valueString = valueString.Replace(".", "");
-                                            valueString = valueString.Replace(",", "");
-                                            value = Int32.Parse(valueString);
+                                            // parse with the current culture so group separators and a fractional part are both accepted
+                                            value = Decimal.Parse(valueString, NumberStyles.Number, CultureInfo.CurrentCulture);
                                         }
                                         catch
                                         {
