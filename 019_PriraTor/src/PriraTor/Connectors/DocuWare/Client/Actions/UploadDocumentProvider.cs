@@ -269,10 +269,11 @@ namespace PriraTor.Connectors.DocuWare.Client.Actions
                                         case FIELD_TYPE_NUMBER:
                                             try
                                             {
-                                                // Commas are removed first, so "1,234.5" parses as
-                                                // 1234.5; in cultures using a comma as the decimal
-                                                // separator, "12,5" becomes 125.
-                                                converted_value = decimal.Parse(input_value.Replace(",",""));
+                                                // Parsed with the current culture's group and
+                                                // decimal separators, so "1,234.5" parses as 1234.5
+                                                // and, where a comma is the decimal separator, "12,5"
+                                                // becomes 12.5.
+                                                converted_value = decimal.Parse(input_value, NumberStyles.Number, CultureInfo.CurrentCulture);
                                             }
                                             catch
                                             {
