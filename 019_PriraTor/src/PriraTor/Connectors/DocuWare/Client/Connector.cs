@@ -181,17 +181,17 @@ namespace PriraTor.Connectors.DocuWare.Client
 
         ActionResult IConnector.Heartbeat(IContext context)
         {
-            return ActionResult.Failure;
+            return Heartbeat(context) ? ActionResult.Success : ActionResult.Failure;
         }
 
         ActionResult IConnector.Load(IContext context)
         {
-            return ActionResult.Failure;
+            return Load(context) ? ActionResult.Success : ActionResult.Failure;
         }
 
         ActionResult IConnector.Unload(IContext context)
         {
-            return ActionResult.Failure;
+            return Unload(context) ? ActionResult.Success : ActionResult.Failure;
         }
     }
 }
