@@ -153,6 +153,7 @@ namespace PriraTor.Connectors.DocuWare.Forms
             Username_Textbox.Size = new System.Drawing.Size(188, 25);
             Username_Textbox.TabIndex = 6;
             Username_Textbox.KeyPress += Username_Textbox_KeyPress;
+            Username_Textbox.TextChanged += (s, ev) => UpdateOKButton();
             // 
             // Password_Textbox
             // 
