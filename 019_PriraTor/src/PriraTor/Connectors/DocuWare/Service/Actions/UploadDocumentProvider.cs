@@ -197,10 +197,11 @@ namespace PriraTor.Connectors.DocuWare.Service.Actions
                                     case FIELD_TYPE_NUMBER:
                                         try
                                         {
-                                            // Commas are removed before parsing, so "1,234.50"
-                                            // becomes 1234.50. In cultures that use a comma as the
-                                            // decimal mark, "1,5" would instead become 15.
-                                            value = decimal.Parse(fieldString.Replace(",", ""));
+                                            // Parsing uses the current culture's group and decimal
+                                            // marks, so "1,234.50" becomes 1234.50 under en-US. In
+                                            // cultures that use a comma as the decimal mark, "1,5"
+                                            // becomes 1.5.
+                                            value = decimal.Parse(fieldString, NumberStyles.Number, CultureInfo.CurrentCulture);
                                         }
                                         catch
                                         {
