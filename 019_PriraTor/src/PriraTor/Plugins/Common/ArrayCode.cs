@@ -260,7 +260,7 @@ namespace PriraTor.Plugins.Common
                             {
                                 if (index < outputStringList.Count)
                                 {
-                                    outputStringList[index].Add(input_string.Substring(i + 1));
+                                    outputStringList[index].Add(input_string.Substring(i + delimiter.Length));
                                 }
                                 i = input_string.Length;
                             }
