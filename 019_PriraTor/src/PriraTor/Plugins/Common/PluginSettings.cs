@@ -423,9 +423,9 @@ namespace PriraTor.Plugins.Common
             {
                 if (!string.IsNullOrEmpty(input_string))
                 {
-                    // This pattern matches only a single character between the brackets, e.g.
-                    // "<<a>>", unlike the "<<[^>]+>>" used by the other two passes.
-                    if (CommonFunctions.StringContainsRegex(input_string, @"<<[^>]>>", true))
+                    // This pattern matches one or more characters between the brackets, e.g.
+                    // "<<name>>", the same "<<[^>]+>>" used by the other two passes.
+                    if (CommonFunctions.StringContainsRegex(input_string, @"<<[^>]+>>", true))
                     {
                         output_string = PluginSettings.GetStringSetting(SettingStores.SystemGlobal, "ReplaceSecurePlaceholders", input_string);
                     }
