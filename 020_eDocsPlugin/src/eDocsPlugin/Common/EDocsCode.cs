@@ -88,9 +88,9 @@ namespace eDocsPlugin.Common
                         // Uses the local clock; for example 3 March 2024 becomes "2024/03/03".
                         if (text.Contains("%DATE%")) return_string = return_string.Replace("%DATE%", DateTime.Now.ToString("yyyy/MM/dd"));
                         
-                        // "hh" is the 12-hour clock with no AM/PM marker and '/' separates the
-                        // parts, so 14:05:09 and 02:05:09 both give "02/05/09".
-                        if (text.Contains("%TIME%")) return_string = return_string.Replace("%TIME%", DateTime.Now.ToString("hh/mm/ss"));
+                        // "HH" is the 24-hour clock and '/' separates the
+                        // parts, so 14:05:09 gives "14/05/09".
+                        if (text.Contains("%TIME%")) return_string = return_string.Replace("%TIME%", DateTime.Now.ToString("HH/mm/ss"));
                         
                         if (text.Contains("%FILENAME%")) return_string = return_string.Replace("%FILENAME%", filename_noext);
                         
