@@ -228,6 +228,7 @@ namespace ArchiverPlugin.Archiver
 
       //Copy the files around. Add the copied files to a list so we can roll them back if something goes wrong
       string dest_path;
+      var original_size = _archiveSizeInBytes;
 
       try
       {
@@ -235,7 +236,7 @@ namespace ArchiverPlugin.Archiver
         dest_path = Path.Combine(DocumentFolderPath, docfilename);
         File.Copy(document_path, dest_path);
         copied_files.Add(dest_path);
-        // The size is added only after the copy succeeds, but it is not reduced again if rollback
+        // The size is added only after the copy succeeds, and it is restored if rollback
         // happens.
         _archiveSizeInBytes += doc.Length;
 
@@ -254,6 +255,7 @@ namespace ArchiverPlugin.Archiver
         PluginLogger.LogException(e);
         // Rollback deletes only files recorded as fully copied, so a partially written destination
         // is not removed. A failure inside File.Delete propagates out of AddDocument.
+        _archiveSizeInBytes = original_size;
         Rollback(copied_files);
         return false;
       }
@@ -281,9 +283,11 @@ namespace ArchiverPlugin.Archiver
       _archiveSizeInBytes += XmlBytes(record_node, false);
 
       // The record is added to _dataNode and _archiveSizeInBytes is raised before saving. If the
-      // save fails, only the copied files are rolled back, and both in-memory changes remain.
+      // save fails, the copied files are rolled back and both in-memory changes are undone.
       if(!SaveArchive())
       {
+        record_node.Remove();
+        _archiveSizeInBytes = original_size;
         Rollback(copied_files);
         return false;
       }
@@ -536,11 +540,11 @@ namespace ArchiverPlugin.Archiver
           {
             var usage = File.ReadAllText(usage_path);
 
-            // The usage file is deleted only when it parses. Either way, OpenArchive then
-            // overwrites _archiveSizeInBytes with the stored "0" element, so the migrated size is
-            // not kept.
+            // The usage file is deleted only when it parses. When it parses, the size element is
+            // set to the migrated value so OpenArchive reads it back.
             if(Int64.TryParse(usage.Trim(), out _archiveSizeInBytes))
             {
+              _settingsNode.Element(ARCHIVE_SIZE_SETTING).SetValue(_archiveSizeInBytes);
               File.Delete(usage_path);
               PluginLogger.LogInfoNormal(String.Format("Upgraded archive format to version {0}", ARCHIVE_VERSION));
             }
@@ -776,7 +780,7 @@ namespace ArchiverPlugin.Archiver
           } 
 
           // If we're not on the first suffix, check the last suffix isn't maxed out.
-          if (suffix > 1 && Directory.GetFiles(Path.Combine(ArchivePath, String.Format(DOCUMENT_FOLDER_FORMAT, suffix - 1))).Length < _archiveSettings.MaxFileCount)
+          if (suffix > 1 && (_archiveSettings.MaxFileCount == 0 || Directory.GetFiles(Path.Combine(ArchivePath, String.Format(DOCUMENT_FOLDER_FORMAT, suffix - 1))).Length < _archiveSettings.MaxFileCount))
           {
             suffix--;
           }
