@@ -216,9 +216,9 @@ namespace PriraTor.Connectors.Archiver.Client.Actions
                     }
                     else
                     {
-                        // Reached with result null when a file was missing, so the message passed
-                        // is null and the details are in the debug log only.
-                        context.LogUserErrorMessage(result?.ErrorMessage);
+                        // Reached with result null when a file was missing; the file path details
+                        // are in the debug log.
+                        context.LogUserErrorMessage(result != null ? result.ErrorMessage : "The document file or index file does not exist so cannot complete the upload.");
                         return ActionResult.Failure;
                     }
                 }
