@@ -101,8 +101,8 @@ namespace PriraTor.Connectors.Archiver.Client
 
                 var tmp = new ArchiverClient(cs.ArchivePath, context);
 
-                // A client that is added but not Initialised falls through to the final return
-                // false and stays in the pool, while _currentArchive keeps its old value.
+                // A client that is added but not Initialised is removed from the pool and falls
+                // through to the final return false, while _currentArchive keeps its old value.
                 if (_archivePool.Add(cs.ArchivePath, tmp))
                 {
                     if (_archivePool[cs.ArchivePath].Initialised)
@@ -112,6 +112,7 @@ namespace PriraTor.Connectors.Archiver.Client
                         client = _currentArchive;
                         return true;
                     }
+                    _archivePool.Remove(cs.ArchivePath);
                 }
                 else
                 {
