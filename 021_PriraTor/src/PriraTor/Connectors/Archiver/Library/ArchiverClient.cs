@@ -248,14 +248,14 @@ namespace PriraTor.Connectors.Archiver.Library
         public static long CopyRecursively(DirectoryInfo source, DirectoryInfo target)
         {
             long copySizeInBytes = 0;
-            // Subfolder byte counts are not added to the returned total, so only the top-level
-            // file sizes are counted. CopyTo throws if a target file already exists.
+            // Subfolder byte counts are added to the returned total. Existing target files are
+            // overwritten.
             foreach (DirectoryInfo dir in source.GetDirectories())
-                ArchiverClient.CopyRecursively(dir, target.CreateSubdirectory(dir.Name));
+                copySizeInBytes += ArchiverClient.CopyRecursively(dir, target.CreateSubdirectory(dir.Name));
 
             foreach (FileInfo file in source.GetFiles())
             {
-                file.CopyTo(Path.Combine(target.FullName, file.Name));
+                file.CopyTo(Path.Combine(target.FullName, file.Name), true);
                 copySizeInBytes += file.Length;
             }
 
@@ -286,6 +286,14 @@ namespace PriraTor.Connectors.Archiver.Library
                 }
             }
 
+            // The index is reloaded before the settings check, so the limits it writes are kept
+            // and the later checks and the record ID see the reloaded store.
+            var reload_archive_result = this.ReloadArchiveIfIndexChanged();
+            if (!reload_archive_result.Success)
+            {
+                return ClientResult<uint>.Error(reload_archive_result);
+            }
+
             var validate_settings_result = this.ValidateSettings(settings);
             if (!validate_settings_result.Success)
             {
@@ -314,15 +322,6 @@ namespace PriraTor.Connectors.Archiver.Library
 
             long document_size = document_file_info.Length;
             long index_size = (_store?.Settings?.StoreIndexes == true ? index_file_info.Length : 0);
-
-            // The index is reloaded only after the fields and settings checks, so those ran
-            // against the store loaded earlier. The size check and the record ID that follow do
-            // see the reloaded store.
-            var reload_archive_result = this.ReloadArchiveIfIndexChanged();
-            if (!reload_archive_result.Success)
-            {
-                return ClientResult<uint>.Error(reload_archive_result);
-            }
 
             var max_archive_check_result = this.ValidateMaxArchiveSize(document_size, index_size);
             if (!max_archive_check_result.Success)
@@ -360,6 +359,8 @@ namespace PriraTor.Connectors.Archiver.Library
             LogMessage(LogLevel.Info,
                 $"Using document filename '{document_filename}', index filename '{index_filename}'");
 
+            long archive_size_before_copy = _archiveSizeInBytes;
+
             // The target names are checked before anything is copied. With original filenames, two
             // uploads of the same name are refused, not overwritten.
             if (File.Exists(Path.Combine(this.DocumentFolderPath, document_filename)))
@@ -380,7 +381,7 @@ namespace PriraTor.Connectors.Archiver.Library
                     File.Copy(document_path, file_path);
                     copied_files.Add(file_path);
                     // The running size is raised as each file lands. A later rollback deletes the
-                    // files but leaves this total as it is.
+                    // files and restores this total.
                     _archiveSizeInBytes += document_file_info.Length;
 
                     if (_store?.Settings?.StoreIndexes == true)
@@ -394,6 +395,7 @@ namespace PriraTor.Connectors.Archiver.Library
                 catch (Exception ex)
                 {
                     this.Rollback(copied_files);
+                    _archiveSizeInBytes = archive_size_before_copy;
                     this.LogException(LogLevel.Error, ex, true);
                     return ClientResult<uint>.Error("Failed to copy a file into the archive document directory");
                 }
@@ -439,12 +441,14 @@ namespace PriraTor.Connectors.Archiver.Library
             // the existing index file.
             _archiveSizeInBytes += this.XmlBytes(archive_record, false);
 
-            // If saving fails, the copied files are deleted. The record stays in the in-memory
-            // Records list.
+            // If saving fails, the copied files are deleted, the record is removed from the
+            // in-memory Records list and the running size is restored.
             var save_archive_result = this.SaveArchive();
             if (!save_archive_result.Success)
             {
                 this.Rollback(copied_files);
+                _store.Records.Remove(archive_record);
+                _archiveSizeInBytes = archive_size_before_copy;
                 return ClientResult<uint>.Error(save_archive_result);
             }
 
@@ -626,6 +630,8 @@ namespace PriraTor.Connectors.Archiver.Library
                     _store = DeserialiseObject<Store>(stream);
                 }
 
+                _archiveSizeInBytes = (long)(_store?.Settings?.SizeInBytes ?? 0);
+
                 // Store the mod time as soon as we open the file so we can check if another process
                 // has opened the file at a later point.
                 this._indexModTime = new FileInfo(IndexPath).LastWriteTimeUtc;
@@ -775,8 +781,7 @@ namespace PriraTor.Connectors.Archiver.Library
                 var source_folder = new DirectoryInfo(search_files);
 
                 // The search pages are copied into the archive root, and their bytes count toward
-                // the size limit. CopyRecursively adds only the top-level file sizes; bytes from
-                // subfolders are not added to this total.
+                // the size limit. CopyRecursively includes the sizes of files in subfolders.
                 _archiveSizeInBytes += ArchiverClient.CopyRecursively(source_folder, new DirectoryInfo(_archivePath));
 
                 if (_store == null)
@@ -942,7 +947,7 @@ namespace PriraTor.Connectors.Archiver.Library
 
                     // If there are already file documents in the last directory and there is a max file limit,
                     // and the max file limit is not exceeded, then continue using the last directory
-                    if ((index > 1) && (Directory.GetFiles(Path.Combine(this.ArchivePath, string.Format(ArchiverConstants.DOCUMENT_FOLDER_FORMAT, index - 1)))).Length < this._store.Settings.MaxFileCount)
+                    if ((index > 1) && (this._store.Settings.MaxFileCount == 0 || (Directory.GetFiles(Path.Combine(this.ArchivePath, string.Format(ArchiverConstants.DOCUMENT_FOLDER_FORMAT, index - 1)))).Length < this._store.Settings.MaxFileCount))
                     {
                         index--;
                     }
