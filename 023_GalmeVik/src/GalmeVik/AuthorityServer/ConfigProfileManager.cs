@@ -99,6 +99,7 @@ namespace GalmeVik.AuthorityServer
             if (auto_add_machine_name && !_profiles.Contains(Environment.MachineName))
             {
                 _profiles.Add(Environment.MachineName);
+                profiles = (profiles ?? new string[0]).Concat(new[] { Environment.MachineName }).ToArray();
             }
 
             string timestamp_path = Path.Combine(common_data_path, TIMESTAMP_FILENAME);
@@ -112,6 +113,7 @@ namespace GalmeVik.AuthorityServer
             MireTo.DebugMessage("Profiles to retrieve: " + string.Join(", ", _profiles), MessageSeverity.InfoNormal);
             MireTo.DebugMessage("Retrieve updates newer than: " + newer_than.ToLocalTime(), MessageSeverity.InfoNormal);
 
+            var request_time = DateTime.UtcNow;
             var result = Task.Run(() => FetchUpdatesAsync(_profiles, newer_than)).Result;
 
             // -1 means failure; stays -1 when the fetch fails so the timestamp is left unchanged.
@@ -140,7 +142,7 @@ namespace GalmeVik.AuthorityServer
                 {
                     // Only written after at least one file was copied; a successful run with
                     // nothing new keeps the old timestamp.
-                    WriteTimestampFile(timestamp_path, DateTime.UtcNow);
+                    WriteTimestampFile(timestamp_path, request_time);
                 }
 
                 UpdateSucceeded = true;
