@@ -82,13 +82,16 @@ namespace GalmeVik.AuthorityServer
 
         private List<TableInfo> CachedTablesInfo { get; set; }
 
+        /// <summary>Names of tables whose last download failed; they are downloaded again on the next refresh</summary>
+        private readonly HashSet<string> _failedDownloads = new HashSet<string>(StringComparer.CurrentCultureIgnoreCase);
+
         /// <summary>
         /// Refreshes the data files
         /// </summary>
         public bool RefreshTableFiles()
         {
-            // Stays false whenever the server was actually queried, even on success; true is
-            // returned only when the refresh was skipped as still fresh.
+            // True when the server tables were read and stored, or when the refresh was skipped
+            // as still fresh.
             bool success = false;
 
             //if we know an update is required OR if the last refresh time is longer than our refresh timeout then process this update
@@ -142,9 +145,9 @@ namespace GalmeVik.AuthorityServer
                             var cached_info = this[table.TableName];
 
                             // A table is skipped only when the previous refresh saw the same
-                            // LastModified and its file is still on disk; otherwise it is
-                            // downloaded again.
-                            if (cached_info?.LastModified == table.LastModified)
+                            // LastModified, its download did not fail and its file is still on
+                            // disk; otherwise it is downloaded again.
+                            if (cached_info?.LastModified == table.LastModified && !_failedDownloads.Contains(table.TableName))
                             {
                                 string local_path = PathUtil.Combine(TableCachePath, cached_info?.LocalFilename ?? table.LocalFilename);
                                 if (File.Exists(local_path))
@@ -155,10 +158,12 @@ namespace GalmeVik.AuthorityServer
                             }
                         }
 
-                        // A failed download is logged inside and not reported here; the table
-                        // still goes into the cache list, so its LastModified will match next time
-                        // and only a missing file forces a retry.
-                        DownloadTableToFile(table, TableCachePath);
+                        // A failed download is logged inside; the table still goes into the
+                        // cache list but is recorded as failed so the next refresh retries it.
+                        if (DownloadTableToFile(table, TableCachePath))
+                            _failedDownloads.Remove(table.TableName);
+                        else
+                            _failedDownloads.Add(table.TableName);
                     }
 
                     //get a list of all local files that don't correspond to a server table
@@ -184,6 +189,7 @@ namespace GalmeVik.AuthorityServer
                     // the previous list and refresh time stay.
                     CachedTablesInfo = server_tables;
                     LastRefreshTime = DateTime.UtcNow;
+                    success = true;
                 }
                 else
                 {
