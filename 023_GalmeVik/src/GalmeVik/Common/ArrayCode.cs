@@ -163,7 +163,7 @@ namespace GalmeVik.Common {
         internal static bool Contains(string[] array, string value, StringComparison comparison_type) {
             try {
                 if (array != null) {
-                    return Array.Exists(array, item => item.Equals(value, comparison_type));
+                    return Array.Exists(array, item => item != null && item.Equals(value, comparison_type));
                 }
             } catch (Exception ex) {
                 MireTo.DebugError(ex);
@@ -750,6 +750,9 @@ namespace GalmeVik.Common {
 
                     // split the string
                     Int32[] values = ArrayCode.SplitLongArray(temp_string, false, false, delimiter_characters, 2);
+                    if (values == null || values.Length < 2) {
+                        continue;
+                    }
 
                     // swap the longs if in the wrong order
                     if (values[0] > values[1]) {
