@@ -101,9 +101,8 @@ namespace GalmeVik.Common
             {
                 if (array != null)
                 {
-                    // A null element throws here, which the catch logs before returning false even
-                    // when a later element would match.
-                    return Array.Exists(array, item => item.Equals(value, comparison_type));
+                    // Null elements are skipped, so a later element can still match.
+                    return Array.Exists(array, item => item != null && item.Equals(value, comparison_type));
                 }
             }
             catch (Exception ex)
