@@ -308,7 +308,7 @@ namespace GalmeVik.Common
                 // text when empty.
                 report_lines.AddRange(summary_table.AsText(",", include_titles, no_data, "", true, ""));
 
-                if (detail_table != null)
+                if (detail_table != null && detail_table.DataSet != null)
                 {
                     report_lines.Add("");
                     if (include_titles)
@@ -1163,7 +1163,7 @@ namespace GalmeVik.Common
                                                 "File_Name as [File Name]",
 												"File_Path as [File Path]",
                                                 "File_Creation_Date_Time as [File Date Created]",
-                                                "Date_Time as [Date Deleted]",
+                                                "Date_Time as [Date Routed]",
                                                 "Module_Type as [Module Type]",
                                                 "Routed_To_Job_Type as [Routed To Job Type]",
                                                 "Routed_To_File_Path as [Routed To File Path]"};
@@ -1194,9 +1194,8 @@ namespace GalmeVik.Common
                 var where_conditions = new List<string>(report_options.WhereConditions ?? new string[] { });
 
                 // Job reports exclude routing rows and route reports take only them. AuditEvent
-                // writes 'ROUTING' in upper case, so whether this text comparison matches depends
-                // on the database's collation.
-                where_conditions.Add("(Module_Type " + (current_report.isForJob ? "<>" : "=") + " 'Routing')");
+                // writes 'ROUTING' in upper case, and this text comparison uses the same case.
+                where_conditions.Add("(Module_Type " + (current_report.isForJob ? "<>" : "=") + " 'ROUTING')");
 
                 string last_error_message = "";
 
