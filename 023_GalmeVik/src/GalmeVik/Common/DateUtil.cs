@@ -12,8 +12,8 @@ namespace GalmeVik.Common
     private static Regex _amPmPattern = new Regex("AM/?PM", RegexOptions.IgnoreCase | RegexOptions.Compiled);
     // Matches Hh or Mm if they are preceded on the same line by an H/h, or if they are followed on the same line up until before the first s
     private static Regex _upperMinutePattern = new Regex(@"(?<=[Hh][^Mmdy]*)MM?|MM?(?=[^Mmdys]*s)", RegexOptions.Compiled);
-    // Matches mm or MM if they are preceded by dy and followed by a d/y unless the first char is M/m which doesn't require it.
-    private static Regex _lowerMonthPattern = new Regex(@"mmmm?|(?<=[dy][^MmHhdys]*)mm?|mm?(?=[^MmHsdys]*[dy])", RegexOptions.Compiled);
+    // Matches mm or MM if they are preceded by dy and followed by a d/y unless the first char is M/m which doesn't require it, and not after an H/h.
+    private static Regex _lowerMonthPattern = new Regex(@"mmmm?|(?<=[dy][^MmHhdys]*)mm?|(?<![Hh][^Mmdy]*m?)mm?(?=[^MmHsdys]*[dy])", RegexOptions.Compiled);
 
     private static Regex _daySuffixPattern =
       new Regex(@"(?:(\d)) *(st|nd|rd|th)", RegexOptions.IgnoreCase | RegexOptions.Compiled);
