@@ -35,6 +35,7 @@ namespace GalmeVik.Common
 			{
 				// copy old setting...
 				FilesToAccept = parent.FilesToAccept;
+				FileCacheLimit = parent.FileCacheLimit;
 				FilesToDelete = parent.FilesToDelete;
 				FilesToIgnore = parent.FilesToIgnore;
 				FileSortMode = parent.FileSortMode;
@@ -228,10 +229,11 @@ namespace GalmeVik.Common
 			var index = _folderNodes.FindIndex(f => f.RemoveCurrentFile(is_inuse, ref local_remove_parent));
 			if (index > -1)
 			{
+				success = true;
 				if (local_remove_parent)
 				{
 					// remove folder if necessary...
-					_folderNodes.RemoveAt(0);
+					_folderNodes.RemoveAt(index);
 					remove_parent = (_folderFiles.Count == 0 && _folderNodes.Count == 0);
 				}
 			}
