@@ -15,11 +15,10 @@ namespace GalmeVik.Common
 
 		internal static string Replace(string input_string, string placeholder_name, string file_path)
 		{
-			// An empty path yields an empty result, discarding the whole input text rather than
-			// just the placeholders.
+			// An empty path removes the placeholders and keeps the rest of the input text.
 			if (string.IsNullOrEmpty(file_path))
 			{
-				return "";
+				return Regex.Replace(input_string, string.Format(PLACEHOLDER_REGEX, Regex.Escape(placeholder_name)), "", RegexOptions.IgnoreCase);
 			}
 
 			var regex = string.Format(PLACEHOLDER_REGEX, Regex.Escape(placeholder_name));
