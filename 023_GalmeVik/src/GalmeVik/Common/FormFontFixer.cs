@@ -57,9 +57,11 @@ namespace GalmeVik.Common
 			if (!_canFixFonts) return;
 			Font newFont;
 			foreach (Control control in form.Controls) {
-				// This first lookup runs without the lock, and the check is repeated inside the
+				// This first lookup also takes the lock, and the check is repeated inside the
 				// lock. Only direct child controls are visited, not nested ones.
-				if (_conversionCache.TryGetValue(control.Font, out newFont)) {
+				bool found;
+				lock (_cacheLock) found = _conversionCache.TryGetValue(control.Font, out newFont);
+				if (found) {
 					control.Font = newFont;
 					continue;
 				}
