@@ -63,7 +63,7 @@ namespace GalmeVik.Common
                             // temp folder.
                             if (File.Exists(temp_file_path)) File.Delete(temp_file_path);
                     
-                            return true;
+                            return string.IsNullOrEmpty(error_message);
                         }
                     }
                     finally {
@@ -94,7 +94,7 @@ namespace GalmeVik.Common
             var new_height = img.Height;
 
             // Compare the height and the width of the image to the height and width of the printing area
-            if (new_width / e.MarginBounds.Width > new_height / e.MarginBounds.Height)
+            if ((double)new_width / e.MarginBounds.Width > (double)new_height / e.MarginBounds.Height)
             {
                 new_width = e.MarginBounds.Width;
                 // Scales to the full margin width while keeping the aspect ratio. For example, a
@@ -117,6 +117,7 @@ namespace GalmeVik.Common
             var destRect = new Rectangle(x,y,new_width,new_height );
             // Draw the image
             e.Graphics.DrawImage(img, destRect, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel);
+            img.Dispose();
         }
 
         // Print a bitmap object
@@ -183,7 +184,7 @@ namespace GalmeVik.Common
                                 //test to see if we found a match
                                 if (mo["Name"].ToString().ToLower().Equals(printer_name.ToLower())) {
                                     // it is a match so check if the printer is offline
-                                    flag = (!mo["WorkOffline"].ToString().ToLower().Equals("true") && !mo["PrinterStatus"].Equals(7));
+                                    flag = (!mo["WorkOffline"].ToString().ToLower().Equals("true") && Convert.ToInt32(mo["PrinterStatus"]) != 7);
                                 }
                             }
                             else {
