@@ -55,6 +55,7 @@ namespace GalmeVik.Common
 			catch (Exception e)
 			{
 				MireTo.DebugError(e);
+				MireTo.LogWarningAndShowUser("Clearing the workflow subdirectory for job '" + job.Name + "' failed with error " + e.Message, "Error Clearing Lock Directory", MessageSeverity.ErrorSevere);
 			}
 			return false;
 		}
