@@ -237,7 +237,7 @@ namespace GalmeVik.Common
 
                 // The page source is updated and the batch saved after the merge, so the stored
                 // metadata matches the merged file.
-                context.CurrentBatch.UpdatePageSource(DocumentSources.Imported);
+                context.CurrentBatch.UpdatePageSource(DocumentSources.Scanned);
                 context.CurrentBatch.SaveTo(GetWorkflowMetadataFilePathForJob(job, context));
 
                 // Import redactions run against the page count of the file as it now stands, after
@@ -384,7 +384,7 @@ namespace GalmeVik.Common
                             if (page_order[document_page_index] != 0)
                             {
                                 // We have re-ordered and want to delete the current page in the viewer document
-                                ImageUtil.DeletePage(xpress, context.Viewer.SourceFilePath, document_page_index);
+                                ImageUtil.DeletePage(xpress, context.Viewer.SourceFilePath, document_page_index + 1);
                                 pages_removed += 1;
                             }
                         }
