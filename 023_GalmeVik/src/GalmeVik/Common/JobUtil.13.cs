@@ -413,6 +413,9 @@ namespace GalmeVik.Common
                 // Exceptions are logged and swallowed, so callers get no failure signal from
                 // submit.
                 MireTo.DebugError(ex);
+
+                // allow resubmit
+                field_panel.SubmitButtonEnabled = true;
             }
             finally
             {
