@@ -56,8 +56,8 @@ namespace GalmeVik.Common
                 Job job = SettingsUtil.CurrentJob(context);
                 SettingsUtil.ValidateNameReferencesOnJob(context.Settings.UserSettings, job);
 
-                // This Kfi is read before the KFI branch changes CurrentKfiName, so kfi can still
-                // refer to the earlier KFI when the job's KfiName differs.
+                // This Kfi is read before the KFI branch changes CurrentKfiName, and that branch
+                // reads it again once the job's KfiName is set.
                 Kfi kfi = SettingsUtil.CurrentKfi(context);
 
                 // The integration type is compared without regard to case, so "kfi" and "KFI" both
@@ -66,6 +66,7 @@ namespace GalmeVik.Common
                 {
                     KfiUtil.ResetJobToDefaultKfi(job);
                     user_settings.CurrentKfiName = job.KfiName;
+                    kfi = SettingsUtil.CurrentKfi(context);
                     SettingsUtil.ValidateNameReferencesOnKfi(context.Settings.UserSettings,kfi);
                     UploadUtil.SetCurrentUpload(context, null, job.UploadName, false);
                 }
@@ -541,9 +542,8 @@ namespace GalmeVik.Common
         {
             try
             {
-                // This lock stops the processing from being entered again. It is released only at
-                // the end of a normal run, so an exception caught below leaves the lock set and
-                // later calls return at once.
+                // This lock stops the processing from being entered again. It is released at the
+                // end of a normal run, and also when an exception is caught below.
                 if (context.Globals.IsProcessingLocked) return;
 
                 context.Globals.IsProcessingLocked = true;
@@ -587,6 +587,7 @@ namespace GalmeVik.Common
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                context.Globals.IsProcessingLocked = false;
             }
         }
 
@@ -780,6 +781,11 @@ namespace GalmeVik.Common
                                         {
                                             FileUtil.SafeDelete(temp_save_filename);
                                         }
+                                        else
+                                        {
+                                            MireTo.LogWarningAndShowUser("The PDF file could not be saved.", ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
+                                            return;
+                                        }
                                     }
                                     else
                                     {
@@ -883,8 +889,8 @@ namespace GalmeVik.Common
 
             try
             {
-                // This uses the same re-entry lock as AppendSelection, and it also stays set after
-                // an exception.
+                // This uses the same re-entry lock as AppendSelection, and it is also released
+                // after an exception.
                 if (context.Globals.IsProcessingLocked)
                 {
                     return;
@@ -935,6 +941,7 @@ namespace GalmeVik.Common
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                context.Globals.IsProcessingLocked = false;
             }
         }
         #endregion
