@@ -648,7 +648,7 @@ namespace GalmeVik.Common
             try
             {
                 // If the job uses overridden headers then use that with place holders
-                if (!string.IsNullOrEmpty(job.EdrmsBarcodeAppendedHeader))
+                if (!string.IsNullOrEmpty(job.EdrmsBarcodeAppendedHeader) && !job.AppendToEdrmsBarcodeHeader)
                 {
                     if (!job.AppendToEdrmsBarcodeHeader)
                     {
