@@ -300,9 +300,9 @@ namespace GalmeVik.Common
                             foreach (int src_page in Enumerable.Range(1, file_page_count))
                             {
                                 // The 1-based page number is mapped to the zero-based
-                                // pages_to_output index. When all pages are processed every page
-                                // is kept, whatever the flags say.
-                                bool doProcessPage = process_all_pages || pages_to_output[src_page - 1] != 0;
+                                // pages_to_output index. A page is kept only when its flag is
+                                // non-zero, so discarded leading pages are skipped.
+                                bool doProcessPage = pages_to_output[src_page - 1] != 0;
                                 if (doProcessPage)
                                 {
                                     using (ImageX srcPage = ImageX.FromFile(imaging, context.Viewer.SourceFilePath, src_page))
