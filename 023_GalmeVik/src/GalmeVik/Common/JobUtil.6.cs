@@ -583,7 +583,10 @@ namespace GalmeVik.Common
                 // An in-use file is dropped from the enumerator's list so the next pass moves on
                 // to another file. The log line is written only once per path, which keeps a
                 // repeatedly locked file from flooding the log.
-                file_enumerator.RemoveCurrentFile(true);
+                if (multi_file_change | !workflow_folder_was_empty)
+                {
+                  file_enumerator.RemoveCurrentFile(true);
+                }
                 file_found = false;
               }
             }
