@@ -279,7 +279,7 @@ namespace GalmeVik.Common
             {
               context.Profiling.OutputDocumentName = Path.GetFileName(
                 GetPossibleJobOutputPaths(
-                    PathUtil.Combine(new[] {CurrentOutputFolder(job, context), final_output.Replace("__", "_") + ".tif"}), job)
+                    PathUtil.Combine(new[] {CurrentOutputFolder(job, context) + additional_sub_folder_path.NonNull(), final_output.Replace("__", "_") + ".tif"}), job)
                   .GenerateVersionedFilePaths().First());
             }
             else
