@@ -98,7 +98,7 @@ namespace GalmeVik.Common
                                 else
                                 {
                                     start_delete_page = context.PageSets.SelectedPages.PageCount + 1;
-                                    end_delete_page = end_delete_page - context.PageSets.SelectedPages.PageCount;
+                                    end_delete_page = context.CurrentBatch.PageCount;
                                 }
                             }
                             else
