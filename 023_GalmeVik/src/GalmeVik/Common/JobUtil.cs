@@ -441,9 +441,10 @@ namespace GalmeVik.Common
         {
             try
             {
-                // delete the import file or folder now the document has successfully been profiled
+                // delete the import file now the document has successfully been profiled
                 // If "Delete Import File after Profile" is enabled
-                // AND the source is from a file or folder import
+                // AND the source is from a file import (a folder import's file is already moved
+                // out of the import folder when it is imported)
                 // AND the event BatchComplete hasn't already been called for this batch
                 if (job.DeleteImportFileAfterProfiling && batch.InitialSource == DocumentSources.Import_File && !batch.SourceFilesRemoved)
                 {
@@ -589,8 +590,8 @@ namespace GalmeVik.Common
                 PercentBlack = 100,
                 SeparatorLimit = (decimal)job.SeparatorPageWhitePercent / 100,
                 BlankPageWhitePercent = 0,
-                BlankPageSearchWidthPercent = GetSelectedEnhancementProfile(job, document_source).BlankPageHorizontalAreaPercent,
-                BlankPageSearchHeightPercent = GetSelectedEnhancementProfile(job, document_source).BlankPageVerticalAreaPercent,
+                BlankPageSearchWidthPercent = (GetSelectedEnhancementProfile(job, document_source) ?? job.NoEnhancementsProfile()).BlankPageHorizontalAreaPercent,
+                BlankPageSearchHeightPercent = (GetSelectedEnhancementProfile(job, document_source) ?? job.NoEnhancementsProfile()).BlankPageVerticalAreaPercent,
                 PageSource = DocumentSources.Viewer,
                 IsSeparator = true
             };
