@@ -30,7 +30,7 @@ namespace GalmeVik.Common
         string LastAppendToFileName { get; set; }
         int DeletedBlankPagesCount { get; set; }
         int PageNumberOffset { get; set; }
-        bool KfiGroupError { get; set; }
+        bool KfiGroupError { [return: MarshalAs(UnmanagedType.VariantBool)] get; [param: MarshalAs(UnmanagedType.VariantBool)] set; }
         int GroupWithError { get; set; }
         int LastKfiGroupDisplayed { get; set; }
         bool IsLoadingKfi { [return: MarshalAs(UnmanagedType.VariantBool)] get; [param: MarshalAs(UnmanagedType.VariantBool)] set; }
