@@ -65,7 +65,7 @@ namespace GalmeVik.Common
 
                 // A run starting with '0' is not read as a number, so "007" falls to the
                 // character-by-character branch and its digits compare as single characters.
-                if (char.IsDigit(s1Char) && char.IsDigit(s2Char) && s1Char != '0' && s2Char != '0')
+                if (s1Char >= '1' && s1Char <= '9' && s2Char >= '1' && s2Char <= '9')
                 {
                     // Takes the whole digit run from the current index, e.g. "12" from "12b", so
                     // both indexes can advance by different amounts.
