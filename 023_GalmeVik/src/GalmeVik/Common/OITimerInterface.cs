@@ -14,9 +14,9 @@ namespace GalmeVik.Common
 
         void Stop();
 
-        bool Enabled { [return: MarshalAs(UnmanagedType.VariantBool)]get; [return: MarshalAs(UnmanagedType.VariantBool)]set; }
+        bool Enabled { [return: MarshalAs(UnmanagedType.VariantBool)]get; [param: MarshalAs(UnmanagedType.VariantBool)]set; }
 
-        bool AutoReset { [return: MarshalAs(UnmanagedType.VariantBool)]get; [return: MarshalAs(UnmanagedType.VariantBool)]set; }
+        bool AutoReset { [return: MarshalAs(UnmanagedType.VariantBool)]get; [param: MarshalAs(UnmanagedType.VariantBool)]set; }
 
         /// <summary>
         /// Interval is a double, in the style of System.Timers.Timer.
