@@ -264,6 +264,9 @@ namespace GalmeVik.Common
                     new PlaceholderDefinition("INDEXFILE", "Output Index File Path",
                         PlaceholderScopes.OutputOnly)
                 });
+
+            SystemExcludingOutput =
+                new Placeholders(System.Items.Where(p => (p.Scope & ~PlaceholderScopes.OutputOnly) != PlaceholderScopes.None));
         }
 
         /// <summary>
