@@ -84,7 +84,7 @@ namespace GalmeVik.Common
                     // matched mark is at distance 0, Min throws on the empty sequence and the
                     // method returns false.
                     double smallest = distances.Where((d, i) => !found_points[i].IsEmpty && d != 0).Min();
-                    var weights = distances.Select((d, i) => found_points[i].IsEmpty ? 0 : smallest / d);
+                    var weights = distances.Select((d, i) => found_points[i].IsEmpty ? 0 : (d == 0 ? 1 : smallest / d));
                     double weight_sum = weights.Sum();
                     var x_points = weights.Select((w, i) => zone_point_estimates[i].X * w);
                     var y_points = weights.Select((w, i) => zone_point_estimates[i].Y * w);
