@@ -146,11 +146,12 @@ namespace GalmeVik.Common
             try
             {
                 // In writable mode an open stream is closed so the new file is read from its
-                // start. In read-only mode the existing stream is kept.
-                if (_popStream != null && !ReadOnly) CloseFile();
+                // start. In read-only mode the existing stream is kept when the same file is requested.
+                if (_popStream != null && (!ReadOnly || file_path != _filePath)) CloseFile();
                 if (_popStream == null)
                 {
                     _popStream = new StreamReader(file_path);
+                    _fileLines = null;
                     // Backward read-only mode loads the lines once here, and Read then works from
                     // this array.
                     if (_readBackwards && _readOnly) _fileLines = this.ReadLinesFromFile(_filePath);
@@ -205,8 +206,8 @@ namespace GalmeVik.Common
                 {
                     if (_readBackwards)
                     {
-                        // In writable mode the lines are reloaded from the stream on every call.
-                        if (!_readOnly) _fileLines = this.ReadLinesFromFile(_filePath);
+                        // In writable mode the lines are loaded from the stream once per open.
+                        if (!_readOnly && _fileLines == null) _fileLines = this.ReadLinesFromFile(_filePath);
                         int i;
                         for (i = (_fileLines.Length - 1); i >= 0 && i < _fileLines.Length && ReturnValue == false; i--)
                         {
@@ -216,9 +217,9 @@ namespace GalmeVik.Common
                         // The loop decrements i once more after a hit, so i ends one below the
                         // record's index. For lines {"a","b"}, "b" is found at 1, i becomes 0 and
                         // the array becomes {"a"}. A record at index 0, or no record at all,
-                        // leaves i at -1 and empties the array. Otherwise only the last element is
-                        // removed.
-                        if (i >= 0) ArrayCode.Delete(ref _fileLines, _fileLines.Length - 1);
+                        // leaves i at -1 and empties the array. Otherwise the record and every line
+                        // after it are removed.
+                        if (i >= 0) Array.Resize(ref _fileLines, i + 1);
                         else _fileLines = new string[] { };
                     }
                     else
@@ -257,11 +258,12 @@ namespace GalmeVik.Common
                 {
                     if (_readBackwards)
                     {
+                        this.CloseFile();
                         if (_fileLines != null && _fileLines.Length > 0)
                         {
                             // Remaining lines are rejoined with "\r\n" whatever break the file
                             // used, with no break after the last line.
-                            OverwriteFile(_filePath, string.Join("\r\n", _fileLines), false);
+                            if (!OverwriteFile(_filePath, string.Join("\r\n", _fileLines), false)) return false;
                         }
                         else System.IO.File.Delete(_filePath);
                     }
@@ -278,7 +280,7 @@ namespace GalmeVik.Common
                             // The remainder must be copied while the stream is still open, and the
                             // stream closed before the delete so the file is not held open. The
                             // original is deleted only after the remainder is on disk.
-                            this.OverwriteFile(TempFile, _popStream.ReadToEnd(), false);
+                            if (!this.OverwriteFile(TempFile, _popStream.ReadToEnd(), false)) return false;
                             this.CloseFile();
                             System.IO.File.Delete(_filePath);
                             System.IO.File.Move(TempFile, _filePath);
