@@ -92,11 +92,12 @@ namespace GalmeVik.Common
       try
       {
         // Unless ReadOnly, an open reader is closed before reopening; in read-only mode the
-        // existing reader is kept.
-        if ((_popStream != null) && !ReadOnly) CloseFile();
+        // existing reader is kept when the same file is requested.
+        if ((_popStream != null) && (!ReadOnly || file_path != _filePath)) CloseFile();
         if (_popStream == null)
         {
           _popStream = new StreamReader(file_path, System.Text.Encoding.Default);
+          _fileLines = null;
 
           // Read-only backward mode loads all lines once here; ReadLine then shrinks this array in
           // memory.
@@ -147,7 +148,7 @@ namespace GalmeVik.Common
         {
           if (_readBackwards)
           {
-            if (!_readOnly)
+            if (!_readOnly && (_fileLines == null))
             {
               _fileLines = ReadLinesFromFile(_filePath);
             }
@@ -198,11 +199,15 @@ namespace GalmeVik.Common
         {
           if (_readBackwards)
           {
+            // The reader holds the file open, so it is closed before the file is rewritten or
+            // deleted.
+            CloseFile();
             if ((_fileLines != null) && (_fileLines.Length > 0))
             {
               // Remaining lines are always rejoined with "\r\n", whatever break the file used
               // before. An empty list deletes the file instead.
-              OverwriteFile(_filePath, String.Join("\r\n", _fileLines), false);
+              if (!OverwriteFile(_filePath, String.Join("\r\n", _fileLines), false)) return false;
+              OpenFile(_filePath);
             }
             else
             {
@@ -221,7 +226,7 @@ namespace GalmeVik.Common
               // Only the unread rest of the stream is kept. It is written to a temp file, then
               // swapped in for the original and reopened, so the next ReadLine starts at the first
               // pending record.
-              OverwriteFile(tempFilePath, _popStream.ReadToEnd(), false);
+              if (!OverwriteFile(tempFilePath, _popStream.ReadToEnd(), false)) return false;
               // The reader holds the file open, so it must be closed before the original can be
               // deleted.
               CloseFile();
