@@ -57,7 +57,10 @@ namespace GalmeVik.Common
 
                 // Runs even when the dialog close was only queued, so the items are gone before
                 // the dialog thread closes it.
-                Items.Clear();
+                lock (ItemLock)
+                {
+                    Items.Clear();
+                }
             }
             catch (Exception ex)
             {
@@ -262,12 +265,13 @@ namespace GalmeVik.Common
                                         {
                                             if (!item.Value.Primary)
                                             {
-                                                if (_dialog != null)
+                                                var dialog = _dialog;
+                                                if (dialog != null)
                                                 {
-                                                    lock (_dialog.ItemLock)
+                                                    lock (dialog.ItemLock)
                                                     {
                                                         controls.ClearStopwatch();
-                                                        _dialog.AttachItem(item.Key, item.Value);
+                                                        dialog.AttachItem(item.Key, item.Value);
                                                     }
                                                 }
                                             }
