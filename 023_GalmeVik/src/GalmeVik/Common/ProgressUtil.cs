@@ -107,8 +107,8 @@ namespace GalmeVik.Common
             if (_progressDialog != null && !_progressDialog.Disposing && !_progressDialog.IsDisposed)
             {
                 _progressDialog.Dispose();
-                _progressDialog= null;
             }
+            _progressDialog = null;
             _applicationContext.Dispose();
             _applicationContext = null;
         }
