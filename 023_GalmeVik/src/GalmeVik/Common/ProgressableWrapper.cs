@@ -149,6 +149,7 @@ namespace GalmeVik.Common
                     // it afterwards.
                     _userCancelled = ProgressDialog.UserCancelled;
                     ProgressDialog.CloseForm();
+                    _dialogManager = null;
                 }
 
                 return true;
@@ -217,16 +218,15 @@ namespace GalmeVik.Common
         {
             try
             {
-                // The manager is cleared only when it was open, so a manager that is already
-                // closed stays referenced until the next call. Errors are logged quietly so
-                // Dispose never throws from here.
+                // The form is closed only when it is still open; the manager is cleared either
+                // way. Errors are logged quietly so Dispose never throws from here.
                 if (_dialogManager != null && !_dialogManager.IsClosed)
                 {
                     MireTo.DebugMessage("Unloading Progress_Dialog", CydaRix.MessageSeverity.InfoDetail);
 
                     _dialogManager.CloseForm();
-                    _dialogManager = null;
                 }
+                _dialogManager = null;
             }
             catch (Exception ex)
             {
