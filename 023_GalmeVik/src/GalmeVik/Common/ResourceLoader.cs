@@ -40,7 +40,7 @@ namespace GalmeVik.Common
             if (satelliteAssembly == null)
                 return Image.FromStream(currentAssembly.GetManifestResourceStream(name));
             try
-            { return Image.FromStream(satelliteAssembly.GetManifestResourceStream(name)); }
+            { return Image.FromStream(satelliteAssembly.GetManifestResourceStream(name) ?? currentAssembly.GetManifestResourceStream(name)); }
             catch (MissingManifestResourceException)
             { return Image.FromStream(currentAssembly.GetManifestResourceStream(name)); }
         }
@@ -50,7 +50,7 @@ namespace GalmeVik.Common
             if (satelliteAssembly == null)
                 return new Icon(currentAssembly.GetManifestResourceStream(name));
             try
-            { return new Icon(satelliteAssembly.GetManifestResourceStream(name)); }
+            { return new Icon(satelliteAssembly.GetManifestResourceStream(name) ?? currentAssembly.GetManifestResourceStream(name)); }
             catch (MissingManifestResourceException)
             { return new Icon(currentAssembly.GetManifestResourceStream(name)); }
         }
@@ -76,7 +76,7 @@ namespace GalmeVik.Common
 
             try
             {
-                return WriteStreamToFile(satelliteAssembly, resource_name, target_path);
+                return WriteStreamToFile(satelliteAssembly.GetManifestResourceInfo(resource_name) != null ? satelliteAssembly : currentAssembly, resource_name, target_path);
             }
             catch (MissingManifestResourceException)
             {
