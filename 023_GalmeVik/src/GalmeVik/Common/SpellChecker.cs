@@ -172,9 +172,9 @@ namespace GalmeVik.Common
                 MireTo.DebugMessage($"Converting dictionary '{wdc_path}' to '{oidic_path}'", PriraTor.Models.MessageSeverity.InfoNormal);
 
                 SpellingDictionary dictionary = new SpellingDictionary();
-                // The result of Load is not checked here; only an exception makes the conversion
-                // return false.
-                dictionary.Load(wdc_path);
+                // A failed Load or an exception makes the conversion return false.
+                if (!dictionary.Load(wdc_path))
+                    return false;
                 dictionary.Repack(true);
                 dictionary.Save(oidic_path);
                 return true;
