@@ -64,7 +64,7 @@ namespace GalmeVik.Common
             {
                 if (row_detail != null)
                 {
-                    s = string.Join("|", row_detail);
+                    s = string.Join("|", row_detail.Select(f => (f ?? "").Replace("\\", "\\\\").Replace("|", "\\p")));
 
                     ArrayUtil.Append(ref _rowDetails, s);
                     row_detail = new string[0];
@@ -83,7 +83,7 @@ namespace GalmeVik.Common
                 if (_rowDetails != null)
                 {
                     if (row_index < _rowDetails.Length)
-                        return _rowDetails[row_index].Split(new char[] { '|' });
+                        return _rowDetails[row_index].Split(new char[] { '|' }).Select(UnescapeField).ToArray();
                 }
                 return new string[0];
             }
@@ -92,6 +92,22 @@ namespace GalmeVik.Common
                 MireTo.DebugError(ex);
                 return new string[0];
             }
+        }
+
+        static string UnescapeField(string field)
+        {
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < field.Length; i++)
+            {
+                if (field[i] == '\\' && i + 1 < field.Length)
+                {
+                    i++;
+                    sb.Append(field[i] == 'p' ? '|' : field[i]);
+                }
+                else
+                    sb.Append(field[i]);
+            }
+            return sb.ToString();
         }
 
     }
@@ -296,7 +312,7 @@ namespace GalmeVik.Common
                         Email = LdapFunctions.GetAdAccountProperty(ldap_user_name, ldap_password, ldp_path, "mail")
                     };
 
-                    if (user_identity.Email == "-")
+                    if (string.IsNullOrEmpty(user_identity.Email))
                         MireTo.DebugMessage("User does not have an email address specified in the AD", PriraTor.Models.MessageSeverity.WarnNormal);
                     else
                         MireTo.DebugMessage("User email address = " + user_identity.Email, PriraTor.Models.MessageSeverity.InfoDetail);
