@@ -170,7 +170,8 @@ namespace GalmeVik.Common
 
         /// <summary>
         /// Asks each other copy to close, first with CloseMainWindow and then with a posted
-        /// WM_CLOSE. Each 2 s wait that times out uses one of two attempts. Returns false at the
+        /// WM_CLOSE. Each 2 s wait that times out, each failed close request and each check that
+        /// finds no main window (followed by a 2 s wait) uses one of two attempts. Returns false at the
         /// first copy that stays open, and any copies after it are not tried.
         /// </summary>
         internal static bool CloseOtherPriraTorInstances()
@@ -211,7 +212,18 @@ namespace GalmeVik.Common
                                     attempts = 0;
                                 }
                             }
+                            else
+                            {
+                                attempts -= 1;
+                            }
 
+                        }
+                        else
+                        {
+                            // A copy with no main window yet gets 2 s to exit or to show one.
+                            attempts -= 1;
+                            closing_instance_success = instance.Process?.WaitForExit(2000) ?? false;
+                            instance.Process?.Refresh();
                         }
 
                     }
