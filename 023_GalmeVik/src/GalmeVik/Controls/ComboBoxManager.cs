@@ -76,6 +76,7 @@ public class ComboBoxManager
         // Remember the original Value
         var text = _combo.Text;
         var original_value = _originalValue;
+        var enabled = _combo.Enabled;
 
         _combo.Enabled = false;
 
@@ -87,7 +88,7 @@ public class ComboBoxManager
         _combo.Items.AddRange(items.ToArray());
 
         // restore the original Value
-        if (text != null)
+        if (original_value != null || !string.IsNullOrEmpty(text))
         {
             // Reassigning re-adds the previous text if the new list lacks it; the old baseline is
             // then restored so a pending change is still reported.
@@ -96,9 +97,9 @@ public class ComboBoxManager
         }
         // or default it to NoneItem if the previous Value was never actually set
         else if (NoneItem != null)
-            _combo.Text = NoneItem;
+            Value = NoneValue;
 
-        _combo.Enabled = true;
+        _combo.Enabled = enabled;
     }
 
     public void SetItems(string[] items)
