@@ -138,7 +138,7 @@ namespace GalmeVik.Controls
 						for(; columns.Count < target_column; columns.Add(empty_column))
 						{ }
 
-						if(area.IncludeColumns[i] >= 0 || target_column >= area.IncludeColumns[i])
+						if(area.IncludeColumns[i] >= 0 && target_column >= area.IncludeColumns[i])
 						{
 							area.IncludeColumns[i] = target_column + 1;
 						}
@@ -2404,6 +2404,11 @@ namespace GalmeVik.Controls
 		/// </summary>
 		private void CopyToClipboard(string text)
 		{
+			if(string.IsNullOrEmpty(text))
+			{
+				return;
+			}
+
 			var format = TextDataFormat.UnicodeText;
 			Clipboard.SetText(text, format);
 		}
