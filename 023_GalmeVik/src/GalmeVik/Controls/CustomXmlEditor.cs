@@ -525,6 +525,7 @@ namespace GalmeVik.Controls
                     cleaned_label = Regex.Replace(cleaned_label, @"^\n+|\n+$", ""); //Trim
                     cleaned_label = cleaned_label.Replace("\n", "");
                     e.Node.Text = cleaned_label;
+                    e.CancelEdit = true;
                 }
 
 
@@ -648,6 +649,7 @@ namespace GalmeVik.Controls
                         // child.
                         custom_xml_node.Value = item_value;
                         AddElementValueTreeNode(Xml_TreeView.SelectedNode, custom_xml_node);
+                        EnableNodeButtons();
                     }
                     else
                     {
