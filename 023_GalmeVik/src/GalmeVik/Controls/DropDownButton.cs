@@ -454,11 +454,11 @@ namespace GalmeVik.Controls
                     // visible before the index changes, so it returns to the menu. The new primary
                     // is unhooked after the change, because it is hidden while primary and its
                     // visibility changes must not alter whether the arrow is needed.
-                    _dropDownMenu.Items[_primaryButton].AvailableChanged += new EventHandler(this.MenuItem_AvailableChanged);
+                    _dropDownMenu.Items[_primaryButton].VisibleChanged += new EventHandler(this.MenuItem_AvailableChanged);
                     _dropDownMenu.Items[_primaryButton].Visible = true;
 
                     _primaryButton = value;
-                    _dropDownMenu.Items[_primaryButton].AvailableChanged -= new EventHandler(this.MenuItem_AvailableChanged);
+                    _dropDownMenu.Items[_primaryButton].VisibleChanged -= new EventHandler(this.MenuItem_AvailableChanged);
 
                     if (_toolTipManager != null)
                     {
@@ -470,7 +470,7 @@ namespace GalmeVik.Controls
                         PadFirstItem();
                     }
 
-                    UpdateNeedsDownArrow();
+                    RepaintIfRequired();
                 }
                 catch (Exception ex)
                 {
@@ -969,9 +969,9 @@ namespace GalmeVik.Controls
                 int preferredWidth = (int)(((double)measured.Width / (double)MEASURE_STRING.Length) * MaxLength) + 40;
 
                 var defaultPreferredSize = base.GetPreferredSize(proposed_size);
-                // The width never exceeds the proposed width, and the height stays the base
-                // control's preferred height.
-                defaultPreferredSize.Width = Math.Min(preferredWidth, proposed_size.Width);
+                // The width never exceeds the proposed width (a zero proposal is unbounded), and
+                // the height stays the base control's preferred height.
+                defaultPreferredSize.Width = Math.Min(preferredWidth, Common.LayoutUtil.ConvertZeroToUnbounded(proposed_size).Width);
                 return defaultPreferredSize;
             }
             catch
