@@ -443,6 +443,7 @@ namespace GalmeVik.Controls
             // Multiline is switched on only by UpdateEditControl, when it picks the multiline
             // type.
             Input_TextBox.Multiline = false;
+            UpdateEditControl();
         }
 
         protected void OnTextRowCountChanged()
@@ -815,12 +816,14 @@ namespace GalmeVik.Controls
                     // Read before _inputType changes, so it comes from the control that was
                     // showing.
                     string currentText = Text;
+                    int currentSelStart = SelStart;
+                    int currentSelLength = SelLength;
                     _inputType = newType;
                     if (CurrentInputControl == Input_TextBox)
                     {
                         Input_TextBox.Text = currentText;
-                        Input_TextBox.SelectionStart = SelStart;
-                        Input_TextBox.SelectionLength = SelLength;
+                        Input_TextBox.SelectionStart = currentSelStart;
+                        Input_TextBox.SelectionLength = currentSelLength;
                         Input_TextBox.Multiline = (_inputType == InputControlTypes.MultilineTextBoxControl);
                     }
                     else
@@ -831,8 +834,8 @@ namespace GalmeVik.Controls
                     if (CurrentInputControl == Input_ComboBox)
                     {
                         Input_ComboBox.Text = currentText;
-                        Input_ComboBox.SelectionStart = SelStart;
-                        Input_ComboBox.SelectionLength = SelLength;
+                        Input_ComboBox.SelectionStart = currentSelStart;
+                        Input_ComboBox.SelectionLength = currentSelLength;
                     }
                     else
                     {
