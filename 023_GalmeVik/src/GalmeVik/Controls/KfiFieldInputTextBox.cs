@@ -457,7 +457,8 @@ namespace GalmeVik.Controls
                 // Average character width times MaxLength. For example, if the 36-character sample
                 // measures 252 px, that is 7 px per character, and MaxLength 20 gives 140 px. The
                 // result is capped to the available width. With MaxLength 0 the width stays 0.
-                width = (int)((double)TextRenderer.MeasureText(MEASURE_STRING, Font, availableProposedSize, GetTextFormatFlags()).Width / MEASURE_STRING.Length * (double)MaxLength);
+                double measuredWidth = (double)TextRenderer.MeasureText(MEASURE_STRING, Font, availableProposedSize, GetTextFormatFlags()).Width / MEASURE_STRING.Length * (double)MaxLength;
+                width = (int)Math.Min(measuredWidth, (double)availableProposedSize.Width);
                 if (width > availableProposedSize.Width)
                 {
                     width = availableProposedSize.Width;
