@@ -815,6 +815,11 @@ namespace GalmeVik.Controls
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                _captionFont?.Dispose();
+                _editControlFont?.Dispose();
+            }
         }
 
         private void InitializeComponent()
