@@ -59,10 +59,12 @@ namespace GalmeVik.Controls
 
         internal NavbarItem AddChildInternal(string id, string text, object data_object, int insert_at = -1)
         {
-            // Both lists receive the new entry at the same index.
+            // The child list receives the new entry at insert_at; the tree node goes after the
+            // visible siblings that precede it.
             if (insert_at > -1)
             {
-                var new_node = _treeNodes.Insert(insert_at, text);
+                var tree_index = _children.Take(insert_at).Count(child => _treeNodes.Contains(child._treeNode));
+                var new_node = _treeNodes.Insert(tree_index, text);
                 var new_item = new NavbarItem(id, this, new_node) {DataObject = data_object};
                 _children.Insert(insert_at, new_item);
                 return new_item;
