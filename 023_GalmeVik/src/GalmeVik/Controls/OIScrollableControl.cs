@@ -87,7 +87,7 @@ namespace GalmeVik.Controls
                 // the scroll offset. For example, Y = -120 gives an offset of 120.
                 int old_value = -DisplayRectangle.Y;
                 int new_value = old_value;
-                int maximum = _verticalScrollbar.Maximum;
+                int maximum = Math.Max(_verticalScrollbar.Maximum - _verticalScrollbar.LargeChange, 0);
 
                 switch (NativeMethods.Util.LOWORD(message.WParam))
                 {
@@ -101,7 +101,7 @@ namespace GalmeVik.Controls
                     case NativeMethods.SB_ENDSCROLL:
                         break;
                     case NativeMethods.SB_LINEUP:
-                        if (new_value > 0)
+                        if (new_value > _verticalScrollbar.SmallChange)
                         {
                             new_value -= _verticalScrollbar.SmallChange;
                         }
@@ -133,9 +133,9 @@ namespace GalmeVik.Controls
                         }
                         break;
                     case NativeMethods.SB_PAGEDOWN:
-                        // Stepping down is capped at Maximum. For example, with offset 500,
-                        // Maximum 1000 and LargeChange 400, the new offset is 900; from offset 700
-                        // it becomes 1000.
+                        // Stepping down is capped at Maximum minus LargeChange. For example, with
+                        // offset 100, Maximum 1000 and LargeChange 400, the new offset is 500; from
+                        // offset 500 it becomes 600.
                         if (new_value < (maximum - _verticalScrollbar.LargeChange))
                         {
                             new_value += _verticalScrollbar.LargeChange;
@@ -252,10 +252,10 @@ namespace GalmeVik.Controls
             {
                 int old_value = -DisplayRectangle.Y;
 
-                int maximum = _verticalScrollbar.Maximum;
+                int maximum = Math.Max(_verticalScrollbar.Maximum - _verticalScrollbar.LargeChange, 0);
                 // Delta is positive when the wheel turns away from the user, so the offset
                 // decreases and content moves toward the top. One standard notch (120) moves 120
-                // pixels, clamped to the range 0..Maximum.
+                // pixels, clamped to the range 0..Maximum - LargeChange.
                 int new_value = Math.Min(Math.Max(old_value - e.Delta, 0), maximum);
                 
                 // The event is reported as ThumbPosition so that handlers treat the wheel as a
