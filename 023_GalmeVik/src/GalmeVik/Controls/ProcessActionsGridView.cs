@@ -370,6 +370,13 @@ namespace GalmeVik.Controls
                         ProcessActions_DataGridView.Rows.Remove(selected);
                     }
 
+                    if (ProcessActions_DataGridView.Rows.Count > 0 && !ProcessActions_DataGridView.Rows[0].IsNewRow)
+                    {
+                        DataGridViewRow first = ProcessActions_DataGridView.Rows[0];
+                        first.Cells[LogicalOperator_Column.Index].Value = ProcessActionLogicalOperators.And;
+                        EnableDisableProcessActionGridCells(first);
+                    }
+
                     e.Handled = true;
                 }
             }
@@ -403,6 +410,10 @@ namespace GalmeVik.Controls
             // Every cell rule reads the inner grid's Enabled, so it must follow this control's
             // Enabled.
             ProcessActions_DataGridView.Enabled = this.Enabled;
+            foreach (DataGridViewRow row in ProcessActions_DataGridView.Rows)
+            {
+                EnableDisableProcessActionGridCells(row);
+            }
             ProcessActions_DataGridView.ApplyEnabledStyle(null, null);
         }
     }
