@@ -31,6 +31,13 @@ namespace GalmeVik.Controls
                 if (_disabledExpandBitmap != null) _disabledExpandBitmap.Dispose();
                 if (_disabledContractBitmap != null) _disabledContractBitmap.Dispose();
                 if (_blankIcon != null) _blankIcon.Dispose();
+                if (_cellFontsCreated)
+                {
+                    _enabledDefaultCellStyle.Font?.Dispose();
+                    _disabledDefaultCellStyle.Font?.Dispose();
+                    _enabledNonDefaultCellStyle.Font?.Dispose();
+                    _disabledNonDefaultCellStyle.Font?.Dispose();
+                }
             }
 
             if (disposing && components != null) components.Dispose();
@@ -244,6 +251,8 @@ namespace GalmeVik.Controls
 
         private bool _addingRows;
 
+        private bool _cellFontsCreated;
+
         private int _changeSuspendCount;
 
         #endregion
@@ -350,10 +359,21 @@ namespace GalmeVik.Controls
             _disabledDefaultCellStyle.ForeColor = _disabledForeColour;
             _disabledNonDefaultCellStyle.ForeColor = _disabledForeColour;
 
+            var old_fonts = _cellFontsCreated
+                ? new[] { _enabledDefaultCellStyle.Font, _disabledDefaultCellStyle.Font, _enabledNonDefaultCellStyle.Font, _disabledNonDefaultCellStyle.Font }
+                : new Font[0];
+
             _enabledDefaultCellStyle.Font = new Font(Font, Font.Style);
             _disabledDefaultCellStyle.Font = new Font(Font, Font.Style);
             _enabledNonDefaultCellStyle.Font = new Font(Font, Font.Style | FontStyle.Bold);
             _disabledNonDefaultCellStyle.Font = new Font(Font, Font.Style | FontStyle.Bold);
+
+            foreach (var old_font in old_fonts)
+            {
+                old_font?.Dispose();
+            }
+
+            _cellFontsCreated = true;
         }
 
 
