@@ -42,7 +42,8 @@ namespace GalmeVik.Controls
 			}
 			// Any value that is neither form is replaced by the default without a commit, because
 			// this runs while the cell is being built.
-			if (Value != CheckedValue && Value != UncheckedValue)
+			if (!string.Equals(Value, CheckedValue, StringComparison.CurrentCultureIgnoreCase)
+				&& !string.Equals(Value, UncheckedValue, StringComparison.CurrentCultureIgnoreCase))
 			{
 				SetValueInternal(DefaultValue, false);
 			}
