@@ -43,11 +43,10 @@ namespace GalmeVik.Controls
 			{
 				return _dataSource;
 			}
-			// The check is on the previous source, not on the incoming value, so a non-IList value
-			// is accepted once and then every later assignment throws.
+			// The check is on the incoming value, so a non-IList value is rejected when assigned.
 			set
 			{
-				if (_dataSource != null && !(_dataSource is IList))
+				if (value != null && !(value is IList))
 				{
 					throw new ArgumentException("DataSource must be of type IList");
 				}
