@@ -54,6 +54,7 @@ namespace GalmeVik.Controls
 			}else if (Editor == PropertyEditors.PasswordPropertyEditor)
 			{
 				cell = new DataGridViewPasswordCell();
+				cell.ReadOnly = Locked;
 			}else if (Editor == PropertyEditors.TextBoxPropertyEditor)
 			{
 				cell = new DataGridViewTextBoxCell();
