@@ -65,9 +65,9 @@ namespace GalmeVik.Controls
         private void Remove_Button_Click(object sender, EventArgs e)
         {
             var item = SelectedItem;
-            // The button is only enabled when UpdateButtons found both the parent and the item
-            // removable.
-            if (item.Parent.CanRemoveItems)
+            // UpdateButtons enables the button for a removable item, but removing the last item
+            // fires no select event, so the button can stay enabled with nothing selected.
+            if (item?.Parent?.CanRemoveItems == true)
             {
                 item.Remove();
                 OnItemRemoved(item);
