@@ -120,6 +120,16 @@ namespace GalmeVik.Controls
             try
             { 
                 OnLoadControl();
+                if (Control != null)
+                {
+                    Control.Visible = GetCacheVisibleState();
+                    if (_location != Point.Empty)
+                        Control.Location = _location;
+                    if (_size != Size.Empty)
+                        Control.Size = _size;
+                    if (_margin != Padding.Empty)
+                        Control.Margin = _margin;
+                }
                 _parent.Controls.Add(Control);
             }
             catch (Exception ex)
