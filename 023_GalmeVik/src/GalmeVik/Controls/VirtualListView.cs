@@ -564,7 +564,7 @@ namespace GalmeVik.Controls
                                 // Start by centering.
                                 if (control.Anchor == AnchorStyles.None && control.Dock == DockStyle.None)
                                 {
-                                    control_pos.X = (container.DisplayRectangle.Width - (control.Width + control.Margin.Horizontal)) / 2;
+                                    control_pos.X = (container.DisplayRectangle.Width - (control_size.Width + control.Margin.Horizontal)) / 2;
                                 }
                                 // Otherwise work out from the right or from the left.
                                 else if (
@@ -574,7 +574,7 @@ namespace GalmeVik.Controls
                                     (control.Dock == DockStyle.Right)
                                     )
                                 {
-                                    control_pos.X = container.DisplayRectangle.Width - (control.Width + control.Margin.Right);
+                                    control_pos.X = container.DisplayRectangle.Width - (control_size.Width + control.Margin.Right);
                                 }
                                 // Otherwise the Left.
                                 else
