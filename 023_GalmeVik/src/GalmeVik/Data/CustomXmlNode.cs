@@ -525,7 +525,7 @@ namespace GalmeVik.Data
                     }
                     //If this node lies further up the chain than the current process level...
                     //  Then we have to find the node in the existing document - we know we haven't created it yet, so we're going to have to browse through existing xml list.
-                    else if (custom_xml_node.Type != CustomXmlNodeTypes.Comment)
+                    else if (custom_xml_node.Type == CustomXmlNodeTypes.Element)
                     {
                         // The rule's stage is earlier than the current one, so its element should
                         // already exist in the file; it is only located here so its children can
@@ -568,7 +568,7 @@ namespace GalmeVik.Data
                         }
 
                         //Start processing this node for attributes and child element creation
-                        if (generate_parent_node)
+                        if (generate_parent_node && current_element != null)
                         {
                             // Passing generate as created_parent_node means that inside a newly
                             // created element every child rule is produced at once, whatever its
