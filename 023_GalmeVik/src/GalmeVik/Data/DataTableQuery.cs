@@ -184,9 +184,9 @@ namespace GalmeVik.Data
             {
                 if (!data_row.IsNull(i))
                 {
-                    // Strings and dates are quoted, while every other type is written as its
+                    // Columns stored as text, and dates, are quoted, while every other type is written as its
                     // ToString() text, so numbers follow the current culture's formatting.
-                    if (data_row.Table.Columns[i].DataType == typeof(string) || data_row.Table.Columns[i].DataType == typeof(System.DateTime))
+                    if (data_row.Table.Columns[i].DataType == typeof(System.DateTime) || ColumnTypeName(data_row.Table.Columns[i].DataType, data_row.Table.Columns[i].MaxLength) == "MEMO" || ColumnTypeName(data_row.Table.Columns[i].DataType, data_row.Table.Columns[i].MaxLength).StartsWith("VARCHAR"))
                     {
                         array[i] = DatabaseFunctions.QuoteText(data_row[i].ToString());
                     }
