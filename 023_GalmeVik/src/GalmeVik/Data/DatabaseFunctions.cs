@@ -682,9 +682,11 @@ namespace GalmeVik.Data
                 }
 
             try {
-                DbCommand c = database_connection.CreateCommand();
-                c.CommandText = "SELECT " + scalar_name;
-                c.ExecuteScalar();
+                using (DbCommand c = database_connection.CreateCommand())
+                    {
+                    c.CommandText = "SELECT " + scalar_name;
+                    c.ExecuteScalar();
+                    }
 
                 error_message = null;
                 return true;
