@@ -421,7 +421,7 @@ public class Lookups : IDisposable
 
                 _inUseLookups.Add(info);
 
-                return Load();  // recache; this is a heavy-handed way to do this
+                return Load(true);  // recache; this is a heavy-handed way to do this
             }
         }
         catch (Exception ex)
