@@ -148,6 +148,7 @@ namespace GalmeVik.DataGridView
             switch (keyData)
             {
                 case Keys.Right:
+                    break;
                 case Keys.Home:
                 case Keys.End:
                 case Keys.Tab:
@@ -204,11 +205,13 @@ namespace GalmeVik.DataGridView
             // current cell. A null cell value loads as empty text.
             if (this.dataGridView.CurrentCell.Value == null)
             {
+                this.previousText = "";
                 this.Value_TextBox.Text = "";
             }
             else
             {
-                this.Value_TextBox.Text = this.dataGridView.CurrentCell.Value.ToString();
+                this.previousText = this.dataGridView.CurrentCell.Value.ToString();
+                this.Value_TextBox.Text = this.previousText;
             }
 
             // Selecting happens after the text is loaded, so the selection covers the new value.
@@ -277,7 +280,10 @@ namespace GalmeVik.DataGridView
             // The target area is the client height minus the button's own border on each axis. If
             // the border takes 2 px, a height of 27 gives 25x25.
             Size new_size = new Size(this.ClientSize.Height - (Browse_Button.Height - Browse_Button.ClientRectangle.Height), this.ClientSize.Height - (Browse_Button.Width - Browse_Button.ClientRectangle.Width));
-            Browse_Button.Font = AutomaticallyResizeFont(Graphics.FromHwnd(Browse_Button.Handle), 4, 50, new_size, Browse_Button.Text, Browse_Button.Font, out graph_size);
+            using (Graphics graphics = Graphics.FromHwnd(Browse_Button.Handle))
+            {
+                Browse_Button.Font = AutomaticallyResizeFont(graphics, 4, 50, new_size, Browse_Button.Text, Browse_Button.Font, out graph_size);
+            }
         }
         private static Font AutomaticallyResizeFont(Graphics graphics, float min_font_size, float max_font_size, Size client_size, string text, Font font,
             out SizeF final_layout)
