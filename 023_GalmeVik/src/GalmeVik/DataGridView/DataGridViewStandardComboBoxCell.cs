@@ -62,7 +62,7 @@ namespace GalmeVik.DataGridView
             // handled.
             if (this.RowIndex == e.RowIndex && this.ColumnIndex == e.ColumnIndex)
             {
-                string orig_value = this.Value.ToString();
+                string orig_value = Convert.ToString(this.Value);
 
                 // True when the current value was typed earlier rather than taken from ListItems.
                 bool remove_after_change = !_listItems.Contains(orig_value) ? true : false;
