@@ -388,9 +388,9 @@ namespace GalmeVik.Dialogs
                     }
 
                     /// <summary>
-                    /// Shared by New (empty name) and Copy (source name). Both branches create the
-                    /// profile from Barcode.Default(), so a copy takes only the suggested name from
-                    /// its source, not its settings.
+                    /// Shared by New (empty name) and Copy (source name). New creates the profile
+                    /// from Barcode.Default(), while Copy clones the settings of its source
+                    /// profile.
                     /// </summary>
                     private void AddBarcode(String copy_from_name)
                     {
@@ -428,9 +428,9 @@ namespace GalmeVik.Dialogs
 
                                     if (!_context.Settings.UserSettings.Barcodes.ContainsName(barcode_name))
                                     {
-                                        // New profiles are cloned from the default under the new
-                                        // name.
-                                        Barcode new_barcode = Barcode.Default().CloneAsNew(barcode_name);
+                                        // New profiles are cloned from the default, and copies
+                                        // from their source, under the new name.
+                                        Barcode new_barcode = (copy_from_name != "" ? _context.Settings.UserSettings.Barcodes[copy_from_name] : Barcode.Default()).CloneAsNew(barcode_name);
 
                                         _context.Settings.UserSettings.Barcodes.Add(new_barcode);
                                         FillBarcodeProfilesComboBox(barcode_name);
@@ -600,23 +600,26 @@ namespace GalmeVik.Dialogs
                             SaveOptions so = new SaveOptions();
                             so.Format = ImageXFormat.Tiff;
                             so.Tiff.Compression = Compression.Group4;
+                            int x_offset, y_offset;
+                            if (!int.TryParse(AttachmentXOffset_TextBox.Text, out x_offset) || !int.TryParse(AttachmentYOffset_TextBox.Text, out y_offset))
+                            {
+                                Common.MireTo.LogWarningAndShowUser("The attachment offsets must be whole numbers.", "", MessageSeverity.WarnNormal);
+                                return;
+                            }
                             int fileNumber = 1;
-                            // Probes numbered names (DEFAULT_IMAGE_NAME_1, DEFAULT_IMAGE_NAME_2,
-                            // and so on) until one is free.
-                            while (File.Exists(PathUtil.Combine(new string[] { Common.BarcodeUtil.PicturesPath(_context), string.Format("{0}_{1}", DEFAULT_IMAGE_NAME, fileNumber) })))
+                            // Probes numbered names (recent_barcode_label_1.tif,
+                            // recent_barcode_label_2.tif and so on) until one is free.
+                            while (File.Exists(PathUtil.Combine(new string[] { Common.BarcodeUtil.PicturesPath(_context), string.Format("{0}_{1}.tif", Path.GetFileNameWithoutExtension(DEFAULT_IMAGE_NAME), fileNumber) })))
                                 fileNumber++;
-                            // The final name is produced by string.Format(DEFAULT_IMAGE_NAME,
-                            // fileNumber), so fileNumber appears only if DEFAULT_IMAGE_NAME
-                            // contains a {0} placeholder.
-                            String saveName = PathUtil.Combine(new String[] { Common.BarcodeUtil.PicturesPath(_context), string.Format(DEFAULT_IMAGE_NAME, fileNumber) });
+                            // The final name uses the same numbered pattern as the probe above.
+                            String saveName = PathUtil.Combine(new String[] { Common.BarcodeUtil.PicturesPath(_context), string.Format("{0}_{1}.tif", Path.GetFileNameWithoutExtension(DEFAULT_IMAGE_NAME), fileNumber) });
                             Preview_ImageXView.Image.Save(saveName, so);
                             _barcodeImagePath = saveName;
                             _barcodeAnnotated = true;
                             _barcodeOffset = new Point();
-                            // int.Parse throws on empty or non-numeric offsets, and nothing here
-                            // catches it.
-                            _barcodeOffset.X = int.Parse(AttachmentXOffset_TextBox.Text);
-                            _barcodeOffset.Y = int.Parse(AttachmentYOffset_TextBox.Text);
+                            // The offsets were checked as whole numbers before the image was saved.
+                            _barcodeOffset.X = x_offset;
+                            _barcodeOffset.Y = y_offset;
                             DialogResult = DialogResult.OK;
                             Close();
                         }
