@@ -27,12 +27,10 @@ namespace GalmeVik.Dialogs
             // cannot be printed.
             if (textbox.Text != "" && character_that_fails != "")
             {
-                // The message is built only when none is held, so while the entry stays invalid
-                // the first reported character is kept. It is cleared only once the text passes or
-                // is emptied.
-                if (_invalidCharacterMessage == "")
-                    _invalidCharacterMessage =
-                        $"Character '{character_that_fails}' is invalid for barcode '{BarcodeType_ComboBox.Text}'";
+                // The message is rebuilt on each failing check, so it names the character that
+                // currently fails. It is cleared once the text passes or is emptied.
+                _invalidCharacterMessage =
+                    $"Character '{character_that_fails}' is invalid for barcode '{BarcodeType_ComboBox.Text}'";
                 // Shown just below the text box for 3000 ms.
                 Main_ToolTip.Show(_invalidCharacterMessage, textbox, new Point(0, textbox.Height), 3000);
                 textbox.ForeColor = Color.Red;
@@ -387,16 +385,22 @@ namespace GalmeVik.Dialogs
                 SaveImportedBarcode(barcode_details);
                 var temp_barcode = _context.Settings.UserSettings.Barcodes[temp_barcode_name];
 
-                using (var form = new CoversheetPrinting_Form())
+                try
                 {
-                    if (preview_coversheets)
-                        form.ShowCoversheetPrintingForm(_context, this, temp_barcode.Name);
-                    else
-                        form.QuickPrintCoversheet(_context, this, Barcodes_ComboBox.Text, temp_barcode, temp_barcode.BarcodePrinterCopies,BarcodePrinter_TextBox.Text);
+                    using (var form = new CoversheetPrinting_Form())
+                    {
+                        if (preview_coversheets)
+                            form.ShowCoversheetPrintingForm(_context, this, temp_barcode.Name);
+                        else
+                            form.QuickPrintCoversheet(_context, this, Barcodes_ComboBox.Text, temp_barcode, temp_barcode.BarcodePrinterCopies,BarcodePrinter_TextBox.Text);
+                    }
                 }
-                // Removal is reached only when the coversheet form returns normally.
-                _context.Settings.UserSettings.Barcodes.Remove(_context.Settings.UserSettings.Barcodes[temp_barcode_name]);
-                FillBarcodeProfilesComboBox(name_of_selected_barcode);
+                finally
+                {
+                    // Removal also runs when the coversheet form throws.
+                    _context.Settings.UserSettings.Barcodes.Remove(_context.Settings.UserSettings.Barcodes[temp_barcode_name]);
+                    FillBarcodeProfilesComboBox(name_of_selected_barcode);
+                }
             }
             catch (Exception error)
             {
@@ -419,27 +423,37 @@ namespace GalmeVik.Dialogs
                 var original_barcode_name_selected = Barcodes_ComboBox.Text;
                 barcode_details.BarcodeName = temp_barcode_name;
                 SaveImportedBarcode(barcode_details);
-                // Selecting the temporary entry makes the preview render these details, and that
-                // preview image is what gets saved below.
-                Barcodes_ComboBox.SelectedItem = temp_barcode_name;
-                ValidateAndDisplayBarcode(barcode_details, true);
+                try
+                {
+                    // Selecting the temporary entry makes the preview render these details, and that
+                    // preview image is what gets saved below.
+                    Barcodes_ComboBox.SelectedItem = temp_barcode_name;
+                    ValidateAndDisplayBarcode(barcode_details, true);
 
-                SaveOptions savingOptions = new SaveOptions();
-                savingOptions.Format = ImageXFormat.Tiff;
-                // Fax4 is Group 4 compression, which stores bilevel images only.
-                savingOptions.Tiff.Compression = Compression.Fax4;
-                // Finds the first unused file number starting at 1. For example, if
-                // ImportedBarcode(1).tif and ImportedBarcode(2).tif exist, the image is written as
-                // ImportedBarcode(3).tif.
-                var file_number = 1;
-                while (System.IO.File.Exists(PathUtil.Combine(GalmeVik.Common.BarcodeUtil.PicturesPath(_context),
-                        $"ImportedBarcode({file_number}).tif")))
-                    file_number++;
-                Preview_ImageXView.Image.Save(PathUtil.Combine(GalmeVik.Common.BarcodeUtil.PicturesPath(_context),
-                        $"ImportedBarcode({file_number}).tif"), savingOptions);
-
-                _context.Settings.UserSettings.Barcodes.Remove(_context.Settings.UserSettings.Barcodes[temp_barcode_name]);
-                FillBarcodeProfilesComboBox(original_barcode_name_selected);
+                    SaveOptions savingOptions = new SaveOptions();
+                    savingOptions.Format = ImageXFormat.Tiff;
+                    // Fax4 is Group 4 compression, which stores bilevel images only.
+                    savingOptions.Tiff.Compression = Compression.Fax4;
+                    // Finds the first unused file number starting at 1. For example, if
+                    // ImportedBarcode(1).tif and ImportedBarcode(2).tif exist, the image is written as
+                    // ImportedBarcode(3).tif.
+                    var file_number = 1;
+                    while (System.IO.File.Exists(PathUtil.Combine(GalmeVik.Common.BarcodeUtil.PicturesPath(_context),
+                            $"ImportedBarcode({file_number}).tif")))
+                        file_number++;
+                    Preview_ImageXView.Image.Save(PathUtil.Combine(GalmeVik.Common.BarcodeUtil.PicturesPath(_context),
+                            $"ImportedBarcode({file_number}).tif"), savingOptions);
+                }
+                catch (Exception)
+                {
+                    MireTo.LogWarningAndShowUser("Unable to save the barcode image.", "", MessageSeverity.WarnNormal);
+                    throw;
+                }
+                finally
+                {
+                    _context.Settings.UserSettings.Barcodes.Remove(_context.Settings.UserSettings.Barcodes[temp_barcode_name]);
+                    FillBarcodeProfilesComboBox(original_barcode_name_selected);
+                }
             }
             catch (Exception error)
             {
@@ -487,9 +501,16 @@ namespace GalmeVik.Dialogs
                 ErrorCorrection2D_TextBox.Text = barcode_details.Barcode2DErrorCorrection.ToString();
 
                 // The printer is looked up by its stored index. An index outside the printer list
-                // throws, and the fields below are then left unfilled because the error is only
-                // logged.
-                BarcodePrinter_TextBox.Text = PrintPro_Control.Printers[barcode_details.PrinterNumber].Name;
+                // is logged and leaves the printer box empty, and the fields below are still filled.
+                try
+                {
+                    BarcodePrinter_TextBox.Text = PrintPro_Control.Printers[barcode_details.PrinterNumber].Name;
+                }
+                catch (Exception printer_error)
+                {
+                    GalmeVik.Common.MireTo.DebugError(printer_error);
+                    BarcodePrinter_TextBox.Text = "";
+                }
                 PrintVertically_CheckBox.Checked = barcode_details.PrintVertically;
                 XOffset_TextBox.Text = barcode_details.PrinterXOffset.ToString();
                 YOffset_TextBox.Text = barcode_details.PrinterYOffset.ToString();
