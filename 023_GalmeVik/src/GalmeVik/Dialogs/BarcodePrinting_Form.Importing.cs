@@ -38,6 +38,15 @@ namespace GalmeVik.Dialogs
                 if (barcode_type != null)
                 {
                     import_fields = barcode_type.OdbcImportFieldOrder.Split(',');
+                    if (import_fields.Length < 31)
+                    {
+                        Array.Resize(ref import_fields, 31);
+                    }
+                    for (int i = 0; i < import_fields.Length; i++)
+                    {
+                        if (string.IsNullOrWhiteSpace(import_fields[i]))
+                            import_fields[i] = null;
+                    }
 
                     odbc_connection = new OdbcConnection(barcode_type.OdbcConnectionString);
                     odbc_connection.Open();
