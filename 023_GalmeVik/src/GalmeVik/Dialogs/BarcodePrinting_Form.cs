@@ -728,6 +728,12 @@ namespace GalmeVik.Dialogs
         {
             try
             {
+                if (!NumericFieldsParse())
+                {
+                    MireTo.LogWarningAndShowUser("One or more numeric fields do not contain a valid number. The settings were not saved.");
+                    return;
+                }
+
                 var profile = _context.Settings.UserSettings.Barcodes.ItemOrNullByName(_currentBarcode);
 
                 profile.BarcodeStyle = GetCurrentBarcodeStyleIndex();
@@ -814,6 +820,19 @@ namespace GalmeVik.Dialogs
             }
         }
 
+        private bool NumericFieldsParse()
+        {
+            int int_value;
+            decimal decimal_value;
+            var int_boxes = Using2DBarcode()
+                ? new[] { Height2D_TextBox, Width2D_TextBox, Columns2D_TextBox, Rows2D_TextBox, ErrorCorrection2D_TextBox, TextFontSize2D_TextBox }
+                : new[] { Height1D_TextBox, MinimumBarSize1D_TextBox, ValueGap1D_TextBox, TextFontSize1D_TextBox };
+            return int_boxes.Concat(new[] { XOffset_TextBox, YOffset_TextBox, Copies_TextBox, AttachmentXOffset_TextBox, AttachmentYOffset_TextBox })
+                    .All(t => string.IsNullOrWhiteSpace(t.Text) || Int32.TryParse(t.Text, out int_value))
+                && new[] { Delay_TextBox, PercentWidthOfPage_TextBox }
+                    .All(t => string.IsNullOrWhiteSpace(t.Text) || Decimal.TryParse(t.Text, out decimal_value));
+        }
+
         /// <summary>
         /// Selecting a different profile offers to save pending edits to the current profile before
         /// loading the new one. Answering No discards them.
@@ -829,6 +848,13 @@ namespace GalmeVik.Dialogs
                     if (result == DialogResult.Yes)
                     {
                         SaveSettings();
+                        if (_unsavedChanges)
+                        {
+                            _showingBarcode = true;
+                            Barcodes_ComboBox.Text = _currentBarcode;
+                            _showingBarcode = false;
+                            return;
+                        }
                     }
                 }
                 LoadBarcode(Barcodes_ComboBox.Text, "", "", "");
