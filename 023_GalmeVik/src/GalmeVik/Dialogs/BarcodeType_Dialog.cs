@@ -97,9 +97,9 @@ namespace GalmeVik.Dialogs
 			// With no regular types accepted there is nothing to specify, so the option is hidden.
 			SpecifyTypes_RadioButton.Visible = _barcodeCheckboxes.Count > 0;
 
-			if (_barcodeCheckboxes.Count > 0) {
-				// Clear Specify so that, when no radio matched the incoming value, the fallback
-				// below picks Unknown if it is offered and Specify otherwise.
+			if (_barcodeCheckboxes.Count > 0 && !BarcodeUtil.IsRegularBarcodeType(_barcodeTypes)) {
+				// Clear Specify so that, when no radio matched a non-regular incoming value, the
+				// fallback below picks Unknown if it is offered and Specify otherwise.
 				SpecifyTypes_RadioButton.Checked = false;
 			}
 
