@@ -248,14 +248,16 @@ namespace GalmeVik.Dialogs
 
             if (_availableItems != null && _availableItems.Count() > 0)
             {
+                int sourceIndex = 0;
                 foreach (string item in _availableItems)
                 {
-                    // Null or empty entries get no row. A row's index matches its position in
-                    // _availableItems only while no such entry comes before it.
+                    // Null or empty entries get no row. Each row's Tag holds its position in
+                    // _availableItems.
                     if (!string.IsNullOrEmpty(item))
                     {
-                        Main_ListView.Items.Add(item);
+                        Main_ListView.Items.Add(item).Tag = sourceIndex;
                     }
+                    sourceIndex++;
                 }
 
                 SelectItems(_preselectedIndexes);
@@ -273,9 +275,9 @@ namespace GalmeVik.Dialogs
         private void ReturnSelectedItems()
         {
             if (_allowMultiSelect)
-                _selectedIndexes = Main_ListView.CheckedIndices.Cast<int>().ToList();
+                _selectedIndexes = Main_ListView.CheckedItems.Cast<ListViewItem>().Select(row => (int)row.Tag).ToList();
             else
-                _selectedIndexes = Main_ListView.SelectedIndices.Cast<int>().Take(1).ToList();
+                _selectedIndexes = Main_ListView.SelectedItems.Cast<ListViewItem>().Take(1).Select(row => (int)row.Tag).ToList();
 
             DialogResult = DialogResult.OK;
 
@@ -288,10 +290,13 @@ namespace GalmeVik.Dialogs
             {
                 foreach (int i in selected_indicies)
                 {
-                    // Only the upper bound is checked, so callers must not pass negative indexes.
-                    if (i < Main_ListView.Items.Count)
+                    // Indexes refer to positions in _availableItems, matched through each row's Tag.
+                    ListViewItem row = Main_ListView.Items.Cast<ListViewItem>().FirstOrDefault(r => (int)r.Tag == i);
+                    if (row != null)
                     {
-                        Main_ListView.Items[i].Checked = true;
+                        row.Checked = true;
+                        if (!_allowMultiSelect)
+                            row.Selected = true;
                     }
                 }
             }
