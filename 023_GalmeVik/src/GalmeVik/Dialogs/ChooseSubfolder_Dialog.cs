@@ -32,6 +32,7 @@ namespace GalmeVik.Dialogs
     private string _includeFileTypes;
 		private List<FolderTreeNode> _nodesToAdd;
 		private SortOrder _listSortOrder = SortOrder.Descending;
+		private Font _emptyNodeFont;
 
 		public string SelectedFolderPath
     {
@@ -282,7 +283,11 @@ namespace GalmeVik.Dialogs
 
 			if (node.IsEmpty)
 			{
-				treenode.NodeFont = new Font(Folder_Tree.Font, FontStyle.Italic);
+				if (_emptyNodeFont == null)
+				{
+					_emptyNodeFont = new Font(Folder_Tree.Font, FontStyle.Italic);
+				}
+				treenode.NodeFont = _emptyNodeFont;
 				treenode.ForeColor = NODE_EMPTY_COLOUR;
 			}
 
@@ -445,6 +450,10 @@ namespace GalmeVik.Dialogs
 		{
 			if (disposing && (components != null)) {
 				components.Dispose();
+			}
+			if (disposing && (_emptyNodeFont != null)) {
+				_emptyNodeFont.Dispose();
+				_emptyNodeFont = null;
 			}
 			base.Dispose(disposing);
 		}
