@@ -286,8 +286,8 @@ namespace GalmeVik.Dialogs
 
 
         /// <summary>
-        /// Returns false when the cleaned name already belongs to a Job or when an exception is
-        /// thrown. The textbox text is changed either way.
+        /// Returns false when the cleaned name is empty, already belongs to a Job or when an
+        /// exception is thrown. The textbox text is changed either way.
         /// </summary>
         private bool ValidateName()
         {
@@ -295,6 +295,12 @@ namespace GalmeVik.Dialogs
             {
                 // Replace invalid characters
                 this.NewJobName_TextBox.Text = CommonFunctions.RemoveInvalidNameCharacters(NewJobName_TextBox.Text);
+
+                if (string.IsNullOrWhiteSpace(NewJobName_TextBox.Text))
+                {
+                    MireTo.LogWarningAndShowUser("Please enter a Job Name.", "", MessageSeverity.InfoNormal);
+                    return false;
+                }
 
                 // Check for exisiting job with same name
                 if (UserSettings.Jobs.ContainsName(NewJobName_TextBox.Text))
