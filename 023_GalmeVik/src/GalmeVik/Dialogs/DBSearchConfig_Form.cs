@@ -368,7 +368,7 @@ namespace GalmeVik.Dialogs
                 return unsorted_columns;
             }
 
-            if ( ArrayUtil.Length( sorted_column_names ) == 0 )
+            if ( ArrayUtil.Length( unsorted_columns ) == 0 )
             {
                 MireTo.DebugError( "No names were found for the original query. Unable to apply sorting." );
                 return unsorted_columns;
@@ -485,7 +485,8 @@ namespace GalmeVik.Dialogs
             {
                 MireTo.DebugMessage( "Saving Settings", MessageSeverity.InfoDetail );
 
-                ExtractSettingsFromForm();
+                if ( !ExtractSettingsFromForm() )
+                    return false;
 
                 return true;
             }
