@@ -258,6 +258,7 @@ namespace GalmeVik.Dialogs
                     }
                 }
 
+                int keptCount = table.Rows.Count;
                 if (!use_lookup)
                 {
                     using (OdbcConnection connection = new OdbcConnection(connection_string))
@@ -280,6 +281,14 @@ namespace GalmeVik.Dialogs
                     }
                 }
 
+                for (int i = table.Rows.Count - 1; i >= keptCount; i--)
+                {
+                    if (this.IsDuplicateOfKeptRow(table, table.Rows[i], keptCount))
+                    {
+                        table.Rows.RemoveAt(i);
+                    }
+                }
+
                 target_data_grid.DataSource = table;
                 target_data_grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
                 this.ConfigureSearchResultsColumns();
@@ -292,6 +301,27 @@ namespace GalmeVik.Dialogs
                 MireTo.DebugError(exception);
                 return false;
             }
+        }
+
+        private bool IsDuplicateOfKeptRow(DataTable table, DataRow row, int kept_count)
+        {
+            for (int i = 0; i < kept_count; i++)
+            {
+                bool same = true;
+                foreach (DataColumn column in table.Columns)
+                {
+                    if ((column.ColumnName != SELECTED_COLUMN) && !object.Equals(table.Rows[i][column], row[column]))
+                    {
+                        same = false;
+                        break;
+                    }
+                }
+                if (same)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void ConfigureSearchResultsColumns()
@@ -454,6 +484,7 @@ namespace GalmeVik.Dialogs
                     }
                     else
                     {
+                        return_errors.Add(operator_error);
                         flag = false;
                     }
                 }
