@@ -75,7 +75,7 @@ namespace GalmeVik.Dialogs
                                 return;
                         }
                     }
-                    else // existing zone
+                    else if (create_zone) // existing zone
                     {
                         MoveOrResizeZone(new_zone);
                     }
@@ -210,7 +210,7 @@ namespace GalmeVik.Dialogs
                 // Scroll position and zoom are captured before the layers are rebuilt, then
                 // restored at the end so the user's view does not jump.
                 var current_scroll_position = Main_ImageXView.ScrollPosition;
-                var current_zoom_factor = (int) Main_ImageXView.ZoomFactor;
+                var current_zoom_factor = Main_ImageXView.ZoomFactor;
                 Zone_Label.Text = "";
 
                 if (Main_ImageXView.Image == null)
@@ -222,7 +222,7 @@ namespace GalmeVik.Dialogs
                 if (NotateXpress_Control.Layers.Count > 0)
                     NotateXpress_Control.Layers.Clear();
 
-                using (var layer = new Layer())
+                var zone_layer = new Layer();
                 {
                     try
                     {
@@ -232,7 +232,7 @@ namespace GalmeVik.Dialogs
                             // zones are drawn over the image. This happens only when an image is
                             // loaded.
                             NotateXpress_Control.ClientWindow = Main_ImageXView.Handle;
-                            NotateXpress_Control.Layers.Add(layer);
+                            NotateXpress_Control.Layers.Add(zone_layer);
                             NotateXpress_Control.Layers[0].Select();
                         }
                     }
@@ -241,7 +241,7 @@ namespace GalmeVik.Dialogs
                         MireTo.DebugError(ex);
                     }
 
-                    NotateXpress_Control.Layers[NotateXpress_Control.Layers.IndexOf(layer)].Select();
+                    NotateXpress_Control.Layers[NotateXpress_Control.Layers.IndexOf(zone_layer)].Select();
                 }
 
                 _reorderArray.Clear();
@@ -309,7 +309,8 @@ namespace GalmeVik.Dialogs
                 
                 // This line runs after an ImageXException has been handled too, so the requested
                 // page is set whenever an image is present.
-                Main_ImageXView.Image.Page = _pageNumber;
+                if (Main_ImageXView.Image != null)
+                    Main_ImageXView.Image.Page = _pageNumber;
                 PageNumber_TextBox.Text = _pageNumber.ToString();
             }
             catch (Exception ex)
@@ -607,8 +608,10 @@ namespace GalmeVik.Dialogs
         {
             Cursor = Cursors.WaitCursor;
             UseWaitCursor = true;
-            string import_path, temp_tiff_path;
+            string import_path, temp_tiff_path = null;
 
+            try
+            {
             using (var ofd = new OpenFileDialog())
             {
                 ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -669,6 +672,13 @@ namespace GalmeVik.Dialogs
                     Cursor = Cursors.Default;
                 }
             }
+            }
+            finally
+            {
+                UseWaitCursor = false;
+                Cursor = Cursors.Default;
+                if (temp_tiff_path != null) File.Delete(temp_tiff_path);
+            }
         }
 
         private void ShiftAllElementsToPage(int from_page, int to_page, bool knock_on)
@@ -685,13 +695,13 @@ namespace GalmeVik.Dialogs
 
             if (knock_on)
             {
-                // Increment the page number of fields on pages from to_page onward
+                // Increase the page number of fields on pages after from_page by the page difference
                 if (from_page < to_page)
                 {
-                    // Walk the pages from the highest down so that each field moves up only one
-                    // page. Walking upward would move a field from page p to p+1 and then move it
-                    // again when page p+1 is visited.
-                    for (int page = Main_ImageXView.Image.PageCount - 1; page >= to_page; page--)
+                    // Walk the pages from the highest down so that each field is moved only once.
+                    // Walking upward would move a field to a later page and then move it again
+                    // when that page is visited.
+                    for (int page = Main_ImageXView.Image.PageCount; page > from_page; page--)
                     {
                         for (int field = 0; field < _kfi.Fields.Count; field++)
                         {
@@ -699,7 +709,7 @@ namespace GalmeVik.Dialogs
                             // pages are moved by ShiftGroupsToPage instead.
                             if (!group_members.Contains(field) && _kfi.Fields[field].ZonePageNumber == page)
                             {
-                                _kfi.Fields[field].ZonePageNumber = page + 1;
+                                _kfi.Fields[field].ZonePageNumber = page + (to_page - from_page);
                             }
                         }
                     }
