@@ -153,9 +153,8 @@ namespace GalmeVik.Dialogs
                 }
                 else if (i < length - 1)
                 {
-                    // A middle band's top is taken from the gap to the next centre, not the
-                    // previous one.
-                    top = group_centres[i] - (group_centres[i + 1] - group_centres[i]) / 2;
+                    // A middle band's top is taken from the gap to the previous centre.
+                    top = group_centres[i] - (group_centres[i] - group_centres[i - 1]) / 2;
                 }
                 else
                 {
@@ -206,7 +205,7 @@ namespace GalmeVik.Dialogs
                 }
                 else if (i < length - 1)
                 {
-                    left = group_centres[i] - (group_centres[i + 1] - group_centres[i]) / 2;
+                    left = group_centres[i] - (group_centres[i] - group_centres[i - 1]) / 2;
                 }
                 else
                 {
