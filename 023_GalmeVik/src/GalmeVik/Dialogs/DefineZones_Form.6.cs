@@ -711,7 +711,7 @@ namespace GalmeVik.Dialogs
                     if (group.GroupZonePageNumber == _pageNumber)
                     {
                         Dimensions_Label.Text = $@"Deleting group zone #{(i + 1)}";
-                        if (userChoice == DialogResult.Yes)
+                        if (userChoice == DialogResult.Yes && group.Members != null)
                         {
                             memberListToDelete.AddRange(group.Members.Select(member_number => member_number - 1));
                         }
