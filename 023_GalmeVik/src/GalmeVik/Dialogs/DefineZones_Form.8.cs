@@ -522,9 +522,12 @@ namespace GalmeVik.Dialogs
             }
             catch (Exception ex)
             {
-                // On failure the buttons and testing label stay as they were. Only the cursor is
-                // reset.
+                // On failure the buttons, testing label and cursor are restored.
                 MireTo.DebugError(ex);
+                Test_ToolStripButton.Enabled = true;
+                Close_Button.Enabled = true;
+                Testing_Label.Text = "";
+                Testing_Label.Visible = false;
                 this.Cursor = Cursors.Default;
             }
         }
@@ -709,6 +712,10 @@ namespace GalmeVik.Dialogs
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                Test_ToolStripButton.Enabled = true;
+                Close_Button.Enabled = true;
+                Testing_Label.Text = "";
+                Testing_Label.Visible = false;
                 this.Cursor = Cursors.Default;
             }
         }
