@@ -240,6 +240,7 @@ namespace Drarivan.SmartZoneICRSdk
 
             // Get the text
             m_NumberResults = 0;
+            m_Strings.Clear();
 
             for(int i = 0; i < result; i++)
             {
