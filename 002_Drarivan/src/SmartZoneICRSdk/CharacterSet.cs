@@ -651,7 +651,7 @@ namespace Drarivan.SmartZoneICRSdk
                     // characters GetOnString sends.
                     string character = IndexToChar(i).ToString();
                     bool contained;
-                    WorkerImports.WorkerCharacterSetIsContained(smartZoneId, character, out contained);
+                    ret = WorkerImports.WorkerCharacterSetIsContained(smartZoneId, character, out contained);
                     if (ret != 0)
                         ErrorHandler.HandleError(ret);
                     if (contained)
