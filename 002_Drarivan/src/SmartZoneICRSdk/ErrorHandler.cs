@@ -37,7 +37,7 @@ namespace Drarivan.SmartZoneICRSdk
 						throw new ArgumentNullException("Parameter is null.");
 
 				case 20002:
-						throw new ArgumentOutOfRangeException("A call was made where one of the arguments has a value that was out of the allowable range.");
+						throw new ArgumentOutOfRangeException("", "A call was made where one of the arguments has a value that was out of the allowable range.");
 
 				case 20003:
 						throw new BitDepthException(errorNumber, "The supported bit depth has to be 1 bit per pixel.");
@@ -46,7 +46,7 @@ namespace Drarivan.SmartZoneICRSdk
 						throw new FormatException("Unable to read bitmap.");
 
 				case 20006:
-						throw new ArgumentOutOfRangeException("A call was made where one of the arguments has a value that was out of the allowable range.");
+						throw new ArgumentOutOfRangeException("", "A call was made where one of the arguments has a value that was out of the allowable range.");
 
 				case 20007:
 						throw new InvalidStateException(errorNumber, "Invalid State is encountered.");
