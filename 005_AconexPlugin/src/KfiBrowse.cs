@@ -270,9 +270,9 @@ namespace AconexPlugin
             }
 
             RegisterSchema registrationSchema = _connection.HttpClient.GetRegisterSchema(project_id);
-            // The identifier match is case-sensitive and uses culture rules, and only the first
-            // matching field is used.
-            SchemaFieldBase schemaField = registrationSchema.EntityCreationSchemaFields.FirstOrDefault(field => String.Equals(field.Identifier, field_name, StringComparison.CurrentCulture));
+            // The identifier match is case-insensitive, like the matches used at upload time, and
+            // only the first matching field is used.
+            SchemaFieldBase schemaField = registrationSchema.EntityCreationSchemaFields.FirstOrDefault(field => String.Equals(field.Identifier, field_name, StringComparison.CurrentCultureIgnoreCase));
             if (schemaField == null)
             {
                 _connection.Logger.LogWarnNormal("Could not find field '{0}' in registration schema", field_name);
