@@ -21,283 +21,283 @@ namespace Ixlevan.Authority.WebApi.Models
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "10.0.21.0 (Newtonsoft.Json v10.0.0.0)")]
     public class LeaveScaleData 
     {
-        [Newtonsoft.Json.JsonProperty("id", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("id", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? Id { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("leaveScaleDescription", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("leaveScaleDescription", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string LeaveScaleDescription { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("annualLeaveEntitlementEntitlement", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("annualLeaveEntitlementEntitlement", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? AnnualLeaveEntitlementEntitlement { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("annualLeaveCalculationMethod", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("annualLeaveCalculationMethod", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? AnnualLeaveCalculationMethod { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("annualLeaveLoadingPercentage", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("annualLeaveLoadingPercentage", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? AnnualLeaveLoadingPercentage { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("annualLeaveLoadingMaximum", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("annualLeaveLoadingMaximum", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? AnnualLeaveLoadingMaximum { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("annualLeaveLoadingTaxFreeLoading", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("annualLeaveLoadingTaxFreeLoading", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? AnnualLeaveLoadingTaxFreeLoading { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveCalculationMethod", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveCalculationMethod", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveCalculationMethod { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod1", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod1", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod1 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours1", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours1", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours1 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod2", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod2", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod2 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours2", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours2", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours2 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod3", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod3", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod3 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours3", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours3", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours3 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod4", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod4", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod4 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours4", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours4", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours4 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod5", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod5", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod5 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours5", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours5", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours5 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod6", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod6", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod6 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours6", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours6", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours6 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod7", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod7", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod7 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours7", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours7", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours7 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod8", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod8", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod8 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours8", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours8", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours8 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod9", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod9", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod9 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours9", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours9", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours9 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod10", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod10", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod10 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours10", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours10", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours10 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod11", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod11", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod11 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlemenHourst11", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlemenHourst11", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlemenHourst11 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod12", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod12", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod12 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours12", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours12", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours12 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod13", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod13", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod13 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours13", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours13", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours13 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod14", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod14", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod14 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours14", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours14", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours14 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod15", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod15", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod15 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours15", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours15", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours15 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod16", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveAccrualPeriod16", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SickLeaveAccrualPeriod16 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours16", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveEntitlementHours16", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveEntitlementHours16 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears1", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears1", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? LongServiceLeaveYears1 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours1", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours1", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeaveEntitlementHours1 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears2", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears2", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? LongServiceLeaveYears2 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours2", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours2", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeaveEntitlementHours2 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears3", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears3", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? LongServiceLeaveYears3 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours3", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours3", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeaveEntitlementHours3 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears4", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears4", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? LongServiceLeaveYears4 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours4", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours4", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeaveEntitlementHours4 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears5", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveYears5", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? LongServiceLeaveYears5 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours5", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveEntitlementHours5", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeaveEntitlementHours5 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLoadingPercentage", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLoadingPercentage", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLoadingPercentage { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLoadingMaximum", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLoadingMaximum", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLoadingMaximum { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeaveCalculationMethod", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeaveCalculationMethod", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? LongServiceLeaveCalculationMethod { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor1", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor1", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeavePartTimeFactor1 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor2", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor2", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeavePartTimeFactor2 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor3", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor3", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeavePartTimeFactor3 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor4", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor4", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeavePartTimeFactor4 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor5", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("longServiceLeavePartTimeFactor5", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? LongServiceLeavePartTimeFactor5 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("annualLeaveFactorPartTime", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("annualLeaveFactorPartTime", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? AnnualLeaveFactorPartTime { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeaveDefaultPartTimeMultiplier", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeaveDefaultPartTimeMultiplier", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeaveDefaultPartTimeMultiplier { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor1", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor1", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor1 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor2", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor2", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor2 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor3", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor3", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor3 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor4", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor4", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor4 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor5", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor5", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor5 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor6", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor6", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor6 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor7", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor7", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor7 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor8", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor8", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor8 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor9", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor9", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor9 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor10", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor10", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor10 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor11", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor11", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor11 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor12", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor12", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor12 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor13", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor13", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor13 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor14", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor14", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor14 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor15", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor15", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor15 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor16", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("sickLeavePartTimeFactor16", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SickLeavePartTimeFactor16 { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("partTimeSickLeaveInitialMultiplier", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("partTimeSickLeaveInitialMultiplier", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? PartTimeSickLeaveInitialMultiplier { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave1EntitlementHours", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave1EntitlementHours", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SpecialLeave1EntitlementHours { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave1CalculationMethod", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave1CalculationMethod", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SpecialLeave1CalculationMethod { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave1LoadingPercentage", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave1LoadingPercentage", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SpecialLeave1LoadingPercentage { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave1LoadingMaximum", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave1LoadingMaximum", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SpecialLeave1LoadingMaximum { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave1LoadingFrequency", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave1LoadingFrequency", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SpecialLeave1LoadingFrequency { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave2EntitlementHours", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave2EntitlementHours", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SpecialLeave2EntitlementHours { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave2CalculationMethod", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave2CalculationMethod", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SpecialLeave2CalculationMethod { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave2LoadingPercentage", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave2LoadingPercentage", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SpecialLeave2LoadingPercentage { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave2LoadingMaximum", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave2LoadingMaximum", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public double? SpecialLeave2LoadingMaximum { get; set; }
 
-        [Newtonsoft.Json.JsonProperty("specialLeave2LoadingFrequency", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave2LoadingFrequency", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? SpecialLeave2LoadingFrequency { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("createdDateTime", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("createdDateTime", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public System.DateTime? CreatedDateTime { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("modifiedDateTime", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("modifiedDateTime", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public System.DateTime? ModifiedDateTime { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("modifiedOperatorId", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("modifiedOperatorId", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public int? ModifiedOperatorId { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("frequencyFlag", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("frequencyFlag", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string FrequencyFlag { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave1Description", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave1Description", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string SpecialLeave1Description { get; set; }
     
-        [Newtonsoft.Json.JsonProperty("specialLeave2Description", Required = Newtonsoft.Json.Required.AllowNull, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        [Newtonsoft.Json.JsonProperty("specialLeave2Description", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
         public string SpecialLeave2Description { get; set; }
 
         public string ToJson() 
