@@ -217,8 +217,10 @@ namespace CsvCreatorPlugin
 
 						_connection.Logger.LogInfoNormal("Copying document to '{0}'", output_file_path);
 
-						// An existing file at the copy path is overwritten.
-						File.Copy(document_path, output_file_path, true);
+						// An existing file at the copy path is overwritten; the document itself is
+						// not copied onto itself.
+						if (!string.Equals(Path.GetFullPath(output_file_path), Path.GetFullPath(document_path), StringComparison.OrdinalIgnoreCase))
+							File.Copy(document_path, output_file_path, true);
 					}
 
 					_connection.Logger.LogInfoNormal("Create successful");
