@@ -655,11 +655,14 @@ namespace DocuSharePlugin.DocuShare {
         /// </summary>
         private bool AmendFile(AmendAction amend_type, string file_handle, string file_path, CreateDocumentOptions create_options, ref string error_message) {
             var file_name = "";
-            var tempfolder_path = Path.GetTempPath();
+            // A folder of its own under the temp folder, so two amends of files with the same
+            // name do not collide.
+            var tempfolder_path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             var combined_file_path = "";
             bool status = false;
 
             try {
+                Directory.CreateDirectory(tempfolder_path);
                 // The existing document is downloaded into the temp folder. The merged result is
                 // then built in that same file and re-uploaded as a new version.
                 if(!DownloadFile(file_handle, tempfolder_path, out file_name))
@@ -704,6 +707,8 @@ namespace DocuSharePlugin.DocuShare {
                     _pluginLogger.LogInfoNormal("Deleting download file at " + combined_file_path);
                     File.Delete(combined_file_path);
                 }
+                if(Directory.Exists(tempfolder_path))
+                    Directory.Delete(tempfolder_path, true);
             }
         }
 
