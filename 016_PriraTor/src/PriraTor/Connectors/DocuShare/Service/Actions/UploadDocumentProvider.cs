@@ -273,9 +273,9 @@ namespace PriraTor.Connectors.DocuShare.Service.Actions
 
         private static string BuildObjectHandle(string object_type, int handle_num)
         {
-            // Any "DOCUMENT" in the type, in any case, becomes "File", so "Document" and 1234 give
-            // "File-1234".
-            object_type = Regex.Replace(object_type, "DOCUMENT", "File", RegexOptions.IgnoreCase);
+            // A type of exactly "Document", in any case, becomes "File", so "Document" and 1234 give
+            // "File-1234"; a longer type name that contains "document" stays as it is.
+            object_type = Regex.Replace(object_type, "^DOCUMENT$", "File", RegexOptions.IgnoreCase);
             return $"{object_type}-{handle_num}";
         }
 
