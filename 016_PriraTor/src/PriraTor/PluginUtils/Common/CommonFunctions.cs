@@ -27,6 +27,8 @@ namespace PriraTor.PluginUtils.Common {
 
 			// 2. Get the property information based on the type
 			PropertyInfo property_info = class_type.GetProperty(prop1);
+			if (property_info == null)
+				return null;
 
 			// 3. Get the value of the property object as referenced by object
 			// Return the value as an 'object' type - you can cast later
