@@ -17,7 +17,7 @@ namespace GalmeVik.Dialogs
 	public partial class DefineZones_Form : OIForm, IMoveZones
 	{
 		/// <summary>
-		/// With knock_on, every group on or after the target page moves one page along to make
+		/// With knock_on, every group after from_page moves along by the page difference to make
 		/// room, and each member field's page moves with its group.
 		/// </summary>
 		private void ShiftGroupsToPage(int from_page, int to_page, bool knock_on)
@@ -27,21 +27,21 @@ namespace GalmeVik.Dialogs
 			{
 				if (from_page < to_page)
 				{
-					// Counts down from the last page so a group already moved to x + 1 is not met
-					// again and moved a second time.
-					for (int x = Main_ImageXView.Image.PageCount - 1; x >= to_page; x--)
+					// Counts down from the last page so a group already moved to a later page is
+					// not met again and moved a second time.
+					for (int x = Main_ImageXView.Image.PageCount; x > from_page; x--)
 					{
 						for (i = 0; i < _kfi.OmrGroups.Count; i++)
 						{
 							if (_kfi.OmrGroups[i].GroupZonePageNumber == x)
 							{
-								_kfi.OmrGroups[i].GroupZonePageNumber = x + 1;
+								_kfi.OmrGroups[i].GroupZonePageNumber = x + (to_page - from_page);
 								foreach (int member in _kfi.OmrGroups[i].Members)
 								{
 									// Members hold 1-based field numbers, so subtract one to index
 									// Fields.
 									int index = member - 1;
-									_kfi.Fields[index].ZonePageNumber = x + 1;
+									_kfi.Fields[index].ZonePageNumber = x + (to_page - from_page);
 								}
 							}
 						}
