@@ -106,8 +106,8 @@ namespace GalmeVik.KFI
 			try
 			{
 				// IsProcessingLocked guards against re-entry. If it is already set, the whole call
-				// does nothing. It is cleared only on the normal path at line 205, so an exception
-				// caught below leaves it set.
+				// does nothing. It is cleared on the normal path and also when an exception is
+				// caught below.
 				if (!context.Globals.IsProcessingLocked)
 				{
 					context.Globals.IsProcessingLocked = true;
@@ -235,6 +235,7 @@ namespace GalmeVik.KFI
 			catch(Exception ex)
 			{
                 MireTo.DebugError(ex);
+                context.Globals.IsProcessingLocked = false;
 			}
         }
 
