@@ -420,6 +420,7 @@ namespace GalmeVik.Routing
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                context.Globals.IsProcessingLocked = false;
             }
         }
     }
