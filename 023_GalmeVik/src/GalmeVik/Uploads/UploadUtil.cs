@@ -2072,6 +2072,7 @@ namespace GalmeVik.Uploads
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                context.Globals.IsProcessingLocked = false;
             }
         }
         
