@@ -66,7 +66,7 @@ namespace PriraTor.Connectors.Sdk.Common
                 extension = "." + extension.TrimStart('.');
 
                 // For "pdf", "..pdf" or ".pdf" the key opened is ".pdf".
-                RegistryKey rk = WindowsRegistry.ClassesRoot.OpenSubKey(extension);
+                using (RegistryKey rk = WindowsRegistry.ClassesRoot.OpenSubKey(extension))
                 if (rk != null)
                 {
                     object contentType = rk.GetValue("Content Type");
