@@ -47,7 +47,7 @@ namespace PriraTor.Connectors.Sdk.Common
                 // Forces exactly one leading dot, so "pdf" and "..pdf" both become ".pdf".
                 extension = "." + extension.TrimStart('.');
 
-                RegistryKey key = Registry.ClassesRoot.OpenSubKey(extension);
+                using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(extension))
                 if (key != null)
                 {
                     var key_value = key.GetValue("Content Type");
