@@ -72,32 +72,38 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
 
                 FileStream stream = null;
 
-                // get the file and download it to a temp location
-                var temp_path = Path.GetTempPath();
+                // get the file and download it to a temp location: a folder of its own, so two
+                // downloads of files with the same name do not collide
+                var temp_path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(temp_path);
 
-                // The file is written into the shared temp folder; when DeleteOnDownload is set,
-                // the client is also asked to remove the file from OneDrive.
+                // When DeleteOnDownload is set, the client is also asked to remove the file from
+                // OneDrive.
                 var download_result = await client.DownloadFileAsync(item_id, temp_path, settings.DeleteOnDownload, drive_id).ConfigureAwait(false);
 
                 if (!download_result.Success)
                 {
                     // Download failures are reported as a bad path with the client's message.
+                    Directory.Delete(temp_path, true);
                     return new GetContentStreamResult(StatusCodes.NotFound, download_result.ErrorMessage);
                 }
 
                 // the client returns the downloaded file's path; its name is the document's
                 var file_name = Path.GetFileName(download_result.Value);
 
-                // open up a stream on the file
-                var file = Path.Combine(temp_path, file_name);
+                // open up a stream on the file, moved to a unique name in the temp folder so that
+                // its own folder goes
+                var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + Path.GetExtension(file_name));
+                File.Move(Path.Combine(temp_path, file_name), file);
+                Directory.Delete(temp_path);
 
                 context.LogDebugMessage(LogLevel.Debug, $"Downloaded file from Microsoft OneDrive: {node_id}");
                 context.LogDebugMessage(LogLevel.Debug, $"Opening file stream with DeleteOnClose option '{file}'");
 
                 // DeleteOnClose removes the temp copy once the caller disposes the stream, so the
-                // caller owns the stream and must close it. OpenOrCreate means a missing file
-                // yields an empty stream rather than an error.
-                stream = new FileStream(file, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read, 4096, FileOptions.DeleteOnClose);
+                // caller owns the stream and must close it. Open means a missing file raises an
+                // error rather than yielding an empty stream.
+                stream = new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.Read, 4096, FileOptions.DeleteOnClose);
 
                 // The returned file name is made by FileSystemUtil.GenerateVersionedFilePath from
                 // the downloaded name, not the temp path itself.
