@@ -44,8 +44,7 @@ namespace PriraTor.Connectors.Sdk.Common
                 // Normalises "pdf", ".pdf" and "..pdf" all to ".pdf" so the registry key name
                 // matches.
                 extension = $".{extension.TrimStart(new[] { '.' })}";
-                var key = Registry.ClassesRoot.OpenSubKey(extension);
-
+                using (var key = Registry.ClassesRoot.OpenSubKey(extension))
                 if (key != null)
                 {
                     var obj = key.GetValue("Content Type");
