@@ -61,7 +61,7 @@ namespace PriraTor.Connectors.Sdk.Common
                 // ".pdf" both become ".pdf".
                 extension = "." + extension.TrimStart('.');
 
-                var key = Registry.ClassesRoot.OpenSubKey(extension);
+                using (var key = Registry.ClassesRoot.OpenSubKey(extension))
                 if (key != null)
                 {
                     var value = key.GetValue("Content Type");
