@@ -66,7 +66,7 @@ namespace PriraTor.Plugins.HP.TRIM
             //Getting all the available screens
             Screen[] allscreens = Screen.AllScreens;
  
-            Rectangle AnyRectangle = new Rectangle(location, new Size(0,0));
+            Rectangle AnyRectangle = new Rectangle(location, new Size(1,1));
             foreach (Screen s in allscreens)
             {
                 if (s.WorkingArea.IntersectsWith(AnyRectangle))
