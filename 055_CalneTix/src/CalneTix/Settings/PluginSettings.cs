@@ -152,7 +152,7 @@ namespace CalneTix.Settings
 		private bool IsFormLocationVisible(Point location)
 		{
 			// screens can be disconnected, just checking top left corner
-			Rectangle screen_corner = new Rectangle(location, new Size(0, 0));
+			Rectangle screen_corner = new Rectangle(location, new Size(1, 1));
 			
 			foreach (Screen screen in Screen.AllScreens) {
 				if (screen.WorkingArea.IntersectsWith(screen_corner)) {
