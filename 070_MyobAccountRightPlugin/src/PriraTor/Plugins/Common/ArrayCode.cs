@@ -311,9 +311,9 @@ namespace PriraTor.Plugins.Common
                             {
                                 if (item_index < string_items.Count)
                                 {
-                                    // The rest of the line is copied raw from one character past
-                                    // the delimiter start, so quotes in it are not processed.
-                                    string_items[item_index].Add(input_string.Substring(current_index + 1));
+                                    // The rest of the line is copied raw from just past the
+                                    // delimiter, so quotes in it are not processed.
+                                    string_items[item_index].Add(input_string.Substring(current_index + delimiter.Length));
                                 }
                                 // Setting the index to the length ends the loop after this pass.
                                 current_index = input_string.Length;
