@@ -7,6 +7,11 @@ namespace PriraTor.Plugins.Forms {
 
         private int _selectedIndex;
 
+        private class WindowWrapper : IWin32Window {
+            public WindowWrapper(IntPtr handle) { Handle = handle; }
+            public IntPtr Handle { get; private set; }
+        }
+
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
@@ -29,8 +34,7 @@ namespace PriraTor.Plugins.Forms {
 
         /// <summary>
         /// Returns the zero-based index of the clicked button, or -1 if the dialog closed another
-        /// way. Only the first four labels are used. Buttons start hidden and are only ever made
-        /// visible here, so each call needs a fresh instance for the shown set to match.
+        /// way. Only the first four labels are used; buttons with no label are hidden.
         /// </summary>
         internal int Show(IntPtr parent_hwnd, string text, string caption, string[] buttons) {
             this.Text = caption;
@@ -39,27 +43,27 @@ namespace PriraTor.Plugins.Forms {
             if (buttons.Length > 0) {
                 this.Custom1_Button.Text = buttons[0];
                 this.Custom1_Button.Visible = true;
-            }
+            } else this.Custom1_Button.Visible = false;
             if (buttons.Length > 1) {
                 this.Custom2_Button.Text = buttons[1];
                 this.Custom2_Button.Visible = true;
-            }
+            } else this.Custom2_Button.Visible = false;
             if (buttons.Length > 2) {
                 this.Custom3_Button.Text = buttons[2];
                 this.Custom3_Button.Visible = true;
-            }
+            } else this.Custom3_Button.Visible = false;
             if (buttons.Length > 3) {
                 this.Custom4_Button.Text = buttons[3];
                 this.Custom4_Button.Visible = true;
-            }
+            } else this.Custom4_Button.Visible = false;
 
             // Reset before showing, so closing by the title bar reports -1 rather than an earlier
             // choice.
             _selectedIndex = (-1);
 
-            // FromHandle gives null for a handle with no NativeWindow in this process; the dialog
-            // then shows without an owner.
-            base.ShowDialog(NativeWindow.FromHandle(parent_hwnd));
+            // FromHandle gives null for a handle with no NativeWindow in this process; the raw
+            // handle is then the owner.
+            base.ShowDialog(NativeWindow.FromHandle(parent_hwnd) ?? (IWin32Window)new WindowWrapper(parent_hwnd));
             return _selectedIndex;
         }
 
