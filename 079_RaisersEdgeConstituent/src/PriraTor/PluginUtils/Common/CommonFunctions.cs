@@ -33,8 +33,10 @@ namespace PriraTor.PluginUtils.Common
 
             Type property_type = input_object.GetType();
             // The name must be a public instance property. Otherwise GetProperty returns null and
-            // the call below throws.
+            // so does this.
             PropertyInfo top_level_property = property_type.GetProperty(top_level_name);
+            if (top_level_property == null)
+                return null;
 
             object lower_level_object = top_level_property.GetValue(input_object, null);
             if (lower_level_object != null && !string.IsNullOrEmpty(lower_levels))
