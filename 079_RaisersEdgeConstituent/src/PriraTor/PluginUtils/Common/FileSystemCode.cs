@@ -111,9 +111,9 @@ namespace PriraTor.PluginUtils.Common
         /// <returns>True if path is rooted or contains a UNC (Universal Naming Convention) path, otherwise false</returns>
         public static bool IsPathRooted(string path)
         {
-            // Counts only a drive letter or a leading double backslash as rooted. "\x" and "/x"
-            // are treated as relative.
-            return Regex.IsMatch(path, @"^([a-zA-Z]:|\\\\)");
+            // Counts only a drive letter with a slash or a leading double backslash as rooted.
+            // "C:x", "\x" and "/x" are treated as relative.
+            return Regex.IsMatch(path, @"^([a-zA-Z]:[\\/]|\\\\)");
         }
         #endregion
     }
