@@ -147,7 +147,7 @@ namespace PriraTor.PluginUtils.Common
         public static bool IsFormLocationVisible(Point location)
         {
             // Only the top-left point is tested, not the form's full size.
-            var bounds = new Rectangle(location, new Size(0, 0));
+            var bounds = new Rectangle(location, new Size(1, 1));
             foreach (Screen screen in Screen.AllScreens)
             {
                 if (screen.WorkingArea.IntersectsWith(bounds))
@@ -291,7 +291,9 @@ namespace PriraTor.PluginUtils.Common
                     }
                     else
                     {
+                        target_combobox.SelectedIndex = -1;
                         target_combobox.Text = text_value;
+                        return target_text_selected;
                     }
                 }
                 else
