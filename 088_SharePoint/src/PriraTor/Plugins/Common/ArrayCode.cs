@@ -188,7 +188,7 @@ namespace PriraTor.Plugins.Common
                             if (limit > -1 && counter + 1 >= limit)
                             {
                                 if (counter < segments_list.Count)
-                                    segments_list[counter].Add(input_string.Substring(x + 1));
+                                    segments_list[counter].Add(input_string.Substring(x + delimiter.Length));
                                 x = input_string.Length;
                             }
                         }
