@@ -24,6 +24,8 @@ namespace PriraTor.Plugins.Common
             path = path.TrimStart(delimiters);
             var type = input_object.GetType();
             var info = type.GetProperty(obj_name);
+            if (info == null)
+                return null;
             var obj_value = info.GetValue(input_object, null);
             // A null value part-way down the path ends the walk and returns null instead of
             // descending further.
