@@ -116,6 +116,8 @@ namespace PriraTor.Plugins.Common
 
 			// Get First Properties Info Item
 			PropertyInfo property_info = type.GetProperty(FirstName);
+			if (property_info == null)
+				return null;
 
 			// Get property value
 			object property_value = property_info.GetValue(input_object, null);
