@@ -106,9 +106,9 @@ namespace PriraTor.Plugins.Common
 
       internal static bool IsFormLocationVisible(Point location)
       {
-         // A zero-size rectangle at the location, so this tests only whether the top-left corner
+         // A one-pixel rectangle at the location, so this tests only whether the top-left corner
          // falls inside some screen's working area.
-         Rectangle test_rectangle = new Rectangle(location, new Size(0, 0));
+         Rectangle test_rectangle = new Rectangle(location, new Size(1, 1));
 
          foreach (Screen each_screen in Screen.AllScreens)
          {
@@ -198,7 +198,11 @@ namespace PriraTor.Plugins.Common
                if (target_combobox.DropDownStyle == ComboBoxStyle.DropDownList || default_index != 0)
                   item_index = default_index;
                else
+               {
+                  target_combobox.SelectedIndex = -1;
                   target_combobox.Text = text_value;
+                  return selection_made;
+               }
             }
 
             else
