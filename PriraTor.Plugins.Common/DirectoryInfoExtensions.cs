@@ -6,7 +6,7 @@ namespace PriraTor.Plugins.Common
 	{
 		/// <summary>
 		/// Copies a folder's files and sub-folders into the target folder (an existing file there
-		/// makes it throw) and returns the number of bytes copied.
+		/// is overwritten) and returns the number of bytes copied.
 		/// </summary>
 		internal static long CopyRecursively(this DirectoryInfo source, DirectoryInfo target)
 		{
@@ -17,7 +17,7 @@ namespace PriraTor.Plugins.Common
 
 			foreach (FileInfo file in source.GetFiles())
 			{
-				file.CopyTo(Path.Combine(target.FullName, file.Name));
+				file.CopyTo(Path.Combine(target.FullName, file.Name), true);
 				copied_bytes += file.Length;
 			}
 
