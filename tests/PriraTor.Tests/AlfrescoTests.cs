@@ -167,6 +167,21 @@ namespace PriraTor.Tests
             Assert.Single(_api.ChildrenOf(folder));
         }
 
+        [Fact]
+        public void OlderPluginUploadToAParentOfAnotherTypeFailsAndUploadsNothing()
+        {
+            var site = _api.AddFolder(_api.CompanyHome, "Sites");
+            site.Type = "site";
+            var connection = Connect("PriraTor.Plugins.Alfresco", _api.Url, "secret");
+            var fields = Fields(("Parent Document / Folder", site.Uuid, "String"), ("Name", "inv-1.pdf", "String"));
+            var parameters = new UserConfigurableParameter[0];
+            IStatusProvider status = null;
+
+            Assert.False(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf", "%PDF-1"), "", ref fields, ref parameters, ref status));
+            Assert.Contains(_log.UserErrors, e => e.Contains("parent type 'site'"));
+            Assert.Empty(_api.ChildrenOf(site));
+        }
+
         private IConnection Connect(string password) => Connect("AlfrescoPlugin", _server.Url, password);
 
         private IConnection Connect(string plugin, string url, string password, bool expect_connected = true)
