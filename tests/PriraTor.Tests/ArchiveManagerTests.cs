@@ -139,6 +139,18 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void CheckRecords_ReportsARecordWithNoFieldsAndChecksTheRest()
+        {
+            var log = new MemoryLogger();
+            File.WriteAllText(Path.Combine(_archive, "store.xml"), File.ReadAllText(Path.Combine(_archive, "store.xml"))
+                .Replace("</data>", "<record index=\"4\" /></data>"));
+            var index = new ArchiveIndex(_archive) { Log = log };
+            index.Load(index.IndexFilePath);
+            Assert.False(index.CheckRecords());
+            Assert.Contains(Log(log), m => m.EndsWith("MISSING FIELD: Record ID 4 is missing a required field"));
+        }
+
+        [Fact]
         public void Open_FaultyArchiveShowsTheLogInsteadOfTheRecords()
         {
             File.WriteAllText(Path.Combine(_archive, "store.xml"), File.ReadAllText(Path.Combine(_archive, "store.xml"))
@@ -173,6 +185,21 @@ namespace PriraTor.Tests
                 Assert.True((bool)Call(form, "Filter_Results_Grid"));
                 Assert.Single(view);
                 Assert.Equal(1, (int)view[0]["prirator_archiver_index"]);
+            }
+        }
+
+        [Fact]
+        public void Search_DefaultDateRangeKeepsRecordsTimedOnTheLatestDay()
+        {
+            File.WriteAllText(Path.Combine(_archive, "store.xml"), File.ReadAllText(Path.Combine(_archive, "store.xml"))
+                .Replace("2012-01-11", "2012-01-11 14:30"));
+            using (var form = LoadForm())
+            {
+                var view = (DataView)Field<DataGridView>(form, "Results_Grid").DataSource;
+                var combo = Field<ComboBox>(form, "DateField_Combo");
+                combo.SelectedIndex = combo.Items.IndexOf("Document_Date");
+                Assert.True((bool)Call(form, "Filter_Results_Grid"));
+                Assert.Equal(3, view.Count);
             }
         }
 
