@@ -99,6 +99,20 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ReopenedArchive_CountsOnFromItsStoredSize()
+        {
+            Func<long> size = () => long.Parse(XDocument.Load(Path.Combine(_archive, "store.xml")).Descendants("EzeArchiveSizeInBytes").Single().Value);
+            Assert.Equal(ActionResult.Success, Upload(Fields(("Title", "a")), Write("a.pdf", "a"), Write("a.idx", "index")));
+            long first = size();
+
+            Assert.Equal(ActionResult.Success, _connector.Unload(_application_context));
+            Assert.Equal(ActionResult.Success, _connector.Load(_application_context));
+            Assert.Equal(ActionResult.Success, Upload(Fields(("Title", "b")), Write("b.pdf", "b"), Write("b.idx", "index")));
+
+            Assert.True(size() > first, $"{size()} <= {first}");
+        }
+
+        [Fact]
         public void ExistingArchive_OffersItsFields_RefusesOtherFieldsAndAChangedFixedSetting()
         {
             Assert.Equal(ActionResult.Success, Upload(Fields(("Title", "a")), Write("a.pdf", "a"), Write("a.idx", "index")));
