@@ -95,6 +95,20 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void CopyDocument_WithBlankFolderAndName_WritesTheCsvBesideTheDocumentAndKeepsIt()
+        {
+            _settings["OutputFolder"].Value = "";
+            _settings["CopyDocument"].Value = "true";
+            var references = new DocumentReferences();
+
+            Assert.Equal(ActionResult.Success, Upload(Fields(("Line[1]:Column[1]", "INV-7")), references));
+
+            Assert.Equal(new[] { "\"INV-7\"" }, File.ReadAllLines(Path.Combine(_temp, "scan.csv")));
+            Assert.Equal("%PDF invoice", File.ReadAllText(_document));
+            Assert.Equal(_document, references["DOCID"].InternalValue);
+        }
+
+        [Fact]
         public void ExistingCsv_AppendAddsDataLinesOnly_NewVersionWritesTheNextNumber_NoFieldsFails()
         {
             _settings["CreateHeader"].Value = "true";
