@@ -474,6 +474,16 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ServiceGetNode_TheServerHandleThatBrowseStartsFrom_IsTheRoot()
+        {
+            var (browse, connection, settings) = ServiceProvider<Service.Actions.IBrowse>("DocumentAndCollectionBrowseProvider");
+
+            var result = browse.GetNodeAsync(_service_context, connection, null, settings, "Server", CancellationToken.None).Result;
+
+            Assert.Equal((Service.StatusCodes.Success, "Server", true), (result.Status, result.Node?.Id, result.Node?.IsContainer == true));
+        }
+
+        [Fact]
         public void ServiceLookup_TheMenuItemsOfTheClassProperty_AnObjectTypeIsRequired()
         {
             var (lookup, connection, settings) = ServiceProvider<Service.Actions.ILookup>("PropertyMenuItemLookupProvider");
@@ -533,6 +543,48 @@ namespace PriraTor.Tests
 
             connection["Password"].Value = "wrong";
             Assert.Equal(Service.StatusCodes.Unauthorised, _service_connector.CheckUserAuth(_service_context, connection, none).Status);
+        }
+
+        [Fact]
+        public void ServiceUpload_ReplacesADocumentOfAClassNamedWithDocument_StoringAMenuPropertyAsItsItemNumber()
+        {
+            var purchase = new DsClass("PurchaseDocument", "Document");
+            purchase.Properties.Add(("Status", "Menu", false, new[] { "Open", "Paid" }));
+            _server.Classes.Add(purchase);
+            var order = _server.AddDocument(_invoices.Handle, "order.pdf", "application/pdf", Encoding.UTF8.GetBytes("%PDF order"), "PurchaseDocument");
+            var (upload, connection, settings) = ServiceProvider<Service.Actions.IUpload>("UploadDocumentProvider");
+            var server027 = typeof(PriraTor.IntegrationServices.IntegrationServicesSettings).Assembly;
+            var definition = (Service.Actions.Upload.IFieldSetDefinition)Activator.CreateInstance(server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSetDefinition"),
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { "Root", false }, null);
+            Assert.Equal(Service.StatusCodes.Success, upload.GetBuiltinUploadFieldsAsync(_service_context, connection, null, settings, definition, CancellationToken.None).Result.Status);
+            var required = Service.Actions.Upload.ValueRequiredTypes.None;
+            definition.GetType().GetMethods().Single(m => m.Name == "AddField" && m.GetParameters().Length == 12)
+                .Invoke(definition, new object[] { "Status", "", false, "", new[] { "Menu" }, "Menu", 0, 0, required, required, true, false });
+            var read_only = definition.GetType().GetMethod("AsReadOnly", Type.EmptyTypes).Invoke(definition, null);
+            var fields = (Service.Actions.Upload.IFieldSet)server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSet").GetMethod("FromDefinition").Invoke(null, new[] { read_only });
+            fields.Fields["DocuShare Folder/File"].Value = "order -rf " + order.Handle.Split('-')[1];
+            fields.Fields["Object Type"].Value = "PurchaseDocument";
+            fields.Fields["Status"].Value = "2. Paid";
+            var references = (IDocumentReferenceCollection)Activator.CreateInstance(server027.GetType("PriraTor.IntegrationServices.Connectors.DocumentReferences"), true);
+
+            var result = upload.UploadDocumentAsync(_service_context, connection, null, settings, fields, Write("new.pdf", "%PDF replaced"), null, references, CancellationToken.None).Result;
+
+            Assert.Equal(Service.StatusCodes.Success, result.Status);
+            Assert.Equal((2, "2"), (order.Versions.Count, order.Properties["Status"]));
+            Assert.StartsWith("%PDF replaced", Content(order));
+        }
+
+        [Fact]
+        public void ServiceCheckUserAuth_ManyChecksInTurn_EachGivesItsConnectionBackToThePool()
+        {
+            var (_, connection, _) = ServiceProvider<Service.Actions.IDownload>("DocumentDownloadProvider");
+            var none = new Service.Authorisation.ClientAuthorisation { Type = Service.Authorisation.InteractiveAuthorisationTypes.None };
+
+            // The pool holds 50 connections; a check that kept its connection would leave the 51st waiting for one.
+            var checks = System.Threading.Tasks.Task.Run(() => Enumerable.Range(0, 60).Select(_ => _service_connector.CheckUserAuth(_service_context, connection, none).Status).ToList());
+
+            Assert.True(checks.Wait(TimeSpan.FromSeconds(60)), "the checks used up the connection pool");
+            Assert.All(checks.Result, status => Assert.Equal(Service.StatusCodes.Success, status));
         }
 
         private readonly ServiceContext _service_context = new ServiceContext();
