@@ -119,6 +119,15 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Connector_LoadsAnswersItsHeartbeatAndUnloads()
+        {
+            Assert.Equal(ActionResult.Success, _connector.Load(_application_context));
+            Assert.True(_connector.IsLoaded);
+            Assert.Equal(ActionResult.Success, _connector.Heartbeat(_application_context));
+            Assert.Equal(ActionResult.Success, _connector.Unload(_application_context));
+        }
+
+        [Fact]
         public void UploadDocument_ParentDocumentWithWindowsLogon_ChecksInItsNextMajorVersion()
         {
             var connection = Connection("Windows");
