@@ -252,6 +252,31 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ChooseFromList_AnEmptyEntryBeforeTheItems_StillPreselectsAndReturnsTheItemsTicked()
+        {
+            OnUiThread(() =>
+            {
+                System.Collections.Generic.IEnumerable<string> chosen = null;
+                WhenShown<ChooseFromList_Form>(f =>
+                {
+                    // The empty entry gets no row, so the rows are Invoices, Orders and Receipts.
+                    var list = Get<ListView>(f, "Main_ListView");
+                    Assert.True(list.Items[1].Checked);
+                    Assert.False(list.Items[2].Checked);
+                    list.Items[2].Checked = true;
+                    Click(f, "OK_Button");
+                });
+                using (var form = new ChooseFromList_Form())
+                {
+                    Assert.Equal(DialogResult.OK, form.ShowChooseFromListForm(_context, "Select Recognition Jobs", "Select Recognition Jobs", new[] { "", "Invoices", "Orders", "Receipts" },
+                        new[] { "orders" }, true, "Select Recognition Jobs", out chosen, null, "PriraTor"));
+                }
+                Assert.Equal(new[] { "Orders", "Receipts" }, chosen);
+                Check();
+            });
+        }
+
+        [Fact]
         public void BarcodeType_GivesTheTypesTicked_OrTheNoBarcodeChoice()
         {
             OnUiThread(() =>
