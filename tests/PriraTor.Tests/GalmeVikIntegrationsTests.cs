@@ -316,6 +316,14 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Kfi_ReadsADateWhoseFormatPutsTheTimeFirst_TakingItsMinutesAsMinutes()
+        {
+            // A KFI date field's format, as the user writes it: lower-case mm after HH is minutes, before yyyy the month.
+            Assert.True(DateUtil.DateFromFormat("14:30 05/03/2024", "HH:mm dd/mm/yyyy", out var date));
+            Assert.Equal(new DateTime(2024, 3, 5, 14, 30, 0), date);
+        }
+
+        [Fact]
         public void Kfi_SkipsAFieldWhoseIgnoreActionConditionHolds()
         {
             var kfi = PriraTor.Models.Kfi.Default();
@@ -449,6 +457,61 @@ namespace PriraTor.Tests
             Assert.Equal("43", references.DocumentId);
             Assert.Equal("42", clone.DocumentId);
             Assert.Null(clone.DocumentUri);
+        }
+
+        private sealed class ActionType : IIntegrationActionProvider
+        {
+            public string Id { get; set; }
+            public string Name { get; set; }
+        }
+
+        [Fact]
+        public void ActionTypes_AreSortedNaturally_WhenNamesHoldArabicIndicDigitsAfterAsciiOnes()
+        {
+            var providers = new[] { new ActionType { Id = "b", Name = "Batch 7 \u0664" }, new ActionType { Id = "a", Name = "Batch 7 \u0663" } };
+
+            // The sort runs on a task, so that a comparer that never returns fails the test instead of hanging it.
+            var sort = System.Threading.Tasks.Task.Run(() => IntegrationManager.GetActionTypesComboBoxItems(providers, null));
+            Assert.True(sort.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(new[] { "a", "b" }, sort.Result.Select(i => i.Value));
+        }
+
+        [Fact]
+        public void PopCsvFile_ReadingBackwards_PopsEachRecordOnce_AndDeletesTheEmptiedFile()
+        {
+            var path = Path.Combine(_temp, "index.csv");
+            File.WriteAllText(path, "a,1\r\nb,2\r\nc,3\r\n");
+            var records = new List<string>();
+            using (var csv = new PopCSVFile_Class { ReadBackwards = true })
+            {
+                Assert.True(csv.OpenFile(path));
+                while (records.Count < 5 && csv.Read())
+                {
+                    records.Add(csv.Data[0]);
+                    Assert.True(csv.Pop());
+                }
+            }
+            Assert.Equal(new[] { "c", "b", "a" }, records);
+            Assert.False(File.Exists(path));
+        }
+
+        [Fact]
+        public void PopCsvFile_ReadingBackwardsTwiceBeforeSaving_KeepsTheRecordsNotRead()
+        {
+            var path = Path.Combine(_temp, "index.csv");
+            File.WriteAllText(path, "a,1\r\nb,2\r\nc,3\r\n");
+            using (var csv = new PopCsvFile { ReadBackwards = true })
+            {
+                Assert.True(csv.OpenFile(path));
+                Assert.True(csv.ReadLine());
+                Assert.Equal("c,3", csv.ReadBuffer);
+                Assert.True(csv.ReadLine());
+                Assert.Equal("b,2", csv.ReadBuffer);
+                Assert.True(csv.SaveChanges());
+                Assert.True(csv.ReadLine());
+                Assert.Equal("a,1", csv.ReadBuffer);
+            }
+            Assert.Equal("a,1", File.ReadAllText(path));
         }
     }
 }
