@@ -346,6 +346,28 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void SubmittingThePartDocumentAtTheFrontOfTheBatch_TakesItsPagesOutOfTheViewerFile()
+        {
+            // Page n carries a bar 40n wide, so the pages can be told apart once some have gone.
+            var document = Document(4, (g, page) => g.FillRectangle(Brushes.Black, 0, 0, 40 * page, 10));
+            _context.Viewer.SourceFilePath = document;
+            GalmeVik.ProcessingInfo.DocumentUtil.CreateCurrentBatch(_context, _job, DocumentSources.Scanned);
+            _context.CurrentBatch.AppendPages(4);
+            _context.PageSets.AppendSelectedPage(1, _context.CurrentBatch);
+            _context.PageSets.AppendSelectedPage(2, _context.CurrentBatch);
+            var part_document = true;
+            var restart_polling = false;
+
+            // The submitted document is pages 1 and 2, as PreparePages lists them.
+            Assert.True(JobUtil.RemoveSubmittedDocumentFromBatch(new[] { 1, 2, 0, 0 }, _temp, _job, _context, Viewer.Of(document, 1), ref part_document, out _, ref restart_polling));
+
+            Assert.Equal(2, ImageUtil.GetPageCount(document));
+            // The viewer file now starts with the third page: its bar reaches x=100, the second page's does not.
+            Assert.True(Luma(document, 1, 100, 5) < 50);
+            Assert.True(Luma(document, 1, 140, 5) > 200);
+        }
+
+        [Fact]
         public void EnhanceAllPages_AppliesTheViewerProfileToEveryPage()
         {
             var document = Document(2);
