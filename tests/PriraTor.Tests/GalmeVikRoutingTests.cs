@@ -127,6 +127,23 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void RoutePass_ADocumentTwoFoldersDown_DoesNotCostTheSourceFolderItsOwnDocument()
+        {
+            var context = NewContext();
+            var route = NewRoute(context, RoutingModes.Simple, "UNMATCHED");
+            route.MaximumFolderImportDepth = 2;
+            var nested = Directory.CreateDirectory(Path.Combine(route.SourcePath, "batch", "day1")).FullName;
+            File.WriteAllText(Path.Combine(nested, "scan5.pdf"), "%PDF-1.4 nested");
+            File.WriteAllText(Path.Combine(route.SourcePath, "scan6.pdf"), "%PDF-1.4 top");
+
+            RunPass(context, route);
+
+            // Sub-folders come first; taking the nested document must not drop the top one from the pass.
+            Assert.Empty(Directory.GetFiles(route.SourcePath, "*", SearchOption.AllDirectories));
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(_home, "out", "UNMATCHED")).Length);
+        }
+
+        [Fact]
         public void RouteSchedule_ARouteOutsideItsScheduleLeavesTheDocument_AndAnOvernightScheduleSpansMidnight()
         {
             var context = NewContext();
