@@ -312,6 +312,43 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void DefineZonesForm_InsertingTwoPagesBeforeThePage_MovesTheZonesOnItAndAfterItTwoPagesOn()
+        {
+            var context = NewContext();
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings);
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            // A two-page template with a data zone on each page.
+            var image_path = Path.Combine(_temp, "template.tif");
+            var imagxpress = new Drarivan.ImagXpressSdk.ImagXpress();
+            Drarivan.ImagXpressSdk.ImageX.InsertPages(imagxpress, BlankPage(), 1, 1, image_path, 1);
+            Drarivan.ImagXpressSdk.ImageX.InsertPages(imagxpress, BlankPage(), 1, 1, image_path, 2);
+            foreach (var page_number in new[] { 1, 2 })
+            {
+                var field = KfiField.Default();
+                field.Name = "OnPage" + page_number;
+                field.ZonePageNumber = page_number;
+                kfi.Fields.Add(field);
+            }
+            int[] pages = null;
+
+            using (var form = new DefineZones_Form())
+            {
+                var page = 1;
+                var zones = "";
+                Drive(form, () =>
+                {
+                    // As adding pages does once two pages are inserted into the image before page 1.
+                    typeof(DefineZones_Form).GetMethod("ShiftAllElementsToPage", flags).Invoke(form, new object[] { 1, 3, true });
+                    pages = kfi.Fields.Where(f => f.Name.StartsWith("OnPage")).Select(f => f.ZonePageNumber).ToArray();
+                    form.Close();
+                }, () => form.ShowDialog(null, TemplateConfigurationTypes.KFI_Type, true, kfi, null, ref page, image_path, ref zones, "", context,
+                    new ReplacePlaceholderSettings(context), null, new ProgressManager()));
+            }
+
+            Assert.Equal(new[] { 3, 4 }, pages);
+        }
+
+        [Fact]
         public void JobButtonsForm_AssignModeEditsAColumnTitle_AndSavesIt()
         {
             var context = NewContext();
@@ -365,6 +402,61 @@ namespace PriraTor.Tests
             var saved = SettingsUtil.CurrentOrDefaultKfi(SavedSettings(context).UserSettings).OmrGroups[0];
             Assert.Equal("Payment", saved.Name);
             Assert.Equal("0,2-3", saved.ValidHits);
+        }
+
+        [Fact]
+        public void CustomCsvEditor_DraggingAColumnOfAFullyIncludedRow_KeepsTheRowFullyIncluded()
+        {
+            // The data row of a custom CSV output, every cell included (-1), as KFI_Form hands it to the editor.
+            var settings = new GalmeVik.Controls.CustomCsvEditor.CustomCsvSettings();
+            var area = settings.Data;
+            area.Format = "<<A>>,<<B>>,<<C>>,<<D>>";
+            area.IncludeColumns = new System.Collections.Generic.List<int> { -1 };
+
+            // The user drags the first column's header to the second place.
+            settings.MoveColumnInFormat(area, 0, 1);
+
+            Assert.Equal("<<B>>,<<A>>,<<C>>,<<D>>", area.Format);
+            Assert.Equal(-1, area.IncludeColumns[0]);
+        }
+
+        [Fact]
+        public void ServerCounterCombo_FilledWhileDisabled_StaysDisabledAndUnchanged()
+        {
+            // The Options screen's server counter combo: made, disabled (identifiers off), then filled from the server.
+            using (var combo = new ComboBox { Enabled = false })
+            {
+                var manager = new GalmeVik.Controls.ComboBoxManager(combo, "(none)");
+                manager.SetItems(new[] { "BatchCounter", "DocCounter" });
+
+                Assert.False(combo.Enabled);
+                Assert.Equal("(none)", combo.Text);
+                Assert.Equal("", manager.Value);
+                Assert.False(manager.HasChanged);
+            }
+        }
+
+        [Fact]
+        public void VerticalNavbar_RemoveClickedAgainAfterTheLastItemIsRemoved_DoesNothing()
+        {
+            using (var form = new Form())
+            {
+                var navbar = new GalmeVik.Controls.VerticalNavbar { Dock = DockStyle.Fill };
+                form.Controls.Add(navbar);
+                form.Show();
+                navbar.Items.Owner.CanRemoveItems = true;
+                var removed = 0;
+                navbar.ItemRemoved += e => removed++;
+                navbar.SelectedItem = navbar.Items.Add("source", "Import folder");
+                var remove = Find<Button>(navbar, "Remove_Button");
+
+                remove.PerformClick();
+                remove.PerformClick();
+
+                Assert.Equal(1, removed);
+                Assert.Equal(0, navbar.Items.Count);
+                form.Close();
+            }
         }
     }
 }
