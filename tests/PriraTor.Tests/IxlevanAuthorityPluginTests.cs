@@ -174,5 +174,35 @@ namespace PriraTor.Tests
             Assert.True(result == PluginActionResult.UserAccepted, error);
             Assert.Equal(("IdNumber||7||Surname||Smith||GivenNames||John Paul||Initials||JP||Type||PERSON", "NR7"), (value, hidden));
         }
+
+        [Fact]
+        public void KfiLocationDetails_ImportedFromTheConfigFile_KeepTheLastMappingWithNoAuthorityField()
+        {
+            var config = Path.Combine(_temp, "locations.xml");
+            File.WriteAllText(config, "<Config><NARContact><TRIMLocationNameField>NAM_FAM</TRIMLocationNameField><FieldMappings>" +
+                "<Mapping><TRIMField>City</TRIMField><AuthorityField>TOWN</AuthorityField></Mapping>" +
+                "<Mapping><TRIMField>Fax</TRIMField><AuthorityField></AuthorityField></Mapping></FieldMappings></NARContact></Config>");
+            var connection = Parameters(_plugin.ConnectionInterface.ConnectionParameters);
+            var parameters = Parameters(_plugin.KfiInterface.FieldBrowseParameters, ("NarConfigPath", config));
+            var value = "";
+            WhenShown(("ConfigureLocations_Form", form =>
+            {
+                form.Controls.Find("ImportConfigSettings_Button", true).OfType<Button>().Single().PerformClick();
+                form.Controls.Find("OK_Button", true).OfType<Button>().Single().PerformClick();
+            }));
+
+            Assert.True(_plugin.ConnectionInterface.Connect(ref connection));
+            try
+            {
+                Assert.Equal(PluginActionResultHelper.UserAccepted, _plugin.KfiInterface.EditCustomParameter("NarDetails", ref parameters, ref value));
+            }
+            finally
+            {
+                _plugin.ConnectionInterface.Disconnect(false);
+            }
+
+            Assert.Null(_drive_error);
+            Assert.Equal("IDNUMBER || [nar_num] ||| TITLE || [NAM_FAM] ||| CITY || TOWN ||| FAX || ", value);
+        }
     }
 }
