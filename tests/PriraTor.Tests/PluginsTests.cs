@@ -92,6 +92,29 @@ namespace PriraTor.Tests
             Assert.Contains(_log.UserErrors, m => m.Contains("Maximum archive size of 1MB"));
         }
 
+        [Fact]
+        public void ArchiverWithTheFileCountLimitLiftedKeepsFillingTheLastDocumentsFolder()
+        {
+            var connection = Connect(LoadPlugin("PriraTor Archiver"), Path.Combine(_temp, "archive"));
+            var upload = connection.UploadHandler;
+            var parameters = upload.UploadParameters.ToArray();
+            SetValue(parameters, "StoreIndexes", "CheckBox:Unchecked");
+            SetValue(parameters, "UseOriginalFilenames", "CheckBox:Unchecked");
+            SetValue(parameters, "MaxFileCount", "1");
+            var fields = new[] { Field("Title", "a") };
+            string index = WriteFile("a.idx", "index");
+
+            Assert.True(Upload(upload, WriteFile("a.pdf", "a"), index, fields, parameters));
+            SetValue(parameters, "MaxFileCount", "0");
+            Assert.True(Upload(upload, WriteFile("b.pdf", "b"), index, fields, parameters));
+            Assert.True(Upload(upload, WriteFile("c.pdf", "c"), index, fields, parameters));
+
+            string archive = Path.Combine(_temp, "archive");
+            Assert.True(File.Exists(Path.Combine(archive, "Documents0001", "0.pdf")));
+            Assert.True(File.Exists(Path.Combine(archive, "Documents0001", "2.pdf")));
+            Assert.False(Directory.Exists(Path.Combine(archive, "Documents0002")));
+        }
+
         private IConnection LoadPlugin(string name)
         {
             // Plugins\<Name>\<Name>.dll, and the first concrete class whose interface is IConnection.
