@@ -141,16 +141,16 @@ namespace GalmeVik.Dialogs
                     $"Fill Req = {current_field.HitFillMinimumPercentage:00.00}%");
 
                 // The cut-off is minimum minus questionable margin, for example 60 - 10 = 50: a
-                // fill of 49.99 is a Miss and 50.01 is a Hit. The cast to decimal lets the double
-                // fill compare with the decimal settings.
+                // fill of 49.99 is a Miss, 50.01 is Questionable and 60 is a Hit. The cast to
+                // decimal lets the double fill compare with the decimal settings.
                 if ((decimal)result.FillPercentage <
                     current_field.HitFillMinimumPercentage - current_field.HitFillQuestionablePercentage)
                 {
                     AddToRowArray(ref row_items, $"Fill Found = {result.FillPercentage:00.00}%");
                     AddToRowArray(ref row_items, "Miss");
                 }
-                else if ((decimal)result.FillPercentage >
-                         current_field.HitFillMinimumPercentage - current_field.HitFillQuestionablePercentage)
+                else if ((decimal)result.FillPercentage >=
+                         current_field.HitFillMinimumPercentage)
                 {
                     AddToRowArray(ref row_items, $"Fill Found = {result.FillPercentage:00.00}%");
                     AddToRowArray(ref row_items, "Hit");
