@@ -166,13 +166,10 @@ namespace GalmeVik.Dialogs
                 {
                     // Just in case this is the first creation
                     NotateXpress_Control.ClientWindow = Main_ImageXView.Handle;
-                    // The Layer is added inside a using block, so it is disposed when the block
-                    // exits; the layer is then re-read from the collection by index instead of
-                    // through this local.
-                    using (Layer layer = new Layer())
-                    {
-                        NotateXpress_Control.Layers.Add(layer);
-                    }
+                    // The Layer is added to the collection, which keeps it alive; the layer is
+                    // then re-read from the collection by index instead of through this local.
+                    Layer layer = new Layer();
+                    NotateXpress_Control.Layers.Add(layer);
                     NotateXpress_Control.Layers[0].Select();
                     return NotateXpress_Control.Layers[0];
                 }
@@ -212,11 +209,9 @@ namespace GalmeVik.Dialogs
                 {
                     if (NotateXpress_Control.Layers.Count == 0)
                     {
-                        using (Layer layer = new Layer())
-                        {
-                            NotateXpress_Control.Layers.Add(layer);
-                            NotateXpress_Control.Layers[0].Select();
-                        }
+                        Layer layer = new Layer();
+                        NotateXpress_Control.Layers.Add(layer);
+                        NotateXpress_Control.Layers[0].Select();
                     }
 
                     if (NotateXpress_Control.Layers.Selected() == null)
