@@ -143,6 +143,8 @@ namespace GalmeVik.Dialogs
 
 							dictionary.Save(dictionary_name);
 
+							Export_Button.Enabled = File.Exists(dictionary_name);
+
 							FadingNotification.Show($"Imported {Path.GetFileNameWithoutExtension(dictionary_name)} dictionary", this, 2000, 50, false);
 						}
 
