@@ -168,13 +168,14 @@ namespace GalmeVik.Dialogs
 					.FirstOrDefault(x => x.RecognitionPage.PageNumber == page_number);
 				if (discovery_page_result != null)
 				{
-					// Keyed by profile name, so two profiles with the same name on one page make
-					// ToDictionary throw; the catch below then logs it and no results are listed.
+					// Keyed by profile name; when two profiles on one page share a name, only the
+					// first one's OCR lines are kept.
 					_previousOcrText = discovery_page_result
 						.ProfileResults
+						.GroupBy(i => i.Profile.Name)
 						.ToDictionary(
-							i => i.Profile.Name,
-							i => i.OcrLines);
+							g => g.Key,
+							g => g.First().OcrLines);
 
 					var objects = new List<DiscoverResult>();
 					foreach (DiscoveryProfileResult result in discovery_page_result.ProfileResults)
