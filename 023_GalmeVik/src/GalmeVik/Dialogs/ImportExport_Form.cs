@@ -179,6 +179,10 @@ namespace GalmeVik.Dialogs
         /// The tree a drag began in, read by the drop handlers.
         /// </summary>
         private TreeView _sourceTree;
+        private PriraTorSettings _previousSettings;
+        private IConfigFile _previousConfigFile;
+        private string _restoreConfigFilePath;
+        private string _restoreBackupConfigFilePath;
         #endregion
 
         public ImportExport_Form()
@@ -414,6 +418,10 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void UpdateProgressBar(string status_message, int status_value)
         {
+            // ReportProgress only posts to the UI thread. The handler reads _statusMessage
+            // whenever it runs, so it shows the latest message, not necessarily the one set
+            // alongside this value.
+            _statusMessage = status_message;
             if (status_value <= ImportExport_ProgressBar.Maximum)
             {
                 if (status_value >= ImportExport_ProgressBar.Minimum)
@@ -429,10 +437,6 @@ namespace GalmeVik.Dialogs
             {
                 Export_BackgroundWorker.ReportProgress(100); // 100%
             }
-            // ReportProgress only posts to the UI thread. The handler reads _statusMessage
-            // whenever it runs, so it shows the latest message, not necessarily the one set
-            // alongside this value.
-            _statusMessage = status_message;
         }
 
         /// <summary>
@@ -654,11 +658,6 @@ namespace GalmeVik.Dialogs
                     // not merged item by item.
                     target.JobButtons = source.JobButtons.DeepClone();
                     successfully_transferred_file &= TransferJobButtonLogos();
-                }
-
-                if (items.Lookups.Count > 0)
-                {
-                    TransferSelectedLookups(items.Lookups);
                 }
 
                 if (ImportExportAnnotations_CheckBox.Checked)
@@ -2797,12 +2796,6 @@ namespace GalmeVik.Dialogs
                         File.Copy(_context.ConfigFile.FilePath, Path.Combine(Path.GetDirectoryName(_context.ConfigFile.FilePath), string.Format(CONFIG_BACKUP_FORMAT, DateTime.Now, Path.GetFileName(_context.ConfigFile.FilePath))), true);
                         backup_config_file_path = Path.Combine(Path.GetDirectoryName(_context.ConfigFile.FilePath), CONFIG_BACKUP_FILE);
                         File.Copy(_context.ConfigFile.FilePath, backup_config_file_path, true);
-                        UserSettings.Jobs.Clear();
-                        UserSettings.Kfis.Clear();
-                        UserSettings.Uploads.Clear();
-                        UserSettings.Routes.Clear();
-                        UserSettings.Reports.Clear();
-                        UserSettings.Barcodes.Clear();
                         // The chosen backup overwrites the live config file and is then reloaded
                         // into fresh IniConfig and settings objects. The previous objects are kept
                         // so that a failed load or validation can put them back.
@@ -2834,16 +2827,12 @@ namespace GalmeVik.Dialogs
                         if (SettingsValidator.ValidateFullConfig(_context.Settings, true))
                         {
                             MireTo.DebugMessage("Finished settings validation");
+                            _previousSettings = existing_settings;
+                            _previousConfigFile = existing_config_file;
+                            _restoreConfigFilePath = existing_config_path;
+                            _restoreBackupConfigFilePath = backup_config_file_path;
                             ApplyWorkerOptions();
                             Export_BackgroundWorker.RunWorkerAsync();
-                            if (_importFailed)
-                            {
-                                MireTo.DebugError("Import failed - restoring from backup");
-                                File.Copy(backup_config_file_path, existing_config_path, true);
-                                _context.Settings = existing_settings;
-                                _context.ConfigFile = existing_config_file;
-                            }
-                            SettingsUtil.SerialiseAndSaveAppSettings(_context);
                         }
                         else
                         {
@@ -3106,6 +3095,10 @@ namespace GalmeVik.Dialogs
         private void Export_BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             CompleteProgressBar();
+            if (_previousSettings != null)
+            {
+                FinishFullRestore();
+            }
             if (_transferSuccessful)
             {
                 _transferMessage = (_exportMode ? "Export" : "Import") + " completed successfully.";
@@ -3124,6 +3117,44 @@ namespace GalmeVik.Dialogs
             else
             {
                 ImportExport_ProgressBar.ModifyState(ProgressBarStates.Error);
+            }
+        }
+
+        /// <summary>
+        /// Runs on the UI thread after a full restore worker has finished. A failed run puts back
+        /// the previous config file and settings; a successful one empties the previous
+        /// collections. The settings are saved either way.
+        /// </summary>
+        private void FinishFullRestore()
+        {
+            try
+            {
+                if (!_transferSuccessful)
+                {
+                    MireTo.DebugError("Import failed - restoring from backup");
+                    File.Copy(_restoreBackupConfigFilePath, _restoreConfigFilePath, true);
+                    _context.Settings = _previousSettings;
+                    _context.ConfigFile = _previousConfigFile;
+                }
+                else
+                {
+                    _previousSettings.UserSettings.Jobs.Clear();
+                    _previousSettings.UserSettings.Kfis.Clear();
+                    _previousSettings.UserSettings.Uploads.Clear();
+                    _previousSettings.UserSettings.Routes.Clear();
+                    _previousSettings.UserSettings.Reports.Clear();
+                    _previousSettings.UserSettings.Barcodes.Clear();
+                }
+                SettingsUtil.SerialiseAndSaveAppSettings(_context);
+            }
+            catch (Exception ex)
+            {
+                MireTo.DebugError(ex);
+            }
+            finally
+            {
+                _previousSettings = null;
+                _previousConfigFile = null;
             }
         }
 
