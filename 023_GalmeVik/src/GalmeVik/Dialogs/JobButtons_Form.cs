@@ -45,6 +45,10 @@ namespace GalmeVik.Dialogs
         private bool _showingCommonHeaderLogo;
         private bool _assignMode;
         /// <summary>
+        /// Copies of the button models taken when assign mode starts, so Cancel can put them back.
+        /// </summary>
+        private List<PriraTor.Models.JobButton> _assignModeButtonsBackup;
+        /// <summary>
         /// This is set only by ShowCommonHeaderLogo, and it is true only when the image actually
         /// loaded.
         /// </summary>
@@ -1054,7 +1058,7 @@ namespace GalmeVik.Dialogs
 
             try
             {
-                job_button_index = _jobButtonSection.JobButtonIndex;
+                job_button_index = ((_jobButtonSection.JobButtonPage - 1) * _buttonsPerPage) + (_jobButtonSection.JobButtonIndex % _buttonsPerPage);
                 MireTo.DebugMessage("Selected button index is " + job_button_index, MessageSeverity.InfoDetail);
 
                 // Locate the next button below us with a job assigned
@@ -1299,7 +1303,7 @@ namespace GalmeVik.Dialogs
                                     string scan_profile_name = button.ScanProfileName.NonNull();
                                     // A scanner button with no profile takes the job's first
                                     // profile, and settings are saved at once.
-                                    if (string.IsNullOrEmpty(scan_profile_name))
+                                    if (string.IsNullOrEmpty(scan_profile_name) && scan_profile_names.Count > 0)
                                     {
                                         scan_profile_name = scan_profile_names[0];
                                         button.ScanProfileName = scan_profile_name;
@@ -1673,7 +1677,7 @@ namespace GalmeVik.Dialogs
                     bool result = editor_form.ShowDialog(this) == DialogResult.OK;
                     if (result)
                     {
-                        if (!buttonVerified)
+                        if (!assignable && !buttonVerified)
                         {
                             // If assigning a new button to an invalid button, then save
                             // This means invalid buttons from older versions or clean installs are always correctable.
@@ -1802,6 +1806,11 @@ namespace GalmeVik.Dialogs
                         // page. LoadSettings rebuilds the title, logo and colour lists from the
                         // section, which drops unsaved edits to them.
                         _assignMode = false;
+                        if (_assignModeButtonsBackup != null)
+                        {
+                            _jobButtonSection.Buttons.Clear();
+                            _jobButtonSection.Buttons.AddRange(_assignModeButtonsBackup);
+                        }
                         LoadSettings();
                         _showingCommonHeaderLogo = ShowCommonHeaderLogo();
                         DrawPage();
@@ -1837,6 +1846,10 @@ namespace GalmeVik.Dialogs
                     SaveSettings();
                 }
                 _assignMode = !_assignMode;
+                if (_assignMode)
+                {
+                    _assignModeButtonsBackup = _jobButtonSection.Buttons.Select(button => button.DeepClone()).ToList();
+                }
                 // The header image is reloaded because it may have changed in assign mode.
                 // ShowColumnLogos, run from DrawPage, reads the result.
                 _showingCommonHeaderLogo = ShowCommonHeaderLogo();
@@ -2026,7 +2039,7 @@ namespace GalmeVik.Dialogs
                     {
                         using (var FileDialog_File = new OpenFileDialog())
                         {
-                            FileDialog_File.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
+                            FileDialog_File.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
                             FileDialog_File.Filter = DIALOG_IMAGE_FILES_FILTER;
                             FileDialog_File.FilterIndex = 1;
                             FileDialog_File.Title = "Select Image";
@@ -2060,6 +2073,7 @@ namespace GalmeVik.Dialogs
                                                     // Cancelling the overwrite prompt puts back the item
                                                     // recorded when the box was entered.
                                                     cmb.SelectedIndex = _previousSelectedColumnImageIndex;
+                                                    selection = cmb.Text;
                                                     break;
                                             }
                                         }
@@ -2111,7 +2125,7 @@ namespace GalmeVik.Dialogs
                 case BROWSE_ITEM:
                     using (var FileDialog_File = new OpenFileDialog())
                     {
-                        FileDialog_File.InitialDirectory = Environment.SpecialFolder.MyPictures.ToString();
+                        FileDialog_File.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
                         FileDialog_File.Filter = DIALOG_IMAGE_FILES_FILTER;
                         FileDialog_File.FilterIndex = 1;
                         FileDialog_File.Title = "Select Image";
@@ -2152,7 +2166,8 @@ namespace GalmeVik.Dialogs
                                             File.Copy(FileDialog_File.FileName, combineResult);
                                             break;
                                         case DialogResult.Cancel:
-                                            selection = _commonHeaderLogoPath; //no selection change
+                                            combineResult = _commonHeaderLogoPath;
+                                            selection = string.IsNullOrEmpty(combineResult) ? NONE_ITEM : Path.GetFileName(combineResult); //no selection change
                                             break;
                                     }
                                 }
@@ -2352,8 +2367,12 @@ namespace GalmeVik.Dialogs
 
                                     // The loaded image is kept so assign mode and FormClosed can
                                     // dispose it and release the file.
+                                    var previous_image = _columnLogoImages[column_index];
+                                    var previous_logo = _columnLogos[column_index].Image;
                                     _columnLogoImages[column_index] = Image.FromFile(column_logo);
                                     _columnLogos[column_index].Image = ShrinkImage(_columnLogoImages[column_index], _columnLogos[column_index].Size);
+                                    if (previous_logo != null && previous_logo != previous_image) previous_logo.Dispose();
+                                    if (previous_image != null) previous_image.Dispose();
                                     _columnLogos[column_index].Show();
                                 }
                                 catch (Exception err)
