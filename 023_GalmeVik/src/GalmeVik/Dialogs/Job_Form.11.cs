@@ -322,7 +322,7 @@ namespace GalmeVik.Dialogs
                             // the lookup, so it stores that adjusted name.
                             profile.ActionProvider = IntegrationManager.GetActionProviderByName(profile.IntegrationWrapper.JobImportProviders, ref new_value);
                             profile.ImportSettings = profile.ActionProvider?.LoadSettings(integrationContext,
-                                ActionSettingsStore.ForRoutingImport(profileSettings), null, true);
+                                ActionSettingsStore.ForJobImport(profileSettings), null, true);
 
                             profile.ConnectorActionId = new_value;
                             // The old action's rows are removed before the new action's settings
@@ -399,7 +399,7 @@ namespace GalmeVik.Dialogs
                             // whereas file profiles take theirs from the job import providers.
                             profile.ActionProvider = IntegrationManager.GetActionProviderByName(profile.IntegrationWrapper.JobBulkImportProviders, ref new_value);
                             profile.ImportSettings = profile.ActionProvider?.LoadSettings(integrationContext,
-                                ActionSettingsStore.ForRoutingImport(profileSettings), null, true);
+                                ActionSettingsStore.ForJobImport(profileSettings), null, true);
 
                             profile.ConnectorActionId = new_value;
                             ImportSettings_PropertyGrid.Properties.DeleteChildrenOf(IMPORT_DOCUMENTS_CATEGORY_ID);
