@@ -178,7 +178,7 @@ namespace GalmeVik.Dialogs
                     return "PromptForNextFile";
                 // An unparsable cache limit is read as 0 before comparison.
                 if (CommonFunctions.ForceConvertToInt32(_folderImportProperties["ImportFileCacheLimit"].Value, 0) != job.ImportFolderFileCacheLimit)
-                    return "PollingInterval";
+                    return "ImportFileCacheLimit";
                 // The saved sort mode is converted to its display name, so the combo text must use
                 // the same names as FileSortModesConverter.
                 if (_folderImportProperties["FileSortMode"].Value != FileSortModesConverter.ConvertToName(job.ImportFolderFileSortMode))
