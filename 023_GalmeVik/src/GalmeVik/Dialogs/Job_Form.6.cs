@@ -158,7 +158,7 @@ namespace GalmeVik.Dialogs
                 IntegrationManager.ExtractSettingsFromPropertyGrid(Plugin_PropertyGrid,
                     _currentConnectionSettings, CONNECTION_SETTING_PREFIX);
                 _currentIntegration.SaveConnectionSettings(integrationContext,
-                    new OutputConnectionSettingsStore(_currentJob), _currentConnectionSettings);
+                    new OutputConnectionSettingsStore(_currentJob), _integrationConnectionSettings);
 
                 if (_outputProvider != null)
                 {
@@ -212,7 +212,7 @@ namespace GalmeVik.Dialogs
                         _currentIntegration.LoadConnectionSettings(integrationContext,
                             new OutputConnectionSettingsStore(_currentJob), true);
                     IntegrationManager.ExtractSettingsFromPropertyGrid(Plugin_PropertyGrid,
-                        _currentConnectionSettings, "");
+                        _currentConnectionSettings, CONNECTION_SETTING_PREFIX);
                     if (IntegrationManager.SettingsHaveChanged(
                         connectionSettings,
                         _currentConnectionSettings))
@@ -655,8 +655,6 @@ namespace GalmeVik.Dialogs
                 {
                     using( new ShowWaitCursor( this ) )
                     {
-                        UserSettings.Jobs.UpdateName(_currentJob, new_job_name);
-
                         // A change of case only is not a directory rename, since Windows paths
                         // ignore case and Directory.Move would fail on the same folder. For
                         // example, "Scan" to "scan" skips the move.
@@ -671,8 +669,7 @@ namespace GalmeVik.Dialogs
                                     $"Renaming custom separator directory {custom_separator_directory}.",
                                     MessageSeverity.InfoNormal);
                                 // Throws if a folder with the new name already exists. The catch
-                                // then returns false, even though the job name has already been
-                                // updated above.
+                                // then returns false before the job name is updated below.
                                 Directory.Move(custom_separator_directory,
                                     Path.Combine(
                                         Path.Combine(_context.CommonDataFolder, "Separator_Pages"),
@@ -680,6 +677,8 @@ namespace GalmeVik.Dialogs
                                     );
                             }
                         }
+
+                        UserSettings.Jobs.UpdateName(_currentJob, new_job_name);
 
                         // Keeps the remembered current job pointing at the renamed job.
                         UserSettings.CurrentJobName = _currentJob.Name;
