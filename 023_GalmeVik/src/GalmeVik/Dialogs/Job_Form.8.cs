@@ -274,10 +274,10 @@ namespace GalmeVik.Dialogs
             MireTo.DebugMessage("EnableOCRTabControls", MessageSeverity.InfoDetail);
 
             // With no engine selected the defaults leave the threshold, dictionary and language
-            // settings enabled even when enable_controls is false, and keep PDF text extraction
+            // settings following enable_controls, and keep PDF text extraction
             // disabled.
             var selectedEngine = OcrEngines.AbbyySdk;
-            var selectedEngineValid = true;
+            var selectedEngineValid = enable_controls;
             var compareAreaAllowed = false;
 
             OCREngine_Combo.Enabled = enable_controls;
@@ -606,12 +606,12 @@ namespace GalmeVik.Dialogs
             var cursor = Cursor;
             Cursor = Cursors.WaitCursor;
 
-            // This save runs before the try block, so an exception from it leaves the flag set and
-            // the wait cursor shown.
-            SaveCurrentJobSettings(false);
-
+            // This save runs inside the try block, so an exception from it still clears the flag and
+            // restores the cursor.
             try
             {
+                SaveCurrentJobSettings(false);
+
                 var scanProfile = _currentJob.CurrentScanProfile();
 
                 var driverType = scanProfile.ScannerDriverType;
