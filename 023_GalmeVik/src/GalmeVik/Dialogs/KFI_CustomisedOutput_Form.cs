@@ -184,6 +184,8 @@ namespace GalmeVik.Dialogs
             enabled = enabled && (PrependHeadings_CheckBox.Enabled || CustomHeadings_CheckBox.Enabled ||
                 InsertDataText_CheckBox.Enabled || AppendFooter_CheckBox.Enabled);
             enabled = enabled && _selectedTextbox != LastTextBox_Enum.NothingSelected;
+            Field_ListView.Enabled = enabled;
+            InsertFields_Button.Enabled = enabled;
 
         }
 
@@ -473,7 +475,7 @@ namespace GalmeVik.Dialogs
             FixedWidthFields_CheckBox.Enabled = enabled;
             FixedWidthFields_CheckBox.Checked = enabled &&
                 _settingsFile.CurrentKFI.get_UseFixedWidthFields(fileIndex);
-            ExcludeBlankFieldsFromXML_CheckBox.Enabled = also_enabled;
+            ExcludeBlankFieldsFromXML_CheckBox.Enabled = also_enabled && DefaultXMLFormat_RadioButton.Checked;
             // Kept ticked only for the XML formats, in every display mode.
             ExcludeBlankFieldsFromXML_CheckBox.Checked = 
                 (DefaultXMLFormat_RadioButton.Checked || CustomXMLFormat_RadioButton.Checked) &&
@@ -563,7 +565,7 @@ namespace GalmeVik.Dialogs
 
             if (OutputFile_ComboBox.Enabled)
             {
-                _previousFileIndex = (OutputFile_ComboBox.Text == "1") ? 1 : 0;
+                _previousFileIndex = (OutputFile_ComboBox.Text == "2") ? 1 : 0;
                 OutputFile_ComboBox.SelectedIndex = _previousFileIndex;
             }
 
@@ -825,15 +827,15 @@ namespace GalmeVik.Dialogs
                 {
                     // check if the old delimiter is used in the any of the fields
                     bool delimiterInUse = false;
-                    if (RegularExpressions.IsMatch(CustomHeader_TextBox.Text, _fieldSeparator[file_index], System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                    if (RegularExpressions.IsMatch(CustomHeader_TextBox.Text, System.Text.RegularExpressions.Regex.Escape(_fieldSeparator[file_index]), System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                     {
                         delimiterInUse = true;
                     }
-                    else if (RegularExpressions.IsMatch(CustomDataFormat_TextBox.Text, _fieldSeparator[file_index], System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                    else if (RegularExpressions.IsMatch(CustomDataFormat_TextBox.Text, System.Text.RegularExpressions.Regex.Escape(_fieldSeparator[file_index]), System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                     {
                         delimiterInUse = true;
                     }
-                    else if (RegularExpressions.IsMatch(CustomFooter_TextBox.Text, _fieldSeparator[file_index], System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                    else if (RegularExpressions.IsMatch(CustomFooter_TextBox.Text, System.Text.RegularExpressions.Regex.Escape(_fieldSeparator[file_index]), System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                     {
                         delimiterInUse = true;
                     }
