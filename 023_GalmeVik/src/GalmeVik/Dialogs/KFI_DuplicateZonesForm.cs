@@ -13,6 +13,7 @@ namespace GalmeVik.Dialogs
         private int _copyFromPage;
         private int _copyToPage;
         private SelectedZonesForDuplication _selectedZonesToDuplicate;
+        private bool _hasSelectedZones;
         private DuplicationZoneTypes _duplicateZoneTypes;
         private bool _includeUnfixedZones;
         private int _pageFromMax;
@@ -46,6 +47,8 @@ namespace GalmeVik.Dialogs
             _copyFromPage = copy_from_page;
             _copyToPage = copy_to_page;
             _selectedZonesToDuplicate = selected_zones_to_duplicate;
+            // The caller passes Selected Zones only when zones are selected on the page.
+            _hasSelectedZones = selected_zones_to_duplicate == SelectedZonesForDuplication.SelectedZones;
             _duplicateZoneTypes = duplicate_zone_types;
             _includeUnfixedZones = include_unfixed_zones;
             source_kfi_name = "";
@@ -113,19 +116,20 @@ namespace GalmeVik.Dialogs
 
                 case SelectedZonesForDuplication.AllZones:
                     AllZones_RadioButton.Checked = true;
-                    // All Zones leaves the selected-zones choice unavailable until the current
-                    // template is chosen again.
-                    SelectedZones_RadioButton.Enabled = false;
+                    // All Zones leaves the selected-zones choice available only when zones are
+                    // selected, also after the current template is chosen again.
+                    SelectedZones_RadioButton.Enabled = _hasSelectedZones;
                     break;
 
                 case SelectedZonesForDuplication.SelectedTypes:
                     SelectedTypes_RadioButton.Checked = true;
 
                     // Each type box is ticked only when its flag is set in the stored mask.
-                    Fields_CheckBox.Checked = (_duplicateZoneTypes & DuplicationZoneTypes.Fields) == DuplicationZoneTypes.Fields;
-                    OMRGroups_CheckBox.Checked = (_duplicateZoneTypes & DuplicationZoneTypes.OMRGroups) == DuplicationZoneTypes.OMRGroups;
-                    RegistrationPoints_CheckBox.Checked = (_duplicateZoneTypes & DuplicationZoneTypes.RegistrationPoints) == DuplicationZoneTypes.RegistrationPoints;
-                    OmitZones_CheckBox.Checked = (_duplicateZoneTypes & DuplicationZoneTypes.OmitZones) == DuplicationZoneTypes.OmitZones;
+                    DuplicationZoneTypes storedTypes = _duplicateZoneTypes;
+                    Fields_CheckBox.Checked = (storedTypes & DuplicationZoneTypes.Fields) == DuplicationZoneTypes.Fields;
+                    OMRGroups_CheckBox.Checked = (storedTypes & DuplicationZoneTypes.OMRGroups) == DuplicationZoneTypes.OMRGroups;
+                    RegistrationPoints_CheckBox.Checked = (storedTypes & DuplicationZoneTypes.RegistrationPoints) == DuplicationZoneTypes.RegistrationPoints;
+                    OmitZones_CheckBox.Checked = (storedTypes & DuplicationZoneTypes.OmitZones) == DuplicationZoneTypes.OmitZones;
                     break;
             }
         }
