@@ -441,13 +441,13 @@ namespace GalmeVik.Dialogs
 				// the combo box, with the field names after them (see SetupComboBoxes).
 				if (Zone_ComboBox.SelectedIndex < _systemNonOutputPlaceholders.Length)
 				{
-					Sstr = "<<(" + Zone_ComboBox.Text + ")>>";
+					Sstr = "<<" + Zone_ComboBox.Text + ">>";
 				}
 				else
 				{
 					// Field entries must contain ". ", or index 1 is out of range. The part after
 					// the first ". " becomes the placeholder, so "3. Invoice" gives "<<Invoice>>".
-					Sstr = "<<" + (Zone_ComboBox.Text.Split(new string[] { ". " }, StringSplitOptions.None))[1] + ">>";
+					Sstr = "<<" + (Zone_ComboBox.Text.Split(new string[] { ". " }, 2, StringSplitOptions.None))[1] + ">>";
 				}
 				
 				// Placeholders are kept apart by ';'. With the caret at the start, the new one is
