@@ -114,11 +114,12 @@ namespace GalmeVik.Dialogs
                 catch (Exception error)
                 {
                     MireTo.DebugError(error);
+                    MireTo.LogWarningAndShowUser("Unable to import the list: " + error.Message, "", MessageSeverity.ErrorSevere);
                 }
                 finally
                 {
                     // The finally block restores the cursor even when reading the file throws,
-                    // because the catch only logs the error.
+                    // because the catch does not restore it.
                     Cursor = Cursors.Default;
                 }
             }
@@ -333,7 +334,7 @@ namespace GalmeVik.Dialogs
                             {
                                 // The copy target is always "<templates folder>\<template
                                 // name>.tif"; File.Copy throws if that file already exists, and
-                                // the catch below only logs it.
+                                // the catch below reports it to the user.
                                 copied_template_path = Path.Combine(AppFolderPaths.KfiTemplates(_context),
                                     _kfi.Name + ".tif");
                                 //Check if the chosen file is already in the KFI Templates folder
@@ -366,7 +367,7 @@ namespace GalmeVik.Dialogs
                         // Blank boxes are filled first so int.Parse and the location string never
                         // see empty text.
                         FormUtil.SetTextBoxIfBlank(Page_TextBox, "1");
-                        // int.Parse throws on non-numeric page text; the exception is only logged
+                        // int.Parse throws on non-numeric page text; the exception is reported
                         // and the zone form is not opened.
                         _zonePageNumber = int.Parse(Page_TextBox.Text);
                         FormUtil.SetTextBoxIfBlank(Left_TextBox, "0");
@@ -381,6 +382,7 @@ namespace GalmeVik.Dialogs
                 catch (Exception error)
                 {
                     MireTo.DebugError(error);
+                    MireTo.LogWarningAndShowUser("Unable to define the zone: " + error.Message, "", MessageSeverity.ErrorSevere);
                 }
             }
         }
