@@ -251,7 +251,7 @@ namespace GalmeVik.Dialogs
 			MissValue_Label.Enabled = using_OMR;
 			MissValue_TextBox.Enabled = using_OMR;
 			NAValue_Label.Enabled = using_OMR;
-			NAValue_Label.Enabled = using_OMR;
+			NAValue_TextBox.Enabled = using_OMR;
 
 			// The defaults checkbox depends only on the OMR type, not on the licence, so it stays
 			// usable to switch defaults on and off.
