@@ -72,11 +72,11 @@ namespace GalmeVik.Dialogs
 
     private void SetMinAndMaxFieldLengthsForDate()
     {
-      // Both guards return before any box is touched: an entry not in the supported date formats,
-      // or the variable date entry, keeps whatever lengths are already shown.
-      if (!ArrayUtil.Contains(ApplicationConstants.SUPPORTED_DATE_FORMATS, DataFormat_ComboBox.Text) || DataFormat_ComboBox.Text == ApplicationConstants.VARIABLE_DATE_NAME)
+      // The guard returns before any box is touched: an entry that is neither in the supported date
+      // formats nor the variable date entry keeps whatever lengths are already shown.
+      if (!ArrayUtil.Contains(ApplicationConstants.SUPPORTED_DATE_FORMATS, DataFormat_ComboBox.Text) && DataFormat_ComboBox.Text != ApplicationConstants.VARIABLE_DATE_NAME)
         return;
-      // Only fixed date formats get this far, and each one sets both the minimum and maximum
+      // Only date formats get this far, and each one sets both the minimum and maximum
       // length boxes.
       if (DataFormat_ComboBox.Text == "DDDD")
       {
