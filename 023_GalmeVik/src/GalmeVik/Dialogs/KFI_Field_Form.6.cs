@@ -106,7 +106,7 @@ namespace GalmeVik.Dialogs
                         // Reloads only when nothing is loaded yet or the field's zone page differs
                         // from the page on show. Changing only the template file does not trigger
                         // a reload here.
-                        if ((Template_ImageXView.Image == null) | (CurrentField.ZonePageNumber != Template_ImageXView.Image.Page))
+                        if ((Template_ImageXView.Image == null) || (CurrentField.ZonePageNumber != Template_ImageXView.Image.Page))
                         {
                             LoadOptions _tempLoadOptions = new LoadOptions();
                             // The image is loaded already scaled to at most eight times the viewer
@@ -476,13 +476,13 @@ namespace GalmeVik.Dialogs
 
         private void DiscoveryOCREngine_ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The language list depends on the current language index: 0 or 1 load the OCR names,
+            // The language list depends on the selected engine index: 0 or 1 load the OCR names,
             // 2 loads the SmartZone names. Any other index keeps the list as it is.
-            if ((DiscoveryLanguage_ComboBox.SelectedIndex == 0) || (DiscoveryLanguage_ComboBox.SelectedIndex == 1))
+            if ((DiscoveryOCREngine_ComboBox.SelectedIndex == 0) || (DiscoveryOCREngine_ComboBox.SelectedIndex == 1))
             {
                 FormUtil.FillComboBox(DiscoveryLanguage_ComboBox, Ocr.OCR_LANGUAGE_NAMES, true, false);
             }
-            else if (DiscoveryLanguage_ComboBox.SelectedIndex == 2)
+            else if (DiscoveryOCREngine_ComboBox.SelectedIndex == 2)
             {
                 FormUtil.FillComboBox(DiscoveryLanguage_ComboBox, Ocr.SMARTZONE_LANGUAGE_NAMES, true, false);
             }
