@@ -757,7 +757,7 @@ namespace GalmeVik.Dialogs
                         }
 
                         //Refresh the displayed ist
-                        int select_index = Math.Max(0, this.GridProfiles_ComboBox.SelectedIndex - 1); //Default to "None", or else the one above the deleted item
+                        int select_index = this.GridProfiles_ComboBox.SelectedIndex - 1; //Default to "None", or else the one above the deleted item
                         // The lookup uses the old DataSource, which still holds the deleted entry.
                         // ElementAtOrDefault gives null when the index is out of range, and
                         // PopulateGridProfilesList then falls back to "None".
