@@ -441,14 +441,14 @@ namespace GalmeVik.Dialogs
 
         /// <summary>
         /// EDRMS browsing counts as enabled only when the plugin tab is present and the browse
-        /// category exists. The category's Enabled property is inverted to get the result.
+        /// category exists. The category's Enabled property gives the result.
         /// </summary>
         private bool EDRMSBrowseIsEnabled()
         {
             bool rtn = false;
             if (Main_TabControl.TabPages.Contains(Plugin_TabPage) && Plugin_PropertyGrid.Contains(BROWSE_CATEGORY_ID))
             {
-                rtn = !Plugin_PropertyGrid[BROWSE_CATEGORY_ID].Enabled;
+                rtn = Plugin_PropertyGrid[BROWSE_CATEGORY_ID].Enabled;
             }
             return rtn;
         }
@@ -485,8 +485,9 @@ namespace GalmeVik.Dialogs
                 if (rtn)
                 {
                     // Range checks apply only when at least one end is filled in, and then both
-                    // ends are required. The minimum and maximum length boxes are parsed whatever
-                    // the recognition type is, so a blank length box throws into the catch.
+                    // ends are required. A blank or non-numeric minimum length box counts as 0. The
+                    // maximum length box is parsed whatever the recognition type is, so a blank one
+                    // throws into the catch.
                     if (DataRangeFrom_TextBox.Text != "" || DataRangeTo_TextBox.Text != "")
                     {
                         if (DataRangeFrom_TextBox.Text == "")
@@ -505,14 +506,14 @@ namespace GalmeVik.Dialogs
                         }
                         // The lengths are compared as character counts, not numeric values. With a
                         // minimum of 3, "10" fails even though it is numerically inside any range.
-                        if (rtn && DataRangeFrom_TextBox.Text.Length < int.Parse(MinimumLength_TextBox.Text))
+                        if (rtn && DataRangeFrom_TextBox.Text.Length < GalmeVik.Common.CommonFunctions.ForceConvertToInt32(MinimumLength_TextBox.Text, 0))
                         {
                             MireTo.LogWarningAndShowUser("'From' Fange value is less than the minimum allowed length.");
                             Main_TabControl.SelectedTab = Format_TabPage;
                             DataRangeFrom_TextBox.Focus();
                             rtn = false;
                         }
-                        if (rtn && DataRangeTo_TextBox.Text.Length < int.Parse(MinimumLength_TextBox.Text))
+                        if (rtn && DataRangeTo_TextBox.Text.Length < GalmeVik.Common.CommonFunctions.ForceConvertToInt32(MinimumLength_TextBox.Text, 0))
                         {
                             MireTo.LogWarningAndShowUser("'To' Range value is less than the minimum allowed length.");
                             Main_TabControl.SelectedTab = Format_TabPage;
