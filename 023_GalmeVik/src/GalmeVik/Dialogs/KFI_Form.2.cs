@@ -440,6 +440,7 @@ namespace GalmeVik.Dialogs
             catch (Exception e)
             {
                 MireTo.DebugError(e);
+                throw;
             }
         }
 
@@ -696,11 +697,10 @@ namespace GalmeVik.Dialogs
                 {
                     var field = _kfiCopy.Fields[field_index];
 
-                    // Stored values are compared against the untrimmed cell text but saved
-                    // trimmed. A name with surrounding spaces therefore differs again on the next
-                    // pass and sets _kfiSettingsChanged again.
-                    if (field.Name != Fields_DataGridView.Rows[field_index].Cells[FIELD_NAME_COLUMN_INDEX].FormattedValue.ToString()
-                        || field.DefaultValue.NonNull() != Fields_DataGridView.Rows[field_index].Cells[DEFAULT_VALUE_COLUMN_INDEX].FormattedValue.ToString()
+                    // Stored values are compared against the trimmed cell text and saved
+                    // trimmed, so surrounding spaces alone do not flag a change.
+                    if (field.Name != Fields_DataGridView.Rows[field_index].Cells[FIELD_NAME_COLUMN_INDEX].FormattedValue.ToString().Trim()
+                        || field.DefaultValue.NonNull() != Fields_DataGridView.Rows[field_index].Cells[DEFAULT_VALUE_COLUMN_INDEX].FormattedValue.ToString().Trim()
                         || field.IsMandatory != (Fields_DataGridView.Rows[field_index].Cells[MANDATORY_COLUMN_INDEX].FormattedValue.ToString().Trim() == "Yes"))
                     {
                         field.Name = Fields_DataGridView.Rows[field_index].Cells[FIELD_NAME_COLUMN_INDEX].FormattedValue.ToString().Trim();
