@@ -863,6 +863,7 @@ namespace GalmeVik.Dialogs
                         ximg.Resolution.Units = GraphicsUnit.Inch;
                         for (i = 1; i <= page_count; i++)
                         {
+                            ximg.Page = i;
                             // Values are rounded to whole dpi, for example 299.7 becomes 300, so
                             // small rounding differences in the file do not count as a mismatch.
                             hr = (int) Math.Round(ximg.Resolution.Dimensions.Width);
