@@ -314,12 +314,13 @@ namespace GalmeVik.Dialogs
             int[] new_VR = new int[0];
             double[] width_ratio = new double[0];
             double[] height_ratio = new double[0];
-            // This line reads the image before the try block, so when no image is loaded the
-            // exception is not caught here.
-            string template_image_file_name = Template_ImageXView.Image.Filename;
+            string template_image_file_name;
 
             try
             {
+                // This line reads the image inside the try block, so when no image is loaded the
+                // exception is caught here.
+                template_image_file_name = Template_ImageXView.Image.Filename;
                 current_page = Int32.Parse(TemplatePageNumber_ComboBox.Text) - 1;
                 tp = _kfiCopy.TemplatePages[current_page];
                 string tempFileName = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("tif");
@@ -375,15 +376,21 @@ namespace GalmeVik.Dialogs
 
                     // Each pass scales page i's zones by new/old resolution, e.g. a page held at
                     // 200 dpi resized to 300 gives a ratio of 1.5, so a zone edge at 400 moves to
-                    // 600. The per-page arrays are appended once per pass and indexed with i - 1,
-                    // so they line up only when the loop starts at page 1.
+                    // 600. The per-page arrays are padded for the pages before the start and
+                    // appended once per pass, so index i - 1 lines up with page i.
+                    previous_HR = new int[starting_page - 1];
+                    previous_VR = new int[starting_page - 1];
+                    new_HR = new int[starting_page - 1];
+                    new_VR = new int[starting_page - 1];
+                    width_ratio = new double[starting_page - 1];
+                    height_ratio = new double[starting_page - 1];
                     for (int i = starting_page; i <= ending_page; i++)
                     {
                         HR_TextBox.SetTextBoxIfBlank("0");
                         VR_TextBox.SetTextBoxIfBlank( "0");
-                        // tp is fetched once before the loop and not refreshed per page, so every
-                        // pass reads the HR/VR, omit zones and registration points of the page
-                        // shown when the button was pressed.
+                        // tp is fetched per page, so each pass reads the HR/VR, omit zones and
+                        // registration points of page i.
+                        tp = _kfiCopy.TemplatePages[i - 1];
                         ArrayUtil.Insert(ref previous_HR, tp.HorizontalResolution, -1);
                         ArrayUtil.Insert(ref previous_VR, -tp.VerticalResolution, -1);
                         ArrayUtil.Insert(ref new_HR, Int32.Parse(HR_TextBox.Text), -1);
@@ -754,19 +761,18 @@ namespace GalmeVik.Dialogs
                             {
                                 KfiField f = _kfiCopy.Fields[field_index];
                                 // The first member sets the page and rectangle, and each later
-                                // member narrows it by intersection. Members on other pages are
-                                // not excluded, and members that do not overlap give an empty
-                                // rectangle.
+                                // member widens it by union. Members on other pages are
+                                // not excluded.
                                 if (g.Rectangle.IsEmpty)
                                 {
-                                    // this is the first field in the intersection
+                                    // this is the first field in the union
                                     g.GroupZonePageNumber = f.ZonePageNumber;
                                     g.Rectangle = f.Rectangle;
                                 }
                                 else
                                 {
-                                    // intersect with rectangle
-                                    g.Rectangle = Rectangle.Intersect(g.Rectangle, f.Rectangle);
+                                    // union with rectangle
+                                    g.Rectangle = Rectangle.Union(g.Rectangle, f.Rectangle);
                                 }
                             }
                             else
