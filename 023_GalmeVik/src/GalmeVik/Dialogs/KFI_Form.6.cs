@@ -407,7 +407,10 @@ namespace GalmeVik.Dialogs
         private void duplicateFieldToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SaveAll(false);
-            DuplicateField(_currentField);
+            if (_currentField >= 0 && _currentField < _kfiCopy.Fields.Count)
+            {
+                DuplicateField(_currentField);
+            }
             RefreshFieldsGridMaintainingScroll();
             SelectCurrentRow();
         }
@@ -463,7 +466,7 @@ namespace GalmeVik.Dialogs
                     for (int counter = 0; counter < allRows; counter++)
                     {
                         // if cell is selected then duplicate it's row
-                        if (Fields_DataGridView.Rows[counter].Selected)
+                        if (Fields_DataGridView.Rows[counter].Selected && !(_kfiCopy.Fields[counter].PartnerOffset < 0 && Fields_DataGridView.Rows[_kfiCopy.Fields[counter].PartnerIndex()].Selected))
                         {
                             // duplicate the field
                             DuplicateField(counter);
@@ -500,7 +503,7 @@ namespace GalmeVik.Dialogs
                             var lastRow = fieldIndex + numberOfFieldsToDouble;
                             // if that row is a masters' slave row,
                             // then add one copy instance each so we copy the pair, instead of just the master field
-                            if (lastRow < _kfiCopy.Fields.Count && _kfiCopy.Fields[lastRow].PartnerOffset > 0)
+                            if (lastRow < _kfiCopy.Fields.Count && _kfiCopy.Fields[lastRow].PartnerOffset < 0)
                             {
                                 numberOfFieldsToDouble++;
                             }
@@ -755,9 +758,9 @@ namespace GalmeVik.Dialogs
             {
                 if (int.TryParse(fieldNumber, out _))
                 {
-                    // The upper bound is numberOfFields, which counts the blank last row, so it is
-                    // one higher than the limit shown in the prompt.
-                    if (int.Parse(fieldNumber) >= 1 && int.Parse(fieldNumber) <= numberOfFields && int.Parse(fieldNumber) - 1 != currentFieldNumber)
+                    // The upper bound excludes numberOfFields, which counts the blank last row, so it
+                    // matches the limit shown in the prompt.
+                    if (int.Parse(fieldNumber) >= 1 && int.Parse(fieldNumber) < numberOfFields && int.Parse(fieldNumber) - 1 != currentFieldNumber)
                     {
                         MoveField(currentFieldNumber, int.Parse(fieldNumber) - (currentFieldNumber + 1)); /* refers to the visible row number not the index number */
                     }
@@ -769,7 +772,7 @@ namespace GalmeVik.Dialogs
                     {
                         MireTo.LogWarningAndShowUser("Please enter a number greater than or equal to 1", ApplicationInstance.ApplicationName);
                     }
-                    else if (int.Parse(fieldNumber) > numberOfFields)
+                    else if (int.Parse(fieldNumber) >= numberOfFields)
                     {
                         MireTo.LogWarningAndShowUser("Please enter a number less than or equal to " + (numberOfFields - 1), ApplicationInstance.ApplicationName);
                     }
