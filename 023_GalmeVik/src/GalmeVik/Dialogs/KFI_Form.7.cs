@@ -454,6 +454,7 @@ namespace GalmeVik.Dialogs
                 csv_settings.Footer.Format = index_file.CsvFooterFormat;
 
                 csv_settings.Header.ColumnsLinked = index_file.CsvLinkHeader;
+                csv_settings.LineItems.ColumnsLinked = index_file.CsvLinkLineItems;
                 csv_settings.Footer.ColumnsLinked = index_file.CsvLinkFooter;
                 csv_settings.ColumnDelimiter = index_file.CsvSeparator;
 
