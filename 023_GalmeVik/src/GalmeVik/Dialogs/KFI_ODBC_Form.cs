@@ -565,8 +565,9 @@ namespace GalmeVik.Dialogs
 
                                 if (Results_DataGridView.DataSource != null)
                                 {
-                                    Results_DataGridView.ColumnCount = Math.Max(resultArray.Length, Results_DataGridView.ColumnCount);
+                                    Results_DataGridView.DataSource = null;
                                 }
+                                Results_DataGridView.ColumnCount = resultArray.Length;
 
                                 for (int i = 0; i < Results_DataGridView.ColumnCount; i++)
                                 {
