@@ -432,9 +432,9 @@ namespace GalmeVik.Dialogs
 				_context = context;
 				SetupForm();
 				TestPoint();
-				// TestPoint always writes Confidence_TextBox before returning normally, so this
-				// reads the result of the run just made, not a value typed by a user.
-				test_confidence = int.Parse(Confidence_TextBox.Text);
+				// Reads the confidence written by the run just made, not a value typed by a user.
+				// When the test stopped before writing it, the box is blank and this gives 0.
+				int.TryParse(Confidence_TextBox.Text, out test_confidence);
 				return DialogResult.OK;
 			}
 
@@ -881,7 +881,7 @@ namespace GalmeVik.Dialogs
 						Warning_Label.Visible = true;
 						FoundText_TextBox.ForeColor = Color.Red;
 					}
-					else if (!UseSearchTextAsRegex_CheckBox.Checked && regoPointResult.Confidence < Int32.Parse(MatchPercentage_TextBox.Text))
+					else if (!UseSearchTextAsRegex_CheckBox.Checked && Convert.ToInt32(regoPointResult.MatchPercentage) < Int32.Parse(MatchPercentage_TextBox.Text))
 					{
 						Warning_Label.Text = "Character Match % too low";
 						Warning_Label.Visible = true;
