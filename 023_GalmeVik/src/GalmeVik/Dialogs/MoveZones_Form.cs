@@ -34,7 +34,7 @@ namespace GalmeVik.Dialogs
             _moveInterface = move_interface;
             // No setup callback is needed; _moveInterface must be non-null, since every arrow
             // click calls it unchecked.
-            return ShowDialog(context, owner, null);
+            return base.ShowDialog(context, owner, null);
         }
 
         /// <summary>
