@@ -167,7 +167,15 @@ namespace GalmeVik.Dialogs
                 else
                 {
                     // Value is an empty string when nothing matches, so Output then shows nothing.
-                    result = Regex.Match(test, FindRegex_TextBox.Text, RegexOptions.IgnoreCase).Value;
+                    try
+                    {
+                        result = Regex.Match(test, FindRegex_TextBox.Text, RegexOptions.IgnoreCase).Value;
+                    }
+                    catch (ArgumentException ex)
+                    {
+                        MessageBox.Show("Skip Regex, the regex expression is not valid: " + ex.Message);
+                        FindRegex_TextBox.Focus();
+                    }
                 }
                 break;
 
