@@ -58,7 +58,7 @@ namespace GalmeVik.Dialogs
 
         private bool _dimensionsLinked = true;
         /// <summary>
-        /// Width divided by height; 1.0 until the height handler recomputes it.
+        /// Width divided by height; 1.0 until SetupForm or the height handler recomputes it.
         /// </summary>
         private decimal _dimensionsAspectRatio = 1.0M;
         private bool _resolutionLinked = true;
@@ -279,6 +279,8 @@ namespace GalmeVik.Dialogs
                 //these settings get updated when the resize mode is changed
                 Width_UpDown.Value = _resizeSettings.ResizeWidth;
                 Height_UpDown.Value = _resizeSettings.ResizeHeight;
+                if (Width_UpDown.Value != 0 && Height_UpDown.Value != 0)
+                    _dimensionsAspectRatio = Width_UpDown.Value / Height_UpDown.Value;
 
                 if (_resizeSettings.PaperSize != ez.PaperSizes.None)
                 {
@@ -707,7 +709,7 @@ namespace GalmeVik.Dialogs
                 }
                 else
                 {
-                    // The ratio is taken only here and only from two nonzero values, so the width
+                    // The ratio is taken only from two nonzero values, so the width
                     // handler never divides by zero.
                     _dimensionsAspectRatio = Width_UpDown.Value / Height_UpDown.Value;
                 }
