@@ -13,6 +13,7 @@ namespace GalmeVik.Dialogs
         private System.Drawing.Printing.PrintDocument _printDocument;
         private bool _summaryRowsRemoved;
         private IResults _resultsContainer;
+        private Font _boldFont;
 
         internal enum ResultsFormMode_Enum
         {
@@ -26,6 +27,7 @@ namespace GalmeVik.Dialogs
             InitializeComponent();
             _printDocument = new System.Drawing.Printing.PrintDocument();
             _printDocument.PrintPage += PrintDocument_PrintPage;
+            Disposed += (s, e) => _boldFont?.Dispose();
         }
 
         /// <summary>
@@ -183,7 +185,7 @@ namespace GalmeVik.Dialogs
                             DataGridViewCell onecell = Results_DataGridView.Rows[Results_DataGridView.Rows.Count - 1].Cells[i];
 
                             DataGridViewCellStyle style = new DataGridViewCellStyle();
-                            style.Font = new Font(Results_DataGridView.Font, FontStyle.Bold);
+                            style.Font = _boldFont ?? (_boldFont = new Font(Results_DataGridView.Font, FontStyle.Bold));
 
                             // Only the first matching marker applies, so a cell gets one colour.
                             // Replace strips every occurrence of the marker, not just the leading
@@ -311,8 +313,9 @@ namespace GalmeVik.Dialogs
                 // The rows appear after the header row
                 MireTo.DebugMessage("Removing summary rows", MessageSeverity.InfoNormal);
 
-                foreach (DataGridViewRow gridRow in Results_DataGridView.Rows)
+                for (int r = Results_DataGridView.Rows.Count - 1; r >= 0; r--)
                 {
+                    DataGridViewRow gridRow = Results_DataGridView.Rows[r];
                     if (gridRow.Cells[0].Value == null || gridRow.Cells[0].FormattedValue.ToString() == "")
                     {
                         Results_DataGridView.Rows.Remove(gridRow);
@@ -373,8 +376,9 @@ namespace GalmeVik.Dialogs
 
         private void Reload_Button_Click(object sender, EventArgs e)
         {
-            // _summaryRowsRemoved is not reset, so after a reload the header click does not remove
-            // summary rows or re-prepare columns.
+            // _summaryRowsRemoved is reset, so after a reload the header click removes summary rows
+            // and re-prepares columns again.
+            _summaryRowsRemoved = false;
             LoadResultsToGrid();
         }
     }
