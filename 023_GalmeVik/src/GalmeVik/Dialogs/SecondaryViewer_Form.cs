@@ -582,8 +582,8 @@ namespace GalmeVik.Dialogs
 
                 PageNumber_TextBox.Text = _pageNumber.ToString();
 
-                PreviousPage_Button.Enabled = false;
-                NextPage_Button.Enabled = (Viewer_ImageXView.Image.PageCount > 1);
+                PreviousPage_Button.Enabled = (_pageNumber > 1);
+                NextPage_Button.Enabled = (_pageNumber < Viewer_ImageXView.Image.PageCount);
                 PageNumber_TextBox.ReadOnly = (Viewer_ImageXView.Image.PageCount == 1);
 
                 Undo_ToolStripButton.Enabled = false;
@@ -646,7 +646,9 @@ namespace GalmeVik.Dialogs
                 // also ignored while the view is hidden.
                 Viewer_ImageXView.AllowUpdate = false;
                 Viewer_ImageXView.Visible = false;
+                var previous_image = Viewer_ImageXView.Image;
                 Viewer_ImageXView.Image = ImageX.FromFile(ImagXpress_Control, _imageFilePath);
+                previous_image?.Dispose();
                 Viewer_ImageXView.Image.Page = page_number;
                 Viewer_ImageXView.Antialias = true;
                 Viewer_ImageXView.AllowUpdate = true;
@@ -820,7 +822,7 @@ namespace GalmeVik.Dialogs
                     // Use a different percentage for bitonal images
                     var auto_crop_factor = 
                         Viewer_ImageXView.Image.ImageXData.BitsPerPixel > 1 ? 
-                        AutoBorderCropFactorBitonal : AutoBorderCropFactorNormal;
+                        AutoBorderCropFactorNormal : AutoBorderCropFactorBitonal;
                     // A failed auto crop is only logged, and the image is left as it was.
                     try
                     {
