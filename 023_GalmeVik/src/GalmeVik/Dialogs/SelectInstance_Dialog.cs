@@ -70,8 +70,8 @@ namespace GalmeVik.Dialogs
 
                 // Only add the instance buttons that are needed.
                 PriraTor1_Button.Visible = true;
-                // Buttons 1 and 2 are shown for any count up to five, including counts below two.
-                PriraTor2_Button.Visible = true;
+                // Button 1 is always shown; buttons 2 to 5 only up to the instance count.
+                PriraTor2_Button.Visible = instance_count >= 2;
                 PriraTor3_Button.Visible = instance_count >= 3;
                 PriraTor4_Button.Visible = instance_count >= 4;
                 PriraTor5_Button.Visible = instance_count >= 5;
