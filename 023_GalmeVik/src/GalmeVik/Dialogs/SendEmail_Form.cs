@@ -52,6 +52,7 @@ namespace GalmeVik.Dialogs
       catch (Exception ex)
       {
         MireTo.DebugError(ex);
+        UpdateStatusMessage(ex.Message);
       }
       finally
       {
@@ -177,8 +178,8 @@ namespace GalmeVik.Dialogs
             break;
         }
 
-        // The status shows error_message only on a reported failure. An exception is only logged
-        // and leaves the "Sending Email" text in place.
+        // The status shows error_message only on a reported failure. An exception is logged
+        // and its message replaces the "Sending Email" text.
         if (!b_success)
         {
           UpdateStatusMessage(error_message);
@@ -187,6 +188,8 @@ namespace GalmeVik.Dialogs
       catch (Exception ex)
       {
         MireTo.DebugError(ex);
+        error_message = ex.Message;
+        UpdateStatusMessage(error_message);
       }
       finally
       {
