@@ -65,7 +65,7 @@ namespace GalmeVik.Dialogs
 
                 // The worker runs until the value reaches its maximum, polling every 10 ms. For
                 // example, a value of 45 with a maximum of 90 gives 50.
-                while (loop_percent < 100)
+                while (loop_percent < 100 && !Progress_BackgroundWorker.CancellationPending)
                 {
                     loop_percent = CalculateProgress();
                     Progress_BackgroundWorker.ReportProgress(loop_percent);
@@ -108,8 +108,8 @@ namespace GalmeVik.Dialogs
         /// </summary>
         private void UpdateControls()
         {
-            Progress_ProgressBar.Value = _statusValue;
             Progress_ProgressBar.Maximum = _statusMax;
+            Progress_ProgressBar.Value = Math.Max(Progress_ProgressBar.Minimum, Math.Min(_statusValue, Progress_ProgressBar.Maximum));
             this.Update();
             this.BringToFront();
         }
@@ -176,6 +176,8 @@ namespace GalmeVik.Dialogs
         public void Complete()
         {
             Progress_ProgressBar.Value = Progress_ProgressBar.Maximum;
+            if (Progress_BackgroundWorker.IsBusy)
+                Progress_BackgroundWorker.CancelAsync();
             Thread.Sleep(100);
             DialogResult = DialogResult.OK;
             this.Close();
@@ -214,7 +216,7 @@ namespace GalmeVik.Dialogs
         /// <param name="progress_value">Value to set on the progress bar</param>
         public void UpdateProgress(int progress_value)
         {
-            this.Text = _dialogCaption;
+            this.Text = _dialogCaption == "" ? " " : _dialogCaption;
             this._statusValue = progress_value;
             // Maximum is set before Value so the clamp below tests against the new range.
             Progress_ProgressBar.Maximum = this._statusMax;
