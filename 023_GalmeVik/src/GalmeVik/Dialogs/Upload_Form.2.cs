@@ -166,7 +166,7 @@ namespace GalmeVik.Dialogs
 
 		/// <summary>
 		/// Writes the dialog state into the current upload and saves app settings. Returns false
-		/// when a field mapping is invalid or any exception is thrown; in the exception case
+		/// when a field mapping is invalid, output settings fail to save or any exception is thrown; in the exception case
 		/// nothing is reported to the user beyond the debug log.
 		/// </summary>
 		private bool SaveSettings()
@@ -190,7 +190,7 @@ namespace GalmeVik.Dialogs
 				// does not mean nothing was saved.
 				SaveCommonProperties(currentUpload);
 
-				SaveOutputProperties(currentUpload);
+				bool output_saved = SaveOutputProperties(currentUpload);
 
 				bool success = SaveUploadFields(currentUpload);
 
@@ -207,7 +207,7 @@ namespace GalmeVik.Dialogs
 					_configureSmtpWarningShown = true;
 				}
 
-				return success;
+				return success && output_saved;
 			}
 			catch(Exception ex)
 			{
@@ -595,8 +595,8 @@ namespace GalmeVik.Dialogs
 
 		/// <summary>
 		/// Passes connection and action settings to the integration only when the target is valid;
-		/// otherwise nothing is written and true is still returned. The caller ignores the result,
-		/// so a failure here is only logged.
+		/// otherwise nothing is written and true is still returned. A failure here is logged and
+		/// makes the caller report the save as failed.
 		/// </summary>
 		private bool SaveOutputProperties(Upload upload)
 		{
