@@ -22,8 +22,8 @@ namespace GalmeVik.Dialogs
 
         /// <summary>
         /// Rebuilds the connection and output editors for the selected upload. It runs only when
-        /// the target is valid. If anything throws, the error goes only to the debug log, and the
-        /// grid can be left partly rebuilt.
+        /// the target is valid. If anything throws, the error is logged and shown to the user, and
+        /// the grid can be left partly rebuilt.
         /// </summary>
         private void LoadOutputProperties(PriraTor.Models.Upload upload)
         {
@@ -114,6 +114,7 @@ namespace GalmeVik.Dialogs
             catch (Exception e)
             {
                 MireTo.DebugError(e);
+                MessageBox.Show(this, "The connection and output settings could not be loaded: " + e.Message, "Load Settings Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -127,8 +128,8 @@ namespace GalmeVik.Dialogs
 
         /// <summary>
         /// Adds every editor that does not depend on the integration: run commands, index file,
-        /// document, logging and markup. As in LoadOutputProperties, an exception is only logged,
-        /// so the editors added before the failure stay in the grid.
+        /// document, logging and markup. An exception is only logged, so the editors added before
+        /// the failure stay in the grid.
         /// </summary>
         private void LoadCommonProperties(PriraTor.Models.Upload upload, string integration_id, string upload_action_id)
         {
