@@ -429,11 +429,11 @@ namespace GalmeVik.Dialogs
 
         private void RemoveField_Button_Click(object sender, EventArgs e)
         {
-            var root_field = (UploadFieldRow) Field_GridView.CurrentRow.DataBoundItem;
+            var root_field = (UploadFieldRow) Field_GridView.CurrentRow?.DataBoundItem;
 
             // Only user-created fields can be removed; for system fields the click does nothing. A
-            // null CurrentRow makes this throw.
-            if (root_field.UserCustom)
+            // null CurrentRow also does nothing.
+            if (root_field?.UserCustom == true)
             {
                 (Field_GridView.DataSource as IBindingList).Remove(root_field);
                 UpdateFieldBreadcrumbsVisibility();
