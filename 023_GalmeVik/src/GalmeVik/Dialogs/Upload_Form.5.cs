@@ -214,10 +214,9 @@ namespace GalmeVik.Dialogs
                         }
 
                         string error_message;
-                        // Validation is skipped once a failure is recorded, so after the first
-                        // error later fields are no longer checked and only errors from child sets
-                        // keep accumulating.
-                        if (!fail && !ValidateFieldSettings(field_settings_child, out error_message))
+                        // Every field is validated even after an earlier failure, so errors from
+                        // all fields and child sets keep accumulating.
+                        if (!ValidateFieldSettings(field_settings_child, out error_message))
                         {
                             fail = true;
                             field_errors.Add(error_message);
