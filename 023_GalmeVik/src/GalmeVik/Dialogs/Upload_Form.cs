@@ -610,9 +610,9 @@ namespace GalmeVik.Dialogs
                                 row.Cells[STATIC_VALUE_COLUMN_NAME].Style.ForeColor
                                     = MAPPED_VALUE_CELL_STYLE.ForeColour;
                                 row.Cells[INPUT_MAPPING_COLUMN_NAME].Style.BackColor
-                                    = MAPPED_VALUE_CELL_STYLE.BackColour;
+                                    = style.BackColour;
                                 row.Cells[INPUT_MAPPING_COLUMN_NAME].Style.ForeColor
-                                    = MAPPED_VALUE_CELL_STYLE.ForeColour;
+                                    = style.ForeColour;
                                 row.Cells[STATIC_VALUE_COLUMN_NAME].Value = "";
                             }
                             break;
