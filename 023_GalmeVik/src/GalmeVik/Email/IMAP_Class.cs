@@ -472,7 +472,10 @@ namespace GalmeVik.Email
         private void DeleteEmail(int current_uidl)
         {
             // flag the email as deleted on the server
-            _imapConnection.SetFlag(current_uidl, true, "Deleted", 1);
+            if (!_imapConnection.SetFlag(current_uidl, true, "Deleted", 1))
+            {
+                throw new Exception("Delete email failed - " + _imapConnection.LastErrorText);
+            }
             // purge email when connection is closed
             _imapConnection.Expunge();
         }
@@ -532,9 +535,14 @@ namespace GalmeVik.Email
                             for (int i = 0; i < total_emails && success != false; i++)
                             {
                                 MireTo.DebugMessage(string.Format("Downloading Email {0} of {1}", i + 1, total_emails), MessageSeverity.InfoDetail);
-                                // Messages taken from the bundle are not disposed here; only the
-                                // bundle is disposed.
-                                success = ProcessEmail(bundle.GetEmail(i), output_folder, download_options, out error_message);
+                                // Each message taken from the bundle is disposed after it is
+                                // processed, as is the bundle.
+                                Chilkat.Email email = bundle.GetEmail(i);
+                                try
+                                {
+                                    success = ProcessEmail(email, output_folder, download_options, out error_message);
+                                }
+                                finally { email?.Dispose(); }
                                 if (success)
                                 {
                                     string hook = string.Format("Retrieved Email {0} of {1}", i + 1, total_emails);
