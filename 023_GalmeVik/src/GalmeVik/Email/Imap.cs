@@ -392,7 +392,10 @@ namespace GalmeVik.Email
         /// </summary>
         private void DeleteEmail(int current_uidl)
         {
-            _imapConnection.SetFlag(current_uidl, true, "Deleted", 1);
+            if (!_imapConnection.SetFlag(current_uidl, true, "Deleted", 1))
+            {
+                throw new Exception($"Flag email as deleted failed - {_imapConnection.LastErrorText}");
+            }
             _imapConnection.Expunge();
         }
 
