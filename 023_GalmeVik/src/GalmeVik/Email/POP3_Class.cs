@@ -210,20 +210,25 @@ public class POP3_Class : IRetrieveEmail
                 intProgressCurrent = 1; // 1 for opening / closing server
                 // Fetch them all..
                 Common.Progress_Code.IncrementProgress(progress_status, "Transferring Email", intProgressCurrent, intProgressTotal);
-                Chilkat.EmailBundle emails = _mailConnection.TransferMail();
-                // The count is read again from the bundle, because TransferMail may return a
-                // different number of messages than CheckMail reported.
-                intMessageCount = emails.MessageCount;
-                for (int i = 0; i < intMessageCount && blnRetValue != false; i++)
+                using (Chilkat.EmailBundle emails = _mailConnection.CopyMail())
                 {
-                    Common.MireTo.DebugMessage(string.Format("Downloading Email {0} of {1}", i + 1, intMessageCount));
-                    // delete_email is false here, so no DeleteByUidl call is made from this path.
-                    // TransferMail is left to decide what happens to the messages on the server.
-                    blnRetValue = ProcessEmail(emails.GetEmail(i), output_folder, download_options, false, out error_message);
-                    if (blnRetValue == true)
+                    // The count is read again from the bundle, because CopyMail may return a
+                    // different number of messages than CheckMail reported.
+                    intMessageCount = emails.MessageCount;
+                    for (int i = 0; i < intMessageCount && blnRetValue != false; i++)
                     {
-                        string strProgress = string.Format("Retrieved Email {0} of {1}", i + 1, intMessageCount);
-                        Common.Progress_Code.IncrementProgress(progress_status, strProgress, ++intProgressCurrent, intProgressTotal);
+                        Common.MireTo.DebugMessage(string.Format("Downloading Email {0} of {1}", i + 1, intMessageCount));
+                        // delete_email is true here, so each message is removed from the server
+                        // only after it was processed without error.
+                        using (Chilkat.Email email_message = emails.GetEmail(i))
+                        {
+                            blnRetValue = ProcessEmail(email_message, output_folder, download_options, true, out error_message);
+                        }
+                        if (blnRetValue == true)
+                        {
+                            string strProgress = string.Format("Retrieved Email {0} of {1}", i + 1, intMessageCount);
+                            Common.Progress_Code.IncrementProgress(progress_status, strProgress, ++intProgressCurrent, intProgressTotal);
+                        }
                     }
                 }
                 //
