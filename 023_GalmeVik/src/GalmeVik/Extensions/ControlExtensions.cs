@@ -60,10 +60,9 @@ namespace GalmeVik.Extensions
                 list_view.SelectedItems.Clear();
                 // Null or empty values are not added, so the list is left with nothing selected.
                 if (!string.IsNullOrEmpty(value)) {
-                    // The value is used as both key and text, so Items[value] finds the item that
-                    // was just added.
-                    list_view.Items.Add(value, value, null);
-                    list_view.Items[value].Selected = true;
+                    // The value is used as both key and text, and the item that was just added is
+                    // selected.
+                    list_view.Items.Add(value, value, null).Selected = true;
                 }
             }
         }
