@@ -256,9 +256,9 @@ namespace GalmeVik.FTP
 					var bin_data = AsyncUtil.DoWork<byte[]>(() =>
 						_ftpConnection.GetRemoteFileBinaryData(remote_filename));
 
-					// An empty or null result counts as failure, so a zero-byte remote file is
-					// never saved and never deleted.
-					if (bin_data != null && bin_data.Length > 0)
+					// A null result, or an empty one for a file the server reports as non-empty,
+					// counts as failure.
+					if (bin_data != null && (bin_data.Length > 0 || file_size == 0))
 					{
 						MireTo.DebugMessage(string.Format("Saving binary data to file path '{0}'", filepath_to_save),
 							CydaRix.MessageSeverity.InfoNormal);
@@ -495,10 +495,10 @@ namespace GalmeVik.FTP
 			}
 			catch (Exception ex)
 			{
-				// result is not reset here, so an exception after a successful step can still
-				// return true with an error message set.
+				// Any exception makes the whole operation report failure.
 				MireTo.DebugError(ex);
 				error_message = ex.Message;
+				result = false;
 			}
 
 			return result;
@@ -653,13 +653,13 @@ namespace GalmeVik.FTP
 
 		private bool ConnectionHasChanged(FTPConnectParameters new_connection_params)
 		{
-			// Server, user name and password are all compared case-insensitively, so a password
-			// differing only in case reuses the existing connection.
+			// Server and user name are compared case-insensitively; the password is compared
+			// exactly.
 			return (
 					string.Compare(_connectionParams.Server, new_connection_params.Server, true) != 0 ||
 					_connectionParams.Port != new_connection_params.Port ||
 					string.Compare(_connectionParams.Username, new_connection_params.Username, true) != 0 ||
-					string.Compare(_connectionParams.Password, new_connection_params.Password, true) != 0 ||
+					string.CompareOrdinal(_connectionParams.Password, new_connection_params.Password) != 0 ||
 					_connectionParams.SecurityType != new_connection_params.SecurityType ||
 					_connectionParams.ConnectionType != new_connection_params.ConnectionType
 				);
