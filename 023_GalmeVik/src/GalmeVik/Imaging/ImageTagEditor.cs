@@ -169,7 +169,7 @@ namespace GalmeVik.Imaging
                         // The other forms are returned exactly as parsed, with no conversion.
                         return parsed_date.ToLocalTime();
                     }
-                    else if (!DateUtil.DateFromNativeFormat(tag_text, "yyyy':'MM':'dd HH':'mm", out parsed_date))
+                    else if (!DateUtil.DateFromNativeFormat(tag_text, "yyyy':'MM':'dd HH':'mm':'ss", out parsed_date) && !DateUtil.DateFromNativeFormat(tag_text, "yyyy':'MM':'dd HH':'mm", out parsed_date))
                     {
                         if (!string.IsNullOrEmpty(file_path) && File.Exists(file_path))
                         {
@@ -275,7 +275,7 @@ namespace GalmeVik.Imaging
                                         date_created = date_created.ToUniversalTime();
                                         tag_text = date_created.ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'Z'");
                                     }
-                                    else if (DateUtil.DateFromNativeFormat(current_creestion_string, "yyyy':'MM':'dd HH':'mm", out date_created))
+                                    else if (DateUtil.DateFromNativeFormat(current_creestion_string, "yyyy':'MM':'dd HH':'mm':'ss", out date_created) || DateUtil.DateFromNativeFormat(current_creestion_string, "yyyy':'MM':'dd HH':'mm", out date_created))
                                     {
                                         date_created = date_created.ToUniversalTime();
                                         tag_text = date_created.ToString("yyyy'-'MM'-'dd'T'HH':'mm':'ss'Z'");
@@ -1423,8 +1423,8 @@ namespace GalmeVik.Imaging
             _tagsInfo.Add(new ImageTagInfo(ExifTags.SubfileType, "SubfileType", "", ImageTagTypes.Long));
             _tagsInfo.Add(new ImageTagInfo(ExifTags.OldSubfileType, "OldSubfileType", "", ImageTagTypes.Short));
             _tagsInfo.Add(new ImageTagInfo(ExifTags.ImageWidth, "ImageWidth", "", ImageTagTypes.Long));
-            _tagsInfo.Add(new ImageTagInfo(ExifTags.ImageWidth, "ImageLength", "", ImageTagTypes.Long));
             _tagsInfo.Add(new ImageTagInfo(ExifTags.ImageHeight, "ImageHeight", "", ImageTagTypes.Long));
+            _tagsInfo.Add(new ImageTagInfo(ExifTags.ImageHeight, "ImageLength", "", ImageTagTypes.Long));
             _tagsInfo.Add(new ImageTagInfo(ExifTags.BitsPerSample, "BitsPerSample", "", ImageTagTypes.Short));
             _tagsInfo.Add(new ImageTagInfo(ExifTags.Compression, "Compression", "", ImageTagTypes.Short));
             _tagsInfo.Add(new ImageTagInfo(ExifTags.PhotometricInterpretation, "PhotometricInterpretation", "", ImageTagTypes.Short));
