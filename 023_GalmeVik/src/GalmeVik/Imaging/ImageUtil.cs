@@ -1728,7 +1728,11 @@ namespace GalmeVik.Imaging
 
                         if (EIO.PathUtil.AreEqual(source_file_path, target_file_path))
                         {
-                            ECommon.FileSystemUtil.MoveFileOver(temp_file_path, target_file_path);
+                            if (!ECommon.FileSystemUtil.MoveFileOver(temp_file_path, target_file_path))
+                            {
+                                EIO.FileUtil.SafeDelete(temp_file_path);
+                                throw new Exception($"Source file is locked: {source_file_path}");
+                            }
                         }
                     }
                     else if (!EIO.PathUtil.AreEqual(source_file_path, target_file_path))
@@ -2569,7 +2573,10 @@ namespace GalmeVik.Imaging
                             }
                         }
 
-                        FileSystemUtil.MoveFileOver(temp_file_path, file_path);
+                        if (!FileSystemUtil.MoveFileOver(temp_file_path, file_path))
+                        {
+                            throw new Exception($"Source file is locked: {file_path}");
+                        }
                     }
                 }
 
@@ -2841,9 +2848,9 @@ namespace GalmeVik.Imaging
                     return FixedRotationMethodToAngle(rotation_method);
 
                 case RotationMethods.ClockwiseToPortrait:
-                    if (DeterminePaperOrientation(image_info) == PaperOrientation.Portrait)
+                    if (DeterminePaperOrientation(image_info) == PaperOrientation.Landscape)
                     {
-                        return +90m;
+                        return -90m;
                     }
                     else
                     {
@@ -2871,9 +2878,9 @@ namespace GalmeVik.Imaging
                     }
 
                 case RotationMethods.AnticlockwiseToLandscape:
-                    if (DeterminePaperOrientation(image_info) == PaperOrientation.Landscape)
+                    if (DeterminePaperOrientation(image_info) == PaperOrientation.Portrait)
                     {
-                        return -90m;
+                        return +90m;
                     }
                     else
                     {
