@@ -55,6 +55,7 @@ namespace GalmeVik.Imaging
 	    public void CloseImage()
 		{
 			ImageUtil.DisposeImage(ref _image);
+			_ownsImage = false;
 			ClearCachedValues();
 		}
 
