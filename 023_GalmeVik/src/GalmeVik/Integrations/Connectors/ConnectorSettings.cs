@@ -239,7 +239,7 @@ namespace GalmeVik.Integrations.Connectors
         /// </summary>
         public int IndexOf(string id)
         {
-            return _connectorSettings.Keys.ToList().IndexOf(id);
+            return _connectorSettings.Keys.ToList().FindIndex(key => _connectorSettings.Comparer.Equals(key, id));
         }
 
         public int Count
@@ -249,9 +249,8 @@ namespace GalmeVik.Integrations.Connectors
 
         public ISetting ItemByIndex(int index)
         {
-            // A negative index is not checked here, so ElementAt throws rather than returning
-            // null.
-            if (index < _connectorSettings.Count)
+            // An index outside the collection, including a negative one, returns null.
+            if (index >= 0 && index < _connectorSettings.Count)
             {
                 // ElementAt walks the dictionary, so looping over all indices is quadratic.
                 return _connectorSettings.ElementAt(index).Value;
