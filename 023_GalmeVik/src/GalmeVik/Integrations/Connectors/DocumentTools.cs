@@ -103,11 +103,10 @@ namespace GalmeVik.Integrations.Connectors
                 style |= PriraTor.Models.JustificationPositions.Right;
             }
 
-            // Horizontal centre is mapped to Left here, so a HCenter request lines up the same as
-            // Left.
+            // Horizontal centre is mapped to Center here.
             if ((alignment & PriraTor.Connectors.Sdk.Core.MarkupAlignments.HCenter) == PriraTor.Connectors.Sdk.Core.MarkupAlignments.HCenter)
             {
-                style |= PriraTor.Models.JustificationPositions.Left;
+                style |= PriraTor.Models.JustificationPositions.Center;
             }
 
             if ((alignment & PriraTor.Connectors.Sdk.Core.MarkupAlignments.VCentre) == PriraTor.Connectors.Sdk.Core.MarkupAlignments.VCentre)
