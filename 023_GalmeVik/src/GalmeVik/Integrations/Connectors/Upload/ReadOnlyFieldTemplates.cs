@@ -124,9 +124,12 @@ namespace GalmeVik.Integrations.Connectors.Upload
         public ICoreReadOnlyFieldDefinitionObject DeepClone()
         {
             var clone = (ReadOnlyTargetFieldDefinition)MemberwiseClone();
-            // new List throws ArgumentNullException when FieldTypes is null;
-            // TargetFieldDefinition.DeepClone checks for null, but this method does not.
-            clone.FieldTypes = new List<string>(FieldTypes);
+            // FieldTypes may be null, so it is copied only when present, as in
+            // TargetFieldDefinition.DeepClone.
+            if (FieldTypes != null)
+            {
+                clone.FieldTypes = new List<string>(FieldTypes);
+            }
             return clone;
         }
     }
