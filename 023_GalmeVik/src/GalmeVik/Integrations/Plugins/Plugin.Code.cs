@@ -1005,28 +1005,34 @@ namespace GalmeVik.Integrations.Plugins
 						}
 						if (current_plugin.ConnectionInterface.Connect(ref connection_parameters))
 						{
-							// The previous document ID lets the plugin act on an existing
-							// document; when there is none the plugins take an empty string.
-							string previous_document_id = previous_document_references?.DocumentId ?? "";
-
-							UserConfigurableParameter[] output_parameters = GetPluginJobOutputParameters(job_settings, current_plugin);
-
-							MireTo.DebugMessage("Outputting document to plugin '" + current_plugin.Name + "', PreviousDocumentReference = '" + previous_document_id + "'", MessageSeverity.InfoDetail);
-							action_result = current_plugin.OutputInterface.OutputDocument(document_path, ref output_parameters, previous_document_id);
-							if (action_result == PluginActionResultHelper.UserAccepted)
+							try
 							{
-								document_references.IntegrationName = current_plugin.Name;
-								AppendDocumentReferences(current_plugin, document_references);
+								// The previous document ID lets the plugin act on an existing
+								// document; when there is none the plugins take an empty string.
+								string previous_document_id = previous_document_references?.DocumentId ?? "";
 
-								document_references.WriteToDebugLog(MessageSeverity.InfoNormal);
+								UserConfigurableParameter[] output_parameters = GetPluginJobOutputParameters(job_settings, current_plugin);
+
+								MireTo.DebugMessage("Outputting document to plugin '" + current_plugin.Name + "', PreviousDocumentReference = '" + previous_document_id + "'", MessageSeverity.InfoDetail);
+								action_result = current_plugin.OutputInterface.OutputDocument(document_path, ref output_parameters, previous_document_id);
+								if (action_result == PluginActionResultHelper.UserAccepted)
+								{
+									document_references.IntegrationName = current_plugin.Name;
+									AppendDocumentReferences(current_plugin, document_references);
+
+									document_references.WriteToDebugLog(MessageSeverity.InfoNormal);
+								}
+								else if (action_result < 0)
+								{
+									user_error_message = GetUserErrorMessages(current_plugin, string.Format("Failed to output document {0} to {1}", document_path, current_plugin.Name));
+								}
 							}
-							else if (action_result < 0)
+							finally
 							{
-								user_error_message = GetUserErrorMessages(current_plugin, string.Format("Failed to output document {0} to {1}", document_path, current_plugin.Name));
+								// Disconnect runs in a finally block, so it also runs if
+								// OutputDocument throws.
+								current_plugin.ConnectionInterface.Disconnect(false);
 							}
-							// Disconnect is skipped if OutputDocument throws, because it is not in
-							// a finally block.
-							current_plugin.ConnectionInterface.Disconnect(false);
 						}
 						else
 						{
