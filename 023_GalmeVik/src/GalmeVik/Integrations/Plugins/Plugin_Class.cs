@@ -217,9 +217,9 @@ namespace GalmeVik.Integrations.Plugins
                 {
                     MireTo.DebugMessage("Loading COM plugin", MessageSeverity.InfoDetail);
                     // A COM plugin is created from a ProgID built as library name plus "." plus
-                    // class name. It uses _pluginName, which the config file may have replaced, so
-                    // a renamed COM plugin looks up that new ProgID.
-                    var type = Type.GetTypeFromProgID(_pluginName + "." + _connectionClass);
+                    // class name. It uses _pluginId, which the config file cannot replace, so
+                    // a renamed COM plugin still looks up its library ProgID.
+                    var type = Type.GetTypeFromProgID(_pluginId + "." + _connectionClass);
                     _connectionInterface = (IConnection)Activator.CreateInstance(type);
                 }
 
