@@ -1170,6 +1170,8 @@ namespace GalmeVik.Integrations.Wrappers
 						// for authentication again.
 						for (var i = 1; i <= 3 && !connected | need_disconnect; i++)
 						{
+							if (connected)
+								_plugin.ConnectionInterface.Disconnect(false);
 							connected = _parent.ConnectPlugin(CreateContext(context), connection_settings, out user_error_message);
 							// This is cleared on each pass, so only an authentication request from
 							// this attempt's browse call can keep the loop going.
@@ -1210,14 +1212,16 @@ namespace GalmeVik.Integrations.Wrappers
 										break;
 								}
 
-								// Any result of the browse call ends the method here. The finally
-								// block below still disconnects the plugin.
-								return;
+								// Any result other than an authentication request ends the method
+								// here. The finally block below still disconnects the plugin.
+								if (!need_disconnect)
+									return;
 							}
 						}
 
-						// This is reached only when every connect attempt failed. The message
-						// holds the plugin's errors from the last attempt.
+						// This is reached when every connect attempt failed or the plugin kept
+						// asking for authentication. The message holds the plugin's errors from
+						// the last connect attempt.
 						MessageBox.Show(user_error_message, "Failed to connect to " + _plugin.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 					finally
@@ -1262,6 +1266,8 @@ namespace GalmeVik.Integrations.Wrappers
 						// PluginResultAuthenticationNeeded.
 						for (var i = 1; i <= 3 && !connected | need_disconnect; i++)
 						{
+							if (connected)
+								_plugin.ConnectionInterface.Disconnect(false);
 							connected = _parent.ConnectPlugin(CreateContext(context), connection_settings, out user_error_message);
 							// This is cleared on each pass, so only an authentication request from
 							// this attempt's call can keep the loop going.
