@@ -35,7 +35,6 @@ namespace GalmeVik.Interop
         /// </summary>
         protected ActiveXUserControl()
         {
-            this.OnCreateControl();
         }
 
         /// <summary>
