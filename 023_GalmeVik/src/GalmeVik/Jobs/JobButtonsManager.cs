@@ -196,7 +196,7 @@ namespace GalmeVik.Jobs
                 SelectedButtonIndex = Math.Max(0, settings.JobButtonIndex);
                 // With the defaults, 14 pages times 14 buttons gives a highest index of 195; a
                 // saved index above that is clamped to it.
-                var max_index = (PageCount * ButtonsPerPage) - 1;        // -1 because 0 based index
+                var max_index = (PageCount * ButtonsPerColumn * ColumnsPerPage) - 1;        // -1 because 0 based index
                 SelectedButtonIndex = Math.Min(SelectedButtonIndex, max_index);
             }
         }
@@ -204,7 +204,7 @@ namespace GalmeVik.Jobs
         /// <summary>
         /// Builds ColumnsPerPage times ButtonsPerColumn menu buttons, one for each page in order.
         /// This matches Pages.Count only when ButtonsPerColumn times ColumnsPerPage equals
-        /// ButtonsPerPage; otherwise Pages[page_index] can go out of range or some pages are left
+        /// ButtonsPerPage; otherwise the menu buttons stop at the last page or some pages are left
         /// without a button.
         /// </summary>
         private void RefreshMenuPageButtons()
@@ -219,7 +219,7 @@ namespace GalmeVik.Jobs
                     Buttons = new List<JobButtonsMenuButton>(ButtonsPerColumn),
                 };
 
-                for (int j = 0; j < ButtonsPerColumn; j++)
+                for (int j = 0; j < ButtonsPerColumn && page_index < Pages.Count; j++)
                 {
                     var page = Pages[page_index];
                     var button = new JobButtonsMenuButton
