@@ -229,7 +229,7 @@ namespace GalmeVik.KFI
                 }
 
                 // Both flags are cleared again at the end of the try block. If an exception
-                // reaches the catch, they and the disabled browse button are left as they are.
+                // reaches the catch, the catch clears them and enables the browse button again.
                 context.Globals.IsBrowsingFieldValue = true;
                 context.Globals.PerformingProfilingAction = true;
 
@@ -419,6 +419,10 @@ namespace GalmeVik.KFI
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                context.Globals.PerformingProfilingAction = false;
+                context.Globals.IsBrowsingFieldValue = false;
+                try { field_panel.GetField(field_index).BrowseButtonEnabled = true; }
+                catch { }
             }
         }
 
