@@ -101,9 +101,9 @@ namespace GalmeVik.KFI
 				var middle_lines = new List<String>();
 				if (File.Exists(target_path))
 				{
-					// The existing file is read with Encoding.Default, but the rewrite below uses
-					// the index file's own encoding.
-					var target_lines = File.ReadAllLines(target_path, Encoding.Default);
+					// The existing file is read with the index file's own encoding, which the
+					// rewrite below also uses.
+					var target_lines = File.ReadAllLines(target_path, encoding);
 					// Assumes the existing file was written by this method with the same header
 					// and footer line counts, so the lines between them are the earlier records.
 					// Example: 12 lines with a 1-line header and a 2-line footer give 9 earlier
@@ -231,11 +231,11 @@ namespace GalmeVik.KFI
 						format = '\"' + format;
 
 					//If the last character is not a delimiter or a delimiter followed by a double quote, then surround the whole thing in quotes.
-					if (!format.EndsWith("\n\r"))
+					if (!format.EndsWith("\r\n"))
 					{
 						// A trailing quote after a newline is dropped so the line break is not
 						// followed by a stray quote.
-						if (format.EndsWith("\n\r\""))
+						if (format.EndsWith("\r\n\""))
 						{
 							format = format.Substring(0, format.Length - 1);
 						}
