@@ -550,10 +550,11 @@ namespace GalmeVik.KFI
                     if( index > -1 )
                     {
                         // Only the first match, at the position found, is replaced, and by the
-                        // output base name without an extension, so any extension after the match
-                        // in the text is kept.
+                        // output base name followed by the matched name's extension, so the
+                        // extension in the text is kept.
                         index_data = index_data.Replace( existing_name,
-                                                         Path.GetFileNameWithoutExtension( output_file_path ),
+                                                         Path.GetFileNameWithoutExtension( output_file_path ) +
+                                                         Path.GetExtension( existing_name ),
                                                          StringComparison.CurrentCultureIgnoreCase, 1, index );
                     }
 
