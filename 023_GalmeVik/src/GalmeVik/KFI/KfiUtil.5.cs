@@ -340,7 +340,7 @@ namespace GalmeVik.KFI
                         if (output_character != input_character)
                         {
                             zone_value = zone_value.Substring(0, loop_count) + output_character + zone_value.Substring(loop_count + 1);
-                            field_error = !pattern_on;
+                            if (!pattern_on) field_error = true;
                         }
                     }
                     // The value is cut to the mask length. For example, a 6-character mask keeps
