@@ -523,9 +523,9 @@ namespace GalmeVik.KFI
                             value = ReplacePlaceholders(field.ReplaceOutputStringTo.NonNull(), replace_settings).NonNull();
                         }
                     }
-                    else if (value.Contains(field.ReplaceOutputStringFrom.NonNull(), StringComparison.CurrentCultureIgnoreCase))
+                    else if (!string.IsNullOrEmpty(field.ReplaceOutputStringFrom) && value.Contains(field.ReplaceOutputStringFrom.NonNull(), StringComparison.CurrentCultureIgnoreCase))
                     {
-                        value = ReplacePlaceholders(value.Replace(field.ReplaceOutputStringFrom.NonNull(), field.ReplaceOutputStringTo), replace_settings).NonNull();
+                        value = ReplacePlaceholders(value.Replace(field.ReplaceOutputStringFrom.NonNull(), field.ReplaceOutputStringTo.NonNull(), StringComparison.CurrentCultureIgnoreCase), replace_settings).NonNull();
                     }
                     else if (string.IsNullOrEmpty(value) && string.IsNullOrEmpty(field.ReplaceOutputStringFrom))
                     {
