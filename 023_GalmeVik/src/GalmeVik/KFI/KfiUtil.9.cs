@@ -303,7 +303,7 @@ namespace GalmeVik.KFI
                         }
                     }
 
-                    if (fields_ignored > group_members.Count)
+                    if (fields_ignored >= group_members.Count)
                     {
                         // Ignore the group error                        
                     }
