@@ -310,7 +310,7 @@ namespace GalmeVik.KFI
             DbConnection connection = null;
             try
             {
-                // error_occurred is set true only when the shared lookup connection is missing. A
+                // error_occurred is set true only when no connection is available. A
                 // query that throws still returns an empty array but leaves the flag false.
                 error_occurred = false;
                 if (current_field.OdbcViaLookup)
@@ -329,6 +329,11 @@ namespace GalmeVik.KFI
                                                                       current_field.OdbcUserID,
                                                                       current_field.OdbcPassword,
                                                                       100, out connection_error_message);
+                    if (connection == null)
+                    {
+                        error_occurred = true;
+                        return new string[0];
+                    }
                 }
 
                 try
