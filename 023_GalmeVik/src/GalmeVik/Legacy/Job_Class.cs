@@ -152,11 +152,11 @@ namespace GalmeVik.Legacy
         bool Job_ClassInterface.BatchHeaderBarcodeRouteExceptions => Model.BatchHeaderBarcodeRouteExceptions;
 
         /// <summary>
-        /// Unlike the two barcode route-exception folders above, this value is handed back exactly
-        /// as the model returns it, with no environment-variable expansion applied here.
+        /// Like the two barcode route-exception folders above, this value has environment
+        /// variables expanded after the model has filled in its default.
         /// </summary>
         string Job_ClassInterface.GetBatchHeaderBarcodeRouteExceptionsDirectory(Common.AppContext app_context) =>
-            Model.GetBatchHeaderBarcodeRouteExceptionsDirectoryExpandingDefault(app_context);
+            Environment.ExpandEnvironmentVariables(Model.GetBatchHeaderBarcodeRouteExceptionsDirectoryExpandingDefault(app_context));
 
         int Job_ClassInterface.BatchHeaderBarcodeScanDistance => Model.BatchHeaderBarcodeScanDistance;
 
