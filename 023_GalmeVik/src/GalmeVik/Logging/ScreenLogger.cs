@@ -31,7 +31,8 @@ namespace GalmeVik.Logging
 
         public bool LogEvent(LogEventDetails event_details)
         {
-            if (_dialog != null) _dialog.LogMessage(new VisualLogMessage() { Description = event_details.BasicText, Severity = event_details.SeverityLevel, EventTime = event_details.EventTime });
+            DebugLog_Form dialog = _dialog;
+            if (dialog != null) dialog.LogMessage(new VisualLogMessage() { Description = event_details.BasicText, Severity = event_details.SeverityLevel, EventTime = event_details.EventTime });
             return true;
         }
 
