@@ -48,12 +48,13 @@ class TrackerPdf : IDisposable
     }
 
     /// <summary>
-    /// Releases the handle but does not reset it to 0, so Dispose after Create releases the same
-    /// handle again. Call Release instead to clear it.
+    /// Releases the handle and resets it to 0, so a later Dispose does not release the same
+    /// handle again.
     /// </summary>
     protected void Dispose(bool disposing)
     {
         ReleaseDocument(_documentHandle);
+        _documentHandle = 0;
     }
 
     /// <summary>
@@ -62,6 +63,8 @@ class TrackerPdf : IDisposable
     internal bool Create(PXCLib40.PdfModes pdf_mode, PXCLib40.PXC_SpecVersion spec_version)
     {
         ReleaseDocument(_documentHandle);
+        _documentHandle = 0;
+        _currentFontHandle = 0;
         return CreatePdfDocument(pdf_mode, spec_version, ref _documentHandle);
     }
 
