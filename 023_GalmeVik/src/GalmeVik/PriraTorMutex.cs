@@ -14,6 +14,7 @@ namespace GalmeVik
   public class PriraTorMutex : PriraTorMutexInterface, IDisposable, IVb6Disposable
   {
     private bool _isDisposed = false;
+    private bool _isOwned = false;
     
     internal Mutex Mutex { get; set; }
 
@@ -46,6 +47,7 @@ namespace GalmeVik
         has_handle = true;
       }
 
+      _isOwned = has_handle;
       return has_handle;
     }
 
@@ -84,6 +86,8 @@ namespace GalmeVik
 
     internal void Close()
     {
+      if (_isOwned) Mutex?.ReleaseMutex();
+      _isOwned = false;
       Mutex?.Dispose();
       Mutex = null;
     }
@@ -93,8 +97,7 @@ namespace GalmeVik
       if (_isDisposed) return;
       if (disposing)
       {
-        Mutex?.Dispose();
-        Mutex = null;
+        Close();
       }
       _isDisposed = true;
     }
