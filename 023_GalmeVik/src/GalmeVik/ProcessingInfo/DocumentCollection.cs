@@ -240,7 +240,12 @@ namespace GalmeVik.ProcessingInfo
 
         public bool Remove(PriraTorDocument item)
         {
-            return _documents.Remove(item);
+            var removed = _documents.Remove(item);
+            if (removed)
+            {
+                RefreshDocumentNumbers();
+            }
+            return removed;
         }
 
         #endregion
