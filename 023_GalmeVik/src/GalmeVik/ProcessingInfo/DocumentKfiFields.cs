@@ -187,8 +187,8 @@ namespace GalmeVik.ProcessingInfo
                     // Dispose managed resources.
                     if (Fields != null)
                     {
-                        // The list is emptied without disposing the fields, unlike Clear.
-                        Fields.Clear();
+                        // The fields are disposed and the list emptied, as in Clear.
+                        Clear();
                         Fields = null;
                     }
                 }
