@@ -84,6 +84,10 @@ namespace GalmeVik.ProcessingInfo
             if (Contains(group_index))
             {
                 _kfiGroups.RemoveAt(group_index);
+                for (int i = group_index; i < _kfiGroups.Count; i++)
+                {
+                    _kfiGroups[i].Index = i;
+                }
             }
         }
 
