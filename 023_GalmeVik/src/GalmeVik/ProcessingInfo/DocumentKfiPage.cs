@@ -35,11 +35,12 @@ namespace GalmeVik.ProcessingInfo
         }
 
         /// <summary>
-        /// Runs the same Dispose, which clears only the OCR cache; the _isDisposed flag makes any
-        /// second call do nothing.
+        /// Drops the OCR cache reference without clearing it, since a clone may still share it,
+        /// then runs Dispose; the _isDisposed flag makes any second call do nothing.
         /// </summary>
         ~DocumentKfiPage()
         {
+            _discoveryOcrCache = null;
             Dispose();
         }
 
