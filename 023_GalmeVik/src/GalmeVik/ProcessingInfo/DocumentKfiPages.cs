@@ -45,7 +45,7 @@ namespace GalmeVik.ProcessingInfo
             DocumentKfiPage new_page = null;
             while(page_number > _kfiPages.Count)
             {
-                new_page = new DocumentKfiPage(page_number);
+                new_page = new DocumentKfiPage(_kfiPages.Count + 1);
                 _kfiPages.Add(new_page);
             }
 
