@@ -89,9 +89,8 @@ namespace GalmeVik.ProcessingInfo
                 {
                     int page_number = PageCount;
 
-                    // If every page is a separator, this loop runs off the start of the
-                    // collection.
-                    while (Pages[page_number].IsSeparator)
+                    // If every page is a separator, this loop stops at zero.
+                    while (page_number > 0 && Pages[page_number].IsSeparator)
                     {
                         page_number--;
                     }
