@@ -87,7 +87,7 @@ namespace GalmeVik.Recognition.Discovery
 
                         // The substitute is chosen by the same index as the term, so both lists
                         // must come from the same lookup rows.
-                        if (at_least_one_match_found && !string.IsNullOrEmpty(discovery_profile.DiscoverySubstituteOdbcMatchWithColumn))
+                        if (at_least_one_match_found && !string.IsNullOrEmpty(discovery_profile.DiscoverySubstituteOdbcMatchWithColumn) && substitute_with != null)
                         {
                             MireTo.DebugMessage($"Substituting search term match '{primaryMatch.Text}' with '{substitute_with[index]}'", MessageSeverity.InfoNormal);
                             primaryMatch.Text = substitute_with[index];
