@@ -373,11 +373,13 @@ namespace GalmeVik.Recognition.Discovery
                 return null;
             }
 
-            // NumberStyles.Currency with the invariant culture accepts "$" and "," thousands
-            // separators and "." as the decimal point. For example, "$1,234.50" gives 1234.50.
-            // Text that cannot be parsed, including a space-separated value like "1 234.50", gives
-            // null.
-            if (decimal.TryParse(input_text, NumberStyles.Currency, CultureInfo.InvariantCulture, out decimal result))
+            // NumberStyles.Currency with the invariant format and "$" as the currency symbol accepts
+            // "$" and "," thousands separators and "." as the decimal point. For example,
+            // "$1,234.50" gives 1234.50. Text that cannot be parsed, including a space-separated
+            // value like "1 234.50", gives null.
+            NumberFormatInfo number_format = (NumberFormatInfo)CultureInfo.InvariantCulture.NumberFormat.Clone();
+            number_format.CurrencySymbol = "$";
+            if (decimal.TryParse(input_text, NumberStyles.Currency, number_format, out decimal result))
             {
                 return result;
             }
