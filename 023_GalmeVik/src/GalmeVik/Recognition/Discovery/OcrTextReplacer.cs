@@ -274,20 +274,20 @@ namespace GalmeVik.Recognition.Discovery
                     {
                         // Entirely intersected
                         RemoveWord(page, intersected_word, current.WordIndexOnPage, tokens);
-                        InsertLineFeed(page, current.WordIndexOnPage, tokens);
+                        InsertLineFeed(page, current.LineIndex, tokens);
                     }
                     else
                     {
                         // Intersected at the front
                         ReplaceTextInWord(intersected_word, current.IntersectAt, current.IntersectLength, "");
-                        InsertLineFeed(page, current.WordIndexOnPage, tokens);
+                        InsertLineFeed(page, current.LineIndex, tokens);
                     }
                 }
                 else if (current.IntersectAt + current.IntersectLength == intersected_word.Text.Length)
                 {
                     // Intersected at the back
                     ReplaceTextInWord(intersected_word, current.IntersectAt, current.IntersectLength, "");
-                    InsertLineFeed(page, current.WordIndexOnPage + 1, tokens);
+                    InsertLineFeed(page, current.LineIndex + 1, tokens);
                 }
                 else
                 {
@@ -296,7 +296,7 @@ namespace GalmeVik.Recognition.Discovery
                     // The text was cut out first, so splitting at IntersectAt separates exactly
                     // what was before and after the match.
                     SplitWord(page, current.WordIndexOnPage, current.IntersectAt, tokens);
-                    InsertLineFeed(page, current.WordIndexOnPage + 1, tokens);
+                    InsertLineFeed(page, current.LineIndex + 1, tokens);
                 }
             }
             else if (replacement == " ")
@@ -427,9 +427,10 @@ namespace GalmeVik.Recognition.Discovery
 
             // When the first word's letters still exceed its text after the split, the remaining
             // letters move to the second word.
-            if (first_word.Text.Length > first_word.Letters.Count)
+            if (first_word.Letters.Count > first_word.Text.Length)
             {
-                second_word.Letters.AddRange(first_word.Letters.Skip(first_word.Text.Length));
+                second_word.Letters = first_word.Letters.Skip(first_word.Text.Length).ToList();
+                first_word.Letters.RemoveRange(first_word.Text.Length, first_word.Letters.Count - first_word.Text.Length);
             }
 
             tokens.ToList().ForEach(token => token.WordIndexOnPage++);
