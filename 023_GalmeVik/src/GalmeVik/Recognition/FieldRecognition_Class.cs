@@ -128,17 +128,19 @@ namespace GalmeVik.Recognition
                         SizeF resize = GetZoneImageResizeFactor(kfi_settings, field_settings, image_scale, source_image_info);
 
                         var micr_options = new MicrRecognitionOptions();
-                        // The minimum height is scaled by the horizontal factor and the maximum by
-                        // the vertical factor. When the resolutions differ per axis, the two
-                        // limits scale differently.
-                        micr_options.MinimumCharacterHeight = (int)(field_settings.MicrMinimumCharacterHeight * resize.Width);
+                        // Both height limits are scaled by the vertical factor, so they stay
+                        // consistent when the resolutions differ per axis.
+                        micr_options.MinimumCharacterHeight = (int)(field_settings.MicrMinimumCharacterHeight * resize.Height);
                         micr_options.MaximumCharacterHeight = (int)(field_settings.MicrMaximumCharacterHeight * resize.Height);
 
                         using (var micr = new MicrRecognition())
                         {
                             MicrRecognitionResult micr_result = new MicrRecognitionResult();
                             IntPtr zone_image_hdib = kfi_zone_image.ToHdib(true);
-                            if (micr.PerformRecognition(zone_image_hdib.ToInt32(), micr_options, ref micr_result))
+                            bool micr_recognised;
+                            try { micr_recognised = micr.PerformRecognition(zone_image_hdib.ToInt32(), micr_options, ref micr_result); }
+                            finally { Drarivan.ImagXpressSdk.ImageX.DisposeHdib(zone_image_hdib); }
+                            if (micr_recognised)
                             {
                                 // RowsInZone 0 means unlimited. Otherwise extra MICR lines are
                                 // dropped from the end before the lines are joined with spaces.
@@ -232,7 +234,8 @@ namespace GalmeVik.Recognition
 
                             IntPtr zone_image_hdib = kfi_zone_image.ToHdib(true);
                             RecognitionWord[] recognition_words = null;
-                            oceanic_ocr.PerformRecognition(zone_image_hdib.ToInt32(), out recognition_words);
+                            try { oceanic_ocr.PerformRecognition(zone_image_hdib.ToInt32(), out recognition_words); }
+                            finally { Drarivan.ImagXpressSdk.ImageX.DisposeHdib(zone_image_hdib); }
 
                             // With find text configured, the result is only the matched part of
                             // one word, in page coordinates. Without it, the whole zone is
@@ -329,7 +332,7 @@ namespace GalmeVik.Recognition
 
                         // The processor takes the enhanced image only to write it to the temporary
                         // TIFF that OmniPage reads.
-                        image_processor.LoadImage(kfi_zone_image);
+                        if (image_processor.LoadImage(kfi_zone_image)) kfi_zone_image = null; // ImageProcessor now disposes the image...
                         image_processor.SaveImage(zone_filepath);
 
                         var omni_ocr_option = new OmniPageRecognitionOptions();
@@ -398,6 +401,7 @@ namespace GalmeVik.Recognition
             {
                 FileUtil.SafeDelete(zone_filepath);
 
+                image_processor.DisposeImage(); // So processor knows
                 if (kfi_zone_image != null) { kfi_zone_image.Dispose(); kfi_zone_image = null; }
             }
             return recognise_text;
