@@ -92,10 +92,12 @@ namespace ImageGear.Recognition
         public void DisableAll() => _enabled.Clear();
     }
 
-    /// <summary>The engine's user dictionary. Its file format belongs to the engine, which is not here, so Save writes nothing.</summary>
+    /// <summary>The engine's user dictionary. Its file format belongs to the engine, which is not here, so Load reads and Save writes nothing.</summary>
     public class ImGearRecUserDictionary
     {
         public void Create() { }
+
+        public void Load(string file_path) { }
 
         public void Save(string file_path) { }
 

@@ -543,18 +543,16 @@ namespace GalmeVik.Recognition
                     MireTo.DebugMessage("Using Custom Dictionary", MessageSeverity.InfoNormal);
 
                     var user_dictionary = ig_recognition.Recognition.UserDictionary;
-                    // A fresh user dictionary is created and saved to dictionary_path only when a
-                    // file already exists at that path. Any failure is logged and recognition goes
-                    // on without stopping.
-                    user_dictionary.Create();
-                    user_dictionary.Save(dictionary_path);
-                    user_dictionary.Close();
+                    // The user dictionary is loaded from dictionary_path only when a file
+                    // exists at that path. Any failure is logged and recognition goes on
+                    // without stopping.
+                    user_dictionary.Load(dictionary_path);
 
-                    // This ANDs the current DefaultFilter with the punctuation-list flag, which
-                    // clears every other filter bit. SetRecognitionOptions runs LoadCharacterSets
-                    // before this, so the character-set filter chosen there is narrowed by this
-                    // step whenever the dictionary file exists.
-                    ig_recognition.Recognition.DefaultFilter &= ImGearRecFilter.igrecFilterLoadPuncList;
+                    // This ORs the current DefaultFilter with the punctuation-list flag, which
+                    // keeps every other filter bit. SetRecognitionOptions runs LoadCharacterSets
+                    // before this, so the character-set filter chosen there gains this flag
+                    // whenever the dictionary file exists.
+                    ig_recognition.Recognition.DefaultFilter |= ImGearRecFilter.igrecFilterLoadPuncList;
                 }
             }
             catch (Exception e)
@@ -745,7 +743,7 @@ namespace GalmeVik.Recognition
             {
                 MireTo.DebugError(e);
                 _imageGearRecognition = null;
-                return false;
+                throw;
             }
             finally
             {
@@ -1721,7 +1719,10 @@ namespace GalmeVik.Recognition
                             // each one is disposed in the finally block.
                             page_image = ImageX.FromFile(imagxpress, image_path, page_number, new LoadOptions { CropRectangle = zone_locations[zone_index] });
 
-                            image_gear.PerformOcrRecognitionOnImageX(page_image, recognition_options, out page_zone_words);
+                            if (!image_gear.PerformOcrRecognitionOnImageX(page_image, recognition_options, out page_zone_words))
+                            {
+                                page_zone_words = new RecognitionWord[] { };
+                            }
 
                             // OCR coordinates are relative to the cropped zone, so they are
                             // shifted back to page coordinates before PDF words are merged.
@@ -1753,7 +1754,10 @@ namespace GalmeVik.Recognition
                 }
                 else
                 {
-                    image_gear.PerformOcrRecognitionOnImageX(page_image, recognition_options, out page_words);
+                    if (!image_gear.PerformOcrRecognitionOnImageX(page_image, recognition_options, out page_words))
+                    {
+                        page_words = new RecognitionWord[] { };
+                    }
 
                     if (has_pdf_words)
                     {
@@ -2018,7 +2022,7 @@ namespace GalmeVik.Recognition
 
         internal static void SetRecognitionOptions(ImGearRecognition ig_recognition, ImageGearRecognitionOptions recongition_options)
         {
-            // Order matters: the dictionary step can narrow the filter that LoadCharacterSets just
+            // Order matters: the dictionary step adds to the filter that LoadCharacterSets just
             // set, so it must run after it.
             LoadCharacterSetLanguage(ig_recognition, recongition_options.CharacterSetLanguage);
             LoadCharacterSets(ig_recognition, recongition_options.CharacterSets);
