@@ -464,16 +464,16 @@ namespace GalmeVik.Recognition
             ZenviVia.PriraTorSettings_Class settings_file)
         {
             page_words = new OcrWord[0];
-            // Never set to true in this method, so the method always returns true.
+            // Set to true when recognition of the whole page fails, so the method then returns false.
             bool cancel_ocr = false;
 
             if (!cancel_ocr)
             {
                 if (ocr_options.AutoZone)
                 {
-                    internal_ocr.PerformRecognition(page_image.ToHdib(true).ToInt32(), ref page_words);
+                    cancel_ocr = !internal_ocr.PerformRecognition(page_image.ToHdib(true).ToInt32(), ref page_words);
 
-                    if (ocr_options.CorrectText)
+                    if (!cancel_ocr && ocr_options.CorrectText)
                     {
                         processing_action = Ocr.VerifyOcrWords(image_path, page_number, ocr_options.ConfidenceThreshold, ref page_words, parent_hwnd, settings_file);
 
@@ -509,7 +509,7 @@ namespace GalmeVik.Recognition
                             internal_ocr.PerformRecognition(page_image.ToHdib(true).ToInt32(), ref zone_words);
 
                             // Offset OcrWord locations to take account of cropping rectangle
-                            zone_words = zone_words.Select(w => w.Offset(zone_locations[zone_index].Location)).ToArray();
+                            zone_words = (zone_words ?? new OcrWord[0]).Select(w => w.Offset(zone_locations[zone_index].Location)).ToArray();
 
                             // Correct and verify OcrWords if required
                             if (ocr_options.CorrectText)
