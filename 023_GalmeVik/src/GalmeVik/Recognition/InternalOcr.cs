@@ -405,7 +405,10 @@ namespace GalmeVik.Recognition
                         // finally block, so the caller's image must not be used after the
                         // manual-zoning path.
                         page_image = ImageX.FromFile(imagxpress, image_path, page_number, new Drarivan.ImagXpressSdk.LoadOptions { CropRectangle = zone_locations[zone_index] });
-                        internal_ocr.PerformRecognition(page_image.ToHdib(true).ToInt32(), out zone_words);
+                        if (!internal_ocr.PerformRecognition(page_image.ToHdib(true).ToInt32(), out zone_words))
+                        {
+                            zone_words = new RecognitionWord[0];
+                        }
 
                         // Zone words are relative to the crop; adding the zone origin turns them
                         // into page coordinates, e.g. a word at (5,5) in a zone at (100,200) moves
@@ -433,7 +436,10 @@ namespace GalmeVik.Recognition
             }
             else if (!success)
             {
-                internal_ocr.PerformRecognition(page_image.ToHdib(true).ToInt32(), out page_words);
+                if (!internal_ocr.PerformRecognition(page_image.ToHdib(true).ToInt32(), out page_words))
+                {
+                    page_words = new RecognitionWord[0];
+                }
 
                 //Verify the iOCR data and get instruction of what to do next.
                 if (ocr_options.CorrectText)
