@@ -144,6 +144,13 @@ namespace GalmeVik.Recognition
                 _micrXpress.Dispose();
                 _micrXpress = null;
             }
+
+            if (_imagXpress != null)
+            {
+                MireTo.DebugMessage("Disposing ImagXpress instance", PriraTor.Models.MessageSeverity.InfoDetail);
+                _imagXpress.Dispose();
+                _imagXpress = null;
+            }
         }
     }
 }
