@@ -355,7 +355,7 @@ namespace GalmeVik.Recognition
 
                 if (ocr_options.OcrEngine == OcrEngines.ImageGear_OCR || ocr_options.OcrEngine == OcrEngines.Internal_OCR)
                 {
-                    int pages_to_process = (to_page - from_page) + 2;
+                    int pages_to_process = (to_page - from_page) + 1;
 
                     try
                     {
