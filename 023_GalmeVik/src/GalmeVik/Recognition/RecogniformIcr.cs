@@ -193,7 +193,7 @@ namespace GalmeVik.Recognition
                                 Character = character_value,
                                 Confidence = confidence,
                                 Source = LetterSource.RecogniformIcr,
-                                Area = new Rectangle(Math.Min(top, bottom), Math.Min(left, right), Math.Max(right, left), Math.Max(bottom, top))
+                                Area = Rectangle.FromLTRB(Math.Min(left, right), Math.Min(top, bottom), Math.Max(right, left), Math.Max(bottom, top))
                             };
                             // Letters outside the height range are dropped, but char_pos_index
                             // still advances so later letters keep their correct native index.
