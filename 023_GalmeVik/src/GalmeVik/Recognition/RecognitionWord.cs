@@ -500,6 +500,7 @@ namespace GalmeVik.Recognition
                         letter.Character = replacement;
                     }
                 }
+                word.ClearCache();
             }
         }
 
