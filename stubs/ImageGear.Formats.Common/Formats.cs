@@ -28,6 +28,7 @@ namespace ImageGear.Formats
     public enum ImGearSavingModes
     {
         OVERWRITE = 0,
+        APPEND = 1,
     }
 
     public enum ImGearSavingFormats

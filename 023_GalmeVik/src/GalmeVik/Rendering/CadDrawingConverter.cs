@@ -205,7 +205,7 @@ namespace GalmeVik.Rendering
 					var page_no = 1;
 					// There is one step at the start, one per layout and one after the PDF-to-TIFF
 					// pass. With all of 3 layouts (stop index 2), the total is 5.
-					var total_pages = stop_layout_i + 3;
+					var total_pages = stop_layout_i - start_layout_i + 3;
 					OnProgressChanged(page_no, total_pages);
 
 					var temp_input_file = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("pdf");
@@ -233,7 +233,7 @@ namespace GalmeVik.Rendering
 
 								//  currently this saves the PDF on disk using the location in the temp folder
 								MireTo.DebugMessage($"Saving to temporary PDF: Page={page_no}, File='{temp_input_file}'", MessageSeverity.InfoDetail);
-								ImGearFileFormats.SavePage(image_gear_cad_page, pdf_stream, page_no, ImGearSavingModes.OVERWRITE, ImGearSavingFormats.PDF);
+								ImGearFileFormats.SavePage(image_gear_cad_page, pdf_stream, page_no, layout_index == start_layout_i ? ImGearSavingModes.OVERWRITE : ImGearSavingModes.APPEND, ImGearSavingFormats.PDF);
 								OnProgressChanged(++page_no, total_pages);
 							}
 						}
