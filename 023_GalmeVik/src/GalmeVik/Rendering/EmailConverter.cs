@@ -251,6 +251,7 @@ namespace GalmeVik.Rendering
                     // As the default margin size is 72 points, and we have an unspecified paper size, we must adjust the margins
                     // to account for the images and tables that are contained within the email message; which will then distort
                     // the images rendered compared to the original email on screen
+                    bool expand_to_fit = paper_details.PaperSize == PaperSizes.ExpandToFitHTMLContent;
                     foreach (Section section in doc.Sections)
                     {
                         // The pictures will be scaled, so need to remove the margin space 1 Inch = 72 points
@@ -259,15 +260,14 @@ namespace GalmeVik.Rendering
                         section.PageSetup.RightMargin = ConvertUtil.InchToPoint(0.5);
                         section.PageSetup.BottomMargin = ConvertUtil.InchToPoint(0.5);
 
-                        // With auto sizing, the size is detected per section. paper_details is
-                        // reassigned, so later sections use the last detected size.
-                        if (paper_details.PaperSize == PaperSizes.ExpandToFitHTMLContent)
+                        // With auto sizing, the size is detected per section.
+                        if (expand_to_fit)
                         {
                             // default paper size
                             PaperDetails default_paper_size = ScanningUtil.GetSupportedPaperDetails(PaperSizes.A4);
-                            // Margins of 0.5 are passed in inches, while the table widths they are
-                            // added to are in points.
-                            paper_details = this.DetectPaperSize(section, default_paper_size, 0.5, 0.5);
+                            // Margins of 0.5 inch are passed in points, matching the table widths
+                            // they are added to.
+                            paper_details = this.DetectPaperSize(section, default_paper_size, ConvertUtil.InchToPoint(0.5), ConvertUtil.InchToPoint(0.5));
                         }
 
                         // apply paper size
