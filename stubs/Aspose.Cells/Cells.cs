@@ -18,7 +18,7 @@ namespace Aspose.Cells
         Tiff,
     }
 
-    public class Workbook
+    public class Workbook : IDisposable
     {
         public Workbook(string file_name)
         {
@@ -26,6 +26,8 @@ namespace Aspose.Cells
         }
 
         public void Save(string file_name, ImageSaveOptions save_options) => throw Unavailable(file_name);
+
+        public void Dispose() { }
 
         private static NotSupportedException Unavailable(string what)
         {

@@ -126,7 +126,8 @@ namespace GalmeVik.Rendering
 			MireTo.DebugMessage($"Opening Excel file for conversion to TIFF: {source_file_path}", MessageSeverity.InfoDetail);
 
 			// Open an existing spreadsheet
-			var workbook = new Workbook(source_file_path);
+			using (var workbook = new Workbook(source_file_path))
+			{
 			// The progress has two steps: 50% after opening and 100% after saving.
 			OnProgressChanged(1, 2);
 
@@ -153,6 +154,7 @@ namespace GalmeVik.Rendering
 			MireTo.DebugMessage($"Rendering to: {target_file_path}", MessageSeverity.InfoDetail);
 			workbook.Save(target_file_path, image_options);
 			OnProgressChanged(2, 2);
+			}
 		}
 
 		//  Sends progress changed event with given processed and total
