@@ -189,7 +189,7 @@ namespace GalmeVik.Rendering
 												// gives a different result from rotating and then
 												// flipping.
 												processor.Flip();
-												processor.Rotate(90);
+												processor.Rotate(-90);
 												break;
 											case 6:
 												// In this processor, a negative angle is used for
