@@ -12,10 +12,9 @@ namespace GalmeVik.Rendering
 
         public static readonly string[] SUPPORTED_FILE_TYPES = { ".ps", ".eps" };
         /// <summary>
-        /// The second MIME entry has a leading space, so an exact comparison would not match
-        /// "application/eps".
+        /// The MIME entries are compared exactly, so "application/eps" matches the second entry.
         /// </summary>
-        public static readonly string[] SUPPORTED_MIME_TYPES = new string[] { "application/postscript", " application/eps" };
+        public static readonly string[] SUPPORTED_MIME_TYPES = new string[] { "application/postscript", "application/eps" };
 
         #endregion Constants
 
