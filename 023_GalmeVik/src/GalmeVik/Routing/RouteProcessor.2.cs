@@ -97,6 +97,10 @@ namespace GalmeVik.Routing
                             else
                                 MireTo.DebugMessage("Unable to move original file to errors folder as '" + original_file_path + "' no longer exists. Using workflow file instead", MessageSeverity.WarnNormal);
                         }
+                        // If the workflow file was already moved to the temp working file, move it back
+                        // so that it reaches the errors folder.
+                        if (!File.Exists(source_file_path) && output_file_list.Count > 0 && File.Exists(output_file_list[0]))
+                            GalmeVik.Common.FileSystemUtil.MoveFileOver(output_file_list[0], source_file_path);
                         failure_reason = "Split documents by barcode failed: " + failure_reason;
                         // The remaining-files lists are built from the file that is actually being
                         // moved, which may be the original rather than the workflow file.
