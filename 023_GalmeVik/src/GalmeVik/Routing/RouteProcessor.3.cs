@@ -566,7 +566,7 @@ namespace GalmeVik.Routing
                         {
                             MireTo.DebugMessage("Output search and redact failed. Error = " + success_message.ErrorMessage, MessageSeverity.WarnNormal);
                             error_message = "Output search and redact failed. Error = " + success_message.ErrorMessage;
-                            return true;
+                            return false;
                         }
                     }
                     else
@@ -775,12 +775,13 @@ namespace GalmeVik.Routing
             string file_ext = "";
             OIFileInfo source_file = DocumentUtil.GetOriginalDocument(document_batch).SourceFile;
 
-            // The extension rules mirror the render logic. Forced TIFF wins over output-original.
+            // The extension rules mirror the render logic. Output-original wins over forced TIFF.
             // Files that do not support image operations always keep the original's extension,
             // whatever the rule settings are.
             if (RoutingUtil.WorkflowFileSupportsImageOperations(route_options.FileAction, source_file_path))
             {
-                if (route_settings.ForceTIFOnly)
+                if (route_settings.ForceTIFOnly &&
+                    !(rule_settings.OutputOriginalDocumentOnly || route_options.ForceOutputOriginalFile))
                 {
                     file_ext = "tif";
                 }
