@@ -482,7 +482,7 @@ namespace GalmeVik.Routing
                     batch.RoutingDocumentNumber = 1;
 
                     string output_metadata_path = GetWorkflowMetadataFilePath(context, route, file_path);
-                    SaveBatchInfoToFile(context, route, batch, "");
+                    SaveBatchInfoToFile(context, route, batch, output_metadata_path);
                     output_files.Add(output_metadata_path);
                 }
                 return true;
@@ -610,7 +610,7 @@ namespace GalmeVik.Routing
             string original_path = DocumentUtil.GetOriginalDocument(batch).LocalCopyPath;
             // The workflow path is kept so its metadata can still be deleted after
             // source_file_path has been switched to the original.
-            string source_metadata_path = source_file_path;
+            string source_metadata_path = GetWorkflowMetadataFilePath(context, route, source_file_path);
             if (!string.IsNullOrEmpty(original_path))
             {
                 if (System.IO.File.Exists(original_path))
