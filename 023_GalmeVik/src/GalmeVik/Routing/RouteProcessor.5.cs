@@ -47,6 +47,7 @@ namespace GalmeVik.Routing
                                     out string failure_reason)
         {
             failure_reason = "";
+            var working_file_path = "";
 
             try
             {
@@ -54,7 +55,6 @@ namespace GalmeVik.Routing
                 var dpi_needs_reducing = false;
                 var page_count = 0;
                 var successfulProcessing = true;
-                var working_file_path = "";
 
                 // Files that cannot take image operations skip all cleanup and keep page_count at
                 // zero. The routing modes that need pixels (forms recognition, barcode, OCR) are
@@ -248,6 +248,7 @@ namespace GalmeVik.Routing
             }
             finally
             {
+                FileUtil.SafeDelete(working_file_path);
                 context.ConfigFile.Save();
             }
         }
@@ -391,10 +392,10 @@ namespace GalmeVik.Routing
                                                      replace_settings, progress_manager, owner, out rule_match_text, out field_has_exceptions);
                     if (result)
                     {
-                        // Normal output naming and zone capture are used when a field has
+                        // Normal output naming and zone capture are used when no field has
                         // exceptions or the route has no KFI exception rule. Otherwise the
                         // exception file name fields build the suffix.
-                        if (field_has_exceptions || !RoutingUtil.RouteHasKfiExceptionRule(route))
+                        if (!field_has_exceptions || !RoutingUtil.RouteHasKfiExceptionRule(route))
                         {
                             output_file_name_suffix = KfiUtil.BuildKfiFileName(kfi.GetFileNameFields().ToArray(), kfi, document_kfi, "", replace_settings, "output");
                             MireTo.DebugMessage("Building current document additional folder path", MessageSeverity.InfoNormal);
