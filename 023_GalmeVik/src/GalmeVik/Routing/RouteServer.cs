@@ -232,6 +232,7 @@ namespace GalmeVik.Routing
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                abort_fatal_token.Cancel();
                 return;
             }
         }
