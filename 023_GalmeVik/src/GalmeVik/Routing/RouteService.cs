@@ -103,6 +103,7 @@ namespace GalmeVik.Routing
 
                 function.Configure(startOptions);
 
+                _webServer?.Dispose();
                 _webServer = new WebServiceHost(webLogger);
                 _webServer.Start(startOptions);
             }
@@ -148,13 +149,15 @@ namespace GalmeVik.Routing
                 // Bounded here; OnRun still waits without limit for the route server after the
                 // event is set.
                 _routeServer.Wait(TimeSpan.FromSeconds(25));
-
-                // Set last, so OnRun resumes only after the stop has been requested.
-                _stopWaitHandle.Set();
             }
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+            }
+            finally
+            {
+                // Set last, so OnRun resumes only after the stop has been requested.
+                _stopWaitHandle.Set();
             }
         }
 
@@ -192,12 +195,22 @@ namespace GalmeVik.Routing
                 try
                 {
                     _routeServer?.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    MireTo.DebugError(ex);
+                }
+
+                try
+                {
                     _webServer?.Dispose();
                 }
                 catch (Exception ex)
                 {
                     MireTo.DebugError(ex);
                 }
+
+                _stopWaitHandle.Dispose();
             }
 
             _isDisposed = true;
