@@ -614,7 +614,7 @@ namespace GalmeVik.Scanning.Isis
 
                 // Brightness and Contrast
 
-                if(_scannerOverrides.IsVelnetoISeries && pixel_type == IsisPixelTypes.Bitonal 
+                if(Overrides.IsVelnetoISeries && pixel_type == IsisPixelTypes.Bitonal 
                     && !current_scan_profile.HalfTones.Equals("(None)", StringComparison.CurrentCultureIgnoreCase))
                 {
                     MireTo.DebugMessage("Applying halftones setting to the selected Velneto Alaris Scanner", MessageSeverity.InfoDetail);
@@ -640,7 +640,7 @@ namespace GalmeVik.Scanning.Isis
                         Window.SetContrast(current_scan_profile.Contrast);
                     }
                 }
-                else if(_scannerOverrides.UsesColourBrightnessAndContrast && pixel_type != IsisPixelTypes.Bitonal)
+                else if(Overrides.UsesColourBrightnessAndContrast && pixel_type != IsisPixelTypes.Bitonal)
                 {
                     // KFS-5060 - Use Kofax Command Central Brightness Mode (TAG_BRIGHTNESSMODE) = Manual
                     // A value for Brightness mode tag can be added (default 5973) to the setting
