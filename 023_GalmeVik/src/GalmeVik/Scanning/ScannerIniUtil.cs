@@ -16,10 +16,10 @@ namespace GalmeVik.Scanning
         private const string INI_SECTION_REGEX = @"^\[(.+)\]";
         private const string INI_SETTING_REGEX = @"^([^=]+)=";
         /// <summary>
-        /// Needs at least one character after '='. For "key=" the pattern does not match, so the
-        /// whole line comes back as the value.
+        /// Captures everything after the first '='. For "key=" the value comes back as an empty
+        /// string.
         /// </summary>
-        private const string INI_VALUE_REGEX = @"^[^=]+=(.+)$";
+        private const string INI_VALUE_REGEX = @"^[^=]+=(.*)$";
         
         internal static CapabilityValue GetINISettingFromString(string section_name, string line)
         {
