@@ -1012,7 +1012,7 @@ namespace GalmeVik.Scanning
                 image.ImageXData.Resolution.Units = GraphicsUnit.Inch;
 
                 // ignore blank results from Velneto Driver i200e etc
-                if (image.Width == 0 || image.Height == 0)
+                if (image.ImageXData.Resolution.Dimensions.Width == 0 || image.ImageXData.Resolution.Dimensions.Height == 0)
                 {
                     // estimate the resolution where ToLargeToolkit is being used and VGA info is not availiable
                     if (estimate_using_page_size)
