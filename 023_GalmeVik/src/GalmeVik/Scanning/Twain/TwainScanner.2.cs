@@ -57,6 +57,7 @@ namespace GalmeVik.Scanning.Twain
 						{
 							MireTo.DebugMessage($"Transferring page {_pageNumber} compressed image to ImageX: {scannerInfo}", MessageSeverity.InfoDetail);
 							e.ScannedImage.SaveSourceCompressedImageToStream(imageStream);
+							imageStream.Position = 0;
 							imagX = ImageX.FromStream(_imagXpress, imageStream, 1);
 						}
 					}
