@@ -529,6 +529,7 @@ namespace GalmeVik.Scanning.Twain
                 try
                 {
                     string formattedIni = ConvertCustomDSDATAToIniFileFormat(_scannerName, input_ds_data_filename);
+                    string output_ds_data_filename = null;
 
                     try
                     {
@@ -546,16 +547,20 @@ namespace GalmeVik.Scanning.Twain
                         }
 
                         MireTo.DebugMessage("Writing CUSTOMDSDATA changes back to the scanner driver", MessageSeverity.InfoDetail);
-                        // input_ds_data_filename is reassigned so the outer finally deletes the
-                        // converted file that was sent to the driver.
-                        input_ds_data_filename = ConvertIniFileFormatToCUSTOMDSDATA(_scannerName, formattedIni);
-                        _twainDevice.SetCustomDataSourceData(input_ds_data_filename);
+                        // The converted file that was sent to the driver is deleted in the
+                        // finally below.
+                        output_ds_data_filename = ConvertIniFileFormatToCUSTOMDSDATA(_scannerName, formattedIni);
+                        _twainDevice.SetCustomDataSourceData(output_ds_data_filename);
                     }
                     finally
                     {
                         // The temp files are removed even when conversion or the driver call
                         // fails.
                         FileUtil.SafeDelete(formattedIni);
+                        if (output_ds_data_filename != null)
+                        {
+                            FileUtil.SafeDelete(output_ds_data_filename);
+                        }
                     }
                 }
                 finally
