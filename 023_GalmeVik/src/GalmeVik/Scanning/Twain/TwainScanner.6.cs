@@ -64,9 +64,9 @@ namespace GalmeVik.Scanning.Twain
 
                 if (pages_to_scan > 0)
                 {
-                    // This device name is matched exactly, spaces included, and always gets an
+                    // The virtual driver, whose name contains " VRS ", always gets an
                     // unlimited transfer count whatever page count was asked for.
-                    if (String.Equals(_scannerName, " VRS ", StringComparison.CurrentCultureIgnoreCase))
+                    if (_scannerName.Contains(" VRS ", StringComparison.CurrentCultureIgnoreCase))
                     {
                         SetScannerCapabilityValue(TwainCapabilities.CAP_XFERCOUNT, true, -1, "CAP_XFERCOUNT");
                     }

@@ -52,7 +52,7 @@ namespace GalmeVik.Scanning.Twain
                         // ResetScannerAlarms.
                         if (_scannerOverrides.IsVelnetoISeries && !_scannerOverrides.IsVelnetoI200Series)
                         {
-                            SetScannerCapabilityValue(TwainCapabilities.CAP_INDICATORS, false, 1, "CAP_INDICATORS");
+                            SetScannerCapabilityValue(TwainCapabilities.CAP_INDICATORS, false, 0, "CAP_INDICATORS");
                             _capIndicatorsEnabled = true;
                         }
                     }
@@ -174,7 +174,7 @@ namespace GalmeVik.Scanning.Twain
 
                                         // if not the virtual twain scanner driver
                                         if (
-                                            !string.Equals(_scannerName, " VRS ",
+                                            !_scannerName.Contains(" VRS ",
                                                 StringComparison.CurrentCultureIgnoreCase))
                                         {
                                             if (MessageBox.Show(
