@@ -61,12 +61,12 @@ namespace GalmeVik.Scanning.Twain
 				do
 				{
 					string filepath;
-					if (scan_profile.UseManualDuplex)
+					if (scan_profile.ScannerHasManualDuplex && scan_profile.UseManualDuplex && !scan_profile.UseNMFD)
 					{
 						// In manual duplex, each pass writes to its own temp file, and the merge
 						// below writes the result into scan_file_path. Without manual duplex, the
 						// scan goes straight to scan_file_path.
-						filepath = (num_side == 1) ? scan_front_path : scan_back_path;
+						filepath = (num_side == 0) ? scan_front_path : scan_back_path;
 					}
 					else
 					{
@@ -90,8 +90,8 @@ namespace GalmeVik.Scanning.Twain
 					}
 					else
 					{
-						// On the second pass, the new outcome merges the earlier result into
-						// itself. aggregate_result still refers to the first pass's object, and
+						// On the second pass, the new outcome is merged into aggregate_result.
+						// aggregate_result still refers to the first pass's object, and
 						// that object is what gets returned.
 						outcome.MergeWith(aggregate_result);
 					}
@@ -130,6 +130,8 @@ namespace GalmeVik.Scanning.Twain
 							{
 								MireTo.LogWarningAndShowUser(
 									"Scan Front Count does not equal Scan Back Count, the pages will be deleted");
+								aggregate_result.Result = ScannerResult.ScannerError;
+								return aggregate_result;
 							}
 							else
 							{
