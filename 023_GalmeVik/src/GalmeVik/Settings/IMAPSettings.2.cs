@@ -236,82 +236,89 @@ namespace GalmeVik.Settings
                     var error_message = "";
 
                     var imap = new IMAP_Class();
-                    imap.Initialise();
+                    try
+                    {
+                        imap.Initialise();
 
-                    if (!imap.Connect(ref connection_options, ref error_message))
-                    {
-                        MessageBox.Show(error_message, "Unable to connect to IMAP server", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        cancel_change = true;
-                    }
-                    else
-                    {
-                        switch (property_id)
+                        if (!imap.Connect(ref connection_options, ref error_message))
                         {
-                            case MAILBOX_PROPERTY_ID:
-                            case MOVE_TO_MAILBOX_PROPERTY_ID:
-                                {
-                                    string[] mailboxes = null;
-                                    if (!imap.GetMailboxes(ref mailboxes, ref error_message))
+                            MessageBox.Show(error_message, "Unable to connect to IMAP server", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            cancel_change = true;
+                        }
+                        else
+                        {
+                            switch (property_id)
+                            {
+                                case MAILBOX_PROPERTY_ID:
+                                case MOVE_TO_MAILBOX_PROPERTY_ID:
                                     {
-                                        MessageBox.Show(error_message, "Unable to list IMAP mailboxes", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                        cancel_change = true;
-                                    }
-                                    else
-                                    {
-                                        using (var mailbox_chooser = new ChooseFromList_Form())
+                                        string[] mailboxes = null;
+                                        if (!imap.GetMailboxes(ref mailboxes, ref error_message))
                                         {
-                                            // current_value is passed both as the initial
-                                            // selection and as the ref output, so it only changes
-                                            // when the user picks an entry.
-                                            var dialog_result = mailbox_chooser.ShowChooseFromListForm(
-                                                    settings_file, "IMAP Mailboxes",
-                                                    "", ref mailboxes,
-                                                    current_value, "",
-                                                    ref current_value,
-                                                    parent_window_handle.ToInt32(),
-                                                    settings_file.ApplicationName);
-                                            cancel_change = (dialog_result != System.Windows.Forms.DialogResult.OK);
-                                        }
-                                    }
-                                }
-                                break;
-                            case SUBFOLDER_PROPERTY_ID:
-                                {
-                                    // Subfolders are listed beneath the mailbox currently shown in
-                                    // the grid, so the mailbox has to be set first.
-                                    var mailbox = property_grid[MAILBOX_PROPERTY_ID];
-
-                                    if (string.IsNullOrEmpty(mailbox))
-                                    {
-                                        MessageBox.Show("Mailbox must be specified to browse subfolders", "Unable to list IMAP mailbox subfolders", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                        cancel_change = true;
-                                    }
-                                    else
-                                    {
-                                        string[] subfolders = null;
-                                        if (!imap.GetSubfolders(mailbox, ref subfolders, ref error_message))
-                                        {
-                                            MessageBox.Show(error_message, "Unable to list IMAP mailbox subfolders", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            MessageBox.Show(error_message, "Unable to list IMAP mailboxes", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                             cancel_change = true;
                                         }
                                         else
                                         {
-                                            using (var subfolder_chooser = new ChooseFromList_Form())
+                                            using (var mailbox_chooser = new ChooseFromList_Form())
                                             {
-                                                var dialog_result = subfolder_chooser.ShowChooseFromListForm(
-                                                            settings_file, "IMAP Mailbox Subfolders",
-                                                            "", ref subfolders,
-                                                            current_value, "",
-                                                            ref current_value,
-                                                            parent_window_handle.ToInt32(),
-                                                            settings_file.ApplicationName);
+                                                // current_value is passed both as the initial
+                                                // selection and as the ref output, so it only changes
+                                                // when the user picks an entry.
+                                                var dialog_result = mailbox_chooser.ShowChooseFromListForm(
+                                                        settings_file, "IMAP Mailboxes",
+                                                        "", ref mailboxes,
+                                                        current_value, "",
+                                                        ref current_value,
+                                                        parent_window_handle.ToInt32(),
+                                                        settings_file.ApplicationName);
                                                 cancel_change = (dialog_result != System.Windows.Forms.DialogResult.OK);
                                             }
                                         }
                                     }
-                                }
-                                break;
+                                    break;
+                                case SUBFOLDER_PROPERTY_ID:
+                                    {
+                                        // Subfolders are listed beneath the mailbox currently shown in
+                                        // the grid, so the mailbox has to be set first.
+                                        var mailbox = property_grid[MAILBOX_PROPERTY_ID];
+
+                                        if (string.IsNullOrEmpty(mailbox))
+                                        {
+                                            MessageBox.Show("Mailbox must be specified to browse subfolders", "Unable to list IMAP mailbox subfolders", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                            cancel_change = true;
+                                        }
+                                        else
+                                        {
+                                            string[] subfolders = null;
+                                            if (!imap.GetSubfolders(mailbox, ref subfolders, ref error_message))
+                                            {
+                                                MessageBox.Show(error_message, "Unable to list IMAP mailbox subfolders", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                cancel_change = true;
+                                            }
+                                            else
+                                            {
+                                                using (var subfolder_chooser = new ChooseFromList_Form())
+                                                {
+                                                    var dialog_result = subfolder_chooser.ShowChooseFromListForm(
+                                                                settings_file, "IMAP Mailbox Subfolders",
+                                                                "", ref subfolders,
+                                                                current_value, "",
+                                                                ref current_value,
+                                                                parent_window_handle.ToInt32(),
+                                                                settings_file.ApplicationName);
+                                                    cancel_change = (dialog_result != System.Windows.Forms.DialogResult.OK);
+                                                }
+                                            }
+                                        }
+                                    }
+                                    break;
+                            }
                         }
+                    }
+                    finally
+                    {
+                        imap.Disconnect();
                     }
                 }
             }
