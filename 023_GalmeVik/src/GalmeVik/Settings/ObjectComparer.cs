@@ -63,7 +63,7 @@ namespace GalmeVik.Settings
                         RightValue = right_object
                     };
                 }
-                else if (left_object.Equals(right_object) == false)
+                else if (Equals(left_object, right_object) == false)
                 {
                     yield return new ObjectVariance()
                     {
@@ -76,11 +76,26 @@ namespace GalmeVik.Settings
                 yield break;
             }
 
+            // A null side has no fields to read, so the objects differ.
+            if (left_object == null || right_object == null)
+            {
+                yield return new ObjectVariance()
+                {
+                    PropertyName = type.Name,
+                    LeftValue = left_object,
+                    RightValue = right_object
+                };
+                yield break;
+            }
+
             // Only non-public instance fields are read. Auto-property backing fields are private,
             // so properties are compared through them, and ConvertAutoBackingVariable turns their
             // names back into property names.
-            var fields = type
-                .GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
+            var fields = new List<FieldInfo>();
+            for (var base_type = type; base_type != null; base_type = base_type.BaseType)
+            {
+                fields.AddRange(base_type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly));
+            }
 
             foreach (var field_info in fields)
             {
@@ -113,7 +128,7 @@ namespace GalmeVik.Settings
                 }
                 else if (value1 is Enum)
                 {
-                    if ((int)value1 != (int)value2)
+                    if (Equals(value1, value2) == false)
                     {
                         yield return new ObjectVariance()
                         {
