@@ -94,7 +94,7 @@ namespace GalmeVik.Settings
                 if (!string.IsNullOrEmpty(quote_char))
                 {
                     // The quotes are optional, so both quoted and bare placeholders are removed.
-                    remove_pattern = $@"({quote_char})?{remove_pattern}({quote_char})?";
+                    remove_pattern = $@"({Regex.Escape(quote_char)})?{remove_pattern}({Regex.Escape(quote_char)})?";
                 }
 
                 if (!string.IsNullOrEmpty(field_separator))
@@ -102,7 +102,7 @@ namespace GalmeVik.Settings
                     // A preceding separator is tried first, then a following one, then the bare
                     // placeholder. For example, "a,<<F2>>,b" becomes "a,b" without leaving a
                     // doubled separator.
-                    remove_pattern = $@"{field_separator}{remove_pattern}|{remove_pattern}{field_separator}|{remove_pattern}";
+                    remove_pattern = $@"{Regex.Escape(field_separator)}{remove_pattern}|{remove_pattern}{Regex.Escape(field_separator)}|{remove_pattern}";
                 }
 
                 value = Regex.Replace(value, remove_pattern, "");
