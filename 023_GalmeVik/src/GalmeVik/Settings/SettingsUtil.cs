@@ -898,10 +898,10 @@ namespace GalmeVik.Settings
 
 				foreach (var r in routes)
 				{
-					// This rename is not added to RenamedCount, unlike the other branches.
 					if (uid.Equals(r.CascadedRouteUid))
 					{
 						r.CascadedRouteName = new_name;
+						info.RenamedCount++;
 					}
 					int index;
 					if ((index = r.RecognitionRouteUids?.FindIndex(v => string.Equals(v, uid, StringComparison.InvariantCultureIgnoreCase)) ?? -1) > -1)
