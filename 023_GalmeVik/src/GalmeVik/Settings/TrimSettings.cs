@@ -844,9 +844,11 @@ namespace GalmeVik.Settings
                         if (browse_mode == BROWSE_MODE_LOOKUP_SET)
                         {
                             value_out = trim_interface.SelectLookupSet(parent_window_handle, kfi_settings);
-                            // CHANGED is reported whenever the picker was shown, whatever
-                            // value_out holds afterwards.
-                            ret_val = (int)PriraTor.Interfaces.DisplayParameterOptions.CHANGED;
+                            // CHANGED is reported only when the picker returned a value, so a
+                            // cancelled picker keeps the stored name.
+                            ret_val = !(String.IsNullOrEmpty(value_out)) ?
+                                (int)PriraTor.Interfaces.DisplayParameterOptions.CHANGED :
+                                (int)PriraTor.Interfaces.DisplayParameterOptions.NO_CHANGE;
                         }
                         else
                         {
@@ -860,7 +862,9 @@ namespace GalmeVik.Settings
                         if (browse_mode == BROWSE_MODE_CONTAINERS_BY_QUERY || browse_mode == BROWSE_MODE_RECORDS_BY_QUERY)
                         {
                             value_out = trim_interface.SelectRecordSearch(parent_window_handle, kfi_settings);
-                            ret_val = (int)PriraTor.Interfaces.DisplayParameterOptions.CHANGED;
+                            ret_val = !(String.IsNullOrEmpty(value_out)) ?
+                                (int)PriraTor.Interfaces.DisplayParameterOptions.CHANGED :
+                                (int)PriraTor.Interfaces.DisplayParameterOptions.NO_CHANGE;
                         }
                         else
                         {
