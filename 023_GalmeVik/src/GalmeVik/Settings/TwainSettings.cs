@@ -322,9 +322,9 @@ namespace GalmeVik.Settings
                     result = property_grid[PROPERTY_ID_VELNETO_AUTO_COLOUR_CONTENT].Value == Velneto.AutoColourSensitivityToName(VelnetoAutoColourSensitivities.Custom);
                     break;
                 case PROPERTY_ID_DOUBLE_FEED_DETECTION_SENSITIVITY:
-                    // Sensitivity follows the patch code flag, independent of the length flag
+                    // Sensitivity follows the ultrasonic flag, independent of the length flag
                     // above; a combined type can enable both rows.
-                    result = ScanningUtil.DoubleFeedDetectionTypeFromName(property_grid[PROPERTY_ID_DOUBLE_FEED_DETECTION_TYPE].Value).HasFlag(DoubleFeedDetectionTypes.PatchCode);
+                    result = ScanningUtil.DoubleFeedDetectionTypeFromName(property_grid[PROPERTY_ID_DOUBLE_FEED_DETECTION_TYPE].Value).HasFlag(DoubleFeedDetectionTypes.Ultrasonic);
                     break;
                 case PROPERTY_ID_VELNETO_BKGD_AGJUST_MODE:
                     result = scan_profile_settings.UseColour != ScanColourModes.BlackAndWhite;
