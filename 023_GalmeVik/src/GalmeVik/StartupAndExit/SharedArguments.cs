@@ -262,9 +262,9 @@ namespace GalmeVik.StartupAndExit
             NoRotateLogs = parser.AddComplex("norotatelogs", ArgumentSwitch.CreateList(null, "-NoRotateLogs,-NoRotateLog"), "Only keep a single debug log", debug_options_section);
             RotateDaily = parser.AddSwitch("-RotateDaily", "Rotate the debug logs at the end of each day", debug_options_section);
             NoRotateDaily = parser.AddSwitch("-NoRotateDaily", "Disable daily log rotation", debug_options_section);
-            // Unlike its neighbours this switch passes an empty section, so it appears outside the
-            // debug heading in help even though it only matters when rotating logs.
-            LogsToKeep = parser.AddParameterSwitch("-LogsToKeep", "log count", "Set the number of logs to keep when rotating logs","", true);
+            // Like its neighbours this switch appears under the debug heading in help; it only
+            // matters when rotating logs.
+            LogsToKeep = parser.AddParameterSwitch("-LogsToKeep", "log count", "Set the number of logs to keep when rotating logs", debug_options_section, true);
             // The size is given in megabytes and only applies while rotation is in effect.
             MaxLogSize = parser.AddParameterSwitch("-MaxLogSize", "log size", "Set the maximum log size (in MB) to use when rotating logs", debug_options_section, true);
             // A custom log path makes the rotation options above ineffective.
