@@ -1481,8 +1481,16 @@ namespace GalmeVik.StartupAndExit
 				// turned on.
 				process.StartInfo.Verb = "runas";
 
-				if (!process.Start())
+				try
 				{
+					if (!process.Start())
+					{
+						return 1;
+					}
+				}
+				catch (System.ComponentModel.Win32Exception ex)
+				{
+					MireTo.DebugError(ex);
 					return 1;
 				}
 
