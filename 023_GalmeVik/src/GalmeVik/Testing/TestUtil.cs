@@ -23,12 +23,13 @@ namespace GalmeVik.Testing
 
         void TestUtilInterface.RegisterDotNetTestHandlers(TestProcessorInterface test_processor)
         {
-            RegisterTestStepHandlers(test_processor);
+            if (!RegisterTestStepHandlers(test_processor))
+                throw new InvalidOperationException("Test step handlers could not be registered.");
         }
 
         /// <summary>
-        /// Returns false rather than throwing so that a COM caller gets a simple success flag; the
-        /// exception is only logged.
+        /// Returns false rather than throwing so that a caller gets a simple success flag; the
+        /// exception is only logged. The COM wrapper above turns false into an exception.
         /// </summary>
         internal static bool RegisterTestStepHandlers(TestProcessorInterface test_processor)
         {
