@@ -92,19 +92,20 @@ namespace GalmeVik.Upload
 
 		    IStatusProvider status_provider = null;
 		    document_references = new DocumentReferences();
-		    // Errors are cleared on every call, including one rejected by the running guard, so
-		    // ErrorMessages only reflects the most recent call.
-		    _errorMessages.Clear();
+		    bool started = false;
 
 		    try
 		    {
 				// Re-entrancy guard: a second call while an upload is running skips all work and
-				// returns false, leaving the first run's error list cleared by the Clear call
-				// above.
+				// returns false, leaving the first run's error list untouched.
 				if (!_uploadIsRunning)
 				{
 					_uploadIsRunning = true;
+					started = true;
 					_haltUpload = false;
+					// Errors are cleared when an upload starts, so ErrorMessages only reflects the
+					// most recent upload.
+					_errorMessages.Clear();
 
 					status_provider = new UploadStatusProvider(progress_handler);
 
@@ -146,7 +147,8 @@ namespace GalmeVik.Upload
 				status_provider = null;
 				// Cleared in finally so the guard is released on success, failure and exception
 				// alike; otherwise every later upload would be skipped.
-				_uploadIsRunning = false;
+				if (started)
+					_uploadIsRunning = false;
 			}
 		}
 
