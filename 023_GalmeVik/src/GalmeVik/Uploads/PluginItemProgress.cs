@@ -32,12 +32,12 @@ namespace GalmeVik.Uploads
         }
 
         /// <summary>
-        /// Only the message is updated here. The position does not advance, despite the method's
-        /// name.
+        /// The message is updated here and the position advances by one.
         /// </summary>
         void IStatusProvider.IncrementStatus(string status_message)
         {
             _item.StatusMessage = status_message;
+            _item.StatusValue = _item.StatusValue + 1;
         }
 
         void IStatusProvider.SetStatus(string status_message, int progress_position)
