@@ -51,10 +51,8 @@ namespace GalmeVik.Uploads
                                out IntegrationDocumentReferences document_references, bool file_upload_only, IProgressManager progress_manager, System.Windows.Forms.IWin32Window owner)
         {
             var run_successful = false;
+            var started_run = false;
             document_references = null;
-
-            // Errors are per run, so messages from an earlier run never show up in ErrorMessages.
-            _errorMessages.Clear();
 
             // Use optional output file path prefix by default (if none is required then the empty parameter should be null)
             string output_file_path_prefix = null;
@@ -64,7 +62,12 @@ namespace GalmeVik.Uploads
                 if (!_uploadIsRunning)
                 {
                     _uploadIsRunning = true;
+                    started_run = true;
                     _haltUpload = false;
+
+                    // Errors are per run, so messages from an earlier run never show up in ErrorMessages;
+                    // a call rejected above leaves the running upload's errors alone.
+                    _errorMessages.Clear();
 
                     var connection = SettingsUtil.CurrentUpload(context);
 
@@ -121,8 +124,9 @@ namespace GalmeVik.Uploads
             }
             finally
             {
-                // The running flag is always cleared, so a failed run does not block the next one.
-                _uploadIsRunning = false;
+                // The running flag is cleared by the run that set it, so a failed run does not block the next one.
+                if (started_run)
+                    _uploadIsRunning = false;
             }
 
             return false;
