@@ -89,7 +89,10 @@ namespace PriraTor.Controls
             CalcSuggestedFontSize();
             if (_forcedFontSize == 0)
             {
+                Font old_font = Font;
                 Font = new Font(Font.FontFamily, _suggestedFontSize, FontStyle.Bold);
+                // The control keeps its old font when the new one is equal to it, so only a replaced font is disposed.
+                if (!ReferenceEquals(Font, old_font)) old_font.Dispose();
             }
         }
 
@@ -133,7 +136,10 @@ namespace PriraTor.Controls
             CalcSuggestedFontSize();
             if (ForceFontSize == 0)  // if caller has forced a font size, don't auto-adjust it
             {
+                Font old_font = Font;
                 Font = new Font(Font.FontFamily, _suggestedFontSize, FontStyle.Bold);
+                // The control keeps its old font when the new one is equal to it, so only a replaced font is disposed.
+                if (!ReferenceEquals(Font, old_font)) old_font.Dispose();
             }
             // Buttons taller than 68 px get 8 px between the text and the description, and smaller
             // ones get 6 px.
