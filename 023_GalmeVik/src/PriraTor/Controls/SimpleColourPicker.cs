@@ -56,11 +56,11 @@ namespace PriraTor.Controls
             get { return ColorTranslator.FromHtml(_selected_colour); }
             set
             {
-                // An empty colour selects "", which is not an item in the list.
+                // An empty colour clears the selection.
                 if (value.IsEmpty)
                 {
                     _selected_colour = "";
-                    SelectedItem = _selected_colour;
+                    SelectedIndex = -1;
                     return;
                 }
                 _selected_colour = ColorTranslator.ToHtml(value);
@@ -102,7 +102,7 @@ namespace PriraTor.Controls
                 // parse.
                 if (rgb != NO_COLOUR_ITEM)
                 {
-                    Rectangle rect = new Rectangle(e.Bounds.Left + _chip_padding, e.Bounds.Top + _chip_padding, e.Bounds.Right - (2 * _chip_padding) - 2, _chip_height);
+                    Rectangle rect = new Rectangle(e.Bounds.Left + _chip_padding, e.Bounds.Top + _chip_padding, e.Bounds.Width - (2 * _chip_padding) - 2, _chip_height);
 
                     Color selected_colour = ColorTranslator.FromHtml(rgb);
                     using (var brush = new SolidBrush(selected_colour))
@@ -122,7 +122,7 @@ namespace PriraTor.Controls
                 }
                 else if (DroppedDown)
                 {
-                    Rectangle rect = new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Right - (2 * _chip_padding), _chip_height + 2);
+                    Rectangle rect = new Rectangle(e.Bounds.Left, e.Bounds.Top, e.Bounds.Width - (2 * _chip_padding), _chip_height + 2);
                     using (SolidBrush brush = new SolidBrush(SystemColors.ControlText))
                     {
                         e.Graphics.DrawString(SimpleColourPicker.NO_COLOUR_ITEM, this.Font, brush, rect);
@@ -133,6 +133,8 @@ namespace PriraTor.Controls
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            _selected_colour = (SelectedItem == null || SelectedItem.ToString() == NO_COLOUR_ITEM) ? "" : SelectedItem.ToString();
+            base.OnSelectedIndexChanged(e);
             // The event passes the selected item text, which is either "(None)" or the colour
             // string as listed.
             if (ColourPicked != null && this.SelectedItem != null)
