@@ -73,7 +73,7 @@ namespace PriraTor.Documents.Serialisers
 			// The copies run before the moves, and a failed copy throws before any file is moved.
 			foreach (var file in documents_to_move.Except(files_to_rename))
 			{
-				File.Copy(file.OriginalLocation, file.CurrentLocation);
+				File.Copy(file.OriginalLocation, file.CurrentLocation, true);
 			}
 
 			if (files_to_rename.Any())
