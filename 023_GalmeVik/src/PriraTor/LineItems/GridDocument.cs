@@ -94,8 +94,7 @@ namespace PriraTor.LineItems
 
         /// <summary>
         /// Index of the table that defines the layout for the rest of the document. For recognition
-        /// sources this is FirstPage - 1, which only matches CurrentIndex's numbering when
-        /// InitialFirstPage is 1.
+        /// sources this is counted from InitialFirstPage, matching CurrentIndex's numbering.
         /// </summary>
         int PrimaryIndex
         {
@@ -111,7 +110,7 @@ namespace PriraTor.LineItems
                     return 0;
                 }
 
-                return FirstPage - 1;
+                return FirstPage - InitialFirstPage;
             }
         }
 
@@ -1079,7 +1078,7 @@ namespace PriraTor.LineItems
 
                 // Trimmed to the new page count so tables past the new last page are dropped.
                 document_copy._gridProcessingTables = additional_tables
-                    .Concat(_gridProcessingTables.Skip(skipped_pages).Select(table => table.Copy(document_copy, new_replace_settings)))
+                    .Concat(_gridProcessingTables.Skip(skipped_pages).Select(table => table?.Copy(document_copy, new_replace_settings)))
                     .Take(document_copy.PageCount)
                     .ToList();
             }
