@@ -259,11 +259,11 @@ namespace PriraTor.LineItems {
 					var orphaned_documents = new List<GridOutputDocument>();
 					foreach (var local_document in current_documents) {
 						// A document with no uid or name, or not tracked after the merge, is
-						// removed. One matching both checks is listed twice.
+						// removed. Each is listed once.
 						if (String.IsNullOrEmpty(local_document.Uid) || String.IsNullOrEmpty(local_document.Name)) {
 							orphaned_documents.Add(local_document);
 						}
-						if (_documents.ContainsKey(local_document.Uid) == false) {
+						else if (_documents.ContainsKey(local_document.Uid) == false) {
 							MireTo.DebugMessage("Removing orphaned output document '" + local_document.Name + "' Uid=" + local_document.Uid, MessageSeverity.ErrorSevere);
 							orphaned_documents.Add(local_document);
 						}
@@ -290,6 +290,7 @@ namespace PriraTor.LineItems {
 		public void RefreshAll() {
 			MireTo.DebugMessage($"Refreshing all output documents", MessageSeverity.InfoDetail);
 			InternalCollection.Clear();
+			_documents.Clear();
 			_lastUpdateTime = null;
 			TryFetchDocumentsFromServer(true);
 		}
