@@ -463,9 +463,9 @@ namespace PriraTor.LineItems
 
                 // mapped columns are referenced by the actual ocr/static index number rather than the grid index
                 // to preserve the reference when columns get re-arranged
-                List<int> grid_references = ocr_columns.Concat(raw_references.Where(column => column < OutputColumnIndexes.Count).Select(column => OutputColumnIndexes[column])).Distinct().ToList();
+                List<int> grid_references = ocr_columns.Concat(raw_references.Where(column => column < OutputColumnIndexes.Count).Select(column => OutputColumnIndexes[column]).Where(column => column > -1)).Distinct().ToList();
 
-                // Any -1 from an unmapped output reference also ends up in this list.
+                // A -1 from an unmapped output reference is left out of this list.
                 grid_references.Sort();
 
                 return grid_references;
@@ -653,7 +653,7 @@ namespace PriraTor.LineItems
 
                     foreach (var row_index in Enumerable.Range(1, RowCount - 1)
                         .Where(i => _tableRows[i].Ignore == IgnoredStates.None &&
-                                    ignore_pattern.IsMatch(_tableRows[i].Cells[column_index].Text)))
+                                    ignore_pattern.IsMatch(_tableRows[i].Cells[column_index].Text.NonNull())))
                         _tableRows[row_index].Ignore = IgnoredStates.Auto;
                 }
             }
@@ -1709,7 +1709,7 @@ namespace PriraTor.LineItems
                     }
 
                     var validation_regex = GetColumnValidationRegex(column.InputFormatType, custom_input_regex);
-                    if (!string.IsNullOrEmpty(validation_regex) && !Regex.IsMatch(cell.Text, validation_regex))
+                    if (!string.IsNullOrEmpty(validation_regex) && !Regex.IsMatch(cell.Text.NonNull(), validation_regex))
                     {
                         cell.Errors |= CellValidationErrors.FailedInputRegex;
 
