@@ -243,7 +243,7 @@ namespace PriraTor.LineItems
                 // detected edges with the document's stored or evenly spaced edges.
                 if(force_match
                     && specific_input_document.Columns.Count > 0
-                    && grid_recognition_results.ColumnLocations.Length != specific_input_document.ColumnLocations.Count)
+                    && grid_recognition_results.ColumnLocations.Length != specific_input_document.Columns.Count + 1)
                 {
                     MireTo.DebugMessage(
                         $"Forcing column locations due to {Math.Max(0, grid_recognition_results.ColumnLocations.Length - 1)} being found when {specific_input_document.Columns.Count} are required for input document '{specific_input_document.Name}'",
