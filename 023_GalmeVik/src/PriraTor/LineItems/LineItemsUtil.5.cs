@@ -355,7 +355,7 @@ namespace PriraTor.LineItems
 						switch(type_name)
 						{
 							case "GI":
-								if ( column_index < input_column_values.Count )
+								if ( column_index >= 0 && column_index < input_column_values.Count )
 								{
 									placeholder_value = input_column_values[column_index].NonNull();
 								}
@@ -363,7 +363,7 @@ namespace PriraTor.LineItems
 								break;
 
 							case "GO":
-								if ( column_index < output_column_values.Count )
+								if ( column_index >= 0 && column_index < output_column_values.Count )
 								{
 									placeholder_value = output_column_values[column_index].NonNull();
 								}
