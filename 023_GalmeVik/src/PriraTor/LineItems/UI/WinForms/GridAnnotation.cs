@@ -239,15 +239,14 @@ namespace PriraTor.LineItems.UI.WinForms
 
             for (int line_index = 0; line_index < _rowLines.Count; line_index++)
             {
-                // _rowLines[i] is paired with _rowLineRectangles[i] here, while elsewhere drawn
-                // line i matches rectangle i + 1. After a fresh setup this moves each line up by
-                // one.
-                _rowLines[line_index].BoundingRectangle = GetRowBoundingRectangle(_rowLineRectangles[line_index].Y);
+                // Drawn line i matches rectangle i + 1, because the first and last rectangles are
+                // covered by the border.
+                _rowLines[line_index].BoundingRectangle = GetRowBoundingRectangle(_rowLineRectangles[line_index + 1].Y);
             }
 
             for (int column_index = 0; column_index < _columnLines.Count; column_index++)
             {
-                _columnLines[column_index].BoundingRectangle = GetColumnBoundingRectangle(_columnLineRectangles[column_index].X);
+                _columnLines[column_index].BoundingRectangle = GetColumnBoundingRectangle(_columnLineRectangles[column_index + 1].X);
             }
         }
 
@@ -399,10 +398,15 @@ namespace PriraTor.LineItems.UI.WinForms
             }
 
             _rowLines[index_of_line_to_delete].Selected = true;
+            int ignored_row_index = Math.Max(0, line_index - 1);
+            if (_ignoredRows[ignored_row_index] != null)
+            {
+                _ignoredRows[ignored_row_index].Selected = true;
+            }
             // The drawn line must be removed from the layer before it is taken out of the lists,
             // because deletion works through the selected elements.
             _gridLayer.Elements.DeleteSelected();
-            _ignoredRows.RemoveAt(Math.Max(0, line_index - 1));
+            _ignoredRows.RemoveAt(ignored_row_index);
             _rowLines.RemoveAt(index_of_line_to_delete);
             _rowLineRectangles.RemoveAt(line_index);
 
@@ -757,8 +761,8 @@ namespace PriraTor.LineItems.UI.WinForms
 
             // detection area (5x5 square box)
             Rectangle cursor_area = new Rectangle(cursor_location, new Size(5, 5));
-            // This puts the 5x5 box at x - 1 .. x + 3.
-            cursor_area.Offset(-1, -1); //because we extended it by 4 in each direction to get detection 2 pixels either side, we'll recentre around the pixel
+            // This puts the 5x5 box at x - 2 .. x + 2.
+            cursor_area.Offset(-2, -2); //because we extended it by 4 in each direction to get detection 2 pixels either side, we'll recentre around the pixel
 
             if (Dimensions.IntersectsWith(cursor_area))
             {
