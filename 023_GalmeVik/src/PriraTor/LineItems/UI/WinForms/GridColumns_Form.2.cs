@@ -103,10 +103,10 @@ namespace PriraTor.LineItems.UI.WinForms
 			if (_outputDocuments.Count > 0) // It wasn't the last one
 			{
 				// The combo still lists the deleted document here, so Count - 2 is the last index
-				// once it is rebuilt; selecting SelectedIndex + 1 (capped) lands on the document
+				// once it is rebuilt; keeping SelectedIndex (capped) lands on the document
 				// that followed the deleted one after the list shifts down. With 4 items and index
-				// 1 deleted, the new index is 2, capped at 2.
-				int new_selected_index = Math.Min((OutputDocument_ComboBox.Items.Count - 2), OutputDocument_ComboBox.SelectedIndex + 1);
+				// 1 deleted, the new index is 1, capped at 2.
+				int new_selected_index = Math.Min((OutputDocument_ComboBox.Items.Count - 2), OutputDocument_ComboBox.SelectedIndex);
 
 				RefreshOutputDocumentList(null);
 
