@@ -693,10 +693,10 @@ namespace PriraTor.LineItems.UI.WinForms
 
             if (_inputDocuments.Count > 0)
             {
-                // Picks the entry after the deleted one, or the last entry when the deleted one
+                // Picks the entry after the deleted one, or the entry before it when the deleted one
                 // was last. The combo still holds the deleted name at this point, so the choice is
                 // made against the old list.
-                int index = Math.Min(InputDocument_ComboBox.Items.Count - 1, InputDocument_ComboBox.SelectedIndex + 1);
+                int index = InputDocument_ComboBox.SelectedIndex + 1 < InputDocument_ComboBox.Items.Count ? InputDocument_ComboBox.SelectedIndex + 1 : InputDocument_ComboBox.SelectedIndex - 1;
                 RefreshInputDocumentList(CommonFunctions.ObjectToNonNullString(InputDocument_ComboBox.Items[index]));
             }
             else
