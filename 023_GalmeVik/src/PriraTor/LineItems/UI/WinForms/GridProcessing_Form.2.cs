@@ -538,9 +538,9 @@ namespace PriraTor.LineItems.UI.WinForms
                             }
                         }
 
-                        // Width and height add one because right and bottom are inclusive pixel
-                        // positions; bounds 10 and 40 give a width of 31.
-                        _dragBoundary = new Rectangle(left, top, 1 + right - left, 1 + bottom - top);
+                        // Width and height are the spans between the bounds, so the rectangle's
+                        // Right and Bottom equal the inclusive limits; bounds 10 and 40 give a width of 30.
+                        _dragBoundary = new Rectangle(left, top, right - left, bottom - top);
 
                         _dragCursorLocation = new Point(pt.X, pt.Y);
                         _dragStartCursorLocation = _dragCursorLocation;
