@@ -517,6 +517,8 @@ namespace PriraTor.LineItems.UI.WinForms
                             catch (Exception ex)
                             {
                                 GalmeVik.Common.MireTo.DebugError(ex);
+                                GalmeVik.Common.MireTo.LogWarningAndShowUser("The grid settings could not be saved.",
+                                    GalmeVik.Common.ApplicationInstance.ApplicationName, MessageSeverity.ErrorSevere);
                             }
                         }
                         DialogResult = DialogResult.OK;
