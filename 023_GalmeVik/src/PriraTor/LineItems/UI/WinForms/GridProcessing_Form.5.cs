@@ -657,6 +657,8 @@ namespace PriraTor.LineItems.UI.WinForms {
 				else
 					e.Effect = DragDropEffects.None;
 			}
+			else if (_sourceCell == null)
+				e.Effect = DragDropEffects.None;
 			else
 			{
 				var source_column = _gridDocument.Current.ConvertDataGridToTableColumn(new DataGridColumnIndex(_sourceCell.ColumnIndex));
