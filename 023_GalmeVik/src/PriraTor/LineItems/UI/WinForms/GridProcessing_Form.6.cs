@@ -882,7 +882,7 @@ namespace PriraTor.LineItems.UI.WinForms
         {
             // The form is raised only when it is inactive, not closing, and actually behind its
             // owner. SWP_NOACTIVATE keeps the focus where it is.
-            if (!(_isClosing || _formActivated || FormUtil.FormIsBehindParent(this.Handle, OwnerHandle)))
+            if (!(_isClosing || _formActivated) && FormUtil.FormIsBehindParent(this.Handle, OwnerHandle))
             {
                 MireTo.DebugMessage("Bringing the form back to the top", MessageSeverity.InfoDetail);
                 Win32.SetWindowPos(this.Handle, OwnerHandle, 0, 0, 0, 0,
