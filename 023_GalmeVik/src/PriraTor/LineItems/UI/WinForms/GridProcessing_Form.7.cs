@@ -693,6 +693,7 @@ namespace PriraTor.LineItems.UI.WinForms
             {
                 // Wrapping is turned off while measuring, so preferred widths reflect single-line
                 // text. It is turned on again afterwards if configured.
+                Results_DataGridView.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
                 Output_DataGridView.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.False;
                 Results_DataGridView.DefaultCellStyle.WrapMode = DataGridViewTriState.False;
                 Output_DataGridView.DefaultCellStyle.WrapMode = DataGridViewTriState.False;
