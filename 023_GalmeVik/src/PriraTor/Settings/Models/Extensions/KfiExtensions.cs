@@ -199,12 +199,12 @@ namespace PriraTor.Settings.Models.Extensions
         }
 
         /// <summary>
-        /// Only indexes whose mapping changed are passed to the replacer. With one field or fewer
-        /// nothing is remapped, since no other field can refer to it.
+        /// Only indexes whose mapping changed are passed to the replacer. With no fields nothing
+        /// is remapped, since there is nothing to refer to.
         /// </summary>
         public static void UpdateFieldReferences(this Kfi kfi, List<int> old_to_new_index_map)
         {
-            if (kfi.Fields.Count <= 1)
+            if (kfi.Fields.Count < 1)
             {
                 return;
             }
@@ -269,6 +269,11 @@ namespace PriraTor.Settings.Models.Extensions
                     var field = kfi.Fields[new_order[i]].DeepClone();
 
                     field.ProcessActions.RemapFields(reference_replacer);
+
+                    if (field.PreviousValueField > 0)
+                    {
+                        field.PreviousValueField = reference_replacer.ReplaceNumberReference(field.PreviousValueField);
+                    }
 
                     field.FieldToAddToReusePreviousValue = reference_replacer.ReplaceNumberReference(field.FieldToAddToReusePreviousValue);
                     field.ImageFilename = reference_replacer.ReplaceNumberReference(field.ImageFilename);
