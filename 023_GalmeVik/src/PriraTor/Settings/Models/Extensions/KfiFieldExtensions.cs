@@ -183,7 +183,7 @@ namespace PriraTor.Settings.Models.Extensions
             if (position_offset > 0 && fields[current_index].PartnerOffset > 0)
             {
                 position_offset += fields[current_index].PartnerOffset;
-                position_offset = Math.Min(position_offset, fields.Count - (current_index + position_offset));
+                position_offset = Math.Min(position_offset, fields.Count - 1 - (current_index + fields[current_index].PartnerOffset));
             }
 
             // Landing on the first field of another pair would split that pair, so the target
