@@ -24,19 +24,19 @@ namespace PriraTor.Settings.Models.Extensions
         }
 
         /// <summary>
-        /// The point area is scaled by SearchAreaPercent and shifted up-left by half the added
-        /// size, then clamped at 0. Example: a 100x50 area at (200,100) at 20% gives width 20,
-        /// height 10, left 190, top 95.
+        /// The point area is enlarged by SearchAreaPercent and shifted up-left by half the added
+        /// size, then clamped at 0. Example: a 100x50 area at (200,100) at 20% gives width 120,
+        /// height 60, left 190, top 95.
         /// </summary>
         public static Rectangle SearchArea(this KfiPoint point)
         {
             var area = point.Area();
 
-            int width = System.Convert.ToInt32(System.Math.Round(area.Width * (point.SearchAreaPercent / 100.0), System.MidpointRounding.AwayFromZero));
-            int height = System.Convert.ToInt32(System.Math.Round(area.Height * (point.SearchAreaPercent / 100.0), System.MidpointRounding.AwayFromZero));
+            int width = area.Width + System.Convert.ToInt32(System.Math.Round(area.Width * (point.SearchAreaPercent / 100.0), System.MidpointRounding.AwayFromZero));
+            int height = area.Height + System.Convert.ToInt32(System.Math.Round(area.Height * (point.SearchAreaPercent / 100.0), System.MidpointRounding.AwayFromZero));
 
-            int left = System.Convert.ToInt32(area.Left - System.Math.Round(width / 2.0, System.MidpointRounding.AwayFromZero));
-            int top = System.Convert.ToInt32(area.Top - System.Math.Round(height / 2.0, System.MidpointRounding.AwayFromZero));
+            int left = System.Convert.ToInt32(area.Left - System.Math.Round((width - area.Width) / 2.0, System.MidpointRounding.AwayFromZero));
+            int top = System.Convert.ToInt32(area.Top - System.Math.Round((height - area.Height) / 2.0, System.MidpointRounding.AwayFromZero));
 
             return Rectangle.FromLTRB(
                 System.Math.Max(0, left),
