@@ -193,16 +193,21 @@ namespace PriraTor.UI.Wpf.Presenters
         }
 
         /// <summary>
-        /// The stored model is not reloaded, so column names and header paths keep any edits made
-        /// by ClearPage.
+        /// Column names and header paths are reloaded from the stored page, so edits made in edit
+        /// mode are discarded.
         /// </summary>
         public void CancelChanges()
         {
             ViewModel.EditMode = false;
+            var page = _jobButtonsManager.GetPageByNumber(PageNumber);
+            var column_index = 0;
             foreach (var column_view_model in ViewModel.Columns)
             {
                 column_view_model.EditMode = false;
                 column_view_model.SelectedHeaderImageName = null;
+                var stored_column = page.Columns[column_index++];
+                column_view_model.Name = stored_column.Name;
+                column_view_model.HeaderImagePath = stored_column.ImagePath;
             }
 
             _jobButtonPresenters.ForEach(p => p.CancelChanges());
@@ -238,7 +243,7 @@ namespace PriraTor.UI.Wpf.Presenters
                 _isBrowsingForImage = true;
                 try
                 {
-                    var previous_name = column_view_model.SelectedHeaderImageName;
+                    var previous_name = e.RemovedItems?.Cast<JobButtonsImageOption>().FirstOrDefault()?.Name;
                     // The previous name was read before the dialog, so cancelling puts the column
                     // back on it rather than leaving "Browse..." selected.
                     if (JobButtonsUtil.ChooseNewImageFile(_jobButtonsManager, JobButtonsImageFolder.ColumnImages, out var file))
@@ -284,14 +289,14 @@ namespace PriraTor.UI.Wpf.Presenters
 
         void RefreshColumnHeaders()
         {
-            // These are not deduplicated: two columns named "A" give a count of 2, so no single
+            // These are deduplicated: two columns named "A" give a count of 1, so a single
             // header is shown.
             var distinct_names = (from column in ViewModel.Columns
                                   where !string.IsNullOrEmpty(column.Name)
-                                  select column.Name).ToList();
+                                  select column.Name).Distinct().ToList();
 
-            // When exactly one column has a name, it is shown once as a page header and hidden on
-            // that column.
+            // When exactly one distinct name is used, it is shown once as a page header and hidden
+            // on the columns.
             if (distinct_names.Count == 1)
             {
                 ViewModel.ShowSingleColumnHeaderText = true;

@@ -485,7 +485,7 @@ namespace PriraTor.UI.Wpf.Presenters
                 {
                     //We need to keep track of what the original item was, so we can reselect it if the user
                     //cancels a newly initiated "Browse" selection
-                    var original_item_name = ViewModel.SelectedHeaderImageName;
+                    var original_item_name = e.RemovedItems?.Cast<JobButtonsImageOption>().FirstOrDefault()?.Name;
 
                     // If the user cancels the dialog, the previous selection is restored, so
                     // "Browse..." never remains the selected option.
