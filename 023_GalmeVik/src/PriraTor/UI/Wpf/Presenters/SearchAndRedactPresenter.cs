@@ -211,7 +211,7 @@ namespace PriraTor.UI.Wpf.Presenters
 
         /// <summary>
         /// This runs synchronously and returns an already-completed task. A failing save callback
-        /// is only logged, and the dialog stays open.
+        /// is logged and reported to the user, and the dialog stays open.
         /// </summary>
         private Task SaveAsync()
         {
@@ -233,6 +233,7 @@ namespace PriraTor.UI.Wpf.Presenters
             catch (Exception ex)
             {
                 MireTo.DebugError(ex);
+                MessageBox.Show($"The redaction profiles could not be saved.{System.Environment.NewLine}{ex.Message}", "Save Error", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             finally
             {
