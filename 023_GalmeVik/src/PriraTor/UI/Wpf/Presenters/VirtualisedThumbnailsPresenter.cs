@@ -126,7 +126,9 @@ namespace PriraTor.UI.Wpf.Presenters
         async void Thumbnail_ImagePathRequested(object sender, ImagePathRequestedEventArgs e)
         {
             // The chain renders thumbnails one at a time, off the UI thread, in request order.
-            var path = await _taskChain.Queue(() => GetThumbnailAsync(e.Thumbnail.BatchPageNumber));
+            var page_number = e.Thumbnail.BatchPageNumber;
+            var source_page = _pages[page_number - 1];
+            var path = await _taskChain.Queue(() => GetThumbnail(page_number, source_page));
 
             e.Thumbnail.ThumbnailAvailable = true;
             e.Thumbnail.ImagePath = path;
@@ -143,7 +145,7 @@ namespace PriraTor.UI.Wpf.Presenters
             // Named after the source file and page, e.g. page 3 of scan.tif becomes scan_p3.png.
             // An existing file is returned as is.
             var temp_path = PathUtil.Combine(_thumbnailFolder,
-                $"{Path.GetFileNameWithoutExtension(source_page.Path)}_p{page_number}.png");
+                $"{Path.GetFileNameWithoutExtension(source_page.Path)}_p{source_page.PageNumber}.png");
 
             if (File.Exists(temp_path))
                 return temp_path;
