@@ -64,12 +64,12 @@ namespace PriraTor.UI.Wpf.Views
             // Each button template is expected to hold a TextBlock named NameTextBlock; the cast
             // fails if the name resolves to another type.
             var name_textblock = (TextBlock)menu_button.FindName("NameTextBlock");
-            // The space for text is the button size minus its padding, so it can be zero or
-            // negative before layout, which the check below rules out.
+            // The space for text is the button size minus its padding, floored at zero, so it can
+            // be zero before layout, which the check below rules out.
             var max_desired_text_size = new Size()
             {
-                Height = menu_button.ActualHeight - (menu_button.Padding.Top + menu_button.Padding.Bottom),
-                Width = menu_button.ActualWidth - (menu_button.Padding.Left + menu_button.Padding.Right),
+                Height = Math.Max(0, menu_button.ActualHeight - (menu_button.Padding.Top + menu_button.Padding.Bottom)),
+                Width = Math.Max(0, menu_button.ActualWidth - (menu_button.Padding.Left + menu_button.Padding.Right)),
             };
 
             if (!string.IsNullOrEmpty(name_textblock.Text)
