@@ -86,8 +86,8 @@ namespace PriraTor.UI.Wpf
 
 
         /// <summary>
-        /// Ctrl+Alt+D and Ctrl+Alt+L both call EnableLogging(false), so each turns on the "Screen"
-        /// logger only.
+        /// Ctrl+Alt+D calls EnableLogging(false), turning on the "Screen" logger only; Ctrl+Alt+L
+        /// calls EnableLogging(true), also turning on the "File" logger.
         /// </summary>
         public static void AttachLoggerKeyBindings(Window window)
         {
@@ -95,7 +95,7 @@ namespace PriraTor.UI.Wpf
             {
                 window.InputBindings.Add(new InputBinding(new DelegateCommand(() => EnableLogging(false), null),
                     new KeyGesture(Key.D, ModifierKeys.Alt | ModifierKeys.Control)));
-                window.InputBindings.Add(new InputBinding(new DelegateCommand(() => EnableLogging(false), null),
+                window.InputBindings.Add(new InputBinding(new DelegateCommand(() => EnableLogging(true), null),
                     new KeyGesture(Key.L, ModifierKeys.Alt | ModifierKeys.Control)));
             }
             catch (Exception ex)
