@@ -23,8 +23,7 @@ namespace PriraTor.IntegrationServices.Connectors {
 		public string DefaultValue { get; set; }
 
 		public bool Checked {
-			// Matching ignores case here, but ValidateCheckBoxValue compares exactly, so "TRUE"
-			// can read as checked and still fail validation.
+			// Matching ignores case here, as it does in ValidateCheckBoxValue.
 			get => string.Equals(Value, CheckedValue, StringComparison.CurrentCultureIgnoreCase);
 			set => Value = value ? CheckedValue : UncheckedValue;
 		}
@@ -42,7 +41,7 @@ namespace PriraTor.IntegrationServices.Connectors {
 		}
 
 		void ValidateCheckBoxValue() {
-			if (string.Equals(Value, CheckedValue) == false && string.Equals(Value, UncheckedValue) == false) {
+			if (string.Equals(Value, CheckedValue, StringComparison.CurrentCultureIgnoreCase) == false && string.Equals(Value, UncheckedValue, StringComparison.CurrentCultureIgnoreCase) == false) {
 				throw new Exception("Setting '" + Id + "' value does not match the allowed checkbox values");
 			}
 		}
