@@ -74,6 +74,8 @@ namespace PriraTor.IntegrationServices.Connectors.Upload
         Name = name,
         TemplateName = null,
         IsUserCustom = true,
+        AvailableFieldTypes = field_types,
+        AllowArbitraryFieldNameEntry = allow_arbitrary_field_name_entry,
         ValueRequired = value_required_default,
         ValueRequiredDefault = value_required_default
       };
