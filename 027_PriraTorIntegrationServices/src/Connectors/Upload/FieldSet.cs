@@ -189,6 +189,13 @@ namespace PriraTor.IntegrationServices.Connectors.Upload
 
 			clone.Definition = (ReadOnlyFieldSetDefinition)this.Definition.DeepClone();
 			clone._items = _items.Select(item => item.DeepClone()).ToList();
+			foreach (ICoreFieldObject item in clone._items)
+			{
+				if (item is TargetField)
+					((TargetField)item).Parent = clone;
+				else if (item is FieldSet)
+					((FieldSet)item).Parent = clone;
+			}
 
 			return clone;
 		}
