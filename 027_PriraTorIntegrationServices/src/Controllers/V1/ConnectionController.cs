@@ -205,7 +205,11 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                                 {
                                     JObject parsed_content = JObject.Parse(await http_response.Content.ReadAsStringAsync());
                                     token_response.AccessToken = (string) parsed_content["access_token"];
-                                    token_response.ExpiresIn = (int) parsed_content["expires_in"];
+                                    int? expires_in = (int?) parsed_content["expires_in"];
+                                    if (expires_in.HasValue)
+                                    {
+                                        token_response.ExpiresIn = expires_in.Value;
+                                    }
                                     token_response.RefreshToken = (string) parsed_content["refresh_token"];
                                     token_response.TokenType = (string) parsed_content["token_type"];
                                 }
