@@ -86,6 +86,8 @@ namespace GalmeVik.Integrations.Connectors.Upload
 				Name = name,
 				TemplateName = null,
 				IsUserCustom = true,
+				AvailableFieldTypes = field_types,
+				AllowArbitraryFieldNameEntry = allow_arbitrary_field_name_entry,
 				ValueRequired = value_required_default,
 				ValueRequiredDefault = value_required_default
 			};
