@@ -99,10 +99,18 @@ namespace GalmeVik.Integrations.Connectors.Upload
 		public FieldSet DeepClone()
 		{
 			// MemberwiseClone keeps the same Parent and Root references as the original. Only the
-			// definition and the item list are replaced with copies.
+			// definition and the item list are replaced with copies, and the copied items are
+			// given the clone as their parent.
 			var clone = (FieldSet) MemberwiseClone();
 			clone.Definition = (ReadOnlyFieldSetDefinition) Definition.DeepClone();
 			clone._items = _items.Select(item => item.DeepClone()).ToList();
+			foreach (var item in clone._items)
+			{
+				if (item is TargetField)
+					((TargetField)item).Parent = clone;
+				else if (item is FieldSet)
+					((FieldSet)item).Parent = clone;
+			}
 			return clone;
 		}
 		ICoreFieldObject ICoreFieldObject.DeepClone() => DeepClone();
