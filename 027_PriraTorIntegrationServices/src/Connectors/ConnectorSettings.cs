@@ -99,12 +99,12 @@ namespace PriraTor.IntegrationServices.Connectors {
 		}
 
 		/// <summary>
-		/// The index follows the dictionary's enumeration order. Out-of-range indexes return null
-		/// rather than throw, although a negative index still throws from ElementAt.
+		/// The index follows the dictionary's enumeration order. Out-of-range indexes, including
+		/// negative ones, return null rather than throw.
 		/// </summary>
 		public ISetting this[int index] {
 			get {
-				if (index < _settings.Count) {
+				if (index >= 0 && index < _settings.Count) {
 					return _settings.ElementAt(index).Value;
 				}
 				return null;
