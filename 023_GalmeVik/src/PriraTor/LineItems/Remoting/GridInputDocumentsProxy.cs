@@ -405,14 +405,14 @@ namespace PriraTor.LineItems.Remoting
 
                     foreach (var rec in local_documents)
                     {
-                        // A record can land in orphans twice, once for a missing uid or name and
-                        // once for having no tracker.
+                        // A record with a missing uid or name is listed once, and is not looked
+                        // up by uid.
                         if (string.IsNullOrEmpty(rec.Uid) || string.IsNullOrEmpty(rec.Name))
                             orphans.Add(rec);
 
                         // A record whose uid came back in none of the fetched results has no
                         // tracker, so it is removed as deleted on the server.
-                        if (_documents.ContainsKey(rec.Uid) == false)
+                        else if (_documents.ContainsKey(rec.Uid) == false)
                         {
                             // must have been deleted on server
                             MireTo.DebugMessage("Removing orphaned input document '" + rec.Name + "' Uid=" + rec.Uid, MessageSeverity.ErrorSevere);
@@ -445,6 +445,7 @@ namespace PriraTor.LineItems.Remoting
 
             // remove all existing records
             InternalCollection.Clear();
+            _documents.Clear();
             // Resetting the timestamp makes the next fetch clear the cache again and treat the
             // load as the first sync.
             _lastUpdateTime = null;
