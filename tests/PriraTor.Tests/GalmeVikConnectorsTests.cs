@@ -521,5 +521,27 @@ namespace PriraTor.Tests
                 Assert.Null(value);
             }
         }
+
+        [Fact]
+        public void ConnectorSettings_IndexOfIgnoresCaseAsTheNameLookupDoes_AndAMissingIdGivesNoItem()
+        {
+            var settings = new HostConnectorSettings();
+            settings.AddTextSetting("ServerName", "Server", "", PriraTor.Connectors.Sdk.Client.ConnectorTextBoxValidations.None, "host");
+            settings.AddTextSetting("Port", "Port", "", PriraTor.Connectors.Sdk.Client.ConnectorTextBoxValidations.None, "21");
+
+            Assert.NotNull(settings.ItemByName("PORT"));
+            Assert.Equal(1, settings.IndexOf("PORT"));
+            Assert.Null(settings.ItemByIndex(settings.IndexOf("Missing")));
+        }
+
+        [Fact]
+        public void CustomFields_ANewCustomFieldSet_KeepsItsFieldTypesAndArbitraryNameEntry()
+        {
+            var custom = new CustomFields(new ICoreFieldDefinitionObject[0], new FieldTemplates().AsReadOnly());
+            var set = custom.AddFieldSet("Lines", new[] { "Text", "Number" }, true, PriraTor.Connectors.Sdk.Client.Actions.Upload.ValueRequiredTypes.Optional);
+
+            Assert.Equal(new[] { "Text", "Number" }, set.AvailableFieldTypes);
+            Assert.True(set.AllowArbitraryFieldNameEntry);
+        }
     }
 }
