@@ -497,5 +497,62 @@ namespace PriraTor.Tests
             Assert.Equal(("NoSuchDsn", "reader"), (query.DSN, query.User));
             Assert.Equal("SELECT Name FROM Customers WHERE Id = <<F1>>", query.Query);
         }
+
+        private sealed class ZoneMover : GalmeVik.Dialogs.IMoveZones
+        {
+            public readonly System.Collections.Generic.List<(int, int)> Moves = new System.Collections.Generic.List<(int, int)>();
+            public void MoveZones(int down_value, int right_value) => Moves.Add((down_value, right_value));
+        }
+
+        [Fact]
+        public void MoveZones_OpensAndPassesEachArrowClickToTheZones()
+        {
+            OnUiThread(() =>
+            {
+                var mover = new ZoneMover();
+                WhenShown<MoveZones_Form>(f =>
+                {
+                    Get<NumericUpDown>(f, "PixelShift_UpDown").Value = 10;
+                    Click(f, "Down_Button");
+                    Click(f, "Left_Button");
+                    Click(f, "Close_Button");
+                });
+                using (var form = new MoveZones_Form())
+                    form.ShowDialog(_context, null, mover);
+                Check();
+                Assert.Equal(new[] { (10, 0), (0, -10) }, mover.Moves);
+            });
+        }
+
+        [Fact]
+        public void Results_HeaderClickRemovesEverySummaryRow_AgainAfterReload()
+        {
+            var results = new Results_Class();
+            foreach (var row in new[] { new[] { "Name", "Amount" }, new[] { "Alpha", "5" }, new[] { "", "Total 12" }, new[] { "", "Count 2" }, new[] { "Beta", "7" } })
+            {
+                var items = row;
+                results.AddRow(ref items);
+            }
+            OnUiThread(() =>
+            {
+                var names = new System.Collections.Generic.List<string[]>();
+                WhenShown<Results_Form>(f =>
+                {
+                    var grid = Get<DataGridView>(f, "Results_DataGridView");
+                    var header_click = f.GetType().GetMethod("Results_DataGridView_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                    header_click.Invoke(f, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 1, 5, 2, 0) });
+                    names.Add(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue.ToString()).ToArray());
+                    Click(f, "Reload_Button");
+                    header_click.Invoke(f, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 1, 5, 2, 0) });
+                    names.Add(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue.ToString()).ToArray());
+                    Click(f, "Close_Button");
+                });
+                using (var form = new Results_Form())
+                    form.ShowDialog(_context, null, Results_Form.ResultsFormMode_Enum.DataZone_Mode, results);
+                Check();
+                Assert.Equal(new[] { "Alpha", "Beta" }, names[0]);
+                Assert.Equal(new[] { "Alpha", "Beta" }, names[1]);
+            });
+        }
     }
 }
