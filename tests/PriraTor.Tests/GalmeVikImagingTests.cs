@@ -400,6 +400,86 @@ namespace PriraTor.Tests
             }
         }
 
+        [Fact]
+        public void RotateToPortraitOrLandscape_TurnsOnlyAPageNotYetInThatOrientation_InTheNamedDirection()
+        {
+            var landscape = new ImageInfo { ImageWidth = 1100, ImageHeight = 850, ResolutionX = 100, ResolutionY = 100 };
+            var portrait = new ImageInfo { ImageWidth = 850, ImageHeight = 1100, ResolutionX = 100, ResolutionY = 100 };
+
+            // As the fixed Clockwise90 method, a negative angle turns clockwise.
+            Assert.Equal(-90m, ImageUtil.RotationMethodToAngle(PriraTor.Models.RotationMethods.ClockwiseToPortrait, landscape));
+            Assert.Equal(0m, ImageUtil.RotationMethodToAngle(PriraTor.Models.RotationMethods.ClockwiseToPortrait, portrait));
+            Assert.Equal(90m, ImageUtil.RotationMethodToAngle(PriraTor.Models.RotationMethods.AnticlockwiseToLandscape, portrait));
+            Assert.Equal(0m, ImageUtil.RotationMethodToAngle(PriraTor.Models.RotationMethods.AnticlockwiseToLandscape, landscape));
+        }
+
+        [Fact]
+        public void CreationDate_OfATiffDateTagInTheStandardColonFormWithSeconds_IsTheTagDate()
+        {
+            using (var imagxpress = ImageUtil.CreateImagXpressControl())
+            using (var image = new Drarivan.ImagXpressSdk.ImageX(imagxpress, 10, 10, 1, Color.White))
+            {
+                image.Tags = new Drarivan.ImagXpressSdk.ImageXTagCollection();
+                image.Tags.Add(new Drarivan.ImagXpressSdk.ImageXTag(306, 0, "2020:01:02 03:04:05", Drarivan.ImagXpressSdk.TagTypes.Asciichar));
+
+                Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5), ImageTagEditor.GetTiffTag_CreationDate(image));
+            }
+        }
+
+        [Fact]
+        public void ScannedPage_WithNoStoredResolution_TakesTheLastKnownResolution()
+        {
+            using (var imagxpress = ImageUtil.CreateImagXpressControl())
+            using (var image = Drarivan.ImagXpressSdk.ImageX.FromFile(imagxpress, MakeImage("nores.tif", ImageFormat.Tiff)))
+            {
+                image.ImageXData.Resolution.Dimensions = new SizeF(0, 0);
+                int last_resolution = 300;
+                GalmeVik.Scanning.ScanningUtil.FixScannedImageResUnits(image, false, ref last_resolution);
+                Assert.Equal(300, (int)image.ImageXData.Resolution.Dimensions.Width);
+                Assert.Equal(300, (int)image.ImageXData.Resolution.Dimensions.Height);
+            }
+        }
+
+        [Fact]
+        public void ScannerIniLine_WithNothingAfterTheEqualsSign_HasAnEmptyValue()
+        {
+            var setting = GalmeVik.Scanning.ScannerIniUtil.GetINISettingFromString("Scan", "Brightness=");
+            Assert.Equal("[Scan]Brightness", setting.Id);
+            Assert.Equal("", setting.Value);
+        }
+
+        private static RecognitionWord WordOf(string text)
+        {
+            var word = new RecognitionWord();
+            for (int index = 0; index < text.Length; index++)
+                word.Letters.Add(new RecognitionLetter { Character = text[index], Confidence = 90, Area = new Rectangle(10 + index * 12, 10, 10, 20) });
+            return word;
+        }
+
+        [Fact]
+        public void SimplifiedDashes_ShowInTheWordTextAlreadyRead()
+        {
+            var word = WordOf("12\u201334");
+            Assert.Equal("12\u201334", word.Text);
+            RecognitionWord.SimplifyUnicodeCharacters(new List<RecognitionWord> { word });
+            Assert.Equal("12-34", word.Text);
+        }
+
+        [Fact]
+        public void DiscoveredDollarAmount_WithinTheNumericRange_PassesValidation()
+        {
+            var result = new GalmeVik.Recognition.Discovery.DiscoverResult(new[] { WordOf("$1,234.50") }, "$1,234.50", 0);
+            var options = new GalmeVik.Recognition.Discovery.ValidationOptions
+            {
+                DataType = PriraTor.Models.TargetWordDataTypes.Currency, NumericRangeMinimum = 1000m, NumericRangeMaximum = 2000m
+            };
+            var validation = new GalmeVik.Recognition.Discovery.DiscoveryValidationUtil(null);
+
+            Assert.True(validation.ValidateSearchResult(result, options));
+            options.NumericRangeMaximum = 1200m;
+            Assert.False(validation.ValidateSearchResult(result, options));
+        }
+
         // A one-page PDF with a line of text in a standard font (no font file needed).
         private static void WriteTextPdf(string path, string text)
         {
