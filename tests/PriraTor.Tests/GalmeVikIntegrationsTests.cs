@@ -316,6 +316,38 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Kfi_PatternMode_KeepsAMaskMismatchSeenBeforeACorrectedCharacter()
+        {
+            var field = PriraTor.Models.KfiField.Default();
+            field.Name = "Code";
+            field.Format = "All";
+            field.InputValidationMask = "99";
+            field.RecognitionType = PriraTor.Models.RecognitionTypes.Ocr;
+            field.OcrConfidenceThreshold = 0;
+            var kfi = PriraTor.Models.Kfi.Default();
+            kfi.Fields.Add(field);
+            var document_field = new GalmeVik.ProcessingInfo.DocumentKfi().Fields.Add(0);
+
+            // 'x' does not fit the digit mask; the 'o' after it is read as 0, which pattern mode accepts.
+            GalmeVik.KFI.KfiUtil.ValidateRecognitionValue(document_field, kfi, field, "xo", new ReplacePlaceholderSettings(new AppContext()));
+            Assert.True(document_field.ValidationError);
+        }
+
+        [Fact]
+        public void Kfi_OutputReplacement_ReplacesTheFromTextInAnyCase()
+        {
+            var replace_settings = new ReplacePlaceholderSettings(new AppContext());
+            var field = PriraTor.Models.KfiField.Default();
+            field.ReplaceOutputStringFrom = "inv";
+            field.ReplaceOutputStringTo = "No. ";
+            Assert.Equal("No. oice 12", GalmeVik.KFI.KfiUtil.FormatFieldOutputValue(field, "Invoice 12", replace_settings));
+            // With no replacement text, the from text is removed.
+            field.ReplaceOutputStringFrom = "-";
+            field.ReplaceOutputStringTo = null;
+            Assert.Equal("1234", GalmeVik.KFI.KfiUtil.FormatFieldOutputValue(field, "12-34", replace_settings));
+        }
+
+        [Fact]
         public void Kfi_ReadsADateWhoseFormatPutsTheTimeFirst_TakingItsMinutesAsMinutes()
         {
             // A KFI date field's format, as the user writes it: lower-case mm after HH is minutes, before yyyy the month.
@@ -445,6 +477,39 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Ftp_DownloadsAZeroByteFile_AndTheFilesAfterIt()
+        {
+            var target = Path.Combine(_temp, "ftp-in");
+            Directory.CreateDirectory(target);
+            using (var server = PythonServerProcess.Ftp("scan", "secret"))
+            using (var ftp = new GalmeVik.FTP.FTP_Class())
+            {
+                Directory.CreateDirectory(Path.Combine(server.Folder, "in"));
+                foreach (var (name, text) in new[] { ("a.txt", ""), ("b.txt", "b") })
+                {
+                    File.WriteAllText(Path.Combine(server.Folder, "in", name), text);
+                    // Older than the 30 seconds in which a file counts as still being written.
+                    File.SetLastWriteTimeUtc(Path.Combine(server.Folder, "in", name), DateTime.UtcNow.AddDays(-1));
+                }
+                ftp.Initialise();
+                var parameters = new GalmeVik.FTP.FTPConnectParameters
+                {
+                    Server = "127.0.0.1", Port = server.Port, Username = "scan", Password = "secret",
+                    SecurityType = ZenviVia.FtpSecurityTypes.None, ConnectionType = ZenviVia.FtpConnectionTypes.Passive, ConnectTimeout = 10
+                };
+                string error = null;
+                Assert.True(ftp.Connect(ref parameters, ref error), error);
+
+                Assert.True(ftp.DownloadFiles("in", "*.txt", "", target, true, null, 0, ref error), error);
+
+                Assert.Equal("", File.ReadAllText(Path.Combine(target, "a.txt")));
+                Assert.Equal("b", File.ReadAllText(Path.Combine(target, "b.txt")));
+                Assert.Empty(Directory.GetFiles(Path.Combine(server.Folder, "in")));
+                ftp.Disconnect();
+            }
+        }
+
+        [Fact]
         public void DocumentReferences_GiveFirstIdAndAddressByType_AndCloneDeeply()
         {
             var references = new IntegrationDocumentReferences { IntegrationName = "FTP" };
@@ -512,6 +577,18 @@ namespace PriraTor.Tests
                 Assert.Equal("a,1", csv.ReadBuffer);
             }
             Assert.Equal("a,1", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void PluginUploadProgress_EachIncrementMovesTheBarOn()
+        {
+            // As Plugins_Code hands the upload item to a plug-in that counts its steps first.
+            var item = new ItemProgress("Uploading Document", "Uploading document...", 100);
+            PriraTor.Interfaces.IStatusProvider status = new PluginItemProgress(item);
+            status.ProgessIncrements = 3;
+            status.IncrementStatus("Applying Document Metadata");
+            status.IncrementStatus("Upload successful");
+            Assert.Equal(("Upload successful", 2, 3), (item.StatusMessage, item.StatusValue, item.StatusMax));
         }
     }
 }
