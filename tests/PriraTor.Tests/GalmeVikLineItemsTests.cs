@@ -314,6 +314,26 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Models_StoringTheBatchDocumentsAgainAfterAFirstAttempt_Succeeds()
+        {
+            // A caller retries StoreDocuments after a first attempt that returned false; the copies
+            // made by that attempt are already in the batch folder.
+            var source_path = Path.Combine(_dir, "scan.pdf");
+            File.WriteAllText(source_path, "%PDF-1.4");
+            var manager = new LocalBatchManager(Path.Combine(_dir, "Batches"));
+            var batch = Batch.CreateNew();
+            batch.Manager = manager;
+            var source = SourceFile.CreateNew(source_path, FileSources.Copied);
+            batch.SourceDocuments.Add(source);
+            Assert.True(manager.Initialise(batch));
+            Assert.True(manager.StoreDocuments(batch, new List<SourceFile> { source }, null));
+
+            Assert.True(manager.StoreDocuments(batch, new List<SourceFile> { source }, null));
+            Assert.True(File.Exists(source.CurrentLocation));
+            Assert.True(File.Exists(source_path));
+        }
+
+        [Fact]
         public void Models_GridLayoutRoundTripsThroughTheProfileIniSerialiser()
         {
             var layout = FieldWithLayout(CellFormatTypes.Number).GridInputDocuments[0];
