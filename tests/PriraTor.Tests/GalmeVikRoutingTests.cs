@@ -330,6 +330,38 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ProcessingInformation_ADocumentOfOnlySeparatorPages_HasNoDocumentPages()
+        {
+            var batch = new DocumentBatch { SeparationMethod = BatchSeparationTypes.SeparatedByColouredLastPage };
+            batch.AppendSeparatorPage();
+            batch.RecalculateDocumentSeparations();
+
+            Assert.Equal(0, batch.Documents.Single().DocumentPageCount);
+        }
+
+        [Fact]
+        public void RuleOutputName_ARuleOutputtingTheOriginalOnly_KeepsTheOriginalsExtensionOnAForcedTiffRoute()
+        {
+            var context = NewContext();
+            var route = NewRoute(context, RoutingModes.Simple, "Letters", "UNMATCHED");
+            route.ForceTIFOnly = true;
+            route.RoutingRules[0].OutputOriginalDocumentOnly = true;
+            var batch = new DocumentBatch { InitialSource = DocumentSources.Workflow };
+            var source = batch.SourceDocuments.AddNew(Path.Combine(_home, "in", "letter.pdf"), Path.Combine(_home, "work", "letter.pdf"));
+            batch.AppendPage(DocumentSources.ImportedDocument, source, null, 1);
+            batch.RecalculateDocumentSeparations();
+            var options = new RouteImageOptions();
+
+            using (var form = new Hidden_Form())
+            using (var server = new RouteServer(context, new AppServiceHost(context, false, form), new RouteEventStub()))
+            {
+                var processor = new RouteProcessor(server, server.EventsHandler, server.Host);
+                // The render step copies the original unchanged, so its name keeps ".pdf".
+                Assert.Equal("pdf", processor.GetRuleOutputFileExtension(Path.Combine(_home, "work", "letter.tif"), route, route.RoutingRules[0], ref options, batch));
+            }
+        }
+
+        [Fact]
         public void Logging_TheFileLoggerWritesTheDebugLogInCommonData_OnlyWhileEnabled()
         {
             var context = NewContext();
