@@ -232,6 +232,82 @@ namespace PriraTor.Tests
             Assert.Equal(8, saved.MaxLength);
         }
 
+        [Fact]
+        public void KfiFieldForm_ChoosingTheVariableDateFormat_SetsTheVariableDateLengths()
+        {
+            var context = NewContext();
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings);
+            var field = KfiField.Default();
+            field.Name = "InvoiceDate";
+            kfi.Fields.Add(field);
+
+            using (var form = new KFI_Field_Form())
+            {
+                var debug_image = "";
+                var fields_updated = false;
+                string[] lengths = null;
+                Drive(form, () =>
+                {
+                    // The user makes the field a date, then picks the variable date format; no display date is set.
+                    Find<RadioButton>(form, "DataDate_RadioButton").Checked = true;
+                    Find<ComboBox>(form, "DataFormat_ComboBox").SelectedItem = ApplicationConstants.VARIABLE_DATE_NAME;
+                    lengths = new[] { Find<TextBox>(form, "DataMinimumLength_TextBox").Text, Find<TextBox>(form, "DataMaximumLength_TextBox").Text };
+                    form.Close();
+                }, () => form.ShowDialog(null, false, kfi, kfi.Fields.Count - 1, ref debug_image, ref fields_updated, new ReplacePlaceholderSettings(context), context, null, new ProgressManager()));
+
+                Assert.Equal(new[] { "6", "20" }, lengths);
+            }
+        }
+
+        [Fact]
+        public void KfiFieldValidationForm_PickingASystemPlaceholder_InsertsItAsASystemPlaceholder()
+        {
+            var context = NewContext();
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings);
+            var field = KfiField.Default();
+            field.Name = "Total";
+            kfi.Fields.Add(field);
+            // The first system placeholder the list offers, written as system placeholders are: <<(Description)>>.
+            var first = Placeholders.System.Items.First(p => (p.Scope & PlaceholderScopes.PreInput) == PlaceholderScopes.PreInput);
+
+            using (var form = new KFI_FieldValidation_Form())
+            {
+                string inserted = null;
+                Drive(form, () =>
+                {
+                    Find<CheckBox>(form, "UseComparisonValidation_CheckBox").Checked = true;
+                    Find<ComboBox>(form, "Zone_ComboBox").SelectedIndex = 0;
+                    inserted = Find<TextBox>(form, "FieldValue_Textbox").Text;
+                    form.Close();
+                }, () => form.ShowDialog(context, null, kfi, field, new ReplacePlaceholderSettings(context), null, null, new ProgressManager()));
+
+                Assert.Equal("<<(" + first.Description + ")>>", inserted);
+            }
+        }
+
+        [Fact]
+        public void RegoPointForm_AutoTestOfAPointWhoseSearchAreaIsBelow100_GivesNoConfidence()
+        {
+            var context = NewContext();
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings);
+            var template_page = KfiTemplatePage.Default();
+            var point = KfiPoint.Default();
+            point.Rectangle = new Rectangle(100, 100, 200, 50);
+            point.SearchAreaPercent = 50;
+            template_page.RegistrationPoints.Add(point);
+
+            using (var form = new KFI_RegoPoint_Form())
+            {
+                // As DefineZones_Form tests a template page's registration points: one test run without showing the form.
+                var confidence = -1;
+                var result = form.ShowDialog(null, 1, kfi, template_page, point, 0, context, new ProgressManager(),
+                    new ReplacePlaceholderSettings(context), "", true, ref confidence);
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(0, confidence);
+            }
+        }
+
         /// <summary>A blank letter-size page image, as a template page to draw zones on.</summary>
         private string BlankPage()
         {
@@ -375,6 +451,117 @@ namespace PriraTor.Tests
 
             Assert.Equal("Invoices", context.Settings.UserSettings.JobButtons.ColumnNames.FirstOrDefault());
             Assert.Equal("Invoices", SavedSettings(context).UserSettings.JobButtons.ColumnNames.FirstOrDefault());
+        }
+
+        [Fact]
+        public void JobButtonsForm_CancelInAssignModeAfterClearingThePage_KeepsTheButtons()
+        {
+            var context = NewContext();
+            var job_buttons = context.Settings.UserSettings.JobButtons;
+            job_buttons.UseJobButtonMenuPage = false;
+            job_buttons.JobButtonPage = 1;
+            var button = PriraTor.Models.JobButton.Default();
+            button.ButtonType = JobButtonTypes.URL;
+            button.Name = "Intranet";
+            job_buttons.Buttons.Insert(0, button);
+
+            using (var form = new JobButtons_Form())
+            using (var answer = new Timer { Interval = 100 })
+            {
+                // The user answers Yes to "Really clear this page?" and to "Cancel changes?".
+                answer.Tick += (s, e) =>
+                {
+                    var prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Text.EndsWith("?"));
+                    if (prompt != null) prompt.DialogResult = DialogResult.Yes;
+                };
+                var rect = new Rectangle(0, 0, 800, 600);
+                var state = 0;
+                Drive(form, () =>
+                {
+                    answer.Start();
+                    Find<Button>(form, "Assign_Button").PerformClick();
+                    Find<Button>(form, "ClearPage_Button").PerformClick();
+                    Find<Button>(form, "MainMenu_Button").PerformClick();
+                    answer.Stop();
+                    form.Close();
+                }, () => form.ShowJobButtons(job_buttons, null, ref rect, ref state, context, EmptyViewer.Of<IMainViewer>(), new ProgressManager()));
+            }
+
+            Assert.Equal(JobButtonTypes.URL, context.Settings.UserSettings.JobButtons.Buttons[0].ButtonType);
+            Assert.Equal("Intranet", SavedSettings(context).UserSettings.JobButtons.Buttons[0].Name);
+        }
+
+        [Fact]
+        public void JobButtonsManager_FourteenButtonsInFourColumns_LoadsEveryPage()
+        {
+            var context = NewContext();
+            context.Settings.UserSettings.JobButtons.ButtonsPerPage = 14;
+            context.Settings.UserSettings.JobButtons.ColumnsPerPage = 4;
+            var manager = new GalmeVik.Jobs.JobButtonsManager(context);
+
+            manager.Load();
+
+            Assert.Equal(14, manager.PageCount);
+        }
+
+        /// <summary>Posts to the form's thread, where a BackgroundWorker started from the form reports back.</summary>
+        private sealed class FormThreadContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control _form;
+            public FormThreadContext(Control form) { _form = form; }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) => _form.BeginInvoke(d, state);
+        }
+
+        [Fact]
+        public void ImportExportForm_FullRestoreWhoseLookupsCannotBeCopied_PutsBackTheCurrentSettings()
+        {
+            var context = NewContext();
+            void AddJob(string name)
+            {
+                var job = Job.Default();
+                (job.Name, job.Meta) = (name, PrimaryMetaSettings.Now());
+                context.Settings.UserSettings.Jobs.Add(job);
+                SettingsUtil.SerialiseAndSaveAppSettings(context);
+                context.WaitForPendingSaves();
+            }
+            // A full backup holding one job and a lookup file.
+            AddJob("Restored");
+            var backup_dir = Directory.CreateDirectory(Path.Combine(_temp, "backup")).FullName;
+            var backup = Path.Combine(backup_dir, "PriraTor.cfg");
+            File.Copy(ConfigPath, backup);
+            Directory.CreateDirectory(Path.Combine(backup_dir, "Lookups"));
+            File.WriteAllText(Path.Combine(backup_dir, "Lookups", "Customers.txt"), "Acme");
+            // The current settings have another job, and a file where the lookups folder belongs, so the copy fails.
+            AddJob("Current");
+            File.WriteAllText(Path.Combine(_temp, "Lookups"), "");
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+            using (var form = new ImportExport_Form())
+            using (var answer = new Timer { Interval = 100 })
+            {
+                var worker = (System.ComponentModel.BackgroundWorker)typeof(ImportExport_Form).GetField("Export_BackgroundWorker", flags).GetValue(form);
+                var answered = false;
+                // The user answers Yes to the restore warning, and closes the form once the restore has run.
+                answer.Tick += (s, e) =>
+                {
+                    var prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.GetType().Name.Contains("MessageBox"));
+                    if (prompt != null) { prompt.DialogResult = DialogResult.Yes; answered = true; return; }
+                    if (answered && !worker.IsBusy) { answer.Stop(); form.Close(); }
+                };
+                Drive(form, () =>
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new FormThreadContext(form));
+                    typeof(ImportExport_Form).GetMethod("ChangePath", flags).Invoke(form, new object[] { backup });
+                    ((ComboBox)typeof(ImportExport_Form).GetField("ImportExport_ComboBox", flags).GetValue(form)).SelectedIndex = 0;
+                    answer.Start();
+                    ((Button)typeof(ImportExport_Form).GetField("ImportExport_Button", flags).GetValue(form)).PerformClick();
+                }, () => form.ShowDialog(context, null, false));
+            }
+
+            // The restore ran: it kept a copy of the current settings first.
+            Assert.True(File.Exists(Path.Combine(_temp, "PriraTor_Backup.cfg")));
+            Assert.True(context.Settings.UserSettings.Jobs.ContainsName("Current"));
+            Assert.True(SavedSettings(context).UserSettings.Jobs.ContainsName("Current"));
         }
 
         [Fact]
