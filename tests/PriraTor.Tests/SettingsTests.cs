@@ -268,5 +268,38 @@ namespace PriraTor.Tests
             var (loaded, _) = Load(path);
             Assert.Equal(FieldActionTypes.ProcessActionType, loaded.UserSettings.Kfis["Supplier"].Fields[0].ProcessActions.Single().ActionType);
         }
+
+        [Fact]
+        public void MovingAFieldPairDownSevenPlacesInTenFields_PutsThePairAtTheEnd()
+        {
+            var kfi = Kfi.Default();
+            for (int i = 0; i < 10; i++)
+            {
+                var field = KfiField.Default();
+                field.Name = "F" + i;
+                kfi.Fields.Add(field);
+            }
+            kfi.Fields[2].PartnerOffset = 1;
+            kfi.Fields[3].PartnerOffset = -1;
+            PriraTor.Settings.Models.Extensions.KfiFieldExtensions.RefreshIndexes(kfi.Fields);
+
+            Assert.True(PriraTor.Settings.Models.Extensions.KfiFieldExtensions.MoveField(kfi.Fields, kfi, 2, 7));
+
+            Assert.Equal(new[] { "F0", "F1", "F4", "F5", "F6", "F7", "F8", "F9", "F2", "F3" }, kfi.Fields.Select(f => f.Name));
+        }
+
+        [Fact]
+        public void InsertingAFieldBeforeTheOnlyField_MovesTheIndexFileReferenceWithIt()
+        {
+            var kfi = Kfi.Default();
+            var invoice = KfiField.Default();
+            invoice.Name = "Invoice";
+            PriraTor.Settings.Models.Extensions.KfiExtensions.AddField(kfi, invoice);
+            kfi.IndexFiles[0].CsvDataFormat = "<<F1>>";
+
+            PriraTor.Settings.Models.Extensions.KfiExtensions.AddField(kfi, KfiField.Default(), 0);
+
+            Assert.Equal("<<F2>>", kfi.IndexFiles[0].CsvDataFormat);
+        }
     }
 }
