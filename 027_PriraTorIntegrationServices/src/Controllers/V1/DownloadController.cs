@@ -111,9 +111,9 @@ namespace PriraTor.IntegrationServices.Controllers.V1
                 // The cancellation token is passed only to GetContentStreamAsync; the rest of the
                 // request, including the actions lock, is not tied to it.
                 var result = await action_provider.GetContentStreamAsync(context, connection_settings, client_authorisation, settings, request.NodeId, cancellation_token);
-                // The finally block disposes the result's ContentStream on every path, including
-                // after success when that same stream has been passed to the download manager
-                // under the returned token.
+                // The finally block disposes the result's ContentStream on every path. On success
+                // the download manager has already copied it into its own temp file, which is
+                // what the returned token reads.
                 try
                 {
                     if (result.Status == StatusCodes.Success)
