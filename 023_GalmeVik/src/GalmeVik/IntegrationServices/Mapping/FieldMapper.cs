@@ -111,8 +111,8 @@ namespace GalmeVik.IntegrationServices.Mapping
             {
                 foreach (var field in upload_fields)
                 {
-                    // A static value survives only on fields sourced from a field. For any other
-                    // source it is cleared to "".
+                    // A static value survives only on fields sourced from a static value (Field is
+                    // eStatic). For any other source it is cleared to "".
                     field.StaticValue = (field.SourceField == UploadFieldSources.Field) ? field.StaticValue : "";
                 }
             }
