@@ -333,10 +333,7 @@ namespace PriraTor.Controls
             set
             {
                 _forcedFontSize = value;
-                Font old_font = Font;
-                Font = new Font(Font.FontFamily, _forcedFontSize, FontStyle.Bold);
-                // The control keeps its old font when the new one is equal to it, so only a replaced font is disposed.
-                if (!ReferenceEquals(Font, old_font)) old_font.Dispose();
+                SetBoldFont(_forcedFontSize);
             }
         }
 

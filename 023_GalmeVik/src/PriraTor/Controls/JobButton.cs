@@ -89,10 +89,7 @@ namespace PriraTor.Controls
             CalcSuggestedFontSize();
             if (_forcedFontSize == 0)
             {
-                Font old_font = Font;
-                Font = new Font(Font.FontFamily, _suggestedFontSize, FontStyle.Bold);
-                // The control keeps its old font when the new one is equal to it, so only a replaced font is disposed.
-                if (!ReferenceEquals(Font, old_font)) old_font.Dispose();
+                SetBoldFont(_suggestedFontSize);
             }
         }
 
@@ -128,6 +125,17 @@ namespace PriraTor.Controls
         //-------------------------------
 
 
+        /// <summary>
+        /// Replaces the button font with a bold one of the given size. The control keeps its old font
+        /// when the new one is equal to it, so only a replaced font is disposed.
+        /// </summary>
+        private void SetBoldFont(float size)
+        {
+            Font old_font = Font;
+            Font = new Font(Font.FontFamily, size, FontStyle.Bold);
+            if (!ReferenceEquals(Font, old_font)) old_font.Dispose();
+        }
+
         private void ResizeButton()
         {
             // Font size rule: height above 60 scales as 10*Height/60 (120 px gives 20pt). The text
@@ -136,10 +144,7 @@ namespace PriraTor.Controls
             CalcSuggestedFontSize();
             if (ForceFontSize == 0)  // if caller has forced a font size, don't auto-adjust it
             {
-                Font old_font = Font;
-                Font = new Font(Font.FontFamily, _suggestedFontSize, FontStyle.Bold);
-                // The control keeps its old font when the new one is equal to it, so only a replaced font is disposed.
-                if (!ReferenceEquals(Font, old_font)) old_font.Dispose();
+                SetBoldFont(_suggestedFontSize);
             }
             // Buttons taller than 68 px get 8 px between the text and the description, and smaller
             // ones get 6 px.
