@@ -62,11 +62,10 @@ namespace PriraTor.IntegrationServices.Extensions
                             {
                                 if (part_index < parts.Count)
                                 {
-                                    // The final part takes the rest of the input after one
-                                    // character; with a delimiter longer than one character, its
-                                    // remaining characters are included. E.g. "a,b,c" with limit 2
+                                    // The final part takes the rest of the input after the
+                                    // delimiter. E.g. "a,b,c" with limit 2
                                     // gives "a" and "b,c".
-                                    parts[part_index].Append(value.Substring(idx + 1));
+                                    parts[part_index].Append(value.Substring(idx + sub_value.Length));
                                 }
 
                                 idx        = value.Length;          // hack to force exit of loop
