@@ -68,7 +68,7 @@ namespace PriraTor.Models.Validation
 					}
 					yield return failure_info;
 				}
-				else if (!model.ScanProfiles.Any(sp => string.Equals(sp.Name, model.CurrentScanProfileName, StringComparison.CurrentCultureIgnoreCase)))
+				else if (model.ScanProfiles?.Any(sp => string.Equals(sp.Name, model.CurrentScanProfileName, StringComparison.CurrentCultureIgnoreCase)) != true)
 				{
 					var failure_info = new ValidationFailureResult(model, "CurrentScanProfileName", $"Current Scan Profile '{model.CurrentScanProfileName}' does not exist on Job '{model.Name}'");
 					if (_attemptRepair)
@@ -209,6 +209,8 @@ namespace PriraTor.Models.Validation
 			/// </summary>
 			public IEnumerable<ValidationFailureResult> Execute(Job model)
 			{
+				if (model.ScanProfiles == null)
+					yield break;
 				foreach (var scanning_profile in model.ScanProfiles)
 				{
 					if (string.IsNullOrEmpty(scanning_profile.UseEnhancementProfile))
