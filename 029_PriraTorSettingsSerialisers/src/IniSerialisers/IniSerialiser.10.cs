@@ -142,12 +142,12 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers {
 
 			// The format is "C<count>~F<flags>~L<min>,<max>,<avg>~T...~R...~B...". Example:
 			// C3~F1~L0.5,1.2,0.8~T... A zero ProcessedCount saves "", which matches the default
-			// and so clears the setting. Doubles are formatted with the current culture, so a
-			// comma decimal separator would break the comma split on load.
+			// and so clears the setting. Doubles are formatted with the invariant culture, so the
+			// comma split on load does not depend on the locale.
 			var setting_value =
 				page_stats.ProcessedCount == 0
 					? ""
-					: $"C{page_stats.ProcessedCount}~F{(int)page_stats.PageFlags}~L{page_stats.LeftMin},{page_stats.LeftMax},{page_stats.LeftAverage}~T{page_stats.TopMin},{page_stats.TopMax},{page_stats.TopAverage}~R{page_stats.RightMin},{page_stats.RightMax},{page_stats.RightAverage}~B{page_stats.BottomMin},{page_stats.BottomMax},{page_stats.BottomAverage}";
+					: FormattableString.Invariant($"C{page_stats.ProcessedCount}~F{(int)page_stats.PageFlags}~L{page_stats.LeftMin},{page_stats.LeftMax},{page_stats.LeftAverage}~T{page_stats.TopMin},{page_stats.TopMax},{page_stats.TopAverage}~R{page_stats.RightMin},{page_stats.RightMax},{page_stats.RightAverage}~B{page_stats.BottomMin},{page_stats.BottomMax},{page_stats.BottomAverage}");
 
 			config.SaveChangedSetting(section_name, setting_key, "", setting_value);
 
@@ -176,36 +176,36 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers {
 						// double.Parse throw rather than add an error.
 						var stats = parts[2].Substring(1).Split(',');
 						if (stats.Length >= 3) {
-							page_stats.LeftMin = double.Parse(stats[0]);
-							page_stats.LeftMax = double.Parse(stats[1]);
-							page_stats.LeftAverage = double.Parse(stats[2]);
+							page_stats.LeftMin = double.Parse(stats[0], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.LeftMax = double.Parse(stats[1], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.LeftAverage = double.Parse(stats[2], System.Globalization.CultureInfo.InvariantCulture);
 						} else {
 							result.ErrorMessages.Add($"Unable to unpack page left stats - only {stats.Length} parts found in text '{setting_value}'");
 							return result;
 						}
 						stats = parts[3].Substring(1).Split(',');
 						if (stats.Length >= 3) {
-							page_stats.TopMin = double.Parse(stats[0]);
-							page_stats.TopMax = double.Parse(stats[1]);
-							page_stats.TopAverage = double.Parse(stats[2]);
+							page_stats.TopMin = double.Parse(stats[0], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.TopMax = double.Parse(stats[1], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.TopAverage = double.Parse(stats[2], System.Globalization.CultureInfo.InvariantCulture);
 						} else {
 							result.ErrorMessages.Add($"Unable to unpack page top stats - only {stats.Length} parts found in text '{setting_value}'");
 							return result;
 						}
 						stats = parts[4].Substring(1).Split(',');
 						if (stats.Length >= 3) {
-							page_stats.RightMin = double.Parse(stats[0]);
-							page_stats.RightMax = double.Parse(stats[1]);
-							page_stats.RightAverage = double.Parse(stats[2]);
+							page_stats.RightMin = double.Parse(stats[0], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.RightMax = double.Parse(stats[1], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.RightAverage = double.Parse(stats[2], System.Globalization.CultureInfo.InvariantCulture);
 						} else {
 							result.ErrorMessages.Add($"Unable to unpack page right stats - only {stats.Length} parts found in text '{setting_value}'");
 							return result;
 						}
 						stats = parts[5].Substring(1).Split(',');
 						if (stats.Length >= 3) {
-							page_stats.BottomMin = double.Parse(stats[0]);
-							page_stats.BottomMax = double.Parse(stats[1]);
-							page_stats.BottomAverage = double.Parse(stats[2]);
+							page_stats.BottomMin = double.Parse(stats[0], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.BottomMax = double.Parse(stats[1], System.Globalization.CultureInfo.InvariantCulture);
+							page_stats.BottomAverage = double.Parse(stats[2], System.Globalization.CultureInfo.InvariantCulture);
 						} else {
 							result.ErrorMessages.Add($"Unable to unpack page bottom stats - only {stats.Length} parts found in text '{setting_value}'");
 							return result;
