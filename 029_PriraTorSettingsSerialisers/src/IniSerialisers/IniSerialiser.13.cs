@@ -1137,11 +1137,11 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 				{
 					// A null ConnectorId gives a null connId, which matches none of the ids. The
 					// comparison is case-insensitive because of ToLowerInvariant. This list for
-					// file profiles does not include the Outlook id, unlike the folder-profile and
+					// file profiles includes the Outlook id, like the folder-profile and
 					// job-level lists below.
 					connId = importConnectorProfile.ConnectorId?.ToLowerInvariant();
 
-					if (connId == "box" || connId == "dropbox" || connId == "google.drive" || connId == "microsoft.onedrive")
+					if (connId == "box" || connId == "dropbox" || connId == "google.drive" || connId == "microsoft.office365.outlook" || connId == "microsoft.onedrive")
 					{
 						string clientSecret = GetConnectorKey(importConnectorProfile.ConnectorSettings, importConnectorProfile.ConnectorId, CONNECTION_SETTINGS_CATEGORY, "ClientSecret", "");
 						// The secret is re-stored as config.EncryptValue of whatever is stored,
