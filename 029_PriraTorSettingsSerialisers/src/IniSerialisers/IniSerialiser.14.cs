@@ -50,7 +50,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                     // The stored integer is cast straight to the enum. The default 1 is used only
                     // when the key is missing.
                     SetConnectorKey(profile.ConnectorSettings, FTP_CONNECTOR_ID, CONNECTION_SETTINGS_CATEGORY, "ConnectionType", "Passive", FtpConnectionTypeToName((Models.FtpConnectionTypes)config.GetSetting(section_name, "FtpImportConnectionType", 1)));
-                    SetConnectorKey(profile.ConnectorSettings, FTP_CONNECTOR_ID, CONNECTION_SETTINGS_CATEGORY, "ConnectTimeout", "30", config.GetSetting(section_name, "FtpImportConnectTimeout", STAMP_COUNT).ToString());
+                    SetConnectorKey(profile.ConnectorSettings, FTP_CONNECTOR_ID, CONNECTION_SETTINGS_CATEGORY, "ConnectTimeout", "30", config.GetSetting(section_name, "FtpImportConnectTimeout", 30).ToString());
                     SetConnectorKey(profile.ConnectorSettings, FTP_CONNECTOR_ID, CONNECTION_SETTINGS_CATEGORY, "SecurityType", "None", FtpSecurityTypeToName((Models.FtpSecurityTypes)config.GetSetting(section_name, "FtpImportSecurityType", 0)));
                     SetConnectorKey(profile.ConnectorSettings, FTP_CONNECTOR_ID, IMPORT_DOCUMENTS_SETTINGS_CATEGORY, "ImportFolder", "", config.GetSetting(section_name, "FtpImportFolder", ""));
                     SetConnectorKey(profile.ConnectorSettings, FTP_CONNECTOR_ID, IMPORT_DOCUMENTS_SETTINGS_CATEGORY, "FileCountLimit", "0", config.GetSetting(section_name, "FtpImportFileCountLimit", 0).ToString());
@@ -188,7 +188,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 if (config.SettingExists(section_name, "UseSubjectAsAttachmentFilenamePrefix"))
                 {
                     bool use_subject_as_attachment_filename_prefix = config.GetSetting(section_name, "UseSubjectAsAttachmentFilenamePrefix", false);
-                    bool create_email_index_file = config.GetSetting(section_name, "CreateEmailIndexFile1", false);
+                    bool create_email_index_file = config.GetSetting(section_name, "CreateEmailIndexFile", false);
 
                     if (use_subject_as_attachment_filename_prefix && !create_email_index_file)
                     {
