@@ -93,7 +93,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 				profile.Brightness                     = config.GetSetting         (section_name, "Brightness"                        , 128);
 				profile.CloseTwainAfterScan            = config.GetSetting         (section_name, "CloseTwainAfterScan"               , true);
 				profile.Contrast                       = config.GetSetting         (section_name, "Contrast"                          , 128);
-				profile.CustomHeight                   = config.GetSetting         (section_name, "CustomHeight"                      , 11);
+				profile.CustomHeight                   = config.GetSetting         (section_name, "CustomHeight"                      , 11d);
 				profile.CustomWidth                    = config.GetSetting         (section_name, "CustomWidth"                       , 8.5d);
 				profile.Density                        = config.GetSetting         (section_name, "Density"                           , 300);
 				profile.DisplayImagesForHighSpeedQA    = config.GetSetting         (section_name, "DisplayImagesForHighSpeedQA"       , true);
@@ -182,9 +182,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 
 				#region 2.4.8.44
 
-				// Deletes the per-job scan keys by the names listed here. Some differ from the
-				// names read in CopySettingsToDefaultScanProfile, so a key under the other
-				// spelling is left in place.
+				// Deletes the per-job scan keys by the names listed here, which follow the
+				// names read in CopySettingsToDefaultScanProfile.
 				config.RemoveSetting(section_name, "Scanner");
 				config.RemoveSetting(section_name, "ScannerHasBeenInitialised");
 				config.RemoveSetting(section_name, "UseColour");
@@ -230,20 +229,20 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 				config.RemoveSetting(section_name, "UseCustomScannerSettings");
 				config.RemoveSetting(section_name, "TwainCustomCapabilities");
 				config.RemoveSetting(section_name, "TwainCustomCapsComments");
-				config.RemoveSetting(section_name, "TwainIniSettings");
-				config.RemoveSetting(section_name, "TwainIniSettingsComments");
-				config.RemoveSetting(section_name, "TwainIniPath");
+				config.RemoveSetting(section_name, "TwainIniFileSettings");
+				config.RemoveSetting(section_name, "TwainIniFileSettingsComments");
+				config.RemoveSetting(section_name, "TwainIniFilePath");
 				config.RemoveSetting(section_name, "TwainCustomDataSettings");
 				config.RemoveSetting(section_name, "TwainCustomDataComments");
 				config.RemoveSetting(section_name, "IsisCustomTags");
 				config.RemoveSetting(section_name, "IsisCustomTagsComments");
-				config.RemoveSetting(section_name, "IsisIniSettings");
-				config.RemoveSetting(section_name, "IsisIniSettingsComments");
-				config.RemoveSetting(section_name, "IsisIniPath");
+				config.RemoveSetting(section_name, "IsisIniFileSettings");
+				config.RemoveSetting(section_name, "IsisIniFileSettingsComments");
+				config.RemoveSetting(section_name, "IsisIniFilePath");
 				config.RemoveSetting(section_name, "UseScannerDynamicThreshold");
 				config.RemoveSetting(section_name, "ScannerDriverType");
 				config.RemoveSetting(section_name, "AdfHasBeenInitialised");
-				config.RemoveSetting(section_name, "EnableJpegTransferScanMode");
+				config.RemoveSetting(section_name, "EnableJpegTransferModeInScannerDriver");
 				config.RemoveSetting(section_name, "UseScannerDoubleFeedDetection");
 				config.RemoveSetting(section_name, "ScannerHasHalfTones");
 				config.RemoveSetting(section_name, "IsisScannerSpeed");
