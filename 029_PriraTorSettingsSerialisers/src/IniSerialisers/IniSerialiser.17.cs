@@ -329,7 +329,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                                     }
                                     // Maps the attribute number to the field that browses it, so
                                     // later fields can name this field as their parent.
-                                    classesUsed.Add(customAttribute, kfi_field.Index);
+                                    classesUsed[customAttribute] = kfi_field.Index;
                                     break;
 
                                 case 3: // Browse users
@@ -359,9 +359,9 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                                     break;
                             }
                         }
-                        config.RemoveSetting(fieldSectionName, "WorkSite8XBrowseButtonType");
-                        config.RemoveSetting(fieldSectionName, "WorkSite8XCustomAttribute");
-                        config.RemoveSetting(fieldSectionName, "WorkSite8XParentCustomAttribute");
+                        config.RemoveSetting(fieldSectionName, "WorkSite8XBrowseButtonType" + fieldIndexStr);
+                        config.RemoveSetting(fieldSectionName, "WorkSite8XCustomAttribute" + fieldIndexStr);
+                        config.RemoveSetting(fieldSectionName, "WorkSite8XParentCustomAttribute" + fieldIndexStr);
                     }
 
                     config.RemoveSetting(section_name, "WorkSite8XServer");
