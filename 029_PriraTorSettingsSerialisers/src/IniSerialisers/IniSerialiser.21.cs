@@ -407,12 +407,12 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 else if ((connector?.Contains("DocuShare", StringComparison.CurrentCultureIgnoreCase) ?? false)
                         && config.SettingExists(KfiSectionName(kfi_name), "DocuShareServerURL"))
                 {
-                    var browseFolder = config.GetSetting(section_name, "IndexBrowseDocushareFolder", false);
-                    var createFolder = config.GetSetting(section_name, "IndexCreateDocushareFolder", false);
-                    var replaceFile = config.GetSetting(section_name, "IndexReplaceDocushareFile", false);
-                    var prependFile = config.GetSetting(section_name, "IndexPrependDocushareFile", false);
-                    var appendFile = config.GetSetting(section_name, "IndexAppendDocushareFile", false);
-                    var browseLookupField = config.GetSetting(section_name, "BrowseDocuShareLookupField", false);
+                    var browseFolder = config.GetSetting(section_name, "IndexBrowseDocushareFolder" + suffix, false);
+                    var createFolder = config.GetSetting(section_name, "IndexCreateDocushareFolder" + suffix, false);
+                    var replaceFile = config.GetSetting(section_name, "IndexReplaceDocushareFile" + suffix, false);
+                    var prependFile = config.GetSetting(section_name, "IndexPrependDocushareFile" + suffix, false);
+                    var appendFile = config.GetSetting(section_name, "IndexAppendDocushareFile" + suffix, false);
+                    var browseLookupField = config.GetSetting(section_name, "BrowseDocuShareLookupField" + suffix, false);
 
                     // Runtime code uses this field to enable/disable controls
                     field.BrowseViaPlugin = browseFolder || createFolder || replaceFile || prependFile || appendFile || browseLookupField;
@@ -424,9 +424,9 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                     SetPluginKey(field.PluginSettings.Properties, "PrependFile", "", prependFile ? CHECKBOX_TRUE : CHECKBOX_FALSE);
                     SetPluginKey(field.PluginSettings.Properties, "AppendFile", "", appendFile ? CHECKBOX_TRUE : CHECKBOX_FALSE);
                     SetPluginKey(field.PluginSettings.Properties, "BrowseLookupField", "", browseLookupField ? CHECKBOX_TRUE : CHECKBOX_FALSE);
-                    SetPluginKey(field.PluginSettings.Properties, "LookupField", "", config.GetSetting(section_name, "DocuShareLookupField", ""));
-                    SetPluginKey(field.PluginSettings.Properties, "ParentFolder", "", config.GetSetting(section_name, "DocuShareParentFolder", ""));
-                    SetPluginKey(field.PluginSettings.Properties, "SearchReturnType", "", config.GetSetting(section_name, "DSSearchReturnValueType", "Selected Object Only"));
+                    SetPluginKey(field.PluginSettings.Properties, "LookupField", "", config.GetSetting(section_name, "DocuShareLookupField" + suffix, ""));
+                    SetPluginKey(field.PluginSettings.Properties, "ParentFolder", "", config.GetSetting(section_name, "DocuShareParentFolder" + suffix, ""));
+                    SetPluginKey(field.PluginSettings.Properties, "SearchReturnType", "", config.GetSetting(section_name, "DSSearchReturnValueType" + suffix, "Selected Object Only"));
 
                     // Destroy stale keys
                     config.RemoveSetting(section_name, "IndexBrowseDocushareFolder" + suffix);
@@ -1272,7 +1272,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                             SetConnectorKey(field.ConnectorSettings, connector, KFI_BROWSE_SETTINGS_CATEGORY, "RecentTaskActionName", "",
                                 GetPluginKey(plugin_settings.SystemProperties, "RecentTaskActionName", ""));
                             SetConnectorKey(field.ConnectorSettings, connector, KFI_BROWSE_SETTINGS_CATEGORY, "RecentTaskAssigneeId", "",
-                                GetPluginKey(plugin_settings.SystemProperties, "RecentTaskActionName", ""));
+                                GetPluginKey(plugin_settings.SystemProperties, "RecentTaskAssigneeId", ""));
                             break;
                         case "LOOKUP VALUE":
                             field.ConnectorBrowseActionId = "ObjectLookup";
