@@ -50,7 +50,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                     }
                     // Each whole token becomes its field name in braces, e.g.
                     // <<TRIM:Location="X":Field="Name">> becomes {Name}.
-                    new_result_format = Regex.Replace(new_result_format, regex_to_match, "{$3}");
+                    new_result_format = Regex.Replace(new_result_format, regex_to_match, "{$3}", RegexOptions.IgnoreCase);
                 }
                 if (!String.IsNullOrEmpty(new_query))
                 {
