@@ -705,7 +705,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                                     entry.Pages = RedactPages.Current;
                                     break;
                                 case "all":
-                                    entry.Pages = RedactPages.Selected;
+                                    entry.Pages = RedactPages.All;
                                     break;
                             }
 
