@@ -113,17 +113,14 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             var output = new DeserialiseResult();
 
             // Only builds older than EARLIEST_KNOWN_BUILD are upgraded here. The old key is
-            // un-indexed, so every profile in the section reads the same value; the first profile
-            // to upgrade removes it, and later profiles then fail SettingExists and keep their
-            // loaded IncludeEmailHeader.
+            // un-indexed, so every profile in the section reads the same value; it is removed by
+            // the list Deserialise once every profile has been loaded.
             if (parent_meta.BuildVersion < EARLIEST_KNOWN_BUILD && config.SettingExists(section_name, "EmailFieldsToRender"))
             {
                 // Any positive value in the old setting turns the header on; zero or a negative
                 // value turns it off. If the key were missing the fallback of 63 would give true,
                 // but SettingExists has already been checked.
                 render_profile.IncludeEmailHeader = (config.GetSetting(section_name, "EmailFieldsToRender", 63) > 0);
-                // The old key is removed so it is not converted again on the next load.
-                config.RemoveSetting(section_name, "EmailFieldsToRender");
             }
 
             return output;
@@ -227,6 +224,11 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             // entries are loaded too.
             for (int i = 0; i < render_profiles.Count; i++)
                 output.CombineWith(Deserialise(render_profiles[i], i, section_name, parent_meta, config));
+
+            // The old un-indexed key is removed after every profile has read it, so it is not
+            // converted again on the next load.
+            if (parent_meta.NeedsUpgrade && parent_meta.BuildVersion < EARLIEST_KNOWN_BUILD && config.SettingExists(section_name, "EmailFieldsToRender"))
+                config.RemoveSetting(section_name, "EmailFieldsToRender");
 
             return output;
         }
