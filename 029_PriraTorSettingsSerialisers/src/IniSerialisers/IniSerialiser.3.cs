@@ -374,17 +374,16 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             // is removed along with them.
             result.CombineWith( RemoveAllDbSearchColumns( parent_suffix, section_name, config ) );
 
-            config.RemoveSetting( section_name, "AllowSearching" + parent_suffix );
-            config.RemoveSetting( section_name, "ColumnCase" + parent_suffix );
-            config.RemoveSetting( section_name, "ColumnType" + parent_suffix );
-            config.RemoveSetting( section_name, "DisplayName" + parent_suffix );
-            config.RemoveSetting( section_name, "IncludeInOutput" + parent_suffix );
-            config.RemoveSetting( section_name, "Name" + parent_suffix );
-            config.RemoveSetting( section_name, "PreviousOperator" + parent_suffix );
-            config.RemoveSetting( section_name, "PreviousSearch" + parent_suffix );
-            config.RemoveSetting( section_name, "SearchPosition" + parent_suffix );
-            config.RemoveSetting( section_name, "ShowInResults" + parent_suffix );
-            config.RemoveSetting( section_name, "State" + parent_suffix );
+            config.RemoveSetting( section_name, "DbAllowMultiSelect" + parent_suffix );
+            config.RemoveSetting( section_name, "DbAllowEditCellValues" + parent_suffix );
+            config.RemoveSetting( section_name, "DbDateDelimiter" + parent_suffix );
+            config.RemoveSetting( section_name, "DB_ColumnDelimiter" + parent_suffix );
+            config.RemoveSetting( section_name, "HideLockedSearchCriteria" + parent_suffix );
+            config.RemoveSetting( section_name, "HideSearchCriteriaAndRunSearch" + parent_suffix );
+            config.RemoveSetting( section_name, "DB_MaxRows" + parent_suffix );
+            config.RemoveSetting( section_name, "DbResultsInSearchOrder" + parent_suffix );
+            config.RemoveSetting( section_name, "DbRowDelimiter" + parent_suffix );
+            config.RemoveSetting( section_name, "DB_SearchTitle" + parent_suffix );
 
             return result;
         }
