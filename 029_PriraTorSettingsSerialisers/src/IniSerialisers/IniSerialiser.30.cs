@@ -423,6 +423,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 config.RemoveSetting(section_name, "UseOP12");
                 config.RemoveSetting(section_name, "UseOP14");
                 config.RemoveSetting(section_name, "UseOP15");
+                config.RemoveSetting(section_name, "UseOP16");
                 #endregion
 
                 #region Output Profiles Upgrade
