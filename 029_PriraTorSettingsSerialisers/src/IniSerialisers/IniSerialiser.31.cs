@@ -306,6 +306,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.RemoveSetting(section_name, "POP3Username2");
 			config.RemoveSetting(section_name, "POP3Password2");
 			config.RemoveSetting(section_name, "POP3SecurityType");
+			config.RemoveSetting(section_name, "POP3SecurityType1");
+			config.RemoveSetting(section_name, "POP3SecurityType2");
 			return true;
 		}
 
