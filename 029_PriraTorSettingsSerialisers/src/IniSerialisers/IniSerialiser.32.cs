@@ -286,13 +286,14 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 
 			// One blank rule is appended per stored name, including any empty entry from a
 			// trailing semicolon.
+			var first_new = rules.Count;
 			rules.AddRange(Enumerable.Range(0, rule_names.Length).Select(i => new RouteRule()));
 
-			// The loop bound is the whole list, so rules already in the list before this call
-			// shift the pairing: rules[i] is matched to rule_names[i] by position.
-			for (var i = 0; i < rules.Count; i++)
+			// Only the newly appended rules are read; rules already in the list before this call
+			// are left alone, and each new rule is matched to rule_names[i] by position.
+			for (var i = 0; i < rule_names.Length; i++)
 			{
-				result.CombineWith(Deserialise(rules[i], rule_names[i], section_name, parent_meta, config));
+				result.CombineWith(Deserialise(rules[first_new + i], rule_names[i], section_name, parent_meta, config));
 			}
 
 			return result;
