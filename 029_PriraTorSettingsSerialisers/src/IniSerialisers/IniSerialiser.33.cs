@@ -203,6 +203,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             config.RemoveSetting(section_name, $"Dropout{index_suffix}");
             config.RemoveSetting(section_name, $"DuplexFlipRearPage{index_suffix}");
             config.RemoveSetting(section_name, $"EnableJpegTransferModeInScannerDriver{index_suffix}");
+            config.RemoveSetting(section_name, $"EnableMicr{index_suffix}");
             config.RemoveSetting(section_name, $"FujitsuAutoColourSensitivity{index_suffix}");
             config.RemoveSetting(section_name, $"HalfTones{index_suffix}");
             config.RemoveSetting(section_name, $"ImprinterString{index_suffix}");
