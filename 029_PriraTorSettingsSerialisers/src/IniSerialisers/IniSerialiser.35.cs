@@ -899,7 +899,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                             val = "Implicit SSL/TLS";
                             break;
                         case "Implicit SSL/TLS":
-                            val = "Implicit SSL/TLS";
+                            val = "Explicit SSL/TLS";
                             break;
                     }
 
