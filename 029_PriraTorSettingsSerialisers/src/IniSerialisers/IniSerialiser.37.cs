@@ -208,10 +208,9 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             }
 
             // Keys are numbered from 0, giving UploadColumnWidth0, UploadColumnWidth1 and so on.
-            // Each index is read from _defaultUserSettings.UploadColumnWidths[i], so a user list
-            // longer than the defaults throws ArgumentOutOfRangeException once i reaches the
-            // default count.
-            Enumerable.Range(0,uploadColumnWidths.Count).ToList().ForEach(i => config.SaveChangedSetting(section_name,string.Format("UploadColumnWidth{0}",i),_defaultUserSettings.UploadColumnWidths[i],uploadColumnWidths[i]));
+            // Each index is read from _defaultUserSettings.UploadColumnWidths with ElementAtOrDefault,
+            // so indexes past the default count compare against the element type's default value.
+            Enumerable.Range(0,uploadColumnWidths.Count).ToList().ForEach(i => config.SaveChangedSetting(section_name,string.Format("UploadColumnWidth{0}",i),_defaultUserSettings.UploadColumnWidths.ElementAtOrDefault(i),uploadColumnWidths[i]));
             config.SaveChangedEncryptedSetting(section_name, "UploadModule", _defaultUserSettings.UploadPassword,user_settings.UploadPassword);
 
             // This follows the same rule as the column widths. A null list falls back to the
@@ -229,8 +228,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 
             // The keys are UploadSplitterDistances0, UploadSplitterDistances1 and so on. This key
             // name uses the plural, unlike UploadColumnWidth{0}, and readers have to match each
-            // form exactly. A user list longer than the defaults throws on the default lookup.
-            Enumerable.Range(0, uploadSplitterDistances.Count).ToList().ForEach(i => config.SaveChangedSetting(section_name, string.Format("UploadSplitterDistances{0}", i), _defaultUserSettings.UploadSplitterDistances[i], uploadSplitterDistances[i]));
+            // form exactly. Indexes past the default count compare against the element type's default value.
+            Enumerable.Range(0, uploadSplitterDistances.Count).ToList().ForEach(i => config.SaveChangedSetting(section_name, string.Format("UploadSplitterDistances{0}", i), _defaultUserSettings.UploadSplitterDistances.ElementAtOrDefault(i), uploadSplitterDistances[i]));
             config.SaveChangedSetting(section_name, "Use Batch Scanning Interface", _defaultUserSettings.UseBatchScanningInterface,user_settings.UseBatchScanningInterface);
             config.SaveChangedSetting(section_name, "UseDefaultScanner", _defaultUserSettings.UseDefaultScanner,user_settings.UseDefaultScanner);
             config.SaveChangedSetting(section_name, "UseJobButtonInterface", _defaultUserSettings.UseJobButtonInterface,user_settings.UseJobButtonInterface);
