@@ -333,9 +333,9 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 
                 // The location keys are checked by existence, not by value, so a stored 0 still
                 // counts and overrides the direction read above. The existence check looks for
-                // "TargetWordLocation0", while the value below is read from "TargetWordLocation".
+                // the same "TargetWordLocation" key that the value below is read from.
                 if (config.SettingExists(section_name, "TargetLineLocation" + parent_suffix) ||
-                    config.SettingExists(section_name, "TargetWordLocation0" + parent_suffix))
+                    config.SettingExists(section_name, "TargetWordLocation" + parent_suffix))
                 {
                     var target_line_location = config.GetSetting(section_name, "TargetLineLocation" + parent_suffix, 0);
                     var target_word_location = config.GetSetting(section_name, "TargetWordLocation" + parent_suffix, 0);
