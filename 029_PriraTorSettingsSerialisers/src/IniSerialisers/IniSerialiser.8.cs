@@ -286,6 +286,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             var suffix = GridInputColumnSettingsSuffix(index, parent_suffix);
 
             config.RemoveSetting(section_name, "Description" + suffix);
+            config.RemoveSetting(section_name, "DisplayName" + suffix);
             config.RemoveSetting(section_name, "ValidationRegex" + suffix);
             config.RemoveSetting(section_name, "ValidationType" + suffix);
             config.RemoveSetting(section_name, "GridBottomPattern" + suffix);
@@ -583,9 +584,13 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             config.RemoveSetting(section_name, "RememberColumns" + suffix);
             config.RemoveSetting(section_name, "RememberRows" + suffix);
             config.RemoveSetting(section_name, "RowDistances" + suffix);
+            config.RemoveSetting(section_name, "SkipEndPages" + suffix);
+            config.RemoveSetting(section_name, "SkipStartPages" + suffix);
             config.RemoveSetting(section_name, "SqlQuery" + suffix);
             config.RemoveSetting(section_name, "Uid" + suffix);
             config.RemoveSetting(section_name, "UseLookups" + suffix);
+            config.RemoveSetting(section_name, "XmlFilePath" + suffix);
+            config.RemoveSetting(section_name, "XmlXPath" + suffix);
 
             // Children are found by this document's suffix, so they must be removed before the
             // index is reused by another document.
