@@ -107,16 +107,16 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
         }
 
         /// <summary>
-        /// Stores the area as "left,top,right,bottom" using the config culture's number format. For
-        /// example, 10,20,300,400 under an invariant culture. The parse side splits on ',' with the
-        /// same culture, so the two must stay in step.
+        /// Stores the area as "left,top,right,bottom" using the invariant number format. For
+        /// example, 10,20,300,400. The parse side splits on ',' with the invariant culture, so the
+        /// two must stay in step.
         /// </summary>
         private static string SerialiseDiscoveryCustomSearchArea(DiscoveryProfile discovery_profile, System.Globalization.CultureInfo culture_info)
         {
-            return discovery_profile.DiscoveryCustomSearchAreaLeft.ToString(culture_info) + ","
-                + discovery_profile.DiscoveryCustomSearchAreaTop.ToString(culture_info) + ","
-                + discovery_profile.DiscoveryCustomSearchAreaRight.ToString(culture_info) + ","
-                + discovery_profile.DiscoveryCustomSearchAreaBottom.ToString(culture_info);
+            return discovery_profile.DiscoveryCustomSearchAreaLeft.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
+                + discovery_profile.DiscoveryCustomSearchAreaTop.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
+                + discovery_profile.DiscoveryCustomSearchAreaRight.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
+                + discovery_profile.DiscoveryCustomSearchAreaBottom.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 
             try
             {
-                List<decimal> search_area_dimensions = DeserialiseDecimalListFromString(search_area, ',', culture_info);
+                List<decimal> search_area_dimensions = DeserialiseDecimalListFromString(search_area, ',', System.Globalization.CultureInfo.InvariantCulture);
                 // The edges are assigned only when all four parsed, so a profile never ends up
                 // with a mix of stored and default edges.
                 if (search_area_dimensions.Count == 4)
