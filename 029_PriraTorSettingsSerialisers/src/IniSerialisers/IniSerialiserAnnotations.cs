@@ -206,10 +206,12 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             _log.Trace($"Checking if any Annotation Tools setting upgrades need to be applied. Upgrading from {FormatBuildVersion(parent_meta.BuildVersion)} to {PrimaryMetaSettings.CurrentBuildVersion}");
 
 
+            var migrated_from_settings = false;
             // First, read the settings from the old "Settings" section if they have not been stored in the annotations section yet.
             if (parent_meta.BuildVersion < EARLIEST_KNOWN_BUILD && !config.SettingExists(ANNOTATIONS_SECTION, "EllipseTool_BackStyle"))
             {
                 var deserialise_section = "Settings";
+                migrated_from_settings = true;
                 annotation_tools.EllipseToolBackStyle = (AnnotationBackStyles)config.GetSetting(deserialise_section, "EllipseTool_BackStyle", (int)_defaultAnnotationTools.EllipseToolBackStyle);
                 annotation_tools.EllipseToolFillColour = config.GetSetting(deserialise_section, "EllipseTool_FillColour", _defaultAnnotationTools.EllipseToolFillColour);
                 annotation_tools.EllipseToolPenColour = config.GetSetting(deserialise_section, "EllipseTool_PenColour", _defaultAnnotationTools.EllipseToolPenColour);
@@ -362,26 +364,27 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 // \013. They are turned into real newlines here. The null-conditional keeps a null
                 // entry as null rather than throwing.
                 annotation_tools.StampToolRecentText = annotation_tools.StampToolRecentText.Select(text => text?.Replace("\\013", System.Environment.NewLine)).ToList();
-                // The back styles are read again as raw integers from the annotations section and
+                // The back styles are read again as raw integers from the annotations section, or
+                // taken from the values moved from the old "Settings" section, and
                 // mapped from the legacy constants. This replaces the plain enum cast applied
                 // earlier in Deserialise. A missing key falls back to the legacy transparent code
                 // 3002, which maps to BackStyleTransparent. Any value the switch does not know
                 // gives the default tool setting.
-                annotation_tools.EllipseToolBackStyle = BackStyleFromNotateXpressConstant(config.GetSetting(section_name, "EllipseTool_BackStyle", 3002), _defaultAnnotationTools.EllipseToolBackStyle);
-                annotation_tools.RectangleToolBackStyle = BackStyleFromNotateXpressConstant(config.GetSetting(section_name, "RectangleTool_BackStyle", 3002), _defaultAnnotationTools.RectangleToolBackStyle);
-                annotation_tools.StampToolBackStyle = BackStyleFromNotateXpressConstant(config.GetSetting(section_name, "StampTool_BackStyle", 3002), _defaultAnnotationTools.StampToolBackStyle);
+                annotation_tools.EllipseToolBackStyle = BackStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.EllipseToolBackStyle : config.GetSetting(section_name, "EllipseTool_BackStyle", 3002), _defaultAnnotationTools.EllipseToolBackStyle);
+                annotation_tools.RectangleToolBackStyle = BackStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.RectangleToolBackStyle : config.GetSetting(section_name, "RectangleTool_BackStyle", 3002), _defaultAnnotationTools.RectangleToolBackStyle);
+                annotation_tools.StampToolBackStyle = BackStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.StampToolBackStyle : config.GetSetting(section_name, "StampTool_BackStyle", 3002), _defaultAnnotationTools.StampToolBackStyle);
                 // The text tool's missing-key fallback is 3003, the watermark code, unlike the
                 // other tools, which use 3002. A missing key here therefore yields
                 // BackStyleWatermark, not the default.
-                annotation_tools.TextToolBackStyle = BackStyleFromNotateXpressConstant(config.GetSetting(section_name, "TextTool_BackStyle", 3003), _defaultAnnotationTools.TextToolBackStyle);
+                annotation_tools.TextToolBackStyle = BackStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.TextToolBackStyle : config.GetSetting(section_name, "TextTool_BackStyle", 3003), _defaultAnnotationTools.TextToolBackStyle);
 
                 // Each missing-key fallback is the legacy code that matches the tool's old
                 // default. 5513 maps to solid for freehand and line, and 5509 maps to transparent
                 // for highlight.
-                annotation_tools.FreehandPenFillStyle = FillStyleFromNotateXpressConstant(config.GetSetting(section_name, "Freehand_PenFillStyle", 5513), _defaultAnnotationTools.FreehandPenFillStyle);
-                annotation_tools.HighlightPenFillStyle = FillStyleFromNotateXpressConstant(config.GetSetting(section_name, "Highlight_PenFillStyle", 5509), _defaultAnnotationTools.HighlightPenFillStyle);
-                annotation_tools.LineToolPenFillStyle = FillStyleFromNotateXpressConstant(config.GetSetting(section_name, "LineTool_PenFillStyle", 5513), _defaultAnnotationTools.LineToolPenFillStyle);
-                annotation_tools.LineToolPenStyle = LineStyleFromNotateXpressConstant(config.GetSetting(section_name, "LineTool_PenStyle", 5000), _defaultAnnotationTools.LineToolPenStyle);
+                annotation_tools.FreehandPenFillStyle = FillStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.FreehandPenFillStyle : config.GetSetting(section_name, "Freehand_PenFillStyle", 5513), _defaultAnnotationTools.FreehandPenFillStyle);
+                annotation_tools.HighlightPenFillStyle = FillStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.HighlightPenFillStyle : config.GetSetting(section_name, "Highlight_PenFillStyle", 5509), _defaultAnnotationTools.HighlightPenFillStyle);
+                annotation_tools.LineToolPenFillStyle = FillStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.LineToolPenFillStyle : config.GetSetting(section_name, "LineTool_PenFillStyle", 5513), _defaultAnnotationTools.LineToolPenFillStyle);
+                annotation_tools.LineToolPenStyle = LineStyleFromNotateXpressConstant(migrated_from_settings ? (int)annotation_tools.LineToolPenStyle : config.GetSetting(section_name, "LineTool_PenStyle", 5000), _defaultAnnotationTools.LineToolPenStyle);
             }
 
             // Local function(s) to make this (old) code more readable
