@@ -132,8 +132,8 @@ namespace PriraTor.WebServices.Hosting
 
         /// <summary>
         /// Maps the host name to the addresses Kestrel binds. "localhost" gives both loopbacks, a
-        /// literal IP gives only itself, and any other name gives all IPv4 and IPv6 interfaces plus
-        /// both loopbacks.
+        /// literal IP gives only itself, and any other name gives a single wildcard that covers all
+        /// interfaces, including the loopbacks (dual-mode IPv6 where supported, else IPv4).
         /// </summary>
         private IEnumerable<IPAddress> GetIPAddresses(UrlPrefix listen_on)
         {
@@ -160,10 +160,7 @@ namespace PriraTor.WebServices.Hosting
                     }
                     else
                     {
-                        address_list.Add(IPAddress.Any);
-                        address_list.Add(IPAddress.Loopback);
-                        address_list.Add(IPAddress.IPv6Any);
-                        address_list.Add(IPAddress.IPv6Loopback);
+                        address_list.Add(System.Net.Sockets.Socket.OSSupportsIPv6 ? IPAddress.IPv6Any : IPAddress.Any);
                     }
                     break;
             }
