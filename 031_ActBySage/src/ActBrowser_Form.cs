@@ -82,10 +82,8 @@ namespace ActBySage
 			search_text = search_text.ToLower();
 			this.SetColumnMode(LookupType);
 			// Both bounds are inclusive: 1 to 5000 rows are accepted and anything else is reset to
-			// 200. Conversions.ToInteger throws on non-numeric text, so a blank or alphabetic
-			// value escapes this check and aborts the search instead of falling back to the
-			// default.
-			if (Conversions.ToInteger(MaxRows_Text.Text) < 1 | Conversions.ToInteger(MaxRows_Text.Text) > 5000)
+			// 200. A blank or non-numeric value is also reset to the default.
+			if (!Information.IsNumeric(MaxRows_Text.Text) || Conversions.ToInteger(MaxRows_Text.Text) < 1 | Conversions.ToInteger(MaxRows_Text.Text) > 5000)
 			{
 				ParentClass.PluginLog.LogPluginMessage("Max Rows must be an integer between 1 and 5000. Using default of 200 instead.", PriraTor.Interfaces.PluginDebugLevel.pdlTraceLevelTwo);
 				MaxRows_Text.Text = "200";
@@ -469,9 +467,8 @@ namespace ActBySage
 			set
 			{
 				attachmentTab_ = value;
-				// This reads AttachmentTab, which returns the combo's current item, rather than
-				// the value just stored.
-				switch (AttachmentTab.ToLower())
+				// This switches on the value just stored.
+				switch (value.ToLower())
 				{
 					case "history":
 						{
