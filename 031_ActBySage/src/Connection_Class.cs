@@ -111,6 +111,7 @@ namespace ActBySage
                     flag3 = login.DialogResult == DialogResult.OK;
                     newCredentials.Username = login.Username_Text.Text;
                     newCredentials.Password = login.Password_Text.Text;
+                    login.Dispose();
                 }
 
                 // Host and database are passed by ref, so this check may replace them with the
@@ -123,7 +124,7 @@ namespace ActBySage
 
                 // When a session is reused, connected is true and LogOn is not attempted. flag is
                 // already true from the reuse branch.
-                if (flag3 && !connected & ActConnector.LogOn(newCredentials.Username, newCredentials.Password, newCredentials.Host, newCredentials.Database))
+                if (flag3 && !connected && ActConnector.LogOn(newCredentials.Username, newCredentials.Password, newCredentials.Host, newCredentials.Database))
                 {
                     pluginLog_.LogPluginMessage("Successfully connected to database " + newCredentials.Database, PluginDebugLevel.Verbose);
                     flag = true;
