@@ -211,6 +211,7 @@ namespace ActBySage
                     field_value = frmStaticFieldBrowser.GetSelectedItem;
                     result = 1;
                 }
+                frmStaticFieldBrowser.Dispose();
             }
 
             return result;
