@@ -50,10 +50,9 @@ namespace PriraTor.Drawing
             set
             {
                 _paperDimensions.Height = value;
-                // Changing one side can flip the derived orientation, but the Orientation setter
-                // then swaps width and length back, so a new side longer than the other lands on
-                // the opposite property.
-                Orientation = GetOrientation(_paperDimensions);
+                // Changing one side can flip the derived orientation; it is assigned directly so the
+                // Orientation setter does not swap width and length.
+                SetOrientationCore(GetOrientation(_paperDimensions));
             }
         }
 
@@ -63,7 +62,7 @@ namespace PriraTor.Drawing
             set
             {
                 _paperDimensions.Width = value;
-                Orientation = GetOrientation(_paperDimensions);
+                SetOrientationCore(GetOrientation(_paperDimensions));
             }
         }
 
