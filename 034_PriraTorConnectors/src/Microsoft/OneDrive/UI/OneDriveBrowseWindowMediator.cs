@@ -76,6 +76,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                 // again before its drive id is read.
                 ThrowIfFailed(file_result);
                 var drive_result = await Client.GetDriveAsync(file_result.Value.ParentReference.DriveId).ConfigureAwait(false);
+                ThrowIfFailed(drive_result);
 
                 var ox = new OneDriveViewerItemDriveRoot(drive_result.Value);
                 ret.Insert(0, ox);
@@ -374,19 +375,21 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                         if (searchVm.Scope.IsSupersetOf(new BrowseObjectDefinitions(new[] { BrowseTypes.FOLDER, BrowseTypes.DOCUMENT })))
                         {
                             var result = await this.Client.SearchAsync(searchVm.SearchTerm, folder_id, drive_id).ConfigureAwait(false);
-                            // The search result is not checked for success before its value is
-                            // read, so a failed search reaches the catch block if that value is
-                            // null.
+                            // The search result is checked for success before its value is
+                            // read, so a failed search reports the service error.
+                            this.ThrowIfFailed(result);
                             ret = result.Value.Select(x => FromObject(x)).ToList();
                         }
                         else if (searchVm.Scope.Contains(BrowseTypes.FOLDER))
                         {
                             var result = await this.Client.SearchFoldersAsync(searchVm.SearchTerm, folder_id, drive_id).ConfigureAwait(false);
+                            this.ThrowIfFailed(result);
                             ret = result.Value.Select(x => FromObject(x)).ToList();
                         }
                         else if (searchVm.Scope.Contains(BrowseTypes.DOCUMENT))
                         {
                             var result = await this.Client.SearchDocumentsAsync(searchVm.SearchTerm, folder_id, drive_id).ConfigureAwait(false);
+                            this.ThrowIfFailed(result);
                             ret = result.Value.Select(x => FromObject(x)).ToList();
                         }
                         break;
@@ -422,6 +425,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             ThrowIfFailed(user_drive);
 
             var drive_result = await Client.GetDriveAsync(user_drive.Value.ParentReference.DriveId).ConfigureAwait(false);
+            ThrowIfFailed(drive_result);
             var user_drive_vm = new OneDriveViewerItemDriveRoot(drive_result.Value);
             roots.Add(user_drive_vm);
 
