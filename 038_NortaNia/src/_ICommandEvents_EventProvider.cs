@@ -341,10 +341,25 @@ namespace NortaNia
         }
         
         /// <summary>
-        /// Unadvises nothing. Every handler must be removed so that its sink is detached.
+        /// Unadvises every remaining sink and releases the connection point.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (global::NortaNia._ICommandEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); this.m_ConnectionPoint = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
