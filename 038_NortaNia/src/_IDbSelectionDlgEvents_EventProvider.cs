@@ -270,10 +270,25 @@ namespace NortaNia
         }
         
         /// <summary>
-        /// Unadvises nothing. Each handler must be removed to detach its sink from the COM object.
+        /// Unadvises every sink still listed and releases the connection point.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        for (int index = 0; index < this.m_aEventSinkHelpers.Count; index++)
+                        {
+                            this.m_ConnectionPoint.Unadvise(((global::NortaNia._IDbSelectionDlgEvents_SinkHelper)this.m_aEventSinkHelpers[index]).m_dwCookie);
+                        }
+                    }
+                    global::System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint); this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             global::System.GC.SuppressFinalize(this);
         }
     }
