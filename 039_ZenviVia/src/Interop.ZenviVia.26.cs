@@ -156,21 +156,21 @@ namespace ZenviVia {
     ExifTag_INGRReserved                = 33921,
     ExifTag_ModelTiePoint               = 33922,
     /// <summary>
-    /// These members sit out of numeric order in the list, which has no effect. Each value is fixed
+    /// The order of members in the list has no effect. Each value is fixed
     /// by its initializer, not by its position. Keep explicit initializers on every member, because
     /// an uninitialized member would take the previous value plus one and could collide with a real
     /// tag.
     /// </summary>
-    ExifTag_Site                        = 30416,
-    ExifTag_ColorSequence               = 30417,
-    ExifTag_IT8Header                   = 30418,
-    ExifTag_RasterPadding               = 30419,
-    ExifTag_BitsPerRunLength            = 30420,
-    ExifTag_BitsPerExtendedRunLength    = 30421,
-    ExifTag_ColorTable                  = 30422,
-    ExifTag_ImageColorIndicator         = 30423,
-    ExifTag_BackgroundColorIndicator    = 30424,
-    ExifTag_ImageColorValue             = 30425,
+    ExifTag_Site                        = 34016,
+    ExifTag_ColorSequence               = 34017,
+    ExifTag_IT8Header                   = 34018,
+    ExifTag_RasterPadding               = 34019,
+    ExifTag_BitsPerRunLength            = 34020,
+    ExifTag_BitsPerExtendedRunLength    = 34021,
+    ExifTag_ColorTable                  = 34022,
+    ExifTag_ImageColorIndicator         = 34023,
+    ExifTag_BackgroundColorIndicator    = 34024,
+    ExifTag_ImageColorValue             = 34025,
     ExifTag_BackgroundColorValue        = 34026,
     ExifTag_PixelIntensityRange         = 34027,
     ExifTag_TransparencyIndicator       = 34028,
