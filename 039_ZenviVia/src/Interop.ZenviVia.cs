@@ -515,11 +515,27 @@ namespace ZenviVia
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)ConnectionPointContainer_;
         }
         /// <summary>
-        /// Only suppresses finalization. Advised sinks stay connected until their handlers are
-        /// removed.
+        /// Unadvises every sink still connected, releases the connection point, and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (__Barcode_Collection_SinkHelper sink in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
@@ -988,10 +1004,27 @@ namespace ZenviVia
             m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)ConnectionPointContainer_;
         }
         /// <summary>
-        /// Only suppresses finalization. Sinks stay advised until their handlers are removed.
+        /// Unadvises every sink still connected, releases the connection point, and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (__Report_Collection_SinkHelper sink in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
