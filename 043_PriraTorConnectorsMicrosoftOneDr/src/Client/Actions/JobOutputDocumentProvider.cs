@@ -95,9 +95,13 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         // task.
         var result = client.UploadFileAsync(document_path, targetItemId, targetDriveId).GetAwaiter().GetResult();
 
-        // A failed upload result maps to Cancel, while an exception maps to Failed in the handler
+        // A failed upload result maps to Failed, as does an exception in the handler
         // below.
-        return result.Success ? ActionResult.Success : ActionResult.Cancel;
+        if (!result.Success)
+        {
+          context.LogUserErrorMessage("OutputDocument: upload did not succeed");
+        }
+        return result.Success ? ActionResult.Success : ActionResult.Failure;
       }
       catch (Exception ex)
       {
