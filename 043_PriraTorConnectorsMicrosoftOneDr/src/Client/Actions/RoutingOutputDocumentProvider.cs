@@ -151,8 +151,10 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     case Settings.FIELD_NAME_PARENT_DOCUMENT:
 
                         // get the parent folder of the parent document
-                        var parent_document_result = onedrive_client.GetFileAsync(settings.ParentDocument).GetAwaiter().GetResult();
-                        var parent_document_parent_identifier = parent_document_result?.Value?.ParentReference?.Id;
+                        var (parent_document_drive_id, parent_document_item_id) = IdHandler.Deserialise(settings.ParentDocument);
+                        var parent_document_result = onedrive_client.GetFileAsync(parent_document_item_id, parent_document_drive_id).GetAwaiter().GetResult();
+                        var parent_document_parent_reference = parent_document_result?.Value?.ParentReference;
+                        var parent_document_parent_identifier = parent_document_parent_reference?.Id == null ? null : IdHandler.Serialise(parent_document_parent_reference.DriveId ?? parent_document_drive_id, parent_document_parent_reference.Id);
                         if (parent_document_parent_identifier == null)
                             parent_document_parent_identifier = settings.OutputFolder;   // if null default to using output folder
 
