@@ -288,7 +288,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Service.Actions
                 Properties = new Dictionary<string, string>() {
                 { "Id", node_id } ,
                 { "Name", file.Name },
-                { "Size", CommonFunctions.FormatFileSize((int)file.Size) },
+                { "Size", file.Size.HasValue ? CommonFunctions.FormatFileSize(file.Size.Value) : string.Empty },
                 { "Type", is_directory ? "Folder" : "Document" }
             }
             };
