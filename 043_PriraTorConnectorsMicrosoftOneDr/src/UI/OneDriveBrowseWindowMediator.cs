@@ -83,6 +83,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                 // The drive is looked up from the last item reached, not from root_id, and goes
                 // first so the path starts at the drive.
                 var drive_res = await Client.GetDriveAsync(res.Value.ParentReference.DriveId).ConfigureAwait(false);
+                ThrowIfFailed(drive_res);
                 var drive = new OneDriveViewerItemDriveRoot(drive_res.Value);
                 all_items.Insert(0, drive);
             }
@@ -350,8 +351,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                 // anything.
                 if (MessageBox.Show("Are you sure you want to delete " + obj_name + "?", "Deletion confirmation", MessageBoxButton.YesNoCancel, MessageBoxImage.Warning) == MessageBoxResult.Yes)
                 {
-                    // The drive id is passed as null, so only the item id is used to find it.
-                    var res = await Client.DeleteObjectAsync(item.Id, null).ConfigureAwait(false);
+                    // The item is looked up in the drive that owns it, taken from its parent reference.
+                    string drive_id = (item.BaseObject as DriveItem)?.ParentReference?.DriveId;
+                    var res = await Client.DeleteObjectAsync(item.Id, drive_id).ConfigureAwait(false);
                     ThrowIfFailed(res);
 
                     Parent.NavigateRefresh();
@@ -384,7 +386,8 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                     TextInputWindowViewModel viewModel = (TextInputWindowViewModel)textInputWindow.DataContext;
 
                     string obj_new_name = viewModel.InputTerm;
-                    var res = await Client.RenameObjectAsync(obj_new_name, item.Id, null).ConfigureAwait(false);
+                    string drive_id = (item.BaseObject as DriveItem)?.ParentReference?.DriveId;
+                    var res = await Client.RenameObjectAsync(obj_new_name, item.Id, drive_id).ConfigureAwait(false);
 
                     ThrowIfFailed(res);
 
@@ -423,18 +426,20 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                     if (search.Scope.IsSupersetOf(new BrowseObjectDefinitions(BrowseTypes.FOLDER, BrowseTypes.DOCUMENT)))
                     {
                         var res = await Client.SearchAsync(search.SearchTerm, folder_id, drive_id).ConfigureAwait(false);
-                        // Unlike the other calls, search results are not checked for success
-                        // before Value is read.
+                        // Search results are checked for success before Value is read.
+                        ThrowIfFailed(res);
                         files = res.Value.Select(x => FromObject(x)).ToList();
                     }
                     else if (search.Scope.Contains(BrowseTypes.FOLDER))
                     {
                         var folders_res = await Client.SearchFoldersAsync(search.SearchTerm, folder_id, drive_id).ConfigureAwait(false);
+                        ThrowIfFailed(folders_res);
                         files = folders_res.Value.Select(x => FromObject(x)).ToList();
                     }
                     else if (search.Scope.Contains(BrowseTypes.DOCUMENT))
                     {
                         var docs_res = await Client.SearchDocumentsAsync(search.SearchTerm, folder_id, drive_id).ConfigureAwait(false);
+                        ThrowIfFailed(docs_res);
                         files = docs_res.Value.Select(x => FromObject(x)).ToList();
                     }
                 }
@@ -471,6 +476,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             ThrowIfFailed(root_item_res);
 
             ClientResult<Drive> drive_res = await Client.GetDriveAsync(root_item_res.Value.ParentReference.DriveId).ConfigureAwait(false);
+            ThrowIfFailed(drive_res);
             OneDriveViewerItemDriveRoot root = new OneDriveViewerItemDriveRoot(drive_res.Value);
 
             roots.Add(root);
