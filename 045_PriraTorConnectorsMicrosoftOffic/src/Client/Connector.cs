@@ -298,10 +298,12 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Client
         private void OnInitialiseSettings(object sender, SettingsInitialisedEventArgs e)
         {
             // Registration visibility runs first and may show the tenant field. The following call
-            // then sets tenant visibility again from the registration type, whatever the
-            // registration was.
-            UpdateAuthSettingsVisibility(e.ActionSettings[Settings.OAUTH_REGISTRATION].Value, e.ActionSettings);
-            UpdateRegistrationTypeVisibility(e.ActionSettings[Settings.OAUTH_REGISTRATION_TYPE].Value, e.ActionSettings);
+            // then sets tenant visibility again from the registration type, unless the
+            // registration is inbuilt.
+            string oauth_registration = e.ActionSettings[Settings.OAUTH_REGISTRATION].Value;
+            UpdateAuthSettingsVisibility(oauth_registration, e.ActionSettings);
+            if (oauth_registration != Settings.INBUILT && oauth_registration != Settings.INBUILT_SHARED_MAILBOX)
+                UpdateRegistrationTypeVisibility(e.ActionSettings[Settings.OAUTH_REGISTRATION_TYPE].Value, e.ActionSettings);
             UpdateAuthorisationTokenVisibility(e.ActionSettings[Settings.AUTHORISATION_TYPE].Value, e.ActionSettings);
         }
 
