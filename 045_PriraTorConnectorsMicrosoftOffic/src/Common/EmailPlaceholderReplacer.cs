@@ -29,12 +29,13 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Common
 
         internal static string Replace(string input_string, Message email, string attachment_filename, int attachment_index)
         {
-            // A null template counts as empty. Email tokens are replaced first, so email text that
-            // contains an attachment token gets expanded in the second pass. Any evaluator
+            // A null template counts as empty. Email and attachment tokens are replaced in a single
+            // pass, so replacement text is never scanned for tokens again. Any evaluator
             // exception aborts the whole replacement.
-            return Regex.Replace(Regex.Replace(input_string ?? string.Empty, EMAIL_PLACEHOLDER_REGEX,
-                match => { return EmailMatchEvaluator(email, match); }, RegexOptions.IgnoreCase), ATTACHMENT_PLACEHOLDER_REGEX,
-                match => { return AttachmentMatchEvaluator(email, attachment_filename, attachment_index, match); }, RegexOptions.IgnoreCase);
+            return Regex.Replace(input_string ?? string.Empty, EMAIL_PLACEHOLDER_REGEX + "|" + ATTACHMENT_PLACEHOLDER_REGEX,
+                match => { return match.Value.StartsWith("<<Email:", StringComparison.OrdinalIgnoreCase)
+                    ? EmailMatchEvaluator(email, match)
+                    : AttachmentMatchEvaluator(email, attachment_filename, attachment_index, match); }, RegexOptions.IgnoreCase);
         }
 
         private static string EmailMatchEvaluator(Message email, Match match)
