@@ -30,8 +30,8 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         public const string SYNC_ISSUES = "syncissues";
 
         /// <summary>
-        /// Keyed by user id, then by folder. A plain Dictionary in a static field, so concurrent
-        /// UpdateCache calls for new users share it with no locking.
+        /// Keyed by user id, then by folder. A plain Dictionary in a static field, so accesses in
+        /// this class lock on it.
         /// </summary>
         public static readonly Dictionary<string, Dictionary<CommonFolders, string>> FolderCache =
             new Dictionary<string, Dictionary<CommonFolders, string>>();
@@ -138,7 +138,10 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         {
             var user_dict = new Dictionary<CommonFolders, string>();
 
-            if (FolderCache.TryGetValue(user_id, out user_dict)) return;
+            lock (FolderCache)
+            {
+                if (FolderCache.TryGetValue(user_id, out user_dict)) return;
+            }
 
             // TryGetValue leaves the out variable null on a miss, so a fresh dictionary is needed
             // before adding.
@@ -163,9 +166,13 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
             }
 
             // Stored under client.CurrentUser.Id while the check above uses user_id; the two must
-            // be the same value for the early return to work. Add throws if the key already
-            // exists.
-            FolderCache.Add(client.CurrentUser.Id, user_dict);
+            // be the same value for the early return to work. An entry added meanwhile by another
+            // call is kept.
+            lock (FolderCache)
+            {
+                if (!FolderCache.ContainsKey(client.CurrentUser.Id))
+                    FolderCache.Add(client.CurrentUser.Id, user_dict);
+            }
         }
 
         /// <summary>
@@ -178,10 +185,17 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
 
             Dictionary<CommonFolders, string> exchange_folders;
 
-            if (FolderCache.TryGetValue(user_id, out exchange_folders)) {
-                // The indexer throws KeyNotFoundException if the Deleted Items lookup failed
-                // during UpdateCache.
-                var deleted_folder = exchange_folders[CommonFolders.DeletedItems];
+            bool found;
+            lock (FolderCache)
+            {
+                found = FolderCache.TryGetValue(user_id, out exchange_folders);
+            }
+
+            if (found) {
+                // If the Deleted Items lookup failed during UpdateCache, the message is not
+                // counted as deleted.
+                string deleted_folder;
+                if (!exchange_folders.TryGetValue(CommonFolders.DeletedItems, out deleted_folder)) return false;
 
                 return message.ParentFolderId == deleted_folder ? true : false;
             }
