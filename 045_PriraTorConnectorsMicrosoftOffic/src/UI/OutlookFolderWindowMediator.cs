@@ -361,10 +361,6 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI
             return false;
         }
 
-        /// <summary>
-        /// Search failures of the client result are not checked here, so an unsuccessful result
-        /// with a null Value just gives an empty list.
-        /// </summary>
         public async Task<List<IViewerItem>> SearchAsync(IViewerItem browse_item)
         {
             List<IViewerItem> results = null;
@@ -380,6 +376,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI
                     if (criterion.Scope.Contains(BrowseTypes.USER))
                     {
                         var users = await this.Client.SearchUsersAsync(criterion.SearchTerm).ConfigureAwait(false);
+                        this.ThrowIfFailed(users);
                         results = users.Value?.Select(x => this.FromObject(x)).ToList();
                     }
                     else if (criterion.Scope.Contains(BrowseTypes.FOLDER))
@@ -393,8 +390,9 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI
                         var folder_id = folder?.ContextId;
 
                         var me_message_folders = await this.Client.SearchMailboxesAndFoldersAsync(criterion.SearchTerm, folder_id, user_id).ConfigureAwait(false);
-                        // Folders are converted without a user id, so results carry a null UserId.
-                        results = me_message_folders.Value?.Select(x => this.FromObject(x)).ToList();
+                        this.ThrowIfFailed(me_message_folders);
+                        // Folders carry the searched user's id, which is null without a user context.
+                        results = me_message_folders.Value?.Select(x => this.FromObject(x, user_id)).ToList();
                     }
                 }
             }
