@@ -88,7 +88,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
 
             // Loading the root folder is queued on the dispatcher so it runs after construction
             // finishes and the view is set up.
-            View.Dispatcher.InvokeAsync(GotoRootFolder);
+            View.Dispatcher.InvokeAsync(PresenterCall(GotoRootFolder));
         }
 
         public SelectEmailsWindowPresenter(Window parent)
@@ -403,7 +403,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
                 var result = await Client.DeleteMessageAsync(item.DataSource.Id);
                 if (result.Success)
                 {
-                    RefreshCommandDelegate();
+                    await RefreshCommandDelegate();
                 }
                 else
                 {
@@ -541,6 +541,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
         {
             VM.LoadedCount = 0;
             VM.SelectedCount = 0;
+            VM.SelectedItems.Clear();
             VM.AllSelected = false;
             VM.CurrentItems.Clear();
 
@@ -553,6 +554,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
 
             // The previous token source is disposed and replaced. Each fetch gets its own token,
             // captured before Task.Run starts.
+            try { _fetchMessagesCts?.Cancel(); } catch (ObjectDisposedException) {}
             _fetchMessagesCts?.Dispose();
             _fetchMessagesCts = new CancellationTokenSource();
             // Task.Run keeps paging off the UI thread.
@@ -581,7 +583,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
                     var local_page = page;
                     // The append is queued on the UI thread because CurrentItems is bound to the
                     // view. This loop runs on a worker thread started by BeginFetchMessages.
-                    View.Dispatcher.InvokeAsync(() => AppendMessages(local_page));
+                    View.Dispatcher.InvokeAsync(() => { if (!cancellation_token.IsCancellationRequested) AppendMessages(local_page); });
 
                     if (cancellation_token.IsCancellationRequested)
                     {
@@ -601,6 +603,10 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
                         page = null;
                     }
                 }
+            }
+            catch (Exception ex) when (!cancellation_token.IsCancellationRequested)
+            {
+                View.Dispatcher.InvokeAsync(() => ExceptionHandler(ex));
             }
             finally
             {
