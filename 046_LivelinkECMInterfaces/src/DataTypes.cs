@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace LivelinkECM.Interfaces {
-  [ClassInterface(ClassInterfaceType.None), Guid("454B57A3-89FD-492D-8621-7608336B2394"), ComVisible(true)]
+  [ClassInterface(ClassInterfaceType.None), Guid("B3D8F6A1-4C2E-4E7B-9A5D-2F1C7E6B8D40"), ComVisible(true)]
   public class SessionInfo_Class {
 
     public SessionInfo_Class(string authentication_token, string host_address) {
@@ -47,8 +47,8 @@ namespace LivelinkECM.Interfaces {
   }
 
   /// <summary>
-  /// This Guid is the same as the one on SessionInfo_Class, so COM callers looking up either class
-  /// by this Guid may get the other one.
+  /// This Guid differs from the one on SessionInfo_Class, so COM callers looking up either class
+  /// by its Guid get that class.
   /// </summary>
   [ClassInterface(ClassInterfaceType.None), Guid("454B57A3-89FD-492D-8621-7608336B2394"), ComVisible(true)]
   public class SecurityLevel_Class {
