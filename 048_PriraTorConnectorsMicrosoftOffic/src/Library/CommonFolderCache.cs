@@ -86,7 +86,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
 
         /// <summary>
         /// Keyed by user id, then by folder. Each entry is filled once and is never refreshed or
-        /// removed for the life of the process.
+        /// removed for the life of the process. Accesses in this class lock on it.
         /// </summary>
         public static readonly Dictionary<string, Dictionary<CommonFolders, string>> FolderCache 
             = new Dictionary<string, Dictionary<CommonFolders, string>>();
@@ -98,7 +98,12 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         public static async Task UpdateCache(IOutlookClient client)
         {
             Dictionary<CommonFolders, string> user_dict;
-            if (!FolderCache.TryGetValue(client.CurrentUser.Id, out user_dict))
+            bool found;
+            lock (FolderCache)
+            {
+                found = FolderCache.TryGetValue(client.CurrentUser.Id, out user_dict);
+            }
+            if (!found)
             {
                 user_dict = new Dictionary<CommonFolders, string>();
                 CommonFolders[] common_folders = new[]
@@ -114,8 +119,12 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
                     }
                 }
                 // The user is added even when some lookups failed, so failed folders are not
-                // retried on later calls.
-                FolderCache.Add(client.CurrentUser.Id, user_dict);
+                // retried on later calls. An entry added meanwhile by another call is kept.
+                lock (FolderCache)
+                {
+                    if (!FolderCache.ContainsKey(client.CurrentUser.Id))
+                        FolderCache.Add(client.CurrentUser.Id, user_dict);
+                }
             }
         }
 
@@ -126,9 +135,14 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         public static async Task<bool> IsEmailDeleted(IOutlookClient client, Message message)
         {
             Dictionary<CommonFolders, string> user_dict;
-            if (FolderCache.TryGetValue(client.CurrentUser.Id, out user_dict))
+            string parent_folder_id;
+            bool found;
+            lock (FolderCache)
             {
-                var parent_folder_id = user_dict[CommonFolders.DeletedItems];
+                found = FolderCache.TryGetValue(client.CurrentUser.Id, out user_dict);
+            }
+            if (found && user_dict.TryGetValue(CommonFolders.DeletedItems, out parent_folder_id))
+            {
                 return message.ParentFolderId == parent_folder_id;
             }
             return false;
