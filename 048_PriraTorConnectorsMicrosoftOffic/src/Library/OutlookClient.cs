@@ -258,7 +258,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Library
         LogMessage(LogLevel.Trace, "Attempting to connect to Microsoft Office 365 Outlook");
 
         // Update name of logged in user
-        UpdateAsync();
+        await UpdateAsync().ConfigureAwait(false);
 
         return _service != null ? ClientResult.Ok() : ClientResult.Error("Not connected");
       });
