@@ -33,9 +33,9 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Common
         {
             string sort_option_string = import_document_settings[SELECT_EMAILS_SORT_OPTION].Value;
             SortTypes sort_type = SortTypes.ByDate;
-            // The result of TryParse is ignored, so whatever it writes to sort_type is used as the
-            // sort option.
-            Enum.TryParse(sort_option_string, out sort_type);
+            // When TryParse fails, sort_type falls back to sorting by date.
+            if (!Enum.TryParse(sort_option_string, out sort_type))
+                sort_type = SortTypes.ByDate;
 
             SelectEmailsSettings settings = new SelectEmailsSettings()
             {
