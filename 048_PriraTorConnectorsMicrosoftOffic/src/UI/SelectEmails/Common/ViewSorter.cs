@@ -60,7 +60,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Common
                 case SortTypes.ByDate:
                     // Compares the wall-clock part of the sent time and ignores the offset, so two
                     // times in different offsets are ordered by their local readings.
-                    return DateTime.Compare(x.DataSource.SentDateTime.Value.DateTime, y.DataSource.SentDateTime.Value.DateTime);
+                    return Nullable.Compare(x.DataSource.SentDateTime?.DateTime, y.DataSource.SentDateTime?.DateTime);
                 // In ascending order, messages without attachments come first.
                 case SortTypes.ByAttachments:
                     if (x.HasAttachments && !y.HasAttachments)
