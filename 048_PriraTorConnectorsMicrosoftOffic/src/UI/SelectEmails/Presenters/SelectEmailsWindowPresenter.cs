@@ -44,6 +44,8 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
         
         private bool _sortDirectionSyncFlag = false;
 
+        private VirtualMessageCollection _virtualCollection;
+
         #endregion
 
         #region .ctors
@@ -103,7 +105,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
             }
 
             // Goto Root Folder
-            View.Dispatcher.InvokeAsync(GotoRootFolder);
+            View.Dispatcher.InvokeAsync(PresenterCall(GotoRootFolder));
         }
 
         public SelectEmailsWindowPresenter(Window parent)
@@ -521,7 +523,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
                 // Any answer other than Yes, including Cancel, leaves the message untouched.
                 var result = await Client.DeleteMessageAsync(item.DataSource.Id);
                 if (result.Success)
-                    RefreshCommandDelegate();
+                    await RefreshCommandDelegate();
                 else
                     MessageBox.Show(result.ErrorMessage, 
                         "Deletion Error",
@@ -563,7 +565,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
             // The folder is fetched again so TotalItemCount is current; assigning CurrentFolder
             // also recalculates TotalCount.
             VM.CurrentFolder = new MailFolderViewModel(result.Value);
-            DataRequest(VM.CurrentFolder);
+            await DataRequest(VM.CurrentFolder);
         }
 
         public void StopCommandDelegate()
@@ -629,7 +631,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
             }
 
             VM.CurrentFolder = new MailFolderViewModel(result.Value);
-            DataRequest(VM.CurrentFolder);
+            await DataRequest(VM.CurrentFolder);
         }
 
         
@@ -646,6 +648,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
             var result = await Client.GetMessagesAsync(folder.DataSource.Id, DownloadOptions, true);
             if (!result.Success)
             {
+                VM.IsLoading = false;
                 throw new Exception(result.ErrorMessage);
             }
 
@@ -654,6 +657,14 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
              **/
 
             var models = new List<MessageGridItemViewModel>();
+
+            if (_virtualCollection != null)
+            {
+                _virtualCollection.CollectionChanged -= Messages_Changed;
+                _virtualCollection.TopPropertyChanged -= Messages_PropertyChanged;
+                _virtualCollection.IsLoading = false;
+                _virtualCollection = null;
+            }
 
             // Work around to enable virtual collections
             if (result.Value is VirtualMessageCollection)
@@ -670,6 +681,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
 
                 virt_col.CollectionChanged += Messages_Changed;
                 virt_col.TopPropertyChanged += Messages_PropertyChanged;
+                _virtualCollection = virt_col;
             }
             else
             {
@@ -730,6 +742,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI.SelectEmails.Presen
             // from zero.
             VM.LoadedCount = 0;
             VM.SelectedCount = 0;
+            VM.SelectedItems.Clear();
             VM.AllSelected = false;
             VM.CurrentItems.Clear();
             foreach (MessageGridItemViewModel item in new_items)
