@@ -98,8 +98,9 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
                     }
                 }
 
-                // Throws when SentDateTime has no value, for example on an unsent draft.
-                msg.Date = message.SentDateTime.Value.LocalDateTime;
+                // The date is set only when SentDateTime has a value; an unsent draft has none.
+                if (message.SentDateTime.HasValue)
+                    msg.Date = message.SentDateTime.Value.LocalDateTime;
                 msg.MessageId = message.InternetMessageId ?? "";
 
                 // The message is written only after all parts are built, so a failure before this
@@ -142,21 +143,24 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
 
             var attachment_collection = new MessageAttachmentsCollectionPage();
 
-            // Each attachment is serialised with its MIME headers, but the resulting
-            // FileAttachment is never added to attachment_collection, so the collection stays
-            // empty.
+            // Each attachment's decoded content (an attached message as it is) becomes a
+            // FileAttachment under its file name, added to attachment_collection.
             foreach (MimeEntity attachment in eml.Attachments)
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    attachment.WriteTo(ms);
+                    if (attachment is MimePart part)
+                        part.Content.DecodeTo(ms);
+                    else
+                        attachment.WriteTo(ms);
 
                     var att = new FileAttachment
                     {
                         ContentBytes = ms.ToArray()
                     };
 
-                    att.Name = attachment.ContentId;
+                    att.Name = attachment.ContentDisposition?.FileName ?? attachment.ContentType.Name;
+                    attachment_collection.Add(att);
                 }
             }
 
@@ -193,13 +197,13 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
                             Name = x.Name
                         }
                     });
-            // From is taken from the Sender header, not the From header.
+            // From is taken from the From header, falling back to the Sender header.
             msg.From = new Recipient
             {
                 EmailAddress = new EmailAddress
                 {
-                    Address = eml?.Sender?.Address,
-                    Name = eml?.Sender?.Name
+                    Address = eml?.From?.Mailboxes?.FirstOrDefault()?.Address ?? eml?.Sender?.Address,
+                    Name = eml?.From?.Mailboxes?.FirstOrDefault()?.Name ?? eml?.Sender?.Name
                 }
             };
             msg.Subject = eml?.Subject;
@@ -213,7 +217,7 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Utils.Extensions
             };
 
             msg.Attachments = attachment_collection;
-            // The attachment collection is always empty here, so this is always false.
+            // True when at least one attachment was added to the collection.
             msg.HasAttachments = attachment_collection?.Any();
 
             return msg;
