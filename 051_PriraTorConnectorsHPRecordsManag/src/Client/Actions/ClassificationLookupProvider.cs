@@ -195,7 +195,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 Regex.Matches(input_text, @"<<[^>]+>>")
                     .Cast<Match>()
                     .Select(match => match.Value)
-                    .Distinct(StringComparer.CurrentCultureIgnoreCase);
+                    .Distinct(StringComparer.Ordinal);
 
             var result_text = input_text;
 
