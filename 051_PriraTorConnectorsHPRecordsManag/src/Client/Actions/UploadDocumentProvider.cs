@@ -710,12 +710,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                             // For a non-electronic parent, the scanned file is uploaded as is
                             // without merging. The scanned file is not deleted, because deleteDoc
                             // is false.
-                            if (!latestParentRecord.IsElectronic)
+                            if (bContinue && !latestParentRecord.IsElectronic)
                             {
                                 tempDocPath = document_path;
                                 deleteDoc = false;
                             }
-                            else
+                            else if (bContinue)
                             {
                                 context.LogDebugMessage(LogLevel.Debug, "Calling CheckOutDocument");
                                 // Checking out the parent document fills tempDocPath with a local
@@ -789,12 +789,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 bContinue = false;
                             }
 
-                            if (!latestParentRecord.IsElectronic)
+                            if (bContinue && !latestParentRecord.IsElectronic)
                             {
                                 tempDocPath = document_path;
                                 tempDocDelete = false;
                             }
-                            else
+                            else if (bContinue)
                             {
                                 context.LogDebugMessage(LogLevel.Debug, "Calling CheckOutDocument");
                                 bContinue = client_proxy.CheckOutDocument(latestParentRecord.Uri, ref tempDocPath, ref error_message);
@@ -1369,6 +1369,10 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                                 // Name "Ref" and Value "42", and the type then defaults to
                                 // "String".
                                 var fieldParts = fieldStr.Split(new string[] { FIELD_DELIMITER }, 3, StringSplitOptions.None);
+                                if (fieldParts.Length < 2)
+                                {
+                                    continue;
+                                }
                                 var newField = new CustomField();
                                 newField.Name = fieldParts[0];
                                 newField.Value = fieldParts[1];
@@ -1414,7 +1418,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
 
                                     // Custom fields are set only on a newly created record. An
                                     // existing matched record keeps its current field values.
-                                    client_proxy.SetRecordCustomFields(recordFields.ToArray(), recordNumber, ref errorMessage);
+                                    if (!client_proxy.SetRecordCustomFields(recordFields.ToArray(), recordNumber, ref errorMessage))
+                                    {
+                                        ProxyUtil.ProcessLogMessages(context, client_proxy);
+                                        context.LogDebugMessage(LogLevel.Error,"An error occurred while setting related record fields: " + errorMessage);
+                                        return false;
+                                    }
                                 }
                                 else
                                 {
