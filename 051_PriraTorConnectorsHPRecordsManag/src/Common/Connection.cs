@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                 return false;
             }
 
-            var trim_sdk_key = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH);
+            using (var trim_sdk_key = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH))
 
             // To determine whether the 32- or 64-bit TRIM SDK has been installed 
             // look for 'TypeLib\{8A354540-6BCB-11D3-B273-00A0C9FC3DC0}\x.x\0\win64' for 64-bit
@@ -117,10 +117,10 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                 if (sdk_versions.Length > 0)
                 {
                     // Only the first version subkey is checked.
-                    var win64_key = trim_sdk_key.OpenSubKey($"{sdk_versions[0]}\\0\\win64");
+                    using (var win64_key = trim_sdk_key.OpenSubKey($"{sdk_versions[0]}\\0\\win64"))
                     if (win64_key != null)
                     {
-                        var win32_key = trim_sdk_key.OpenSubKey($"{sdk_versions[0]}\\0\\win32");
+                        using (var win32_key = trim_sdk_key.OpenSubKey($"{sdk_versions[0]}\\0\\win32"))
                         if (win32_key == null)
                         {
                             context.LogDebugMessage(LogLevel.Debug, "Detected Win64 key but no Win32 key. Using TRIM x64 SDK");
@@ -135,7 +135,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                     else
                     {
                         // If the 64-bit SDK isn't detected default to 32-bit for older TRIM version
-                        var win32_key = trim_sdk_key.OpenSubKey($"{sdk_versions[0]}\\0\\win32");
+                        using (var win32_key = trim_sdk_key.OpenSubKey($"{sdk_versions[0]}\\0\\win32"))
                         if (win32_key != null)
                         {
                             context.LogDebugMessage(LogLevel.Debug, "Detected Win32 key only. Using TRIM x86 SDK");
