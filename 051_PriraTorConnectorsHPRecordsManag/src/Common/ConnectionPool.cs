@@ -294,7 +294,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
             }
             catch (Exception ex)
             {
-                context.LogException(LogLevel.Warning, ex, false);
+                context?.LogException(LogLevel.Warning, ex, false);
             }
         }
 
