@@ -33,9 +33,9 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
         {
             if (!ServerProcessIsRunning(context))
             {
-                // CodeBase is a URI that may be escaped, so it is unescaped before taking the
-                // directory; the host exe must be next to this assembly.
-                string file = Path.GetDirectoryName(Uri.UnescapeDataString(Assembly.GetExecutingAssembly().CodeBase));
+                // CodeBase is a URI that may be escaped, so it is converted to a local path before
+                // taking the directory; the host exe must be next to this assembly.
+                string file = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 file = Path.Combine(file, "PriraTor Connector Service Host.exe");
 
                 // The arguments carry this process id, so each client process gets its own host
@@ -178,13 +178,30 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
             {
                 if (_clientChannel != null)
                 {
-                    _clientChannel.Close();
-                    _clientChannel = null;
+                    if (_clientChannel.State == CommunicationState.Faulted)
+                    {
+                        _clientChannel.Abort();
+                    }
+                    else
+                    {
+                        _clientChannel.Close();
+                    }
                 }
             }
             catch
             {
-                // do nothing - if fails it is likely because an exception from the server had already been thrown
+                // abort instead - if Close fails it is likely because an exception from the server had already been thrown
+                _clientChannel.Abort();
+            }
+            finally
+            {
+                _clientChannel = null;
+            }
+
+            if (_channelFactory != null)
+            {
+                _channelFactory.Abort();
+                _channelFactory = null;
             }
         }
 
