@@ -60,11 +60,11 @@ namespace PriraTor.Connectors.HPRecordsManager.Common
                     context.LogDebugMessage(PriraTor.Connectors.Sdk.Core.LogLevel.Debug, "Finding and replacing field placeholders");
                     result = Regex.Replace(result, "<<F\\d+[^>]*>>", match => context.ReplacePlaceholders(match.Value));
 
-                    // Literal names, matched case-insensitively. The replacement text is a regex
-                    // pattern, so a '$' in it is read as a group reference.
-                    result = Regex.Replace(result, "<<TRIMUSER>>", trim_user, RegexOptions.IgnoreCase);
-                    result = Regex.Replace(result, "<<CONTAINER>>", container_reference, RegexOptions.IgnoreCase);
-                    result = Regex.Replace(result, "<<RECORD_TYPE>>", record_type, RegexOptions.IgnoreCase);
+                    // Literal names, matched case-insensitively. The replacement
+                    // value is returned from an evaluator, so a '$' in it is copied literally.
+                    result = Regex.Replace(result, "<<TRIMUSER>>", match => trim_user, RegexOptions.IgnoreCase);
+                    result = Regex.Replace(result, "<<CONTAINER>>", match => container_reference, RegexOptions.IgnoreCase);
+                    result = Regex.Replace(result, "<<RECORD_TYPE>>", match => record_type, RegexOptions.IgnoreCase);
                 }
             }
             catch (Exception ex)
