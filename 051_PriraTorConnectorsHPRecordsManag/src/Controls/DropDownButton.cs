@@ -283,14 +283,16 @@ namespace PriraTor.Connectors.HPRecordsManager.Controls
         {
             try
             {
+                bool overArrow = _isOverDownArrow && _needsDownArrow;
+
                 if (_extractedDefault)
                 {
                     // The primary item must be visible for PerformClick to fire, and hidden while
                     // the menu is open over the arrow.
-                    _dropDownMenu.Items[_primaryButton].Visible = !_isOverDownArrow;
+                    _dropDownMenu.Items[_primaryButton].Visible = !overArrow;
                 }
 
-                if (!_isOverDownArrow)
+                if (!overArrow)
                 {
                     if (_extractedDefault)
                     {
