@@ -334,6 +334,11 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
             {
                 RecordInfo rec = GetSelectedRecord();
 
+                if( rec == null )
+                {
+                    return;
+                }
+
                 string error_message = "";
                 bool   success;
 
@@ -356,11 +361,12 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
 
                     // The list is saved top first, capped at five. Example: previous A and B are
                     // loaded, then a search adds C at the top, giving C, A, B. With seven items,
-                    // only the first five numbers are kept. The query is lazy and reads the list's
-                    // items when it is enumerated, not here.
+                    // only the first five numbers are kept. The numbers are copied here, so later
+                    // changes to the list do not affect them.
                     _formSettings.PreviousRecordNumbers = TrimRecords_ListView.Items.Cast<ListViewItem>()
                                                                               .Select(i => (i.Tag as RecordInfo).Number)
-                                                                              .Take(PREVIOUS_RECORD_NUMBERS_LIMIT);
+                                                                              .Take(PREVIOUS_RECORD_NUMBERS_LIMIT)
+                                                                              .ToList();
 
                     // ShowDialog copies the path only for this OK result.
                     DialogResult = DialogResult.OK;
