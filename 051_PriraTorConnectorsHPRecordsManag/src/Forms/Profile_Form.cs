@@ -226,7 +226,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
                 // row.
                 _formSettings.PreviousRecordNumbers = TrimRecords_ListView.Items
                     .Cast<ListViewItem>().Select(i => (i.Tag as RecordInfo).Number)
-                    .Take(PREVIOUS_RECORD_NUMBERS_LIMIT);
+                    .Take(PREVIOUS_RECORD_NUMBERS_LIMIT).ToList();
             }
             catch (Exception ex)
             {
@@ -736,6 +736,9 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
             catch (Exception ex)
             {
                 _context.LogException(LogLevel.Error, ex);
+                this.Show();
+                this.BringToFront();
+                MessageBox.Show(ex.Message, "Output document failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
