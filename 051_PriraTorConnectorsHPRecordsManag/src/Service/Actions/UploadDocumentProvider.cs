@@ -987,8 +987,8 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                             string title = parts[ 0 ];
                             string record_type = parts[ 1 ];
                             string container = parts[ 2 ];
-                            // The fourth part always produces at least one element, so fields has
-                            // at least one entry once the loop ends.
+                            // The fourth part always produces at least one element, but one
+                            // without a "::" is skipped, so fields may end up empty.
                             string[] field_parts = parts[ 3 ].Split( new string[] { RECORD_PART_DELIMITER }, StringSplitOptions.None );
 
                             // extract fields
@@ -1001,6 +1001,8 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                                 // example, "Ref::123::String" gives name "Ref", value "123" and
                                 // type "String".
                                 var part = field.Split( new string[] { FIELD_DELIMITER }, 3, StringSplitOptions.None );
+                                if ( part.Length < 2 )
+                                    continue;
 
                                 CustomField f = new CustomField();
                                 f.Name = part[ 0 ];
@@ -1052,7 +1054,14 @@ namespace PriraTor.Connectors.HPRecordsManager.Service.Actions
                                         new_document_number = OutputInfo.Number;
 
                                         // add custom fields
-                                        client_proxy.SetRecordCustomFields( fields.ToArray(), new_document_number, ref strError );
+                                        bool fields_set = client_proxy.SetRecordCustomFields( fields.ToArray(), new_document_number, ref strError );
+                                        ProxyUtil.ProcessLogMessages( context, client_proxy );
+
+                                        if ( !fields_set )
+                                        {
+                                            context.LogDebugMessage( LogLevel.Error, "An error occurred while setting related record fields: " + strError );
+                                            return false;
+                                        }
                                     }
                                     else
                                     {
