@@ -281,8 +281,8 @@ namespace PriraTor.Plugins.HP.TRIM
 
         public static bool DecodeValue(string barcode_value, ref string barcode_type, ref string database_id, ref int uri)
         {
-            // Only the length is checked. Type, database id and digit characters are not validated
-            // here, and a null barcode_value throws.
+            // Only the length and the uri characters are checked. Type and database id are not
+            // validated here, and a null barcode_value throws.
             bool is_valid = barcode_value.Length == 10;
 
             string uri_string = "";
@@ -296,7 +296,10 @@ namespace PriraTor.Plugins.HP.TRIM
                 // about 78 billion. That exceeds int, so large values overflow silently.
                 uri_string = barcode_value.Substring(3, 7);
 
-                uri = StringToInteger(uri_string, BASE36_CHARACTERS.ToCharArray());
+                is_valid = uri_string.ToUpper().All(ch => BASE36_CHARACTERS.IndexOf(ch) >= 0);
+
+                if (is_valid)
+                    uri = StringToInteger(uri_string, BASE36_CHARACTERS.ToCharArray());
             }
 
             return is_valid;
