@@ -245,12 +245,12 @@ namespace PriraTor.Plugins.HP.TRIM
                     success = GetOrCreateUploadContainer(upload_fields, container_record_type, create_missing_containers, out record_container, out error_message);
                     if(success)
                     {
-                        // A container assignment failure only rewrites error_message; success
-                        // stays true, so the revision is still saved and the caller gets true
-                        // together with a non-empty message.
+                        // A container assignment failure rewrites error_message and clears
+                        // success, so the revision is not saved and the caller gets false.
                         if(!AssignRecordToContainer(upload_fields, record_container, record, ref error_message))
                         {
                             error_message = string.Format("Apply container failed - {0}", error_message);
+                            success = false;
                         }
                     }
                 }
@@ -347,10 +347,10 @@ namespace PriraTor.Plugins.HP.TRIM
                     }
                     else
                     {
-                        // The save failure is shown in a message box but error_message is not set,
-                        // so the caller receives false with whatever message was left from earlier
-                        // steps.
-                        LogUserError("Save record failed - " + record.ErrorMessage);
+                        // The save failure is shown in a message box and also stored in
+                        // error_message for the caller.
+                        error_message = "Save record failed - " + record.ErrorMessage;
+                        LogUserError(error_message);
                         success = false;
                     }
                 }
@@ -497,11 +497,14 @@ namespace PriraTor.Plugins.HP.TRIM
                     {
                         TRIMSDK.InputDocument inputDoc = new TRIMSDK.InputDocument();
                         inputDoc.SetAsFile(document_path);
-                        // Only SetAsFile's outcome is checked here; the result of SetDocument
-                        // itself is ignored.
+                        // SetAsFile's outcome is checked first, then the result of SetDocument.
                         if (record.ErrorCode == 0)
                         {
-                            record.SetDocument(inputDoc, false, false, "");
+                            if (!record.SetDocument(inputDoc, false, false, ""))
+                            {
+                                error_message = string.Format("Set document failed - {0}", record.ErrorMessage);
+                                success = false;
+                            }
                         }
                         else
                         {
