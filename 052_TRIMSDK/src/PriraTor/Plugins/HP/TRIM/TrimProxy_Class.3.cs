@@ -117,10 +117,9 @@ namespace PriraTor.Plugins.HP.TRIM
                         // and this reads search_items[0], the first key, not a given name.
                         given_names = search_items[index_given_names + 1];
                         type = search_items[index_type + 1];
-                        // With no FORCENEW field, index_forcenew is -1 and this reads
-                        // search_items[0]. The Substring(0, 1) below then tests that key's first
-                        // letter, and it throws if the item is empty.
-                        forcenew = search_items[index_forcenew + 1];
+                        // With no FORCENEW field, index_forcenew is -1 and forcenew stays empty,
+                        // so the search runs as normal.
+                        forcenew = index_forcenew > -1 ? search_items[index_forcenew + 1] : "";
                     }
                     else
                     {
@@ -135,7 +134,7 @@ namespace PriraTor.Plugins.HP.TRIM
                         is_person = type.ToUpper() == "PERSON";
                         // Any FORCENEW value starting with T or t skips the search and always
                         // creates a new location.
-                        forcenew_true = forcenew.Substring(0, 1).ToUpper() == "T";
+                        forcenew_true = forcenew.Length > 0 && forcenew.Substring(0, 1).ToUpper() == "T";
 
                         if (!forcenew_true)
                         {
@@ -198,10 +197,8 @@ namespace PriraTor.Plugins.HP.TRIM
                             }
                         }
 
-                        // found_match is set to true here whatever CreateNewLocation returned, so
-                        // once the mandatory fields pass, this method reports success even when
-                        // location is still null.
-                        found_match = true;
+                        // found_match stays true only when a location was found or created.
+                        found_match = found_match && location != null;
                     }
                     else
                     {
@@ -423,9 +420,9 @@ namespace PriraTor.Plugins.HP.TRIM
                 {
                     _debugLog.LogWarnSevereMessage("Save new location failed: " + location.ErrorMessage);
 
-                    // On a failed save the COM object is released but location is still assigned,
-                    // so callers must rely on the return value, not on a null check.
+                    // On a failed save the COM object is released and location is set to null.
                     Marshal.ReleaseComObject(location);
+                    location = null;
 
                     create_success = false;
                 }
@@ -433,6 +430,7 @@ namespace PriraTor.Plugins.HP.TRIM
             catch (System.Exception e)
             {
                 DebugError(e);
+                location = null;
             }
 
             return create_success;
@@ -480,9 +478,8 @@ namespace PriraTor.Plugins.HP.TRIM
 
         private static string[] SplitLocationsString(string locations_string)
         {
-            // The result of Trim is discarded, so leading and trailing pipes are still present
-            // when the split runs.
-            locations_string.Trim(new char[] { '|' });
+            // Leading and trailing pipes are removed before the split runs.
+            locations_string = locations_string.Trim(new char[] { '|' });
 
             // Splits only on runs of three pipes that have a non-pipe character on each side, so
             // the "||" pair separators inside one location stay intact. For example,
@@ -567,9 +564,9 @@ namespace PriraTor.Plugins.HP.TRIM
             {
                 DebugError(e);
 
-                // An exception sets the message but leaves success true, so the caller sees
-                // success with a non-empty error message.
+                // An exception sets the message and reports failure.
                 error_message = e.Message;
+                success = false;
             }
 
             return success;
