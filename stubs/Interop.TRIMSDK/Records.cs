@@ -370,6 +370,7 @@ namespace TRIMSDK
         }
 
         public btyBaseObjectTypes Type => btyBaseObjectTypes.btyRecRendition;
+        public rtRenditionType TypeOfRendition => (rtRenditionType)Enum.Parse(typeof(rtRenditionType), S("RenditionType"));
         public string Notes { get => S("Notes"); set => S("Notes", value); }
 
         public void Delete()

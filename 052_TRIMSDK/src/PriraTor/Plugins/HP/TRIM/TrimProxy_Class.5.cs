@@ -363,9 +363,10 @@ namespace PriraTor.Plugins.HP.TRIM
 
                     for (int x = 0; x < existing_renditions.Count && ocr_rendition == null; x++)
                     {
-                        // Takes the first rendition whose object type is a rendition as the
-                        // existing one, whatever its rendition type.
-                        if (existing_renditions.Item(x).Type == btyBaseObjectTypes.btyRecRendition)
+                        // Takes the first rendition whose object type is a rendition and whose
+                        // rendition type is OCR as the existing one.
+                        if (existing_renditions.Item(x).Type == btyBaseObjectTypes.btyRecRendition
+                            && existing_renditions.Item(x).TypeOfRendition == rtRenditionType.rtOcr)
                         {
                             _debugLog.LogWarnNormalMessage("Found existing rendition");
                             ocr_rendition = existing_renditions.Item(x);
