@@ -629,8 +629,14 @@ namespace PriraTor.Plugins.HP.TRIM
                     _debugLog.LogInfoNormalMessage("Getting container using URI: " + uri);
                     container = _database.GetRecord(uri);
 
+                    if (container == null)
+                    {
+                        error_message = string.Format("Get container {0} failed", _database.ErrorMessage);
+                        _debugLog.LogErrorSevereMessage(error_message);
+                        api_ok = false;
+                    }
                     // With Container Barcode/Record Barcode the Record wins
-                    if (string.Equals(upload_field.FieldName, "Container Barcode/Record Barcode", StringComparison.CurrentCultureIgnoreCase))
+                    else if (string.Equals(upload_field.FieldName, "Container Barcode/Record Barcode", StringComparison.CurrentCultureIgnoreCase))
                     {
                         _debugLog.LogInfoNormalMessage("Checking if the uri is for a container");
                         if (RecordIsContainer(container, default_container_record_type) == false)
