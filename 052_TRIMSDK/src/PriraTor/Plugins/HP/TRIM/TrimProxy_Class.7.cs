@@ -485,11 +485,12 @@ namespace PriraTor.Plugins.HP.TRIM
                         }
 
                         _debugLog.LogInfoNormalMessage(string.Format("Adding container search clause for field {0}={1}", field_names[index], field_values[index]));
-                        // The result is ignored, so an invalid field or classification is simply
-                        // left out of the search. The search then runs with fewer criteria, and
-                        // when a later clause follows, the And() added before it has no left-hand
-                        // clause.
-                        AddRecordSearchClause(record_search, field_names[index], field_values[index]);
+                        // An invalid field or classification stops the lookup, so the search never
+                        // runs with fewer criteria than were asked for.
+                        if (AddRecordSearchClause(record_search, field_names[index], field_values[index]) == false)
+                        {
+                            return false;
+                        }
                     }
 
                     if (parent != null)
