@@ -177,7 +177,7 @@ namespace PriraTor.Plugins.HP.TRIM
                                 {
                                     // Only the last TITLE entry sets the match type and text used
                                     // for the check after the search.
-                                    title_match_type = search_fields_and_values[i].Item3;
+                                    title_match_type = string.IsNullOrWhiteSpace(search_fields_and_values[i].Item3) ? "" : search_fields_and_values[i].Item3;
 
                                     // Quotes, commas and backslashes get a backslash in front
                                     // before reaching the title word clause, e.g. a"b becomes
