@@ -782,10 +782,11 @@ namespace PriraTor.Plugins.HP.TRIM
                             }
 
                             // The record is saved as soon as inheritance is done, before any
-                            // document is attached. This save happens even when an unsupported
+                            // document is attached. This save is skipped when an unsupported
                             // name was met in the loop above.
                             _debugLog.LogInfoNormalMessage("Saving inherited SDF values");
-                            record.Save();
+                            if (continue_trim)
+                                record.Save();
                         }
                     }
                 }
@@ -825,9 +826,10 @@ namespace PriraTor.Plugins.HP.TRIM
                             }
 
                             _debugLog.LogInfoNormalMessage("Saving inherited UDF values");
-                            // Saves the inherited user field values right away, whether or not a
+                            // Saves the inherited user field values right away, unless a
                             // lookup failed.
-                            record.Save();
+                            if (continue_trim)
+                                record.Save();
                         } // Save UDF properties
                     }
                 }
