@@ -48,6 +48,10 @@ namespace PriraTor.Plugins.HP.TRIM
                         current_form.Height = form_position_settings.FormHeight;
                     }
                 }
+                else if (form_position_settings.WindowState == (int)FormWindowState.Maximized)
+                {
+                    current_form.WindowState = FormWindowState.Maximized;
+                }
             }
             catch (Exception ex)
             {
