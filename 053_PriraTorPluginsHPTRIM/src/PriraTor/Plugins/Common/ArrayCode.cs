@@ -120,7 +120,7 @@ namespace PriraTor.Plugins.Common
             }
             else
             {
-                for (int idx = index_to_delete + 1; idx < array.Length; idx++)
+                for (int idx = index_to_delete + 1; index_to_delete >= 0 && idx < array.Length; idx++)
                 {
                     array[idx - 1] = array[idx];
                 }
