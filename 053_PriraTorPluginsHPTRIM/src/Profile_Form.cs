@@ -248,7 +248,8 @@ namespace PriraTor.Plugins.HP.TRIM
                         // Every proxy call in this form is followed by
                         // ProcessTrimProxyLogMessages; keep that pairing when adding calls.
                         TrimConnector.ProcessTrimProxyLogMessages(_debugLog, _trimProxy);
-                        AddRecordInfoToList(record_info);
+                        if (record_info != null)
+                            AddRecordInfoToList(record_info);
                     }
                 }
             }
@@ -718,6 +719,12 @@ namespace PriraTor.Plugins.HP.TRIM
             catch (Exception err)
             {
                 _debugLog.LogPluginMessage("Profile_Form.OutputDocument Error: " + err.Message, PluginDebugLevel.Critical);
+                if (!this.Visible)
+                {
+                    this.Show(NativeWindow.FromHandle(_parentHandle));
+                    this.BringToFront();
+                }
+                MessageBox.Show(err.Message, "Output document failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             this.UseWaitCursor = false;
