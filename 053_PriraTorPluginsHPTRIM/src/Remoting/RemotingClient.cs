@@ -30,9 +30,9 @@ namespace PriraTor.Plugins.HP.TRIM.Remoting
             // Launch the bridge process unless one is already running for this process
             if (!ServerProcessIsRunning())
             {
-                // CodeBase is a file URI, so it is unescaped before taking the folder; the bridge
+                // CodeBase is a file URI, so it is converted to a local path before taking the folder; the bridge
                 // exe must sit beside this assembly.
-                string server_file_path = Path.GetDirectoryName(Uri.UnescapeDataString(Assembly.GetExecutingAssembly().CodeBase));
+                string server_file_path = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 server_file_path = Path.Combine(server_file_path, "PriraTor x64 Plugin Bridge.exe");
                 string command_line_args = GetServerCommandLineArguments();
                 _debugLog.LogPluginMessage(string.Format("Launching server: \"{0}\" {1}", server_file_path, command_line_args), PluginDebugLevel.Debug);
@@ -148,8 +148,8 @@ namespace PriraTor.Plugins.HP.TRIM.Remoting
         }
 
         /// <summary>
-        /// Close errors are ignored so a faulted channel cannot stop a retry. The factory is not
-        /// released here.
+        /// A channel that fails to close is aborted so it cannot stop a retry. The factory is
+        /// aborted after the channel.
         /// </summary>
         private void DisposeChannel()
         {
@@ -163,6 +163,13 @@ namespace PriraTor.Plugins.HP.TRIM.Remoting
             }
             catch
             {
+                _clientChannel.Abort();
+                _clientChannel = null;
+            }
+            if (_channelFactory != null)
+            {
+                _channelFactory.Abort();
+                _channelFactory = null;
             }
         }
 
