@@ -212,8 +212,10 @@ namespace PriraTor.Plugins.HP.TRIM
         /// </summary>
         public bool IsClientInstalled(ref string error_message)
         {
-            RegistryKey regKey = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH);
-            return regKey != null;
+            using (RegistryKey regKey = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH))
+            {
+                return regKey != null;
+            }
         }
 
         /// <summary>
@@ -229,7 +231,7 @@ namespace PriraTor.Plugins.HP.TRIM
             }
 
             // check the registry for the SDK type library keys
-            RegistryKey regKey = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH);
+            using (RegistryKey regKey = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH))
 
             if (regKey != null)
             {
@@ -239,11 +241,11 @@ namespace PriraTor.Plugins.HP.TRIM
                 {
                     // Only the first version subkey is examined. Any other installed versions are
                     // ignored.
-                    var x64_key = regKey.OpenSubKey(subkey_names[0] + "\\0\\win64");
+                    using (var x64_key = regKey.OpenSubKey(subkey_names[0] + "\\0\\win64"))
 
                     if (x64_key != null)
                     {
-                        var x32_key = regKey.OpenSubKey(subkey_names[0] + "\\0\\win32");
+                        using (var x32_key = regKey.OpenSubKey(subkey_names[0] + "\\0\\win32"))
 
                         if (x32_key == null)
                         {
@@ -261,7 +263,7 @@ namespace PriraTor.Plugins.HP.TRIM
                     }
                     else
                     {
-                        var x32_key = regKey.OpenSubKey(subkey_names[0] + "\\0\\win32");
+                        using (var x32_key = regKey.OpenSubKey(subkey_names[0] + "\\0\\win32"))
 
                         // detected Win32 key only, so, use 32 bit TRIM SDK
                         if (x32_key != null)
@@ -863,8 +865,7 @@ namespace PriraTor.Plugins.HP.TRIM
                                 field_value = result;
                                 break;
                             case 3:
-                                // cancel
-                                field_value = "";
+                                // cancel, keep the existing value
                                 break;
                         }
                     }
@@ -1798,13 +1799,13 @@ namespace PriraTor.Plugins.HP.TRIM
                         // For a non-electronic parent record there is nothing to check out, so the
                         // scanned document itself is uploaded as the revision. delete_temp_file is
                         // cleared so the caller's document is not deleted afterwards.
-                        if (!parent_record.IsElectronic)
+                        if (do_upload && !parent_record.IsElectronic)
                         {
                             // Can't check out this document - let's just use the document path
                             temp_file_path = document_path;
                             delete_temp_file = false;
                         }
-                        else
+                        else if (do_upload)
                         {
                             _debugLog.LogPluginMessage("Calling CheckOutDocument", PluginDebugLevel.Verbose);
                             // The parent's current electronic document is checked out to a
@@ -1901,13 +1902,13 @@ namespace PriraTor.Plugins.HP.TRIM
                             do_upload = false;
                         }
 
-                        if (!parent_record.IsElectronic)
+                        if (do_upload && !parent_record.IsElectronic)
                         {
                             // Can't check out this document - let's just use the document path
                             temp_file_path = document_path;
                             delete_temp_file = false;
                         }
-                        else
+                        else if (do_upload)
                         {
                             _debugLog.LogPluginMessage("Calling CheckOutDocument", PluginDebugLevel.Verbose);
                             do_upload = _trimProxy.CheckOutDocument(parent_record.Uri, ref temp_file_path, ref error_message);
@@ -2266,7 +2267,9 @@ namespace PriraTor.Plugins.HP.TRIM
             }
             catch
             {
-                // do nothing
+                // drop the proxy even when the disconnect failed
+                _trimProxy = null;
+                _remoteClient = null;
             }
         }
 
