@@ -87,8 +87,8 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                         // keeps other processes out until the RestFile is disposed.
                         result.Stream = new System.IO.FileStream(returned_document_path, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
 
-                        client.DownloadDocumentAsync(id).GetAwaiter().GetResult()
-                            .CopyTo(result.Stream);
+                        using (var download_stream = client.DownloadDocumentAsync(id).GetAwaiter().GetResult())
+                            download_stream.CopyTo(result.Stream);
 
                         return ActionResult.Success;
                     }
