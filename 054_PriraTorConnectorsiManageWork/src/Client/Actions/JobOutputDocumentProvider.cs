@@ -137,9 +137,9 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                             {
                                 if (save_as_option == SaveAsOption.NewVersion)
                                 {
-                                    // The returned data is ignored, so the reference below stores
-                                    // the picked document's ID, not any new version ID.
-                                    _ = client.ReviseDocumentAsync(id, uploadDocument, file).GetAwaiter().GetResult().Data;
+                                    // The reference below stores the ID of the newly created
+                                    // version.
+                                    id = client.ReviseDocumentAsync(id, uploadDocument, file).GetAwaiter().GetResult().Data.Id;
                                 }
                                 else
                                 {
