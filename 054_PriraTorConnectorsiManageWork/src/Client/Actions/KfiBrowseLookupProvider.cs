@@ -681,6 +681,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
                 case "logon":
                 case "userid":
                     return user.Id;
+                case "name":
                 case "fullname":
                     return user.FullName;
                 case "userdomain":
@@ -693,7 +694,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
         }
 
         /// <summary>
-        /// A class resolves only "description" or "id"; anything else throws.
+        /// A class resolves only "description", "id" or "name"; anything else throws.
         /// </summary>
         private string GetDocumentClassPropertyValue(Class document_class, IEnumerable<ObjectPropertySelector> property_selectors)
         {
@@ -708,6 +709,7 @@ namespace PriraTor.Connectors.iManageWork.Client.Actions
             {
                 case "description":
                     return document_class.Description;
+                case "name":
                 case "id":
                     return document_class.Id;
                 default:
