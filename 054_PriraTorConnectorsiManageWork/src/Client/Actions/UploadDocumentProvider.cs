@@ -501,8 +501,14 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
                         subfolders_required = true;
                         var query_params = new WorkspacesQueryParams() { Limit = 1};
                         // An invalid or empty query yields an empty or partial dictionary instead
-                        // of an error. The search then runs with fewer or no custom filters.
+                        // of an error. The search then runs with fewer custom filters, and is not
+                        // run at all when none are left.
                         var custom_properties = SplitWorkspaceByCustomPropertyQuery(context, field_value);
+                        if (custom_properties.Count == 0)
+                        {
+                            parents.FolderId = null;
+                            break;
+                        }
                         SetWorkspaceCustomParams(query_params, custom_properties);
                         var response = await client.SearchWorkspacesAsync(query_params).ConfigureAwait(false);
                         parents.FolderId = response.Data.FirstOrDefault()?.Id;
@@ -563,7 +569,7 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
         /// <summary>
         /// Parses "number:value" pairs separated by "||". For example "1:ABC||3:XYZ" gives
         /// {1:"ABC", 3:"XYZ"}. Empty entries are dropped. The first bad entry stops parsing, and
-        /// the pairs read before it are kept. A repeated number makes Dictionary.Add throw.
+        /// the pairs read before it are kept. A repeated number counts as a bad entry.
         /// </summary>
         private Dictionary<int, string> SplitWorkspaceByCustomPropertyQuery(IContext context, string workspace_query)
         {
@@ -588,12 +594,12 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
                 // than two parts. Such an entry is rejected.
                 var names = custom_property.Split(':');
                 // The regex has no anchors. It accepts any key that contains a digit, and
-                // int.Parse then decides whether the key really is a number.
-                if (names.Length == 2 && Regex.IsMatch(names[0], @"\d+"))
+                // int.TryParse then decides whether the key really is a number.
+                if (names.Length == 2 && Regex.IsMatch(names[0], @"\d+") && int.TryParse(names[0], out int number) && !customs.ContainsKey(number))
                 {
                     // The value may be empty, as in "1:", which gives a filter with an empty
                     // string.
-                    customs.Add(int.Parse(names[0]), names[1]);
+                    customs.Add(number, names[1]);
                 }
                 else
                 {
