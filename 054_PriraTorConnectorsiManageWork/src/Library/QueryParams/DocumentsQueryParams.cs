@@ -218,6 +218,10 @@ namespace PriraTor.Connectors.iManageWork.Library.QueryParams
             {
                 dictionary.Add("comments", Comments!);
             }
+            if (!string.IsNullOrEmpty(ContainerId))
+            {
+                dictionary.Add("container_id", ContainerId!);
+            }
             if (!string.IsNullOrEmpty(Custom1))
             {
                 dictionary.Add("custom1", Custom1!);
