@@ -121,13 +121,12 @@ namespace PriraTor.Connectors.iManageWork.Library
             if( !string.IsNullOrEmpty( search_params.NameOrDescription ) )
             {
                 // The search term is a simple wildcard: each '*' becomes ".*" and the whole
-                // description must match, so "Smith*" keeps "Smith Holdings" but not "J Smith".
+                // name or description must match, so "Smith*" keeps "Smith Holdings" but not "J Smith".
                 // Other regex characters in the term are not escaped and keep their regex meaning.
                 var desc_pattern = new Regex( "^" + search_params.NameOrDescription.Replace( "*", ".*" ) + "$" );
 
-                // A null description is matched as an empty string, so such folders are kept only
-                // when the pattern matches "", for example a term of "*".
-                response.Data = response.Data.Where( x => desc_pattern.IsMatch( x.Description ?? "" ) ).ToList();
+                // A null name or description is matched as an empty string.
+                response.Data = response.Data.Where( x => desc_pattern.IsMatch( x.Name ?? "" ) || desc_pattern.IsMatch( x.Description ?? "" ) ).ToList();
             }
 
             return response;
@@ -412,18 +411,19 @@ namespace PriraTor.Connectors.iManageWork.Library
             // Only the last failure is kept: if both the folder and the workspace lookups throw,
             // the workspace exception is the one rethrown.
             Exception folder_exception = null;  // hold exception until both tests done
+            ApiResponse<Folder> folder_response = null;
 
             try
             {
                 // check if folder id valid
-                var response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
-
-                // A non-null response means the id resolved as a folder, so the subfolder is
-                // created beneath it.
-                if (response != null)   // no exception, so its a folder 
-                    return await CreateFolderAsync( response.Data, upload_folder ).ConfigureAwait( false );
+                folder_response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
             }
             catch( Exception ex) { folder_exception = ex; }
+
+            // A non-null response means the id resolved as a folder, so the subfolder is
+            // created beneath it.
+            if (folder_response != null)   // no exception, so its a folder 
+                return await CreateFolderAsync( folder_response.Data, upload_folder ).ConfigureAwait( false );
 
             try
             {
@@ -516,17 +516,17 @@ namespace PriraTor.Connectors.iManageWork.Library
             // Same two-step probe as folder creation: try the id as a folder, then as a workspace,
             // and rethrow the last failure only if neither produced a result.
             Exception folder_exception = null;  // hold exception until both tests done
+            ApiResponse<Folder> folder_response = null;
 
             try
             {
                 // check if folder id valid
-                var response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
-
-                if (response != null)   // no exception, so its a folder 
-                    return await GetFolderSubfoldersAsync( folder_id ).ConfigureAwait( false );
-
+                folder_response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
             }
             catch( Exception ex ) { folder_exception = ex; }
+
+            if (folder_response != null)   // no exception, so its a folder 
+                return await GetFolderSubfoldersAsync( folder_id ).ConfigureAwait( false );
 
             try
             {
@@ -538,11 +538,10 @@ namespace PriraTor.Connectors.iManageWork.Library
                     var results = await GetWorkspaceSubfoldersAsync( folder_id ).ConfigureAwait( false );
 
                     // Workspace children come back as shortcuts, so each is converted to a folder;
-                    // entries that are neither folders nor folder shortcuts become null items in
-                    // the list rather than being dropped.
+                    // entries that are neither folders nor folder shortcuts are dropped.
                     return new ApiResponse<IList<Folder>>
                     {
-                        Data = results.Data.Select(x => GetFolderFromIShortcut(x)).ToList(),
+                        Data = results.Data.Select(x => GetFolderFromIShortcut(x)).Where(x => x != null).ToList(),
                         Total = results.Total
                     };
                 }
