@@ -121,7 +121,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 						{
 							var folder = await rest_client.GetFolderAsync(moniker.ObjectId).ConfigureAwait(false);
 							node = MakeBrowseNode(folder.Data);
-							properties = GetDocumentDisplayProperties();
+							properties = GetWorkspaceDisplayProperties();
 						}
 						break;
 
@@ -255,7 +255,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 							children = workspace.Data
 								.Select(x => MakeBrowseNode(x, settings.BrowseWorkspaces))
 								.ToList();
-							properties = GetCustomDisplayProperties();
+							properties = GetWorkspaceDisplayProperties();
 						}
 						break;
 
@@ -267,7 +267,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 							children = workspace.Data
 								.Select(x => MakeBrowseNode(x, settings.BrowseWorkspaces))
 								.ToList();
-							properties = GetCustomDisplayProperties();
+							properties = GetWorkspaceDisplayProperties();
 						}
 						break;
 
