@@ -75,8 +75,19 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 // FileShare.Read lets other readers open it while this handle writes.
                 var download_stream = new FileStream(save_temp_path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read, 4096, FileOptions.DeleteOnClose);
                                 
-                var stream_result = await client.DownloadDocumentAsync(document.Id).ConfigureAwait(false);
-                stream_result.CopyTo(download_stream);
+                try
+                {
+                    using (var stream_result = await client.DownloadDocumentAsync(document.Id).ConfigureAwait(false))
+                    {
+                        stream_result.CopyTo(download_stream);
+                    }
+                    download_stream.Position = 0;
+                }
+                catch
+                {
+                    download_stream.Dispose();
+                    throw;
+                }
 
                 // The file name handed back is built again without invalid-character removal, so
                 // it can differ from the temp file name on disk.
