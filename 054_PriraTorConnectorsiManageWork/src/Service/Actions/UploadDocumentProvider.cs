@@ -416,7 +416,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                 //
                 //  LOCAL VARIABLES
                 //
-                Models.DocumentProfileInheritFlags inherit_metadata = null;
+                Models.DocumentProfileInheritFlags inherit_metadata = upload_settings_values.LoadUploadInheritFlags(upload_field_set.Fields);
                 var upload_modifiers = upload_settings_values.LoadUploadModifiers();
                 var upload_security = upload_settings_values.LoadUploadSecurity();
                 var replacementDocumentId = upload_modifiers.DocumentForReplacement;
@@ -694,6 +694,13 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                                 };
 
                                 var custom_search_query_dictionary = SplitWorkspaceByCustomPropertyQuery(context, field_value);
+                                if (custom_search_query_dictionary.Count == 0)
+                                {
+                                    // With no valid pair there is nothing to search by, so no
+                                    // workspace is taken.
+                                    retVal.FolderId = null;
+                                    break;
+                                }
 
                                 SetWorkspaceCustomParams(search_params, custom_search_query_dictionary);
 
@@ -759,6 +766,11 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                         // The resolved sub folder replaces the workspace or folder as the upload
                         // target. This can be null when the path could not be found or created.
                         retVal.FolderId = await GetSubFolderByNameAsync(context, client, retVal.FolderId, subfolder, create_missing_folders).ConfigureAwait(false);
+
+                        if (string.IsNullOrEmpty(retVal.FolderId))
+                        {
+                            throw new Exception("Sub folder could not be found or created to perform upload.");
+                        }
                     }
                 }
             }
@@ -779,8 +791,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 
             if (string.IsNullOrWhiteSpace(workspace_query))
             {
-                // A blank query gives an empty dictionary, so the workspace search then runs
-                // without custom-field filters.
+                // A blank query gives an empty dictionary, so no workspace search is run.
                 context.LogDebugMessage(LogLevel.Error, "Query string cannot be null");
             }
             else
@@ -798,11 +809,12 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
                     var query_string_segment = query_string.Split(':');
 
                     if (query_string_segment.Length == 2 &&
-                        System.Text.RegularExpressions.Regex.IsMatch(query_string_segment[0], @"\d+"))
+                        System.Text.RegularExpressions.Regex.IsMatch(query_string_segment[0], @"^\d+$") &&
+                        int.TryParse(query_string_segment[0], out int number) && !return_dictionary.ContainsKey(number))
                     {
-                        // Dictionary.Add throws when the same number appears twice, for example
-                        // "1:A||1:B".
-                        return_dictionary.Add(int.Parse(query_string_segment[0]), query_string_segment[1]);
+                        // A number that appears twice, for example "1:A||1:B", counts as a
+                        // malformed segment.
+                        return_dictionary.Add(number, query_string_segment[1]);
                     }
                     else
                     {
