@@ -23,12 +23,16 @@ namespace PriraTor.Connectors.iManageWork.UI
         }
 
         /// <summary>
-        /// The cancellation token is not passed on, so a running request still completes; only Data
-        /// is returned, so a null Data reaches the base window as is.
+        /// The cancellation token is not passed to the request, so a running request still completes,
+        /// but its result is dropped once cancellation is requested; only Data is returned, so a null
+        /// Data reaches the base window as is.
         /// </summary>
         protected override async Task<IEnumerable<object>> OnSearchAsync(string search_text, CancellationToken cancellation_token)
         {
-            return (await SearchDocumentsAsync(search_text).ConfigureAwait(false)).Data;
+            cancellation_token.ThrowIfCancellationRequested();
+            var response = await SearchDocumentsAsync(search_text).ConfigureAwait(false);
+            cancellation_token.ThrowIfCancellationRequested();
+            return response.Data;
         }
 
         /// <summary>
