@@ -85,7 +85,7 @@ namespace PriraTor.Connectors.iManageWork.UI
 
         private void Search_TextBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Return)
+            if (e.Key == Key.Return && Search_Button.IsEnabled)
                 Search();
         }
 
@@ -156,8 +156,8 @@ namespace PriraTor.Connectors.iManageWork.UI
             try
             {
                 var search_text = Search_TextBox.Text;
-                // A fresh source per search; Search is disabled meanwhile, but AutoSearch and
-                // Enter in the text box can still start another one over it.
+                // A fresh source per search; the Search button and Enter in the text box are
+                // ignored meanwhile.
                 _searchCts = new CancellationTokenSource();
 
                 Context.LogDebugMessage(LogLevel.Debug, $"Starting search async: Text='{search_text}'");
