@@ -334,16 +334,17 @@ namespace PriraTor.Connectors.iManageWork.UI
                         // checked here.
                         string input_term = ((TextInputWindowViewModel)text_input_window.DataContext).InputTerm;
 
-                        // BaseObject is cast to the concrete model, so a workspace item must wrap
-                        // a Workspace and a folder item must wrap a Folder. This assumes the item
-                        // was not built from a shortcut.
+                        // BaseObject is used when it is the concrete model. An item built from a
+                        // shortcut uses the shortcut's target.
                         switch (parent_item)
                         {
                             case iManageViewerItemWorkspace x:
-                                await Client.CreateFolderAsync((Workspace)x.BaseObject, new UploadFolder { Name = input_term }).ConfigureAwait(false);
+                                var target_workspace = x.BaseObject as Workspace ?? (x.BaseObject as WorkspaceShortcut)?.Target;
+                                await Client.CreateFolderAsync(target_workspace, new UploadFolder { Name = input_term }).ConfigureAwait(false);
                                 break;
                             case iManageViewerItemFolder x:
-                                await Client.CreateFolderAsync((Folder)x.BaseObject, new UploadFolder { Name = input_term }).ConfigureAwait(false);
+                                var target_folder = x.BaseObject as Folder ?? (x.BaseObject as FolderShortcut)?.Target;
+                                await Client.CreateFolderAsync(target_folder, new UploadFolder { Name = input_term }).ConfigureAwait(false);
                                 break;
                         }
 
