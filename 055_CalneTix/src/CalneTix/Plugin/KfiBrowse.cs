@@ -308,6 +308,7 @@ namespace CalneTix.Plugin
                         var error = pathway.Application.GetError(ref result);
                         _connection.PluginLogger.LogErrorSevere("CreateLink Error: " + error);
                         _connection.PluginLogger.LogUserErrorMessage("CreateLink Error: " + error);
+                        pathway.HideApplication();
                         return -1;
                     }
 
@@ -359,8 +360,10 @@ namespace CalneTix.Plugin
             }
             catch (Exception ex)
             {
-                // Logged only, not shown to the user; the finally still removes the link.
+                // Logged and shown to the user; the finally still removes the link.
                 _connection.PluginLogger.LogException(ex);
+                _connection.PluginLogger.LogUserErrorMessage(ex.Message);
+                function_result = -1;
             }
             finally
             {
