@@ -206,7 +206,7 @@ namespace PriraTor.Plugins.DorsaRix.Forms
             props.RootFolderPath = "";
             props.ForAssociations = false;
 
-            var browse_dialog = new ChooseFolder_Form(_connection.IXConnector, props, _connection );
+            using (var browse_dialog = new ChooseFolder_Form(_connection.IXConnector, props, _connection ))
             
             if (browse_dialog.ShowDialog() == DialogResult.OK)
             {
@@ -411,6 +411,10 @@ namespace PriraTor.Plugins.DorsaRix.Forms
                 // are restored below.
                 PropertySets_FlowPanel.AutoSize = false;
                 PropertySets_FlowPanel.Width = 350;
+                for (int i = PropertySets_FlowPanel.Controls.Count - 1; i >= 0; i--)
+                {
+                    PropertySets_FlowPanel.Controls[i].Dispose();
+                }
                 PropertySets_FlowPanel.Controls.Clear();
 
                 PropertySet_Class property_set;
@@ -443,6 +447,10 @@ namespace PriraTor.Plugins.DorsaRix.Forms
                 PropertySetType_Combo.Enabled = false;
                 AddPropertySet_Button.Enabled = false;
 
+                for (int i = PropertySets_FlowPanel.Controls.Count - 1; i >= 0; i--)
+                {
+                    PropertySets_FlowPanel.Controls[i].Dispose();
+                }
                 PropertySets_FlowPanel.Controls.Clear();
             }
         }
@@ -536,6 +544,10 @@ namespace PriraTor.Plugins.DorsaRix.Forms
         {
             _connection.PluginLogger.LogInfoNormal( "Resetting Form.");
 
+            for (int i = PropertySets_FlowPanel.Controls.Count - 1; i >= 0; i--)
+            {
+                PropertySets_FlowPanel.Controls[i].Dispose();
+            }
             PropertySets_FlowPanel.Controls.Clear();
 
             UploadPath_Text.Text = _defaultUploadPath ;
