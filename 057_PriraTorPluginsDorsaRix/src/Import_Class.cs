@@ -48,7 +48,7 @@ namespace PriraTor.Plugins.DorsaRix
             selectorOptions.FilterFileTypes = filter.Split(',');
             selectorOptions.RootFolderPath = "";
             selectorOptions.ForAssociations = false;
-            Forms.ChooseFolder_Form chooseForm = new Forms.ChooseFolder_Form(_connection.IXConnector, selectorOptions, _connection);
+            using (Forms.ChooseFolder_Form chooseForm = new Forms.ChooseFolder_Form(_connection.IXConnector, selectorOptions, _connection))
             if (chooseForm.ShowDialog() == System.Windows.Forms.DialogResult.OK )
             {
                 //Import document
