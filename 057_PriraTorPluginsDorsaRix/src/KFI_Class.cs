@@ -137,6 +137,7 @@ namespace PriraTor.Plugins.DorsaRix
                         values_out[0] = chooseForm.SelectedPath;
                         iRetVal = 1;
                     }
+                    chooseForm.Dispose();
                     break;
 
                 case BROWSE_TYPE_OPTION_FILE:
@@ -155,6 +156,7 @@ namespace PriraTor.Plugins.DorsaRix
                         values_out[0] = chooseDocumentForm.SelectedPath;
                         iRetVal = 1;
                     }
+                    chooseDocumentForm.Dispose();
                     break;
 
                 case BROWSE_TYPE_OPTION_LOOKUP:
@@ -317,6 +319,7 @@ namespace PriraTor.Plugins.DorsaRix
                                     _connection.PluginLogger.LogWarnSevere("Workflow error: required User not specified");
                                     values_out[0] = "";
                                 }
+                                chooseMemberForm.Dispose();
                             }
                             else
                             {
@@ -324,17 +327,19 @@ namespace PriraTor.Plugins.DorsaRix
                             }
                             iRetVal = 1;
                         }
+                        flowList.Dispose();
                     }
                     break;
 
                 case BROWSE_TYPE_OPTION_DOCUMENT_TYPE:
-                    string documentTypeValue = "";
+                    string documentTypeValue = values_out[0] ?? "";
 
-                    BrowseDocumentType(ref documentTypeValue);
-                    if (string.IsNullOrEmpty(documentTypeValue))
+                    int docTypeResult = BrowseDocumentType(ref documentTypeValue);
+                    if (docTypeResult != 1)
                     {
-                        _connection.PluginLogger.LogInfoNormal("No document type selected");
-                        iRetVal = 0;
+                        if (docTypeResult == 0)
+                            _connection.PluginLogger.LogInfoNormal("No document type selected");
+                        iRetVal = docTypeResult;
                     }
                     else
                     {
@@ -380,6 +385,7 @@ namespace PriraTor.Plugins.DorsaRix
                         
                         iRetVal = 1;
                     }
+                    assocDocumentForm.Dispose();
                     break;
 
             }
@@ -505,6 +511,7 @@ namespace PriraTor.Plugins.DorsaRix
                         value_out = chooseForm.Value;
                         iRetVal = 1;
                     }
+                    chooseForm.Dispose();
                     break;
 
                 case PARAM_ID_DEFAULT_PATH:
@@ -521,6 +528,7 @@ namespace PriraTor.Plugins.DorsaRix
                         value_out = chooseFolderForm.SelectedPath;
                         iRetVal = 1;
                     }
+                    chooseFolderForm.Dispose();
                     break;
             }
             
