@@ -716,6 +716,7 @@ namespace PriraTor.Plugins.DorsaRix
                             field_value = form.SelectedPath;
                             result = 1;
                         }
+                        form.Dispose();
                     }
                     break;
                 case BUILTIN_UPLOAD_FIELD_DOCUMENT_TYPE:
@@ -747,6 +748,7 @@ namespace PriraTor.Plugins.DorsaRix
                             field_value = form.SelectedPath;
                             result = 1; // OK
                         }
+                        form.Dispose();
                     }
                     break;
             }
@@ -1252,10 +1254,9 @@ namespace PriraTor.Plugins.DorsaRix
                             }
                             else
                             {
-                                // A false value does not restore pmPublish_Disabled. It selects
-                                // the no-age HTML mode instead. Only an absent or empty Publish
-                                // field leaves publishing disabled.
-                                ixupload.Publish = PublishingMode.pmPublish_ToHTML_NoAge;
+                                // A false value leaves publishing disabled, as does an absent or
+                                // empty Publish field.
+                                ixupload.Publish = PublishingMode.pmPublish_Disabled;
                             }
                             continue;
                         }
@@ -1357,23 +1358,23 @@ namespace PriraTor.Plugins.DorsaRix
                 this._connection.PluginLogger.LogInfoNormal("Applying metadata to document");
                 status.IncrementStatus("Applying Document Metadata");
 
+                // Update the ixupload document name first if it is different to the uploaded file name
+                if (!string.IsNullOrEmpty(actualFileName) && (ixupload.DocumentName != actualFileName))
+                {
+                    uploadFullPath = Path.Combine(dorsarixfolder, actualFileName);
+                    ixupload.DocumentName = actualFileName;
+                }
+
                 // Now associate the documents if there are any
                 if (!string.IsNullOrEmpty(ixupload.DocumentAssociations))
                 {
                     this._connection.PluginLogger.LogInfoNormal("Applying document associations");
                     status.IncrementStatus("Applying Document Associations");
 
-                    // Associations are made against the path before any server rename, because
-                    // this call comes before the name update below. The result of this call is
+                    // Associations are made against the path after any server rename, because
+                    // this call comes after the name update above. The result of this call is
                     // ignored, so a failed association does not fail the upload.
                     AssociateDocuments(uploadFullPath, ixupload.DocumentAssociations);
-                }
-
-                // Update the ixupload document name first if it is different to the uploaded file name
-                if (!string.IsNullOrEmpty(actualFileName) && (ixupload.DocumentName != actualFileName))
-                {
-                    uploadFullPath = Path.Combine(dorsarixfolder, actualFileName);
-                    ixupload.DocumentName = actualFileName;
                 }
 
                 // Upload and apply metadata to the document
