@@ -466,7 +466,6 @@ namespace DorsaRix.Connectors.V80
                         retval = GetResponseResult(node, out error_message);
                     }
                 }
-                retval = true;
             }
             catch (Exception ex)
             {
@@ -592,10 +591,13 @@ namespace DorsaRix.Connectors.V80
 			            }
 		            }
 
-		            // This runs even when a chunk was rejected, and its result then replaces the
-		            // chunk error in result and _lastErrorMessage.
-		            responseNode = _ix.UploadDocumentWithHandler1(AuthenticationTicket, document_path, upload_handler, version_comments);
-		            result = GetResponseResult(responseNode, out _lastErrorMessage);
+		            // This runs only when every chunk was accepted, so a chunk error stays in
+		            // result and _lastErrorMessage.
+		            if (result)
+		            {
+			            responseNode = _ix.UploadDocumentWithHandler1(AuthenticationTicket, document_path, upload_handler, version_comments);
+			            result = GetResponseResult(responseNode, out _lastErrorMessage);
+		            }
 		            // The handler is deleted whether or not the document was stored, and the
 		            // outcome of the delete is not checked.
 		            _ix.DeleteUploadHandler(AuthenticationTicket, upload_handler);
