@@ -5,10 +5,10 @@ using System.Runtime.InteropServices;
 namespace DRAVOLIN
 {
     /// <summary>
-    /// The coclass interface shares its GUID with CWorkInstallmentClass, so "new
-    /// CWorkInstallment()" in C# creates that COM class through the CoClass attribute.
+    /// The coclass interface shares its GUID with the default interface _CWorkInstallment, and "new
+    /// CWorkInstallment()" in C# creates CWorkInstallmentClass through the CoClass attribute.
     /// </summary>
-    [Guid("EFE45324-4B9B-11D4-80B5-00B0D0119B1C")]
+    [Guid("EFE45323-4B9B-11D4-80B5-00B0D0119B1C")]
     [CoClass(typeof(CWorkInstallmentClass))]
     [ComImport]
     public interface CWorkInstallment : _CWorkInstallment, IBBMetaField, IBBSpecificRule, IBBDataObject
