@@ -10,7 +10,7 @@ namespace DRAVOLIN
     /// <summary>
     /// DefaultMember("Item") lets C# index the collection directly, so coll[x] calls Item.
     /// </summary>
-    [Guid("EFE45328-4B9B-11D4-80B5-00B0D0119B1C")]
+    [Guid("EFE45326-4B9B-11D4-80B5-00B0D0119B1C")]
     [DefaultMember("Item")]
     [CoClass(typeof(CWorkInstallmentsClass))]
     [ComImport]
@@ -23,7 +23,7 @@ namespace DRAVOLIN
     /// The vtable order here must match the COM interface, including the three placeholder slots at
     /// the start.
     /// </summary>
-    [Guid("EFE45327-4B9B-11D4-80B5-00B0D0119B1C")]
+    [Guid("EFE45326-4B9B-11D4-80B5-00B0D0119B1C")]
     [DefaultMember("Item")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
