@@ -156,6 +156,7 @@ namespace LaserfichePlugin
 			// 2 and RowCount goes from 4 to 3.
 			FieldValue_TableLayout.RowCount--;
 			FieldValue_TableLayout.Controls.RemoveAt(ctrl_index);
+			((Control)sender).Dispose();
 
 			//  fix up all the the FieldValueRowControls
 			for (int i = ctrl_index; i < FieldValue_TableLayout.Controls.Count; i++)
