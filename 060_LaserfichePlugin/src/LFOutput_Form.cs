@@ -310,12 +310,14 @@ namespace LaserfichePlugin
 
         private void Browse_Button_Click(object sender, EventArgs e)
         {
-            LFBrowse_Form form = new LFBrowse_Form();
-            DialogResult res = form.ShowDialog("", Connection.LaserficheConnector, true);
-
-            if (res == DialogResult.OK)
+            using (LFBrowse_Form form = new LFBrowse_Form())
             {
-                Folder_Textbox.Text = form.SelectedItem.FullPath;
+                DialogResult res = form.ShowDialog("", Connection.LaserficheConnector, true);
+
+                if (res == DialogResult.OK)
+                {
+                    Folder_Textbox.Text = form.SelectedItem.FullPath;
+                }
             }
         }
         #endregion
