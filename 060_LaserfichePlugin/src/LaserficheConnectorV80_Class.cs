@@ -308,8 +308,9 @@ namespace LaserfichePlugin
         /// </summary>
         void SetDocumentLinks(LFDocument source, LinkValue_Struct[] values)
         {
+            ILFCollection linkTypes = null;
             try {
-                ILFCollection linkTypes = _database.GetAllLinkTypes();
+                linkTypes = _database.GetAllLinkTypes();
 
                 foreach (LinkValue_Struct value in values)
                 {
@@ -320,10 +321,13 @@ namespace LaserfichePlugin
                         if (linkType.SourceName == value.LinkType) {
                             linkTypeExists = true;
                             LFDocument target = (LFDocument)_database.GetEntryByPath(value.LinkTo);
-                            LFEntryLink link = new LFEntryLinkClass();
-                            link.Create(source, target, linkType);
-                            target.Dispose();
-                            target = null;
+                            try {
+                                LFEntryLink link = new LFEntryLinkClass();
+                                link.Create(source, target, linkType);
+                            } finally {
+                                target.Dispose();
+                                target = null;
+                            }
                         }
                     }
 
@@ -333,6 +337,11 @@ namespace LaserfichePlugin
                 }
             } catch (Exception e) {
                 throw new Exception("SetDocumentLinks Error: " + e.Message);
+            } finally {
+                if (linkTypes != null) {
+                    linkTypes.Dispose();
+                    linkTypes = null;
+                }
             }
         }
 
@@ -1133,7 +1142,13 @@ namespace LaserfichePlugin
                 if (this._connection != null) {
                     this._connection.Terminate();
                 }
-
+            }
+            catch (Exception ex)
+            {
+                PluginLogger.LogWarnSevere("Disconnect Exception: " + ex.Message);
+            }
+            finally
+            {
                 this._connection = null;
                 this._database = null;
                 this._ocrEngine = null;
@@ -1142,10 +1157,6 @@ namespace LaserfichePlugin
                 this._lastDatabase = null;
                 this._lastUsername = null;
                 this._lastPassword = null;
-            }
-            catch (Exception ex)
-            {
-                PluginLogger.LogWarnSevere("Disconnect Exception: " + ex.Message);
             }
         }
 
@@ -1300,7 +1311,7 @@ namespace LaserfichePlugin
         {
             if (!string.IsNullOrEmpty(value) &&
                 !string.IsNullOrEmpty(field.Regex) &&
-                !Regex.IsMatch(value, string.Format("^{0}$", field.Regex)))
+                !Regex.IsMatch(value, string.Format("^(?:{0})$", field.Regex)))
             {
             	// A template-supplied error text wins; the generic message is used only when the
             	// template gives none.
@@ -1360,9 +1371,11 @@ namespace LaserfichePlugin
                         break;
                     case "Long":
                         message = "The Long Integer entered is invalid.\nLong Integer values must be between 0 and 3,999,999,999.";
-                        // uint accepts 0 to 4,294,967,295, so a value such as 4,000,000,000 parses
-                        // here even though the message states a 3,999,999,999 ceiling.
+                        // uint accepts 0 to 4,294,967,295, so values above the 3,999,999,999
+                        // ceiling stated in the message are rejected after parsing.
                         result = uint.Parse(s);
+                        if ((uint)result > 3999999999u)
+                            throw new Exception(message);
                         break;
                     case "Number":
                         message = "The number entered is out of range or is too long.";
@@ -1370,10 +1383,12 @@ namespace LaserfichePlugin
                         break;
                     case "Short":
                         message = "The Short Integer entered is invalid.\nShort Integer values must be between 0 and 64,999.";
-                        // UInt16 accepts 0 to 65,535, so 65,000 to 65,535 parse here even though
-                        // the message states a 64,999 ceiling; negatives and 65,536 throw and get
+                        // UInt16 accepts 0 to 65,535, so 65,000 to 65,535 are rejected after
+                        // parsing to honour the 64,999 ceiling; negatives and 65,536 throw and get
                         // the message above.
                         result = UInt16.Parse(s);
+                        if ((UInt16)result > 64999)
+                            throw new Exception(message);
                         break;
                     case "String":
                         result = s;
