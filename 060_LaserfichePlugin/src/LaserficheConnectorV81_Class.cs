@@ -371,9 +371,10 @@ namespace LaserfichePlugin
 
         private void SetDocumentLinks(LFSO81Lib.LFDocument source, LinkValue_Struct[] values)
         {
+            LFSO81Lib.ILFCollection lt_list = null;
             try
             {
-                LFSO81Lib.ILFCollection lt_list = _database.GetAllLinkTypes();
+                lt_list = _database.GetAllLinkTypes();
                 foreach (LinkValue_Struct link_value in values)
                 {
                     bool found = false;
@@ -405,6 +406,14 @@ namespace LaserfichePlugin
             catch (System.Exception e)
             {
                 throw new System.Exception("SetDocumentLinks Error: " + e.Message);
+            }
+            finally
+            {
+                if (lt_list != null)
+                {
+                    lt_list.Dispose();
+                    lt_list = null;
+                }
             }
         }
 
@@ -1031,10 +1040,18 @@ namespace LaserfichePlugin
                         break;
                     case DocumentActions.AppendPages:
                         PluginLogger.LogInfoNormal("Appending document pages to Laserfiche document");
-                        // Append uses replace rather than add. When the document has an electronic
-                        // file, the upload source is the exported file with the new pages already
-                        // merged, so replacing is what keeps the old pages.
-                        doc_importer.PageAction = DocumentProcessor81.Import_Page_Action.RF_REPLACE;
+                        // When the document has an electronic file, the upload source is the
+                        // exported file with the new pages already merged, so replacing is what
+                        // keeps the old pages. Otherwise the new pages go after the last page.
+                        if (DocumentHasElectronicFile(document))
+                        {
+                            doc_importer.PageAction = DocumentProcessor81.Import_Page_Action.RF_REPLACE;
+                        }
+                        else
+                        {
+                            doc_importer.PageAction = DocumentProcessor81.Import_Page_Action.RF_INSERTAT;
+                            doc_importer.PageIndex = document.Pages.Count + 1;
+                        }
                         break;
                     case DocumentActions.PrependPages:
                         PluginLogger.LogInfoNormal("Prepending document pages to Laserfiche document");
@@ -1109,8 +1126,14 @@ namespace LaserfichePlugin
                 {
                     _connection.Terminate();
                 }
-                // State is cleared only when Terminate succeeds. If it throws, the old handles and
-                // cached credentials stay and the error is only logged.
+            }
+            catch (System.Exception e)
+            {
+                PluginLogger.LogWarnSevere("Disconnect Exception: " + e.Message);
+            }
+            finally
+            {
+                // State is cleared even if Terminate throws; the error is only logged.
                 _connection = null;
                 _database = null;
                 _ocrEngine = null;
@@ -1120,10 +1143,6 @@ namespace LaserfichePlugin
                 _lastDatabase = null;
                 _lastUsername = null;
                 _lastPassword = null;
-            }
-            catch (System.Exception e)
-            {
-                PluginLogger.LogWarnSevere("Disconnect Exception: " + e.Message);
             }
         }
 
@@ -1268,7 +1287,7 @@ namespace LaserfichePlugin
             {
                 // The field regex is anchored at both ends, so the whole value must match, not
                 // just part of it. For example, pattern "\d{3}" accepts "123" but rejects "1234".
-                if (!System.Text.RegularExpressions.Regex.IsMatch(value, "^" + field.Regex + "$"))
+                if (!System.Text.RegularExpressions.Regex.IsMatch(value, "^(?:" + field.Regex + ")$"))
                 {
                     string msgFormat;
                     string msg;
@@ -1338,9 +1357,11 @@ namespace LaserfichePlugin
 
                         err_msg = "The Long Integer entered is invalid.\nLong Integer values must be between 0 and 3,999,999,999.";
                         // UInt32 parsing accepts up to 4,294,967,295, which is wider than the
-                        // range in the message, so values above 3,999,999,999 pass here and are
-                        // left to the server.
+                        // range in the message, so values above 3,999,999,999 are rejected after
+                        // parsing.
                         rtn = System.UInt32.Parse(s);
+                        if ((uint)rtn > 3999999999u)
+                            throw new System.Exception(err_msg);
 
                         break;
 
@@ -1355,8 +1376,10 @@ namespace LaserfichePlugin
 
                         err_msg = "The Short Integer entered is invalid.\nShort Integer values must be between 0 and 64,999.";
                         // UInt16 parsing accepts up to 65,535, above the 64,999 in the message;
-                        // the gap is left to the server.
+                        // values above 64,999 are rejected after parsing.
                         rtn = System.UInt16.Parse(s);
+                        if ((ushort)rtn > 64999)
+                            throw new System.Exception(err_msg);
 
                         break;
 
