@@ -401,9 +401,10 @@ namespace LaserfichePlugin
 
         private void SetDocumentLinks(LFDocument source, LinkValue_Struct[] values)
         {
+            ILFCollection links = null;
             try
             {
-                ILFCollection links = _database.GetAllLinkTypes();
+                links = _database.GetAllLinkTypes();
                 foreach (LinkValue_Struct linkstr in values)
                 {
                     bool link_exists = false;                    
@@ -437,6 +438,14 @@ namespace LaserfichePlugin
             catch (Exception Ex)
             {
                 throw new Exception("SetDocumentLinks Error: " + Ex.Message);
+            }
+            finally
+            {
+                if (links != null)
+                {
+                    links.Dispose();
+                    links = null;
+                }
             }
         }
 
@@ -1066,9 +1075,9 @@ namespace LaserfichePlugin
                         break;
                     case DocumentActions.AppendPages:
                         PluginLogger.LogInfoNormal("Appending document pages to Laserfiche document");
-                        // Appending uses the new-version page action, the same as a fresh upload,
-                        // rather than an insert at an index.
-                        importer.PageAction = Import_Page_Action.pageActionNewVersion;
+                        // Appending inserts the imported pages after the last existing page.
+                        importer.PageAction = Import_Page_Action.pageActionInsert;
+                        importer.PageIndex = document.Pages.Count + 1;
                         break;
                     case DocumentActions.PrependPages:
                         PluginLogger.LogInfoNormal("Prepending document pages to Laserfiche document");
@@ -1145,7 +1154,13 @@ namespace LaserfichePlugin
                 {
                     _connection.Terminate(); //Terminate the SDK connection
                 }
-
+            }
+            catch (Exception Ex)
+            {
+                PluginLogger.LogWarnSevere("Disconnect Exception: " + Ex.Message);
+            }
+            finally
+            {
                 _connection = null;
                 _database = null;
                 // The OCR engine is dropped along with the session and rebuilt on the next
@@ -1156,10 +1171,6 @@ namespace LaserfichePlugin
                 _lastDatabase = null;
                 _lastUsername = null;
                 _lastPassword = null;
-            }
-            catch (Exception Ex)
-            {
-                PluginLogger.LogWarnSevere("Disconnect Exception: " + Ex.Message);
             }
         }
 
@@ -1315,7 +1326,7 @@ namespace LaserfichePlugin
             {
                 // The template pattern is wrapped in ^ and $ so the whole value must match, not
                 // just a substring; a pattern such as \d{3} accepts "123" but rejects "1234".
-                if (!Regex.IsMatch(value, "^" + field.Regex + "$"))
+                if (!Regex.IsMatch(value, "^(?:" + field.Regex + ")$"))
                 {
                     string msg;
                     if (string.IsNullOrEmpty(field.RegexError))
@@ -1376,9 +1387,11 @@ namespace LaserfichePlugin
                     case "Long":
                         error = "The Long Integer entered is invalid.\nLong Integer values must be between 0 and 3,999,999,999.";
                         // Long is parsed as an unsigned 32-bit integer, so negative input fails,
-                        // but the parser accepts up to 4,294,967,295, above the 3,999,999,999
-                        // limit the message gives; the server enforces that upper range.
+                        // and the parser accepts up to 4,294,967,295, so values above the
+                        // 3,999,999,999 limit the message gives are rejected after parsing.
                         parsedValue = uint.Parse(s);
+                        if ((uint)parsedValue > 3999999999u)
+                            throw new Exception(error);
                         break;
 
                     case "Number":
@@ -1389,8 +1402,10 @@ namespace LaserfichePlugin
                     case "Short":
                         error = "The Short Integer entered is invalid.\nShort Integer values must be between 0 and 64,999.";
                         // Short is parsed as an unsigned 16-bit integer, accepting 0 to 65,535,
-                        // slightly wider than the 64,999 the message states.
+                        // so values above the 64,999 the message states are rejected after parsing.
                         parsedValue = ushort.Parse(s);
+                        if ((ushort)parsedValue > 64999)
+                            throw new Exception(error);
                         break;
 
                     case "String":
