@@ -429,9 +429,10 @@ namespace LaserfichePlugin
 
 		private void SetDocumentLinks(LFDocument source, LinkValue_Struct[] values)
 		{
+			LFCollection lf_link_types = null;
 			try
 			{
-				var lf_link_types = _database.GetAllLinkTypes();
+				lf_link_types = _database.GetAllLinkTypes();
 				foreach (var value in values)
 				{
 					var found = false;
@@ -461,6 +462,14 @@ namespace LaserfichePlugin
 			catch (Exception e)
 			{
 				throw new Exception("SetDocumentLinks Error: " + e.Message);
+			}
+			finally
+			{
+				if (lf_link_types != null)
+				{
+					lf_link_types.Dispose();
+					lf_link_types = null;
+				}
 			}
 		}
 
@@ -1169,14 +1178,20 @@ namespace LaserfichePlugin
 		{
 			try
 			{
-				// The state is cleared even when there was no connection. If Terminate throws, the
-				// cached fields and _usingSsl keep their old values.
+				// The state is cleared even when there was no connection, and even if Terminate
+				// throws. _usingSsl keeps its old value.
 				if (_connection != null)
 				{
 					//Disconnect
 					_connection.Terminate();
 				}
-
+			}
+			catch (Exception ex)
+			{
+				PluginLogger.LogWarnSevere("Disconnect Exception: " + ex.Message);
+			}
+			finally
+			{
 				_connection = null;
 				_database = null;
 				_ocrEngine = null;
@@ -1185,10 +1200,6 @@ namespace LaserfichePlugin
 				_lastDatabase = null;
 				_lastUsername = null;
 				_lastPassword = null;
-			}
-			catch (Exception ex)
-			{
-				PluginLogger.LogWarnSevere("Disconnect Exception: " + ex.Message);
 			}
 		}
 
@@ -1334,7 +1345,7 @@ namespace LaserfichePlugin
 					// The pattern is anchored at both ends, so the whole value must match. For
 					// example, the pattern "\\d{3}" accepts "123" but rejects "1234". Empty values
 					// are not checked.
-					if (!Regex.IsMatch(value, "^" + field.Regex + "$"))
+					if (!Regex.IsMatch(value, "^(?:" + field.Regex + ")$"))
 					{
 						string str2;
 						if (String.IsNullOrEmpty(field.RegexError))
@@ -1396,9 +1407,13 @@ namespace LaserfichePlugin
 					case "Long":
 						msg = "The Long Integer entered is invalid.\nLong Integer values must be between 0 and 3,999,999,999.";
 						// The parse accepts anything up to UInt32.MaxValue, which is
-						// 4,294,967,295. The upper limit given in the message is not enforced
-						// here.
+						// 4,294,967,295. The upper limit given in the message is checked
+						// afterwards.
 						value = UInt32.Parse(s);
+						if ((UInt32)value > 3999999999u)
+						{
+							throw new Exception(msg);
+						}
 						break;
 
 					case "Number":
@@ -1409,8 +1424,12 @@ namespace LaserfichePlugin
 					case "Short":
 						msg = "The Short Integer entered is invalid.\nShort Integer values must be between 0 and 64,999.";
 						// The parse accepts anything up to UInt16.MaxValue, which is 65,535. The
-						// upper limit given in the message is not enforced here.
+						// upper limit given in the message is checked afterwards.
 						value = UInt16.Parse(s);
+						if ((UInt16)value > 64999)
+						{
+							throw new Exception(msg);
+						}
 						break;
 
 					case "String":
