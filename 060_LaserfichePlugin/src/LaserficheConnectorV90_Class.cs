@@ -464,9 +464,10 @@ namespace LaserfichePlugin
         /// </summary>
         private void SetDocumentLinks(LFDocument source, LinkValue_Struct[] values)
         {
+            ILFCollection linkTypes = null;
             try
             {
-                ILFCollection linkTypes = _database.GetAllLinkTypes();
+                linkTypes = _database.GetAllLinkTypes();
 
                 foreach (LinkValue_Struct value in values)
                 {
@@ -502,6 +503,14 @@ namespace LaserfichePlugin
             catch (Exception e)
             {
                 throw new Exception("SetDocumentLinks Error: " + e.Message);
+            }
+            finally
+            {
+                if (linkTypes != null)
+                {
+                    linkTypes.Dispose();
+                    linkTypes = null;
+                }
             }
         }
 
@@ -1258,11 +1267,17 @@ namespace LaserfichePlugin
             {
                 if (_connection != null)
                 {
-                    // If Terminate throws, the fields below are not cleared, and the next Connect
-                    // may still try to reuse this session.
+                    // If Terminate throws, the fields below are still cleared, so the next
+                    // Connect does not reuse this session.
                     _connection.Terminate();
                 }
-
+            }
+            catch (Exception e)
+            {
+                PluginLogger.LogWarnSevere("Disconnect Exception: " + e.Message);
+            }
+            finally
+            {
                 _connection = null;
                 _database = null;
                 _ocrEngine = null;
@@ -1273,10 +1288,6 @@ namespace LaserfichePlugin
                 _lastDatabase = null;
                 _lastUsername = null;
                 _lastPassword = null;
-            }
-            catch (Exception e)
-            {
-                PluginLogger.LogWarnSevere("Disconnect Exception: " + e.Message);
             }
         }
 
@@ -1448,7 +1459,7 @@ namespace LaserfichePlugin
 					// The template pattern is wrapped in ^ and $ so the whole value must match,
 					// not just a substring. For example, a pattern of \d{3} accepts "123" but
 					// rejects "1234".
-					bool matched = Regex.IsMatch(value, "^" + field.Regex + "$"); 
+					bool matched = Regex.IsMatch(value, "^(?:" + field.Regex + ")$"); 
 					if (!matched)
 					{
 						string s;
@@ -1533,9 +1544,13 @@ namespace LaserfichePlugin
                         // The Laserfiche API permits long integers from 0 to 3,999,999,999
                         errMsg = "The Long Integer entered is invalid.\nLong Integer values must be between 0 and 3,999,999,999.";
                         // uint.Parse accepts 0 to 4,294,967,295, so a value above 3,999,999,999
-                        // passes here and is left for the server to reject. Negative input and
+                        // is rejected by the check below. Negative input and
                         // non-digits throw, giving the Long message.
                         val = uint.Parse(s);
+                        if ((uint)val > 3999999999u)
+                        {
+                            throw new Exception(errMsg);
+                        }
                         break;
 
                     case "Number":
@@ -1550,9 +1565,13 @@ namespace LaserfichePlugin
                         // The Laserfiche API permits short integers from 0 to 64,999
 
                         errMsg = "The Short Integer entered is invalid.\nShort Integer values must be between 0 and 64,999.";
-                        // UInt16.Parse accepts 0 to 65,535, so values from 65,000 to 65,535 pass
-                        // here even though the message gives 64,999 as the upper limit.
+                        // UInt16.Parse accepts 0 to 65,535, so values from 65,000 to 65,535 are
+                        // rejected by the check below, matching the 64,999 upper limit.
                         val = UInt16.Parse(s);
+                        if ((UInt16)val > 64999)
+                        {
+                            throw new Exception(errMsg);
+                        }
                         break;
 
                     case "String":
