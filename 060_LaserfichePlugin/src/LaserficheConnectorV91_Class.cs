@@ -437,6 +437,8 @@ namespace LaserfichePlugin
             {
                 var link_types = _database.GetAllLinkTypes();
                 
+                try
+                {
                 foreach (LinkValue_Struct value in values)
                 {
                     bool found = false;
@@ -461,6 +463,12 @@ namespace LaserfichePlugin
                     
                     if (!found)
                         throw new Exception("Link type " + value.LinkType + " not found in database!");
+                }
+                }
+                finally
+                {
+                    link_types.Dispose();
+                    link_types = null;
                 }
             }
             catch(Exception e)
@@ -1158,10 +1166,16 @@ namespace LaserfichePlugin
                 {
                     _connection.Terminate();
                 }
-                // Fields are cleared even when Terminate fails only if Terminate returns normally.
-                // If it throws, the catch logs the error and the old fields stay set, including
-                // _lastServer. _usingSsl is never reset here, but the reuse check also needs
-                // _lastServer, so that does no harm.
+            }
+            catch (Exception ex)
+            {
+                PluginLogger.LogWarnSevere("Disconnect Exception: " + ex.Message);
+            }
+            finally
+            {
+                // Fields are cleared even when Terminate throws; the catch only logs the error.
+                // _usingSsl is never reset here, but the reuse check also needs _lastServer, so
+                // that does no harm.
                 _connection = null;
                 _database = null;
                 // The OCR engine is dropped too, so the next OCR run creates a new one.
@@ -1170,10 +1184,6 @@ namespace LaserfichePlugin
                 _lastDatabase = null;
                 _lastUsername = null;
                 _lastPassword = null;
-            }
-            catch (Exception ex)
-            {
-                PluginLogger.LogWarnSevere("Disconnect Exception: " + ex.Message);
             }
         }
         
@@ -1302,9 +1312,9 @@ namespace LaserfichePlugin
             if (!string.IsNullOrEmpty(value) && !string.IsNullOrEmpty(field.Regex))
             {
                 // The template regex is wrapped in ^ and $ so it must match the whole value, not
-                // just a substring. A pattern like "\d{3}" rejects "1234" here. An alternation
-                // pattern binds only its first branch to ^ and its last to $.
-                if (!Regex.IsMatch(value,"^" + field.Regex +"$"))
+                // just a substring. A pattern like "\d{3}" rejects "1234" here. The pattern is
+                // grouped so that every alternation branch is bound to both ^ and $.
+                if (!Regex.IsMatch(value,"^(?:" + field.Regex +")$"))
                 {
                     if (string.IsNullOrEmpty(field.RegexError))
                     {
@@ -1361,9 +1371,10 @@ namespace LaserfichePlugin
                     case "Long":
                         errorMsg = string.Format("The Long Integer entered is invalid.\nLong Integer values must be between 0 and 3,999,999,999.");
                         // UInt32.Parse rejects negatives and anything above 4,294,967,295. Values
-                        // between 3,999,999,999 and that limit parse without error, even though
-                        // the message gives 3,999,999,999 as the upper bound.
+                        // above 3,999,999,999 are then rejected by the range check below.
                         value = UInt32.Parse(s);
+                        if ((uint)value > 3999999999u)
+                            throw new Exception(errorMsg);
                         break;
                     case "Number":
                         errorMsg = string.Format("The number entered is out of range or is too long.");
@@ -1373,9 +1384,11 @@ namespace LaserfichePlugin
                         break;
                     case "Short":
                         errorMsg = string.Format("The Short Integer entered is invalid.\nShort Integer values must be between 0 and 64,999.");
-                        // UInt16.Parse accepts 0 to 65,535, so 65,000 to 65,535 pass here despite
-                        // the stated limit of 64,999.
+                        // UInt16.Parse accepts 0 to 65,535, so 65,000 to 65,535 are rejected by
+                        // the range check below.
                         value = UInt16.Parse(s);
+                        if ((ushort)value > 64999)
+                            throw new Exception(errorMsg);
                         break;
                     case "String":
                         value = s;
