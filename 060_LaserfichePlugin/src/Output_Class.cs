@@ -111,6 +111,7 @@ namespace LaserfichePlugin
                             value_out = form.SelectedItem.FullPath;
                             returnValue = 1;
                         }
+                        form.Dispose();
                         break;
                     }
                 case PARAM_ID_DEFAULT_VOLUME:
@@ -125,6 +126,7 @@ namespace LaserfichePlugin
                             value_out = formVolume.SelectedItem;
                             returnValue = 1;
                         }
+                        formVolume.Dispose();
                         break;
                     }
                 case PARAM_ID_DEFAULT_TEMPLATE:
@@ -137,6 +139,7 @@ namespace LaserfichePlugin
                             value_out = formVolume.SelectedItem;
                             returnValue = 1;
                         }
+                        formVolume.Dispose();
                         break;
                     }
             }
@@ -195,6 +198,7 @@ namespace LaserfichePlugin
                 // OK gives 1 and any other dialog result, including Cancel, gives 0. Only an
                 // exception gives -1.
                 DialogResult dlgResult = form.ShowDialog(Connection, outputSettings);
+                form.Dispose();
 
                 returnValue = dlgResult == DialogResult.OK ? 1 : 0;
             }
