@@ -77,7 +77,13 @@ namespace LaserfichePlugin
 
          // Old fields are cleared first, so the placeholder or a failed lookup leaves an empty
          // list rather than the previous template's fields.
+         Control[] old_panels = new Control[TemplateFields_TableLayout.Controls.Count];
+         TemplateFields_TableLayout.Controls.CopyTo(old_panels, 0);
          TemplateFields_TableLayout.Controls.Clear();
+         foreach (Control old_panel in old_panels)
+         {
+            old_panel.Dispose();
+         }
          _templateFields = null;
          TemplateFields_TableLayout.Hide();
 
