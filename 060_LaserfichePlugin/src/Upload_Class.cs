@@ -164,24 +164,28 @@ namespace LaserfichePlugin
                     case FIELD_NAME_VOLUME:
                         {
                             string[] volumeNames = Connection.LaserficheConnector.GetDBVolumes();
-                            LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Volume", volumeNames);
-                            DialogResult dlgResult = dlg.ShowDialog();
-                            if (dlgResult == DialogResult.OK)
+                            using (LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Volume", volumeNames))
                             {
-                                field_value = dlg.SelectedItem;
-                                rval = 1;
+                                DialogResult dlgResult = dlg.ShowDialog();
+                                if (dlgResult == DialogResult.OK)
+                                {
+                                    field_value = dlg.SelectedItem;
+                                    rval = 1;
+                                }
                             }
                         }
                         break;
                     case FIELD_NAME_TEMPLATE:
                         {
                             string[] templateNames = Connection.LaserficheConnector.GetDBTemplates();
-                            LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Template", templateNames);
-                            DialogResult dlgResult = dlg.ShowDialog();
-                            if (dlgResult == DialogResult.OK)
+                            using (LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Template", templateNames))
                             {
-                                field_value = dlg.SelectedItem;
-                                rval = 1;
+                                DialogResult dlgResult = dlg.ShowDialog();
+                                if (dlgResult == DialogResult.OK)
+                                {
+                                    field_value = dlg.SelectedItem;
+                                    rval = 1;
+                                }
                             }
                         }
                         break;
@@ -191,24 +195,28 @@ namespace LaserfichePlugin
                             string[] tagDescriptions;
                             // Descriptions are fetched but only the names are offered.
                             Connection.LaserficheConnector.GetDBTags(out tagNames, out tagDescriptions);
-                            LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Tag", tagNames);
-                            DialogResult dlgResult = dlg.ShowDialog();
-                            if (dlgResult == DialogResult.OK)
+                            using (LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Tag", tagNames))
                             {
-                                field_value = dlg.SelectedItem;
-                                rval = 1;
+                                DialogResult dlgResult = dlg.ShowDialog();
+                                if (dlgResult == DialogResult.OK)
+                                {
+                                    field_value = dlg.SelectedItem;
+                                    rval = 1;
+                                }
                             }
                         }
                         break;
                     case FIELD_NAME_LINK_TYPE:
                         {
                             string[] linkTypeNames = Connection.LaserficheConnector.GetDBLinkTypes();
-                            LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Link Type", linkTypeNames);
-                            DialogResult dlgResult = dlg.ShowDialog();
-                            if (dlgResult == DialogResult.OK)
+                            using (LFChooseFromList_Form dlg = new LFChooseFromList_Form("Select a Link Type", linkTypeNames))
                             {
-                                field_value = dlg.SelectedItem;
-                                rval = 1;
+                                DialogResult dlgResult = dlg.ShowDialog();
+                                if (dlgResult == DialogResult.OK)
+                                {
+                                    field_value = dlg.SelectedItem;
+                                    rval = 1;
+                                }
                             }
                         }
                         break;
