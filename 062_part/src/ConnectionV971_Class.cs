@@ -71,11 +71,12 @@ public partial class ConnectionV971_Class : ILapiConnection
             unsafe
             {
                 var ls = (int*)this.connection;
-                uint ls_id = (uint)ls[1];
+                uint ls_id = ls != null ? (uint)ls[1] : 0;
                 // A session id of 0 means there is no session to free.
                 if (ls_id != 0)
                 {
                     NativeMethods.LL_SessionFree(ls_id);
+                    NativeMethods.LL_Uninitialize();
                     // Zeroing the slot keeps the same session id from being freed again.
                     ls[1] = 0;
                 }
@@ -93,6 +94,7 @@ public partial class ConnectionV971_Class : ILapiConnection
                     // The native block is deleted here, so Initialise must run again before this
                     // connection is reused.
                     NativeMethods.delete(connection);
+                    this.connection = null;
                 }
             }
 
@@ -180,7 +182,12 @@ public partial class ConnectionV971_Class : ILapiConnection
 
                         var category_builder = new CategoryBuilder_Class();
                         // Byte offset 4 is the session id slot, passed as the session pointer.
-                        category_builder.Initialise((LLSESSION__**)((Byte*)this.connection + 4), category_value);
+                        if (!category_builder.Initialise((LLSESSION__**)((Byte*)this.connection + 4), category_value))
+                        {
+                            Interop_Class.FreeCharPtr(path);
+                            Interop_Class.FreeCharPtr(desc);
+                            return false;
+                        }
                         // Each entry points into its builder's native block at the version info
                         // slot.
                         cb_category_values[i] = category_builder.GetVersionInfoPointer();
