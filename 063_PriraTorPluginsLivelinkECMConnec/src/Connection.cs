@@ -84,8 +84,30 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
         }
 
         // Core Functions
+        private static void CloseClient(ICommunicationObject client)
+        {
+            if (client == null)
+                return;
+            try
+            {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+            }
+        }
+
         public void Disconnect()
         {
+            CloseClient(_authenticatonHandler);
+            CloseClient(_contentServiceHandler);
+            CloseClient(_documentManagementHandler);
+            CloseClient(_memberServiceHandler);
+            CloseClient(_workflowServiceHandler);
 			_authenticationToken = null;
 
             _authenticatonHandler = null;
@@ -171,6 +193,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
 
             try
             {
+                Disconnect();
 				server = server.TrimEnd('/');
                 _usingWindowsAuthentication = use_sso;
 				// SSL is inferred only from the URL scheme. The port argument is never used, so
@@ -330,12 +353,13 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             using (System.IO.Stream mystream = _contentServiceHandler.DownloadContent(ref _contentServiceToken, 
                 context_id))
             {
-                FileStream fstream = new FileStream(file_path, 
-                    FileMode.Create, FileAccess.Write);
+                using (FileStream fstream = new FileStream(file_path, 
+                    FileMode.Create, FileAccess.Write))
+                {
+                    mystream.CopyTo(fstream, 0x10000);
 
-                mystream.CopyTo(fstream, 0x10000);
-
-                fstream.Close();
+                    fstream.Close();
+                }
             }
         }
 
