@@ -99,7 +99,7 @@ namespace PriraTor.Plugins.Common
             else
             {
                 //Copy each subsuquent object to the current index
-                for(int i = index_to_delete + 1; i < array.Length; i++)
+                for(int i = index_to_delete + 1; index_to_delete >= 0 && i < array.Length; i++)
                     array[i - 1] = array[i];
 
                 //Only delete if there was actually something to delete!
