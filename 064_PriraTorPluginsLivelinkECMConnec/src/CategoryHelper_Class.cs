@@ -70,9 +70,9 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
                             for (int i = 0; i < array_length; i++)
                             {
                                 var attribute_value = attribute.Values[i];
-                                // Only boxed int values convert; a boxed long or other numeric
+                                // Only boxed int and long values convert; any other numeric
                                 // gives null, as does any other type.
-                                dv.Values[i] = (long?)(attribute_value as int?);
+                                dv.Values[i] = attribute_value is long ? (long?)(long)attribute_value : (long?)(attribute_value as int?);
                             }
                         }
                         break;
