@@ -83,12 +83,34 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             _lastErrorMessage = "";
         }
 
+        private static void CloseClient(ICommunicationObject client)
+        {
+            if (client == null)
+                return;
+            try
+            {
+                if (client.State == CommunicationState.Faulted)
+                    client.Abort();
+                else
+                    client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+            }
+        }
+
         /// <summary>
-        /// Only references are dropped; no logout or channel close is sent, and the session expiry
-        /// date stays as it was.
+        /// The service channels are closed and the references dropped; no logout is sent, and the
+        /// session expiry date stays as it was.
         /// </summary>
         public void Disconnect()
         {
+            CloseClient(_authenticatonHandler);
+            CloseClient(_contentServiceHandler);
+            CloseClient(_documentManagementHandler);
+            CloseClient(_memberServiceHandler);
+            CloseClient(_workflowServiceHandler);
             // Clear variables
             _authenticationToken = null;
             _authenticatonHandler = null;
@@ -177,6 +199,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
 
             try
             {
+                Disconnect();
                 // Remove trailing slashes
                 server = server.TrimEnd('/');
 
@@ -317,11 +340,12 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             // The download stream is disposed even when writing fails.
             using (Stream stream = _contentServiceHandler.DownloadContent(ref _contentServiceToken, context_id))
             {
-                // A file already at file_path is overwritten. The output stream is only closed
-                // when the copy succeeds.
-                FileStream outStream = new FileStream(file_path, FileMode.Create, FileAccess.Write);
-                stream.CopyTo(outStream, 65536);
-                outStream.Close();
+                // A file already at file_path is overwritten. The output stream is closed
+                // whether or not the copy succeeds.
+                using (FileStream outStream = new FileStream(file_path, FileMode.Create, FileAccess.Write))
+                {
+                    stream.CopyTo(outStream, 65536);
+                }
             }
         }
 
