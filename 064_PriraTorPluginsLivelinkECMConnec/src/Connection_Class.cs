@@ -377,11 +377,13 @@ public class Connection_Class : ILapiConnection
          {
          // The file at file_path is created or overwritten, and the content is copied in 64 KB
          // blocks.
-         var writestream = new FileStream( file_path, 
-            FileMode.Create, FileAccess.Write );
-         stream.CopyTo( writestream, 65536 );
+         using ( var writestream = new FileStream( file_path, 
+            FileMode.Create, FileAccess.Write ) )
+            {
+            stream.CopyTo( writestream, 65536 );
 
-         writestream.Close();
+            writestream.Close();
+            }
          }
       }
    #endregion Private Worker Functions
