@@ -25,13 +25,14 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices {
             _logger = logger;
             var host_address = session.HostAddress.TrimEnd(new[] { '/' });
             BasicHttpBinding http_binding = null;
-            // The binding and credential choice matches the records management wrapper: Windows
-            // transport credentials for single sign-on, and no binding security otherwise.
+            var use_https = host_address.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
+            // The credential choice matches the records management wrapper: Windows transport
+            // credentials for single sign-on. Transport security is used when the host address is https.
             if(use_sso) {
-                http_binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
+                http_binding = new BasicHttpBinding(use_https ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.TransportCredentialOnly);
                 http_binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Windows;
             } else {
-                http_binding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+                http_binding = new BasicHttpBinding(use_https ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             }
 
             _securityClearanceHandler = new RMSecManagementClient(http_binding,
