@@ -70,8 +70,8 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 					return;
 				}
 
-				// The client is disposed only here; OutputDocument never disposes the client it
-				// obtains.
+				// The client is disposed when browsing ends, as OutputDocument also disposes the
+				// client it obtains.
 				using (client)
 				{
                     var choose_folder_options = new ChooseFolderDialogOptions
@@ -118,6 +118,9 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 				(var result, var client) = _connector.GetOrCreateClient(context, connection_settings);
 
 				if (result != ActionResult.Success) return result;
+
+				using (client)
+				{
 
 				var view = new OutputDocumentView();
 
@@ -167,6 +170,7 @@ namespace PriraTor.Connectors.MelriDex.Client.Actions
 				}
 
 				return ActionResult.Cancel;
+				}
 			}
 			catch (System.Exception ex)
 			{
