@@ -98,7 +98,7 @@ namespace PriraTor.Plugins.Common
             if (array == null) array = new T[0];
             else
             {
-                for (int count = index_to_delete + 1; count < array.Length; count++) array[count - 1] = array[count];
+                for (int count = index_to_delete + 1; index_to_delete >= 0 && count < array.Length; count++) array[count - 1] = array[count];
 
                 if (index_to_delete >= 0 && index_to_delete < array.Length)
                 {

@@ -86,9 +86,8 @@ namespace PriraTor.PluginUtils.Common {
 				return;
 			}
 
-			// An index below zero or past the end leaves the array unchanged; for index -1 the
-			// shift would move every item down one, but the length check then skips the resize.
-			for (int i = index_to_delete+1; i < array.Length; i++)
+			// An index below zero or past the end leaves the array unchanged.
+			for (int i = index_to_delete+1; index_to_delete >= 0 && i < array.Length; i++)
 				array[i-1] = array[i];
 
 			if (index_to_delete >= 0 && index_to_delete < array.Length)

@@ -136,7 +136,7 @@ namespace PriraTor.Plugins.Common
                 return;
             }
 
-            for (int i = index_to_delete + 1; i < array.Length; i++)
+            for (int i = index_to_delete + 1; index_to_delete >= 0 && i < array.Length; i++)
             {
                 array[i - 1] = array[i];
             }

@@ -168,7 +168,7 @@ namespace PriraTor.Plugins.Common
 
             // Items after the index are shifted down one place before the array is shrunk; with a
             // negative index nothing is shrunk.
-            for (int i = index_to_delete + 1; i < array.Length; i++)
+            for (int i = index_to_delete + 1; index_to_delete >= 0 && i < array.Length; i++)
             {
                 array[i - 1] = array[i];
             }

@@ -192,7 +192,7 @@ namespace PriraTor.PluginUtils.Common
             {
                 // Elements after the index are shifted left, and then the last slot is dropped.
                 // Example: deleting index 1 from [a,b,c] gives [a,c].
-                for (int i = index_to_delete + 1; i < array.Length; ++i)
+                for (int i = index_to_delete + 1; index_to_delete >= 0 && i < array.Length; ++i)
                 {
                     array[i - 1] = array[i];
                 }

@@ -94,7 +94,7 @@ namespace PriraTor.Plugins.Common
             }
             // Shifts later items down before shrinking. An index at or past the end changes
             // nothing.
-            for (int x = index_to_delete + 1; x < array.Length; x++)
+            for (int x = index_to_delete + 1; index_to_delete >= 0 && x < array.Length; x++)
                 array[x - 1] = array[x];
             if (index_to_delete >= 0 && index_to_delete < array.Length)
                 Array.Resize(ref array, array.Length - 1);

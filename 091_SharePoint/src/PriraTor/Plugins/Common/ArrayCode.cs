@@ -114,7 +114,7 @@ namespace PriraTor.Plugins.Common
 
             // Shifts later items left, then drops the last slot: [a,b,c] with index 1 gives [a,c].
             // An index at or past the end changes nothing.
-            for (int index = index_to_delete + 1; index < array.Length; index++)
+            for (int index = index_to_delete + 1; index_to_delete >= 0 && index < array.Length; index++)
                 array[index - 1] = array[index];
 
             if (index_to_delete >= 0 && index_to_delete < array.Length)

@@ -165,10 +165,9 @@ namespace PriraTor.Plugins.Common
                 return;
             }
 
-            // An index past the end skips both the shift and the resize, leaving the array
-            // unchanged. A negative index still shifts elements down but never resizes, so the
-            // data is changed while the length stays the same.
-            for (int i = (index_to_delete + 1); i < array.Length; i++)
+            // An index past the end or below zero skips both the shift and the resize, leaving
+            // the array unchanged.
+            for (int i = (index_to_delete + 1); index_to_delete >= 0 && i < array.Length; i++)
             {
                 array[i - 1] = array[i];
             }
@@ -303,7 +302,7 @@ namespace PriraTor.Plugins.Common
                         if ((limit > -1) && ((list_pos + 1) >= limit))
                         {// reached the limit, so add the rest of the string as the last item in the split list
                             if (list_pos < outputstrings.Count)
-                                outputstrings[list_pos].Add(input_string.Substring(Pos + 1));
+                                outputstrings[list_pos].Add(input_string.Substring(Pos + current.Length));
 
                             Pos = input_string.Length; // make sure we exit the for loop
                         }

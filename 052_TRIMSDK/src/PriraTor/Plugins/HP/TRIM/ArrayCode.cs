@@ -83,9 +83,7 @@ namespace PriraTor.Plugins.HP.TRIM
     }
 
     /// <summary>
-    /// A null array becomes empty. An index out of range leaves the length unchanged; a negative
-    /// index still shifts every item down one place before that check, so the first item is lost
-    /// and the last is duplicated.
+    /// A null array becomes empty. An index out of range leaves the array unchanged.
     /// </summary>
     internal static void Delete<T>( ref T[] array, int index_to_delete )
     {
@@ -95,7 +93,7 @@ namespace PriraTor.Plugins.HP.TRIM
         return;
       }
 
-      for ( int i = index_to_delete + 1 ; i < array.Length ; i++ )
+      for ( int i = index_to_delete + 1 ; index_to_delete >= 0 && i < array.Length ; i++ )
       {
         array[ i - 1 ] = array[ i ];
       }
