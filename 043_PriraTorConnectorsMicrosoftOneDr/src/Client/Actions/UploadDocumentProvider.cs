@@ -93,8 +93,10 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                 {
                     case Fields.FIELD_NAME_PARENT_DOCUMENT:
                         // get the parent folder of this parent document
-                        var parent_document_result = onedrive_client.GetFileAsync(fields.ParentDocument).GetAwaiter().GetResult();
-                        var parent_document_parent_identifier = parent_document_result?.Value?.ParentReference?.Id;
+                        var (parent_document_drive_id, parent_document_item_id) = IdHandler.Deserialise(fields.ParentDocument);
+                        var parent_document_result = onedrive_client.GetFileAsync(parent_document_item_id, parent_document_drive_id).GetAwaiter().GetResult();
+                        var parent_document_parent_reference = parent_document_result?.Value?.ParentReference;
+                        var parent_document_parent_identifier = parent_document_parent_reference?.Id == null ? null : IdHandler.Serialise(parent_document_parent_reference.DriveId ?? parent_document_drive_id, parent_document_parent_reference.Id);
                         if (parent_document_parent_identifier == null)
                             parent_document_parent_identifier = fields.Folder;   // if null default to using output folder
 
