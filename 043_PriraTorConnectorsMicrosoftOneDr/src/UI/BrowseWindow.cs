@@ -103,7 +103,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
             {
                 { "MimeType", document.File?.MimeType },
                 { "Owner", document.CreatedBy?.User?.DisplayName },
-                { "Size", Sdk.Common.CommonFunctions.FormatFileSize((int)document.Size.Value) }
+                { "Size", document.Size.HasValue ? Sdk.Common.CommonFunctions.FormatFileSize(document.Size.Value) : string.Empty }
             };
         }
     }
