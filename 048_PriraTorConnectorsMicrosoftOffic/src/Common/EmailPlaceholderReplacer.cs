@@ -26,18 +26,16 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.Common
         public const string DATETIME_FORMAT = "yyyyMMdd_HHmmss";
 
         /// <summary>
-        /// Email tokens are replaced first, then attachment tokens, so text produced by the first
-        /// pass is scanned again by the second. Null input gives "". An unknown argument throws.
+        /// Email and attachment tokens are replaced in a single pass, so replacement text is never
+        /// scanned for tokens again. Null input gives "". An unknown argument throws.
         /// </summary>
         internal static string Replace(string input_string, Message email, string attachment_filename, int attachment_index)
         {
-            return Regex.Replace(
-                Regex.Replace(input_string ?? "", EMAIL_PLACEHOLDER_REGEX, match =>
+            return Regex.Replace(input_string ?? "", EMAIL_PLACEHOLDER_REGEX + "|" + ATTACHMENT_PLACEHOLDER_REGEX, match =>
                 {
-                    return EmailMatchEvaluator(email, match);
-                }, RegexOptions.IgnoreCase), ATTACHMENT_PLACEHOLDER_REGEX, match =>
-                {
-                    return AttachmentMatchEvaluator(email, attachment_filename, attachment_index, match);
+                    return match.Value.StartsWith("<<Email:", StringComparison.OrdinalIgnoreCase)
+                        ? EmailMatchEvaluator(email, match)
+                        : AttachmentMatchEvaluator(email, attachment_filename, attachment_index, match);
                 }, RegexOptions.IgnoreCase);
         }
 
