@@ -122,9 +122,9 @@ namespace PriraTor.Plugins.HP.TRIM
                     {
                         return legacy_plugin_code.ReplaceSystemPlaceholders(match.Value);
                     });
-                    results = System.Text.RegularExpressions.Regex.Replace(results, @"<<TRIMUSER>>", trim_user, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    results = System.Text.RegularExpressions.Regex.Replace(results, @"<<CONTAINER>>", container_reference, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    results = System.Text.RegularExpressions.Regex.Replace(results, @"<<RECORD_TYPE>>", record_type, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    results = System.Text.RegularExpressions.Regex.Replace(results, @"<<TRIMUSER>>", match => trim_user, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    results = System.Text.RegularExpressions.Regex.Replace(results, @"<<CONTAINER>>", match => container_reference, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    results = System.Text.RegularExpressions.Regex.Replace(results, @"<<RECORD_TYPE>>", match => record_type, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 }
             }
             catch (Exception ex)
