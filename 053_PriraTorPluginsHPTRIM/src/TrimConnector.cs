@@ -219,8 +219,8 @@ namespace PriraTor.Plugins.HP.TRIM
 		/// <param name="error_message">output error message</param>
 		public bool IsClientInstalled(ref string error_message)
 		{
-			RegistryKey rk = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH);
-			return (rk != null);
+			using (RegistryKey rk = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH))
+				return (rk != null);
 		}
 
 		/// <summary>
@@ -238,16 +238,17 @@ namespace PriraTor.Plugins.HP.TRIM
 				return false;
 			}
 
-			RegistryKey rk = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH);
+			using (RegistryKey rk = Registry.ClassesRoot.OpenSubKey(TRIM_SDK_KEY_PATH))
 			if (rk != null)
 			{
 				string[] subKeys = rk.GetSubKeyNames();
 				if (subKeys.Length > 0)
+				using (RegistryKey win64_key = rk.OpenSubKey(subKeys[0] + @"\0\win64"), win32_key = rk.OpenSubKey(subKeys[0] + @"\0\win32"))
 				{
 					// If both win64 and win32 are present, the x86 SDK is preferred.
-					if (rk.OpenSubKey(subKeys[0] + @"\0\win64") != null)
+					if (win64_key != null)
 					{
-						if (rk.OpenSubKey(subKeys[0] + @"\0\win32") == null)
+						if (win32_key == null)
 						{
 							_debugLog.LogPluginMessage("Detected Win64 key but no Win32 key. Using TRIM x64 SDK", PluginDebugLevel.FieldValue);
 							return true;
@@ -259,7 +260,7 @@ namespace PriraTor.Plugins.HP.TRIM
 
 						}
 					}
-					else if (rk.OpenSubKey(subKeys[0] + @"\0\win32") != null)
+					else if (win32_key != null)
 					{
 						_debugLog.LogPluginMessage("Detected Win32 key only. Using TRIM x86 SDK", PluginDebugLevel.FieldValue);
 						return false;
@@ -808,7 +809,7 @@ namespace PriraTor.Plugins.HP.TRIM
 				{
 					CustomMessageBox_Dialog cmsgbox = new CustomMessageBox_Dialog();
                     // Result 1 joins the values with "|||". For example, "A" and "B" give "A|||B".
-                    // Result 3 clears the field. Any other result leaves field_value unchanged.
+                    // Result 3 (Cancel), like any other result, leaves field_value unchanged.
                     int msg_result = cmsgbox.ShowCustomMessageBoxDialog(new System.IntPtr(parent_hwnd), append_overwrite_message, "&Append To", "&Overwrite", "&Cancel");
 					switch (msg_result)
 					{
@@ -817,9 +818,6 @@ namespace PriraTor.Plugins.HP.TRIM
 							break;
 						case 2:
 							field_value = value;
-							break;
-						case 3:
-							field_value = "";
 							break;
 					}
 				}
@@ -1145,9 +1143,6 @@ namespace PriraTor.Plugins.HP.TRIM
 							break;
 						case 2:
 							field_value = value;
-							break;
-						case 3:
-							field_value = "";
 							break;
 					}
 				}
@@ -1766,12 +1761,12 @@ namespace PriraTor.Plugins.HP.TRIM
                         // A non-electronic parent has no stored document to merge into, so the
                         // scanned file is uploaded directly as the revision. The scanned file is
                         // then not a temp file and is kept afterwards.
-                        if (!parent_record.IsElectronic)
+                        if (upload_ok && !parent_record.IsElectronic)
                         {
                             revision_file_path = document_path;
                             is_temp_file = false;
                         }
-                        else
+                        else if (upload_ok)
                         {
                             _debugLog.LogPluginMessage("Calling CheckOutDocument", PluginDebugLevel.FieldValue);
                             // The parent's current document is checked out to a local path, and
@@ -1849,12 +1844,12 @@ namespace PriraTor.Plugins.HP.TRIM
                             upload_ok = false;
                         }
 
-                        if (!parent_record.IsElectronic)
+                        if (upload_ok && !parent_record.IsElectronic)
                         {
                             revision_file_path = document_path;
                             is_temp_file = false;
                         }
-                        else
+                        else if (upload_ok)
                         {
                             _debugLog.LogPluginMessage("Calling CheckOutDocument", PluginDebugLevel.FieldValue);
                             upload_ok = _trimProxy.CheckOutDocument(parent_record.Uri, ref revision_file_path, ref error_message);
@@ -2207,6 +2202,9 @@ namespace PriraTor.Plugins.HP.TRIM
 			}
 			catch
 			{
+				// drop the proxy even when the disconnect failed
+				_trimProxy = null;
+				_remoteClient = null;
 			}
 		}
 
