@@ -94,7 +94,7 @@ namespace PriraTor.Connectors.iManageWork.Library
             {
                 var desc_pattern = new Regex( "^" + search_params.NameOrDescription.Replace( "*", ".*" ) + "$" );
 
-                response.Data = response.Data.Where( x => desc_pattern.IsMatch( x.Description ?? "" ) ).ToList();
+                response.Data = response.Data.Where( x => desc_pattern.IsMatch( x.Name ?? "" ) || desc_pattern.IsMatch( x.Description ?? "" ) ).ToList();
             }
 
             return response;
@@ -323,15 +323,16 @@ namespace PriraTor.Connectors.iManageWork.Library
         public async Task<ApiResponse<Folder>> CreateFolderAsync( string folder_id, UploadFolder upload_folder )
         {
             Exception folder_exception = null;  // hold exception until both tests done
+            ApiResponse<Folder> folder_response = null;
 
             try
             {
-                var response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
-
-                if (response != null)   // no exception, so its a folder 
-                    return await CreateFolderAsync( response.Data, upload_folder ).ConfigureAwait( false );
+                folder_response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
             }
             catch( Exception ex) { folder_exception = ex; }
+
+            if (folder_response != null)   // no exception, so its a folder 
+                return await CreateFolderAsync( folder_response.Data, upload_folder ).ConfigureAwait( false );
 
             try
             {
@@ -404,16 +405,16 @@ namespace PriraTor.Connectors.iManageWork.Library
         public async Task<ApiResponse<IList<Folder>>> GetSubfoldersAsync( string folder_id )
         {
             Exception folder_exception = null;  // hold exception until both tests done
+            ApiResponse<Folder> folder_response = null;
 
             try
             {
-                var response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
-
-                if (response != null)   // no exception, so its a folder 
-                    return await GetFolderSubfoldersAsync( folder_id ).ConfigureAwait( false );
-
+                folder_response = await GetFolderAsync( folder_id ).ConfigureAwait( false );
             }
             catch( Exception ex ) { folder_exception = ex; }
+
+            if (folder_response != null)   // no exception, so its a folder 
+                return await GetFolderSubfoldersAsync( folder_id ).ConfigureAwait( false );
 
             try
             {
@@ -425,7 +426,7 @@ namespace PriraTor.Connectors.iManageWork.Library
 
                     return new ApiResponse<IList<Folder>>
                     {
-                        Data = results.Data.Select(x => RestClientV2.GetFolderFromIShortcut(x)).ToList(),
+                        Data = results.Data.Select(x => RestClientV2.GetFolderFromIShortcut(x)).Where(x => x != null).ToList(),
                         Total = results.Total
                     };
                 }
