@@ -32,11 +32,14 @@ namespace PriraTor.Connectors.iManageWork.UI
         }
 
         /// <summary>
-        /// The token is not passed on; only Data is returned to the base window.
+        /// The token is not passed on, but a result that arrives after cancellation is dropped; only
+        /// Data is returned to the base window.
         /// </summary>
         protected override async Task<IEnumerable<object>> OnSearchAsync(string search_text, CancellationToken cancellation_token)
         {
-            return (await SearchCustomsAsync(search_text).ConfigureAwait(false)).Data;
+            var response = await SearchCustomsAsync(search_text).ConfigureAwait(false);
+            cancellation_token.ThrowIfCancellationRequested();
+            return response.Data;
         }
 
         protected Task<ApiResponse<IList<Custom>>> SearchCustomsAsync(string search_text)

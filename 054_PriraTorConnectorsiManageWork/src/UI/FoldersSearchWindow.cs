@@ -29,12 +29,14 @@ namespace PriraTor.Connectors.iManageWork.UI
         }
 
         /// <summary>
-        /// The token is ignored as in the other search windows; only the response Data is handed
-        /// back.
+        /// The token is not passed to the request, but a result that arrives after cancellation is
+        /// dropped; only the response Data is handed back.
         /// </summary>
         protected override async Task<IEnumerable<object>> OnSearchAsync(string search_text, CancellationToken cancellation_token)
         {
-            return (await SearchFoldersAsync(search_text).ConfigureAwait(false)).Data;
+            var response = await SearchFoldersAsync(search_text).ConfigureAwait(false);
+            cancellation_token.ThrowIfCancellationRequested();
+            return response.Data;
         }
 
         /// <summary>

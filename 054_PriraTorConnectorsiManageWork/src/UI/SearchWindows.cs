@@ -43,6 +43,7 @@ namespace PriraTor.Connectors.iManageWork.UI
             // ConfigureAwait(false) lets the rest of this method run off the UI thread; only Data
             // is returned, and the cancellation token is not passed to the client.
             var result = await SearchUsersAsync(search_text).ConfigureAwait(false);
+            cancellation_token.ThrowIfCancellationRequested();
 
             return result.Data;
         }
@@ -97,6 +98,7 @@ namespace PriraTor.Connectors.iManageWork.UI
         protected override async Task<IEnumerable<object>> OnSearchAsync(string search_text, CancellationToken cancellation_token)
         {
             var result = await SearchClassesAsync(search_text).ConfigureAwait(false);
+            cancellation_token.ThrowIfCancellationRequested();
 
             return result.Data;
         }
