@@ -50,6 +50,7 @@ namespace PriraTor.Plugins.DorsaRix
                     value_out = chooseFolder.SelectedPath;
                     result = (int)IOutput_EditCustomParameter.ValueChanged;
                 }
+                chooseFolder.Dispose();
             }
 
             return result;
