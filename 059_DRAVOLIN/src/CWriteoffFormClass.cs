@@ -4,9 +4,10 @@ using System.Runtime.InteropServices;
 namespace DRAVOLIN
 {
     /// <summary>
-    /// Creating a CWriteoffForm from C# instantiates CWriteoffFormClass, which has the same GUID.
+    /// The coclass interface shares its GUID with the default interface _CWriteoffForm, and "new
+    /// CWriteoffForm()" in C# creates CWriteoffFormClass through the CoClass attribute.
     /// </summary>
-    [Guid("8396E8E1-4D15-11D4-80B5-00B0D0119B1C")]
+    [Guid("8396E8E0-4D15-11D4-80B5-00B0D0119B1C")]
     [CoClass(typeof(CWriteoffFormClass))]
     [ComImport]
     public interface CWriteoffForm : _CWriteoffForm, IObjectSafety
