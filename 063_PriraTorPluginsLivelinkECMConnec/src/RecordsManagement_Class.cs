@@ -27,16 +27,18 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             var host_address = session.HostAddress.TrimEnd('/');
             
             BasicHttpBinding binding = null;
+            // An https host uses transport security.
+            var use_https = host_address.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
             if (use_sso)
             {
                 // With single sign-on the Windows identity is sent over HTTP transport; otherwise
                 // only the session token authenticates.
-                binding = new BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.TransportCredentialOnly);
+                binding = new BasicHttpBinding(use_https ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.TransportCredentialOnly);
                 binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.Windows;
             }
             else
             {
-                binding = new BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.None);
+                binding = new BasicHttpBinding(use_https ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
             }
 
             _recordsManagementHandler = new RecordsManagementClient(binding, new System.ServiceModel.EndpointAddress(host_address + "/les-services-recordsmanagement/recordsmanagement.svc"));
@@ -56,9 +58,8 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
         {
             var c = new ClassificationInfo();
             c.FileNumber = class_info.FileNumber;
-            // Reading .Value throws when the service leaves Selectable unset, and a null
-            // class_info throws as well.
-            c.Selectable = class_info.Selectable.Value;
+            // An unset Selectable reads as false; a null class_info throws.
+            c.Selectable = class_info.Selectable.GetValueOrDefault();
             c.ID         = class_info.NodeID;
             c.Name       = class_info.Name;
 

@@ -27,16 +27,18 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             var host_address = session.HostAddress.TrimEnd('/');
             
             BasicHttpBinding binding = null;
+            // An https host uses transport security.
+            var use_https = host_address.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
             if (use_sso)
             {
                 // With single sign-on the Windows identity is sent over HTTP transport; otherwise
                 // the binding carries no credentials and the session token alone authenticates.
-                binding = new BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.TransportCredentialOnly);
+                binding = new BasicHttpBinding(use_https ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.TransportCredentialOnly);
                 binding.Security.Transport.ClientCredentialType = System.ServiceModel.HttpClientCredentialType.Windows;
             }
             else
             {
-                binding = new BasicHttpBinding(System.ServiceModel.BasicHttpSecurityMode.None);
+                binding = new BasicHttpBinding(use_https ? System.ServiceModel.BasicHttpSecurityMode.Transport : System.ServiceModel.BasicHttpSecurityMode.None);
             }
 
             _securityClearanceHandler = new RMSecManagementClient(binding, new System.ServiceModel.EndpointAddress(host_address + "/les-services-rmsecmanagement/rmsecmanagement.svc"));

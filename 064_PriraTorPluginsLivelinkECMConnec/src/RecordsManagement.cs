@@ -34,16 +34,17 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             var host_address = session.HostAddress.TrimEnd(new[] { '/' });
             BasicHttpBinding http_binding = null;
             // With single sign-on the request carries Windows credentials over the transport
-            // without message security. Otherwise no transport security or credentials are set,
-            // and only the session token in the header authenticates.
+            // without message security. Otherwise no credentials are set, and only the session
+            // token in the header authenticates. An https host uses transport security.
+            var use_https = host_address.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
             if (use_sso)
             {
-                http_binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
+                http_binding = new BasicHttpBinding(use_https ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.TransportCredentialOnly);
                 http_binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Windows;
             }
             else
             {
-                http_binding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+                http_binding = new BasicHttpBinding(use_https ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             }
 
             _recordsManagementHandler = new RecordsManagementClient(http_binding,
@@ -67,9 +68,9 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
 
         private ClassificationInfo ConvertClassInfo(RMClassDefInfo class_info)
         {
-            // Selectable is nullable on the service side; reading Value throws if the server
-            // leaves it unset. The node id is narrowed from long to int.
-            return new ClassificationInfo() { FileNumber = class_info.FileNumber, Selectable = class_info.Selectable.Value, ID = (int)class_info.NodeID, Name = class_info.Name };
+            // Selectable is nullable on the service side; an unset value reads as false. The node
+            // id is narrowed from long to int.
+            return new ClassificationInfo() { FileNumber = class_info.FileNumber, Selectable = class_info.Selectable.GetValueOrDefault(), ID = (int)class_info.NodeID, Name = class_info.Name };
         }
 
         public ClassificationInfo GetClassificationRoot()

@@ -23,16 +23,17 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             // separator.
             var host_address = session.HostAddress.TrimEnd('/');
             BasicHttpBinding binding = null;
-            // With SSO the Windows identity is sent at the HTTP transport level without TLS;
-            // otherwise no transport security is applied and the token alone authenticates.
+            // With SSO the Windows identity is sent at the HTTP transport level; an https host uses
+            // TLS, otherwise no transport security is applied and the token alone authenticates.
+            bool is_secure = host_address.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
             if (use_sso == true)
             {
-                binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
+                binding = new BasicHttpBinding(is_secure ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.TransportCredentialOnly);
                 binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Windows;
             }
             else
             {
-                binding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+                binding = new BasicHttpBinding(is_secure ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             }
 
 
