@@ -611,7 +611,7 @@ namespace WorkSitePlugin
 
                 //split the query part up into individual numeric + value
                 string[] field_number_and_value = query_part.Split(new char[] { ':' });
-                if (field_number_and_value.Length == 2 && Regex.IsMatch(field_number_and_value[0], @"\d+") == true)
+                if (field_number_and_value.Length == 2 && Regex.IsMatch(field_number_and_value[0], @"^\d+$") == true)
                 {
                     Array.Resize<imProfileAttributeID>(ref attribute_ids, attribute_ids.Length + 1);
                     // Each "n:value" part becomes one custom attribute id and value, with n
