@@ -93,6 +93,7 @@ namespace LaserfichePlugin
                     value_out = form.SelectedItem.FullPath;
                     returnValue = 1;
                 }
+                form.Dispose();
             }
 
             return returnValue;
@@ -154,6 +155,7 @@ namespace LaserfichePlugin
                     PluginLogger.LogUserErrorMessage("Only items of type 'Document' can be imported!");
                 }
             }
+            form.Dispose();
             return returnValue;
         }
 
