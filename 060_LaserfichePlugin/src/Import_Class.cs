@@ -108,7 +108,7 @@ namespace LaserfichePlugin
         /// <returns>Returns 1 if the import is sucessful, -1 for cancelled or 0 for error importing.</returns>
         public int ImportDocument(string import_folder, ref UserConfigurableParameter[] import_parameters, ref string returned_document_path)
         {
-            //Return Value: 0=Error Occurred, 1=Has Imported, -1=Operation Cancelled
+            //Return Value: 0=Operation Cancelled, 1=Has Imported, -1=Error Occurred
             int returnValue = 0;
 
             // Get the default folder path from import parameters.
