@@ -64,6 +64,20 @@ namespace PriraTor.Tests
         });
 
         [Fact]
+        public void KfiBrowseWithABlankMaxRowsStillFindsTheCompany() => OnStaThread(() =>
+        {
+            var connection = LoadPlugin();
+            Assert.True(Connect(connection, _database));
+            var parameters = connection.KFIHandler.FieldBrowseParameters.ToArray();
+            string[] values = new string[1], hidden = new string[1];
+
+            WhenShown(form => { Get<TextBox>(form, "MaxRows_Text").Text = ""; Get<TextBox>(form, "SearchFor_Text").Text = "acme"; Click(form, "Search_Button"); Click(form, "SelectRow_Button"); });
+            Assert.Equal(1, connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden));
+
+            Assert.Equal("Acme Ltd", values[0]);
+        });
+
+        [Fact]
         public void OutputAttachesTheScanAsAHistoryToTheContactChosenInTheForm() => OnStaThread(() =>
         {
             var connection = LoadPlugin();
