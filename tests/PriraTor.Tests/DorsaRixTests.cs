@@ -96,6 +96,21 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void DorsaRixUploadStopsWhenTheServerRefusesToCreateItsFolder()
+        {
+            var connection = Connected();
+            // No domain "Sales", so the server refuses to create the folder.
+            var fields = new[] { Field("Folder", "Sales\\Q1"), Field("Document Name", "INV-7") };
+            var parameters = new UserConfigurableParameter[0];
+            IStatusProvider status = new Status();
+
+            Assert.False(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf", "%PDF-1.4 invoice"), "", ref fields, ref parameters, ref status));
+
+            Assert.DoesNotContain("UploadFileChunk", _server.Calls);
+            Assert.Contains(_log.UserErrors, e => e.StartsWith("Unable to create folder path"));
+        }
+
+        [Fact]
         public void DorsaRixImportDownloadsDocumentChosenInLibrary()
         {
             _server.AddDocument("Accounts/Invoices/inv.pdf", System.Text.Encoding.ASCII.GetBytes("%PDF-1.4 stored"));
