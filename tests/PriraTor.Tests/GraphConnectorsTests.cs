@@ -144,6 +144,16 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void OneDriveJobOutput_AFailedUploadIsAFailureNotACancel()
+        {
+            var (connector, context, connection) = OneDrive();
+            var (output, settings) = Action<IJobOutputDocument>(connector, context, "OutputDocument");
+            settings["OutputFolder"].Value = _ann.DriveId + " | item-none";
+
+            Assert.Equal(ActionResult.Failure, output.OutputDocument(context, connection, settings, Write("out.pdf", "%PDF out"), new DocumentReferences(), new DocumentInfo()));
+        }
+
+        [Fact]
         public void OneDriveRoutingOutput_UploadsTheDocumentIntoTheOutputFolder()
         {
             var (connector, context, connection) = OneDrive();
@@ -425,6 +435,21 @@ namespace PriraTor.Tests
             Assert.Contains("Subject: Routed", text);
             Assert.Contains("bob@example.com", text);
             Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("%PDF routed")), text);
+        }
+
+        [Fact]
+        public void OutlookRoutingImport_AnAttachmentTokenInTheSubjectIsNotExpandedInTheName()
+        {
+            var (connector, context, connection) = Outlook();
+            _server.AddMessage("ann", "inbox", "Bill <<Attachment:Number>>", "bob@example.com", DateTimeOffset.UtcNow.AddHours(-1), ("bill.pdf", Encoding.UTF8.GetBytes("%PDF bill")));
+            var (import, settings) = Action<IRoutingImportDocuments>(connector, context, "ImportDocuments");
+            settings["CreateEmlFileFromEmail"].Value = "true";
+            settings["EmailDocumentBaseName"].Value = "<<Email:Subject>>";
+            string target = Path.Combine(_temp, "in");
+
+            Assert.Equal(ActionResult.Success, import.ImportDocuments(context, connection, settings, new[] { "*.pdf" }, new string[0], target, out _, new DocumentReferences()));
+
+            Assert.DoesNotContain("0", Path.GetFileName(Directory.GetFiles(target, "*", SearchOption.AllDirectories).Single()));
         }
 
         #endregion
