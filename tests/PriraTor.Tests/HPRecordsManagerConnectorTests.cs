@@ -161,6 +161,25 @@ namespace PriraTor.Tests
             Assert.Equal("%PDF-1.4 scan", StoredDocument(record));
         }
 
+        [Fact]
+        public void UploadDocument_AppendingToARecordThatIsNotFound_FailsWithTheLookupError()
+        {
+            var (upload, settings) = Action<IUploadDocument>("UploadDocument");
+            var connection = Connection();
+            var definition = new FieldSetDefinition("Root", false);
+            Assert.Equal(ActionResult.Success, upload.GetBuiltinUploadFields(_application_context, connection, settings, definition));
+            var fields = FieldSet.FromDefinition(definition.AsReadOnly());
+            ((TargetField)fields["Record To Append To"]).Value = "D26/99";
+            ((TargetField)fields["Record To Append To"]).IsIgnored = false;
+            // No error boxes, so the job's errors are only collected.
+            using (var context = new ConnectorContext(_connector, _context, null, _owner, DialogFilter.None, false))
+            {
+                Assert.Equal(ActionResult.Failure, upload.UploadDocument(context, connection, settings, fields, Write("scan.pdf", "%PDF-1.4 scan"), null, new DocumentReferences(), new DocumentInfo()));
+
+                Assert.DoesNotContain("Upload document exception", context.GetUserErrorMessage(""));
+            }
+        }
+
         /// <summary>The browse fields that open the SDK's choose-one window: the field takes what the user picks there.</summary>
         [Theory]
         [InlineData("BrowseLookupSetItems", "LookupSet", "Colours", "Green", "Green")]
