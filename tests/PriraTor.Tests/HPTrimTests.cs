@@ -138,6 +138,26 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void KfiBrowse_CancellingTheAppendOrOverwriteQuestionKeepsTheFieldsValue()
+        {
+            var field = Field(PriraTor.Plugins.HP.TRIM.Interfaces.TrimFieldBrowseTypes.Records);
+            Drive(picker => Choose(picker, "D26/8  Invoice 100"),
+                  question => Find<Button>(question, "Right_Button").PerformClick());
+
+            Assert.Equal("F26/7", _trim.BrowseKfiField(0, field, "F26/7"));
+        }
+
+        [Fact]
+        public void Upload_ALocationSearchWithoutForceNewUsesTheLocationFound()
+        {
+            Assert.True(Upload("Scan One,TYPE||PERSON||SURNAME||Smith||GIVENNAMES||Ann", out PluginDocumentReference reference, out string error, "Title", "AuthorLoc"), error);
+
+            XDocument database = XDocument.Load(Path.Combine(_database, "database.xml"));
+            Assert.Single(database.Root.Elements("Location"));
+            Assert.Equal("1", (string)database.Root.Elements("Record").Single(r => (string)r.Attribute("Number") == reference.DocumentId).Attribute("AuthorLoc"));
+        }
+
+        [Fact]
         public void Upload_AnIndexRowBecomesARecordInItsContainer()
         {
             Assert.True(Upload("Scan One,F26/7,Document", out PluginDocumentReference reference, out string error, "Title", "Container", "Record Type"), error);
