@@ -331,5 +331,21 @@ namespace PriraTor.Tests
                 Assert.Equal("doc.txt", (string)task["files"][0]["name"]);
             }
         }
+
+        [Fact]
+        public void WebServiceHost_WildcardHostName_StartsAndAnswersOnLoopback()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var logger = new GalmeVik.WebServices.WebLogger();
+            using (var host = new PriraTor.WebServices.Hosting.WebServiceHost(logger))
+            {
+                host.Start(new PriraTor.WebServices.Hosting.StartOptions(logger, $"http://+:{port}/"));
+                var response = new HttpClient().GetAsync($"http://127.0.0.1:{port}/none").Result;
+                Assert.Equal(HttpStatusCode.NotFound, response.StatusCode);
+            }
+        }
     }
 }
