@@ -127,6 +127,26 @@ namespace PriraTor.Tests
             Assert.Empty(XDocument.Load(Path.Combine(_repository, "repository.xml")).Descendants("Document").Where(d => (string)d.Attribute("Name") == "scan"));
         }
 
+        [Theory]
+        [InlineData("String", "INV-[0-9]+|CR-[0-9]+", "INV-7 draft")]
+        [InlineData("Short", "", "65000")]
+        public void UploadRefusesValueOutsideTemplateFieldLimits(string type, string regex, string value)
+        {
+            string file = Path.Combine(_repository, "repository.xml");
+            var repository = XDocument.Load(file);
+            repository.Descendants("Template").Single().Add(new XElement("Field", new XAttribute("Name", "Ref"), new XAttribute("Type", type), new XAttribute("Regex", regex)));
+            repository.Save(file);
+            var connection = Connect();
+            var fields = UploadFields(connection, ("Parent Folder/Document", "\\Invoices"), ("Template", "Invoice"))
+                .Concat(new[] { Custom("InvNo", "INV-1", "String"), Custom("Ref", value, type) }).ToArray();
+            var parameters = connection.UploadHandler.UploadParameters;
+            IStatusProvider status = null;
+
+            Assert.False(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf", "%PDF-1.4 scan"), "", ref fields, ref parameters, ref status));
+
+            Assert.Empty(XDocument.Load(file).Descendants("Document").Where(d => (string)d.Attribute("Name") == "scan"));
+        }
+
         [Fact]
         public void ImportExportsDocumentPickedInRepositoryBrowser()
         {
