@@ -100,5 +100,15 @@ namespace PriraTor.Tests
             Assert.True(failed);
             Assert.Throws<FormatException>(() => "2*x".CalculateNumericExpression(true, out failed));
         }
+
+        [Fact]
+        public void PaperDetails_setting_one_side_keeps_the_other_side_in_place()
+        {
+            var paper = new PriraTor.Drawing.PaperDetails(8.5m, 11m, PriraTor.Models.PaperSizeUnits.Inch);
+            paper.PaperLength = 5m;
+            Assert.Equal((8.5m, 5m), (paper.PaperWidth, paper.PaperLength));
+            paper.PaperWidth = 4m;
+            Assert.Equal((4m, 5m), (paper.PaperWidth, paper.PaperLength));
+        }
     }
 }
