@@ -301,5 +301,81 @@ namespace PriraTor.Tests
 
             Assert.Equal("<<F2>>", kfi.IndexFiles[0].CsvDataFormat);
         }
+
+        [Fact]
+        public void CheckOnlyValidationReportsAMissingDefaultWithoutAddingIt()
+        {
+            var settings = PriraTorSettings.Default();
+
+            Assert.False(SettingsValidator.ValidateFullConfig(settings, false));
+            Assert.False(settings.UserSettings.Uploads.ContainsName("_Default"));
+        }
+
+        [Fact]
+        public void JobWithoutAScanProfileListIsReportedNotThrown()
+        {
+            var settings = NewSettings();
+            settings.UserSettings.Jobs["Invoices"].ScanProfiles = null;
+
+            Assert.False(SettingsValidator.ValidateFullConfig(settings, false));
+        }
+
+        [Fact]
+        public void PageStatsReadBackUnderACommaDecimalCulture()
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                var config = new IniConfig();
+                IniSerialiser.Serialise(new GridPageStats { ProcessedCount = 3, LeftMin = 0.5, LeftMax = 1.25, LeftAverage = 0.75 }, "FirstPageStats0", "Grid", config);
+
+                var loaded = new GridPageStats();
+                IniSerialiser.Deserialise(loaded, "FirstPageStats0", "Grid", PrimaryMetaSettings.Now(), config);
+
+                Assert.Equal(new[] { 0.5, 1.25, 0.75 }, new[] { loaded.LeftMin, loaded.LeftMax, loaded.LeftAverage });
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void LegacyFractionalCustomHeightMovesIntoTheScanProfile()
+        {
+            var path = Path.Combine(_folder, "Height.cfg");
+            File.WriteAllText(path,
+                "[Settings]\r\nBuildVersion=3100\r\nSettingNames=J\r\n\r\n[Settings_J]\r\nBuildVersion=3100\r\nCustomHeight=11.69\r\n");
+
+            var (settings, _) = Load(path);
+
+            Assert.Equal(11.69, settings.UserSettings.Jobs["J"].ScanProfiles.Single().CustomHeight);
+        }
+
+        [Fact]
+        public void UploadColumnWidthsLongerThanTheDefaultsAreSavedAndReadBack()
+        {
+            var settings = NewSettings();
+            settings.UserSettings.UploadColumnWidths = Enumerable.Range(1, 9).Select(i => i * 10).ToList();
+
+            var (loaded, _) = Load(Save(settings, new IniConfig(), "PriraTor.cfg"));
+
+            Assert.Equal(new[] { 10, 20, 30, 40, 50, 60, 70, 80 }, loaded.UserSettings.UploadColumnWidths);
+        }
+
+        [Fact]
+        public void LegacyAnnotationStylesInTheSettingsSectionSurviveTheUpgrade()
+        {
+            var path = Path.Combine(_folder, "Annotations.cfg");
+            File.WriteAllText(path,
+                "[Settings]\r\nBuildVersion=3100\r\nEllipseTool_BackStyle=3001\r\nHighlight_PenFillStyle=5507\r\n");
+
+            var (settings, _) = Load(path);
+
+            var tools = settings.UserSettings.AnnotationTools;
+            Assert.Equal(AnnotationBackStyles.BackStyleOpaque, tools.EllipseToolBackStyle);
+            Assert.Equal(AnnotationFillStyles.PenFillStyleCross, tools.HighlightPenFillStyle);
+        }
     }
 }
