@@ -140,6 +140,29 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void KfiBrowseLookup_V1DocumentSearchKeepsToTheStartFolder()
+        {
+            var other = _server.AddFolder(LIBRARY, (string)_server.AddWorkspace(LIBRARY, "Acme - Sale", "C001", "M02")["id"], "Correspondence");
+            _server.AddDocument(LIBRARY, (string)_folder["id"], new JObject { ["name"] = "Letter" }, new byte[0]);
+            var wanted = _server.AddDocument(LIBRARY, (string)other["id"], new JObject { ["name"] = "Letter" }, new byte[0]);
+            var connector = ClientConnector();
+            using (var application_context = new ConnectorContext(connector, _context))
+            {
+                var browse = Action<IKfiBrowse>(connector, "BrowseLookup");
+                var field = _manager.InitialiseActionSettings(connector, browse, application_context);
+                field["LookupQuery"].Value = "Document/Name/Equals/Letter";
+                field["ReturnFormat"].Value = "{Number}";
+                field["RootFolder"].Value = (string)other["id"];
+                var v1 = Connection(connector, application_context);
+                v1["ConnectorVersion"].Value = "V1";
+                var display = new List<string>();
+
+                Assert.Equal(ActionResult.Success, browse.ShowBrowseDialog(application_context, v1, field, display, new List<string>()));
+                Assert.Equal(new[] { (string)wanted["document_number"] }, display);
+            }
+        }
+
+        [Fact]
         public void Validation_CustomAttributeValuesMustBeOnTheServer()
         {
             var connector = ClientConnector();
@@ -326,6 +349,27 @@ namespace PriraTor.Tests
             Assert.Equal(PriraTor.Connectors.Sdk.Service.StatusCodes.Success, revised.Status);
             var second = _server[LIBRARY].Documents.Single(d => (int)d["version"] == 2);
             Assert.Equal("%PDF letter, signed", Encoding.ASCII.GetString(_server[LIBRARY].Contents[(string)second["id"]]));
+        }
+
+        [Fact]
+        public async Task ServiceUpload_ClassSetToInheritTakesTheFolderClass()
+        {
+            _folder["profile"]["class"] = "LEASE";
+            var (upload, connection, settings) = Provider<PriraTor.Connectors.Sdk.Service.Actions.IUpload>("UploadDocumentProvider");
+            var definition = (PriraTor.Connectors.Sdk.Service.Actions.Upload.IFieldSetDefinition)Server027("Connectors.Upload.FieldSetDefinition", "Root", false);
+            Assert.Equal(PriraTor.Connectors.Sdk.Service.StatusCodes.Success, (await upload.GetBuiltinUploadFieldsAsync(_serviceContext, connection, new ClientAuthorisation(), settings, definition, CancellationToken.None)).Status);
+            var read_only = definition.GetType().GetMethod("AsReadOnly", Type.EmptyTypes).Invoke(definition, null);
+            var fields = (PriraTor.Connectors.Sdk.Service.Actions.Upload.IFieldSet)_server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSet").GetMethod("FromDefinition").Invoke(null, new[] { read_only });
+            fields.BuiltinFields["Folder"].Value = (string)_folder["id"];
+            fields.BuiltinFields["Description"].Value = "Lease schedule";
+            fields.BuiltinFields["Class"].Value = "INHERIT_FROM_FOLDER";
+            var document = Path.Combine(_temp, "schedule.pdf");
+            File.WriteAllText(document, "%PDF schedule");
+
+            var created = await upload.UploadDocumentAsync(_serviceContext, connection, new ClientAuthorisation(), settings, fields, document, null, (IDocumentReferenceCollection)Server027("Connectors.DocumentReferences"), CancellationToken.None);
+
+            Assert.Equal(PriraTor.Connectors.Sdk.Service.StatusCodes.Success, created.Status);
+            Assert.Equal("LEASE", (string)_server[LIBRARY].Documents.Single()["class"]);
         }
 
         private sealed class WebLogger : IWebLogger
