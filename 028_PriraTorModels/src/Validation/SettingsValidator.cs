@@ -14,10 +14,11 @@ namespace PriraTor.Models.Validation
         public static bool ValidateFullConfig(PriraTorSettings settings, bool attempt_repair) {
             /* Ensure UserSettings has valid default Jobs, Kfis, Uploads, Routes and Barcode Collections */
             var uv = new UserSettingsRules.ValidateJobs();
-            // If the collection has no default and attempt_repair is true, this callback adds a clone
-            // of the built-in default named "_Default". The collection rules come before the item rules, so the added
+            // If the collection has no default, this callback adds a clone of the built-in default
+            // named "_Default"; without attempt_repair no callback is given and the rule only reports
+            // the missing default. The collection rules come before the item rules, so the added
             // entry is itself checked for name, meta and uid.
-            uv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Job>(jobs => { if (attempt_repair) jobs.Add(Job.Default().CloneAsNew("_Default")); }));
+            uv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Job>(attempt_repair ? jobs => jobs.Add(Job.Default().CloneAsNew("_Default")) : null));
             uv.ItemValidator.AddRule(new IPrimaryObjectRules.HasName<Job>());
             uv.ItemValidator.AddRule(new IPrimaryObjectRules.HasMeta<Job>());
             // HasUid skips items with a null Meta. HasMeta reports those items instead, without
@@ -31,7 +32,7 @@ namespace PriraTor.Models.Validation
             uv.ItemValidator.AddRule(new JobRules.AllScanningProfilesEnhancementProfileExists(attempt_repair));
 
             var kv = new UserSettingsRules.ValidateKfis();
-            kv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Kfi>(kfis => { if (attempt_repair) kfis.Add(Kfi.Default().CloneAsNew("_Default")); }));
+            kv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Kfi>(attempt_repair ? kfis => kfis.Add(Kfi.Default().CloneAsNew("_Default")) : null));
             kv.ItemValidator.AddRule(new IPrimaryObjectRules.HasName<Kfi>());
             kv.ItemValidator.AddRule(new IPrimaryObjectRules.HasMeta<Kfi>());
             kv.ItemValidator.AddRule(new IPrimaryObjectRules.HasUid<Kfi>(attempt_repair));
@@ -42,25 +43,25 @@ namespace PriraTor.Models.Validation
             kv.ItemValidator.AddRule(kov);
 
             var uv1 = new UserSettingsRules.ValidateUploads();
-            uv1.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Upload>(uploads => { if (attempt_repair) uploads.Add(Upload.Default().CloneAsNew("_Default")); }));
+            uv1.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Upload>(attempt_repair ? uploads => uploads.Add(Upload.Default().CloneAsNew("_Default")) : null));
             uv1.ItemValidator.AddRule(new IPrimaryObjectRules.HasName<Upload>());
             uv1.ItemValidator.AddRule(new IPrimaryObjectRules.HasMeta<Upload>());
             uv1.ItemValidator.AddRule(new IPrimaryObjectRules.HasUid<Upload>(attempt_repair));
 
             var urv = new UserSettingsRules.ValidateRoutes();
-            urv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Route>(routes => { if (attempt_repair) routes.Add(Route.Default().CloneAsNew("_Default")); }));
+            urv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Route>(attempt_repair ? routes => routes.Add(Route.Default().CloneAsNew("_Default")) : null));
             urv.ItemValidator.AddRule(new IPrimaryObjectRules.HasName<Route>());
             urv.ItemValidator.AddRule(new IPrimaryObjectRules.HasMeta<Route>());
             urv.ItemValidator.AddRule(new IPrimaryObjectRules.HasUid<Route>(attempt_repair));
 
             var bv = new UserSettingsRules.ValidateBarcodes();
-            bv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Barcode>(barcodes => { if (attempt_repair) barcodes.Add(Barcode.Default().CloneAsNew("_Default")); }));
+            bv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Barcode>(attempt_repair ? barcodes => barcodes.Add(Barcode.Default().CloneAsNew("_Default")) : null));
             bv.ItemValidator.AddRule(new IPrimaryObjectRules.HasName<Barcode>());
             bv.ItemValidator.AddRule(new IPrimaryObjectRules.HasMeta<Barcode>());
             bv.ItemValidator.AddRule(new IPrimaryObjectRules.HasUid<Barcode>(attempt_repair));
 
             var rv = new UserSettingsRules.ValidateReports();
-            rv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Report>(reports => { if (attempt_repair) reports.Add(Report.Default().CloneAsNew("_Default")); }));
+            rv.CollectionValidator.AddRule(new PrimaryCollectionRules.HasDefault<Report>(attempt_repair ? reports => reports.Add(Report.Default().CloneAsNew("_Default")) : null));
             rv.ItemValidator.AddRule(new IPrimaryObjectRules.HasName<Report>());
             rv.ItemValidator.AddRule(new IPrimaryObjectRules.HasMeta<Report>());
             rv.ItemValidator.AddRule(new IPrimaryObjectRules.HasUid<Report>(attempt_repair));
@@ -90,7 +91,7 @@ namespace PriraTor.Models.Validation
                 .AddRule(evus)
                 .GetFailures(settings).ToList();
 
-            return valid_result.All(failure_result => attempt_repair && failure_result.RepairStatus == RepairStatuses.RepairSucceeded);
+            return valid_result.All(failure_result => failure_result.RepairStatus == RepairStatuses.RepairSucceeded);
         }
     }
 }

@@ -188,8 +188,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             config.SaveChangedSetting(section_name, prefix + "ComparisonType", (int)_defaultDiscoveryProfile.ComparisonType, (int)discovery_profile.ComparisonType);
             // Both the default and the current search area are formatted with the same config
             // culture. The change check therefore compares two strings formatted the same way.
-            var old_discovery_custom_search_area = SerialiseDiscoveryCustomSearchArea(_defaultDiscoveryProfile, config.CultureInfo);
-            var new_discovery_custom_search_area = SerialiseDiscoveryCustomSearchArea(discovery_profile, config.CultureInfo);
+            var old_discovery_custom_search_area = SerialiseDiscoveryCustomSearchArea(_defaultDiscoveryProfile);
+            var new_discovery_custom_search_area = SerialiseDiscoveryCustomSearchArea(discovery_profile);
             config.SaveChangedSetting(section_name, prefix + "DiscoveryCustomSearchArea", old_discovery_custom_search_area, new_discovery_custom_search_area);
             config.SaveChangedSetting(section_name, prefix + "DiscoveryDateFrom", _defaultDiscoveryProfile.DiscoveryDateFrom, discovery_profile.DiscoveryDateFrom);
             config.SaveChangedSetting(section_name, prefix + "DiscoveryDateTo", _defaultDiscoveryProfile.DiscoveryDateTo, discovery_profile.DiscoveryDateTo);

@@ -204,12 +204,11 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             {
                 // The default is serialised so that, when the key is missing, deserialising it
                 // gives the default profile's area and not an empty one.
-                var default_discovery_profile_custom_search_area_serialised = SerialiseDiscoveryCustomSearchArea(_defaultDiscoveryProfile, config.CultureInfo);
+                var default_discovery_profile_custom_search_area_serialised = SerialiseDiscoveryCustomSearchArea(_defaultDiscoveryProfile);
 
                 DeserialiseDiscoveryCustomSearchArea(
                     discovery_profile,
-                    config.GetSetting(section_name, "DiscoveryCustomSearchArea" + parent_suffix, default_discovery_profile_custom_search_area_serialised),
-                    config.CultureInfo);
+                    config.GetSetting(section_name, "DiscoveryCustomSearchArea" + parent_suffix, default_discovery_profile_custom_search_area_serialised));
                 // The integer is cast to DiscoveryAreas without a range check, so a value outside
                 // the enum's defined members is stored as it is.
                 discovery_profile.DiscoverySearchArea = (DiscoveryAreas) config.GetSetting(section_name, "SearchZoneSize" + parent_suffix, 0);

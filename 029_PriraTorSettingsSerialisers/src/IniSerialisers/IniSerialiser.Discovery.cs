@@ -28,9 +28,9 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 
             // The default is built by serialising the default profile's area with the same
             // culture. This way, a missing key parses back to exactly the default four values.
-            string search_area = SerialiseDiscoveryCustomSearchArea(_defaultDiscoveryProfile, config.CultureInfo);
+            string search_area = SerialiseDiscoveryCustomSearchArea(_defaultDiscoveryProfile);
             deserialise_result.CombineWith(
-                DeserialiseDiscoveryCustomSearchArea(discovery_profile, config.GetSetting(section_name, prefix + "DiscoveryCustomSearchArea", search_area), config.CultureInfo));
+                DeserialiseDiscoveryCustomSearchArea(discovery_profile, config.GetSetting(section_name, prefix + "DiscoveryCustomSearchArea", search_area)));
 
             discovery_profile.DiscoveryDateFrom = config.GetSetting(section_name, prefix + "DiscoveryDateFrom", _defaultDiscoveryProfile.DiscoveryDateFrom);
             discovery_profile.DiscoveryDateTo = config.GetSetting(section_name, prefix + "DiscoveryDateTo", _defaultDiscoveryProfile.DiscoveryDateTo);
@@ -111,7 +111,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
         /// example, 10,20,300,400. The parse side splits on ',' with the invariant culture, so the
         /// two must stay in step.
         /// </summary>
-        private static string SerialiseDiscoveryCustomSearchArea(DiscoveryProfile discovery_profile, System.Globalization.CultureInfo culture_info)
+        private static string SerialiseDiscoveryCustomSearchArea(DiscoveryProfile discovery_profile)
         {
             return discovery_profile.DiscoveryCustomSearchAreaLeft.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 + discovery_profile.DiscoveryCustomSearchAreaTop.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
@@ -124,7 +124,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
         /// numbers, or parsing throws, all four edges are reset to the default profile's values.
         /// The returned result is always empty. Problems are only logged.
         /// </summary>
-        private static DeserialiseResult DeserialiseDiscoveryCustomSearchArea(DiscoveryProfile discovery_profile, string search_area, System.Globalization.CultureInfo culture_info)
+        private static DeserialiseResult DeserialiseDiscoveryCustomSearchArea(DiscoveryProfile discovery_profile, string search_area)
         {
             DeserialiseResult deserialise_result = new DeserialiseResult();
 
