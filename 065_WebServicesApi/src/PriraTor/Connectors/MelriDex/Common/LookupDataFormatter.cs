@@ -27,10 +27,10 @@ namespace PriraTor.Connectors.MelriDex.Common
         public static IEnumerable<Dictionary<string, string>> Parse(string input_value)
         {
             // Empty rows and fields are dropped, so an empty input yields no dictionaries.
-            string[] rows = input_value.Split(new[] { ROW_DELIMITER }, StringSplitOptions.RemoveEmptyEntries);
+            string[] rows = SplitOnUnescaped(input_value, ROW_DELIMITER);
             foreach (string row in rows)
             {
-                string[] fields = row.Split(new[] { FIELD_DELIMITER }, StringSplitOptions.RemoveEmptyEntries);
+                string[] fields = SplitOnUnescaped(row, FIELD_DELIMITER);
                 var result = new Dictionary<string, string>();
 
                 foreach (string field in fields)
@@ -86,6 +86,39 @@ namespace PriraTor.Connectors.MelriDex.Common
             }
 
             return build.ToString();
+        }
+
+        private static string[] SplitOnUnescaped(string input_value, string delimiter)
+        {
+            // Escaped characters are kept with their escape; empty parts are dropped.
+            var parts = new List<string>();
+            var current = new StringBuilder();
+            for (int i = 0; i < input_value.Length; i++)
+            {
+                if (input_value[i] == ESCAPE_CHARACTER && i + 1 < input_value.Length)
+                {
+                    current.Append(input_value[i]).Append(input_value[i + 1]);
+                    i++;
+                }
+                else if (string.CompareOrdinal(input_value, i, delimiter, 0, delimiter.Length) == 0)
+                {
+                    if (current.Length > 0)
+                    {
+                        parts.Add(current.ToString());
+                    }
+                    current.Clear();
+                    i += delimiter.Length - 1;
+                }
+                else
+                {
+                    current.Append(input_value[i]);
+                }
+            }
+            if (current.Length > 0)
+            {
+                parts.Add(current.ToString());
+            }
+            return parts.ToArray();
         }
 
     }
