@@ -47,7 +47,7 @@ namespace PriraTor.Connectors.MelriDex.Library
             }
             else
             {
-                binding = new BasicHttpBinding(BasicHttpSecurityMode.None);
+                binding = new BasicHttpBinding(Session.AuthenticationType == AuthenticationTypes.Windows ? BasicHttpSecurityMode.TransportCredentialOnly : BasicHttpSecurityMode.None);
             }
 
             binding.OpenTimeout = Session.Timeout;
