@@ -193,7 +193,7 @@ namespace PriraTor.Connectors.MelriDex.Service
         public bool IsDisposed { get; private set; }
 
         /// <summary>
-        /// Only disposes the pooled connections. The semaphore is not released or disposed here.
+        /// Disposes the pooled connections, then the semaphore.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
@@ -202,7 +202,12 @@ namespace PriraTor.Connectors.MelriDex.Service
                 this.IsDisposed = true;
                 if (disposing == true)
                 {
-                    foreach (var connection in this._connections)
+                    List<PooledConnection> connections;
+                    lock (this._locker)
+                    {
+                        connections = new List<PooledConnection>(this._connections);
+                    }
+                    foreach (var connection in connections)
                     {
                         try
                         {
@@ -212,6 +217,8 @@ namespace PriraTor.Connectors.MelriDex.Service
                         }
                         catch { }
                     }
+
+                    this._sync.Dispose();
                 }
             }
         }
