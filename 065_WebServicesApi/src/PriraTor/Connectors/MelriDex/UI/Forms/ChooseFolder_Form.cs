@@ -147,8 +147,8 @@ namespace PriraTor.Connectors.MelriDex.UI.Forms
 					// get the full path to this node
 					var fullPathToNode = selected_node.FullPath;
 
-					// if a root folder has been specified then prepend it
-					if( !string.IsNullOrEmpty( this._properties.RootFolderPath ) )
+					// if a root folder has been specified and the path does not already start with it then prepend it
+					if( !string.IsNullOrEmpty( this._properties.RootFolderPath ) && !fullPathToNode.StartsWith( this._properties.RootFolderPath, StringComparison.Ordinal ) )
 					{
 						fullPathToNode = Path.Combine( this._properties.RootFolderPath, selected_node.FullPath );
 					}
