@@ -213,6 +213,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
 
                 NotifyPropertyChanged(nameof(CanAddPropertySets));
                 SaveCommand.RaiseCanExecuteChanged();
+                AddPropertySetCommand.RaiseCanExecuteChanged();
             }
         }
 
@@ -339,7 +340,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
             DocumentTypes = GetDocumentTypeOptions();
             // Assigning through the property setter loads the document type's own property set.
             // When "Generic" is absent, this fetches a definition from the server during load.
-            SelectedDocumentType = DocumentTypes.First();
+            SelectedDocumentType = DocumentTypes.FirstOrDefault();
             PropertySets = GetPropertySetOptions();
             
             // SelectedPropertySet is only preselected for Generic. For Generic, CanAddPropertySet
@@ -599,7 +600,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
 
             // A failed fetch is shown to the user but not returned; the list still gets the
             // Generic option if allowed. If publishing requires a type and the fetch fails, the
-            // list is empty and OnLoad's First() throws.
+            // list is empty and OnLoad selects no type.
             if (!document_types_result.Success)
             {
                 OnLogUserError("Get document types failed - " + document_types_result.ErrorMessage);
@@ -655,9 +656,9 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
 
             if (property_sets_result.Success)
             {
-                // The query is deferred, so each enumeration re-runs the projection and creates
-                // new option objects.
-                return property_sets_result.Value.Select(i => new PropertySetOption(i.Caption, i));
+                // The projection is materialised once, so every enumeration yields the same
+                // option objects.
+                return property_sets_result.Value.Select(i => new PropertySetOption(i.Caption, i)).ToList();
             }
             else
             {
