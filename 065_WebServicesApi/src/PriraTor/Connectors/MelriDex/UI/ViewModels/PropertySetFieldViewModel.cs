@@ -98,8 +98,8 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
                     case EditorTypes.Combo:
                     case EditorTypes.List:
                         // A required list or combo value must be one of the loaded items; if
-                        // loading failed ListItems is null and this cast throws.
-                        if (!((IEnumerable<object>)ListItems).Contains(Value))
+                        // loading failed ListItems is null and the value is not valid.
+                        if (ListItems == null || !((IEnumerable<object>)ListItems).Contains(Value))
                         {
                             return false;
                         }
