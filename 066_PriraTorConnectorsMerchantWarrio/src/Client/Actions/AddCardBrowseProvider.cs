@@ -163,6 +163,8 @@ namespace PriraTor.Connectors.MerchantWarrior.Client.Actions
                 AddCardResponse response = add_card_task.Result;
 
                 Array.Resize(ref browse_values, 2);
+                save_success = true;
+                new_browse_values = browse_values;
             }
             catch (Exception ex)
             {
