@@ -321,6 +321,10 @@ namespace PriraTor.Plugins.Mitanor
             this.UseWaitCursor = true;
             
             ValidateConnection();
+            if (this.DialogResult == DialogResult.Abort)
+            {
+                return;
+            }
             
             TreeView.BeginUpdate();
 
