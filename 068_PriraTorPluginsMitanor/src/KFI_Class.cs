@@ -67,8 +67,7 @@ namespace PriraTor.Plugins.Mitanor
 
                 if (browse_type == BROWSE_TYPE_CATEGORIES)
                 {
-                    ChooseCategory_Form cat_form = new ChooseCategory_Form(_connection.PluginLogger, _connection.MitanorConnector, "Select a Category ID");
-
+                    using (ChooseCategory_Form cat_form = new ChooseCategory_Form(_connection.PluginLogger, _connection.MitanorConnector, "Select a Category ID"))
                     if (cat_form.ShowDialog() == DialogResult.OK)
                     {
                         values_out[0] = NodeHelper_Class.GetIdString(cat_form.SelectedItem);
@@ -77,8 +76,7 @@ namespace PriraTor.Plugins.Mitanor
                 }
                 else if (browse_type == BROWSE_TYPE_FOLDER)
                 {
-                    ChooseFolder_Form folder_form = new ChooseFolder_Form(_connection.PluginLogger, _connection.MitanorConnector, CanSelectType_Enum.Any);
-
+                    using (ChooseFolder_Form folder_form = new ChooseFolder_Form(_connection.PluginLogger, _connection.MitanorConnector, CanSelectType_Enum.Any))
                     if (folder_form.ShowDialog() == DialogResult.OK)
                     {
                         values_out[0] = NodeHelper_Class.GetIdString(folder_form.SelectedNode);
