@@ -54,16 +54,23 @@ namespace PriraTor.Plugins.Mitanor
 
             string file_name = Path.GetFileName(document_path);
 
-            // With an empty share path this combines to just the file name, which is still passed
-            // to the output form.
-            string copied_file_path = Path.Combine(share_path, file_name);
+            // With an empty share path the original document path is passed to the output form.
+            string copied_file_path = string.IsNullOrEmpty(share_path) ? document_path : Path.Combine(share_path, file_name);
 
             if (!string.IsNullOrEmpty(share_path))
             {
                 _connection.PluginLogger.LogPluginMessage("Copying document to new path : " + copied_file_path, PluginDebugLevel.Debug);
 
                 // Copy the file across
-                File.Copy(document_path, copied_file_path);
+                try
+                {
+                    File.Copy(document_path, copied_file_path);
+                }
+                catch (IOException)
+                {
+                    _connection.PluginLogger.LogUserErrorMessage("Unable to save doument to share path!");
+                    return (int)OutputReturnValue.ERROR;
+                }
 
                 if (!File.Exists(copied_file_path))
                 {
@@ -72,8 +79,9 @@ namespace PriraTor.Plugins.Mitanor
                 }
             }
 
-            OutputDocument_Form output_form = new OutputDocument_Form(_connection);
-            DialogResult res = output_form.ShowDialog(copied_file_path);
+            DialogResult res;
+            using (OutputDocument_Form output_form = new OutputDocument_Form(_connection))
+                res = output_form.ShowDialog(copied_file_path);
 
             // Any dialog result other than OK and Abort is reported as Cancel.
             int rtn_code = (int)OutputReturnValue.Cancel;
