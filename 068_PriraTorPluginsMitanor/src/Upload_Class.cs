@@ -236,6 +236,7 @@ namespace PriraTor.Plugins.Mitanor
                             field_value = NodeHelper_Class.GetIdString(ctg_dlg.SelectedItem);
                             resultValue = (int)PriraTor.PluginCallbackResult.ValueChanged;
                         }
+                        ctg_dlg.Dispose();
                         break;
 
                     case FIELD_NAME_PARENT_CONTAINER:
@@ -246,6 +247,7 @@ namespace PriraTor.Plugins.Mitanor
                             field_value = NodeHelper_Class.GetIdString(container_dlg.SelectedNode);
                             resultValue = (int)PriraTor.PluginCallbackResult.ValueChanged;
                         }
+                        container_dlg.Dispose();
                         break;
 
                     case FIELD_NAME_PARENT_ANY:
@@ -256,6 +258,7 @@ namespace PriraTor.Plugins.Mitanor
                             field_value = NodeHelper_Class.GetIdString(any_dlg.SelectedNode);
                             resultValue = (int)PriraTor.PluginCallbackResult.ValueChanged;
                         }
+                        any_dlg.Dispose();
                         break;
 
                     case FIELD_NAME_PARENT_FOLDER:
@@ -266,6 +269,7 @@ namespace PriraTor.Plugins.Mitanor
                             field_value = NodeHelper_Class.GetIdString(folder_dlg.SelectedNode);
                             resultValue = (int)PriraTor.PluginCallbackResult.ValueChanged;
                         }
+                        folder_dlg.Dispose();
                         break;
 
                     case FIELD_NAME_KEYWORDS:
@@ -421,6 +425,7 @@ namespace PriraTor.Plugins.Mitanor
             // whichever call ran last.
             bool result = false;
             string destPath = "";
+            bool copiedToShare = false;
 
             try
             {
@@ -519,10 +524,10 @@ namespace PriraTor.Plugins.Mitanor
                             if (Regex.IsMatch(field.FieldName, "^SubClass[0-9]{1,2}:"))
                             {
                                 // Grab the class number
-                                int classNum = int.Parse(Regex.Replace(field.FieldName, "^SubClass([0-9]{1}):.*", "$1")) - 1;
+                                int classNum = int.Parse(Regex.Replace(field.FieldName, "^SubClass([0-9]{1,2}):.*", "$1")) - 1;
 
                                 // Grab the class property name
-                                string property = Regex.Replace(field.FieldName, "^SubClass[0-9]{1}:", "");
+                                string property = Regex.Replace(field.FieldName, "^SubClass[0-9]{1,2}:", "");
 
                                 // Resize the array to fit the new entry
                                 int maxResult = Math.Max(subClasses.Length, classNum + 1);
@@ -640,6 +645,7 @@ namespace PriraTor.Plugins.Mitanor
                     destPath = Path.Combine(shareFolder, destFile);
                     // copy the file to the share
                     File.Copy(document_path, destPath);
+                    copiedToShare = true;
                 }
                 else
                 {
@@ -753,6 +759,11 @@ namespace PriraTor.Plugins.Mitanor
             {
                 // Any failure in the steps above lands here, including parse errors and share copy
                 // errors. Progress is reset to 0 and the message is shown to the user.
+                if (copiedToShare && File.Exists(destPath))
+                {
+                    try { File.Delete(destPath); }
+                    catch (Exception delEx) { this.Logger.LogPluginMessage(delEx.Message, PriraTor.PluginDebugLevel.Standard); }
+                }
                 upload_status.SetStatus("Upload failed", 0);
                 this.Logger.LogUserErrorMessage(ex.Message);
                 result = false;
