@@ -141,7 +141,7 @@ private void InitializeComponent ()
       this.Buttons_TableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
       this.Buttons_TableLayoutPanel.Controls.Add(this.OK_Button, 4, 0);
       this.Buttons_TableLayoutPanel.Controls.Add(this.Cancel_Button, 5, 0);
-      this.Buttons_TableLayoutPanel.Controls.Add(this.MaxResults_NumericUpDown, 1, 0);
+      this.Buttons_TableLayoutPanel.Controls.Add(this.MaxResults_NumericUpDown, 2, 0);
       this.Buttons_TableLayoutPanel.Controls.Add(this.MaxResults_Label, 1, 0);
       this.Buttons_TableLayoutPanel.Controls.Add(this.Refresh_Button, 0, 0);
       this.Buttons_TableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
