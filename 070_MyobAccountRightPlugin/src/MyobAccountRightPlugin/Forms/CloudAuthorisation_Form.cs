@@ -46,11 +46,14 @@ namespace MyobAccountRightPlugin.Forms
 
     private void WebBrowser_DocumentTitleChanged (object sender, EventArgs e)
       {
-      // Any page whose text contains "code=" is taken as the redirect. The match runs from after
-      // "code=" to the last '<' on that line, e.g. "code=abc</title>" gives "abc".
-      if (webBrowser.DocumentText.Contains("code="))
+      // A page whose text holds the redirect URL with a "code" query parameter is taken as the redirect.
+      // The code runs up to the next delimiter or markup and is URL-decoded, e.g. "code=a%2Bb</title>" gives "a+b".
+      Match code_match = Regex.Match(webBrowser.DocumentText,
+                                     Regex.Escape(_apiConfiguration.RedirectUrl) + @"[^""'<>\s]*?[?&]code=([^&#""'<>\s]+)",
+                                     RegexOptions.IgnoreCase);
+      if (code_match.Success)
         {
-        _authorisationCode = Regex.Match(webBrowser.DocumentText, @"(?<=code\=).*(?=\<)").Value;
+        _authorisationCode = HttpUtility.UrlDecode(code_match.Groups[1].Value);
         DialogResult       = DialogResult.OK;
         Close();
         }
