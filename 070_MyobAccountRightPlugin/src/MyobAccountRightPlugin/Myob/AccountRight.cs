@@ -170,7 +170,8 @@ namespace MyobAccountRightPlugin.Myob
             catch (Exception ex)
             {
                 // Connection or authorisation failed, tokens should be empty
-                _oAuthKeyService.OAuthResponse = null;
+                if (_oAuthKeyService != null)
+                    _oAuthKeyService.OAuthResponse = null;
 
                 error_message = ex.Message;
                 success = false;
@@ -224,7 +225,7 @@ namespace MyobAccountRightPlugin.Myob
                     return true;
 
                 // Otherwise check the product version
-                return _companyFile != null ? _companyFile.ProductVersion.StartsWith("2015") : false;
+                return _companyFile != null ? string.Compare(_companyFile.ProductVersion, "2015", StringComparison.Ordinal) >= 0 : false;
             }
         }
 
@@ -255,6 +256,9 @@ namespace MyobAccountRightPlugin.Myob
                 // repeat.
                 _companyFile = company_id != Guid.Empty ? company_files.FirstOrDefault(i => i.Id.Equals(company_id)) :
                     company_files.FirstOrDefault(i => string.Compare(i.Name, company_file, true) == 0);
+
+                // Cached lists belong to the previously selected company file
+                _cacheManager.Clear();
 
                 // Check company file is valid
                 if (_companyFile == null)
