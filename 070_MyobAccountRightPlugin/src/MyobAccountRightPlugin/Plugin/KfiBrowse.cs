@@ -418,10 +418,10 @@ namespace MyobAccountRightPlugin.Plugin
                     // returned directly.
                     if (search_results.Count > 1 && !browse_options.DisplayAsList)
                     {
-                        // The form receives null, not the matches already found. selected_items,
+                        // The form receives the matches already found. selected_items,
                         // preset to every match, is passed by ref, so its final value comes from
                         // the form.
-                        ret_val = ExecuteShowSearchForm<FormType, DataType>(browse_options, null, search_handler, search_form_title, allow_refresh, ref selected_items);
+                        ret_val = ExecuteShowSearchForm<FormType, DataType>(browse_options, search_results, search_handler, search_form_title, allow_refresh, ref selected_items);
                     }
                 }
             }
