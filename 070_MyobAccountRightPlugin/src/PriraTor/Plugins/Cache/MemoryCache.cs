@@ -93,6 +93,7 @@ namespace PriraTor.Plugins.Cache
 
             // If the refresh method throws, the old contents and refresh time are kept.
             var items = _refreshMethod();
+            if (ReferenceEquals(items, _cachedItems)) items = new List<T>(items);
             _lastRefresh = DateTime.Now;
 
             // The list is cleared and refilled in place, so callers holding the Items list see the
