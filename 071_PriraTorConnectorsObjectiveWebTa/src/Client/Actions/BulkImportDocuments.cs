@@ -131,7 +131,8 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                 // The async import is run on a thread-pool task and blocked on, so its
                 // continuations do not try to resume on the caller's context while this method
                 // waits synchronously.
-                if (Task.Run(() => document_importer.ImportDocumentsAsync(text_query, metadata_query, problem_document_ids, search_variables, document_handler)).GetAwaiter().GetResult() == ActionResult.Success)
+                var import_result = Task.Run(() => document_importer.ImportDocumentsAsync(text_query, metadata_query, problem_document_ids, search_variables, document_handler)).GetAwaiter().GetResult();
+                if (import_result == ActionResult.Success)
                 {
                     // The variables setting is rewritten only when at least one variable asks to
                     // be saved and the import returned Success; on Error or Cancel the stored
@@ -155,9 +156,9 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                     }
                 }
 
-                // Success is returned even when the importer reports a non-success result; that
-                // result only decides whether search variables are saved.
-                return ActionResult.Success;
+                // The importer's result is returned to the host; it also decides whether search
+                // variables are saved.
+                return import_result;
             }
             catch (Exception ex)
             {
