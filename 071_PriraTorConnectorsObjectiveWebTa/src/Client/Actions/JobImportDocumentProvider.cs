@@ -88,7 +88,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
 
                         using (IProgressItem progress_item = context.ProgressItems.CreateItem($"Downloading document {document_id}", "", 100, 0, context.OwnerWindow))
                         {
-                            Progress<int> progress = new Progress<int>(v =>
+                            Progress<int> progress = new DirectProgress(v =>
                             {
                                 progress_item.Update("", v);
                             });
@@ -124,6 +124,8 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                                     // The metadata file shares the document's name with an .xml
                                     // extension, so a download saved as a.pdf gets a.xml.
                                     string xml_name = System.IO.Path.ChangeExtension(returned_document_path, ".xml");
+                                    if (string.Equals(xml_name, returned_document_path, StringComparison.OrdinalIgnoreCase))
+                                        xml_name = returned_document_path + ".xml";
 
                                     using (var stream = new System.IO.FileStream(xml_name, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite))
                                     {
@@ -157,6 +159,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
                                     // The downloaded file is also deleted on close, so a failed
                                     // import leaves neither file behind.
                                     FileSystemUtil.SetStreamToBeDeletedOnClose(context, document_stream);
+                                    returned_document_path = "";
                                     throw e;
                                 }
                             }
@@ -190,6 +193,18 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Client.Actions
             import_document_settings[SEARCH_FORM_POSITION].Visible=false;
 
             return true;
+        }
+
+        /// <summary>
+        /// Reports progress directly on the reporting thread instead of posting to a captured context.
+        /// </summary>
+        private sealed class DirectProgress : Progress<int>
+        {
+            private readonly Action<int> _handler;
+
+            public DirectProgress(Action<int> handler) => _handler = handler;
+
+            protected override void OnReport(int value) => _handler(value);
         }
 
     }
