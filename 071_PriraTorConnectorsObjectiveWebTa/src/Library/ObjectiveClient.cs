@@ -85,6 +85,7 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
 
             _logger.LogDebugMessage(LogLevel.Trace, $"Inspecting object: Id='{object_id}', Attributes='{inspect_request.attributes}', ChildAttributes='{inspect_request.childAttributes}', Behaviours='{inspect_request.behaviours}', Sections='{inspect_request.sections}', Depth='{inspect_request.depth}'");
 
+            using (inspect_client)
             using (new OperationContextScope(inspect_client.InnerChannel))
             {
                 // The session id travels as a custom SOAP header, and the header must be added
@@ -352,9 +353,10 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.Library
                             _logger.LogDebugMessage(LogLevel.Trace, "User cancelled");
 
                             // On cancellation the partial content is truncated, but the file
-                            // itself stays on disk and the stream is not disposed here; only the
+                            // itself stays on disk and the stream is disposed here; only the
                             // exception path marks it for deletion on close.
                             file_stream.SetLength(0);
+                            file_stream.Dispose();
 
                             return null;
                         }
