@@ -237,8 +237,8 @@ namespace BelbeRio.Forms
                 // No node is added if the object's info can't be read.
                 if(_objectiveHandler.GetObjectInfo(child_id, out child_name, out child_filetype))
                 {
-                    // The folder id is looked up only among the root nodes.
-                    AddNode(Objective_TreeView.Nodes[folder_id], child_id, child_name, child_filetype);
+                    // The folder id is looked up at any depth of the tree.
+                    AddNode(Objective_TreeView.Nodes.Find(folder_id, true).FirstOrDefault(), child_id, child_name, child_filetype);
                 }
 
             }
@@ -322,6 +322,8 @@ namespace BelbeRio.Forms
                 else
                 {
                     AddSubNode(parent_id, child_id);
+                    if(parentNode.Nodes.ContainsKey(child_id))
+                        new_TVnode = parentNode.Nodes[child_id];
                 }
             }
             else
@@ -588,14 +590,19 @@ namespace BelbeRio.Forms
             {
                 // The menu states follow SelectedNode, which a right-click doesn't change in a
                 // WinForms TreeView. Ids with other prefixes keep the previous menu states.
-                if (ObjectiveConstants.StartsWithFolderIdPrefix(Objective_TreeView.SelectedNode.Name))
+                if (Objective_TreeView.SelectedNode == null)
+                {
+                    CreateFolder_MenuItem.Enabled = false;
+                    ViewDocument_MenuItem.Enabled = false;
+                }
+                else if (ObjectiveConstants.StartsWithFolderIdPrefix(Objective_TreeView.SelectedNode.Name))
                 {
                     CreateFolder_MenuItem.Enabled = true;
                     ViewDocument_MenuItem.Enabled = false;
                 }
                 else if (ObjectiveConstants.StartsWithFileIdPrefix(Objective_TreeView.SelectedNode.Name))
                 {
-                    CreateFolder_MenuItem.Enabled = true;
+                    CreateFolder_MenuItem.Enabled = false;
                     ViewDocument_MenuItem.Enabled = false;
                 }
                 else if (ObjectiveConstants.StartsWithDocumentIdPrefix(Objective_TreeView.SelectedNode.Name))
