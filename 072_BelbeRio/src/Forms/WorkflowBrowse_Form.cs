@@ -223,6 +223,7 @@ namespace BelbeRio.Forms
                 //Set the wait cursor
                 FormUtil.SetWaitCursor(this);
 
+                Workflow_ComboBox.Items.Clear();
                 string object_type_name = ObjectType_ComboBox.Text;
                 string object_type_id = _objectiveHandler.GetObjectTypeIdByName(object_type_name);
 
