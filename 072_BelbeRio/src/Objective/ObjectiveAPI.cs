@@ -91,7 +91,7 @@ namespace BelbeRio.Objective
             string text_note,
             string id_type_definition,
             int id_classification,
-            string id_object);
+            System.Text.StringBuilder id_object);
 
         [DllImport("objpb.dll")]
         internal static extern int ObjPBAddUser(
@@ -402,13 +402,13 @@ namespace BelbeRio.Objective
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetAssociatedWorkflowsForTask(
             string id_task, 
-            string workflow_ids,
+            StringBuilder workflow_ids,
             int value_buflen);
 
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetAvailableGalveLorActionsForTask(
             string id_task, 
-            string actions,
+            StringBuilder actions,
             int value_buflen, 
             ref int num_results);
 
@@ -416,7 +416,7 @@ namespace BelbeRio.Objective
         internal static extern int ObjPBGetBelongingGroups(
             string id_user,
             string get_effective_groups,
-            string group_ids,
+            StringBuilder group_ids,
             int buflen);
 
         [DllImport("objpb.dll")]
@@ -496,7 +496,7 @@ namespace BelbeRio.Objective
         internal static extern int ObjPBGetPhysicalContainerChildren(
             string id_object,
             int num_results_max,
-            string result_ids,
+            StringBuilder result_ids,
             int result_buflen,
             ref int num_results);
 
@@ -512,7 +512,7 @@ namespace BelbeRio.Objective
         internal static extern int ObjPBGetObjectCaveats(
             string id_object,
             string get_effective_caveats,
-            string caveat_ids,
+            StringBuilder caveat_ids,
             int buflen);
         
         /// <summary>
@@ -551,14 +551,14 @@ namespace BelbeRio.Objective
 
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetRenditionFormats(
-            string formats,
+            StringBuilder formats,
             int value_buflen,
             ref int num_results);
 
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetRunnableWorkflowsForJob(
             string id_job_object, 
-            string workflow_ids,
+            StringBuilder workflow_ids,
             int value_buflen);
 
         /// <summary>
@@ -581,14 +581,14 @@ namespace BelbeRio.Objective
             string get_completed_tasks,
             int num_completed_within,
             string code_completed_period,
-            string object_handles,
+            StringBuilder object_handles,
             int handle_buflen,
             ref int num_handles);
 
         [DllImport("objpb.dll", EntryPoint = "ObjPBGetTaskActions")]
         internal static extern int ObjPBGetTaskActions(
             int task_handle,
-            string action_string,
+            StringBuilder action_string,
             int action_string_length);
 
         [DllImport("objpb.dll")]
@@ -601,7 +601,7 @@ namespace BelbeRio.Objective
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetUsersAssignedToTask(
             string id_task,
-            string users,
+            StringBuilder users,
             int value_buflen);
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace BelbeRio.Objective
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetWorkflowEndPointNames(
             string id_workflow,
-            string end_point_names,
+            StringBuilder end_point_names,
             int value_buflen);
 
         [DllImport("objpb.dll")]
@@ -668,13 +668,13 @@ namespace BelbeRio.Objective
 
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetWorkflowRoles(string id_workflow,
-            string roles,
+            StringBuilder roles,
             int value_buflen);
 
         [DllImport("objpb.dll")]
         internal static extern int ObjPBGetWorkflowSlipsForJob(
             string id_job_object,
-            string workslip_ids,
+            StringBuilder workslip_ids,
             int value_buflen);
 
         [DllImport("objpb.dll")]
@@ -752,7 +752,7 @@ namespace BelbeRio.Objective
         [DllImport("objpb.dll")]
         internal static extern int ObjPBRetrieveRenditions(
             string id_document,
-            string rendition_ids,
+            StringBuilder rendition_ids,
             int value_buflen,
             ref int num_results);
 
