@@ -891,6 +891,7 @@ namespace BelbeRio.Objective
                                         returnID = strID;
                                     }
                                 }
+                                ObjectiveHelper.FreeObjectHandle(ref iTempHdl);
                             }
                         }
                         if (!blnFoundChild)
@@ -1739,6 +1740,7 @@ namespace BelbeRio.Objective
 
                 for (var idx = 0; idx < iMaxResults && !blnReturn; idx++)
                 {
+                    ObjectiveHelper.FreeSearchResults(ref iSearchHdl);
                     _pluginLogger.LogInfoNormal("GetObjectTypeCatalogues #{0}, Type={1}, Search={2}", idx + 1, strType, strInput);
                     if (ObjectiveAPI.ObjPBSearchObject2(strType, strInput, 5000, ref iSearchHdl, ref iResultCount) == ObjectiveErrors.SUCCESS)
                     {
@@ -1982,7 +1984,7 @@ namespace BelbeRio.Objective
                 do
                 {
                     _pluginLogger.LogInfoNormal("Getting object sub types for {0}", supertype_id);
-                    ObjectiveAPI.ObjPBGetObjectSubtypes(supertype_id, "", id_buffer, id_buffer.Length, ref no_child_objs_returned);
+                    vb_ret = ObjectiveAPI.ObjPBGetObjectSubtypes(supertype_id, "", id_buffer, id_buffer.Length, ref no_child_objs_returned);
 
                     if (vb_ret < 0)
                     {
