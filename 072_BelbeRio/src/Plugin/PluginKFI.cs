@@ -461,12 +461,11 @@ namespace BelbeRio.Plugin
 				}
 
 				// Only the Lookup Value mode fills returnValuesArray. In every other mode a list
-				// result becomes a one-slot array holding null, and returnValues is not used on
-				// this path.
+				// result becomes a one-slot array holding returnValues.
 				if(displayAsList)
 				{
 					if (browseResult == 1)
-						values_out = returnValuesArray ?? new string[1];
+						values_out = returnValuesArray ?? new string[] { returnValues };
 				}
 				else
 				{
