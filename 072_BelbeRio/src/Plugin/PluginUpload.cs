@@ -1024,7 +1024,7 @@ namespace BelbeRio.Plugin
                                 }
 
                                 // Run workflow
-                                if (!error_occurred)
+                                if (goodToUpload)
                                 {
                                     if (!string.IsNullOrEmpty(workflowString))
                                     {
@@ -1033,7 +1033,7 @@ namespace BelbeRio.Plugin
 
                                         if (!_connection.ObjectiveHandler.RunWorkflow(workflowName, documentName, newDocumentID, workflowDueDate, workflowTerm, workflowComment))
                                         {
-                                            error_occurred = true;
+                                            goodToUpload = false;
                                         }
                                     }
                                 }
@@ -1205,14 +1205,14 @@ namespace BelbeRio.Plugin
                                             {
                                                 _connection.Logger.LogInfoNormal("Updating catalogue fields of existing electronic object {0}", newDocumentID);
                                                 _connection.ObjectiveHandler.GetObjectParentId(newDocumentID, ref documentHomeFolderID);
+                                                goodToUpload = true;
                                             }
 
                                             upload_status.IncrementStatus("Updating catalogue field values");
 
-                                            // This overwrites the result of UpdateDocument. A
-                                            // failed version upload is still reported as success
-                                            // when the catalogue update succeeds.
-                                            goodToUpload = SetObjectCatalogueFieldValues(newDocumentID, documentHomeFolderID, ref catalogueFields, documentTypeName, documentTypeID, catalogueID);
+                                            // The catalogue is updated only when the version
+                                            // upload above succeeded.
+                                            goodToUpload = goodToUpload && SetObjectCatalogueFieldValues(newDocumentID, documentHomeFolderID, ref catalogueFields, documentTypeName, documentTypeID, catalogueID);
 
                                             if (goodToUpload) // Return newly created doc id as new document id
                                             {
@@ -2071,11 +2071,9 @@ namespace BelbeRio.Plugin
                                 
                                 // Inherit values may name a source field as
                                 // "INHERIT_FROM_FOLDER||catalogueType||fieldName". With only one
-                                // "||" part, param_values has two entries and reading index 2
-                                // throws. That exception is caught below and makes the whole
-                                // method return false.
+                                // "||" part, the default source below is used.
                                 string[] param_values = field.Value.Trim().Split(new string[] { CUSTOM_UPLOAD_FIELD_DELIMITER }, StringSplitOptions.None);
-                                if (param_values.Length > 1)
+                                if (param_values.Length > 2)
                                 {
                                     inheritFromCatalogueType = param_values[1];
                                     inheritFromFieldName = param_values[2];
