@@ -335,10 +335,10 @@ namespace BelbeRio.RalroTro
                         sb = new StringBuilder(new string('\0', NAME_BUFFER_10000));
 
                         //get the catalogue type
-                        if (ObjectiveAPI.ObjPBGetObjTypeIdByName(WORKGROUP_TYPE_NAME, sb, sb.Capacity) > 0)
+                        if (ObjectiveAPI.ObjPBGetObjTypeIdByName(WORKGROUP_TYPE_NAME, sb, sb.Capacity) == 0)
                         {
-                            // catalogue_type is not used further; only the call's return value
-                            // affects the flow.
+                            // catalogue_type is the Workgroup type id, compared below with the
+                            // managing group's type definition.
                             string catalogue_type = sb.ToString();
 
                             //clean-up
@@ -349,10 +349,10 @@ namespace BelbeRio.RalroTro
                                 sb = new StringBuilder(new string('\0', NAME_BUFFER_10000));
 
                                 //get the ID of the container's catalogue type
-                                if (ObjectiveAPI.ObjPBGetObjectAttr(hdl, "id_type_definition", sb, sb.Capacity) > 0)
+                                if (ObjectiveAPI.ObjPBGetObjectAttr(hdl, "id_type_definition", sb, sb.Capacity) == 0)
                                 {
                                     //check if catalogue type matches found document type
-                                    if (sb.ToString() == managed_by_business_unit)
+                                    if (sb.ToString() == catalogue_type)
                                     {
                                         string workgroupName = GetWorkgroupName(managed_by_business_unit);
                                         if (!string.IsNullOrEmpty(workgroupName))
@@ -862,8 +862,7 @@ namespace BelbeRio.RalroTro
             {
                 //get type definition ID / catalog type of Agency
                 StringBuilder sb = new StringBuilder(new string('\0', NAME_BUFFER_1000));
-                // Success is 0 here, while GetWorkgroupNames treats a result > 0 as success for
-                // the same call.
+                // Success is 0 here, as in GetWorkgroupNames for the same call.
                 if (ObjectiveAPI.ObjPBGetObjTypeIdByName(AGENCY_TYPE_NAME, sb, sb.Capacity) == 0)
                 {
                     string catalog_type = sb.ToString();
@@ -1360,8 +1359,9 @@ namespace BelbeRio.RalroTro
                             {
                                 child_object_ids[ii] = child_object_ids[ii] ?? "";
 
-                                // Each new handle overwrites obj_hdl without freeing the last one;
-                                // only the final one is freed in finally.
+                                // The previous handle is freed before a new one is taken; the
+                                // final one is freed in finally.
+                                ObjectiveHelper.FreeObjectHandle(ref obj_hdl);
                                 obj_hdl = ObjectiveAPI.ObjPBGetObjectHdl(child_object_ids[ii]);
 
                                 StringBuilder sb_ChildName = new StringBuilder(new string('\0', FIELD_BUFFER_255));
@@ -1386,7 +1386,7 @@ namespace BelbeRio.RalroTro
                                     result = child_object_ids[ii].Trim();
                                     break;
                                 }
-                                else if (elrilio_fix && child_name.Equals("err", StringComparison.CurrentCultureIgnoreCase) && folder_name.Equals("err", StringComparison.CurrentCultureIgnoreCase))
+                                else if (elrilio_fix && child_name.Equals("eer", StringComparison.CurrentCultureIgnoreCase) && folder_name.Equals("err", StringComparison.CurrentCultureIgnoreCase))
                                 {
                                     _connection.Logger.LogInfoDetail("Converting folder typo 'err' to 'eer'");
                                     result = child_object_ids[ii].Trim();
@@ -1621,7 +1621,7 @@ namespace BelbeRio.RalroTro
                                 if (!string.IsNullOrEmpty(file_name_format) || !string.IsNullOrEmpty(document_name))
                                 {
                                     //Format Free Text
-                                    file_name_format = file_name_format.Replace("{free text}", document_name);
+                                    file_name_format = (string.IsNullOrEmpty(file_name_format) ? "{free text}" : file_name_format).Replace("{free text}", document_name);
 
                                     //remove duplicate hyphens
                                     file_name_format = PriraTor.PluginUtils.Common.CommonFunctions.ReplaceRegEx(file_name_format, "-+", "-", true);
@@ -1833,7 +1833,7 @@ namespace BelbeRio.RalroTro
                                     _connection.Logger.LogInfoNormal("Transaction Reference: {0}", transaction_reference);
 
                                     //Format Transaction-Reference
-                                    file_name_format = file_name_format.Replace("{file-transaction reference}", transaction_reference);
+                                    file_name_format = (string.IsNullOrEmpty(file_name_format) ? "{free text}" : file_name_format).Replace("{file-transaction reference}", transaction_reference);
 
                                     //Format Free Text
                                     file_name_format = file_name_format.Replace("{free text}", document_name);
@@ -2115,8 +2115,9 @@ namespace BelbeRio.RalroTro
                             if (child_ids[ii].StartsWith("f") || child_ids[ii].StartsWith("q"))
                             {
                                 child_ids[ii] = child_ids[ii] ?? "";
-                                // Handles are overwritten inside the loop; only the last one is
-                                // freed in finally.
+                                // The previous handle is freed before a new one is taken; the
+                                // last one is freed in finally.
+                                ObjectiveHelper.FreeObjectHandle(ref obj_hdl);
                                 obj_hdl = ObjectiveAPI.ObjPBGetObjectHdl(child_ids[ii].Trim());
 
                                 sb_ChildName = new StringBuilder(new string('\0', bufferSize));
