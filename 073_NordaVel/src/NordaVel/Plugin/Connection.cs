@@ -58,6 +58,7 @@ namespace NordaVel.Plugin
                 if (!_obServer.Logon(username, password, odbc_datasource, odbc_username, odbc_password))
                 {
                     PluginLogger.LogUserErrorMessage("Connect failed: Check username and password");
+                    Disconnect(true);
                     connect_ok = false;
                 }
 
@@ -66,6 +67,7 @@ namespace NordaVel.Plugin
             {
                 PluginLogger.LogException(ex);
                 PluginLogger.LogUserErrorMessage("Connect failed: {0}", ex.Message);
+                Disconnect(true);
                 connect_ok = false;
             }
             return connect_ok;
