@@ -125,12 +125,11 @@ namespace NordaVel.TelmeVel
         }
 
         /// <summary>
-        /// The field value is converted to string at runtime, and a value that cannot be converted
-        /// throws.
+        /// The field value, such as an integer id, is converted to its string form at runtime.
         /// </summary>
         public string InternalID
         {
-            get { return _dataObject.irecordID; }
+            get { return Convert.ToString(_dataObject.irecordID); }
             set { _dataObject.irecordID = value; }
         }
 
