@@ -66,14 +66,25 @@ namespace NordaVel.TelmeVel
             OdbcConnection odbcConnection = new OdbcConnection(connection_string);
             odbcConnection.ConnectionTimeout = 10; // 10 seconds
 
-            PluginLogger.LogInfoNormal("Opening ODBC connection: DSN={0};UID={1}", _odbcDataSource, _odbcUsername);
-            odbcConnection.Open();
+            OdbcCommand odbcCommand = null;
+            try
+            {
+                PluginLogger.LogInfoNormal("Opening ODBC connection: DSN={0};UID={1}", _odbcDataSource, _odbcUsername);
+                odbcConnection.Open();
 
-            OdbcCommand odbcCommand = new OdbcCommand(sql_statement, odbcConnection);
-            odbcCommand.CommandTimeout = 40; // 40 seconds
+                odbcCommand = new OdbcCommand(sql_statement, odbcConnection);
+                odbcCommand.CommandTimeout = 40; // 40 seconds
             
-            PluginLogger.LogInfoNormal("Executing ODBC command: {0}", sql_statement);
-            return odbcCommand.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                PluginLogger.LogInfoNormal("Executing ODBC command: {0}", sql_statement);
+                return odbcCommand.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                if (odbcCommand != null)
+                    odbcCommand.Dispose();
+                odbcConnection.Dispose();
+                throw;
+            }
         }
 
 
