@@ -85,7 +85,7 @@ namespace PriraTor.Plugins.Common
             if (IgnoreBlankLines)
             {
                 PluginLogger.LogInfoDetail("Removing empty lines");
-                ArrayCode.RemoveEmptyValues(_csvLines);
+                _csvLines = ArrayCode.RemoveEmptyValues(_csvLines);
             }
         }
 
