@@ -120,8 +120,8 @@ namespace PriraTor.Plugins.LivelinkECM
 			for (int i = 0; i < num; i++)
 			{
 				// A set name is compared against the top-level entries here. For a plain
-				// attribute, set_name is null or empty, so this matching only finds set entries.
-				if (string.Equals(attributes[i].Name, set_name, StringComparison.CurrentCultureIgnoreCase))
+				// attribute, the attribute name is compared instead.
+				if (string.Equals(attributes[i].Name, is_attribute_set ? set_name : attribute_name, StringComparison.CurrentCultureIgnoreCase))
 				{
 					attribute = attributes[i];
 				}
