@@ -170,9 +170,8 @@ namespace PriraTor.Plugins.LivelinkECM
             // The loop does not break, so if two entries share a name the last match wins.
             for (int i = 0; i < attributes_length; i++)
             {
-                // Without a set name this compares against null or empty, so a plain attribute is
-                // not looked up by attribute_name. Each call then appends a new top-level entry.
-                if (string.Equals(attributes[i].Name, set_name, StringComparison.CurrentCultureIgnoreCase))
+                // Without a set name the plain attribute is looked up by attribute_name.
+                if (string.Equals(attributes[i].Name, isSet ? set_name : attribute_name, StringComparison.CurrentCultureIgnoreCase))
                 {
                     // Found it.
                     attribute = attributes[i];
