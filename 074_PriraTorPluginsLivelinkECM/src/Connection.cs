@@ -304,6 +304,8 @@ namespace PriraTor.Plugins.LivelinkECM
         }
         else
         {
+          // Any live session that is not reused is closed before logging on again.
+          Disconnect(true);
           // The new settings are stored before logging on, so the prompt result and the comparison
           // on the next call both use them.
           _connectionInfo = connectioninfo;
