@@ -205,7 +205,26 @@ namespace PriraTor.Plugins.LivelinkECM.Forms.CustomControls
         {
             ListItem month = Month_ComboBox.SelectedItem as ListItem;
             bool clear_selections = (month == null || (int)month.Value == -1);
+            if (!clear_selections)
+            {
+                RefreshDayListKeepingDay();
+            }
             UpdateComboBoxes(clear_selections);
+        }
+
+        /// <summary>
+        /// Rebuilds a filled day list for the selected month and reselects the same day, or the
+        /// month's last day when it is shorter.
+        /// </summary>
+        private void RefreshDayListKeepingDay()
+        {
+            ListItem day = Day_ComboBox.SelectedItem as ListItem;
+            if (day == null || (int)day.Value == -1)
+            {
+                return;
+            }
+            UpdateDayListItems();
+            SelectComboxBoxListItemByValue(Day_ComboBox, Math.Min((int)day.Value, Day_ComboBox.Items.Count - 1));
         }
 
         private void Day_ComboBox_SelectedIndexChanged(object sender, EventArgs e)
