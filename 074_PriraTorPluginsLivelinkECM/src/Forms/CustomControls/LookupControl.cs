@@ -93,7 +93,7 @@ namespace PriraTor.Plugins.LivelinkECM.Forms.CustomControls
             object value = null;
             ListItem item = ComboBox_Control.SelectedItem as ListItem;
 
-            if (item.Value != null)
+            if (item != null && item.Value != null)
             {
                 // For a type not listed below, the value stays null.
                 switch (_attribute.Type)
@@ -113,7 +113,7 @@ namespace PriraTor.Plugins.LivelinkECM.Forms.CustomControls
                         break;
 
                     case AttributeTypes.RealPopup:
-                        double real_value = (double)item.Value;
+                        double real_value = (double)(decimal)item.Value;
                         value = real_value;
                         break;
                 }
