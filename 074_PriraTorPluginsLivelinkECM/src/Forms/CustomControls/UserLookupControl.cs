@@ -65,6 +65,7 @@ namespace PriraTor.Plugins.LivelinkECM.Forms.CustomControls
             if (userId != null)
             {
                 _selectedUser = _lapiConnection.GetMemberByID((int)userId);
+                UserName_Textbox.Text = _selectedUser != null ? _selectedUser.UserName : "";
             }
         }
 
