@@ -60,7 +60,7 @@ namespace PriraTor.Plugins.LivelinkECM
           if ( !string.IsNullOrEmpty(selected_node.FileType) )
             selected_node.Name = Path.ChangeExtension(selected_node.Name, selected_node.FileType);
 
-          returned_document_path = Path.Combine(import_folder, selected_node.Name);
+          returned_document_path = Path.Combine(import_folder, Path.GetFileName(selected_node.Name));
           _connection.Logger.LogInfoNormal("ImportFilePath = " + returned_document_path);
 
           // Version 0 is passed to FetchVersion for the chosen node.
