@@ -231,7 +231,7 @@ namespace PriraTor.Plugins.LivelinkECM
                     }
 
                     // shows form
-                    Forms.BrowseFolders_Form browseFolders_form = new Forms.BrowseFolders_Form(ref _connection, settingsObj);
+                    using (Forms.BrowseFolders_Form browseFolders_form = new Forms.BrowseFolders_Form(ref _connection, settingsObj))
                     if (browseFolders_form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         Node_Class selectedNode = browseFolders_form.SelectedNode;
