@@ -39,11 +39,14 @@ namespace PriraTor.Plugins.LivelinkECM
             AssemblyName[] referencedAssemblies = thisAssembly.GetReferencedAssemblies();
             string assemblyFilename = "";
 
+            if (args.Name.IndexOf(",") < 0)
+                return null;
+
             foreach (AssemblyName assemblyname in referencedAssemblies)
             {
                 // Only the simple names are compared, the text before the first comma, so version
-                // and public key token are ignored. A requested name with no comma would make
-                // Substring throw, because IndexOf returns -1.
+                // and public key token are ignored. A requested name with no comma is not
+                // resolved and returns null.
                 if (assemblyname.FullName.Substring(0, assemblyname.FullName.IndexOf(",")) == args.Name.Substring(0, args.Name.IndexOf(",")))
                 {
                     assemblyFilename = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
