@@ -65,8 +65,8 @@ namespace PriraTor.Plugins.LivelinkECM
         /// <summary>
         /// Resolves a failed load by simple name only, from this plugin's folder, and only for
         /// names this assembly references directly. For "X, Version=..., Culture=..." it tries
-        /// "&lt;plugin folder&gt;\X.dll". Names without a comma make IndexOf return -1 and
-        /// Substring throw.
+        /// "&lt;plugin folder&gt;\X.dll". A name without a comma is taken whole as the simple
+        /// name.
         /// </summary>
         private Assembly AssemblyResolve(Object sender, System.ResolveEventArgs args)
         {           
@@ -76,10 +76,10 @@ namespace PriraTor.Plugins.LivelinkECM
 
             foreach (AssemblyName a in assemblies)
             {
-                if (a.FullName.Substring(0, a.FullName.IndexOf(",")) == args.Name.Substring(0, args.Name.IndexOf(",")))
+                if (a.FullName.Split(',')[0] == args.Name.Split(',')[0])
                 {
                     resolveName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                    resolveName =   Path.Combine(resolveName, args.Name.Substring(0, args.Name.IndexOf(",")) + ".dll");
+                    resolveName =   Path.Combine(resolveName, args.Name.Split(',')[0] + ".dll");
                     break;    
                 }
             }
