@@ -166,10 +166,12 @@ namespace PriraTor.Plugins.LivelinkECM
       }
 
       // default_selected_node may still be null when neither source is set.
-      Output_Form form = new Output_Form(_connection) { DocumentPath = document_path, DefaultSelectedNode = default_selected_node };
-      if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+      using (Output_Form form = new Output_Form(_connection) { DocumentPath = document_path, DefaultSelectedNode = default_selected_node })
       {
-        return_code = (int)PluginReturnCode.OK;
+        if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+        {
+          return_code = (int)PluginReturnCode.OK;
+        }
       }
 
       return return_code;
