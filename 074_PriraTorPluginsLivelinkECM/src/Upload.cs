@@ -911,7 +911,7 @@ namespace PriraTor.Plugins.LivelinkECM
                         NodeInfo docNode = GetSubNodeByName(parentNode, NodeTypes.Document, properties.DocumentName);
                         if (docNode != null)
                         {
-                            if (properties.UpdateExistingDocument)
+                            if (properties.UpdateExistingDocument && docNode.SubType == LAPISNodeType.LL_DOCUMENT)
                             {
                                 _connection.Logger.LogInfoNormal(string.Format("Found document with same name. ID:{0}", docNode.ID));
                                 // When versioning is allowed, the existing document becomes the
@@ -1013,7 +1013,7 @@ namespace PriraTor.Plugins.LivelinkECM
                         }
 
                         // Mark Official
-                        if (properties.MarkOfficial != null)
+                        if (properties.MarkOfficial == true)
                         {
                             _connection.Logger.LogInfoNormal(string.Format("Marking uploaded document as official"));
                             upload_status.IncrementStatus("Marking uploaded document as official");
