@@ -396,6 +396,7 @@ namespace PriraTor.Plugins.LivelinkECM
                                 field_value = LivelinkProxy_Class.GetNodeIdString(selectedNode.ID, selectedNode.VolumeId);
                                 retVal = 1;
                             }
+                            formFile.Dispose();
                         }
                         else if (field_name == UPLOAD_FIELD_CLASSIFICATION)
                         {
@@ -781,11 +782,11 @@ namespace PriraTor.Plugins.LivelinkECM
                         _connection.PluginLogger.LogInfoNormal("Checking if a document with the same name already exists");
 
                         // The lookup is by name only. The node type passed here is not used by
-                        // GetSubNodeByName, so a folder with the same name also counts as
-                        // existing.
+                        // GetSubNodeByName, so the found node's type is checked here and only a
+                        // document counts as existing.
                         Node_Class existingNode = GetSubNodeByName(parentNode, NodeType_Enum.DOCUMENT, properties.DocumentName);
 
-                        if (existingNode != null)
+                        if (existingNode != null && existingNode.SubType == NodeType_Enum.DOCUMENT)
                         {
                             if (properties.UpdateExistingDocument) // Only add a new version to an existing document if the parameter is enabled
                             {
@@ -905,10 +906,9 @@ namespace PriraTor.Plugins.LivelinkECM
                             }
                         }
 
-                        // Only the null check is made here, so a MarkOfficial value of false still
-                        // marks the document official. Sub folders, by contrast, are checked on
-                        // Value.
-                        if (properties.MarkOfficial != null)
+                        // The document is marked official only when MarkOfficial is set and true,
+                        // as with sub folders.
+                        if (properties.MarkOfficial != null && properties.MarkOfficial.Value)
                         {
                             _connection.PluginLogger.LogInfoNormal("Marking uploaded document as official");
                             upload_status.IncrementStatus("Marking uploaded document as official");
