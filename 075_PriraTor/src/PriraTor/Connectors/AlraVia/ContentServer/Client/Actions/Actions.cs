@@ -395,9 +395,11 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
                 {
                     // Shortcuts become selectable together with documents or folders, so either
                     // option lets the user pick a shortcut.
+                    browseSettings.SelectableNodeTypes.Add(NodeTypes.Document);
                     browseSettings.SelectableNodeTypes.Add(NodeTypes.CompoundDocument);
                     browseSettings.SelectableNodeTypes.Add(NodeTypes.Shortcut);
 
+                    browseSettings.VisibleNodeTypes.Add(NodeTypes.Document);
                     browseSettings.VisibleNodeTypes.Add(NodeTypes.CompoundDocument);
                 }
 
