@@ -144,7 +144,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client.Actions
 
 						// If loading the folder fails, the form opens with no preselected node
 						// instead of failing the action.
-						var drc = client.GetNodeAsync(0, handle.NodeId).GetAwaiter().GetResult();
+						var drc = client.GetNodeAsync(handle.VolumeId, handle.NodeId).GetAwaiter().GetResult();
 						if (drc.Success)
 						{
 							default_node = drc.Value;
