@@ -100,12 +100,14 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
 
             Logger.LogDebugMessage(LogLevel.Finest, $"Calculating timeout for file upload: FileLength={file_info.Length}");
             // The timeout scales with the file length, so a large file is not cut off by the
-            // default binding timeout. It is written into the shared content service binding, so
-            // it stays in effect for later calls on this client until something overwrites it.
+            // default binding timeout. It is written into the shared content service binding and
+            // its channel, so it stays in effect for later calls on this client until something
+            // overwrites it.
             var timeout = FileUploadHelper.CalculateRequestTimeout(file_info.Length);
             Logger.LogDebugMessage(LogLevel.Info, $"Setting receive/send timeout = {timeout.TotalMilliseconds}ms");
             _contentServiceHandler.Endpoint.Binding.ReceiveTimeout = timeout;
             _contentServiceHandler.Endpoint.Binding.SendTimeout = timeout;
+            _contentServiceHandler.InnerChannel.OperationTimeout = timeout;
 
             // The stream has to stay open until the awaited upload finishes, so the await sits
             // inside the using block. Returning the task without awaiting it would dispose the
@@ -133,6 +135,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Library.Cws
             Logger.LogDebugMessage(LogLevel.Info, $"Setting receive/send timeout = {TimeSpan.FromSeconds(300).TotalMilliseconds}ms");
             _contentServiceHandler.Endpoint.Binding.ReceiveTimeout = TimeSpan.FromSeconds(300);
             _contentServiceHandler.Endpoint.Binding.SendTimeout = TimeSpan.FromSeconds(300);
+            _contentServiceHandler.InnerChannel.OperationTimeout = TimeSpan.FromSeconds(300);
             return ExecuteRequestAsync(authentication_token => _contentServiceHandler.DownloadContentAsync(new DownloadContentRequest
                 {
                     OTAuthentication = (ContentServiceAuthentication) authentication_token,
