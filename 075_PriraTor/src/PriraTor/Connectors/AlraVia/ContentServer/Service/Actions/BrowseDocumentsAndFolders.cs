@@ -153,7 +153,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service.Actions
 
 				using (connection)
 				{
-					if (!string.IsNullOrEmpty(node_id))
+					if (!string.IsNullOrEmpty(node_id) && !string.Equals(node_id, "ROOT"))
 					{
 						// Query node
 						var result = await connection.Instance.GetNodeAsync(0, long.Parse(node_id)).ConfigureAwait(false);
