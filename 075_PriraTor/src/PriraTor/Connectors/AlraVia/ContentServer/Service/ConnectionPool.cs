@@ -234,16 +234,21 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Service
             {
                 // Errors from individual connections are ignored so that one failure does not stop
                 // the rest from being disposed.
-                foreach (var c in _connections)
+                lock (_locker)
                 {
-                    try
+                    foreach (var c in new List<PooledConnection>(_connections))
                     {
-                        c.Dispose();
-                    }
-                    catch
-                    {
+                        try
+                        {
+                            c.Dispose();
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
+
+                _sync.Dispose();
             }
         }
 
