@@ -170,13 +170,19 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
         {
             var year = (ListItem)Year_ComboBox.SelectedItem;
             var month = (ListItem)Month_ComboBox.SelectedItem;
+            var day = Day_ComboBox.SelectedItem as ListItem;
 
             Day_ComboBox.Items.Clear();
             Day_ComboBox.Items.Add(new ListItem(-1, ""));
 
             // Without both a real year and a real month, only the blank entry remains.
             if (year != null && month != null && (int)year.Value > 0 && (int)month.Value > 0)
+            {
                 Day_ComboBox.Items.AddRange(GetDayListItems((int)year.Value, (int)month.Value));
+                // A previously chosen day is kept, moved back to the month's last day if needed.
+                if (day != null && (int)day.Value > 0)
+                    SelectComboxBoxListItemByValue(Day_ComboBox, Math.Min((int)day.Value, Day_ComboBox.Items.Count - 1));
+            }
         }
 
         private void Year_ComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -214,6 +220,12 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
         /// </summary>
         private void UpdateComboBoxes(bool clear_selections)
         {
+            var day_year = Year_ComboBox.SelectedItem as ListItem;
+            var day_month = Month_ComboBox.SelectedItem as ListItem;
+            if (!clear_selections && day_year != null && day_month != null && (int)day_year.Value > 0 && (int)day_month.Value > 0
+                && Day_ComboBox.Items.Count - 1 != DateTime.DaysInMonth((int)day_year.Value, (int)day_month.Value))
+                UpdateDayListItems();
+
             foreach (Control cn in tableLayoutPanel1.Controls)
             {
                 if (cn is ComboBox)
@@ -234,10 +246,10 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
                             case "Day_ComboBox":
                                 {
                                     // The day list is rebuilt for the chosen year and month first.
-                                    // If today's day is past that month's end, no day gets
-                                    // selected.
+                                    // If today's day is past that month's end, the month's
+                                    // last day is selected.
                                     UpdateDayListItems();
-                                    SelectComboxBoxListItemByValue(combo, DateTime.Now.Day);
+                                    SelectComboxBoxListItemByValue(combo, Math.Min(DateTime.Now.Day, combo.Items.Count - 1));
                                     break;
                                 }
                             case "Time_ComboBox": { SelectComboxBoxListItemByValue(combo, DateTime.Now.Hour); break; }
