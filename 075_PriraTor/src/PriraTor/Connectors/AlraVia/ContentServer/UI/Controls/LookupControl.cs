@@ -56,7 +56,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
                                 text = ((Int32) value).ToString();
                                 break;
                             case AttributeTypes.RealPopup:
-                                text = ((Decimal)value).ToString();
+                                text = Convert.ToDecimal(value).ToString();
                                 break;
                         }
                     }
@@ -70,11 +70,21 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
         }
 
         /// <summary>
-        /// Matching uses Equals against the ListItem instances in Items; ListItem has no Equals
-        /// override, so only those same instances match.
+        /// Matching compares the value with the Value of each ListItem in Items; a ListItem
+        /// instance from Items is also accepted and selected directly.
         /// </summary>
         public void SetValue(Object value)
         {
+            foreach (object entry in ComboBox_Control.Items)
+            {
+                ListItem listItem = entry as ListItem;
+                if (listItem != null && (Object.Equals(listItem.Value, value) ||
+                    (listItem.Value is Decimal && value is Double && Convert.ToDouble(listItem.Value) == (Double) value)))
+                {
+                    ComboBox_Control.SelectedItem = listItem;
+                    return;
+                }
+            }
             ComboBox_Control.SelectedItem = value;
         }
 
@@ -84,7 +94,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
 
             ListItem item = ComboBox_Control.SelectedItem as ListItem;
 
-            if (item.Value != null)
+            if (item != null && item.Value != null)
             {
                 switch (_attribute.Type)
                 {
@@ -100,7 +110,7 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.Controls
                         value = (Int32) item.Value;
                         break;
                     case AttributeTypes.RealPopup:
-                        value = (Double)item.Value;
+                        value = Convert.ToDouble(item.Value);
                         break;
                 }
             }
