@@ -364,21 +364,29 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.UI.WinForms
 				{
 					_context.LogDebugMessage(LogLevel.Debug, $"Successfully created document '{document_filename} Id:{documentId} VolumeId:{parent_node.VolumeId}");
 
-					if (_client.Session.SessionParameters.UseSecurityClearance)
-					{
-						// These calls run after the document exists. An exception here is caught
-						// below, which returns false and leaves SavedDocumentHandle unset.
-						SecurityLevel_Panel.AddSecurityLevelToDocument(documentId);
-						SuppMarkings_Panel.AddSuppMarkingsToDocument(documentId);
-					}
-
-					if (_client.Session.SessionParameters.UseRecordsManagement)
-					{
-						Classification_Panel.AddClassificationToDocument(documentId);
-					}
-
 					// A new document gets the parent folder's volume ID.
 					SavedDocumentHandle = new ObjectHandle(documentId, parent_node.VolumeId);
+
+					try
+					{
+						if (_client.Session.SessionParameters.UseSecurityClearance)
+						{
+							// These calls run after the document exists. An exception here is
+							// reported, and the created document is still kept.
+							SecurityLevel_Panel.AddSecurityLevelToDocument(documentId);
+							SuppMarkings_Panel.AddSuppMarkingsToDocument(documentId);
+						}
+
+						if (_client.Session.SessionParameters.UseRecordsManagement)
+						{
+							Classification_Panel.AddClassificationToDocument(documentId);
+						}
+					}
+					catch (Exception ex)
+					{
+						_context.LogException(LogLevel.Error, ex);
+						MessageBox.Show(ex.Message, "AddDocument Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 
 					return true;
 				}
