@@ -82,6 +82,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Client.Actions
             catch (Exception ex)
             {
                 e.Context.LogException(LogLevel.Error, ex);
+                e.Context.LogUserErrorMessage($"Browse Column Values Error = {ex.Message}");
             }
         }
 
