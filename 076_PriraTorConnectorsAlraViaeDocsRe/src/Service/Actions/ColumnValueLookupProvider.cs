@@ -95,6 +95,8 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
                             // requested column is used, and its data becomes both the display name
                             // and the value.
                             var lookup_val = li.Items.FirstOrDefault(p => string.Equals(p.PropertyName, column_name, StringComparison.CurrentCultureIgnoreCase));
+                            if (lookup_val == null)
+                                continue;
                             column_values.Add(new Sdk.Service.Actions.Lookup.LookupValue() { Name = lookup_val.Data, Value = lookup_val.Data });
                         }
                         return new LookupValuesResult(StatusCodes.Success, column_values);
