@@ -141,8 +141,8 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 
         var search_result = await edocs_client.SearchesEvaluationPostAsync( edocs_client.ConnectionInfo.Library, search_form_data,  0, 250, "DOCNAME");
 
-        // A null List from the server throws here and is reported as an Error result.
-        return new SearchNodesResult(StatusCodes.Success, search_result.List.Select(item => GetSearchNodeForItem(item)).ToList());
+        // A response with no list gives an empty result.
+        return new SearchNodesResult(StatusCodes.Success, (search_result.List ?? new List<Item>()).Select(item => GetSearchNodeForItem(item)).ToList());
       }
       catch (Exception ex)
       {
@@ -173,8 +173,8 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
       }
 
       search_node.Properties.Add("DOCNAME", item.DocumentName);
-      // Published under DOCNUMBER, although the search fields and properties use DOCNUM.
-      search_node.Properties.Add("DOCNUMBER", item.Id.ToString());
+      // Published under DOCNUM, matching the search fields and properties.
+      search_node.Properties.Add("DOCNUM", item.Id.ToString());
       search_node.Properties.Add("AUTHOR_ID", item.AuthorId);
       search_node.Properties.Add("TYPIST_ID", item.TypistId);
 
