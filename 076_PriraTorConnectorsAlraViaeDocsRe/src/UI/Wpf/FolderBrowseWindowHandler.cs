@@ -257,10 +257,10 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.UI.Wpf
                         filter.Criteria.Add( "ITEM_TYPE", "F" );
                     }
             
-                    // Returns at most the first 250 results, sorted by DOCNAME. Only the search
-                    // path builds the list from the response without a null check on List.
+                    // Returns at most the first 250 results, sorted by DOCNAME. A response with no
+                    // list gives an empty list.
                     return (await Client.SearchesEvaluationPostAsync( Client.ConnectionInfo.Library, filter, 
-                        0, 250, "DOCNAME" )).List.Select( FromObject ).ToList();
+                        0, 250, "DOCNAME" ))?.List?.Select( FromObject ).ToList() ?? new List<IViewerItem>();
 
             }
 
