@@ -80,6 +80,12 @@ namespace PaperSaveConnector.Client
                 // Credentials has changed
                 CloseSession(context);
             }
+            else if (_session != null)
+            {
+                // A faulted channel cannot be closed cleanly, so it is aborted before being replaced.
+                _session.GetServiceInternal().Abort();
+                _session = null;
+            }
 
             try
             {
