@@ -58,7 +58,7 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
                 // The card is only added when the field is still empty; a field that already holds
                 // a value returns UserAborted, so an existing token is never overwritten by a
                 // second vault call.
-                if (display_values == null || display_values.Count() == 0 || (display_values != null && display_values.All(x => String.IsNullOrEmpty(x))))
+                if (display_values != null && (display_values.Count() == 0 || display_values.All(x => String.IsNullOrEmpty(x))))
                 {
                     // Blocks on the async call because the browse interface is synchronous; any
                     // exception here is caught below and reported as Failed.
