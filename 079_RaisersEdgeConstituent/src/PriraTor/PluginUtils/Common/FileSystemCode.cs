@@ -82,7 +82,8 @@ namespace PriraTor.PluginUtils.Common
             //Replace parts separated by any trailing backslashes and spaces with a single backslash
             for (int i = 0; i < ArrayCode.Length<string>(paths); ++i)
             {
-                paths[i] = paths[i].Trim(new char[] { ' ', '\\', '\t' });
+                string prefix = (i == 0 && paths[i].TrimStart(' ', '\t').StartsWith(@"\\")) ? @"\\" : "";
+                paths[i] = prefix + paths[i].Trim(new char[] { ' ', '\\', '\t' });
             }
 
             return string.Join("\\", paths);
