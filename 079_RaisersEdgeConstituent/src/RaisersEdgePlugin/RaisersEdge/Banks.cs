@@ -201,11 +201,20 @@ namespace RaisersEdgePlugin.RaisersEdge
                 {
                     // Case-insensitive match, so a name differing only in letter case counts as
                     // existing and no duplicate entry is added.
-                    if (String.Compare(bank_name, obj.Item(index).Description, true) == 0)
+                    var entry = obj.Item(index);
+                    try
                     {
-                        Plugin.Connection.Logger.LogInfoNormal("Bank code already exists: {0}", bank_name);
+                        if (String.Compare(bank_name, entry.Description, true) == 0)
+                        {
+                            Plugin.Connection.Logger.LogInfoNormal("Bank code already exists: {0}", bank_name);
 
-                        return true;
+                            return true;
+                        }
+                    }
+                    finally
+                    {
+                        entry.CloseDown();
+                        Marshal.ReleaseComObject(entry);
                     }
                 }
 
