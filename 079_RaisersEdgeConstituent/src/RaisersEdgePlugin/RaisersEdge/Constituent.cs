@@ -19,17 +19,17 @@ namespace RaisersEdgePlugin.RaisersEdge
 		/// Accepts "Last, First [Middle...]" or "First [Middle...] Last", matched
 		/// case-insensitively. A comma-form last name may contain spaces and apostrophes, e.g. "van
 		/// der Berg, Anna" gives last "van der Berg" and first "Anna". In the spaced form the last
-		/// name is the final word, e.g. "John Paul Smith" gives first "John" and last "Smith". Each
-		/// middle name is captured together with its trailing space.
+		/// name is the final word, e.g. "John Paul Smith" gives first "John" and last "Smith". In
+		/// the spaced form each middle name is captured together with its trailing space.
 		/// </summary>
 		private const string NAME_CAPTURE_REGEX =
 			"^" +
 			"(?<lastname>[a-z' -]+), *" +
-			"(?<firstname>[a-z'-]+)( (?<middlename>([a-z'-]+ )+))?" +
+			"(?<firstname>[a-z'-]+)( (?<middlename>([a-z'-]+ )*[a-z'-]+))?" +
 			"$" +
 			"|" +
 			"^" +
-			"(?<firstname>[a-z'-]+)( (?<middlename>([a-z'-]+ )+))? " +			
+			"(?<firstname>[a-z'-]+) (?<middlename>([a-z'-]+ )+)?" +			
 			"(?<lastname>[a-z'-]+)" +
 			"$";
 
@@ -647,6 +647,15 @@ namespace RaisersEdgePlugin.RaisersEdge
 						Plugin.Connection.Logger.LogInfoNormal( "Disposing CRecord" );
 						_dataObject.CloseDown();
 						_dataObject = null;
+					}
+					catch { }
+
+				if( _attributeServer != null )
+					try
+					{
+						Plugin.Connection.Logger.LogInfoNormal( "Disposing CAttributeTypeServer" );
+						_attributeServer.CloseDown();
+						_attributeServer = null;
 					}
 					catch { }
 
