@@ -194,6 +194,9 @@ namespace RaisersEdgePlugin.RaisersEdge {
 				// Check for existing gift batch with matching fields
 				if(!BatchExists(batch_number)) {
 					ok = CreateGiftBatch(batch_number, template_batch_number, included_for_deposit, out error_message);
+					if(!ok) {
+						return false;
+					}
 				}
 				// Use CBatchAPI to open the gift batch
 				RaisersEdgePlugin.Plugin.Connection.Logger.LogInfoNormal("Initialising gift batch api");
@@ -442,10 +445,11 @@ namespace RaisersEdgePlugin.RaisersEdge {
 		/// Close the connection to the API
 		/// </summary>
 		private void CloseAPI() {
-			// The attribute type server is only dropped, not closed down, unlike the other service
+			// The attribute type server is closed down and dropped, like the other service
 			// objects.
 			if (_attributeTypeServer != null) {
 				RaisersEdgePlugin.Plugin.Connection.Logger.LogInfoNormal("Closing CAttributeTypeServer");
+				_attributeTypeServer.CloseDown();
 				_attributeTypeServer = null;
 			}
 			if (_codeTablesServer != null) {
