@@ -96,7 +96,7 @@ namespace RaisersEdgePlugin.RaisersEdge {
 					RaisersEdgePlugin.Plugin.Connection.Logger.LogInfoNormal("Getting selected object");
 					selected_object = new Constituent(_session);
 					// This may throw; the catch below then reports failure, and the partly loaded
-					// constituent is not disposed.
+					// constituent is disposed.
 					selected_object.LoadByConstituentId(_recordFinder.ConstituentID);
 					break;
 				case bbSearchScreenOption.SRCH_FRM_ADDNEW: // Add new record
@@ -126,6 +126,10 @@ namespace RaisersEdgePlugin.RaisersEdge {
 			} catch (Exception exception) {
 				RaisersEdgePlugin.Plugin.Connection.Logger.LogException(exception);
 				ok = false;
+				if (selected_object != null) {
+					selected_object.Dispose();
+					selected_object = null;
+				}
 			}
 			return ok;
 		}
