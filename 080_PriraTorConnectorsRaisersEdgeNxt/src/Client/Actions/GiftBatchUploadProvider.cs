@@ -172,7 +172,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 			// Attachment set
 			IFieldSetDefinition attachmentSetDefinition = upload_field_set.AddFieldSet(HeaderFields.ATTACHMENT, COMMON_FIELD_TYPES, false, ValueRequiredTypes.Optional);
 			attachmentSetDefinition.AddField(AttachmentFields.Name, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 0, ValueRequiredTypes.Optional, false);
-			attachmentSetDefinition.AddField(AttachmentFields.Tags, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 0, ValueRequiredTypes.Optional, true);
+			attachmentSetDefinition.AddField(AttachmentFields.Tags, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 0, ValueRequiredTypes.Optional, false);
 			attachmentSetDefinition.AddField(AttachmentFields.Type, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 0, ValueRequiredTypes.Optional, true);
 			attachmentSetDefinition.AddField(AttachmentFields.Url, "", false, STRING_ONLY_FIELD_TYPES, STRING_FIELD_TYPE, 0, 0, ValueRequiredTypes.Optional, false);
 
@@ -452,6 +452,9 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 				// sends an empty list.
 				new_gift.GiftSplits = ParseGiftSplits(context, upload_field_set);
 				new_gift.Payments = ParsePayments(context, upload_field_set);
+				// Custom fields are parsed before the gift is created, so a value that cannot be
+				// read stops the upload without leaving a partial gift.
+				var custom_fields = ParseCustomFields(context, upload_field_set);
 
 				try
 				{
@@ -475,8 +478,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 
 					bool upload_has_errors = false;
 
-					// Parse and post the custom field sets
-					var custom_fields = ParseCustomFields(context, upload_field_set);
+					// Post the custom field sets
 					// Each custom field is posted on its own and failures are only counted. One
 					// bad category or value does not stop the remaining fields or the attachment,
 					// but the whole upload still reports Failure at the end.
@@ -610,7 +612,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 						case CustomFieldFields.DATE:
 							// DateTime.Parse uses the current culture and throws on text it cannot
 							// read. The exception is not caught here, so it aborts the upload
-							// after the gift has already been created.
+							// before the gift is created.
 							custom_field.Date = DateTime.Parse(field.Value);
 							break;
 						case CustomFieldFields.VALUE:
