@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using PriraTor.Connectors.Sdk.Client;
 using PriraTor.Connectors.Sdk.Client.Actions;
@@ -114,18 +115,19 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
         {
             try
             {
-                // The whole query has placeholders filled before splitting, so placeholder values
-                // containing '/' add extra steps.
-                string lookup_query = context.ReplacePlaceholders(kfi_field_settings[LOOKUP_QUERY_PARAM_ID].Value);
+                // The query is split before placeholders are filled, so placeholder values
+                // containing '/' stay within their step.
+                string lookup_query = kfi_field_settings[LOOKUP_QUERY_PARAM_ID].Value;
                 string display_value_format = kfi_field_settings[DISPLAY_VALUE_FORMAT].Value;
                 string hidden_value_format = kfi_field_settings[HIDDEN_VALUE_FORMAT].Value;
 
                 context.LogDebugMessage(LogLevel.Trace, "Executing lookup query '" + lookup_query + "'");
 
                 // Each slash-separated segment becomes one lookup step, with '~' escaping a
-                // literal slash. Placeholders are replaced again per segment, so a segment that
-                // expanded into text with further placeholders is filled in too.
-                IEnumerable<string> steps = CommonFunctions.SplitStringWithEscaping(lookup_query, '/', '~').Select(part => context.ReplacePlaceholders(part));
+                // literal slash. A '/' or '~' inside a <<placeholder>> is escaped first, so the
+                // placeholder stays whole; placeholders are then replaced once per segment.
+                string escaped_query = Regex.Replace(lookup_query ?? "", "<<[^<>]+>>", placeholder => Regex.Replace(placeholder.Value, "[/~]", "~$0"));
+                IEnumerable<string> steps = CommonFunctions.SplitStringWithEscaping(escaped_query, '/', '~').Select(part => context.ReplacePlaceholders(part));
 
                 // The literal 1 is passed through to LookupQuery unchanged.
                 LookupQuery query = new LookupQuery(steps, 1, display_value_format, hidden_value_format);
