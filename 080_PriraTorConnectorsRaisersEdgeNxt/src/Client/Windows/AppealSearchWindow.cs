@@ -45,9 +45,9 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
 
         private bool FilterPredicate(string search_text, Appeal item)
         {
-            // A row matches if the search text appears, ignoring case, in either the description
-            // or the Id. Null fields count as empty text.
-            return item.Description.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1 || item.Id.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1;
+            // A row matches if the search text appears, ignoring case, in the description,
+            // the lookup identifier or the Id. Null fields count as empty text.
+            return item.Description.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1 || item.LookupId.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1 || item.Id.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1;
         }
 
         protected override void SetupColumnBindings(ObservableCollection<DataGridColumn> columns)
