@@ -93,9 +93,9 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
 				string name = context.ReplacePlaceholders(kfi_field_settings[SEARCH_FOR_NAME_PARAM_ID].Value);
 
 				ConstituentSearchWindow search_window = new ConstituentSearchWindow(context, client_factory);
+				search_window.AutoSearch = !String.IsNullOrEmpty(name);
 				if (!String.IsNullOrEmpty(name))
 				{
-					search_window.AutoSearch = true;
 					search_window.SearchText = name;
 				}
 

@@ -32,7 +32,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
         /// </summary>
         protected SynchronizationContext SynchronizationContext { get; }
 
-        public bool AutoSearch { get; set; }
+        public bool AutoSearch { get; set; } = true;
 
         public string SearchText
         {
@@ -107,7 +107,10 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
 
             if (!_shown)
             {
-                Search();
+                if (AutoSearch)
+                {
+                    Search();
+                }
                 _shown = true;
             }
         }
@@ -131,6 +134,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
         private async void Search()
         {
             string search_text;
+            CancellationTokenSource cts = null;
 
             Cursor = Cursors.Wait;
             Search_Button.IsEnabled = false;
@@ -147,15 +151,22 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
 
                 // Each search replaces the token source, so CancelSearch only ever affects the
                 // latest search.
-                _searchCts = new CancellationTokenSource();
+                CancelSearch();
+                cts = new CancellationTokenSource();
+                _searchCts = cts;
 
                 Context.LogDebugMessage(LogLevel.Trace, $"Starting search async: Text='{search_text}'");
 
-                _searchTask = Task.Run(() => OnSearchAsync(search_text, _searchCts.Token), _searchCts.Token);
+                _searchTask = Task.Run(() => OnSearchAsync(search_text, cts.Token), cts.Token);
 
                 Context.LogDebugMessage(LogLevel.Trace, "Awaiting search task");
 
                 var search_results = await _searchTask;
+
+                if (!ReferenceEquals(_searchCts, cts))
+                {
+                    return;
+                }
 
                 // For a virtual collection, Count() may itself trigger a page fetch.
                 Context.LogDebugMessage(LogLevel.Trace, $"Filling grid with results: Count={search_results.Count()}");
@@ -184,10 +195,13 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
             }
             finally
             {
-                Cursor = Cursors.Arrow;
-                Search_Button.IsEnabled = true;
-                SearchResults_DataGrid.IsEnabled = true;
-                UpdateSelectButton();
+                if (ReferenceEquals(_searchCts, cts))
+                {
+                    Cursor = Cursors.Arrow;
+                    Search_Button.IsEnabled = true;
+                    SearchResults_DataGrid.IsEnabled = true;
+                    UpdateSelectButton();
+                }
             }
         }
 
