@@ -49,7 +49,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
                     return QueryCustomFields(custom_fields, match_property, query);
                 // "Comments" is not a registered key; the reader maps "Comment".
                 case "COMMENTS":
-                    return QueryCustomFields(custom_fields, match_property, query);
+                    return QueryCustomFields(custom_fields, "Comment", query);
                 // The date is compared as a string, so the value must match the exact text form
                 // the reader produces.
                 case "DATE":
