@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Lookups
                 case FuzzyDate dt:
                     // Each missing part becomes one space, so year 2020 with no month or day gives
                     // "2020  ".
-                    return (dt.Y?.ToString() ?? " ") + (dt.M?.ToString() ?? " ") + (dt.D?.ToString() ?? " ");
+                    return (dt.Y?.ToString() ?? " ") + (dt.M?.ToString("00") ?? " ") + (dt.D?.ToString("00") ?? " ");
             }
 
             return null;
