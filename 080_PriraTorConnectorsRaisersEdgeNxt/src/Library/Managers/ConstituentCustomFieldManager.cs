@@ -22,7 +22,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
     internal class ConstituentCustomFieldManager : ManagerBase<CustomField, CustomFieldOperationData, CustomFieldFields>
     {
         /// <summary>
-        /// Only used by Find; new custom fields are created without a parent id set here.
+        /// Used by Find and as the parent id of new custom fields.
         /// </summary>
         private readonly string _constituentId;
 
@@ -59,10 +59,10 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
         /// <returns>custom field model that was added</returns>
         public override CustomField Add(CustomFieldOperationData operation)
         {
-            // No parent id is set before the create call, so it must come from the operation's
-            // field values if the API needs one.
+            // The parent id is set from the constituent ID before the create call.
             var custom_field = new CustomField();
             UpdateFields(custom_field, operation.FieldValues);
+            custom_field.ParentId = _constituentId;
 
             Context.LogDebugMessage("Adding custom field");
             var response = client.ConstituentcustomfieldCreateAsync(custom_field).Result;
