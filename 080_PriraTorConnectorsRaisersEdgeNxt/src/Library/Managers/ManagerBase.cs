@@ -102,10 +102,13 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
 
                 case ManagerActions.Delete:
                     {
-                        // Delete is called even when no match is found, so Delete implementations
-                        // receive null in that case.
+                        // Delete is called only when a match is found, so Delete implementations
+                        // never receive null.
                         var matched_item = Find(operation.SearchFields);
-                        Delete(matched_item);
+                        if (null != matched_item)
+                        {
+                            Delete(matched_item);
+                        }
                         return matched_item;
                     }
 
