@@ -174,7 +174,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.SkyApi
                 // TryAddWithoutValidation lets headers with values that would fail strict parsing
                 // through unchanged; headers that belong on the content are silently dropped.
                 foreach (var header in request_metadata.Headers.NonNull()) {
-                    Context.LogDebugMessage(LogLevel.Debug3, $"Adding header '{header.Name}' = '{header.Value}'");
+                    Context.LogDebugMessage(LogLevel.Debug3, $"Adding header '{header.Name}'");
                     request.Headers.TryAddWithoutValidation(header.Name, header.Value);
                 }
 
