@@ -141,7 +141,13 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Virtualisation
             // again.
             if (!_pages.ContainsKey(page_index)) {
                 _pages.Add(page_index, null);
-                LoadPage(page_index);
+                try {
+                    LoadPage(page_index);
+                }
+                catch {
+                    _pages.Remove(page_index);
+                    throw;
+                }
             }
         }
 
