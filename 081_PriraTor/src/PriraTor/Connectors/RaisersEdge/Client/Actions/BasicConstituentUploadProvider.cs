@@ -543,11 +543,15 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					}
 
 					var outputFile = Path.Combine(outputPath, Path.GetFileName(document_path));
+					int copyIndex = 1;
+					while (File.Exists(outputFile))
+					{
+						outputFile = Path.Combine(outputPath, string.Format("{0} ({1}){2}", Path.GetFileNameWithoutExtension(document_path), copyIndex++, Path.GetExtension(document_path)));
+					}
 
 					context.LogDebugMessage(LogLevel.Info, "Copying document to path = {0}", outputFile);
-					// Overwrite is false, so a second document with the same file name for the
-					// same donor throws. This happens after the constituent was saved, so the
-					// upload is reported as failed even though the record changed.
+					// Overwrite is false. A second document with the same file name for the same
+					// donor is kept beside the first under a numbered name.
 					File.Copy(document_path, outputFile, false);
 				}
 
@@ -742,7 +746,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 					// Empty values are skipped completely. Because of this, a field can never be
 					// cleared by sending a blank, and a blank Object Action keeps the reader's
 					// default.
-					if (string.IsNullOrEmpty(field.Value) == false)
+					if (field.IsIgnored == false && string.IsNullOrEmpty(field.Value) == false)
 					{
 						switch (dataField.Key)
 						{
