@@ -1052,10 +1052,14 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                             }
 
                             string new_file_path = Path.Combine(output_path, Path.GetFileName(document_path));
+                            int copy_index = 1;
+                            while (File.Exists(new_file_path))
+                            {
+                                new_file_path = Path.Combine(output_path, string.Format("{0} ({1}){2}", Path.GetFileNameWithoutExtension(document_path), copy_index++, Path.GetExtension(document_path)));
+                            }
                             context.LogDebugMessage(LogLevel.Info, "Copying document to path = {0}", new_file_path);
-                            // Overwrite is false, so a file with the same name already in the
-                            // folder throws. The upload is then reported as failed even though the
-                            // batch row was already added.
+                            // Overwrite is false. A file with the same name already in the folder
+                            // is kept, and the copy is given a numbered name instead.
                             File.Copy(document_path, new_file_path, false);
                         }
                     }
@@ -1108,7 +1112,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
         {
             // The field name must have the form "Split<n>:<name>", for example "Split2:Fund" gives
             // index 2 and name "Fund". Names without a colon or without digits throw below.
-            Match split_index_match = Regex.Match(upload_field.Name, @"^Split(\d+)\:(.+)$");
+            Match split_index_match = Regex.Match(upload_field.Name, @"^Split(\d+)\:(.+)$", RegexOptions.IgnoreCase);
             if (!split_index_match.Success)
             {
                 throw new Exception("Split gift field name is not formatted correctly");
