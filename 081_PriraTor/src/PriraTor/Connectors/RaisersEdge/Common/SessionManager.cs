@@ -46,18 +46,18 @@ namespace PriraTor.Connectors.RaisersEdge.Common
         {
             var session = Get(context, connection_settings);
             // A cached session that has disconnected is disposed and dropped. The new-session
-            // branch below then runs because session is still non-null here only when it was
-            // connected.
+            // branch below then runs because session is cleared here.
             if (session != null && !session.IsConnected(context))
             {
                 context.LogDebugMessage(LogLevel.Debug, "Removing expired session: Database={0}, User={1}", session.DatabaseID, session.UserName);
 
                 _sessions.Remove(session);
                 session.Dispose();
+                session = null;
             }
 
-            // Note that after an expired session is disposed, session still refers to it, so this
-            // branch is skipped and the disposed session is returned.
+            // Note that after an expired session is disposed, session is null, so this
+            // branch creates a new session.
             if (session == null)
             {
                 context.LogDebugMessage(LogLevel.Debug, "Creating new session");
