@@ -105,7 +105,7 @@ namespace PriraTor.Connectors.RaisersEdge.Forms
                 case ADDRESS:
                     objectNumberActive = true;
                     attributesCountActive = true;
-                    notesCountActive = true;
+                    notesCountActive = false;
                     phonesCountActive = true;
                     break;
                 case ALIAS:
@@ -125,7 +125,7 @@ namespace PriraTor.Connectors.RaisersEdge.Forms
                 case PREFERRED_ADDRESS:
                     objectNumberActive = false;
                     attributesCountActive = true;
-                    notesCountActive = true;
+                    notesCountActive = false;
                     phonesCountActive = true;
                     break;
             }
