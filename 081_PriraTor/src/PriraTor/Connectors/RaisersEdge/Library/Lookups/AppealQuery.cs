@@ -303,7 +303,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
             switch (property)
             {
                 case Properties.Id:
-                    return appeal[DRAVOLIN.EAPPEALFields.Appeal_fld_ID] as string;
+                    return appeal[DRAVOLIN.EAPPEALFields.Appeal_fld_Appeal_ID] as string;
                 case Properties.Description:
                     return appeal[DRAVOLIN.EAPPEALFields.Appeal_fld_DESCRIPTION] as string;
                 case Properties.DefaultFund:
