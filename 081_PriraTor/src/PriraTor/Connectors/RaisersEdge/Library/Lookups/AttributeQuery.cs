@@ -106,9 +106,9 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
                 // same value are never formatted.
                 foreach (DRAVOLIN.IBBAttribute attribute in attributes)
                 {
-                    // Comparison ignores case under the current culture; a field that is not a
-                    // string reads as null and matches only a null query value.
-                    if (string.Equals(attribute[field] as string, attributeValue.Value, StringComparison.CurrentCultureIgnoreCase))
+                    // Comparison ignores case under the current culture; a date field is compared
+                    // by day against the query value parsed as a date.
+                    if (FieldMatches(attribute[field], attributeValue.Value))
                     {
                         return ProcessMatch(attribute, query);
                     }
@@ -121,6 +121,17 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Lookups
             }
 
             return Enumerable.Empty<LookupResult>();
+        }
+
+        private static bool FieldMatches(object fieldValue, string value)
+        {
+            DateTime parsed;
+            if (fieldValue is DateTime)
+            {
+                return DateTime.TryParse(value, out parsed) && ((DateTime)fieldValue).Date == parsed.Date;
+            }
+
+            return string.Equals(fieldValue as string, value, StringComparison.CurrentCultureIgnoreCase);
         }
 
         private IEnumerable<LookupResult> ProcessMatch(DRAVOLIN.IBBAttribute attribute, LookupQuery query)
