@@ -59,7 +59,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers {
                         // it.
                         item = Find(operation.SearchFields);
                         if(item == null) {
-                            Add(operation);
+                            item = Add(operation);
                         }
                         break;
                     case ManagerActions.CreateOrUpdate:
@@ -67,7 +67,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers {
                         // FieldValues.
                         item = Find(operation.SearchFields);
                         if(item == null) {
-                            Add(operation);
+                            item = Add(operation);
                         } else {
                             Update(item, operation);
                         }
