@@ -217,6 +217,11 @@ namespace PriraTor.Connectors.RaisersEdge.Library
                 if (!BatchExists(context, batch_number))
                 {
                     success = CreateGiftBatch(context, batch_number, template_batch_number, included_for_deposit, out error_message);
+
+                    if (!success)
+                    {
+                        return false;
+                    }
                 }
 
                 context.LogDebugMessage(LogLevel.Info, "Initialising gift batch api");
@@ -680,6 +685,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library
                     context.LogDebugMessage(LogLevel.Info, "Closing CAttributeTypeServer");
                 }
 
+                _attributeTypeServer.CloseDown();
                 _attributeTypeServer = null;
             }
 
@@ -723,6 +729,12 @@ namespace PriraTor.Connectors.RaisersEdge.Library
             // close the same objects. A second call does nothing.
             if (!_isDisposed)
             {
+                if (_attributeTypeServer != null)
+                {
+                    _attributeTypeServer.CloseDown();
+                    _attributeTypeServer = null;
+                }
+
                 if (_codeTablesServer != null)
                 {
                     _codeTablesServer.CloseDown();
