@@ -206,7 +206,8 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Utilities
             {
                 // Lookup appeal record id for package
                 context.LogDebugMessage("Getting Appeal Record ID for Package: {0}", package_record_id);
-                session.REServices.GetAppealForPackage(package_record_id);
+                int appeal_record_id = Convert.ToInt32(session.REServices.GetAppealForPackage(package_record_id));
+                SetAppealByRecordId(context, session, split_data, appeal_record_id);
 
                 if (session.UtilityCode.AppealUseShortDesc())
                 {
