@@ -21,7 +21,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
         /// Dyke" and first "Jan". Only letters, apostrophes, hyphens and spaces are accepted, so
         /// "J. Smith" does not match.
         /// </summary>
-        private const string NAME_CAPTURE_REGEX = @"^(?<lastname>[a-z' -]+), *(?<firstname>[a-z'-]+)( (?<middlename>([a-z'-]+ )+))?$|^(?<firstname>[a-z'-]+)( (?<middlename>([a-z'-]+ )+))? (?<lastname>[a-z'-]+)$";
+        private const string NAME_CAPTURE_REGEX = @"^(?<lastname>[a-z' -]+), *(?<firstname>[a-z'-]+)( (?<middlename>[a-z'-]+( [a-z'-]+)*))?$|^(?<firstname>[a-z'-]+)( (?<middlename>[a-z'-]+( [a-z'-]+)*))? (?<lastname>[a-z'-]+)$";
 
         private readonly ILogger _logger;
         /// <summary>
@@ -734,6 +734,12 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Wrappers
                 {
                     _dataObject.CloseDown();
                     _dataObject = null;
+                }
+
+                if (_attributeServer != null)
+                {
+                    _attributeServer.CloseDown();
+                    _attributeServer = null;
                 }
 
                 if (_reServices != null)
