@@ -128,8 +128,8 @@ namespace RaisersEdgePlugin.Plugin
 
             ArrayCode.Append(ref _params, _plugin_helper.CreateParameter(OUTPUT_DIRECTORY_PARAM_ID, "Output Directory", ParameterType.String, OUTPUT_DIRECTORY_DEFAULT, OUTPUT_DIRECTORY_DESCRIPTION));
 
-            // The description passed here is the parameter ID, not OUTPUT_SUBFOLDER_DESCRIPTION.
-            ArrayCode.Append(ref _params, _plugin_helper.CreateParameter(OUTPUT_SUBFOLDER_PARAM_ID, "Output Subfolder", ParameterType.String, OUTPUT_SUBFOLDER_DEFAULT, OUTPUT_SUBFOLDER_PARAM_ID));
+            // The description passed here is OUTPUT_SUBFOLDER_DESCRIPTION.
+            ArrayCode.Append(ref _params, _plugin_helper.CreateParameter(OUTPUT_SUBFOLDER_PARAM_ID, "Output Subfolder", ParameterType.String, OUTPUT_SUBFOLDER_DEFAULT, OUTPUT_SUBFOLDER_DESCRIPTION));
 
             ArrayCode.Append(ref _params, _plugin_helper.CreateLookupParameter(BYPASS_GIFT_UPLOAD_PARAM_ID, "Bypass Gift Upload", ParameterType.Lookup, UNCHECKED_VALUE, BYPASS_GIFT_UPLOAD_DESCRIPTION, ref CHECKBOX_OPTIONS));
 
@@ -662,13 +662,13 @@ namespace RaisersEdgePlugin.Plugin
                                     System.IO.Directory.CreateDirectory(target_directory);
                                 }
 
-                                var destination_file_name = Path.Combine(target_directory, Path.GetFileName(document_path));
+                                var destination_file_name = GetUniqueFileName(Path.Combine(target_directory, Path.GetFileName(document_path)));
 
                                 Connection.Logger.LogInfoNormal("Copying document to path = {0}", destination_file_name);
 
-                                // overwrite is false, so a file with the same name already in the
-                                // donor folder throws. The upload is then reported as failed, even
-                                // though the gift row was already added.
+                                // overwrite is false, but the destination name was made unique
+                                // above, so a file with the same name already in the donor folder
+                                // is kept and the copy goes to a numbered name instead.
                                 File.Copy(document_path, destination_file_name, false);
                             }
                         }
@@ -719,6 +719,19 @@ namespace RaisersEdgePlugin.Plugin
             return field_name.NonNull().StartsWith("Split", StringComparison.CurrentCultureIgnoreCase);
         }
 
+        private static string GetUniqueFileName(string file_path)
+        {
+            var directory = Path.GetDirectoryName(file_path);
+            var name = Path.GetFileNameWithoutExtension(file_path);
+            var extension = Path.GetExtension(file_path);
+            var unique_path = file_path;
+
+            for (var i = 1; File.Exists(unique_path); i++)
+                unique_path = Path.Combine(directory, string.Format("{0} ({1}){2}", name, i, extension));
+
+            return unique_path;
+        }
+
         private static bool IsNewConstituentField(UploadTargetField upload_field)
         {
             return upload_field.FieldName.StartsWith("NewConstituent:", StringComparison.CurrentCultureIgnoreCase);
@@ -733,7 +746,7 @@ namespace RaisersEdgePlugin.Plugin
             // The property part is taken as it stands. Only Amount, Appeal, Campaign, Fund and
             // Package, in any case, are applied. Other properties still create the split but set
             // nothing.
-            var match = Regex.Match(upload_field.FieldName, @"^Split(\d+)\:(.+)$");
+            var match = Regex.Match(upload_field.FieldName, @"^Split(\d+)\:(.+)$", RegexOptions.IgnoreCase);
 
             if (!match.Success)
                 throw new Exception("Split gift field name is not formatted correctly");
