@@ -343,11 +343,11 @@ namespace PriraTor.Plugins.Sage300AP
                         selected_items = search_results.ToList().ToArray();
                         code = 1;
                         // With several matches and list display off, the user picks one in the
-                        // search form. That form is given no preloaded results, and cancelling it
+                        // search form. That form is given the query's results, and cancelling it
                         // leaves selected_items null with code 0.
                         if (search_results.Count() > 1 && !browse_options.DisplayAsList) //If display as list, just return result which contains all the values
                         {
-                            code = ExecuteShowSearchForm(browse_options, null, search_form_title, out selected_items);
+                            code = ExecuteShowSearchForm(browse_options, search_results, search_form_title, out selected_items);
                         }
                         break;
                 }
