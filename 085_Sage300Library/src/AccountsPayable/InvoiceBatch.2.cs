@@ -160,7 +160,7 @@ namespace Sage300Library.AccountsPayable
                     PurchaseLineItem line_item = invoice.Items[index];
 
                     // Start a line item row.
-                    _invoiceDetails.RecordCreate(ViewRecordCreate.Insert);
+                    _invoiceDetails.RecordCreate(ViewRecordCreate.NoInsert);
 
                     // Set Line Item Information:
                     SetFieldValue(_invoiceDetails, "IDDIST", line_item.DistributionCode);
