@@ -20,7 +20,7 @@ namespace Sage300Library.Controls
         private PluginLogger _pluginLogger;
         private SessionManager _session;
         private ACCPAC.Advantage.DBLink _dbLink;
-        private bool _visible;
+        private bool _visible = true;
         private Label _lookupLabel;
         private TextBox _lookupTextBox;
         private TextBox _descriptionTextBox;
