@@ -55,7 +55,7 @@ namespace Sage300Library.Forms
                     // QUOTES ARE REMOVED SO THE ID STAYS INSIDE THE QUOTED VALUE. FOR EXAMPLE AB"C
                     // BECOMES VENDORID = "ABC".
                     var filter = string.Format("VENDORID = \"{0}\"", EscapeFilterValue(vendor_id)); 
-                    _pluginLogger.LogInfoNormal("Getting AP vendor record: {0}");
+                    _pluginLogger.LogInfoNormal("Getting AP vendor record: {0}", vendor_id);
                     _record.FilterSelect(filter, true, 0, ViewFilterOrigin.ViewFilterOriginDefault);
                     // FILTERFETCH POSITIONS _RECORD ON THE FIRST MATCH. THE FORM THEN READS AND
                     // WRITES THAT CURRENT RECORD.
@@ -407,9 +407,13 @@ namespace Sage300Library.Forms
                     {
                         phone_number = phone_number.Substring(prefix.Length);
                     }
-                    // THE REMAINING TEXT MUST BE DIGITS ONLY. SPACES, BRACKETS OR HYPHENS MAKE
-                    // LONG.PARSE THROW.
-                    long number = long.Parse(phone_number);
+                    // THE REMAINING TEXT IS ONLY FORMATTED WHEN IT IS A NUMBER WITHOUT A LEADING
+                    // ZERO. OTHERWISE IT IS SHOWN AS STORED.
+                    long number;
+                    if (phone_number.StartsWith("0") || !long.TryParse(phone_number, out number))
+                    {
+                        return prefix + phone_number;
+                    }
                     switch (System.Globalization.CultureInfo.CurrentCulture.Name)
                     {
                         case "en-AU":
