@@ -67,6 +67,10 @@ namespace Sage300Library
             try
             {
                 _logger.LogInfoNormal("Initialising Session");
+                if (_session != null)
+                {
+                    _session.Dispose();
+                }
                 _session = new Session();
 
                 // Remote connect only happens when a host name is given; otherwise the session
