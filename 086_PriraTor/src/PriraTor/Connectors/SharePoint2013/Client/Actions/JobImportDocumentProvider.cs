@@ -143,6 +143,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
         browse_form_settings.PositionSetting = import_document_settings[BROWSE_FORM_POSITION];
         browse_form_settings.EnableSearch = false;
 
+        using (sharepoint)
         using (var browse_form = new BrowseFolders_Form(context, sharepoint))
         {
           if (browse_form.ShowDialog(browse_form_settings, context.OwnerWindow) == DialogResult.OK)
