@@ -240,7 +240,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
             var form_settings = new OutputProfile_Form.FormSettings
             {
               Title = document_title,
-              InitialFolderUrl = document_url,
+              InitialFolderUrl = folder_url,
               ReuseFolder = reuse_folder,
               ImportedDocumentUrl = original_document_url,
               PositionSetting = output_settings[PROFILE_FORM_POSITION],
@@ -293,7 +293,8 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
           if (output_mode == OutputMode.DOCUMENT)
           {
             // Normal document output.
-            string document_name = Path.ChangeExtension(document_title, Path.GetExtension(document_path));
+            string document_extension = Path.GetExtension(document_path);
+            string document_name = document_title.EndsWith(document_extension, StringComparison.OrdinalIgnoreCase) ? document_title : document_title + document_extension;
             // Characters not allowed in file names are removed after the extension is applied, and
             // the removal is logged at TRACE.
             document_name = FileSystemUtil.RemoveInvalidNameCharacters(document_name, context, LogLevel.Trace);
