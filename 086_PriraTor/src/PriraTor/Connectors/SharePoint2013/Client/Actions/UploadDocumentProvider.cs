@@ -229,6 +229,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                         return ActionResult.Failure;
                     }
 
+                    folder = CompletePartialSharePointFolderUrl(context, connection, folder);
                     var content_types = connection.GetContentTypes(folder);
                     var content_type = content_types.Find(content_type_name);
                     if (content_type == null)
@@ -428,6 +429,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Actions
                             switch (column.SharePointType)
                             {
                                 case "User":
+                                case "UserMulti":
                                 // LookupMulti columns use the same people and groups browser as
                                 // User columns.
                                 case "LookupMulti":
