@@ -95,8 +95,8 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                             temp.FolderRootURL = args[1];
                             temp.ColumnName = args[2];
                             temp.ColumnID = new Guid(args[3]);
-                            temp.ContentTypeName = args[4];
-                            temp.ContentTypeID = args[5];
+                            temp.ContentTypeID = args[4];
+                            temp.ContentTypeName = args[5];
                             break;
                         }
                 }
