@@ -34,11 +34,11 @@ namespace PriraTor.Connectors.SharePoint2013.Client.Model
             for (int i = groups.Count() - 1; i >= 0; i--)
             {
                 IGrouping<string, FieldValue> group = groups[i];
-                string field_name = FieldValueUtility.NameFromKey(group.Key);
+                string field_name = FieldValueUtility.NameFromKey(group.Key).Trim();
                 int key_number_ = FieldValueUtility.NumberFromKey(group.Key);
 
-                // NameFromKey keeps trailing spaces, so a key like "Initiation Parameter [1]"
-                // yields text that does not compare equal to this string.
+                // NameFromKey keeps trailing spaces, so the name from a key like "Initiation Parameter [1]"
+                // is trimmed before it is compared with this string.
                 if (string.Equals(field_name, "Initiation Parameter", StringComparison.CurrentCultureIgnoreCase))
                 {
                     List<FieldValue> group_field_values = group.ToList();
