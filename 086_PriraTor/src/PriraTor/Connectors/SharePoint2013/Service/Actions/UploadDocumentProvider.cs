@@ -117,6 +117,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                             "The Folder and Content Type fields must contain a static value before auto-populating fields will work.");
                     }
 
+                    folder_url = CompletePartialSharePointFolderUrl(context, connection, folder_url);
                     var content_types = connection.GetContentTypes(folder_url);
                     var selected_content_type = content_types.Find(content_type);
 
@@ -379,11 +380,11 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                     }
 
                     // Folders and document sets are only ensured when the target is not an
-                    // existing document. Note that target_url, not its parent, is the path that
-                    // gets ensured here.
+                    // existing document. The containing folder in action_target_url is the path
+                    // that gets ensured here.
                     if (!(target_is_valid_document_folder && valid_document_exists))
                     {
-                        var folder_ensure_result = EnsureDocumentFolder(context, connection, target_url, settings.CreateMissingFolders);
+                        var folder_ensure_result = EnsureDocumentFolder(context, connection, action_target_url, settings.CreateMissingFolders);
                         if (folder_ensure_result.Status == StatusCodes.Success)
                         {
                             if (settings.BypassDocumentUpload)
@@ -427,8 +428,8 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                         // Set document name
                         if (!target_is_valid_document_folder)
                         {
-                            // In this branch target_url is a folder, so the scanned file's own
-                            // name becomes the document name inside it.
+                            // In this branch action_target_url is a folder or document set, so the
+                            // scanned file's own name becomes the document name inside it.
                             var document_name = Path.GetFileName(document_path);
 
                             if (!SPHelper.IsDocumentNameValid(document_name))
@@ -439,7 +440,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                     @"Unable to upload document. The name must not include characters: # % & * : < > ? \ / { | } ~");
                             }
 
-                            target_url = SPHelper.UrlJoin(target_url, document_name);
+                            target_url = SPHelper.UrlJoin(action_target_url, document_name);
                             context.LogDebugMessage(LogLevel.Trace, $"Using document url '{target_url}'");
                         }
 
@@ -622,15 +623,15 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
             {
                 context.LogDebugMessage(LogLevel.Trace, $"Creating DocumentSet: Url='{document_set_url}', ContentType='{document_set_content_type}'");
 
-                // The formatted document set fields are validated here but not passed on:
-                // CreateDocumentSet receives null for the metadata.
+                // The document set fields are formatted here and passed on to
+                // CreateDocumentSet as its metadata.
                 if (!FormatUploadTargetFields(context, document_set_metadata_fields, out var formatted_fields, out var error_message))
                 {
                     context.LogDebugMessage(LogLevel.Error, "Unable to format upload fields. Exiting upload");
                     return new ActionResult(StatusCodes.Error, error_message);
                 }
                 
-                if (!connection.CreateDocumentSet(document_set_url, document_set_content_type, null))
+                if (!connection.CreateDocumentSet(document_set_url, document_set_content_type, formatted_fields))
                 {
                     context.LogDebugMessage(LogLevel.Error,
                         $"Could not create/verify the destination documentset: '{document_set_url}'");
