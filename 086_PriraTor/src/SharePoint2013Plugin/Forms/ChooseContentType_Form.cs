@@ -102,6 +102,7 @@ namespace SharePoint2013Plugin.Forms
 			catch ( Exception ex )
 			{
 				PluginLogger.LogException( ex );
+				Message_Label.Text = "Error: Could not get content types";
 			}
 			finally
 			{
@@ -130,6 +131,10 @@ namespace SharePoint2013Plugin.Forms
 
 		private void ContentTypes_ListView_DoubleClick( object sender, EventArgs e )
 		{
+			if ( ContentTypes_ListView.SelectedItems.Count == 0 )
+			{
+				return;
+			}
 			_chosenType = ContentTypes_ListView.SelectedItems[0].Text;
 			DialogResult = DialogResult.OK;
 			Close();
