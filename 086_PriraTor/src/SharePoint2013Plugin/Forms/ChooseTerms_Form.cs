@@ -500,6 +500,8 @@ namespace SharePoint2013Plugin.Forms
                 PluginLogger.LogInfoNormal("User pressed Delete. Removing the selected item");
 
                 SelectedTerms_ListBox.Items.Remove(SelectedTerms_ListBox.SelectedItem);
+
+                UpdateOKButton();
             }
         }
 
