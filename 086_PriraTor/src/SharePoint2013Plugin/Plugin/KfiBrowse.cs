@@ -116,7 +116,8 @@ namespace SharePoint2013Plugin.Plugin
                                 root_url = SPHelper.UrlJoin(_connection.SharePointURL, root_url);
                             }
 
-                            BrowseFolders_Form browse_frm = new BrowseFolders_Form(_connection, BrowseFolders_Form.FileOrFolder.FOLDER);
+                            using (BrowseFolders_Form browse_frm = new BrowseFolders_Form(_connection, BrowseFolders_Form.FileOrFolder.FOLDER))
+                            {
                             browse_frm.DisplaySubNodes(root_url);                    // Need to navigate into the server node as the root url is deeper than the top root node
                             
                             if (browse_frm.ShowDialog() == DialogResult.Cancel)
@@ -129,6 +130,7 @@ namespace SharePoint2013Plugin.Plugin
 
                             values_out = new String[] { folder_chosen };
                             msg_response = (Int32)MessageBoxResult.OK;
+                            }
                         }
                         break;
                     
@@ -136,7 +138,8 @@ namespace SharePoint2013Plugin.Plugin
                         {
                             // The true argument and the previous criteria are passed to the search
                             // form, which starts from the last search made in this session.
-                            SearchFolders_Form frm = new SearchFolders_Form(_connection, true, _lastSearchSettings);
+                            using (SearchFolders_Form frm = new SearchFolders_Form(_connection, true, _lastSearchSettings))
+                            {
 
                             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                             {
@@ -151,6 +154,7 @@ namespace SharePoint2013Plugin.Plugin
 
                             values_out = new String[] { folder_chosen };
                             msg_response = (Int32)MessageBoxResult.OK;
+                            }
                         }
                         break;
 
@@ -267,7 +271,8 @@ namespace SharePoint2013Plugin.Plugin
                                 }
                             }
                             
-                            ChooseFromList_Form select = new ChooseFromList_Form(_connection);
+                            using (ChooseFromList_Form select = new ChooseFromList_Form(_connection))
+                            {
 
                             select.AllowMultipleSelections = sp_column.IsMultiValueType;
                             select.FieldName = sp_column.DisplayName;
@@ -319,6 +324,7 @@ namespace SharePoint2013Plugin.Plugin
                             values_out = new String[] { sp_value };
                             hidden_values_out = new String[] { sp_hidden_value };
                             msg_response = (Int32)MessageBoxResult.OK;
+                            }
                         }
                         break;
                         
@@ -331,12 +337,17 @@ namespace SharePoint2013Plugin.Plugin
 
                             // Create the starting root url and make sure it contains the main SharePoint url
                             String root_url = PluginHelper.GetParameterValue(kfi_parameters, PARAM_ID_ROOT_FOLDER);
-                            // Unlike folder browsing, a relative root url is not joined to the
+                            // As with folder browsing, a relative root url is joined to the
                             // connection url here.
                             if (string.IsNullOrEmpty(root_url))
                             {
                                 // Blank use the default
                                 root_url = _connection.SharePointURL;
+                            }
+                            else if (!root_url.StartsWith(_connection.SharePointURL, StringComparison.CurrentCultureIgnoreCase))
+                            {
+                                // Assume the root url given is a relative url and append this to the main url
+                                root_url = SPHelper.UrlJoin(_connection.SharePointURL, root_url);
                             }
 
                             String user_group = PluginHelper.GetParameterValue(kfi_parameters, PARAM_ID_USER_GROUP);
@@ -485,6 +496,8 @@ namespace SharePoint2013Plugin.Plugin
                         columns_frm = new BrowseColumns_Form(_connection, _connection.SharePointURL, string.Empty, Guid.Empty, string.Empty, string.Empty, string.Empty);
                     }
 
+                    using (columns_frm)
+                    {
                     if (columns_frm.ShowDialog() == DialogResult.Cancel)
                     {
                         PluginLogger.LogInfoDetail("IKFI.EditCustomParameter: User cancelled browse dialog");
@@ -506,12 +519,14 @@ namespace SharePoint2013Plugin.Plugin
                         PluginLogger.LogUserErrorMessage("Error: Could not save lookup column value.");
                         msg_response = (Int32)MessageBoxResult.Cancel;
                     }
+                    }
                     break;
                 }
 
                 case PARAM_ID_ROOT_FOLDER:
                 {
-                    BrowseFolders_Form browse_frm = new BrowseFolders_Form(_connection, BrowseFolders_Form.FileOrFolder.FOLDER);
+                    using (BrowseFolders_Form browse_frm = new BrowseFolders_Form(_connection, BrowseFolders_Form.FileOrFolder.FOLDER))
+                    {
                     browse_frm.DisplaySubNodes(_connection.SharePointURL);       // Need to navigate into the server node as the root url is deeper than the top root node
 
                     if (browse_frm.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -524,6 +539,7 @@ namespace SharePoint2013Plugin.Plugin
 
                     value_out = folder_chosen;
                     msg_response = (Int32)MessageBoxResult.OK;
+                    }
                     break;
                 }
 
