@@ -233,7 +233,7 @@ namespace SharePoint2013Plugin.Plugin
 			if (show_form)
 			{
 				// Show up the dialog and set appropriate values.
-				var form = new OutputProfile_Form(_connection, title, document_destination, _reuse_folder, previous_document_reference);
+				using (var form = new OutputProfile_Form(_connection, title, document_destination, _reuse_folder, previous_document_reference))
 				switch (form.ShowDialog())
 				{
 					case DialogResult.OK:
@@ -282,7 +282,7 @@ namespace SharePoint2013Plugin.Plugin
 				string Doc_Type = Path.GetExtension(document_path);
 				// Only the file name is cleaned; the Title metadata keeps the characters the user
 				// typed.
-				string Filename = RemoveInvalidFilenameCharacters(Path.ChangeExtension(title, Doc_Type));
+				string Filename = RemoveInvalidFilenameCharacters(title.EndsWith(Doc_Type, StringComparison.OrdinalIgnoreCase) ? title : title + Doc_Type);
 
 				success = UploadDocumentToFolder(document_path, Filename, title, document_destination);
 			}
