@@ -605,8 +605,8 @@ namespace SharePoint2013Plugin.Plugin {
 
 			// Get the content type.
 			try {
-				// Unlike the browse methods, the folder URL is not completed here, so a relative
-				// Folder value is passed as entered.
+				// As in the browse methods, a relative Folder value is completed against the site URL.
+				folder_url = CompletePartialSharePointFolderUrl( folder_url );
 				SPContentTypeCollection content_types = _connection.SharePoint.GetContentTypes( folder_url );
 				// If the content type name is not found, Find's result is used directly. Any
 				// exception from that is caught below and returns -1.
