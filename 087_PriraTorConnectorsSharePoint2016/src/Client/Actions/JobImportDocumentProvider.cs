@@ -87,7 +87,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
 
             try
             {
-                // The connection opened here is never disposed; only the form is wrapped in using.
+                // The connection opened here is disposed together with the form.
                 if (!_connector.CreateConnection(context, connection_settings, out SharePointClient conn))
                     return ActionResult.Failure;
 
@@ -99,6 +99,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                 browseFormSettings.PositionSetting = import_document_settings[BROWSE_FORM_POSITION];
                 browseFormSettings.EnableSearch = false;
 
+                using (conn)
                 using (Forms.BrowseFolders_Form browseForm = new Forms.BrowseFolders_Form(context, conn))
                 {
                     if (browseForm.ShowDialog(browseFormSettings, context.OwnerWindow) == DialogResult.OK)
