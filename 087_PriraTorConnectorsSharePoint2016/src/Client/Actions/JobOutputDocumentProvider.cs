@@ -185,9 +185,9 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                     {
                         Forms.OutputProfile_Form.FormSettings formSettings = new Forms.OutputProfile_Form.FormSettings();
                         formSettings.Title = docTitle;
-                        // This passes versionDocUrl, which is still empty at this point, not
-                        // folderUrl.
-                        formSettings.InitialFolderUrl = versionDocUrl;
+                        // This passes folderUrl, the configured or remembered destination
+                        // folder.
+                        formSettings.InitialFolderUrl = folderUrl;
                         formSettings.ReuseFolder = reuseMode;
                         formSettings.ImportedDocumentUrl = importedUrl;
                         // The form receives the setting objects themselves, so it can store its
@@ -244,9 +244,10 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
                     if (mode == OutputMode.DOCUMENT)
                     {
                         // The title becomes the file name, with the scanned file's extension
-                        // forced on. For example, title "Invoice" and path "c:\x\a.pdf" give
-                        // "Invoice.pdf".
-                        string docName = System.IO.Path.ChangeExtension(docTitle, System.IO.Path.GetExtension(document_path));
+                        // added unless the title already ends with it. For example, title
+                        // "Invoice" and path "c:\x\a.pdf" give "Invoice.pdf".
+                        string docExtension = System.IO.Path.GetExtension(document_path);
+                        string docName = docTitle.EndsWith(docExtension, System.StringComparison.OrdinalIgnoreCase) ? docTitle : docTitle + docExtension;
                         docName = CommonUtil.RemoveInvalidNameCharacters(docName, context, LogLevel.Debug);
                         return UploadDocumentToFolder(context, conn, document_path, docName, docTitle, folderUrl, document_references);
                     }
