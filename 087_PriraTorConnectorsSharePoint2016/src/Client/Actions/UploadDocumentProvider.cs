@@ -106,6 +106,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Actions
           return ActionResult.Error;
         }
 
+        destination_folder = CompletePartialSharePointFolderUrl(context, connection, destination_folder);
         SPContentTypeCollection content_types = connection.GetContentTypes(destination_folder);
         SPContentType desired_content_type = content_types.Find(content_type);
         if (desired_content_type == null)
@@ -313,11 +314,12 @@ before browsing the current field.");
 
             string lookup_list;
             lookup_list = "";
-            // Browsing dispatches on the server column type. "User" and "LookupMulti" use the
-            // people picker, and every other type returns Cancel with no dialog.
+            // Browsing dispatches on the server column type. "User", "UserMulti" and "LookupMulti"
+            // use the people picker, and every other type returns Cancel with no dialog.
             switch (field_column.SharePointType)
             {
               case "User":
+              case "UserMulti":
               case "LookupMulti":
                 return BrowseCode.BrowsePeopleAndGroups(context, connection, null, destination_folder_field_value, true, true, "", out lookup_list, out field_value);
               case "TaxonomyFieldType":
