@@ -89,8 +89,8 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                         result.ColumnName = var[2];
                         result.ColumnID = new Guid(var[3]);
 
-                        result.ContentTypeName = var[4];
-                        result.ContentTypeID = var[5];
+                        result.ContentTypeID = var[4];
+                        result.ContentTypeName = var[5];
 
                         break;
                     default:
