@@ -179,6 +179,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         return new ActionResult(StatusCodes.Error, "The Folder and Content Type fields must contain a static value before auto-populating fields will work.");
                     }
 
+                    library = CompletePartialSharePointFolderUrl(context, connection, library);
                     var contentTypes = connection.GetContentTypes(library);
 
                     SPContentType contentType = contentTypes.Find(originalContentType);
@@ -440,7 +441,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                     //
                     if (!(target_is_document && document_exists))
                     {
-                        var folder_result = EnsureDocumentFolder(context, connection, target_folder, settings.CreateMissingFolders);
+                        var folder_result = EnsureDocumentFolder(context, connection, target_url, settings.CreateMissingFolders);
                         //
                         if (folder_result.Status == StatusCodes.Success)
                         {
@@ -461,10 +462,10 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         //
                         if (create_document_set && !target_is_document)
                         {
-                            // target_url is updated to the document set URL for its document
-                            // reference, but target_folder is not, so the file name below is still
-                            // joined to the folder.
+                            // target_url and target_folder are both updated to the document set
+                            // URL, so the file name below is joined to the document set.
                             target_url = SPHelper.UrlJoin(target_url, document_set);
+                            target_folder = target_url;
                             var document_set_result = EnsureDocumentSet(context, connection, target_url, document_set, document_set_content_type, document_set_metadata_fields);
                             //
                             if (document_set_result.Status == StatusCodes.Success)
@@ -603,7 +604,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                     context.LogDebugMessage(LogLevel.Error, "Unable to format upload fields. Exiting upload");
                     return new ActionResult(StatusCodes.Error, error_message);
                 }
-                if (!connection.CreateDocumentSet(document_set_url, document_set_content_type, null))
+                if (!connection.CreateDocumentSet(document_set_url, document_set_content_type, formatted_fields))
                 {
                     context.LogDebugMessage(LogLevel.Error, $"Could not create/verify the destination documentset: '{document_set_url}'");
                     return new ActionResult(StatusCodes.Error, $"Could not create/verify the destination documentset: '{document_set_url}'");
