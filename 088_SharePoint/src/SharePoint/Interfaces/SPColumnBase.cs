@@ -357,9 +357,9 @@ namespace SharePoint.Interfaces
 					{
 						for (int i = 0; i < selected_names.Length; i++)
 						{
-							// Each pair ends with a separator: ids 1, 2 and names A, B give
-							// "1;#A;#2;#B;#".
-							packed_value += selected_ids[i] + VALUE_SEPARATOR + selected_names[i] + VALUE_SEPARATOR;
+							// Pairs are joined by a separator: ids 1, 2 and names A, B give
+							// "1;#A;#2;#B".
+							packed_value += (i > 0 ? VALUE_SEPARATOR : "") + selected_ids[i] + VALUE_SEPARATOR + selected_names[i];
 						}
 					}
 					else
