@@ -98,6 +98,7 @@ namespace SharePoint_Library
                 var url_path_length = weburl.SiteUri.GetComponents(UriComponents.Path, UriFormat.SafeUnescaped).NonNull().Length;
                 if (url_path_length > host_path_length)
                 {
+                    client_context.Dispose();
                     client_context = CreateClientContext(weburl.SiteUri);
                 }
 
@@ -234,23 +235,26 @@ namespace SharePoint_Library
                     downloaded_path = Path.Combine(destination_folder, ExtractFileName(document_url));
 
                     var file_info = SP.File.OpenBinaryDirect(client_context, server_relative_url);
-                    var file_stream = System.IO.File.Create(downloaded_path);
-                    var has_data = true;
-                    // Copies the stream in 1 KB chunks until Read returns 0.
-                    while (has_data)
+                    using (file_info.Stream)
+                    using (var file_stream = System.IO.File.Create(downloaded_path))
                     {
-                        var buffer = new byte[1024];
-                        var bytes = file_info.Stream.Read(buffer, 0, buffer.Length);
-                        has_data = bytes > 0;
-                        if (has_data)
+                        var has_data = true;
+                        // Copies the stream in 1 KB chunks until Read returns 0.
+                        while (has_data)
                         {
-                            file_stream.Write(buffer, 0, bytes);
+                            var buffer = new byte[1024];
+                            var bytes = file_info.Stream.Read(buffer, 0, buffer.Length);
+                            has_data = bytes > 0;
+                            if (has_data)
+                            {
+                                file_stream.Write(buffer, 0, bytes);
+                            }
                         }
+                        file_info.Stream.Close();
+                        file_info.Stream.Dispose();
+                        file_stream.Close();
+                        file_stream.Dispose();
                     }
-                    file_info.Stream.Close();
-                    file_info.Stream.Dispose();
-                    file_stream.Close();
-                    file_stream.Dispose();
 
                     return true;
                 }
