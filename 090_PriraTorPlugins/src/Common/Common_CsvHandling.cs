@@ -144,9 +144,8 @@ namespace PriraTor.Plugins.Common
             if (IgnoreBlankLines)
             {
                 PluginLogger.LogInfoDetail("Removing empty lines");
-                // The array returned by RemoveEmptyValues is discarded, so _csvLines only changes
-                // if that helper alters the array in place.
-                ArrayCode.RemoveEmptyValues(_csvLines);
+                // The filtered array returned by RemoveEmptyValues replaces the loaded lines.
+                _csvLines = ArrayCode.RemoveEmptyValues(_csvLines);
             }
         }
 
