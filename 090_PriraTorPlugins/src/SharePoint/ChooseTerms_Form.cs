@@ -171,6 +171,7 @@ namespace PriraTor.Plugins.SharePoint
             TermSet_TreeView.BeforeExpand += TermSet_TreeView_BeforeExpand;
             TermSet_TreeView.AfterSelect += TermSet_TreeView_AfterSelect;
             TermSet_TreeView.KeyPress += TermSet_TreeView_KeyPress;
+            TermSet_TreeView.NodeMouseDoubleClick += TermSet_TreeView_NodeMouseDoubleClick;
             // 
             // SearchFor_TextBox
             // 
@@ -481,6 +482,7 @@ namespace PriraTor.Plugins.SharePoint
             {
                 PluginLogger.LogInfoNormal("User pressed Delete. Removing the selected item");
                 SelectedTerms_ListBox.Items.Remove(SelectedTerms_ListBox.SelectedItem);
+                UpdateOKButton();
             }
         }
 
@@ -549,7 +551,19 @@ namespace PriraTor.Plugins.SharePoint
 
                 var term_info = (TermInfo)e.Node.Tag;
                 PluginLogger.LogInfoNormal(string.Format("Getting Term {0} children", term_info.TermId));
-                TermInfo[] child_terms = _taxononmyClient.GetChildTermsInTerm(_termStoreId, _termSetId, term_info.TermId);
+                TermInfo[] child_terms;
+                try
+                {
+                    child_terms = _taxononmyClient.GetChildTermsInTerm(_termStoreId, _termSetId, term_info.TermId);
+                }
+                catch (Exception ex)
+                {
+                    PluginLogger.LogWarnSevere("TermSet_TreeView_BeforeExpand Ex: " + ex.Message);
+                    e.Node.Nodes.Add(new TreeNode(" "));
+                    e.Cancel = true;
+                    Cursor = Cursors.Default;
+                    return;
+                }
 
                 if (child_terms != null)
                 {
