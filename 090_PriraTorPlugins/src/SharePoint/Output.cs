@@ -179,7 +179,7 @@ namespace PriraTor.Plugins.SharePoint
             //Show form
             if (show_form)
             {
-                SPOutputProfileDialog output_form = new SPOutputProfileDialog(_connection, upload_title, upload_folder, _reuse_folder, previous_document_reference);
+                using (SPOutputProfileDialog output_form = new SPOutputProfileDialog(_connection, upload_title, upload_folder, _reuse_folder, previous_document_reference))
                 switch (output_form.ShowDialog())
                 {
 
