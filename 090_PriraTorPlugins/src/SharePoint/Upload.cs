@@ -586,12 +586,12 @@ namespace PriraTor.Plugins.SharePoint
 
                 if (result && (workflow_templates != null))
                 {// workflow_templates will be NULL if not set.
-                    // Each workflow start overwrites result, so the return value reflects only the
-                    // last workflow started.
+                    // Every workflow is started, and the return value is false if any of them
+                    // failed to start.
                     for (int i = 0; i < workflow_templates.Length; i++)
                     {
                         PluginLogger.LogInfoDetail("Attempting start workflow");
-                        result = _connection.SharePoint.StartWorkflow(destination_url, workflow_templates[i]);
+                        result = _connection.SharePoint.StartWorkflow(destination_url, workflow_templates[i]) && result;
                     }
                 }
 
@@ -656,12 +656,13 @@ namespace PriraTor.Plugins.SharePoint
                 var field_helper = new Helper();
                 try
                 {
-                    var sp_content_types = _connection.SharePoint.GetContentTypes(FolderField.Value);
+                    var folder_url = CompletePartialSharePointFolderUrl(FolderField.Value);
+                    var sp_content_types = _connection.SharePoint.GetContentTypes(folder_url);
                     // An unknown content type name makes Find return nothing, and the
                     // NullReferenceException handler below reports it.
                     string content_type_id = sp_content_types.Find(ContentTypeField.Value).ID;
                     //Now get the content types properly using the ID
-                    SPContentTypeBase sp_content_type = _connection.SharePoint.GetContentType(FolderField.Value, content_type_id);
+                    SPContentTypeBase sp_content_type = _connection.SharePoint.GetContentType(folder_url, content_type_id);
 
                     foreach (SPColumnBase column in sp_content_type.Columns)
                     {
