@@ -109,9 +109,14 @@ namespace SharePoint.Connectors.SP2007
             {
                 // An error status still comes with a response, and its headers are read below.
                 objResponse = (HttpWebResponse)ex.Response;
+                if (objResponse == null)
+                {
+                    throw;
+                }
             }
 
             string sph = objResponse.Headers["MicrosoftSharePointTeamServices"];
+            objResponse.Close();
             if (string.IsNullOrEmpty(sph))
             {
                 return -1;
@@ -286,11 +291,10 @@ namespace SharePoint.Connectors.SP2007
 
         public string GetFileRefFromURL(string url)
         {
-            // Decoding first makes escaped and plain URLs give the same path; UrlDecode also turns
-            // '+' into a space. LocalPath is the unescaped server-relative path, so a path of
-            // /Docs/a%20b.pdf gives "/Docs/a b.pdf".
-            var page_url = new Uri(HttpUtility.UrlDecode(url));
-            return page_url.LocalPath;
+            // The path is decoded after parsing, so escaped and plain URLs give the same path and
+            // a '+' stays a '+'. A path of /Docs/a%20b.pdf gives "/Docs/a b.pdf".
+            var page_url = new Uri(url);
+            return Uri.UnescapeDataString(page_url.AbsolutePath);
         }
 
         /// <summary>
