@@ -165,7 +165,9 @@ namespace SharePoint.Connectors.SP2010
 
                     FileInformation fileInfo = Microsoft.SharePoint.Client.File.OpenBinaryDirect(ctx, s);
 
-                    var fileStream = System.IO.File.Create(downloaded_path);
+                    using (fileInfo.Stream)
+                    using (var fileStream = System.IO.File.Create(downloaded_path))
+                    {
                     bool finishReading = true;
                     // Copies in 1024-byte chunks until Read returns 0, which marks the end of the
                     // stream.
@@ -179,13 +181,14 @@ namespace SharePoint.Connectors.SP2010
                             fileStream.Write(buffer, 0, readBytes);
                         }
                     }
-                    // Streams are closed only on the success path; an exception during the copy
-                    // leaves them to the catch block unclosed.
+                    // Streams are closed here on the success path; the using blocks also close
+                    // them when the copy throws.
                     fileInfo.Stream.Close();
                     fileInfo.Stream.Dispose();
 
                     fileStream.Close();
                     fileStream.Dispose();
+                    }
 
                     return true;
                 }
@@ -200,10 +203,10 @@ namespace SharePoint.Connectors.SP2010
         
         string ISharePointProxy.GetFileRefFromURL(string url)
         {
-            // The URL is decoded before parsing, so the returned LocalPath has spaces and other
+            // The path is decoded after parsing, so the returned path has spaces and other
             // escapes already resolved.
-            Uri listUri = new Uri(System.Web.HttpUtility.UrlDecode(url));
-            return listUri.LocalPath;
+            Uri listUri = new Uri(url);
+            return Uri.UnescapeDataString(listUri.AbsolutePath);
         }
 
         /// <summary>
