@@ -383,6 +383,15 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
             // call below overwrites these defaults.
             bool enable_properties = true;
 
+            // In tree mode the node under the pointer becomes the selection, so the menu acts on
+            // the node that was right-clicked.
+            if (_currentSearchControl == SearchResults_TreeView)
+            {
+                TreeNode clicked_node = SearchResults_TreeView.GetNodeAt(SearchResults_TreeView.PointToClient(Cursor.Position));
+                if (clicked_node != null)
+                    SearchResults_TreeView.SelectedNode = clicked_node;
+            }
+
             // The handler is called once per option, four times in all, each time with the current
             // selection. If several handlers subscribe, the out value from the last one invoked is
             // the one used.
