@@ -86,7 +86,7 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
             if (SearchRows_TableLayoutPanel.Controls.Count > 0)
             {
                 Connection.Logger.LogInfoDetail("Focusing on first search criteria row");
-                (SearchRows_TableLayoutPanel.Controls[0] as SearchRowControl).SetFocus();
+                GetSearchRowControlsByRowOrder()[0].SetFocus();
             }
         }
 
@@ -359,6 +359,7 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
                         TableLayoutPanelCellPosition old_cell_position = SearchRows_TableLayoutPanel.GetPositionFromControl(sender as Control);
 
                         SearchRows_TableLayoutPanel.Controls.Remove(sender as Control);
+                        (sender as Control).Dispose();
                         // Looked up by caption, case-insensitively; if two fields share a caption,
                         // the first match wins.
                         ViewFieldInfo field_info = GetViewFieldInfoByCaption(_viewFields, field_array[selected_index]);
@@ -420,7 +421,13 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
             // A click from a row that is no longer in the panel is ignored.
             if (SearchRows_TableLayoutPanel.Controls.Contains(sender as Control))
             {
-                SearchRows_TableLayoutPanel.Controls.Remove(sender as Control);
+                SearchRowControl row_control = sender as SearchRowControl;
+                row_control.AddRowClick -= SearchRowControl_AddRowClick;
+                row_control.EditRowClick -= SearchRowControl_EditRowClick;
+                row_control.DeleteRowClick -= SearchRowControl_DeleteRowClick;
+                row_control.FieldValueKeyDown -= SearchRowControl_FieldValueKeyDown;
+                SearchRows_TableLayoutPanel.Controls.Remove(row_control);
+                row_control.Dispose();
 
                 AlignSearchRowInputControls();
                 UpdateSearchRowControlButtons();
@@ -432,10 +439,10 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
 
         private SearchRowControl GetSearchCriteriaRow(int row_index)
         {
-            // NOTE: We are accessing the Controls collection by index, NOT the cell position index
+            // NOTE: The index is the row's place in row order, NOT its place in the Controls collection
             if ((SearchRows_TableLayoutPanel.Controls.Count > 0) && (row_index >= 0) && (row_index < SearchRows_TableLayoutPanel.Controls.Count))
             {
-                return SearchRows_TableLayoutPanel.Controls[row_index] as SearchRowControl;
+                return GetSearchRowControlsByRowOrder()[row_index];
             }
             return null;
         }
@@ -610,13 +617,13 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
         {
             SearchRowControl row_control = sender as SearchRowControl;
 
-            // Up and Down move focus through Controls order (see GetSearchCriteriaRow). At either
+            // Up and Down move focus through row order (see GetSearchCriteriaRow). At either
             // end nothing happens; focus does not wrap.
             if (e.KeyCode == Keys.Down)
             {
                 if (SearchRows_TableLayoutPanel.Controls.Contains(row_control))
                 {
-                    int index = SearchRows_TableLayoutPanel.Controls.GetChildIndex(row_control);
+                    int index = Array.IndexOf(GetSearchRowControlsByRowOrder(), row_control);
                     SearchRowControl next_row_control = GetSearchCriteriaRow(index + 1);
                     if (next_row_control != null)
                     {
@@ -628,7 +635,7 @@ namespace PriraTor.Plugins.VelviNixECM.Controls
             {
                 if (SearchRows_TableLayoutPanel.Controls.Contains(row_control))
                 {
-                    int index = SearchRows_TableLayoutPanel.Controls.GetChildIndex(row_control);
+                    int index = Array.IndexOf(GetSearchRowControlsByRowOrder(), row_control);
                     SearchRowControl previous_row_control = GetSearchCriteriaRow(index - 1);
                     if (previous_row_control != null)
                     {
