@@ -897,10 +897,9 @@ namespace PriraTor.Plugins.VelviNixECM
         {
             if (!string.IsNullOrEmpty(intput_value))
             {
-                // Regex.Replace is case sensitive here, so a placeholder in a different case
-                // passes the check above but stays in the text.
-                intput_value = Regex.Replace(intput_value, Regex.Escape(DOCUMENT_ID_PLACEHOLDER), document.DocID.ToString());
-                intput_value = Regex.Replace(intput_value, Regex.Escape(DOCUMENT_SET_ID_PLACEHOLDER), document.DocSetID.ToString());
+                // Matching ignores case, as in StringContainsPlaceholder.
+                intput_value = Regex.Replace(intput_value, Regex.Escape(DOCUMENT_ID_PLACEHOLDER), document.DocID.ToString(), RegexOptions.IgnoreCase);
+                intput_value = Regex.Replace(intput_value, Regex.Escape(DOCUMENT_SET_ID_PLACEHOLDER), document.DocSetID.ToString(), RegexOptions.IgnoreCase);
             }
 
             return intput_value;
@@ -1522,23 +1521,22 @@ namespace PriraTor.Plugins.VelviNixECM
                 {
                     case IndexBrowseModes.AddChild:
                         web_url = $"{_dasSession.Server.URL}/views/{view_name_or_index_url}/info_form";
-                        post_data = $"addChild={child_index_level}&__ac_name={_loginUsername}&__ac_password={_loginPassword}";
+                        post_data = $"addChild={child_index_level}&__ac_name={Uri.EscapeDataString(_loginUsername ?? "")}&__ac_password={Uri.EscapeDataString(_loginPassword ?? "")}";
                         break;
 
                     case IndexBrowseModes.InfoForm:
                         web_url = $"{_dasSession.Server.URL}/views/{view_name_or_index_url}/info_form";
-                        post_data = $"__ac_name={_loginUsername}&__ac_password={_loginPassword}";
+                        post_data = $"__ac_name={Uri.EscapeDataString(_loginUsername ?? "")}&__ac_password={Uri.EscapeDataString(_loginPassword ?? "")}";
                         break;
 
                     case IndexBrowseModes.LinksForm:
                         web_url = $"{_dasSession.Server.URL}/views/{view_name_or_index_url}/links_form";
-                        post_data = $"__ac_name={_loginUsername}&__ac_password={_loginPassword}";
+                        post_data = $"__ac_name={Uri.EscapeDataString(_loginUsername ?? "")}&__ac_password={Uri.EscapeDataString(_loginPassword ?? "")}";
                         break;
                 }
 
                 var encoder = new UTF8Encoding();
-                // Only spaces are changed to '+'. Other characters in the credentials are sent
-                // without encoding.
+                // Spaces are changed to '+'. The credentials are already escaped above.
                 byte[] post_data_bytes = encoder.GetBytes(post_data.Replace(" ", "+"));
 
                 using (var browser = new WebBrowser())
