@@ -212,6 +212,7 @@ namespace PriraTor.Plugins.VelviNixECM
         private void GetDocumentSchema_Form_Load(object sender, EventArgs e)
         {
             this.LoadOdbcSettings();
+            this.UpdateSearchProfileButtons();
         }
 
 		/// <summary>
@@ -459,7 +460,7 @@ namespace PriraTor.Plugins.VelviNixECM
             do
             {
                 result = InputBox_Dialog.InputBox(prompt, title, ref new_profile_name);
-                if (this.SearchFormProfileExists(new_profile_name))
+                if (result == DialogResult.OK && this.SearchFormProfileExists(new_profile_name))
                 {
                     var message = "The search profile name '" + new_profile_name + "' is already in use. Please try another name.";
                     MessageBox.Show(this, message, "Name already in use", MessageBoxButtons.OK, MessageBoxIcon.Warning);
