@@ -150,11 +150,14 @@ namespace PriraTor.Plugins.VelviNixECM
 
                     Connection.Logger.LogInfoNormal("Initialising OutputDocument_Form");
 
-                    var dlg = new OutputDocument_Form(_connection);
+                    DialogResult result;
 
-                    // Both IDs are written back by the dialog and passed to Update, which stores
-                    // one of them according to the return-ID choice.
-                    var result = dlg.ShowDialog(document_path, documnet_version, search_profile_form, out documnet_version, out documnetset_id);
+                    using (var dlg = new OutputDocument_Form(_connection))
+                    {
+                        // Both IDs are written back by the dialog and passed to Update, which stores
+                        // one of them according to the return-ID choice.
+                        result = dlg.ShowDialog(document_path, documnet_version, search_profile_form, out documnet_version, out documnetset_id);
+                    }
 
                     if (result == DialogResult.OK)
                     {
@@ -192,7 +195,14 @@ namespace PriraTor.Plugins.VelviNixECM
             // Without a connection no profile list can be read, so 2 asks the host to connect.
             if(_connection.IsConnected)
             {
-                if (parameter_id == PARAM_ID_SEARCH_PROFILE)
+                if (parameter_id == PARAM_ID_SEARCH_PROFILE && _connection.EcmSettingsFile == null)
+                {
+                    Connection.Logger.LogWarnSevere("No document schema file found. Please configure the 'Document Schema' field in the Connection Properties and then try again.");
+                    Connection.Logger.LogUserErrorMessage("No document schema file found. Please configure the 'Document Schema' field in the Connection Properties and then try again.");
+
+                    retVal = -1;
+                }
+                else if (parameter_id == PARAM_ID_SEARCH_PROFILE)
                 {
                     using (var dlg = new ChooseFromList_Form(_connection))
                     {
