@@ -371,10 +371,9 @@ namespace PriraTor.Plugins.VelviNixECM
                     string[] view_names_backup = viewList.Select(i => i.ViewName).ToArray();
                     string[] view_names_displayed = viewList.Select(i => i.DisplayName).ToArray();
 
-                    // Preselects the stored selected_items by matching them against display names,
-                    // though the result is built from ViewName. A view whose names differ is
-                    // therefore not preselected.
-                    int[] selected_indexes = PriraTor.PluginUtils.Common.ArrayCode.GetIndexesOfItems(view_names_displayed, selected_items);
+                    // Preselects the stored selected_items by matching them against view names,
+                    // the same names the result is built from.
+                    int[] selected_indexes = PriraTor.PluginUtils.Common.ArrayCode.GetIndexesOfItems(view_names_backup, selected_items);
 
                     using (ChooseFromList_Form inputForm = new ChooseFromList_Form(connection))
                     {
