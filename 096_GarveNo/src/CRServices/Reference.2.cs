@@ -120,7 +120,7 @@ namespace GarveNo.CRServices {
             this.roadTypeField = "";
             this.roadSuffixField = "";
             this.postalDeliveryTypeField = "";
-            this.postalDeliveryNumberField = "Y";
+            this.postalDeliveryNumberField = "";
             this.physicalAddressIndField = false;
             this.physicalAddressIndTypeField = "";
             this.isPrimaryLocationField = false;
@@ -413,7 +413,7 @@ namespace GarveNo.CRServices {
         }
         
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        [System.ComponentModel.DefaultValueAttribute("Y")]
+        [System.ComponentModel.DefaultValueAttribute("")]
         public string PostalDeliveryNumber {
             get {
                 return this.postalDeliveryNumberField;
