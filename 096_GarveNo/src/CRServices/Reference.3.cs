@@ -825,7 +825,7 @@ namespace GarveNo.CRServices {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute("EmailAddress ")]
+        [System.Xml.Serialization.XmlAttributeAttribute("EmailAddress")]
         [System.ComponentModel.DefaultValueAttribute("")]
         public string EmailAddress {
             get {
@@ -897,7 +897,7 @@ namespace GarveNo.CRServices {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute("Fax ")]
+        [System.Xml.Serialization.XmlAttributeAttribute("Fax")]
         [System.ComponentModel.DefaultValueAttribute("")]
         public string Fax {
             get {
