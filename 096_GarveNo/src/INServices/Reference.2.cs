@@ -37,7 +37,7 @@ namespace GarveNo.INServices {
             this.commentField = "";
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("Product Number")]
+        [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute("")]
         public string ProductNumber {
             get {
@@ -48,7 +48,7 @@ namespace GarveNo.INServices {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("Transaction Unit")]
+        [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute("")]
         public string TransactionUnit {
             get {
@@ -59,7 +59,7 @@ namespace GarveNo.INServices {
             }
         }
         
-        [System.Xml.Serialization.XmlAttributeAttribute("Transaction Quantity")]
+        [System.Xml.Serialization.XmlAttributeAttribute()]
         [System.ComponentModel.DefaultValueAttribute(0D)]
         public double TransactionQuantity {
             get {
