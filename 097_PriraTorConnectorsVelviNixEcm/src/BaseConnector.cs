@@ -104,9 +104,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm
                 {
                     // The logger is set before Dispose so that any logging during dispose goes to
                     // the current context.
-                    _client.Logger = logger;
-                    _client.Dispose();
+                    var client = _client;
                     _client = null;
+                    client.Logger = logger;
+                    client.Dispose();
                 }
             }
             catch (Exception ex)
