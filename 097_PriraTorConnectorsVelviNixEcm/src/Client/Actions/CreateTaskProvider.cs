@@ -266,11 +266,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 					// Parse the string containing name value pairs for populating create task form
 					var raw_task_values = Common.Utilities.GetCreateTaskOptionsFromString(field_value).ToArray();
 					// The action, assignee and task values come back through ref, and
-					// settings.RecentTaskActionName and RecentTaskAssigneeId are never assigned
-					// from them. Saving afterwards therefore writes back the values that were
-					// loaded.
+					// settings.RecentTaskActionName and RecentTaskAssigneeId are assigned
+					// from them on OK, so saving afterwards writes back the chosen values.
 					if (create_task.ShowDialog(task_names_filter, member_names_filter, ref task_action, ref assignee_id, ref raw_task_values, context.OwnerWindow, settings.FormPosition) == DialogResult.OK)
 					{
+						settings.RecentTaskActionName = task_action;
+						settings.RecentTaskAssigneeId = assignee_id;
 						var create_task_string = new string[raw_task_values.Length];
 						for (var i = 0; i < raw_task_values.Length; i++)
 							create_task_string[i] = Common.Utilities.CreateTaskOptionsToString(raw_task_values[i]);
