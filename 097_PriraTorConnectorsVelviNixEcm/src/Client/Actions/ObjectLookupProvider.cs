@@ -121,12 +121,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
 					var match = matches[match_index];
 					var value = match.Value;
 
-					// The match includes any leading tilde, so the tilde is checked after
+					// The match includes any leading tilde, so the tilde is checked before
 					// replacement. "~<<F1>>" becomes "~value", then the tilde is removed and the
 					// value is inserted unescaped.
+					var bypass_escaping = value.StartsWith("~");
 					value = context.ReplacePlaceholders(value);
 
-					if (value.StartsWith("~"))
+					if (bypass_escaping)
 					{
 						value = value.Remove(0, 1);
 					}
