@@ -202,7 +202,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                 throw new Exception($"ECM settings file does not exist, or failed to load");
             }
 
-            if (connector.EcmSettingsFile.SearchFormProfiles.Count == 0)
+            if (connector.EcmSettingsFile.SearchFormProfiles == null || connector.EcmSettingsFile.SearchFormProfiles.Count == 0)
             {
                 throw new Exception($"No search profiles are configured");
             }
