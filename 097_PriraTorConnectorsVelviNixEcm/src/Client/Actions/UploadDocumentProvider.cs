@@ -610,6 +610,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                                         context.LogDebugMessage(LogLevel.Debug, "Executing BrowseQuickAddProfiles");
                                         clientResult3 = Utilities.BrowseQuickAddProfiles(context, ecm_client, message2, context.OwnerWindow);
                                         break;
+                                    default:
+                                        return ActionResult.Cancel;
                                 }
                                 
                                 if(clientResult3.Success)
