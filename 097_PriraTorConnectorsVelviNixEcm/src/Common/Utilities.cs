@@ -703,9 +703,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
 
             value += "TaskName=" + CleanseCreateTaskValue(create_task_options.TaskName) + ";";
             value += string.Format("TaskId={0};", create_task_options.TaskId);
-            // Only TaskName is cleansed. An assignee name containing ';' or '=' cannot be parsed
-            // back.
-            value += "UserName=" + create_task_options.AssigneeName + ";";
+            // The assignee name is cleansed like TaskName, so it can be parsed back.
+            value += "UserName=" + CleanseCreateTaskValue(create_task_options.AssigneeName) + ";";
             value += string.Format("UserId={0};", create_task_options.AssigneeId);
 
             if (create_task_options.Deadline.HasValue)
@@ -901,14 +900,14 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Common
             {
                 string user_string = BuildObjectReference(current_user.MemberName, current_user.MemberID);
 
-                // The reference is used as a regex replacement string, so a '$' in the member name
-                // is treated as a substitution token.
-                output_str = Regex.Replace(output_str, "<<ECMUSER>>", user_string, RegexOptions.IgnoreCase);
+                // The reference is inserted through an evaluator, so a '$' in the member name
+                // stays literal.
+                output_str = Regex.Replace(output_str, "<<ECMUSER>>", m => user_string, RegexOptions.IgnoreCase);
             }
 
             if (Regex.IsMatch(output_str, "<<ECMUSERNAME>>", RegexOptions.IgnoreCase))
             {
-                output_str = Regex.Replace(output_str, "<<ECMUSERNAME>>", current_user.MemberName, RegexOptions.IgnoreCase);
+                output_str = Regex.Replace(output_str, "<<ECMUSERNAME>>", m => current_user.MemberName, RegexOptions.IgnoreCase);
             }
 
             if (Regex.IsMatch(output_str, "<<ECMUSERID>>", RegexOptions.IgnoreCase))
