@@ -80,9 +80,9 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 		public void CreateNewVersion(string file_path, int upload_chunk_size)
 		{
 			_logger.LogDebugMessage(LogLevel.Trace, $"Opening file for read '{file_path}'");
-			// The file is opened with no sharing here, unlike Create, which allows other readers
+			// The file is opened with read sharing here, as in Create, which allows other readers
 			// while it uploads.
-			using (var file = new FileStream(file_path, FileMode.Open, FileAccess.Read, FileShare.None))
+			using (var file = new FileStream(file_path, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
 				var content_stream = new ContentStream
 				{
