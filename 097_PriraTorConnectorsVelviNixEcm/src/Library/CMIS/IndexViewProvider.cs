@@ -287,9 +287,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                 var index_number = Convert.ToInt32(index_entry.GetPropertyValueById("cmis:indexNumber"));
                 var level_number = Convert.ToInt32(index_entry.GetPropertyValueById("cmis:levelNumber"));
                 // Level 6 is the deepest, so no descendants exist and the entry counts as handled
-                // with a null descendants list.
+                // with an empty descendants list.
                 if (level_number >= 6)
                 {
+                    descendants = Enumerable.Empty<IndexInfo>();
                     return true;
                 }
 
@@ -426,6 +427,11 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                 // can't claim it again and the outer loop in RebuildHeirarchy can't emit it a
                 // second time as a root.
                 index_list.Remove(view);
+                if (view.Level >= 6)
+                {
+                    continue;
+                }
+
                 var child_indexes = PopChildIndexes(string.Join("-", view.Url.Split('-').Take(view.Level)) + "-", view.Level + 1, index_levels);
                 if (child_indexes.Any())
                 {
