@@ -40,7 +40,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
                 return false;
             }
 
-            if (!string.Equals(left.Password, right.Password, System.StringComparison.CurrentCultureIgnoreCase))
+            if (!string.Equals(left.Password, right.Password, System.StringComparison.Ordinal))
             {
                 return false;
             }
