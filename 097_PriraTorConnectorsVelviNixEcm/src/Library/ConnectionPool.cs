@@ -228,7 +228,12 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library
 
 				if (disposing)
 				{
-					foreach (var conn in _connections)
+					List<PooledConnection> connections;
+					lock (_locker)
+					{
+						connections = new List<PooledConnection>(_connections);
+					}
+					foreach (var conn in connections)
 					{
 						try
 						{
@@ -236,6 +241,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library
 						}
 						catch { }
 					}
+
+					_sync.Dispose();
 				}
 			}
 		}
