@@ -51,8 +51,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
         }
 
         /// <summary>
-        /// Acquire failures are only logged, so this can return OK with a null connection; callers
-        /// must check the connection itself, not just the status.
+        /// Acquire failures are logged and reported as Error with a null
+        /// connection.
         /// </summary>
         internal StatusCodes CreateConnection(IContext context, ISettings connection_settings, out IPooledConnection connection)
         {
@@ -63,7 +63,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
                 var connection_params = ConnectionSettings.ReadSettings(context, connection_settings);
                 // The pool is created lazily on first use and never after disposal; once disposed,
                 // Acquire below runs against a null pool and the exception is reported as
-                // ConnectorInitialiseFailed.
+                // Error.
                 if (_connectionPool == null && !_isDisposed)
                 {
                     // Upper bound on pooled clients shared by every settings combination this
@@ -82,6 +82,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
                 catch (PooledConnectionException pce)
                 {
                     context.LogDebugMessage(LogLevel.Error, "Unable to connect to VelviNix ECM. Status: " + pce.Message);
+                    return StatusCodes.Error;
                 }
 
                 context.LogDebugMessage(LogLevel.Trace, "Connection successful");
@@ -111,8 +112,8 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service
             try
             {
                 var create_result = CreateConnection(context, connection_settings, out connection);
-                // CreateConnection can report OK without a connection, so the null check is the
-                // real success test.
+                // CreateConnection leaves the connection null on failure, so the null check is the
+                // success test.
                 if (connection == null)
                     return new ActionResult(StatusCodes.Error, "Unable to connect");
 
