@@ -140,7 +140,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
                     return list;
                 }               
 
-                if (_currentSearchControl == SearchResults_TreeView)
+                if (_currentSearchControl == SearchResults_TreeView && SearchResults_TreeView.SelectedNode != null)
                     list.Add((IndexInfo)SearchResults_TreeView.SelectedNode.Tag);
 
                 return list;
