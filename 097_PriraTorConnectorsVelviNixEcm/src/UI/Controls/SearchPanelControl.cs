@@ -139,7 +139,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
             if (SearchRows_TableLayoutPanel.Controls.Count > 0)
             {
                 _logger.LogDebugMessage(LogLevel.Trace, "Focusing on first search criteria row");
-                ((SearchRowControl) SearchRows_TableLayoutPanel.Controls[0]).SetFocus();
+                GetSearchRowControlsByRowOrder()[0].SetFocus();
             }
         }
 
@@ -415,7 +415,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
             // GetViewFieldInfoByCaption, which ignores case and takes the first match, so
             // duplicate captions always resolve to the first field.
             return _viewFields
-                .Where(field => !ArrayUtil.Contains(current_fields, field.FieldName))
+                .Where(field => !ArrayUtil.Contains(current_fields, field.QueryName))
                 .Select(field => field.Caption)
                 .ToArray();
         }
@@ -439,7 +439,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
                     // Replace existing search criteria field
 
                     var existing_row = SearchRows_TableLayoutPanel.GetPositionFromControl((Control) sender);
-                    SearchRows_TableLayoutPanel.Controls.Remove((Control) sender);
+                    RemoveSearchRow((SearchRowControl) sender);
 
                     // Retrieve field info for the corresponding caption
 
@@ -503,7 +503,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
             if (SearchRows_TableLayoutPanel.Controls.Contains((Control) sender))
             {
                 // The first row never shows a delete button, so at least one row always remains.
-                SearchRows_TableLayoutPanel.Controls.Remove((Control) sender);
+                RemoveSearchRow((SearchRowControl) sender);
                 AlignSearchRowInputControls();
                 UpdateSearchRowControlButtons();
             }
@@ -512,13 +512,24 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
             FormUtil.ResumeDrawing(this);
         }
 
+        private void RemoveSearchRow(SearchRowControl row)
+        {
+            row.AddRowClick -= SearchRowControl_AddRowClick;
+            row.EditRowClick -= SearchRowControl_EditRowClick;
+            row.DeleteRowClick -= SearchRowControl_DeleteRowClick;
+            row.FieldValueKeyDown -= SearchRowControl_FieldValueKeyDown;
+            SearchRows_TableLayoutPanel.Controls.Remove(row);
+            // Disposed once the current event, which the row raised, has finished.
+            BeginInvoke(new Action(row.Dispose));
+        }
+
         private SearchRowControl GetSearchCriteriaRow(int row_index)
         {
             // Returns null outside the range, so Up on the first row and Down on the last row do
             // nothing.
             if (SearchRows_TableLayoutPanel.Controls.Count > 0 && row_index >= 0 && row_index < SearchRows_TableLayoutPanel.Controls.Count)
             {
-                return SearchRows_TableLayoutPanel.Controls[row_index] as SearchRowControl;
+                return GetSearchRowControlsByRowOrder()[row_index];
             }
 
             return null;
@@ -692,7 +703,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
 
         private string GetViewDefaultFieldName()
         {
-            if (_viewSearchSettings != null && _viewSearchSettings.Fields.Count > 0)
+            if (_viewSearchSettings != null && _viewSearchSettings.Fields != null && _viewSearchSettings.Fields.Count > 0)
             {
                 return _viewSearchSettings.Fields[0].FieldName;
             }
@@ -713,7 +724,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
 
                 if (SearchRows_TableLayoutPanel.Controls.Contains(row))
                 {
-                    var row_index = SearchRows_TableLayoutPanel.Controls.GetChildIndex(row);
+                    var row_index = Array.IndexOf(GetSearchRowControlsByRowOrder(), row);
                     var next_row = GetSearchCriteriaRow(row_index + 1);
                     next_row?.Focus();
                 }
@@ -724,7 +735,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.UI.Controls
 
                 if (SearchRows_TableLayoutPanel.Controls.Contains(row))
                 {
-                    var row_index = SearchRows_TableLayoutPanel.Controls.GetChildIndex(row);
+                    var row_index = Array.IndexOf(GetSearchRowControlsByRowOrder(), row);
                     var prev_row = GetSearchCriteriaRow(row_index - 1);
                     prev_row?.Focus();
                 }
