@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace PriraTor.Connectors.VelviNix.Ecm.Utils
@@ -23,7 +24,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Utils
                     // remove thousands separators if any
                     var value = match.Groups["size"].Value.Replace(",", "");
                     var suffix = match.Groups["suffix"].Value;
-                    if (decimal.TryParse(value, out decimal size))
+                    if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal size))
                     {
                         switch (suffix)
                         {
