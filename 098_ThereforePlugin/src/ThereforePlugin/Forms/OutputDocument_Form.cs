@@ -116,6 +116,8 @@ namespace ThereforePlugin.Forms
 
 		private void Category_TextBox_TextChanged(object sender, EventArgs e)
 		{
+			Category_TextBox.Tag = null;
+
 			if (_isLoading) return;
 
 			EnableDisableControls();
