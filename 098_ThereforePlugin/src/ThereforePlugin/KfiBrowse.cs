@@ -299,10 +299,12 @@ namespace ThereforePlugin
                                             // Display and process the result
                                             if (selectKeywordForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                             {
-                                                // This writes into the existing values_out array, so
-                                                // it relies on the host passing at least one
-                                                // element; SelectedIndex maps back into keywords
+                                                // This writes into the existing values_out array,
+                                                // creating a one-element array when none was
+                                                // passed; SelectedIndex maps back into keywords
                                                 // because the form items are that same array.
+                                                if (ArrayCode.Length(values_out) == 0)
+                                                    values_out = new string[1];
                                                 values_out[0] = keywords[selectKeywordForm.SelectedIndex];
                                                 result = 1;
                                             }
@@ -362,7 +364,7 @@ namespace ThereforePlugin
                     switch (parameter_id)
                     {
                         // The value is stored as a name and number object reference; BrowseField
-                        // splits it, but the Category Field case here passes it unchanged to
+                        // and the Category Field case here split it before calling
                         // GetCategory.
                         case CATEGORY_PARAM_ID:
 
@@ -400,7 +402,17 @@ namespace ThereforePlugin
                             {
                                 // Category wins over Case Definition No, in the same order as
                                 // BrowseField.
-                                categoryItem = Connection.Server.GetCategory(category);
+                                if (ObjectReferenceUtil.IsReference(category))
+                                {
+                                    string name;
+                                    int no;
+                                    ObjectReferenceUtil.Split(category, out name, out no);
+                                    categoryItem = Connection.Server.GetCategory(name);
+                                }
+                                else
+                                {
+                                    categoryItem = Connection.Server.GetCategory(category);
+                                }
                             }
                             else if (!String.IsNullOrEmpty(caseDefinition))
                             {
