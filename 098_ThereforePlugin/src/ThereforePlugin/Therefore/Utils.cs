@@ -98,9 +98,10 @@ namespace ThereforePlugin.Therefore
         {
             // The client counts as installed only when this type library key exists under
             // HKEY_CLASSES_ROOT. The server itself is not contacted.
-            var key = Registry.ClassesRoot.OpenSubKey(@"TypeLib\{37687F89-8603-4E42-A5F4-4FBAB011D5F3}\3.0\0");
-
-            return key != null;
+            using (var key = Registry.ClassesRoot.OpenSubKey(@"TypeLib\{37687F89-8603-4E42-A5F4-4FBAB011D5F3}\3.0\0"))
+            {
+                return key != null;
+            }
         }
 
         /// <summary>
@@ -140,10 +141,10 @@ namespace ThereforePlugin.Therefore
         public string DownloadDocument(int document_id, int stream_no, string output_folder)
         {
             var document = new TheDocument();
-            Connection.Logger.LogInfoNormal("Retrieving document by id '{0}'", document_id);
-            document.Retrieve(document_id, "", _server);
             try
             {
+                Connection.Logger.LogInfoNormal("Retrieving document by id '{0}'", document_id);
+                document.Retrieve(document_id, "", _server);
                 // A negative stream number, such as the -1 from SelectDocument, falls back to the
                 // first stream.
                 if (stream_no < 0) stream_no = 0;
