@@ -185,7 +185,7 @@ namespace ThereforePlugin
                     if (!string.IsNullOrEmpty(categoryNameOrRef))
                     {
                         var category = GetCategoryByReferenceOrName(categoryNameOrRef);
-                        var keywordList = category.GetFieldByColumnName(field_name);
+                        var keywordList = category.GetFieldByColumnName(field_name.Substring(field_name.LastIndexOf(':') + 1));
                         string[] keywordArray = keywordList.GetKeywords().Select(i => i.Name).ToArray();
 
                         using (var frm = new ChooseFromList_Form(Connection.Settings, Connection.Logger))
