@@ -64,6 +64,7 @@ namespace PriraTor.Plugins.WebDAV
                 }
             }
 
+            browseForm.Dispose();
             return returnCode;
         }
 
