@@ -59,16 +59,17 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
 
         private bool FilterPredicate(string search_text, Campaign item)
         {
-            // Matches if the text occurs anywhere in Description or Id, ignoring case under the
-            // current culture.
+            // Matches if the text occurs anywhere in Description, LookupId or Id, ignoring case
+            // under the current culture.
             return (item.Description.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1) ||
+                    (item.LookupId.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1) ||
                     (item.Id.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1);
         }
 
         protected override void SetupColumnBindings(ObservableCollection<DataGridColumn> columns)
         {
             columns.Add(new DataGridTextColumn { Header = "Description", Binding = new Binding(nameof(Campaign.Description)), Width = new DataGridLength(1, DataGridLengthUnitType.Star), MinWidth = 100 });
-            // Headed "Id" but bound to LookupId, while FilterPredicate searches Id.
+            // Headed "Id" but bound to LookupId, which FilterPredicate also searches.
             columns.Add(new DataGridTextColumn { Header = "Id", Binding = new Binding(nameof(Campaign.LookupId)), Width = new DataGridLength(1, DataGridLengthUnitType.Star), MinWidth = 60 });
         }
     }

@@ -58,8 +58,10 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Windows
 
         private bool FilterPredicate(string search_text, Fund item)
         {
-            // A hit is a case-insensitive, current-culture substring match in Description or Id.
+            // A hit is a case-insensitive, current-culture substring match in Description, LookupId
+            // or Id.
             return (item.Description.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1) ||
+                    (item.LookupId.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1) ||
                     (item.Id.NonNull().IndexOf(search_text, StringComparison.CurrentCultureIgnoreCase) > -1);
         }
 
