@@ -215,8 +215,8 @@ namespace PriraTor.Connectors.Paydock.Client.Actions
                 if (!this._connector.CreateClient(context, connection_settings, out PaydocksClient client))
                     return ActionResult.Failure;
 
-                // Treats null, empty or all-blank display values as an unfilled field.
-                if (display_values == null || !display_values.Any() || display_values.All(x => string.IsNullOrEmpty(x)))
+                // Treats empty or all-blank display values as an unfilled field.
+                if (display_values != null && (!display_values.Any() || display_values.All(x => string.IsNullOrEmpty(x))))
                 {
                     // Blocks on the async call because the action interface is synchronous.
                     var result = client.AddCustomerAsync(settings.CreateCustomer(con_settings.GatewayId)).GetAwaiter().GetResult();
