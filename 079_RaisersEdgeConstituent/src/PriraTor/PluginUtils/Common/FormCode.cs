@@ -110,7 +110,7 @@ namespace PriraTor.PluginUtils.Common
             }
             else
             {
-                regex_remove = @"^[^\d\-]|[^\d\.]|(?<=\..*)\.";
+                regex_remove = @"[^\d\.\-]|(?<!^)-|(?<=\..*)\.";
             }
 
             textbox.Text = Regex.Replace(textbox.Text, regex_remove, "", RegexOptions.IgnoreCase);
@@ -133,7 +133,7 @@ namespace PriraTor.PluginUtils.Common
             }
             else
             {
-                regex_remove = @"^[^\d\-]|[^\d]";
+                regex_remove = @"[^\d\-]|(?<!^)-";
             }
             textbox.Text = Regex.Replace(textbox.Text, regex_remove, "", RegexOptions.IgnoreCase);
 
@@ -212,7 +212,7 @@ namespace PriraTor.PluginUtils.Common
                     // null and empty ones.
                     if (values_array[i] != null && values_array[i] != "" || allow_blank_values)
                     {
-                        target_combobox.Items.Add(values_array[i]);
+                        target_combobox.Items.Add(values_array[i] ?? "");
 
                     }
                 }
