@@ -126,7 +126,7 @@ namespace PriraTor.Plugins.Common
                 for (int c = 0; c < values_array.Length; c++)
                 {
                     // Unless allow_blank_values is set, null and empty entries are skipped.
-                    if ((values_array[c] != null && values_array[c] != "") || allow_blank_values) target_combobox.Items.Add(values_array[c]);
+                    if ((values_array[c] != null && values_array[c] != "") || allow_blank_values) target_combobox.Items.Add(values_array[c] ?? "");
                 }
             }
         }

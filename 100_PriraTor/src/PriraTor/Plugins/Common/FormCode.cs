@@ -150,7 +150,7 @@ namespace PriraTor.Plugins.Common
                // Without allow_blank_values, null and empty entries are skipped; with it, every
                // entry is added.
                if (values_array[i] != null && values_array[i] != "" || allow_blank_values)
-                  target_combobox.Items.Add(values_array[i]);
+                  target_combobox.Items.Add(values_array[i] ?? "");
             }
          }
       }
