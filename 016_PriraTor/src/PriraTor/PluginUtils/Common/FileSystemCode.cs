@@ -59,7 +59,8 @@ namespace PriraTor.PluginUtils.Common {
 			for (var i = 0; i < ArrayCode.Length(paths); i++) {
 				// Throws for a null element; the trimmed values are written back into the caller's
 				// array.
-				paths[i] = paths[i].Trim(new char[]{' ', '\\', '\t'});
+				string prefix = (i == 0 && paths[i].TrimStart(' ', '\t').StartsWith(@"\\")) ? @"\\" : "";
+				paths[i] = prefix + paths[i].Trim(new char[]{' ', '\\', '\t'});
 			}
 
 			string[] valid_paths = paths;
