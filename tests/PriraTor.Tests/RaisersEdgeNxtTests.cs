@@ -142,6 +142,38 @@ namespace PriraTor.Tests
             Assert.Contains("Add gift failed - constituent_id does not identify a constituent", UserErrors(context));
         }
 
+        [Fact]
+        public void UploadGiftBatch_CustomFieldDateThatCannotBeRead_FailsWithoutCreatingTheGift()
+        {
+            var constituent = _sky.AddConstituent("Ada", "Lovelace");
+            var fund = _sky.AddFund("General Fund", "GEN");
+            var (_, actions, context, connection) = Load();
+            var upload = (IUploadDocument)actions.Factories[typeof(IUploadDocument)]();
+            var upload_settings = ConnectorJobs<ISettings>("TestSettings");
+            Assert.True(upload.SettingDefinitions(context, upload_settings));
+            var definition = new FieldSetDefinition("Root", false);
+            Assert.Equal(ActionResult.Success, upload.GetBuiltinUploadFields(context, connection, upload_settings, definition));
+            // A custom field added from the connector's template.
+            var custom_fields = (PriraTor.Connectors.Sdk.Client.Actions.Upload.IFieldSetDefinition)definition["Custom Fields"];
+            custom_fields.AddFieldSet("Custom Field 1", custom_fields.Templates.FieldSets["Custom Field"], PriraTor.Connectors.Sdk.Client.Actions.Upload.ValueRequiredTypes.Optional);
+            var fields = FieldSet.FromDefinition(definition.AsReadOnly());
+            Set(fields, "Constituent ID", constituent);
+            Set(fields, "Amount", "20.00");
+            Set(fields, "Type", "Donation");
+            Set(Use(fields, "Gift Splits", "Gift Split 1"), "Amount", "20.00");
+            Set(Use(fields, "Gift Splits", "Gift Split 1"), "Fund", fund);
+            Set(Use(fields, "Payments", "Payment 1"), "Payment Method", "Cash");
+            Set(Use(fields, "Custom Fields", "Custom Field 1"), "Category", "Source");
+            Set(Use(fields, "Custom Fields", "Custom Field 1"), "Date", "31/02/2024");
+            var document = Path.Combine(_temp, "letter.pdf");
+            File.WriteAllText(document, "%PDF letter");
+
+            Assert.Equal(ActionResult.Failure, upload.UploadDocument(context, connection, upload_settings, fields, document, null, ConnectorJobs<IDocumentReferenceCollection>("TestReferences"), null));
+
+            // The upload stops before the gift is made, so sending the document again does not give a second gift.
+            Assert.Empty(_sky.Gifts);
+        }
+
         #region Host side: the connector loaded as ConnectorsManager loads it, with the test host of ConnectorJobsTests
 
         private (IConnector, Actions, IContext, ISettings) Load()
