@@ -286,6 +286,71 @@ namespace PriraTor.Tests
             Assert.Equal("Tax Return", value);
         }
 
+        [Fact]
+        public void UploadIntoAnExistingSubFolderOfAFullFolder_FindsThatFolder()
+        {
+            // 300 sub folders: looking one up by name opens each child in turn, more than the API has handles for unless each is freed.
+            for (var i = 100; i < 400; i++)
+                Put("fB" + i, "name=Batch " + i, "id_parent=fA2", "id_type_definition=dotdA12");
+            Assert.True(Connect("secret"));
+            var scan = Path.Combine(_store, ".scan.pdf");
+            File.WriteAllText(scan, "%PDF batch");
+            var fields = new[]
+            {
+                new UploadTargetField { FieldName = "Name", Value = "B-1" },
+                new UploadTargetField { FieldName = "Document Type", Value = "Invoice -obj$ID dotdA100" },
+                new UploadTargetField { FieldName = "Parent Folder", Value = "Invoices -obj$ID fA2" },
+                new UploadTargetField { FieldName = "Create Sub Folder", Value = "Batch 399" }
+            };
+            var parameters = _connection.UploadHandler.UploadParameters.ToArray();
+            IStatusProvider status = new Status();
+
+            Assert.True(_connection.UploadHandler.UploadDocument(scan, "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+
+            string id = "";
+            _connection.RecentDocumentProperty(1, ref id);
+            Assert.Equal("fB399", Read(Path.Combine(_store, id))["id_parent"]);
+            Assert.Equal(303, Directory.GetFiles(_store, "f*").Length);
+        }
+
+        [Fact]
+        public void KfiRalroTroWorkgroups_TheManagingWorkgroupAndItsActiveWorkgroupsAreOffered()
+        {
+            PutScannerBatch();
+            Put("dotdA300", "name=Agency");
+            Put("dotdA301", "name=Workgroup");
+            Put("gA39", "name=Revenue Agency", "id_type_definition=dotdA300");
+            Put("gA40", "name=Accounts", "id_parent=gA39", "id_type_definition=dotdA301");
+            Put("gA41", "name=Payables", "id_parent=gA40", "id_type_definition=dotdA301", "ancestor group=gA40", "Work to be Allocated=fA2", "Is Disabled=N");
+            Put("gA42", "name=Closed Desk", "id_parent=gA40", "id_type_definition=dotdA301", "ancestor group=gA40", "Work to be Allocated=fA2", "Is Disabled=Y");
+            File.AppendAllLines(Path.Combine(_store, "bA30"), new[] { "Managed By=gA40" });
+            var cache = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "FenbeVo", "PriraTor", "Cache", "RALROTRO", "PriraTor_RALROTRO_Cache_WG_Batch A.TMP");
+            File.Delete(cache);
+            try
+            {
+                Assert.True(Connect("secret"));
+                var parameters = _connection.KFIHandler.FieldBrowseParameters.ToArray();
+                Set(parameters, "Browse Mode", "RALROTRO Workgroups");
+                Set(parameters, "RALROTRO Scanner Batch", "Batch A");
+
+                var value = Browse(parameters, "RalroTroWorkgroupsBrowse_Form", form =>
+                {
+                    var list = (ListView)form.Controls.Find("Workgroups_ListView", true).Single();
+                    Assert.Equal(new[] { "Accounts", "Payables" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    list.Items[0].Selected = true;
+                    ((Button)form.Controls.Find("Select_Button", true).Single()).PerformClick();
+                });
+
+                Assert.Equal("Accounts", value);
+                Assert.Empty(_log.UserErrors);
+                Assert.True(File.Exists(cache));
+            }
+            finally
+            {
+                File.Delete(cache);
+            }
+        }
+
         /// <summary>Browses the field, acting on the plug-in's form as a user would once it shows; gives the value returned.</summary>
         private string Browse(UserConfigurableParameter[] parameters, string form_name, Action<Form> user)
         {
