@@ -124,6 +124,28 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void CmisUpload_APasswordInAnotherCaseIsRefused_AfterALogonWithTheRightOne()
+        {
+            var (connector, application_context, connection) = Client("Cmis");
+            var (upload, settings) = Action<IUploadDocument>(connector, application_context, "UploadDocument");
+            var definition = new FieldSetDefinition("Root", false);
+            Assert.Equal(ActionResult.Success, upload.GetBuiltinUploadFields(application_context, connection, settings, definition));
+            ActionResult UploadAs(string password)
+            {
+                connection["Password"].Value = password;
+                var fields = FieldSet.FromDefinition(definition.AsReadOnly());
+                ((TargetField)fields["Precis"]).Value = "Invoice 19";
+                ((TargetField)fields["Class Name"]).Value = "Invoice -obj$ID 3";
+                ((TargetField)fields["Document Indexes"]).Value = "Acme -obj$ID 12-x-x-x-x-x-1";
+                return upload.UploadDocument(application_context, connection, settings, fields, Write("scan.pdf", "%PDF scan"), null, new DocumentReferences(), new DocumentInfo());
+            }
+
+            Assert.True(ActionResult.Success == UploadAs("pw"), application_context.GetUserErrorMessage(""));
+            Assert.NotEqual(ActionResult.Success, UploadAs("PW"));
+            Assert.Single(_server.Documents);
+        }
+
+        [Fact]
         public void KfiObjectLookup_ReturnsTheFoundIndexsField_NoResultIsAnErrorWhenAskedFor()
         {
             var (connector, application_context, connection) = Client("Das");
@@ -220,6 +242,34 @@ namespace PriraTor.Tests
             Assert.True(Service.StatusCodes.Success == result.Status, string.Join("\n", _service_context.Log));
             Assert.True(result.Nodes != null, string.Join("\n", _service_context.Log));
             Assert.Equal(node_id, result.Nodes.Single().Id);
+        }
+
+        [Theory]
+        [InlineData("Acme")]
+        [InlineData("")]
+        public async Task ServiceIndexSearch_ReturnsTheBranchDownToItsSixthAndDeepestLevel(string value)
+        {
+            // Acme's branch of the clients index, down to its sixth and deepest level.
+            var parent = _server.Views.Single().Records.Single();
+            for (int level = 2; level <= 6; level++)
+            {
+                var child = new EcmRecord { ID = 20 + level, Description = "Acme " + level };
+                child.Values["name"] = "Acme " + level;
+                parent.Children.Add(child);
+                parent = child;
+            }
+            var (search, connection, settings) = ServiceProvider<Service.Actions.ISearch>("IndexSearchProvider");
+            settings["SearchViews"].Value = "index-1";
+            var type = (await search.GetSearchTypesAsync(_service_context, connection, null, settings, CancellationToken.None)).SearchTypes.First();
+            var field = type.Fields.First(f => f.Name.IndexOf("name", StringComparison.OrdinalIgnoreCase) >= 0);
+            // A blank value lists every entry of the index.
+            var query = new Service.Actions.Search.SearchQuery(type.Id, Service.Actions.Search.LogicalOperators.And,
+                new[] { new Service.Actions.Search.SearchFilter(field.Id, Service.Actions.Search.FilterOperators.Equals, value) });
+
+            var result = await search.SearchNodesAsync(_service_context, connection, null, settings, query, null, CancellationToken.None);
+
+            Assert.True(Service.StatusCodes.Success == result.Status, string.Join("\n", _service_context.Log));
+            Assert.Contains(result.Nodes, n => n.Id == "12-22-23-24-25-26-1");
         }
 
         [Fact]
