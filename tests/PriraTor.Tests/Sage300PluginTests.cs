@@ -128,6 +128,34 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void KfiPrimaryQuery_WithSeveralMatches_OffersOnlyTheMatchesOnTheSearchForm()
+        {
+            Table("AP0015", ("VENDORID", "1200", "VENDNAME", "Ronald Black"), ("VENDORID", "1400", "VENDNAME", "Bolt Hardware"), ("VENDORID", "1500", "VENDNAME", "Bolt Hardware"));
+            var connection = Connected("Sage 300 AP");
+            var fields = Browse(connection, ("ViewId", "AP0015"), ("PrimaryQuery", "VENDNAME = \"Bolt Hardware\""), ("PrimaryQueryResultType", "All Items"),
+                ("DisplayColumns", "VENDORID,VENDNAME"), ("DisplayValueFormat", "{VENDNAME}"), ("HiddenValueFormat", "{VENDORID}"));
+            string[] values = { "" }, hidden = { "" }, offered = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "Search_Form");
+                if (form == null) return;
+                timer.Stop();
+                var list = form.Controls.OfType<ListView>().Single();
+                offered = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                list.Items.Cast<ListViewItem>().Last().Selected = true;
+                form.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+
+            Assert.Equal(1, connection.KFIHandler.BrowseField(ref fields, ref values, ref hidden));
+
+            timer.Dispose();
+            Assert.Equal(new[] { "1400", "1500" }, offered);
+            Assert.Equal(new[] { "1500" }, hidden);
+        }
+
+        [Fact]
         public void ApUpload_PostsTheBillAndItsLinesIntoTheBatch()
         {
             var connection = Connected("Sage 300 AP");
