@@ -73,10 +73,14 @@ namespace PriraTor.Plugins.WebDAV
                     if (result == System.Windows.Forms.DialogResult.OK)
                     {
                         // Only the first output slot is written, and with the relative path, so
-                        // the field value does not change when the server URL does.
+                        // the field value does not change when the server URL does; a
+                        // one-element array is created when none was passed.
+                        if (values_out == null || values_out.Length == 0)
+                            values_out = new string[1];
                         values_out[0] = browseForm.SelectedItem.RelativePath;
                         returnCode = FunctionReturnCode.SuccessWithUpdatedData;
                     }
+                    browseForm.Dispose();
                     break;
             }
 
@@ -107,6 +111,7 @@ namespace PriraTor.Plugins.WebDAV
                         value_out = browseForm.SelectedItem.RelativePath;
                         returnCode = FunctionReturnCode.SuccessWithUpdatedData;
                     }
+                    browseForm.Dispose();
                     break;
             }
 

@@ -51,6 +51,7 @@ namespace PriraTor.Plugins.WebDAV
                     value_out = browseForm.SelectedItem.RelativePath;
                     returnCode = FunctionReturnCode.SuccessWithUpdatedData;
                 }
+                browseForm.Dispose();
             }
 
             return returnCode;
@@ -105,6 +106,7 @@ namespace PriraTor.Plugins.WebDAV
                 }
             }
 
+            browseForm.Dispose();
             return returnCode;
         }
 

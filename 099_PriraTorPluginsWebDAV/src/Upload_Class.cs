@@ -84,6 +84,7 @@ namespace PriraTor.Plugins.WebDAV
                             field_value = bfForm.SelectedItem.RelativePath;
                             ret_val = 1; //Ok, stop
                         }
+                        bfForm.Dispose();
                         break;
             }
 
