@@ -100,6 +100,36 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void KfiKeywordFieldSetUpThroughItsDialogsPicksAKeywordForAnEmptyField()
+        {
+            var connection = Connect();
+            // The Category parameter holds what its own browse stores: the name with its number.
+            var parameters = Parameters(connection.KFIHandler.FieldBrowseParameters, ("BrowseMode", "Select Keyword"),
+                ("Category", "Invoices -obj$ID 3"));
+            string column = "";
+
+            using (WhenShown("ChooseFromList_Form", form =>
+                   {
+                       var list = form.Controls.OfType<ListBox>().Single();
+                       list.SelectedIndex = list.Items.IndexOf("Supplier");
+                       ((Button)form.AcceptButton).PerformClick();
+                   }))
+                Assert.Equal(1, connection.KFIHandler.EditCustomParameter("CategoryField", ref parameters, ref column));
+            Assert.Equal("Supplier", column);
+
+            parameters[Array.FindIndex(parameters, p => p.ID == "CategoryField")].Value = column;
+            string[] values = new string[0], hidden = new string[0];
+            using (WhenShown("ChooseFromList_Form", form =>
+                   {
+                       form.Controls.OfType<ListBox>().Single().SelectedIndex = 1;
+                       ((Button)form.AcceptButton).PerformClick();
+                   }))
+                Assert.Equal(1, connection.KFIHandler.BrowseField(ref parameters, ref values, ref hidden));
+
+            Assert.Equal(new[] { "Globex" }, values);
+        }
+
+        [Fact]
         public void ImportDownloadsDocumentPickedInServerDialog()
         {
             var connection = Connect();
