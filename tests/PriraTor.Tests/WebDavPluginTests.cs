@@ -78,6 +78,19 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void WebDavKfiBrowseOfAFieldWithNoValueYetReturnsThePickedFolder()
+        {
+            var parameters = _plugin.KfiInterface.FieldBrowseParameters.ToArray();
+            string[] values = new string[0], hidden = new string[0];
+            Pick("dav", "Invoices");
+
+            int result = _plugin.KfiInterface.BrowseField(ref parameters, ref values, ref hidden);
+
+            Assert.True(result == 1, _driveError + Errors());
+            Assert.Equal(new[] { "/Invoices/" }, values);
+        }
+
+        [Fact]
         public void WebDavImportDownloadsThePickedDocument()
         {
             _server.Files["/dav/Invoices/scan.pdf"] = Encoding.ASCII.GetBytes("%PDF stored");
