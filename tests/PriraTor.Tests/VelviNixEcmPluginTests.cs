@@ -78,6 +78,20 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void VelviNixEcmUploadReplacesPlaceholdersWrittenInLowerCase()
+        {
+            var connection = Connected();
+            var fields = Fields(("Precis", "Invoice <<ecm:docid>>"));
+            var parameters = connection.UploadHandler.UploadParameters.ToArray();
+            IStatusProvider status = null;
+
+            Assert.True(connection.UploadHandler.UploadDocument(WriteFile("scan.pdf", "%PDF-1.4 one"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+
+            var doc = _server.Documents.Single();
+            Assert.Equal("Invoice " + doc.DocID, doc.Precis);
+        }
+
+        [Fact]
         public void VelviNixEcmUploadRevisionChecksOutAndInANewVersion()
         {
             var connection = Connected();
