@@ -110,6 +110,26 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void SharePointAdvancedAutoPopulatesContentTypeColumnsForAFolderGivenWithinTheSite()
+        {
+            using (var server = Site(14))
+            {
+                var connection = Connect(server.Url + "sites/acc/", "Advanced");
+                var fields = new[]
+                {
+                    new UploadTargetField { FieldName = "Folder", Value = "Shared Documents", SelectedType = "String" },
+                    new UploadTargetField { FieldName = "ContentType", Value = "Invoice", SelectedType = "String" },
+                };
+                var upload_parameters = connection.UploadHandler.UploadParameters.ToArray();
+                UploadTargetField[] custom_fields = null;
+
+                Assert.Equal(1, connection.UploadHandler.GetCustomUploadFields(ref fields, ref upload_parameters, ref custom_fields));
+
+                Assert.Contains("Supplier", custom_fields.Select(f => f.FieldName));
+            }
+        }
+
+        [Fact]
         public void SharePointAdvancedOutputAddsNewVersionOfExistingDocument()
         {
             using (var server = Site(14))
