@@ -39,7 +39,7 @@ namespace PriraTor.Connectors.SharePoint2016.Client.Model
             for (int i = subobject_groups.Count - 1; i >= 0; i--)
             {
                 var group = subobject_groups.ElementAt(i);
-                var object_name = FieldValueUtility.NameFromKey(group.Key);
+                var object_name = FieldValueUtility.NameFromKey(group.Key).Trim();
                 var object_number = FieldValueUtility.NumberFromKey(group.Key);
 
                 if (string.Equals(object_name, "Initiation Parameter", StringComparison.CurrentCultureIgnoreCase))

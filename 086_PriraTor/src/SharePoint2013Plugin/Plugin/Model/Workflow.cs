@@ -70,7 +70,7 @@ namespace SharePoint2013Plugin.Plugin.Model
             for (int i = grouped_field_values.Count() - 1; i >= 0; i--)
             {
                 var group = grouped_field_values[i];
-                var base_name = FieldValueUtility.NameFromKey(group.Key);
+                var base_name = FieldValueUtility.NameFromKey(group.Key).Trim();
                 var parameter_number = FieldValueUtility.NumberFromKey(group.Key);
 
                 // Now parse the various field value groupings
