@@ -171,7 +171,8 @@ namespace PriraTor.Connectors.SharePoint2013.Library
                 using (var client_context = GetClientContext(document_url, out var weburl))
                 {
                     var file_information = Microsoft.SharePoint.Client.File.OpenBinaryDirect(client_context, ServerRelativeUrl(client_context, weburl));
-                    file_information.Stream.CopyTo(destination);
+                    using (file_information.Stream)
+                        file_information.Stream.CopyTo(destination);
                     return true;
                 }
             }
