@@ -449,6 +449,57 @@ namespace PriraTor.Tests
             Assert.Equal((2, "%PDF letter, signed"), (item.Versions.Count, item.Content));
         }
 
+        [Theory]
+        [InlineData("2013")]
+        [InlineData("2016")]
+        public async Task ServiceUpload_IntoANewDocumentSet_TheDocumentGoesIntoTheSetWithTheSetsColumnValues(string version)
+        {
+            _library.AddField(new SPField("Supplier", "Text"));
+            _library.AddContentType("0x0120D520", "Document Set", "Supplier");
+            var (upload, connection, settings) = Provider<PriraTor.Connectors.Sdk.Service.Actions.IUpload>("UploadDocumentProvider", version: version);
+            var definition = (PriraTor.Connectors.Sdk.Service.Actions.Upload.IFieldSetDefinition)Server027("Connectors.Upload.FieldSetDefinition", "Root", false);
+            Assert.Equal(StatusCodes.Success, (await upload.GetBuiltinUploadFieldsAsync(_serviceContext, connection, new ClientAuthorisation(), settings, definition, CancellationToken.None)).Status);
+            definition.AddField("DocumentSet:Fields:Supplier", "Acme", true, new[] { "Text" }, "Text");
+            var read_only = definition.GetType().GetMethod("AsReadOnly", Type.EmptyTypes).Invoke(definition, null);
+            var fields = (PriraTor.Connectors.Sdk.Service.Actions.Upload.IFieldSet)_server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSet").GetMethod("FromDefinition").Invoke(null, new[] { read_only });
+            fields.Fields["Folder"].Value = _site + "/Shared Documents/Archive";
+            fields.Fields["DocumentSet"].Value = "INV-1";
+            fields.Fields["Document Set Content Type"].Value = "Document Set";
+            var document = Path.Combine(_temp, "invoice.pdf");
+            File.WriteAllText(document, "%PDF invoice");
+
+            var result = await upload.UploadDocumentAsync(_serviceContext, connection, new ClientAuthorisation(), settings, fields, document, null, (IDocumentReferenceCollection)Server027("Connectors.DocumentReferences"), CancellationToken.None);
+
+            Assert.Equal((StatusCodes.Success, ""), (result.Status, string.Join("; ", result.Errors ?? new string[0])));
+            var set = _server.FindItem("/sites/acc/Shared Documents/Archive/INV-1");
+            Assert.Equal(("0x0120D520", "Acme"), (set.ContentTypeId, set.Values.TryGetValue("Supplier", out var supplier) ? supplier : null));
+            Assert.Equal("%PDF invoice", _server.FindItem("/sites/acc/Shared Documents/Archive/INV-1/invoice.pdf")?.Content);
+            Assert.Null(_server.FindItem("/sites/acc/Shared Documents/Archive/invoice.pdf"));
+        }
+
+        [Theory]
+        [InlineData("2013")]
+        [InlineData("2016")]
+        public void OutputDocument_TitleWithADotAndNoExtension_TheFileNameKeepsTheWholeTitle(string version)
+        {
+            var connector = ClientConnector(version);
+            using (var application_context = new ConnectorContext(connector, _context))
+            {
+                var (output, settings) = Action<IJobOutputDocument>(connector, application_context);
+                settings["Show Profile Form"].Value = "No";
+                settings["TitleSource"].Value = "Use output filename (no file extension)";
+                settings["Folder"].Value = _site + "/Shared Documents/Archive";
+                var document = Path.Combine(_temp, "minutes 1.2.pdf");
+                File.WriteAllText(document, "%PDF minutes");
+
+                var result = output.OutputDocument(application_context, Connection(connector, application_context), settings, document, new DocumentReferences(), new DocumentInfo());
+
+                Assert.Equal((ActionResult.Success, ""), (result, application_context.GetUserErrorMessage("")));
+                Assert.Equal("%PDF minutes", _server.FindItem("/sites/acc/Shared Documents/Archive/minutes 1.2.pdf")?.Content);
+                Assert.Null(_server.FindItem("/sites/acc/Shared Documents/Archive/minutes 1.pdf"));
+            }
+        }
+
         private sealed class WebLogger : IWebLogger
         {
             public void LogMessage(LogLevels log_level, string message) { }
