@@ -150,6 +150,22 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void OutputOfATitleWithADotAndNoExtensionKeepsTheWholeTitleInTheFileName()
+        {
+            var connection = Connect("pw");
+            var parameters = connection.OutputHandler.OutputParameters.ToArray();
+            parameters[Array.FindIndex(parameters, p => p.ID == "Folder")].Value = "Shared Documents/Out";
+            parameters[Array.FindIndex(parameters, p => p.ID == "Show Profile Form")].Value = "No";
+            parameters[Array.FindIndex(parameters, p => p.ID == "TitleSource")].Value = "Use output filename (no file extension)";
+
+            Assert.Equal(1, connection.OutputHandler.OutputDocument(Scan("minutes 1.2.pdf"), ref parameters, ""));
+
+            var item = _server.FindItem("/sites/acc/Shared Documents/Out/minutes 1.2.pdf");
+            Assert.Equal(("%PDF-1.4", "minutes 1.2"), (item?.Content, item?.Values["Title"]));
+            Assert.Null(_server.FindItem("/sites/acc/Shared Documents/Out/minutes 1.pdf"));
+        }
+
+        [Fact]
         public void ImportDownloadsTheDocumentChosenInTheBrowser()
         {
             _library.AddFolder("In");
