@@ -376,10 +376,10 @@ namespace SharePoint_Library
 
         string ISharePointProxy.GetFileRefFromURL(string url)
         {
-            var uri = new Uri(HttpUtility.UrlDecode(url));
-            // Decodes the URL before parsing, so LocalPath is the unescaped server path without
-            // host or query.
-            return uri.LocalPath; //we just want the path of the URL
+            var uri = new Uri(url);
+            // Decodes the path after parsing, so a '+' stays a '+'; the result is the unescaped
+            // server path without host or query.
+            return Uri.UnescapeDataString(uri.AbsolutePath); //we just want the path of the URL
         }
 
         /// <summary>
