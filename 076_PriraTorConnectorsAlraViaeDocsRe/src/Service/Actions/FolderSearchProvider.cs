@@ -117,7 +117,7 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 					// paging, so any further matches are never seen.
 					var response = await client.SearchesEvaluationPostAsync(client.ConnectionInfo.Library, search_form_data, 0, 250, "DOCNAME", null);
 
-					return new SearchNodesResult(StatusCodes.Success, response.List.Select(GetSearchNodeForItem).ToList());
+					return new SearchNodesResult(StatusCodes.Success, (response.List ?? new List<Item>()).Select(GetSearchNodeForItem).ToList());
 				}
 			}
 			catch (Exception ex)
@@ -149,8 +149,8 @@ namespace PriraTor.Connectors.AlraVia.eDocs.Rest.Service.Actions
 			}
 
 			search_node.Properties.Add("DOCNAME", item.DocumentName);
-			// The number is stored under DOCNUMBER, although the search field for it is DOCNUM.
-			search_node.Properties.Add("DOCNUMBER", item.Id.ToString());
+			// Published under DOCNUM, matching the search field.
+			search_node.Properties.Add("DOCNUM", item.Id.ToString());
 			search_node.Properties.Add("AUTHOR_ID", item.AuthorId);
 			search_node.Properties.Add("TYPIST_ID", item.TypistId);
 
