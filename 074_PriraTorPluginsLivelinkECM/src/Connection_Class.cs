@@ -260,9 +260,7 @@ namespace PriraTor.Plugins.LivelinkECM
                             (((connection_to_use.Username == ConnectionInfo.Username) && (connection_to_use.Password == ConnectionInfo.Password)) ||
                               ((string.IsNullOrEmpty(connection_to_use.Username) && ConnectionInfo.PromptedForLogin)));
 
-                        // Reached only when the server settings match but the credentials differ;
-                        // if the server settings differ, no disconnect happens here and the
-                        // connector is asked to connect again over the live session.
+                        // Reached only when the server settings match but the credentials differ.
                         if (!current_connection_is_fine)
                         {
                             // Disconnect to force a reconnect
@@ -280,6 +278,8 @@ namespace PriraTor.Plugins.LivelinkECM
                 }
                 else
                 {
+                    // Any live session that is not reused is closed before logging on again.
+                    Disconnect(true);
                     // The new settings replace the stored ones before connecting so the prompt and
                     // the connector read them; on failure they are reset to an initialised empty
                     // structure.
