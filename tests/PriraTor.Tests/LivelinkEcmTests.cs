@@ -133,6 +133,20 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void LivelinkEcmUploadUpdatingExistingDocumentsTakesNoFolderOfTheSameNameForTheDocument()
+        {
+            var plugin = HostConnect();
+            var folder = _server.AddNode(_invoices.Id, "Invoice 9", "Folder");
+            string file = Path.Combine(_temp, "page.tif");
+            File.WriteAllBytes(file, new byte[] { 0x49, 0x49, 0x2A, 0x00, 0xFF, 0x0A });
+
+            Assert.False(Upload(plugin, file, new[] { ("Title", "Invoice 9"), ("Document/Folder", _invoices.Id + "||-" + _invoices.Id) }, ("UpdateExistingDocuments", "Enabled")));
+
+            Assert.DoesNotContain(_server.Nodes, n => n.ParentId == folder.Id);
+            Assert.Equal(new[] { "Folder" }, _server.Nodes.Where(n => n.Name == "Invoice 9").Select(n => n.Type));
+        }
+
+        [Fact]
         public void LivelinkEcmOutputSavesANewVersionOfTheLastImportedDocument()
         {
             var job = OutputJob();
