@@ -221,6 +221,32 @@ namespace PriraTor.Tests
             }
         }
 
+        [Fact]
+        public async Task EdocsService_Search_DocumentAndFolderHitsCarryTheirNumberUnderTheDocumentNumberField()
+        {
+            using (var edocs = EdocsLibrary())
+            {
+                edocs.AddForm("DEF_QBE", new { name = "DOCNAME", prompt = "Document Name" });
+                var folder = edocs.AddFolder("Contracts 2026");
+                var memo = edocs.AddDocument("Contracts memo", "public", "JSMITH", "memo.pdf", Encoding.UTF8.GetBytes("%PDF memo"));
+                foreach (var (provider_name, type_id, id) in new[] { ("DocumentSearchProvider", "Documents", memo.Id), ("FolderSearchProvider", "Folders", (string)folder["id"]) })
+                {
+                    var (search, connection, settings) = Provider<ISearch>(provider_name, edocs.Url);
+                    var types = await search.GetSearchTypesAsync(_context, connection, new ClientAuthorisation(), settings, CancellationToken.None);
+                    var number_field = types.SearchTypes.Single(t => t.Id == type_id).Fields.Single(f => f.Name == "Document Number").Id;
+
+                    var hits = await search.SearchNodesAsync(_context, connection, new ClientAuthorisation(), settings,
+                        new PriraTor.Connectors.Sdk.Service.Actions.Search.SearchQuery(type_id, PriraTor.Connectors.Sdk.Service.Actions.Search.LogicalOperators.And,
+                            new[] { new PriraTor.Connectors.Sdk.Service.Actions.Search.SearchFilter("DOCNAME", PriraTor.Connectors.Sdk.Service.Actions.Search.FilterOperators.StartsWith, "Contracts") }),
+                        null, CancellationToken.None);
+
+                    Assert.Equal(StatusCodes.Success, hits.Status);
+                    var hit = hits.Nodes.Single();
+                    Assert.Equal((id, id), (hit.Id, hit.Properties.TryGetValue(number_field, out var number) ? number : null));
+                }
+            }
+        }
+
         #endregion
 
         #region In process: job import through the eDocs REST client connector
