@@ -88,7 +88,7 @@ namespace PriraTor.Plugins.Mitanor.Forms
 
         private void Parent_Button_Click(object sender, EventArgs e)
         {
-            ChooseFolder_Form folder_form = new ChooseFolder_Form(_connection.PluginLogger, _connection.MitanorConnector, CanSelectType_Enum.Any);
+            using (ChooseFolder_Form folder_form = new ChooseFolder_Form(_connection.PluginLogger, _connection.MitanorConnector, CanSelectType_Enum.Any))
             if (folder_form.ShowDialog() == DialogResult.OK)
                 Parent_Text.Text = NodeHelper_Class.GetIdString(folder_form.SelectedNode);
         }
