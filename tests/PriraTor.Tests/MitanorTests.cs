@@ -149,6 +149,61 @@ namespace PriraTor.Tests
             Assert.Empty(Directory.GetFiles(share));
         }
 
+        [Fact]
+        public void UploadUnderAClassBuildsAPathOfTenSubClasses()
+        {
+            Assert.True(Connect("secret", out var connection), string.Join("; ", _log.UserErrors));
+            var fields = Fields(new[] { ("Title", "Scan 9"), ("Parent Container / Folder", "File Plan %ClassificationID% 10"), ("Create Folder", "Suppliers") }
+                .Concat(Enumerable.Range(1, 10).Select(i => ("SubClass" + i + ":Title", "Level " + i))).ToArray());
+
+            Assert.True(Upload(connection, WriteFile("scan.pdf"), fields), string.Join("; ", _log.UserErrors));
+
+            var level9 = _server.Classes.Values.Single(c => c.Name == "Level 9");
+            var level10 = _server.Classes.Values.Single(c => c.Name == "Level 10" && c.ParentId == level9.Id);
+            Assert.Contains(_server.Folders.Values, f => f.Name == "Suppliers" && f.ParentId == level10.Id);
+        }
+
+        [Fact]
+        public void UploadThroughTheShareAfterAFailedUploadOfTheSameFileSucceeds()
+        {
+            Assert.True(Connect("secret", out var connection), string.Join("; ", _log.UserErrors));
+            string share = Directory.CreateDirectory(Path.Combine(_temp, "share")).FullName;
+            string scan = WriteFile("scan.pdf");
+
+            // The first try has a keyword typed by name instead of picked, and fails.
+            Assert.False(Upload(connection, scan, Fields(("Title", "Scan 7"), ("Parent Container", "Invoices %ContainerID% 2"), ("Category ID", "Invoice %CategoryID% 20"), ("Keywords", "Payables")), share));
+            Assert.Empty(Directory.GetFiles(share));
+
+            Assert.True(Upload(connection, scan, Fields(("Title", "Scan 7"), ("Parent Container", "Invoices %ContainerID% 2"), ("Category ID", "Invoice %CategoryID% 20")), share),
+                string.Join("; ", _log.UserErrors));
+            Assert.Equal("Scan 7", _server.Documents.Values.Single().Title);
+            Assert.Empty(Directory.GetFiles(share));
+        }
+
+        [Fact]
+        public void OutputWithoutAShareFilesTheDocumentFromItsOwnPath()
+        {
+            Assert.True(Connect("secret", out var connection), string.Join("; ", _log.UserErrors));
+            var parameters = connection.OutputHandler.OutputParameters.ToArray();
+            int result = 0;
+
+            string letter = WriteFile("letter.pdf");
+            OnStaThread(() =>
+            {
+                WhenShown("OutputDocument_Form", form =>
+                {
+                    form.Controls["Parent_Text"].Text = "Invoices %ContainerID% 2";
+                    ((Button)form.Controls["Submit_Button"]).PerformClick();
+                });
+                result = connection.OutputHandler.OutputDocument(letter, ref parameters, "");
+            });
+
+            Assert.Equal((1, ""), (result, string.Join("; ", _log.UserErrors)));
+            var doc = _server.Documents.Values.Single();
+            Assert.Equal("%PDF-1.4", System.Text.Encoding.ASCII.GetString(doc.Content));
+            Assert.True(File.Exists(letter));
+        }
+
         private bool Connect(string password, out IConnection connection)
         {
             var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", Plugin, Plugin + ".dll"));
@@ -166,9 +221,11 @@ namespace PriraTor.Tests
         private static UploadTargetField[] Fields(params (string name, string value)[] fields) =>
             fields.Select(f => new UploadTargetField { FieldName = f.name, Value = f.value, SelectedType = "String" }).ToArray();
 
-        private static bool Upload(IConnection connection, string document, UploadTargetField[] fields)
+        private static bool Upload(IConnection connection, string document, UploadTargetField[] fields, string share = "")
         {
             var parameters = connection.UploadHandler.UploadParameters.ToArray();
+            if (share != "")
+                parameters[Array.FindIndex(parameters, p => p.ID == "Upload Share")].Value = share;
             IStatusProvider status = new Status();
             return connection.UploadHandler.UploadDocument(document, "", ref fields, ref parameters, ref status);
         }
