@@ -202,6 +202,83 @@ namespace PriraTor.Tests
             Assert.Empty(_file.Bills);
         }
 
+        [Fact]
+        public void KfiPrimaryQueryWithSeveralMatchesOffersThemInTheSearchFormToPickFrom()
+        {
+            var connection = Connect("Clearwater");
+            var fields = Browse(connection, ("BrowseMode", "Select Account"), ("PrimaryQuery", "startswith(DisplayID,'6-')"),
+                ("PrimaryQueryResultType", "All Items"), ("DisplayValueFormat", "{DisplayID} {Name}"));
+            string[] values = { "" }, hidden = { "" };
+            var listed = new List<object>();
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "AccountSearch_Form");
+                if (form == null)
+                    return;
+                timer.Stop();
+                var grid = (System.Windows.Forms.DataGridView)form.Controls.Find("List_DataGridView", true)[0];
+                listed.AddRange(grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["DisplayID"].Value));
+                var freight = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().FirstOrDefault(r => Equals(r.Cells["DisplayID"].Value, "6-2000"));
+                if (freight != null)
+                    grid.CurrentCell = freight.Cells["DisplayID"];
+                var ok = (System.Windows.Forms.Button)form.Controls.Find("OK_Button", true)[0];
+                ((System.Windows.Forms.Button)form.Controls.Find(freight != null && ok.Enabled ? "OK_Button" : "Cancel_Button", true)[0]).PerformClick();
+            };
+            timer.Start();
+
+            connection.KFIHandler.BrowseField(ref fields, ref values, ref hidden);
+
+            timer.Dispose();
+            Assert.Equal(new object[] { "6-1000", "6-2000" }, listed.OrderBy(v => v));
+            Assert.Equal(new[] { "6-2000 Freight" }, values);
+        }
+
+        [Fact]
+        public void ASecondNewerCompanyFileGetsItsOwnListsAndSearchesIgnoringCase()
+        {
+            var newport = _server.AddCompanyFile("Newport", "2019.3");
+            newport.Users["Administrator"] = "secret";
+            newport.AddAccount("6-5000", "Postage");
+            newport.AddSupplier("Bolt Hardware", "11 000 000 000");
+            var connection = Connect("Clearwater");
+            string[] values = { "" }, hidden = { "" };
+            var accounts = Browse(connection, ("BrowseMode", "Select Account"), ("PrimaryQueryFallbackAction", "Show Available Items"),
+                ("DisplayAsList", "CheckBox:Checked"), ("DisplayValueFormat", "{DisplayID} {Name}"));
+            Assert.Equal(1, connection.KFIHandler.BrowseField(ref accounts, ref values, ref hidden));
+            Assert.Contains("6-1000 Cleaning", values);
+
+            // The same connection moved to the other company file lists that file's accounts.
+            var parameters = Parameters(connection, "Newport");
+            Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
+            values = new[] { "" };
+            Assert.Equal(1, connection.KFIHandler.BrowseField(ref accounts, ref values, ref hidden));
+            Assert.Equal(new[] { "6-5000 Postage" }, values);
+
+            // A 2019 file is searched case-insensitively, as a 2015 one is.
+            var suppliers = Browse(connection, ("BrowseMode", "Select Supplier"), ("ExistingValueAction", "Show Search Form"), ("DisplayValueFormat", "{CompanyName}"));
+            values = new[] { "Acme Supplies" };
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "SupplierSearch_Form");
+                if (form == null)
+                    return;
+                timer.Stop();
+                form.Controls.Find("SearchValue_TextBox", true)[0].Text = "BOLT";
+                ((System.Windows.Forms.Button)form.Controls.Find("Search_Button", true)[0]).PerformClick();
+                var ok = (System.Windows.Forms.Button)form.Controls.Find("OK_Button", true)[0];
+                ((System.Windows.Forms.Button)form.Controls.Find(ok.Enabled ? "OK_Button" : "Cancel_Button", true)[0]).PerformClick();
+            };
+            timer.Start();
+
+            connection.KFIHandler.BrowseField(ref suppliers, ref values, ref hidden);
+
+            timer.Dispose();
+            Assert.Equal(new[] { "Bolt Hardware" }, values);
+            Assert.Contains("GET Contact/Supplier?$top=200&$orderby=CompanyName asc&$filter=startswith(tolower(CompanyName),'bolt')", _server.Requests);
+        }
+
         private IConnection Connect(string company_file)
         {
             var connection = LoadPlugin();
