@@ -161,6 +161,52 @@ namespace PriraTor.Tests
             Assert.Equal(_invoice.Id, references["DocumentId"].InternalValue);
         }
 
+        [Fact]
+        public void BulkImport_CancelledByTheUserReportsTheCancel()
+        {
+            var (import, connection, settings, context) = ClientProvider<Client.Actions.IJobImportDocuments>();
+            settings["MetadataQuery"].Value = "\"tStatus\" \"is exactly\" \"OCR Required\"";
+            var target = Directory.CreateDirectory(Path.Combine(_temp, "job")).FullName;
+            context.UserCancelled = true;
+
+            Assert.Equal(Client.ActionResult.Cancel, import.ImportDocuments(context, connection, settings, null, null, target, out _, null));
+            Assert.Empty(Directory.GetFiles(target));
+        }
+
+        [Fact]
+        public void JobImport_AnXmlDocumentIsImportedWithItsMetadataBesideIt()
+        {
+            _server.Add(null, "Document", "objectType", "dotdA9", id: "dotdA9");
+            var feed = _server.AddDocument(_invoices.Id, "Supplier feed", "xml", Encoding.ASCII.GetBytes("<invoices><invoice>INV-44</invoice></invoices>"));
+            var (import, connection, settings, context) = ClientProvider<Client.Actions.IJobImportDocument>();
+            var result = Client.ActionResult.Failure;
+            string path = null;
+            var thread = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "Search_Form");
+                    if (form == null) return;
+                    timer.Dispose();
+                    form.Controls.OfType<TextBox>().Single().Text = "Supplier feed";
+                    form.Controls.OfType<Button>().Single(b => b.Text == "Search").PerformClick();
+                    foreach (ListViewItem item in form.Controls.OfType<ListView>().Single().Items) item.Selected = true;
+                    form.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                result = import.ImportDocument(context, connection, settings, null, null, Directory.CreateDirectory(Path.Combine(_temp, "job")).FullName, out path,
+                                               new GalmeVik.Integrations.Connectors.DocumentReferences());
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000));
+
+            Assert.Equal((Client.ActionResult.Success, ""), (result, string.Join("; ", context.UserErrors)));
+            Assert.Equal(feed.Versions[0].Content, File.ReadAllBytes(path));
+            Assert.Contains(feed.Id, File.ReadAllText(path + ".xml"));
+        }
+
         private (T, ClientSettings, ClientSettings, ClientContext) ClientProvider<T>() where T : Client.Actions.IActionProvider
         {
             var client = (Client.IConnector)Activator.CreateInstance(_assembly.GetType("PriraTor.Connectors.ObjectiveWebTalk.Client.Connector"));
