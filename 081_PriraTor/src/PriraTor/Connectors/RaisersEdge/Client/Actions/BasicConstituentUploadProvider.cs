@@ -542,12 +542,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 						Directory.CreateDirectory(outputPath);
 					}
 
-					var outputFile = Path.Combine(outputPath, Path.GetFileName(document_path));
-					int copyIndex = 1;
-					while (File.Exists(outputFile))
-					{
-						outputFile = Path.Combine(outputPath, string.Format("{0} ({1}){2}", Path.GetFileNameWithoutExtension(document_path), copyIndex++, Path.GetExtension(document_path)));
-					}
+					var outputFile = FileSystemUtil.GenerateVersionedFilePath(Path.Combine(outputPath, Path.GetFileName(document_path)));
 
 					context.LogDebugMessage(LogLevel.Info, "Copying document to path = {0}", outputFile);
 					// Overwrite is false. A second document with the same file name for the same

@@ -1051,12 +1051,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                                 Directory.CreateDirectory(output_path);
                             }
 
-                            string new_file_path = Path.Combine(output_path, Path.GetFileName(document_path));
-                            int copy_index = 1;
-                            while (File.Exists(new_file_path))
-                            {
-                                new_file_path = Path.Combine(output_path, string.Format("{0} ({1}){2}", Path.GetFileNameWithoutExtension(document_path), copy_index++, Path.GetExtension(document_path)));
-                            }
+                            string new_file_path = FileSystemUtil.GenerateVersionedFilePath(Path.Combine(output_path, Path.GetFileName(document_path)));
                             context.LogDebugMessage(LogLevel.Info, "Copying document to path = {0}", new_file_path);
                             // Overwrite is false. A file with the same name already in the folder
                             // is kept, and the copy is given a numbered name instead.

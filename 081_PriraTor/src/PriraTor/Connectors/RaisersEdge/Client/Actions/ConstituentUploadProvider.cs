@@ -988,12 +988,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
                         System.IO.Directory.CreateDirectory(subfolder_path);
                     }
                     //
-                    var doc_path = System.IO.Path.Combine(subfolder_path, System.IO.Path.GetFileName(document_path));
-                    int copy_index = 1;
-                    while (System.IO.File.Exists(doc_path))
-                    {
-                        doc_path = System.IO.Path.Combine(subfolder_path, string.Format("{0} ({1}){2}", System.IO.Path.GetFileNameWithoutExtension(document_path), copy_index++, System.IO.Path.GetExtension(document_path)));
-                    }
+                    var doc_path = FileSystemUtil.GenerateVersionedFilePath(System.IO.Path.Combine(subfolder_path, System.IO.Path.GetFileName(document_path)));
                     context.LogDebugMessage(LogLevel.Info, "Copying document to path = {0}", doc_path);
                     // The copy never overwrites. A file with the same name already in the folder
                     // is kept, and the copy is given a numbered name instead.

@@ -732,12 +732,7 @@ namespace PriraTor.Connectors.RaisersEdge.Client.Actions
 								Directory.CreateDirectory(combined_path);
 							}
 
-							var file_path = Path.Combine(combined_path, Path.GetFileName(document_path));
-							int copy_index = 1;
-							while (File.Exists(file_path))
-							{
-								file_path = Path.Combine(combined_path, string.Format("{0} ({1}){2}", Path.GetFileNameWithoutExtension(document_path), copy_index++, Path.GetExtension(document_path)));
-							}
+							var file_path = FileSystemUtil.GenerateVersionedFilePath(Path.Combine(combined_path, Path.GetFileName(document_path)));
 							context.LogDebugMessage(LogLevel.Trace, "Copying document to path = {0}", file_path);
 							// The overwrite argument is false. An existing file with the same name
 							// is kept, and the copy is given a numbered name instead.
