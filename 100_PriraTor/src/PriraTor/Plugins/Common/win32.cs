@@ -29,7 +29,7 @@ namespace PriraTor.Plugins.Common
             /// <summary>
             ///  Index of the icon that represents the file in the system image list.
             /// </summary>
-            public IntPtr iIcon;
+            public int iIcon;
 
             /// <summary>File attributes flags.</summary>
             public uint dwAttributes;
