@@ -817,10 +817,10 @@ namespace WorkSitePlugin
                         {
                             // Custom attribute
                             CustomAttributeValue custom_att = new CustomAttributeValue();
-                            // Replace is case-sensitive, so a name such as "custom7" passes the
-                            // case-insensitive regex but keeps its prefix and makes int.Parse
-                            // throw. "Custom0" or "Custom99" would give numbers outside 1..30.
-                            custom_att.Number = int.Parse(field.FieldName.Replace(CUSTOM_FIELD_PREFIX, ""));
+                            // The digits after the prefix are read whatever the prefix's case, so
+                            // "custom7" also gives attribute 7.
+                            // "Custom0" or "Custom99" would give numbers outside 1..30.
+                            custom_att.Number = int.Parse(field.FieldName.Substring(CUSTOM_FIELD_PREFIX.Length));
                             custom_att.Value = ConvertUploadFieldValue(field);
                             upload_settings.CustomAttributes.Add(custom_att);
                         }
