@@ -294,6 +294,9 @@ namespace WorkSitePlugin
             int ret = 0;
             value_out = "";
 
+            if (this.LastDocumentId == null && (property_id == 0 || property_id == 1 || property_id == 3 || property_id == 4))
+                return 2;
+
             switch (property_id)
             {
                 case 0:
