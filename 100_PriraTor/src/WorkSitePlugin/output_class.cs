@@ -39,6 +39,8 @@ namespace WorkSitePlugin
 
             try
             {
+                _connection.LastDocumentId = string.Empty;
+
                 if (_connection.IsConnected() == false)
                 {
                     PluginLogger.LogInfoNormal("Requesting connection");
@@ -123,8 +125,8 @@ namespace WorkSitePlugin
                 if (ret == 1)
                 {
                     PluginLogger.LogInfoNormal("Updating LastDocumentId with " + workSiteDocId);
-                    // Only a result of 1 updates LastDocumentId; a cancel or failure keeps the
-                    // previous value.
+                    // Only a result of 1 updates LastDocumentId; a cancel or failure leaves it
+                    // empty.
                     _connection.LastDocumentId = workSiteDocId.ToString();
                 }
             }
