@@ -460,7 +460,7 @@ namespace XeroPlugin {
 			// Only fields whose name starts with "Line:" and that hold a value are kept; for CSV
 			// input that value is a column name, not data. The reassignment affects only this
 			// method's local copy of the array.
-			upload_fields = upload_fields.Where(i => i.FieldName.StartsWith("Line:") && !String.IsNullOrEmpty(i.Value)).ToArray();
+			upload_fields = upload_fields.Where(i => i.FieldName.StartsWith("Line:", StringComparison.CurrentCultureIgnoreCase) && !String.IsNullOrEmpty(i.Value)).ToArray();
 
 			// Row 0 is the header, so data rows start at 1; each row becomes one line item even if
 			// none of its mapped columns has a value.
