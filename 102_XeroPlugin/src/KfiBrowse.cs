@@ -151,7 +151,7 @@ namespace XeroPlugin
 						break;
 					case SELECT_INVOICE:
 						{
-							var parameters = new LookupParameters<global::Xero.Api.Core.Model.Invoice>(SELECT_INVOICE, primary_query_str, _connection.Xero.GetInvoices, (x) => $"{x.Items[0].Description} - {x.Date} - ${x.Total}",
+							var parameters = new LookupParameters<global::Xero.Api.Core.Model.Invoice>(SELECT_INVOICE, primary_query_str, _connection.Xero.GetInvoices, (x) => $"{x.Items?.FirstOrDefault()?.Description} - {x.Date} - ${x.Total}",
 								primary_query_result_type, primary_query_fallback_action, existing_value_action, display_as_list, display_value_format, hidden_value_format);
 							result = PerformFieldBrowseOrLookup(_connection.Xero, parameters, ref values_out, ref hidden_values_out);
 						}
@@ -508,6 +508,9 @@ namespace XeroPlugin
 							break;
 						case SELECT_INVENTORY_ITEM:
 							object_type = typeof(global::Xero.Api.Core.Model.Item);
+							break;
+						case SELECT_INVOICE:
+							object_type = typeof(global::Xero.Api.Core.Model.Invoice);
 							break;
 						case SELECT_TAX_RATE:
 							object_type = typeof(global::Xero.Api.Core.Model.TaxRate);
