@@ -461,7 +461,7 @@ namespace XeroPlugin
 			}
 			
 			// Only use fields with a 'Line:' prefix and a mapped column name.
-			UploadTargetField[] lineFields = upload_fields.Where(i => i.FieldName.StartsWith("Line:") && !String.IsNullOrEmpty(i.Value)).ToArray();
+			UploadTargetField[] lineFields = upload_fields.Where(i => i.FieldName.StartsWith("Line:", StringComparison.CurrentCultureIgnoreCase) && !String.IsNullOrEmpty(i.Value)).ToArray();
 
 			// Row 0 is the header, so data rows start at 1, and each data row becomes one invoice
 			// line. A line whose mapped columns are all empty still adds an empty line item.
