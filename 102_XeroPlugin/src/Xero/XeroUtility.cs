@@ -41,7 +41,7 @@ namespace XeroPlugin.Xero
                 foreach (DataMemberAttribute dmi in data_members)
                 {
                     // Search for property within data member tags
-                    if (string.Equals(dmi.Name, (string)filter_criteria, StringComparison.CurrentCultureIgnoreCase))
+                    if (string.Equals(dmi.Name, (string)filter_criteria, StringComparison.OrdinalIgnoreCase))
                     {
                         results.Add(member);
                         is_data_member = true;
@@ -49,7 +49,7 @@ namespace XeroPlugin.Xero
                     }
                 }
                 // Search property that is NOT tagged with data member
-                if (!is_data_member && string.Equals(member.Name, (string)filter_criteria, StringComparison.CurrentCultureIgnoreCase))
+                if (!is_data_member && string.Equals(member.Name, (string)filter_criteria, StringComparison.OrdinalIgnoreCase))
                 {
                     results.Add(member);
                 }
