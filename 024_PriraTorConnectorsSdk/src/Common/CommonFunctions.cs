@@ -72,7 +72,7 @@ namespace PriraTor.Connectors.Sdk.Common
             string parent_name = parts[0];
             string child_name = property_name.Substring(parent_name.Length).TrimStart(delimiters);
 
-            object property_value = input_object.GetType().GetProperty(parent_name).GetValue(input_object, null);
+            object property_value = input_object.GetType().GetProperty(parent_name)?.GetValue(input_object, null);
 
             if (property_value != null && !string.IsNullOrEmpty(child_name))
                 return GetPropertyValue(property_value, child_name, delimiters);

@@ -30,6 +30,8 @@ namespace PriraTor.Plugins.Common
 
             Type type = input_object.GetType();
             PropertyInfo info = type.GetProperty(nested_property_name);
+            if (info == null)
+                return null;
             object value = info.GetValue(input_object, null);
 
             if (value != null && !string.IsNullOrEmpty(nested_object_path))

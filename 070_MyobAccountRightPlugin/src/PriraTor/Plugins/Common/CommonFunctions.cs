@@ -44,9 +44,10 @@ namespace PriraTor.Plugins.Common
 
             //--- Get the property to search
             var the_type = input_object.GetType();
-            // An unknown property name gives null here, and the next call then throws
-            // NullReferenceException.
+            // An unknown property name gives null here, so null is returned.
             var the_property = the_type.GetProperty(sub_string);
+            if (the_property == null)
+                return null;
 
             //--- Get the property object
             var the_result = the_property.GetValue(input_object, null);

@@ -35,6 +35,8 @@ namespace PriraTor.Plugins.Common {
 
             Type type = input_object.GetType();
             PropertyInfo pi = type.GetProperty(name);
+            if (pi == null)
+                return null;
             object val = pi.GetValue(input_object, null);
 
             // A null value partway down the chain ends the walk and is returned as null.
