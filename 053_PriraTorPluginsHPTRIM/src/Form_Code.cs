@@ -60,7 +60,7 @@ namespace PriraTor.Plugins.HP.TRIM
         }
 
         /// <summary>
-        /// A zero-size rectangle at the top-left corner, so the check is whether that one corner
+        /// A one-pixel rectangle at the top-left corner, so the check is whether that one corner
         /// lies in some screen's working area.
         /// </summary>
         static bool IsFormLocationVisible(Point location)
