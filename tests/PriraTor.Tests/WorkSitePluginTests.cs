@@ -86,6 +86,20 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void UploadWithLowercaseCustomFieldNameSetsCustomAttribute()
+        {
+            var connection = Connect();
+            var fields = Fields(connection, ("Folder", "2"), ("Description", "Memo"))
+                .Concat(new[] { new UploadTargetField { FieldName = "custom1", Value = "C001" } }).ToArray();
+            var parameters = connection.UploadHandler.UploadParameters;
+            IStatusProvider status = null;
+
+            Assert.True(connection.UploadHandler.UploadDocument(WriteFile("memo.pdf", "%PDF-memo"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+
+            Assert.Equal("C001", Version(2, 1).Elements("Attr").Single(e => (string)e.Attribute("Id") == "imProfileCustom1").Value);
+        }
+
+        [Fact]
         public void UploadToFolderWithoutWriteRightIsRefused()
         {
             var connection = Connect();
