@@ -91,7 +91,10 @@ namespace PriraTor.Tests
             _plugin.UploadInterface.GetBuiltinUploadFields(ref fields);
             fields = fields.Select(f => new UploadTargetField { FieldName = f.FieldName, SelectedType = f.SelectedType, Value = "" }).ToArray();
             foreach (var (name, value) in values)
-                fields[Array.FindIndex(fields, f => f.FieldName == name)].Value = value;
+                if (Array.FindIndex(fields, f => f.FieldName == name) is int index && index >= 0)
+                    fields[index].Value = value;
+                else
+                    fields = fields.Concat(new[] { new UploadTargetField { FieldName = name, SelectedType = "String", Value = value } }).ToArray();
             using (var progress = new ProgressManager { Headless = true }.Attach(new ItemProgress("Upload", "Uploading...", 1)))
                 return Plugins_Code.UploadDocument(_plugin, HostContext(), document, "", Connection(), new UserConfigurableParameter[0], fields, null, progress,
                     new UploadPlaceholderReplacer(new UploadRowData(new List<PriraTor.Models.UploadField>(), null, new ReplacePlaceholderSettings(_context))), out _, out error);
@@ -118,6 +121,22 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Upload_LinesFromTheIndexFile_KeepATrackingCategoryWhosePrefixDiffersInCase()
+        {
+            string document = Path.Combine(_temp, "bill.pdf");
+            File.WriteAllText(document, "%PDF bill");
+            string lines = Path.Combine(_temp, "lines.csv");
+            File.WriteAllText(lines, "Account,Amount,Region\r\n400,110.00,North\r\n");
+
+            Assert.True(Upload(document, out var error, ("Contact ID", "{" + _acme + "}"), ("Line Items Index Path", "lines.csv"),
+                ("Line: Account Code", "Account"), ("Line: Total", "Amount"), ("line: tracking category: Region", "Region")), error);
+
+            var line = _server.Records["Invoices"].Single()["LineItems"].Single();
+            Assert.Equal(("400", 110m), ((string)line["AccountCode"], (decimal)line["LineAmount"]));
+            Assert.Equal(("Region", "North"), ((string)line["Tracking"]?[0]?["Name"], (string)line["Tracking"]?[0]?["Option"]));
+        }
+
+        [Fact]
         public void KfiPrimaryQuery_FindsTheContactByTaxNumberOnTheServer_AndReturnsItsId()
         {
             var field = Parameters(_plugin.KfiInterface.FieldBrowseParameters, ("BrowseMode", "Select Contact"),
@@ -130,6 +149,69 @@ namespace PriraTor.Tests
             Assert.True(result == PluginActionResult.UserAccepted, error);
             Assert.Equal(("Acme Supplies", _acme), (values.Single(), hidden.Single()));
             Assert.Contains(_server.Requests, r => r.StartsWith("GET /api.xro/2.0/Contacts?where=TaxNumber != NULL"));
+        }
+
+        [Fact]
+        public void KfiPrimaryQuery_OnCachedAccountsUnderATurkishLocale_ResolvesTheApiNameWrittenInOtherCase()
+        {
+            string rent = (string)_server.Add("Accounts", new { Code = "469", Name = "Rent", Class = "EXPENSE" })["AccountID"];
+            var field = Parameters(_plugin.KfiInterface.FieldBrowseParameters, ("BrowseMode", "Select Account"),
+                ("PrimaryQuery", "accountid.ToString() = \"" + rent + "\""), ("DisplayValueFormat", "{Code}"));
+            var values = new[] { "" };
+            var hidden = new[] { "" };
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            PluginActionResult result;
+            string error;
+            try
+            {
+                result = Plugins_Code.BrowsePluginKfiField(_plugin, 0, Connection(), field, HostContext(), ref values, ref hidden, out error);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.True(result == PluginActionResult.UserAccepted, error);
+            Assert.Equal("469", values.Single());
+        }
+
+        [Fact]
+        public void KfiBrowseInvoices_ListsAnInvoiceWithNoLineItems_AndReturnsThePickedOne()
+        {
+            _server.Add("Invoices", new { Type = "ACCPAY", InvoiceNumber = "INV-1", Total = 55m, LineItems = new[] { new { Description = "Posters" } } });
+            _server.Add("Invoices", new { Type = "ACCPAY", InvoiceNumber = "INV-2", Total = 20m });
+            var field = Parameters(_plugin.KfiInterface.FieldBrowseParameters, ("BrowseMode", "Select Invoice"), ("DisplayValueFormat", "{InvoiceNumber}"));
+            var values = new[] { "" };
+            var hidden = new[] { "" };
+            string[] shown = null;
+            PluginActionResult result = default;
+            string error = null;
+
+            var thread = new System.Threading.Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.Name == "Search_Form");
+                    if (form == null) return;
+                    timer.Dispose();
+                    shown = (string[])form.GetType().GetProperty("Items").GetValue(form);
+                    form.GetType().GetProperty("SelectedItem").SetValue(form, shown[1]);
+                    form.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                timer.Start();
+                result = Plugins_Code.BrowsePluginKfiField(_plugin, 0, Connection(), field, HostContext(), ref values, ref hidden, out error);
+                timer.Dispose();
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(60000), "the search form did not close");
+
+            Assert.True(result == PluginActionResult.UserAccepted, error);
+            Assert.Equal(2, shown.Length);
+            Assert.StartsWith("Posters - ", shown[0]);
+            Assert.Equal("INV-2", values.Single());
         }
     }
 }
