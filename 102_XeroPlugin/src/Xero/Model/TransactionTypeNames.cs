@@ -25,7 +25,7 @@ namespace XeroPlugin.Xero.Model
         {
             if (!string.IsNullOrEmpty(input_value))
             {
-                switch (input_value.ToUpper())
+                switch (input_value.ToUpperInvariant())
                 {
                     case Receive:
                         return BankTransactionType.Receive;
