@@ -216,7 +216,7 @@ namespace GalmeVik.Common {
             try {
                 Int32 index = Array.IndexOf(array, value);
                 if (index > -1) {
-                    ArrayCode.Delete<T>(ref array, (Int32)index);
+                    ArrayCode.Delete<T>(ref array, index);
                 }
                 return true;
             } catch (Exception ex) {
@@ -237,7 +237,7 @@ namespace GalmeVik.Common {
             try {
                 Int32 index = ArrayCode.IndexOf(array, value, comparison_type);
                 if (index > -1) {
-                    ArrayCode.Delete<string>(ref array, (Int32)index);
+                    ArrayCode.Delete<string>(ref array, index);
                 }
                 return true;
             } catch (Exception ex) {
@@ -646,7 +646,7 @@ namespace GalmeVik.Common {
         /// <param name="string_of_longs"></param>
         /// <returns></returns>
         internal static Int32[] SplitLongArray(string string_of_longs) {
-            return SplitLongArray(string_of_longs, false, false, new char[] { (char)',' }, -1);
+            return SplitLongArray(string_of_longs, false, false, new char[] { ',' }, -1);
         }
 
         /// <summary>
@@ -732,7 +732,7 @@ namespace GalmeVik.Common {
             List<Int32> result_array = new List<Int32>(integer_range.Length);
 
             // clean incoming string array
-            var delimiter_characters = new char[] { (char)',' };
+            var delimiter_characters = new char[] { ',' };
             string[] s = ArrayCode.Clean(integer_range.NonNull().Split(delimiter_characters), true);
             s = ArrayCode.Trim(s);
 
@@ -743,7 +743,7 @@ namespace GalmeVik.Common {
                     result_array.Add(Int32.Parse(s[i]));
 
                 } else {
-                    delimiter_characters = new char[] { (char)'-' };
+                    delimiter_characters = new char[] { '-' };
 
                     // remove any spaces in the string
                     string temp_string = s[i].Replace(" ", "");
@@ -813,7 +813,7 @@ namespace GalmeVik.Common {
 
                 // iterate through the arrays, comparing them to each other to ensure no intersection
                 for (i = long_array_1.GetLowerBound(0); i <= long_array_1.GetUpperBound(0); i++) {
-                    if (ArrayCode.Contains<Int32>(long_array_2, (Int32)long_array_1[i])) {
+                    if (ArrayCode.Contains<Int32>(long_array_2, long_array_1[i])) {
                         returned_val = true;
                         ArrayCode.Append<Int32>(ref duplicate_values, long_array_1[i]);
                     }

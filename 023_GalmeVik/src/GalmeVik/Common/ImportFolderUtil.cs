@@ -98,7 +98,7 @@ namespace GalmeVik.Common
 					if (!job.OutputCommitDontCreateImages)
 					{
 						var warn_overwrite = current_output_files
-							.Where(p => ImageUtil.ImageTypeFromExtension(p) != (PriraTorFileType)(-1) || !job.VersionCommitedIndexes)
+							.Where(p => ImageUtil.ImageTypeFromExtension(p) != PriraTorFileType.Unsupported || !job.VersionCommitedIndexes)
 							.Select(p => PathUtil.Combine(job.OutputCommitFolder, Path.GetFileName(p)))
 							.Where(p => File.Exists(p))
 							.ToList();
@@ -135,7 +135,7 @@ namespace GalmeVik.Common
 								{
 									// Move file to commit folder,and run command line if required...
 									created_output_filename = PathUtil.Combine(job.OutputCommitFolder, Path.GetFileName(current_output_file));
-									if (filetype == (PriraTorFileType) (-1) && job.VersionCommitedIndexes)
+									if (filetype == PriraTorFileType.Unsupported && job.VersionCommitedIndexes)
 									{
 										created_output_filename = FileSystemUtil.MoveFileUsingVersioning(current_output_file, created_output_filename);
 									}
@@ -146,7 +146,7 @@ namespace GalmeVik.Common
 								}
 
 								// The command line runs only for image files, once per file.
-								if (filetype != (PriraTorFileType) (-1) && !string.IsNullOrWhiteSpace(job.OutputCommitCommandLine))
+								if (filetype != PriraTorFileType.Unsupported && !string.IsNullOrWhiteSpace(job.OutputCommitCommandLine))
 								{
 									var command_line = job.OutputCommitCommandLine;
 
@@ -200,7 +200,7 @@ namespace GalmeVik.Common
 								}
 							}
 
-							if (filetype == (PriraTorFileType)(-1))
+							if (filetype == PriraTorFileType.Unsupported)
 							{
 								other_count++;
 							}

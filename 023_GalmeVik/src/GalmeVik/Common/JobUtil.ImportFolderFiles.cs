@@ -78,7 +78,7 @@ namespace GalmeVik.Common
                     //=============================================================================
                     // Make sure the output file doesn't exist to start with, if it does then delete
                     //=============================================================================
-                    FileUtil.SafeDelete(workflow_tiff_path, (Action<string>)null);
+                    FileUtil.SafeDelete(workflow_tiff_path, null);
 
                     // Single imports keep an original copy and convert it to TIFF. Multi-import
                     // files are moved straight onto the TIFF path without conversion.
@@ -169,7 +169,7 @@ namespace GalmeVik.Common
                                     // delete the copy of original as it is either corrupt OR not required
                                     //===========================================
                                     if (!move_import_to_workflow_success)
-                                        FileUtil.SafeDelete(work_original_path, (Action<string>)null);
+                                        FileUtil.SafeDelete(work_original_path, null);
 
                                     break;
                                 // A name that is too long cannot be moved into the workflow, so
@@ -674,7 +674,7 @@ namespace GalmeVik.Common
 
                         // This file was copied in MoveImportFolderFileToWorkflowFolder. The path
                         // is empty there when the copy failed, so nothing is deleted in that case.
-                        FileUtil.SafeDelete(context.CurrentBatch.IndexWorkflowPath, (Action<string>)null);
+                        FileUtil.SafeDelete(context.CurrentBatch.IndexWorkflowPath, null);
                     }
 
                     //=============================================================================
@@ -684,7 +684,7 @@ namespace GalmeVik.Common
                     {
                         MireTo.DebugMessage($"Deleting Zone Exceptions File", MessageSeverity.InfoDetail);
 
-                        FileUtil.SafeDelete(context.CurrentBatch.ZoneExceptionsWorkflowPath, (Action<string>)null);
+                        FileUtil.SafeDelete(context.CurrentBatch.ZoneExceptionsWorkflowPath, null);
                     }
 
                     //=============================================================================
@@ -696,7 +696,7 @@ namespace GalmeVik.Common
                         {
                             MireTo.DebugMessage($"Deleting orginal copy file from workflow folder '{work_folder.ParentFolder}'", MessageSeverity.InfoDetail);
 
-                            FileUtil.SafeDelete(work_folder.Path, (Action<string>)null);
+                            FileUtil.SafeDelete(work_folder.Path, null);
                         }
                     }
 
@@ -716,12 +716,12 @@ namespace GalmeVik.Common
                         }
 
                         MireTo.DebugMessage($"Deleting polling file from workflow folder '{work_flow_folder}'", MessageSeverity.InfoDetail);
-                        FileUtil.SafeDelete(PathUtil.Combine(work_flow_folder, context.ImportFolder.PollingFileName), (Action<string>)null);
+                        FileUtil.SafeDelete(PathUtil.Combine(work_flow_folder, context.ImportFolder.PollingFileName), null);
 
                         if (File.Exists(workflow_metadata_path))
                         {
                             MireTo.DebugMessage($"Deleting workflow metadata file from workflow folder '{job.WorkflowMetadataFolder(context)}'", MessageSeverity.InfoDetail);
-                            FileUtil.SafeDelete(workflow_metadata_path, (Action<string>)null);
+                            FileUtil.SafeDelete(workflow_metadata_path, null);
                         }
 
                         // Restarting is only requested, through the ref flag, when polling is on

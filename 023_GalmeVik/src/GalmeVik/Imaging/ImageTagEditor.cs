@@ -1904,7 +1904,7 @@ namespace GalmeVik.Imaging
                         {
                             // The date is logged before the update, so the log shows the value as
                             // it was.
-                            MireTo.DebugMessage($"Page {page_no} created date is {GetTiffTag_CreationDate(image1)}", unchecked((MessageSeverity)(-1)));
+                            MireTo.DebugMessage($"Page {page_no} created date is {GetTiffTag_CreationDate(image1)}", MessageSeverity.DevDebug);
                             // A false result stops the loop before SaveAllMetaData, so this page
                             // is left unsaved.
                             if (!ApplyPriraTorTagsToImage(image1, force_date_update))

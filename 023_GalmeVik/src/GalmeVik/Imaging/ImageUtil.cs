@@ -922,22 +922,22 @@ namespace GalmeVik.Imaging
                     if (image_info.ImageHeight > image_info.ImageWidth)
                     {
                         //Crop to bottom half of page
-                        crop_rectangle = new Rectangle(0, ((int)image_info.ImageHeight / 2), image_info.ImageWidth, ((int)(image_info.ImageHeight / 2) - 1));
+                        crop_rectangle = new Rectangle(0, (image_info.ImageHeight / 2), image_info.ImageWidth, ((image_info.ImageHeight / 2) - 1));
 
                         //Max crop is crop excluding 0.08333333333333333535
                         int crop_excluding_value = (int)Math.Truncate(image_info.ResolutionY * .08333333333333333);
                         //Crop to top half of page
-                        crop_rectangle2 = new Rectangle(0, 0, image_info.ImageWidth, ((int)(image_info.ImageHeight / 2) - crop_excluding_value));
+                        crop_rectangle2 = new Rectangle(0, 0, image_info.ImageWidth, ((image_info.ImageHeight / 2) - crop_excluding_value));
                     }
                     else
                     {
                         //Crop to right half of page
-                        crop_rectangle = new Rectangle(((int)image_info.ImageWidth / 2), 0, ((int)(image_info.ImageWidth / 2) - 1), (int)image_info.ImageHeight);
+                        crop_rectangle = new Rectangle((image_info.ImageWidth / 2), 0, ((image_info.ImageWidth / 2) - 1), image_info.ImageHeight);
 
                         //Max crop is crop excluding 0.08333333333333333535
                         int crop_excluding_value = (int)Math.Truncate(image_info.ResolutionY * .08333333333333333);
                         //Crop to left half of page
-                        crop_rectangle2 = new Rectangle(0, 0, (((int)image_info.ImageWidth / 2) - crop_excluding_value), (int)image_info.ImageHeight);
+                        crop_rectangle2 = new Rectangle(0, 0, ((image_info.ImageWidth / 2) - crop_excluding_value), image_info.ImageHeight);
                     }
 
                     CropImage(processor, crop_rectangle);
@@ -2971,8 +2971,8 @@ namespace GalmeVik.Imaging
         internal static void ScaleImage(Processor processor, SizeF new_scale)
         {
             Size new_size = new Size();
-            new_size.Width = (int)((int)processor.Image.Width * new_scale.Width);
-            new_size.Height = (int)((int)processor.Image.Height * new_scale.Height);
+            new_size.Width = (int)(processor.Image.Width * new_scale.Width);
+            new_size.Height = (int)(processor.Image.Height * new_scale.Height);
 
             if (new_size.Width > 0 && new_size.Height > 0)
             {
@@ -3945,7 +3945,7 @@ namespace GalmeVik.Imaging
                     decimal white_pixels = (decimal)GetWhitePixelCount(processor);
 
                     // Moved Percent Calculation Here (Make sure to do division first to avoid int rounding errors)
-                    decimal white_percentage = ((decimal)white_pixels / (decimal)filter) * (decimal)100;
+                    decimal white_percentage = (white_pixels / filter) * 100;
 
                     if (use_black_separators)
                     {

@@ -345,7 +345,7 @@ namespace GalmeVik.KFI
 				{
 					// Field indexes here are zero-based, while the placeholders are one-based
 					// (index 0 gives <<F1>>).
-					var fields = (IEnumerable<Int32>)Enumerable.Range(0, kfi.Fields.Count);
+					var fields = Enumerable.Range(0, kfi.Fields.Count);
 					if (index_file.XmlExcludeBlankFields)
 					{
 						//Make an intermediate list so we evaluate this filter before the data node gets created.

@@ -72,7 +72,7 @@ namespace GalmeVik.Legacy
         /// The model value is cast to the COM-facing flag enum. Any bits the enum does not name
         /// pass through unchanged.
         /// </summary>
-        BarcodeTypeFlags Job_ClassInterface.Barcode2Types => (BarcodeTypeFlags)Model.Barcode2Types;
+        BarcodeTypeFlags Job_ClassInterface.Barcode2Types => Model.Barcode2Types;
 
         bool Job_ClassInterface.BarcodeDisplayExceptionMessages => Model.BarcodeDisplayExceptionMessages;
 
@@ -121,7 +121,7 @@ namespace GalmeVik.Legacy
 
         string Job_ClassInterface.BarcodeStartsWith => Model.BarcodeStartsWith;
 
-        BarcodeTypeFlags Job_ClassInterface.BarcodeTypes => (BarcodeTypeFlags)Model.BarcodeTypes;
+        BarcodeTypeFlags Job_ClassInterface.BarcodeTypes => Model.BarcodeTypes;
 
         bool Job_ClassInterface.BatchHeaderBarcodeDisplayExceptionMessages => Model.BatchHeaderBarcodeDisplayExceptionMessages;
 
@@ -162,7 +162,7 @@ namespace GalmeVik.Legacy
 
         string Job_ClassInterface.BatchHeaderBarcodeStartsWith => Model.BatchHeaderBarcodeStartsWith;
 
-        BarcodeTypeFlags Job_ClassInterface.BatchHeaderBarcodeTypes => (BarcodeTypeFlags)Model.BatchHeaderBarcodeTypes;
+        BarcodeTypeFlags Job_ClassInterface.BatchHeaderBarcodeTypes => Model.BatchHeaderBarcodeTypes;
 
         string Job_ClassInterface.BatchHeaderLastBarcodeValue => Model.BatchHeaderLastBarcodeValue;
 

@@ -18,8 +18,8 @@ namespace GalmeVik.Logging
 
         string _filePath = "";
         int _rotateOnMbSize = 0;
-        decimal _rotateonByteSize = (decimal)0;
-        decimal _currentByteSize = (decimal)0;
+        decimal _rotateonByteSize = 0;
+        decimal _currentByteSize = 0;
         string _loggerId;
         EventLogManager _logManager;
         DateTime _nextRotateDate;

@@ -96,8 +96,7 @@ namespace GalmeVik.Logging
                 }
             }
 
-            var ret = builder.ToString();
-            return ret;
+            return builder.ToString();
         }
 
 

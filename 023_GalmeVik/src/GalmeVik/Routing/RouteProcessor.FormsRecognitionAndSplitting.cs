@@ -159,7 +159,7 @@ namespace GalmeVik.Routing
                 {
                     MireTo.DebugMessage("Route using forms recognition completed", MessageSeverity.InfoDetail);
                     // Delete original file
-                    FileUtil.SafeDelete(source_tif_file_path, (System.Action<string>)null);
+                    FileUtil.SafeDelete(source_tif_file_path, null);
                 }
                 else
                 {
@@ -615,7 +615,7 @@ namespace GalmeVik.Routing
             {
                 if (System.IO.File.Exists(original_path))
                 {
-                    FileUtil.SafeDelete(source_file_path, (System.Action<string>)null);
+                    FileUtil.SafeDelete(source_file_path, null);
                     source_file_path = original_path;
                 }
                 else
@@ -632,10 +632,10 @@ namespace GalmeVik.Routing
                 , "");
 
             //delete metadata
-            FileUtil.SafeDelete(source_metadata_path, (System.Action<string>)null);
+            FileUtil.SafeDelete(source_metadata_path, null);
             // Split outputs and their metadata are deleted last, after the source has been moved,
             // so nothing partial stays in the route.
-            FileUtil.SafeDeleteFiles(output_files, (System.Action<string>)null);
+            FileUtil.SafeDeleteFiles(output_files, null);
         }
 
         #endregion

@@ -301,7 +301,7 @@ namespace GalmeVik.Routing
                 using (var pu = new PrintUtil())
                 {
                     var job_name = string.Format("{0} - Document", ApplicationInstance.ApplicationName);
-                    return pu.PrintDocument(source_file_path, printer_name, job_name, progress_manager, (IWin32Window)owner);
+                    return pu.PrintDocument(source_file_path, printer_name, job_name, progress_manager, owner);
                 }
             }
             catch (Exception ex)
@@ -394,7 +394,7 @@ namespace GalmeVik.Routing
                         MireTo.DebugMessage("Initialising Route Form");
                         try
                         {
-                            var context_clone = (AppContext)context.Clone();
+                            var context_clone = context.Clone();
                             context_clone.FieldInfo = new FieldInfo(context_clone);
 
                             using (var f = new Route_Form())

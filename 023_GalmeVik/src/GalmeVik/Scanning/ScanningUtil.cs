@@ -823,11 +823,11 @@ namespace GalmeVik.Scanning
                 UseDropout = !string.Equals(scan_profile.Dropout, "(None)", StringComparison.InvariantCultureIgnoreCase),
                 Dropout = scan_profile.Dropout,
                 HasBrightness = scan_profile.ScannerHasBrightness,
-                Brightness = (decimal)scan_profile.Brightness,
+                Brightness = scan_profile.Brightness,
                 HasContrast = scan_profile.ScannerHasContrast,
-                Contrast = (decimal)scan_profile.Contrast,
+                Contrast = scan_profile.Contrast,
                 HasThreshold = scan_profile.ScannerHasThreshold,
-                Threshold = (decimal)scan_profile.Threshold
+                Threshold = scan_profile.Threshold
             };
             return scan_source_info;
         }

@@ -906,7 +906,7 @@ namespace GalmeVik.Uploads
                                 }
                                 else if (field.Fields != null)
                                 {
-                                    if (field.Fields.All(field1 => field1.IsIgnored))
+                                    if (field.Fields.All(set_field => set_field.IsIgnored))
                                     {
                                         validation_errors.Add("Mandatory Field Set '" + field.FieldName +
                                                               "' has no items");

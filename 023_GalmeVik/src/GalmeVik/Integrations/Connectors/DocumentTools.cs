@@ -39,7 +39,7 @@ namespace GalmeVik.Integrations.Connectors
         {
             // Starts with no flags set; each flag set in the connector style is mapped to the
             // matching flag.
-            var style = (PriraTor.Models.FontStyles)0;
+            var style = PriraTor.Models.FontStyles.Regular;
 
             if ((font_style & PriraTor.Connectors.Sdk.Core.MarkupFontStyles.Bold) == PriraTor.Connectors.Sdk.Core.MarkupFontStyles.Bold)
             {

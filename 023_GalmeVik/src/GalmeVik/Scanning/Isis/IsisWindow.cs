@@ -378,8 +378,8 @@ namespace GalmeVik.Scanning.Isis
             PaperDetails selected_paper_size = ScanningUtil.GetPaperDetailsFromNameAllowingCustom(current_scan_profile.PaperSize, (decimal)current_scan_profile.CustomWidth, (decimal)current_scan_profile.CustomHeight);
 
             // Converts inches to pixels at the profile density, e.g. 8.5 in * 300 dpi = 2550.
-            var custom_width = selected_paper_size.PaperWidthInches * (decimal)current_scan_profile.Density;
-            var custom_height = selected_paper_size.PaperLengthInches * (decimal)current_scan_profile.Density;
+            var custom_width = selected_paper_size.PaperWidthInches * current_scan_profile.Density;
+            var custom_height = selected_paper_size.PaperLengthInches * current_scan_profile.Density;
 
             // A glass size of 0 means the driver reported none, so no limit is applied.
             if (glass_width > 0 && custom_width > glass_width)

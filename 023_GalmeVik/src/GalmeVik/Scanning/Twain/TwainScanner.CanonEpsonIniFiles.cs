@@ -345,7 +345,7 @@ namespace GalmeVik.Scanning.Twain
                                 // Quality is set only together with enabling compression. When
                                 // JPEG is turned off, the previous quality value is left as it
                                 // was.
-                                SetScannerCapabilityValue(TwainCapabilities.ICAP_JPEGQUALITY, true, (float)scan_profile.ScannerJpegQualityFactor, "ICAP_JPEGQUALITY");
+                                SetScannerCapabilityValue(TwainCapabilities.ICAP_JPEGQUALITY, true, scan_profile.ScannerJpegQualityFactor, "ICAP_JPEGQUALITY");
                             } else {
                                 SetScannerCapabilityValue(32874, true, 0f, "ICAP_JPEGCOMPRESSIONENABLED");
                             }

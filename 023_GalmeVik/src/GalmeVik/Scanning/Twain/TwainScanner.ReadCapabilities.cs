@@ -376,7 +376,7 @@ namespace GalmeVik.Scanning.Twain
 			try
 			{
 				// colour format 
-				if (SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELTYPE, true, (float)(int)(pixel_type), "ICAP_PIXELTYPE") &&
+				if (SetScannerCapabilityValue(TwainCapabilities.ICAP_PIXELTYPE, true, (int)(pixel_type), "ICAP_PIXELTYPE") &&
 					GetCapabilityValue(TwainCapabilities.ICAP_PIXELTYPE, 0f) != (int)pixel_type)
 				{
 					//  if we set it and it's still not the correct mode, tell the Operator

@@ -242,18 +242,18 @@ namespace GalmeVik.Scanning.Twain
                 switch (scan_profile.VelnetoBkgdSmoothingMode)
                 {
                     case VelnetoBkgdSmoothingModes.BkgdSmoothingOff:
-                        SetScannerCapabilityValue(0x80AE, true, (int)0, // TWBA_NONE
+                        SetScannerCapabilityValue(0x80AE, true, 0, // TWBA_NONE
                             "ICAP_BACKGROUNDADJUSTMODE");
                         break;
                     case VelnetoBkgdSmoothingModes.BkgdSmoothingAuto:
-                        SetScannerCapabilityValue(0x80AE, true, (int)3,
+                        SetScannerCapabilityValue(0x80AE, true, 3,
                             "ICAP_BACKGROUNDADJUSTMODE");
                         break;
                     case VelnetoBkgdSmoothingModes.BkgdSmoothingManual:
-                        SetScannerCapabilityValue(0x80AE, true, (int)1, // TWBA_MANUAL
+                        SetScannerCapabilityValue(0x80AE, true, 1, // TWBA_MANUAL
                             "ICAP_BACKGROUNDADJUSTMODE");
                         // Aggressiveness is sent only in manual mode.
-                        SetScannerCapabilityValue(0x80B0, true, (int)scan_profile.VelnetoBkgdSmoothingAggressiveness,
+                        SetScannerCapabilityValue(0x80B0, true, scan_profile.VelnetoBkgdSmoothingAggressiveness,
                             "ICAP_BACKGROUNDADJUSTAGGRESSIVENESS");
                         break;
                 }
@@ -741,12 +741,12 @@ namespace GalmeVik.Scanning.Twain
                     SetScannerCapabilityValue(TwainCapabilities.CAP_AUTOSCAN, true, 1, "CAP_AUTOSCAN"); // True
                     // Memory mode follows CAP_AUTOSCAN, with 4 when scan-ahead is on and 0 when it
                     // is off.
-                    SetScannerCapabilityValue((int)0x80F7, true, 4, "Fujitsu Memory Mode"); // scan 1 page
+                    SetScannerCapabilityValue(0x80F7, true, 4, "Fujitsu Memory Mode"); // scan 1 page
                 }
                 else
                 {
                     SetScannerCapabilityValue(TwainCapabilities.CAP_AUTOSCAN, true, 0, "CAP_AUTOSCAN"); // False
-                    SetScannerCapabilityValue((int)0x80F7, true, 0, "Fujitsu Memory Mode"); // scan 0 pages
+                    SetScannerCapabilityValue(0x80F7, true, 0, "Fujitsu Memory Mode"); // scan 0 pages
                 }
             }
             catch (Exception ex)
