@@ -9,694 +9,694 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         
         /// <summary>
         /// Subscribing here never takes a lock. The accessor builds a new invocation list from a
-        /// snapshot of the backing field el and publishes it only if el still holds that snapshot.
+        /// snapshot of the backing field GetDocumentTextOnlyContentCompletedHandlers and publishes it only if GetDocumentTextOnlyContentCompletedHandlers still holds that snapshot.
         /// Delegates are immutable, so a thread already invoking the old list keeps a consistent
         /// copy while the field moves on.
         /// </summary>
         public event GetDocumentTextOnlyContentCompletedEventHandler GetDocumentTextOnlyContentCompleted {
             add {
-                GetDocumentTextOnlyContentCompletedEventHandler h;
+                GetDocumentTextOnlyContentCompletedEventHandler current;
                 GetDocumentTextOnlyContentCompletedEventHandler prev;
                 do {
                     // The snapshot must be re-read on every pass. Reusing the first read after a
                     // failed swap would drop whichever handler the competing thread just
                     // published.
-                    prev = el;
+                    prev = GetDocumentTextOnlyContentCompletedHandlers;
                     // Combine never mutates prev; it returns a new list with value appended, so
                     // the order in which handlers run is the order in which they were subscribed.
                     // If prev is null, the result is value itself. If value is null, the result is
                     // prev unchanged, so subscribing null is a harmless no-op that still goes
                     // through the swap.
-                    GetDocumentTextOnlyContentCompletedEventHandler h2 = (GetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    // CompareExchange writes h2 into el only if el still equals prev, and it
-                    // returns whatever el held just before the call. A returned value other than
-                    // prev means another thread changed el between the read and the swap, and
+                    GetDocumentTextOnlyContentCompletedEventHandler combined = (GetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    // CompareExchange writes combined into GetDocumentTextOnlyContentCompletedHandlers only if GetDocumentTextOnlyContentCompletedHandlers still equals prev, and it
+                    // returns whatever GetDocumentTextOnlyContentCompletedHandlers held just before the call. A returned value other than
+                    // prev means another thread changed GetDocumentTextOnlyContentCompletedHandlers between the read and the swap, and
                     // nothing was written.
-                    h = System.Threading.Interlocked.CompareExchange(ref el, h2, prev);
-                } while ( (object) h != (object) prev );
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             // Unsubscribing follows the same retry pattern as add, so add and remove calls racing
             // on different threads cannot lose each other's changes.
             remove {
-                GetDocumentTextOnlyContentCompletedEventHandler h;
+                GetDocumentTextOnlyContentCompletedEventHandler current;
                 GetDocumentTextOnlyContentCompletedEventHandler prev;
                 do {
-                    prev = el;
+                    prev = GetDocumentTextOnlyContentCompletedHandlers;
                     // Remove takes out only the last occurrence of value in the list. A handler
                     // subscribed twice therefore needs two removals before it stops firing. If
                     // value is not in the list, or is null, the result is prev unchanged. Removing
                     // the only handler yields null, which leaves the event with no subscribers.
-                    GetDocumentTextOnlyContentCompletedEventHandler h2 = (GetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    // If the swap failed because another thread changed em, el or any of these
+                    GetDocumentTextOnlyContentCompletedEventHandler combined = (GetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    // If the swap failed because another thread changed GetVersionTextOnlyContentCompletedHandlers, GetDocumentTextOnlyContentCompletedHandlers or any of these
                     // fields first, the loop reads the fresh list and applies Remove to that list,
                     // never to the stale one.
-                    h = System.Threading.Interlocked.CompareExchange(ref el, h2, prev);
-                } while ( (object) h != (object) prev );
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
         /// Same lock-free subscribe pattern as GetDocumentTextOnlyContentCompleted, applied to the
-        /// backing field em.
+        /// backing field GetVersionTextOnlyContentCompletedHandlers.
         /// </summary>
         public event GetVersionTextOnlyContentCompletedEventHandler GetVersionTextOnlyContentCompleted {
             add {
-                GetVersionTextOnlyContentCompletedEventHandler h;
+                GetVersionTextOnlyContentCompletedEventHandler current;
                 GetVersionTextOnlyContentCompletedEventHandler prev;
                 do {
-                    // Read em once per attempt. The same snapshot has to be passed both to Combine
+                    // Read GetVersionTextOnlyContentCompletedHandlers once per attempt. The same snapshot has to be passed both to Combine
                     // and as the comparand, or the swap check means nothing.
-                    prev = em;
-                    GetVersionTextOnlyContentCompletedEventHandler h2 = (GetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref em, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetVersionTextOnlyContentCompletedHandlers;
+                    GetVersionTextOnlyContentCompletedEventHandler combined = (GetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetVersionTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetVersionTextOnlyContentCompletedEventHandler h;
+                GetVersionTextOnlyContentCompletedEventHandler current;
                 GetVersionTextOnlyContentCompletedEventHandler prev;
                 do {
-                    prev = em;
-                    GetVersionTextOnlyContentCompletedEventHandler h2 = (GetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref em, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetVersionTextOnlyContentCompletedHandlers;
+                    GetVersionTextOnlyContentCompletedEventHandler combined = (GetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetVersionTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field en. Each event has its own backing field, so contention on one
+        /// Same pattern on field SetDocumentTextOnlyContentCompletedHandlers. Each event has its own backing field, so contention on one
         /// event never forces a retry on another.
         /// </summary>
         public event SetDocumentTextOnlyContentCompletedEventHandler SetDocumentTextOnlyContentCompleted {
             add {
-                SetDocumentTextOnlyContentCompletedEventHandler h;
+                SetDocumentTextOnlyContentCompletedEventHandler current;
                 SetDocumentTextOnlyContentCompletedEventHandler prev;
                 do {
-                    prev = en;
-                    SetDocumentTextOnlyContentCompletedEventHandler h2 = (SetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref en, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = SetDocumentTextOnlyContentCompletedHandlers;
+                    SetDocumentTextOnlyContentCompletedEventHandler combined = (SetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetDocumentTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                SetDocumentTextOnlyContentCompletedEventHandler h;
+                SetDocumentTextOnlyContentCompletedEventHandler current;
                 SetDocumentTextOnlyContentCompletedEventHandler prev;
                 do {
-                    prev = en;
-                    SetDocumentTextOnlyContentCompletedEventHandler h2 = (SetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref en, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = SetDocumentTextOnlyContentCompletedHandlers;
+                    SetDocumentTextOnlyContentCompletedEventHandler combined = (SetDocumentTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetDocumentTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field eo.
+        /// Same pattern on field SetVersionTextOnlyContentCompletedHandlers.
         /// </summary>
         public event SetVersionTextOnlyContentCompletedEventHandler SetVersionTextOnlyContentCompleted {
             add {
-                SetVersionTextOnlyContentCompletedEventHandler h;
+                SetVersionTextOnlyContentCompletedEventHandler current;
                 SetVersionTextOnlyContentCompletedEventHandler prev;
                 do {
-                    prev = eo;
-                    SetVersionTextOnlyContentCompletedEventHandler h2 = (SetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref eo, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = SetVersionTextOnlyContentCompletedHandlers;
+                    SetVersionTextOnlyContentCompletedEventHandler combined = (SetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetVersionTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                SetVersionTextOnlyContentCompletedEventHandler h;
+                SetVersionTextOnlyContentCompletedEventHandler current;
                 SetVersionTextOnlyContentCompletedEventHandler prev;
                 do {
-                    prev = eo;
-                    SetVersionTextOnlyContentCompletedEventHandler h2 = (SetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref eo, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = SetVersionTextOnlyContentCompletedHandlers;
+                    SetVersionTextOnlyContentCompletedEventHandler combined = (SetVersionTextOnlyContentCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetVersionTextOnlyContentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field ep. Subscribing one handler twice makes it run twice per
+        /// Same pattern on field GetDocumentCommentsCompletedHandlers. Subscribing one handler twice makes it run twice per
         /// completion, because Combine does not deduplicate.
         /// </summary>
         public event GetDocumentCommentsCompletedEventHandler GetDocumentCommentsCompleted {
             add {
-                GetDocumentCommentsCompletedEventHandler h;
+                GetDocumentCommentsCompletedEventHandler current;
                 GetDocumentCommentsCompletedEventHandler prev;
                 do {
-                    prev = ep;
-                    GetDocumentCommentsCompletedEventHandler h2 = (GetDocumentCommentsCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ep, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentCommentsCompletedHandlers;
+                    GetDocumentCommentsCompletedEventHandler combined = (GetDocumentCommentsCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentCommentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetDocumentCommentsCompletedEventHandler h;
+                GetDocumentCommentsCompletedEventHandler current;
                 GetDocumentCommentsCompletedEventHandler prev;
                 do {
-                    prev = ep;
-                    GetDocumentCommentsCompletedEventHandler h2 = (GetDocumentCommentsCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ep, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentCommentsCompletedHandlers;
+                    GetDocumentCommentsCompletedEventHandler combined = (GetDocumentCommentsCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentCommentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field eq.
+        /// Same pattern on field AssociationTypesCompletedHandlers.
         /// </summary>
         public event AssociationTypesCompletedEventHandler AssociationTypesCompleted {
             add {
-                AssociationTypesCompletedEventHandler h;
+                AssociationTypesCompletedEventHandler current;
                 AssociationTypesCompletedEventHandler prev;
                 do {
-                    prev = eq;
-                    AssociationTypesCompletedEventHandler h2 = (AssociationTypesCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref eq, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociationTypesCompletedHandlers;
+                    AssociationTypesCompletedEventHandler combined = (AssociationTypesCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociationTypesCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AssociationTypesCompletedEventHandler h;
+                AssociationTypesCompletedEventHandler current;
                 AssociationTypesCompletedEventHandler prev;
                 do {
-                    prev = eq;
-                    AssociationTypesCompletedEventHandler h2 = (AssociationTypesCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref eq, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociationTypesCompletedHandlers;
+                    AssociationTypesCompletedEventHandler combined = (AssociationTypesCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociationTypesCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field er.
+        /// Same pattern on field AssociateDocumentCompletedHandlers.
         /// </summary>
         public event AssociateDocumentCompletedEventHandler AssociateDocumentCompleted {
             add {
-                AssociateDocumentCompletedEventHandler h;
+                AssociateDocumentCompletedEventHandler current;
                 AssociateDocumentCompletedEventHandler prev;
                 do {
-                    prev = er;
-                    AssociateDocumentCompletedEventHandler h2 = (AssociateDocumentCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref er, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociateDocumentCompletedHandlers;
+                    AssociateDocumentCompletedEventHandler combined = (AssociateDocumentCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociateDocumentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AssociateDocumentCompletedEventHandler h;
+                AssociateDocumentCompletedEventHandler current;
                 AssociateDocumentCompletedEventHandler prev;
                 do {
-                    prev = er;
-                    AssociateDocumentCompletedEventHandler h2 = (AssociateDocumentCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref er, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociateDocumentCompletedHandlers;
+                    AssociateDocumentCompletedEventHandler combined = (AssociateDocumentCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociateDocumentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field es.
+        /// Same pattern on field AssociateFolderCompletedHandlers.
         /// </summary>
         public event AssociateFolderCompletedEventHandler AssociateFolderCompleted {
             add {
-                AssociateFolderCompletedEventHandler h;
+                AssociateFolderCompletedEventHandler current;
                 AssociateFolderCompletedEventHandler prev;
                 do {
-                    prev = es;
-                    AssociateFolderCompletedEventHandler h2 = (AssociateFolderCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref es, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociateFolderCompletedHandlers;
+                    AssociateFolderCompletedEventHandler combined = (AssociateFolderCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociateFolderCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AssociateFolderCompletedEventHandler h;
+                AssociateFolderCompletedEventHandler current;
                 AssociateFolderCompletedEventHandler prev;
                 do {
-                    prev = es;
-                    AssociateFolderCompletedEventHandler h2 = (AssociateFolderCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref es, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociateFolderCompletedHandlers;
+                    AssociateFolderCompletedEventHandler combined = (AssociateFolderCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociateFolderCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field et.
+        /// Same pattern on field RemoveAssociationCompletedHandlers.
         /// </summary>
         public event RemoveAssociationCompletedEventHandler RemoveAssociationCompleted {
             add {
-                RemoveAssociationCompletedEventHandler h;
+                RemoveAssociationCompletedEventHandler current;
                 RemoveAssociationCompletedEventHandler prev;
                 do {
-                    prev = et;
-                    RemoveAssociationCompletedEventHandler h2 = (RemoveAssociationCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref et, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = RemoveAssociationCompletedHandlers;
+                    RemoveAssociationCompletedEventHandler combined = (RemoveAssociationCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref RemoveAssociationCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                RemoveAssociationCompletedEventHandler h;
+                RemoveAssociationCompletedEventHandler current;
                 RemoveAssociationCompletedEventHandler prev;
                 do {
-                    prev = et;
-                    RemoveAssociationCompletedEventHandler h2 = (RemoveAssociationCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref et, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = RemoveAssociationCompletedHandlers;
+                    RemoveAssociationCompletedEventHandler combined = (RemoveAssociationCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref RemoveAssociationCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field eu.
+        /// Same pattern on field AssociatedDocumentsCompletedHandlers.
         /// </summary>
         public event AssociatedDocumentsCompletedEventHandler AssociatedDocumentsCompleted {
             add {
-                AssociatedDocumentsCompletedEventHandler h;
+                AssociatedDocumentsCompletedEventHandler current;
                 AssociatedDocumentsCompletedEventHandler prev;
                 do {
-                    prev = eu;
-                    AssociatedDocumentsCompletedEventHandler h2 = (AssociatedDocumentsCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref eu, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociatedDocumentsCompletedHandlers;
+                    AssociatedDocumentsCompletedEventHandler combined = (AssociatedDocumentsCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociatedDocumentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AssociatedDocumentsCompletedEventHandler h;
+                AssociatedDocumentsCompletedEventHandler current;
                 AssociatedDocumentsCompletedEventHandler prev;
                 do {
-                    prev = eu;
-                    AssociatedDocumentsCompletedEventHandler h2 = (AssociatedDocumentsCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref eu, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociatedDocumentsCompletedHandlers;
+                    AssociatedDocumentsCompletedEventHandler combined = (AssociatedDocumentsCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociatedDocumentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field ev.
+        /// Same pattern on field AssociatedFoldersCompletedHandlers.
         /// </summary>
         public event AssociatedFoldersCompletedEventHandler AssociatedFoldersCompleted {
             add {
-                AssociatedFoldersCompletedEventHandler h;
+                AssociatedFoldersCompletedEventHandler current;
                 AssociatedFoldersCompletedEventHandler prev;
                 do {
-                    prev = ev;
-                    AssociatedFoldersCompletedEventHandler h2 = (AssociatedFoldersCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ev, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociatedFoldersCompletedHandlers;
+                    AssociatedFoldersCompletedEventHandler combined = (AssociatedFoldersCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociatedFoldersCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AssociatedFoldersCompletedEventHandler h;
+                AssociatedFoldersCompletedEventHandler current;
                 AssociatedFoldersCompletedEventHandler prev;
                 do {
-                    prev = ev;
-                    AssociatedFoldersCompletedEventHandler h2 = (AssociatedFoldersCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ev, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociatedFoldersCompletedHandlers;
+                    AssociatedFoldersCompletedEventHandler combined = (AssociatedFoldersCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociatedFoldersCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field ew.
+        /// Same pattern on field AssociatedFoldersAndDocumentsCompletedHandlers.
         /// </summary>
         public event AssociatedFoldersAndDocumentsCompletedEventHandler AssociatedFoldersAndDocumentsCompleted {
             add {
-                AssociatedFoldersAndDocumentsCompletedEventHandler h;
+                AssociatedFoldersAndDocumentsCompletedEventHandler current;
                 AssociatedFoldersAndDocumentsCompletedEventHandler prev;
                 do {
-                    prev = ew;
-                    AssociatedFoldersAndDocumentsCompletedEventHandler h2 = (AssociatedFoldersAndDocumentsCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ew, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociatedFoldersAndDocumentsCompletedHandlers;
+                    AssociatedFoldersAndDocumentsCompletedEventHandler combined = (AssociatedFoldersAndDocumentsCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociatedFoldersAndDocumentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AssociatedFoldersAndDocumentsCompletedEventHandler h;
+                AssociatedFoldersAndDocumentsCompletedEventHandler current;
                 AssociatedFoldersAndDocumentsCompletedEventHandler prev;
                 do {
-                    prev = ew;
-                    AssociatedFoldersAndDocumentsCompletedEventHandler h2 = (AssociatedFoldersAndDocumentsCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ew, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AssociatedFoldersAndDocumentsCompletedHandlers;
+                    AssociatedFoldersAndDocumentsCompletedEventHandler combined = (AssociatedFoldersAndDocumentsCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AssociatedFoldersAndDocumentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field ex. The lower-case event name is kept as it stands because callers
+        /// Same pattern on field getTasksCompletedHandlers. The lower-case event name is kept as it stands because callers
         /// bind to it by that exact name.
         /// </summary>
         public event getTasksCompletedEventHandler getTasksCompleted {
             add {
-                getTasksCompletedEventHandler h;
+                getTasksCompletedEventHandler current;
                 getTasksCompletedEventHandler prev;
                 do {
-                    prev = ex;
-                    getTasksCompletedEventHandler h2 = (getTasksCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ex, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = getTasksCompletedHandlers;
+                    getTasksCompletedEventHandler combined = (getTasksCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTasksCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                getTasksCompletedEventHandler h;
+                getTasksCompletedEventHandler current;
                 getTasksCompletedEventHandler prev;
                 do {
-                    prev = ex;
-                    getTasksCompletedEventHandler h2 = (getTasksCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ex, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = getTasksCompletedHandlers;
+                    getTasksCompletedEventHandler combined = (getTasksCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref getTasksCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field ey.
+        /// Same pattern on field GetDueTaskDocumentsCompletedHandlers.
         /// </summary>
         public event GetDueTaskDocumentsCompletedEventHandler GetDueTaskDocumentsCompleted {
             add {
-                GetDueTaskDocumentsCompletedEventHandler h;
+                GetDueTaskDocumentsCompletedEventHandler current;
                 GetDueTaskDocumentsCompletedEventHandler prev;
                 do {
-                    prev = ey;
-                    GetDueTaskDocumentsCompletedEventHandler h2 = (GetDueTaskDocumentsCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ey, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDueTaskDocumentsCompletedHandlers;
+                    GetDueTaskDocumentsCompletedEventHandler combined = (GetDueTaskDocumentsCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDueTaskDocumentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetDueTaskDocumentsCompletedEventHandler h;
+                GetDueTaskDocumentsCompletedEventHandler current;
                 GetDueTaskDocumentsCompletedEventHandler prev;
                 do {
-                    prev = ey;
-                    GetDueTaskDocumentsCompletedEventHandler h2 = (GetDueTaskDocumentsCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ey, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDueTaskDocumentsCompletedHandlers;
+                    GetDueTaskDocumentsCompletedEventHandler combined = (GetDueTaskDocumentsCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDueTaskDocumentsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field ez.
+        /// Same pattern on field AddDocumentCommentCompletedHandlers.
         /// </summary>
         public event AddDocumentCommentCompletedEventHandler AddDocumentCommentCompleted {
             add {
-                AddDocumentCommentCompletedEventHandler h;
+                AddDocumentCommentCompletedEventHandler current;
                 AddDocumentCommentCompletedEventHandler prev;
                 do {
-                    prev = ez;
-                    AddDocumentCommentCompletedEventHandler h2 = (AddDocumentCommentCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ez, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AddDocumentCommentCompletedHandlers;
+                    AddDocumentCommentCompletedEventHandler combined = (AddDocumentCommentCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddDocumentCommentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AddDocumentCommentCompletedEventHandler h;
+                AddDocumentCommentCompletedEventHandler current;
                 AddDocumentCommentCompletedEventHandler prev;
                 do {
-                    prev = ez;
-                    AddDocumentCommentCompletedEventHandler h2 = (AddDocumentCommentCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ez, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AddDocumentCommentCompletedHandlers;
+                    AddDocumentCommentCompletedEventHandler combined = (AddDocumentCommentCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddDocumentCommentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fa.
+        /// Same pattern on field DeleteDocumentCommentCompletedHandlers.
         /// </summary>
         public event DeleteDocumentCommentCompletedEventHandler DeleteDocumentCommentCompleted {
             add {
-                DeleteDocumentCommentCompletedEventHandler h;
+                DeleteDocumentCommentCompletedEventHandler current;
                 DeleteDocumentCommentCompletedEventHandler prev;
                 do {
-                    prev = fa;
-                    DeleteDocumentCommentCompletedEventHandler h2 = (DeleteDocumentCommentCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fa, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = DeleteDocumentCommentCompletedHandlers;
+                    DeleteDocumentCommentCompletedEventHandler combined = (DeleteDocumentCommentCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeleteDocumentCommentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                DeleteDocumentCommentCompletedEventHandler h;
+                DeleteDocumentCommentCompletedEventHandler current;
                 DeleteDocumentCommentCompletedEventHandler prev;
                 do {
-                    prev = fa;
-                    DeleteDocumentCommentCompletedEventHandler h2 = (DeleteDocumentCommentCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fa, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = DeleteDocumentCommentCompletedHandlers;
+                    DeleteDocumentCommentCompletedEventHandler combined = (DeleteDocumentCommentCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeleteDocumentCommentCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fb.
+        /// Same pattern on field GetDocumentViewLogCompletedHandlers.
         /// </summary>
         public event GetDocumentViewLogCompletedEventHandler GetDocumentViewLogCompleted {
             add {
-                GetDocumentViewLogCompletedEventHandler h;
+                GetDocumentViewLogCompletedEventHandler current;
                 GetDocumentViewLogCompletedEventHandler prev;
                 do {
-                    prev = fb;
-                    GetDocumentViewLogCompletedEventHandler h2 = (GetDocumentViewLogCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fb, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentViewLogCompletedHandlers;
+                    GetDocumentViewLogCompletedEventHandler combined = (GetDocumentViewLogCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentViewLogCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetDocumentViewLogCompletedEventHandler h;
+                GetDocumentViewLogCompletedEventHandler current;
                 GetDocumentViewLogCompletedEventHandler prev;
                 do {
-                    prev = fb;
-                    GetDocumentViewLogCompletedEventHandler h2 = (GetDocumentViewLogCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fb, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentViewLogCompletedHandlers;
+                    GetDocumentViewLogCompletedEventHandler combined = (GetDocumentViewLogCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentViewLogCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fc.
+        /// Same pattern on field GetDocumentReadLogHistoryCompletedHandlers.
         /// </summary>
         public event GetDocumentReadLogHistoryCompletedEventHandler GetDocumentReadLogHistoryCompleted {
             add {
-                GetDocumentReadLogHistoryCompletedEventHandler h;
+                GetDocumentReadLogHistoryCompletedEventHandler current;
                 GetDocumentReadLogHistoryCompletedEventHandler prev;
                 do {
-                    prev = fc;
-                    GetDocumentReadLogHistoryCompletedEventHandler h2 = (GetDocumentReadLogHistoryCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fc, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentReadLogHistoryCompletedHandlers;
+                    GetDocumentReadLogHistoryCompletedEventHandler combined = (GetDocumentReadLogHistoryCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentReadLogHistoryCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetDocumentReadLogHistoryCompletedEventHandler h;
+                GetDocumentReadLogHistoryCompletedEventHandler current;
                 GetDocumentReadLogHistoryCompletedEventHandler prev;
                 do {
-                    prev = fc;
-                    GetDocumentReadLogHistoryCompletedEventHandler h2 = (GetDocumentReadLogHistoryCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fc, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentReadLogHistoryCompletedHandlers;
+                    GetDocumentReadLogHistoryCompletedEventHandler combined = (GetDocumentReadLogHistoryCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentReadLogHistoryCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fd.
+        /// Same pattern on field GetDocumentKeywordsCompletedHandlers.
         /// </summary>
         public event GetDocumentKeywordsCompletedEventHandler GetDocumentKeywordsCompleted {
             add {
-                GetDocumentKeywordsCompletedEventHandler h;
+                GetDocumentKeywordsCompletedEventHandler current;
                 GetDocumentKeywordsCompletedEventHandler prev;
                 do {
-                    prev = fd;
-                    GetDocumentKeywordsCompletedEventHandler h2 = (GetDocumentKeywordsCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fd, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentKeywordsCompletedHandlers;
+                    GetDocumentKeywordsCompletedEventHandler combined = (GetDocumentKeywordsCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentKeywordsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetDocumentKeywordsCompletedEventHandler h;
+                GetDocumentKeywordsCompletedEventHandler current;
                 GetDocumentKeywordsCompletedEventHandler prev;
                 do {
-                    prev = fd;
-                    GetDocumentKeywordsCompletedEventHandler h2 = (GetDocumentKeywordsCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fd, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetDocumentKeywordsCompletedHandlers;
+                    GetDocumentKeywordsCompletedEventHandler combined = (GetDocumentKeywordsCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetDocumentKeywordsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fe.
+        /// Same pattern on field GetPropertySetsCompletedHandlers.
         /// </summary>
         public event GetPropertySetsCompletedEventHandler GetPropertySetsCompleted {
             add {
-                GetPropertySetsCompletedEventHandler h;
+                GetPropertySetsCompletedEventHandler current;
                 GetPropertySetsCompletedEventHandler prev;
                 do {
-                    prev = fe;
-                    GetPropertySetsCompletedEventHandler h2 = (GetPropertySetsCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fe, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetPropertySetsCompletedHandlers;
+                    GetPropertySetsCompletedEventHandler combined = (GetPropertySetsCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetPropertySetsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetPropertySetsCompletedEventHandler h;
+                GetPropertySetsCompletedEventHandler current;
                 GetPropertySetsCompletedEventHandler prev;
                 do {
-                    prev = fe;
-                    GetPropertySetsCompletedEventHandler h2 = (GetPropertySetsCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fe, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetPropertySetsCompletedHandlers;
+                    GetPropertySetsCompletedEventHandler combined = (GetPropertySetsCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetPropertySetsCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field ff.
+        /// Same pattern on field AddPropertySetRowCompletedHandlers.
         /// </summary>
         public event AddPropertySetRowCompletedEventHandler AddPropertySetRowCompleted {
             add {
-                AddPropertySetRowCompletedEventHandler h;
+                AddPropertySetRowCompletedEventHandler current;
                 AddPropertySetRowCompletedEventHandler prev;
                 do {
-                    prev = ff;
-                    AddPropertySetRowCompletedEventHandler h2 = (AddPropertySetRowCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ff, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AddPropertySetRowCompletedHandlers;
+                    AddPropertySetRowCompletedEventHandler combined = (AddPropertySetRowCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddPropertySetRowCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                AddPropertySetRowCompletedEventHandler h;
+                AddPropertySetRowCompletedEventHandler current;
                 AddPropertySetRowCompletedEventHandler prev;
                 do {
-                    prev = ff;
-                    AddPropertySetRowCompletedEventHandler h2 = (AddPropertySetRowCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref ff, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = AddPropertySetRowCompletedHandlers;
+                    AddPropertySetRowCompletedEventHandler combined = (AddPropertySetRowCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref AddPropertySetRowCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fg.
+        /// Same pattern on field UpdatePropertySetRowCompletedHandlers.
         /// </summary>
         public event UpdatePropertySetRowCompletedEventHandler UpdatePropertySetRowCompleted {
             add {
-                UpdatePropertySetRowCompletedEventHandler h;
+                UpdatePropertySetRowCompletedEventHandler current;
                 UpdatePropertySetRowCompletedEventHandler prev;
                 do {
-                    prev = fg;
-                    UpdatePropertySetRowCompletedEventHandler h2 = (UpdatePropertySetRowCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fg, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = UpdatePropertySetRowCompletedHandlers;
+                    UpdatePropertySetRowCompletedEventHandler combined = (UpdatePropertySetRowCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdatePropertySetRowCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                UpdatePropertySetRowCompletedEventHandler h;
+                UpdatePropertySetRowCompletedEventHandler current;
                 UpdatePropertySetRowCompletedEventHandler prev;
                 do {
-                    prev = fg;
-                    UpdatePropertySetRowCompletedEventHandler h2 = (UpdatePropertySetRowCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fg, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = UpdatePropertySetRowCompletedHandlers;
+                    UpdatePropertySetRowCompletedEventHandler combined = (UpdatePropertySetRowCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref UpdatePropertySetRowCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fh.
+        /// Same pattern on field DeletePropertySetRowCompletedHandlers.
         /// </summary>
         public event DeletePropertySetRowCompletedEventHandler DeletePropertySetRowCompleted {
             add {
-                DeletePropertySetRowCompletedEventHandler h;
+                DeletePropertySetRowCompletedEventHandler current;
                 DeletePropertySetRowCompletedEventHandler prev;
                 do {
-                    prev = fh;
-                    DeletePropertySetRowCompletedEventHandler h2 = (DeletePropertySetRowCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fh, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = DeletePropertySetRowCompletedHandlers;
+                    DeletePropertySetRowCompletedEventHandler combined = (DeletePropertySetRowCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeletePropertySetRowCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                DeletePropertySetRowCompletedEventHandler h;
+                DeletePropertySetRowCompletedEventHandler current;
                 DeletePropertySetRowCompletedEventHandler prev;
                 do {
-                    prev = fh;
-                    DeletePropertySetRowCompletedEventHandler h2 = (DeletePropertySetRowCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fh, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = DeletePropertySetRowCompletedHandlers;
+                    DeletePropertySetRowCompletedEventHandler combined = (DeletePropertySetRowCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref DeletePropertySetRowCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fi.
+        /// Same pattern on field GetOwnerCompletedHandlers.
         /// </summary>
         public event GetOwnerCompletedEventHandler GetOwnerCompleted {
             add {
-                GetOwnerCompletedEventHandler h;
+                GetOwnerCompletedEventHandler current;
                 GetOwnerCompletedEventHandler prev;
                 do {
-                    prev = fi;
-                    GetOwnerCompletedEventHandler h2 = (GetOwnerCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fi, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetOwnerCompletedHandlers;
+                    GetOwnerCompletedEventHandler combined = (GetOwnerCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetOwnerCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetOwnerCompletedEventHandler h;
+                GetOwnerCompletedEventHandler current;
                 GetOwnerCompletedEventHandler prev;
                 do {
-                    prev = fi;
-                    GetOwnerCompletedEventHandler h2 = (GetOwnerCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fi, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetOwnerCompletedHandlers;
+                    GetOwnerCompletedEventHandler combined = (GetOwnerCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetOwnerCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fj.
+        /// Same pattern on field SetOwnerCompletedHandlers.
         /// </summary>
         public event SetOwnerCompletedEventHandler SetOwnerCompleted {
             add {
-                SetOwnerCompletedEventHandler h;
+                SetOwnerCompletedEventHandler current;
                 SetOwnerCompletedEventHandler prev;
                 do {
-                    prev = fj;
-                    SetOwnerCompletedEventHandler h2 = (SetOwnerCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fj, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = SetOwnerCompletedHandlers;
+                    SetOwnerCompletedEventHandler combined = (SetOwnerCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetOwnerCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                SetOwnerCompletedEventHandler h;
+                SetOwnerCompletedEventHandler current;
                 SetOwnerCompletedEventHandler prev;
                 do {
-                    prev = fj;
-                    SetOwnerCompletedEventHandler h2 = (SetOwnerCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fj, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = SetOwnerCompletedHandlers;
+                    SetOwnerCompletedEventHandler combined = (SetOwnerCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref SetOwnerCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fk.
+        /// Same pattern on field GetFolderRulesCompletedHandlers.
         /// </summary>
         public event GetFolderRulesCompletedEventHandler GetFolderRulesCompleted {
             add {
-                GetFolderRulesCompletedEventHandler h;
+                GetFolderRulesCompletedEventHandler current;
                 GetFolderRulesCompletedEventHandler prev;
                 do {
-                    prev = fk;
-                    GetFolderRulesCompletedEventHandler h2 = (GetFolderRulesCompletedEventHandler) System.Delegate.Combine(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fk, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetFolderRulesCompletedHandlers;
+                    GetFolderRulesCompletedEventHandler combined = (GetFolderRulesCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetFolderRulesCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                GetFolderRulesCompletedEventHandler h;
+                GetFolderRulesCompletedEventHandler current;
                 GetFolderRulesCompletedEventHandler prev;
                 do {
-                    prev = fk;
-                    GetFolderRulesCompletedEventHandler h2 = (GetFolderRulesCompletedEventHandler) System.Delegate.Remove(prev, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref fk, h2, prev);
-                } while ( (object) h != (object) prev );
+                    prev = GetFolderRulesCompletedHandlers;
+                    GetFolderRulesCompletedEventHandler combined = (GetFolderRulesCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref GetFolderRulesCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
         
         /// <summary>
-        /// Same pattern on field fl. Any new completion event added to this class should copy this
+        /// Same pattern on field SetFolderRulesCompletedHandlers. Any new completion event added to this class should copy this
         /// add and remove shape exactly, including the object casts in the loop condition.
         /// </summary>
         public event SetFolderRulesCompletedEventHandler SetFolderRulesCompleted {
             add {
-                SetFolderRulesCompletedEventHandler h;
+                SetFolderRulesCompletedEventHandler current;
                 SetFolderRulesCompletedEventHandler prev;
                 do {
-                    prev = fl;
-                    // A worked case: one thread reads fl as list A and builds A plus X. Meanwhile
+                    prev = SetFolderRulesCompletedHandlers;
+                    // A worked case: one thread reads SetFolderRulesCompletedHandlers as list A and builds A plus X. Meanwhile
                     // another thread publishes A plus Y. CompareExchange then returns A plus Y
                     // instead of A, so the first thread loops, reads A plus Y and publishes A plus
                     // Y plus X. Both handlers survive.
-                    SetFolderRulesCompletedEventHandler h2 = (SetFolderRulesCompletedEventHandler) System.Delegate.Combine(prev, value);
+                    SetFolderRulesCompletedEventHandler combined = (SetFolderRulesCompletedEventHandler) System.Delegate.Combine(prev, value);
                     // The loop condition casts both sides to object so the test is reference
                     // identity. The delegate equality operator compares invocation lists by
                     // content, so a list rebuilt with the same handlers would compare equal even
                     // though the field was replaced, and the loop would wrongly stop.
-                    h = System.Threading.Interlocked.CompareExchange(ref fl, h2, prev);
-                } while ( (object) h != (object) prev );
+                    current = System.Threading.Interlocked.CompareExchange(ref SetFolderRulesCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
             remove {
-                SetFolderRulesCompletedEventHandler h;
+                SetFolderRulesCompletedEventHandler current;
                 SetFolderRulesCompletedEventHandler prev;
                 do {
-                    prev = fl;
+                    prev = SetFolderRulesCompletedHandlers;
                     // Removal that races with an add on another thread can make this loop run more
                     // than once. Each pass recomputes from the current list, so the outcome
                     // matches some serial order of the two calls.
-                    SetFolderRulesCompletedEventHandler h2 = (SetFolderRulesCompletedEventHandler) System.Delegate.Remove(prev, value);
+                    SetFolderRulesCompletedEventHandler combined = (SetFolderRulesCompletedEventHandler) System.Delegate.Remove(prev, value);
                     // The loop only ends after this thread's own swap succeeds. Once remove
-                    // returns, the handler is gone from fl, but a thread that took a snapshot
+                    // returns, the handler is gone from SetFolderRulesCompletedHandlers, but a thread that took a snapshot
                     // earlier may still invoke it one last time.
-                    h = System.Threading.Interlocked.CompareExchange(ref fl, h2, prev);
-                } while ( (object) h != (object) prev );
+                    current = System.Threading.Interlocked.CompareExchange(ref SetFolderRulesCompletedHandlers, combined, prev);
+                } while ( (object) current != (object) prev );
             }
         }
     }

@@ -8,40 +8,40 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             add {
                 // Take a snapshot of the current list. Delegates are immutable, so this snapshot
                 // stays valid even if another thread changes the field.
-                GetFolderStatisticsCompletedEventHandler h = this.ad;
-                GetFolderStatisticsCompletedEventHandler h2;
+                GetFolderStatisticsCompletedEventHandler current = this.GetFolderStatisticsCompletedHandlers;
+                GetFolderStatisticsCompletedEventHandler previous;
                 do {
-                    h2 = h;
+                    previous = current;
                     // Combine builds a new invocation list and leaves the snapshot untouched. A
                     // null snapshot yields just the value, and a null value yields the snapshot.
                     // Adding the same handler twice puts it in the list twice, so it runs twice
                     // per completion.
-                    GetFolderStatisticsCompletedEventHandler h3 = (GetFolderStatisticsCompletedEventHandler)System.Delegate.Combine(h2, value);
+                    GetFolderStatisticsCompletedEventHandler combined = (GetFolderStatisticsCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // The field is written only if it still holds the snapshot. CompareExchange
                     // returns what the field held before, so a different result means another
                     // thread won the race and this loop must rebuild from that newer list.
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ad, h3, h2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFolderStatisticsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // The remove accessor uses the same compare-and-swap retry as add, so an unsubscribe
             // racing a subscribe keeps both changes.
             remove {
-                GetFolderStatisticsCompletedEventHandler h = this.ad;
-                GetFolderStatisticsCompletedEventHandler h2;
+                GetFolderStatisticsCompletedEventHandler current = this.GetFolderStatisticsCompletedHandlers;
+                GetFolderStatisticsCompletedEventHandler previous;
                 do {
-                    h2 = h;
+                    previous = current;
                     // Remove drops only the last occurrence of the value, so a handler added twice
                     // needs two removals. If the value is not in the list, the result is the
                     // snapshot itself and the swap leaves the field as it was. Removing the only
                     // handler leaves null.
-                    GetFolderStatisticsCompletedEventHandler h3 = (GetFolderStatisticsCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    // When the swap succeeds, h equals h2 and the loop ends. When another thread
-                    // has changed the field first, h holds that newer list and the removal is
+                    GetFolderStatisticsCompletedEventHandler combined = (GetFolderStatisticsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    // When the swap succeeds, current equals previous and the loop ends. When another thread
+                    // has changed the field first, current holds that newer list and the removal is
                     // redone against it.
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ad, h3, h2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFolderStatisticsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -51,31 +51,31 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             // the combined list from the value the failed swap returned, so no subscriber is
             // dropped.
             add {
-                getApplicationParametersCompletedEventHandler h = this.ae;
-                getApplicationParametersCompletedEventHandler h2;
+                getApplicationParametersCompletedEventHandler current = this.getApplicationParametersCompletedHandlers;
+                getApplicationParametersCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    getApplicationParametersCompletedEventHandler h3 = (getApplicationParametersCompletedEventHandler)System.Delegate.Combine(h2, value);
+                    previous = current;
+                    getApplicationParametersCompletedEventHandler combined = (getApplicationParametersCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // This succeeds only when the field still equals the snapshot. Delegates
                     // compare by reference in the loop test, so two equal but distinct lists never
                     // count as a match.
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ae, h3, h2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getApplicationParametersCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Removing a handler that was never added ends after one pass, because the field is
             // exchanged for the same reference it already holds.
             remove {
-                getApplicationParametersCompletedEventHandler h = this.ae;
-                getApplicationParametersCompletedEventHandler h2;
+                getApplicationParametersCompletedEventHandler current = this.getApplicationParametersCompletedHandlers;
+                getApplicationParametersCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    getApplicationParametersCompletedEventHandler h3 = (getApplicationParametersCompletedEventHandler)System.Delegate.Remove(h2, value);
+                    previous = current;
+                    getApplicationParametersCompletedEventHandler combined = (getApplicationParametersCompletedEventHandler)System.Delegate.Remove(previous, value);
                     // A null result here means the event has no subscribers left. Anything raising
                     // the event has to check for null.
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ae, h3, h2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.getApplicationParametersCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -85,28 +85,28 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             // operator compares invocation lists by content, so it could report a match even after
             // another thread had swapped in a new list.
             add {
-                CreateDomainCompletedEventHandler h = this.af;
-                CreateDomainCompletedEventHandler h2;
+                CreateDomainCompletedEventHandler current = this.CreateDomainCompletedHandlers;
+                CreateDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
+                    previous = current;
                     // Each pass allocates a fresh delegate. Under contention a failed pass just
                     // discards it, so nothing shared is changed until the swap succeeds.
-                    CreateDomainCompletedEventHandler h3 = (CreateDomainCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.af, h3, h2);
+                    CreateDomainCompletedEventHandler combined = (CreateDomainCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // A removal here can retry as many times as other threads change the field in between.
             // Each retry works from the latest list.
             remove {
-                CreateDomainCompletedEventHandler h = this.af;
-                CreateDomainCompletedEventHandler h2;
+                CreateDomainCompletedEventHandler current = this.CreateDomainCompletedHandlers;
+                CreateDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    CreateDomainCompletedEventHandler h3 = (CreateDomainCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.af, h3, h2);
+                    previous = current;
+                    CreateDomainCompletedEventHandler combined = (CreateDomainCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -114,27 +114,27 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event DeleteDomainCompletedEventHandler DeleteDomainCompleted {
             // The same add loop guards the delete-domain completion field.
             add {
-                DeleteDomainCompletedEventHandler h = this.ag;
-                DeleteDomainCompletedEventHandler h2;
+                DeleteDomainCompletedEventHandler current = this.DeleteDomainCompletedHandlers;
+                DeleteDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
+                    previous = current;
                     // Adding a null value changes nothing. The swap still runs and writes back the
                     // same reference.
-                    DeleteDomainCompletedEventHandler h3 = (DeleteDomainCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ag, h3, h2);
+                    DeleteDomainCompletedEventHandler combined = (DeleteDomainCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DeleteDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Removal uses the same retry rule as every other event in this class.
             remove {
-                DeleteDomainCompletedEventHandler h = this.ag;
-                DeleteDomainCompletedEventHandler h2;
+                DeleteDomainCompletedEventHandler current = this.DeleteDomainCompletedHandlers;
+                DeleteDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    DeleteDomainCompletedEventHandler h3 = (DeleteDomainCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ag, h3, h2);
+                    previous = current;
+                    DeleteDomainCompletedEventHandler combined = (DeleteDomainCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DeleteDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -142,26 +142,26 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetDomainsCompletedEventHandler GetDomainsCompleted {
             // Subscriptions to the domain list completion go through the same swap.
             add {
-                GetDomainsCompletedEventHandler h = this.ah;
-                GetDomainsCompletedEventHandler h2;
+                GetDomainsCompletedEventHandler current = this.GetDomainsCompletedHandlers;
+                GetDomainsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetDomainsCompletedEventHandler h3 = (GetDomainsCompletedEventHandler)System.Delegate.Combine(h2, value);
+                    previous = current;
+                    GetDomainsCompletedEventHandler combined = (GetDomainsCompletedEventHandler)System.Delegate.Combine(previous, value);
                     // The old value returned by the exchange is the value compared below.
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ah, h3, h2);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDomainsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Removal goes through the same compare-and-swap.
             remove {
-                GetDomainsCompletedEventHandler h = this.ah;
-                GetDomainsCompletedEventHandler h2;
+                GetDomainsCompletedEventHandler current = this.GetDomainsCompletedHandlers;
+                GetDomainsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetDomainsCompletedEventHandler h3 = (GetDomainsCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ah, h3, h2);
+                    previous = current;
+                    GetDomainsCompletedEventHandler combined = (GetDomainsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDomainsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -169,25 +169,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetMemberDomainsCompletedEventHandler GetMemberDomainsCompleted {
             // Member domains completion uses the same lock-free add as the other events.
             add {
-                GetMemberDomainsCompletedEventHandler h = this.ai;
-                GetMemberDomainsCompletedEventHandler h2;
+                GetMemberDomainsCompletedEventHandler current = this.GetMemberDomainsCompletedHandlers;
+                GetMemberDomainsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetMemberDomainsCompletedEventHandler h3 = (GetMemberDomainsCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ai, h3, h2);
+                    previous = current;
+                    GetMemberDomainsCompletedEventHandler combined = (GetMemberDomainsCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetMemberDomainsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Member domains completion uses the same lock-free removal.
             remove {
-                GetMemberDomainsCompletedEventHandler h = this.ai;
-                GetMemberDomainsCompletedEventHandler h2;
+                GetMemberDomainsCompletedEventHandler current = this.GetMemberDomainsCompletedHandlers;
+                GetMemberDomainsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetMemberDomainsCompletedEventHandler h3 = (GetMemberDomainsCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ai, h3, h2);
+                    previous = current;
+                    GetMemberDomainsCompletedEventHandler combined = (GetMemberDomainsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetMemberDomainsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -195,25 +195,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetDomainCompletedEventHandler GetDomainCompleted {
             // Single-domain completion uses the same lock-free add as the other events.
             add {
-                GetDomainCompletedEventHandler h = this.aj;
-                GetDomainCompletedEventHandler h2;
+                GetDomainCompletedEventHandler current = this.GetDomainCompletedHandlers;
+                GetDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetDomainCompletedEventHandler h3 = (GetDomainCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.aj, h3, h2);
+                    previous = current;
+                    GetDomainCompletedEventHandler combined = (GetDomainCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Single-domain completion uses the same lock-free removal.
             remove {
-                GetDomainCompletedEventHandler h = this.aj;
-                GetDomainCompletedEventHandler h2;
+                GetDomainCompletedEventHandler current = this.GetDomainCompletedHandlers;
+                GetDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetDomainCompletedEventHandler h3 = (GetDomainCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.aj, h3, h2);
+                    previous = current;
+                    GetDomainCompletedEventHandler combined = (GetDomainCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -221,25 +221,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event UpdateDomainCompletedEventHandler UpdateDomainCompleted {
             // Update-domain completion uses the same lock-free add.
             add {
-                UpdateDomainCompletedEventHandler h = this.ak;
-                UpdateDomainCompletedEventHandler h2;
+                UpdateDomainCompletedEventHandler current = this.UpdateDomainCompletedHandlers;
+                UpdateDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UpdateDomainCompletedEventHandler h3 = (UpdateDomainCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ak, h3, h2);
+                    previous = current;
+                    UpdateDomainCompletedEventHandler combined = (UpdateDomainCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Update-domain completion uses the same lock-free removal.
             remove {
-                UpdateDomainCompletedEventHandler h = this.ak;
-                UpdateDomainCompletedEventHandler h2;
+                UpdateDomainCompletedEventHandler current = this.UpdateDomainCompletedHandlers;
+                UpdateDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UpdateDomainCompletedEventHandler h3 = (UpdateDomainCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ak, h3, h2);
+                    previous = current;
+                    UpdateDomainCompletedEventHandler combined = (UpdateDomainCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -247,25 +247,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event ArchiveDomainCompletedEventHandler ArchiveDomainCompleted {
             // Archive completion uses the same lock-free add.
             add {
-                ArchiveDomainCompletedEventHandler h = this.al;
-                ArchiveDomainCompletedEventHandler h2;
+                ArchiveDomainCompletedEventHandler current = this.ArchiveDomainCompletedHandlers;
+                ArchiveDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    ArchiveDomainCompletedEventHandler h3 = (ArchiveDomainCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.al, h3, h2);
+                    previous = current;
+                    ArchiveDomainCompletedEventHandler combined = (ArchiveDomainCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ArchiveDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Archive completion uses the same lock-free removal.
             remove {
-                ArchiveDomainCompletedEventHandler h = this.al;
-                ArchiveDomainCompletedEventHandler h2;
+                ArchiveDomainCompletedEventHandler current = this.ArchiveDomainCompletedHandlers;
+                ArchiveDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    ArchiveDomainCompletedEventHandler h3 = (ArchiveDomainCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.al, h3, h2);
+                    previous = current;
+                    ArchiveDomainCompletedEventHandler combined = (ArchiveDomainCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ArchiveDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -273,25 +273,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event UnarchiveDomainCompletedEventHandler UnarchiveDomainCompleted {
             // Unarchive completion uses the same lock-free add.
             add {
-                UnarchiveDomainCompletedEventHandler h = this.am;
-                UnarchiveDomainCompletedEventHandler h2;
+                UnarchiveDomainCompletedEventHandler current = this.UnarchiveDomainCompletedHandlers;
+                UnarchiveDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UnarchiveDomainCompletedEventHandler h3 = (UnarchiveDomainCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.am, h3, h2);
+                    previous = current;
+                    UnarchiveDomainCompletedEventHandler combined = (UnarchiveDomainCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UnarchiveDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Unarchive completion uses the same lock-free removal.
             remove {
-                UnarchiveDomainCompletedEventHandler h = this.am;
-                UnarchiveDomainCompletedEventHandler h2;
+                UnarchiveDomainCompletedEventHandler current = this.UnarchiveDomainCompletedHandlers;
+                UnarchiveDomainCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UnarchiveDomainCompletedEventHandler h3 = (UnarchiveDomainCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.am, h3, h2);
+                    previous = current;
+                    UnarchiveDomainCompletedEventHandler combined = (UnarchiveDomainCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UnarchiveDomainCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -299,25 +299,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event DomainExistsCompletedEventHandler DomainExistsCompleted {
             // The domain existence check completion uses the same lock-free add.
             add {
-                DomainExistsCompletedEventHandler h = this.an;
-                DomainExistsCompletedEventHandler h2;
+                DomainExistsCompletedEventHandler current = this.DomainExistsCompletedHandlers;
+                DomainExistsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    DomainExistsCompletedEventHandler h3 = (DomainExistsCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.an, h3, h2);
+                    previous = current;
+                    DomainExistsCompletedEventHandler combined = (DomainExistsCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DomainExistsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // The domain existence check completion uses the same lock-free removal.
             remove {
-                DomainExistsCompletedEventHandler h = this.an;
-                DomainExistsCompletedEventHandler h2;
+                DomainExistsCompletedEventHandler current = this.DomainExistsCompletedHandlers;
+                DomainExistsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    DomainExistsCompletedEventHandler h3 = (DomainExistsCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.an, h3, h2);
+                    previous = current;
+                    DomainExistsCompletedEventHandler combined = (DomainExistsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DomainExistsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -326,24 +326,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             // Workflow definition creation uses the same lock-free add. Its field is separate from
             // the one behind the numbered overload's event below.
             add {
-                CreateFlowDefCompletedEventHandler h = this.ao;
-                CreateFlowDefCompletedEventHandler h2;
+                CreateFlowDefCompletedEventHandler current = this.CreateFlowDefCompletedHandlers;
+                CreateFlowDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    CreateFlowDefCompletedEventHandler h3 = (CreateFlowDefCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ao, h3, h2);
+                    previous = current;
+                    CreateFlowDefCompletedEventHandler combined = (CreateFlowDefCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateFlowDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             remove {
-                CreateFlowDefCompletedEventHandler h = this.ao;
-                CreateFlowDefCompletedEventHandler h2;
+                CreateFlowDefCompletedEventHandler current = this.CreateFlowDefCompletedHandlers;
+                CreateFlowDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    CreateFlowDefCompletedEventHandler h3 = (CreateFlowDefCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ao, h3, h2);
+                    previous = current;
+                    CreateFlowDefCompletedEventHandler combined = (CreateFlowDefCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateFlowDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -352,24 +352,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             // This event has its own field, so handlers added here never fire for
             // CreateFlowDefCompleted, and the reverse also holds.
             add {
-                CreateFlowDef1CompletedEventHandler h = this.ap;
-                CreateFlowDef1CompletedEventHandler h2;
+                CreateFlowDef1CompletedEventHandler current = this.CreateFlowDef1CompletedHandlers;
+                CreateFlowDef1CompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    CreateFlowDef1CompletedEventHandler h3 = (CreateFlowDef1CompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ap, h3, h2);
+                    previous = current;
+                    CreateFlowDef1CompletedEventHandler combined = (CreateFlowDef1CompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateFlowDef1CompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             remove {
-                CreateFlowDef1CompletedEventHandler h = this.ap;
-                CreateFlowDef1CompletedEventHandler h2;
+                CreateFlowDef1CompletedEventHandler current = this.CreateFlowDef1CompletedHandlers;
+                CreateFlowDef1CompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    CreateFlowDef1CompletedEventHandler h3 = (CreateFlowDef1CompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ap, h3, h2);
+                    previous = current;
+                    CreateFlowDef1CompletedEventHandler combined = (CreateFlowDef1CompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateFlowDef1CompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -378,24 +378,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             // Step definition completion uses the same lock-free add. Its field is separate from
             // the one behind the numbered overload's event.
             add {
-                AddFlowStepDefCompletedEventHandler h = this.aq;
-                AddFlowStepDefCompletedEventHandler h2;
+                AddFlowStepDefCompletedEventHandler current = this.AddFlowStepDefCompletedHandlers;
+                AddFlowStepDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    AddFlowStepDefCompletedEventHandler h3 = (AddFlowStepDefCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.aq, h3, h2);
+                    previous = current;
+                    AddFlowStepDefCompletedEventHandler combined = (AddFlowStepDefCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddFlowStepDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             remove {
-                AddFlowStepDefCompletedEventHandler h = this.aq;
-                AddFlowStepDefCompletedEventHandler h2;
+                AddFlowStepDefCompletedEventHandler current = this.AddFlowStepDefCompletedHandlers;
+                AddFlowStepDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    AddFlowStepDefCompletedEventHandler h3 = (AddFlowStepDefCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.aq, h3, h2);
+                    previous = current;
+                    AddFlowStepDefCompletedEventHandler combined = (AddFlowStepDefCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddFlowStepDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -403,24 +403,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event AddFlowStepDef1CompletedEventHandler AddFlowStepDef1Completed {
             // This event keeps its own handler list, apart from AddFlowStepDefCompleted.
             add {
-                AddFlowStepDef1CompletedEventHandler h = this.ar;
-                AddFlowStepDef1CompletedEventHandler h2;
+                AddFlowStepDef1CompletedEventHandler current = this.AddFlowStepDef1CompletedHandlers;
+                AddFlowStepDef1CompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    AddFlowStepDef1CompletedEventHandler h3 = (AddFlowStepDef1CompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ar, h3, h2);
+                    previous = current;
+                    AddFlowStepDef1CompletedEventHandler combined = (AddFlowStepDef1CompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddFlowStepDef1CompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             remove {
-                AddFlowStepDef1CompletedEventHandler h = this.ar;
-                AddFlowStepDef1CompletedEventHandler h2;
+                AddFlowStepDef1CompletedEventHandler current = this.AddFlowStepDef1CompletedHandlers;
+                AddFlowStepDef1CompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    AddFlowStepDef1CompletedEventHandler h3 = (AddFlowStepDef1CompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ar, h3, h2);
+                    previous = current;
+                    AddFlowStepDef1CompletedEventHandler combined = (AddFlowStepDef1CompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddFlowStepDef1CompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -428,25 +428,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event AddFlowTaskDefCompletedEventHandler AddFlowTaskDefCompleted {
             // Task definition completion uses the same lock-free add.
             add {
-                AddFlowTaskDefCompletedEventHandler h = this.at;
-                AddFlowTaskDefCompletedEventHandler h2;
+                AddFlowTaskDefCompletedEventHandler current = this.AddFlowTaskDefCompletedHandlers;
+                AddFlowTaskDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    AddFlowTaskDefCompletedEventHandler h3 = (AddFlowTaskDefCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.at, h3, h2);
+                    previous = current;
+                    AddFlowTaskDefCompletedEventHandler combined = (AddFlowTaskDefCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddFlowTaskDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Task definition completion uses the same lock-free removal.
             remove {
-                AddFlowTaskDefCompletedEventHandler h = this.at;
-                AddFlowTaskDefCompletedEventHandler h2;
+                AddFlowTaskDefCompletedEventHandler current = this.AddFlowTaskDefCompletedHandlers;
+                AddFlowTaskDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    AddFlowTaskDefCompletedEventHandler h3 = (AddFlowTaskDefCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.at, h3, h2);
+                    previous = current;
+                    AddFlowTaskDefCompletedEventHandler combined = (AddFlowTaskDefCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.AddFlowTaskDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -454,25 +454,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetDomainFlowsCompletedEventHandler GetDomainFlowsCompleted {
             // Domain workflow listing completion uses the same lock-free add.
             add {
-                GetDomainFlowsCompletedEventHandler h = this.au;
-                GetDomainFlowsCompletedEventHandler h2;
+                GetDomainFlowsCompletedEventHandler current = this.GetDomainFlowsCompletedHandlers;
+                GetDomainFlowsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetDomainFlowsCompletedEventHandler h3 = (GetDomainFlowsCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.au, h3, h2);
+                    previous = current;
+                    GetDomainFlowsCompletedEventHandler combined = (GetDomainFlowsCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDomainFlowsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Domain workflow listing completion uses the same lock-free removal.
             remove {
-                GetDomainFlowsCompletedEventHandler h = this.au;
-                GetDomainFlowsCompletedEventHandler h2;
+                GetDomainFlowsCompletedEventHandler current = this.GetDomainFlowsCompletedHandlers;
+                GetDomainFlowsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetDomainFlowsCompletedEventHandler h3 = (GetDomainFlowsCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.au, h3, h2);
+                    previous = current;
+                    GetDomainFlowsCompletedEventHandler combined = (GetDomainFlowsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDomainFlowsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -480,25 +480,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetFolderFlowsCompletedEventHandler GetFolderFlowsCompleted {
             // Folder workflow listing completion uses the same lock-free add.
             add {
-                GetFolderFlowsCompletedEventHandler h = this.av;
-                GetFolderFlowsCompletedEventHandler h2;
+                GetFolderFlowsCompletedEventHandler current = this.GetFolderFlowsCompletedHandlers;
+                GetFolderFlowsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetFolderFlowsCompletedEventHandler h3 = (GetFolderFlowsCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.av, h3, h2);
+                    previous = current;
+                    GetFolderFlowsCompletedEventHandler combined = (GetFolderFlowsCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFolderFlowsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Folder workflow listing completion uses the same lock-free removal.
             remove {
-                GetFolderFlowsCompletedEventHandler h = this.av;
-                GetFolderFlowsCompletedEventHandler h2;
+                GetFolderFlowsCompletedEventHandler current = this.GetFolderFlowsCompletedHandlers;
+                GetFolderFlowsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetFolderFlowsCompletedEventHandler h3 = (GetFolderFlowsCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.av, h3, h2);
+                    previous = current;
+                    GetFolderFlowsCompletedEventHandler combined = (GetFolderFlowsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFolderFlowsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -506,25 +506,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetFlowDefCompletedEventHandler GetFlowDefCompleted {
             // Single workflow definition completion uses the same lock-free add.
             add {
-                GetFlowDefCompletedEventHandler h = this.aw;
-                GetFlowDefCompletedEventHandler h2;
+                GetFlowDefCompletedEventHandler current = this.GetFlowDefCompletedHandlers;
+                GetFlowDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetFlowDefCompletedEventHandler h3 = (GetFlowDefCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.aw, h3, h2);
+                    previous = current;
+                    GetFlowDefCompletedEventHandler combined = (GetFlowDefCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFlowDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Single workflow definition completion uses the same lock-free removal.
             remove {
-                GetFlowDefCompletedEventHandler h = this.aw;
-                GetFlowDefCompletedEventHandler h2;
+                GetFlowDefCompletedEventHandler current = this.GetFlowDefCompletedHandlers;
+                GetFlowDefCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetFlowDefCompletedEventHandler h3 = (GetFlowDefCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.aw, h3, h2);
+                    previous = current;
+                    GetFlowDefCompletedEventHandler combined = (GetFlowDefCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFlowDefCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -532,25 +532,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetPublishingRequirementsCompletedEventHandler GetPublishingRequirementsCompleted {
             // Publishing requirements completion uses the same lock-free add.
             add {
-                GetPublishingRequirementsCompletedEventHandler h = this.ax;
-                GetPublishingRequirementsCompletedEventHandler h2;
+                GetPublishingRequirementsCompletedEventHandler current = this.GetPublishingRequirementsCompletedHandlers;
+                GetPublishingRequirementsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetPublishingRequirementsCompletedEventHandler h3 = (GetPublishingRequirementsCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ax, h3, h2);
+                    previous = current;
+                    GetPublishingRequirementsCompletedEventHandler combined = (GetPublishingRequirementsCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetPublishingRequirementsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Publishing requirements completion uses the same lock-free removal.
             remove {
-                GetPublishingRequirementsCompletedEventHandler h = this.ax;
-                GetPublishingRequirementsCompletedEventHandler h2;
+                GetPublishingRequirementsCompletedEventHandler current = this.GetPublishingRequirementsCompletedHandlers;
+                GetPublishingRequirementsCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetPublishingRequirementsCompletedEventHandler h3 = (GetPublishingRequirementsCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ax, h3, h2);
+                    previous = current;
+                    GetPublishingRequirementsCompletedEventHandler combined = (GetPublishingRequirementsCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetPublishingRequirementsCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -558,25 +558,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetAllUsersCompletedEventHandler GetAllUsersCompleted {
             // All-users completion uses the same lock-free add.
             add {
-                GetAllUsersCompletedEventHandler h = this.ay;
-                GetAllUsersCompletedEventHandler h2;
+                GetAllUsersCompletedEventHandler current = this.GetAllUsersCompletedHandlers;
+                GetAllUsersCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetAllUsersCompletedEventHandler h3 = (GetAllUsersCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ay, h3, h2);
+                    previous = current;
+                    GetAllUsersCompletedEventHandler combined = (GetAllUsersCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllUsersCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // All-users completion uses the same lock-free removal.
             remove {
-                GetAllUsersCompletedEventHandler h = this.ay;
-                GetAllUsersCompletedEventHandler h2;
+                GetAllUsersCompletedEventHandler current = this.GetAllUsersCompletedHandlers;
+                GetAllUsersCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetAllUsersCompletedEventHandler h3 = (GetAllUsersCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ay, h3, h2);
+                    previous = current;
+                    GetAllUsersCompletedEventHandler combined = (GetAllUsersCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAllUsersCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -584,25 +584,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetCoWorkersCompletedEventHandler GetCoWorkersCompleted {
             // Co-worker listing completion uses the same lock-free add.
             add {
-                GetCoWorkersCompletedEventHandler h = this.az;
-                GetCoWorkersCompletedEventHandler h2;
+                GetCoWorkersCompletedEventHandler current = this.GetCoWorkersCompletedHandlers;
+                GetCoWorkersCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetCoWorkersCompletedEventHandler h3 = (GetCoWorkersCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.az, h3, h2);
+                    previous = current;
+                    GetCoWorkersCompletedEventHandler combined = (GetCoWorkersCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetCoWorkersCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Co-worker listing completion uses the same lock-free removal.
             remove {
-                GetCoWorkersCompletedEventHandler h = this.az;
-                GetCoWorkersCompletedEventHandler h2;
+                GetCoWorkersCompletedEventHandler current = this.GetCoWorkersCompletedHandlers;
+                GetCoWorkersCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetCoWorkersCompletedEventHandler h3 = (GetCoWorkersCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.az, h3, h2);
+                    previous = current;
+                    GetCoWorkersCompletedEventHandler combined = (GetCoWorkersCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetCoWorkersCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -610,25 +610,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event GetUserCompletedEventHandler GetUserCompleted {
             // Single-user completion uses the same lock-free add.
             add {
-                GetUserCompletedEventHandler h = this.ba;
-                GetUserCompletedEventHandler h2;
+                GetUserCompletedEventHandler current = this.GetUserCompletedHandlers;
+                GetUserCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetUserCompletedEventHandler h3 = (GetUserCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ba, h3, h2);
+                    previous = current;
+                    GetUserCompletedEventHandler combined = (GetUserCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetUserCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Single-user completion uses the same lock-free removal.
             remove {
-                GetUserCompletedEventHandler h = this.ba;
-                GetUserCompletedEventHandler h2;
+                GetUserCompletedEventHandler current = this.GetUserCompletedHandlers;
+                GetUserCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    GetUserCompletedEventHandler h3 = (GetUserCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.ba, h3, h2);
+                    previous = current;
+                    GetUserCompletedEventHandler combined = (GetUserCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetUserCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -636,25 +636,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event CreateUserCompletedEventHandler CreateUserCompleted {
             // User creation completion uses the same lock-free add.
             add {
-                CreateUserCompletedEventHandler h = this.bb;
-                CreateUserCompletedEventHandler h2;
+                CreateUserCompletedEventHandler current = this.CreateUserCompletedHandlers;
+                CreateUserCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    CreateUserCompletedEventHandler h3 = (CreateUserCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bb, h3, h2);
+                    previous = current;
+                    CreateUserCompletedEventHandler combined = (CreateUserCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateUserCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // User creation completion uses the same lock-free removal.
             remove {
-                CreateUserCompletedEventHandler h = this.bb;
-                CreateUserCompletedEventHandler h2;
+                CreateUserCompletedEventHandler current = this.CreateUserCompletedHandlers;
+                CreateUserCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    CreateUserCompletedEventHandler h3 = (CreateUserCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bb, h3, h2);
+                    previous = current;
+                    CreateUserCompletedEventHandler combined = (CreateUserCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.CreateUserCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -662,25 +662,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event UpdateUserProfileCompletedEventHandler UpdateUserProfileCompleted {
             // Profile update completion uses the same lock-free add.
             add {
-                UpdateUserProfileCompletedEventHandler h = this.bc;
-                UpdateUserProfileCompletedEventHandler h2;
+                UpdateUserProfileCompletedEventHandler current = this.UpdateUserProfileCompletedHandlers;
+                UpdateUserProfileCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UpdateUserProfileCompletedEventHandler h3 = (UpdateUserProfileCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bc, h3, h2);
+                    previous = current;
+                    UpdateUserProfileCompletedEventHandler combined = (UpdateUserProfileCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserProfileCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Profile update completion uses the same lock-free removal.
             remove {
-                UpdateUserProfileCompletedEventHandler h = this.bc;
-                UpdateUserProfileCompletedEventHandler h2;
+                UpdateUserProfileCompletedEventHandler current = this.UpdateUserProfileCompletedHandlers;
+                UpdateUserProfileCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UpdateUserProfileCompletedEventHandler h3 = (UpdateUserProfileCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bc, h3, h2);
+                    previous = current;
+                    UpdateUserProfileCompletedEventHandler combined = (UpdateUserProfileCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserProfileCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -688,25 +688,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event ChangeUserStatusCompletedEventHandler ChangeUserStatusCompleted {
             // Status change completion uses the same lock-free add.
             add {
-                ChangeUserStatusCompletedEventHandler h = this.bd;
-                ChangeUserStatusCompletedEventHandler h2;
+                ChangeUserStatusCompletedEventHandler current = this.ChangeUserStatusCompletedHandlers;
+                ChangeUserStatusCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    ChangeUserStatusCompletedEventHandler h3 = (ChangeUserStatusCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bd, h3, h2);
+                    previous = current;
+                    ChangeUserStatusCompletedEventHandler combined = (ChangeUserStatusCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ChangeUserStatusCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Status change completion uses the same lock-free removal.
             remove {
-                ChangeUserStatusCompletedEventHandler h = this.bd;
-                ChangeUserStatusCompletedEventHandler h2;
+                ChangeUserStatusCompletedEventHandler current = this.ChangeUserStatusCompletedHandlers;
+                ChangeUserStatusCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    ChangeUserStatusCompletedEventHandler h3 = (ChangeUserStatusCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bd, h3, h2);
+                    previous = current;
+                    ChangeUserStatusCompletedEventHandler combined = (ChangeUserStatusCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ChangeUserStatusCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -714,25 +714,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event ChangeUserPasswordCompletedEventHandler ChangeUserPasswordCompleted {
             // Password change completion uses the same lock-free add.
             add {
-                ChangeUserPasswordCompletedEventHandler h = this.be;
-                ChangeUserPasswordCompletedEventHandler h2;
+                ChangeUserPasswordCompletedEventHandler current = this.ChangeUserPasswordCompletedHandlers;
+                ChangeUserPasswordCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    ChangeUserPasswordCompletedEventHandler h3 = (ChangeUserPasswordCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.be, h3, h2);
+                    previous = current;
+                    ChangeUserPasswordCompletedEventHandler combined = (ChangeUserPasswordCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ChangeUserPasswordCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Password change completion uses the same lock-free removal.
             remove {
-                ChangeUserPasswordCompletedEventHandler h = this.be;
-                ChangeUserPasswordCompletedEventHandler h2;
+                ChangeUserPasswordCompletedEventHandler current = this.ChangeUserPasswordCompletedHandlers;
+                ChangeUserPasswordCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    ChangeUserPasswordCompletedEventHandler h3 = (ChangeUserPasswordCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.be, h3, h2);
+                    previous = current;
+                    ChangeUserPasswordCompletedEventHandler combined = (ChangeUserPasswordCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ChangeUserPasswordCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -740,27 +740,27 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         public event UpdateUserEmailCompletedEventHandler UpdateUserEmailCompleted {
             // Email update completion uses the same lock-free add.
             add {
-                UpdateUserEmailCompletedEventHandler h = this.bf;
-                UpdateUserEmailCompletedEventHandler h2;
+                UpdateUserEmailCompletedEventHandler current = this.UpdateUserEmailCompletedHandlers;
+                UpdateUserEmailCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UpdateUserEmailCompletedEventHandler h3 = (UpdateUserEmailCompletedEventHandler)System.Delegate.Combine(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bf, h3, h2);
+                    previous = current;
+                    UpdateUserEmailCompletedEventHandler combined = (UpdateUserEmailCompletedEventHandler)System.Delegate.Combine(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserEmailCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
             // Email update completion uses the same lock-free removal. As with every event here,
             // removing a handler that is not subscribed leaves the list as it was and throws
             // nothing.
             remove {
-                UpdateUserEmailCompletedEventHandler h = this.bf;
-                UpdateUserEmailCompletedEventHandler h2;
+                UpdateUserEmailCompletedEventHandler current = this.UpdateUserEmailCompletedHandlers;
+                UpdateUserEmailCompletedEventHandler previous;
                 do {
-                    h2 = h;
-                    UpdateUserEmailCompletedEventHandler h3 = (UpdateUserEmailCompletedEventHandler)System.Delegate.Remove(h2, value);
-                    h = System.Threading.Interlocked.CompareExchange(ref this.bf, h3, h2);
+                    previous = current;
+                    UpdateUserEmailCompletedEventHandler combined = (UpdateUserEmailCompletedEventHandler)System.Delegate.Remove(previous, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateUserEmailCompletedHandlers, combined, previous);
                 }
-                while ((object)h != (object)h2);
+                while ((object)current != (object)previous);
             }
         }
     }

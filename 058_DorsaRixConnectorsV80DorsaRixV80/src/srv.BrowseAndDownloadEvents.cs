@@ -12,161 +12,161 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             // Each Completed event forwards to its own backing delegate field; the matching
             // OnXxxOperationCompleted callback raises it, so a handler attached after the
             // operation finishes never sees that result.
-            add { this.gm += value; }
-            remove { this.gm -= value; }
+            add { this.GetFoldersAndDocumentsCompletedHandlers += value; }
+            remove { this.GetFoldersAndDocumentsCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetFoldersCompletedEventHandler GetFoldersCompleted {
-            add { this.gn += value; }
-            remove { this.gn -= value; }
+            add { this.GetFoldersCompletedHandlers += value; }
+            remove { this.GetFoldersCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetFoldersAndDocuments1CompletedEventHandler GetFoldersAndDocuments1Completed {
-            add { this.go += value; }
-            remove { this.go -= value; }
+            add { this.GetFoldersAndDocuments1CompletedHandlers += value; }
+            remove { this.GetFoldersAndDocuments1CompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetFoldersAndDocuments2CompletedEventHandler GetFoldersAndDocuments2Completed {
-            add { this.gp += value; }
-            remove { this.gp -= value; }
+            add { this.GetFoldersAndDocuments2CompletedHandlers += value; }
+            remove { this.GetFoldersAndDocuments2CompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetFoldersAndDocumentsByPage2CompletedEventHandler GetFoldersAndDocumentsByPage2Completed {
-            add { this.gq += value; }
-            remove { this.gq -= value; }
+            add { this.GetFoldersAndDocumentsByPage2CompletedHandlers += value; }
+            remove { this.GetFoldersAndDocumentsByPage2CompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetFolders1CompletedEventHandler GetFolders1Completed {
-            add { this.gr += value; }
-            remove { this.gr -= value; }
+            add { this.GetFolders1CompletedHandlers += value; }
+            remove { this.GetFolders1CompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetDocuments1CompletedEventHandler GetDocuments1Completed {
-            add { this.gs += value; }
-            remove { this.gs -= value; }
+            add { this.GetDocuments1CompletedHandlers += value; }
+            remove { this.GetDocuments1CompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetFoldersByPageCompletedEventHandler GetFoldersByPageCompleted {
-            add { this.gt += value; }
-            remove { this.gt -= value; }
+            add { this.GetFoldersByPageCompletedHandlers += value; }
+            remove { this.GetFoldersByPageCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetDocumentsByPageCompletedEventHandler GetDocumentsByPageCompleted {
-            add { this.gu += value; }
-            remove { this.gu -= value; }
+            add { this.GetDocumentsByPageCompletedHandlers += value; }
+            remove { this.GetDocumentsByPageCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetFoldersAndDocumentsByPageCompletedEventHandler GetFoldersAndDocumentsByPageCompleted {
-            add { this.gv += value; }
-            remove { this.gv -= value; }
+            add { this.GetFoldersAndDocumentsByPageCompletedHandlers += value; }
+            remove { this.GetFoldersAndDocumentsByPageCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event MoveCompletedEventHandler MoveCompleted {
-            add { this.gw += value; }
-            remove { this.gw -= value; }
+            add { this.MoveCompletedHandlers += value; }
+            remove { this.MoveCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event CopyCompletedEventHandler CopyCompleted {
-            add { this.gx += value; }
-            remove { this.gx -= value; }
+            add { this.CopyCompletedHandlers += value; }
+            remove { this.CopyCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event DownloadZipCompletedEventHandler DownloadZipCompleted {
-            add { this.gy += value; }
-            remove { this.gy -= value; }
+            add { this.DownloadZipCompletedHandlers += value; }
+            remove { this.DownloadZipCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event DownloadDocumentCompletedEventHandler DownloadDocumentCompleted {
-            add { this.gz += value; }
-            remove { this.gz -= value; }
+            add { this.DownloadDocumentCompletedHandlers += value; }
+            remove { this.DownloadDocumentCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event DownloadDocumentVersionCompletedEventHandler DownloadDocumentVersionCompleted {
-            add { this.ha += value; }
-            remove { this.ha -= value; }
+            add { this.DownloadDocumentVersionCompletedHandlers += value; }
+            remove { this.DownloadDocumentVersionCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetDownloadInfoCompletedEventHandler GetDownloadInfoCompleted {
-            add { this.hb += value; }
-            remove { this.hb -= value; }
+            add { this.GetDownloadInfoCompletedHandlers += value; }
+            remove { this.GetDownloadInfoCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetDownloadInfoByVersionCompletedEventHandler GetDownloadInfoByVersionCompleted {
-            add { this.hc += value; }
-            remove { this.hc -= value; }
+            add { this.GetDownloadInfoByVersionCompletedHandlers += value; }
+            remove { this.GetDownloadInfoByVersionCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetDownloadHandlerCompletedEventHandler GetDownloadHandlerCompleted {
-            add { this.hd += value; }
-            remove { this.hd -= value; }
+            add { this.GetDownloadHandlerCompletedHandlers += value; }
+            remove { this.GetDownloadHandlerCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event GetDownloadHandlerByVersionCompletedEventHandler GetDownloadHandlerByVersionCompleted {
-            add { this.he += value; }
-            remove { this.he -= value; }
+            add { this.GetDownloadHandlerByVersionCompletedHandlers += value; }
+            remove { this.GetDownloadHandlerByVersionCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event DownloadFileChunkCompletedEventHandler DownloadFileChunkCompleted {
             // Raised once per downloaded chunk, mirroring the upload side.
-            add { this.hf += value; }
-            remove { this.hf -= value; }
+            add { this.DownloadFileChunkCompletedHandlers += value; }
+            remove { this.DownloadFileChunkCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event CreateDocumentShortcutCompletedEventHandler CreateDocumentShortcutCompleted {
-            add { this.hg += value; }
-            remove { this.hg -= value; }
+            add { this.CreateDocumentShortcutCompletedHandlers += value; }
+            remove { this.CreateDocumentShortcutCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event CreateURLCompletedEventHandler CreateURLCompleted {
-            add { this.hh += value; }
-            remove { this.hh -= value; }
+            add { this.CreateURLCompletedHandlers += value; }
+            remove { this.CreateURLCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event CreateUploadHandlerCompletedEventHandler CreateUploadHandlerCompleted {
-            add { this.hi += value; }
-            remove { this.hi -= value; }
+            add { this.CreateUploadHandlerCompletedHandlers += value; }
+            remove { this.CreateUploadHandlerCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event DeleteDownloadHandlerCompletedEventHandler DeleteDownloadHandlerCompleted {
-            add { this.hj += value; }
-            remove { this.hj -= value; }
+            add { this.DeleteDownloadHandlerCompletedHandlers += value; }
+            remove { this.DeleteDownloadHandlerCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event DeleteUploadHandlerCompletedEventHandler DeleteUploadHandlerCompleted {
-            add { this.hk += value; }
-            remove { this.hk -= value; }
+            add { this.DeleteUploadHandlerCompletedHandlers += value; }
+            remove { this.DeleteUploadHandlerCompletedHandlers -= value; }
         }
         
         /// <remarks/>
         public event UploadFileChunkCompletedEventHandler UploadFileChunkCompleted {
             // Completion for a single chunk only; a multi-chunk upload raises this once per chunk,
             // and ordering across chunks is up to the caller.
-            add { this.hl += value; }
-            remove { this.hl -= value; }
+            add { this.UploadFileChunkCompletedHandlers += value; }
+            remove { this.UploadFileChunkCompletedHandlers -= value; }
         }
         
         /// <remarks/>

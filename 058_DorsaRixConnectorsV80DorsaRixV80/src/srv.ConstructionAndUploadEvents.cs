@@ -70,532 +70,532 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// <remarks/>
         public event UploadTiffAsPDFCompletedEventHandler UploadTiffAsPDFCompleted {
             // This subscribes without a lock. Delegates are immutable, so Combine builds a new
-            // list, and CompareExchange stores it only if field c still holds the list that was
-            // read. If another thread changed c in between, the loop retries with the newer list,
+            // list, and CompareExchange stores it only if field UploadTiffAsPDFCompletedHandlers still holds the list that was
+            // read. If another thread changed UploadTiffAsPDFCompletedHandlers in between, the loop retries with the newer list,
             // so no concurrent subscription is lost.
             add {
-                // c is read once before the loop. Every later retry takes its starting value from
+                // UploadTiffAsPDFCompletedHandlers is read once before the loop. Every later retry takes its starting value from
                 // what CompareExchange returned.
-                UploadTiffAsPDFCompletedEventHandler current = c, previous;
+                UploadTiffAsPDFCompletedEventHandler current = UploadTiffAsPDFCompletedHandlers, previous;
                 do {
                     previous = current;
-                    // CompareExchange returns the value c held before the call. If that equals
+                    // CompareExchange returns the value UploadTiffAsPDFCompletedHandlers held before the call. If that equals
                     // previous, the swap happened and the loop ends.
-                    current = Interlocked.CompareExchange(ref c, (UploadTiffAsPDFCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadTiffAsPDFCompletedHandlers, (UploadTiffAsPDFCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
             // Unsubscribing uses the same retry pattern as add. Removing a handler that was never
             // added leaves the list unchanged, and the loop still ends after one pass. Removing
-            // the last handler leaves c null.
+            // the last handler leaves UploadTiffAsPDFCompletedHandlers null.
             remove {
-                UploadTiffAsPDFCompletedEventHandler current = c, previous;
+                UploadTiffAsPDFCompletedEventHandler current = UploadTiffAsPDFCompletedHandlers, previous;
                 do {
                     previous = current;
                     // Delegate.Remove takes off only the last occurrence of value. A handler added
                     // twice must be removed twice.
-                    current = Interlocked.CompareExchange(ref c, (UploadTiffAsPDFCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadTiffAsPDFCompletedHandlers, (UploadTiffAsPDFCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadTiffAsPDFWithHandlerCompletedEventHandler UploadTiffAsPDFWithHandlerCompleted {
-            // Same lock-free add as UploadTiffAsPDFCompleted, with d as the storage field. A null
+            // Same lock-free add as UploadTiffAsPDFCompleted, with UploadTiffAsPDFWithHandlerCompletedHandlers as the storage field. A null
             // value combines to the unchanged list.
             add {
-                UploadTiffAsPDFWithHandlerCompletedEventHandler current = d, previous;
+                UploadTiffAsPDFWithHandlerCompletedEventHandler current = UploadTiffAsPDFWithHandlerCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref d, (UploadTiffAsPDFWithHandlerCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadTiffAsPDFWithHandlerCompletedHandlers, (UploadTiffAsPDFWithHandlerCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to d.
+            // This uses the same compare-and-retry removal, applied to UploadTiffAsPDFWithHandlerCompletedHandlers.
             remove {
-                UploadTiffAsPDFWithHandlerCompletedEventHandler current = d, previous;
+                UploadTiffAsPDFWithHandlerCompletedEventHandler current = UploadTiffAsPDFWithHandlerCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref d, (UploadTiffAsPDFWithHandlerCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadTiffAsPDFWithHandlerCompletedHandlers, (UploadTiffAsPDFWithHandlerCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocumentWithHandlerCompletedEventHandler UploadDocumentWithHandlerCompleted {
-            // This uses the same compare-and-retry pattern, applied to f. Each event in this class
+            // This uses the same compare-and-retry pattern, applied to UploadDocumentWithHandlerCompletedHandlers. Each event in this class
             // has its own field, so contention on one never forces retries on another.
             add {
-                UploadDocumentWithHandlerCompletedEventHandler current = f, previous;
+                UploadDocumentWithHandlerCompletedEventHandler current = UploadDocumentWithHandlerCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref f, (UploadDocumentWithHandlerCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandlerCompletedHandlers, (UploadDocumentWithHandlerCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to f.
+            // This uses the same compare-and-retry removal, applied to UploadDocumentWithHandlerCompletedHandlers.
             remove {
-                UploadDocumentWithHandlerCompletedEventHandler current = f, previous;
+                UploadDocumentWithHandlerCompletedEventHandler current = UploadDocumentWithHandlerCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref f, (UploadDocumentWithHandlerCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandlerCompletedHandlers, (UploadDocumentWithHandlerCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocumentWithHandler1CompletedEventHandler UploadDocumentWithHandler1Completed {
-            // This uses the same compare-and-retry subscription, applied to g.
+            // This uses the same compare-and-retry subscription, applied to UploadDocumentWithHandler1CompletedHandlers.
             add {
-                UploadDocumentWithHandler1CompletedEventHandler current = g, previous;
+                UploadDocumentWithHandler1CompletedEventHandler current = UploadDocumentWithHandler1CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref g, (UploadDocumentWithHandler1CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandler1CompletedHandlers, (UploadDocumentWithHandler1CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to g.
+            // This uses the same compare-and-retry removal, applied to UploadDocumentWithHandler1CompletedHandlers.
             remove {
-                UploadDocumentWithHandler1CompletedEventHandler current = g, previous;
+                UploadDocumentWithHandler1CompletedEventHandler current = UploadDocumentWithHandler1CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref g, (UploadDocumentWithHandler1CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandler1CompletedHandlers, (UploadDocumentWithHandler1CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocumentWithHandler2CompletedEventHandler UploadDocumentWithHandler2Completed {
-            // This uses the same compare-and-retry subscription, applied to h.
+            // This uses the same compare-and-retry subscription, applied to UploadDocumentWithHandler2CompletedHandlers.
             add {
-                UploadDocumentWithHandler2CompletedEventHandler current = h, previous;
+                UploadDocumentWithHandler2CompletedEventHandler current = UploadDocumentWithHandler2CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref h, (UploadDocumentWithHandler2CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandler2CompletedHandlers, (UploadDocumentWithHandler2CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to h.
+            // This uses the same compare-and-retry removal, applied to UploadDocumentWithHandler2CompletedHandlers.
             remove {
-                UploadDocumentWithHandler2CompletedEventHandler current = h, previous;
+                UploadDocumentWithHandler2CompletedEventHandler current = UploadDocumentWithHandler2CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref h, (UploadDocumentWithHandler2CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandler2CompletedHandlers, (UploadDocumentWithHandler2CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocumentWithHandler3CompletedEventHandler UploadDocumentWithHandler3Completed {
-            // This uses the same compare-and-retry subscription, applied to i.
+            // This uses the same compare-and-retry subscription, applied to UploadDocumentWithHandler3CompletedHandlers.
             add {
-                UploadDocumentWithHandler3CompletedEventHandler current = i, previous;
+                UploadDocumentWithHandler3CompletedEventHandler current = UploadDocumentWithHandler3CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref i, (UploadDocumentWithHandler3CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandler3CompletedHandlers, (UploadDocumentWithHandler3CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to i.
+            // This uses the same compare-and-retry removal, applied to UploadDocumentWithHandler3CompletedHandlers.
             remove {
-                UploadDocumentWithHandler3CompletedEventHandler current = i, previous;
+                UploadDocumentWithHandler3CompletedEventHandler current = UploadDocumentWithHandler3CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref i, (UploadDocumentWithHandler3CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentWithHandler3CompletedHandlers, (UploadDocumentWithHandler3CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event UploadNewDocumentWidthHandlerCompletedEventHandler UploadNewDocumentWidthHandlerCompleted {
-            // This uses the same compare-and-retry subscription, applied to j.
+            // This uses the same compare-and-retry subscription, applied to UploadNewDocumentWidthHandlerCompletedHandlers.
             add {
-                UploadNewDocumentWidthHandlerCompletedEventHandler current = j, previous;
+                UploadNewDocumentWidthHandlerCompletedEventHandler current = UploadNewDocumentWidthHandlerCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref j, (UploadNewDocumentWidthHandlerCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadNewDocumentWidthHandlerCompletedHandlers, (UploadNewDocumentWidthHandlerCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to j.
+            // This uses the same compare-and-retry removal, applied to UploadNewDocumentWidthHandlerCompletedHandlers.
             remove {
-                UploadNewDocumentWidthHandlerCompletedEventHandler current = j, previous;
+                UploadNewDocumentWidthHandlerCompletedEventHandler current = UploadNewDocumentWidthHandlerCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref j, (UploadNewDocumentWidthHandlerCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadNewDocumentWidthHandlerCompletedHandlers, (UploadNewDocumentWidthHandlerCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event UploadDocumentCompletedEventHandler UploadDocumentCompleted {
-            // This uses the same compare-and-retry subscription, applied to k.
+            // This uses the same compare-and-retry subscription, applied to UploadDocumentCompletedHandlers.
             add {
-                UploadDocumentCompletedEventHandler current = k, previous;
+                UploadDocumentCompletedEventHandler current = UploadDocumentCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref k, (UploadDocumentCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentCompletedHandlers, (UploadDocumentCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to k.
+            // This uses the same compare-and-retry removal, applied to UploadDocumentCompletedHandlers.
             remove {
-                UploadDocumentCompletedEventHandler current = k, previous;
+                UploadDocumentCompletedEventHandler current = UploadDocumentCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref k, (UploadDocumentCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocumentCompletedHandlers, (UploadDocumentCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocument1CompletedEventHandler UploadDocument1Completed {
-            // This uses the same compare-and-retry subscription, applied to l.
+            // This uses the same compare-and-retry subscription, applied to UploadDocument1CompletedHandlers.
             add {
-                UploadDocument1CompletedEventHandler current = l, previous;
+                UploadDocument1CompletedEventHandler current = UploadDocument1CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref l, (UploadDocument1CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument1CompletedHandlers, (UploadDocument1CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to l.
+            // This uses the same compare-and-retry removal, applied to UploadDocument1CompletedHandlers.
             remove {
-                UploadDocument1CompletedEventHandler current = l, previous;
+                UploadDocument1CompletedEventHandler current = UploadDocument1CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref l, (UploadDocument1CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument1CompletedHandlers, (UploadDocument1CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocument2CompletedEventHandler UploadDocument2Completed {
-            // This uses the same compare-and-retry subscription, applied to m.
+            // This uses the same compare-and-retry subscription, applied to UploadDocument2CompletedHandlers.
             add {
-                UploadDocument2CompletedEventHandler current = m, previous;
+                UploadDocument2CompletedEventHandler current = UploadDocument2CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref m, (UploadDocument2CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument2CompletedHandlers, (UploadDocument2CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to m.
+            // This uses the same compare-and-retry removal, applied to UploadDocument2CompletedHandlers.
             remove {
-                UploadDocument2CompletedEventHandler current = m, previous;
+                UploadDocument2CompletedEventHandler current = UploadDocument2CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref m, (UploadDocument2CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument2CompletedHandlers, (UploadDocument2CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocument3CompletedEventHandler UploadDocument3Completed {
-            // This uses the same compare-and-retry subscription, applied to n.
+            // This uses the same compare-and-retry subscription, applied to UploadDocument3CompletedHandlers.
             add {
-                UploadDocument3CompletedEventHandler current = n, previous;
+                UploadDocument3CompletedEventHandler current = UploadDocument3CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref n, (UploadDocument3CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument3CompletedHandlers, (UploadDocument3CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to n.
+            // This uses the same compare-and-retry removal, applied to UploadDocument3CompletedHandlers.
             remove {
-                UploadDocument3CompletedEventHandler current = n, previous;
+                UploadDocument3CompletedEventHandler current = UploadDocument3CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref n, (UploadDocument3CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument3CompletedHandlers, (UploadDocument3CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UploadDocument4CompletedEventHandler UploadDocument4Completed {
-            // This uses the same compare-and-retry subscription, applied to o.
+            // This uses the same compare-and-retry subscription, applied to UploadDocument4CompletedHandlers.
             add {
-                UploadDocument4CompletedEventHandler current = o, previous;
+                UploadDocument4CompletedEventHandler current = UploadDocument4CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref o, (UploadDocument4CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument4CompletedHandlers, (UploadDocument4CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to o.
+            // This uses the same compare-and-retry removal, applied to UploadDocument4CompletedHandlers.
             remove {
-                UploadDocument4CompletedEventHandler current = o, previous;
+                UploadDocument4CompletedEventHandler current = UploadDocument4CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref o, (UploadDocument4CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UploadDocument4CompletedHandlers, (UploadDocument4CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event RegisterEmailCompletedEventHandler RegisterEmailCompleted {
-            // This uses the same compare-and-retry subscription, applied to p.
+            // This uses the same compare-and-retry subscription, applied to RegisterEmailCompletedHandlers.
             add {
-                RegisterEmailCompletedEventHandler current = p, previous;
+                RegisterEmailCompletedEventHandler current = RegisterEmailCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref p, (RegisterEmailCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RegisterEmailCompletedHandlers, (RegisterEmailCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to p.
+            // This uses the same compare-and-retry removal, applied to RegisterEmailCompletedHandlers.
             remove {
-                RegisterEmailCompletedEventHandler current = p, previous;
+                RegisterEmailCompletedEventHandler current = RegisterEmailCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref p, (RegisterEmailCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RegisterEmailCompletedHandlers, (RegisterEmailCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event RegisterEmail1CompletedEventHandler RegisterEmail1Completed {
-            // This uses the same compare-and-retry subscription, applied to q.
+            // This uses the same compare-and-retry subscription, applied to RegisterEmail1CompletedHandlers.
             add {
-                RegisterEmail1CompletedEventHandler current = q, previous;
+                RegisterEmail1CompletedEventHandler current = RegisterEmail1CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref q, (RegisterEmail1CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RegisterEmail1CompletedHandlers, (RegisterEmail1CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to q.
+            // This uses the same compare-and-retry removal, applied to RegisterEmail1CompletedHandlers.
             remove {
-                RegisterEmail1CompletedEventHandler current = q, previous;
+                RegisterEmail1CompletedEventHandler current = RegisterEmail1CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref q, (RegisterEmail1CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RegisterEmail1CompletedHandlers, (RegisterEmail1CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event RegisterEmail2CompletedEventHandler RegisterEmail2Completed {
-            // This uses the same compare-and-retry subscription, applied to r.
+            // This uses the same compare-and-retry subscription, applied to RegisterEmail2CompletedHandlers.
             add {
-                RegisterEmail2CompletedEventHandler current = r, previous;
+                RegisterEmail2CompletedEventHandler current = RegisterEmail2CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref r, (RegisterEmail2CompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RegisterEmail2CompletedHandlers, (RegisterEmail2CompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to r.
+            // This uses the same compare-and-retry removal, applied to RegisterEmail2CompletedHandlers.
             remove {
-                RegisterEmail2CompletedEventHandler current = r, previous;
+                RegisterEmail2CompletedEventHandler current = RegisterEmail2CompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref r, (RegisterEmail2CompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RegisterEmail2CompletedHandlers, (RegisterEmail2CompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event ServerSideImportCompletedEventHandler ServerSideImportCompleted {
-            // This uses the same compare-and-retry subscription, applied to s.
+            // This uses the same compare-and-retry subscription, applied to ServerSideImportCompletedHandlers.
             add {
-                ServerSideImportCompletedEventHandler current = s, previous;
+                ServerSideImportCompletedEventHandler current = ServerSideImportCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref s, (ServerSideImportCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref ServerSideImportCompletedHandlers, (ServerSideImportCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to s.
+            // This uses the same compare-and-retry removal, applied to ServerSideImportCompletedHandlers.
             remove {
-                ServerSideImportCompletedEventHandler current = s, previous;
+                ServerSideImportCompletedEventHandler current = ServerSideImportCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref s, (ServerSideImportCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref ServerSideImportCompletedHandlers, (ServerSideImportCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event CreateDocumentUsingTemplateCompletedEventHandler CreateDocumentUsingTemplateCompleted {
-            // This uses the same compare-and-retry subscription, applied to t.
+            // This uses the same compare-and-retry subscription, applied to CreateDocumentUsingTemplateCompletedHandlers.
             add {
-                CreateDocumentUsingTemplateCompletedEventHandler current = t, previous;
+                CreateDocumentUsingTemplateCompletedEventHandler current = CreateDocumentUsingTemplateCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref t, (CreateDocumentUsingTemplateCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref CreateDocumentUsingTemplateCompletedHandlers, (CreateDocumentUsingTemplateCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to t.
+            // This uses the same compare-and-retry removal, applied to CreateDocumentUsingTemplateCompletedHandlers.
             remove {
-                CreateDocumentUsingTemplateCompletedEventHandler current = t, previous;
+                CreateDocumentUsingTemplateCompletedEventHandler current = CreateDocumentUsingTemplateCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref t, (CreateDocumentUsingTemplateCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref CreateDocumentUsingTemplateCompletedHandlers, (CreateDocumentUsingTemplateCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event IsLockPossibleCompletedEventHandler IsLockPossibleCompleted {
-            // This uses the same compare-and-retry subscription, applied to u.
+            // This uses the same compare-and-retry subscription, applied to IsLockPossibleCompletedHandlers.
             add {
-                IsLockPossibleCompletedEventHandler current = u, previous;
+                IsLockPossibleCompletedEventHandler current = IsLockPossibleCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref u, (IsLockPossibleCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref IsLockPossibleCompletedHandlers, (IsLockPossibleCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to u.
+            // This uses the same compare-and-retry removal, applied to IsLockPossibleCompletedHandlers.
             remove {
-                IsLockPossibleCompletedEventHandler current = u, previous;
+                IsLockPossibleCompletedEventHandler current = IsLockPossibleCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref u, (IsLockPossibleCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref IsLockPossibleCompletedHandlers, (IsLockPossibleCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event LockCompletedEventHandler LockCompleted {
-            // This uses the same compare-and-retry subscription, applied to v.
+            // This uses the same compare-and-retry subscription, applied to LockCompletedHandlers.
             add {
-                LockCompletedEventHandler current = v, previous;
+                LockCompletedEventHandler current = LockCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref v, (LockCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref LockCompletedHandlers, (LockCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to v.
+            // This uses the same compare-and-retry removal, applied to LockCompletedHandlers.
             remove {
-                LockCompletedEventHandler current = v, previous;
+                LockCompletedEventHandler current = LockCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref v, (LockCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref LockCompletedHandlers, (LockCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
 
         /// <remarks/>
         public event UnLockCompletedEventHandler UnLockCompleted {
-            // This uses the same compare-and-retry subscription, applied to w.
+            // This uses the same compare-and-retry subscription, applied to UnLockCompletedHandlers.
             add {
-                UnLockCompletedEventHandler current = w, previous;
+                UnLockCompletedEventHandler current = UnLockCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref w, (UnLockCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UnLockCompletedHandlers, (UnLockCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to w.
+            // This uses the same compare-and-retry removal, applied to UnLockCompletedHandlers.
             remove {
-                UnLockCompletedEventHandler current = w, previous;
+                UnLockCompletedEventHandler current = UnLockCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref w, (UnLockCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref UnLockCompletedHandlers, (UnLockCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event EmptyRecycleBinCompletedEventHandler EmptyRecycleBinCompleted {
-            // This uses the same compare-and-retry subscription, applied to x.
+            // This uses the same compare-and-retry subscription, applied to EmptyRecycleBinCompletedHandlers.
             add {
-                EmptyRecycleBinCompletedEventHandler current = x, previous;
+                EmptyRecycleBinCompletedEventHandler current = EmptyRecycleBinCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref x, (EmptyRecycleBinCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref EmptyRecycleBinCompletedHandlers, (EmptyRecycleBinCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to x.
+            // This uses the same compare-and-retry removal, applied to EmptyRecycleBinCompletedHandlers.
             remove {
-                EmptyRecycleBinCompletedEventHandler current = x, previous;
+                EmptyRecycleBinCompletedEventHandler current = EmptyRecycleBinCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref x, (EmptyRecycleBinCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref EmptyRecycleBinCompletedHandlers, (EmptyRecycleBinCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event PurgeRecycleBinItemCompletedEventHandler PurgeRecycleBinItemCompleted {
-            // This uses the same compare-and-retry subscription, applied to y.
+            // This uses the same compare-and-retry subscription, applied to PurgeRecycleBinItemCompletedHandlers.
             add {
-                PurgeRecycleBinItemCompletedEventHandler current = y, previous;
+                PurgeRecycleBinItemCompletedEventHandler current = PurgeRecycleBinItemCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref y, (PurgeRecycleBinItemCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref PurgeRecycleBinItemCompletedHandlers, (PurgeRecycleBinItemCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to y.
+            // This uses the same compare-and-retry removal, applied to PurgeRecycleBinItemCompletedHandlers.
             remove {
-                PurgeRecycleBinItemCompletedEventHandler current = y, previous;
+                PurgeRecycleBinItemCompletedEventHandler current = PurgeRecycleBinItemCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref y, (PurgeRecycleBinItemCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref PurgeRecycleBinItemCompletedHandlers, (PurgeRecycleBinItemCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event RestoreRecycleBinItemCompletedEventHandler RestoreRecycleBinItemCompleted {
-            // This uses the same compare-and-retry subscription, applied to z.
+            // This uses the same compare-and-retry subscription, applied to RestoreRecycleBinItemCompletedHandlers.
             add {
-                RestoreRecycleBinItemCompletedEventHandler current = z, previous;
+                RestoreRecycleBinItemCompletedEventHandler current = RestoreRecycleBinItemCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref z, (RestoreRecycleBinItemCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RestoreRecycleBinItemCompletedHandlers, (RestoreRecycleBinItemCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to z.
+            // This uses the same compare-and-retry removal, applied to RestoreRecycleBinItemCompletedHandlers.
             remove {
-                RestoreRecycleBinItemCompletedEventHandler current = z, previous;
+                RestoreRecycleBinItemCompletedEventHandler current = RestoreRecycleBinItemCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref z, (RestoreRecycleBinItemCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref RestoreRecycleBinItemCompletedHandlers, (RestoreRecycleBinItemCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event GetRecycleBinContentCompletedEventHandler GetRecycleBinContentCompleted {
-            // This uses the same compare-and-retry subscription, applied to aa.
+            // This uses the same compare-and-retry subscription, applied to GetRecycleBinContentCompletedHandlers.
             add {
-                GetRecycleBinContentCompletedEventHandler current = aa, previous;
+                GetRecycleBinContentCompletedEventHandler current = GetRecycleBinContentCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref aa, (GetRecycleBinContentCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref GetRecycleBinContentCompletedHandlers, (GetRecycleBinContentCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to aa.
+            // This uses the same compare-and-retry removal, applied to GetRecycleBinContentCompletedHandlers.
             remove {
-                GetRecycleBinContentCompletedEventHandler current = aa, previous;
+                GetRecycleBinContentCompletedEventHandler current = GetRecycleBinContentCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref aa, (GetRecycleBinContentCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref GetRecycleBinContentCompletedHandlers, (GetRecycleBinContentCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event GetDeleteLogCompletedEventHandler GetDeleteLogCompleted {
-            // This uses the same compare-and-retry subscription, applied to ab.
+            // This uses the same compare-and-retry subscription, applied to GetDeleteLogCompletedHandlers.
             add {
-                GetDeleteLogCompletedEventHandler current = ab, previous;
+                GetDeleteLogCompletedEventHandler current = GetDeleteLogCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref ab, (GetDeleteLogCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref GetDeleteLogCompletedHandlers, (GetDeleteLogCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to ab.
+            // This uses the same compare-and-retry removal, applied to GetDeleteLogCompletedHandlers.
             remove {
-                GetDeleteLogCompletedEventHandler current = ab, previous;
+                GetDeleteLogCompletedEventHandler current = GetDeleteLogCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref ab, (GetDeleteLogCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref GetDeleteLogCompletedHandlers, (GetDeleteLogCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }
         
         /// <remarks/>
         public event GetFolderCatalogCompletedEventHandler GetFolderCatalogCompleted {
-            // This uses the same compare-and-retry subscription, applied to ac.
+            // This uses the same compare-and-retry subscription, applied to GetFolderCatalogCompletedHandlers.
             add {
-                GetFolderCatalogCompletedEventHandler current = ac, previous;
+                GetFolderCatalogCompletedEventHandler current = GetFolderCatalogCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref ac, (GetFolderCatalogCompletedEventHandler)Delegate.Combine(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref GetFolderCatalogCompletedHandlers, (GetFolderCatalogCompletedEventHandler)Delegate.Combine(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
-            // This uses the same compare-and-retry removal, applied to ac.
+            // This uses the same compare-and-retry removal, applied to GetFolderCatalogCompletedHandlers.
             remove {
-                GetFolderCatalogCompletedEventHandler current = ac, previous;
+                GetFolderCatalogCompletedEventHandler current = GetFolderCatalogCompletedHandlers, previous;
                 do {
                     previous = current;
-                    current = Interlocked.CompareExchange(ref ac, (GetFolderCatalogCompletedEventHandler)Delegate.Remove(previous, value), previous);
+                    current = Interlocked.CompareExchange(ref GetFolderCatalogCompletedHandlers, (GetFolderCatalogCompletedEventHandler)Delegate.Remove(previous, value), previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }

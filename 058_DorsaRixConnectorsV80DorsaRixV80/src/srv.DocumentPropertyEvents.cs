@@ -10,45 +10,45 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
             add {
                 // Read the field once into a local. Every later step works on this snapshot, so a
                 // concurrent change shows up as a failed exchange and is not lost.
-                UpdateFolderPropertiesCompletedEventHandler e = this.fm;
-                UpdateFolderPropertiesCompletedEventHandler @as;
+                UpdateFolderPropertiesCompletedEventHandler current = this.UpdateFolderPropertiesCompletedHandlers;
+                UpdateFolderPropertiesCompletedEventHandler previous;
                 do {
                     // Record the list this attempt starts from. The exchange below publishes only
                     // if the field still holds exactly this instance.
-                    @as = e;
+                    previous = current;
                     // Delegates are immutable, so Combine returns a new list with value appended
                     // and leaves the snapshot untouched. Combine with a null snapshot returns
                     // value itself. Combine with a null value returns the snapshot unchanged, so
                     // the exchange succeeds at once and nothing changes.
-                    UpdateFolderPropertiesCompletedEventHandler by = ((UpdateFolderPropertiesCompletedEventHandler)(System.Delegate.Combine(@as, value)));
+                    UpdateFolderPropertiesCompletedEventHandler combined = ((UpdateFolderPropertiesCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // CompareExchange always returns the value the field held before the call. If
                     // that equals the snapshot, the new list was stored. If not, another thread
                     // won, and the returned value becomes the next snapshot without rereading the
                     // field.
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fm, by, @as);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateFolderPropertiesCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             // Removal uses the same retry loop as add, so an add and a remove racing on the same
             // event cannot overwrite each other.
             remove {
                 // Start from a single read of the field. A concurrent add or remove between this
                 // read and the exchange forces another pass.
-                UpdateFolderPropertiesCompletedEventHandler e = this.fm;
-                UpdateFolderPropertiesCompletedEventHandler @as;
+                UpdateFolderPropertiesCompletedEventHandler current = this.UpdateFolderPropertiesCompletedHandlers;
+                UpdateFolderPropertiesCompletedEventHandler previous;
                 do {
-                    @as = e;
+                    previous = current;
                     // Delegate.Remove drops the last occurrence of value's invocation list. If the
                     // handler was subscribed twice, one removal leaves one copy. If it was never
                     // subscribed, the same instance comes back and the exchange just stores it
                     // again. Removing the only handler yields null.
-                    UpdateFolderPropertiesCompletedEventHandler by = ((UpdateFolderPropertiesCompletedEventHandler)(System.Delegate.Remove(@as, value)));
+                    UpdateFolderPropertiesCompletedEventHandler combined = ((UpdateFolderPropertiesCompletedEventHandler)(System.Delegate.Remove(previous, value)));
                     // The swap succeeds only when the field still holds the snapshot. A list
                     // changed by another thread is never overwritten with a result built from
                     // stale data.
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fm, by, @as);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateFolderPropertiesCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -59,29 +59,29 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event UpdateDocumentPropertiesCompletedEventHandler UpdateDocumentPropertiesCompleted {
             add {
-                UpdateDocumentPropertiesCompletedEventHandler e = this.fn;
-                UpdateDocumentPropertiesCompletedEventHandler @as;
+                UpdateDocumentPropertiesCompletedEventHandler current = this.UpdateDocumentPropertiesCompletedHandlers;
+                UpdateDocumentPropertiesCompletedEventHandler previous;
                 do {
-                    @as = e;
+                    previous = current;
                     // Handlers run in subscription order, because Combine appends value after the
                     // existing list.
-                    UpdateDocumentPropertiesCompletedEventHandler by = ((UpdateDocumentPropertiesCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fn, by, @as);
+                    UpdateDocumentPropertiesCompletedEventHandler combined = ((UpdateDocumentPropertiesCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentPropertiesCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                UpdateDocumentPropertiesCompletedEventHandler e = this.fn;
-                UpdateDocumentPropertiesCompletedEventHandler @as;
+                UpdateDocumentPropertiesCompletedEventHandler current = this.UpdateDocumentPropertiesCompletedHandlers;
+                UpdateDocumentPropertiesCompletedEventHandler previous;
                 do {
-                    @as = e;
+                    previous = current;
                     // Remove matches by delegate equality, meaning the same target and method. A
                     // freshly created delegate for the same method on the same object therefore
                     // unsubscribes a handler added earlier.
-                    UpdateDocumentPropertiesCompletedEventHandler by = ((UpdateDocumentPropertiesCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fn, by, @as);
+                    UpdateDocumentPropertiesCompletedEventHandler combined = ((UpdateDocumentPropertiesCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentPropertiesCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -92,26 +92,26 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event UpdateDocumentProperties1CompletedEventHandler UpdateDocumentProperties1Completed {
             add {
-                UpdateDocumentProperties1CompletedEventHandler e = this.fo;
-                UpdateDocumentProperties1CompletedEventHandler @as;
+                UpdateDocumentProperties1CompletedEventHandler current = this.UpdateDocumentProperties1CompletedHandlers;
+                UpdateDocumentProperties1CompletedEventHandler previous;
                 do {
-                    @as = e;
-                    UpdateDocumentProperties1CompletedEventHandler by = ((UpdateDocumentProperties1CompletedEventHandler)(System.Delegate.Combine(@as, value)));
+                    previous = current;
+                    UpdateDocumentProperties1CompletedEventHandler combined = ((UpdateDocumentProperties1CompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // Retry cost grows only with contention. Without contention the first exchange
                     // succeeds and the loop body runs once.
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fo, by, @as);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentProperties1CompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                UpdateDocumentProperties1CompletedEventHandler e = this.fo;
-                UpdateDocumentProperties1CompletedEventHandler @as;
+                UpdateDocumentProperties1CompletedEventHandler current = this.UpdateDocumentProperties1CompletedHandlers;
+                UpdateDocumentProperties1CompletedEventHandler previous;
                 do {
-                    @as = e;
-                    UpdateDocumentProperties1CompletedEventHandler by = ((UpdateDocumentProperties1CompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fo, by, @as);
+                    previous = current;
+                    UpdateDocumentProperties1CompletedEventHandler combined = ((UpdateDocumentProperties1CompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentProperties1CompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -120,24 +120,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event UpdateDocumentTypeCompletedEventHandler UpdateDocumentTypeCompleted {
             add {
-                UpdateDocumentTypeCompletedEventHandler e = this.fp;
-                UpdateDocumentTypeCompletedEventHandler @as;
+                UpdateDocumentTypeCompletedEventHandler current = this.UpdateDocumentTypeCompletedHandlers;
+                UpdateDocumentTypeCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    UpdateDocumentTypeCompletedEventHandler by = ((UpdateDocumentTypeCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fp, by, @as);
+                    previous = current;
+                    UpdateDocumentTypeCompletedEventHandler combined = ((UpdateDocumentTypeCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentTypeCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                UpdateDocumentTypeCompletedEventHandler e = this.fp;
-                UpdateDocumentTypeCompletedEventHandler @as;
+                UpdateDocumentTypeCompletedEventHandler current = this.UpdateDocumentTypeCompletedHandlers;
+                UpdateDocumentTypeCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    UpdateDocumentTypeCompletedEventHandler by = ((UpdateDocumentTypeCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fp, by, @as);
+                    previous = current;
+                    UpdateDocumentTypeCompletedEventHandler combined = ((UpdateDocumentTypeCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentTypeCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -146,26 +146,26 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event SubmitDocumentToFlowCompletedEventHandler SubmitDocumentToFlowCompleted {
             add {
-                SubmitDocumentToFlowCompletedEventHandler e = this.fq;
-                SubmitDocumentToFlowCompletedEventHandler @as;
+                SubmitDocumentToFlowCompletedEventHandler current = this.SubmitDocumentToFlowCompletedHandlers;
+                SubmitDocumentToFlowCompletedEventHandler previous;
                 do {
-                    @as = e;
+                    previous = current;
                     // Adding the same handler twice is allowed. It will then be invoked twice per
                     // completion until it is removed twice.
-                    SubmitDocumentToFlowCompletedEventHandler by = ((SubmitDocumentToFlowCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fq, by, @as);
+                    SubmitDocumentToFlowCompletedEventHandler combined = ((SubmitDocumentToFlowCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SubmitDocumentToFlowCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                SubmitDocumentToFlowCompletedEventHandler e = this.fq;
-                SubmitDocumentToFlowCompletedEventHandler @as;
+                SubmitDocumentToFlowCompletedEventHandler current = this.SubmitDocumentToFlowCompletedHandlers;
+                SubmitDocumentToFlowCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SubmitDocumentToFlowCompletedEventHandler by = ((SubmitDocumentToFlowCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fq, by, @as);
+                    previous = current;
+                    SubmitDocumentToFlowCompletedEventHandler combined = ((SubmitDocumentToFlowCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SubmitDocumentToFlowCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -175,24 +175,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event SubmitDocumentToFlow1CompletedEventHandler SubmitDocumentToFlow1Completed {
             add {
-                SubmitDocumentToFlow1CompletedEventHandler e = this.fr;
-                SubmitDocumentToFlow1CompletedEventHandler @as;
+                SubmitDocumentToFlow1CompletedEventHandler current = this.SubmitDocumentToFlow1CompletedHandlers;
+                SubmitDocumentToFlow1CompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SubmitDocumentToFlow1CompletedEventHandler by = ((SubmitDocumentToFlow1CompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fr, by, @as);
+                    previous = current;
+                    SubmitDocumentToFlow1CompletedEventHandler combined = ((SubmitDocumentToFlow1CompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SubmitDocumentToFlow1CompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                SubmitDocumentToFlow1CompletedEventHandler e = this.fr;
-                SubmitDocumentToFlow1CompletedEventHandler @as;
+                SubmitDocumentToFlow1CompletedEventHandler current = this.SubmitDocumentToFlow1CompletedHandlers;
+                SubmitDocumentToFlow1CompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SubmitDocumentToFlow1CompletedEventHandler by = ((SubmitDocumentToFlow1CompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fr, by, @as);
+                    previous = current;
+                    SubmitDocumentToFlow1CompletedEventHandler combined = ((SubmitDocumentToFlow1CompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SubmitDocumentToFlow1CompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -201,26 +201,26 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event SetDocumentCompletionStatusCompletedEventHandler SetDocumentCompletionStatusCompleted {
             add {
-                SetDocumentCompletionStatusCompletedEventHandler e = this.fs;
-                SetDocumentCompletionStatusCompletedEventHandler @as;
+                SetDocumentCompletionStatusCompletedEventHandler current = this.SetDocumentCompletionStatusCompletedHandlers;
+                SetDocumentCompletionStatusCompletedEventHandler previous;
                 do {
-                    @as = e;
+                    previous = current;
                     // A null value leaves the list as it was. The single exchange then stores the
                     // same instance, and the loop ends.
-                    SetDocumentCompletionStatusCompletedEventHandler by = ((SetDocumentCompletionStatusCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fs, by, @as);
+                    SetDocumentCompletionStatusCompletedEventHandler combined = ((SetDocumentCompletionStatusCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentCompletionStatusCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                SetDocumentCompletionStatusCompletedEventHandler e = this.fs;
-                SetDocumentCompletionStatusCompletedEventHandler @as;
+                SetDocumentCompletionStatusCompletedEventHandler current = this.SetDocumentCompletionStatusCompletedHandlers;
+                SetDocumentCompletionStatusCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetDocumentCompletionStatusCompletedEventHandler by = ((SetDocumentCompletionStatusCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fs, by, @as);
+                    previous = current;
+                    SetDocumentCompletionStatusCompletedEventHandler combined = ((SetDocumentCompletionStatusCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentCompletionStatusCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -229,24 +229,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event SetDocumentImportanceCompletedEventHandler SetDocumentImportanceCompleted {
             add {
-                SetDocumentImportanceCompletedEventHandler e = this.ft;
-                SetDocumentImportanceCompletedEventHandler @as;
+                SetDocumentImportanceCompletedEventHandler current = this.SetDocumentImportanceCompletedHandlers;
+                SetDocumentImportanceCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetDocumentImportanceCompletedEventHandler by = ((SetDocumentImportanceCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.ft, by, @as);
+                    previous = current;
+                    SetDocumentImportanceCompletedEventHandler combined = ((SetDocumentImportanceCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentImportanceCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                SetDocumentImportanceCompletedEventHandler e = this.ft;
-                SetDocumentImportanceCompletedEventHandler @as;
+                SetDocumentImportanceCompletedEventHandler current = this.SetDocumentImportanceCompletedHandlers;
+                SetDocumentImportanceCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetDocumentImportanceCompletedEventHandler by = ((SetDocumentImportanceCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.ft, by, @as);
+                    previous = current;
+                    SetDocumentImportanceCompletedEventHandler combined = ((SetDocumentImportanceCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentImportanceCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -255,24 +255,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetFolderRandDScheduleCompletedEventHandler GetFolderRandDScheduleCompleted {
             add {
-                GetFolderRandDScheduleCompletedEventHandler e = this.fu;
-                GetFolderRandDScheduleCompletedEventHandler @as;
+                GetFolderRandDScheduleCompletedEventHandler current = this.GetFolderRandDScheduleCompletedHandlers;
+                GetFolderRandDScheduleCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetFolderRandDScheduleCompletedEventHandler by = ((GetFolderRandDScheduleCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fu, by, @as);
+                    previous = current;
+                    GetFolderRandDScheduleCompletedEventHandler combined = ((GetFolderRandDScheduleCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFolderRandDScheduleCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetFolderRandDScheduleCompletedEventHandler e = this.fu;
-                GetFolderRandDScheduleCompletedEventHandler @as;
+                GetFolderRandDScheduleCompletedEventHandler current = this.GetFolderRandDScheduleCompletedHandlers;
+                GetFolderRandDScheduleCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetFolderRandDScheduleCompletedEventHandler by = ((GetFolderRandDScheduleCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fu, by, @as);
+                    previous = current;
+                    GetFolderRandDScheduleCompletedEventHandler combined = ((GetFolderRandDScheduleCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFolderRandDScheduleCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -281,24 +281,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetDocumentRandDScheduleCompletedEventHandler GetDocumentRandDScheduleCompleted {
             add {
-                GetDocumentRandDScheduleCompletedEventHandler e = this.fv;
-                GetDocumentRandDScheduleCompletedEventHandler @as;
+                GetDocumentRandDScheduleCompletedEventHandler current = this.GetDocumentRandDScheduleCompletedHandlers;
+                GetDocumentRandDScheduleCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetDocumentRandDScheduleCompletedEventHandler by = ((GetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fv, by, @as);
+                    previous = current;
+                    GetDocumentRandDScheduleCompletedEventHandler combined = ((GetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDocumentRandDScheduleCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetDocumentRandDScheduleCompletedEventHandler e = this.fv;
-                GetDocumentRandDScheduleCompletedEventHandler @as;
+                GetDocumentRandDScheduleCompletedEventHandler current = this.GetDocumentRandDScheduleCompletedHandlers;
+                GetDocumentRandDScheduleCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetDocumentRandDScheduleCompletedEventHandler by = ((GetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fv, by, @as);
+                    previous = current;
+                    GetDocumentRandDScheduleCompletedEventHandler combined = ((GetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDocumentRandDScheduleCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -307,24 +307,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event SetDocumentRandDScheduleCompletedEventHandler SetDocumentRandDScheduleCompleted {
             add {
-                SetDocumentRandDScheduleCompletedEventHandler e = this.fw;
-                SetDocumentRandDScheduleCompletedEventHandler @as;
+                SetDocumentRandDScheduleCompletedEventHandler current = this.SetDocumentRandDScheduleCompletedHandlers;
+                SetDocumentRandDScheduleCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetDocumentRandDScheduleCompletedEventHandler by = ((SetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fw, by, @as);
+                    previous = current;
+                    SetDocumentRandDScheduleCompletedEventHandler combined = ((SetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentRandDScheduleCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                SetDocumentRandDScheduleCompletedEventHandler e = this.fw;
-                SetDocumentRandDScheduleCompletedEventHandler @as;
+                SetDocumentRandDScheduleCompletedEventHandler current = this.SetDocumentRandDScheduleCompletedHandlers;
+                SetDocumentRandDScheduleCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetDocumentRandDScheduleCompletedEventHandler by = ((SetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fw, by, @as);
+                    previous = current;
+                    SetDocumentRandDScheduleCompletedEventHandler combined = ((SetDocumentRandDScheduleCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentRandDScheduleCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -333,24 +333,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event SetDocumentRetentionCompletedEventHandler SetDocumentRetentionCompleted {
             add {
-                SetDocumentRetentionCompletedEventHandler e = this.fx;
-                SetDocumentRetentionCompletedEventHandler @as;
+                SetDocumentRetentionCompletedEventHandler current = this.SetDocumentRetentionCompletedHandlers;
+                SetDocumentRetentionCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetDocumentRetentionCompletedEventHandler by = ((SetDocumentRetentionCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fx, by, @as);
+                    previous = current;
+                    SetDocumentRetentionCompletedEventHandler combined = ((SetDocumentRetentionCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentRetentionCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                SetDocumentRetentionCompletedEventHandler e = this.fx;
-                SetDocumentRetentionCompletedEventHandler @as;
+                SetDocumentRetentionCompletedEventHandler current = this.SetDocumentRetentionCompletedHandlers;
+                SetDocumentRetentionCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetDocumentRetentionCompletedEventHandler by = ((SetDocumentRetentionCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fx, by, @as);
+                    previous = current;
+                    SetDocumentRetentionCompletedEventHandler combined = ((SetDocumentRetentionCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetDocumentRetentionCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -359,24 +359,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event UpdateDocumentKeywordsCompletedEventHandler UpdateDocumentKeywordsCompleted {
             add {
-                UpdateDocumentKeywordsCompletedEventHandler e = this.fy;
-                UpdateDocumentKeywordsCompletedEventHandler @as;
+                UpdateDocumentKeywordsCompletedEventHandler current = this.UpdateDocumentKeywordsCompletedHandlers;
+                UpdateDocumentKeywordsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    UpdateDocumentKeywordsCompletedEventHandler by = ((UpdateDocumentKeywordsCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fy, by, @as);
+                    previous = current;
+                    UpdateDocumentKeywordsCompletedEventHandler combined = ((UpdateDocumentKeywordsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentKeywordsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                UpdateDocumentKeywordsCompletedEventHandler e = this.fy;
-                UpdateDocumentKeywordsCompletedEventHandler @as;
+                UpdateDocumentKeywordsCompletedEventHandler current = this.UpdateDocumentKeywordsCompletedHandlers;
+                UpdateDocumentKeywordsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    UpdateDocumentKeywordsCompletedEventHandler by = ((UpdateDocumentKeywordsCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fy, by, @as);
+                    previous = current;
+                    UpdateDocumentKeywordsCompletedEventHandler combined = ((UpdateDocumentKeywordsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.UpdateDocumentKeywordsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -385,26 +385,26 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetAccessListCompletedEventHandler GetAccessListCompleted {
             add {
-                GetAccessListCompletedEventHandler e = this.fz;
-                GetAccessListCompletedEventHandler @as;
+                GetAccessListCompletedEventHandler current = this.GetAccessListCompletedHandlers;
+                GetAccessListCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetAccessListCompletedEventHandler by = ((GetAccessListCompletedEventHandler)(System.Delegate.Combine(@as, value)));
+                    previous = current;
+                    GetAccessListCompletedEventHandler combined = ((GetAccessListCompletedEventHandler)(System.Delegate.Combine(previous, value)));
                     // If two threads add at once, one exchange fails. That thread retries with the
                     // winner's list, so both handlers end up subscribed.
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fz, by, @as);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAccessListCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetAccessListCompletedEventHandler e = this.fz;
-                GetAccessListCompletedEventHandler @as;
+                GetAccessListCompletedEventHandler current = this.GetAccessListCompletedHandlers;
+                GetAccessListCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetAccessListCompletedEventHandler by = ((GetAccessListCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.fz, by, @as);
+                    previous = current;
+                    GetAccessListCompletedEventHandler combined = ((GetAccessListCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAccessListCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -413,24 +413,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetAccessListHistoryCompletedEventHandler GetAccessListHistoryCompleted {
             add {
-                GetAccessListHistoryCompletedEventHandler e = this.ga;
-                GetAccessListHistoryCompletedEventHandler @as;
+                GetAccessListHistoryCompletedEventHandler current = this.GetAccessListHistoryCompletedHandlers;
+                GetAccessListHistoryCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetAccessListHistoryCompletedEventHandler by = ((GetAccessListHistoryCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.ga, by, @as);
+                    previous = current;
+                    GetAccessListHistoryCompletedEventHandler combined = ((GetAccessListHistoryCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAccessListHistoryCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetAccessListHistoryCompletedEventHandler e = this.ga;
-                GetAccessListHistoryCompletedEventHandler @as;
+                GetAccessListHistoryCompletedEventHandler current = this.GetAccessListHistoryCompletedHandlers;
+                GetAccessListHistoryCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetAccessListHistoryCompletedEventHandler by = ((GetAccessListHistoryCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.ga, by, @as);
+                    previous = current;
+                    GetAccessListHistoryCompletedEventHandler combined = ((GetAccessListHistoryCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetAccessListHistoryCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -439,24 +439,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event SetAccessListCompletedEventHandler SetAccessListCompleted {
             add {
-                SetAccessListCompletedEventHandler e = this.gb;
-                SetAccessListCompletedEventHandler @as;
+                SetAccessListCompletedEventHandler current = this.SetAccessListCompletedHandlers;
+                SetAccessListCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetAccessListCompletedEventHandler by = ((SetAccessListCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gb, by, @as);
+                    previous = current;
+                    SetAccessListCompletedEventHandler combined = ((SetAccessListCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetAccessListCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                SetAccessListCompletedEventHandler e = this.gb;
-                SetAccessListCompletedEventHandler @as;
+                SetAccessListCompletedEventHandler current = this.SetAccessListCompletedHandlers;
+                SetAccessListCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    SetAccessListCompletedEventHandler by = ((SetAccessListCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gb, by, @as);
+                    previous = current;
+                    SetAccessListCompletedEventHandler combined = ((SetAccessListCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.SetAccessListCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -465,24 +465,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event ApplyInheritedAccessListCompletedEventHandler ApplyInheritedAccessListCompleted {
             add {
-                ApplyInheritedAccessListCompletedEventHandler e = this.gc;
-                ApplyInheritedAccessListCompletedEventHandler @as;
+                ApplyInheritedAccessListCompletedEventHandler current = this.ApplyInheritedAccessListCompletedHandlers;
+                ApplyInheritedAccessListCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    ApplyInheritedAccessListCompletedEventHandler by = ((ApplyInheritedAccessListCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gc, by, @as);
+                    previous = current;
+                    ApplyInheritedAccessListCompletedEventHandler combined = ((ApplyInheritedAccessListCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ApplyInheritedAccessListCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                ApplyInheritedAccessListCompletedEventHandler e = this.gc;
-                ApplyInheritedAccessListCompletedEventHandler @as;
+                ApplyInheritedAccessListCompletedEventHandler current = this.ApplyInheritedAccessListCompletedHandlers;
+                ApplyInheritedAccessListCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    ApplyInheritedAccessListCompletedEventHandler by = ((ApplyInheritedAccessListCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gc, by, @as);
+                    previous = current;
+                    ApplyInheritedAccessListCompletedEventHandler combined = ((ApplyInheritedAccessListCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.ApplyInheritedAccessListCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -491,24 +491,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event DocumentExistsCompletedEventHandler DocumentExistsCompleted {
             add {
-                DocumentExistsCompletedEventHandler e = this.gd;
-                DocumentExistsCompletedEventHandler @as;
+                DocumentExistsCompletedEventHandler current = this.DocumentExistsCompletedHandlers;
+                DocumentExistsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    DocumentExistsCompletedEventHandler by = ((DocumentExistsCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gd, by, @as);
+                    previous = current;
+                    DocumentExistsCompletedEventHandler combined = ((DocumentExistsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DocumentExistsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                DocumentExistsCompletedEventHandler e = this.gd;
-                DocumentExistsCompletedEventHandler @as;
+                DocumentExistsCompletedEventHandler current = this.DocumentExistsCompletedHandlers;
+                DocumentExistsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    DocumentExistsCompletedEventHandler by = ((DocumentExistsCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gd, by, @as);
+                    previous = current;
+                    DocumentExistsCompletedEventHandler combined = ((DocumentExistsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DocumentExistsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -517,24 +517,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event DocumentExists1CompletedEventHandler DocumentExists1Completed {
             add {
-                DocumentExists1CompletedEventHandler e = this.ge;
-                DocumentExists1CompletedEventHandler @as;
+                DocumentExists1CompletedEventHandler current = this.DocumentExists1CompletedHandlers;
+                DocumentExists1CompletedEventHandler previous;
                 do {
-                    @as = e;
-                    DocumentExists1CompletedEventHandler by = ((DocumentExists1CompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.ge, by, @as);
+                    previous = current;
+                    DocumentExists1CompletedEventHandler combined = ((DocumentExists1CompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DocumentExists1CompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                DocumentExists1CompletedEventHandler e = this.ge;
-                DocumentExists1CompletedEventHandler @as;
+                DocumentExists1CompletedEventHandler current = this.DocumentExists1CompletedHandlers;
+                DocumentExists1CompletedEventHandler previous;
                 do {
-                    @as = e;
-                    DocumentExists1CompletedEventHandler by = ((DocumentExists1CompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.ge, by, @as);
+                    previous = current;
+                    DocumentExists1CompletedEventHandler combined = ((DocumentExists1CompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.DocumentExists1CompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -543,24 +543,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetDocumentsCompletedEventHandler GetDocumentsCompleted {
             add {
-                GetDocumentsCompletedEventHandler e = this.gf;
-                GetDocumentsCompletedEventHandler @as;
+                GetDocumentsCompletedEventHandler current = this.GetDocumentsCompletedHandlers;
+                GetDocumentsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetDocumentsCompletedEventHandler by = ((GetDocumentsCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gf, by, @as);
+                    previous = current;
+                    GetDocumentsCompletedEventHandler combined = ((GetDocumentsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDocumentsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetDocumentsCompletedEventHandler e = this.gf;
-                GetDocumentsCompletedEventHandler @as;
+                GetDocumentsCompletedEventHandler current = this.GetDocumentsCompletedHandlers;
+                GetDocumentsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetDocumentsCompletedEventHandler by = ((GetDocumentsCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gf, by, @as);
+                    previous = current;
+                    GetDocumentsCompletedEventHandler combined = ((GetDocumentsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDocumentsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -569,24 +569,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetSubscriptionsCompletedEventHandler GetSubscriptionsCompleted {
             add {
-                GetSubscriptionsCompletedEventHandler e = this.gg;
-                GetSubscriptionsCompletedEventHandler @as;
+                GetSubscriptionsCompletedEventHandler current = this.GetSubscriptionsCompletedHandlers;
+                GetSubscriptionsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetSubscriptionsCompletedEventHandler by = ((GetSubscriptionsCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gg, by, @as);
+                    previous = current;
+                    GetSubscriptionsCompletedEventHandler combined = ((GetSubscriptionsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSubscriptionsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetSubscriptionsCompletedEventHandler e = this.gg;
-                GetSubscriptionsCompletedEventHandler @as;
+                GetSubscriptionsCompletedEventHandler current = this.GetSubscriptionsCompletedHandlers;
+                GetSubscriptionsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetSubscriptionsCompletedEventHandler by = ((GetSubscriptionsCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gg, by, @as);
+                    previous = current;
+                    GetSubscriptionsCompletedEventHandler combined = ((GetSubscriptionsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetSubscriptionsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -595,24 +595,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetFavoritesCompletedEventHandler GetFavoritesCompleted {
             add {
-                GetFavoritesCompletedEventHandler e = this.gh;
-                GetFavoritesCompletedEventHandler @as;
+                GetFavoritesCompletedEventHandler current = this.GetFavoritesCompletedHandlers;
+                GetFavoritesCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetFavoritesCompletedEventHandler by = ((GetFavoritesCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gh, by, @as);
+                    previous = current;
+                    GetFavoritesCompletedEventHandler combined = ((GetFavoritesCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFavoritesCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetFavoritesCompletedEventHandler e = this.gh;
-                GetFavoritesCompletedEventHandler @as;
+                GetFavoritesCompletedEventHandler current = this.GetFavoritesCompletedHandlers;
+                GetFavoritesCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetFavoritesCompletedEventHandler by = ((GetFavoritesCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gh, by, @as);
+                    previous = current;
+                    GetFavoritesCompletedEventHandler combined = ((GetFavoritesCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetFavoritesCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -621,24 +621,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetMyDocumentsAndFoldersCompletedEventHandler GetMyDocumentsAndFoldersCompleted {
             add {
-                GetMyDocumentsAndFoldersCompletedEventHandler e = this.gi;
-                GetMyDocumentsAndFoldersCompletedEventHandler @as;
+                GetMyDocumentsAndFoldersCompletedEventHandler current = this.GetMyDocumentsAndFoldersCompletedHandlers;
+                GetMyDocumentsAndFoldersCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetMyDocumentsAndFoldersCompletedEventHandler by = ((GetMyDocumentsAndFoldersCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gi, by, @as);
+                    previous = current;
+                    GetMyDocumentsAndFoldersCompletedEventHandler combined = ((GetMyDocumentsAndFoldersCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetMyDocumentsAndFoldersCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetMyDocumentsAndFoldersCompletedEventHandler e = this.gi;
-                GetMyDocumentsAndFoldersCompletedEventHandler @as;
+                GetMyDocumentsAndFoldersCompletedEventHandler current = this.GetMyDocumentsAndFoldersCompletedHandlers;
+                GetMyDocumentsAndFoldersCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetMyDocumentsAndFoldersCompletedEventHandler by = ((GetMyDocumentsAndFoldersCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gi, by, @as);
+                    previous = current;
+                    GetMyDocumentsAndFoldersCompletedEventHandler combined = ((GetMyDocumentsAndFoldersCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetMyDocumentsAndFoldersCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -647,24 +647,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetCheckedoutDocumentsCompletedEventHandler GetCheckedoutDocumentsCompleted {
             add {
-                GetCheckedoutDocumentsCompletedEventHandler e = this.gj;
-                GetCheckedoutDocumentsCompletedEventHandler @as;
+                GetCheckedoutDocumentsCompletedEventHandler current = this.GetCheckedoutDocumentsCompletedHandlers;
+                GetCheckedoutDocumentsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetCheckedoutDocumentsCompletedEventHandler by = ((GetCheckedoutDocumentsCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gj, by, @as);
+                    previous = current;
+                    GetCheckedoutDocumentsCompletedEventHandler combined = ((GetCheckedoutDocumentsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetCheckedoutDocumentsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetCheckedoutDocumentsCompletedEventHandler e = this.gj;
-                GetCheckedoutDocumentsCompletedEventHandler @as;
+                GetCheckedoutDocumentsCompletedEventHandler current = this.GetCheckedoutDocumentsCompletedHandlers;
+                GetCheckedoutDocumentsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetCheckedoutDocumentsCompletedEventHandler by = ((GetCheckedoutDocumentsCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gj, by, @as);
+                    previous = current;
+                    GetCheckedoutDocumentsCompletedEventHandler combined = ((GetCheckedoutDocumentsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetCheckedoutDocumentsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -673,24 +673,24 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetRecentDocumentsCompletedEventHandler GetRecentDocumentsCompleted {
             add {
-                GetRecentDocumentsCompletedEventHandler e = this.gk;
-                GetRecentDocumentsCompletedEventHandler @as;
+                GetRecentDocumentsCompletedEventHandler current = this.GetRecentDocumentsCompletedHandlers;
+                GetRecentDocumentsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetRecentDocumentsCompletedEventHandler by = ((GetRecentDocumentsCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gk, by, @as);
+                    previous = current;
+                    GetRecentDocumentsCompletedEventHandler combined = ((GetRecentDocumentsCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetRecentDocumentsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetRecentDocumentsCompletedEventHandler e = this.gk;
-                GetRecentDocumentsCompletedEventHandler @as;
+                GetRecentDocumentsCompletedEventHandler current = this.GetRecentDocumentsCompletedHandlers;
+                GetRecentDocumentsCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetRecentDocumentsCompletedEventHandler by = ((GetRecentDocumentsCompletedEventHandler)(System.Delegate.Remove(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gk, by, @as);
+                    previous = current;
+                    GetRecentDocumentsCompletedEventHandler combined = ((GetRecentDocumentsCompletedEventHandler)(System.Delegate.Remove(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetRecentDocumentsCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
         
@@ -700,25 +700,25 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         /// </summary>
         public event GetDownloadQueCompletedEventHandler GetDownloadQueCompleted {
             add {
-                GetDownloadQueCompletedEventHandler e = this.gl;
-                GetDownloadQueCompletedEventHandler @as;
+                GetDownloadQueCompletedEventHandler current = this.GetDownloadQueCompletedHandlers;
+                GetDownloadQueCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetDownloadQueCompletedEventHandler by = ((GetDownloadQueCompletedEventHandler)(System.Delegate.Combine(@as, value)));
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gl, by, @as);
+                    previous = current;
+                    GetDownloadQueCompletedEventHandler combined = ((GetDownloadQueCompletedEventHandler)(System.Delegate.Combine(previous, value)));
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDownloadQueCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
             remove {
-                GetDownloadQueCompletedEventHandler e = this.gl;
-                GetDownloadQueCompletedEventHandler @as;
+                GetDownloadQueCompletedEventHandler current = this.GetDownloadQueCompletedHandlers;
+                GetDownloadQueCompletedEventHandler previous;
                 do {
-                    @as = e;
-                    GetDownloadQueCompletedEventHandler by = ((GetDownloadQueCompletedEventHandler)(System.Delegate.Remove(@as, value)));
+                    previous = current;
+                    GetDownloadQueCompletedEventHandler combined = ((GetDownloadQueCompletedEventHandler)(System.Delegate.Remove(previous, value)));
                     // A null result means no subscribers remain for this event.
-                    e = System.Threading.Interlocked.CompareExchange(ref this.gl, by, @as);
+                    current = System.Threading.Interlocked.CompareExchange(ref this.GetDownloadQueCompletedHandlers, combined, previous);
                 }
-                while ((object)e != (object)@as);
+                while ((object)current != (object)previous);
             }
         }
     }

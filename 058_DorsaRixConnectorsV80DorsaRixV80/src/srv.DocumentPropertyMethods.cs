@@ -36,9 +36,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnGetPropertySetsOperationCompleted(object arg) {
-            if ((this.fe != null)) {
+            if ((this.GetPropertySetsCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fe(this, new GetPropertySetsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPropertySetsCompletedHandlers(this, new GetPropertySetsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -70,9 +70,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnAddPropertySetRowOperationCompleted(object arg) {
-            if ((this.ff != null)) {
+            if ((this.AddPropertySetRowCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ff(this, new AddPropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddPropertySetRowCompletedHandlers(this, new AddPropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -104,9 +104,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdatePropertySetRowOperationCompleted(object arg) {
-            if ((this.fg != null)) {
+            if ((this.UpdatePropertySetRowCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fg(this, new UpdatePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdatePropertySetRowCompletedHandlers(this, new UpdatePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,9 +138,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnDeletePropertySetRowOperationCompleted(object arg) {
-            if ((this.fh != null)) {
+            if ((this.DeletePropertySetRowCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fh(this, new DeletePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeletePropertySetRowCompletedHandlers(this, new DeletePropertySetRowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -170,9 +170,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnGetOwnerOperationCompleted(object arg) {
-            if ((this.fi != null)) {
+            if ((this.GetOwnerCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fi(this, new GetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetOwnerCompletedHandlers(this, new GetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -206,9 +206,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSetOwnerOperationCompleted(object arg) {
-            if ((this.fj != null)) {
+            if ((this.SetOwnerCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fj(this, new SetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetOwnerCompletedHandlers(this, new SetOwnerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -238,9 +238,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnGetFolderRulesOperationCompleted(object arg) {
-            if ((this.fk != null)) {
+            if ((this.GetFolderRulesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fk(this, new GetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFolderRulesCompletedHandlers(this, new GetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +274,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSetFolderRulesOperationCompleted(object arg) {
-            if ((this.fl != null)) {
+            if ((this.SetFolderRulesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fl(this, new SetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetFolderRulesCompletedHandlers(this, new SetFolderRulesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateFolderPropertiesOperationCompleted(object arg) {
-            if ((this.fm != null)) {
+            if ((this.UpdateFolderPropertiesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fm(this, new UpdateFolderPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateFolderPropertiesCompletedHandlers(this, new UpdateFolderPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -348,9 +348,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateDocumentPropertiesOperationCompleted(object arg) {
-            if ((this.fn != null)) {
+            if ((this.UpdateDocumentPropertiesCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fn(this, new UpdateDocumentPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateDocumentPropertiesCompletedHandlers(this, new UpdateDocumentPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -392,9 +392,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateDocumentProperties1OperationCompleted(object arg) {
-            if ((this.fo != null)) {
+            if ((this.UpdateDocumentProperties1CompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fo(this, new UpdateDocumentProperties1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateDocumentProperties1CompletedHandlers(this, new UpdateDocumentProperties1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -426,9 +426,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnUpdateDocumentTypeOperationCompleted(object arg) {
-            if ((this.fp != null)) {
+            if ((this.UpdateDocumentTypeCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fp(this, new UpdateDocumentTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateDocumentTypeCompletedHandlers(this, new UpdateDocumentTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -460,9 +460,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSubmitDocumentToFlowOperationCompleted(object arg) {
-            if ((this.fq != null)) {
+            if ((this.SubmitDocumentToFlowCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fq(this, new SubmitDocumentToFlowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SubmitDocumentToFlowCompletedHandlers(this, new SubmitDocumentToFlowCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -498,9 +498,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSubmitDocumentToFlow1OperationCompleted(object arg) {
-            if ((this.fr != null)) {
+            if ((this.SubmitDocumentToFlow1CompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fr(this, new SubmitDocumentToFlow1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SubmitDocumentToFlow1CompletedHandlers(this, new SubmitDocumentToFlow1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -534,9 +534,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
         
         private void OnSetDocumentCompletionStatusOperationCompleted(object arg) {
-            if ((this.fs != null)) {
+            if ((this.SetDocumentCompletionStatusCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fs(this, new SetDocumentCompletionStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetDocumentCompletionStatusCompletedHandlers(this, new SetDocumentCompletionStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

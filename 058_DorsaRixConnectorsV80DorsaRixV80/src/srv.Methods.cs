@@ -363,9 +363,9 @@ namespace DorsaRix.Connectors.V80.DorsaRixV80 {
         }
 
         private void OnUploadTiffAsPDFOperationCompleted(object arg) {
-            if ((this.c != null)) {
+            if ((this.UploadTiffAsPDFCompletedHandlers != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c(this, new UploadTiffAsPDFCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadTiffAsPDFCompletedHandlers(this, new UploadTiffAsPDFCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
