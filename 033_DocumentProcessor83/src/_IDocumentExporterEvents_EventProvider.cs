@@ -21,7 +21,7 @@ namespace DocumentProcessor83
 			IConnectionPoint pCP = null;
 			Guid g = new Guid(new byte[] { 13,156,211,147,253,25,16,74,148,136,165,166,76,7,183,240 } );
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-			m_ConnectionPoint = (IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		
@@ -30,27 +30,27 @@ namespace DocumentProcessor83
 			checked
 			{
 				_IDocumentExporterEvents_SinkHelper helper;
-				int num;
-				bool flag = false;
+				int cookie;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						this.Init();
 					}
 					helper = new _IDocumentExporterEvents_SinkHelper();
-					num = 0;
+					cookie = 0;
 					// The cookie from Advise is stored on the helper. Removal needs it to Unadvise
 					// exactly this sink.
-					m_ConnectionPoint.Advise(helper, out num);
-					helper.m_dwCookie = num;
+					m_ConnectionPoint.Advise(helper, out cookie);
+					helper.m_dwCookie = cookie;
 					helper.m_PageExportedDelegate = h;
 					m_aEventSinkHelpers.Add(helper);
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
@@ -62,30 +62,30 @@ namespace DocumentProcessor83
 		{
 			checked
 			{
-				int num;
-				int num2;
+				int count;
+				int index;
 				_IDocumentExporterEvents_SinkHelper helper;
-				bool flag = false;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_aEventSinkHelpers != null)
 					{
-						num = m_aEventSinkHelpers.Count;
-						num2 = 0;
-						if (0 < num)
+						count = m_aEventSinkHelpers.Count;
+						index = 0;
+						if (0 < count)
 						{
 							do
 							{
-								helper = (_IDocumentExporterEvents_SinkHelper)m_aEventSinkHelpers[num2];
+								helper = (_IDocumentExporterEvents_SinkHelper)m_aEventSinkHelpers[index];
 								if (helper.m_PageExportedDelegate != null && helper.m_PageExportedDelegate.Equals(h) != false)
 								{
-									m_aEventSinkHelpers.RemoveAt(num2);
+									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 									// The count includes helpers for both events. The connection
 									// point is released only when no PageExported or
 									// InvalidChecksum handler is left.
-									if (num <= 1)
+									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
@@ -93,15 +93,15 @@ namespace DocumentProcessor83
 									}
 									break;
 								}
-								num2++;
+								index++;
 							}
-							while (num2 < num);
+							while (index < count);
 						}
 					}
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
@@ -114,19 +114,19 @@ namespace DocumentProcessor83
 			checked
 			{
 				_IDocumentExporterEvents_SinkHelper helper;
-				int num;
-				bool flag = false;
+				int cookie;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						this.Init();
 					}
 					helper = new _IDocumentExporterEvents_SinkHelper();
-					num = 0;
-					m_ConnectionPoint.Advise(helper, out num);
-					helper.m_dwCookie = num;
+					cookie = 0;
+					m_ConnectionPoint.Advise(helper, out cookie);
+					helper.m_dwCookie = cookie;
 					// Only this delegate is set on the helper, so remove_PageExported skips it
 					// because its PageExported delegate is null.
 					helper.m_InvalidChecksumDelegate = h;
@@ -134,7 +134,7 @@ namespace DocumentProcessor83
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
@@ -146,31 +146,31 @@ namespace DocumentProcessor83
 		{
 			checked
 			{
-				int num;
-				int num2;
+				int count;
+				int index;
 				_IDocumentExporterEvents_SinkHelper helper;
-				bool flag = false;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_aEventSinkHelpers != null)
 					{
-						num = m_aEventSinkHelpers.Count;
-						num2 = 0;
-						if (0 < num)
+						count = m_aEventSinkHelpers.Count;
+						index = 0;
+						if (0 < count)
 						{
 							do
 							{
-								helper = (_IDocumentExporterEvents_SinkHelper)m_aEventSinkHelpers[num2];
+								helper = (_IDocumentExporterEvents_SinkHelper)m_aEventSinkHelpers[index];
 								// The null check skips sinks created by add_PageExported, which
 								// share this list.
 								if (helper.m_InvalidChecksumDelegate != null && helper.m_InvalidChecksumDelegate.Equals(h) != false)
 								{
-									m_aEventSinkHelpers.RemoveAt(num2);
+									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-									// If a PageExported sink is still listed, num is at least 2
+									// If a PageExported sink is still listed, count is at least 2
 									// and the connection point stays open.
-									if (num <= 1)
+									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
@@ -178,15 +178,15 @@ namespace DocumentProcessor83
 									}
 									break;
 								}
-								num2++;
+								index++;
 							}
-							while (num2 < num);
+							while (index < count);
 						}
 					}
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}

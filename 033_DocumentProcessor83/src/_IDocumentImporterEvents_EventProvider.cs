@@ -17,7 +17,7 @@ namespace DocumentProcessor83
 			IConnectionPoint pCP = null;
 			Guid g = new Guid(new byte[] { 183,20,189,102,208,213,249,78,162,83,167,221,87,12,95,52 } );
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-			m_ConnectionPoint = (IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		
@@ -26,29 +26,29 @@ namespace DocumentProcessor83
 			checked
 			{
 				_IDocumentImporterEvents_SinkHelper helper;
-				int num;
-				bool flag = false;
+				int cookie;
+				bool lockTaken = false;
 				try
 				{
 					// Locks on this instance, so adds and removes on one provider run one at a
 					// time.
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						this.Init();
 					}
 					helper = new _IDocumentImporterEvents_SinkHelper();
-					num = 0;
+					cookie = 0;
 					// A separate sink per handler. Two adds of the same delegate give two sinks
 					// and two cookies.
-					m_ConnectionPoint.Advise(helper, out num);
-					helper.m_dwCookie = num;
+					m_ConnectionPoint.Advise(helper, out cookie);
+					helper.m_dwCookie = cookie;
 					helper.m_PageImportedDelegate = h;
 					m_aEventSinkHelpers.Add(helper);
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
@@ -60,31 +60,31 @@ namespace DocumentProcessor83
 		{
 			checked
 			{
-				int num;
-				int num2;
+				int count;
+				int index;
 				_IDocumentImporterEvents_SinkHelper helper;
-				bool flag = false;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					// The list is null before the first add and after the last remove, so either
 					// case is a no-op.
 					if (m_aEventSinkHelpers != null)
 					{
-						num = m_aEventSinkHelpers.Count;
-						num2 = 0;
-						if (0 < num)
+						count = m_aEventSinkHelpers.Count;
+						index = 0;
+						if (0 < count)
 						{
 							do
 							{
-								helper = (_IDocumentImporterEvents_SinkHelper)m_aEventSinkHelpers[num2];
+								helper = (_IDocumentImporterEvents_SinkHelper)m_aEventSinkHelpers[index];
 								// Delegate Equals matches handlers with the same target and
 								// method, not only the same delegate instance.
 								if (helper.m_PageImportedDelegate != null && helper.m_PageImportedDelegate.Equals(h) != false)
 								{
-									m_aEventSinkHelpers.RemoveAt(num2);
+									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-									if (num <= 1)
+									if (count <= 1)
 									{
 										// Reached only when this sink was the sole entry. After
 										// release, both fields are null until the next add.
@@ -94,15 +94,15 @@ namespace DocumentProcessor83
 									}
 									break;
 								}
-								num2++;
+								index++;
 							}
-							while (num2 < num);
+							while (index < count);
 						}
 					}
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}

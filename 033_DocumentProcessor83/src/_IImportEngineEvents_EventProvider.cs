@@ -19,7 +19,7 @@ namespace DocumentProcessor83
 			// If FindConnectionPoint throws, m_ConnectionPoint stays null, so the next add retries
 			// the lookup.
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-			m_ConnectionPoint = (IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		
@@ -28,26 +28,26 @@ namespace DocumentProcessor83
 			checked
 			{
 				_IImportEngineEvents_SinkHelper helper;
-				int num;
-				bool flag = false;
+				int cookie;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						this.Init();
 					}
 					helper = new _IImportEngineEvents_SinkHelper();
-					num = 0;
+					cookie = 0;
 					// If Advise throws, the helper is never put in the list and no cookie is kept.
-					m_ConnectionPoint.Advise(helper, out num);
-					helper.m_dwCookie = num;
+					m_ConnectionPoint.Advise(helper, out cookie);
+					helper.m_dwCookie = cookie;
 					helper.m_DocProcessedDelegate = h;
 					m_aEventSinkHelpers.Add(helper);
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
@@ -59,31 +59,31 @@ namespace DocumentProcessor83
 		{
 			checked
 			{
-				int num;
-				int num2;
+				int count;
+				int index;
 				_IImportEngineEvents_SinkHelper helper;
-				bool flag = false;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_aEventSinkHelpers != null)
 					{
-						num = m_aEventSinkHelpers.Count;
-						num2 = 0;
-						if (0 < num)
+						count = m_aEventSinkHelpers.Count;
+						index = 0;
+						if (0 < count)
 						{
 							do
 							{
-								helper = (_IImportEngineEvents_SinkHelper)m_aEventSinkHelpers[num2];
+								helper = (_IImportEngineEvents_SinkHelper)m_aEventSinkHelpers[index];
 								// Only the first sink whose delegate equals h is removed and
 								// unadvised.
 								if (helper.m_DocProcessedDelegate != null && helper.m_DocProcessedDelegate.Equals(h) != false)
 								{
-									m_aEventSinkHelpers.RemoveAt(num2);
+									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 									// This was the only sink, so the connection point is released.
 									// A later add looks it up again.
-									if (num <= 1)
+									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
@@ -91,15 +91,15 @@ namespace DocumentProcessor83
 									}
 									break;
 								}
-								num2++;
+								index++;
 							}
-							while (num2 < num);
+							while (index < count);
 						}
 					}
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}

@@ -21,7 +21,7 @@ namespace DocumentProcessor83
 			IConnectionPoint pCP = null;
 			Guid g = new Guid(new byte[] { 0x63,0x53,0x0b,0xe4,0xbb,0x07,0xab,0x43,0x9e,0x59,0x0b,0x05,0x80,0xab,0x23,0xd9 } );
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-			m_ConnectionPoint = (IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		
@@ -30,27 +30,27 @@ namespace DocumentProcessor83
 			checked
 			{
 				_IOCREngineEvents_SinkHelper helper;
-				int num;
-				bool flag = false;
+				int cookie;
+				bool lockTaken = false;
 				try
 				{
-					// flag becomes true only once the lock is held, so the finally block never
+					// lockTaken becomes true only once the lock is held, so the finally block never
 					// exits a lock it did not take.
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						this.Init();
 					}
 					helper = new _IOCREngineEvents_SinkHelper();
-					num = 0;
-					m_ConnectionPoint.Advise(helper, out num);
-					helper.m_dwCookie = num;
+					cookie = 0;
+					m_ConnectionPoint.Advise(helper, out cookie);
+					helper.m_dwCookie = cookie;
 					helper.m_PageCompletedDelegate = h;
 					m_aEventSinkHelpers.Add(helper);
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
@@ -62,31 +62,31 @@ namespace DocumentProcessor83
 		{
 			checked
 			{
-				int num;
-				int num2;
+				int count;
+				int index;
 				_IOCREngineEvents_SinkHelper helper;
-				bool flag = false;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					// A null list means nothing is subscribed. Removing a handler that was never
 					// added does nothing.
 					if (m_aEventSinkHelpers != null)
 					{
-						num = m_aEventSinkHelpers.Count;
-						num2 = 0;
-						if (0 < num)
+						count = m_aEventSinkHelpers.Count;
+						index = 0;
+						if (0 < count)
 						{
 							do
 							{
-								helper = (_IOCREngineEvents_SinkHelper)m_aEventSinkHelpers[num2];
+								helper = (_IOCREngineEvents_SinkHelper)m_aEventSinkHelpers[index];
 								if (helper.m_PageCompletedDelegate != null && helper.m_PageCompletedDelegate.Equals(h) != false)
 								{
-									m_aEventSinkHelpers.RemoveAt(num2);
+									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 									// Compares the count taken before RemoveAt. For example, with
 									// 2 sinks one remains and the connection stays open.
-									if (num <= 1)
+									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
@@ -94,15 +94,15 @@ namespace DocumentProcessor83
 									}
 									break;
 								}
-								num2++;
+								index++;
 							}
-							while (num2 < num);
+							while (index < count);
 						}
 					}
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}

@@ -21,7 +21,7 @@ namespace DocumentProcessor83
 			IConnectionPoint pCP = null;
 			Guid g = new Guid(new byte[] { 0x0a,0xff,0xc0,0x14,0x2e,0x1c,0xc4,0x4e,0xba,0xe6,0x19,0x92,0x4b,0xf6,0xa5,0x7d } );
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-			m_ConnectionPoint = (IConnectionPoint)pCP;
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		
@@ -30,27 +30,27 @@ namespace DocumentProcessor83
 			checked
 			{
 				_ITextExtractorEvents_SinkHelper helper;
-				int num;
-				bool flag = false;
+				int cookie;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_ConnectionPoint == null)
 					{
 						this.Init();
 					}
 					helper = new _ITextExtractorEvents_SinkHelper();
-					num = 0;
+					cookie = 0;
 					// Each handler gets its own sink and its own Advise call. The returned cookie
 					// is the only handle Unadvise accepts later.
-					m_ConnectionPoint.Advise(helper, out num);
-					helper.m_dwCookie = num;
+					m_ConnectionPoint.Advise(helper, out cookie);
+					helper.m_dwCookie = cookie;
 					helper.m_PageTextExtractedDelegate = h;
 					m_aEventSinkHelpers.Add(helper);
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
@@ -62,32 +62,32 @@ namespace DocumentProcessor83
 		{
 			checked
 			{
-				int num;
-				int num2;
+				int count;
+				int index;
 				_ITextExtractorEvents_SinkHelper helper;
-				bool flag = false;
+				bool lockTaken = false;
 				try
 				{
-					Monitor.Enter(this, ref flag);
+					Monitor.Enter(this, ref lockTaken);
 					if (m_aEventSinkHelpers != null)
 					{
-						num = m_aEventSinkHelpers.Count;
-						num2 = 0;
-						if (0 < num)
+						count = m_aEventSinkHelpers.Count;
+						index = 0;
+						if (0 < count)
 						{
 							do
 							{
-								helper = (_ITextExtractorEvents_SinkHelper)m_aEventSinkHelpers[num2];
+								helper = (_ITextExtractorEvents_SinkHelper)m_aEventSinkHelpers[index];
 								// Matches by delegate equality. A handler added twice needs two
 								// removes, because only the first match is taken out.
 								if (helper.m_PageTextExtractedDelegate != null && helper.m_PageTextExtractedDelegate.Equals(h) != false)
 								{
-									m_aEventSinkHelpers.RemoveAt(num2);
+									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-									// num is the count before RemoveAt, so 1 means this was the
+									// count is taken before RemoveAt, so 1 means this was the
 									// last sink. Nulling both fields makes the next add run Init
 									// again.
-									if (num <= 1)
+									if (count <= 1)
 									{
 										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
@@ -95,15 +95,15 @@ namespace DocumentProcessor83
 									}
 									break;
 								}
-								num2++;
+								index++;
 							}
-							while (num2 < num);
+							while (index < count);
 						}
 					}
 				}
 				finally
 				{
-					if (flag)
+					if (lockTaken)
 					{
 						Monitor.Exit(this);
 					}
