@@ -78,8 +78,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                 var drive_result = await Client.GetDriveAsync(file_result.Value.ParentReference.DriveId).ConfigureAwait(false);
                 ThrowIfFailed(drive_result);
 
-                var ox = new OneDriveViewerItemDriveRoot(drive_result.Value);
-                ret.Insert(0, ox);
+                ret.Insert(0, new OneDriveViewerItemDriveRoot(drive_result.Value));
             }
             catch (Exception ex)
             {
@@ -94,7 +93,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
         /// </summary>
         public async Task<List<IViewerItem>> GetDataAsync(IViewerItem browse_item)
         {
-            var ret = (List<IViewerItem>)null;
+            List<IViewerItem> ret = null;
 
             try
             {
@@ -107,18 +106,18 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                     case OneDriveViewerItemSite site:
                         var siteDrives_result = await Client.GetSiteDrivesAsync(site.Id).ConfigureAwait(false);
                         this.ThrowIfFailed(siteDrives_result);
-                        ret = siteDrives_result.Value.Select(x => (IViewerItem)FromObject(x)).ToList();
+                        ret = siteDrives_result.Value.Select(x => FromObject(x)).ToList();
                         break;
                     case OneDriveViewerItemDriveRoot drive_root:
                         // A null folder id asks for the top level of the drive.
                         var rootItems_result = await Client.GetFolderChildrenAsync(null, drive_root.Id, include_docs).ConfigureAwait(false);
                         this.ThrowIfFailed(rootItems_result);
-                        ret =  rootItems_result.Value.Select(x => (IViewerItem)FromObject(x)).ToList();
+                        ret =  rootItems_result.Value.Select(x => FromObject(x)).ToList();
                         break;
                     case OneDriveViewerItemDrive drive:
                         var driveItems_result = await Client.GetFolderChildrenAsync(null, drive.Id, include_docs).ConfigureAwait(false);
                         this.ThrowIfFailed(driveItems_result);
-                        ret =  driveItems_result.Value.Select(x => (IViewerItem)FromObject(x)).ToList();
+                        ret =  driveItems_result.Value.Select(x => FromObject(x)).ToList();
                         break;
                     case OneDriveViewerItemFolder folder:
                         var item = (DriveItem)folder.BaseObject;
@@ -126,7 +125,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                         // shared drives are listed from the right drive.
                         var folderItems_result = await Client.GetFolderChildrenAsync(folder.Id, item.ParentReference.DriveId, include_docs).ConfigureAwait(false);
                         this.ThrowIfFailed(folderItems_result);
-                        ret =  folderItems_result.Value.Select(x => (IViewerItem)FromObject(x)).ToList();
+                        ret =  folderItems_result.Value.Select(x => FromObject(x)).ToList();
                         break;
                 }
             }
@@ -279,8 +278,8 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                             break;
                     }
 
-                    var ex = await Client.CreateFolderAsync(folderName, parent_id, drive_id).ConfigureAwait(false);
-                    ThrowIfFailed(ex);
+                    var create_result = await Client.CreateFolderAsync(folderName, parent_id, drive_id).ConfigureAwait(false);
+                    ThrowIfFailed(create_result);
 
                     this.Parent.NavigateRefresh();
                     return true;
@@ -334,8 +333,8 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
                 if (ret == true)
                 {
                     var newName = context.InputTerm;
-                    var del_result = await Client.RenameObjectAsync(newName, item.Id).ConfigureAwait(false);
-                    this.ThrowIfFailed(del_result);
+                    var rename_result = await Client.RenameObjectAsync(newName, item.Id).ConfigureAwait(false);
+                    this.ThrowIfFailed(rename_result);
                     this.Parent.NavigateRefresh();
                     return true;
                 }
@@ -355,7 +354,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.UI
         /// </summary>
         public async Task<List<IViewerItem>> SearchAsync(IViewerItem browse_item)
         {
-            var ret = (List<IViewerItem>)null;
+            List<IViewerItem> ret = null;
 
             try
             {
