@@ -37,7 +37,7 @@ namespace DocumentProcessor81
                 tmp = __uuidof_DocumentProcessor81_ITextExtractorEvents;
             }
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out ConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(ConnectionPoint);
+            m_ConnectionPoint = ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -162,7 +162,7 @@ namespace DocumentProcessor81
                 tmp = __uuidof_DocumentProcessor81_IOCREngineEvents;
             }
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out ConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(ConnectionPoint);
+            m_ConnectionPoint = ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -269,7 +269,7 @@ namespace DocumentProcessor81
                 tmp = __uuidof_DocumentProcessor81_IDocumentImporterEvents;
             }
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out ConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(ConnectionPoint);
+            m_ConnectionPoint = ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
