@@ -34,7 +34,7 @@ namespace CydaRix {
             // The Guid names the outgoing event interface that the sink helpers answer to. The
             // cast below replaces whatever connection point was held before.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -189,7 +189,7 @@ namespace CydaRix {
                 205
             });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
