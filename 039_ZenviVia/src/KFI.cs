@@ -132,7 +132,7 @@ namespace ZenviVia {
             // Throws when the source has no connection point for this interface. The fields then
             // stay null, and the next add retries.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -37,7 +37,7 @@ namespace ZenviVia
 			m_ConnectionPointContainer.FindConnectionPoint(ref EventsGuid, out ConnectionPoint);
 
 			// All done.
-			m_ConnectionPoint   = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ConnectionPoint;
+			m_ConnectionPoint   = ConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -508,7 +508,7 @@ namespace ZenviVia
             m_ConnectionPointContainer.FindConnectionPoint(ref EventsGuid, out ConnectionPoint);
 
             // All done.
-            m_ConnectionPoint   = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ConnectionPoint;
+            m_ConnectionPoint   = ConnectionPoint;
             // The list and the connection point are set together. The remove methods test the list
             // to decide whether a connection is open.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -46,7 +46,7 @@ namespace ZenviVia {
             // This throws if the source offers no connection point for this interface, so the add
             // that called Init fails before Advise.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The list is created after the lookup, so if FindConnectionPoint throws, both fields
             // stay null and the next add tries Init again.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
