@@ -254,11 +254,11 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                     var settings = new Settings();
                     settings.Load(e.ActionSettings);
 
-                    OAuthClient oath_client;
+                    OAuthClient oauth_client;
                     switch (settings.OAuthRegistration)
                     {
                         case Settings.INBUILT:
-                            oath_client = new OAuthClient()
+                            oauth_client = new OAuthClient()
                             {
                                 ClientId = OneDriveConstants.CLIENT_ID,
                                 ClientSecret = OneDriveConstants.CLIENT_SECRET,
@@ -268,7 +268,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                             break;
 
                         case Settings.CUSTOM:
-                            oath_client = new OAuthClient()
+                            oauth_client = new OAuthClient()
                             {
                                 ClientId = settings.ClientId,
                                 ClientSecret = settings.ClientSecret,
@@ -289,7 +289,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client
                     var token_store = new SettingTokenStore(e.Context, e.ActionSettings[Settings.AUTHORISATION_TOKEN]);
                     var parent_window = SafeWindowHandle.FromWindow(e.Context.OwnerWindow);
                     // Blocks on the async sign-in, because event handlers here are synchronous.
-                    var token = OAuthUtil.ShowLoginWindowAndGetAccessTokenAsync(e.Context, oath_client, authorisationProvider, parent_window, settings.FormPosition).GetAwaiter().GetResult();
+                    var token = OAuthUtil.ShowLoginWindowAndGetAccessTokenAsync(e.Context, oauth_client, authorisationProvider, parent_window, settings.FormPosition).GetAwaiter().GetResult();
 
                     e.NewValue = TokenSerializer.Serialize(token);
                 }

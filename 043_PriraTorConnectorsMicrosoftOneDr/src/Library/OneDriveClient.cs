@@ -197,12 +197,12 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
                 var site = await _service.Sites["root"].Request().Expand("sites")
                                          .GetAsync().ConfigureAwait(continueOnCapturedContext: false);
 
-                var l = new List<Site>();
+                var sites = new List<Site>();
                 // If the expansion comes back empty, AddRange receives null and throws, and the
                 // wrapper reports that as an Error result.
-                l.AddRange(site.Sites);
+                sites.AddRange(site.Sites);
 
-                return ClientResult<List<Site>>.Ok(l);
+                return ClientResult<List<Site>>.Ok(sites);
             });
         }
 
@@ -608,9 +608,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Library
                 else
                     req = _service.Me.Drives[drive_id].Items[directory_id].Request();
 
-                var d = await req.GetAsync().ConfigureAwait(continueOnCapturedContext: false);
+                var directory = await req.GetAsync().ConfigureAwait(continueOnCapturedContext: false);
 
-                return await DirectoryExistsAsync(d).ConfigureAwait(continueOnCapturedContext: false);
+                return await DirectoryExistsAsync(directory).ConfigureAwait(continueOnCapturedContext: false);
             });
         }
 

@@ -44,9 +44,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
             try
             {
-                var ss = new Settings();
+                var settings = new Settings();
 
-                ss.Load(import_document_settings);
+                settings.Load(import_document_settings);
 
                 // Without a client neither the browse window nor the download can run, so this is
                 // reported as an error and nothing is shown.
@@ -61,13 +61,13 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     new OneDriveBrowseWindowMediator(
                         client,
                         BrowseTypes.DOCUMENT), 
-                    ss.ImportFolder);
+                    settings.ImportFolder);
 
                 DriveItem selected_item = null;
 
                 // Any result other than true is treated as the user cancelling, which leads to the
                 // Cancel result below.
-                if (DialogUtil.ShowBrowseWindow(presenter, context, ss.FormPosition, out selected_item) == true)
+                if (DialogUtil.ShowBrowseWindow(presenter, context, settings.FormPosition, out selected_item) == true)
                 {
                     context.LogDebugMessage($"Item returned = {selected_item.Id}");
 
@@ -75,7 +75,7 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                     // alone may not identify the file when it lives on another drive. The async
                     // call is waited on synchronously because this action interface is
                     // synchronous.
-                    var result = client.DownloadFileAsync(selected_item.Id, target_folder, ss.DeleteOnImport, selected_item.ParentReference.DriveId)
+                    var result = client.DownloadFileAsync(selected_item.Id, target_folder, settings.DeleteOnImport, selected_item.ParentReference.DriveId)
                         .GetAwaiter().GetResult();
 
                     if ( result.Success )
@@ -119,9 +119,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         {
             try
             {
-                var ss = new Settings();
+                var settings = new Settings();
 
-                ss.Load(e.ActionSettings);
+                settings.Load(e.ActionSettings);
 
                 if (!_connector.CreateClient(e.Context, e.ConnectionSettings, out var client))
                 {
@@ -135,13 +135,13 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                             new OneDriveBrowseWindowMediator(
                                     client,
                                     BrowseTypes.FOLDER),
-                            ss.ImportFolder);
+                            settings.ImportFolder);
 
                     DriveItem selected_item = null;
 
                     e.Context.LogDebugMessage("Showing Browse Form");
 
-                    if (DialogUtil.ShowBrowseWindow(presenter, e.Context, ss.FormPosition, out selected_item) == true)
+                    if (DialogUtil.ShowBrowseWindow(presenter, e.Context, settings.FormPosition, out selected_item) == true)
                     {
                         // The drive and item IDs are stored together in one string so the batch
                         // action can split them again later.

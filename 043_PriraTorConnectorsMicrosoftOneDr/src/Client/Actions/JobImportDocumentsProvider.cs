@@ -40,9 +40,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
             try
             {
-                var ss = new Settings();
+                var settings = new Settings();
 
-                ss.Load(import_documents_settings);
+                settings.Load(import_documents_settings);
 
                 if (!_connector.CreateClient(context, connection_settings, out var client))
                 {
@@ -55,10 +55,10 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
 
                 var delete_files = string.Join("|", files_to_delete.NonNull());
 
-                (var drive, var item) = IdHandler.Deserialise(ss.ImportFolder);
+                (var drive, var item) = IdHandler.Deserialise(settings.ImportFolder);
 
                 // A FileCountLimit of 0 means unlimited, as the setting's help text says.
-                var result = client.DownloadFilesAsync(item, import_files, delete_files, target_folder, ss.DeleteOnImport, ss.FileCountLimit, drive)
+                var result = client.DownloadFilesAsync(item, import_files, delete_files, target_folder, settings.DeleteOnImport, settings.FileCountLimit, drive)
                     .GetAwaiter().GetResult();
 
                 if ( result.Success == true )
@@ -96,9 +96,9 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
         {
             try
             {
-                var ss = new Settings();
+                var settings = new Settings();
 
-                ss.Load(e.ActionSettings);
+                settings.Load(e.ActionSettings);
 
                 if (!_connector.CreateClient(e.Context, e.ConnectionSettings, out var client))
                 {
@@ -113,13 +113,13 @@ namespace PriraTor.Connectors.Microsoft.OneDrive.Client.Actions
                         new OneDriveBrowseWindowMediator(
                             client,
                             BrowseTypes.FOLDER),
-                        ss.ImportFolder);
+                        settings.ImportFolder);
 
                     DriveItem selected_item = null;
 
                     e.Context.LogDebugMessage("Showing Browse Form");
 
-                    if (DialogUtil.ShowBrowseWindow(presenter, e.Context, ss.FormPosition, out selected_item) == true)
+                    if (DialogUtil.ShowBrowseWindow(presenter, e.Context, settings.FormPosition, out selected_item) == true)
                     {
                         e.NewValue = IdHandler.Serialise(selected_item.ParentReference.DriveId, selected_item.Id);
 
