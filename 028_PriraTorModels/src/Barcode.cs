@@ -14,7 +14,7 @@ namespace PriraTor.Models
             return new Barcode()
             {
                 Meta = PrimaryMetaSettings.Default(),
-                AutoPrintAction = (BarcodeAutoPrintAction)0,
+                AutoPrintAction = BarcodeAutoPrintAction.NoAction,
                 BarcodeBarsize = 5,
                 BarcodeHeight = 200,
                 BarcodePrinterCopies = 1,
@@ -25,7 +25,7 @@ namespace PriraTor.Models
                 Columns2D = -1,
                 ConnectorSettings = new ConnectorSettings(),
                 ErrorCorrection2D = -1,
-                LastImportAction = (BarcodeImportActions)1,
+                LastImportAction = BarcodeImportActions.Print,
                 PercentWidthOfPage = -1,
                 Rows2D = -1,
                 Width2D = 1,

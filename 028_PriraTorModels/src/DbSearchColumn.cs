@@ -10,7 +10,7 @@ namespace PriraTor.Models
         {
             return new DbSearchColumn()
             {
-                ColumnType = (DbDataTypes)200,
+                ColumnType = DbDataTypes.DbVarChar,
                 SearchPosition = -1,
             };
         }

@@ -22,8 +22,8 @@ namespace PriraTor.Models
                 RightOperand = new List<string>(),
                 TargetReturnLineCount = 1,
                 TargetReturnWordCount = 1,
-                TargetWordSearchDirection = (TargetWordSearchDirections)3,
-                WordPositionDataTypeOption = (TargetDataTypes)3,
+                TargetWordSearchDirection = TargetWordSearchDirections.NearSearchTerm,
+                WordPositionDataTypeOption = TargetDataTypes.InvoiceNo,
             };
         }
 
