@@ -399,7 +399,7 @@ namespace PriraTor.Models
             copy._items = new List<T>();
             copy._nameDictionary = new CaseInsensitiveDictionary<T>();
             copy._uidDictionary = new InvariantCaseInsensitiveDictionary<T>();
-            copy.AddRange(_items.Select(item => ((IDeepCloneable<T>)item).DeepClone()));
+            copy.AddRange(_items.Select(item => item.DeepClone()));
 
             return copy;
         }
