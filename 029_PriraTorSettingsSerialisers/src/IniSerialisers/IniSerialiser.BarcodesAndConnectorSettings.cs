@@ -368,7 +368,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 					var udf_4_name = config.GetSetting(section_name, "ProfileUDF4NAME", "");
 					var udf_4_value = config.GetSetting(section_name, "ProfileUDF4VALUE", "");
 					var prompt_for_location = config.GetSetting(section_name, "HummingbirdDMPromptLocation", false);
-					var recent_settings = config.GetSetting(section_name, "HBDMSelectLocationRecentSettings", (IList<string>) new List<string>());
+					var recent_settings = config.GetSetting(section_name, "HBDMSelectLocationRecentSettings", new List<string>());
 
 					// Update Job
 					job.IntegrationType = EDOCS_PLUGIN_NAME;

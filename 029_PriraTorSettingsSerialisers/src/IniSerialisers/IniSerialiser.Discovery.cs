@@ -46,21 +46,21 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             discovery_profile.DiscoverySearchArea = (DiscoveryAreas)config.GetSetting(section_name, prefix + "DiscoverySearchArea", (int)_defaultDiscoveryProfile.DiscoverySearchArea);
             discovery_profile.DiscoverySubstituteOdbcMatchWithColumn = config.GetSetting(section_name, prefix + "DiscoverySubstituteOdbcMatchWithColumn", _defaultDiscoveryProfile.DiscoverySubstituteOdbcMatchWithColumn);
             discovery_profile.Enabled = config.GetSetting(section_name, prefix + "Enabled", _defaultDiscoveryProfile.Enabled);
-            discovery_profile.InputReplaceRegex = config.GetSetting(section_name, prefix + "InputReplaceRegex", (IList<string>)_defaultDiscoveryProfile.InputReplaceRegex);
+            discovery_profile.InputReplaceRegex = config.GetSetting(section_name, prefix + "InputReplaceRegex", _defaultDiscoveryProfile.InputReplaceRegex);
             discovery_profile.LeftOperand = config.GetSetting(section_name, prefix + "LeftOperand", _defaultDiscoveryProfile.LeftOperand);
             discovery_profile.LocateWordsFromBottom = config.GetSetting(section_name, prefix + "LocateWordsFromBottom", _defaultDiscoveryProfile.LocateWordsFromBottom);
             discovery_profile.MinimumNumberOfGapCharacters = config.GetSetting(section_name, prefix + "MinimumNumberOfGapCharacters", _defaultDiscoveryProfile.MinimumNumberOfGapCharacters);
             discovery_profile.Name = config.GetSetting(section_name, prefix + "Name", _defaultDiscoveryProfile.Name);
             discovery_profile.NumericRangeValidationMaximum = config.GetSetting(section_name, prefix + "NumericRangeValidationMaximum", _defaultDiscoveryProfile.NumericRangeValidationMaximum);
             discovery_profile.NumericRangeValidationMinimum = config.GetSetting(section_name, prefix + "NumericRangeValidationMinimum", _defaultDiscoveryProfile.NumericRangeValidationMinimum);
-            discovery_profile.OutputReplaceRegex = config.GetSetting(section_name, prefix + "OutputReplaceRegex", (IList<string>)_defaultDiscoveryProfile.OutputReplaceRegex);
+            discovery_profile.OutputReplaceRegex = config.GetSetting(section_name, prefix + "OutputReplaceRegex", _defaultDiscoveryProfile.OutputReplaceRegex);
             discovery_profile.PartialSearchMatch = config.GetSetting(section_name, prefix + "PartialSearchMatch", _defaultDiscoveryProfile.PartialSearchMatch);
             discovery_profile.PopulateDiscoverySearchStringsUsingODBC = config.GetSetting(section_name, prefix + "PopulateDiscoverySearchStringsUsingODBC", _defaultDiscoveryProfile.PopulateDiscoverySearchStringsUsingODBC);
             discovery_profile.RebuildDiscoveryOdbcLookupList = (OdbcLookupTypes)config.GetSetting(section_name, prefix + "RebuildDiscoveryOdbcLookupList", (int)_defaultDiscoveryProfile.RebuildDiscoveryOdbcLookupList);
             discovery_profile.RemoveWordsMatching = config.GetSetting(section_name, prefix + "RemoveWordsMatching", _defaultDiscoveryProfile.RemoveWordsMatching);
             discovery_profile.ResultIncludesFoundSearchTerms = config.GetSetting(section_name, prefix + "ResultIncludesFoundSearchTerms", _defaultDiscoveryProfile.ResultIncludesFoundSearchTerms);
             discovery_profile.ResultWordsStopAtGap = config.GetSetting(section_name, prefix + "ResultWordsStopAtGap", _defaultDiscoveryProfile.ResultWordsStopAtGap);
-            discovery_profile.RightOperand = config.GetSetting(section_name, prefix + "RightOperand", (IList<string>)_defaultDiscoveryProfile.RightOperand);
+            discovery_profile.RightOperand = config.GetSetting(section_name, prefix + "RightOperand", _defaultDiscoveryProfile.RightOperand);
             discovery_profile.SearchTerms = config.GetSetting(section_name, prefix + "SearchTerms", _defaultDiscoveryProfile.SearchTerms);
             discovery_profile.SearchType = (DiscoverySearchTypes)config.GetSetting(section_name, prefix + "SearchType", (int)_defaultDiscoveryProfile.SearchType);
             // SkipRegex is read with the multi-line getter, unlike the other regex settings.

@@ -261,9 +261,9 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 discovery_profile.UseInputReplaceRegex = config.GetSetting(section_name, "TargetWordUseInputReplaceRegex" + parent_suffix, false);
                 // The cast to IList<string> picks the list overload of GetSetting, so the value is
                 // read as a list and not as a string.
-                discovery_profile.InputReplaceRegex = config.GetSetting(section_name, "TargetWordInputReplaceRegex" + parent_suffix, (IList<string>)new List<string>());
+                discovery_profile.InputReplaceRegex = config.GetSetting(section_name, "TargetWordInputReplaceRegex" + parent_suffix, new List<string>());
                 discovery_profile.UseOutputReplaceRegex = config.GetSetting(section_name, "TargetWordUseOutputReplaceRegex" + parent_suffix, false);
-                discovery_profile.OutputReplaceRegex = config.GetSetting(section_name, "TargetWordOutputReplaceRegex" + parent_suffix, (IList<string>)new List<string>());
+                discovery_profile.OutputReplaceRegex = config.GetSetting(section_name, "TargetWordOutputReplaceRegex" + parent_suffix, new List<string>());
                 discovery_profile.UseSkipRegex = config.GetSetting(section_name, "TargetWordUseSkipRegex" + parent_suffix, false);
                 // The skip regex is read with GetMultiLineSetting, while the find regex above
                 // replaces the "\0x13" marker by hand.

@@ -136,12 +136,12 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                         // numbers only, e.g. 50 becomes RowSplits [50].
                         if (config.GetSetting(section_name, $"SplitHorizontal{suffix}", true))
                         {
-                            profile.RowSplits = new List<decimal> { (decimal)config.GetSetting(section_name, $"SplitPercentage{suffix}", 0) };
+                            profile.RowSplits = new List<decimal> { config.GetSetting(section_name, $"SplitPercentage{suffix}", 0) };
                         }
 
                         if (!config.GetSetting(section_name, $"SplitHorizontal{suffix}", true))
                         {
-                            profile.ColumnSplits = new List<decimal> { (decimal)config.GetSetting(section_name, $"SplitPercentage{suffix}", 0) };
+                            profile.ColumnSplits = new List<decimal> { config.GetSetting(section_name, $"SplitPercentage{suffix}", 0) };
                         }
 
                         profile.SplitImage = true;

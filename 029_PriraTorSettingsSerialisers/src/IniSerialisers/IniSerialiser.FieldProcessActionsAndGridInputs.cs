@@ -230,7 +230,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             config.SaveChangedSetting(section_name, "OutputColumnIndex" + suffix, _defaultGridInputColumn.OutputColumnIndex, input_column.OutputColumnIndex);
             // Both sides are cast to IList<string>, so the list-typed overload is chosen for the
             // save and the comparison with the default.
-            config.SaveChangedSetting(section_name, "ReplaceRegexes" + suffix, (IList<string>)_defaultGridInputColumn.ReplaceRegexes, (IList<string>)input_column.ReplaceRegexes);
+            config.SaveChangedSetting(section_name, "ReplaceRegexes" + suffix, _defaultGridInputColumn.ReplaceRegexes, input_column.ReplaceRegexes);
             config.SaveChangedSetting(section_name, "UseReplaceRegexes" + suffix, _defaultGridInputColumn.UseReplaceRegexes, input_column.UseReplaceRegexes);
             config.SaveChangedSetting(section_name, "ValueValidationText" + suffix, _defaultGridInputColumn.ValueValidationText, input_column.ValueValidationText);
             config.SaveChangedSetting(section_name, "ValueValidationType" + suffix, (int)_defaultGridInputColumn.ValueValidationType, (int)input_column.ValueValidationType);
@@ -259,7 +259,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             input_column.IgnoreRowPattern = config.GetSetting(section_name, "IgnoreRowPattern" + suffix, _defaultGridInputColumn.IgnoreRowPattern);
             input_column.Name = config.GetSetting(section_name, "Name" + suffix, _defaultGridInputColumn.Name);
             input_column.OutputColumnIndex = config.GetSetting(section_name, "OutputColumnIndex" + suffix, _defaultGridInputColumn.OutputColumnIndex);
-            input_column.ReplaceRegexes = config.GetSetting(section_name, "ReplaceRegexes" + suffix, (IList<string>)_defaultGridInputColumn.ReplaceRegexes);
+            input_column.ReplaceRegexes = config.GetSetting(section_name, "ReplaceRegexes" + suffix, _defaultGridInputColumn.ReplaceRegexes);
             input_column.UseReplaceRegexes = config.GetSetting(section_name, "UseReplaceRegexes" + suffix, _defaultGridInputColumn.UseReplaceRegexes);
             input_column.ValueValidationText = config.GetSetting(section_name, "ValueValidationText" + suffix, _defaultGridInputColumn.ValueValidationText);
             input_column.ValueValidationType = (ColumnValidationTypes)config.GetSetting(section_name, "ValueValidationType" + suffix, (int)_defaultGridInputColumn.ValueValidationType);

@@ -57,8 +57,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             job.AutoZone = config.GetSetting(sectionName, "AutoZone", _defaultJob.AutoZone);
             // The cast to IList<string> picks the list overload of GetSetting for this value and
             // its default.
-            job.AvailableKfiNames = config.GetSetting(sectionName, "AvailableKfiNames", (IList<string>)_defaultJob.AvailableKfiNames);
-            job.AvailableKfiUids = config.GetSetting(sectionName, "AvailableKfiUids", (IList<string>)_defaultJob.AvailableKfiUids);
+            job.AvailableKfiNames = config.GetSetting(sectionName, "AvailableKfiNames", _defaultJob.AvailableKfiNames);
+            job.AvailableKfiUids = config.GetSetting(sectionName, "AvailableKfiUids", _defaultJob.AvailableKfiUids);
             job.Barcode2DisplayExceptionMessages = config.GetSetting(sectionName, "Barcode2DisplayExceptionMessages", _defaultJob.Barcode2DisplayExceptionMessages);
             job.Barcode2EmailExceptionAddresses = config.GetSetting(sectionName, "Barcode2EmailExceptionAddresses", _defaultJob.Barcode2EmailExceptionAddresses);
             job.Barcode2EmailExceptionMessages = config.GetSetting(sectionName, "Barcode2EmailExceptionMessages", _defaultJob.Barcode2EmailExceptionMessages);
@@ -293,8 +293,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             job.PromptForNextFile = config.GetSetting(sectionName, "PromptForNextFile", _defaultJob.PromptForNextFile);
             job.PromptForNextSubFolder = config.GetSetting(sectionName, "PromptForNextSubFolder", _defaultJob.PromptForNextSubFolder);
             job.QuestionablePagePercentage = config.GetSetting(sectionName, "QuestionablePagePercentage", _defaultJob.QuestionablePagePercentage);
-            job.RecognitionJobs = config.GetSetting(sectionName, "RecognitionJobs", (IList<string>)_defaultJob.RecognitionJobs);
-            job.RecognitionJobsUids = config.GetSetting(sectionName, "RecognitionJobsUids", (IList<string>)_defaultJob.RecognitionJobsUids);
+            job.RecognitionJobs = config.GetSetting(sectionName, "RecognitionJobs", _defaultJob.RecognitionJobs);
+            job.RecognitionJobsUids = config.GetSetting(sectionName, "RecognitionJobsUids", _defaultJob.RecognitionJobsUids);
             job.RecognitionRotate = config.GetSetting(sectionName, "RecognitionRotate", _defaultJob.RecognitionRotate);
             job.RemoveEmptySubDirectories = config.GetSetting(sectionName, "RemoveEmptySubDirectories", _defaultJob.RemoveEmptySubDirectories);
             job.ResetDefaultKfiWhen = (ResetDefaultKfiEvents)config.GetSetting(sectionName, "ResetDefaultKfiWhen", (int)_defaultJob.ResetDefaultKfiWhen);

@@ -51,10 +51,10 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			// The key is a literal rather than nameof, so it stays fixed even if the property is
 			// renamed. The cast to IList<string> selects the list overload, which compares and
 			// writes the whole list.
-			config.SaveChangedSetting(jobSectionName, "AvailableKfiNames", (IList<string>)_defaultJob.AvailableKfiNames, (IList<string>)job.AvailableKfiNames);
+			config.SaveChangedSetting(jobSectionName, "AvailableKfiNames", _defaultJob.AvailableKfiNames, job.AvailableKfiNames);
 			// Pairs with AvailableKfiNames above. Both lists are written independently, so nothing
 			// here checks that their lengths match.
-			config.SaveChangedSetting(jobSectionName, "AvailableKfiUids", (IList<string>)_defaultJob.AvailableKfiUids, (IList<string>)job.AvailableKfiUids);
+			config.SaveChangedSetting(jobSectionName, "AvailableKfiUids", _defaultJob.AvailableKfiUids, job.AvailableKfiUids);
 			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2DisplayExceptionMessages), _defaultJob.Barcode2DisplayExceptionMessages, job.Barcode2DisplayExceptionMessages);
 			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2EmailExceptionAddresses), _defaultJob.Barcode2EmailExceptionAddresses, job.Barcode2EmailExceptionAddresses);
 			config.SaveChangedSetting(jobSectionName, nameof(job.Barcode2EmailExceptionMessages), _defaultJob.Barcode2EmailExceptionMessages, job.Barcode2EmailExceptionMessages);
@@ -295,10 +295,10 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.SaveChangedSetting(jobSectionName, nameof(job.PromptForNextSubFolder), _defaultJob.PromptForNextSubFolder, job.PromptForNextSubFolder);
 			config.SaveChangedSetting(jobSectionName, nameof(job.QuestionablePagePercentage), _defaultJob.QuestionablePagePercentage, job.QuestionablePagePercentage);
 			// The cast selects the list overload, which writes the whole list as one setting.
-			config.SaveChangedSetting(jobSectionName, nameof(job.RecognitionJobs), (IList<string>)_defaultJob.RecognitionJobs, (IList<string>)job.RecognitionJobs);
+			config.SaveChangedSetting(jobSectionName, nameof(job.RecognitionJobs), _defaultJob.RecognitionJobs, job.RecognitionJobs);
 			// Kept beside RecognitionJobs. Both lists are written separately, and nothing here
 			// ties their entries together.
-			config.SaveChangedSetting(jobSectionName, nameof(job.RecognitionJobsUids), (IList<string>)_defaultJob.RecognitionJobsUids, (IList<string>)job.RecognitionJobsUids);
+			config.SaveChangedSetting(jobSectionName, nameof(job.RecognitionJobsUids), _defaultJob.RecognitionJobsUids, job.RecognitionJobsUids);
 			config.SaveChangedSetting(jobSectionName, nameof(job.RecognitionRotate), _defaultJob.RecognitionRotate, job.RecognitionRotate);
 			config.SaveChangedSetting(jobSectionName, nameof(job.RemoveEmptySubDirectories), _defaultJob.RemoveEmptySubDirectories, job.RemoveEmptySubDirectories);
 			config.SaveChangedSetting(jobSectionName, nameof(job.ResetDefaultKfiWhen), (int)_defaultJob.ResetDefaultKfiWhen, (int)job.ResetDefaultKfiWhen);

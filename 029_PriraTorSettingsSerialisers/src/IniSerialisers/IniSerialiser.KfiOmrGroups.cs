@@ -387,7 +387,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             config.SaveChangedSetting(section_name, $"SmoothObjects{index_key}", _defaultKfiPoint.SmoothObjects, kfi_point.SmoothObjects);
             // Both arguments are cast to IList<string> so the list overload of SaveChangedSetting
             // is chosen.
-            config.SaveChangedSetting(section_name, $"TemplateShapeArray{index_key}", (IList<string>)_defaultKfiPoint.TemplateShapeArray, (IList<string>)kfi_point.TemplateShapeArray);
+            config.SaveChangedSetting(section_name, $"TemplateShapeArray{index_key}", _defaultKfiPoint.TemplateShapeArray, kfi_point.TemplateShapeArray);
             config.SaveChangedSetting(section_name, $"ThickenLines{index_key}", _defaultKfiPoint.ThickenLines, kfi_point.ThickenLines);
             config.SaveChangedSetting(section_name, $"ThinLines{index_key}", _defaultKfiPoint.ThinLines, kfi_point.ThinLines);
             config.SaveChangedSetting(section_name, $"Top{index_key}", _defaultKfiPoint.Top, kfi_point.Top);

@@ -106,7 +106,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             kfi_point.SmoothObjects = config.GetSetting(section_name, "SmoothObjects" + index_str, _defaultKfiPoint.SmoothObjects);
             // The cast to IList<string> selects the list overload of GetSetting for the shape
             // array.
-            kfi_point.TemplateShapeArray = config.GetSetting(section_name, "TemplateShapeArray" + index_str, (IList<string>)_defaultKfiPoint.TemplateShapeArray);
+            kfi_point.TemplateShapeArray = config.GetSetting(section_name, "TemplateShapeArray" + index_str, _defaultKfiPoint.TemplateShapeArray);
             kfi_point.ThickenLines = config.GetSetting(section_name, "ThickenLines" + index_str, _defaultKfiPoint.ThickenLines);
             kfi_point.ThinLines = config.GetSetting(section_name, "ThinLines" + index_str, _defaultKfiPoint.ThinLines);
             kfi_point.UseBarcodeMask = config.GetSetting(section_name, "UseBarcodeMask" + index_str, _defaultKfiPoint.UseBarcodeMask);

@@ -114,8 +114,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 .Select(k => plugin_properties[k])
                 .ToList();
 
-            config.SaveChangedSetting(section_name, $"Plugin{type_name}PropertyNames{setting_suffix}", (IList<string>)null, keys);
-            config.SaveChangedSetting(section_name, $"Plugin{type_name}PropertyValues{setting_suffix}", (IList<string>)null, vals);
+            config.SaveChangedSetting(section_name, $"Plugin{type_name}PropertyNames{setting_suffix}", null, keys);
+            config.SaveChangedSetting(section_name, $"Plugin{type_name}PropertyValues{setting_suffix}", null, vals);
 
             return result;
         }
@@ -684,7 +684,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
                 _log.Trace($"Checking if any RedactWordSearch setting upgrades need to be applied. Upgrading from {FormatBuildVersion(parent_meta.BuildVersion)} to {PrimaryMetaSettings.CurrentBuildVersion}");
                 if (parent_meta.BuildVersion < 3241)
                 {
-                    foreach (var line in config.GetSetting(section_name, "RedactWordSearches", (IList<string>)new List<string>()).Where(s=>!string.IsNullOrEmpty(s)))
+                    foreach (var line in config.GetSetting(section_name, "RedactWordSearches", new List<string>()).Where(s=>!string.IsNullOrEmpty(s)))
                     {
                         // split the components
                         var components = line.Split('|');

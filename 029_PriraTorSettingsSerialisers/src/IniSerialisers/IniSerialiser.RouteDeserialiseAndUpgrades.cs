@@ -197,8 +197,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             route.RecognitionRotate = config.GetSetting(section_name, "RecognitionRotate", _defaultRoute.RecognitionRotate);
             // The cast picks the list overload of GetSetting so the value is read as a list of
             // strings rather than a single string.
-            route.RecognitionRoutes = config.GetSetting(section_name, "RecognitionRoutes", (IList<string>)_defaultRoute.RecognitionRoutes);
-            route.RecognitionRouteUids = config.GetSetting(section_name, "RecognitionRouteUids", (IList<string>)_defaultRoute.RecognitionRouteUids);
+            route.RecognitionRoutes = config.GetSetting(section_name, "RecognitionRoutes", _defaultRoute.RecognitionRoutes);
+            route.RecognitionRouteUids = config.GetSetting(section_name, "RecognitionRouteUids", _defaultRoute.RecognitionRouteUids);
             #endregion
             
             #region General Settings
@@ -226,7 +226,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             #region Route Schedules
             route.RouteScheduleMode = (RouteScheduleTimeModes)config.GetSetting(section_name, "RouteScheduleMode",
                 (int)_defaultRoute.RouteScheduleMode);
-            route.RouteSchedules = config.GetSetting(section_name, "RouteSchedules", (IList<string>)_defaultRoute.RouteSchedules);
+            route.RouteSchedules = config.GetSetting(section_name, "RouteSchedules", _defaultRoute.RouteSchedules);
             #endregion
 
             #region Text File Import

@@ -147,8 +147,8 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.SaveChangedSetting(routeSectionName, "RecognitionRotate", _defaultRoute.RecognitionRotate, route.RecognitionRotate);
 			// The cast to IList<string> picks the list overload of SaveChangedSetting for both the
 			// default and the route value.
-			config.SaveChangedSetting(routeSectionName, "RecognitionRoutes", (IList<string>)_defaultRoute.RecognitionRoutes, (IList<string>)route.RecognitionRoutes);
-			config.SaveChangedSetting(routeSectionName, "RecognitionRouteUids", (IList<string>)_defaultRoute.RecognitionRouteUids, (IList<string>)route.RecognitionRouteUids);
+			config.SaveChangedSetting(routeSectionName, "RecognitionRoutes", _defaultRoute.RecognitionRoutes, route.RecognitionRoutes);
+			config.SaveChangedSetting(routeSectionName, "RecognitionRouteUids", _defaultRoute.RecognitionRouteUids, route.RecognitionRouteUids);
 			config.SaveChangedSetting(routeSectionName, "RemoveExtraSeparators", _defaultRoute.RemoveExtraSeparators, route.RemoveExtraSeparators);
 			config.SaveChangedSetting(routeSectionName, "RemoveSubDirs", _defaultRoute.RemoveSubDirs, route.RemoveSubDirs);
 			config.SaveChangedSetting(routeSectionName, "ReorderPages", (int)_defaultRoute.ReorderPages, (int)route.ReorderPages);
@@ -161,7 +161,7 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			config.SaveChangedSetting(routeSectionName, "RouteScheduleMode", (int)_defaultRoute.RouteScheduleMode, (int)route.RouteScheduleMode);
 			// Schedules are cast to IList<string> so they go through the list overload, as the
 			// recognition route lists do.
-			config.SaveChangedSetting(routeSectionName, "RouteSchedules", (IList<string>)_defaultRoute.RouteSchedules, (IList<string>)route.RouteSchedules);
+			config.SaveChangedSetting(routeSectionName, "RouteSchedules", _defaultRoute.RouteSchedules, route.RouteSchedules);
 			IConfigFileExtensions.SaveChangedPathSetting(config, routeSectionName, "RoutingImportedTextFileName", _defaultRoute.RoutingImportedTextFileName, route.RoutingImportedTextFileName);
 			// Routing rules are serialised as a nested part under the route section, and their
 			// result is merged into the returned result.

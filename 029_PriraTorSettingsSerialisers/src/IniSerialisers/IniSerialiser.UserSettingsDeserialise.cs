@@ -142,20 +142,20 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
 			user_settings.PagesToScanDefault = config.GetSetting(section_name, "DefaultPagesToScan", _defaultUserSettings.PagesToScanDefault);
 			// The cast to IList<string> picks the list overload of GetSetting for the default
 			// value.
-			user_settings.PluginAvailableInterfaces = config.GetSetting(section_name, "PluginAvailableInterfaces", (IList<string>)_defaultUserSettings.PluginAvailableInterfaces);
-			user_settings.PluginFileDates = config.GetSetting(section_name, "PluginFileDates", (IList<string>)_defaultUserSettings.PluginFileDates);
-			user_settings.PluginFileNames = config.GetSetting(section_name, "PluginFileNames", (IList<string>)_defaultUserSettings.PluginFileNames);
+			user_settings.PluginAvailableInterfaces = config.GetSetting(section_name, "PluginAvailableInterfaces", _defaultUserSettings.PluginAvailableInterfaces);
+			user_settings.PluginFileDates = config.GetSetting(section_name, "PluginFileDates", _defaultUserSettings.PluginFileDates);
+			user_settings.PluginFileNames = config.GetSetting(section_name, "PluginFileNames", _defaultUserSettings.PluginFileNames);
 			user_settings.PreviousDocumentIdentifierForDay = config.GetSetting(section_name, "PreviousDocumentIdentifierForDay", _defaultUserSettings.PreviousDocumentIdentifierForDay);
 			user_settings.ProblemImageFolder = config.GetPathSetting(section_name, "ProblemImageFolder", _defaultUserSettings.ProblemImageFolder);
 			// The key spelling "PromptToCreateKfiAndUPLOAD" differs from the property name and
 			// must be kept exactly as it is for existing files.
 			user_settings.PromptToCreateKfiAndUpload = config.GetSetting(section_name, "PromptToCreateKfiAndUPLOAD", _defaultUserSettings.PromptToCreateKfiAndUpload);
-			user_settings.RecentFiles = config.GetSetting(section_name, "RecentFiles", (IList<string>)_defaultUserSettings.RecentFiles);
+			user_settings.RecentFiles = config.GetSetting(section_name, "RecentFiles", _defaultUserSettings.RecentFiles);
 			user_settings.RecentFilesToShow = config.GetSetting(section_name, "RecentFilesToShow", _defaultUserSettings.RecentFilesToShow);
 			user_settings.ReportingPassword = config.GetEncryptedSetting(section_name, "ReportingModule", _defaultUserSettings.ReportingPassword);
-			user_settings.ResultsFormDataGridColumnWidths = config.GetSetting(section_name, "ResultsFormDataGridColumnWidths", (IList<string>)_defaultUserSettings.ResultsFormDataGridColumnWidths);
-			user_settings.ResultsFormGroupGridColumnWidths = config.GetSetting(section_name, "ResultsFormGroupGridColumnWidths", (IList<string>)_defaultUserSettings.ResultsFormGroupGridColumnWidths);
-			user_settings.ResultsFormRegoGridColumnWidths = config.GetSetting(section_name, "ResultsFormRegoGridColumnWidths", (IList<string>)_defaultUserSettings.ResultsFormRegoGridColumnWidths);
+			user_settings.ResultsFormDataGridColumnWidths = config.GetSetting(section_name, "ResultsFormDataGridColumnWidths", _defaultUserSettings.ResultsFormDataGridColumnWidths);
+			user_settings.ResultsFormGroupGridColumnWidths = config.GetSetting(section_name, "ResultsFormGroupGridColumnWidths", _defaultUserSettings.ResultsFormGroupGridColumnWidths);
+			user_settings.ResultsFormRegoGridColumnWidths = config.GetSetting(section_name, "ResultsFormRegoGridColumnWidths", _defaultUserSettings.ResultsFormRegoGridColumnWidths);
 			user_settings.RoutingAbortAttachLog = config.GetSetting(section_name, "RoutingAbortAttachLog", _defaultUserSettings.RoutingAbortAttachLog);
 			user_settings.RoutingAbortEmailAddress = config.GetSetting(section_name, "RoutingAbortEmailAddress", _defaultUserSettings.RoutingAbortEmailAddress);
 			user_settings.RoutingEmailOnAbort = config.GetSetting(section_name, "RoutingEmailOnAbort", _defaultUserSettings.RoutingEmailOnAbort);
