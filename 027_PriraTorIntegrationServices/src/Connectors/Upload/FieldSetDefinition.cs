@@ -246,7 +246,7 @@ namespace PriraTor.IntegrationServices.Connectors.Upload
 			FieldSetDefinition clone = (FieldSetDefinition)this.MemberwiseClone();
 
       // A null Templates stays null in the clone.
-      clone.Templates = (FieldTemplates)Templates?.DeepClone();
+      clone.Templates = Templates?.DeepClone();
 
 			if (_items != null)
 				clone._items = _items?.Select(kvp => kvp.Value.DeepClone()).ToDictionary(item => item.Name, StringComparer.CurrentCultureIgnoreCase);
