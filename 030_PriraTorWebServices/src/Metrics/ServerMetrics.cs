@@ -37,7 +37,7 @@ namespace PriraTor.WebServices.Metrics
 		public TimeSpan AverageTimePerCall {
 			get {
 				if (Counter.NumberOfRequests > 0 && Counter.ElapsedTicks > 0) {
-					return TimeSpan.FromTicks(Convert.ToInt64(Math.Round((decimal) Counter.ElapsedTicks / (decimal) Counter.NumberOfRequests, MidpointRounding.AwayFromZero)));
+					return TimeSpan.FromTicks(Convert.ToInt64(Math.Round((decimal) Counter.ElapsedTicks / Counter.NumberOfRequests, MidpointRounding.AwayFromZero)));
 				} else {
 					return TimeSpan.Zero;
 				}
