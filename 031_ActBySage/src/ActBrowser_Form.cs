@@ -201,11 +201,11 @@ namespace ActBySage
 								if (match)
 								{
 									rowCount = Act_DataGrid.Rows.Add();
-									Act_DataGrid.Rows[rowCount].Cells["lastname"].Value = (string) contactList_[i].LastName;
-									Act_DataGrid.Rows[rowCount].Cells["firstname"].Value = (string) contactList_[i].FirstName;
-									Act_DataGrid.Rows[rowCount].Cells["company"].Value = (string) contactList_[i].Company;
-									Act_DataGrid.Rows[rowCount].Cells["fullname"].Value = (string) contactList_[i].FullName;
-									Act_DataGrid.Rows[rowCount].Cells["guid"].Value = (string) contactList_[i].ID.ToString();
+									Act_DataGrid.Rows[rowCount].Cells["lastname"].Value = contactList_[i].LastName;
+									Act_DataGrid.Rows[rowCount].Cells["firstname"].Value = contactList_[i].FirstName;
+									Act_DataGrid.Rows[rowCount].Cells["company"].Value = contactList_[i].Company;
+									Act_DataGrid.Rows[rowCount].Cells["fullname"].Value = contactList_[i].FullName;
+									Act_DataGrid.Rows[rowCount].Cells["guid"].Value = contactList_[i].ID.ToString();
 								}
 							}
 						}
@@ -225,8 +225,8 @@ namespace ActBySage
 								if (groupList_[i].Name.ToLower().StartsWith(search_text) | wildcard & groupList_[i].Name.ToLower().Contains(search_text))
 								{
 									rowCount = Act_DataGrid.Rows.Add();
-									Act_DataGrid.Rows[rowCount].Cells["group"].Value = (string) groupList_[i].Name;
-									Act_DataGrid.Rows[rowCount].Cells["guid"].Value = (string) groupList_[i].ID.ToString();
+									Act_DataGrid.Rows[rowCount].Cells["group"].Value = groupList_[i].Name;
+									Act_DataGrid.Rows[rowCount].Cells["guid"].Value = groupList_[i].ID.ToString();
 								}
 							}
 						}

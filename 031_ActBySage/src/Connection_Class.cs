@@ -35,9 +35,9 @@ namespace ActBySage
             bool result;
             try
             {
-                bool flag = false;
+                bool succeeded = false;
                 var connected = false;
-                var flag3 = true;
+                var canLogOn = true;
                 var newCredentials = new Credentials_Struct();
 
                 // Parameter IDs are matched case-sensitively, because CompareString is called with
@@ -87,7 +87,7 @@ namespace ActBySage
                         pluginLog_.LogPluginMessage("Using existing connection.",
                                             PluginDebugLevel.Basic);
                         connected = true;
-                        flag = true;
+                        succeeded = true;
                     }
                     else
                     {
@@ -102,13 +102,13 @@ namespace ActBySage
                 }
 
                 // The login form is shown only when no session is reused and no username was
-                // configured. Cancelling it sets flag3 to false, which skips the database check
+                // configured. Cancelling it sets canLogOn to false, which skips the database check
                 // and the logon. The host and database still come from the parameters.
                 if (!connected & string.IsNullOrEmpty(newCredentials.Username))
                 {
                     var login = new ActLogin_Form();
                     login.ShowDialog();
-                    flag3 = login.DialogResult == DialogResult.OK;
+                    canLogOn = login.DialogResult == DialogResult.OK;
                     newCredentials.Username = login.Username_Text.Text;
                     newCredentials.Password = login.Password_Text.Text;
                     login.Dispose();
@@ -116,29 +116,29 @@ namespace ActBySage
 
                 // Host and database are passed by ref, so this check may replace them with the
                 // values used for the logon and stored in _lastCredentials.
-                if (flag3 & !ActConnector.DoesDatabaseExist(ref newCredentials.Host, ref newCredentials.Database))
+                if (canLogOn & !ActConnector.DoesDatabaseExist(ref newCredentials.Host, ref newCredentials.Database))
                 {
                     PluginLog.LogUserErrorMessage("Failed to verify database exists!");
-                    flag3 = false;
+                    canLogOn = false;
                 }
 
-                // When a session is reused, connected is true and LogOn is not attempted. flag is
+                // When a session is reused, connected is true and LogOn is not attempted. succeeded is
                 // already true from the reuse branch.
-                if (flag3 && !connected && ActConnector.LogOn(newCredentials.Username, newCredentials.Password, newCredentials.Host, newCredentials.Database))
+                if (canLogOn && !connected && ActConnector.LogOn(newCredentials.Username, newCredentials.Password, newCredentials.Host, newCredentials.Database))
                 {
                     pluginLog_.LogPluginMessage("Successfully connected to database " + newCredentials.Database, PluginDebugLevel.Verbose);
-                    flag = true;
+                    succeeded = true;
                 }
 
-                if (flag)
+                if (succeeded)
                 {
                     // Credentials are stored only after success, so a failed attempt never counts
                     // as a match on the next call.
                     _lastCredentials = newCredentials;
                 }
 
-                IsConnected = flag;
-                result = flag;
+                IsConnected = succeeded;
+                result = succeeded;
             }
             catch (global::System.Exception ex)
             {
@@ -297,8 +297,7 @@ namespace ActBySage
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var saveException = ex;
-                Interaction.MsgBox(saveException.Message);
+                Interaction.MsgBox(ex.Message);
                 ProjectData.ClearProjectError();
             }
         }

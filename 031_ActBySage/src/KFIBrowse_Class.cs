@@ -75,8 +75,7 @@ namespace ActBySage
         {
             get
             {
-                var className = kfiParameters_;
-                return className;
+                return kfiParameters_;
             }
         }
 

@@ -51,8 +51,7 @@ namespace ActBySage
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var saveException = ex;
-                Connection.PluginLog.LogPluginMessage("Output_Class Error: " + saveException.Message, PluginDebugLevel.Normal);
+                Connection.PluginLog.LogPluginMessage("Output_Class Error: " + ex.Message, PluginDebugLevel.Normal);
                 ProjectData.ClearProjectError();
             }
         }

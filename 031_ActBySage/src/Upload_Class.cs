@@ -51,7 +51,7 @@ namespace ActBySage
             string titleValue;
             string regardingValue;
             string detailsValue;
-            bool flag;
+            bool uploaded;
             bool result;
 
             try
@@ -89,18 +89,16 @@ namespace ActBySage
                 }
                 // The argument order differs from the field declaration order: tab is passed last
                 // here but declared second.
-                flag = Connection.ActConnector.UploadDocument(document_path, entityGuidValue, titleValue, regardingValue, detailsValue, tabValue);
-                if (flag)
+                uploaded = Connection.ActConnector.UploadDocument(document_path, entityGuidValue, titleValue, regardingValue, detailsValue, tabValue);
+                if (uploaded)
                 {
-                    var statusProvider1 = upload_status;
-                    statusProvider1.IncrementStatus("Upload success");
+                    upload_status.IncrementStatus("Upload success");
                 }
                 else
                 {
-                    var statusProvider2 = upload_status;
-                    statusProvider2.IncrementStatus("Upload failed");
+                    upload_status.IncrementStatus("Upload failed");
                 }
-                result = flag;
+                result = uploaded;
             }
             catch (global::System.Exception ex)
             {
@@ -117,8 +115,7 @@ namespace ActBySage
         {
             get
             {
-                var className = uploadParameters_;
-                return className;
+                return uploadParameters_;
             }
         }
 
@@ -178,8 +175,7 @@ namespace ActBySage
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var saveException = ex;
-                Connection.PluginLog.LogPluginMessage("Upload_Class Error: " + saveException.Message, PluginDebugLevel.Normal);
+                Connection.PluginLog.LogPluginMessage("Upload_Class Error: " + ex.Message, PluginDebugLevel.Normal);
                 ProjectData.ClearProjectError();
             }
         }
