@@ -951,7 +951,7 @@ namespace LaserfichePlugin
         {
             if (entry != null && entry is ILFEntry)
             {
-                ((ILFEntry)((object)entry)).Dispose();
+                ((ILFEntry)entry).Dispose();
                 entry = default(T);
             }
         }

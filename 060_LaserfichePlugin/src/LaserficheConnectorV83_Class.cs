@@ -771,7 +771,7 @@ namespace LaserfichePlugin
 									}
 									if (field.ValidatedValues.Length > 1)
 									{
-										lf_field_data.set_Field(field.Name, (object)field.ValidatedValues);
+										lf_field_data.set_Field(field.Name, field.ValidatedValues);
 									}
 								}
 							}
@@ -1347,17 +1347,16 @@ namespace LaserfichePlugin
 					// are not checked.
 					if (!Regex.IsMatch(value, "^(?:" + field.Regex + ")$"))
 					{
-						string str2;
+						string message;
 						if (String.IsNullOrEmpty(field.RegexError))
 						{
-							object[] args = new object[] { field.Name };
-							str2 = String.Format("Field {0} has a constraint that must be met before the index card can be assigned to a document. If you do not know what the contraint is, you should contact your Laserfiche administrator.", args);
-							throw new Exception(str2);
+							message = String.Format("Field {0} has a constraint that must be met before the index card can be assigned to a document. If you do not know what the contraint is, you should contact your Laserfiche administrator.", field.Name);
+							throw new Exception(message);
 						}
 						else
 						{
-							str2 = field.RegexError;
-							throw new Exception(str2);
+							message = field.RegexError;
+							throw new Exception(message);
 						}
 					}
 				}

@@ -1135,7 +1135,7 @@ namespace LaserfichePlugin
                 // are left untouched.
                 if (entry is ILFEntry)
                 {
-                    ((ILFEntry)((object)entry)).Dispose();
+                    ((ILFEntry)entry).Dispose();
                     entry = default(T);
                 }
             }

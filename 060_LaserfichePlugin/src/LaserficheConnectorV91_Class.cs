@@ -76,7 +76,7 @@ namespace LaserfichePlugin
 			{
 				Array.Resize(
                              ref strReturnValue,
-                             checked(unchecked(strReturnValue.Length) + 1));
+                             strReturnValue.Length + 1);
 				strReturnValue[strReturnValue.GetUpperBound(0)] = link_type.SourceName;
 			}
 			
@@ -266,7 +266,7 @@ namespace LaserfichePlugin
 					{
 						// The array grows by one element per item. checked throws
 						// OverflowException rather than wrapping past int.MaxValue.
-						Array.Resize(ref items, checked(unchecked(items.Length) + 1));
+						Array.Resize(ref items, items.Length + 1);
 						items[items.GetUpperBound(0)] = item;
 					}
 				}
@@ -1049,7 +1049,7 @@ namespace LaserfichePlugin
         	// A value of any other type is left untouched and is not cleared.
         	if (entry != null && entry is ILFEntry)
         	{
-				((ILFEntry)(object)entry).Dispose();
+				((ILFEntry)entry).Dispose();
 				entry = default(T);        		         		
         	}
         }
@@ -1198,7 +1198,7 @@ namespace LaserfichePlugin
             string[] ret = new string[0];
             foreach (LFVolume volume in volumes)
             {
-                Array.Resize(ref ret, checked(unchecked(ret.Length) + 1));
+                Array.Resize(ref ret, ret.Length + 1);
                 ret[ret.GetUpperBound(0)] = volume.Name;
             }
             volumes.Dispose();
@@ -1217,9 +1217,9 @@ namespace LaserfichePlugin
                 // and matching order.
                 if (! tag.IsSecure)
                 {
-                    Array.Resize(ref tag_names, checked(unchecked(tag_names.Length) + 1));
+                    Array.Resize(ref tag_names, tag_names.Length + 1);
                     tag_names[tag_names.GetUpperBound(0)] = tag.Name;
-                    Array.Resize(ref descriptions, checked(unchecked(descriptions.Length) + 1));
+                    Array.Resize(ref descriptions, descriptions.Length + 1);
                     descriptions[descriptions.GetUpperBound(0)] = tag.Description;
                 }
             }
@@ -1233,7 +1233,7 @@ namespace LaserfichePlugin
             string[] ret = new string[0];
             foreach (ILFTemplate template in templates)
             {
-                Array.Resize(ref ret, checked(unchecked(ret.Length) + 1));
+                Array.Resize(ref ret, ret.Length + 1);
                 ret[ret.GetUpperBound(0)] = template.Name;
             }
             templates.Dispose();
