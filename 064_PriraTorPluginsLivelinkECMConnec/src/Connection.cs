@@ -1084,7 +1084,7 @@ namespace PriraTor.Plugins.LivelinkECM.Connectors.WebServices
             ret_value.Gif = "";
 
             // Document
-            if ((int)ret_value.SubType == 144)
+            if (ret_value.SubType == NodeTypes.Document)
             {
                 ret_value.VersionNum = (int)node.VersionInfo.VersionNum;
                 ret_value.UsesAdvancedVersioning = node.VersionInfo.AdvancedVersionControl;
