@@ -1,6 +1,7 @@
-// The DMDataSet members that DMDataSet.cs, .2 and .3 name but no file holds: the table classes (all of
-// them for the schema code; the columns, rows and row members only of the tables the connector uses,
-// as the connector uses them), the remaining table properties, SchemaChanged and GetTypedDataSetSchema.
+// The DMDataSet members that DMDataSet.cs, DMDataSet.Serialization.cs and DMDataSet.Initialization.cs name
+// but no file holds: the table classes (all of them for the schema code; the columns, rows and row members
+// only of the tables the connector uses, as the connector uses them), the remaining table properties,
+// SchemaChanged and GetTypedDataSetSchema.
 namespace Mitanor.Connectors.V51.MitanorDMWS {
 
     public partial class DMDataSet {

@@ -13,10 +13,10 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         public event GetParentReplicationInstructionsCompletedEventHandler GetParentReplicationInstructionsCompleted {
             // A handler added twice is called twice per completion and needs two removals. Adding
             // null leaves the list unchanged.
-            add { bl += value; }
+            add { getParentReplicationInstructionsCompleted += value; }
             // Removal drops the last matching occurrence. Removing a handler that was never added
             // does nothing and does not throw.
-            remove { bl -= value; }
+            remove { getParentReplicationInstructionsCompleted -= value; }
         }
         
         /// <summary>
@@ -24,28 +24,28 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// the numbered overload must subscribe here to hear about its completion.
         /// </summary>
         public event GetParentReplicationInstructions1CompletedEventHandler GetParentReplicationInstructions1Completed {
-            add { bm += value; }
-            remove { bm -= value; }
+            add { getParentReplicationInstructions1Completed += value; }
+            remove { getParentReplicationInstructions1Completed -= value; }
         }
         
         public event GetReplicationToSlaveCompletedEventHandler GetReplicationToSlaveCompleted {
-            add { bn += value; }
-            remove { bn -= value; }
+            add { getReplicationToSlaveCompleted += value; }
+            remove { getReplicationToSlaveCompleted -= value; }
         }
         
         public event GetReplicationToSlave1CompletedEventHandler GetReplicationToSlave1Completed {
-            add { bo += value; }
-            remove { bo -= value; }
+            add { getReplicationToSlave1Completed += value; }
+            remove { getReplicationToSlave1Completed -= value; }
         }
         
         public event GetReplicationToSlave2CompletedEventHandler GetReplicationToSlave2Completed {
-            add { bp += value; }
-            remove { bp -= value; }
+            add { getReplicationToSlave2Completed += value; }
+            remove { getReplicationToSlave2Completed -= value; }
         }
         
         public event GetReplicationToSlave3CompletedEventHandler GetReplicationToSlave3Completed {
-            add { bq += value; }
-            remove { bq -= value; }
+            add { getReplicationToSlave3Completed += value; }
+            remove { getReplicationToSlave3Completed -= value; }
         }
         
         /// <summary>
@@ -53,38 +53,38 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// alive until the handler is removed.
         /// </summary>
         public event GetTopContainerCompletedEventHandler GetTopContainerCompleted {
-            add { br += value; }
-            remove { br -= value; }
+            add { getTopContainerCompleted += value; }
+            remove { getTopContainerCompleted -= value; }
         }
         
         public event GetTopContainer1CompletedEventHandler GetTopContainer1Completed {
-            add { bs += value; }
-            remove { bs -= value; }
+            add { getTopContainer1Completed += value; }
+            remove { getTopContainer1Completed -= value; }
         }
         
         public event GetTopContainer2CompletedEventHandler GetTopContainer2Completed {
-            add { bt += value; }
-            remove { bt -= value; }
+            add { getTopContainer2Completed += value; }
+            remove { getTopContainer2Completed -= value; }
         }
         
         public event GetTopContainer3CompletedEventHandler GetTopContainer3Completed {
-            add { bu += value; }
-            remove { bu -= value; }
+            add { getTopContainer3Completed += value; }
+            remove { getTopContainer3Completed -= value; }
         }
         
         public event GetContainerDataCompletedEventHandler GetContainerDataCompleted {
-            add { bv += value; }
-            remove { bv -= value; }
+            add { getContainerDataCompleted += value; }
+            remove { getContainerDataCompleted -= value; }
         }
         
         public event GetContainerData1CompletedEventHandler GetContainerData1Completed {
-            add { bw += value; }
-            remove { bw -= value; }
+            add { getContainerData1Completed += value; }
+            remove { getContainerData1Completed -= value; }
         }
         
         public event GetLimitedContainerDataCompletedEventHandler GetLimitedContainerDataCompleted {
-            add { bx += value; }
-            remove { bx -= value; }
+            add { getLimitedContainerDataCompleted += value; }
+            remove { getLimitedContainerDataCompleted -= value; }
         }
         
         /// <summary>
@@ -92,38 +92,38 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// so subscribing to one never delivers the other's completions.
         /// </summary>
         public event GetLimitedContainerData1CompletedEventHandler GetLimitedContainerData1Completed {
-            add { bz += value; }
-            remove { bz -= value; }
+            add { getLimitedContainerData1Completed += value; }
+            remove { getLimitedContainerData1Completed -= value; }
         }
         
         public event GetPropertiesForContainersCompletedEventHandler GetPropertiesForContainersCompleted {
-            add { ca += value; }
-            remove { ca -= value; }
+            add { getPropertiesForContainersCompleted += value; }
+            remove { getPropertiesForContainersCompleted -= value; }
         }
         
         public event GetPropertiesForContainers1CompletedEventHandler GetPropertiesForContainers1Completed {
-            add { cb += value; }
-            remove { cb -= value; }
+            add { getPropertiesForContainers1Completed += value; }
+            remove { getPropertiesForContainers1Completed -= value; }
         }
         
         public event GetContainerContextCompletedEventHandler GetContainerContextCompleted {
-            add { cc += value; }
-            remove { cc -= value; }
+            add { getContainerContextCompleted += value; }
+            remove { getContainerContextCompleted -= value; }
         }
         
         public event GetContainerContext1CompletedEventHandler GetContainerContext1Completed {
-            add { cd += value; }
-            remove { cd -= value; }
+            add { getContainerContext1Completed += value; }
+            remove { getContainerContext1Completed -= value; }
         }
         
         public event GetDocumentReferencesCompletedEventHandler GetDocumentReferencesCompleted {
-            add { ce += value; }
-            remove { ce -= value; }
+            add { getDocumentReferencesCompleted += value; }
+            remove { getDocumentReferencesCompleted -= value; }
         }
         
         public event GetDocumentReferences1CompletedEventHandler GetDocumentReferences1Completed {
-            add { cf += value; }
-            remove { cf -= value; }
+            add { getDocumentReferences1Completed += value; }
+            remove { getDocumentReferences1Completed -= value; }
         }
         
         /// <summary>
@@ -131,38 +131,38 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// using several overloads must subscribe to each event it uses.
         /// </summary>
         public event GetDocumentDataCompletedEventHandler GetDocumentDataCompleted {
-            add { cg += value; }
-            remove { cg -= value; }
+            add { getDocumentDataCompleted += value; }
+            remove { getDocumentDataCompleted -= value; }
         }
         
         public event GetDocumentData1CompletedEventHandler GetDocumentData1Completed {
-            add { ch += value; }
-            remove { ch -= value; }
+            add { getDocumentData1Completed += value; }
+            remove { getDocumentData1Completed -= value; }
         }
         
         public event GetDocumentData2CompletedEventHandler GetDocumentData2Completed {
-            add { ci += value; }
-            remove { ci -= value; }
+            add { getDocumentData2Completed += value; }
+            remove { getDocumentData2Completed -= value; }
         }
         
         public event GetDocumentData3CompletedEventHandler GetDocumentData3Completed {
-            add { cj += value; }
-            remove { cj -= value; }
+            add { getDocumentData3Completed += value; }
+            remove { getDocumentData3Completed -= value; }
         }
         
         public event GetPropertiesForDocumentsCompletedEventHandler GetPropertiesForDocumentsCompleted {
-            add { ck += value; }
-            remove { ck -= value; }
+            add { getPropertiesForDocumentsCompleted += value; }
+            remove { getPropertiesForDocumentsCompleted -= value; }
         }
         
         public event GetPropertiesForDocuments1CompletedEventHandler GetPropertiesForDocuments1Completed {
-            add { cl += value; }
-            remove { cl -= value; }
+            add { getPropertiesForDocuments1Completed += value; }
+            remove { getPropertiesForDocuments1Completed -= value; }
         }
         
         public event GetPropertiesForDocuments2CompletedEventHandler GetPropertiesForDocuments2Completed {
-            add { cm += value; }
-            remove { cm -= value; }
+            add { getPropertiesForDocuments2Completed += value; }
+            remove { getPropertiesForDocuments2Completed -= value; }
         }
     }
 }

@@ -72,12 +72,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// <summary>
         /// This runs when an async call finishes, and arg is the framework's
         /// InvokeCompletedEventArgs. A failed call reports through Error here rather than throwing.
-        /// When bv is null, the result, including any error, is dropped.
+        /// When getContainerDataCompleted is null, the result, including any error, is dropped.
         /// </summary>
         private void OnGetContainerDataOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.getContainerDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new GetContainerDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getContainerDataCompleted(this, new GetContainerDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -138,13 +138,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Results have the same layout as the synchronous call. Nothing is reported when bw is
+        /// Results have the same layout as the synchronous call. Nothing is reported when getContainerData1Completed is
         /// null.
         /// </summary>
         private void OnGetContainerData1OperationCompleted(object arg) {
-            if ((this.bw != null)) {
+            if ((this.getContainerData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new GetContainerData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getContainerData1Completed(this, new GetContainerData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -230,12 +230,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         
         /// <summary>
         /// The completion args carry all seven result slots, with the totals included. Nothing is
-        /// reported when bx is null.
+        /// reported when getLimitedContainerDataCompleted is null.
         /// </summary>
         private void OnGetLimitedContainerDataOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.getLimitedContainerDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new GetLimitedContainerDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getLimitedContainerDataCompleted(this, new GetLimitedContainerDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -314,13 +314,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is reported when bz is null, so a caller that never sets it loses both the
+        /// Nothing is reported when getLimitedContainerData1Completed is null, so a caller that never sets it loses both the
         /// totals and any error.
         /// </summary>
         private void OnGetLimitedContainerData1OperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.getLimitedContainerData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new GetLimitedContainerData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getLimitedContainerData1Completed(this, new GetLimitedContainerData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -351,12 +351,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is reported when ca is null.
+        /// Nothing is reported when getPropertiesForContainersCompleted is null.
         /// </summary>
         private void OnGetPropertiesForContainersOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.getPropertiesForContainersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new GetPropertiesForContainersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForContainersCompleted(this, new GetPropertiesForContainersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -392,12 +392,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is reported when cb is null.
+        /// Nothing is reported when getPropertiesForContainers1Completed is null.
         /// </summary>
         private void OnGetPropertiesForContainers1OperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.getPropertiesForContainers1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new GetPropertiesForContainers1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForContainers1Completed(this, new GetPropertiesForContainers1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -438,12 +438,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is reported when cc is null.
+        /// Nothing is reported when getContainerContextCompleted is null.
         /// </summary>
         private void OnGetContainerContextOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.getContainerContextCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new GetContainerContextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getContainerContextCompleted(this, new GetContainerContextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -487,12 +487,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is reported when cd is null.
+        /// Nothing is reported when getContainerContext1Completed is null.
         /// </summary>
         private void OnGetContainerContext1OperationCompleted(object arg) {
-            if ((this.cd != null)) {
+            if ((this.getContainerContext1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new GetContainerContext1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getContainerContext1Completed(this, new GetContainerContext1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -538,12 +538,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is reported when ce is null.
+        /// Nothing is reported when getDocumentReferencesCompleted is null.
         /// </summary>
         private void OnGetDocumentReferencesOperationCompleted(object arg) {
-            if ((this.ce != null)) {
+            if ((this.getDocumentReferencesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new GetDocumentReferencesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentReferencesCompleted(this, new GetDocumentReferencesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

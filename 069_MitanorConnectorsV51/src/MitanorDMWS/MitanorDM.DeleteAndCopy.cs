@@ -59,13 +59,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         
         /// <summary>
         /// Wraps the framework's completion arguments in AddObject2CompletedEventArgs so that the
-        /// typed result can be read. When q is null nothing is raised, and the result and any error
+        /// typed result can be read. When addObject2Completed is null nothing is raised, and the result and any error
         /// are dropped without notice.
         /// </summary>
         private void OnAddObject2OperationCompleted(object arg) {
-            if ((this.q != null)) {
+            if ((this.addObject2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new AddObject2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addObject2Completed(this, new AddObject2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -102,12 +102,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Same pattern as the AddObject2 completion. Nothing is raised when r is null.
+        /// Same pattern as the AddObject2 completion. Nothing is raised when addObject3Completed is null.
         /// </summary>
         private void OnAddObject3OperationCompleted(object arg) {
-            if ((this.r != null)) {
+            if ((this.addObject3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new AddObject3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addObject3Completed(this, new AddObject3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -150,9 +150,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// cancellation flag and userState, and invokeArgs.Results is not passed on.
         /// </summary>
         private void OnDeleteObjectOperationCompleted(object arg) {
-            if ((this.s != null)) {
+            if ((this.deleteObjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.s(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteObjectCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -183,9 +183,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnDeleteObject1OperationCompleted(object arg) {
-            if ((this.t != null)) {
+            if ((this.deleteObject1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteObject1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -217,9 +217,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnDeleteVersionOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.deleteVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteVersionCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -251,9 +251,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnDeleteVersion1OperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.deleteVersion1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteVersion1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -287,9 +287,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnCancelVersionDeletionOperationCompleted(object arg) {
-            if ((this.w != null)) {
+            if ((this.cancelVersionDeletionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new CancelVersionDeletionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cancelVersionDeletionCompleted(this, new CancelVersionDeletionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnCancelVersionDeletion1OperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.cancelVersionDeletion1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new CancelVersionDeletion1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cancelVersionDeletion1Completed(this, new CancelVersionDeletion1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -354,9 +354,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnCancelDocumentDeletionOperationCompleted(object arg) {
-            if ((this.y != null)) {
+            if ((this.cancelDocumentDeletionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new CancelDocumentDeletionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cancelDocumentDeletionCompleted(this, new CancelDocumentDeletionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -387,9 +387,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnCancelDocumentDeletion1OperationCompleted(object arg) {
-            if ((this.z != null)) {
+            if ((this.cancelDocumentDeletion1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new CancelDocumentDeletion1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.cancelDocumentDeletion1Completed(this, new CancelDocumentDeletion1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -446,12 +446,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is raised when aa is null.
+        /// Nothing is raised when copyDocumentCompleted is null.
         /// </summary>
         private void OnCopyDocumentOperationCompleted(object arg) {
-            if ((this.aa != null)) {
+            if ((this.copyDocumentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new CopyDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.copyDocumentCompleted(this, new CopyDocumentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -499,10 +499,10 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnCopyDocument1OperationCompleted(object arg) {
-            // Nothing is raised when ab is null.
-            if ((this.ab != null)) {
+            // Nothing is raised when copyDocument1Completed is null.
+            if ((this.copyDocument1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ab(this, new CopyDocument1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.copyDocument1Completed(this, new CopyDocument1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -558,12 +558,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Nothing is raised when ac is null. The result is then lost together with any error.
+        /// Nothing is raised when copyDocument2Completed is null. The result is then lost together with any error.
         /// </summary>
         private void OnCopyDocument2OperationCompleted(object arg) {
-            if ((this.ac != null)) {
+            if ((this.copyDocument2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ac(this, new CopyDocument2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.copyDocument2Completed(this, new CopyDocument2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

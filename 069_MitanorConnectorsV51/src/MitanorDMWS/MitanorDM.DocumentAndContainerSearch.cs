@@ -67,9 +67,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// checked below is null, the reply is discarded, including any error it carries.
         /// </summary>
         private void OnGetRenditionFileAsHtmlOperationCompleted(object arg) {
-            if ((this.du != null)) {
+            if ((this.getRenditionFileAsHtmlCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.du(this, new GetRenditionFileAsHtmlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRenditionFileAsHtmlCompleted(this, new GetRenditionFileAsHtmlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -121,9 +121,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// any error are dropped.
         /// </summary>
         private void OnGetRenditionFileAsHtml1OperationCompleted(object arg) {
-            if ((this.dv != null)) {
+            if ((this.getRenditionFileAsHtml1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dv(this, new GetRenditionFileAsHtml1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRenditionFileAsHtml1Completed(this, new GetRenditionFileAsHtml1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -196,9 +196,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// args. If the field checked here is null, nothing is raised.
         /// </summary>
         private void OnSearchDocumentsOperationCompleted(object arg) {
-            if ((this.dw != null)) {
+            if ((this.searchDocumentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dw(this, new SearchDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchDocumentsCompleted(this, new SearchDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -263,9 +263,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// Otherwise the result is discarded.
         /// </summary>
         private void OnSearchDocuments1OperationCompleted(object arg) {
-            if ((this.dx != null)) {
+            if ((this.searchDocuments1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dx(this, new SearchDocuments1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchDocuments1Completed(this, new SearchDocuments1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -331,9 +331,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// ignored.
         /// </summary>
         private void OnSearchRecordsOperationCompleted(object arg) {
-            if ((this.dy != null)) {
+            if ((this.searchRecordsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dy(this, new SearchRecordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchRecordsCompleted(this, new SearchRecordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -397,9 +397,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// field is null.
         /// </summary>
         private void OnSearchRecords1OperationCompleted(object arg) {
-            if ((this.dz != null)) {
+            if ((this.searchRecords1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dz(this, new SearchRecords1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchRecords1Completed(this, new SearchRecords1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -456,9 +456,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// Completion is delivered only when the checked field is non-null.
         /// </summary>
         private void OnSearchContainersOperationCompleted(object arg) {
-            if ((this.ea != null)) {
+            if ((this.searchContainersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ea(this, new SearchContainersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchContainersCompleted(this, new SearchContainersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -514,9 +514,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// Raises SearchContainers1CompletedEventArgs when the checked field is non-null.
         /// </summary>
         private void OnSearchContainers1OperationCompleted(object arg) {
-            if ((this.eb != null)) {
+            if ((this.searchContainers1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eb(this, new SearchContainers1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchContainers1Completed(this, new SearchContainers1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -572,9 +572,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS
         /// Completion is surfaced only when the checked field is non-null.
         /// </summary>
         private void OnSearchFoldersOperationCompleted(object arg) {
-            if ((this.ec != null)) {
+            if ((this.searchFoldersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ec(this, new SearchFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchFoldersCompleted(this, new SearchFoldersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -10,14 +10,14 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
     public partial class MitanorDM : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
-        /// The completion arguments are forwarded only when cf is assigned, so without a handler
+        /// The completion arguments are forwarded only when getDocumentReferences1Completed is assigned, so without a handler
         /// both the result and any error are lost.
         /// </summary>
         private void OnGetDocumentReferences1OperationCompleted(object arg) {
-            if ((this.cf != null)) {
+            if ((this.getDocumentReferences1Completed != null)) {
                 // InvokeAsync always supplies InvokeCompletedEventArgs here, so the cast holds.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new GetDocumentReferences1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentReferences1Completed(this, new GetDocumentReferences1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -85,16 +85,16 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// <summary>
         /// InvokeAsync posts this method through the synchronization context that was current when
         /// the call started, so handlers usually run on the caller's UI thread when there is one.
-        /// When nothing is assigned to cg the outcome is dropped, including any error, so a failed
+        /// When nothing is assigned to getDocumentDataCompleted the outcome is dropped, including any error, so a failed
         /// call passes unnoticed.
         /// </summary>
         private void OnGetDocumentDataOperationCompleted(object arg) {
-            if ((this.cg != null)) {
+            if ((this.getDocumentDataCompleted != null)) {
                 // The cast relies on InvokeAsync always handing InvokeCompletedEventArgs to the
                 // callback. Results is the object array whose first element is the returned data
                 // set, and it is not usable when Error is set.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new GetDocumentDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentDataCompleted(this, new GetDocumentDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -145,13 +145,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when ch is non-null. Otherwise the result and any error are
+        /// The event is raised only when getDocumentData1Completed is non-null. Otherwise the result and any error are
         /// discarded.
         /// </summary>
         private void OnGetDocumentData1OperationCompleted(object arg) {
-            if ((this.ch != null)) {
+            if ((this.getDocumentData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new GetDocumentData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentData1Completed(this, new GetDocumentData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -204,12 +204,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when ci is assigned.
+        /// The event is raised only when getDocumentData2Completed is assigned.
         /// </summary>
         private void OnGetDocumentData2OperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.getDocumentData2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ci(this, new GetDocumentData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentData2Completed(this, new GetDocumentData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -260,12 +260,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when cj is assigned.
+        /// The event is raised only when getDocumentData3Completed is assigned.
         /// </summary>
         private void OnGetDocumentData3OperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.getDocumentData3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cj(this, new GetDocumentData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDocumentData3Completed(this, new GetDocumentData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -299,12 +299,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when ck is assigned.
+        /// The event is raised only when getPropertiesForDocumentsCompleted is assigned.
         /// </summary>
         private void OnGetPropertiesForDocumentsOperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.getPropertiesForDocumentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new GetPropertiesForDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForDocumentsCompleted(this, new GetPropertiesForDocumentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -338,12 +338,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when cl is assigned.
+        /// The event is raised only when getPropertiesForDocuments1Completed is assigned.
         /// </summary>
         private void OnGetPropertiesForDocuments1OperationCompleted(object arg) {
-            if ((this.cl != null)) {
+            if ((this.getPropertiesForDocuments1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new GetPropertiesForDocuments1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForDocuments1Completed(this, new GetPropertiesForDocuments1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -379,12 +379,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when cm is assigned.
+        /// The event is raised only when getPropertiesForDocuments2Completed is assigned.
         /// </summary>
         private void OnGetPropertiesForDocuments2OperationCompleted(object arg) {
-            if ((this.cm != null)) {
+            if ((this.getPropertiesForDocuments2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new GetPropertiesForDocuments2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForDocuments2Completed(this, new GetPropertiesForDocuments2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -419,12 +419,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when cn is assigned.
+        /// The event is raised only when getPropertiesForDocuments3Completed is assigned.
         /// </summary>
         private void OnGetPropertiesForDocuments3OperationCompleted(object arg) {
-            if ((this.cn != null)) {
+            if ((this.getPropertiesForDocuments3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new GetPropertiesForDocuments3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForDocuments3Completed(this, new GetPropertiesForDocuments3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -472,12 +472,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when co is assigned.
+        /// The event is raised only when getVersionDataCompleted is assigned.
         /// </summary>
         private void OnGetVersionDataOperationCompleted(object arg) {
-            if ((this.co != null)) {
+            if ((this.getVersionDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new GetVersionDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVersionDataCompleted(this, new GetVersionDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -524,12 +524,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when cp is assigned.
+        /// The event is raised only when getVersionData1Completed is assigned.
         /// </summary>
         private void OnGetVersionData1OperationCompleted(object arg) {
-            if ((this.cp != null)) {
+            if ((this.getVersionData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new GetVersionData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getVersionData1Completed(this, new GetVersionData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -572,12 +572,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The event is raised only when cq is assigned. Otherwise the outcome is discarded.
+        /// The event is raised only when getRenditionDataCompleted is assigned. Otherwise the outcome is discarded.
         /// </summary>
         private void OnGetRenditionDataOperationCompleted(object arg) {
-            if ((this.cq != null)) {
+            if ((this.getRenditionDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new GetRenditionDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRenditionDataCompleted(this, new GetRenditionDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

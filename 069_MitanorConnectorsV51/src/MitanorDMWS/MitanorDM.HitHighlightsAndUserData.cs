@@ -54,15 +54,15 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Runs when the background call finishes. When `ep` is null the result, including any
+        /// Runs when the background call finishes. When `getHitHighLightInfo3Completed` is null the result, including any
         /// error, is dropped without notice.
         /// </summary>
         private void OnGetHitHighLightInfo3OperationCompleted(object arg) {
-            if ((this.ep != null)) {
+            if ((this.getHitHighLightInfo3Completed != null)) {
                 // `Error` and `Cancelled` are passed through unchanged. Reading the result from
                 // the event args when `Error` is set raises that error instead of returning data.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ep(this, new GetHitHighLightInfo3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHitHighLightInfo3Completed(this, new GetHitHighLightInfo3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -106,12 +106,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `eq` is null, completion of this call is silent.
+        /// When `getHitHighlightedContentUrlCompleted` is null, completion of this call is silent.
         /// </summary>
         private void OnGetHitHighlightedContentUrlOperationCompleted(object arg) {
-            if ((this.eq != null)) {
+            if ((this.getHitHighlightedContentUrlCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eq(this, new GetHitHighlightedContentUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHitHighlightedContentUrlCompleted(this, new GetHitHighlightedContentUrlCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -153,12 +153,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `er` is null, completion of this call is silent.
+        /// When `getHitHighlightedContentUrl1Completed` is null, completion of this call is silent.
         /// </summary>
         private void OnGetHitHighlightedContentUrl1OperationCompleted(object arg) {
-            if ((this.er != null)) {
+            if ((this.getHitHighlightedContentUrl1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.er(this, new GetHitHighlightedContentUrl1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHitHighlightedContentUrl1Completed(this, new GetHitHighlightedContentUrl1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -203,12 +203,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `es` is null, completion of this call is silent.
+        /// When `getUserDataCompleted` is null, completion of this call is silent.
         /// </summary>
         private void OnGetUserDataOperationCompleted(object arg) {
-            if ((this.es != null)) {
+            if ((this.getUserDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.es(this, new GetUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserDataCompleted(this, new GetUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -252,12 +252,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `et` is null, completion of this call is silent.
+        /// When `getUserData1Completed` is null, completion of this call is silent.
         /// </summary>
         private void OnGetUserData1OperationCompleted(object arg) {
-            if ((this.et != null)) {
+            if ((this.getUserData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.et(this, new GetUserData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUserData1Completed(this, new GetUserData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -319,12 +319,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `eu` is null, completion of this call is silent.
+        /// When `getLimitedUserDataCompleted` is null, completion of this call is silent.
         /// </summary>
         private void OnGetLimitedUserDataOperationCompleted(object arg) {
-            if ((this.eu != null)) {
+            if ((this.getLimitedUserDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eu(this, new GetLimitedUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getLimitedUserDataCompleted(this, new GetLimitedUserDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -376,12 +376,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `ev` is null, completion of this call is silent.
+        /// When `getLimitedUserData1Completed` is null, completion of this call is silent.
         /// </summary>
         private void OnGetLimitedUserData1OperationCompleted(object arg) {
-            if ((this.ev != null)) {
+            if ((this.getLimitedUserData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ev(this, new GetLimitedUserData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getLimitedUserData1Completed(this, new GetLimitedUserData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -417,12 +417,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `ew` is null, completion of this call is silent.
+        /// When `getSessionUserCompleted` is null, completion of this call is silent.
         /// </summary>
         private void OnGetSessionUserOperationCompleted(object arg) {
-            if ((this.ew != null)) {
+            if ((this.getSessionUserCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ew(this, new GetSessionUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSessionUserCompleted(this, new GetSessionUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,12 +453,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `ex` is null, completion of this call is silent.
+        /// When `getSessionUser1Completed` is null, completion of this call is silent.
         /// </summary>
         private void OnGetSessionUser1OperationCompleted(object arg) {
-            if ((this.ex != null)) {
+            if ((this.getSessionUser1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ex(this, new GetSessionUser1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSessionUser1Completed(this, new GetSessionUser1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -496,12 +496,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `ey` is null, completion of this call is silent.
+        /// When `getSessionUser2Completed` is null, completion of this call is silent.
         /// </summary>
         private void OnGetSessionUser2OperationCompleted(object arg) {
-            if ((this.ey != null)) {
+            if ((this.getSessionUser2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ey(this, new GetSessionUser2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSessionUser2Completed(this, new GetSessionUser2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -535,12 +535,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `ez` is null, completion of this call is silent.
+        /// When `getSessionUser3Completed` is null, completion of this call is silent.
         /// </summary>
         private void OnGetSessionUser3OperationCompleted(object arg) {
-            if ((this.ez != null)) {
+            if ((this.getSessionUser3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ez(this, new GetSessionUser3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSessionUser3Completed(this, new GetSessionUser3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -571,12 +571,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// When `fa` is null, completion of this call is silent.
+        /// When `getSessionUser4Completed` is null, completion of this call is silent.
         /// </summary>
         private void OnGetSessionUser4OperationCompleted(object arg) {
-            if ((this.fa != null)) {
+            if ((this.getSessionUser4Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fa(this, new GetSessionUser4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSessionUser4Completed(this, new GetSessionUser4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

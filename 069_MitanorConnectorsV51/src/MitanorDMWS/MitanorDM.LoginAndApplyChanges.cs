@@ -12,10 +12,10 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// <remarks/>
         public event TypeExportCompletedEventHandler TypeExportCompleted {
             add {
-                this.fs += value;
+                this.typeExportCompleted += value;
             }
             remove {
-                this.fs -= value;
+                this.typeExportCompleted -= value;
             }
         }
         
@@ -64,11 +64,11 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// no caller.
         /// </summary>
         private void OnLoginOperationCompleted(object arg) {
-            if ((this.a != null)) {
+            if ((this.loginCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are handed on unchanged from the
                 // framework's arguments.
-                this.a(this, new LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginCompleted(this, new LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +95,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnLoginUnifiedOperationCompleted(object arg) {
-            if ((this.b != null)) {
+            if ((this.loginUnifiedCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.b(this, new LoginUnifiedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginUnifiedCompleted(this, new LoginUnifiedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -131,9 +131,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnLoginUnified1OperationCompleted(object arg) {
-            if ((this.c != null)) {
+            if ((this.loginUnified1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c(this, new LoginUnified1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.loginUnified1Completed(this, new LoginUnified1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -162,11 +162,11 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
         private void OnLogoutOperationCompleted(object arg) {
-            if ((this.d != null)) {
+            if ((this.logoutCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // With no return value, plain AsyncCompletedEventArgs is enough. It still carries
                 // Error and Cancelled.
-                this.d(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.logoutCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,10 +197,10 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnLogout1OperationCompleted(object arg) {
-            if ((this.f != null)) {
+            if ((this.logout1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // As with the token-based logout, only error, cancellation and state are reported.
-                this.f(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.logout1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -240,9 +240,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnUserConnectorInfoOperationCompleted(object arg) {
-            if ((this.g != null)) {
+            if ((this.userConnectorInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.g(this, new UserConnectorInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userConnectorInfoCompleted(this, new UserConnectorInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -278,9 +278,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnUserConnectorInfo1OperationCompleted(object arg) {
-            if ((this.h != null)) {
+            if ((this.userConnectorInfo1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.h(this, new UserConnectorInfo1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userConnectorInfo1Completed(this, new UserConnectorInfo1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
         private void OnUserConnectorInfo2OperationCompleted(object arg) {
-            if ((this.i != null)) {
+            if ((this.userConnectorInfo2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.i(this, new UserConnectorInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userConnectorInfo2Completed(this, new UserConnectorInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -359,9 +359,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnUserConnectorInfo3OperationCompleted(object arg) {
-            if ((this.j != null)) {
+            if ((this.userConnectorInfo3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.j(this, new UserConnectorInfo3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.userConnectorInfo3Completed(this, new UserConnectorInfo3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -396,9 +396,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetMitanorSQLConnectionStringOperationCompleted(object arg) {
-            if ((this.k != null)) {
+            if ((this.getMitanorSQLConnectionStringCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.k(this, new GetMitanorSQLConnectionStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMitanorSQLConnectionStringCompleted(this, new GetMitanorSQLConnectionStringCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -432,9 +432,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
         private void OnGetMitanorSQLConnectionString1OperationCompleted(object arg) {
-            if ((this.l != null)) {
+            if ((this.getMitanorSQLConnectionString1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new GetMitanorSQLConnectionString1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getMitanorSQLConnectionString1Completed(this, new GetMitanorSQLConnectionString1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -468,9 +468,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
         private void OnApplyChangesOperationCompleted(object arg) {
-            if ((this.m != null)) {
+            if ((this.applyChangesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new ApplyChangesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.applyChangesCompleted(this, new ApplyChangesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -505,9 +505,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnApplyChanges1OperationCompleted(object arg) {
-            if ((this.n != null)) {
+            if ((this.applyChanges1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new ApplyChanges1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.applyChanges1Completed(this, new ApplyChanges1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -545,9 +545,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnAddObjectOperationCompleted(object arg) {
-            if ((this.o != null)) {
+            if ((this.addObjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new AddObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addObjectCompleted(this, new AddObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -587,9 +587,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnAddObject1OperationCompleted(object arg) {
-            if ((this.p != null)) {
+            if ((this.addObject1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new AddObject1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addObject1Completed(this, new AddObject1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -23,13 +23,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         
         /// <summary>
         /// This runs once the call finishes. InvokeAsync posts it through the synchronization
-        /// context captured when the call started. With no handler attached to ed, the result or
+        /// context captured when the call started. With no handler attached to searchFolders1Completed, the result or
         /// error is dropped without notice.
         /// </summary>
         private void OnSearchFolders1OperationCompleted(object arg) {
-            if ((this.ed != null)) {
+            if ((this.searchFolders1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ed(this, new SearchFolders1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchFolders1Completed(this, new SearchFolders1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -86,13 +86,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// With no handler on ee the completion is dropped. Check Error and Cancelled on the event
+        /// With no handler on searchPartsCompleted the completion is dropped. Check Error and Cancelled on the event
         /// args before reading the results.
         /// </summary>
         private void OnSearchPartsOperationCompleted(object arg) {
-            if ((this.ee != null)) {
+            if ((this.searchPartsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ee(this, new SearchPartsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchPartsCompleted(this, new SearchPartsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -146,12 +146,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Raises ef only if a handler is attached; otherwise the outcome is lost.
+        /// Raises searchParts1Completed only if a handler is attached; otherwise the outcome is lost.
         /// </summary>
         private void OnSearchParts1OperationCompleted(object arg) {
-            if ((this.ef != null)) {
+            if ((this.searchParts1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ef(this, new SearchParts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchParts1Completed(this, new SearchParts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,12 +197,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// With no handler on eg, completion is silent.
+        /// With no handler on searchUsersCompleted, completion is silent.
         /// </summary>
         private void OnSearchUsersOperationCompleted(object arg) {
-            if ((this.eg != null)) {
+            if ((this.searchUsersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eg(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchUsersCompleted(this, new SearchUsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -248,12 +248,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Raises eh only when it has a subscriber.
+        /// Raises searchUsers1Completed only when it has a subscriber.
         /// </summary>
         private void OnSearchUsers1OperationCompleted(object arg) {
-            if ((this.eh != null)) {
+            if ((this.searchUsers1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eh(this, new SearchUsers1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchUsers1Completed(this, new SearchUsers1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -297,12 +297,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// The completion is dropped when ei has no handler.
+        /// The completion is dropped when searchGroupsCompleted has no handler.
         /// </summary>
         private void OnSearchGroupsOperationCompleted(object arg) {
-            if ((this.ei != null)) {
+            if ((this.searchGroupsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ei(this, new SearchGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchGroupsCompleted(this, new SearchGroupsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -347,12 +347,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Raises ej only if subscribed.
+        /// Raises searchGroups1Completed only if subscribed.
         /// </summary>
         private void OnSearchGroups1OperationCompleted(object arg) {
-            if ((this.ej != null)) {
+            if ((this.searchGroups1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ej(this, new SearchGroups1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.searchGroups1Completed(this, new SearchGroups1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -396,12 +396,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// With no handler on ek the result is discarded.
+        /// With no handler on getStoredSearchDataCompleted the result is discarded.
         /// </summary>
         private void OnGetStoredSearchDataOperationCompleted(object arg) {
-            if ((this.ek != null)) {
+            if ((this.getStoredSearchDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ek(this, new GetStoredSearchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStoredSearchDataCompleted(this, new GetStoredSearchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -445,12 +445,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Raises el only when a handler is attached.
+        /// Raises getStoredSearchData1Completed only when a handler is attached.
         /// </summary>
         private void OnGetStoredSearchData1OperationCompleted(object arg) {
-            if ((this.el != null)) {
+            if ((this.getStoredSearchData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.el(this, new GetStoredSearchData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStoredSearchData1Completed(this, new GetStoredSearchData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -493,12 +493,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Without a handler on em the completion is lost.
+        /// Without a handler on getHitHighLightInfoCompleted the completion is lost.
         /// </summary>
         private void OnGetHitHighLightInfoOperationCompleted(object arg) {
-            if ((this.em != null)) {
+            if ((this.getHitHighLightInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.em(this, new GetHitHighLightInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHitHighLightInfoCompleted(this, new GetHitHighLightInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -539,12 +539,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Raises en only if subscribed.
+        /// Raises getHitHighLightInfo1Completed only if subscribed.
         /// </summary>
         private void OnGetHitHighLightInfo1OperationCompleted(object arg) {
-            if ((this.en != null)) {
+            if ((this.getHitHighLightInfo1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.en(this, new GetHitHighLightInfo1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHitHighLightInfo1Completed(this, new GetHitHighLightInfo1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -590,12 +590,12 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         /// <summary>
-        /// Raises eo only when a handler is attached; otherwise the outcome is dropped.
+        /// Raises getHitHighLightInfo2Completed only when a handler is attached; otherwise the outcome is dropped.
         /// </summary>
         private void OnGetHitHighLightInfo2OperationCompleted(object arg) {
-            if ((this.eo != null)) {
+            if ((this.getHitHighLightInfo2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eo(this, new GetHitHighLightInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHitHighLightInfo2Completed(this, new GetHitHighLightInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

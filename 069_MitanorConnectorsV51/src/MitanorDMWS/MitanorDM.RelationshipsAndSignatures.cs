@@ -74,15 +74,15 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnCopyDocument3OperationCompleted(object arg) {
-            // If nothing is attached to ad, the call's outcome, including any error, is dropped
+            // If nothing is attached to copyDocument3Completed, the call's outcome, including any error, is dropped
             // without notice.
-            if ((this.ad != null)) {
+            if ((this.copyDocument3Completed != null)) {
                 // InvokeAsync hands this callback an InvokeCompletedEventArgs, which is what makes
                 // the cast hold.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Errors are not thrown here. They travel in invokeArgs.Error and are seen only by
                 // whoever handles the event.
-                this.ad(this, new CopyDocument3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.copyDocument3Completed(this, new CopyDocument3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -125,11 +125,11 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnDiscontinueRelationshipOperationCompleted(object arg) {
-            if ((this.ae != null)) {
+            if ((this.discontinueRelationshipCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The operation returns nothing, so plain AsyncCompletedEventArgs is enough and
                 // invokeArgs.Results is not read.
-                this.ae(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.discontinueRelationshipCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -170,9 +170,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnDiscontinueRelationship1OperationCompleted(object arg) {
-            if ((this.af != null)) {
+            if ((this.discontinueRelationship1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.af(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.discontinueRelationship1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -207,9 +207,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnChangeContainerParentOperationCompleted(object arg) {
-            if ((this.ag != null)) {
+            if ((this.changeContainerParentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ag(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.changeContainerParentCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -243,9 +243,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnChangeContainerParent1OperationCompleted(object arg) {
-            if ((this.ah != null)) {
+            if ((this.changeContainerParent1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ah(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.changeContainerParent1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -282,9 +282,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnSignVersionOperationCompleted(object arg) {
-            if ((this.ai != null)) {
+            if ((this.signVersionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ai(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.signVersionCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -321,9 +321,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnSignVersion1OperationCompleted(object arg) {
-            if ((this.aj != null)) {
+            if ((this.signVersion1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.signVersion1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +360,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnRemoveSignatureOperationCompleted(object arg) {
-            if ((this.ak != null)) {
+            if ((this.removeSignatureCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeSignatureCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -398,9 +398,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnRemoveSignature1OperationCompleted(object arg) {
-            if ((this.al != null)) {
+            if ((this.removeSignature1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.removeSignature1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -435,9 +435,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnVerifySignatureOperationCompleted(object arg) {
-            if ((this.am != null)) {
+            if ((this.verifySignatureCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.verifySignatureCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -472,9 +472,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnVerifySignature1OperationCompleted(object arg) {
-            if ((this.an != null)) {
+            if ((this.verifySignature1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.verifySignature1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -521,9 +521,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// from there.
         /// </summary>
         private void OnGetStaticDataOperationCompleted(object arg) {
-            if ((this.ao != null)) {
+            if ((this.getStaticDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new GetStaticDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStaticDataCompleted(this, new GetStaticDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -566,11 +566,11 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetStaticData1OperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.getStaticData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results are handed on with the error, so the handler gets both the result and
                 // any failure from the same args.
-                this.ap(this, new GetStaticData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStaticData1Completed(this, new GetStaticData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -12,10 +12,10 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         public event GetRenditionFile1CompletedEventHandler GetRenditionFile1Completed {
             // Combining appends the handler to the invocation list, so handlers run in the order
             // they were added. A handler added twice runs twice, and adding null changes nothing.
-            add { dn += value; }
+            add { getRenditionFile1Completed += value; }
             // Removing takes out only the last matching occurrence. Removing a handler that was
             // never added is silently ignored.
-            remove { dn -= value; }
+            remove { getRenditionFile1Completed -= value; }
         }
         
         /// <remarks/>
@@ -23,8 +23,8 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // Each event keeps its handlers in a separate member. Subscribing to one overload's
             // event, such as the plain or the 1 variant, never delivers completions meant for the
             // other.
-            add { dp += value; }
-            remove { dp -= value; }
+            add { getRenditionFileCompressedCompleted += value; }
+            remove { getRenditionFileCompressedCompleted -= value; }
         }
         
         /// <remarks/>
@@ -32,156 +32,156 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // These accessors take no lock, and the read, combine and write steps are not atomic.
             // Subscribe and unsubscribe from one thread at a time, or a concurrent change can be
             // lost.
-            add { dq += value; }
-            remove { dq -= value; }
+            add { getRenditionFileCompressed1Completed += value; }
+            remove { getRenditionFileCompressed1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRenditionFileByRefCompletedEventHandler GetRenditionFileByRefCompleted {
-            add { dr += value; }
-            remove { dr -= value; }
+            add { getRenditionFileByRefCompleted += value; }
+            remove { getRenditionFileByRefCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRenditionFileByRef1CompletedEventHandler GetRenditionFileByRef1Completed {
-            add { dt += value; }
-            remove { dt -= value; }
+            add { getRenditionFileByRef1Completed += value; }
+            remove { getRenditionFileByRef1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRenditionFileAsHtmlCompletedEventHandler GetRenditionFileAsHtmlCompleted {
-            add { du += value; }
-            remove { du -= value; }
+            add { getRenditionFileAsHtmlCompleted += value; }
+            remove { getRenditionFileAsHtmlCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRenditionFileAsHtml1CompletedEventHandler GetRenditionFileAsHtml1Completed {
-            add { dv += value; }
-            remove { dv -= value; }
+            add { getRenditionFileAsHtml1Completed += value; }
+            remove { getRenditionFileAsHtml1Completed -= value; }
         }
         
         /// <remarks/>
         public event SearchDocumentsCompletedEventHandler SearchDocumentsCompleted {
             // The search events follow the same pattern: each numbered variant is a separate event
             // with its own handler list.
-            add { dw += value; }
-            remove { dw -= value; }
+            add { searchDocumentsCompleted += value; }
+            remove { searchDocumentsCompleted -= value; }
         }
         
         /// <remarks/>
         public event SearchDocuments1CompletedEventHandler SearchDocuments1Completed {
-            add { dx += value; }
-            remove { dx -= value; }
+            add { searchDocuments1Completed += value; }
+            remove { searchDocuments1Completed -= value; }
         }
         
         /// <remarks/>
         public event SearchRecordsCompletedEventHandler SearchRecordsCompleted {
-            add { dy += value; }
-            remove { dy -= value; }
+            add { searchRecordsCompleted += value; }
+            remove { searchRecordsCompleted -= value; }
         }
         
         /// <remarks/>
         public event SearchRecords1CompletedEventHandler SearchRecords1Completed {
-            add { dz += value; }
-            remove { dz -= value; }
+            add { searchRecords1Completed += value; }
+            remove { searchRecords1Completed -= value; }
         }
         
         /// <remarks/>
         public event SearchContainersCompletedEventHandler SearchContainersCompleted {
-            add { ea += value; }
-            remove { ea -= value; }
+            add { searchContainersCompleted += value; }
+            remove { searchContainersCompleted -= value; }
         }
         
         /// <remarks/>
         public event SearchContainers1CompletedEventHandler SearchContainers1Completed {
-            add { eb += value; }
-            remove { eb -= value; }
+            add { searchContainers1Completed += value; }
+            remove { searchContainers1Completed -= value; }
         }
         
         /// <remarks/>
         public event SearchFoldersCompletedEventHandler SearchFoldersCompleted {
-            add { ec += value; }
-            remove { ec -= value; }
+            add { searchFoldersCompleted += value; }
+            remove { searchFoldersCompleted -= value; }
         }
         
         /// <remarks/>
         public event SearchFolders1CompletedEventHandler SearchFolders1Completed {
-            add { ed += value; }
-            remove { ed -= value; }
+            add { searchFolders1Completed += value; }
+            remove { searchFolders1Completed -= value; }
         }
         
         /// <remarks/>
         public event SearchPartsCompletedEventHandler SearchPartsCompleted {
-            add { ee += value; }
-            remove { ee -= value; }
+            add { searchPartsCompleted += value; }
+            remove { searchPartsCompleted -= value; }
         }
         
         /// <remarks/>
         public event SearchParts1CompletedEventHandler SearchParts1Completed {
-            add { ef += value; }
-            remove { ef -= value; }
+            add { searchParts1Completed += value; }
+            remove { searchParts1Completed -= value; }
         }
         
         /// <remarks/>
         public event SearchUsersCompletedEventHandler SearchUsersCompleted {
-            add { eg += value; }
-            remove { eg -= value; }
+            add { searchUsersCompleted += value; }
+            remove { searchUsersCompleted -= value; }
         }
         
         /// <remarks/>
         public event SearchUsers1CompletedEventHandler SearchUsers1Completed {
-            add { eh += value; }
-            remove { eh -= value; }
+            add { searchUsers1Completed += value; }
+            remove { searchUsers1Completed -= value; }
         }
         
         /// <remarks/>
         public event SearchGroupsCompletedEventHandler SearchGroupsCompleted {
-            add { ei += value; }
-            remove { ei -= value; }
+            add { searchGroupsCompleted += value; }
+            remove { searchGroupsCompleted -= value; }
         }
         
         /// <remarks/>
         public event SearchGroups1CompletedEventHandler SearchGroups1Completed {
-            add { ej += value; }
-            remove { ej -= value; }
+            add { searchGroups1Completed += value; }
+            remove { searchGroups1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetStoredSearchDataCompletedEventHandler GetStoredSearchDataCompleted {
-            add { ek += value; }
-            remove { ek -= value; }
+            add { getStoredSearchDataCompleted += value; }
+            remove { getStoredSearchDataCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetStoredSearchData1CompletedEventHandler GetStoredSearchData1Completed {
-            add { el += value; }
-            remove { el -= value; }
+            add { getStoredSearchData1Completed += value; }
+            remove { getStoredSearchData1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetHitHighLightInfoCompletedEventHandler GetHitHighLightInfoCompleted {
             // The four hit-highlight overloads have four independent handler lists. A caller that
             // needs every completion must subscribe to each one.
-            add { em += value; }
-            remove { em -= value; }
+            add { getHitHighLightInfoCompleted += value; }
+            remove { getHitHighLightInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetHitHighLightInfo1CompletedEventHandler GetHitHighLightInfo1Completed {
-            add { en += value; }
-            remove { en -= value; }
+            add { getHitHighLightInfo1Completed += value; }
+            remove { getHitHighLightInfo1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetHitHighLightInfo2CompletedEventHandler GetHitHighLightInfo2Completed {
-            add { eo += value; }
-            remove { eo -= value; }
+            add { getHitHighLightInfo2Completed += value; }
+            remove { getHitHighLightInfo2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetHitHighLightInfo3CompletedEventHandler GetHitHighLightInfo3Completed {
-            add { ep += value; }
-            remove { ep -= value; }
+            add { getHitHighLightInfo3Completed += value; }
+            remove { getHitHighLightInfo3Completed -= value; }
         }
     }
 }

@@ -31,13 +31,13 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// event, the result and any Error are discarded and a failed call passes unnoticed.
         /// </summary>
         private void OnGetPlaceHolderAccounts1OperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.getPlaceHolderAccounts1Completed != null)) {
                 // The base class passes InvokeCompletedEventArgs to this callback, which is what
                 // makes the cast hold.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are forwarded unchanged. The handler
                 // uses UserState to tell apart concurrent calls of the same operation.
-                this.bg(this, new GetPlaceHolderAccounts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPlaceHolderAccounts1Completed(this, new GetPlaceHolderAccounts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -81,9 +81,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         /// The token form raises its own event.
         /// </summary>
         private void OnGetPlaceHolderAccountOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.getPlaceHolderAccountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new GetPlaceHolderAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPlaceHolderAccountCompleted(this, new GetPlaceHolderAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -125,9 +125,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetPlaceHolderAccount1OperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.getPlaceHolderAccount1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new GetPlaceHolderAccount1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPlaceHolderAccount1Completed(this, new GetPlaceHolderAccount1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -159,9 +159,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlaveMultipleOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.getReplicationToSlaveMultipleCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new GetReplicationToSlaveMultipleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getReplicationToSlaveMultipleCompleted(this, new GetReplicationToSlaveMultipleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -200,9 +200,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlaveMultiple1OperationCompleted(object arg) {
-            if ((this.bk != null)) {
+            if ((this.getReplicationToSlaveMultiple1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new GetReplicationToSlaveMultiple1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getReplicationToSlaveMultiple1Completed(this, new GetReplicationToSlaveMultiple1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -231,9 +231,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetParentReplicationInstructionsOperationCompleted(object arg) {
-            if ((this.bl != null)) {
+            if ((this.getParentReplicationInstructionsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bl(this, new GetParentReplicationInstructionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getParentReplicationInstructionsCompleted(this, new GetParentReplicationInstructionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
        
@@ -267,9 +267,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetParentReplicationInstructions1OperationCompleted(object arg) {
-            if ((this.bm != null)) {
+            if ((this.getParentReplicationInstructions1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bm(this, new GetParentReplicationInstructions1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getParentReplicationInstructions1Completed(this, new GetParentReplicationInstructions1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -301,9 +301,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlaveOperationCompleted(object arg) {
-            if ((this.bn != null)) {
+            if ((this.getReplicationToSlaveCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bn(this, new GetReplicationToSlaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getReplicationToSlaveCompleted(this, new GetReplicationToSlaveCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -342,9 +342,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlave1OperationCompleted(object arg) {
-            if ((this.bo != null)) {
+            if ((this.getReplicationToSlave1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bo(this, new GetReplicationToSlave1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getReplicationToSlave1Completed(this, new GetReplicationToSlave1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -379,9 +379,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlave2OperationCompleted(object arg) {
-            if ((this.bp != null)) {
+            if ((this.getReplicationToSlave2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bp(this, new GetReplicationToSlave2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getReplicationToSlave2Completed(this, new GetReplicationToSlave2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -416,9 +416,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetReplicationToSlave3OperationCompleted(object arg) {
-            if ((this.bq != null)) {
+            if ((this.getReplicationToSlave3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bq(this, new GetReplicationToSlave3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getReplicationToSlave3Completed(this, new GetReplicationToSlave3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -455,9 +455,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainerOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.getTopContainerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new GetTopContainerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopContainerCompleted(this, new GetTopContainerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -489,9 +489,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainer1OperationCompleted(object arg) {
-            if ((this.bs != null)) {
+            if ((this.getTopContainer1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bs(this, new GetTopContainer1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopContainer1Completed(this, new GetTopContainer1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -529,9 +529,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainer2OperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.getTopContainer2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new GetTopContainer2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopContainer2Completed(this, new GetTopContainer2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -565,9 +565,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetTopContainer3OperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.getTopContainer3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new GetTopContainer3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getTopContainer3Completed(this, new GetTopContainer3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -40,14 +40,14 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
 		/// goes unnoticed.
 		/// </summary>
 		private void OnGetStaticData2OperationCompleted(object arg) {
-			if ((this.aq != null)) {
+			if ((this.getStaticData2Completed != null)) {
                 // The cast holds because this method is reached only through the delegate that
                 // InvokeAsync calls with an InvokeCompletedEventArgs.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, the error, the cancellation flag and the user state are passed on
                 // unchanged. A server fault or transport error lands in Error instead of being
                 // thrown, and in that case Results holds no usable data set.
-                this.aq(this, new GetStaticData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStaticData2Completed(this, new GetStaticData2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -105,9 +105,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetStaticData3OperationCompleted(object arg) {
-			if ((this.ar != null)) {
+			if ((this.getStaticData3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new GetStaticData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getStaticData3Completed(this, new GetStaticData3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetCategoriesWTResult")]
@@ -137,9 +137,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetCategoriesOperationCompleted(object arg) {
-			if ((this.at != null)) {
+			if ((this.getCategoriesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new GetCategoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCategoriesCompleted(this, new GetCategoriesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -173,9 +173,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetCategories1OperationCompleted(object arg) {
-			if ((this.au != null)) {
+			if ((this.getCategories1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new GetCategories1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCategories1Completed(this, new GetCategories1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetKeywordsWTResult")]
@@ -203,9 +203,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywordsOperationCompleted(object arg) {
-			if ((this.av != null)) {
+			if ((this.getKeywordsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new GetKeywordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getKeywordsCompleted(this, new GetKeywordsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorDMWS/GetKeywords", RequestElementName="GetKeywords", RequestNamespace="http://www.mitanor.com/MitanorDMWS", ResponseElementName="GetKeywordsResponse", ResponseNamespace="http://www.mitanor.com/MitanorDMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -236,9 +236,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywords1OperationCompleted(object arg) {
-			if ((this.aw != null)) {
+			if ((this.getKeywords1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new GetKeywords1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getKeywords1Completed(this, new GetKeywords1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetSignaturesWTResult")]
@@ -268,9 +268,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetSignaturesOperationCompleted(object arg) {
-			if ((this.ax != null)) {
+			if ((this.getSignaturesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new GetSignaturesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSignaturesCompleted(this, new GetSignaturesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorDMWS/GetSignatures", RequestElementName="GetSignatures", RequestNamespace="http://www.mitanor.com/MitanorDMWS", ResponseElementName="GetSignaturesResponse", ResponseNamespace="http://www.mitanor.com/MitanorDMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -302,9 +302,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetSignatures1OperationCompleted(object arg) {
-			if ((this.ay != null)) {
+			if ((this.getSignatures1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new GetSignatures1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSignatures1Completed(this, new GetSignatures1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [return: System.Xml.Serialization.XmlElementAttribute("GetKeywordContextWTResult")]
@@ -332,9 +332,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywordContextOperationCompleted(object arg) {
-			if ((this.az != null)) {
+			if ((this.getKeywordContextCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new GetKeywordContextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getKeywordContextCompleted(this, new GetKeywordContextCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorDMWS/GetKeywordContext", RequestElementName="GetKeywordContext", RequestNamespace="http://www.mitanor.com/MitanorDMWS", ResponseElementName="GetKeywordContextResponse", ResponseNamespace="http://www.mitanor.com/MitanorDMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -364,9 +364,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetKeywordContext1OperationCompleted(object arg) {
-			if ((this.ba != null)) {
+			if ((this.getKeywordContext1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new GetKeywordContext1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getKeywordContext1Completed(this, new GetKeywordContext1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -399,9 +399,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystemsOperationCompleted(object arg) {
-			if ((this.bb != null)) {
+			if ((this.getOtherSystemsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new GetOtherSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOtherSystemsCompleted(this, new GetOtherSystemsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -438,9 +438,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystems1OperationCompleted(object arg) {
-			if ((this.bc != null)) {
+			if ((this.getOtherSystems1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new GetOtherSystems1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOtherSystems1Completed(this, new GetOtherSystems1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -470,9 +470,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystemOperationCompleted(object arg) {
-			if ((this.bd != null)) {
+			if ((this.getOtherSystemCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new GetOtherSystemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOtherSystemCompleted(this, new GetOtherSystemCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -507,9 +507,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetOtherSystem1OperationCompleted(object arg) {
-			if ((this.be != null)) {
+			if ((this.getOtherSystem1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new GetOtherSystem1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOtherSystem1Completed(this, new GetOtherSystem1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>
@@ -541,9 +541,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
 
 		private void OnGetPlaceHolderAccountsOperationCompleted(object arg) {
-			if ((this.bf != null)) {
+			if ((this.getPlaceHolderAccountsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new GetPlaceHolderAccountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPlaceHolderAccountsCompleted(this, new GetPlaceHolderAccountsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         /// <summary>

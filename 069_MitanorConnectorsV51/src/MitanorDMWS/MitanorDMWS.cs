@@ -15,7 +15,7 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             add {
                 // The cast is needed because Delegate.Combine returns the base Delegate type. Both
                 // operands are this handler type or null, so the cast always matches.
-                this.ai = ((SignVersionCompletedEventHandler)(System.Delegate.Combine(this.ai, value)));
+                this.signVersionCompleted = ((SignVersionCompletedEventHandler)(System.Delegate.Combine(this.signVersionCompleted, value)));
             }
             // Remove takes out only the last occurrence of the handler, so a handler added twice
             // must be removed twice to stop it running. Removing a handler that was never added,
@@ -24,7 +24,7 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
                 // Once the last handler is removed, Remove returns null rather than an empty
                 // delegate. Code that raises this event must test the field for null before
                 // invoking it, or the call throws NullReferenceException.
-                this.ai = ((SignVersionCompletedEventHandler)(System.Delegate.Remove(this.ai, value)));
+                this.signVersionCompleted = ((SignVersionCompletedEventHandler)(System.Delegate.Remove(this.signVersionCompleted, value)));
             }
         }
         
@@ -34,10 +34,10 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // SignVersionCompleted does not touch, so a handler must be attached to each event it
             // should hear.
             add {
-                this.aj = ((SignVersion1CompletedEventHandler)(System.Delegate.Combine(this.aj, value)));
+                this.signVersion1Completed = ((SignVersion1CompletedEventHandler)(System.Delegate.Combine(this.signVersion1Completed, value)));
             }
             remove {
-                this.aj = ((SignVersion1CompletedEventHandler)(System.Delegate.Remove(this.aj, value)));
+                this.signVersion1Completed = ((SignVersion1CompletedEventHandler)(System.Delegate.Remove(this.signVersion1Completed, value)));
             }
         }
         
@@ -46,40 +46,40 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // The signature-removal events follow the same add and remove pattern. Each keeps its
             // own list, separate from the signing events.
             add {
-                this.ak = ((RemoveSignatureCompletedEventHandler)(System.Delegate.Combine(this.ak, value)));
+                this.removeSignatureCompleted = ((RemoveSignatureCompletedEventHandler)(System.Delegate.Combine(this.removeSignatureCompleted, value)));
             }
             remove {
-                this.ak = ((RemoveSignatureCompletedEventHandler)(System.Delegate.Remove(this.ak, value)));
+                this.removeSignatureCompleted = ((RemoveSignatureCompletedEventHandler)(System.Delegate.Remove(this.removeSignatureCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event RemoveSignature1CompletedEventHandler RemoveSignature1Completed {
             add {
-                this.al = ((RemoveSignature1CompletedEventHandler)(System.Delegate.Combine(this.al, value)));
+                this.removeSignature1Completed = ((RemoveSignature1CompletedEventHandler)(System.Delegate.Combine(this.removeSignature1Completed, value)));
             }
             remove {
-                this.al = ((RemoveSignature1CompletedEventHandler)(System.Delegate.Remove(this.al, value)));
+                this.removeSignature1Completed = ((RemoveSignature1CompletedEventHandler)(System.Delegate.Remove(this.removeSignature1Completed, value)));
             }
         }
         
         /// <remarks/>
         public event VerifySignatureCompletedEventHandler VerifySignatureCompleted {
             add {
-                this.am = ((VerifySignatureCompletedEventHandler)(System.Delegate.Combine(this.am, value)));
+                this.verifySignatureCompleted = ((VerifySignatureCompletedEventHandler)(System.Delegate.Combine(this.verifySignatureCompleted, value)));
             }
             remove {
-                this.am = ((VerifySignatureCompletedEventHandler)(System.Delegate.Remove(this.am, value)));
+                this.verifySignatureCompleted = ((VerifySignatureCompletedEventHandler)(System.Delegate.Remove(this.verifySignatureCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event VerifySignature1CompletedEventHandler VerifySignature1Completed {
             add {
-                this.an = ((VerifySignature1CompletedEventHandler)(System.Delegate.Combine(this.an, value)));
+                this.verifySignature1Completed = ((VerifySignature1CompletedEventHandler)(System.Delegate.Combine(this.verifySignature1Completed, value)));
             }
             remove {
-                this.an = ((VerifySignature1CompletedEventHandler)(System.Delegate.Remove(this.an, value)));
+                this.verifySignature1Completed = ((VerifySignature1CompletedEventHandler)(System.Delegate.Remove(this.verifySignature1Completed, value)));
             }
         }
         
@@ -88,40 +88,40 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // The four static-data events each write to a different field. Subscribing to one of
             // them adds nothing to the other three lists.
             add {
-                this.ao = ((GetStaticDataCompletedEventHandler)(System.Delegate.Combine(this.ao, value)));
+                this.getStaticDataCompleted = ((GetStaticDataCompletedEventHandler)(System.Delegate.Combine(this.getStaticDataCompleted, value)));
             }
             remove {
-                this.ao = ((GetStaticDataCompletedEventHandler)(System.Delegate.Remove(this.ao, value)));
+                this.getStaticDataCompleted = ((GetStaticDataCompletedEventHandler)(System.Delegate.Remove(this.getStaticDataCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetStaticData1CompletedEventHandler GetStaticData1Completed {
             add {
-                this.ap = ((GetStaticData1CompletedEventHandler)(System.Delegate.Combine(this.ap, value)));
+                this.getStaticData1Completed = ((GetStaticData1CompletedEventHandler)(System.Delegate.Combine(this.getStaticData1Completed, value)));
             }
             remove {
-                this.ap = ((GetStaticData1CompletedEventHandler)(System.Delegate.Remove(this.ap, value)));
+                this.getStaticData1Completed = ((GetStaticData1CompletedEventHandler)(System.Delegate.Remove(this.getStaticData1Completed, value)));
             }
         }
         
         /// <remarks/>
         public event GetStaticData2CompletedEventHandler GetStaticData2Completed {
             add {
-                this.aq = ((GetStaticData2CompletedEventHandler)(System.Delegate.Combine(this.aq, value)));
+                this.getStaticData2Completed = ((GetStaticData2CompletedEventHandler)(System.Delegate.Combine(this.getStaticData2Completed, value)));
             }
             remove {
-                this.aq = ((GetStaticData2CompletedEventHandler)(System.Delegate.Remove(this.aq, value)));
+                this.getStaticData2Completed = ((GetStaticData2CompletedEventHandler)(System.Delegate.Remove(this.getStaticData2Completed, value)));
             }
         }
         
         /// <remarks/>
         public event GetStaticData3CompletedEventHandler GetStaticData3Completed {
             add {
-                this.ar = ((GetStaticData3CompletedEventHandler)(System.Delegate.Combine(this.ar, value)));
+                this.getStaticData3Completed = ((GetStaticData3CompletedEventHandler)(System.Delegate.Combine(this.getStaticData3Completed, value)));
             }
             remove {
-                this.ar = ((GetStaticData3CompletedEventHandler)(System.Delegate.Remove(this.ar, value)));
+                this.getStaticData3Completed = ((GetStaticData3CompletedEventHandler)(System.Delegate.Remove(this.getStaticData3Completed, value)));
             }
         }
         
@@ -130,100 +130,100 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // The category, keyword, signature and keyword-context events below repeat the
             // pattern. Each overload pair keeps two separate lists.
             add {
-                this.at = ((GetCategoriesCompletedEventHandler)(System.Delegate.Combine(this.at, value)));
+                this.getCategoriesCompleted = ((GetCategoriesCompletedEventHandler)(System.Delegate.Combine(this.getCategoriesCompleted, value)));
             }
             remove {
-                this.at = ((GetCategoriesCompletedEventHandler)(System.Delegate.Remove(this.at, value)));
+                this.getCategoriesCompleted = ((GetCategoriesCompletedEventHandler)(System.Delegate.Remove(this.getCategoriesCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetCategories1CompletedEventHandler GetCategories1Completed {
             add {
-                this.au = ((GetCategories1CompletedEventHandler)(System.Delegate.Combine(this.au, value)));
+                this.getCategories1Completed = ((GetCategories1CompletedEventHandler)(System.Delegate.Combine(this.getCategories1Completed, value)));
             }
             remove {
-                this.au = ((GetCategories1CompletedEventHandler)(System.Delegate.Remove(this.au, value)));
+                this.getCategories1Completed = ((GetCategories1CompletedEventHandler)(System.Delegate.Remove(this.getCategories1Completed, value)));
             }
         }
         
         /// <remarks/>
         public event GetKeywordsCompletedEventHandler GetKeywordsCompleted {
             add {
-                this.av = ((GetKeywordsCompletedEventHandler)(System.Delegate.Combine(this.av, value)));
+                this.getKeywordsCompleted = ((GetKeywordsCompletedEventHandler)(System.Delegate.Combine(this.getKeywordsCompleted, value)));
             }
             remove {
-                this.av = ((GetKeywordsCompletedEventHandler)(System.Delegate.Remove(this.av, value)));
+                this.getKeywordsCompleted = ((GetKeywordsCompletedEventHandler)(System.Delegate.Remove(this.getKeywordsCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetKeywords1CompletedEventHandler GetKeywords1Completed {
             add {
-                this.aw = ((GetKeywords1CompletedEventHandler)(System.Delegate.Combine(this.aw, value)));
+                this.getKeywords1Completed = ((GetKeywords1CompletedEventHandler)(System.Delegate.Combine(this.getKeywords1Completed, value)));
             }
             remove {
-                this.aw = ((GetKeywords1CompletedEventHandler)(System.Delegate.Remove(this.aw, value)));
+                this.getKeywords1Completed = ((GetKeywords1CompletedEventHandler)(System.Delegate.Remove(this.getKeywords1Completed, value)));
             }
         }
         
         /// <remarks/>
         public event GetSignaturesCompletedEventHandler GetSignaturesCompleted {
             add {
-                this.ax = ((GetSignaturesCompletedEventHandler)(System.Delegate.Combine(this.ax, value)));
+                this.getSignaturesCompleted = ((GetSignaturesCompletedEventHandler)(System.Delegate.Combine(this.getSignaturesCompleted, value)));
             }
             remove {
-                this.ax = ((GetSignaturesCompletedEventHandler)(System.Delegate.Remove(this.ax, value)));
+                this.getSignaturesCompleted = ((GetSignaturesCompletedEventHandler)(System.Delegate.Remove(this.getSignaturesCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetSignatures1CompletedEventHandler GetSignatures1Completed {
             add {
-                this.ay = ((GetSignatures1CompletedEventHandler)(System.Delegate.Combine(this.ay, value)));
+                this.getSignatures1Completed = ((GetSignatures1CompletedEventHandler)(System.Delegate.Combine(this.getSignatures1Completed, value)));
             }
             remove {
-                this.ay = ((GetSignatures1CompletedEventHandler)(System.Delegate.Remove(this.ay, value)));
+                this.getSignatures1Completed = ((GetSignatures1CompletedEventHandler)(System.Delegate.Remove(this.getSignatures1Completed, value)));
             }
         }
         
         /// <remarks/>
         public event GetKeywordContextCompletedEventHandler GetKeywordContextCompleted {
             add {
-                this.az = ((GetKeywordContextCompletedEventHandler)(System.Delegate.Combine(this.az, value)));
+                this.getKeywordContextCompleted = ((GetKeywordContextCompletedEventHandler)(System.Delegate.Combine(this.getKeywordContextCompleted, value)));
             }
             remove {
-                this.az = ((GetKeywordContextCompletedEventHandler)(System.Delegate.Remove(this.az, value)));
+                this.getKeywordContextCompleted = ((GetKeywordContextCompletedEventHandler)(System.Delegate.Remove(this.getKeywordContextCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetKeywordContext1CompletedEventHandler GetKeywordContext1Completed {
             add {
-                this.ba = ((GetKeywordContext1CompletedEventHandler)(System.Delegate.Combine(this.ba, value)));
+                this.getKeywordContext1Completed = ((GetKeywordContext1CompletedEventHandler)(System.Delegate.Combine(this.getKeywordContext1Completed, value)));
             }
             remove {
-                this.ba = ((GetKeywordContext1CompletedEventHandler)(System.Delegate.Remove(this.ba, value)));
+                this.getKeywordContext1Completed = ((GetKeywordContext1CompletedEventHandler)(System.Delegate.Remove(this.getKeywordContext1Completed, value)));
             }
         }
         
         /// <remarks/>
         public event GetOtherSystemsCompletedEventHandler GetOtherSystemsCompleted {
             add {
-                this.bb = ((GetOtherSystemsCompletedEventHandler)(System.Delegate.Combine(this.bb, value)));
+                this.getOtherSystemsCompleted = ((GetOtherSystemsCompletedEventHandler)(System.Delegate.Combine(this.getOtherSystemsCompleted, value)));
             }
             remove {
-                this.bb = ((GetOtherSystemsCompletedEventHandler)(System.Delegate.Remove(this.bb, value)));
+                this.getOtherSystemsCompleted = ((GetOtherSystemsCompletedEventHandler)(System.Delegate.Remove(this.getOtherSystemsCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetOtherSystems1CompletedEventHandler GetOtherSystems1Completed {
             add {
-                this.bc = ((GetOtherSystems1CompletedEventHandler)(System.Delegate.Combine(this.bc, value)));
+                this.getOtherSystems1Completed = ((GetOtherSystems1CompletedEventHandler)(System.Delegate.Combine(this.getOtherSystems1Completed, value)));
             }
             remove {
-                this.bc = ((GetOtherSystems1CompletedEventHandler)(System.Delegate.Remove(this.bc, value)));
+                this.getOtherSystems1Completed = ((GetOtherSystems1CompletedEventHandler)(System.Delegate.Remove(this.getOtherSystems1Completed, value)));
             }
         }
         
@@ -233,40 +233,40 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // separate fields. Attaching to the plural form does not add the handler to the
             // singular one.
             add {
-                this.bd = ((GetOtherSystemCompletedEventHandler)(System.Delegate.Combine(this.bd, value)));
+                this.getOtherSystemCompleted = ((GetOtherSystemCompletedEventHandler)(System.Delegate.Combine(this.getOtherSystemCompleted, value)));
             }
             remove {
-                this.bd = ((GetOtherSystemCompletedEventHandler)(System.Delegate.Remove(this.bd, value)));
+                this.getOtherSystemCompleted = ((GetOtherSystemCompletedEventHandler)(System.Delegate.Remove(this.getOtherSystemCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetOtherSystem1CompletedEventHandler GetOtherSystem1Completed {
             add {
-                this.be = ((GetOtherSystem1CompletedEventHandler)(System.Delegate.Combine(this.be, value)));
+                this.getOtherSystem1Completed = ((GetOtherSystem1CompletedEventHandler)(System.Delegate.Combine(this.getOtherSystem1Completed, value)));
             }
             remove {
-                this.be = ((GetOtherSystem1CompletedEventHandler)(System.Delegate.Remove(this.be, value)));
+                this.getOtherSystem1Completed = ((GetOtherSystem1CompletedEventHandler)(System.Delegate.Remove(this.getOtherSystem1Completed, value)));
             }
         }
         
         /// <remarks/>
         public event GetPlaceHolderAccountsCompletedEventHandler GetPlaceHolderAccountsCompleted {
             add {
-                this.bf = ((GetPlaceHolderAccountsCompletedEventHandler)(System.Delegate.Combine(this.bf, value)));
+                this.getPlaceHolderAccountsCompleted = ((GetPlaceHolderAccountsCompletedEventHandler)(System.Delegate.Combine(this.getPlaceHolderAccountsCompleted, value)));
             }
             remove {
-                this.bf = ((GetPlaceHolderAccountsCompletedEventHandler)(System.Delegate.Remove(this.bf, value)));
+                this.getPlaceHolderAccountsCompleted = ((GetPlaceHolderAccountsCompletedEventHandler)(System.Delegate.Remove(this.getPlaceHolderAccountsCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetPlaceHolderAccounts1CompletedEventHandler GetPlaceHolderAccounts1Completed {
             add {
-                this.bg = ((GetPlaceHolderAccounts1CompletedEventHandler)(System.Delegate.Combine(this.bg, value)));
+                this.getPlaceHolderAccounts1Completed = ((GetPlaceHolderAccounts1CompletedEventHandler)(System.Delegate.Combine(this.getPlaceHolderAccounts1Completed, value)));
             }
             remove {
-                this.bg = ((GetPlaceHolderAccounts1CompletedEventHandler)(System.Delegate.Remove(this.bg, value)));
+                this.getPlaceHolderAccounts1Completed = ((GetPlaceHolderAccounts1CompletedEventHandler)(System.Delegate.Remove(this.getPlaceHolderAccounts1Completed, value)));
             }
         }
         
@@ -275,20 +275,20 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // GetPlaceHolderAccountCompleted and GetPlaceHolderAccountsCompleted likewise keep
             // separate lists.
             add {
-                this.bh = ((GetPlaceHolderAccountCompletedEventHandler)(System.Delegate.Combine(this.bh, value)));
+                this.getPlaceHolderAccountCompleted = ((GetPlaceHolderAccountCompletedEventHandler)(System.Delegate.Combine(this.getPlaceHolderAccountCompleted, value)));
             }
             remove {
-                this.bh = ((GetPlaceHolderAccountCompletedEventHandler)(System.Delegate.Remove(this.bh, value)));
+                this.getPlaceHolderAccountCompleted = ((GetPlaceHolderAccountCompletedEventHandler)(System.Delegate.Remove(this.getPlaceHolderAccountCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetPlaceHolderAccount1CompletedEventHandler GetPlaceHolderAccount1Completed {
             add {
-                this.bi = ((GetPlaceHolderAccount1CompletedEventHandler)(System.Delegate.Combine(this.bi, value)));
+                this.getPlaceHolderAccount1Completed = ((GetPlaceHolderAccount1CompletedEventHandler)(System.Delegate.Combine(this.getPlaceHolderAccount1Completed, value)));
             }
             remove {
-                this.bi = ((GetPlaceHolderAccount1CompletedEventHandler)(System.Delegate.Remove(this.bi, value)));
+                this.getPlaceHolderAccount1Completed = ((GetPlaceHolderAccount1CompletedEventHandler)(System.Delegate.Remove(this.getPlaceHolderAccount1Completed, value)));
             }
         }
         
@@ -297,20 +297,20 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
             // The replication events use the same rules. Removing the last handler sets the field
             // back to null.
             add {
-                this.bj = ((GetReplicationToSlaveMultipleCompletedEventHandler)(System.Delegate.Combine(this.bj, value)));
+                this.getReplicationToSlaveMultipleCompleted = ((GetReplicationToSlaveMultipleCompletedEventHandler)(System.Delegate.Combine(this.getReplicationToSlaveMultipleCompleted, value)));
             }
             remove {
-                this.bj = ((GetReplicationToSlaveMultipleCompletedEventHandler)(System.Delegate.Remove(this.bj, value)));
+                this.getReplicationToSlaveMultipleCompleted = ((GetReplicationToSlaveMultipleCompletedEventHandler)(System.Delegate.Remove(this.getReplicationToSlaveMultipleCompleted, value)));
             }
         }
         
         /// <remarks/>
         public event GetReplicationToSlaveMultiple1CompletedEventHandler GetReplicationToSlaveMultiple1Completed {
             add {
-                this.bk = ((GetReplicationToSlaveMultiple1CompletedEventHandler)(System.Delegate.Combine(this.bk, value)));
+                this.getReplicationToSlaveMultiple1Completed = ((GetReplicationToSlaveMultiple1CompletedEventHandler)(System.Delegate.Combine(this.getReplicationToSlaveMultiple1Completed, value)));
             }
             remove {
-                this.bk = ((GetReplicationToSlaveMultiple1CompletedEventHandler)(System.Delegate.Remove(this.bk, value)));
+                this.getReplicationToSlaveMultiple1Completed = ((GetReplicationToSlaveMultiple1CompletedEventHandler)(System.Delegate.Remove(this.getReplicationToSlaveMultiple1Completed, value)));
             }
         }
     }

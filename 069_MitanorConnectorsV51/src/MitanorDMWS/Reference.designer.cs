@@ -31,9 +31,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnGetRenditionURL1OperationCompleted(object arg) {
-            if ((this.fr != null)) {
+            if ((this.getRenditionURL1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fr(this, new GetRenditionURL1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRenditionURL1Completed(this, new GetRenditionURL1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -116,9 +116,9 @@ namespace Mitanor.Connectors.V51.MitanorDMWS {
         }
         
         private void OnTypeExportOperationCompleted(object arg) {
-            if ((this.fs != null)) {
+            if ((this.typeExportCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fs(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.typeExportCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

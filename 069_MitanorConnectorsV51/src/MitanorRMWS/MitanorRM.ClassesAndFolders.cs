@@ -32,14 +32,14 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
             // If nothing is subscribed, the result is silently dropped. That includes any fault or
             // cancellation, so callers who need to see errors must attach the handler before
             // starting the call.
-            if ((this.ti != null)) {
+            if ((this.getClass3Completed != null)) {
                 // InvokeAsync always hands back InvokeCompletedEventArgs, so this cast does not
                 // fail for callbacks registered by this class.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. When Error
                 // is set or the call was cancelled, Results must not be read, because the event
                 // args guard access to it.
-                this.ti(this, new GetClass3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClass3Completed(this, new GetClass3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -95,9 +95,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// If no handler is attached, the outcome is discarded.
         /// </summary>
         private void OnGetFolderPartsOperationCompleted(object arg) {
-            if ((this.tj != null)) {
+            if ((this.getFolderPartsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tj(this, new GetFolderPartsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolderPartsCompleted(this, new GetFolderPartsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -151,9 +151,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// see results from the token-based call.
         /// </summary>
         private void OnGetFolderParts1OperationCompleted(object arg) {
-            if ((this.tk != null)) {
+            if ((this.getFolderParts1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tk(this, new GetFolderParts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolderParts1Completed(this, new GetFolderParts1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -199,9 +199,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// If nothing is subscribed, the result and any error from this call are lost.
         /// </summary>
         private void OnGetFolderOperationCompleted(object arg) {
-            if ((this.tl != null)) {
+            if ((this.getFolderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tl(this, new GetFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolderCompleted(this, new GetFolderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,9 +250,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// This only raises GetFolder1Completed.
         /// </summary>
         private void OnGetFolder1OperationCompleted(object arg) {
-            if ((this.tm != null)) {
+            if ((this.getFolder1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tm(this, new GetFolder1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolder1Completed(this, new GetFolder1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +303,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// This raises GetFolder2Completed for the call that matches this user state.
         /// </summary>
         private void OnGetFolder2OperationCompleted(object arg) {
-            if ((this.tn != null)) {
+            if ((this.getFolder2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tn(this, new GetFolder2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolder2Completed(this, new GetFolder2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -362,9 +362,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// GetFolder3WT.
         /// </summary>
         private void OnGetFolder3OperationCompleted(object arg) {
-            if ((this.to != null)) {
+            if ((this.getFolder3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.to(this, new GetFolder3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolder3Completed(this, new GetFolder3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// GetFolder4Completed, not on GetFolder3Completed.
         /// </summary>
         private void OnGetFolder4OperationCompleted(object arg) {
-            if ((this.tp != null)) {
+            if ((this.getFolder4Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tp(this, new GetFolder4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolder4Completed(this, new GetFolder4CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -469,9 +469,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// This raises GetFolder5Completed only.
         /// </summary>
         private void OnGetFolder5OperationCompleted(object arg) {
-            if ((this.tq != null)) {
+            if ((this.getFolder5Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tq(this, new GetFolder5CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolder5Completed(this, new GetFolder5CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -516,9 +516,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// If nothing is subscribed, the contents and any fault are dropped.
         /// </summary>
         private void OnGetFolderContentsOperationCompleted(object arg) {
-            if ((this.tr != null)) {
+            if ((this.getFolderContentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tr(this, new GetFolderContentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolderContentsCompleted(this, new GetFolderContentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -566,9 +566,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// This raises GetFolderContents1Completed only.
         /// </summary>
         private void OnGetFolderContents1OperationCompleted(object arg) {
-            if ((this.ts != null)) {
+            if ((this.getFolderContents1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ts(this, new GetFolderContents1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolderContents1Completed(this, new GetFolderContents1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -615,9 +615,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// This raises GetPartCompleted for the header-based GetPart call.
         /// </summary>
         private void OnGetPartOperationCompleted(object arg) {
-            if ((this.tt != null)) {
+            if ((this.getPartCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tt(this, new GetPartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPartCompleted(this, new GetPartCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -668,9 +668,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS
         /// from the token-based call.
         /// </summary>
         private void OnGetPart1OperationCompleted(object arg) {
-            if ((this.tu != null)) {
+            if ((this.getPart1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tu(this, new GetPart1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPart1Completed(this, new GetPart1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -52,12 +52,12 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// the result and any error are dropped without notice.
         /// </summary>
         private void OnGetClassificationHierarchy1OperationCompleted(object arg) {
-            if ((this.sw != null)) {
+            if ((this.getClassificationHierarchy1Completed != null)) {
                 // The argument is always the InvokeCompletedEventArgs supplied by InvokeAsync.
                 // Results, Error, Cancelled and UserState are copied into the typed event
                 // arguments unchanged.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sw(this, new GetClassificationHierarchy1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassificationHierarchy1Completed(this, new GetClassificationHierarchy1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -101,9 +101,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassificationHierarchy2OperationCompleted(object arg) {
-            if ((this.sx != null)) {
+            if ((this.getClassificationHierarchy2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sx(this, new GetClassificationHierarchy2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassificationHierarchy2Completed(this, new GetClassificationHierarchy2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -147,9 +147,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassificationHierarchy3OperationCompleted(object arg) {
-            if ((this.sy != null)) {
+            if ((this.getClassificationHierarchy3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sy(this, new GetClassificationHierarchy3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassificationHierarchy3Completed(this, new GetClassificationHierarchy3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -190,9 +190,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// When no handler is attached, a failed GetClassContents request raises nothing here.
         /// </summary>
         private void OnGetClassContentsOperationCompleted(object arg) {
-            if ((this.sz != null)) {
+            if ((this.getClassContentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sz(this, new GetClassContentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassContentsCompleted(this, new GetClassContentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -231,9 +231,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetClassContents1OperationCompleted(object arg) {
-            if ((this.ta != null)) {
+            if ((this.getClassContents1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ta(this, new GetClassContents1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassContents1Completed(this, new GetClassContents1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -300,9 +300,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// after the data set.
         /// </summary>
         private void OnGetClassContents2OperationCompleted(object arg) {
-            if ((this.tb != null)) {
+            if ((this.getClassContents2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tb(this, new GetClassContents2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassContents2Completed(this, new GetClassContents2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -363,9 +363,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// set, then the class total and the folder total.
         /// </summary>
         private void OnGetClassContents3OperationCompleted(object arg) {
-            if ((this.tc != null)) {
+            if ((this.getClassContents3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tc(this, new GetClassContents3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassContents3Completed(this, new GetClassContents3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -399,9 +399,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPropertiesForObjectsOperationCompleted(object arg) {
-            if ((this.td != null)) {
+            if ((this.getPropertiesForObjectsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.td(this, new GetPropertiesForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForObjectsCompleted(this, new GetPropertiesForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -436,9 +436,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPropertiesForObjects1OperationCompleted(object arg) {
-            if ((this.te != null)) {
+            if ((this.getPropertiesForObjects1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.te(this, new GetPropertiesForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPropertiesForObjects1Completed(this, new GetPropertiesForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -480,9 +480,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a GetClassCompleted subscriber, the result of the request is discarded.
         /// </summary>
         private void OnGetClassOperationCompleted(object arg) {
-            if ((this.tf != null)) {
+            if ((this.getClassCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tf(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassCompleted(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
 
         private void OnGetClass1OperationCompleted(object arg) {
-            if ((this.tg != null)) {
+            if ((this.getClass1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.tg(this, new GetClass1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClass1Completed(this, new GetClass1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -569,9 +569,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// The result of GetClass2 is forwarded only when a handler is attached.
         /// </summary>
         private void OnGetClass2OperationCompleted(object arg) {
-            if ((this.th != null)) {
+            if ((this.getClass2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.th(this, new GetClass2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClass2Completed(this, new GetClass2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -58,12 +58,12 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Runs once the call ends, whether it succeeded, failed or was cancelled.
         /// </summary>
         private void OnGetFolderConflictingItemListOperationCompleted(object arg) {
-            if ((this.ux != null)) {
+            if ((this.getFolderConflictingItemListCompleted != null)) {
                 // The cast holds because InvokeAsync hands its callback an
                 // InvokeCompletedEventArgs. Error and Cancelled are passed on unchanged, so
                 // receivers must check them before using the result.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ux(this, new GetFolderConflictingItemListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolderConflictingItemListCompleted(this, new GetFolderConflictingItemListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -114,9 +114,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetFolderConflictingItemList1OperationCompleted(object arg) {
-            if ((this.uy != null)) {
+            if ((this.getFolderConflictingItemList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.uy(this, new GetFolderConflictingItemList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFolderConflictingItemList1Completed(this, new GetFolderConflictingItemList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -152,9 +152,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPartConflictingItemListOperationCompleted(object arg) {
-            if ((this.uz != null)) {
+            if ((this.getPartConflictingItemListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.uz(this, new GetPartConflictingItemListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPartConflictingItemListCompleted(this, new GetPartConflictingItemListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -198,9 +198,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPartConflictingItemList1OperationCompleted(object arg) {
-            if ((this.va != null)) {
+            if ((this.getPartConflictingItemList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.va(this, new GetPartConflictingItemList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPartConflictingItemList1Completed(this, new GetPartConflictingItemList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -234,9 +234,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecordConflictingPartListOperationCompleted(object arg) {
-            if ((this.vb != null)) {
+            if ((this.getRecordConflictingPartListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vb(this, new GetRecordConflictingPartListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRecordConflictingPartListCompleted(this, new GetRecordConflictingPartListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -273,9 +273,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecordConflictingPartList1OperationCompleted(object arg) {
-            if ((this.vc != null)) {
+            if ((this.getRecordConflictingPartList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vc(this, new GetRecordConflictingPartList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRecordConflictingPartList1Completed(this, new GetRecordConflictingPartList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -309,9 +309,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetFoldersWithConflictsListOperationCompleted(object arg) {
-            if ((this.vd != null)) {
+            if ((this.getFoldersWithConflictsListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vd(this, new GetFoldersWithConflictsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFoldersWithConflictsListCompleted(this, new GetFoldersWithConflictsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -347,9 +347,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetFoldersWithConflictsList1OperationCompleted(object arg) {
-            if ((this.ve != null)) {
+            if ((this.getFoldersWithConflictsList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ve(this, new GetFoldersWithConflictsList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFoldersWithConflictsList1Completed(this, new GetFoldersWithConflictsList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -381,9 +381,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPartsWithConflictsListOperationCompleted(object arg) {
-            if ((this.vf != null)) {
+            if ((this.getPartsWithConflictsListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vf(this, new GetPartsWithConflictsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPartsWithConflictsListCompleted(this, new GetPartsWithConflictsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -418,9 +418,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetPartsWithConflictsList1OperationCompleted(object arg) {
-            if ((this.vg != null)) {
+            if ((this.getPartsWithConflictsList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vg(this, new GetPartsWithConflictsList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPartsWithConflictsList1Completed(this, new GetPartsWithConflictsList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,9 +453,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecordsWithConflictsListOperationCompleted(object arg) {
-            if ((this.vh != null)) {
+            if ((this.getRecordsWithConflictsListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vh(this, new GetRecordsWithConflictsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRecordsWithConflictsListCompleted(this, new GetRecordsWithConflictsListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -492,9 +492,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRecordsWithConflictsList1OperationCompleted(object arg) {
-            if ((this.vi != null)) {
+            if ((this.getRecordsWithConflictsList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.vi(this, new GetRecordsWithConflictsList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRecordsWithConflictsList1Completed(this, new GetRecordsWithConflictsList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -538,11 +538,11 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnExecuteDisposalOperationCompleted(object arg) {
-            if ((this.vj != null)) {
+            if ((this.executeDisposalCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Plain AsyncCompletedEventArgs is used because the operation has no result to
                 // carry. Only Error, Cancelled and UserState are forwarded.
-                this.vj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.executeDisposalCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

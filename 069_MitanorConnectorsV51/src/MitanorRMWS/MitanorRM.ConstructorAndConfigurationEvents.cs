@@ -73,138 +73,138 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// field unchanged.
         /// </summary>
         public event GetClassURLCompletedEventHandler GetClassURLCompleted {
-            add { this.pr += value; }
-            remove { this.pr -= value; }
+            add { this.getClassURLCompleted += value; }
+            remove { this.getClassURLCompleted -= value; }
         }
         
         public event GetClassURL1CompletedEventHandler GetClassURL1Completed {
-            add { this.ps += value; }
-            remove { this.ps -= value; }
+            add { this.getClassURL1Completed += value; }
+            remove { this.getClassURL1Completed -= value; }
         }
         
         public event GetFolderURLCompletedEventHandler GetFolderURLCompleted {
-            add { this.pt += value; }
-            remove { this.pt -= value; }
+            add { this.getFolderURLCompleted += value; }
+            remove { this.getFolderURLCompleted -= value; }
         }
         
         public event GetFolderURL1CompletedEventHandler GetFolderURL1Completed {
-            add { this.pu += value; }
-            remove { this.pu -= value; }
+            add { this.getFolderURL1Completed += value; }
+            remove { this.getFolderURL1Completed -= value; }
         }
         
         public event GetPartURLCompletedEventHandler GetPartURLCompleted {
-            add { this.pv += value; }
-            remove { this.pv -= value; }
+            add { this.getPartURLCompleted += value; }
+            remove { this.getPartURLCompleted -= value; }
         }
         
         public event GetPartURL1CompletedEventHandler GetPartURL1Completed {
-            add { this.pw += value; }
-            remove { this.pw -= value; }
+            add { this.getPartURL1Completed += value; }
+            remove { this.getPartURL1Completed -= value; }
         }
         
         public event GetRecordURLCompletedEventHandler GetRecordURLCompleted {
-            add { this.px += value; }
-            remove { this.px -= value; }
+            add { this.getRecordURLCompleted += value; }
+            remove { this.getRecordURLCompleted -= value; }
         }
         
         public event GetRecordURL1CompletedEventHandler GetRecordURL1Completed {
-            add { this.py += value; }
-            remove { this.py -= value; }
+            add { this.getRecordURL1Completed += value; }
+            remove { this.getRecordURL1Completed -= value; }
         }
         
         public event GetMarkerURLCompletedEventHandler GetMarkerURLCompleted {
-            add { this.pz += value; }
-            remove { this.pz -= value; }
+            add { this.getMarkerURLCompleted += value; }
+            remove { this.getMarkerURLCompleted -= value; }
         }
         
         public event GetMarkerURL1CompletedEventHandler GetMarkerURL1Completed {
-            add { this.qa += value; }
-            remove { this.qa -= value; }
+            add { this.getMarkerURL1Completed += value; }
+            remove { this.getMarkerURL1Completed -= value; }
         }
         
         public event ResolveServiceUrlCompletedEventHandler ResolveServiceUrlCompleted {
-            add { this.qb += value; }
-            remove { this.qb -= value; }
+            add { this.resolveServiceUrlCompleted += value; }
+            remove { this.resolveServiceUrlCompleted -= value; }
         }
         
         public event GetPropertyDefsCompletedEventHandler GetPropertyDefsCompleted {
-            add { this.qc += value; }
-            remove { this.qc -= value; }
+            add { this.getPropertyDefsCompleted += value; }
+            remove { this.getPropertyDefsCompleted -= value; }
         }
         
         public event GetConfigurationCompletedEventHandler GetConfigurationCompleted {
-            add { this.qd += value; }
-            remove { this.qd -= value; }
+            add { this.getConfigurationCompleted += value; }
+            remove { this.getConfigurationCompleted -= value; }
         }
         
         public event GetFileplanRootIdCompletedEventHandler GetFileplanRootIdCompleted {
-            add { this.qe += value; }
-            remove { this.qe -= value; }
+            add { this.getFileplanRootIdCompleted += value; }
+            remove { this.getFileplanRootIdCompleted -= value; }
         }
         
         public event GetFileplanRootId1CompletedEventHandler GetFileplanRootId1Completed {
-            add { this.qf += value; }
-            remove { this.qf -= value; }
+            add { this.getFileplanRootId1Completed += value; }
+            remove { this.getFileplanRootId1Completed -= value; }
         }
         
         public event GetExternalEventCompletedEventHandler GetExternalEventCompleted {
-            add { this.qg += value; }
-            remove { this.qg -= value; }
+            add { this.getExternalEventCompleted += value; }
+            remove { this.getExternalEventCompleted -= value; }
         }
         
         public event GetExternalEvent1CompletedEventHandler GetExternalEvent1Completed {
-            add { this.qh += value; }
-            remove { this.qh -= value; }
+            add { this.getExternalEvent1Completed += value; }
+            remove { this.getExternalEvent1Completed -= value; }
         }
         
         public event GetExternalEventListCompletedEventHandler GetExternalEventListCompleted {
-            add { this.qi += value; }
-            remove { this.qi -= value; }
+            add { this.getExternalEventListCompleted += value; }
+            remove { this.getExternalEventListCompleted -= value; }
         }
         
         public event GetExternalEventList1CompletedEventHandler GetExternalEventList1Completed {
-            add { this.qj += value; }
-            remove { this.qj -= value; }
+            add { this.getExternalEventList1Completed += value; }
+            remove { this.getExternalEventList1Completed -= value; }
         }
         
         public event GetEventTypeListCompletedEventHandler GetEventTypeListCompleted {
-            add { this.qk += value; }
-            remove { this.qk -= value; }
+            add { this.getEventTypeListCompleted += value; }
+            remove { this.getEventTypeListCompleted -= value; }
         }
         
         public event GetEventTypeList1CompletedEventHandler GetEventTypeList1Completed {
-            add { this.ql += value; }
-            remove { this.ql -= value; }
+            add { this.getEventTypeList1Completed += value; }
+            remove { this.getEventTypeList1Completed -= value; }
         }
         
         public event GetEventTypeFilteredListCompletedEventHandler GetEventTypeFilteredListCompleted {
-            add { this.qm += value; }
-            remove { this.qm -= value; }
+            add { this.getEventTypeFilteredListCompleted += value; }
+            remove { this.getEventTypeFilteredListCompleted -= value; }
         }
         
         public event GetEventTypeFilteredList1CompletedEventHandler GetEventTypeFilteredList1Completed {
-            add { this.qn += value; }
-            remove { this.qn -= value; }
+            add { this.getEventTypeFilteredList1Completed += value; }
+            remove { this.getEventTypeFilteredList1Completed -= value; }
         }
         
         public event GetRetentionPeriodCompletedEventHandler GetRetentionPeriodCompleted {
-            add { this.qo += value; }
-            remove { this.qo -= value; }
+            add { this.getRetentionPeriodCompleted += value; }
+            remove { this.getRetentionPeriodCompleted -= value; }
         }
         
         public event GetRetentionPeriod1CompletedEventHandler GetRetentionPeriod1Completed {
-            add { this.qp += value; }
-            remove { this.qp -= value; }
+            add { this.getRetentionPeriod1Completed += value; }
+            remove { this.getRetentionPeriod1Completed -= value; }
         }
         
         public event GetRetentionPeriodListCompletedEventHandler GetRetentionPeriodListCompleted {
-            add { this.qq += value; }
-            remove { this.qq -= value; }
+            add { this.getRetentionPeriodListCompleted += value; }
+            remove { this.getRetentionPeriodListCompleted -= value; }
         }
         
         public event GetRetentionPeriodList1CompletedEventHandler GetRetentionPeriodList1Completed {
-            add { this.qr += value; }
-            remove { this.qr -= value; }
+            add { this.getRetentionPeriodList1Completed += value; }
+            remove { this.getRetentionPeriodList1Completed -= value; }
         }
     }
 }

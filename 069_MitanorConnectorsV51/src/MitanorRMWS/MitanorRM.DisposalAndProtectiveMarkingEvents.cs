@@ -12,166 +12,166 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         public event GetDisposalScheduleChainForCategory1CompletedEventHandler GetDisposalScheduleChainForCategory1Completed {
             // Adding the same handler twice puts it in the list twice, so it runs twice for each
             // notice.
-            add { rs += value; }
+            add { getDisposalScheduleChainForCategory1Completed += value; }
             // Removing drops only the last matching entry, and removing a handler that was never
             // added changes nothing.
-            remove { rs -= value; }
+            remove { getDisposalScheduleChainForCategory1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetDisposalScheduleForCategoryCompletedEventHandler GetDisposalScheduleForCategoryCompleted {
             // The numbered variants below keep their own separate lists, so a handler on this
             // event is not called for them.
-            add { rt += value; }
-            remove { rt -= value; }
+            add { getDisposalScheduleForCategoryCompleted += value; }
+            remove { getDisposalScheduleForCategoryCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetDisposalScheduleForCategory1CompletedEventHandler GetDisposalScheduleForCategory1Completed {
             // A handler here is kept apart from the one on
             // GetDisposalScheduleForCategoryCompleted, and each must be added on its own.
-            add { ru += value; }
-            remove { ru -= value; }
+            add { getDisposalScheduleForCategory1Completed += value; }
+            remove { getDisposalScheduleForCategory1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetDisposalInstructionListCompletedEventHandler GetDisposalInstructionListCompleted {
             // Once every handler has been removed, the list is empty again.
-            add { rv += value; }
-            remove { rv -= value; }
+            add { getDisposalInstructionListCompleted += value; }
+            remove { getDisposalInstructionListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetDisposalInstructionList1CompletedEventHandler GetDisposalInstructionList1Completed {
-            add { rw += value; }
-            remove { rw -= value; }
+            add { getDisposalInstructionList1Completed += value; }
+            remove { getDisposalInstructionList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetDisposalScheduleHistoryCompletedEventHandler GetDisposalScheduleHistoryCompleted {
             // The history events keep separate lists for each variant, so subscribing to one does
             // not cover the other.
-            add { rx += value; }
-            remove { rx -= value; }
+            add { getDisposalScheduleHistoryCompleted += value; }
+            remove { getDisposalScheduleHistoryCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetDisposalScheduleHistory1CompletedEventHandler GetDisposalScheduleHistory1Completed {
             // Removing a handler from this event leaves the same handler in place on
             // GetDisposalScheduleHistoryCompleted.
-            add { ry += value; }
-            remove { ry -= value; }
+            add { getDisposalScheduleHistory1Completed += value; }
+            remove { getDisposalScheduleHistory1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingCategoryCompletedEventHandler GetProtectiveMarkingCategoryCompleted {
-            add { rz += value; }
-            remove { rz -= value; }
+            add { getProtectiveMarkingCategoryCompleted += value; }
+            remove { getProtectiveMarkingCategoryCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingCategory1CompletedEventHandler GetProtectiveMarkingCategory1Completed {
-            add { sa += value; }
-            remove { sa -= value; }
+            add { getProtectiveMarkingCategory1Completed += value; }
+            remove { getProtectiveMarkingCategory1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingCategoryListCompletedEventHandler GetProtectiveMarkingCategoryListCompleted {
             // The four protective marking category list events each keep their own list and never
             // share handlers.
-            add { sb += value; }
-            remove { sb -= value; }
+            add { getProtectiveMarkingCategoryListCompleted += value; }
+            remove { getProtectiveMarkingCategoryListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingCategoryList1CompletedEventHandler GetProtectiveMarkingCategoryList1Completed {
-            add { sc += value; }
-            remove { sc -= value; }
+            add { getProtectiveMarkingCategoryList1Completed += value; }
+            remove { getProtectiveMarkingCategoryList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingCategoryList2CompletedEventHandler GetProtectiveMarkingCategoryList2Completed {
             // Handlers run in the order they were added.
-            add { sd += value; }
-            remove { sd -= value; }
+            add { getProtectiveMarkingCategoryList2Completed += value; }
+            remove { getProtectiveMarkingCategoryList2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingCategoryList3CompletedEventHandler GetProtectiveMarkingCategoryList3Completed {
-            add { se += value; }
-            remove { se -= value; }
+            add { getProtectiveMarkingCategoryList3Completed += value; }
+            remove { getProtectiveMarkingCategoryList3Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingDefCompletedEventHandler GetProtectiveMarkingDefCompleted {
-            add { sf += value; }
-            remove { sf -= value; }
+            add { getProtectiveMarkingDefCompleted += value; }
+            remove { getProtectiveMarkingDefCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingDef1CompletedEventHandler GetProtectiveMarkingDef1Completed {
-            add { sg += value; }
-            remove { sg -= value; }
+            add { getProtectiveMarkingDef1Completed += value; }
+            remove { getProtectiveMarkingDef1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingDefListCompletedEventHandler GetProtectiveMarkingDefListCompleted {
             // The definition list events follow the same rule as the category lists, with one list
             // for each variant.
-            add { sh += value; }
-            remove { sh -= value; }
+            add { getProtectiveMarkingDefListCompleted += value; }
+            remove { getProtectiveMarkingDefListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingDefList1CompletedEventHandler GetProtectiveMarkingDefList1Completed {
-            add { si += value; }
-            remove { si -= value; }
+            add { getProtectiveMarkingDefList1Completed += value; }
+            remove { getProtectiveMarkingDefList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingDefList2CompletedEventHandler GetProtectiveMarkingDefList2Completed {
-            add { sj += value; }
-            remove { sj -= value; }
+            add { getProtectiveMarkingDefList2Completed += value; }
+            remove { getProtectiveMarkingDefList2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingDefList3CompletedEventHandler GetProtectiveMarkingDefList3Completed {
-            add { sk += value; }
-            remove { sk -= value; }
+            add { getProtectiveMarkingDefList3Completed += value; }
+            remove { getProtectiveMarkingDefList3Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingListCompletedEventHandler GetProtectiveMarkingListCompleted {
             // Subscribing to this event gives no notices from the history list or the object list
             // events.
-            add { sl += value; }
-            remove { sl -= value; }
+            add { getProtectiveMarkingListCompleted += value; }
+            remove { getProtectiveMarkingListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingList1CompletedEventHandler GetProtectiveMarkingList1Completed {
-            add { sm += value; }
-            remove { sm -= value; }
+            add { getProtectiveMarkingList1Completed += value; }
+            remove { getProtectiveMarkingList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingHistoryListCompletedEventHandler GetProtectiveMarkingHistoryListCompleted {
-            add { sn += value; }
-            remove { sn -= value; }
+            add { getProtectiveMarkingHistoryListCompleted += value; }
+            remove { getProtectiveMarkingHistoryListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingHistoryList1CompletedEventHandler GetProtectiveMarkingHistoryList1Completed {
-            add { so += value; }
-            remove { so -= value; }
+            add { getProtectiveMarkingHistoryList1Completed += value; }
+            remove { getProtectiveMarkingHistoryList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProtectiveMarkingListForObjectsCompletedEventHandler GetProtectiveMarkingListForObjectsCompleted {
             // The handler removed must be the same delegate that was added; a new delegate made
             // from another method is not removed.
-            add { sp += value; }
-            remove { sp -= value; }
+            add { getProtectiveMarkingListForObjectsCompleted += value; }
+            remove { getProtectiveMarkingListForObjectsCompleted -= value; }
         }
     }
 }

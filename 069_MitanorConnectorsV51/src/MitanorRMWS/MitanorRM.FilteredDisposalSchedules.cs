@@ -41,9 +41,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         private void OnGetDisposalScheduleFilteredListOperationCompleted(object arg) {
             // With no subscriber the result, and any error or cancellation, is dropped without
             // notice.
-            if ((this.rj != null)) {
+            if ((this.getDisposalScheduleFilteredListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rj(this, new GetDisposalScheduleFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleFilteredListCompleted(this, new GetDisposalScheduleFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -103,9 +103,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// handler is attached.
         /// </summary>
         private void OnGetDisposalScheduleFilteredList1OperationCompleted(object arg) {
-            if ((this.rk != null)) {
+            if ((this.getDisposalScheduleFilteredList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rk(this, new GetDisposalScheduleFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleFilteredList1Completed(this, new GetDisposalScheduleFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -152,9 +152,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleFilteredList2OperationCompleted(object arg) {
-            if ((this.rl != null)) {
+            if ((this.getDisposalScheduleFilteredList2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rl(this, new GetDisposalScheduleFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleFilteredList2Completed(this, new GetDisposalScheduleFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -202,9 +202,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleFilteredList3OperationCompleted(object arg) {
-            if ((this.rm != null)) {
+            if ((this.getDisposalScheduleFilteredList3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rm(this, new GetDisposalScheduleFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleFilteredList3Completed(this, new GetDisposalScheduleFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -239,9 +239,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredListOperationCompleted(object arg) {
-            if ((this.rn != null)) {
+            if ((this.getDisposalScheduleChainFilteredListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rn(this, new GetDisposalScheduleChainFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleChainFilteredListCompleted(this, new GetDisposalScheduleChainFilteredListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -280,9 +280,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredList1OperationCompleted(object arg) {
-            if ((this.ro != null)) {
+            if ((this.getDisposalScheduleChainFilteredList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ro(this, new GetDisposalScheduleChainFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleChainFilteredList1Completed(this, new GetDisposalScheduleChainFilteredList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredList2OperationCompleted(object arg) {
-            if ((this.rp != null)) {
+            if ((this.getDisposalScheduleChainFilteredList2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rp(this, new GetDisposalScheduleChainFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleChainFilteredList2Completed(this, new GetDisposalScheduleChainFilteredList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -365,9 +365,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainFilteredList3OperationCompleted(object arg) {
-            if ((this.rq != null)) {
+            if ((this.getDisposalScheduleChainFilteredList3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rq(this, new GetDisposalScheduleChainFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleChainFilteredList3Completed(this, new GetDisposalScheduleChainFilteredList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -400,9 +400,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainForCategoryOperationCompleted(object arg) {
-            if ((this.rr != null)) {
+            if ((this.getDisposalScheduleChainForCategoryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rr(this, new GetDisposalScheduleChainForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleChainForCategoryCompleted(this, new GetDisposalScheduleChainForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -438,9 +438,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleChainForCategory1OperationCompleted(object arg) {
-            if ((this.rs != null)) {
+            if ((this.getDisposalScheduleChainForCategory1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rs(this, new GetDisposalScheduleChainForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleChainForCategory1Completed(this, new GetDisposalScheduleChainForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -471,9 +471,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleForCategoryOperationCompleted(object arg) {
-            if ((this.rt != null)) {
+            if ((this.getDisposalScheduleForCategoryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rt(this, new GetDisposalScheduleForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleForCategoryCompleted(this, new GetDisposalScheduleForCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -515,9 +515,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Cancelled before using the result.
         /// </summary>
         private void OnGetDisposalScheduleForCategory1OperationCompleted(object arg) {
-            if ((this.ru != null)) {
+            if ((this.getDisposalScheduleForCategory1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ru(this, new GetDisposalScheduleForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleForCategory1Completed(this, new GetDisposalScheduleForCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -56,10 +56,10 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// caller. Results is carried over untouched.
         /// </summary>
         private void OnGetSystemLookupAndValueList1OperationCompleted(object arg) {
-            // When wa is null the outcome, including any error, is dropped and nothing reports it.
-            if ((this.wa != null)) {
+            // When getSystemLookupAndValueList1Completed is null the outcome, including any error, is dropped and nothing reports it.
+            if ((this.getSystemLookupAndValueList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wa(this, new GetSystemLookupAndValueList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSystemLookupAndValueList1Completed(this, new GetSystemLookupAndValueList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -92,9 +92,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnSelectDataOperationCompleted(object arg) {
-            if ((this.wb != null)) {
+            if ((this.selectDataCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wb(this, new SelectDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.selectDataCompleted(this, new SelectDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -141,9 +141,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// from reaching each other's listeners.
         /// </summary>
         private void OnSelectData1OperationCompleted(object arg) {
-            if ((this.wc != null)) {
+            if ((this.selectData1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wc(this, new SelectData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.selectData1Completed(this, new SelectData1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,9 +180,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRmObjectsOperationCompleted(object arg) {
-            if ((this.wd != null)) {
+            if ((this.getRmObjectsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wd(this, new GetRmObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRmObjectsCompleted(this, new GetRmObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -222,9 +222,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetRmObjects1OperationCompleted(object arg) {
-            if ((this.we != null)) {
+            if ((this.getRmObjects1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.we(this, new GetRmObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getRmObjects1Completed(this, new GetRmObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,9 +250,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetSystemActivityListOperationCompleted(object arg) {
-            if ((this.wf != null)) {
+            if ((this.getSystemActivityListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wf(this, new GetSystemActivityListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSystemActivityListCompleted(this, new GetSystemActivityListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -281,9 +281,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetSystemActivityList1OperationCompleted(object arg) {
-            if ((this.wg != null)) {
+            if ((this.getSystemActivityList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wg(this, new GetSystemActivityList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getSystemActivityList1Completed(this, new GetSystemActivityList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -330,11 +330,11 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// read.
         /// </summary>
         private void OnCreatePhysicalMarkerOperationCompleted(object arg) {
-            if ((this.wh != null)) {
+            if ((this.createPhysicalMarkerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Only Error, Cancelled and UserState survive. The caller learns of success only
                 // from Error being null and Cancelled being false.
-                this.wh(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createPhysicalMarkerCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnCreatePhysicalMarker1OperationCompleted(object arg) {
-            if ((this.wi != null)) {
+            if ((this.createPhysicalMarker1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wi(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createPhysicalMarker1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -417,9 +417,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnCreatePhysicalMarkerWithoutFacilityOperationCompleted(object arg) {
-            if ((this.wj != null)) {
+            if ((this.createPhysicalMarkerWithoutFacilityCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wj(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createPhysicalMarkerWithoutFacilityCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -457,9 +457,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnCreatePhysicalMarkerWithoutFacility1OperationCompleted(object arg) {
-            if ((this.wk != null)) {
+            if ((this.createPhysicalMarkerWithoutFacility1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wk(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createPhysicalMarkerWithoutFacility1Completed(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -489,9 +489,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetHoldOperationCompleted(object arg) {
-            if ((this.wl != null)) {
+            if ((this.getHoldCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wl(this, new GetHoldCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHoldCompleted(this, new GetHoldCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -527,9 +527,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetHold1OperationCompleted(object arg) {
-            if ((this.wm != null)) {
+            if ((this.getHold1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wm(this, new GetHold1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHold1Completed(this, new GetHold1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -558,10 +558,10 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetHoldListOperationCompleted(object arg) {
-            // When wn is null the hold list and any error are discarded.
-            if ((this.wn != null)) {
+            // When getHoldListCompleted is null the hold list and any error are discarded.
+            if ((this.getHoldListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.wn(this, new GetHoldListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getHoldListCompleted(this, new GetHoldListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

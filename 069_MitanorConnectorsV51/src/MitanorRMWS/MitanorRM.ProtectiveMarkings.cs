@@ -62,11 +62,11 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         private void OnGetProtectiveMarkingDefList1OperationCompleted(object arg) {
             // If no handler is subscribed, the outcome, including any error, is dropped without
             // notice.
-            if ((this.si != null)) {
+            if ((this.getProtectiveMarkingDefList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are forwarded, not thrown, so a handler must check them
                 // before it reads the result.
-                this.si(this, new GetProtectiveMarkingDefList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingDefList1Completed(this, new GetProtectiveMarkingDefList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -109,9 +109,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the result and any error are discarded.
         /// </summary>
         private void OnGetProtectiveMarkingDefList2OperationCompleted(object arg) {
-            if ((this.sj != null)) {
+            if ((this.getProtectiveMarkingDefList2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sj(this, new GetProtectiveMarkingDefList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingDefList2Completed(this, new GetProtectiveMarkingDefList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -155,9 +155,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled reach the handler unthrown; with no handler the outcome is lost.
         /// </summary>
         private void OnGetProtectiveMarkingDefList3OperationCompleted(object arg) {
-            if ((this.sk != null)) {
+            if ((this.getProtectiveMarkingDefList3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sk(this, new GetProtectiveMarkingDefList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingDefList3Completed(this, new GetProtectiveMarkingDefList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -197,9 +197,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the outcome, errors included, is dropped.
         /// </summary>
         private void OnGetProtectiveMarkingListOperationCompleted(object arg) {
-            if ((this.sl != null)) {
+            if ((this.getProtectiveMarkingListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sl(this, new GetProtectiveMarkingListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingListCompleted(this, new GetProtectiveMarkingListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -240,9 +240,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled are forwarded unthrown; with no subscriber they are lost.
         /// </summary>
         private void OnGetProtectiveMarkingList1OperationCompleted(object arg) {
-            if ((this.sm != null)) {
+            if ((this.getProtectiveMarkingList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sm(this, new GetProtectiveMarkingList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingList1Completed(this, new GetProtectiveMarkingList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +279,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingHistoryListOperationCompleted(object arg) {
-            if ((this.sn != null)) {
+            if ((this.getProtectiveMarkingHistoryListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sn(this, new GetProtectiveMarkingHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingHistoryListCompleted(this, new GetProtectiveMarkingHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the outcome is discarded; errors are not raised here.
         /// </summary>
         private void OnGetProtectiveMarkingHistoryList1OperationCompleted(object arg) {
-            if ((this.so != null)) {
+            if ((this.getProtectiveMarkingHistoryList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.so(this, new GetProtectiveMarkingHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingHistoryList1Completed(this, new GetProtectiveMarkingHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -360,9 +360,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingListForObjectsOperationCompleted(object arg) {
-            if ((this.sp != null)) {
+            if ((this.getProtectiveMarkingListForObjectsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sp(this, new GetProtectiveMarkingListForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingListForObjectsCompleted(this, new GetProtectiveMarkingListForObjectsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -403,9 +403,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled reach the handler unthrown; with no handler they are dropped.
         /// </summary>
         private void OnGetProtectiveMarkingListForObjects1OperationCompleted(object arg) {
-            if ((this.sq != null)) {
+            if ((this.getProtectiveMarkingListForObjects1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sq(this, new GetProtectiveMarkingListForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingListForObjects1Completed(this, new GetProtectiveMarkingListForObjects1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -440,9 +440,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetActivitiesListForObjectOperationCompleted(object arg) {
-            if ((this.sr != null)) {
+            if ((this.getActivitiesListForObjectCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sr(this, new GetActivitiesListForObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActivitiesListForObjectCompleted(this, new GetActivitiesListForObjectCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -482,9 +482,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Without a subscriber the outcome and any error are lost.
         /// </summary>
         private void OnGetActivitiesListForObject1OperationCompleted(object arg) {
-            if ((this.ss != null)) {
+            if ((this.getActivitiesListForObject1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ss(this, new GetActivitiesListForObject1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getActivitiesListForObject1Completed(this, new GetActivitiesListForObject1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -519,9 +519,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetAccessControlHistoryListOperationCompleted(object arg) {
-            if ((this.st != null)) {
+            if ((this.getAccessControlHistoryListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.st(this, new GetAccessControlHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAccessControlHistoryListCompleted(this, new GetAccessControlHistoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -561,9 +561,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Error and Cancelled are forwarded unthrown; with no handler they are dropped.
         /// </summary>
         private void OnGetAccessControlHistoryList1OperationCompleted(object arg) {
-            if ((this.su != null)) {
+            if ((this.getAccessControlHistoryList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.su(this, new GetAccessControlHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAccessControlHistoryList1Completed(this, new GetAccessControlHistoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -606,9 +606,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// With no subscriber, the hierarchy result and any error are discarded without notice.
         /// </summary>
         private void OnGetClassificationHierarchyOperationCompleted(object arg) {
-            if ((this.sv != null)) {
+            if ((this.getClassificationHierarchyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sv(this, new GetClassificationHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassificationHierarchyCompleted(this, new GetClassificationHierarchyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -11,185 +11,185 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
             // Custom accessors do a plain delegate combine, without the lock-free retry that
             // field-like events get. Subscribe and unsubscribe from one thread at a time, or a
             // handler added concurrently can be lost.
-            add { ts += value; }
+            add { getFolderContents1Completed += value; }
             // Removing a handler that was never added leaves the list unchanged and does not
             // throw. If the same handler was added twice, one removal drops only its last
             // occurrence.
-            remove { ts -= value; }
+            remove { getFolderContents1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetPartCompletedEventHandler GetPartCompleted {
             // Adding the same handler twice makes it run twice per completion, so callers that
             // subscribe once per request should unsubscribe after each completion.
-            add { tt += value; }
+            add { getPartCompleted += value; }
             // Delegates compare by target and method, so pass the same instance method or delegate
             // that was added. A fresh lambda with the same body will not match.
-            remove { tt -= value; }
+            remove { getPartCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPart1CompletedEventHandler GetPart1Completed {
-            add { tu += value; }
-            remove { tu -= value; }
+            add { getPart1Completed += value; }
+            remove { getPart1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetPart2CompletedEventHandler GetPart2Completed {
-            add { tv += value; }
-            remove { tv -= value; }
+            add { getPart2Completed += value; }
+            remove { getPart2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetPart3CompletedEventHandler GetPart3Completed {
-            add { tw += value; }
-            remove { tw -= value; }
+            add { getPart3Completed += value; }
+            remove { getPart3Completed -= value; }
         }
         
         /// <remarks/>
         public event GetPartContentsCompletedEventHandler GetPartContentsCompleted {
-            add { tx += value; }
-            remove { tx -= value; }
+            add { getPartContentsCompleted += value; }
+            remove { getPartContentsCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPartContents1CompletedEventHandler GetPartContents1Completed {
-            add { ty += value; }
-            remove { ty -= value; }
+            add { getPartContents1Completed += value; }
+            remove { getPartContents1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRecordCompletedEventHandler GetRecordCompleted {
             // Each numbered variant has its own backing delegate. A handler on GetRecordCompleted
             // is not raised for GetRecord1, GetRecord2 or GetRecord3 calls.
-            add { tz += value; }
+            add { getRecordCompleted += value; }
             // When the last handler is removed, the backing delegate becomes null, so any raise
             // path must tolerate having no subscribers.
-            remove { tz -= value; }
+            remove { getRecordCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRecord1CompletedEventHandler GetRecord1Completed {
-            add { ua += value; }
-            remove { ua -= value; }
+            add { getRecord1Completed += value; }
+            remove { getRecord1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRecord2CompletedEventHandler GetRecord2Completed {
-            add { ub += value; }
-            remove { ub -= value; }
+            add { getRecord2Completed += value; }
+            remove { getRecord2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRecord3CompletedEventHandler GetRecord3Completed {
-            add { uc += value; }
-            remove { uc -= value; }
+            add { getRecord3Completed += value; }
+            remove { getRecord3Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRecordVersionsCompletedEventHandler GetRecordVersionsCompleted {
-            add { ud += value; }
-            remove { ud -= value; }
+            add { getRecordVersionsCompleted += value; }
+            remove { getRecordVersionsCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRecordVersions1CompletedEventHandler GetRecordVersions1Completed {
-            add { ue += value; }
-            remove { ue -= value; }
+            add { getRecordVersions1Completed += value; }
+            remove { getRecordVersions1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRecordPartListCompletedEventHandler GetRecordPartListCompleted {
-            add { uf += value; }
-            remove { uf -= value; }
+            add { getRecordPartListCompleted += value; }
+            remove { getRecordPartListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRecordPartList1CompletedEventHandler GetRecordPartList1Completed {
-            add { ug += value; }
-            remove { ug -= value; }
+            add { getRecordPartList1Completed += value; }
+            remove { getRecordPartList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRecordFolderListCompletedEventHandler GetRecordFolderListCompleted {
-            add { uh += value; }
-            remove { uh -= value; }
+            add { getRecordFolderListCompleted += value; }
+            remove { getRecordFolderListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRecordFolderList1CompletedEventHandler GetRecordFolderList1Completed {
-            add { ui += value; }
-            remove { ui -= value; }
+            add { getRecordFolderList1Completed += value; }
+            remove { getRecordFolderList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetDocumentPartListCompletedEventHandler GetDocumentPartListCompleted {
-            add { uj += value; }
-            remove { uj -= value; }
+            add { getDocumentPartListCompleted += value; }
+            remove { getDocumentPartListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetDocumentPartList1CompletedEventHandler GetDocumentPartList1Completed {
-            add { uk += value; }
-            remove { uk -= value; }
+            add { getDocumentPartList1Completed += value; }
+            remove { getDocumentPartList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetDocumentFolderListCompletedEventHandler GetDocumentFolderListCompleted {
-            add { ul += value; }
-            remove { ul -= value; }
+            add { getDocumentFolderListCompleted += value; }
+            remove { getDocumentFolderListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetDocumentFolderList1CompletedEventHandler GetDocumentFolderList1Completed {
-            add { um += value; }
-            remove { um -= value; }
+            add { getDocumentFolderList1Completed += value; }
+            remove { getDocumentFolderList1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetRequestCheckoutDetailsCompletedEventHandler GetRequestCheckoutDetailsCompleted {
-            add { un += value; }
-            remove { un -= value; }
+            add { getRequestCheckoutDetailsCompleted += value; }
+            remove { getRequestCheckoutDetailsCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetRequestCheckoutDetails1CompletedEventHandler GetRequestCheckoutDetails1Completed {
-            add { uo += value; }
-            remove { uo -= value; }
+            add { getRequestCheckoutDetails1Completed += value; }
+            remove { getRequestCheckoutDetails1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetReleaseHistoryCompletedEventHandler GetReleaseHistoryCompleted {
-            add { up += value; }
-            remove { up -= value; }
+            add { getReleaseHistoryCompleted += value; }
+            remove { getReleaseHistoryCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetReleaseHistory1CompletedEventHandler GetReleaseHistory1Completed {
-            add { uq += value; }
-            remove { uq -= value; }
+            add { getReleaseHistory1Completed += value; }
+            remove { getReleaseHistory1Completed -= value; }
         }
         
         /// <remarks/>
         public event GetReviewHistoryListCompletedEventHandler GetReviewHistoryListCompleted {
-            add { ur += value; }
-            remove { ur -= value; }
+            add { getReviewHistoryListCompleted += value; }
+            remove { getReviewHistoryListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetReviewHistoryList1CompletedEventHandler GetReviewHistoryList1Completed {
-            add { us += value; }
-            remove { us -= value; }
+            add { getReviewHistoryList1Completed += value; }
+            remove { getReviewHistoryList1Completed -= value; }
         }
         
         /// <remarks/>
         public event ApplyChangesCompletedEventHandler ApplyChangesCompleted {
             // This accessor follows the same rules as the fetch events: one thread at a time, and
             // duplicates are invoked once per addition.
-            add { ut += value; }
+            add { applyChangesCompleted += value; }
             // Unsubscribe when the proxy outlives the subscriber, because the proxy's delegate
             // keeps the handler's target alive until it is removed.
-            remove { ut -= value; }
+            remove { applyChangesCompleted -= value; }
         }
     }
 }

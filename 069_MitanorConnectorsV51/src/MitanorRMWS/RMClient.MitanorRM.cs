@@ -52,11 +52,11 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// </summary>
         private void OnGetDisposalInstructionListOperationCompleted(object arg) {
             // With no subscriber the result is dropped, and so is any error the call raised.
-            if ((this.rv != null)) {
+            if ((this.getDisposalInstructionListCompleted != null)) {
                 // InvokeAsync always hands this callback an InvokeCompletedEventArgs, which is why
                 // the cast holds.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rv(this, new GetDisposalInstructionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalInstructionListCompleted(this, new GetDisposalInstructionListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -102,9 +102,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// sees these results.
         /// </summary>
         private void OnGetDisposalInstructionList1OperationCompleted(object arg) {
-            if ((this.rw != null)) {
+            if ((this.getDisposalInstructionList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rw(this, new GetDisposalInstructionList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalInstructionList1Completed(this, new GetDisposalInstructionList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -137,9 +137,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleHistoryOperationCompleted(object arg) {
-            if ((this.rx != null)) {
+            if ((this.getDisposalScheduleHistoryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rx(this, new GetDisposalScheduleHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleHistoryCompleted(this, new GetDisposalScheduleHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -177,9 +177,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetDisposalScheduleHistory1OperationCompleted(object arg) {
-            if ((this.ry != null)) {
+            if ((this.getDisposalScheduleHistory1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ry(this, new GetDisposalScheduleHistory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getDisposalScheduleHistory1Completed(this, new GetDisposalScheduleHistory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -218,9 +218,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryOperationCompleted(object arg) {
-            if ((this.rz != null)) {
+            if ((this.getProtectiveMarkingCategoryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.rz(this, new GetProtectiveMarkingCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingCategoryCompleted(this, new GetProtectiveMarkingCategoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -262,9 +262,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategory1OperationCompleted(object arg) {
-            if ((this.sa != null)) {
+            if ((this.getProtectiveMarkingCategory1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sa(this, new GetProtectiveMarkingCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingCategory1Completed(this, new GetProtectiveMarkingCategory1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -301,9 +301,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryListOperationCompleted(object arg) {
-            if ((this.sb != null)) {
+            if ((this.getProtectiveMarkingCategoryListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sb(this, new GetProtectiveMarkingCategoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingCategoryListCompleted(this, new GetProtectiveMarkingCategoryListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -352,9 +352,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// Raises the filter operation's event. Handlers on the plain list event are not called.
         /// </summary>
         private void OnGetProtectiveMarkingCategoryList1OperationCompleted(object arg) {
-            if ((this.sc != null)) {
+            if ((this.getProtectiveMarkingCategoryList1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sc(this, new GetProtectiveMarkingCategoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingCategoryList1Completed(this, new GetProtectiveMarkingCategoryList1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -397,9 +397,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryList2OperationCompleted(object arg) {
-            if ((this.sd != null)) {
+            if ((this.getProtectiveMarkingCategoryList2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sd(this, new GetProtectiveMarkingCategoryList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingCategoryList2Completed(this, new GetProtectiveMarkingCategoryList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -441,9 +441,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingCategoryList3OperationCompleted(object arg) {
-            if ((this.se != null)) {
+            if ((this.getProtectiveMarkingCategoryList3Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.se(this, new GetProtectiveMarkingCategoryList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingCategoryList3Completed(this, new GetProtectiveMarkingCategoryList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -480,9 +480,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingDefOperationCompleted(object arg) {
-            if ((this.sf != null)) {
+            if ((this.getProtectiveMarkingDefCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sf(this, new GetProtectiveMarkingDefCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingDefCompleted(this, new GetProtectiveMarkingDefCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -522,9 +522,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         }
         
         private void OnGetProtectiveMarkingDef1OperationCompleted(object arg) {
-            if ((this.sg != null)) {
+            if ((this.getProtectiveMarkingDef1Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sg(this, new GetProtectiveMarkingDef1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingDef1Completed(this, new GetProtectiveMarkingDef1CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -563,9 +563,9 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
         /// is attached.
         /// </summary>
         private void OnGetProtectiveMarkingDefListOperationCompleted(object arg) {
-            if ((this.sh != null)) {
+            if ((this.getProtectiveMarkingDefListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.sh(this, new GetProtectiveMarkingDefListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProtectiveMarkingDefListCompleted(this, new GetProtectiveMarkingDefListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }
