@@ -15,7 +15,7 @@ using IniSerialisers = PriraTor.Settings.Serialisers.IniSerialisers;
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// The main application's smaller screens (issue 12), each opened as its caller opens it (Dialog_Class, the
+    /// The main application's smaller screens, each opened as its caller opens it (Dialog_Class, the
     /// form's own static ShowDialog, or the owning form's call), driven through its own controls and OK button
     /// once shown, under Xvfb. Each test gets a common data folder with its own PriraTor.cfg.
     /// </summary>

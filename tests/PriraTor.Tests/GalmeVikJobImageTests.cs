@@ -26,7 +26,7 @@ using IniSerialisers = PriraTor.Settings.Serialisers.IniSerialisers;
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// The client's image commands on the pages of the document in its viewer (issue 21), called through the COM class
+    /// The client's image commands on the pages of the document in its viewer, called through the COM class
     /// it calls (JobImageUtil_Class) on the current job of settings loaded as the client's start-up loads them, with a
     /// viewer showing a TIFF that the test draws. The commands that ask for pages are answered on a UI thread, as the
     /// dialog tests do.
