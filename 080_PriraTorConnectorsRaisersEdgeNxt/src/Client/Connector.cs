@@ -101,7 +101,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client
                     var client = new OAuthClient { ClientId = e.ActionSettings[CLIENT_ID].Value, ClientSecret = e.ActionSettings[CLIENT_SECRET].Value, RedirectUri = new Uri(e.ActionSettings[REDIRECT_URI].Value) };
                     var authorisation_type = e.ActionSettings[AUTHORISATION_TYPE].Value;
                     var auth = AuthorisationProviderFactory(e.Context, authorisation_type);
-                    var token_store = new SettingTokenStore((ILogger)e.Context, e.ActionSettings[AUTHORISATION_TOKEN]);
+                    var token_store = new SettingTokenStore(e.Context, e.ActionSettings[AUTHORISATION_TOKEN]);
                     var auth_form_setting = e.ActionSettings[AUTHORISATION_FORM_POSITION];
                     var owner_window = SafeWindowHandle.FromWindow(e.Context.OwnerWindow);
                     // Blocks on the async login. GetResult rethrows the original exception rather
@@ -162,11 +162,11 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client
             if (context.RoutingMode || context.RunningAsService || !string.IsNullOrEmpty(connection_settings[AUTHORISATION_TOKEN].Value))
             {
                 (context as ILogger)?.LogDebugMessage(LogLevel.Debug, "Creating SettingTokenStore");
-                return new SettingTokenStore((ILogger)context, connection_settings[AUTHORISATION_TOKEN]);
+                return new SettingTokenStore(context, connection_settings[AUTHORISATION_TOKEN]);
             }
 
             (context as ILogger)?.LogDebugMessage(LogLevel.Debug, "Creating MemoryTokenStore");
-            return new MemoryTokenStore((ILogger)context, session_data);
+            return new MemoryTokenStore(context, session_data);
         }
 
         /// <summary>
