@@ -165,20 +165,20 @@ namespace Sage300Library
 
                     return new Sage300Library.AccountsPayable.InvoiceBatch(this, db_link, batch_view);
                 }
-                catch (Exception ex0)
+                catch (Exception ex)
                 {
                     // Session errors are folded into the exception before cleanup, so cleanup
                     // errors cannot mix into it.
-                    ex0 = FormatException(ex0);
+                    ex = FormatException(ex);
                     CloseView(batch_view);
-                    throw ex0;
+                    throw ex;
                 }                
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                ex1 = FormatException(ex1);
+                ex = FormatException(ex);
                 CloseDBLink(db_link);
-                throw ex1;
+                throw ex;
             }
         }
 
@@ -214,18 +214,18 @@ namespace Sage300Library
 
                     return new Sage300Library.AccountsReceivable.InvoiceBatch(this, db_link, batch_view);
                 }
-                catch (Exception ex0)
+                catch (Exception ex)
                 {
-                    ex0 = FormatException(ex0);
+                    ex = FormatException(ex);
                     CloseView(batch_view);
-                    throw ex0;
+                    throw ex;
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                ex1 = FormatException(ex1);
+                ex = FormatException(ex);
                 CloseDBLink(db_link);
-                throw ex1;
+                throw ex;
             }
         }
 

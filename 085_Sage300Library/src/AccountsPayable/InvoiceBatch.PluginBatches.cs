@@ -190,16 +190,16 @@ namespace Sage300Library.AccountsPayable
 
                     // Only the first five line taxes are used, matching the field suffixes 1 to 5.
                     // Extra entries are silently ignored.
-                    for (int index2 = 0; index2 < Math.Min(line_item.Taxes.Count, 5); index2++)
+                    for (int tax_index = 0; tax_index < Math.Min(line_item.Taxes.Count, 5); tax_index++)
                     {
-                        _sessionManager.Logger.LogInfoNormal("Processing line {0} tax item {1}", index + 1, index2 + 1);
-                        PurchaseTaxItem tax_item = line_item.Taxes[index2];
+                        _sessionManager.Logger.LogInfoNormal("Processing line {0} tax item {1}", index + 1, tax_index + 1);
+                        PurchaseTaxItem tax_item = line_item.Taxes[tax_index];
                         // A tax with no authority leaves its slot unset but still uses up its
                         // index, so the third list entry always goes to suffix 3. The detail block
                         // never writes the authority itself, only the other fields keyed by slot.
                         if (!string.IsNullOrEmpty(tax_item.TaxAuthority))
                         {
-                            string suffix = (index2 + 1).ToString();
+                            string suffix = (tax_index + 1).ToString();
                             SetFieldValue(_invoiceDetails, "TAXCLASS" + suffix, tax_item.TaxClass);
                             SetFieldValue(_invoiceDetails, "SWTAXINCL" + suffix, FormatColumnValue(tax_item.TaxIncluded));
                             SetFieldValue(_invoiceDetails, "BASETAX" + suffix, tax_item.TaxBase);
