@@ -460,10 +460,10 @@ namespace SharePoint2013Plugin.Forms
             node.ToolTipText = child_term_info.Name;
 
             if (!string.IsNullOrEmpty(child_term_info.Description))
-                node.ToolTipText += string.Format("\n\"{0}\"", (object)child_term_info.Description);
+                node.ToolTipText += string.Format("\n\"{0}\"", child_term_info.Description);
 
             if (ArrayCode.Length(child_term_info.Labels) > 0)
-                node.ToolTipText += string.Format("\nSynonyms: {0}", (object)string.Join("; ", child_term_info.Labels));
+                node.ToolTipText += string.Format("\nSynonyms: {0}", string.Join("; ", child_term_info.Labels));
 
             // For search results the parent path is shown after the name; a Path of "Fruit;Apple"
             // gives the text "Apple [Fruit]", and "A;B;C" gives "C [A:B]". A path with no ';'

@@ -517,7 +517,7 @@ namespace SharePoint2013Plugin.Plugin {
 						string workflow_version = (string) workflow.FieldValues[ WorkflowFields.Version ];
 						// Any version other than "2013" (case-insensitive), including a blank or
 						// missing one, uses the 2010 start method.
-						use_sharepoint2010_method = !((string) workflow_version.NonNull()).Equals( "2013", StringComparison.CurrentCultureIgnoreCase );
+						use_sharepoint2010_method = !workflow_version.NonNull().Equals( "2013", StringComparison.CurrentCultureIgnoreCase );
 					}
 
 					
@@ -749,7 +749,7 @@ namespace SharePoint2013Plugin.Plugin {
 			// Workflows are separated by " || ", and a null value gives no workflows. Within one
 			// entry, "Type::Name" sets both parts and a bare "Name" sets only the name. The split
 			// on "::" stops at 2 parts, so any later "::" stays in the name.
-			var split_workflows = ((string) upload_field_value.NonNull()).Split( new []{" || "}, StringSplitOptions.RemoveEmptyEntries );
+			var split_workflows = upload_field_value.NonNull().Split( new []{" || "}, StringSplitOptions.RemoveEmptyEntries );
 			{
 				for ( int i = 0; i < split_workflows.Length; ++i ) {
 					// Each Workflow is added before it is indexed, so workflows[i] always refers

@@ -897,8 +897,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
             // group workflow fields together
             var field_groups = formatted_values.GroupBy(field =>
             {
-                var key = field.Keys.Dequeue();
-                return key;
+                return field.Keys.Dequeue();
             }).ToList();
 
             var workflows = new List<Workflow>();

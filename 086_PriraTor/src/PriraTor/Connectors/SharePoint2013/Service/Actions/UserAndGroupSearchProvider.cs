@@ -161,8 +161,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                     // with the StringLike operator.
                                     var search_results = people_searcher.Search(search_query.Filters.FirstOrDefault().Value, max_results).Select(
                                             item => {
-                                                SearchNode search_node = ConvertToSearchNode(people_searcher, item);
-                                                return search_node;
+                                                return ConvertToSearchNode(people_searcher, item);
                                             });
 
                                     return new SearchNodesResult(StatusCodes.Success, properties, search_results);
@@ -179,8 +178,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                 {
                                     var search_results = people_searcher.Search(search_query.Filters.FirstOrDefault().Value, max_results).Select(
                                             item => {
-                                                SearchNode search_node = ConvertToSearchNode(people_searcher, item);
-                                                return search_node;
+                                                return ConvertToSearchNode(people_searcher, item);
                                             });
 
                                     return new SearchNodesResult(StatusCodes.Success, properties, search_results);
@@ -198,8 +196,7 @@ namespace PriraTor.Connectors.SharePoint2013.Service.Actions
                                 {
                                     var search_results = people_searcher.Search(search_query.Filters.FirstOrDefault().Value, max_results).Select(
                                             item => {
-                                                SearchNode search_node = ConvertToSearchNode(people_searcher, item);
-                                                return search_node;
+                                                return ConvertToSearchNode(people_searcher, item);
                                             });
 
                                     return new SearchNodesResult(StatusCodes.Success, properties, search_results);
