@@ -153,7 +153,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
             upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", EnumUtil.GetDescription(WorkflowFields.Version)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.None);
             upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", "Initiation Parameter[1]", EnumUtil.GetDescription(InitiationParameterFields.Name)), "", false, TEXT_FIELD_TYPES, TEXT_FIELD_TYPES[0], 255, 255, ValueRequiredTypes.None);
             upload_field_set.AddField(BuildUploadFieldName("Workflow[1]", "Initiation Parameter[1]", EnumUtil.GetDescription(InitiationParameterFields.Value)), "", false, ALL_FIELD_TYPES, "Text", 0, 0, ValueRequiredTypes.None);
-            return new ActionResult(StatusCodes.Success, (string)null);
+            return new ActionResult(StatusCodes.Success, null);
         }
 
         static string BuildUploadFieldName(params string[] parts)
@@ -261,7 +261,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         }
                     }
                 }
-                return new ActionResult(StatusCodes.Success, (string)null);
+                return new ActionResult(StatusCodes.Success, null);
             }
             catch (ConnectionException ex)
             {
@@ -553,7 +553,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                         if (upload_success)
                         {
                             document_references.Add("DOCID", "Document URL", document_info.Url, document_info.Url, document_info.Url, DocumentReferenceTypes.DocumentUri);
-                            return new ActionResult(StatusCodes.Success, (string)null);
+                            return new ActionResult(StatusCodes.Success, null);
                         }
                         else
                         {
@@ -574,7 +574,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                     }
                     // When the document upload is bypassed, success means only that the folder and
                     // document set were ensured, and only their references are reported.
-                    return new ActionResult(StatusCodes.Success, (string)null);
+                    return new ActionResult(StatusCodes.Success, null);
                 }                
             }
             catch (ConnectionException ex)
@@ -611,7 +611,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                 }
                 context.LogDebugMessage(LogLevel.Trace, "DocumentSet creation succeeded.");
             }
-            return new ActionResult(StatusCodes.Success, (string)null);
+            return new ActionResult(StatusCodes.Success, null);
         }
 
         ActionResult EnsureDocumentFolder(IContext context, SharePointClient connection, string target_url, bool create_missing_folders)
@@ -639,7 +639,7 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
                 }
                 context.LogDebugMessage(LogLevel.Trace, "Folder creation succeeded.");
             }
-            return new ActionResult(StatusCodes.Success, (string)null);
+            return new ActionResult(StatusCodes.Success, null);
         }
 
         bool StartWorkflow(IContext context, SharePointClient connection, Workflow workflow, SPFile document_info, string content_type, out string error_message)
