@@ -162,7 +162,7 @@ namespace SharePoint_Library
         }
 
 
-        private ISharePointProxy Interface { get { return (ISharePointProxy)this; } }
+        private ISharePointProxy Interface { get { return this; } }
 
         #region ISharePointProxy Members
 
@@ -1020,8 +1020,7 @@ namespace SharePoint_Library
             {
                 var site_url = new Uri(_connectionOptions.Host.TrimEnd('/'));
                 string full_url = site_url.AbsoluteUri;
-                string host_url = full_url.Substring(0, full_url.Length - site_url.PathAndQuery.Length);
-                return host_url;
+                return full_url.Substring(0, full_url.Length - site_url.PathAndQuery.Length);
             }
             catch (Exception ex)
             {
