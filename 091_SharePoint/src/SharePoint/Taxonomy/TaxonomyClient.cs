@@ -68,7 +68,7 @@ namespace SharePoint.Taxonomy
                 else
                 {
                     _taxonomyService.Credentials = 
-                        (ICredentials) SharePoint.Interfaces.SPHelper.CreateNetworkCredential(connection_options, PluginLogger.Instance);
+                        SharePoint.Interfaces.SPHelper.CreateNetworkCredential(connection_options, PluginLogger.Instance);
                     _taxonomyService.PreAuthenticate = true;
                 }
 
