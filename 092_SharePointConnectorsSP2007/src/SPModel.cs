@@ -35,7 +35,7 @@ namespace SharePoint.Connectors.SP2007
             fileRef = XmlAttr.LookupValue(XmlAttr.Get(row, "ows_FileRef"));
             fileName = XmlAttr.LookupValue(XmlAttr.Get(row, "ows_FileLeafRef"));
             checkoutUser = XmlAttr.LookupValue(XmlAttr.Get(row, "ows_CheckoutUser"));
-            sharepointVersion = 12;
+            sharepointVersion = SPHelper.SHAREPOINT_VERSION_2007;
         }
     }
 

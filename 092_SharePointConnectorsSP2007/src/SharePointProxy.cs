@@ -119,7 +119,7 @@ namespace SharePoint.Connectors.SP2007
             objResponse.Close();
             if (string.IsNullOrEmpty(sph))
             {
-                return -1;
+                return SPHelper.SHAREPOINT_VERSION_NONE;
             }
             // Only the part before the first '.' counts. A value starting "14." gives 14, "12."
             // gives 12, any other major number gives 0, and a missing header gives -1.
@@ -129,16 +129,16 @@ namespace SharePoint.Connectors.SP2007
                 switch (version_numbers[0])
                 {
                     case "12":
-                        return 12;
+                        return SPHelper.SHAREPOINT_VERSION_2007;
                     case "14":
-                        return 14;
+                        return SPHelper.SHAREPOINT_VERSION_2010;
                     default:
-                        return 0;
+                        return SPHelper.SHAREPOINT_VERSION_UNKNOWN;
                 }
             }
             catch (Exception)
             {
-                return 0;
+                return SPHelper.SHAREPOINT_VERSION_UNKNOWN;
             }
 
         }
@@ -416,11 +416,11 @@ namespace SharePoint.Connectors.SP2007
                 {
                     if (node.LocalName == "data")
                     {
-                        foreach (XmlNode node1 in node.ChildNodes)
+                        foreach (XmlNode child_node in node.ChildNodes)
                         {
-                            if (node1.LocalName == "row")
+                            if (child_node.LocalName == "row")
                             {
-                                file_info = new SPFile(document_url, list_id, node1);
+                                file_info = new SPFile(document_url, list_id, child_node);
                                 break;
                             }
                         }
@@ -762,7 +762,7 @@ namespace SharePoint.Connectors.SP2007
             var doc = new XmlDocument();
             doc.LoadXml(command_xml);
             //if the document has the value we need to add that here
-            if (file_info.ServerVersion > 12)
+            if (file_info.ServerVersion > SPHelper.SHAREPOINT_VERSION_2007)
             {
                 doc.SelectSingleNode("/Batch/Method/Field[@Name='ID']").InnerText = file_info.ID;
             }
