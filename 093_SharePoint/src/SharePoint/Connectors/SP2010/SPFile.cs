@@ -32,7 +32,7 @@ namespace SharePoint.Connectors.SP2010
             }
             
             // 14 marks SharePoint 2010.
-            this.sharepointVersion = 14;
+            this.sharepointVersion = SPHelper.SHAREPOINT_VERSION_2010;
         }
 
 

@@ -129,7 +129,7 @@ namespace SharePoint.Connectors.SP2010
         {
             get
             {
-                return (ISharePointProxy)this;
+                return this;
             }
         }
 
@@ -224,7 +224,7 @@ namespace SharePoint.Connectors.SP2010
             }
             catch (Exception)
             {
-                return 0;
+                return SPHelper.SHAREPOINT_VERSION_UNKNOWN;
             }
         }
 
@@ -397,8 +397,7 @@ namespace SharePoint.Connectors.SP2010
             {
                 Uri uri = new Uri(_connectionOptions.Host.TrimEnd('/'));
                 string hostAbsoluteUri = uri.AbsoluteUri;
-                string hostUrl = hostAbsoluteUri.Substring(0, hostAbsoluteUri.Length - uri.PathAndQuery.Length);
-                return hostUrl;
+                return hostAbsoluteUri.Substring(0, hostAbsoluteUri.Length - uri.PathAndQuery.Length);
             }
             catch (Exception ex)
             {
