@@ -397,10 +397,10 @@ namespace PriraTor.Plugins.VelviNixECM
             try
             {
                 // Remove the start of the index path to get the view name
-                string dasIndex1 = document_indexes.First();
+                string firstDasIndex = document_indexes.First();
                 // The view name is the text before the first '/', and an index with no '/' makes
                 // Substring throw. In that case the catch block returns null.
-                string viewName = dasIndex1.Substring(0, dasIndex1.IndexOf("/"));
+                string viewName = firstDasIndex.Substring(0, firstDasIndex.IndexOf("/"));
 
                 // Validate each document index - depending on the view max level, we may need append '/-1' to any single level index URL
                 Connection.Logger.LogInfoNormal("Checking if view '{0}' is multi-level", viewName);
@@ -773,14 +773,14 @@ namespace PriraTor.Plugins.VelviNixECM
                 int index = current_index + 1;
                 while (index < document_indexes.Count)
                 {
-                    string dasIndex2 = document_indexes[index];
-                    string[] keys = dasIndex2.Split(new[] { '/' });
+                    string candidateDasIndex = document_indexes[index];
+                    string[] keys = candidateDasIndex.Split(new[] { '/' });
 
                     if (string.Equals(keys.First(), indexKeys.First(), StringComparison.CurrentCultureIgnoreCase) && string.Equals(keys.Last(), indexKeys.Last(), StringComparison.CurrentCultureIgnoreCase))
                     {
-                        Connection.Logger.LogInfoNormal("Found similar document index: {0}", dasIndex2);
+                        Connection.Logger.LogInfoNormal("Found similar document index: {0}", candidateDasIndex);
 
-                        similar_document_indexes.Add(dasIndex2);
+                        similar_document_indexes.Add(candidateDasIndex);
                         // The index does not advance after a removal, because the next entry has
                         // shifted into this slot.
                         document_indexes.RemoveAt(index);

@@ -211,7 +211,7 @@ namespace PriraTor.Plugins.VelviNixECM
                         // A settings file with no profiles gives an empty list instead of null.
                         var search_profile_forms = _connection.EcmSettingsFile.SearchFormProfiles ?? new SearchFormProfile[0];
 
-                        var search_profile_names = Array.ConvertAll(search_profile_forms, (Converter<SearchFormProfile, string>)
+                        var search_profile_names = Array.ConvertAll(search_profile_forms,
                             delegate(SearchFormProfile profile) { return profile.Name; });
 
                         int value = 0;

@@ -654,8 +654,7 @@ namespace PriraTor.Plugins.VelviNixECM
 
                 // Uses the last segment, so a string with no delimiter returns itself trimmed, and
                 // "Name -obj$ID X" returns "X".
-                string id_part = parts[parts.GetUpperBound(0)].Trim();
-                return id_part;
+                return parts[parts.GetUpperBound(0)].Trim();
             }
             else
             {
@@ -676,8 +675,7 @@ namespace PriraTor.Plugins.VelviNixECM
                     return "";
                 }
 
-                string description_part = parts[0].Trim();
-                return description_part;
+                return parts[0].Trim();
             }
             else
             {
@@ -931,8 +929,7 @@ namespace PriraTor.Plugins.VelviNixECM
             {
                 // Any parse failure, including null, overflow or bad format, returns
                 // force_invalid_values_to.
-                int result = int.Parse(convert_from);
-                return result;
+                return int.Parse(convert_from);
             }
             catch
             {

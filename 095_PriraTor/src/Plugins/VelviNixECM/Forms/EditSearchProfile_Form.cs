@@ -67,7 +67,7 @@ namespace PriraTor.Plugins.VelviNixECM.Forms
             else if (e.NewValue != CheckState.Checked)
                 views.RemoveAll(v => string.Equals(v.Name, view_name, StringComparison.CurrentCultureIgnoreCase));
             _profile.Views = views.ToArray();
-            BeginInvoke((Action)ShowView);
+            BeginInvoke(ShowView);
         }
 
         private void ShowView()

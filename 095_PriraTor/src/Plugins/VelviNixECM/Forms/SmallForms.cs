@@ -153,7 +153,7 @@ namespace PriraTor.Plugins.VelviNixECM
                 {
                     TaskName = task.TaskName, TaskId = task.TaskID,
                     AssigneeName = member.MemberName, AssigneeId = member.MemberID,
-                    Deadline = Deadline_CheckBox.Checked ? Deadline_Picker.Value.Date : (DateTime?)null,
+                    Deadline = Deadline_CheckBox.Checked ? Deadline_Picker.Value.Date : null,
                     WorkDays = (int)WorkDays_UpDown.Value,
                 };
                 create_task_options = new[] { options };

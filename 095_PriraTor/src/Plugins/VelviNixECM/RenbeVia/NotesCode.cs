@@ -83,18 +83,18 @@ namespace PriraTor.Plugins.VelviNixECM.RenbeVia
         private static string GetNoteTemplateTextUsingODBC(OdbcConnection odbc_connection, int note_template_id)
         {
             string result = "";
-            using (OdbcCommand command2 = odbc_connection.CreateCommand())
+            using (OdbcCommand command = odbc_connection.CreateCommand())
             {
                 // A text can be split across several rows; they are joined in BlobOrder order.
-                command2.CommandText = "SELECT BlobField.BlobValue FROM BlobField WHERE BlobField.BlobFieldID = ? ORDER BY BlobField.BlobOrder";
-                command2.Parameters.AddWithValue("@BlobFieldID", note_template_id);
-                Connection.Logger.LogInfoNormal("Executing ODBC query: {0}", command2.CommandText);
-                using (OdbcDataReader reader2 = command2.ExecuteReader(CommandBehavior.Default))
+                command.CommandText = "SELECT BlobField.BlobValue FROM BlobField WHERE BlobField.BlobFieldID = ? ORDER BY BlobField.BlobOrder";
+                command.Parameters.AddWithValue("@BlobFieldID", note_template_id);
+                Connection.Logger.LogInfoNormal("Executing ODBC query: {0}", command.CommandText);
+                using (OdbcDataReader reader = command.ExecuteReader(CommandBehavior.Default))
                 {
-                    while (reader2.Read())
+                    while (reader.Read())
                     {
-                        if (reader2.IsDBNull(0) == false)
-                            result += Regex.Replace(reader2.GetString(0), "@$", "");
+                        if (reader.IsDBNull(0) == false)
+                            result += Regex.Replace(reader.GetString(0), "@$", "");
                     }
                 }
             }
