@@ -569,13 +569,13 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                         return clientResult.Success ? ActionResult.Success : ActionResult.Cancel;
                     case FIELD_NAME_CREATE_TASK:
                         context.LogDebugMessage(LogLevel.Debug, "Calling ShowCreateTaskForm");
-                        var clientResult2 = Utilities.ShowCreateTaskForm(context, ecm_client, field_value, context.OwnerWindow);
-                        if (clientResult2.Success)
+                        var taskResult = Utilities.ShowCreateTaskForm(context, ecm_client, field_value, context.OwnerWindow);
+                        if (taskResult.Success)
                         {
-                            field_value = clientResult2.Value;
+                            field_value = taskResult.Value;
                         }
 
-                        return clientResult2.Success ? ActionResult.Success : ActionResult.Cancel;
+                        return taskResult.Success ? ActionResult.Success : ActionResult.Cancel;
                     default:
                         context.LogDebugMessage(LogLevel.Debug, "Getting document field definitions");
                         // Custom fields are matched by Name or DisplayName, ignoring case, as
@@ -585,39 +585,39 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Client.Actions
                             if (string.Equals(field_name, fieldDef.Name, StringComparison.CurrentCultureIgnoreCase) ||
                                 string.Equals(field_name, fieldDef.DisplayName, StringComparison.CurrentCultureIgnoreCase))
                             {
-                                string message2 = "Choose " + field_name + " From List";
-                                EcmClientResult<string> clientResult3 = null;
+                                string fieldPrompt = "Choose " + field_name + " From List";
+                                EcmClientResult<string> browseResult = null;
                                 
                                 switch (fieldDef.Field)
                                 {
                                     case SystemDocumentFields.Class:
                                         context.LogDebugMessage(LogLevel.Debug, "Executing BrowseClassifications");
-                                        clientResult3 = Utilities.BrowseClassifications(context, ecm_client, message2, context.OwnerWindow);
+                                        browseResult = Utilities.BrowseClassifications(context, ecm_client, fieldPrompt, context.OwnerWindow);
                                         break;
                                     case SystemDocumentFields.ResponsibleOfficer:
                                         context.LogDebugMessage(LogLevel.Debug, "Executing BrowseUserGroups");
-                                        clientResult3 = Utilities.BrowseMembers(context, ecm_client, message2, null, context.OwnerWindow);
+                                        browseResult = Utilities.BrowseMembers(context, ecm_client, fieldPrompt, null, context.OwnerWindow);
                                         break;
                                     case SystemDocumentFields.CallSite:
                                         context.LogDebugMessage(LogLevel.Debug, "Executing BrowseCallSites");
-                                        clientResult3 = Utilities.BrowseCallSites(context, ecm_client, message2, context.OwnerWindow);
+                                        browseResult = Utilities.BrowseCallSites(context, ecm_client, fieldPrompt, context.OwnerWindow);
                                         break;
                                     case SystemDocumentFields.CallType:
                                         context.LogDebugMessage(LogLevel.Debug, "Executing BrowseCallTypes");
-                                        clientResult3 = Utilities.BrowseCallTypes(context, ecm_client, message2, context.OwnerWindow);
+                                        browseResult = Utilities.BrowseCallTypes(context, ecm_client, fieldPrompt, context.OwnerWindow);
                                         break;
                                     case SystemDocumentFields.QuickAddProfile:
                                         context.LogDebugMessage(LogLevel.Debug, "Executing BrowseQuickAddProfiles");
-                                        clientResult3 = Utilities.BrowseQuickAddProfiles(context, ecm_client, message2, context.OwnerWindow);
+                                        browseResult = Utilities.BrowseQuickAddProfiles(context, ecm_client, fieldPrompt, context.OwnerWindow);
                                         break;
                                     default:
                                         return ActionResult.Cancel;
                                 }
                                 
-                                if(clientResult3.Success)
-                                    field_value = clientResult3.Value;
+                                if(browseResult.Success)
+                                    field_value = browseResult.Value;
 
-                                return clientResult3.Success ? ActionResult.Success : ActionResult.Cancel;
+                                return browseResult.Success ? ActionResult.Success : ActionResult.Cancel;
                             }
                         }
                         // A field name matching no definition is reported as Cancelled, leaving

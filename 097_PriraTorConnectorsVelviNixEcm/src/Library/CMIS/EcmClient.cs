@@ -217,7 +217,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 					{
 						// QuickAddProfileId is passed separately in V2 because it is
 						// designed to be handled differently from regular properties
-						quickAddProfileId = value != null ? Convert.ToInt64(value) : (long?)null;
+						quickAddProfileId = value != null ? Convert.ToInt64(value) : null;
 					}
 					else if (isDocumentSetProperty)
 					{
@@ -741,7 +741,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 				// Only the "docs" name, ignoring case, goes to the document provider. Every other
 				// name is treated as an index view.
 				IViewProvider view_provider = string.Equals(view_name, DOCUMENT_INDEX_ID, StringComparison.InvariantCultureIgnoreCase)
-					? (IViewProvider)_documentViewProvider
+					? _documentViewProvider
 					: _indexViewProvider;
 
 				EcmClientResult<IEnumerable<ViewFieldInfo>> result = view_provider.GetSearchableFields(view_name);
@@ -1522,7 +1522,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 				{
 					// Multi-valued properties give their value list and single ones give the value
 					// itself. Two ids that differ only in case make Add throw.
-					property_values.Add(property.Id, property.IsMultiValued ? property.Values : (object)property.Value);
+					property_values.Add(property.Id, property.IsMultiValued ? property.Values : property.Value);
 				}
 
 				return EcmClientResult<IDictionary<string, object>>.Ok(property_values);

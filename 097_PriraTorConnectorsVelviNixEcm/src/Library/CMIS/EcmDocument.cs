@@ -299,10 +299,10 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Library.CMIS
 				if (response.ContentLength > 0)
 				{
 					var encoding = string.IsNullOrEmpty(response.ContentEncoding) ? System.Text.Encoding.UTF8 : System.Text.Encoding.GetEncoding(response.ContentEncoding);
-					using (var stream2 = response.GetResponseStream())
-					using (var stream3 = new StreamReader(stream2, encoding))
+					using (var response_stream = response.GetResponseStream())
+					using (var reader = new StreamReader(response_stream, encoding))
 					{
-						_logger.LogDebugMessage(LogLevel.Error,$"Response: " + stream3.ReadToEnd());
+						_logger.LogDebugMessage(LogLevel.Error,$"Response: " + reader.ReadToEnd());
 						return;
 					}
 				}
