@@ -323,32 +323,32 @@ namespace ThereforePlugin.Therefore
                                         // value after this call. A value whose runtime type
                                         // doesn't match FieldType throws InvalidCastException
                                         // here.
-                                        var flag = (bool)field.FieldValue;
-                                        Connection.Logger.LogInfoDetail("Converting boolean value '{0}' to integer", flag);
-                                        field.FieldValue = (flag ? 1 : 0);
+                                        var boolean_value = (bool)field.FieldValue;
+                                        Connection.Logger.LogInfoDetail("Converting boolean value '{0}' to integer", boolean_value);
+                                        field.FieldValue = (boolean_value ? 1 : 0);
                                         break;
 
                                     case CategoryFieldTypes.Currency:
-                                        var num = (decimal)field.FieldValue;
-                                        Connection.Logger.LogInfoDetail("Converting currency value '{0}' to double", num);
-                                        field.FieldValue = (double)num;
+                                        var currency_value = (decimal)field.FieldValue;
+                                        Connection.Logger.LogInfoDetail("Converting currency value '{0}' to double", currency_value);
+                                        field.FieldValue = (double)currency_value;
                                         break;
 
                                     case CategoryFieldTypes.SingleKeyword:
-                                        var str1 = (string)field.FieldValue;
+                                        var keyword_value = (string)field.FieldValue;
                                         // A value made only of digits is taken as a keyword
                                         // number. Any other text is looked up as a keyword name,
                                         // so a keyword whose name is all digits can't be picked by
                                         // name here.
-                                        if (Regex.IsMatch(str1, @"^\d+$"))
+                                        if (Regex.IsMatch(keyword_value, @"^\d+$"))
                                         {
-                                            Connection.Logger.LogInfoDetail("Converting keyword value '{0}' to integer", str1);
-                                            field.FieldValue = StringConverter.ConvertToInteger(str1);
+                                            Connection.Logger.LogInfoDetail("Converting keyword value '{0}' to integer", keyword_value);
+                                            field.FieldValue = StringConverter.ConvertToInteger(keyword_value);
                                         }
                                         else
                                         {
-                                            Connection.Logger.LogInfoNormal("Resolving keyword by name '{0}'", str1);
-                                            var keyword = CategoryField.GetKeywordByName(_server, category, field_definition, str1);
+                                            Connection.Logger.LogInfoNormal("Resolving keyword by name '{0}'", keyword_value);
+                                            var keyword = CategoryField.GetKeywordByName(_server, category, field_definition, keyword_value);
                                             field.FieldValue = keyword.Number;
                                         }
                                         break;
