@@ -64,9 +64,9 @@ namespace PriraTor.Plugins.WebDAV
         public int BrowseStaticFieldValue(string field_name, ref string field_value, 
             ref UserConfigurableParameter[] upload_parameters, ref UploadTargetField[] upload_fields)
         {
-            if (!_connection.IsConnected) return 2; //Unable
+            if (!_connection.IsConnected) return FunctionReturnCode.InvalidConnection; //Unable
 
-            int ret_val = 0;
+            int ret_val = FunctionReturnCode.SuccessWithNoUpdates;
 
             switch (field_name)
             {
@@ -82,7 +82,7 @@ namespace PriraTor.Plugins.WebDAV
                         if (userOk == System.Windows.Forms.DialogResult.OK)
                         {
                             field_value = bfForm.SelectedItem.RelativePath;
-                            ret_val = 1; //Ok, stop
+                            ret_val = FunctionReturnCode.SuccessWithUpdatedData; //Ok, stop
                         }
                         bfForm.Dispose();
                         break;

@@ -72,8 +72,7 @@ namespace PriraTor.Plugins.WebDAV
         {
             remote_path = remote_path.TrimEnd(new char[] { '/' });
             remote_path += append_trailing_slash ? "/" : "";
-            var result = new Uri(Uri.EscapeUriString(remote_path));
-            return result;
+            return new Uri(Uri.EscapeUriString(remote_path));
         }
 
         public string GetFullRemotePath(string relative_remote_path)
@@ -87,11 +86,10 @@ namespace PriraTor.Plugins.WebDAV
         {
             //What is the server relative path of the item?
             var server_url = _serverUrl + "/";
-            var ur1 = new Uri(Uri.EscapeUriString(server_url));
-            var ur2 = new Uri(Uri.EscapeUriString(remote_path));
-            var ur3 = ur1.MakeRelativeUri(ur2);
-            string item_path = Uri.UnescapeDataString("/" + ur3.OriginalString);
-            return item_path;
+            var server_uri = new Uri(Uri.EscapeUriString(server_url));
+            var item_uri = new Uri(Uri.EscapeUriString(remote_path));
+            var relative_uri = server_uri.MakeRelativeUri(item_uri);
+            return Uri.UnescapeDataString("/" + relative_uri.OriginalString);
         }
 
         private WebResponse DoWebRequest(Uri uri, string request_method, IDictionary<string, string> headers, byte[] content)
@@ -138,8 +136,7 @@ namespace PriraTor.Plugins.WebDAV
                 stream.Close();
             }
 
-            HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-            return response;
+            return request.GetResponse() as HttpWebResponse;
         }
 
         private NodeInfo_Class ExtractNodeInfo(XmlDocument xml, XmlNode node)
