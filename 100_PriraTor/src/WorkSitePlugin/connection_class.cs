@@ -245,8 +245,7 @@ namespace WorkSitePlugin
         public int EditCustomParameter(string parameter_id, ref PriraTor.Interfaces.UserConfigurableParameter[] connection_parameters, ref string value_out)
         {
             // No connection parameter needs custom editing, so this always reports 0.
-            int ret = 0;
-            return ret;
+            return 0;
         }
 
         /// <summary>
