@@ -20,8 +20,7 @@ namespace XeroPlugin.Xero.OAuth
             // token.
             var token = new Token { ConsumerKey = consumer.ConsumerKey, ConsumerSecret = consumer.ConsumerSecret, TokenKey = consumer.ConsumerKey };
             // RSA-SHA1 signature made with the certificate loaded by SigningCertificate.
-            var sign = new RsaSha1Signer().CreateSignature(_certificate, token, uri, verb);
-            return sign;
+            return new RsaSha1Signer().CreateSignature(_certificate, token, uri, verb);
         }
 
         public X509Certificate Certificate
