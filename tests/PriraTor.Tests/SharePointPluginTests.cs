@@ -15,12 +15,12 @@ namespace PriraTor.Tests
     /// "Advanced" one for 2010) through PriraTor.Interfaces against the SharePoint stand-in server
     /// (stubs/Microsoft.SharePoint.Client) on 127.0.0.1.
     /// </summary>
-    public class PluginBatch3Tests : IDisposable
+    public class SharePointPluginTests : IDisposable
     {
-        private readonly string _temp = Path.Combine(Path.GetTempPath(), "PluginBatch3Tests_" + Guid.NewGuid().ToString("N"));
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "SharePointPluginTests_" + Guid.NewGuid().ToString("N"));
         private readonly TestLog _log = new TestLog();
 
-        public PluginBatch3Tests() => Directory.CreateDirectory(_temp);
+        public SharePointPluginTests() => Directory.CreateDirectory(_temp);
 
         public void Dispose() => Directory.Delete(_temp, true);
 

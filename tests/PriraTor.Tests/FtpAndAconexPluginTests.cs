@@ -17,12 +17,12 @@ namespace PriraTor.Tests
     /// PluginsTests does, against Debian's pyftpdlib and the Aconex stand-in (stubs/Aconex.Server),
     /// which the tests start on 127.0.0.1.
     /// </summary>
-    public class PluginBatchTests : IDisposable
+    public class FtpAndAconexPluginTests : IDisposable
     {
-        private readonly string _temp = Path.Combine(Path.GetTempPath(), "PluginBatchTests_" + Guid.NewGuid().ToString("N"));
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "FtpAndAconexPluginTests_" + Guid.NewGuid().ToString("N"));
         private readonly TestLog _log = new TestLog();
 
-        public PluginBatchTests() => Directory.CreateDirectory(_temp);
+        public FtpAndAconexPluginTests() => Directory.CreateDirectory(_temp);
 
         public void Dispose() => Directory.Delete(_temp, true);
 

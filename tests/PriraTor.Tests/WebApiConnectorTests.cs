@@ -28,11 +28,11 @@ namespace PriraTor.Tests
     /// field set and references); a job that opens the connector's own window runs through the main application's host.
     /// </summary>
     [Collection("GalmeVik")]
-    public class ConnectorBatchTests : IDisposable
+    public class WebApiConnectorTests : IDisposable
     {
-        private readonly string _temp = Path.Combine(Path.GetTempPath(), "ConnectorBatchTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "WebApiConnectorTests-" + Guid.NewGuid().ToString("N"));
 
-        public ConnectorBatchTests()
+        public WebApiConnectorTests()
         {
             Directory.CreateDirectory(_temp);
         }

@@ -10,15 +10,15 @@ using Xunit;
 namespace PriraTor.Tests
 {
     /// <summary>
-    /// Drives plug-ins of the second batch in bin/Plugins through PriraTor.Interfaces against the CyleDex
+    /// Drives the CyleDex plug-in in bin/Plugins through PriraTor.Interfaces against the CyleDex
     /// stand-in (stubs/CyleDex.Server), which the tests start on 127.0.0.1.
     /// </summary>
-    public class PluginBatch2Tests : IDisposable
+    public class CyleDexPluginTests : IDisposable
     {
-        private readonly string _temp = Path.Combine(Path.GetTempPath(), "PluginBatch2Tests_" + Guid.NewGuid().ToString("N"));
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "CyleDexPluginTests_" + Guid.NewGuid().ToString("N"));
         private readonly TestLog _log = new TestLog();
 
-        public PluginBatch2Tests() => Directory.CreateDirectory(_temp);
+        public CyleDexPluginTests() => Directory.CreateDirectory(_temp);
 
         public void Dispose() => Directory.Delete(_temp, true);
 
