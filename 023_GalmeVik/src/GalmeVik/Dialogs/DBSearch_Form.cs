@@ -199,11 +199,11 @@ namespace GalmeVik.Dialogs
 
         private void RunSearch()
         {
-            string fn = "";
+            string search_error = "";
             this.WarningStatus_Label.Visible = false;
             this.Selection_Label.Text = "";
             this.Results_Label.Text = "";
-            if (this.ReadyToSearch(out fn))
+            if (this.ReadyToSearch(out search_error))
             {
                 base.Cursor = Cursors.WaitCursor;
                 this.PerformSearch();
@@ -218,7 +218,7 @@ namespace GalmeVik.Dialogs
             else
             {
                 this.UpdateWarningLabel("Invalid search criteria");
-                MireTo.DebugMessage(string.Format("Invalid Search Criteria: {0}", fn), MessageSeverity.InfoNormal);
+                MireTo.DebugMessage(string.Format("Invalid Search Criteria: {0}", search_error), MessageSeverity.InfoNormal);
             }
         }
 
@@ -457,7 +457,7 @@ namespace GalmeVik.Dialogs
 
         private bool ReadyToSearch(out string return_error)
         {
-            bool flag = true;
+            bool ready = true;
             return_error = "";
             List<DbColumnInfo> columnsToSearch = this._searchSettings.ColumnsToSearch();
             List<string> return_errors = new List<string>(columnsToSearch.Count);
@@ -468,7 +468,7 @@ namespace GalmeVik.Dialogs
                 if (this._editMode && RegexUtil.IsMatch(criteria_text, @"<<.+>>", RegexOptions.IgnoreCase))
                 {
                     MireTo.LogWarningAndShowUser("Unable to test with a placeholder value in the SQL statement.\nTemporarily replace it with a real value and test, \nthen if that works put your placeholder back into the SQL statement.", "", MessageSeverity.WarnNormal);
-                    flag = false;
+                    ready = false;
                 }
                 else
                 {
@@ -479,13 +479,13 @@ namespace GalmeVik.Dialogs
                     {
                         if (!this.CheckCriteria(field_name, operator_string, criteria_text, columnsToSearch[i].Type, ref return_errors))
                         {
-                            flag = false;
+                            ready = false;
                         }
                     }
                     else
                     {
                         return_errors.Add(operator_error);
-                        flag = false;
+                        ready = false;
                     }
                 }
                 if (return_errors.Count > 0)
@@ -493,79 +493,79 @@ namespace GalmeVik.Dialogs
                     return_error = string.Join("\n", return_errors);
                 }
             }
-            return flag;
+            return ready;
         }
 
         private bool CheckCriteria(string field_name, string operator_string, string criteria_text, DbDataTypes field_type, ref List<string> return_errors)
         {
-            bool flag = true;
+            bool criteria_valid = true;
             criteria_text = this.ReplacePlaceholders(criteria_text, true);
             if (operator_string == "Between")
             {
-                string[] strArray = criteria_text.Split(new string[] { " and " }, 2, StringSplitOptions.RemoveEmptyEntries);
-                if (strArray.Length < 2)
+                string[] search_values = criteria_text.Split(new string[] { " and " }, 2, StringSplitOptions.RemoveEmptyEntries);
+                if (search_values.Length < 2)
                 {
                     return_errors.Add(string.Format("{0} requires two search values.", field_name));
                     return false;
                 }
-                if (!this.CheckCriteria(field_name, "", strArray[0], field_type, ref return_errors))
+                if (!this.CheckCriteria(field_name, "", search_values[0], field_type, ref return_errors))
                 {
-                    flag = false;
+                    criteria_valid = false;
                 }
-                if (!this.CheckCriteria(field_name, "", strArray[1], field_type, ref return_errors))
+                if (!this.CheckCriteria(field_name, "", search_values[1], field_type, ref return_errors))
                 {
-                    flag = false;
+                    criteria_valid = false;
                 }
             }
             else
             {
-                int num;
-                string str = "Unknown";
+                int integer_value;
+                string type_name = "Unknown";
                 if (OdbcUtil.IsIntegerDBType(field_type))
                 {
-                    flag = string.IsNullOrEmpty(criteria_text) || int.TryParse(criteria_text, out num);
-                    str = "Integer";
+                    criteria_valid = string.IsNullOrEmpty(criteria_text) || int.TryParse(criteria_text, out integer_value);
+                    type_name = "Integer";
                 }
                 else if (OdbcUtil.IsPositiveIntegerDBType(field_type))
                 {
-                    num = 0;
-                    flag = string.IsNullOrEmpty(criteria_text) || int.TryParse(criteria_text, out num);
-                    flag = flag && (num > 0);
-                    str = "Integer";
+                    integer_value = 0;
+                    criteria_valid = string.IsNullOrEmpty(criteria_text) || int.TryParse(criteria_text, out integer_value);
+                    criteria_valid = criteria_valid && (integer_value > 0);
+                    type_name = "Integer";
                 }
                 else if (OdbcUtil.IsNumericDBType(field_type))
                 {
-                    double num2;
-                    flag = string.IsNullOrEmpty(criteria_text) || double.TryParse(criteria_text, out num2);
-                    str = "Number";
+                    double number_value;
+                    criteria_valid = string.IsNullOrEmpty(criteria_text) || double.TryParse(criteria_text, out number_value);
+                    type_name = "Number";
                 }
                 else if (OdbcUtil.IsDateDBType(field_type))
                 {
-                    DateTime time;
-                    flag = string.IsNullOrEmpty(criteria_text) || DateTime.TryParse(criteria_text, out time);
-                    str = "Date";
+                    DateTime date_value;
+                    criteria_valid = string.IsNullOrEmpty(criteria_text) || DateTime.TryParse(criteria_text, out date_value);
+                    type_name = "Date";
                 }
-                if (!flag)
+                if (!criteria_valid)
                 {
-                    return_errors.Add(string.Format("The search value '{0}' is invalid for the field {1} which requires a type of {2}", criteria_text, field_name, str));
+                    return_errors.Add(string.Format("The search value '{0}' is invalid for the field {1} which requires a type of {2}", criteria_text, field_name, type_name));
                 }
             }
-            return flag;
+            return criteria_valid;
         }
 
         private bool CheckOperator(string field_name, string operator_string, string criteria_text, out string return_error)
         {
-            bool flag = true;
+            bool operator_valid = true;
             return_error = "";
             if (operator_string == "Between")
             {
-                flag = criteria_text.Contains(" and ");
-                if (!flag)
+                operator_valid = criteria_text.Contains(" and ");
+                if (!operator_valid)
                 {
                     return_error = string.Format("{0} requires the word ' and ' between the two search values.", field_name);
                 }
             }
-            return flag;
+            return operator_valid;
         }
 
         private void ResetSearchParametersGrid()
@@ -612,27 +612,27 @@ namespace GalmeVik.Dialogs
         private void AddRow(DbColumnInfo search_column)
         {
             DataGridViewRow row = new DataGridViewRow();
-            DataGridViewTextBoxCell cell = new DataGridViewTextBoxCell();
-            DataGridViewComboBoxCell cell2 = new DataGridViewComboBoxCell();
-            DataGridViewTextBoxCell cell3 = new DataGridViewTextBoxCell();
-            DataGridViewTextBoxCell cell4 = new DataGridViewTextBoxCell();
-            cell.Value = search_column.FinalName;
-            row.Cells.Add(cell);
-            cell.ReadOnly = true;
-            FormUtil.FillCellComboBox(cell2, OdbcUtil.ValidOperatorsForDbDataType(search_column.Type), search_column.Operator);
-            row.Cells.Add(cell2);
+            DataGridViewTextBoxCell final_name_cell = new DataGridViewTextBoxCell();
+            DataGridViewComboBoxCell operator_cell = new DataGridViewComboBoxCell();
+            DataGridViewTextBoxCell value_cell = new DataGridViewTextBoxCell();
+            DataGridViewTextBoxCell name_cell = new DataGridViewTextBoxCell();
+            final_name_cell.Value = search_column.FinalName;
+            row.Cells.Add(final_name_cell);
+            final_name_cell.ReadOnly = true;
+            FormUtil.FillCellComboBox(operator_cell, OdbcUtil.ValidOperatorsForDbDataType(search_column.Type), search_column.Operator);
+            row.Cells.Add(operator_cell);
             if (this._editMode)
             {
-                cell3.Value = search_column.Value;
+                value_cell.Value = search_column.Value;
             }
             else
             {
-                cell3.Value = this.ReplacePlaceholders(search_column.Value, true);
+                value_cell.Value = this.ReplacePlaceholders(search_column.Value, true);
             }
-            row.Cells.Add(cell3);
-            cell4.Value = search_column.Name;
-            row.Cells.Add(cell4);
-            cell4.ReadOnly = true;
+            row.Cells.Add(value_cell);
+            name_cell.Value = search_column.Name;
+            row.Cells.Add(name_cell);
+            name_cell.ReadOnly = true;
             this.Search_DataGridView.Rows.Add(row);
         }
 
@@ -666,19 +666,19 @@ namespace GalmeVik.Dialogs
 
         private bool IsResultGridViewRowSelected(DataGridViewRow row)
         {
-            bool flag = false;
+            bool is_selected = false;
             if (this._searchSettings.AllowMultiSelect)
             {
                 if (row.Cells["Selected"] != null)
                 {
-                    flag = (bool)row.Cells["Selected"].Value;
+                    is_selected = (bool)row.Cells["Selected"].Value;
                 }
             }
             else
             {
                 return row.Selected;
             }
-            return flag;
+            return is_selected;
         }
 
         private string GetSelectedValue(DataTable selected_rows)
@@ -696,32 +696,32 @@ namespace GalmeVik.Dialogs
                 DataTable dataSource = this.Results_DataGridView.DataSource as DataTable;
                 if (dataSource != null)
                 {
-                    DataTable table2 = dataSource.Clone();
+                    DataTable selected_rows = dataSource.Clone();
                     foreach (DataGridViewRow row in this.Results_DataGridView.Rows)
                     {
                         if (this.IsResultGridViewRowSelected(row))
                         {
                             MireTo.DebugMessage($"Selected row: {row.Index}", MessageSeverity.InfoDetail);
-                            table2.Rows.Add(((DataRowView)row.DataBoundItem).Row.ItemArray);
+                            selected_rows.Rows.Add(((DataRowView)row.DataBoundItem).Row.ItemArray);
                         }
                     }
                     if (this._searchSettings.AllowMultiSelect)
                     {
                         try
                         {
-                            table2.Columns.Remove("Selected");
+                            selected_rows.Columns.Remove("Selected");
                         }
                         catch (Exception exception)
                         {
                             MireTo.DebugError(exception);
                         }
                     }
-                    return table2;
+                    return selected_rows;
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                MireTo.DebugError(exception2);
+                MireTo.DebugError(exception);
             }
             return null;
         }

@@ -668,10 +668,10 @@ namespace GalmeVik.Dialogs
         {
             Main_ImageXView.AutoResize = AutoResizeType.BestFit;
 
-            var zf1 = (double)Main_ImageXView.Image.ImageXData.Width / Main_ImageXView.Rubberband.Dimensions.Width;
-            var zf2 = (double)Main_ImageXView.Image.ImageXData.Height / Main_ImageXView.Rubberband.Dimensions.Height;
+            var width_zoom = (double)Main_ImageXView.Image.ImageXData.Width / Main_ImageXView.Rubberband.Dimensions.Width;
+            var height_zoom = (double)Main_ImageXView.Image.ImageXData.Height / Main_ImageXView.Rubberband.Dimensions.Height;
 
-            Main_ImageXView.ZoomFactor = zf1 > zf2 ? zf2 : zf1;
+            Main_ImageXView.ZoomFactor = width_zoom > height_zoom ? height_zoom : width_zoom;
 
             // The scroll position is in zoomed pixels, so the selection's corner is scaled by the
             // new zoom.

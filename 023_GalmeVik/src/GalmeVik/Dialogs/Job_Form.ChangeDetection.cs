@@ -563,8 +563,7 @@ namespace GalmeVik.Dialogs
         {
             // The context is built from the replacement settings produced by ReplaceSettings, with
             // false passed as its final option.
-            var result = new Integrations.IntegrationContext(_context, this, ReplaceSettings(), false);
-            return result;
+            return new Integrations.IntegrationContext(_context, this, ReplaceSettings(), false);
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PriraTor.WebServices;
 using System.Windows.Forms.VisualStyles;
 using System.Text.RegularExpressions;
-using System.Linq;
 using PriraTor.UI.Wpf;
 using GalmeVik.Extensions;
 

@@ -460,10 +460,10 @@ namespace GalmeVik.Dialogs
         private void Save_Button_Click(object sender, EventArgs e)
         {
             // save changes to current user settings
-            SaveSettngs();
+            SaveSettings();
         }
 
-        private void SaveSettngs()
+        private void SaveSettings()
         {
             try
             {
@@ -484,8 +484,8 @@ namespace GalmeVik.Dialogs
                 }
 
                 //check before naything is saved that default pages to scan value is good.
-                int pagesToScan = GetDefaulPagesToScan();
-                // Only 1 to 999 passes. GetDefaulPagesToScan gives 255 for an empty box and -1 for
+                int pagesToScan = GetDefaultPagesToScan();
+                // Only 1 to 999 passes. GetDefaultPagesToScan gives 255 for an empty box and -1 for
                 // text that is not an Int32, so a blank box passes and bad text stops the save.
                 // The check comes before any Save call, so a rejected value changes no setting.
                 if (pagesToScan > 0 && pagesToScan < 1000)
@@ -699,7 +699,7 @@ namespace GalmeVik.Dialogs
                     UserSettings.DocumentIdentifierForDayLastResetDate = SystemClock.Instance.GetCurrentInstant();
                 }
 
-                UserSettings.PagesToScanDefault = GetDefaulPagesToScan();
+                UserSettings.PagesToScanDefault = GetDefaultPagesToScan();
                 
                 UserSettings.UseScanProfiles = UseScanProfiles_CheckBox.Checked;
                 
@@ -784,30 +784,30 @@ namespace GalmeVik.Dialogs
                 // only save if licensed for routing 
                 if (_context.License.LicensedForRouting)
                 {
-                    ServerSettings s = UserSettings.ServerSettings;
+                    ServerSettings server_settings = UserSettings.ServerSettings;
 
                     // web service settings
-                    s.EnableWebService = EnableServerWebService_CheckBox.Checked;
-                    s.BaseAddress = ServerBaseAddress_TextBox.Text;
-                    s.SslCertificateFile = ServerSslCertificateFile_TextBox.Text;
-                    s.SslCertificatePassword = ServerSslCertificatePassword_TextBox.Text;
+                    server_settings.EnableWebService = EnableServerWebService_CheckBox.Checked;
+                    server_settings.BaseAddress = ServerBaseAddress_TextBox.Text;
+                    server_settings.SslCertificateFile = ServerSslCertificateFile_TextBox.Text;
+                    server_settings.SslCertificatePassword = ServerSslCertificatePassword_TextBox.Text;
 
-                    s.AdminPassword = ServerAdminPassword_TextBox.Text;
+                    server_settings.AdminPassword = ServerAdminPassword_TextBox.Text;
 
                     //new integration services
-                    PriraTor.Models.IntegrationServices s2 = UserSettings.IntegrationServices;
+                    PriraTor.Models.IntegrationServices integration_services = UserSettings.IntegrationServices;
 
                     //web service settings
-                    s2.Enabled = EnableIntegrationServices_CheckBox.Checked;
-                    s2.BaseAddress = IntegrationServicesBaseAddress_TextBox.Text;
-                    s2.SslCertificateFile = SslCertificateFile_TextBox.Text;
-                    s2.SslCertificatePassword = SslCertificatePassword_TextBox.Text;
+                    integration_services.Enabled = EnableIntegrationServices_CheckBox.Checked;
+                    integration_services.BaseAddress = IntegrationServicesBaseAddress_TextBox.Text;
+                    integration_services.SslCertificateFile = SslCertificateFile_TextBox.Text;
+                    integration_services.SslCertificatePassword = SslCertificatePassword_TextBox.Text;
 
                     // Text that does not convert falls back to 4 threads, and to -1 for the two
                     // day counts.
-                    s2.UploadWorkerThreadCount = CommonFunctions.ForceConvertToInt32(UploadWorkerThreadCount_TextBox.Text, 4);
-                    s2.DaysToKeepCompletedUploadTasks = CommonFunctions.ForceConvertToInt32(DaysToKeepCompletedUploadTasks_TextBox.Text, -1);
-                    s2.DaysToKeepDeletedUploadTasks = CommonFunctions.ForceConvertToInt32(DaysToKeepDeletedUploadTasks_TextBox.Text, -1);
+                    integration_services.UploadWorkerThreadCount = CommonFunctions.ForceConvertToInt32(UploadWorkerThreadCount_TextBox.Text, 4);
+                    integration_services.DaysToKeepCompletedUploadTasks = CommonFunctions.ForceConvertToInt32(DaysToKeepCompletedUploadTasks_TextBox.Text, -1);
+                    integration_services.DaysToKeepDeletedUploadTasks = CommonFunctions.ForceConvertToInt32(DaysToKeepDeletedUploadTasks_TextBox.Text, -1);
                 }
             }
             catch (Exception ex)
@@ -816,7 +816,7 @@ namespace GalmeVik.Dialogs
             }
         }
 
-        private int GetDefaulPagesToScan()
+        private int GetDefaultPagesToScan()
         {
             // gets Default pages to scan from UI
             int defaultPages = 255;
