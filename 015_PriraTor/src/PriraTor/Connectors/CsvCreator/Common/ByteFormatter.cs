@@ -13,13 +13,13 @@ namespace PriraTor.Connectors.CsvCreator.Common {
             if (format_type == ByteFormats.Auto) {
                 // Thresholds are strict, so exactly 1024 bytes stays "1,024 bytes" and exactly
                 // 1048576 becomes "1,024 KB".
-                if (bytes > 1099511627776L)
+                if (bytes > ByteSizes.Tera)
                     format_type = ByteFormats.Terabytes;
-                else if (bytes > 1073741824L)
+                else if (bytes > ByteSizes.Giga)
                     format_type = ByteFormats.Gigabytes;
-                else if (bytes > 1048576L)
+                else if (bytes > ByteSizes.Mega)
                     format_type = ByteFormats.Megabytes;
-                else if (bytes > 1024L)
+                else if (bytes > ByteSizes.Kilo)
                     format_type = ByteFormats.Kilobytes;
                 else
                     format_type = ByteFormats.Bytes;
@@ -29,7 +29,7 @@ namespace PriraTor.Connectors.CsvCreator.Common {
                 case ByteFormats.Kilobytes:
                     // Kilobytes use integer division and truncate, so 1536 bytes gives "1 KB", not
                     // 1.5.
-                    return (bytes / 1024L).ToString(small_format_specification) + " KB";
+                    return (bytes / ByteSizes.Kilo).ToString(small_format_specification) + " KB";
                 case ByteFormats.Megabytes:
                     // Larger units divide by a double so the fraction survives, e.g. 1572864 bytes
                     // gives "1.5 MB".

@@ -11,7 +11,7 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 		{
 			private const string STRING_FIELD_TYPE = "String";
 
-			private static readonly string[] FIELD_TYPES = new string[1] { "String" };
+			private static readonly string[] FIELD_TYPES = new string[1] { STRING_FIELD_TYPE };
 
 			/// <summary>
 			/// Only string fields are offered, and arbitrary names are allowed so users can type

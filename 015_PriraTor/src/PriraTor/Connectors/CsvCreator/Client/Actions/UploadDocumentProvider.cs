@@ -68,96 +68,96 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 			{
 				Settings settings = new Settings();
 				settings.Load(context, upload_settings);
-				string text = "";
-				bool flag = false;
+				string output_path = "";
+				bool created = false;
 				// Without fields there would be no data row, and the header fallback in
 				// ParseUploadFields would throw on an empty list.
 				if (!upload_field_set.Fields.Any())
 				{
-					((ILogger)context).LogDebugMessage((LogLevel)4, "CSV Creator requires one or more upload fields to be defined");
+					context.LogDebugMessage(LogLevel.Warning, "CSV Creator requires one or more upload fields to be defined");
 					context.LogUserErrorMessage("CSV Creator requires one or more upload fields to be defined.");
-					flag = false;
+					created = false;
 				}
 				else
 				{
 					if (string.IsNullOrEmpty(settings.OutputFolder))
 					{
-						((ILogger)context).LogDebugMessage((LogLevel)16, "Using upload document folder path");
+						context.LogDebugMessage(LogLevel.Debug, "Using upload document folder path");
 						// Blank settings fall back to the document's own folder and name, so
 						// "C:\in\scan.pdf" yields "C:\in\scan.csv".
 						settings.OutputFolder = Path.GetDirectoryName(document_path);
 					}
 					if (string.IsNullOrEmpty(settings.OutputBaseFilename))
 					{
-						((ILogger)context).LogDebugMessage((LogLevel)16, "Using upload document base filename");
+						context.LogDebugMessage(LogLevel.Debug, "Using upload document base filename");
 						settings.OutputBaseFilename = Path.GetFileNameWithoutExtension(document_path);
 					}
 					if (string.IsNullOrEmpty(settings.OutputFileExtension))
 					{
-						((ILogger)context).LogDebugMessage((LogLevel)16, "Defaulting to CSV file extension");
+						context.LogDebugMessage(LogLevel.Debug, "Defaulting to CSV file extension");
 						settings.OutputFileExtension = "csv";
 					}
-					text = Path.Combine(settings.OutputFolder, settings.OutputBaseFilename + "." + settings.OutputFileExtension);
+					output_path = Path.Combine(settings.OutputFolder, settings.OutputBaseFilename + "." + settings.OutputFileExtension);
 					if (!Directory.Exists(settings.OutputFolder))
 					{
-						((ILogger)context).LogDebugMessage((LogLevel)8, "Creating directory '" + settings.OutputFolder + "'");
+						context.LogDebugMessage(LogLevel.Info, "Creating directory '" + settings.OutputFolder + "'");
 						Directory.CreateDirectory(settings.OutputFolder);
 					}
 					// Parsed before the file is opened so a bad field name fails without touching
 					// an existing file.
-					var (list, list2) = ParseUploadFields(context, upload_field_set);
+					var (header_rows, data_rows) = ParseUploadFields(context, upload_field_set);
 					// Append to an existing file writes data rows only; Append to a missing file
 					// is treated like Overwrite below so the new file gets its header.
-					bool flag2 = settings.ExistingBehaviour == ExistingBehaviours.Append && File.Exists(text);
-					bool flag3 = settings.ExistingBehaviour == ExistingBehaviours.Append && !File.Exists(text);
-					bool flag4 = settings.ExistingBehaviour == ExistingBehaviours.NewVersion;
-					bool flag5 = settings.ExistingBehaviour == ExistingBehaviours.Overwrite;
-					if (flag2)
+					bool append_to_existing = settings.ExistingBehaviour == ExistingBehaviours.Append && File.Exists(output_path);
+					bool append_to_new = settings.ExistingBehaviour == ExistingBehaviours.Append && !File.Exists(output_path);
+					bool new_version = settings.ExistingBehaviour == ExistingBehaviours.NewVersion;
+					bool overwrite = settings.ExistingBehaviour == ExistingBehaviours.Overwrite;
+					if (append_to_existing)
 					{
 						// Reuses the existing file's detected encoding so appended rows match the
 						// earlier bytes, falling back to the configured encoding when none is
 						// detected.
-						Encoding encoding = FileUtil.DetectEncodingOrNull(text) ?? settings.OutputTextEncoding;
-						((ILogger)context).LogDebugMessage((LogLevel)8, "Appending file '" + text + "'");
+						Encoding encoding = FileUtil.DetectEncodingOrNull(output_path) ?? settings.OutputTextEncoding;
+						context.LogDebugMessage(LogLevel.Info, "Appending file '" + output_path + "'");
 						// FileShare.None keeps other writers out while rows are appended.
-						using (FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+						using (FileStream fileStream = new FileStream(output_path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
 						{
 							fileStream.Seek(0L, SeekOrigin.End);
 							using StreamWriter writer = new StreamWriter(fileStream, encoding);
-							foreach (CsvDataRow item in list2.OrderBy((CsvDataRow i) => i.LineNo))
+							foreach (CsvDataRow data_row in data_rows.OrderBy((CsvDataRow i) => i.LineNo))
 							{
-								((ILogger)context).LogDebugMessage((LogLevel)8, $"Writing data line #{item.LineNo}");
-								CsvUtil.WriteLine(writer, item.SortedItems.Select((CsvDataValue i) => i.Value).ToArray());
+								context.LogDebugMessage(LogLevel.Info, $"Writing data line #{data_row.LineNo}");
+								CsvUtil.WriteLine(writer, data_row.SortedItems.Select((CsvDataValue i) => i.Value).ToArray());
 							}
 						}
 					}
-					if (flag4)
+					if (new_version)
 					{
 						// The version number is read from a parenthesised suffix, and the next
 						// free number is used; the new path is then created fresh below.
-						int fileSubVersion = FileSystemUtil.GetFileSubVersion(text, "\\(", "\\)");
-						text = FileSystemUtil.GenerateVersionedFilePath(text, fileSubVersion + 1);
+						int fileSubVersion = FileSystemUtil.GetFileSubVersion(output_path, "\\(", "\\)");
+						output_path = FileSystemUtil.GenerateVersionedFilePath(output_path, fileSubVersion + 1);
 					}
 					// FileMode.Create truncates any existing file, which is what Overwrite needs.
-					if (flag5 || flag4 || flag3)
+					if (overwrite || new_version || append_to_new)
 					{
-						((ILogger)context).LogDebugMessage((LogLevel)8, "Creating file '" + text + "'");
-						using FileStream fileStream2 = new FileStream(text, FileMode.Create, FileAccess.Write, FileShare.None);
-						using StreamWriter writer2 = new StreamWriter(fileStream2, settings.OutputTextEncoding);
+						context.LogDebugMessage(LogLevel.Info, "Creating file '" + output_path + "'");
+						using FileStream fileStream = new FileStream(output_path, FileMode.Create, FileAccess.Write, FileShare.None);
+						using StreamWriter writer = new StreamWriter(fileStream, settings.OutputTextEncoding);
 						if (settings.CreateHeader)
 						{
 							// Several header lines are written in line-number order, each with
 							// columns ordered by column number.
-							foreach (CsvHeaderRow item2 in list.OrderBy((CsvHeaderRow i) => i.LineNo))
+							foreach (CsvHeaderRow header_row in header_rows.OrderBy((CsvHeaderRow i) => i.LineNo))
 							{
-								((ILogger)context).LogDebugMessage((LogLevel)8, "Writing header line");
-								CsvUtil.WriteLine(writer2, item2.SortedItems.Select((CsvHeaderValue i) => i.HeaderName).ToArray());
+								context.LogDebugMessage(LogLevel.Info, "Writing header line");
+								CsvUtil.WriteLine(writer, header_row.SortedItems.Select((CsvHeaderValue i) => i.HeaderName).ToArray());
 							}
 						}
-						foreach (CsvDataRow item3 in list2.OrderBy((CsvDataRow i) => i.LineNo))
+						foreach (CsvDataRow data_row in data_rows.OrderBy((CsvDataRow i) => i.LineNo))
 						{
-							((ILogger)context).LogDebugMessage((LogLevel)8, $"Writing data line #{item3.LineNo}");
-							CsvUtil.WriteLine(writer2, item3.SortedItems.Select((CsvDataValue i) => i.Value).ToArray());
+							context.LogDebugMessage(LogLevel.Info, $"Writing data line #{data_row.LineNo}");
+							CsvUtil.WriteLine(writer, data_row.SortedItems.Select((CsvDataValue i) => i.Value).ToArray());
 						}
 					}
 					if (settings.CopyDocument)
@@ -165,26 +165,26 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 						// The copy takes the CSV path with the document's extension, so it
 						// overwrites any file of that name; the document ID then points at the
 						// copy, not the CSV.
-						text = Path.ChangeExtension(text, Path.GetExtension(document_path));
-						if (!string.Equals(Path.GetFullPath(text), Path.GetFullPath(document_path), StringComparison.OrdinalIgnoreCase))
+						output_path = Path.ChangeExtension(output_path, Path.GetExtension(document_path));
+						if (!string.Equals(Path.GetFullPath(output_path), Path.GetFullPath(document_path), StringComparison.OrdinalIgnoreCase))
 						{
-							CopyDocument(context, document_path, text, settings.UseTmpExtensionDuringTransfer);
+							CopyDocument(context, document_path, output_path, settings.UseTmpExtensionDuringTransfer);
 						}
 					}
-					((ILogger)context).LogDebugMessage((LogLevel)8, "Create successful");
-					flag = true;
+					context.LogDebugMessage(LogLevel.Info, "Create successful");
+					created = true;
 				}
-				if (flag)
+				if (created)
 				{
-					((ILogger)context).LogDebugMessage((LogLevel)16, "Document ID = " + text);
-					document_references.Add("DOCID", "Document ID", text, text, text, (DocumentReferenceTypes)1);
+					context.LogDebugMessage(LogLevel.Debug, "Document ID = " + output_path);
+					document_references.Add("DOCID", "Document ID", output_path, output_path, output_path, DocumentReferenceTypes.DocumentId);
 					return ActionResult.Success;
 				}
 				return ActionResult.Failure;
 			}
 			catch (Exception ex)
 			{
-				((ILogger)context).LogException((LogLevel)2, ex, false);
+				context.LogException(LogLevel.WarnSevere, ex, false);
 				context.LogUserErrorMessage("UploadDocument Ex: " + ex.Message);
 				return ActionResult.Error;
 			}
@@ -206,21 +206,21 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 		{
 			// Copying under a ".tmp" name first means the final name only appears once the copy is
 			// complete.
-			string text = target_file + ".tmp";
-			CopyDocumentInternal(logger, source_file, text);
-			logger.LogDebugMessage((LogLevel)8, "Renaming temporary file '" + text + "' to '" + target_file + "'");
+			string tmp_file = target_file + ".tmp";
+			CopyDocumentInternal(logger, source_file, tmp_file);
+			logger.LogDebugMessage(LogLevel.Info, "Renaming temporary file '" + tmp_file + "' to '" + target_file + "'");
 			// File.Move fails if the target exists, so any earlier file is deleted first.
 			if (File.Exists(target_file))
 			{
 				File.Delete(target_file);
 			}
-			File.Move(text, target_file);
+			File.Move(tmp_file, target_file);
 		}
 
 		private void CopyDocumentInternal(ILogger logger, string source_file, string target_file)
 		{
 			FileInfo fileInfo = new FileInfo(source_file);
-			logger.LogDebugMessage((LogLevel)8, "Copying document to '" + target_file + "'. FileLength=" + ByteFormatter.FormatValue(fileInfo.Length, ByteFormats.Auto, "#,##0", "#,##0.0"));
+			logger.LogDebugMessage(LogLevel.Info, "Copying document to '" + target_file + "'. FileLength=" + ByteFormatter.FormatValue(fileInfo.Length, ByteFormats.Auto, "#,##0", "#,##0.0"));
 			// Overwrites any existing target.
 			File.Copy(source_file, target_file, overwrite: true);
 		}
@@ -232,82 +232,82 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 		/// </summary>
 		private (List<CsvHeaderRow>, List<CsvDataRow>) ParseUploadFields(IContext context, IFieldSet upload_field_set)
 		{
-			List<CsvHeaderValue> list = new List<CsvHeaderValue>();
-			List<CsvDataValue> list2 = new List<CsvDataValue>();
+			List<CsvHeaderValue> header_values = new List<CsvHeaderValue>();
+			List<CsvDataValue> data_values = new List<CsvDataValue>();
 			foreach (ITargetField field in upload_field_set.Fields)
 			{
-				if (_headerFieldRegex.IsMatch(((IFieldObject)field).Name))
+				if (_headerFieldRegex.IsMatch(field.Name))
 				{
-					Match match = _headerFieldRegex.Match(((IFieldObject)field).Name);
-					list.Add(new CsvHeaderValue
+					Match match = _headerFieldRegex.Match(field.Name);
+					header_values.Add(new CsvHeaderValue
 					{
 						LineNo = int.Parse(match.Groups["line"].Value),
 						ColumnNo = int.Parse(match.Groups["column"].Value),
 						HeaderName = field.Value
 					});
 				}
-				else if (_dataFieldRegex.IsMatch(((IFieldObject)field).Name))
+				else if (_dataFieldRegex.IsMatch(field.Name))
 				{
-					Match match2 = _dataFieldRegex.Match(((IFieldObject)field).Name);
-					list2.Add(new CsvDataValue
+					Match data_match = _dataFieldRegex.Match(field.Name);
+					data_values.Add(new CsvDataValue
 					{
-						LineNo = int.Parse(match2.Groups["line"].Value),
-						ColumnNo = int.Parse(match2.Groups["column"].Value),
-						HeaderName = match2.Groups["name"]?.Value,
+						LineNo = int.Parse(data_match.Groups["line"].Value),
+						ColumnNo = int.Parse(data_match.Groups["column"].Value),
+						HeaderName = data_match.Groups["name"]?.Value,
 						Value = field.Value
 					});
 				}
 				else
 				{
-					list2.Add(new CsvDataValue
+					data_values.Add(new CsvDataValue
 					{
 						LineNo = 1,
 						ColumnNo = 0,
-						HeaderName = ((IFieldObject)field).Name,
+						HeaderName = field.Name,
 						Value = field.Value
 					});
 				}
 			}
-			((ILogger)context).LogDebugMessage((LogLevel)8, "Constructing data lines");
-			List<CsvDataRow> list3 = new List<CsvDataRow>();
-			foreach (CsvDataValue data_item in list2)
+			context.LogDebugMessage(LogLevel.Info, "Constructing data lines");
+			List<CsvDataRow> data_rows = new List<CsvDataRow>();
+			foreach (CsvDataValue data_item in data_values)
 			{
-				CsvDataRow csvDataRow = list3.FirstOrDefault((CsvDataRow row) => row.LineNo == data_item.LineNo);
+				CsvDataRow csvDataRow = data_rows.FirstOrDefault((CsvDataRow row) => row.LineNo == data_item.LineNo);
 				if (csvDataRow == null)
 				{
 					csvDataRow = new CsvDataRow();
 					csvDataRow.LineNo = data_item.LineNo;
-					list3.Add(csvDataRow);
+					data_rows.Add(csvDataRow);
 				}
 				csvDataRow.Items.Add(data_item);
 			}
-			((ILogger)context).LogDebugMessage((LogLevel)8, "Constructing header lines");
-			List<CsvHeaderRow> list4 = new List<CsvHeaderRow>();
+			context.LogDebugMessage(LogLevel.Info, "Constructing header lines");
+			List<CsvHeaderRow> header_rows = new List<CsvHeaderRow>();
 			// With no Header fields, a single header line is derived from the first data line's
 			// header names.
-			if (list.Any())
+			if (header_values.Any())
 			{
-				foreach (CsvHeaderValue header_item in list)
+				foreach (CsvHeaderValue header_item in header_values)
 				{
-					CsvHeaderRow csvHeaderRow = list4.FirstOrDefault((CsvHeaderRow row) => row.LineNo == header_item.LineNo);
+					CsvHeaderRow csvHeaderRow = header_rows.FirstOrDefault((CsvHeaderRow row) => row.LineNo == header_item.LineNo);
 					if (csvHeaderRow == null)
 					{
 						csvHeaderRow = new CsvHeaderRow();
 						csvHeaderRow.LineNo = header_item.LineNo;
-						list4.Add(csvHeaderRow);
+						header_rows.Add(csvHeaderRow);
 					}
 					csvHeaderRow.Items.Add(header_item);
 				}
 			}
 			else
 			{
-				((ILogger)context).LogDebugMessage((LogLevel)16, "Getting header names from data fields");
-				CsvHeaderRow csvHeaderRow2 = new CsvHeaderRow();
-				list4.Add(csvHeaderRow2);
+				context.LogDebugMessage(LogLevel.Debug, "Getting header names from data fields");
+				CsvHeaderRow csvHeaderRow = new CsvHeaderRow();
+				header_rows.Add(csvHeaderRow);
 				// First() is the line seen first, not necessarily the lowest line number.
-				foreach (CsvDataValue sortedItem in list3.First().SortedItems)
+				foreach (CsvDataValue sortedItem in data_rows.First().SortedItems)
 				{
-					csvHeaderRow2.Items.Add(new CsvHeaderValue
+					csvHeaderRow.Items.Add(new CsvHeaderValue
 					{
 						LineNo = 1,
 						ColumnNo = sortedItem.ColumnNo,
@@ -315,7 +315,7 @@ namespace PriraTor.Connectors.CsvCreator.Client.Actions
 					});
 				}
 			}
-			return (list4, list3);
+			return (header_rows, data_rows);
 		}
 	}
 }
