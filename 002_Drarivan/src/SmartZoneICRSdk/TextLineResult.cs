@@ -90,11 +90,11 @@ namespace Drarivan.SmartZoneICRSdk
 			// second check, so m_Characters is never dereferenced while null.
 			if(index < 0)
 			{
-				throw(new System.ArgumentOutOfRangeException("Index", (object)index, "The value must be positive."));
+				throw(new System.ArgumentOutOfRangeException("Index", index, "The value must be positive."));
 			}
 			else if(index >= NumberCharacters)
 			{
-				throw(new System.ArgumentOutOfRangeException("Index", (object)index, "The value must be less than the number of characters."));
+				throw(new System.ArgumentOutOfRangeException("Index", index, "The value must be less than the number of characters."));
 			}
 
 			return (CharacterResult)m_Characters[index];
@@ -107,11 +107,11 @@ namespace Drarivan.SmartZoneICRSdk
 			// non-null and non-empty.
 			if(index < 0)
 			{
-				throw(new System.ArgumentOutOfRangeException("Index", (object)index, "The value must be positive."));
+				throw(new System.ArgumentOutOfRangeException("Index", index, "The value must be positive."));
 			}
 			else if(index >= NumberCharacters)
 			{
-				throw(new System.ArgumentOutOfRangeException("Index", (object)index, "The value must be less than the number of characters."));
+				throw(new System.ArgumentOutOfRangeException("Index", index, "The value must be less than the number of characters."));
 			}
 
 			// i is declared outside the loops because the second loop continues from where the

@@ -72,9 +72,9 @@ namespace Drarivan.SmartZoneOCRSdk
         public CharacterResult Character(int index)
         {
             if (index < 0)
-                throw new ArgumentOutOfRangeException("Index", (object)index, "The value must be positive.");
+                throw new ArgumentOutOfRangeException("Index", index, "The value must be positive.");
             if ( index >= NumberCharacters)
-                throw new ArgumentOutOfRangeException("Index", (object)index, "The value must be less than the number of characters.");
+                throw new ArgumentOutOfRangeException("Index", index, "The value must be less than the number of characters.");
             return (CharacterResult) m_Characters[index];
         }
         /// <summary>
@@ -85,9 +85,9 @@ namespace Drarivan.SmartZoneOCRSdk
         public void DeleteCharacter(int index)
         {
             if (index < 0)
-                throw new ArgumentOutOfRangeException("Index", (object)index, "The value must be positive.");
+                throw new ArgumentOutOfRangeException("Index", index, "The value must be positive.");
             if (index >= NumberCharacters)
-                throw new ArgumentOutOfRangeException("Index", (object)index, "The value must be less than the number of characters.");
+                throw new ArgumentOutOfRangeException("Index", index, "The value must be less than the number of characters.");
             int i = 0;
             // The range checks above ensure the array is non-null with at least one element, so
             // the new length is never negative.
