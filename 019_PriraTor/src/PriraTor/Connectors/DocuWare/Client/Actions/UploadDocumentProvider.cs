@@ -91,7 +91,7 @@ namespace PriraTor.Connectors.DocuWare.Client.Actions
                         
                         // file_cabinets[0] is used as the preselected item, so an empty cabinet
                         // list throws and ends up in the general catch as an error.
-                        if (context.FormTools.ShowChooseFromListForm("Choose File Cabinet From List", "", file_cabinets, file_cabinets[0], out string selected_item, (string)null, context.OwnerWindow) == ActionResult.Success)
+                        if (context.FormTools.ShowChooseFromListForm("Choose File Cabinet From List", "", file_cabinets, file_cabinets[0], out string selected_item, null, context.OwnerWindow) == ActionResult.Success)
                         {
                             // field_value changes only when the user confirms; a dismissed dialog
                             // still returns Success with the old value kept.
