@@ -318,7 +318,7 @@ namespace eDocsPlugin.Common
         /// </summary>
         private bool SetDocumentParentAsService(int doc_number, int folder_id)
         {
-            bool issue = true;
+            bool success = true;
             IPCDDocObject doc_object = null;
 
             try
@@ -352,11 +352,11 @@ namespace eDocsPlugin.Common
                 if (doc_object.ErrNumber != 0)
                 {
                     PluginLogger.LogErrorSevere("Error in SetDocumentParentAsService: {0}", doc_object.ErrDescription);
-                    issue = false;
+                    success = false;
                 }
 
                 PluginLogger.LogInfoNormal("Finished SetDocumentParentAsService");
-                return issue;
+                return success;
             }
             catch (Exception ex)
             {
@@ -410,7 +410,7 @@ namespace eDocsPlugin.Common
         /// </summary>
         internal bool ConnectAsService(string library, string username, string password)
         {
-            bool issue = false;
+            bool success = false;
             IPCDLogin p_login = null;
             int add_count;
 
@@ -436,7 +436,7 @@ namespace eDocsPlugin.Common
                     else
                     {
                         PluginLogger.LogErrorSevere("Error in ConnectAsService: Unable to detect default library name");
-                        issue = false;
+                        success = false;
                         // -1 stands for any non-zero AddLogin result, so the code drops into the
                         // "AddLogin failed" branch below.
                         add_count = -1; //Force failure
@@ -458,20 +458,20 @@ namespace eDocsPlugin.Common
                         _lastLibrary = p_login.GetLoginLibrary();
                         _lastUserID = username;
                         _lastUserPassword = password;
-                        issue = true;
+                        success = true;
                     }
                     else
                     {
                         PluginLogger.LogWarnNormal("Execute failed. {0}", p_login.ErrDescription);
                         PluginLogger.LogUserErrorMessage("Execute failed. {0}", p_login.ErrDescription);
-                        issue = false;
+                        success = false;
                     }
                 }
                 else
                 {
                     PluginLogger.LogWarnNormal("AddLogin failed. {0}", p_login.ErrDescription);
                     PluginLogger.LogUserErrorMessage("AddLogin failed. {0}", p_login.ErrDescription);
-                    issue = false;
+                    success = false;
                 }
 
                 // The Application/Session objects are created here too, so that methods using
@@ -483,7 +483,7 @@ namespace eDocsPlugin.Common
                     CreateConnectionObjects();
                 }
 
-                return issue;
+                return success;
             }
             catch (Exception ex)
             {
@@ -506,7 +506,7 @@ namespace eDocsPlugin.Common
             string[] library_names = null; ;
             string current_library_name;
             int cnt;
-            bool issue = true;
+            bool success = true;
             try
             {
                 p_get_logins = new PCDGetLoginLibs();
@@ -516,10 +516,10 @@ namespace eDocsPlugin.Common
                 if (p_get_logins.ErrNumber != 0)
                 {
                     PluginLogger.LogErrorSevere("Error in GetLibraryNamesAsService: {0}", p_get_logins.ErrDescription);
-                    issue = false;
+                    success = false;
                 }
 
-                if (issue)
+                if (success)
                 {
                     int library_count = p_get_logins.GetSize();
                     library_names = new string[library_count];
@@ -687,7 +687,7 @@ namespace eDocsPlugin.Common
         /// </summary>
         internal bool AddVersion(EDocsBuildVersion edocs_build, string document_path, string parent_document, string docname, string application_id, string author_id, string type_id, string typeist_id, string version_comments, out string profiled_record_id, bool replace_document)
         {
-            bool issue = false;
+            bool success = false;
             bool passed_quick_validations = true;
             bool using_primary_library;
             string error_message = "";
@@ -707,9 +707,9 @@ namespace eDocsPlugin.Common
                 if (!File.Exists(document_path))
                 {
                     PluginLogger.LogUserErrorMessage("Missing upload file {0}", document_path);
-                    issue = false;
+                    success = false;
                     passed_quick_validations = false;
-                    return issue;
+                    return success;
                 }
 
                 if (passed_quick_validations)
@@ -732,7 +732,7 @@ namespace eDocsPlugin.Common
                          !Path.GetExtension(document_path).Equals(".PDF", StringComparison.CurrentCultureIgnoreCase))
                     {
                         PluginLogger.LogUserErrorMessage("{0} is not a PDF and Application ID is set to '{1}'", document_path, application_id);
-                        issue = false;
+                        success = false;
                         passed_quick_validations = false;
                     }
 
@@ -741,7 +741,7 @@ namespace eDocsPlugin.Common
                     if (passed_quick_validations && String.IsNullOrEmpty(parent_document))
                     {
                         PluginLogger.LogUserErrorMessage("Parent Document Number Must Not Be Blank");
-                        issue = false;
+                        success = false;
                         passed_quick_validations = false;
                     }
 
@@ -828,16 +828,16 @@ namespace eDocsPlugin.Common
                         if (ivers != null)
                         {
                             profiled_record_id = profile.DocNumber.ToString().Trim().ToLower();
-                            issue = true;
+                            success = true;
                         }
                         else
                         {
                             PluginLogger.LogUserErrorMessage(error_message);
-                            issue = false;
+                            success = false;
                         }
                     }
                 }
-                return issue;
+                return success;
             }
             catch (Exception ex)
             {
@@ -1055,7 +1055,7 @@ namespace eDocsPlugin.Common
         /// </summary>
         private bool ReleaseDocumentAsService(string profile_form, int doc_number, int version_id, UploadDocumentOptions upload_options)
         {
-            bool issue = true;
+            bool success = true;
             PCDDocObject doc_object = null;
             try
             {
@@ -1085,11 +1085,11 @@ namespace eDocsPlugin.Common
                 if (doc_object.ErrNumber != 0)
                 {
                     PluginLogger.LogErrorSevere("Error in ReleaseDocumentAsService: {0}", doc_object.ErrDescription);
-                    issue = false;
+                    success = false;
                 }
 
                 PluginLogger.LogInfoNormal("Finished ReleaseDocumentAsService");
-                return issue;
+                return success;
             }
             catch (Exception ex)
             {
