@@ -35,9 +35,9 @@ namespace DocuSharePlugin.DocuShare
                     _docushare = (DSServerMap.Server)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("EBCBF112-4D75-11D3-BF99-000086139E6F")));
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                _pluginLogger.LogInfoDetail(ex1.Message);
+                _pluginLogger.LogInfoDetail(ex.Message);
                 // Any activation failure, whatever its cause, is reported as a missing client; the
                 // underlying message is kept only in the detail log.
                 throw new Exception("DocuShare Client is not installed");
@@ -143,10 +143,10 @@ namespace DocuSharePlugin.DocuShare
                         break;
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                _pluginLogger.LogException(ex3);
-                error_message = ex3.Message;
+                _pluginLogger.LogException(ex);
+                error_message = ex.Message;
                 retval = false;
             }
 
@@ -222,9 +222,9 @@ namespace DocuSharePlugin.DocuShare
                     _docushare.Logoff();
                 }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-                _pluginLogger.LogException(ex3);
+                _pluginLogger.LogException(ex);
             }
         }
 
