@@ -1,4 +1,4 @@
-// Stand-in for the cleanup of the event providers in the Raiser's Edge 7 interop (059_DRAVOLIN): each
+// Stand-in for the cleanup of the event providers in the Raiser's Edge 7 interop (DRAVOLIN): each
 // provider's Dispose calls its Finalize, which unadvises its event sinks from the COM object's connection
 // point; the decompiled providers lack that method.
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stand-in for the other type libraries that the Raiser's Edge 7 interop (059_DRAVOLIN) names: the HTML
+// Stand-in for the other type libraries that the Raiser's Edge 7 interop (DRAVOLIN) names: the HTML
 // document objects (mshtml) and the vendor's BBUtilities, BBDomainObjects and BBControlsSrvLib libraries;
 // only the types named, without members (nothing here calls them).
 namespace mshtml

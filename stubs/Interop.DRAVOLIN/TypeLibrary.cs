@@ -1,5 +1,5 @@
 // Stand-in for the parts of the Raiser's Edge 7 type library (Interop.DRAVOLIN) that the decompiled interop in
-// 059_DRAVOLIN lacks: the coclass interfaces (each the default interface of its XxxClass coclass, with its
+// DRAVOLIN lacks: the coclass interfaces (each the default interface of its XxxClass coclass, with its
 // event interface), the event delegates of the event interfaces, and the interfaces that the coclasses name
 // but no file declares (declared without members: nothing here calls them).
 using System.Runtime.InteropServices;
