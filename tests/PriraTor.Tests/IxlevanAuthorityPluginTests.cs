@@ -204,5 +204,17 @@ namespace PriraTor.Tests
             Assert.Null(_drive_error);
             Assert.Equal("IDNUMBER || [nar_num] ||| TITLE || [NAM_FAM] ||| CITY || TOWN ||| FAX || ", value);
         }
+
+        [Fact]
+        public void PluginsCommonScale_ResizesTheCallersRectangle()
+        {
+            var scale = System.Reflection.Assembly.LoadFrom(Path.Combine(Root(), "bin", "PriraTor.Plugins.Common.dll")).GetType("PriraTor.Plugins.Common.ExtensionMethods")
+                .GetMethod("Scale", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            var arguments = new object[] { new System.Drawing.Rectangle(10, 20, 100, 50), 2.0, 0.5 };
+
+            scale.Invoke(null, arguments);
+
+            Assert.Equal(new System.Drawing.Rectangle(10, 20, 200, 25), arguments[0]);
+        }
     }
 }

@@ -83,7 +83,7 @@ namespace PriraTor.Plugins.Common
 								 rectangle.Height + height_offset);
 		}
 
-		internal static void Scale(this Rectangle rectangle, double scale_x, double scale_y)
+		internal static void Scale(ref this Rectangle rectangle, double scale_x, double scale_y)
 		{
 			rectangle.Width = (int)(rectangle.Width * scale_x);
 			rectangle.Height = (int)(rectangle.Height * scale_y);

@@ -52,9 +52,7 @@ namespace PriraTor.PluginUtils.Common {
 			return new Rectangle(rectangle.X + left_offset, rectangle.Y + top_offset, rectangle.Width + width_offset, rectangle.Height + height_offset);
 		}
 
-		public static void Scale(this Rectangle rectangle, double scale_x, double scale_y) {
-			// Rectangle is a struct, so these assignments change only the local copy; the caller's
-			// rectangle is not altered.
+		public static void Scale(ref this Rectangle rectangle, double scale_x, double scale_y) {
 			rectangle.Width = (int)(rectangle.Width * scale_x);
 			rectangle.Height = (int)(rectangle.Height * scale_y);
 		}

@@ -104,10 +104,8 @@ namespace PriraTor.Plugins.Common
         /// <summary>
         /// Scales a rectangle by the specified values
         /// </summary>
-        internal static void Scale(this Rectangle rectangle, double scale_x, double scale_y)
+        internal static void Scale(ref this Rectangle rectangle, double scale_x, double scale_y)
         {
-            // Rectangle is a struct passed by value, so this scaling changes only a local copy and
-            // the caller's rectangle is unchanged.
             rectangle.Width = (int)(rectangle.Width * scale_x);
             rectangle.Height = (int)(rectangle.Height * scale_y);
         }

@@ -98,7 +98,7 @@ namespace PriraTor.PluginUtils.Common
             return new Rectangle(rectangle.X + left_offset, rectangle.Y + top_offset, rectangle.Width + width_offset, rectangle.Height + height_offset);
         }
 
-        public static void Scale(this Rectangle rectangle, double scale_x, double scale_y)
+        public static void Scale(ref this Rectangle rectangle, double scale_x, double scale_y)
         {
             rectangle.Width = (int)(rectangle.Width * scale_x);
             rectangle.Height = (int)(rectangle.Height * scale_y);

@@ -120,7 +120,7 @@ namespace PriraTor.Plugins.Common
 		/// <param name="rectangle">The Rectangle to scale.</param>
 		/// <param name="scale_x">The relative horizontal scale.</param>
 		/// <param name="scale_y">The relative vertical scale.</param>
-		internal static void Scale(this Rectangle rectangle, double scale_x, double scale_y)
+		internal static void Scale(ref this Rectangle rectangle, double scale_x, double scale_y)
 		{
 			//
 			// Descale the screen coordinates back to the original image scale

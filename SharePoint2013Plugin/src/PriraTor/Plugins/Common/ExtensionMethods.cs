@@ -65,10 +65,9 @@ namespace PriraTor.Plugins.Common
         }
 
         /// <summary>
-        /// Rectangle is a struct passed by value, so these assignments change only the local copy
-        /// and the caller's rectangle is left as it was.
+        /// Scales the caller's rectangle in place; it is passed by reference.
         /// </summary>
-        internal static void Scale(this Rectangle rectangle, double scale_x, double scale_y)
+        internal static void Scale(ref this Rectangle rectangle, double scale_x, double scale_y)
         {
             rectangle.Width = (int)(rectangle.Width * scale_x);
             rectangle.Height = (int)(rectangle.Height * scale_y);

@@ -80,10 +80,8 @@ namespace PriraTor.Plugins.Common
 		#endregion
 
 		#region Rectangle: http://extensionoverflow.com/extensions/Add-Scale-To-System.Drawing.Rectangle.html
-		internal static void Scale(this Rectangle rectangle, Double scale_x, double scale_y)
+		internal static void Scale(ref this Rectangle rectangle, Double scale_x, double scale_y)
 		{
-			// Rectangle is a struct passed by value, so these changes only touch the local copy
-			// and the caller's rectangle is left as it was.
 			rectangle.Width = (Int32)(rectangle.Width * scale_x);
 			rectangle.Height = (Int32)(rectangle.Height * scale_y);
 		}
