@@ -247,6 +247,52 @@ namespace PriraTor.Tests
             Assert.Equal(new[] { "2. Paid" }, values);
         }
 
+        [Fact]
+        public void KfiObjectQuery_FindsTheDocumentAndTheUser_WhileACustomClassExists()
+        {
+            var (browse, field) = Action<IKfiBrowse>("ObjectQuery");
+            field["ReturnFormat"].Value = "{Handle}";
+            string Lookup(string query)
+            {
+                field["LookupQuery"].Value = query;
+                var values = new List<string> { "" };
+                Assert.Equal(ActionResult.Success, browse.GetFieldValues(_prompting, Connection(), field, values, new List<string>()));
+                return values.Single();
+            }
+
+            Assert.Equal(_scan.Handle, Lookup("Document/Name/Contains/scan"));
+            Assert.Equal(_server.Objects.Values.Single(o => o.Class == "User").Handle, Lookup("User/Name/Equals/scanner"));
+
+            // A collection of a custom collection class is found as a collection only.
+            _server.Classes.Add(new DsClass("Archive", "Collection"));
+            _server.Objects["Archive-90"] = new DsObject { Handle = "Archive-90", Class = "Archive", Parent = _invoices.Handle, IsCollection = true, Properties = { ["displayname"] = "Old", ["title"] = "Old" } };
+            Assert.Equal(("Archive-90", "", ""), (Lookup("Collection/Name/Contains/Old"), Lookup("Document/Name/Contains/Old"), Lookup("User/Name/Equals/Old")));
+        }
+
+        [Fact]
+        public void Models_AnEmptyLockDiscovery_IsNotLocked_AnActiveLockIs()
+        {
+            var plugin = Assembly.LoadFrom(Path.Combine(Root(), "bin", "Plugins", "DocuShare", "DocuShare.dll"));
+            foreach (var model in new[] { _assembly.GetType("PriraTor.Connectors.DocuShare.Library.Models.Document"), _assembly.GetType("PriraTor.Connectors.DocuShare.Library.Models.Prop"),
+                                          plugin.GetType("DocuSharePlugin.DocuShare.Schema.Prop") })
+            {
+                bool IsLocked(string xml) => (bool)model.GetProperty("IsLocked").GetValue(new System.Xml.Serialization.XmlSerializer(model).Deserialize(new StringReader(xml)));
+                Assert.False(IsLocked("<prop><lockdiscovery/></prop>"), model.FullName);
+                Assert.True(IsLocked("<prop><lockdiscovery><activelock><depth>0</depth></activelock></lockdiscovery></prop>"), model.FullName);
+            }
+        }
+
+        [Fact]
+        public void PluginUtilsScale_ResizesTheCallersRectangle()
+        {
+            var scale = Assembly.LoadFrom(Path.Combine(Root(), "bin", "PriraTor.PluginUtils.dll")).GetType("PriraTor.PluginUtils.Common.ExtensionMethods").GetMethod("Scale");
+            var arguments = new object[] { new System.Drawing.Rectangle(10, 20, 100, 50), 2.0, 0.5 };
+
+            scale.Invoke(null, arguments);
+
+            Assert.Equal(new System.Drawing.Rectangle(10, 20, 200, 25), arguments[0]);
+        }
+
         #region The legacy plug-in, as the main application's plug-in host runs it
 
         private PluginManager _plugins;
@@ -339,6 +385,30 @@ namespace PriraTor.Tests
                 var parent = tree.Nodes.Cast<TreeNode>().Single();
                 Assert.Equal("DocuShare", parent.Text);
                 tree.SelectedNode = parent.Nodes.Cast<TreeNode>().Single(n => n.Text == "Invoices");
+                Find<Button>(form, "OK_Button").PerformClick();
+            });
+            var values = new[] { "" };
+            string[] hidden = null;
+
+            var browsed = Plugins_Code.BrowsePluginKfiField(plugin, 0, PluginConnection(plugin), field, HostContext(), ref values, ref hidden, out var error);
+
+            Assert.Null(_drive_error);
+            Assert.True(browsed == PluginActionResult.UserAccepted, error);
+            Assert.Equal("Invoices -cf " + _invoices.Handle.Split('-')[1], values.Single());
+        }
+
+        [Fact]
+        public void PluginKfiBrowse_SearchFindsTheCollection_WhileACustomCollectionClassExists()
+        {
+            _server.Classes.Add(new DsClass("Archive", "Collection"));
+            var plugin = Plugin();
+            var field = Plugins_Code.CloneParametersWithDefaultValues(plugin.KfiInterface.FieldBrowseParameters);
+            WhenShown("BrowseCollections_Form", form =>
+            {
+                Find<TextBox>(form, "Search_TextBox").Text = "voic";
+                Find<Button>(form, "Search_Button").PerformClick();
+                var tree = Find<TreeView>(form, "Collections_TreeView");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Invoices");
                 Find<Button>(form, "OK_Button").PerformClick();
             });
             var values = new[] { "" };
@@ -509,6 +579,20 @@ namespace PriraTor.Tests
 
             Assert.Equal(Service.StatusCodes.Success, result.Status);
             Assert.Equal(new[] { (_scan.Handle, "scan.pdf", _invoices.Handle) }, result.Nodes.Select(n => (n.Id, n.Name, n.Properties["ParentHandle"])));
+        }
+
+        [Fact]
+        public void ServiceSearch_FindsTheCollection_WhileACustomCollectionClassExists()
+        {
+            _server.Classes.Add(new DsClass("Archive", "Collection"));
+            var (search, connection, settings) = ServiceProvider<Service.Actions.ISearch>("DocumentAndCollectionSearchProvider");
+            var query = new Service.Actions.Search.SearchQuery("Collection", Service.Actions.Search.LogicalOperators.And,
+                new[] { new Service.Actions.Search.SearchFilter("displayname", Service.Actions.Search.FilterOperators.Contains, "voic") });
+
+            var result = search.SearchNodesAsync(_service_context, connection, null, settings, query, null, CancellationToken.None).Result;
+
+            Assert.Equal(Service.StatusCodes.Success, result.Status);
+            Assert.Equal(new[] { _invoices.Handle }, result.Nodes.Select(n => n.Id));
         }
 
         [Fact]

@@ -327,8 +327,8 @@ namespace DocuSharePlugin.DocuShare {
                 SearchOperator or_op = new SearchOperator("or");
 
                 // When files are shown, the entity type must be Collection, Document or any custom
-                // class. Otherwise it must be Collection, plus an "or" list of custom classes
-                // derived from Collection.
+                // class. Otherwise it must be Collection or one of the custom classes derived from
+                // Collection.
                 if(display_files) {
                     or_op.Children.Add(new SearchCondition("eq", "entitytype", COLLECTION_TYPE_NAME));
                     or_op.Children.Add(new SearchCondition("eq", "entitytype", "Document"));
@@ -343,14 +343,17 @@ namespace DocuSharePlugin.DocuShare {
 
                     and_op.Children.Add(or_op);
                 } else {
-                    and_op.Children.Add(new SearchCondition("eq", "entitytype", COLLECTION_TYPE_NAME));
+                    SearchCondition collection_condition = new SearchCondition("eq", "entitytype", COLLECTION_TYPE_NAME);
+                    and_op.Children.Add(collection_condition);
                     
                     string[] custom_classes;
                     if(GetCustomClassNames(out custom_classes, COLLECTION_TYPE_NAME)) {
-                        // The "or" group is added only when it has members. When there are no
-                        // custom collection classes, the plain Collection condition is the only
-                        // type filter.
+                        // The "or" group is added only when it has members, and then the Collection
+                        // condition moves into it. When there are no custom collection classes,
+                        // the plain Collection condition is the only type filter.
                         if(custom_classes.Length > 0) {
+                            and_op.Children.Remove(collection_condition);
+                            or_op.Children.Add(collection_condition);
                             foreach(var custom_class in custom_classes) {
                                 _pluginLogger.LogInfoNormal("Adding type to search: {0}", custom_class);
                                 or_op.Children.Add(new SearchCondition("eq", "entitytype", custom_class));

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 namespace DocuSharePlugin.DocuShare.Schema
 {
     /// <summary>
-    /// Lockdiscovery wrapper; Prop.IsLocked depends only on whether this object is present.
+    /// Lockdiscovery wrapper; Prop.IsLocked depends on whether it holds an active lock.
     /// </summary>
     [XmlRoot("lock")]
     public class Lock

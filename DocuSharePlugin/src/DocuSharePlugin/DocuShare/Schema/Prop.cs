@@ -24,13 +24,13 @@ namespace DocuSharePlugin.DocuShare.Schema
         public string ContentType { get; set; } // mime type of the document, if document
 
         [XmlElement("lockdiscovery")]
-        public Lock LockDiscoveryFlags { get; set; } // exists if locked
+        public Lock LockDiscoveryFlags { get; set; } // holds an activelock if locked
 
         /// <summary>
-        /// Locked when a lockdiscovery element was present in the reply.
+        /// Locked when the lockdiscovery element in the reply holds an active lock.
         /// </summary>
         public bool IsLocked {
-            get { return LockDiscoveryFlags != null; }
+            get { return LockDiscoveryFlags != null && LockDiscoveryFlags.ActiveLock != null; }
         }
 
         /// <summary>

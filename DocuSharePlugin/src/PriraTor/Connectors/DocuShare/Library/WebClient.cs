@@ -359,9 +359,9 @@ namespace PriraTor.Connectors.DocuShare.Library
                 }
                 else if (search_target == SearchTarget.Collection)
                 {
-                    // Collection and Document are required by AND here. Custom types of the
-                    // matching base go into a separate OR group.
-                    top_op.Children.Add(new SearchCondition("eq", "entitytype", "Collection"));
+                    // A collection is of the Collection class or of a custom class derived from
+                    // it: one OR group.
+                    or_op.Children.Add(new SearchCondition("eq", "entitytype", "Collection"));
                     List<string> collection_types = GetCustomClassNames(@"Collection");
                     foreach (var collection_type in collection_types)
                     {
@@ -525,7 +525,7 @@ namespace PriraTor.Connectors.DocuShare.Library
         {
             try
             {
-                var custom_classes = GetCustomClassNames();
+                var custom_classes = GetCustomClassNames("Document");
                 var custom_fields = GetCustomFields("File");
                 return ClientResult<List<Document>>.Ok(SearchObjects<Document>("Document", custom_classes, custom_fields, search_params, max_items, root));
             }
@@ -539,7 +539,7 @@ namespace PriraTor.Connectors.DocuShare.Library
         {
             try
             {
-                var custom_classes = GetCustomClassNames();
+                var custom_classes = GetCustomClassNames("User");
                 var custom_fields = GetCustomFields("User");
                 return ClientResult<List<User>>.Ok(SearchObjects<User>("User", custom_classes, custom_fields, search_params, max_items, ""));
             }
@@ -550,8 +550,8 @@ namespace PriraTor.Connectors.DocuShare.Library
         }
 
         /// <summary>
-        /// Searches for one entity type, ANDed with the user conditions and an OR group of the
-        /// custom classes. The properties requested are the XML element names of TProp plus the
+        /// Searches for one entity type or its custom classes (one OR group), ANDed with the user
+        /// conditions. The properties requested are the XML element names of TProp plus the
         /// custom fields, without duplicates.
         /// </summary>
         private List<TProp> SearchObjects<TProp>(string search_entity_type, List<string> custom_classes, List<string> custom_fields, List<SearchParameter> search_params, int max_items, string root = "")
@@ -566,7 +566,7 @@ namespace PriraTor.Connectors.DocuShare.Library
                     .Select(MakeSearchCondition)
                     .Where(x => x != null);
                 and_op.Children.AddRange(conditions);
-                and_op.Children.Add(new SearchCondition("eq", "entitytype", search_entity_type));
+                or_op.Children.Add(new SearchCondition("eq", "entitytype", search_entity_type));
 
                 foreach (string custom_class in custom_classes)
                 {

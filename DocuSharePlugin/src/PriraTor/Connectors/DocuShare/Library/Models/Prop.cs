@@ -163,11 +163,11 @@ namespace PriraTor.Connectors.DocuShare.Library.Models
         }
 
         /// <summary>
-        /// True whenever any lockdiscovery element was returned, whatever its contents.
+        /// True when the lockdiscovery element holds an active lock; an unlocked object's is empty.
         /// </summary>
         public bool IsLocked
         {
-            get { return LockDiscovery != null; }
+            get { return LockDiscovery != null && LockDiscovery.ActiveLock != null; }
         }
 
         [XmlElement("isPlaceholder")]
@@ -364,11 +364,11 @@ namespace PriraTor.Connectors.DocuShare.Library.Models
         public Lock LockDiscoveryFlags { get; set; }
 
         /// <summary>
-        /// Locked as soon as a lockdiscovery element is present.
+        /// Locked when the lockdiscovery element holds an active lock; an unlocked object's is empty.
         /// </summary>
         public bool IsLocked
         {
-            get { return LockDiscoveryFlags != null; }
+            get { return LockDiscoveryFlags != null && LockDiscoveryFlags.ActiveLock != null; }
         }
 
         /// <summary>
