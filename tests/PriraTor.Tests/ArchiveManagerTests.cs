@@ -151,6 +151,16 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void CheckStructure_DuplicateRecordIdIsAFault()
+        {
+            File.WriteAllText(Path.Combine(_archive, "store.xml"), File.ReadAllText(Path.Combine(_archive, "store.xml"))
+                .Replace("<record index=\"3\">", "<record index=\"2\">"));
+            var log = new MemoryLogger();
+            Assert.False(OpenStore(log, read_only: true).CheckStructure());
+            Assert.Contains(Log(log), m => m.EndsWith("ERROR: Some records have duplicate ID."));
+        }
+
+        [Fact]
         public void Open_FaultyArchiveShowsTheLogInsteadOfTheRecords()
         {
             File.WriteAllText(Path.Combine(_archive, "store.xml"), File.ReadAllText(Path.Combine(_archive, "store.xml"))

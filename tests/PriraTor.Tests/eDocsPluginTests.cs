@@ -102,6 +102,22 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void UploadInRoutingModeReordersACustomDateField()
+        {
+            _settings.SaveStringSetting("System\\Global\\RoutingMode", "True");
+            var connection = Connect();
+            UploadTargetField[] fields = null;
+            connection.UploadHandler.GetBuiltinUploadFields(ref fields);
+            fields = Set(fields, ("DOCNAME", "Routed"), ("APP_ID", "ACROBAT"), ("PROFILE_FORM", "DEF_PROF"))
+                .Concat(new[] { new UploadTargetField { FieldName = "invoice_date", Value = "25/12/2024", SelectedType = "Date", isUserCustom = true } }).ToArray();
+            var parameters = connection.UploadHandler.UploadParameters;
+            IStatusProvider status = null;
+
+            Assert.True(connection.UploadHandler.UploadDocument(WriteFile("routed.pdf", "%PDF-routed"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+            Assert.Equal("2024-12-25", Value(LoadProfile(3), "INVOICE_DATE"));
+        }
+
+        [Fact]
         public void UploadWithReplaceDocumentLeavesOnlyTheNewVersion()
         {
             var connection = Connect();
@@ -154,6 +170,18 @@ namespace PriraTor.Tests
             string id = "";
             connection.RecentDocumentProperty(0, ref id);
             Assert.Equal("3", id);
+        }
+
+        [Fact]
+        public void OutputPromptingForLocationSavesWithTheLibraryAndProfileFormChosen()
+        {
+            var connection = Connect();
+            var parameters = Parameters(connection.OutputHandler.OutputParameters, ("prompt_for_location", "Yes"));
+
+            using (Answer(form => ((Button)form.AcceptButton).PerformClick(), form => ((Button)form.AcceptButton).PerformClick()))
+                Assert.Equal(1, connection.OutputHandler.OutputDocument(WriteFile("letter.pdf", "%PDF-letter"), ref parameters, ""));
+
+            Assert.Equal("DEF_PROF", LoadProfile(3).Attribute("Form").Value);
         }
 
         [Fact]

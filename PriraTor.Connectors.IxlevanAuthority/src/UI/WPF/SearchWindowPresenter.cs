@@ -29,7 +29,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF
         public ILogger Logger { get; }
 
         /// <summary>
-        /// Logger stays null with this constructor.
+        /// Logger stays null with this constructor, so nothing is logged; errors are still shown.
         /// </summary>
         protected SearchWindowPresenter()
             : this(new SearchWindow(), null)
@@ -149,7 +149,7 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF
             {
                 ex = (ex as AggregateException).Flatten().InnerException;
             }
-            this.Logger.LogException(LogLevel.Error, ex);
+            this.Logger?.LogException(LogLevel.Error, ex);
 
             MessageBox.Show(ex.Message, "", MessageBoxButton.OK, MessageBoxImage.Error);
         }
@@ -242,18 +242,18 @@ namespace PriraTor.Connectors.IxlevanAuthority.UI.WPF
                     //If the error is caused by the task being cancelled, log as debug and don't show message box.
                     if(InnerEx is OperationCanceledException)
                     {
-                        this.Logger.LogDebugMessage(LogLevel.Trace, InnerEx.Message);
+                        this.Logger?.LogDebugMessage(LogLevel.Trace, InnerEx.Message);
                         return;
                     }
 
-                    this.Logger.LogException(LogLevel.Warning, InnerEx);
+                    this.Logger?.LogException(LogLevel.Warning, InnerEx);
                     MessageBox.Show(string.Format("Search Failed - {0}", InnerEx.Message), "Search Failed", MessageBoxButton.OK, MessageBoxImage.Error);
                 }
                 return;
             }
             catch (Exception ex)
             {
-                this.Logger.LogException(LogLevel.Warning, ex);
+                this.Logger?.LogException(LogLevel.Warning, ex);
                 MessageBox.Show(string.Format("Search Failed - {0}", ex.Message), "Search Failed", MessageBoxButton.OK, MessageBoxImage.Error);
             }
             finally
