@@ -351,6 +351,31 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void PrintBarcodeImage_ArgumentErrorOnEveryAttempt_RetriesThenFailsWithoutPrinting()
+        {
+            var printers = PathOf("printers");
+            var printer = Path.Combine(printers, "Test Printer");
+            Directory.CreateDirectory(printer);
+            var previous = System.Environment.GetEnvironmentVariable("DRARIVAN_PRINTER_FOLDER");
+            System.Environment.SetEnvironmentVariable("DRARIVAN_PRINTER_FOLDER", printers);
+            try
+            {
+                // A disposed image gives the print an argument error on every attempt, as an image that never fits the page does.
+                var image = new Bitmap(40, 20);
+                image.Dispose();
+                var suffix = "007";
+                var target = Drarivan.PrintProSdk.Printer.SelectPrinter(null, "Test Printer");
+                Assert.Throws<ArgumentException>(() => BarcodeUtil.PrintBarcodeImage(image, target, ref suffix, true, false, false, 0, 2000, 4000, 0, 0));
+                Assert.Equal("007", suffix);
+                Assert.Empty(Directory.GetFiles(printer, "page*.png"));
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("DRARIVAN_PRINTER_FOLDER", previous);
+            }
+        }
+
+        [Fact]
         public void CleanUp_DespeckleRemovesLoneDots_AndDeskewStraightensTheLines()
         {
             var path = PathOf("skewed.tif");

@@ -211,6 +211,39 @@ namespace PriraTor.Tests
         private static TControl Field<TControl>(Form form, string name) =>
             (TControl)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
+        /// <summary>Hands each progress item back, and presses cancel once the first page is reported done.</summary>
+        private sealed class CancelAfterFirstPage : IProgressManager
+        {
+            public ItemProgress Attach(ItemProgress item)
+            {
+                item.StatusValueChanged += (s, v) => item.UserCancelled = true;
+                return item;
+            }
+        }
+
+        [Fact]
+        public void CopyTaggedPages_CancelledAfterOnePage_LeavesTheBatchAndPageSetsMatchingTheImage()
+        {
+            var document = Document(3);
+            var batch = new GalmeVik.ProcessingInfo.DocumentBatch();
+            batch.AppendPages(3);
+            _context.CurrentBatch = batch;
+            _context.PageSets.TaggedPages.AddPage(2);
+            _context.PageSets.TaggedPages.AddPage(3);
+            _context.PageSets.AppendSeparatorPage(3);
+            _context.PageSets.SelectedPages.AddPage(3);
+
+            JobUtil.CopyTaggedPages(document, 1, _context, Viewer.Of(document, 1), _job, new CancelAfterFirstPage());
+
+            Assert.Equal(3, ImageUtil.GetPageCount(document));
+            Assert.Equal(3, _context.CurrentBatch.PageCount);
+            Assert.Equal(new[] { 3 }, _context.PageSets.SeparatorPages.ToArray());
+            Assert.Equal(new[] { 3 }, _context.PageSets.SelectedPages.ToArray());
+            var saved = new GalmeVik.ProcessingInfo.DocumentBatch();
+            Assert.True(saved.LoadFrom(JobUtil.GetWorkflowMetadataFilePathForJob(_job, _context)));
+            Assert.Equal(3, saved.PageCount);
+        }
+
         [Fact]
         public void RotateAndMirror_TurnTheCurrentPageOnly_AndAModeNotOfferedChangesNothing()
         {

@@ -1055,8 +1055,8 @@ namespace GalmeVik.Common
             var retry_count = 0;
             var print_failed = false;
 
-            // The loop runs again only after the ArgumentException handler. Every other path ends
-            // by setting result to false at the bottom of the using block.
+            // The loop runs again only after the ArgumentException handler. A successful attempt
+            // and the general catch set result to false.
             while (result == true)
             {
                 // A fresh print job is created for each attempt, so a failed attempt's job is
@@ -1101,6 +1101,7 @@ namespace GalmeVik.Common
                             barcode_suffix = IncrementBarcodeSuffix(barcode_suffix);
                         }
 
+                        result = false;
                     }
                     catch (ArgumentException argumentException)
                     {
@@ -1126,19 +1127,15 @@ namespace GalmeVik.Common
                         MireTo.LogWarningAndShowUser("An unexpected error occurred. Please check that your printing parameters are valid for the size of the paper you are using and try again.", "Unable to print");
                         MireTo.DebugError(exc);
                         print_failed = true;
+                        result = false;
                     }
 
-                    // Finish is called after a successful attempt and also after an
-                    // ArgumentException retry, because print_failed is set only by the general
-                    // catch.
-                    if (!print_failed)
+                    // Finish is called only after a successful attempt: an ArgumentException retry
+                    // leaves result true, and the general catch sets print_failed.
+                    if (!print_failed && !result)
                     {
                         print_job.Finish();
                     }
-
-                    // This clears the loop flag unconditionally. After a retry, however, the catch
-                    // has already set result to true, and this assignment then overrides it.
-                    result = false;
                 }
             }
         }

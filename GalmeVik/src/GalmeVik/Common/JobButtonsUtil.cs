@@ -121,6 +121,7 @@ namespace GalmeVik.Common
 						switch (button.ButtonType)
 						{
 							case JobButtonTypes.Job:
+							case JobButtonTypes.JobQueue:
 								MireTo.DebugMessage($"Selected button index {button_index}: run job '{button.Name}', action {button.JobAction} with scan profile '{button.ScanProfileName}'");
 								if (config.Jobs.ContainsName(button.Name))
 								{
@@ -130,7 +131,9 @@ namespace GalmeVik.Common
 										context.Globals.DocumentAction = DocumentAction_Enum.ActionAppend;
 									else
 										context.Globals.DocumentAction = DocumentAction_Enum.ActionNone;
-									success = JobUtil.LaunchJobFromJobButtons(button.Name, button.JobAction, context.Globals.DocumentAction, button.ScanProfileName, context, main_viewer, field_info, field_panel, ocr_util, progress_manager, owner);
+									// A job queue button runs the job on its input queue.
+									var job_action = button.ButtonType == JobButtonTypes.JobQueue ? DocumentSources.Queue : button.JobAction;
+									success = JobUtil.LaunchJobFromJobButtons(button.Name, job_action, context.Globals.DocumentAction, button.ScanProfileName, context, main_viewer, field_info, field_panel, ocr_util, progress_manager, owner);
 								}
 								else
 								{

@@ -44,6 +44,10 @@ namespace GalmeVik.Common
 
                     var insert_pages_path = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("tif");
                     var new_tagged_pages = context.PageSets.TaggedPages.CopyPages();
+                    // Kept so that a cancelled or failed copy can put the batch and page sets back.
+                    var batch_pages_before_copy = context.CurrentBatch.Pages.ToList();
+                    var separator_pages_before_copy = context.PageSets.SeparatorPages.CopyPages();
+                    var selected_pages_before_copy = context.PageSets.SelectedPages.CopyPages();
                     var abort_process = false;
                     var first_page = false;
 
@@ -119,9 +123,9 @@ namespace GalmeVik.Common
                             }
 
                             // On cancel or a failed page save, nothing is spliced into the image
-                            // and the tagged set is not replaced, but batch pages and the
-                            // separator and selected sets have already been changed for the pages
-                            // handled before the stop.
+                            // and the tagged set is not replaced; the batch pages and the
+                            // separator and selected sets changed for the pages handled before
+                            // the stop are put back as they were.
                             if (!abort_process)
                             {
                                 // All tagged pages go into the source image as one block at
@@ -131,6 +135,15 @@ namespace GalmeVik.Common
                                 viewer.LoadImageFile(source_file_path, insert_at_page, -1, false, false);
 
                                 context.PageSets.TaggedPages = new_tagged_pages;
+                            }
+                            else
+                            {
+                                context.CurrentBatch.Pages.Clear();
+                                batch_pages_before_copy.ForEach(batch_page => context.CurrentBatch.Pages.Add(batch_page));
+                                context.CurrentBatch.RefreshPageNumbers();
+                                context.CurrentBatch.RecalculateDocumentSeparations();
+                                context.PageSets.SeparatorPages = separator_pages_before_copy;
+                                context.PageSets.SelectedPages = selected_pages_before_copy;
                             }
                         }
                         item_progress.Complete("Done");
@@ -142,7 +155,7 @@ namespace GalmeVik.Common
                 viewer.LegacyViewerInterface?.SetMousePointerToCross();
                 
                 // The batch metadata is saved even when nothing was copied or the copy was
-                // cancelled.
+                // cancelled; a cancelled copy saves the batch as it was before.
                 context.CurrentBatch.SaveTo(GetWorkflowMetadataFilePathForJob(job, context));
 
                 MireTo.DebugMessage("Finished CopyTaggedPages");
