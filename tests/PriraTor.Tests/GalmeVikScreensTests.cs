@@ -177,6 +177,52 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void JobForm_ScanningTurnedOffAndOnWithTheSameScanner_KeepsTheProfileInitialised()
+        {
+            // The WIA stand-in's one scanner, whose pages are the files of this folder.
+            var pages = Directory.CreateDirectory(Path.Combine(_temp, "pages")).FullName;
+            var previous = System.Environment.GetEnvironmentVariable("WIA_STANDIN_SCAN_FOLDER");
+            System.Environment.SetEnvironmentVariable("WIA_STANDIN_SCAN_FOLDER", pages);
+            try
+            {
+                var context = NewContext();
+                context.Integrations.Plugins.FindAvailablePlugins(context);
+                context.Integrations.Connectors.LoadAllDetails(context, ApplicationInstance.ConnectorsFolder);
+                var viewer = EmptyViewer.Of<IMainViewer>();
+                // As the client does at start-up, with its main viewer.
+                context.ScannerManager.Initialise(context, viewer);
+                var job = SettingsUtil.CurrentOrDefaultJob(context.Settings.UserSettings);
+                job.EnableScannerProcessing = true;
+                var profile = PriraTor.Settings.Models.Extensions.JobExtensions.CurrentScanProfile(job);
+                (profile.ScannerDriverType, profile.Scanner) = (ScannerDriverTypes.WIA, "Folder scanner (pages)");
+                using (var form = new Job_Form())
+                {
+                    var action = Job_Form.Actions.None;
+                    int starting_page = 1, pages_to_scan = 1;
+                    var initialised = new System.Collections.Generic.List<bool>();
+                    Drive(form, () =>
+                    {
+                        var scanning = Find<CheckBox>(form, "EnableScannerProcessing_CheckBox");
+                        for (var i = 0; i < 2; i++)
+                        {
+                            scanning.Checked = false;
+                            scanning.Checked = true;
+                            initialised.Add(profile.ScannerHasBeenInitialised);
+                        }
+                        form.Close();
+                    }, () => form.ShowDialog(null, "Jobs", JobFormRestrictions_Enum.NoRestriction, DocumentAction_Enum.ActionNone, ref action, ref starting_page, ref pages_to_scan,
+                        false, viewer, context, new ProgressManager(), out _));
+
+                    Assert.Equal(new[] { true, true }, initialised);
+                }
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("WIA_STANDIN_SCAN_FOLDER", previous);
+            }
+        }
+
+        [Fact]
         public void Splash_ClosesWhileAScreenIsOpen()
         {
             var splash = new Splash_Form();
@@ -425,6 +471,38 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void DefineZonesForm_MovingTheSelectedGroupZone_MovesTheGroupAndItsBoxes()
+        {
+            var context = NewContext();
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings);
+            var field = KfiField.Default();
+            (field.Name, field.ZonePageNumber, field.Rectangle) = ("Box", 1, new Rectangle(110, 110, 20, 20));
+            kfi.Fields.Add(field);
+            var group = KfiOmrGroup.Default();
+            (group.GroupZonePageNumber, group.Rectangle) = (1, new Rectangle(100, 100, 300, 50));
+            group.Members.Add(kfi.Fields.Count);
+            kfi.OmrGroups.Add(group);
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+            using (var form = new DefineZones_Form())
+            {
+                var page = 1;
+                var zones = "";
+                Drive(form, () =>
+                {
+                    var layer = (Layer)typeof(DefineZones_Form).GetProperty("CurrentLayer", flags).GetValue(form);
+                    layer.Elements.Add(new RectangleTool { BoundingRectangle = group.Rectangle, UserString = "G" + kfi.OmrGroups.Count, Selected = true });
+                    form.MoveSelectedGroupZone(10, 20);
+                    form.Close();
+                }, () => form.ShowDialog(null, TemplateConfigurationTypes.KFI_Type, true, kfi, null, ref page, BlankPage(), ref zones, "", context,
+                    new ReplacePlaceholderSettings(context), null, new ProgressManager()));
+            }
+
+            Assert.Equal(new Rectangle(120, 110, 300, 50), group.Rectangle);
+            Assert.Equal(new Rectangle(130, 120, 20, 20), field.Rectangle);
+        }
+
+        [Fact]
         public void JobButtonsForm_AssignModeEditsAColumnTitle_AndSavesIt()
         {
             var context = NewContext();
@@ -621,6 +699,19 @@ namespace PriraTor.Tests
                 Assert.Equal("", manager.Value);
                 Assert.False(manager.HasChanged);
             }
+        }
+
+        [Fact]
+        public void KfiFieldCache_RefilledFromItsOwnListItems_KeepsTheItemsAndTheText()
+        {
+            var cache = new GalmeVik.Controls.KfiFieldInputControlCache();
+            cache.AddRange(new[] { "Invoice", "Credit" });
+            cache.Text = "Credit";
+
+            cache.AddRange(cache.ListItems);
+
+            Assert.Equal(new[] { "Invoice", "Credit" }, cache.ListItems);
+            Assert.Equal("Credit", cache.Text);
         }
 
         [Fact]

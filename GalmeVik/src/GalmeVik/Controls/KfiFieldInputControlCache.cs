@@ -137,20 +137,17 @@ namespace GalmeVik.Controls
 		/// </summary>
 		public void AddRange(IEnumerable<string> list_values, bool clear_existing = true, bool allow_blank_values = false)
 		{
+			// Materialised with ToArray so the filter runs once, before _listItems is changed;
+			// when list_values is the live _listItems itself, clearing first would otherwise
+			// empty it.
+			list_values = allow_blank_values ? list_values?.ToArray() : list_values?.Where(v => !string.IsNullOrEmpty(v)).ToArray();
+
 			if (clear_existing)
 			{
 				_listItems?.Clear();
 				// Reset before new items are added, so an index left over from the old list never
 				// points into the new one.
 				ListIndex = -1;
-			}
-
-			if (!allow_blank_values)
-			{
-				// Materialised with ToArray so the filter runs once, before _listItems is changed;
-				// when list_values is the live _listItems itself, clearing first would otherwise
-				// empty it.
-				list_values = list_values?.Where(v => !string.IsNullOrEmpty(v)).ToArray();
 			}
 
 			if (_listItems == null)

@@ -232,11 +232,15 @@ namespace GalmeVik.Dialogs
                 {
                     foreach (int field_number in current_group.Members)
                     {
-                        // Group members are 1-based field numbers. The Offset calls mutate the
-                        // rectangles in place without clamping to the image.
-                        _kfi.Fields[field_number - 1].Rectangle.Offset(right_value, down_value);
+                        // Group members are 1-based field numbers. The rectangles are moved
+                        // without clamping to the image.
+                        Rectangle member_rectangle = _kfi.Fields[field_number - 1].Rectangle;
+                        member_rectangle.Offset(right_value, down_value);
+                        _kfi.Fields[field_number - 1].Rectangle = member_rectangle;
                     }
-                    current_group.Rectangle.Offset(right_value, down_value);
+                    Rectangle group_rectangle = current_group.Rectangle;
+                    group_rectangle.Offset(right_value, down_value);
+                    current_group.Rectangle = group_rectangle;
                     RedrawZones(TemplateMode_Enum.Group_Mode, true);
                 }
             }

@@ -145,6 +145,8 @@ namespace GalmeVik.Dialogs
 					else
 					{
 						MireTo.DebugMessage("LoadScanTabSettings: Scanner has not changed from " + _previousScannerAndMode, MessageSeverity.InfoDetail);
+						// The scanner is as the last initialisation left it.
+						wasInitialised = currentScanProfile.ScannerHasBeenInitialised;
 					}
 
 					// Used to determine if we need to update the scanner when this method is called with different settings
