@@ -397,6 +397,48 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void OdbcUpload_InATransaction_ALaterStatementFailing_RollsBackTheEarlierOne()
+        {
+            using (var server = new TelmeVelPluginTests.VirtuosoServer())
+            {
+                server.Execute("CREATE TABLE Uploaded (Id INTEGER)");
+                var upload = PriraTor.Models.Upload.Default();
+                (upload.OdbcDSN, upload.OdbcUserID, upload.OdbcPassword) = (server.Dsn, TelmeVelPluginTests.VirtuosoServer.User, TelmeVelPluginTests.VirtuosoServer.Password);
+                upload.UseOdbcTransaction = true;
+                upload.OdbcSQLStatement = "INSERT INTO Uploaded VALUES (1); INSERT INTO NoSuchTable VALUES (2)";
+                var document = Path.Combine(_temp, "doc.tif");
+                File.WriteAllText(document, "");
+                var record = new CsvIndexFile.CsvRecordEntry(new CsvIndexFile(Path.Combine(_temp, "index.csv")), "1");
+                var context = new AppContext();
+
+                Assert.False(OdbcUtil.UploadToOdbc(document, new GalmeVik.Integrations.Odbc.OdbcConnectionSettings(upload), new GalmeVik.Integrations.Odbc.OdbcUploadSettings(upload),
+                    new ReplacePlaceholderSettings(context), null, context, record, new ItemProgress(), out var error));
+                Assert.Contains("NoSuchTable", error, StringComparison.OrdinalIgnoreCase);
+                using (var connection = new System.Data.Odbc.OdbcConnection($"DSN={server.Dsn};UID=dba;PWD=dba;"))
+                using (var count = new System.Data.Odbc.OdbcCommand("SELECT COUNT(*) FROM Uploaded", connection))
+                {
+                    connection.Open();
+                    Assert.Equal(0, Convert.ToInt32(count.ExecuteScalar()));
+                }
+            }
+        }
+
+        [Fact]
+        public void OdbcQuery_InATransaction_RunsInIt_SoTheServerAnswersIt()
+        {
+            // Under Mono, filling a table from this driver aborts in its SQLColAttributeW, so the query is one the server rejects.
+            using (var server = new TelmeVelPluginTests.VirtuosoServer())
+            using (var odbc = new ODBC_Class())
+            {
+                Assert.True(odbc.OpenConnection(server.Dsn, TelmeVelPluginTests.VirtuosoServer.User, TelmeVelPluginTests.VirtuosoServer.Password, 30), odbc.LastErrorMessage);
+                odbc.BeginTransation();
+                var result = odbc.ExecuteQuery("SELECT Id FROM NoSuchTable");
+                Assert.False(result.Succeeded);
+                Assert.Contains("NoSuchTable", result.ErrorMessage, StringComparison.OrdinalIgnoreCase);
+            }
+        }
+
+        [Fact]
         public void Email_SendsThroughSmtp_WithTheDocumentAttached()
         {
             var document = Path.Combine(_temp, "scan.pdf");

@@ -173,7 +173,7 @@ namespace PriraTor.Tests
         /// Virtuoso on a free loopback port with a temporary database, and a user DSN for it in an odbc.ini of its own
         /// (ODBCINI); the DSN's name is new each time, as unixODBC keeps what it read of a DSN for 20 seconds.
         /// </summary>
-        private sealed class VirtuosoServer : IDisposable
+        internal sealed class VirtuosoServer : IDisposable
         {
             public const string User = "dba", Password = "dba";
             public readonly string Dsn = "TelmeVel" + Guid.NewGuid().ToString("N").Substring(0, 8);

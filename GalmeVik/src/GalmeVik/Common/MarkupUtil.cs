@@ -339,8 +339,12 @@ namespace GalmeVik.Common
                     }
                 }
 
-                MireTo.DebugMessage("Deleting backup of markup document");
-                System.IO.File.Delete(temp_document_path);
+                // After a placeholder failure the backup is kept for the restore below.
+                if (success)
+                {
+                    MireTo.DebugMessage("Deleting backup of markup document");
+                    System.IO.File.Delete(temp_document_path);
+                }
             }
             catch (Exception exception)
             {
@@ -1312,7 +1316,7 @@ namespace GalmeVik.Common
                                         // new rectangle there.
                                         while ((redacted_words_available = redacted_words_enumerator.MoveNext()) && redacted_words_enumerator.Current.IsOnSameLineAs(start_redaction_word))
                                         {
-                                            consolidated_redactangle = Rectangle.Union(start_redaction_word.TextArea, redacted_words_enumerator.Current.TextArea);
+                                            consolidated_redactangle = Rectangle.Union(consolidated_redactangle, redacted_words_enumerator.Current.TextArea);
                                         }
 
                                         // Add a redaction for the consolidated rectangle of the redacted words.

@@ -62,8 +62,8 @@ namespace GalmeVik.Common
                 return; // must call open first
             }
             MireTo.DebugMessage("Beginning ODBC transaction", MessageSeverity.InfoNormal);
-            // Only ExecuteNonQuery passes this transaction on; ExecuteQuery and UpdateWithImage
-            // run outside it.
+            // ExecuteQuery, ExecuteNonQuery and UpdateWithImage all run their commands in this
+            // transaction.
             _odbcTransaction = Connection.BeginTransaction();
         }
 
@@ -77,6 +77,21 @@ namespace GalmeVik.Common
             }
             MireTo.DebugMessage("Committing ODBC transaction", MessageSeverity.InfoNormal);
             _odbcTransaction.Commit();
+            _odbcTransaction.Dispose();
+            _odbcTransaction = null;
+        }
+
+        internal void Rollback()
+        {
+            // With no transaction started, Rollback does nothing and raises no error.
+            if (_odbcTransaction == null)
+            {
+                return;
+            }
+            MireTo.DebugMessage("Rolling back ODBC transaction", MessageSeverity.WarnNormal);
+            _odbcTransaction.Rollback();
+            _odbcTransaction.Dispose();
+            _odbcTransaction = null;
         }
 
         #endregion
@@ -98,7 +113,7 @@ namespace GalmeVik.Common
             {
                 // The false argument asks for a query without parameter placeholders; any
                 // exception is turned into a failed result rather than thrown.
-                DbQueryResult result = DatabaseFunctions.ExecuteQuery(Connection, odbc_statement, false, CommandTimeout);
+                DbQueryResult result = DatabaseFunctions.ExecuteQuery(Connection, odbc_statement, false, CommandTimeout, _odbcTransaction);
 
                 if (result.Succeeded)
                 {
@@ -173,6 +188,7 @@ namespace GalmeVik.Common
                 // result.
                 using (OdbcDataAdapter odbc_adaptor = new OdbcDataAdapter(odbc_statement, (OdbcConnection)Connection))
                 {
+                    odbc_adaptor.SelectCommand.Transaction = (OdbcTransaction)_odbcTransaction;
                     MireTo.DebugMessage("Filling DateTable with query results", MessageSeverity.InfoDetail);
                     using (DataTable data_table = new DataTable())
                     {
@@ -204,6 +220,7 @@ namespace GalmeVik.Common
                             using (OdbcCommandBuilder odbc_builder = new OdbcCommandBuilder(odbc_adaptor))
                             {
                                 odbc_adaptor.UpdateCommand = odbc_builder.GetUpdateCommand();
+                                odbc_adaptor.UpdateCommand.Transaction = (OdbcTransaction)_odbcTransaction;
                                 //update!
                                 odbc_adaptor.Update(data_table);
                             }
@@ -240,12 +257,13 @@ namespace GalmeVik.Common
                     Connection.Close();
                 }
 
-                // The transaction is disposed after the connection is closed; it is not set to
-                // null, so a later ExecuteNonQuery still passes it on.
+                // The transaction is disposed after the connection is closed and cleared, so a
+                // later ExecuteNonQuery does not pass it on.
                 if (_odbcTransaction != null)
                 {
                     MireTo.DebugMessage("Closing ODBC transaction", MessageSeverity.InfoNormal);
                     _odbcTransaction.Dispose();
+                    _odbcTransaction = null;
                 }
 
                 flag = true;

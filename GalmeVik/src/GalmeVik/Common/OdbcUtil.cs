@@ -253,7 +253,15 @@ namespace GalmeVik.Common
 
                 if (connection_settings.UseOdbcTransaction)
                 {
-                    odbc_connection.Commit();
+                    // A failed statement rolls back the statements before it.
+                    if (success)
+                    {
+                        odbc_connection.Commit();
+                    }
+                    else
+                    {
+                        odbc_connection.Rollback();
+                    }
                 }
 
                 return success;

@@ -443,7 +443,8 @@ namespace GalmeVik.Data
         public static DbQueryResult ExecuteQuery(DbConnection database_connection,
                                                  string query_text,
                                                  bool suppress_errors = false,
-                                                 int timeout_seconds = -1)
+                                                 int timeout_seconds = -1,
+                                                 DbTransaction transaction = null)
             {
             try
                 {
@@ -453,6 +454,7 @@ namespace GalmeVik.Data
                     selectCommand.CommandText = query_text;
                     if (timeout_seconds > -1)
                         selectCommand.CommandTimeout = timeout_seconds;
+                    selectCommand.Transaction = transaction;
 
                     var data_set = new DataTable();
                     try
