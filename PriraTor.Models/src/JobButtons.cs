@@ -149,10 +149,10 @@ namespace PriraTor.Models {
         /// </summary>
         /// <returns><see cref="JobButtons"/> object as a new instance which is no longer referenced and independent of this instance.</returns>
         public JobButtons DeepClone() {
-            // The shallow copy carries over Meta as the same PrimaryMetaSettings reference, so
-            // editing the clone's Meta in place also changes the original's. Kfi.DeepClone, by
-            // contrast, copies its own Meta.
+            // Meta is copied with DeepClone, as Kfi.DeepClone does, so editing the clone's
+            // metadata leaves the original unchanged.
             var clone = (MemberwiseClone() as JobButtons);
+            clone.Meta = Meta?.DeepClone();
             // Each button is cloned through JobButton.DeepClone so its Keystrokes list is not
             // shared with the original. A null entry is kept as null at the same position, so
             // button indices stay aligned with the source list. For example, a source of [A, null,

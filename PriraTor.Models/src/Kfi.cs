@@ -559,7 +559,7 @@ namespace PriraTor.Models {
             // added to this class must also be copied here, or it will be shared between the two
             // instances.
             var clone = (MemberwiseClone() as Kfi);
-            // Meta is copied with DeepClone here, unlike in JobButtons, so editing the clone's
+            // Meta is copied with DeepClone here, as in JobButtons, so editing the clone's
             // metadata leaves the original unchanged.
             clone.Meta = Meta?.DeepClone();
             // ConnectorSettings is copied with Clone rather than DeepClone, so how deep that copy

@@ -20,7 +20,28 @@ namespace PriraTor.Models
 
         public int Count => _items.Count;
         public bool IsReadOnly => ((ICollection<T>)_items).IsReadOnly;
-        public T this[int index] { get => _items[index]; set => _items[index] = value; }
+        /// <summary>
+        /// Setting an item takes the old item's name and uid out of the indexes and indexes the new
+        /// one; if the new item cannot be indexed, the old one is put back and the exception thrown.
+        /// </summary>
+        public T this[int index]
+        {
+            get => _items[index];
+            set
+            {
+                var oldItem = _items[index];
+                RemoveAt(index);
+                try
+                {
+                    Insert(index, value);
+                }
+                catch // rollback, throw original regardless
+                {
+                    Insert(index, oldItem);
+                    throw;
+                }
+            }
+        }
         /// <summary>
         /// Throws if the name is not present, and null cannot be used; ItemOrNullByName returns
         /// null instead.

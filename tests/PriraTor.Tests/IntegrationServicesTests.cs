@@ -292,6 +292,91 @@ namespace PriraTor.Tests
             Assert.Equal(new[] { "ADDED-TO-QUEUE", "UPLOAD-STARTED", "UPLOAD-FAILED" }, events.Where(e => e.StartsWith("ADDED") || e.StartsWith("UPLOAD")));
         }
 
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(60);
+            while (!condition() && DateTime.UtcNow < deadline) Thread.Sleep(20);
+            Assert.True(condition());
+        }
+
+        /// <summary>
+        /// Another holder of the task's lock: queues the task's job under the upgradeable read lock, as StartTask does, and
+        /// keeps that lock on a thread of its own until release is set.
+        /// </summary>
+        private static Thread HoldTaskLockAndQueue(IntegrationServerProcess server, long id, ManualResetEvent release)
+        {
+            var service = Field(Field(server, "_context"), "_uploadTaskService");
+            var locker = Field(service, "_taskLocker");
+            var processor = Field(service, "_processor");
+            var try_get_lock = locker.GetType().GetMethods().Single(m => m.Name == "TryGetLock" && m.GetParameters().Length == 4);
+            var queued = new ManualResetEvent(false);
+            var holder = new Thread(() =>
+            {
+                var args = new object[] { id, Enum.Parse(try_get_lock.GetParameters()[1].ParameterType, "UpgradeableRead"), "TestHolder", null };
+                Assert.True((bool)try_get_lock.Invoke(locker, args));
+                using ((IDisposable)args[3])
+                {
+                    processor.GetType().GetMethod("AddJobToQueue").Invoke(processor, new[] { id, args[3] });
+                    queued.Set();
+                    release.WaitOne();
+                }
+            });
+            holder.Start();
+            queued.WaitOne();
+            return holder;
+        }
+
+        [Fact]
+        public void UploadTask_CancelWhileAWorkerRequeuesItsLockedTask_AnswersAtOnce()
+        {
+            var id = AddTask();
+            var log_start = _server.Log.Length;
+            using (var release = new ManualResetEvent(false))
+            {
+                var holder = HoldTaskLockAndQueue(_server, id, release);
+                try
+                {
+                    // The worker gives up on the held lock after its timeout, puts the job back and waits before trying again.
+                    WaitFor(() => _server.Log.Substring(log_start).Contains("adding job to end of queue"));
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
+                    Assert.Equal(HttpStatusCode.OK, _server.Send(HttpMethod.Post, $"api/uploadTasks/{id}/cancel").StatusCode);
+                    Assert.True(watch.ElapsedMilliseconds < 1000, $"cancel took {watch.ElapsedMilliseconds} ms");
+                }
+                finally
+                {
+                    release.Set();
+                    holder.Join();
+                }
+            }
+        }
+
+        [Fact]
+        public void UploadTask_ServerStopsWhileAJobWaitsForItsTask_JobStoresItsEnd()
+        {
+            var server = new IntegrationServerProcess();
+            var id = (long)server.Json(HttpMethod.Post, "api/uploadTasks", TASK)["id"];
+            using (var release = new ManualResetEvent(false))
+            {
+                var holder = HoldTaskLockAndQueue(server, id, release);
+                var processor = Field(Field(Field(server, "_context"), "_uploadTaskService"), "_processor");
+                // A worker has taken the job and waits for the task's lock.
+                WaitFor(() => ((System.Collections.ICollection)Field(processor, "_jobsQueue")).Count == 0);
+                var stop = new Thread(server.Dispose);
+                stop.Start();
+                WaitFor(() => server.Log.Contains("Aborting upload worker threads"));
+                release.Set();
+                holder.Join();
+                stop.Join();
+            }
+            Assert.Contains($"Upload task {id} was cancelled", server.Log);
+            Assert.DoesNotContain("ObjectDisposedException", server.Log);
+        }
+
         [Fact]
         public void UploadTask_CancelWhenNotQueued_BadRequest()
         {

@@ -255,6 +255,30 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void CollectionItemSetByPositionIsFoundByItsNameAndUid()
+        {
+            var jobs = new PrimaryCollection<Job>();
+            jobs.Add(Job.Default().CloneAsNew("One"));
+            var two = Job.Default().CloneAsNew("Two");
+
+            jobs[0] = two;
+
+            Assert.Same(two, jobs["Two"]);
+            Assert.Same(two, jobs.ItemByUid(two.Meta.Uid));
+            Assert.False(jobs.ContainsName("One"));
+        }
+
+        [Fact]
+        public void JobButtonsDeepCloneUpgradesOnlyTheCloneMeta()
+        {
+            var buttons = JobButtons.Default();
+
+            buttons.DeepClone().Meta.Upgrade();
+
+            Assert.Equal(-1, buttons.Meta.BuildVersion);
+        }
+
+        [Fact]
         public void AProcessFieldActionIsStoredAsTheFirstProductsTwoAndReadBackAsProcess()
         {
             var settings = NewSettings();

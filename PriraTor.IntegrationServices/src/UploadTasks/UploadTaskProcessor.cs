@@ -268,11 +268,10 @@ namespace PriraTor.IntegrationServices.UploadTasks
                                 // Queued and active counts stay unchanged across the requeue.
                                 _activeJobs.Remove(job);
                                 _jobsQueue.Enqueue(job);
-                                // The 2000 ms sleep happens while _locker is held. For that time
-                                // every other worker, and every call to AddJobToQueue, CancelJob
-                                // and Count, waits.
-                                Thread.Sleep(2000);
                             }
+                            // The 2000 ms sleep happens after _locker is released, so other
+                            // workers and AddJobToQueue, CancelJob and Count carry on meanwhile.
+                            Thread.Sleep(2000);
                         }
                     }
                     catch (Exception ex)

@@ -689,8 +689,8 @@ namespace PriraTor.IntegrationServices.UploadTasks
                 StopCleanupTimer();
 
                 _cleanupTimer.Dispose();
-                _repository.Dispose();
                 _processor.Dispose();
+                _repository.Dispose();
                 _taskLocker.Dispose();
             }
             catch (Exception ex)
