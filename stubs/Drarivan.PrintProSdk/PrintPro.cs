@@ -152,6 +152,7 @@ namespace Drarivan.PrintProSdk
         public float LeftMargin { get { return UseHardwareMargins ? Margins.Left * 14.4f : 0; } }
         public float TopMargin { get { return UseHardwareMargins ? Margins.Top * 14.4f : 0; } }
         public float BottomMargin { get { return UseHardwareMargins ? Margins.Bottom * 14.4f : 0; } }
+        public float RightMargin { get { return UseHardwareMargins ? Margins.Right * 14.4f : 0; } }
         public float PrintWidth { get { return (Bounds.Width - (UseHardwareMargins ? Margins.Left + Margins.Right : 0)) * 14.4f; } }
         public float PrintHeight { get { return (Bounds.Height - (UseHardwareMargins ? Margins.Top + Margins.Bottom : 0)) * 14.4f; } }
 

@@ -384,5 +384,13 @@ namespace PriraTor.Tests
             Assert.Contains("ERROR", log.Split('\n').Single(l => l.Contains("routing test error")));
             Assert.DoesNotContain("after the logger is off", log);
         }
+
+        [Fact]
+        public void Logging_AFileLoggerWithNoPath_IsNotLeftEnabledWhenAttachingFails()
+        {
+            var manager = new GalmeVik.Logging.EventLogManager();
+            Assert.False(manager.AttachLogger("nopath", new GalmeVik.Logging.FileLogger(), MessageSeverity.InfoDetail, true));
+            Assert.False(manager.GetLoggerEnabled("nopath"));
+        }
     }
 }

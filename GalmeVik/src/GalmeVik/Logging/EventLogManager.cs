@@ -148,8 +148,16 @@ namespace GalmeVik.Logging
                 {
                     bool cancel_enabling;
                     // OnEnabled may throw, for example FileLogger does when no path is set; in
-                    // that case Enabled stays true and the exception reaches the caller.
-                    logger.EventLogger.OnEnabled(this, logger.LoggerId, out cancel_enabling);
+                    // that case Enabled goes back to false and the exception reaches the caller.
+                    try
+                    {
+                        logger.EventLogger.OnEnabled(this, logger.LoggerId, out cancel_enabling);
+                    }
+                    catch
+                    {
+                        logger.Enabled = false;
+                        throw;
+                    }
                     // The EnableLogger method can cancel the enabledness by setting logger_enabled to false
                     if (cancel_enabling == false)
                     {

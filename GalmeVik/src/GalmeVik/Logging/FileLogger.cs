@@ -53,7 +53,9 @@ namespace GalmeVik.Logging
                     ToggleEnabledState();
 
                     _logManager.LogMessage("Rotated file log at start of day");
-                    // The line that triggered a daily rotation is not written to any file.
+                    // The line that triggered a daily rotation is not written here: enabling the
+                    // logger again replays the remembered events, which already hold it, into the
+                    // new file.
                     return true;
                 }
                 File.AppendAllLines(file_path, new string[] { line_of_text }, Encoding.Default);

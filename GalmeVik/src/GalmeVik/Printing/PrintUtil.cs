@@ -253,8 +253,9 @@ namespace GalmeVik.Printing
                 // Calculate how big the destination rectangle is based on the margins.
                 SizeF destination_rectangle = new SizeF(print_job.PrintWidth, print_job.PrintHeight);
                 destination_rectangle.Width -= print_job.LeftMargin;
-                // Height loses both the top and bottom margins. A print height of 1100 with
-                // margins of 25 and 30 leaves 1045.
+                destination_rectangle.Width -= print_job.RightMargin;
+                // Height loses both the top and bottom margins, as width loses both side margins.
+                // A print height of 1100 with margins of 25 and 30 leaves 1045.
                 destination_rectangle.Height -= print_job.TopMargin;
                 destination_rectangle.Height -= print_job.BottomMargin;
 

@@ -112,6 +112,8 @@ namespace GalmeVik.Server
                 // can overwrite it.
                 int err = Marshal.GetLastWin32Error();
                 MireTo.DebugMessage(string.Format("Could not delete service '{0}' - error code {1}", Name, err), MessageSeverity.WarnNormal);
+
+                return false;
             }
 
             return true;
