@@ -301,6 +301,41 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ScanSourceCapabilities_Clone_IsACapabilitiesObject()
+        {
+            var capabilities = new GalmeVik.ProcessingInfo.ScanSourceCapabilities();
+            capabilities.SetValue("Duplex", "1");
+            object clone = capabilities.Clone();
+            Assert.Equal("1", Assert.IsType<GalmeVik.ProcessingInfo.ScanSourceCapabilities>(clone).GetValue("DUPLEX"));
+        }
+
+        [Fact]
+        public void IsisPaperDetails_MetricDimensions_AreReadInMillimetres()
+        {
+            var cm = GalmeVik.Scanning.Isis.IsisPaperDetails.ParseName("Custom - 20 x 30 cm");
+            var mm = GalmeVik.Scanning.Isis.IsisPaperDetails.ParseName("Custom - 200 x 300 mm");
+            Assert.Equal(200m, cm.GetPaperWidth(PriraTor.Models.PaperSizeUnits.Millimetre));
+            Assert.Equal(300m, mm.GetPaperLength(PriraTor.Models.PaperSizeUnits.Millimetre));
+        }
+
+        [Fact]
+        public void TwainCustomDsData_ConvertedToIniAndBack_IsInTheReturnedFiles()
+        {
+            // The TWAIN device is native, so the two converters that SetSettingsViaCustomDSData calls are called directly.
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            var twain = typeof(GalmeVik.Scanning.Twain.TwainScanner);
+            var data = PathOf("dsdata.ini");
+            File.WriteAllText(data, "A=1:B=2", Encoding.Default);
+
+            var ini = (string)twain.GetMethod("ConvertCustomDSDATAToIniFileFormat", flags).Invoke(null, new object[] { "Canon DR-C225", data });
+            Assert.Equal("[DSDATA]\r\nA=1\r\nB=2", File.ReadAllText(ini, Encoding.Default));
+            var back = (string)twain.GetMethod("ConvertIniFileFormatToCUSTOMDSDATA", flags).Invoke(null, new object[] { "Canon DR-C225", ini });
+            Assert.Equal("A=1:B=2", File.ReadAllText(back, Encoding.Default));
+            File.Delete(ini);
+            File.Delete(back);
+        }
+
+        [Fact]
         public void ZoneOcr_ReadsOnlyTheTextInsideTheZone()
         {
             var image = MakeImage("zones.tif", ImageFormat.Tiff, "Total 380.25\nDue 14/07", 800, 300, false);

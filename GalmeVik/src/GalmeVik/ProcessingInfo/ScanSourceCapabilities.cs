@@ -116,9 +116,9 @@ namespace GalmeVik.ProcessingInfo
 
         #region ICloneable
 
-        public ScanSource Clone()
+        public ScanSourceCapabilities Clone()
         {
-            return (ScanSource)MemberwiseClone();
+            return (ScanSourceCapabilities)MemberwiseClone();
         }
 
         #endregion

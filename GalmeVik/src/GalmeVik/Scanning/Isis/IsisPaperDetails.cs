@@ -76,19 +76,18 @@ namespace GalmeVik.Scanning.Isis
 				{
 					switch (match.Groups["units"].Value.ToLowerInvariant())
 					{
-						// Values in cm are divided by 10 and then labelled Cm. For example, "21 x
-						// 29.7 cm" is stored as 2.1 x 2.97, while "210 x 297 mm" is stored as 210
-						// x 297, also labelled Cm.
+						// Values in cm are multiplied by 10 and labelled Millimetre. For example,
+						// "21 x 29.7 cm" and "210 x 297 mm" are both stored as 210 x 297 mm.
 						case @"cm":
-							detected_units = PaperSizeUnits.Cm;
-							extracted_width /= 10;
-							extracted_length /= 10;
+							detected_units = PaperSizeUnits.Millimetre;
+							extracted_width *= 10;
+							extracted_length *= 10;
 							break;
 						case @"in":
 							detected_units = PaperSizeUnits.Inch;
 							break;
 						case @"mm":
-							detected_units = PaperSizeUnits.Cm;
+							detected_units = PaperSizeUnits.Millimetre;
 							break;
 					}
 				}

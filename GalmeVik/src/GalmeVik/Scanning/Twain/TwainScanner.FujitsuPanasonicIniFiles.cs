@@ -329,8 +329,7 @@ namespace GalmeVik.Scanning.Twain
         {
             try
             {
-                // The temp path is only generated and logged here, and the text written below goes
-                // back to input_file.
+                // The converted text is written to a new temp file; input_file is left as it is.
                 var output_file = FileSystemUtil.GenerateTempFilePathInApplicationTempFolder("ini");
                 MireTo.DebugMessage("Converting CUSTOMDSDATA to an inifile format in " + output_file);
 
@@ -344,7 +343,7 @@ namespace GalmeVik.Scanning.Twain
                     text = text.Replace(":", "\r\n", StringComparison.CurrentCultureIgnoreCase);
                     text = "[DSDATA]\r\n" + text;
                 }
-                File.WriteAllText(input_file, text, Encoding.Default);
+                File.WriteAllText(output_file, text, Encoding.Default);
 
                 return output_file;
             }
@@ -375,7 +374,7 @@ namespace GalmeVik.Scanning.Twain
                     text = text.Replace("\r\n", ":", StringComparison.CurrentCultureIgnoreCase);
                 }
 
-                File.WriteAllText(input_file, text, Encoding.Default);
+                File.WriteAllText(output_file, text, Encoding.Default);
 
                 return output_file;
             }
