@@ -348,6 +348,26 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Kfi_PageMarginAlignment_MovesTheZoneByTheMarginDifference_KeepingItsSize()
+        {
+            var template_page = PriraTor.Models.KfiTemplatePage.Default();
+            template_page.HorizontalResolution = 100;
+            template_page.VerticalResolution = 100;
+            template_page.LeftMargin = 100;
+            template_page.TopMargin = 50;
+            var field = PriraTor.Models.KfiField.Default();
+            field.Rectangle = new Rectangle(500, 200, 200, 100);
+            // The margins found on this page, as the page's first field left them.
+            var page = new GalmeVik.ProcessingInfo.DocumentKfiPage(1) { OffsetX = 60, OffsetY = 30, OffsetsApplied = true };
+            var field_info = new GalmeVik.ProcessingInfo.DocumentKfi().Fields.Add(0);
+
+            var zone = GalmeVik.KFI.ZoneCoordinates.ApplyPageMarginOffsets(Rectangle.Empty, new AppContext(), PriraTor.Models.Kfi.Default(), field, template_page, page, field_info, "", 1, 200, 200);
+
+            // Moved 40 left and 20 up, then doubled for the 200 dpi image; the size is only doubled.
+            Assert.Equal(new Rectangle(920, 360, 400, 200), zone);
+        }
+
+        [Fact]
         public void Kfi_ReadsADateWhoseFormatPutsTheTimeFirst_TakingItsMinutesAsMinutes()
         {
             // A KFI date field's format, as the user writes it: lower-case mm after HH is minutes, before yyyy the month.

@@ -401,6 +401,37 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void TemplateOmitZone_OnAPageAlignedByMarginsWithNoOffsetFound_IsErasedWhereTheImageResolutionPutsIt()
+        {
+            // A black 200 dpi page against a 100 dpi template: the zone at 20,10 (20x10) is 40,20 (40x20) on the image.
+            var kfi = Kfi.Default();
+            var template_page = KfiTemplatePage.Default();
+            template_page.HorizontalResolution = 100;
+            template_page.VerticalResolution = 100;
+            template_page.TemplateAlignmentType = TemplateAlignmentTypes.BasedOnImageBorders;
+            template_page.UsePageMargins = true;
+            template_page.LeftMargin = 10;
+            template_page.TopMargin = 10;
+            template_page.OmitZones.Add(new OmitZone { Enabled = true, Rectangle = new Rectangle(20, 10, 20, 10) });
+            kfi.TemplatePages.Add(template_page);
+
+            using (var processor = new ImageProcessor_Class())
+            {
+                var page = Path.Combine(_temp, "page.tif");
+                using (var image = new Drarivan.ImagXpressSdk.ImageX(processor.ImagXpressControl, 200, 100, 24, Color.Black, new Drarivan.ImagXpressSdk.Resolution(200, 200, GraphicsUnit.Inch), false))
+                    image.Save(page);
+                Assert.True(processor.LoadImage(page, 1));
+                Assert.True(FieldImageUtil.ApplyTemplateOmitZones(processor, kfi, 1, new Rectangle(0, 0, 200, 100), new GalmeVik.ProcessingInfo.DocumentKfiPage(1), false));
+                using (var bitmap = processor.Image.ToBitmap(false))
+                {
+                    // Erased where the zone lies on the image; its template place (20,10) stays black.
+                    Assert.True(bitmap.GetPixel(70, 35).GetBrightness() > 0.5f);
+                    Assert.True(bitmap.GetPixel(25, 15).GetBrightness() < 0.5f);
+                }
+            }
+        }
+
+        [Fact]
         public void EnhanceAllPages_AppliesTheViewerProfileToEveryPage()
         {
             var document = Document(2);

@@ -359,6 +359,11 @@ namespace GalmeVik.Imaging
                                 int vertical_offset = zone_template_page.TopMargin - page_alignment_info.OffsetY;
                                 omit_zone_rect.Y = (int)((omit_zone_rect.Top - vertical_offset) * height_scale);
                             }
+                            else
+                            {
+                                omit_zone_rect.X = (int)(omit_zone_rect.Left * width_scale);
+                                omit_zone_rect.Y = (int)(omit_zone_rect.Top * height_scale);
+                            }
 
                             omit_zone_rect.Width = (int)(omit_zone_rect.Width * width_scale);
                             omit_zone_rect.Height = (int)(omit_zone_rect.Height * height_scale);

@@ -311,16 +311,21 @@ namespace GalmeVik.Imaging
 
                         if (template_page.TemplateAlignmentType == TemplateAlignmentTypes.BasedOnImageBorders && template_page.UsePageMargins)
                         {
-                            // When the offsets are zero, X and Y keep their template values and
-                            // are not scaled; only the size is scaled. With offsets, the position
-                            // is taken relative to the shifted margin. For example, Left 500,
-                            // LeftMargin 100 and OffsetX 20 give (500 - 80) * factor.
+                            // When the offsets are zero, X and Y are only scaled, as the size is.
+                            // With offsets, the position is taken relative to the shifted margin.
+                            // For example, Left 500, LeftMargin 100 and OffsetX 20 give
+                            // (500 - 80) * factor.
                             if (page_alignment_info.OffsetX != 0 || page_alignment_info.OffsetY != 0)
                             {
                                 int target_zone_left = template_page.LeftMargin - page_alignment_info.OffsetX;
                                 template_omit_zone_rect.X = Convert.ToInt32(Math.Round((double)(template_omit_zone_rect.Left - target_zone_left) * template_resolution_factor_x));
                                 int target_zone_top = template_page.TopMargin - page_alignment_info.OffsetY;
                                 template_omit_zone_rect.Y = Convert.ToInt32(Math.Round((double)(template_omit_zone_rect.Top - target_zone_top) * template_resolution_factor_y));
+                            }
+                            else
+                            {
+                                template_omit_zone_rect.X = Convert.ToInt32(Math.Round(template_omit_zone_rect.Left * template_resolution_factor_x));
+                                template_omit_zone_rect.Y = Convert.ToInt32(Math.Round(template_omit_zone_rect.Top * template_resolution_factor_y));
                             }
 
                             template_omit_zone_rect.Width = Convert.ToInt32(Math.Round(template_omit_zone_rect.Width * template_resolution_factor_x));

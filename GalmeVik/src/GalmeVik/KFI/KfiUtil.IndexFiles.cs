@@ -249,9 +249,9 @@ namespace GalmeVik.KFI
                 branch_with_item.Add(item);
                 foreach (var target in references[item])
                 {
-                    // Self-references are skipped so an item does not list itself or recurse on
-                    // itself.
-                    if (target != item)
+                    // Items already on the branch, the item itself included, are skipped so an
+                    // item does not list itself or recurse around a cycle.
+                    if (!branch_with_item.Contains(target))
                     {
                         // Distinct keeps each item once when several chains reach the same target.
                         processing_tree[target] = processing_tree[target].Concat(branch_with_item).Distinct().ToList();

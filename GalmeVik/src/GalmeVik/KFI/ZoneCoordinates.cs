@@ -75,7 +75,7 @@ namespace GalmeVik.KFI
                 // zone 40 units left before scaling.
                 var x = field.ZoneLeft - (template_page.LeftMargin - page_alignment_info.OffsetX);
                 zone_rectangle.X = (int)(x * (horizontal_resolution / template_page.HorizontalResolution));
-                var width = (field.ZoneRight - field.ZoneLeft) - (template_page.LeftMargin - page_alignment_info.OffsetX);
+                var width = (field.ZoneRight - field.ZoneLeft);
                 zone_rectangle.Width = (int)(width * (horizontal_resolution / template_page.HorizontalResolution));
             }
 
@@ -84,7 +84,7 @@ namespace GalmeVik.KFI
                 var y = field.ZoneTop - (template_page.TopMargin - page_alignment_info.OffsetY);
                 zone_rectangle.Y = (int)(y * (vertical_resolution / template_page.VerticalResolution));
 
-                var height = (field.ZoneBottom - field.ZoneTop) - (template_page.TopMargin - page_alignment_info.OffsetY);
+                var height = (field.ZoneBottom - field.ZoneTop);
                 zone_rectangle.Height = (int)(height * (vertical_resolution / template_page.VerticalResolution));
             }
 
