@@ -224,6 +224,68 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void GridProcessingForm_ClearingARowClearsACellTheUserHadEdited()
+        {
+            // The operator types into a cell, then clears its row from the row menu and submits.
+            var field = GridField();
+            field.GridAutoProcess = false;
+            var submitted = false;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                    {
+                        if (form is PriraTor.LineItems.UI.WinForms.GridProcessing_Form && !submitted && form.Visible)
+                        {
+                            submitted = true;
+                            var table = ((GridDocument)form.GetType().GetField("_gridDocument", flags).GetValue(form)).Current;
+                            table.UserCellText(At(1, 1), "Bolts");
+                            form.GetType().GetMethod("ClearRow", flags).Invoke(form, new object[] { table.ConvertTableToDataGridRow(new TableRowIndex(1)) });
+                            ((System.Windows.Forms.Button)form.Controls.Find("Submit_Button", true).Single()).PerformClick();
+                        }
+                        else if (submitted)
+                        {
+                            form.Close();
+                        }
+                    }
+                };
+                timer.Start();
+                var (_, _, _, result) = Recognise(field, is_headless: false);
+
+                Assert.True(submitted);
+                Assert.DoesNotContain("Bolts", result.GridTables.OutputText("|", ",", false, false));
+            }
+        }
+
+        [Fact]
+        public void GridRecognition_BlankOcrWordsAreRemoved()
+        {
+            var word = new GalmeVik.Recognition.RecognitionWord();
+            word.CorrectText("Qty");
+
+            var words = LineItemsUtil.RemoveBlankOcrWords(new[] { new GalmeVik.Recognition.RecognitionWord(), word });
+
+            Assert.Same(word, Assert.Single(words));
+        }
+
+        [Fact]
+        public void Models_NextPagePathsOfARevisionAdvanceInItsFolder()
+        {
+            var manager = new LocalBatchManager(Path.Combine(_dir, "Batches"));
+            var revision = Guid.NewGuid();
+
+            var first = manager.GenerateNextPageTifFilePath(revision);
+            var second = manager.GenerateNextPageFilePath(revision, "tif");
+
+            Assert.NotEqual(first, second);
+            Assert.Equal(Path.Combine(_dir, "Batches", revision.ToString("D")), Path.GetDirectoryName(first));
+            Assert.Equal(Path.GetDirectoryName(first), Path.GetDirectoryName(second));
+            Assert.Equal(".tif", Path.GetExtension(second));
+        }
+
+        [Fact]
         public void GridEditing_RemovingARowLineMergesRowsAndUserTextAndIgnoredRowsShowInTheOutput()
         {
             var table = Recognise(GridField()).result.GridTables.Primary;

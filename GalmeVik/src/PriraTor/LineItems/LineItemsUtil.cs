@@ -536,7 +536,7 @@ namespace PriraTor.LineItems
         {
             try
             {
-                // Words with null or empty text are counted here for the log message.
+                // Words with null or empty text are dropped, and counted for the log message.
                 var q = ocr_words.Where(o => !string.IsNullOrEmpty(o.Text)).ToArray();
 
                 var removals = ArrayUtil.Length(ocr_words) - ArrayUtil.Length(q);
@@ -546,7 +546,7 @@ namespace PriraTor.LineItems
                     MireTo.DebugMessage($"Removed {removals} empty words", MessageSeverity.InfoDetail);
                 }
 
-                return ocr_words;
+                return q;
             }
             catch (Exception ex)
             {

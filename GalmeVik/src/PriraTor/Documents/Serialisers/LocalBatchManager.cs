@@ -18,6 +18,9 @@ namespace PriraTor.Documents.Serialisers
 
 		}
 
+		// The last page number handed out for each revision.
+		private readonly Dictionary<Guid, int> _pageNumbers = new Dictionary<Guid, int>();
+
 		public string BatchesFolder { get; }
 		/// <summary>
 		/// The batch must have a Guid before it is deleted, because an empty Guid would resolve to
@@ -131,9 +134,13 @@ namespace PriraTor.Documents.Serialisers
 		{
 			if (extension != null && !extension.StartsWith(".")) extension = "." + extension;
 
-			// Only the Guid and extension are returned, not a full path; a null extension gives
-			// the bare Guid.
-			return $"{revision_guid}{extension}";
+			// Each call takes the revision's next page number, so the path is
+			// BatchesFolder\<revision Guid>\<page number><extension>; a null extension gives the
+			// bare number.
+			_pageNumbers.TryGetValue(revision_guid, out var page_number);
+			_pageNumbers[revision_guid] = ++page_number;
+
+			return PathUtil.Combine(this.BatchesFolder, revision_guid.ToString("D"), $"{page_number}{extension}");
 		}
 	}
 }

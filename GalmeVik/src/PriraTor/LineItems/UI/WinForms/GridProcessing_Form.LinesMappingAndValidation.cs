@@ -94,13 +94,10 @@ namespace PriraTor.LineItems.UI.WinForms {
             {
                 this.Results_DataGridView[column_index.Value, data_row.Value].Value = "";
                 var grid_position = _gridDocument.Current.ConvertDataGridToTablePosition(new DataGridCellPosition(column_index, data_row));
-                // A cell the user has already modified keeps its stored value. Only the displayed
-                // text is cleared.
-                if (!_gridDocument.Current.Cell(grid_position).UserModified)
-                {
-                    _gridDocument.Current.Cell(grid_position).OverrideExistingValue("", CellValueSourceTypes.UserEntered);
-                    this.RefreshCellStatus(grid_position);
-                }
+                // The stored value is cleared too, including a value the user has already
+                // entered, so the cleared cell is not submitted with its old text.
+                _gridDocument.Current.Cell(grid_position).OverrideExistingValue("", CellValueSourceTypes.UserEntered);
+                this.RefreshCellStatus(grid_position);
             }
             catch (Exception ex)
             {
