@@ -223,6 +223,48 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void JobForm_DeletingAnEnhancementProfile_LeavesNoScanProfileOrImportSettingNamingIt()
+        {
+            var context = NewContext();
+            var job = SettingsUtil.CurrentOrDefaultJob(context.Settings.UserSettings);
+            var extra = job.EnhancementProfiles[0].DeepClone();
+            extra.Name = "Extra";
+            job.EnhancementProfiles.Add(extra);
+            // A scan profile other than the current one, and the import folder, use it.
+            var duplex = job.ScanProfiles[0].DeepClone();
+            (duplex.Name, duplex.UseEnhancementProfile) = ("Duplex", "Extra");
+            job.ScanProfiles.Add(duplex);
+            job.ImportFolderEnhancementProfile = "Extra";
+
+            using (var form = new Job_Form())
+            using (var answer = new Timer { Interval = 100 })
+            {
+                // The user answers Yes to "Really delete this enhancement profile?" (and to saving on close).
+                answer.Tick += (s, e) =>
+                {
+                    var prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Text.EndsWith("?"));
+                    if (prompt != null) prompt.DialogResult = DialogResult.Yes;
+                };
+                var action = Job_Form.Actions.None;
+                int starting_page = 1, pages_to_scan = 1;
+                Drive(form, () =>
+                {
+                    var tabs = Find<TabControl>(form, "Job_Tabs");
+                    tabs.SelectedTab = tabs.TabPages["Enhance_Tab"];
+                    Find<ComboBox>(form, "EnhancementProfile_Combo").Text = "Extra";
+                    answer.Start();
+                    Find<Button>(form, "DeleteEnhancementProfile_Button").PerformClick();
+                    form.Close();
+                }, () => form.ShowDialog(null, "Jobs", JobFormRestrictions_Enum.NoRestriction, DocumentAction_Enum.ActionNone, ref action, ref starting_page, ref pages_to_scan,
+                    false, EmptyViewer.Of<IMainViewer>(), context, new ProgressManager(), out _));
+            }
+
+            Assert.DoesNotContain(job.EnhancementProfiles, ep => ep.Name == "Extra");
+            Assert.Equal("(none)", duplex.UseEnhancementProfile);
+            Assert.Equal("(none)", job.ImportFolderEnhancementProfile);
+        }
+
+        [Fact]
         public void Splash_ClosesWhileAScreenIsOpen()
         {
             var splash = new Splash_Form();
@@ -500,6 +542,58 @@ namespace PriraTor.Tests
 
             Assert.Equal(new Rectangle(120, 110, 300, 50), group.Rectangle);
             Assert.Equal(new Rectangle(130, 120, 20, 20), field.Rectangle);
+        }
+
+        [Fact]
+        public void KfiForm_GroupZoneOutsideTheNewTemplateDeletedWithItsMembers_DeletesTheMemberFields()
+        {
+            var context = NewContext();
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(context.Settings.UserSettings).DeepClone();
+            if (kfi.TemplatePages.Count == 0) kfi.TemplatePages.Add(KfiTemplatePage.Default());
+            foreach (var name in new[] { "A", "B", "Box1", "Box2", "Z" })
+            {
+                var field = KfiField.Default();
+                (field.Name, field.ZonePageNumber, field.Rectangle) = (name, 1, new Rectangle(10, 10, 20, 20));
+                kfi.Fields.Add(field);
+            }
+            // The group's members are Box1 and Box2 (field numbers are 1-based); its zone lies past the new image's right edge.
+            var group = KfiOmrGroup.Default();
+            (group.GroupZonePageNumber, group.Rectangle) = (1, new Rectangle(800, 100, 300, 50));
+            group.Members.AddRange(new[] { kfi.Fields.Count - 2, kfi.Fields.Count - 1 });
+            kfi.OmrGroups.Add(group);
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+
+            using (var form = new KFI_Form())
+            using (var answer = new Timer { Interval = 100 })
+            {
+                typeof(KFI_Form).GetField("_kfiCopy", flags).SetValue(form, kfi);
+                // The user answers No to keeping the group zone, then Yes to deleting its members as well.
+                answer.Tick += (s, e) =>
+                {
+                    var prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                    if (prompt != null) prompt.DialogResult = prompt.Text == "Invalid Zone Location" ? DialogResult.No : DialogResult.Yes;
+                };
+                answer.Start();
+                // As importing a new template image checks each page against the image's size.
+                typeof(KFI_Form).GetMethod("RemoveInvalidZones", flags).Invoke(form, new object[] { new Rectangle(0, 0, 850, 1100), 0 });
+            }
+
+            Assert.Empty(kfi.OmrGroups);
+            Assert.Equal(new[] { "A", "B", "Z" }, kfi.Fields.Select(f => f.Name).Where(n => n == "A" || n == "B" || n.StartsWith("Box") || n == "Z").ToArray());
+        }
+
+        [Fact]
+        public void Kfi_DeletingAFieldBeforeAGroup_RenumbersTheGroupMembers()
+        {
+            var kfi = SettingsUtil.CurrentOrDefaultKfi(NewContext().Settings.UserSettings).DeepClone();
+            foreach (var name in new[] { "A", "B", "C" }) { var field = KfiField.Default(); field.Name = name; kfi.Fields.Add(field); }
+            var group = KfiOmrGroup.Default();
+            group.Members.AddRange(new[] { kfi.Fields.Count - 1, kfi.Fields.Count });
+            kfi.OmrGroups.Add(group);
+
+            PriraTor.Settings.Models.Extensions.KfiExtensions.DeleteField(kfi, kfi.Fields.Count - 3);
+
+            Assert.Equal(new[] { "B", "C" }, group.Members.Select(m => kfi.Fields[m - 1].Name).ToArray());
         }
 
         [Fact]

@@ -246,7 +246,8 @@ namespace GalmeVik.Dialogs
                 Job job = _currentJob;
                 string job_name = job.Name;
                 // A job always keeps at least one enhancement profile. Scan profiles and import or
-                // viewer settings that name the deleted profile are left pointing at it here.
+                // viewer settings that name the deleted profile are set to "(none)", as the
+                // settings validator repairs a name that no longer exists.
                 if (job.EnhancementProfiles.Count > 1)
                 {
                     if (MessageBox.Show(
@@ -259,6 +260,22 @@ namespace GalmeVik.Dialogs
                         MireTo.DebugMessage($"Deleting enhancement profile '{profile_name}' from job '{job_name}'", MessageSeverity.InfoDetail);
                         EnhanceProfile profile = job.EnhancementProfiles.ItemByName(profile_name);
                         job.EnhancementProfiles.Remove(profile);
+                        foreach (var sp in from sp in job.ScanProfiles where string.Equals(sp.UseEnhancementProfile, profile_name, StringComparison.CurrentCultureIgnoreCase) select sp)
+                        {
+                            sp.UseEnhancementProfile = "(none)";
+                        }
+                        if (string.Equals(job.ImportFileEnhancementProfile, profile_name, StringComparison.CurrentCultureIgnoreCase))
+                        {
+                            job.ImportFileEnhancementProfile = "(none)";
+                        }
+                        if (string.Equals(job.ImportFolderEnhancementProfile, profile_name, StringComparison.CurrentCultureIgnoreCase))
+                        {
+                            job.ImportFolderEnhancementProfile = "(none)";
+                        }
+                        if (string.Equals(job.ViewerEnhancementProfile, profile_name, StringComparison.CurrentCultureIgnoreCase))
+                        {
+                            job.ViewerEnhancementProfile = "(none)";
+                        }
                         return true;
                     }
                 }

@@ -461,14 +461,19 @@ namespace GalmeVik.Dialogs
                                         Vertical = (int)template_info.ResolutionY
                                     };
                                     string error_message;
-                                    // The conversion writes over the input path, converting the
-                                    // debug image in place to the template DPI.
+                                    // The converted copy is the KFI's cache file, as for a non-TIF
+                                    // choice, so the user's own image is left as it is.
+                                    string cache_file_path = Path.Combine(AppFolderPaths.Cache(_context), _kfi.Name + ".tif");
                                     if (
-                                        !ImageUtil.ConvertTiffToPriraTorTiff(image_file_path, image_file_path, 1, 24, debug_dpi,
+                                        !ImageUtil.ConvertTiffToPriraTorTiff(image_file_path, cache_file_path, 1, 24, debug_dpi,
                                             debug_dpi, TiffCompressions.Lossy, false, out error_message))
                                     {
                                         MireTo.LogWarningAndShowUser(error_message, "Clean TIFF Error", MessageSeverity.WarnNormal);
                                         debug_image_accepted = false;
+                                    }
+                                    else
+                                    {
+                                        image_file_path = cache_file_path;
                                     }
                                 }
                                 else

@@ -717,9 +717,11 @@ namespace GalmeVik.Dialogs
                                 if (MessageBox.Show("Delete group members as well?","", MessageBoxButtons.YesNo) ==
                                     DialogResult.Yes)
                                 {
-                                    for (var j = (group.Members?.Count ?? 0)-1 ; j >= 0; j--)
+                                    // Members are 1-based field numbers, deleted from the
+                                    // highest down so the lower ones stay valid.
+                                    foreach (var member in (group.Members ?? new List<int>()).OrderByDescending(m => m).ToList())
                                     {
-                                        _kfiCopy.DeleteField(j, false);
+                                        _kfiCopy.DeleteField(member - 1, false);
                                     }
                                 }
                                 _kfiCopy.DeleteGroup(i);

@@ -421,10 +421,10 @@ namespace PriraTor.Settings.Models.Extensions
             });
         }
 
-        // The group's member fields (zero-based indexes) and its process actions.
+        // The group's member fields (one-based field numbers) and its process actions.
         public static void RemapFields(this KfiOmrGroup group, GalmeVik.Settings.PlaceholderReferenceReplacer reference_replacer)
         {
-            group.Members = group.Members?.Select(reference_replacer.ReplaceIndexReference).ToList();
+            group.Members = group.Members?.Select(reference_replacer.ReplaceNumberReference).ToList();
             group.ProcessActions.RemapFields(reference_replacer);
         }
 
