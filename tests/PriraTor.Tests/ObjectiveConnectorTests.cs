@@ -98,6 +98,21 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void CreateDocument_SendsItsRequestUnwrappedAsTheSendRequestElement()
+        {
+            Func<object, string, object> get = (o, name) => o.GetType().GetProperty(name).GetValue(o);
+            var contract = Type.GetType("System.ServiceModel.Description.ContractDescription, System.ServiceModel, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089")
+                .GetMethod("GetContract", new[] { typeof(Type) })
+                .Invoke(null, new object[] { _assembly.GetType("PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.createdocumentPortType") });
+            var operations = get(contract, "Operations");
+            var send = operations.GetType().GetMethod("Find").Invoke(operations, new object[] { "send" });
+            var body = get(((IList)get(send, "Messages"))[0], "Body");
+
+            Assert.Null(get(body, "WrapperName"));
+            Assert.Equal("sendRequest", get(((IList)get(body, "Parts"))[0], "Name"));
+        }
+
+        [Fact]
         public void BulkImport_ImportsTheDocumentsAMetadataQueryFindsAndUpdatesTheirCatalogueFields()
         {
             var (import, connection, settings, context) = ClientProvider<Client.Actions.IJobImportDocuments>();

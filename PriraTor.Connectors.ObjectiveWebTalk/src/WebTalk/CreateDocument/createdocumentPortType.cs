@@ -9,10 +9,10 @@ namespace PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument {
         //CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:createdocumentPortType:sendRequest", ReplyAction="urn:objective.com:createdocumentPortType:sendResponse")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendRequest request);
+        PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendResponse1 send(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendRequest1 request);
         
         // CODEGEN: Generating message contract since the operation has multiple return values.
         [System.ServiceModel.OperationContractAttribute(Action="urn:objective.com:createdocumentPortType:sendRequest", ReplyAction="urn:objective.com:createdocumentPortType:sendResponse")]
-        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendRequest request);
+        System.Threading.Tasks.Task<PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendResponse1> sendAsync(PriraTor.Connectors.ObjectiveWebTalk.WebTalk.CreateDocument.sendRequest1 request);
     }
 }
