@@ -99,6 +99,16 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Connect_WithAnImpersonateUser_AsksATicketForThatUser()
+        {
+            _server.Users["clerk"] = "other";
+            var (browse, settings) = DocumentTypesBrowse();
+            _connection["Username"].Value = "";
+            _connection["ImpersonateUser"].Value = "clerk";
+            Assert.Equal(ActionResult.Success, browse.GetFieldValues(_context, _connection, settings, new List<string>(), new List<string>()));
+        }
+
+        [Fact]
         public void KfiBrowse_DocumentTypes_ListsTheServersTypes()
         {
             var (browse, settings) = DocumentTypesBrowse();

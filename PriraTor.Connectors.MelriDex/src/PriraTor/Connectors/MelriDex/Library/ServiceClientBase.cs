@@ -103,10 +103,9 @@ namespace PriraTor.Connectors.MelriDex.Library
                     if (!String.IsNullOrEmpty(Session.ImpersonateUser))
                     {
                         Logger.LogDebugMessage(LogLevel.Info, "Creating ticket for user " + Session.ImpersonateUser);
-                        // The request takes the password first and the user name second, the
-                        // reverse of AuthenticateUserRequest below.
+                        // The request takes the password first and the user to impersonate second.
                         authParams = (await Client.CreateTicketforUserAsync(
-                                          new WebServicesApi.CreateTicketforUserRequest(credentials.Password, credentials.UserName))
+                                          new WebServicesApi.CreateTicketforUserRequest(credentials.Password, Session.ImpersonateUser))
                                                   .ConfigureAwait(continueOnCapturedContext: false))
                                      .CreateTicketforUserResult;
                     }

@@ -381,9 +381,9 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
                     properties.PropertySets.Add(update_property_set);
                 }
 
-                // ChangeExtension replaces any extension the user typed into Name. For example,
-                // Name "scan.old" with Extension ".pdf" becomes "scan.pdf".
-                properties.DocumentName = Path.ChangeExtension(Name, Extension);
+                // The local file's extension is appended to Name. For example, Name "scan v1.2"
+                // with Extension ".pdf" becomes "scan v1.2.pdf".
+                properties.DocumentName = Name + Extension;
                 properties.Description = Description;
                 properties.DocumentTypeID = SelectedDocumentType?.Value?.TypeId;
                 // The server receives completion as a percentage: 100 when the box is ticked,
@@ -403,7 +403,7 @@ namespace PriraTor.Connectors.MelriDex.UI.ViewModels
 
                 _context.LogDebugMessage(LogLevel.Finest, $"Uploading file content to server");
 
-                // The duplicate check uses the name after its extension has been replaced, because
+                // The duplicate check uses the name after its extension has been appended, because
                 // that is the name the upload will create.
                 string remote_file_path = Path.Combine(RemoteFolderPath, properties.DocumentName);
 
