@@ -164,6 +164,18 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void HoldItemListWithATokenCallsTheHoldItemListOperation()
+        {
+            var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", Plugin, "Mitanor.Connectors.V51.dll"));
+            var rm = assembly.CreateInstance("Mitanor.Connectors.V51.MitanorRMWS.MitanorRM");
+            rm.GetType().GetProperty("Url").SetValue(rm, "http://" + _server.Host + "/rmws/mitanorrmws.asmx");
+            var list = rm.GetType().GetMethod("GetHoldItemList", new[] { typeof(string), typeof(int), typeof(bool) });
+            // The stand-in serves no holds, so it answers with a fault once it has logged the call.
+            try { list.Invoke(rm, new object[] { "token", 5, false }); } catch (TargetInvocationException) { }
+            Assert.Equal("GetHoldItemListWT", _server.Calls.Single());
+        }
+
+        [Fact]
         public void UploadThroughTheShareAfterAFailedUploadOfTheSameFileSucceeds()
         {
             Assert.True(Connect("secret", out var connection), string.Join("; ", _log.UserErrors));

@@ -64,8 +64,8 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorRMWS/GetItemHoldListWT", RequestElementName="GetItemHoldListWT", RequestNamespace="http://www.mitanor.com/MitanorRMWS", ResponseElementName="GetItemHoldListWTResponse", ResponseNamespace="http://www.mitanor.com/MitanorRMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("GetItemHoldListWTResult")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorRMWS/GetHoldItemListWT", RequestElementName="GetHoldItemListWT", RequestNamespace="http://www.mitanor.com/MitanorRMWS", ResponseElementName="GetHoldItemListWTResponse", ResponseNamespace="http://www.mitanor.com/MitanorRMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetHoldItemListWTResult")]
         [System.Web.Services.WebMethodAttribute(MessageName="GetHoldItemList1")]
         public RMDataSet GetHoldItemList(string strAuthToken, int id, bool getPropDefs) {
             object[] results = this.Invoke("GetHoldItemList1", new object[] {
@@ -200,8 +200,8 @@ namespace Mitanor.Connectors.V51.MitanorRMWS {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorRMWS/GetHoldItemListWT", RequestElementName="GetHoldItemListWT", RequestNamespace="http://www.mitanor.com/MitanorRMWS", ResponseElementName="GetHoldItemListWTResponse", ResponseNamespace="http://www.mitanor.com/MitanorRMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute("GetHoldItemListWTResult")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.mitanor.com/MitanorRMWS/GetItemHoldListWT", RequestElementName="GetItemHoldListWT", RequestNamespace="http://www.mitanor.com/MitanorRMWS", ResponseElementName="GetItemHoldListWTResponse", ResponseNamespace="http://www.mitanor.com/MitanorRMWS", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetItemHoldListWTResult")]
         [System.Web.Services.WebMethodAttribute(MessageName="GetItemHoldList1")]
         public RMDataSet GetItemHoldList(string strAuthToken, int id, int objectType, bool getPropDefs) {
             object[] results = this.Invoke("GetItemHoldList1", new object[] {
