@@ -1,6 +1,7 @@
 // Stands in for the vendor's SKY API web service as the Raiser's Edge NXT connector (080) calls it: the OAuth
 // token endpoint (refresh grant) on oauth2.sky.eltelix.com and the REST endpoints on api.sky.eltelix.com that the
-// connector's fund look-up and gift upload use, plus the file store a document's upload request points at.
+// connector's fund look-up, gift upload and constituent upload use, plus the file store a document's upload
+// request points at.
 // The connector's hosts are fixed, so the service is reached the way any HTTP client reaches a host through the
 // process's web proxy: the listener on 127.0.0.1 is that proxy, answers CONNECT for the two hosts with TLS under a
 // throw-away certificate, and serves the requests inside on records kept in memory. A JSON body may start with
@@ -48,6 +49,7 @@ namespace SkyApi.Server
         public Dictionary<string, JObject> Gifts { get; } = new Dictionary<string, JObject>();
         public List<JObject> GiftAttachments { get; } = new List<JObject>();
         public List<JObject> GiftCustomFields { get; } = new List<JObject>();
+        public List<JObject> Notes { get; } = new List<JObject>();
         /// <summary> Document entries by file id; the bytes are null until they have been sent. </summary>
         public Dictionary<string, byte[]> Files { get; } = new Dictionary<string, byte[]>();
 
@@ -213,6 +215,26 @@ namespace SkyApi.Server
             {
                 var fund = Funds.FirstOrDefault(f => (string)f["id"] == path.Substring("/fundraising/v1/funds/".Length));
                 return fund == null ? Error(404, "Fund not found") : (200, fund.ToString());
+            }
+            if (route.StartsWith("GET /constituent/v1/constituents/") || route.StartsWith("PATCH /constituent/v1/constituents/"))
+            {
+                if (!Constituents.TryGetValue(path.Substring("/constituent/v1/constituents/".Length), out var constituent))
+                    return Error(404, "Constituent not found");
+                if (request.Method == "GET")
+                    return (200, constituent.ToString());
+                foreach (var property in JObject.Parse(Encoding.UTF8.GetString(request.Body).TrimStart('\uFEFF')).Properties())
+                    if (property.Name != "id")
+                        constituent[property.Name] = property.Value;
+                return (200, "");
+            }
+            if (route == "POST /constituent/v1/notes")
+            {
+                var note = JObject.Parse(Encoding.UTF8.GetString(request.Body).TrimStart('\uFEFF'));
+                if (!Constituents.ContainsKey((string)note["constituent_id"] ?? ""))
+                    return Error(400, "constituent_id does not identify a constituent");
+                note["id"] = NewId();
+                Notes.Add(note);
+                return (200, new JObject { ["id"] = note["id"] }.ToString());
             }
             if (route == "POST /gift/v1/gifts")
             {

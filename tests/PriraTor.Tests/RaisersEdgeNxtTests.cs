@@ -174,6 +174,34 @@ namespace PriraTor.Tests
             Assert.Empty(_sky.Gifts);
         }
 
+        [Fact]
+        public void UploadConstituent_SavesTheChangedFieldAndAddsTheNote()
+        {
+            var constituent = _sky.AddConstituent("Ada", "Lovelace");
+            var (connector, _, context, connection) = Load();
+            // The connector's second upload action (the host's list keeps the first of each kind).
+            var upload = (IUploadDocument)Activator.CreateInstance(connector.GetType().Assembly.GetType("PriraTor.Connectors.RaisersEdgeNxt.Client.Actions.ConstituentUploadProvider"), connector);
+            var upload_settings = ConnectorJobs<ISettings>("TestSettings");
+            Assert.True(upload.SettingDefinitions(context, upload_settings));
+            var definition = new FieldSetDefinition("Root", false);
+            Assert.Equal(ActionResult.Success, upload.GetBuiltinUploadFields(context, connection, upload_settings, definition));
+            var notes = (PriraTor.Connectors.Sdk.Client.Actions.Upload.IFieldSetDefinition)definition["Notes"];
+            notes.AddFieldSet("Note 1", notes.Templates.FieldSets["Note"], PriraTor.Connectors.Sdk.Client.Actions.Upload.ValueRequiredTypes.Optional);
+            var fields = FieldSet.FromDefinition(definition.AsReadOnly());
+            Set(fields, "Object Action", "Update");
+            Set(fields, "Search Fields", "ID");
+            Set(fields, "ID", constituent);
+            Set(fields, "Title", "Countess");
+            Set(Use(fields, "Notes", "Note 1"), "Object Action", "Create");
+            Set(Use(fields, "Notes", "Note 1"), "Summary", "Called about the bequest");
+
+            Assert.Equal(ActionResult.Success, upload.UploadDocument(context, connection, upload_settings, fields, null, null, ConnectorJobs<IDocumentReferenceCollection>("TestReferences"), null));
+
+            Assert.Equal("Countess", (string)_sky.Constituents[constituent]["title"]);
+            var note = _sky.Notes.Single();
+            Assert.Equal((constituent, "Called about the bequest"), ((string)note["constituent_id"], (string)note["summary"]));
+        }
+
         #region Host side: the connector loaded as ConnectorsManager loads it, with the test host of ConnectorJobsTests
 
         private (IConnector, Actions, IContext, ISettings) Load()

@@ -755,6 +755,13 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Client.Actions
                             }
                             break;
 
+                        case NOTE_TEMPLATE:
+                            {
+                                var note = builder.ReadNoteFields(obj);
+                                contitu.Notes.Add(note);
+                            }
+                            break;
+
                         case PHONE_TEMPLATE:
                             {
                                 var phone = builder.ReadPhoneFields(obj);

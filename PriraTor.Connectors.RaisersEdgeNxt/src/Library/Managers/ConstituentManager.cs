@@ -258,6 +258,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.Library.Managers
         public override void Update(Constituent item, ConstituentOperationData operation)
         {
             UpdateFields(item, operation.FieldValues);
+            client.ConstituentEditMethodAsync(item.Id, item).GetAwaiter().GetResult();
 
             // invoke any sub operations
             ApplySubOperations(item, operation);

@@ -1535,7 +1535,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent
         /// <summary>
         /// List all educations
         /// </summary>
-        public async Task<ApiCollection<EmailAddress>> EducationlistAllconstituentsAsync(string dateAdded = default(string), string lastModified = default(string), string sortToken = default(string), int? limit = default(int?), int? offset = default(int?), CancellationToken cancellationToken = default(CancellationToken))
+        public async Task<ApiCollection<Education>> EducationlistAllconstituentsAsync(string dateAdded = default(string), string lastModified = default(string), string sortToken = default(string), int? limit = default(int?), int? offset = default(int?), CancellationToken cancellationToken = default(CancellationToken))
         {
             // Same filter and paging handling as the relationship list.
             var queryParameters = new Dictionary<string, string>();
@@ -1566,7 +1566,7 @@ namespace PriraTor.Connectors.RaisersEdgeNxt.SkyApi.Constituent
 
 
             // The response is deserialised into the type given in this call.
-            return await GetAsync<ApiCollection<EmailAddress>>($"educations", queryParameters, cancellationToken);
+            return await GetAsync<ApiCollection<Education>>($"educations", queryParameters, cancellationToken);
         }
 
         /// <summary>
