@@ -314,8 +314,9 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI
                 var button = MessageBox.Show($"Are you sure you want to delete {name}?", "Deletion confirmation", MessageBoxButton.YesNoCancel, MessageBoxImage.Warning);
                 if (button == MessageBoxResult.Yes)
                 {
-                    // Only the item id is passed, with no user id, unlike folder creation.
-                    var delete_mailbox_result = await this.Client.DeleteMailboxAsync(item.Id).ConfigureAwait(false);
+                    // A folder keeps its owning user id, as in folder creation.
+                    var user_id = ((item as OutlookViewerItemFolder)?.BaseObject as ItemMoniker)?.UserId;
+                    var delete_mailbox_result = await this.Client.DeleteMailboxAsync(item.Id, user_id).ConfigureAwait(false);
                     this.ThrowIfFailed(delete_mailbox_result);
                     this.Parent.NavigateRefresh();
                     return true;
@@ -347,7 +348,8 @@ namespace PriraTor.Connectors.Microsoft.Office365.Outlook.UI
                 if (result == true)
                 {
                     var new_name = ((TextInputWindowViewModel)window.DataContext).InputTerm;
-                    var delete_mailbox_result = await this.Client.RenameMailboxAsync(new_name, item.Id).ConfigureAwait(false);
+                    var user_id = ((item as OutlookViewerItemFolder)?.BaseObject as ItemMoniker)?.UserId;
+                    var delete_mailbox_result = await this.Client.RenameMailboxAsync(new_name, item.Id, user_id).ConfigureAwait(false);
                     this.ThrowIfFailed(delete_mailbox_result);
                     this.Parent.NavigateRefresh();
                     return true;
