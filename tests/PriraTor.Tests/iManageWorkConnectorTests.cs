@@ -222,6 +222,31 @@ namespace PriraTor.Tests
             }
         }
 
+        [Fact]
+        public void UploadDocument_ACustomFieldIsConvertedByItsSelectedType()
+        {
+            var connector = ClientConnector();
+            using (var application_context = new ConnectorContext(connector, _context))
+            {
+                var upload = Action<IUploadDocument>(connector, "UploadDocument");
+                var connection = Connection(connector, application_context);
+                var upload_settings = _manager.InitialiseActionSettings(connector, upload, application_context);
+                var definition = new FieldSetDefinition("Root", false);
+                Assert.Equal(ActionResult.Success, upload.GetBuiltinUploadFields(application_context, connection, upload_settings, definition));
+                var fields = FieldSet.FromDefinition(definition.AsReadOnly());
+                ((TargetField)fields["Folder"]).Value = (string)_folder["id"];
+                ((TargetField)fields["Description"]).Value = "Invoice";
+                ((TargetField)fields["Custom17"]).Value = "$1,234.50";
+                ((TargetField)fields["Custom17"]).SelectedType = "Currency";
+                var document = Path.Combine(_temp, "invoice.pdf");
+                File.WriteAllText(document, "%PDF invoice");
+
+                Assert.Equal(ActionResult.Success, upload.UploadDocument(application_context, connection, upload_settings, fields, document, null, new DocumentReferences(), new DocumentInfo()));
+
+                Assert.Equal("1234.50", (string)_server[LIBRARY].Documents.Single()["custom17"]);
+            }
+        }
+
         #endregion
 
         #region Service half as Integration Services calls it
@@ -370,6 +395,27 @@ namespace PriraTor.Tests
 
             Assert.Equal(PriraTor.Connectors.Sdk.Service.StatusCodes.Success, created.Status);
             Assert.Equal("LEASE", (string)_server[LIBRARY].Documents.Single()["class"]);
+        }
+
+        [Fact]
+        public async Task ServiceUpload_ACustomFieldIsConvertedByItsSelectedType()
+        {
+            var (upload, connection, settings) = Provider<PriraTor.Connectors.Sdk.Service.Actions.IUpload>("UploadDocumentProvider");
+            var definition = (PriraTor.Connectors.Sdk.Service.Actions.Upload.IFieldSetDefinition)Server027("Connectors.Upload.FieldSetDefinition", "Root", false);
+            Assert.Equal(PriraTor.Connectors.Sdk.Service.StatusCodes.Success, (await upload.GetBuiltinUploadFieldsAsync(_serviceContext, connection, new ClientAuthorisation(), settings, definition, CancellationToken.None)).Status);
+            var read_only = definition.GetType().GetMethod("AsReadOnly", Type.EmptyTypes).Invoke(definition, null);
+            var fields = (PriraTor.Connectors.Sdk.Service.Actions.Upload.IFieldSet)_server027.GetType("PriraTor.IntegrationServices.Connectors.Upload.FieldSet").GetMethod("FromDefinition").Invoke(null, new[] { read_only });
+            fields.BuiltinFields["Folder"].Value = (string)_folder["id"];
+            fields.BuiltinFields["Description"].Value = "Invoice";
+            fields.BuiltinFields["Custom17"].Value = "$1,234.50";
+            fields.BuiltinFields["Custom17"].SelectedType = "Currency";
+            var document = Path.Combine(_temp, "invoice.pdf");
+            File.WriteAllText(document, "%PDF invoice");
+
+            var created = await upload.UploadDocumentAsync(_serviceContext, connection, new ClientAuthorisation(), settings, fields, document, null, (IDocumentReferenceCollection)Server027("Connectors.DocumentReferences"), CancellationToken.None);
+
+            Assert.Equal(PriraTor.Connectors.Sdk.Service.StatusCodes.Success, created.Status);
+            Assert.Equal("1234.50", (string)_server[LIBRARY].Documents.Single()["custom17"]);
         }
 
         private sealed class WebLogger : IWebLogger

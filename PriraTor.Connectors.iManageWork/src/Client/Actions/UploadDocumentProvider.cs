@@ -1019,8 +1019,8 @@ public ActionResult UploadDocument(IContext context, ISettings connection_settin
             /// </summary>
             private static string? ConvertUploadFieldValue(ITargetField upload_field)
             {
-                // The switch compares the field's Name against the type constants.
-                return upload_field.Name switch
+                // The switch compares the field's selected type against the type constants.
+                return upload_field.SelectedType switch
                 {
                     FIELD_TYPE_BOOLEAN => StringConverter.ConvertToBoolean(upload_field.Value).ToString(),
                     FIELD_TYPE_CURRENCY => ConvertCurrencyString(upload_field.Value).ToString(),

@@ -176,7 +176,7 @@ namespace PriraTor.Connectors.iManageWork.Service.Actions
 
             private static string ConvertUploadFieldValue(ITargetField upload_field)
             {
-                switch (upload_field.Name)
+                switch (upload_field.SelectedType)
                 {
                     case FIELD_TYPE_BOOLEAN:
                         return upload_field.Value.ConvertToBoolean().ToString();
