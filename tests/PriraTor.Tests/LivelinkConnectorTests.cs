@@ -61,27 +61,6 @@ namespace PriraTor.Tests
             }
         }
 
-        /// <summary>Each offered 9.7 Server Version is taken, so the connection goes on to its address check.</summary>
-        [Fact]
-        public void ClientConnection_The97ServerVersionsAreTaken()
-        {
-            var type = _assembly.GetType("PriraTor.Connectors.AlraVia.ContentServer.Client.Connector");
-            var connector = new Connector(_assembly, type, _context.License);
-            foreach (var version in new[] { "V9.7.0", "V9.7.1" })
-                using (var application_context = new ConnectorContext(connector, _context))
-                {
-                    var connection = _manager.InitialiseConnectionSettings(connector, application_context);
-                    connection["ServerVersion"].Value = version;
-                    connection["ServerAddress"].Value = "server01";
-                    var task = (Task)type.GetMethod("CreateClientAsync").Invoke(Activator.CreateInstance(type), new object[] { application_context, connection });
-                    task.Wait();
-                    var result = task.GetType().GetProperty("Result").GetValue(task);
-
-                    Assert.Equal(ActionResult.Error, result.GetType().GetField("Item1").GetValue(result));
-                    Assert.Contains("A valid Server Address is required. Value='server01'", application_context.GetUserErrorMessage(""));
-                }
-        }
-
         /// <summary>The upload's own fields as the host's field set takes them: the target is required and fixed in length.</summary>
         [Fact]
         public void ClientUpload_DefinesItsBuiltInFields_TheTargetRequiredWithItsLength()

@@ -243,13 +243,11 @@ namespace PriraTor.Connectors.AlraVia.ContentServer.Client {
     }
 
     /// <summary>
-    /// V9.7.0 and V9.7.1 take Enterprise Web Services, as V10.0 does. Any name outside
-    /// SERVER_VERSIONS throws NotSupportedException.
+    /// Only V10.0 and V10.5 are mapped here. Any other name, including the other entries in
+    /// SERVER_VERSIONS, throws NotSupportedException.
     /// </summary>
     private static ServerVersions ServerVersionFromName(string input_value) {
       switch (input_value) {
-        case SERVER_VERSION_970:
-        case SERVER_VERSION_971:
         case SERVER_VERSION_100:
           return ServerVersions.EnterpriseWebServices;
         case SERVER_VERSION_105:
