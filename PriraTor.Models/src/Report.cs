@@ -10,7 +10,7 @@ namespace PriraTor.Models
 	{
 		/// <summary>
 		/// Default() starts every report as a job report written to a file, with details included
-		/// and fresh meta settings.
+		/// and the blank default meta; CloneAsNew gives a new report its fresh meta.
 		/// </summary>
 		public static Report Default()
 		{

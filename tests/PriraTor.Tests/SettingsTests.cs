@@ -366,6 +366,18 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void LegacyIgnoreConfidenceTrueStillIgnoresConfidence()
+        {
+            var config = new IniConfig();
+            config.SaveSetting("Grid", "IgnoreConfidencec0", true);
+
+            var column = GridOutputColumn.Default();
+            IniSerialiser.Deserialise(column, 0, "", "Grid", new PrimaryMetaSettings { BuildVersion = 3300 }, "", config);
+
+            Assert.True(column.IgnoresConfidenceOnDesktop() && column.IgnoresConfidenceOnServer());
+        }
+
+        [Fact]
         public void LegacyFractionalCustomHeightMovesIntoTheScanProfile()
         {
             var path = Path.Combine(_folder, "Height.cfg");

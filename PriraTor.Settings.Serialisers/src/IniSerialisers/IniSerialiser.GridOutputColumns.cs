@@ -289,12 +289,13 @@ namespace PriraTor.Settings.Serialisers.IniSerialisers
             #region 3.3.14 - Update ignore confidence ini settings
 
             // From 3.3.14, IgnoreConfidence is stored as an integer mode. Older files held a
-            // boolean under the same key, so the key is read here as a boolean.
+            // boolean under the same key, so the key is read here as a boolean; true ignores
+            // confidence on both server and desktop.
             if (parent_meta.BuildVersion < 3314)
             {
                 output_column.IgnoreConfidence =
                     config.GetSetting(section_name, $"IgnoreConfidence{suffix}", false)
-                    ? IgnoreConfidenceModes.Never
+                    ? IgnoreConfidenceModes.IgnoreOnServer | IgnoreConfidenceModes.IgnoreOnDesktop
                     : IgnoreConfidenceModes.Never;
             }
 
