@@ -8,7 +8,7 @@ namespace DRAVOLIN
     /// Interface that COM interop maps to CReasonCommentFormClass.
     /// </summary>
     [CoClass(typeof(CReasonCommentFormClass))]
-    [Guid("24D45055-4D16-11D4-80B5-00B0D0119B1C")]
+    [Guid("24D45054-4D16-11D4-80B5-00B0D0119B1C")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [CompilerGenerated()]
     [ComImport()]

@@ -16,6 +16,13 @@ namespace DRAVOLIN
         /// Each DispId pairs with its slot in the interface vtable. Keep the member order as it is,
         /// because reordering shifts every later call to the wrong slot.
         /// </summary>
+        [DispId(1745027072)]
+        Int32 RecordId
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [DispId(1745027073)]
         RecordFinderLimits LimitFlags
         {
@@ -24,13 +31,6 @@ namespace DRAVOLIN
             [MethodImpl(MethodImplOptions.InternalCall)]
             [param: In]
             set;
-        }
-
-        [DispId(1745027072)]
-        Int32 RecordId
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            get;
         }
 
 		/// <summary>

@@ -468,7 +468,7 @@ namespace DRAVOLIN
     {
 
         /// <summary>
-        /// Numbers 1 to 18 are exception codes. Code that stores them or compares them across COM
+        /// Numbers 1 to 19 are exception codes. Code that stores them or compares them across COM
         /// depends on each number staying put.
         /// </summary>
         staticentrySOException_Invalid_Date = 1,
@@ -507,7 +507,7 @@ namespace DRAVOLIN
 
         staticentrySOException_No_Unique_Gift_Found_RefOnly = 18,
 
-        staticentrySOException_Invalid_Reference_Number = 18,
+        staticentrySOException_Invalid_Reference_Number = 19,
     }
 
     [System.Runtime.InteropServices.GuidAttribute("0C74300B-2092-41B4-93DA-FB11BE0B54E7")]
