@@ -90,6 +90,30 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void UploadDocument_AnAttributesCategoryIsStoredAsTheConstituentAttributeTypesId()
+        {
+            // Attribute types by record type: 2 gift, 1 constituent; both named "Interests".
+            var database = XDocument.Load(DatabasePath);
+            database.Root.Add(new XElement("AttributeTypes",
+                new XElement("AttributeType", new XAttribute("Id", 30), new XAttribute("Description", "Interests"), new XAttribute("RecordType", 2)),
+                new XElement("AttributeType", new XAttribute("Id", 31), new XAttribute("Description", "Interests"), new XAttribute("RecordType", 1))));
+            database.Save(DatabasePath);
+            var connection = LoadPlugin();
+            Assert.True(Connect(connection, "WRE12345", "pw"), string.Join("; ", _log.UserErrors));
+            UploadTargetField[] fields = null;
+            connection.UploadHandler.GetBuiltinUploadFields(ref fields);
+            var values = new Dictionary<string, string> { ["Constituent:ID"] = "C100", ["Attribute[1]:Object Action"] = "Create", ["Attribute[1]:Category"] = "Interests", ["Attribute[1]:Description"] = "Golf" };
+            var upload = fields.Where(f => values.ContainsKey(f.FieldName)).Select(f => { f.Value = values[f.FieldName]; return f; }).ToArray();
+            UserConfigurableParameter[] parameters = connection.UploadHandler.UploadParameters;
+            IStatusProvider status = null;
+            Assert.True(connection.UploadHandler.UploadDocument(Path.Combine(_temp, "doc.pdf"), "", ref upload, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+
+            var record = XDocument.Load(DatabasePath).Root.Element("Records").Elements("CRecord").Single(r => (string)r.Attribute("Id") == "1");
+            var attribute = record.Elements("Collection").Single(c => (string)c.Attribute("Name") == "Attributes").Elements().Single();
+            Assert.Equal("31", Field(attribute, 2));
+        }
+
+        [Fact]
         public void BrowseStaticFieldValue_PicksAConstituentOnTheSearchScreen()
         {
             var connection = LoadPlugin();

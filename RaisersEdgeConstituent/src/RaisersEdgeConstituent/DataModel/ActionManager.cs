@@ -62,7 +62,7 @@ namespace RaisersEdgeConstituent.DataModel
                 if (String.Equals(name, "Attribute", StringComparison.CurrentCultureIgnoreCase))
                 {
                     List<FieldValue> fields = group.ToList();
-                    action._attributes.Add(AttributeManager.Parse(session, number, fields));
+                    action._attributes.Add(AttributeManager.Parse(session, number, fields, bbAttributeRecordTypes.bbAttributeRecordType_ACTION));
                 }
                 else if (String.Equals(name, "Note", StringComparison.CurrentCultureIgnoreCase))
                 {

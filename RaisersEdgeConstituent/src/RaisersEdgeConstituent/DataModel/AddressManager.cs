@@ -84,7 +84,7 @@ namespace RaisersEdgeConstituent.DataModel
                 if (string.Equals(name, "Attribute", StringComparison.CurrentCultureIgnoreCase))
                 {
                     var values = group.ToList();
-                    mngr._attributes.Add(AttributeManager.Parse(session, index, values));
+                    mngr._attributes.Add(AttributeManager.Parse(session, index, values, bbAttributeRecordTypes.bbAttributeRecordType_CONSTIT_ADDRESS));
                 }
                 else if (string.Equals(name, "Phone", StringComparison.CurrentCultureIgnoreCase))
                 {

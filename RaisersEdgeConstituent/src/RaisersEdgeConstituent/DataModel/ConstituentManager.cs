@@ -113,7 +113,7 @@ namespace RaisersEdgeConstituent.DataModel
 				else if (string.Equals(field_name, "Attribute", StringComparison.CurrentCultureIgnoreCase))
 				{
 					var fields = field_group.ToList();
-					constituent_manager._attributes.Add(AttributeManager.Parse(session, field_number, fields));
+					constituent_manager._attributes.Add(AttributeManager.Parse(session, field_number, fields, DRAVOLIN.bbAttributeRecordTypes.bbAttributeRecordType_CONSTITUENT));
 				}
 				else if (string.Equals(field_name, "Preferred Address", StringComparison.CurrentCultureIgnoreCase))
 				{

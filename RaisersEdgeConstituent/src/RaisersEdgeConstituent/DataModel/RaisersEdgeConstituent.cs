@@ -204,9 +204,12 @@ namespace RaisersEdgeConstituent.DataModel
 
     internal class AttributeManager : ManagerBase<AttributeFields>
     {
-        private AttributeManager(RESession session, int key_number)
+        private readonly bbAttributeRecordTypes _recordType;
+
+        private AttributeManager(RESession session, int key_number, bbAttributeRecordTypes record_type)
             : base(session, key_number)
         {
+            _recordType = record_type;
         }
 
         /// <summary>
@@ -214,9 +217,9 @@ namespace RaisersEdgeConstituent.DataModel
         /// entry throws.
         /// </summary>
         internal static AttributeManager Parse(RESession session, int key_number,
-            List<FieldValue> field_values)
+            List<FieldValue> field_values, bbAttributeRecordTypes record_type)
         {
-            var attributes = new AttributeManager(session, key_number);
+            var attributes = new AttributeManager(session, key_number, record_type);
 
             attributes.ParseAndRemoveFields(field_values);
 
@@ -375,9 +378,11 @@ namespace RaisersEdgeConstituent.DataModel
                     "Setting attribute field: Name='{0}'; Value='{1}'",
                     f_value.Key, f_value.Value);
 
-                // Category is written to the type id column with the source value unchanged,
-                // unlike the search, which compares by description.
-                attribute[AttributeFieldEnumToApiEnum(f_value.Key)] = f_value.Value;
+                // Category holds the type's description, as the search compares it; the type id
+                // column takes the id of that type for this record type.
+                attribute[AttributeFieldEnumToApiEnum(f_value.Key)] = f_value.Key == AttributeFields.Category
+                    ? Session.AttributeTypeServer.GetAttributeTypeID(Convert.ToString(f_value.Value), _recordType)
+                    : f_value.Value;
             }
         }
 
