@@ -331,6 +331,25 @@ namespace PriraTor.Tests
             Assert.Equal(("30", "Rowing"), (Field(attribute, 2), Field(attribute, 3)));
         }
 
+        [Fact]
+        public void UploadConstituentBasic_AnAttributesCategoryIsStoredAsTheConstituentAttributeTypesId()
+        {
+            // A gift attribute type (record type 2) shares the constituent type's description.
+            var database = XDocument.Load(DatabasePath);
+            database.Root.Element("AttributeTypes").AddFirst(new XElement("AttributeType", new XAttribute("Id", 29), new XAttribute("Description", "Interests"), new XAttribute("RecordType", 2)));
+            database.Save(DatabasePath);
+            var (upload, upload_settings, fields) = Upload("ConstituentBasic");
+            Set(fields, "Constituent:Object Action", "Update");
+            Set(fields, "Constituent:ID", "C100");
+            Set(fields, "Attribute[1]:Object Action", "Create");
+            Set(fields, "Attribute[1]:Category", "Interests");
+            Set(fields, "Attribute[1]:Description", "Golf");
+
+            Assert.True(ActionResult.Success == upload.UploadDocument(_application, Connection(), upload_settings, fields, Path.Combine(_temp, "none.pdf"), null, new DocumentReferences(), new DocumentInfo()), _application.GetUserErrorMessage(""));
+
+            Assert.Equal("30", Field(Collection(Records().Single(r => Field(r, 5) == "C100"), "Attributes").Single(), 2));
+        }
+
         private (IUploadDocument, ISettings, FieldSet) Upload(string action_id, Action<FieldSetDefinition> user_sets = null)
         {
             var upload = Action<IUploadDocument>(action_id, out var upload_settings);

@@ -56,7 +56,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
             if (operation.Attributes.Any()) {
                 // Add any attributes to the action
-                AttributeManager attribute_manager = new AttributeManager(Context, Session, action.Attributes);
+                AttributeManager attribute_manager = new AttributeManager(Context, Session, action.Attributes, bbAttributeRecordTypes.bbAttributeRecordType_ACTION);
                 attribute_manager.ExecuteAll(operation.Attributes);
             }
 
@@ -103,7 +103,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
             if (operation.Attributes.Any()) {
                 // Update any attributes attached to the action
-                AttributeManager attribute_manager = new AttributeManager(Context, Session, item.Attributes);
+                AttributeManager attribute_manager = new AttributeManager(Context, Session, item.Attributes, bbAttributeRecordTypes.bbAttributeRecordType_ACTION);
                 attribute_manager.ExecuteAll(operation.Attributes);
             }
 

@@ -83,7 +83,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
             if (operation.Attributes.Any()) {
                 // Add any attributes attached to the address
-                AttributeManager attribute_manager = new AttributeManager(Context, Session, address.Attributes);
+                AttributeManager attribute_manager = new AttributeManager(Context, Session, address.Attributes, bbAttributeRecordTypes.bbAttributeRecordType_CONSTIT_ADDRESS);
                 attribute_manager.ExecuteAll(operation.Attributes);
             }
 
@@ -136,7 +136,7 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
             if (operation.Attributes.Any()) {
                 // Update any attributes attached to the address
-                AttributeManager attribute_manager = new AttributeManager(Context, Session, item.Attributes);
+                AttributeManager attribute_manager = new AttributeManager(Context, Session, item.Attributes, bbAttributeRecordTypes.bbAttributeRecordType_CONSTIT_ADDRESS);
                 attribute_manager.ExecuteAll(operation.Attributes);
             }
 

@@ -1,4 +1,5 @@
 using DRAVOLIN;
+using System;
 using PriraTor.Connectors.Sdk.Client;
 using System.Collections.Generic;
 using PriraTor.Connectors.Sdk.Core;
@@ -20,10 +21,11 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
         : ManagerBase<IBBAttribute, AttributeOperationData, AttributeFields>
     {
         readonly IBBAttributesAPI _attributes;
+        readonly bbAttributeRecordTypes _recordType;
 
-        public AttributeManager(IContext context, RESession session, IBBAttributesAPI attributes)
+        public AttributeManager(IContext context, RESession session, IBBAttributesAPI attributes, bbAttributeRecordTypes record_type)
             : base(context, session)
-            => (_attributes) = (attributes);
+            => (_attributes, _recordType) = (attributes, record_type);
 
         public override IBBAttribute Add(AttributeOperationData operation)
         {
@@ -54,7 +56,9 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
         protected override void SetFieldValue(IBBAttribute item, AttributeFields field, object value)
         {
             Context.LogDebugMessage(LogLevel.Trace, $"Setting attribute field: Name='{field}' Value='{value}'");
-            item[ConvertFieldEnum(field)] = value;
+            item[ConvertFieldEnum(field)] = field == AttributeFields.Category
+                ? Session.AttributeTypeServer.GetAttributeTypeID(Convert.ToString(value), _recordType)
+                : value;
         }
 
         protected override object GetFieldValue(IBBAttribute item, AttributeFields field)
@@ -77,8 +81,8 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
         }
 
         /// <summary>
-        /// For writes, Category maps to the raw type id field, so a value set for Category goes to
-        /// that field as it is. Reads and writes of Category therefore use different forms.
+        /// Category maps to the type id field; SetFieldValue writes the id of the given description
+        /// for this manager's record type, as GetFieldValue reads the description back.
         /// </summary>
         private static EattributeFields ConvertFieldEnum(AttributeFields enum_value)
         {

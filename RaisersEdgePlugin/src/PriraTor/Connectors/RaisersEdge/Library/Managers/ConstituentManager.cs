@@ -269,7 +269,8 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
                 new AttributeManager(
                     Context,
                     Session,
-                    item.Attributes
+                    item.Attributes,
+                    bbAttributeRecordTypes.bbAttributeRecordType_CONSTITUENT
                 ).ExecuteAll(
                     operation.Attributes
                 );
