@@ -202,6 +202,45 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void KfiBrowse_CancellingTheSdkWindowKeepsTheFieldsValue()
+        {
+            var (browse, settings) = Action<IKfiBrowse>("BrowseRecordTypes");
+            Drive(picker => Find<Button>(picker, "Cancel_Button").PerformClick());
+            var display_values = new List<string> { "Folder" };
+
+            Assert.Equal(ActionResult.Cancel, browse.ShowBrowseDialog(_application_context, Connection(), settings, display_values, new List<string>()));
+
+            Assert.Equal("Folder", display_values.Single());
+        }
+
+        [Fact]
+        public void WorkflowForm_CancelledEditsLeaveTheCallersListAsItWas()
+        {
+            var (_, settings) = Action<IKfiBrowse>("BrowseWorkflowTemplates");
+            Type Forms(string name) => _assembly.GetType("PriraTor.Connectors.HPRecordsManager.Forms." + name);
+            var form_settings = Activator.CreateInstance(Forms("WorkflowFormSettings"), true);
+            Forms("WorkflowFormSettings").GetProperty("AllowMulti").SetValue(form_settings, true);
+            Forms("WorkflowFormSettings").GetProperty("PositionSetting").SetValue(form_settings, settings["WorkflowFormPosition"]);
+            var workflows = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(Forms("WorkflowStartInfo")));
+            workflows.Add(Activator.CreateInstance(Forms("WorkflowStartInfo"), true));
+            // In multi mode the user deletes the queued workflow from the grid, then presses Cancel.
+            Drive(form => form.BeginInvoke((System.Action)(() =>
+            {
+                Find<DataGridView>(form, "Workflows_DataGridView").Rows[0].Selected = true;
+                var item_button = Find<Button>(form, "WorkflowItem_DropDownButton");
+                var menu = (ContextMenuStrip)item_button.GetType().GetField("_dropDownMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item_button);
+                menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Delete").PerformClick();
+                Find<Button>(form, "Cancel_Button").PerformClick();
+            })));
+
+            using (var form = (Form)Activator.CreateInstance(Forms("Workflow_Form"), true))
+                Assert.Equal(DialogResult.Cancel, form.GetType().GetMethod("ShowDialog", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                    .Invoke(form, new object[] { null, _application_context, form_settings, workflows, _owner }));
+
+            Assert.Single(workflows);
+        }
+
+        [Fact]
         public void KfiClassificationLookup_FindsTheClassificationByItsNumber()
         {
             var (lookup, settings) = Action<IKfiBrowse>("ClassificationLookup");

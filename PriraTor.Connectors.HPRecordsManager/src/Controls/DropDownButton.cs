@@ -400,16 +400,16 @@ namespace PriraTor.Connectors.HPRecordsManager.Controls
                 }
                 else
                 {
-                    // When item 0 is primary it is hidden, so its padded caption starts from
-                    // empty.
+                    // When item 0 is primary it is hidden, so its caption is left empty.
                     mainItem.Text = "";
                 }
 
                 int pAmount = 0;
 
                 // Adds one space at a time until the menu is as wide as the button, so the menu
-                // never comes out narrower than the button.
-                while (_dropDownMenu.Width < Width)
+                // never comes out narrower than the button. A hidden item does not widen the
+                // menu, so it is not padded.
+                while (mainItem.Available && _dropDownMenu.Width < Width)
                 {
                     pAmount++;
 

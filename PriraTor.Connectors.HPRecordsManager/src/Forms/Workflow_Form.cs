@@ -88,9 +88,9 @@ namespace PriraTor.Connectors.HPRecordsManager.Forms
 				this.WorkflowTitle_Column.DataPropertyName = "Title";
 				this.NextAssignee_Column.DataPropertyName = "NextAssigneeName";
 
-				// BindingList wraps the list rather than copying it, so Add, Update and Delete
-				// change _workflowItems directly.
-				_bindingList = new BindingList<WorkflowStartInfo>(_workflowItems);
+				// BindingList wraps a copy of the list, so Add, Update and Delete leave the
+				// caller's list alone until OK hands the edited one back.
+				_bindingList = new BindingList<WorkflowStartInfo>(_workflowItems.ToList());
 
 				this.Workflows_DataGridView.DataSource = _bindingList;
 

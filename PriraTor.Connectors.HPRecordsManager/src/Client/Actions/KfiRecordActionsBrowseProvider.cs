@@ -118,8 +118,8 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 }
                 else
                 {
-                    // Returning OK instead of UpdateField leaves the form field untouched.
-                    return ActionResult.Success; // user might of pressed cancel
+                    // Returning Cancel instead of UpdateField leaves the form field untouched.
+                    return ActionResult.Cancel; // user might of pressed cancel
                 }
             }
             // Update the field with the user selected value.

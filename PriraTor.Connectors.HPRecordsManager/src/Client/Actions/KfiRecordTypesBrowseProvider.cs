@@ -54,7 +54,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             var returninfo = connection.ClientProxy.BrowseRecordTypes(RecordTypeFilters.DefaultActive, context.OwnerWindow.Handle);
             // A null result means nothing was chosen, so the field keeps its value.
             if (returninfo == null)
-                return ActionResult.Success; // user might of pressed cancel
+                return ActionResult.Cancel; // user might of pressed cancel
 
             // Update the field with the user selected value.
             return_value = returninfo.Name;

@@ -59,7 +59,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             // Browse for the records
             var info = connection.ClientProxy.BrowseRecords("", context.OwnerWindow.Handle);
             if (info == null)
-                return ActionResult.Success; // user might of pressed cancel
+                return ActionResult.Cancel; // user might of pressed cancel
 
             // The record number, not its title, is what the field stores.
             return_value = info.Number;

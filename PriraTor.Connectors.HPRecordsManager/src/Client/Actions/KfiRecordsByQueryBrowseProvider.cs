@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             // An empty saved search is passed as it stands; the client decides what to show.
             IRecordInfo info = connection.ClientProxy.BrowseRecordsByQuery(saved_search, context.OwnerWindow.Handle);
             if (info == null)
-                return ActionResult.Success; // user might of pressed cancel
+                return ActionResult.Cancel; // user might of pressed cancel
 
             return_value = info.Number;
             update_prompt_message = "Existing Record Value Detected";

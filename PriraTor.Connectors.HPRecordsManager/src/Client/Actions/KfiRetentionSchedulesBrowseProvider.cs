@@ -52,7 +52,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             var returninfo = connection.ClientProxy.BrowseRetentionSchedules(context.OwnerWindow.Handle);
             // Null means the dialog was cancelled, so the field is left as it was.
             if ( returninfo == null )
-                return ActionResult.Success ; // user might of pressed cancel
+                return ActionResult.Cancel ; // user might of pressed cancel
 
             // Update the field with the user selected value.
             return_value = returninfo.Name  ; 

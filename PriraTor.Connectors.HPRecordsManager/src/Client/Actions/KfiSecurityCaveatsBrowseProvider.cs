@@ -58,7 +58,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             // Only null counts as a cancel; an empty array still flows on to the join and updates
             // the field.
             if (caveats == null)
-                return ActionResult.Success; // user might of pressed cancel
+                return ActionResult.Cancel; // user might of pressed cancel
 
             // The joined format comes from CommonFunctions.JoinSecurityCaveats, so any code
             // parsing this field must match it.

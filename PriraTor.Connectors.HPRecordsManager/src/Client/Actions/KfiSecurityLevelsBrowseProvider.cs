@@ -53,7 +53,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
             ISecurityLevelInfo info = connection.ClientProxy.BrowseSecurityLevels(context.OwnerWindow.Handle);
             // Null means the dialog was cancelled and the field stays unchanged.
             if (info == null)
-                return ActionResult.Success; // user might of pressed cancel
+                return ActionResult.Cancel; // user might of pressed cancel
 
             // No overwrite prompt is set, so the chosen name replaces any existing value.
             return_value = info.Name;

@@ -122,7 +122,7 @@ namespace PriraTor.Connectors.HPRecordsManager.Client.Actions
                 else
                 {
                     // On cancel the field and its workflows are left untouched.
-                    return ActionResult.Success; // user might of pressed cancel
+                    return ActionResult.Cancel; // user might of pressed cancel
                 }
             }
             return ActionResult.UpdateField;
