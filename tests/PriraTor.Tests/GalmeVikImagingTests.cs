@@ -411,6 +411,26 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void ApplyBarcodeAutoSizing_HalfThePageWidth_KeepsTheImagesAspectRatio()
+        {
+            var printers = PathOf("printers");
+            Directory.CreateDirectory(Path.Combine(printers, "Test Printer"));
+            var previous = System.Environment.GetEnvironmentVariable("DRARIVAN_PRINTER_FOLDER");
+            System.Environment.SetEnvironmentVariable("DRARIVAN_PRINTER_FOLDER", printers);
+            try
+            {
+                // A Letter page is 12240 twips wide, so half of it is 6120: 15.3 times the image's 400 pixels.
+                var target = Drarivan.PrintProSdk.Printer.SelectPrinter(null, "Test Printer");
+                using (var image = new Bitmap(400, 100))
+                    Assert.Equal(new Size(6120, 1530), BarcodeUtil.ApplyBarcodeAutoSizing(target, image, 50));
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("DRARIVAN_PRINTER_FOLDER", previous);
+            }
+        }
+
+        [Fact]
         public void CleanUp_DespeckleRemovesLoneDots_AndDeskewStraightensTheLines()
         {
             var path = PathOf("skewed.tif");

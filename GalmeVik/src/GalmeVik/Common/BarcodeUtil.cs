@@ -973,11 +973,9 @@ namespace GalmeVik.Common
                         // full paper width.
                         print_width = print_width > barcode_printer.PaperWidth ? (int)barcode_printer.PaperWidth : print_width;
 
-                        // print_width / Width is integer division, so the ratio is truncated. For
-                        // example, print_width 4250 with an image 400 wide gives 10, not 10.625,
-                        // and a print width smaller than the image width gives a height of 0. An
-                        // image width of 0 throws and falls into the catch.
-                        print_height = barcode_image.Height * (print_width / barcode_image.Width);
+                        // The height keeps the image's aspect ratio. For example, print_width
+                        // 4250 with an image 400 wide scales the height by 10.625.
+                        print_height = (int)(barcode_image.Height * ((double)print_width / barcode_image.Width));
                     }
                     else
                     {
@@ -989,10 +987,9 @@ namespace GalmeVik.Common
                         {
                             int temp_print_width = print_width;                            
                             print_width = print_width > barcode_printer.PaperWidth ? (int)barcode_printer.PaperWidth : print_width;
-                            // The shrink ratio here is also integer division. For example, 9000 /
-                            // 8500 gives 1, so the height is not reduced even though the width is
-                            // clamped.
-                            print_height = print_height / (temp_print_width / print_width);
+                            // The height shrinks by the same ratio as the clamped width. For
+                            // example, 9000 clamped to 8500 shrinks the height by 9000 / 8500.
+                            print_height = (int)(print_height / ((double)temp_print_width / print_width));
                         }
                     }
                     result.Width = print_width;

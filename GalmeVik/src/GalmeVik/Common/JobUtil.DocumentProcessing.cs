@@ -457,13 +457,11 @@ namespace GalmeVik.Common
                                         main_viewer.JumpToPage(1, true);
                                         break;
                                     case EnhancePagesRanges.Last:
-                                        // This range starts at page 1 and uses
-                                        // RotateFirstPageCount - 1, so it counts pages from the
-                                        // front rather than from the end. The angle is negated,
-                                        // which reverses the rotation. If the count is 1 or less,
-                                        // Enumerable.Range gets zero or a negative count; zero
-                                        // gives no pages and a negative value throws.
-                                        foreach (int page_index in Enumerable.Range(1, Math.Min(enhance_profile.RotateFirstPageCount - 1, main_viewer.DocumentInterface.CurrentDocumentInputPageCount)))
+                                        // Following pages were rotated from page
+                                        // RotateFirstPageCount of the batch, so the next document's
+                                        // pages before that number are turned back by the negated
+                                        // angle. A count of 1 or less turns back no pages.
+                                        foreach (int page_index in Enumerable.Range(1, Math.Max(0, Math.Min(enhance_profile.RotateFirstPageCount - 1, main_viewer.DocumentInterface.CurrentDocumentInputPageCount))))
                                         {
                                             main_viewer.JumpToPage(page_index, true);
                                             main_viewer.RotatePage(-ImageUtil.FixedRotationMethodToAngle(enhance_profile.RotationMethod), RotateModes.Normal);
