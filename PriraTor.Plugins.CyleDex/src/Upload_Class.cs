@@ -78,8 +78,7 @@ namespace PriraTor.Plugins.CyleDex
 
          try
          {
-            // Every field is visited, so the last Store Name entry in the array decides the
-            // result; a later non-store field resets the result to 0.
+            // Every field is visited; a non-store field leaves the result as it is.
             foreach (UploadTargetField uf in upload_fields)
             {
                switch (uf.FieldName)
@@ -103,7 +102,6 @@ namespace PriraTor.Plugins.CyleDex
                      }
                      break;
                   default:
-                     nResult = 0;
                      break;
 
                }

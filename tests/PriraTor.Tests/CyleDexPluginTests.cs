@@ -61,6 +61,40 @@ namespace PriraTor.Tests
             }
         }
 
+        [Fact]
+        public void CyleDexBrowseStoreNameReportsThePickedStore()
+        {
+            using (var server = new CyleDex.Server.CyleDexServer())
+            {
+                server.AddUser("ann", "pw");
+                server.AddArchive("Invoices");
+                var connection = LoadPlugin("PriraTor.Plugins.CyleDex");
+                var parameters = connection.ConnectionParameters.ToArray();
+                parameters[Array.FindIndex(parameters, p => p.ID == "Site URL")].Value = server.Url + "axis2/services/WSEngine";
+                parameters[Array.FindIndex(parameters, p => p.ID == "Username")].Value = "ann";
+                parameters[Array.FindIndex(parameters, p => p.ID == "Password")].Value = "pw";
+                Assert.True(connection.Connect(ref parameters), string.Join("; ", _log.UserErrors));
+                UploadTargetField[] fields = null;
+                var upload_parameters = new UserConfigurableParameter[0];
+                connection.UploadHandler.GetBuiltinUploadFields(ref fields);
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "ChooseItemFromList_Form");
+                    if (form == null) return;
+                    timer.Dispose();
+                    var list = form.Controls.OfType<System.Windows.Forms.ListBox>().Single();
+                    list.SelectedIndex = 0;
+                    form.DialogResult = System.Windows.Forms.DialogResult.OK;
+                };
+                timer.Start();
+                string value = "";
+
+                Assert.Equal(1, connection.UploadHandler.BrowseStaticFieldValue("Store Name", ref value, ref upload_parameters, ref fields));
+                Assert.Equal("Invoices", value);
+            }
+        }
+
         private IConnection LoadPlugin(string name)
         {
             var assembly = Assembly.LoadFrom(Path.Combine(IntegrationServerProcess.FindRoot(), "bin", "Plugins", name, name + ".dll"));

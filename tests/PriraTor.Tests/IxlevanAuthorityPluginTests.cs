@@ -176,6 +176,20 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void KfiChooseNarLink_CancelInTheAppendPrompt_KeepsTheFieldsExistingLink()
+        {
+            WhenShown(PickInModuleWindow("7"), ("CustomMessageBox", form => form.Controls.Find("Custom3_Button", true).OfType<Button>().Single().PerformClick()));
+            var values = new[] { "IdNumber||5" };
+            var hidden = new[] { "NR5" };
+
+            var result = Plugins_Code.BrowsePluginKfiField(_plugin, 0, Parameters(_plugin.ConnectionInterface.ConnectionParameters),
+                Parameters(_plugin.KfiInterface.FieldBrowseParameters, ("EnquiryFunction", "Choose NAR Link For HP TRIM")), HostContext(), ref values, ref hidden, out var error);
+
+            Assert.Null(_drive_error);
+            Assert.Equal((PluginActionResult.UserCancelled, "IdNumber||5", "NR5"), (result, values[0], hidden[0]));
+        }
+
+        [Fact]
         public void KfiLocationDetails_ImportedFromTheConfigFile_KeepTheLastMappingWithNoAuthorityField()
         {
             var config = Path.Combine(_temp, "locations.xml");

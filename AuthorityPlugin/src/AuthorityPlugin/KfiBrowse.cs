@@ -382,12 +382,8 @@ namespace AuthorityPlugin
 
                                 case 2: // Cancel
                                     PluginLogger.LogInfoNormal("Cancelling");
-                                    // Cancel in the dialog clears both fields yet still returns
-                                    // Success below.
-                                    values_out[0] = "";
-
-                                    hidden_values_out[0] = "";
-                                    break;
+                                    // Cancel in the dialog leaves both fields as they were.
+                                    return (int)BrowseResult.Cancel;
                             }
                         }
 
