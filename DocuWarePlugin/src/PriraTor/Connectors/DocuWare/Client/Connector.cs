@@ -58,8 +58,8 @@ namespace PriraTor.Connectors.DocuWare.Client
 
         public bool SettingDefinitions(IContext context, ISettings setting_definitions)
         {
-            // The method is read-only and defaults to Windows, so DocuWare credentials are
-            // prompted for only when a stored setting already names the DocuWare method.
+            // The method is picked from the list (ReadOnly gives a fixed drop-down) and defaults
+            // to Windows; DocuWare credentials are prompted for when that method is picked.
             setting_definitions.AddListSetting(
                 AUTH_METHOD,
                 "Authentication Method",
