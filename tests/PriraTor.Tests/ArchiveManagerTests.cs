@@ -250,6 +250,19 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Export_NewArchiveWithoutIndexIsAFailure()
+        {
+            // A file named Documents is copied with the other files, so the new archive's
+            // documents folder and index cannot be made.
+            File.WriteAllText(Path.Combine(_archive, "Documents"), "notes");
+            var store = OpenStore(new MemoryLogger(), read_only: true);
+            ArchiveStore exported;
+            Answer(DialogResult.OK);
+            Assert.False(store.CreateEmptyCopyAt(Path.Combine(_root, "Export"), out exported));
+            Assert.False(File.Exists(Path.Combine(_root, "Export", "store.xml")));
+        }
+
+        [Fact]
         public void Delete_MovesDocumentsToDeletedFolderAndDropsTheRecord()
         {
             var store = OpenStore(new MemoryLogger());

@@ -237,6 +237,17 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void Download_CloseStream_DeletesItsTempFile()
+        {
+            var manager = Field(Field(_server, "_context"), "_downloadManager");
+            var token = (string)manager.GetType().GetMethod("Add").Invoke(manager, new object[] { "doc.txt", new MemoryStream(Encoding.ASCII.GetBytes("hello")) });
+            var temp_file = Path.Combine(_server.DataFolder, "Integration Services", "Downloads Cache", token + ".tmp");
+            Assert.True(File.Exists(temp_file));
+            Assert.Equal(HttpStatusCode.OK, _server.Send(HttpMethod.Post, "api/integrations/x/download/closeStream", "{\"token\":\"" + token + "\"}").StatusCode);
+            Assert.False(File.Exists(temp_file));
+        }
+
+        [Fact]
         public void UploadTask_AddWriteReadAndValidateFile()
         {
             var id = AddTask();

@@ -124,10 +124,11 @@ namespace PriraTor.Archiver
                         // by InitIndexFile on the next line.
                         created_archive = new ArchiveStore(new_archive_path, true);
                         created_archive.Log = _log;
-                        // Settings are copied only once the index exists; if InitIndexFile fails,
-                        // ok keeps its true value from the file copy.
+                        // Settings are copied only once the index exists.
                         if (created_archive.InitIndexFile(this.FieldNames(true)))
                             ok = created_archive.CopySettingsFrom(_archive_index.SettingsNode);
+                        else
+                            ok = false;
                     }
                 }
                 else
@@ -139,6 +140,7 @@ namespace PriraTor.Archiver
             }
             catch (Exception e)
             {
+                ok = false;
                 System.Windows.Forms.MessageBox.Show(String.Format("Error creating archive:\r\n{0}\r\n{1}", e.GetType().ToString(), e.Message), "Error creating archive",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand,
                     System.Windows.Forms.MessageBoxDefaultButton.Button1);

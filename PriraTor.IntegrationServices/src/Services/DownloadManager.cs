@@ -111,9 +111,9 @@ namespace PriraTor.IntegrationServices.Services
 
 			_logger.LogMessage(LogLevels.Debug, "Removing download file stream '" + id + "'");
 			DownloadFileStream download_file_stream;
-			// Removing only drops the entry and does not close the stream, so the file is not
-			// deleted by this call.
-			_downloads.TryRemove(id, out download_file_stream);
+			// Closing the removed stream deletes its temp file.
+			if (_downloads.TryRemove(id, out download_file_stream))
+				download_file_stream.Close();
 		}
 
 		/// <inheritdoc />
