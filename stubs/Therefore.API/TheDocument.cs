@@ -166,6 +166,18 @@ namespace Therefore.API
             return _docNo;
         }
 
+        /// <summary>Frees the session user's check-out; what was written to the stream is lost.</summary>
+        public void UndoCheckOut(TheServer server)
+        {
+            server.CheckConnected();
+            XElement root = Retrieved().Root;
+            if (!string.Equals((string)root.Attribute("CheckedOutBy"), server.UserName, StringComparison.OrdinalIgnoreCase))
+                throw new COMException(string.Format("Document {0} is not checked out to '{1}'", _docNo, server.UserName));
+            _checkedOutStream = null;
+            root.SetAttributeValue("CheckedOutBy", null);
+            Store.SaveDocument(_docNo, _index);
+        }
+
         /// <summary>Lets the user pick an archived document; document 0 and stream -1 when cancelled.</summary>
         public void SelectDocument(int nParentWnd, TheServer server, out int nDocNo, out int nStreamNo)
         {

@@ -163,6 +163,24 @@ namespace PriraTor.Tests
             Assert.Equal("2", (string)XDocument.Load(Path.Combine(folder, "index.xml")).Root.Attribute("Version"));
         }
 
+        [Fact]
+        public void UploadOfAVersionOfAnotherFileTypeFailsAndLeavesTheDocumentCheckedIn()
+        {
+            var connection = Connect();
+            SeedDocument(1, "scan.pdf", "v1");
+            UploadTargetField[] fields = null;
+            connection.UploadHandler.GetBuiltinUploadFields(ref fields);
+            fields[Array.FindIndex(fields, f => f.FieldName == "Parent Document")].Value = "1";
+            var parameters = connection.UploadHandler.UploadParameters;
+            IStatusProvider status = null;
+
+            Assert.False(connection.UploadHandler.UploadDocument(WriteFile("scan.tif", "II*"), "", ref fields, ref parameters, ref status));
+
+            var document = XDocument.Load(Path.Combine(_store, "documents", "1", "index.xml")).Root;
+            Assert.Null(document.Attribute("CheckedOutBy"));
+            Assert.Equal("1", (string)document.Attribute("Version"));
+        }
+
         private IConnection Connect()
         {
             var connection = LoadPlugin();

@@ -364,7 +364,7 @@ namespace PriraTor.Connectors.VelviNix.Ecm.Service.Actions
         {
             // Both references use the same string as value, id and tag. For example, DocumentId
             // 1234 gives "1234" in all three.
-            document_references.Add(name: "DocumentId", label: "Document ID", val: document_id, id: document_id, tag: document_id, type: DocumentReferenceTypes.DocumentUri);
+            document_references.Add(name: "DocumentId", label: "Document ID", val: document_id, id: document_id, tag: document_id, type: DocumentReferenceTypes.DocumentId);
             document_references.Add(name: "DocumentSetId", label: "Document Set ID", val: document_set_id, id: document_set_id, tag: document_set_id, type: DocumentReferenceTypes.Custom);
         }
         

@@ -464,6 +464,7 @@ namespace ThereforePlugin.Therefore
         {
             var document = new TheDocument();
             new_document_id = 0;
+            var checked_out = false;
             try
             {
                 Connection.Logger.LogInfoNormal("Opening document {0}", document_id);
@@ -477,6 +478,7 @@ namespace ThereforePlugin.Therefore
                 // reported as holding the document.
                 if (result == 1)
                 {
+                    checked_out = true;
                     Connection.Logger.LogInfoNormal("Checking stream file type");
                     var stream_name = "";
                     document.GetStreamInfo(0, out stream_name);
@@ -520,6 +522,8 @@ namespace ThereforePlugin.Therefore
             catch (Exception ex)
             {
                 Connection.Logger.LogException(ex);
+                if (checked_out)
+                    document.UndoCheckOut(_server);
                 throw;
             }
             finally
