@@ -149,6 +149,31 @@ namespace PriraTor.Tests
             Assert.Equal(new[] { "doc (1).pdf", "doc.pdf" }, Directory.GetFiles(Path.Combine(_temp, "out"), "*.pdf", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
         }
 
+        [Fact]
+        public void UploadDocument_TheDefaultSubfolderNamesAnIndividualDonorSurnameFirst()
+        {
+            // Record fields 11 first name, 22 last name.
+            var database = XDocument.Load(DatabasePath);
+            database.Root.Element("Records").Element("CRecord").Add(new XElement("Field", new XAttribute("Number", 11), "Jane"), new XElement("Field", new XAttribute("Number", 22), "Smith"));
+            database.Save(DatabasePath);
+            var connection = LoadPlugin();
+            Assert.True(Connect(connection, "WRE12345"), string.Join("; ", _log.UserErrors));
+            var parameters = connection.UploadHandler.UploadParameters.ToArray();
+            Set(parameters, "TemplateBatchNumber", "B1");
+            Set(parameters, "OutputDirectory", Path.Combine(_temp, "out"));
+            File.WriteAllText(Path.Combine(_temp, "doc.pdf"), "%PDF");
+            UploadTargetField[] fields = null;
+            connection.UploadHandler.GetBuiltinUploadFields(ref fields);
+            fields[Array.FindIndex(fields, f => f.FieldName == "Batch Number")].Value = "B1";
+            fields[Array.FindIndex(fields, f => f.FieldName == "Constituent ID")].Value = "C100";
+            IStatusProvider status = null;
+
+            Assert.True(connection.UploadHandler.UploadDocument(Path.Combine(_temp, "doc.pdf"), "", ref fields, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+
+            var copy = Directory.GetFiles(Path.Combine(_temp, "out"), "doc.pdf", SearchOption.AllDirectories).Single();
+            Assert.Equal("Smith, Jane - C100 [1]", Path.GetFileName(Path.GetDirectoryName(copy)));
+        }
+
         private static void Set(UserConfigurableParameter[] parameters, string id, string value) =>
             parameters[Array.FindIndex(parameters, p => p.ID == id)].Value = value;
 

@@ -237,6 +237,32 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void UploadConstituent_AnAddressClearedAndCopiedFromThePreferredAddress_KeepsTheCopiedValues()
+        {
+            // C100's preferred address and a second one (address field 14 is the type).
+            var database = XDocument.Load(DatabasePath);
+            database.Root.Element("Records").Element("CRecord").Add(new XElement("Collection", new XAttribute("Name", "Addresses"),
+                Element("CConstitAddress", 50, (6, "50"), (15, "-1"), (24, "Auckland")), Element("CConstitAddress", 60, (6, "60"), (15, "0"), (14, "Home"), (24, "Hamilton"))));
+            database.Save(DatabasePath);
+            var (upload, upload_settings, fields) = Upload("Constituent", definition =>
+            {
+                var addresses = (IFieldSetDefinition)definition["Addresses"];
+                addresses.AddFieldSet("Address 1", addresses.Templates.FieldSets["Address"], ValueRequiredTypes.None);
+            });
+            upload_settings["OutputDirectory"].Value = "";
+            Set(fields, "Object Action", "Update");
+            Set(fields, "Constituent ID", "C100");
+            var address_set = Use(fields, "Addresses", "Address 1");
+            foreach (var (field, value) in new[] { ("Object Action", "Update"), ("Search Fields", "Type"), ("Type", "Home"), ("Clear All Fields", "True"), ("Copy From Preferred Address", "True") })
+                Set(address_set, field, value);
+
+            Assert.True(ActionResult.Success == upload.UploadDocument(_application, Connection(), upload_settings, fields, Path.Combine(_temp, "none.pdf"), null, new DocumentReferences(), new DocumentInfo()), _application.GetUserErrorMessage(""));
+
+            var address = Collection(Records().Single(r => Field(r, 5) == "C100"), "Addresses").Single(a => (string)a.Attribute("Id") == "60");
+            Assert.Equal(("Auckland", "Home"), (Field(address, 24), Field(address, 14)));
+        }
+
+        [Fact]
         public void UploadGiftBatch_AddsTheGiftWithItsSoftCreditToANewBatchMadeFromTheTemplate()
         {
             // The user added a soft credit from its template.

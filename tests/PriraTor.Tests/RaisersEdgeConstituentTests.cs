@@ -114,6 +114,38 @@ namespace PriraTor.Tests
         }
 
         [Fact]
+        public void UploadDocument_AnAddressClearedAndCopiedFromThePreferredAddress_KeepsTheCopiedValues()
+        {
+            // A second address of C100 (address field 14 type).
+            var database = XDocument.Load(DatabasePath);
+            database.Root.Element("Records").Elements("CRecord").Single(r => (string)r.Attribute("Id") == "1").Element("Collection").Add(
+                new XElement("CConstitAddress", new XAttribute("Id", 60), new[] { (6, "60"), (15, "0"), (14, "Home"), (24, "Hamilton") }.Select(f => new XElement("Field", new XAttribute("Number", f.Item1), f.Item2))));
+            database.Save(DatabasePath);
+            var connection = LoadPlugin();
+            Assert.True(Connect(connection, "WRE12345", "pw"), string.Join("; ", _log.UserErrors));
+            UploadTargetField[] fields = null;
+            connection.UploadHandler.GetBuiltinUploadFields(ref fields);
+            var values = new Dictionary<string, string>
+            {
+                ["Constituent:ID"] = "C100",
+                ["Address[1]:Object Action"] = "Update",
+                ["Address[1]:Search Fields"] = "Type",
+                ["Address[1]:Type"] = "Home",
+                ["Address[1]:Clear All Fields"] = "True",
+                ["Address[1]:Copy From Preferred Address"] = "True",
+            };
+            var upload = fields.Where(f => values.ContainsKey(f.FieldName)).Select(f => { f.Value = values[f.FieldName]; return f; }).ToArray();
+            Assert.Equal(values.Count, upload.Length);
+            UserConfigurableParameter[] parameters = connection.UploadHandler.UploadParameters;
+            IStatusProvider status = null;
+            Assert.True(connection.UploadHandler.UploadDocument(Path.Combine(_temp, "doc.pdf"), "", ref upload, ref parameters, ref status), string.Join("; ", _log.UserErrors));
+
+            var record = XDocument.Load(DatabasePath).Root.Element("Records").Elements("CRecord").Single(r => (string)r.Attribute("Id") == "1");
+            var address = record.Elements("Collection").Single(c => (string)c.Attribute("Name") == "Addresses").Elements().Single(a => (string)a.Attribute("Id") == "60");
+            Assert.Equal(("Auckland", "Home"), (Field(address, 24), Field(address, 14)));
+        }
+
+        [Fact]
         public void BrowseStaticFieldValue_PicksAConstituentOnTheSearchScreen()
         {
             var connection = LoadPlugin();

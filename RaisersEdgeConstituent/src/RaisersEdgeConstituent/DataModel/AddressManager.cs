@@ -178,23 +178,22 @@ namespace RaisersEdgeConstituent.DataModel
             {
                 if (address != null)
                 {
-                    // Copy, then clear, then set: when both flags are true the clear wipes the
-                    // copied values, leaving only the fields that ClearAddressFields does not
-                    // touch plus the captured ones.
-                    if (FieldValues.ContainsKey(AddressFields.CopyFromPreferredAddress) &&
-                        StringConverter.ConvertToBoolean(RawFieldValues[AddressFields.CopyFromPreferredAddress]))
-                    {
-                        Plugin.Connection.Logger.LogInfoNormal("Copying fields from preferred address");
-
-                        constituent.CopyAddress(preferred_address, address);
-                    }
-
+                    // Clear, then copy, then set: when both flags are true the address takes the
+                    // preferred address's values, and the captured ones override them.
                     if (FieldValues.ContainsKey(AddressFields.ClearAllFields) &&
                         StringConverter.ConvertToBoolean(RawFieldValues[AddressFields.ClearAllFields]))
                     {
                         Plugin.Connection.Logger.LogInfoNormal("Clearing address fields");
 
                         ClearAddressFields(address);
+                    }
+
+                    if (FieldValues.ContainsKey(AddressFields.CopyFromPreferredAddress) &&
+                        StringConverter.ConvertToBoolean(RawFieldValues[AddressFields.CopyFromPreferredAddress]))
+                    {
+                        Plugin.Connection.Logger.LogInfoNormal("Copying fields from preferred address");
+
+                        constituent.CopyAddress(preferred_address, address);
                     }
 
                     Plugin.Connection.Logger.LogInfoNormal("Updating address");

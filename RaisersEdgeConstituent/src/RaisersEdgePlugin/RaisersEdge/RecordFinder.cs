@@ -141,15 +141,15 @@ namespace RaisersEdgePlugin.RaisersEdge {
 		public void Dispose() {
 			if (!_isDisposed) {
 				// dispose of managed resources:
-				if (_services != null) {
-					RaisersEdgePlugin.Plugin.Connection.Logger.LogInfoNormal("Disposing REServices");
-					_services.CloseDown();
-					_services = null;
-				}
 				if (_recordFinder != null) {
 					RaisersEdgePlugin.Plugin.Connection.Logger.LogInfoNormal("Disposing RecordFinder");
 					_recordFinder.CloseDown();
 					_recordFinder = null;
+				}
+				if (_services != null) {
+					RaisersEdgePlugin.Plugin.Connection.Logger.LogInfoNormal("Disposing REServices");
+					_services.CloseDown();
+					_services = null;
 				}
 				_isDisposed = true;
 			}

@@ -931,11 +931,11 @@ namespace RaisersEdgePlugin.Plugin
                 case "SORTNAME":
                 {
                     // For other constituent types the sort name stays blank. Individuals get
-                    // "First, Last", for example "Jane, Smith".
+                    // "Last, First", for example "Smith, Jane".
                     switch (constituent.Type)
                     {
                         case ConstituentTypes.Individual:
-                            replacement_value = string.Format("{0}, {1}", constituent.FirstName, constituent.LastName);
+                            replacement_value = string.Format("{0}, {1}", constituent.LastName, constituent.FirstName);
                             break;
                         case ConstituentTypes.Organisation:
                             replacement_value = constituent.CompanyName;

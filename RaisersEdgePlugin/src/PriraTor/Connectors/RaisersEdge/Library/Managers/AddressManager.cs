@@ -114,20 +114,20 @@ namespace PriraTor.Connectors.RaisersEdge.Library.Managers
 
         public override void Update(CConstitAddress item, AddressOperationData operation)
         {
-            // Check for special CopyFromPreferredAddress field, and implement first if set to true, to allow
-            // override to specified values. Set to default of false so it is implicit in the indexing.
-            if (!_isPreferredAddress &&
-                operation.FieldValues.ContainsKey(AddressFields.CopyFromPreferredAddress) &&
-                CoerceToBoolean(operation.FieldValues[AddressFields.CopyFromPreferredAddress], false)) {
-                CopyAddress(_constituent, _preferredAddress, item, operation.FieldValues);
-            }
-
             // Check for special ClearAllFields field and implement first if set, to allow fields below to be set.
             // Set to default of false so it is implicit in the indexing.
             if (operation.FieldValues.ContainsKey(AddressFields.ClearAllFields) &&
                 CoerceToBoolean(operation.FieldValues[AddressFields.ClearAllFields], false)) {
                 Context.LogDebugMessage(LogLevel.Debug, "Clearing address fields");
                 ClearAddressFields(item);
+            }
+
+            // Check for special CopyFromPreferredAddress field, and implement after any clear if set to true, to allow
+            // override to specified values. Set to default of false so it is implicit in the indexing.
+            if (!_isPreferredAddress &&
+                operation.FieldValues.ContainsKey(AddressFields.CopyFromPreferredAddress) &&
+                CoerceToBoolean(operation.FieldValues[AddressFields.CopyFromPreferredAddress], false)) {
+                CopyAddress(_constituent, _preferredAddress, item, operation.FieldValues);
             }
 
             // Update address's fields

@@ -137,15 +137,15 @@ internal class RecordFinder : IDisposable
     {
         if (!_isDisposed)
         {
-            if (_services != null)
-            {
-                _services.CloseDown();
-                _services = null;
-            }
             if (_recordFinder != null)
             {
                 _recordFinder.CloseDown();
                 _recordFinder = null;
+            }
+            if (_services != null)
+            {
+                _services.CloseDown();
+                _services = null;
             }
             _isDisposed = true;
         }
