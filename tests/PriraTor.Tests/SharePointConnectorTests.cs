@@ -311,6 +311,98 @@ namespace PriraTor.Tests
             }
         }
 
+        /// <summary>Runs the job on a thread of its own, with the tick run every 100 ms on that thread while the job's windows are up.</summary>
+        private static void WhileShown(Action tick, Action job)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) => { try { tick(); } catch (Exception ex) { error = ex; } };
+                timer.Start();
+                try { job(); } catch (Exception ex) { error = ex; }
+                timer.Dispose();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(30000), "the window did not close");
+            if (error != null) throw new Exception("the job or its window failed", error);
+        }
+
+        private static Form Shown(string type_name) =>
+            Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == type_name);
+
+        [Theory]
+        [InlineData("2013")]
+        [InlineData("2016")]
+        public void KfiBrowse_TheFolderFoundBySearchFromTheSiteIsTheOneChosen(string version)
+        {
+            var connector = ClientConnector(version);
+            using (var application_context = Prompting(connector))
+            {
+                var (browse, field) = Action<IKfiBrowse>(connector, application_context);
+                var connection = Connection(connector, application_context);
+                var values = new List<string>();
+                var browsed = ConnectorActionResult.Error;
+                var step = 0;
+
+                WhileShown(() =>
+                {
+                    var browser = Shown("BrowseFolders_Form");
+                    var search = Shown("SearchFolders_Form");
+                    var navigator = browser == null ? null : Field<Control>(browser, "SPNavigator");
+                    var listed = navigator != null && Field<ListView>(navigator, "SP_ListView").VirtualListSize > 0;
+                    if (step == 0 && listed)
+                    {
+                        step = 1;
+                        browser.BeginInvoke(new Action(() => Field<Button>(browser, "Search_Button").PerformClick()));
+                    }
+                    else if (step == 1 && search != null)
+                    {
+                        step = 2;
+                        Field<TextBox>(search, "_text").Text = "Archive";
+                        search.AcceptButton.PerformClick();
+                        Field<ListBox>(search, "_results").SelectedIndex = 0;
+                        search.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    }
+                    else if (step == 2 && search == null && listed && Field<string>(navigator, "_currentFolderUrl").EndsWith("/Shared Documents"))
+                    {
+                        step = 3;
+                        // OK stays disabled until a node is selected.
+                        var ok = Field<Button>(browser, "OK_Button");
+                        if (ok.Enabled) ok.PerformClick(); else browser.Close();
+                    }
+                }, () => browsed = ConnectorsUtil.ShowBrowseDialog(browse, application_context, connection, field, values, new List<string>(), out _));
+
+                Assert.Equal(ConnectorActionResult.UserAccepted, browsed);
+                Assert.Equal(new[] { _site + "/Shared Documents/Archive" }, values);
+            }
+        }
+
+        [Theory]
+        [InlineData("2013")]
+        [InlineData("2016")]
+        public void KfiBrowse_WorkflowChoiceCancelled_IsACancelWithNoValue(string version)
+        {
+            _library.Workflows.Add(new SPWorkflow { Name = "Approval" });
+            var connector = ClientConnector(version);
+            using (var application_context = Prompting(connector))
+            {
+                var (browse, field) = Action<IKfiBrowse>(connector, application_context);
+                field["browse"].Value = "Workflow Templates";
+                field["RootFolder"].Value = "Shared Documents";
+                var connection = Connection(connector, application_context);
+                var values = new List<string>();
+                var browsed = ConnectorActionResult.Error;
+
+                WhileShown(() => Shown("ChooseFromList_Form")?.Close(),
+                    () => browsed = ConnectorsUtil.ShowBrowseDialog(browse, application_context, connection, field, values, new List<string>(), out _));
+
+                Assert.Equal((ConnectorActionResult.UserCancelled, 0), (browsed, values.Count));
+            }
+        }
+
         #endregion
 
         #region Service half as Integration Services calls it
@@ -406,6 +498,17 @@ namespace PriraTor.Tests
 
             Assert.Equal(new[] { "2024", "2023" }, folders.Nodes.Select(n => n.Name));
             Assert.Equal(new[] { _site + "/Shared Documents/2024/scan.pdf" }, files.Nodes.Select(n => n.Id));
+        }
+
+        [Fact]
+        public async Task ServiceSearch2016_TheFoldersSetting_OffersTheFolderSearch()
+        {
+            var (search, connection, settings) = Provider<ISearch>("DocumentAndFolderSearchProvider", version: "2016");
+            settings["SearchType"].Value = "Folders";
+
+            var types = await search.GetSearchTypesAsync(_serviceContext, connection, new ClientAuthorisation(), settings, CancellationToken.None);
+
+            Assert.Equal(new[] { "Folders" }, types.SearchTypes.Select(t => t.Id));
         }
 
         [Fact]

@@ -187,8 +187,8 @@ namespace PriraTor.Connectors.SharePoint2016.Client
                         }
                         else
                         {
-                            // Cancelling also returns Success and leaves value_out unchanged.
-                            return ActionResult.Success;
+                            // Cancelling returns Cancel and leaves value_out unchanged.
+                            return ActionResult.Cancel;
                         }
                     }
                 }

@@ -256,10 +256,13 @@ namespace PriraTor.Connectors.SharePoint2016.Controls
                     _fetchTask.Wait();
                 }
 
+                // The list size updates the fetch queued to this thread may not have run yet.
+                SP_ListView.VirtualListSize = _nodeCollection.Count;
+
                 // find node with matching name...
                 foreach (var node in _nodeCollection)
                 {
-                    if (node.Type == SPNodeType.FolderInfo &&
+                    if (node.Type == SPNodeType.Folder &&
                         string.Equals(node.Name, folder_name, StringComparison.CurrentCultureIgnoreCase))
                     {
                         var index = _nodeCollection.IndexOf(node);

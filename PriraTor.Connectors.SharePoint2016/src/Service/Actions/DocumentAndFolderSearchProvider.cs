@@ -60,20 +60,19 @@ namespace PriraTor.Connectors.SharePoint2016.Service.Actions
         }
 
         /// <summary>
-        /// Reports which search types the caller may query. "Files" is always offered.
+        /// Reports which search types the caller may query: "Files", or "Folders" alone with the
+        /// "Folders" setting.
         /// </summary>
         public async Task<GetSearchTypesResult> GetSearchTypesAsync(IContext context, ISettings connection_settings, ClientAuthorisation client_authorisation, ISettings search_settings, CancellationToken cancellation_token)
         {
             List<SearchType> search_types = new List<SearchType>
             {
-                new SearchType(FILES)
+                new SearchType(search_settings[SEARCH_TYPE].Value == FOLDERS ? FOLDERS : FILES)
             };
 
             var search_types_setting = search_settings[SEARCH_TYPE];
 
-            // "Folders" is added only for "Files and Folders". With the "Folders" setting, only
-            // "Files" is listed here, even though SearchNodesAsync still accepts a "Folders"
-            // query.
+            // "Folders" is added after "Files" for "Files and Folders".
             if (search_types_setting.Value == FILES_AND_FOLDERS)
             {
                 search_types.Add(new SearchType(FOLDERS));

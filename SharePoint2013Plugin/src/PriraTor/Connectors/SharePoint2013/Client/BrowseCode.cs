@@ -197,7 +197,7 @@ namespace PriraTor.Connectors.SharePoint2013.Client
                                 return ActionResult.Success;
                             }
                             else
-                                return ActionResult.Success;
+                                return ActionResult.Cancel;
                         }
                     }
                     else

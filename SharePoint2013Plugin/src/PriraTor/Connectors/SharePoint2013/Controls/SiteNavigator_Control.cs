@@ -215,6 +215,8 @@ namespace PriraTor.Connectors.SharePoint2013.Controls
                     // the full list.
                     _fetchTask.Wait();
                 }
+                // The list size updates the fetch queued to this thread may not have run yet.
+                SP_ListView.VirtualListSize = _nodeCollection.Count;
                 foreach (var node in _nodeCollection)
                 {
                     // Only folders match, compared case-insensitively in the current culture; the
