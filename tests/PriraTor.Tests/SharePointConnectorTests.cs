@@ -235,36 +235,21 @@ namespace PriraTor.Tests
         /// </summary>
         private void PickInBrowser(string name, Action job)
         {
-            Exception error = null;
-            var thread = new Thread(() =>
+            var done = false;
+            WhileShown(() =>
             {
-                // The browser reads the site on this thread while the dialog waits; a call that completes through the forms'
-                // synchronization context would post to the very thread that waits for it.
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                var done = false;
-                timer.Tick += (s, e) =>
-                {
-                    // An error the job shows the user is closed here; its message is asserted with the job's result.
-                    Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
-                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "BrowseFolders_Form");
-                    // The timer ticks on after the pick, which wakes the dialog's loop to close.
-                    if (form == null || done) return;
-                    var list = Field<ListView>(Field<Control>(form, "SPNavigator"), "SP_ListView");
-                    var index = Enumerable.Range(0, list.VirtualListSize).Where(i => list.Items[i].Text == name).DefaultIfEmpty(-1).First();
-                    if (index < 0) return;
-                    done = true;
-                    try { list.SelectedIndices.Add(index); Field<Button>(form, "OK_Button").PerformClick(); }
-                    catch (Exception ex) { error = ex; form.DialogResult = DialogResult.Abort; }
-                };
-                timer.Start();
-                try { job(); } catch (Exception ex) { error = ex; }
-                timer.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(30000), "the folder browser did not close");
-            if (error != null) throw new Exception("picking in the folder browser failed", error);
+                // An error the job shows the user is closed here; its message is asserted with the job's result.
+                Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"))?.Close();
+                var form = Shown("BrowseFolders_Form");
+                // The timer ticks on after the pick, which wakes the dialog's loop to close.
+                if (form == null || done) return;
+                var list = Field<ListView>(Field<Control>(form, "SPNavigator"), "SP_ListView");
+                var index = Enumerable.Range(0, list.VirtualListSize).Where(i => list.Items[i].Text == name).DefaultIfEmpty(-1).First();
+                if (index < 0) return;
+                done = true;
+                try { list.SelectedIndices.Add(index); Field<Button>(form, "OK_Button").PerformClick(); }
+                catch { form.DialogResult = DialogResult.Abort; throw; }
+            }, job);
         }
 
         [Theory]
@@ -317,6 +302,8 @@ namespace PriraTor.Tests
             Exception error = null;
             var thread = new Thread(() =>
             {
+                // The browser reads the site on this thread while the dialog waits; a call that completes through the forms'
+                // synchronization context would post to the very thread that waits for it.
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => { try { tick(); } catch (Exception ex) { error = ex; } };
